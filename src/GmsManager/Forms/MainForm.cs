@@ -1,0 +1,236 @@
+using GmsManager;
+using System.Runtime.CompilerServices;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.ComponentModel;
+using Eto.Forms;
+
+namespace GmsManager.Forms
+{
+    internal partial class MainForm : MainFormKlasse
+    {
+        /// <summary>
+        /// Closing handler: closes the open project, cleans its working folder and may restart; any
+        /// exception is reported, not rethrown, so a failure here never blocks the form from
+        /// closing.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void OnMainFormClosing(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            try
+            {
+                if (currentProject != null)
+                {
+                    // With skipProjectClose set, the project is left open and the working folder
+                    // untouched; only the restart check below still applies.
+                    if (!skipProjectClose)
+                    {
+                        PrepareClosing();
+                        // PrepareClosing must come first; the project close may ask the user and
+                        // set CloseCancelled, which is read right after the call.
+                        currentProject.CloseProject(true, true, CloseProjectType.CloseForm, false, null);
+                        // A cancelled close keeps the form open and must leave the working folder
+                        // in place, so cleanup is only in the else branch.
+                        if (currentProject.CloseCancelled)
+                        {
+                            e.Cancel = true;
+                        }
+                        else if (Directory.Exists(GetWorkingFolderPath()))
+                        {
+                            WorkingFolder.CleanUp(this, GetWorkingFolderPath());
+                        }
+                    }
+                    // Runs whether or not the project close was cancelled, so the restart step is
+                    // taken even when e.Cancel was just set to true.
+                    if (restartForDefaultAssociation)
+                    {
+                        RestartForDefaultAssociationAusfuehren();
+                    }
+                }
+                // When the close was cancelled, the display-settings handler stays attached
+                // because the window lives on.
+                if (e.Cancel)
+                {
+                    return;
+                }
+                // SystemEvents is static and holds its handlers, so this detach keeps the closed
+                // form from still receiving display changes.
+                Microsoft.Win32.SystemEvents.DisplaySettingsChanged -= new System.EventHandler(OnDisplaySettingsChanged);
+            }
+            catch (Exception ex)
+            {
+                ExceptionReport.ReportApplicationError(ex, "Error 0234", Severity.Normal, false);
+            }
+        }
+
+        /// <summary>
+        /// Rebuilds the license submenu from scratch; a null list gives a menu holding only the add
+        /// entry, and the add entry is always last.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void UpdateLicenseFilesMenu(List<string> LicenceFiles, string currentLicenceFile, EventHandler<EventArgs> LicenceFileClick, EventHandler<EventArgs> EmpfangsFormStartenUndAktuellerFileAnpassenCall)
+        {
+            licenseFilesMenuItem.Items.Clear();
+            if (LicenceFiles != null)
+            {
+                string fileName;
+                foreach (string licenceFile in LicenceFiles)
+                {
+                    fileName = licenceFile;
+                    // Marks only the entry equal to the current file; a null current file leaves
+                    // every entry unchecked, and duplicates equal to it are all checked.
+                    if ((currentLicenceFile != null) && (currentLicenceFile == fileName))
+                    {
+                        // Every license entry shares one click handler, so the handler has to tell
+                        // files apart by the item's text, which is the full file string.
+                        licenseFilesMenuItem.Items.Add(new ButtonMenuItem(fileName, ImageAndFontBase.SymbolLeistenImages["Haekchen"], LicenceFileClick));
+                    }
+                    else
+                    {
+                        licenseFilesMenuItem.Items.Add(new ButtonMenuItem(fileName, ImageAndFontBase.SymbolLeistenImages["NoHaekchen"], LicenceFileClick));
+                    }
+                }
+            }
+            licenseFilesMenuItem.Items.Add(new ButtonMenuItem("Add license file...", null, EmpfangsFormStartenUndAktuellerFileAnpassenCall));
+        }
+
+        /// <summary>
+        /// Clears and refills the recent projects submenu; a null list leaves it empty. Entries
+        /// keep the list order, and the text is the path passed in.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void UpdateRecentProjectsMenu(List<string> LetzteProjektDateien, EventHandler<EventArgs> OpenProjectFromMenuSelected)
+        {
+            recentProjectsMenuItem.Items.Clear();
+            if (LetzteProjektDateien != null)
+            {
+                foreach (string projectFile in LetzteProjektDateien)
+                {
+                    // All entries share OpenProjectFromMenuSelected, so the clicked item's text is
+                    // what identifies the project.
+                    ButtonMenuItem item = new ButtonMenuItem(projectFile, (Eto.Drawing.Image)null, OpenProjectFromMenuSelected);
+                    recentProjectsMenuItem.Items.Add(item);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Reapplies shortcut suffixes to the menu texts; call it only after CreateFileMenu and
+        /// CreateEditMenu, since it dereferences the items they assign.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void UpdateKeyBindingTexts()
+        {
+            // The base labels here must match those set at creation, as this overwrites them,
+            // including the edit texts with fixed shortcuts.
+            newFileMenuItem.Text = "New..." + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.NewFile);
+            openFileMenuItem.Text = "Open..." + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.OpenFile);
+            saveFileMenuItem.Text = "Save" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.SaveFile);
+            saveFileAsMenuItem.Text = "Save As..." + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.SaveFileAs);
+            saveAllFilesMenuItem.Text = "Save All" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.SaveAllFiles);
+            closeFileMenuItem.Text = "Close File" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.CloseTab);
+            undoMenuItem.Text = "Undo" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.Undo);
+            redoMenuItem.Text = "Redo" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.Redo);
+            copyMenuItem.Text = "Copy" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.CopyContent);
+            cutMenuItem.Text = "Cut" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.CutContent);
+            pasteMenuItem.Text = "Paste" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.InsertContent);
+            runProjectMenuItem.Text = "Debug and run Project File" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.RunProject);
+            compileProjectMenuItem.Text = "Compile Project File" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.Compile);
+            stopProjectRunMenuItem.Text = "Stop" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.StopProjectRun);
+            // The GMS and GDX views share KeyEventRel values, so both menus show the same shortcut
+            // for symbol list, bottom bar, formatting, tree view and search results.
+            gmsSymbolListMenuItem.Text = "List of symbols" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideSetParVar);
+            gmsBottomBarMenuItem.Text = "Bottom bar" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideBottomTab);
+            gmsFormattingMenuItem.Text = "Formatting" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideFormatting);
+            errorResultsMenuItem.Text = "Error results" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideGMSErrors);
+            searchBarOnTopMenuItem.Text = "Search bar (on the top)" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideGMSSearchBarOnTop);
+            gmsSearchResultsMenuItem.Text = "Search results" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideSearchResults);
+            gmsFileStructureMenuItem.Text = "File structure" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideTreeView);
+            gdxSymbolListMenuItem.Text = "List of symbols" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideSetParVar);
+            gdxBottomBarMenuItem.Text = "Bottom bar" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideBottomTab);
+            gdxFormattingMenuItem.Text = "Formatting" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideFormatting);
+            gdxStatisticsMenuItem.Text = "Statistics" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideGDXStatistics);
+            gdxSortingMenuItem.Text = "Sort Options" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideGDXSorting);
+            gdxCopyPasteMenuItem.Text = "Copy & Paste Options" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideGDXCopyPaste);
+            gdxShowHideMenuItem.Text = "Show & Hide Options" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideGDXShowHide);
+            gdxFileStructureMenuItem.Text = "File structure" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideTreeView);
+            gdxChartsMenuItem.Text = "Chart Options" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideGDXCharts);
+            gdxSearchResultsMenuItem.Text = "Search Results" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideSearchResults);
+        }
+
+        /// <summary>
+        /// Builds the whole File menu and assigns the fields that UpdateKeyBindingTexts and the
+        /// update methods write to later; fileMenu is cleared first, so calling it again replaces
+        /// the old menu rather than appending.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void CreateFileMenu(List<string> LetzteProjektDateien, List<string> LicenceFiles, string currentLicenceFile, EventHandler<EventArgs> NewFileUnknown, EventHandler<EventArgs> ProjectSaveFile, EventHandler<EventArgs> ProjectSaveAsFile, EventHandler<EventArgs> ProjectSaveAllFiles, EventHandler<EventArgs> ProjectClose, EventHandler<EventArgs> CloseFileFromMenu, EventHandler<EventArgs> CloseAllFilesFromMenu, EventHandler<EventArgs> CloseAllGMSFilesFromMenu, EventHandler<EventArgs> CloseAllGDXFilesFromMenu, EventHandler<EventArgs> CloseAllFilesButCurrentFromMenu, EventHandler<EventArgs> FileOpenDialog, EventHandler<EventArgs> EmpfangsFormStartenUndAktuellerFileAnpassenCall, EventHandler<EventArgs> ChooseStandardSolvers, EventHandler<EventArgs> ChooseBratezaSystemFolderFile, EventHandler<EventArgs> ChooseFilesForSyntaxHighlighting, EventHandler<EventArgs> ChooseKeyBindings, EventHandler<EventArgs> ResetAllOptions, EventHandler<EventArgs> NewProjectFromMenu, EventHandler<EventArgs> OpenProjectFromMenuAuswahl, EventHandler<EventArgs> CloseGMSManager, EventHandler<EventArgs> OpenProjectFromMenuSelected, EventHandler<EventArgs> SaveImage)
+        {
+            Command newFileCommand = new Command(NewFileUnknown);
+            newFileCommand.Image = ImageAndFontBase.SymbolLeistenImages["NewDocument"];
+            newFileCommand.MenuText = "New";
+            newFileMenuItem = new ButtonMenuItem(newFileCommand);
+            openFileMenuItem = new ButtonMenuItem("Open...", ImageAndFontBase.SymbolLeistenImages["OpenFile"], FileOpenDialog);
+            saveFileMenuItem = new ButtonMenuItem("Save", ImageAndFontBase.SymbolLeistenImages["save"], ProjectSaveFile);
+            saveFileAsMenuItem = new ButtonMenuItem("Save As...", ImageAndFontBase.SymbolLeistenImages["save"], ProjectSaveAsFile);
+            saveAllFilesMenuItem = new ButtonMenuItem("Save All", ImageAndFontBase.SymbolLeistenImages["SaveAll"], ProjectSaveAllFiles);
+            closeFileMenuItem = new ButtonMenuItem("Close File", null, CloseFileFromMenu);
+            ButtonMenuItem closeAllMenuItem = new ButtonMenuItem("Close All...");
+            closeAllFilesMenuItem = new ButtonMenuItem("Close All Files", null, CloseAllFilesFromMenu);
+            ButtonMenuItem closeAllGmsFilesMenuItem = new ButtonMenuItem("Close All Files in GMS-Manager", null, CloseAllGMSFilesFromMenu);
+            ButtonMenuItem closeAllGdxFilesMenuItem = new ButtonMenuItem("Close All Files in GDX-Editor", null, CloseAllGDXFilesFromMenu);
+            closeAllFilesButCurrentMenuItem = new ButtonMenuItem("Close All Files but current", null, CloseAllFilesButCurrentFromMenu);
+            ButtonMenuItem optionsMenuItem = new ButtonMenuItem("Options...");
+            ButtonMenuItem showWelcomeMenuItem = new ButtonMenuItem("Show Welcome Window", null, EmpfangsFormStartenUndAktuellerFileAnpassenCall);
+            // Created without items; UpdateLicenseFilesMenu fills it, and this method never calls
+            // it, so the submenu stays empty until that is done elsewhere.
+            licenseFilesMenuItem = new ButtonMenuItem("Choose License Files...");
+            ButtonMenuItem standardSolversMenuItem = new ButtonMenuItem("Choose Standard Solvers...", null, ChooseStandardSolvers);
+            ButtonMenuItem bratezaSystemFolderMenuItem = new ButtonMenuItem("Choose BRATEZA system folder and file manually...", null, ChooseBratezaSystemFolderFile);
+            ButtonMenuItem syntaxHighlightingMenuItem = new ButtonMenuItem("Choose files for syntax highlighting...", null, ChooseFilesForSyntaxHighlighting);
+            ButtonMenuItem keyBindingsMenuItem = new ButtonMenuItem("Key bindings...", null, ChooseKeyBindings);
+            ButtonMenuItem resetOptionsMenuItem = new ButtonMenuItem("Reset all GMS-Manager options", null, ResetAllOptions);
+            ButtonMenuItem newProjectMenuItem = new ButtonMenuItem("New Project...", ImageAndFontBase.SymbolLeistenImages["NewDocument"], NewProjectFromMenu);
+            ButtonMenuItem openProjectMenuItem = new ButtonMenuItem("Open Project...", ImageAndFontBase.SymbolLeistenImages["OpenFile"], OpenProjectFromMenuAuswahl);
+            // Filled right away at the end of this method from LetzteProjektDateien.
+            recentProjectsMenuItem = new ButtonMenuItem("Recent Projects");
+            ButtonMenuItem closeProjectMenuItem = new ButtonMenuItem("Close Project", null, ProjectClose);
+            optionsMenuItem.Items.AddRange(new MenuItem[] { showWelcomeMenuItem, licenseFilesMenuItem, syntaxHighlightingMenuItem, keyBindingsMenuItem, new SeparatorMenuItem(), standardSolversMenuItem, bratezaSystemFolderMenuItem, new SeparatorMenuItem(), resetOptionsMenuItem });
+            closeAllMenuItem.Items.AddRange(new ButtonMenuItem[] { closeAllFilesMenuItem, closeAllGmsFilesMenuItem, closeAllGdxFilesMenuItem, closeAllFilesButCurrentMenuItem });
+            // Wrapping CloseGMSManager.Invoke needs a non-null handler here; a null one throws at
+            // this point rather than on click.
+            ButtonMenuItem closeApplicationMenuItem = new ButtonMenuItem("Close GMS-Manager", null, new EventHandler<EventArgs>(CloseGMSManager.Invoke));
+            fileMenu.Items.Clear();
+            fileMenu.Items.AddRange(new MenuItem[] { newFileMenuItem, openFileMenuItem, saveFileMenuItem, saveFileAsMenuItem, saveAllFilesMenuItem,
+            new SeparatorMenuItem(), closeFileMenuItem, closeAllMenuItem, optionsMenuItem, new SeparatorMenuItem(), newProjectMenuItem, openProjectMenuItem, recentProjectsMenuItem, closeProjectMenuItem, new SeparatorMenuItem(), closeApplicationMenuItem });
+            // Must run after recentProjectsMenuItem is assigned above, since it clears and fills
+            // that field.
+            UpdateRecentProjectsMenu(LetzteProjektDateien, OpenProjectFromMenuSelected);
+        }
+
+
+        /// <summary>
+        /// Adds to editMenu without clearing it first, so a second call would repeat the items; it
+        /// also assigns the item fields that UpdateKeyBindingTexts needs.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void CreateEditMenu(EventHandler<EventArgs> UndoClick, EventHandler<EventArgs> RedoClick, EventHandler<EventArgs> CopyText, EventHandler<EventArgs> CutText, EventHandler<EventArgs> PasteText)
+        {
+            // Undo and redo start disabled until there is something to undo or redo; their labels
+            // have a fixed shortcut until UpdateKeyBindingTexts replaces it.
+            undoMenuItem = new ButtonMenuItem("Undo (Ctrl + Z)", ImageAndFontBase.SymbolLeistenImages["Edit_Undo"], UndoClick);
+            undoMenuItem.Enabled = false;
+            redoMenuItem = new ButtonMenuItem("Redo (Ctrl + Shift + Z)", ImageAndFontBase.SymbolLeistenImages["Edit_Redo"], RedoClick);
+            redoMenuItem.Enabled = false;
+            copyMenuItem = new ButtonMenuItem("Copy", ImageAndFontBase.ToolTipImages["Copy"], CopyText);
+            cutMenuItem = new ButtonMenuItem("Cut", ImageAndFontBase.ToolTipImages["Cut"], CutText);
+            pasteMenuItem = new ButtonMenuItem("Paste", ImageAndFontBase.ToolTipImages["Paste"], PasteText);
+            editMenu.Items.AddRange(new ButtonMenuItem[] { undoMenuItem, redoMenuItem, copyMenuItem, cutMenuItem, pasteMenuItem });
+        }
+
+
+
+
+    }
+}

@@ -1,0 +1,498 @@
+using System;
+using System.Collections.Generic;
+
+namespace GmsManager.IDEConnectionNS
+{
+	internal class PreferSortWindowEto : GmsManager.IDEConnectionNS.PreferSortWindow
+	{
+		internal Eto.Forms.Panel sortColumnsPanel;
+		internal Eto.Forms.UITimer applyTimer;
+		internal GmsManager.Controls.ContentHost contentHost;
+		internal Eto.Forms.DropDown[] columnDropDowns;
+		internal Eto.Forms.DropDown[] directionDropDowns;
+		internal Eto.Forms.RadioButton defaultRadio;
+		internal Eto.Forms.RadioButton ascendingRadio;
+		internal Eto.Forms.RadioButton descendingRadio;
+		internal Eto.Forms.CheckBox sortSelectedCheckBox;
+		private System.Collections.Generic.Dictionary<string, int> dimensionIndexByName;
+		internal bool applyPending;
+		private bool disposed;
+		private bool dropDownsFilled;
+		private bool layoutCreated;
+		private bool refreshRequested;
+		internal bool hasApplied;
+		internal System.Collections.Generic.List<bool> ascendingFlags;
+		private bool[] selectedDimensions;
+		private int dimensionCount;
+		private int sortLevelCount;
+		internal System.Collections.Generic.List<int> selectedColumns;
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		~PreferSortWindowEto() {
+			Dispose(true);
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public void Dispose() {
+			Dispose(true);
+			System.GC.SuppressFinalize(this);
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void Dispose(bool disposing) {
+			// Repeated calls do nothing after the first.
+			if (disposed) {
+				return;
+			}
+			if (disposing) {
+				if (defaultRadio != null) {
+					defaultRadio.Click -= new System.EventHandler<System.EventArgs>(OnSortTypeClick);
+				}
+				if (ascendingRadio != null) {
+					ascendingRadio.Click -= new System.EventHandler<System.EventArgs>(OnSortTypeClick);
+				}
+				if (descendingRadio != null) {
+					descendingRadio.Click -= new System.EventHandler<System.EventArgs>(OnSortTypeClick);
+				}
+				if (sortSelectedCheckBox != null) {
+					sortSelectedCheckBox.CheckedChanged -= new System.EventHandler<System.EventArgs>(OnSortSelectedChanged);
+				}
+				// These loops expect both dropdown arrays to be at least sortLevelCount long.
+				for (int s = 0; s < sortLevelCount; s++) {
+					if (columnDropDowns[s] != null) {
+						columnDropDowns[s].SelectedIndexChanged -= new System.EventHandler<System.EventArgs>(OnSelectionChanged);
+					}
+				}
+				for (int x = 0; x < sortLevelCount; x++) {
+					if (directionDropDowns[x] != null) {
+						directionDropDowns[x].SelectedIndexChanged -= new System.EventHandler<System.EventArgs>(OnSelectionChanged);
+					}
+				}
+				if (applyTimer != null) {
+					applyTimer.Elapsed -= new System.EventHandler<System.EventArgs>(OnApplyTimerElapsed);
+				}
+			}
+			disposed = true;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal void ApplySortSelection() {
+			hasApplied = true;
+			if (!dropDownsFilled) {
+				return;
+			}
+			if (!GmsManager.ApplicationState.IsReady) {
+				return;
+			}
+			if (!GetDocument().SortSelectedActive) {
+				return;
+			}
+			// Nothing is applied while the first level has no selected value. A "none" entry does
+			// count as selected here and is only skipped inside the loop.
+			if (columnDropDowns[0].SelectedValue == null) {
+				return;
+			}
+			new GmsManager.BusyCursor();
+			selectedColumns = new System.Collections.Generic.List<int>();
+			ascendingFlags = new System.Collections.Generic.List<bool>();
+			// These arrays are recreated on every apply, so levels not set in this pass read as 0.
+			GetDocument().SortColumnIndices = new int[sortLevelCount];
+			GetDocument().SortDirections = new int[sortLevelCount];
+			for (int r = 0; r < sortLevelCount; r++) {
+				if (columnDropDowns[r].SelectedValue == null) {
+					continue;
+				}
+				string value = columnDropDowns[r].SelectedValue.ToString();
+				// A skipped level leaves its slot in SortColumnIndices and SortDirections at 0, so
+				// those arrays keep one entry per level. selectedColumns and ascendingFlags hold
+				// only the levels that were used, so their positions can differ from the level
+				// numbers.
+				if (string.IsNullOrEmpty(value) || value == NoneItemText) {
+					continue;
+				}
+				// Item 0 of each column list is the "none" entry, so subtracting 1 gives the
+				// zero-based column. For example, "Column 3" sits at index 3 and becomes column 2.
+				// The document keeps the raw list index instead.
+				selectedColumns.Add(columnDropDowns[r].SelectedIndex - 1);
+				GetDocument().SortColumnIndices[r] = columnDropDowns[r].SelectedIndex;
+				// Direction index 0 is "Ascending", as filled in CreateSortColumnsSection.
+				ascendingFlags.Add(directionDropDowns[r].SelectedIndex == 0);
+				GetDocument().SortDirections[r] = directionDropDowns[r].SelectedIndex;
+			}
+			GetDocument().Symbol.SortAscending = ascendingFlags.ToArray();
+			GetDocument().Symbol.SortColumns = selectedColumns.ToArray();
+			GetDocument().Grid.Refresh(0, 0, false);
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void OnApplyTimerElapsed(object sender, System.EventArgs e) {
+			try {
+				// The timer is stopped first so that it fires once per burst of changes.
+				applyTimer.Enabled = false;
+				if (GetDocument() == null) {
+					return;
+				}
+				applyPending = false;
+				// While the symbol's worker is busy, the pending flag is still cleared and nothing
+				// is applied until the next change restarts the timer.
+				if (GetDocument().Symbol != null && !GetDocument().Symbol.Worker.IsBusy) {
+					ApplySortSelection();
+				}
+			} catch (System.Exception ex) {
+				GmsManager.Common.ErrorReporter.Report(ex, "Error 11600", GmsManager.Severity.harmless, false);
+			}
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal void RequestRefresh() {
+			refreshRequested = true;
+			// Refresh requests reuse the same delayed path as a user change.
+			OnSelectionChanged(null, null);
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal void ResetSort() {
+			if (GetDocument() == null || GetDocument().Symbol == null || GetDocument().Symbol.ViewCache == null || sortColumnsPanel == null) {
+				return;
+			}
+			GmsManager.BaseUni.SteuerungsDateiInformationen.SortSelected = false;
+			sortColumnsPanel.Visible = false;
+			GetDocument().Symbol.SelectionSorted = false;
+			GetDocument().Symbol.SortedRowIndex = null;
+			GetDocument().Symbol.ViewCache.Reset();
+			GetDocument().Symbol.SortedKeys = null;
+			GetDocument().Symbol.SortValid = false;
+			GetDocument().Symbol.SortedColumnIndex = null;
+			GetDocument().Symbol.SortColumns = null;
+			GetDocument().SortSelectedActive = false;
+			// The per-level arrays are zeroed rather than set to null, keeping one slot per level.
+			GetDocument().SortColumnIndices = new int[sortLevelCount];
+			GetDocument().SortDirections = new int[sortLevelCount];
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal void OnSortSelectedChanged(object sender, System.EventArgs e) {
+			try {
+				Eto.Forms.CheckBox c = (Eto.Forms.CheckBox)sender;
+				if (GetDocument().Symbol == null) {
+					return;
+				}
+				if (c.Checked) {
+					GmsManager.BaseUni.SteuerungsDateiInformationen.SortSelected = true;
+					sortColumnsPanel.Enabled = true;
+					GetDocument().Symbol.SelectionSorted = false;
+					// A new selection sort starts, so the earlier refresh request and row index
+					// are dropped.
+					refreshRequested = false;
+					GetDocument().Symbol.SortedRowIndex = null;
+					sortColumnsPanel.Visible = true;
+					GetDocument().SortSelectedActive = true;
+					UpdateColumnDropDowns();
+				} else {
+					// Unchecking clears every stored sort state, and then the grid is rebuilt
+					// rather than merely refreshed.
+					ResetSort();
+					GetDocument().Grid.Rebuild(0, 0, false, false, false);
+				}
+				SetModified(true);
+			} catch (System.Exception ex) {
+				GmsManager.Common.ErrorReporter.Report(ex, "Error 11601", GmsManager.Severity.Normal, true);
+			}
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal void OnSortTypeClick(object sender, System.EventArgs e) {
+			try {
+				if (GetDocument() == null) {
+					return;
+				}
+				Eto.Forms.RadioButton c = (Eto.Forms.RadioButton)sender;
+				GmsManager.SortElementsEnum previous = GetDocument().LastSortElements;
+				GmsManager.Common.ElementSorter sorter = new GmsManager.Common.ElementSorter();
+				if (GetDocument() != null && GetDocument().Symbol != null) {
+					GetDocument().Symbol.SortValid = false;
+				}
+				if ((object)c == (object)defaultRadio) {
+					defaultRadio.Checked = true;
+					ascendingRadio.Checked = false;
+					descendingRadio.Checked = false;
+					GmsManager.BaseUni.SteuerungsDateiInformationen.SortElements = GmsManager.SortElementsEnum.NoSort;
+					if (GetDocument() == null || GetDocument().Symbol == null) {
+						return;
+					}
+					// When the last applied mode equals the control-file setting, the radio states
+					// change but ElementOrder is left as it is and no refresh follows.
+					if (previous == GetDocument().GetControlFileInfo().SortElements) {
+						return;
+					}
+					// Default mode puts back the appearance order and then drops ElementOrder, so
+					// the headers below receive null.
+					sorter.RestoreDimensionOrder(ref GetDocument().Symbol.DimensionOrder, GetDocument().Symbol.ElementOrder);
+					GetDocument().Symbol.ElementOrder = null;
+				} else if ((object)c == (object)ascendingRadio) {
+					defaultRadio.Checked = false;
+					ascendingRadio.Checked = true;
+					descendingRadio.Checked = false;
+					GmsManager.BaseUni.SteuerungsDateiInformationen.SortElements = GmsManager.SortElementsEnum.SortKeysAscending;
+					if (GetDocument().Symbol == null) {
+						return;
+					}
+					if (previous == GetDocument().GetControlFileInfo().SortElements) {
+						return;
+					}
+					// When switching straight from descending, the original dimension order is
+					// restored first so that the new sort starts from appearance order.
+					if (previous == GmsManager.SortElementsEnum.SortKeysDescending && GetDocument().Symbol.ElementOrder != null) {
+						sorter.RestoreDimensionOrder(ref GetDocument().Symbol.DimensionOrder, GetDocument().Symbol.ElementOrder);
+					}
+					GetDocument().Symbol.ElementOrder = sorter.SortElementNames(GetDocument().Elements, GetDocument().Symbol.Keys, GetDocument().Symbol.Records, GetDocument().Symbol.DimensionOrder, true, out GetDocument().Symbol.SortStatus);
+				} else if ((object)c == (object)descendingRadio) {
+					defaultRadio.Checked = false;
+					ascendingRadio.Checked = false;
+					descendingRadio.Checked = true;
+					GmsManager.BaseUni.SteuerungsDateiInformationen.SortElements = GmsManager.SortElementsEnum.SortKeysDescending;
+					if (GetDocument().Symbol == null) {
+						return;
+					}
+					if (previous == GetDocument().GetControlFileInfo().SortElements) {
+						return;
+					}
+					// Same as the ascending case: coming from ascending, the appearance order is
+					// restored before sorting descending.
+					if (previous == GmsManager.SortElementsEnum.SortKeysAscending && GetDocument().Symbol.ElementOrder != null) {
+						sorter.RestoreDimensionOrder(ref GetDocument().Symbol.DimensionOrder, GetDocument().Symbol.ElementOrder);
+					}
+					GetDocument().Symbol.ElementOrder = sorter.SortElementNames(GetDocument().Elements, GetDocument().Symbol.Keys, GetDocument().Symbol.Records, GetDocument().Symbol.DimensionOrder, false, out GetDocument().Symbol.SortStatus);
+				}
+				// The mode is recorded only after a successful switch, so it serves as "previous"
+				// on the next click.
+				GetDocument().LastSortElements = GmsManager.BaseUni.SteuerungsDateiInformationen.SortElements;
+				ResetColumnElementOrder();
+				if (GmsManager.BaseUni.SteuerungsDateiInformationen.ShowHide == GmsManager.ShowHideEnum.ShowCombinationOfAllInDomain) {
+					GmsManager.Views.DomainCombination.Refresh();
+				}
+				GetDocument().Grid.Refresh(0, 0, false);
+			} catch (System.Exception ex) {
+				GmsManager.Common.ErrorReporter.Report(ex, "Error 11602", GmsManager.Severity.Normal, true);
+			}
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal void ResetColumnElementOrder() {
+			for (int s = 0; s < GetDocument().Symbol.DimensionCount; s++) {
+				// Each header scrolls back to its start because the element positions change with
+				// the new order.
+				GetDocument().Grid.Columns[s].Header.ScrollTo(0);
+				// A null ElementOrder gives every header a null order. Otherwise dimension s takes
+				// entry s, so ElementOrder must have at least DimensionCount entries.
+				GetDocument().Grid.Columns[s].Header.ElementOrder = GetDocument().Symbol.ElementOrder == null ? null : GetDocument().Symbol.ElementOrder[s];
+				GetDocument().Grid.Columns[s].Header.ApplyElementOrder();
+			}
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void OnSelectionChanged(object sender, System.EventArgs e) {
+			try {
+				// Each change only starts the timer, so several quick changes end in a single
+				// apply when it elapses.
+				applyTimer.Enabled = true;
+			} catch (System.Exception ex) {
+				GmsManager.Common.ErrorReporter.Report(ex, "Error 11603", GmsManager.Severity.Normal, true);
+			}
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void FillColumnDropDowns(ref Eto.Forms.DropDown[] dropDowns, GmsManager.ColumnRowsBoth orientation, int count, int[] headers, bool[] selected) {
+			// hasApplied is set by ApplySortSelection and cleared only in CreateControls. After a
+			// sort has been applied, refilling is skipped so the user's choices stay in the lists.
+			if (hasApplied) {
+				return;
+			}
+			// Filling starts a new choice, so any column sort stored on the symbol is cleared
+			// first.
+			GetDocument().Symbol.SortAscending = null;
+			GetDocument().Symbol.SortColumns = null;
+			// Only the first 30 columns can be chosen. For example, 45 columns give 30 "Column n"
+			// items plus the none entry, 31 in all.
+			int g = GmsManager.MathBase.Min(count, 30);
+			int length = orientation == GmsManager.ColumnRowsBoth.Col ? g : headers.Length;
+			Eto.Forms.ListItem[] items = new Eto.Forms.ListItem[length + 1];
+			if (orientation == GmsManager.ColumnRowsBoth.Col) {
+				items[0] = NoneItemText;
+				for (int i = 0; i < g; i++) {
+					items[i + 1] = "Column " + (i + 1);
+				}
+			}
+			// While this is false, ApplySortSelection returns at once, so the lists are never read
+			// half-filled.
+			dropDownsFilled = false;
+			for (int s = 0; s < sortLevelCount; s++) {
+				if (dropDowns[s] != null) {
+					// The handler is detached before clearing and reattached after SelectedIndex
+					// is reset. This keeps exactly one subscription and stops the refill from
+					// starting the apply timer.
+					dropDowns[s].SelectedIndexChanged -= new System.EventHandler<System.EventArgs>(OnSelectionChanged);
+					dropDowns[s].Items.Clear();
+				} else {
+					dropDowns[s] = new Eto.Forms.DropDown();
+				}
+				dropDowns[s].Items.AddRange(items);
+				dropDowns[s].SelectedIndex = 0;
+				dropDowns[s].SelectedIndexChanged += new System.EventHandler<System.EventArgs>(OnSelectionChanged);
+				// Level s is enabled only when at least s+1 columns exist. For example, with 2
+				// columns levels 0 and 1 are enabled and level 2 is disabled, along with its
+				// direction list.
+				if (items.Length - 1 > s) {
+					dropDowns[s].Enabled = true;
+					directionDropDowns[s].Enabled = true;
+				} else {
+					dropDowns[s].Enabled = false;
+					directionDropDowns[s].Enabled = false;
+				}
+			}
+			dropDownsFilled = true;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private bool[] GetSelectedDimensions() {
+			bool[] a = new bool[dimensionCount];
+			// The prefix length, 7, is skipped before parsing the number. For example, "Column 12"
+			// yields 12.
+			MarkSelectedDimensions(ref a, columnDropDowns, "Column ".Length);
+			return a;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void MarkSelectedDimensions(ref bool[] a, Eto.Forms.DropDown[] b, int c) {
+			GmsManager.GDXDimNameOderValueStruct[] e = ParseSelections(b, c);
+			for (int i = 0; i < sortLevelCount; i++) {
+				if (e[i].DimNameOderValue == GmsManager.DimNameOderValueEnum.DimName) {
+					// Only entries that name a dimension are marked, and PositionNr is then the
+					// dimension index. Value entries are ignored here.
+					a[e[i].PositionNr] = true;
+				}
+			}
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private GmsManager.GDXDimNameOderValueStruct[] ParseSelections(Eto.Forms.DropDown[] a, int b) {
+			GmsManager.GDXDimNameOderValueStruct[] c = new GmsManager.GDXDimNameOderValueStruct[sortLevelCount];
+			for (int s = 0; s < sortLevelCount; s++) {
+				if (a[s].SelectedValue == null) {
+					c[s] = new GmsManager.GDXDimNameOderValueStruct(GmsManager.DimNameOderValueEnum.None, -1, -1);
+					continue;
+				}
+				string e = a[s].SelectedValue.ToString();
+				int i;
+				// Dimension names are matched before the numeric "Column n" form, so a name takes
+				// precedence.
+				if (dimensionIndexByName.ContainsKey(e)) {
+					c[s] = new GmsManager.GDXDimNameOderValueStruct(GmsManager.DimNameOderValueEnum.DimName, dimensionIndexByName[e], s);
+				} else if (int.TryParse(e.Substring(b), out i)) {
+					c[s] = new GmsManager.GDXDimNameOderValueStruct(GmsManager.DimNameOderValueEnum.Value, i, s);
+				} else {
+					c[s] = new GmsManager.GDXDimNameOderValueStruct(GmsManager.DimNameOderValueEnum.None, -1, -1);
+				}
+			}
+			return c;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private System.Collections.Generic.Dictionary<string, int> BuildDimensionIndex() {
+			System.Collections.Generic.Dictionary<string, int> a = new System.Collections.Generic.Dictionary<string, int>();
+			dimensionCount = GetDocument().Symbol.DimensionCount;
+			for (int s = 0; s < dimensionCount; s++) {
+				// Dictionary.Add throws if two columns share a name.
+				a.Add(GetDocument().Grid.Columns[s].Name, s);
+			}
+			return a;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void CreateSortTypeSection(Eto.Drawing.Graphics a, int s, Eto.Drawing.Font c, int e) {
+			Eto.Forms.Panel h = CreateSectionPanel(s);
+			Eto.Forms.TableLayout dt = new Eto.Forms.TableLayout(1, 6);
+			dt.Spacing = new Eto.Drawing.Size(0, 2);
+			dt.Padding = new Eto.Drawing.Padding(2, 2);
+			int f = 0;
+			AddHeaderLabel(dt, 0, f++, e, "Sort Type", c);
+			c = new Eto.Drawing.Font(GmsManager.Base.StandardFontName, 9f, Eto.Drawing.FontStyle.None, Eto.Drawing.FontDecoration.None);
+			defaultRadio = AddRadioButton(null, dt, 0, f++, e, "Default", "Default (keys by appearance)", new System.EventHandler<System.EventArgs>(OnSortTypeClick));
+			// The initial radio states come from the control file. Exactly one is checked only
+			// when SortElements is one of these three values.
+			defaultRadio.Checked = GetControlFileInfo().SortElements == GmsManager.SortElementsEnum.NoSort;
+			ascendingRadio = AddRadioButton(defaultRadio, dt, 0, f++, e, "AllAscending", "Sort element names ascending", new System.EventHandler<System.EventArgs>(OnSortTypeClick));
+			ascendingRadio.Checked = GetControlFileInfo().SortElements == GmsManager.SortElementsEnum.SortKeysAscending;
+			descendingRadio = AddRadioButton(defaultRadio, dt, 0, f++, e, "Alldescending", "Sort element names descending", new System.EventHandler<System.EventArgs>(OnSortTypeClick));
+			descendingRadio.Checked = GetControlFileInfo().SortElements == GmsManager.SortElementsEnum.SortKeysDescending;
+			sortSelectedCheckBox = AddCheckBox(dt, 0, f++, e, "Selected", "Sort selected Columns", new System.EventHandler<System.EventArgs>(OnSortSelectedChanged));
+			if (GetControlFileInfo().SortSelected) {
+				sortSelectedCheckBox.Checked = true;
+			}
+			GmsManager.ThreadingExtensions.AddControlSync(h, dt);
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void CreateSortColumnsSection(ref Eto.Forms.Panel a, GmsManager.ColumnRowsBoth b, ref Eto.Forms.DropDown[] c, ref Eto.Forms.DropDown[] e, int f, Eto.Drawing.Font g, int h, bool[] i) {
+			Eto.Forms.TableLayout s = new Eto.Forms.TableLayout(2, sortLevelCount + 1);
+			s.Spacing = new Eto.Drawing.Size(2, 2);
+			s.Padding = new Eto.Drawing.Padding(2, 2);
+			a = CreateSectionPanel(f);
+			// The column panel starts enabled only when sorting of selected columns was saved as
+			// on.
+			a.Enabled = GetControlFileInfo().SortSelected;
+			GmsManager.Common.HeaderLabel r = AddHeaderLabel(s, 0, 0, h, b == GmsManager.ColumnRowsBoth.Col ? "Sorting Columns" : "Sorting Rows", g);
+			c = new Eto.Forms.DropDown[sortLevelCount];
+			for (int v = 0; v < sortLevelCount; v++) {
+				c[v] = AddDropDown(s, 0, v + 1, h, new System.EventHandler<System.EventArgs>(OnSelectionChanged));
+			}
+			AddHeaderLabel(s, 1, 0, h, "Direction", g);
+			Eto.Forms.ListItem[] q = new Eto.Forms.ListItem[] { "Ascending", "Descending" };
+			for (int w = 0; w < sortLevelCount; w++) {
+				e[w] = AddDropDown(s, 1, w + 1, h, new System.EventHandler<System.EventArgs>(OnSelectionChanged));
+				e[w].Items.AddRange(q);
+				e[w].SelectedIndex = 0;
+			}
+			if (GmsManager.Base.FileSystem == GmsManager.FileSystemEnum.Windows) {
+				// The panel height is set explicitly only on Windows. It is the header plus one
+				// row per level (each row a dropdown height plus spacing), plus padding and two
+				// extra spacings.
+				a.Height = r.Height + (s.Rows.Count - 1) * (e[0].DefaultSize.Height + s.Spacing.Height) + s.Padding.Vertical + s.Spacing.Height * 2;
+			}
+			GmsManager.ThreadingExtensions.AddControlSync(a, s);
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal void UpdateColumnDropDowns() {
+			if (GetDocument() != null && GetDocument().Symbol != null) {
+				dimensionCount = GetDocument().Symbol.DimensionCount;
+			} else {
+				dimensionCount = 0;
+			}
+			if (dimensionCount == 0) {
+				return;
+			}
+			bool[] a = new bool[dimensionCount];
+			int b = GetDocument().Symbol.ColumnCount;
+			FillColumnDropDowns(ref columnDropDowns, GmsManager.ColumnRowsBoth.Col, b, GetDocument().Symbol.ColumnHeaders, a);
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal override void CreateControls() {
+			layoutCreated = false;
+			// The bitmap exists only so the header text can be measured. It is disposed in the
+			// finally block even if layout fails.
+			Eto.Drawing.Graphics a = new Eto.Drawing.Graphics(new Eto.Drawing.Bitmap(400, 50, Eto.Drawing.PixelFormat.Format24bppRgb));
+			try {
+				string dt = "Sort selected Rows and Columns";
+				Eto.Drawing.Font h = new Eto.Drawing.Font(GmsManager.Base.StandardFontName, 10f, Eto.Drawing.FontStyle.Bold, Eto.Drawing.FontDecoration.None);
+				Eto.Drawing.SizeF e = a.MeasureString(dt, h);
+				// Section width is the measured bold title plus five margins.
+				int b = (int)e.Width + GmsManager.LayoutSettings.Current.Margin * 5;
+				int s = 0;
+				mainLayout = new Eto.Forms.TableLayout(3, 1);
+				mainLayout.BackgroundColor = Eto.Drawing.SystemColors.ControlDarkDark;
+				mainLayout.Spacing = new Eto.Drawing.Size(5, 0);
+				mainLayout.Padding = new Eto.Drawing.Padding(5, 0);
+				CreateSortTypeSection(a, s++, h, b);
+				bool[] c = new bool[dimensionCount];
+				CreateSortColumnsSection(ref sortColumnsPanel, GmsManager.ColumnRowsBoth.Col, ref columnDropDowns, ref directionDropDowns, s++, h, b, c);
+				// The column panel stays hidden until "Sort selected" is checked.
+				sortColumnsPanel.Visible = false;
+				// Cleared so the first UpdateColumnDropDowns after building the layout fills the
+				// lists.
+				hasApplied = false;
+			} finally {
+				if (a != null) {
+					a.Dispose();
+				}
+			}
+			layoutCreated = true;
+			GmsManager.ThreadingExtensions.AddControlSync(rootPanel, mainLayout);
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void AttachContent() {
+			contentHost.Content = rootPanel;
+		}
+	}
+}

@@ -1,0 +1,1338 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Eto.Forms;
+using Eto.Drawing;
+using GmsManager;
+using GmsManager.Controls;
+using GmsManager.Layout;
+using GmsManager.Main;
+using GmsManager.Tools;
+
+namespace GmsManager.Search
+{
+    /// <summary>
+    /// Result list of a search in GMS Manager
+    /// </summary>
+    internal class SearchResultsPanel : GridPanelBase
+    {
+        internal MainBase mainBase;
+        private CaptionBar statusBar;
+        internal Panel contentPanel;
+        internal SymbolDataView symbolView;
+        internal List<GDXColRowLstSuchWortStartEndeZeileNummerKlasse> colRowResults;
+        internal List<GDXValueLstSuchWortStartEndeZeileNummerKlasse> valueResults;
+        internal List<GDXSymbolLstSuchWortStartEndeZeileNummerKlasse> symbolResults;
+        /// <summary>
+        /// Selects which of the three result lists is shown.
+        /// </summary>
+        private SearchType searchType;
+        /// <summary>
+        /// Size of the last completed layout, used to skip redundant resize work.
+        /// </summary>
+        private Size lastSize;
+        private ContextMenu contextMenu;
+        internal int sortColumn;
+        private int selectedRow;
+        private string searchText;
+        private bool disposed;
+
+        /// <summary>
+        /// The finalizer passes false, so no managed objects are touched here.
+        /// </summary>
+        ~SearchResultsPanel()
+        {
+            ReleaseResources(false);
+        }
+
+        public override void Dispose()
+        {
+            ReleaseResources(true);
+            GC.SuppressFinalize(this);
+        }
+
+        internal void ReleaseResources(bool disposing)
+        {
+            // Repeated calls do nothing after the first.
+            if (disposed)
+            {
+                return;
+            }
+
+            if (disposing)
+            {
+                // The handler is detached only on an explicit Dispose, before the base class is
+                // disposed.
+                MouseDoubleClick -= HandleMouseDoubleClick;
+                base.Dispose();
+            }
+
+            disposed = true;
+        }
+
+        private int FindSymbolIndex(GdxSetParVarEntryStruct[] entries, string symbolName)
+        {
+            // Both sides are upper-cased, so the match ignores case. The first match wins, and -1
+            // means no match.
+            string Var = symbolName.ToUpper();
+
+            for (int n = 0; n < entries.Length; n++)
+            {
+                if (entries[n].SymbolNameOhneKlammern.ToUpper() == Var)
+                {
+                    return n;
+                }
+            }
+
+            return -1;
+        }
+
+        private int FindUelIndex(int[] indexes, List<string> Uels, string uel)
+        {
+            // Unlike FindSymbolIndex, this comparison is exact and case-sensitive. The first match
+            // wins, and -1 means no match.
+            for (int i = 0; i < Uels.Count; i++)
+            {
+                if (Uels[i] == uel)
+                {
+                    return i;
+                }
+            }
+
+            return -1;
+        }
+
+        internal void JumpToResult(GDXSymbolLstSuchWortStartEndeZeileNummerKlasse Results)
+        {
+            // Open the right GMS File
+
+            mainBase.Workspace.OpenFile(Results.FolderFile, null, Colors.White, null, true, true, false, false, ErrorType.none, true);
+
+            // The viewer is looked up by the same FolderFile key that was passed to OpenFile just
+            // above.
+            GdxViewer MyViewer = mainBase.Viewers[Results.FolderFile];
+
+            // Hits of kind "Element" go to the viewer's element grid; all other kinds go to the
+            // main symbol list.
+            if (Results.ColOderRow == "Element")
+            {
+                if (!MyViewer.ElementListBuilt)
+                {
+                    // When the element grid is suppressed there is nothing to scroll to, so the
+                    // jump stops here.
+                    if (MyViewer.ElementGridSuppressed)
+                    {
+                        return;
+                    }
+
+                    // The element grid is built on demand when it does not exist yet.
+                    MyViewer.ElementGrid = new ElementGrid(MyViewer, MyViewer.OwnerForm.Options.ElementViewMode);
+                }
+
+                int Row = FindUelIndex(MyViewer.ElementGrid.ElementIndexes[0], MyViewer.ElementGrid.Uels, Results.SymbolName);
+
+                if (Row == -1)
+                {
+                    return;
+                }
+
+                if (MyViewer.ElementGrid.GetTopRow() < Row ||
+                    MyViewer.ElementGrid.GetTopRow() + MyViewer.ElementGrid.GetVisibleRowCount() - 2 > Row)
+                {
+                    // Puts the hit about half a page below the top, never above row 0.
+                    MyViewer.ElementGrid.SetTopRow(MathBase.Max(Row - MyViewer.ElementGrid.GetVisibleRowCount() / 2, 0));
+                    // Marking rows include the header row, so list index Row is marked at Row + 1,
+                    // in column 1 only.
+                    MyViewer.ElementGrid.Markings = new List<GDXZeilenUndSpaltenMarkierungsStruct> { new GDXZeilenUndSpaltenMarkierungsStruct(Row + 1, 1, Row + 1, 1) };
+                    MyViewer.ElementGrid.RefreshCells();
+                    MyViewer.ElementGrid.RedrawTimer.Enabled = true;
+                }
+            }
+            else
+            {
+                // The symbol list jump is done only while the viewer shows neither an element grid
+                // nor a symbol table view.
+                if (MyViewer.ElementGrid != null || MyViewer.SymbolTableView != null)
+                {
+                    return;
+                }
+
+                int Index = FindSymbolIndex(mainBase.SymbolList.Grid.Entries, Results.SymbolName);
+
+                if (Index == -1)
+                {
+                    return;
+                }
+
+                if (mainBase.SymbolList.Grid.GetTopRow() < Index ||
+                    mainBase.SymbolList.Grid.GetTopRow() + mainBase.SymbolList.Grid.GetVisibleRowCount() - 2 > Index)
+                {
+                    mainBase.SymbolList.Grid.SetTopRow(MathBase.Max(Index - mainBase.SymbolList.Grid.GetVisibleRowCount() / 2, 0));
+                    // Marks the whole symbol row, from column 0 to the last column that has an
+                    // alignment.
+                    mainBase.SymbolList.Grid.Markings = new List<GDXZeilenUndSpaltenMarkierungsStruct> { new GDXZeilenUndSpaltenMarkierungsStruct(Index + 1, 0, Index + 1, mainBase.SymbolList.Grid.ColumnAlignments.Length - 1) };
+                    mainBase.SymbolList.Grid.RefreshCells();
+                }
+
+                mainBase.SymbolList.Grid.FocusRow(Index);
+            }
+
+            // The search form's results panel gets this panel's scroll offsets, top row, left
+            // column and markings, so it shows the same position.
+            MyViewer.GetSearchForm().ResultsPanel.ColumnOffset = ColumnOffset;
+            MyViewer.GetSearchForm().ResultsPanel.RowOffset = RowOffset;
+            MyViewer.GetSearchForm().ResultsPanel.SetTopRow(GetTopRow());
+            MyViewer.GetSearchForm().ResultsPanel.SetLeftColumn(GetLeftColumn());
+            // ToList gives the other panel its own marking list; later changes to either list do
+            // not affect the other.
+            MyViewer.GetSearchForm().ResultsPanel.Markings = Markings.ToList();
+
+            RedrawTimer.Enabled = true;
+        }
+
+        internal void JumpToResult(GDXValueLstSuchWortStartEndeZeileNummerKlasse Results)
+        {
+            GdxViewer MyViewer = symbolView.Viewer;
+
+            if (!MyViewer.IsLoaded)
+            {
+                return;
+            }
+
+            int Row = Results.SuchWortRow;
+            int Col = Results.SuchWortCol;
+
+            // Hit coordinates are zero-based within the data, so the header rows and columns are
+            // added to address the grid cell. With 2 header rows, data row 5 becomes grid row 7.
+            MyViewer.DataGrid.Markings = new List<GDXZeilenUndSpaltenMarkierungsStruct>
+            {
+                new GDXZeilenUndSpaltenMarkierungsStruct(Row + MyViewer.DataGrid.HeaderRowCount, Col + MyViewer.DataGrid.HeaderColumnCount, Row + MyViewer.DataGrid.HeaderRowCount, Col + MyViewer.DataGrid.HeaderColumnCount)
+            };
+
+            // Centres the hit vertically: the top row is the hit row minus half the visible rows,
+            // clamped at 0. Row 50 with 20 visible rows gives top row 40, and row 3 gives 0.
+            MyViewer.DataGrid.VScrollBar.Value = MathBase.Max(Row - symbolView.VisibleRows / 2, 0);
+            // The data grid takes its top row from the scroll bar value so that the bar and the
+            // grid stay in step.
+            MyViewer.DataGrid.SetTopRow(MyViewer.DataGrid.VScrollBar.Value);
+
+            MyViewer.HScrollBar.Value = MathBase.Max(Col - symbolView.VisibleColumns / 2, 0);
+            MyViewer.DataGrid.SetLeftColumn(MyViewer.HScrollBar.Value);
+            // The header grid gets the same left column as the data grid so that the column
+            // headers stay over their columns.
+            MyViewer.HeaderGrid.SetLeftColumn(MyViewer.HScrollBar.Value);
+
+            symbolView.ScrollTo(MyViewer.HScrollBar.Value, MyViewer.DataGrid.VScrollBar.Value, symbolView.Viewer.ViewState);
+        }
+
+        internal void JumpToResult(GDXColRowLstSuchWortStartEndeZeileNummerKlasse Results)
+        {
+            GdxViewer MyViewer = symbolView.Viewer;
+
+            if (!MyViewer.IsLoaded)
+            {
+                return;
+            }
+
+            if (Results.ColOderRow == "Row")
+            {
+                int Row = Results.SuchWortZeileOderSpalte;
+
+                // Marks the whole hit row, from column 0 across the header columns and all data
+                // columns.
+                MyViewer.DataGrid.Markings = new List<GDXZeilenUndSpaltenMarkierungsStruct>
+                {
+                    new GDXZeilenUndSpaltenMarkierungsStruct(Row + MyViewer.DataGrid.HeaderRowCount, 0, Row + MyViewer.DataGrid.HeaderRowCount, MyViewer.DataGrid.HeaderColumnCount + symbolView.ColumnCount + 1)
+                };
+
+                // Scroll down, if something is not visible
+
+                if (Row < MyViewer.DataGrid.GetTopRow() || Row > MyViewer.DataGrid.GetTopRow() + MyViewer.DataGrid.GetVisibleRowCount() - 2)
+                {
+                    MyViewer.DataGrid.SetTopRow(MathBase.Max(Row - symbolView.VisibleRows / 2, 0));
+                    symbolView.ScrollTo(GetLeftColumn(), MathBase.Max(MyViewer.DataGrid.GetTopRow(), 0), MyViewer.ViewState);
+                }
+            }
+            else
+            {
+                int Col = Results.SuchWortZeileOderSpalte;
+
+                // Marks the whole hit column, from row 0 down across the header rows and all data
+                // rows.
+                symbolView.Viewer.DataGrid.Markings = new List<GDXZeilenUndSpaltenMarkierungsStruct>
+                {
+                    new GDXZeilenUndSpaltenMarkierungsStruct(0, Col + MyViewer.DataGrid.HeaderColumnCount, MyViewer.DataGrid.HeaderRowCount + symbolView.RowCount + 1, Col + MyViewer.DataGrid.HeaderColumnCount)
+                };
+
+                int hScrollBarValue = MathBase.Max(Col - symbolView.VisibleColumns / 2, 0);
+
+                // The scroll bar value is computed first into a local and then set on the owner
+                // form's UI thread. The grids below use that same local, so all three agree even
+                // if the assignment runs later.
+                ThreadingExtensions.SyncWithUI(MyViewer.OwnerForm, () => MyViewer.HScrollBar.Value = hScrollBarValue);
+
+                MyViewer.DataGrid.SetLeftColumn(hScrollBarValue);
+                MyViewer.HeaderGrid.SetLeftColumn(hScrollBarValue);
+
+                symbolView.ScrollToColumn(MathBase.Max(Col - symbolView.VisibleColumns / 2, 0), symbolView.CurrentRow, symbolView.Viewer.ViewState);
+            }
+
+            symbolView.Viewer.DataGrid.RedrawTimer.Enabled = true;
+        }
+
+        public override void OnTextInput(TextInputEventArgs e)
+        {
+            try
+            {
+                // '\r' is the Enter key. Nothing jumps when several rows are marked or nothing is
+                // marked, and the key is still passed on to the base class afterwards.
+                if (e.KeyChar == '\r' && Markings != null && Markings.Count == 1 && Markings[0].Oben == Markings[0].Unten)
+                {
+                    switch (searchType)
+                    {
+                        case SearchType.Symbols:
+                        case SearchType.AllFiles:
+                        case SearchType.Directory:
+                            if (symbolResults != null)
+                            {
+                                // Marking rows count the header as row 0, so marking row 1 is list
+                                // entry 0. Only a single-row marking triggers the jump.
+                                JumpToResult(symbolResults[Markings[0].Oben - 1]);
+                            }
+                            break;
+
+                        case SearchType.ColRows:
+                            if (colRowResults != null)
+                            {
+                                JumpToResult(colRowResults[Markings[0].Oben - 1]);
+                            }
+                            break;
+
+                        case SearchType.Values:
+                            if (valueResults != null)
+                            {
+                                JumpToResult(valueResults[Markings[0].Oben - 1]);
+                            }
+                            break;
+
+                        case SearchType.OneFile:
+                            break;
+                    }
+                }
+
+                base.OnTextInput(e);
+            }
+            catch (Exception ex)
+            {
+                // Errors are logged and not rethrown, so a bad key press does not reach the form.
+                ErrorLog.Report(ex, "Error g1515", Severity.Normal, false);
+            }
+        }
+
+        private void HandleMouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            try
+            {
+                int Row = -1;
+                int Col = -1;
+
+                if (ColumnStarts != null)
+                {
+                    GetCellAt(e.X, e.Y, out Col, out Row);
+                }
+
+                // Grid row 0 is the header, so the clicked grid row is shifted by one and offset
+                // by the scroll position. With top row 20, clicking grid row 3 gives list index
+                // 22. A miss leaves Row at -1, which gives a negative index at the top of the list
+                // and ends here.
+                int Index = GetTopRow() + Row - 1;
+
+                if (Index < 0)
+                {
+                    return;
+                }
+
+                if (!SortAscending)
+                {
+                    // Rows are always sorted ascending in the lists, so a descending display is
+                    // produced by reading backwards. With 10 results, display index 0 maps to list
+                    // index 9 and display index 9 maps to list index 0.
+                    Index = GetResultCount() - Index - 1;
+                }
+
+                switch (searchType)
+                {
+                    case SearchType.Symbols:
+                    case SearchType.AllFiles:
+                    case SearchType.Directory:
+                        if (symbolResults != null && Index < symbolResults.Count)
+                        {
+                            JumpToResult(symbolResults[Index]);
+                        }
+                        break;
+
+                    case SearchType.ColRows:
+                        if (colRowResults != null && Index < colRowResults.Count)
+                        {
+                            JumpToResult(colRowResults[Index]);
+                        }
+                        break;
+
+                    case SearchType.Values:
+                        if (valueResults != null && Index < valueResults.Count)
+                        {
+                            JumpToResult(valueResults[Index]);
+                        }
+                        break;
+                }
+
+                // The double-click is marked handled even when no jump happened.
+                e.Handled = true;
+            }
+            catch (Exception ex)
+            {
+                ErrorLog.Report(ex, "Error g1516", Severity.Normal, true);
+            }
+        }
+
+        /// <summary>
+        /// Symbols, AllFiles and Directory share symbolResults, and a null list counts as 0.
+        /// ColRows and all other types use colRowResults.
+        /// </summary>
+        private int GetResultCount()
+        {
+            switch (searchType)
+            {
+                case SearchType.Symbols:
+                case SearchType.AllFiles:
+                case SearchType.Directory:
+                    return symbolResults == null ? 0 : symbolResults.Count;
+
+                case SearchType.Values:
+                    return valueResults == null ? 0 : valueResults.Count;
+
+                default:
+                    return colRowResults.Count;
+            }
+        }
+
+        /// <summary>
+        /// Columns 0 to 5 match the HeaderTitles set in RefreshCells. Stored numbers are zero-based
+        /// and are shown plus one. An unknown column, OneFile or an error returns null.
+        /// </summary>
+        internal override string GetCellText(int column, int row)
+        {
+            try
+            {
+                GDXColRowLstSuchWortStartEndeZeileNummerKlasse GDXCrsewz;
+                GDXSymbolLstSuchWortStartEndeZeileNummerKlasse GDXssewz;
+                GDXValueLstSuchWortStartEndeZeileNummerKlasse value;
+
+                if (!SortAscending)
+                {
+                    // Same reversed mapping as the double-click handler: with SortAscending false
+                    // and 10 results, display row 2 reads list entry 7. The sort methods never
+                    // sort descending themselves.
+                    row = GetResultCount() - row - 1;
+                }
+
+                switch (searchType)
+                {
+                    case SearchType.Symbols:
+                    case SearchType.AllFiles:
+                    case SearchType.Directory:
+                        GDXssewz = symbolResults[row];
+
+                        switch (column)
+                        {
+                            case 0:
+                                return (GDXssewz.SuchWortNummer + 1).ToString();
+
+                            case 1:
+                                return GDXssewz.FolderFile;
+
+                            case 2:
+                                return (GDXssewz.SuchWortZeileOderSpalte + 1).ToString();
+
+                            case 3:
+                                return GDXssewz.SymbolName;
+
+                            case 4:
+                                return GDXssewz.ColOderRow;
+
+                            case 5:
+                                return GDXssewz.Zeile;
+                        }
+
+                        break;
+
+                    case SearchType.ColRows:
+                        GDXCrsewz = colRowResults[row];
+
+                        switch (column)
+                        {
+                            case 0:
+                                return (GDXCrsewz.SuchWortNummer + 1).ToString();
+
+                            case 1:
+                                return symbolView.Viewer.FileName;
+
+                            case 2:
+                                return symbolView.Symbol.SymbolNameNoUpper;
+
+                            case 3:
+                                return GDXCrsewz.ColOderRow;
+
+                            case 4:
+                                return (GDXCrsewz.SuchWortZeileOderSpalte + 1).ToString();
+
+                            case 5:
+                                return GDXCrsewz.Zeile;
+                        }
+
+                        break;
+
+                    case SearchType.Values:
+                        value = valueResults[row];
+
+                        switch (column)
+                        {
+                            case 0:
+                                return (value.SuchWortNummer + 1).ToString();
+
+                            case 1:
+                                return symbolView.Viewer.FileName;
+
+                            case 2:
+                                return symbolView.Symbol.SymbolNameNoUpper;
+
+                            case 3:
+                                return (value.SuchWortCol + 1).ToString();
+
+                            case 4:
+                                return (value.SuchWortRow + 1).ToString();
+
+                            case 5:
+                                return value.Zeile;
+                        }
+
+                        break;
+
+                    case SearchType.OneFile:
+                        break;
+                }
+            }
+            catch (Exception ex)
+            {
+                ErrorLog.Report(ex, "Error g1517", Severity.Normal, false);
+            }
+
+            return null;
+        }
+
+        internal override void RefreshCells()
+        {
+            // Eto can not cope with empty rows or columns in the cell array
+
+            Cells = new string[6][];
+
+            for (int i = 0; i < 6; i++)
+            {
+                Cells[i] = new string[0];
+            }
+
+            // RowCount stays 1 even with no results, together with the six empty column arrays
+            // above.
+            RowCount = 1;
+
+            if (symbolView == null)
+            {
+                return;
+            }
+
+            // The search type is taken from the viewer's own results panel, so this panel follows
+            // the panel it mirrors.
+            searchType = symbolView.Viewer.GetSearchResultsPanel().searchType;
+
+            // A negative visible row count means no layout yet; the empty cells stay as they are.
+            if (GetVisibleRowCount() < 0)
+            {
+                return;
+            }
+
+            int iB;
+
+            switch (searchType)
+            {
+                case SearchType.Symbols:
+                case SearchType.AllFiles:
+                case SearchType.Directory:
+
+                    HeaderTitles = new string[6] { "Nr", "File", "Symbol Nr", "Symbol Name", "Symbol / Domain / Element", "Details" };
+                    ColumnAlignments = new HorizontalAlignment[] { HorizontalAlignment.Right, HorizontalAlignment.Left, HorizontalAlignment.Left, HorizontalAlignment.Left, HorizontalAlignment.Left, HorizontalAlignment.Left };
+
+                    if (symbolResults == null)
+                    {
+                        return;
+                    }
+
+                    RowCount = symbolResults.Count;
+
+                    for (int j = 0; j < 6; j++)
+                    {
+                        // Only the visible window is stored. Cell index 0 is the current top row.
+                        // With top row 100, 25 visible rows and 110 results, the arrays have
+                        // length 25 and only indexes 0 to 9 are filled.
+                        Cells[j] = new string[MathBase.Min(GetVisibleRowCount(), RowCount)];
+
+                        iB = MathBase.Min(GetTopRow() + GetVisibleRowCount(), symbolResults.Count);
+                        for (int i = GetTopRow(); i < iB; i++)
+                        {
+                            try
+                            {
+                                Cells[j][i - GetTopRow()] = GetCellText(j, i);
+                            }
+                            catch (Exception ex)
+                            {
+                                ErrorLog.Report(ex, "Error g1513", Severity.Normal, false);
+                                // A failing cell ends the refresh. Cells not yet filled stay null.
+                                return;
+                            }
+                        }
+                    }
+
+                    // Only AllFiles goes on to copy this state into the search form's results
+                    // panel; Symbols and Directory stop here.
+                    if (searchType != SearchType.AllFiles)
+                    {
+                        return;
+                    }
+
+                    break;
+
+                case SearchType.ColRows:
+
+                    HeaderTitles = new string[6] { "Nr", "File", "Symbol", "Row / Column", "Location", "Keys" };
+                    ColumnAlignments = new HorizontalAlignment[] { HorizontalAlignment.Right, HorizontalAlignment.Left, HorizontalAlignment.Left, HorizontalAlignment.Left, HorizontalAlignment.Right, HorizontalAlignment.Left };
+
+                    if (colRowResults == null)
+                    {
+                        return;
+                    }
+
+                    RowCount = colRowResults.Count;
+
+                    for (int j = 0; j < 6; j++)
+                    {
+                        Cells[j] = new string[MathBase.Min(GetVisibleRowCount(), RowCount)];
+
+                        iB = MathBase.Min(GetTopRow() + GetVisibleRowCount(), colRowResults.Count);
+                        for (int i = GetTopRow(); i < iB; i++)
+                        {
+                            try
+                            {
+                                Cells[j][i - GetTopRow()] = GetCellText(j, i);
+                            }
+                            catch (Exception ex)
+                            {
+                                ErrorLog.Report(ex, "Error g1511", Severity.Normal, false);
+                                return;
+                            }
+                        }
+                    }
+
+                    return;
+
+                case SearchType.Values:
+
+                    HeaderTitles = new string[6] { "Nr", "File", "Symbol", "Column", "Row", "Value" };
+                    ColumnAlignments = new HorizontalAlignment[] { HorizontalAlignment.Right, HorizontalAlignment.Left, HorizontalAlignment.Left, HorizontalAlignment.Right, HorizontalAlignment.Right, HorizontalAlignment.Left };
+
+                    if (valueResults == null)
+                    {
+                        return;
+                    }
+
+                    RowCount = valueResults.Count;
+
+                    for (int j = 0; j < 6; j++)
+                    {
+                        Cells[j] = new string[MathBase.Min(GetVisibleRowCount(), RowCount)];
+
+                        iB = MathBase.Min(GetTopRow() + GetVisibleRowCount(), valueResults.Count);
+                        for (int i = GetTopRow(); i < iB; i++)
+                        {
+                            try
+                            {
+                                Cells[j][i - GetTopRow()] = GetCellText(j, i);
+                            }
+                            catch (Exception ex)
+                            {
+                                ErrorLog.Report(ex, "Error g1512", Severity.Normal, false);
+                                return;
+                            }
+                        }
+                    }
+
+                    return;
+
+                case SearchType.OneFile:
+                default:
+                    return;
+            }
+
+            SearchResultsForm searchForm = symbolView.Viewer.OwnerForm.Workspace.MainBase.SearchForm;
+
+            searchForm.ResultsPanel.searchType = searchType;
+            // ToArray copies only the outer array. The inner per-column string arrays are shared
+            // with this panel.
+            searchForm.ResultsPanel.Cells = Cells.ToArray();
+            searchForm.ResultsPanel.ColumnWidths = ColumnWidths.ToArray();
+            searchForm.ResultsPanel.ColumnStarts = ColumnStarts.ToArray();
+            searchForm.ResultsPanel.ColumnTextWidths = ColumnTextWidths.ToArray();
+            searchForm.ResultsPanel.ColumnMinWidths = ColumnMinWidths.ToArray();
+            searchForm.ResultsPanel.RowOffset = RowOffset;
+            searchForm.ResultsPanel.ColumnOffset = ColumnOffset;
+            searchForm.ResultsPanel.VScrollBar.Maximum = VScrollBar.Maximum;
+            searchForm.ResultsPanel.VScrollBar.SetLargeChange(VScrollBar.GetLargeChange());
+            // The mirrored panel's top row comes from this panel's scroll bar value.
+            searchForm.ResultsPanel.SetTopRow(VScrollBar.Value);
+            searchForm.ResultsPanel.symbolResults = symbolResults;
+        }
+
+        internal List<GDXColRowLstSuchWortStartEndeZeileNummerKlasse> ShowColRowResults(List<GDXColRowLstSuchWortStartEndeZeileNummerKlasse> GDXLstSuchWortStartEndeZeileNummernListeIn, bool GDXLstSuchWortStartEndeZeileNummernListeInSortedUponInput, SearchReplaceNoneEnum enReplace)
+        {
+            colRowResults = GDXLstSuchWortStartEndeZeileNummernListeIn;
+
+            // Before the first layout there are no visible rows. One forced size update is tried;
+            // if there are still no rows, the list is stored and returned without drawing.
+            if (GetVisibleRowCount() <= 0)
+            {
+                HandleSizeChanged(this, null);
+
+                if (GetVisibleRowCount() <= 0)
+                {
+                    return colRowResults;
+                }
+            }
+
+            // The maximum equals the result count. The large change is one row less than a page,
+            // so paging keeps one row of overlap.
+            VScrollBar.Maximum = colRowResults.Count;
+            if (colRowResults.Count > 0)
+            {
+                VScrollBar.SetLargeChange(GetMaxVisibleRows() - 1);
+            }
+
+            // The new list is sorted in place by the current sort column before the first refresh,
+            // so the table opens in the existing order.
+            if (GDXLstSuchWortStartEndeZeileNummernListeInSortedUponInput)
+            {
+                SortColRowResults(ref colRowResults, sortColumn, true);
+            }
+
+            // On the OS file system the bar is always shown. Otherwise it appears only when the
+            // count is above the visible rows minus 2; with 20 visible rows, 19 results show it.
+            ShowVerticalScrollBar(
+                Base.FileSystem == FileSystemEnum.OS ||
+                (colRowResults != null && GetVisibleRowCount() - 2 < colRowResults.Count)
+            );
+
+            RefreshCells();
+
+            statusBar.Caption = $@"Search Results: {colRowResults.Count}";
+
+            // HandleSizeChanged does its work only when the canvas size differs from lastSize.
+            HandleSizeChanged(this, null);
+
+            statusBar.SetCaption(statusBar.Caption, false);
+            GridLineColor = SystemColors.ControlDarkDark;
+            UpdateScrollBars();
+
+            statusBar.Header.Drawable.Invalidate();
+
+            RedrawTimer.Enabled = true;
+
+            // The same list instance is returned, sorted in place when sorting was requested.
+            return colRowResults;
+        }
+
+        internal List<GDXValueLstSuchWortStartEndeZeileNummerKlasse> ShowValueResults(List<GDXValueLstSuchWortStartEndeZeileNummerKlasse> GDXValueLstSuchWortStartEndeZeileNummerListeIn, bool GDXValueLstSuchWortStartEndeZeileNummerInSortedUponInput, SearchReplaceNoneEnum enReplace)
+        {
+            valueResults = GDXValueLstSuchWortStartEndeZeileNummerListeIn;
+
+            if (GetVisibleRowCount() <= 0)
+            {
+                HandleSizeChanged(this, null);
+
+                if (GetVisibleRowCount() <= 0)
+                {
+                    return valueResults;
+                }
+            }
+
+            VScrollBar.Maximum = valueResults.Count;
+            if (valueResults.Count > 0)
+            {
+                VScrollBar.SetLargeChange(GetMaxVisibleRows() - 1);
+            }
+
+            if (GDXValueLstSuchWortStartEndeZeileNummerInSortedUponInput)
+            {
+                SortValueResults(ref valueResults, sortColumn, true);
+            }
+
+            ShowVerticalScrollBar(
+                Base.FileSystem == FileSystemEnum.OS ||
+                (valueResults != null && GetVisibleRowCount() - 2 < valueResults.Count)
+            );
+
+            RefreshCells();
+
+            statusBar.Caption = $@"Search Results: {valueResults.Count}";
+
+            HandleSizeChanged(this, null);
+
+            statusBar.SetCaption(statusBar.Caption, false);
+            GridLineColor = SystemColors.ControlDarkDark;
+            UpdateScrollBars();
+
+            statusBar.Header.Drawable.Invalidate();
+
+            RedrawTimer.Enabled = true;
+
+            return valueResults;
+        }
+
+        internal List<GDXSymbolLstSuchWortStartEndeZeileNummerKlasse> ShowSymbolResults(List<GDXSymbolLstSuchWortStartEndeZeileNummerKlasse> GDXSymbolLstSuchWortStartEndeZeileNummerListeIn, bool GDXSymbolLstSuchWortStartEndeZeileNummerListeInSortedUponInput, SearchReplaceNoneEnum enReplace)
+        {
+            symbolResults = GDXSymbolLstSuchWortStartEndeZeileNummerListeIn;
+
+            if (GetVisibleRowCount() <= 0)
+            {
+                HandleSizeChanged(this, null);
+                if (GetVisibleRowCount() <= 0)
+                {
+                    return symbolResults;
+                }
+            }
+
+            VScrollBar.Maximum = symbolResults.Count;
+            if (symbolResults.Count > 0)
+            {
+                VScrollBar.SetLargeChange(GetMaxVisibleRows() - 1);
+            }
+
+            if (GDXSymbolLstSuchWortStartEndeZeileNummerListeInSortedUponInput)
+            {
+                SortSymbolResults(ref symbolResults, sortColumn, true);
+            }
+
+            ShowVerticalScrollBar(
+                Base.FileSystem == FileSystemEnum.OS ||
+                (symbolResults != null && GetVisibleRowCount() - 2 < symbolResults.Count)
+            );
+
+            RefreshCells();
+
+            statusBar.Caption = $@"Search Results: {symbolResults.Count}";
+
+            HandleSizeChanged(this, null);
+
+            statusBar.SetCaption(statusBar.Caption, false);
+            GridLineColor = SystemColors.ControlDarkDark;
+            UpdateScrollBars();
+
+            statusBar.Header.Drawable.Invalidate();
+
+            RedrawTimer.Enabled = true;
+
+            return symbolResults;
+        }
+
+        /// <summary>
+        /// order[m] is the source position of the entry that ends up at position m. Entries go
+        /// through a temporary array first because writing straight into results would overwrite
+        /// entries still to be read. For example, order {2,0,1} on [a,b,c] gives [c,a,b]. Only the
+        /// first order.Length entries are rewritten.
+        /// </summary>
+        private void ApplyOrder(ref List<GDXSymbolLstSuchWortStartEndeZeileNummerKlasse> results, int[] order)
+        {
+            GDXSymbolLstSuchWortStartEndeZeileNummerKlasse[] iKopie = new GDXSymbolLstSuchWortStartEndeZeileNummerKlasse[results.Count];
+
+            for (int m = 0; m < order.Length; m++)
+            {
+                iKopie[m] = results[order[m]];
+            }
+
+            for (int m = 0; m < order.Length; m++)
+            {
+                results[m] = iKopie[m];
+            }
+        }
+
+        private void SortSymbolResults(ref List<GDXSymbolLstSuchWortStartEndeZeileNummerKlasse> results, int column, bool refresh)
+        {
+            int[] iPointer;
+            string[] jFileKopie;
+            int[] iNummern;
+            string[] iSymbolKopie;
+            string[] iOderEKopie;
+            string[] lZeileKopie;
+            int iMax = 0;
+
+            switch (column)
+            {
+                case 0:
+                    // List.Sort is not stable, so hits with equal numbers may change their
+                    // relative order.
+                    results.Sort((GDXSymbolLstSuchWortStartEndeZeileNummerKlasse x, GDXSymbolLstSuchWortStartEndeZeileNummerKlasse y) => x.SuchWortNummer.CompareTo(y.SuchWortNummer));
+                    break;
+
+                case 1:
+                    jFileKopie = new string[results.Count];
+                    // iPointer starts as 0..n-1, and ApplyOrder reads it as the source positions
+                    // after the keys are sorted.
+                    iPointer = new int[results.Count];
+
+                    for (int n = 0; n < results.Count; n++)
+                    {
+                        jFileKopie[n] = results[n].FolderFile;
+                        iPointer[n] = n;
+                    }
+                    StringIndexSorter.Sort(jFileKopie, iPointer);
+                    ApplyOrder(ref results, iPointer);
+                    break;
+
+                case 2:
+                    iNummern = new int[results.Count];
+
+                    for (int n = 0; n < results.Count; n++)
+                    {
+                        iNummern[n] = results[n].SuchWortZeileOderSpalte;
+                        iMax = MathBase.Max(iMax, iNummern[n]);
+                    }
+                    // The counting sort gets a key range of iMax + 1, so every key must be
+                    // non-negative, and the work grows with the largest key, not only with the
+                    // count. Keys {3,0,3} give iMax 3 and a range of 4. For an empty list iMax
+                    // stays 0 and the range is 1.
+                    iPointer = CountingSorter.SortIndex(iNummern, iMax + 1);
+                    ApplyOrder(ref results, iPointer);
+                    break;
+
+                case 3:
+                    iSymbolKopie = new string[results.Count];
+                    iPointer = new int[results.Count];
+
+                    for (int n = 0; n < results.Count; n++)
+                    {
+                        iSymbolKopie[n] = results[n].SymbolName;
+                        iPointer[n] = n;
+                    }
+                    StringIndexSorter.Sort(iSymbolKopie, iPointer);
+                    ApplyOrder(ref results, iPointer);
+                    break;
+
+                case 4:
+                    iOderEKopie = new string[results.Count];
+                    iPointer = new int[results.Count];
+
+                    for (int n = 0; n < results.Count; n++)
+                    {
+                        iOderEKopie[n] = results[n].ColOderRow;
+                        iPointer[n] = n;
+                    }
+                    StringIndexSorter.Sort(iOderEKopie, iPointer);
+                    ApplyOrder(ref results, iPointer);
+                    break;
+
+                case 5:
+                    lZeileKopie = new string[results.Count];
+                    iPointer = new int[results.Count];
+
+                    for (int n = 0; n < results.Count; n++)
+                    {
+                        lZeileKopie[n] = results[n].Zeile;
+                        iPointer[n] = n;
+                    }
+                    StringIndexSorter.Sort(lZeileKopie, iPointer);
+                    ApplyOrder(ref results, iPointer);
+                    break;
+            }
+
+            if (refresh)
+            {
+                RefreshCells();
+            }
+
+            RedrawTimer.Enabled = true;
+        }
+
+        private void ApplyOrder(ref List<GDXValueLstSuchWortStartEndeZeileNummerKlasse> results, int[] order)
+        {
+            GDXValueLstSuchWortStartEndeZeileNummerKlasse[] iKopie = new GDXValueLstSuchWortStartEndeZeileNummerKlasse[results.Count];
+
+            for (int m = 0; m < order.Length; m++)
+            {
+                iKopie[m] = results[order[m]];
+            }
+
+            for (int m = 0; m < order.Length; m++)
+            {
+                results[m] = iKopie[m];
+            }
+        }
+
+        private void SortValueResults(ref List<GDXValueLstSuchWortStartEndeZeileNummerKlasse> results, int column, bool refresh)
+        {
+            int[] iPointer;
+            int[] iSpalten;
+            int[] iZeilen;
+            string[] iWerte;
+            int iMax = 0;
+
+            switch (column)
+            {
+                case 0:
+                    results.Sort((GDXValueLstSuchWortStartEndeZeileNummerKlasse x, GDXValueLstSuchWortStartEndeZeileNummerKlasse y) => x.SuchWortNummer.CompareTo(y.SuchWortNummer));
+                    break;
+
+                // File and symbol are the same for every value hit (see GetCellText), so sorting
+                // by them leaves the order unchanged.
+                case 1:
+                case 2:
+                    break;
+
+                case 3:
+                    iSpalten = new int[results.Count];
+
+                    for (int m = 0; m < results.Count; m++)
+                    {
+                        iSpalten[m] = results[m].SuchWortCol;
+                        iMax = MathBase.Max(iMax, iSpalten[m]);
+                    }
+                    iPointer = CountingSorter.SortIndex(iSpalten, iMax + 1);
+                    ApplyOrder(ref results, iPointer);
+                    break;
+
+                case 4:
+                    iZeilen = new int[results.Count];
+
+                    for (int p = 0; p < results.Count; p++)
+                    {
+                        iZeilen[p] = results[p].SuchWortRow;
+                        iMax = MathBase.Max(iMax, iZeilen[p]);
+                    }
+                    iPointer = CountingSorter.SortIndex(iZeilen, iMax + 1);
+                    ApplyOrder(ref results, iPointer);
+                    break;
+
+                case 5:
+                    iWerte = new string[results.Count];
+                    iPointer = new int[results.Count];
+
+                    for (int s = 0; s < results.Count; s++)
+                    {
+                        iWerte[s] = results[s].Zeile;
+                        iPointer[s] = s;
+                    }
+                    StringIndexSorter.Sort(iWerte, iPointer);
+                    ApplyOrder(ref results, iPointer);
+                    break;
+            }
+
+            if (refresh)
+            {
+                RefreshCells();
+            }
+
+            RedrawTimer.Enabled = true;
+        }
+
+        private void ApplyOrder(ref List<GDXColRowLstSuchWortStartEndeZeileNummerKlasse> results, int[] order)
+        {
+            GDXColRowLstSuchWortStartEndeZeileNummerKlasse[] iKopie = new GDXColRowLstSuchWortStartEndeZeileNummerKlasse[results.Count];
+
+            for (int m = 0; m < order.Length; m++)
+            {
+                iKopie[m] = results[order[m]];
+            }
+
+            for (int m = 0; m < order.Length; m++)
+            {
+                results[m] = iKopie[m];
+            }
+        }
+
+        private void SortColRowResults(ref List<GDXColRowLstSuchWortStartEndeZeileNummerKlasse> results, int column, bool refresh)
+        {
+            int[] iPointer;
+            string[] iSymbolColA;
+            int[] iLocation;
+            string[] iZeileKopie;
+            int iMax = 0;
+
+            switch (column)
+            {
+                case 0:
+                    results.Sort((GDXColRowLstSuchWortStartEndeZeileNummerKlasse x, GDXColRowLstSuchWortStartEndeZeileNummerKlasse y) => x.SuchWortNummer.CompareTo(y.SuchWortNummer));
+                    break;
+
+                // As for value hits, file and symbol columns are the same for every row and are
+                // not sorted.
+                case 1:
+                case 2:
+                    break;
+
+                case 3:
+                    iSymbolColA = new string[results.Count];
+                    iPointer = new int[results.Count];
+
+                    for (int m = 0; m < results.Count; m++)
+                    {
+                        iSymbolColA[m] = results[m].ColOderRow;
+                        iPointer[m] = m;
+                    }
+                    StringIndexSorter.Sort(iSymbolColA, iPointer);
+                    ApplyOrder(ref results, iPointer);
+                    break;
+
+                case 4:
+                    iLocation = new int[results.Count];
+
+                    for (int o = 0; o < results.Count; o++)
+                    {
+                        iLocation[o] = results[o].SuchWortZeileOderSpalte;
+                        iMax = MathBase.Max(iMax, iLocation[o]);
+                    }
+                    iPointer = CountingSorter.SortIndex(iLocation, iMax + 1);
+                    ApplyOrder(ref results, iPointer);
+                    break;
+
+                case 5:
+                    iZeileKopie = new string[results.Count];
+                    iPointer = new int[results.Count];
+
+                    for (int r = 0; r < results.Count; r++)
+                    {
+                        iZeileKopie[r] = results[r].Zeile;
+                        iPointer[r] = r;
+                    }
+                    StringIndexSorter.Sort(iZeileKopie, iPointer);
+                    ApplyOrder(ref results, iPointer);
+                    break;
+            }
+
+            if (refresh)
+            {
+                RefreshCells();
+            }
+
+            RedrawTimer.Enabled = true;
+        }
+
+        private void BuildContextMenu(MouseEventArgs e)
+        {
+            int Col = -1;
+            int Row = -1;
+
+            if (ColumnStarts != null)
+            {
+                GetCellAt(e.X, e.Y, out Col, out Row);
+            }
+
+            SelectCell(Col, Row);
+
+            // No menu for the header row at the top of the list or for a miss (Row -1). The cell
+            // is still selected before this check.
+            if (Row + GetTopRow() - 1 <= -1)
+            {
+                contextMenu = null;
+                return;
+            }
+
+            contextMenu = new ContextMenu();
+
+            contextMenu.Items.Add("Jump to result (Enter)", null, OnJumpToResultClicked);
+
+            contextMenu.Items.Add("Copy", ImageAndFontBase.ToolTipImages["Copy"], OnCopyClicked);
+        }
+
+        internal override void HandleMouseDown(object sender, MouseEventArgs e)
+        {
+            try
+            {
+                if (e.Buttons == MouseButtons.Alternate)
+                {
+                    BuildContextMenu(e);
+
+                    // On Linux the menu is assigned to the control, not shown directly; a null
+                    // menu clears it.
+                    if (Base.FileSystem == FileSystemEnum.Linux)
+                    {
+                        ContextMenu = contextMenu;
+                    }
+                    else if (contextMenu != null)
+                    {
+                        contextMenu.Show(this);
+                    }
+                }
+
+                base.HandleMouseDown(sender, e);
+            }
+            catch (Exception ex)
+            {
+                ErrorLog.Report(ex, "Error g1522", Severity.Normal);
+            }
+        }
+
+        internal override void HandleMouseUp(object sender, MouseEventArgs e)
+        {
+            try
+            {
+                int Row, Col;
+                HitTest(e, false, out Row, out Col);
+
+                // Only header row clicks that hit a column sort.
+                if (Row != 0 || Col <= -1)
+                {
+                    return;
+                }
+
+                Point location = new Point(e.Location);
+
+                // Sorting happens only when the mouse did not move between down and up, so a drag
+                // on the header does not re-sort.
+                if (mouseDownLocation.X != location.X || mouseDownLocation.Y != location.Y)
+                {
+                    return;
+                }
+
+                // After a re-sort the view goes back to the first row.
+                SetTopRow(0);
+
+                // Clicking the sorted column again flips the direction; a new column always starts
+                // ascending.
+                if (sortColumn == Col)
+                {
+                    SortAscending = !SortAscending;
+                }
+                else
+                {
+                    SortAscending = true;
+                }
+
+                // The sort column is stored before the null check, so the header state changes
+                // even without a symbol view.
+                sortColumn = Col;
+
+                if (symbolView == null)
+                {
+                    return;
+                }
+
+                SearchType sType = symbolView.Viewer.GetSearchResultsPanel().searchType;
+
+                if (sType == SearchType.ColRows)
+                {
+                    SortColRowResults(ref colRowResults, sortColumn, true);
+                }
+                else if (sType == SearchType.Values)
+                {
+                    SortValueResults(ref valueResults, sortColumn, true);
+                }
+                else
+                {
+                    SortSymbolResults(ref symbolResults, sortColumn, true);
+                }
+            }
+            catch (Exception ex)
+            {
+                ErrorLog.Report(ex, "Error g1518", Severity.Normal, false);
+            }
+        }
+
+        internal override void HandleSizeChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                // An unchanged canvas size skips the whole relayout.
+                if (lastSize.Width == Canvas.Width && lastSize.Height == Canvas.Height)
+                {
+                    return;
+                }
+
+                base.HandleSizeChanged(sender, e);
+
+                // The columns are fitted to the width left after a visible vertical scroll bar.
+                ColumnFitter.Fit(Canvas.Width - (IsVerticalScrollBarVisible() ? GridMetrics.ScrollBarWidth : 0), out ColumnLayout);
+
+                UpdateScrollBars();
+
+                VScrollBar.SetLargeChange(GetMaxVisibleRows() - 1);
+
+                switch (searchType)
+                {
+                    case SearchType.Symbols:
+                        ShowVerticalScrollBar(
+                            Base.FileSystem == FileSystemEnum.OS ||
+                            (symbolResults != null && GetVisibleRowCount() - 2 < symbolResults.Count)
+                        );
+
+                        break;
+
+                    case SearchType.ColRows:
+                        ShowVerticalScrollBar(
+                            Base.FileSystem == FileSystemEnum.OS ||
+                            (colRowResults != null && GetVisibleRowCount() - 2 < colRowResults.Count)
+                        );
+
+                        break;
+
+                    case SearchType.Values:
+                        ShowVerticalScrollBar(
+                            Base.FileSystem == FileSystemEnum.OS ||
+                            (valueResults != null && GetVisibleRowCount() - 2 < valueResults.Count)
+                        );
+
+                        break;
+                }
+
+                RedrawTimer.Enabled = true;
+
+                ResizeErrorState = ErrorType.none;
+
+                // lastSize is stored only after a successful pass, so a failed resize is tried
+                // again on the next event.
+                lastSize = Canvas.Size;
+            }
+            catch (Exception ex)
+            {
+                // An error is reported only while no resize error state is set.
+                if (ResizeErrorState == ErrorType.none)
+                {
+                    ErrorLog.Report(ex, "Error g1519", Severity.Normal, false);
+                }
+            }
+        }
+
+        internal override void HandleScroll(object sender, ScrollEventArgs e)
+        {
+            try
+            {
+                base.HandleScroll(sender, e);
+                RedrawTimer.Enabled = true;
+            }
+            catch (Exception ex)
+            {
+                // Only the first scroll failure is reported. The state is set here and not reset
+                // in this method, so later failures are silent.
+                if (ScrollErrorState == ErrorType.none)
+                {
+                    ScrollErrorState = ErrorType.EventError;
+                    ErrorLog.Report(ex, "Error g1520", Severity.Normal, false);
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,1378 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+
+namespace GmsManager
+{
+  class TalroDor : GmsManager.MyForm
+  {
+    GmsTools.UndoHistory<GmsData.SymbolRecords.RecordSet> undoHistory;
+    bool applyingUndoRedo;
+
+    /// <summary>
+    /// Returns true when two neighbouring entries in sorted order have the same key position in
+    /// every dimension. Because textarrayIndices is the sort permutation, only adjacent pairs need
+    /// comparing: with sorted keys (1,2),(1,2), k=1 finds no difference and a message is shown.
+    /// </summary>
+    bool NrRowsNeuEintragNeueZeichenHinzufuegenAndAlreadyExists(string[][] domainsArray, int domainsArrayLength, int[][] fastKeyIndexList, int[] textarrayIndices)
+    {
+      StringBuilder exceptionmessage;
+      bool kontroll;
+      int i;
+      for (int k = 1; k < domainsArrayLength; k++)
+      {
+        kontroll = true;
+        // Dimensions whose position array is null are skipped and count as equal.
+        for (i = domainsArray.Length - 1; i >= 0 && kontroll; i--)
+        {
+          if (fastKeyIndexList[i] != null && fastKeyIndexList[i][textarrayIndices[k]] != fastKeyIndexList[i][textarrayIndices[k - 1]])
+          {
+            kontroll = false;
+          }
+        }
+        if (kontroll)
+        {
+          exceptionmessage = new StringBuilder("Unfortunately you want to paste 2 Elements with identical keys:");
+          GmsTools.Messages.Show(null, exceptionmessage.ToString(), GmsManager.Severity.critical, true);
+          return true;
+        }
+      }
+      return false;
+    }
+
+    /// <summary>
+    /// Flattens a pasted block into one value array plus one text column per dimension. Values are
+    /// ordered column-major over the paste block: for a 2x3 block, index = j*2 + i.
+    /// </summary>
+    internal void NrRowsCopyFreshSetup(string[][] colDomainTexts, string[][] rowDomainTexts, double[][] inputgedehntArray, out double[] copiedValuestemp,
+      out string[][] gedehntesdomainsArraytemp)
+    {
+      int counttemp;
+      int anzDims;
+      bool[] fixedDomains;
+      int[] domainPositions;
+      string fixedName;
+      copiedValuestemp = new double[inputgedehntArray.Length * inputgedehntArray[0].Length];
+      // An extra text column holds the attribute name when the symbol has an attribute dimension.
+      anzDims = DomainCount + (Owner.HasAttributeDim ? 1 : 0);
+      gedehntesdomainsArraytemp = new string[anzDims][];
+      for (int o = 0; o < anzDims; o++)
+      {
+        gedehntesdomainsArraytemp[o] = new string[copiedValuestemp.Length];
+      }
+      counttemp = 0;
+      fixedDomains = Owner.FixedDomains;
+      domainPositions = Owner.SelectedDomainPositions;
+      // Fixed (filtered) domains are not part of the pasted headers, so every record gets the
+      // currently selected element for them.
+      if (fixedDomains != null)
+      {
+        for (int p = 0; p < DomainCount; p++)
+        {
+          if (!fixedDomains[p])
+          {
+            continue;
+          }
+          fixedName = Owner.Model.KeyNamen[Owner.ShowHide == GmsManager.ShowHideEnum.ShowCombinationOfAllInDomain
+            ? Owner.AllDomainKeys[p][domainPositions[p]]
+            : Owner.DomainKeys[p][domainPositions[p]]];
+          for (int s = 0; s < gedehntesdomainsArraytemp[0].Length; s++)
+          {
+            gedehntesdomainsArraytemp[p][s] = fixedName;
+          }
+        }
+      }
+      for (int j = 0; j < inputgedehntArray[0].Length; j++)
+      {
+        for (int i = 0; i < inputgedehntArray.Length; i++)
+        {
+          for (int x = 0; x < RowDimCount; x++)
+          {
+            // The display placeholder for an empty name is stored as the empty string.
+            gedehntesdomainsArraytemp[RowDims[x]][counttemp] = rowDomainTexts[x][j] == GmsManager.Base.EmptyName ? "" : rowDomainTexts[x][j];
+          }
+          for (int y = 0; y < ColDimCount; y++)
+          {
+            gedehntesdomainsArraytemp[ColDims[y]][counttemp] = colDomainTexts[y][i] == GmsManager.Base.EmptyName ? "" : colDomainTexts[y][i];
+          }
+          copiedValuestemp[counttemp] = inputgedehntArray[i][j];
+          counttemp = counttemp + 1;
+        }
+      }
+    }
+
+    /// <summary>
+    /// Builds one set per dimension from the current domain keys. The attribute set, when present,
+    /// holds 0..ValueRowCount-1; index 0 comes from the default array value.
+    /// </summary>
+    private HashSet<int>[] CreateKeySets(int[][] domainKeys, string[][] texts)
+    {
+      HashSet<int>[] keySets = new HashSet<int>[texts.Length];
+      int[] attributes;
+      for (int e = 0; e < DomainCount; e++)
+      {
+        keySets[e] = new HashSet<int>(domainKeys[e]);
+      }
+      if (texts.Length > DomainCount)
+      {
+        attributes = new int[ValueRowCount];
+        for (int g = 1; g < ValueRowCount; g++)
+        {
+          attributes[g] = g;
+        }
+        keySets[DomainCount] = new HashSet<int>(attributes);
+      }
+      return keySets;
+    }
+
+    /// <summary>
+    /// Maps every key text to a key index: existing names first, then names added earlier in this
+    /// paste, else a new index after keyBase. With keyBase 10 the first new name gets 11, the
+    /// second 12.
+    /// </summary>
+    private void AssignKeyIndices(int anzahl, int keyBase, string[][] texts, ref HashSet<int>[] keySets, ref int[] sortIndices,
+      ref Dictionary<string, int> newKeyNames, Dictionary<string, int> KeyNamenDictOri, out int[][] keyIndices)
+    {
+      keyIndices = new int[DomainCount][];
+      for (int i = 0; i < DomainCount; i++)
+      {
+        keyIndices[i] = new int[anzahl];
+      }
+      for (int m = 0; m < anzahl; m++)
+      {
+        sortIndices[m] = m;
+        string[] recordTexts = new string[DomainCount];
+        for (int p = 0; p < DomainCount; p++)
+        {
+          recordTexts[p] = texts[p][m];
+        }
+        for (int r = 0; r < DomainCount; r++)
+        {
+          int index = -1;
+          if (KeyNamenDictOri.ContainsKey(recordTexts[r]))
+          {
+            index = KeyNamenDictOri[recordTexts[r]];
+          }
+          else if (newKeyNames.ContainsKey(recordTexts[r]))
+          {
+            index = newKeyNames[recordTexts[r]];
+          }
+          else
+          {
+            // The new index is keyBase plus the count after the add, so this line and the next
+            // agree.
+            newKeyNames.Add(recordTexts[r], keyBase + 1 + newKeyNames.Count);
+            index = keyBase + newKeyNames.Count;
+          }
+          keyIndices[r][m] = index;
+          if (!keySets[r].Contains(index))
+          {
+            keySets[r].Add(index);
+          }
+        }
+      }
+    }
+
+    private int FindKeyPosition(int start, int dim, HashSet<int>[] keySets, int key)
+    {
+      int[] keys = keySets[dim].ToArray();
+      for (int g = start; g < keys.Length; g++)
+      {
+        if (keys[g] == key)
+        {
+          return g;
+        }
+      }
+      return keys.Length - 1;
+    }
+
+    /// <summary>
+    /// Widens a dimension's key set to all known keys plus the pasted ones, and returns a lookup
+    /// table from key index to its position in that set.
+    /// </summary>
+    private int[] ExtendDomainKeys(int anzahl, int keyCountWithNew, int keyBase, int dim, HashSet<int>[] keySets,
+      Dictionary<string, int> HinzugefuegteKeyNamenUndPositionen, int[][] keyIndices, out HashSet<int> addedKeys, out HashSet<int> allKeys)
+    {
+      int[] keys;
+      int[] positions;
+      addedKeys = new HashSet<int>();
+      allKeys = new HashSet<int>(AllDomainKeys == null ? DomainKeys[dim] : AllDomainKeys[dim]);
+      for (int p = 0; p < anzahl; p++)
+      {
+        // Keys not above keyBase already exist in the model; finding one outside the domain list
+        // means the domain is being extended.
+        if (keyIndices[dim][p] <= keyBase && !allKeys.Contains(keyIndices[dim][p]))
+        {
+          Owner.DomainsExtended = true;
+          allKeys.Add(keyIndices[dim][p]);
+        }
+      }
+      keys = keySets[dim].ToArray();
+      for (int r = 0; r < keys.Length; r++)
+      {
+        allKeys.Add(keys[r]);
+      }
+      keySets[dim] = allKeys;
+      keys = keySets[dim].ToArray();
+      // Sized to cover every key index, including newly created ones, so the lookup below does not
+      // run out of range.
+      positions = new int[keyCountWithNew + HinzugefuegteKeyNamenUndPositionen.Count + 1];
+      for (int s = 0; s < keys.Length; s++)
+      {
+        // Positions follow HashSet enumeration order, not numeric key order.
+        positions[keys[s]] = s;
+      }
+      return positions;
+    }
+
+    /// <summary>
+    /// Converts key indices to per-dimension positions. The attribute column maps names through
+    /// bratezaLMUpLoDict; any other text makes the method return null.
+    /// </summary>
+    private int[][] BuildKeyPositions(int anzahl, int keyCountWithNew, int keyBase, HashSet<int>[] originalKeySets, HashSet<int>[] keySets,
+      Dictionary<string, int> HinzugefuegteKeyNamenUndPositionen, int[][] keyIndices, string[][] texts, out int[][] addedKeys, out int[][] allKeys)
+    {
+      int[][] positions = new int[originalKeySets.Length][];
+      addedKeys = new int[DomainCount][];
+      allKeys = new int[DomainCount][];
+      for (int p = 0; p < DomainCount; p++)
+      {
+        HashSet<int> added, all;
+        int[] keyPositionen = ExtendDomainKeys(anzahl, keyCountWithNew, keyBase, p, keySets, HinzugefuegteKeyNamenUndPositionen, keyIndices, out added, out all);
+        positions[p] = new int[anzahl];
+        for (int w = 0; w < anzahl; w++)
+        {
+          positions[p][w] = keyPositionen[keyIndices[p][w]];
+        }
+        addedKeys[p] = added.ToArray();
+        allKeys[p] = all.ToArray();
+      }
+      if (positions.Length == DomainCount + 1)
+      {
+        positions[DomainCount] = new int[anzahl];
+        for (int x = 0; x < anzahl; x++)
+        {
+          string attribute = texts[DomainCount][x];
+          if (!GmsManager.Base.bratezaLMUpLoDict.ContainsKey(attribute))
+          {
+            GmsTools.Messages.Show(null, "Please use the key words Level, Margin, Lower, Upper or Scale for Variable or Equation in the last dimension.", GmsManager.Severity.critical, true);
+            return null;
+          }
+          positions[DomainCount][x] = GmsManager.Base.bratezaLMUpLoDict[attribute];
+        }
+      }
+      return positions;
+    }
+
+    /// <summary>
+    /// With zero records the keys never count as equal; otherwise only the domain dimensions are
+    /// compared.
+    /// </summary>
+    private bool KeysEqual(int[] keys1, int[] keys2, int anzahl)
+    {
+      if (anzahl == 0)
+      {
+        return false;
+      }
+      for (int e = 0; e < DomainCount; e++)
+      {
+        if (keys1[e] != keys2[e])
+        {
+          return false;
+        }
+      }
+      return true;
+    }
+
+    private GmsData.SymbolRecords.Record CreateRecord(string[][] texts, double[] values, double oldValue, int index, int attribute)
+    {
+      string[] keys = new string[DomainCount];
+      for (int h = 0; h < DomainCount; h++)
+      {
+        keys[h] = texts[h][index];
+      }
+      return new GmsData.SymbolRecords.Record(keys, values[index], oldValue, attribute);
+    }
+
+    private GmsData.SymbolRecords.Record CreateRecord(string[][] texts, double[] values, double oldValue, int[] indices, int position, int attribute)
+    {
+      string[] keys = new string[DomainCount];
+      for (int i = 0; i < DomainCount; i++)
+      {
+        keys[i] = texts[i][indices[position]];
+      }
+      return new GmsData.SymbolRecords.Record(keys, values[indices[position]], oldValue, attribute);
+    }
+
+    private GmsData.SymbolRecords.Record CreateRecord(string[][] texts, double value, double oldValue, int[] indices, int position, int attribute)
+    {
+      string[] keys = new string[DomainCount];
+      for (int i = 0; i < DomainCount; i++)
+      {
+        keys[i] = texts[i][indices[position]];
+      }
+      return new GmsData.SymbolRecords.Record(keys, value, oldValue, attribute);
+    }
+
+    /// <summary>
+    /// Binary search over records sorted lexicographically by key position. When the key is
+    /// missing, found is false and the return value is the insertion point.
+    /// </summary>
+    private int FindRecord(List<List<int>> AlleKeysPositionenListe, int[] keys, int low, int high, ref bool found)
+    {
+      found = true;
+      if (high < low)
+      {
+        found = false;
+        return low;
+      }
+      // Shift binds looser than +, so this is (low + high) / 2.
+      int middle = low + high >> 1;
+      for (int g = 0; g < keys.Length; g++)
+      {
+        if (keys[g] > AlleKeysPositionenListe[g][middle])
+        {
+          return FindRecord(AlleKeysPositionenListe, keys, middle + 1, high, ref found);
+        }
+        if (keys[g] < AlleKeysPositionenListe[g][middle])
+        {
+          return FindRecord(AlleKeysPositionenListe, keys, low, middle - 1, ref found);
+        }
+      }
+      return middle;
+    }
+
+    /// <summary>
+    /// A record is default only if every value row matches its own default, for example level,
+    /// lower and upper together.
+    /// </summary>
+    private bool HasDefaultValues(double[] defaults, List<List<double>> AlleRecvsListe, int index)
+    {
+      for (int c = 0; c < Values.Length; c++)
+      {
+        if (AlleRecvsListe[c][index] != defaults[c])
+        {
+          return false;
+        }
+      }
+      return true;
+    }
+
+    /// <summary>
+    /// Merges sorted pasted records into the record lists. An existing record is overwritten in one
+    /// value row; a missing one is inserted at its search position with defaults in the other rows.
+    /// Rows that become all-default are removed afterwards unless keepDefaultValues is set.
+    /// </summary>
+    private void MergeRecords(int anzahl, string[][] keyTexts, double[] values, int[][] keyPositions, int[] sortIndices,
+      int[][] addedKeys, int[][] allKeys, bool keepDefaultValues)
+    {
+      List<List<int>> keyLists = new List<List<int>>();
+      List<List<double>> valueLists = new List<List<double>>();
+      double[] defaults;
+      bool hasAttributeDim;
+      List<int> removable;
+      List<GmsData.SymbolRecords.Record> changes;
+      int[] removeRows;
+      // A symbol with no data starts with one empty list per value row so the inserts below have
+      // something to go into.
+      if (Values == null)
+      {
+        Values = new double[Owner.ValueRowCount][];
+        for (int x = 0; x < Values.Length; x++)
+        {
+          Values[x] = new double[0];
+        }
+      }
+      defaults = new double[Values.Length];
+      for (int y = 0; y < Values.Length; y++)
+      {
+        defaults[y] = DefaultValues[GmsManager.Base.bratezaLMUpLoEnumArray[y]];
+      }
+      for (int v = 0; v < Values.Length; v++)
+      {
+        valueLists.Add(Values[v].ToList());
+      }
+      for (int d = 0; d < DomainCount; d++)
+      {
+        keyLists.Add(RecordKeys[d].ToList());
+      }
+      hasAttributeDim = Owner.HasAttributeDim;
+      removable = new List<int>();
+      changes = new List<GmsData.SymbolRecords.Record>();
+      for (int ce = 0; ce < anzahl; ce++)
+      {
+        double oldValue = 0d;
+        int[] keys = new int[DomainCount];
+        bool found = false;
+        int position;
+        int valueRow;
+        for (int d = 0; d < DomainCount; d++)
+        {
+          keys[d] = keyPositions[d][ce];
+        }
+        if (keyLists.Count != 0)
+        {
+          position = FindRecord(keyLists, keys, 0, keyLists[0].Count - 1, ref found);
+        }
+        else
+        {
+          // With no domain dimensions the single scalar record is always at position 0.
+          position = 0;
+          found = true;
+        }
+        valueRow = hasAttributeDim ? GmsManager.Base.bratezaLMUpLoDict[keyTexts[DomainCount][ce]] : 0;
+        if (found)
+        {
+          if (!applyingUndoRedo)
+          {
+            oldValue = valueLists[valueRow][position];
+          }
+          valueLists[valueRow][position] = values[ce];
+          if (keyLists.Count > 0 && !keepDefaultValues && HasDefaultValues(defaults, valueLists, position))
+          {
+            removable.Add(position);
+            for (int d = 0; d < keyLists.Count; d++)
+            {
+              UsedKeysPerDim[d].Add(keys[d]);
+            }
+          }
+        }
+        else if (values[ce] != defaults[valueRow] || keepDefaultValues)
+        {
+          // An insert shifts later rows down, so removal indices already collected at or after
+          // this point move by one.
+          if (keyLists.Count > 0 && position < keyLists[0].Count)
+          {
+            for (int r = 0; r < removable.Count; r++)
+            {
+              if (removable[r] >= position)
+              {
+                removable[r]++;
+              }
+            }
+          }
+          for (int d = 0; d < keyLists.Count; d++)
+          {
+            if (position >= keyLists[d].Count)
+            {
+              keyLists[d].Add(keys[d]);
+            }
+            else
+            {
+              keyLists[d].Insert(position, keys[d]);
+            }
+          }
+          if (position >= valueLists[0].Count)
+          {
+            for (int r = 0; r < ValueRowCount; r++)
+            {
+              valueLists[r].Add(r == valueRow ? values[ce] : DefaultValues[GmsManager.Base.bratezaLMUpLoEnumArray[r]]);
+            }
+          }
+          else
+          {
+            for (int r = 0; r < ValueRowCount; r++)
+            {
+              valueLists[r].Insert(position, r == valueRow ? values[ce] : DefaultValues[GmsManager.Base.bratezaLMUpLoEnumArray[r]]);
+            }
+          }
+        }
+        // Every pasted value is recorded, including skipped defaults; oldValue stays 0 for new
+        // records.
+        if (!applyingUndoRedo)
+        {
+          changes.Add(CreateRecord(keyTexts, values, oldValue, ce, valueRow));
+        }
+      }
+      if (!applyingUndoRedo)
+      {
+        undoHistory.Push(new GmsData.SymbolRecords.RecordSet(changes.ToArray()), true);
+      }
+      // Duplicates are dropped and rows removed from the end so earlier indices stay valid.
+      removeRows = new HashSet<int>(removable).ToArray();
+      Array.Sort(removeRows);
+      for (int r = removeRows.Length - 1; r >= 0; r--)
+      {
+        int row = removeRows[r];
+        for (int v = 0; v < Values.Length; v++)
+        {
+          valueLists[v].RemoveAt(row);
+        }
+        for (int d = 0; d < DomainCount; d++)
+        {
+          keyLists[d].RemoveAt(row);
+        }
+      }
+      for (int d = 0; d < DomainCount; d++)
+      {
+        RecordKeys[d] = keyLists[d].ToArray();
+      }
+      for (int v = 0; v < Values.Length; v++)
+      {
+        Values[v] = valueLists[v].ToArray();
+      }
+    }
+
+    /// <summary>
+    /// Decides whether a record key still fits the ordered search in FindRecordRow; passed records
+    /// that a key above the sought one was already accepted.
+    /// </summary>
+    internal bool IsKeyInRange(int recordKey, int key, int previousKey, bool stopAbove, bool checkPrevious, bool reserved, ref bool passed)
+    {
+      if (recordKey > key && previousKey == -1)
+      {
+        passed = true;
+        return true;
+      }
+      if (recordKey <= key && recordKey >= previousKey)
+      {
+        return recordKey == key || passed;
+      }
+      if (stopAbove && recordKey > key)
+      {
+        passed = false;
+        return false;
+      }
+      if (!checkPrevious || recordKey >= previousKey)
+      {
+        return true;
+      }
+      return recordKey == key;
+    }
+
+    /// <summary>
+    /// Walks records in order and returns the last row that still matches or precedes the keys;
+    /// int.MaxValue means there are no records. exactMatch is set only on an exact match.
+    /// </summary>
+    internal int FindRecordRow(int[] keys, int anzahl, ref bool exactMatch)
+    {
+      int[] previousKeys;
+      int[] currentKeys;
+      int result;
+      bool exact, passed, matching, below;
+      exactMatch = false;
+      previousKeys = new int[keys.Length];
+      for (int g = 0; g < DomainCount; g++)
+      {
+        previousKeys[g] = -1;
+      }
+      result = int.MaxValue;
+      if (RecordKeys[0].Length == 0)
+      {
+        return result;
+      }
+      for (int h = 0; h < anzahl; h++)
+      {
+        exact = true;
+        passed = false;
+        matching = true;
+        below = true;
+        currentKeys = new int[keys.Length];
+        if (h >= RecordKeys[0].Length)
+        {
+          exactMatch = false;
+          return result;
+        }
+        for (int s = 0; s < DomainCount && (matching | passed); s++)
+        {
+          int recordKey = RecordKeys[s][h];
+          int key = keys[s];
+          if (IsKeyInRange(recordKey, key, previousKeys[s], below, exact, below, ref passed))
+          {
+            if (recordKey < key)
+            {
+              below = false;
+            }
+            if (recordKey != key)
+            {
+              exact = false;
+            }
+            currentKeys[s] = recordKey;
+            if (recordKey > previousKeys[s] && recordKey != key)
+            {
+              passed = true;
+            }
+          }
+          else
+          {
+            matching = false;
+            below = false;
+            exact = false;
+          }
+        }
+        if (matching | passed)
+        {
+          previousKeys = currentKeys.ToArray();
+          result = h;
+          if (exact)
+          {
+            exactMatch = true;
+            return result;
+          }
+        }
+      }
+      return result;
+    }
+
+    private int FindRecordByDomainKeys(int[] keys, List<List<int>> AlleKeysPositionenListe, int low, int high, int dim, ref bool found)
+    {
+      found = true;
+      if (high < low)
+      {
+        found = false;
+        return low;
+      }
+      int middle = low + high >> 1;
+      for (int h = 0; h < DomainCount; h++)
+      {
+        int key = DomainKeys[h][AlleKeysPositionenListe[h][middle]];
+        if (keys[h] > key)
+        {
+          return FindRecordByDomainKeys(keys, AlleKeysPositionenListe, middle + 1, high, dim, ref found);
+        }
+        if (keys[h] < key)
+        {
+          return FindRecordByDomainKeys(keys, AlleKeysPositionenListe, low, middle - 1, dim, ref found);
+        }
+      }
+      return middle;
+    }
+
+    /// <summary>
+    /// Writes the merged key sets back as domain keys. For "*" domains in the combination view the
+    /// pasted keys are added to the domain, and new keys above keyBase are moved down by one
+    /// position.
+    /// </summary>
+    private void UpdateDomainKeys(int keyBase, HashSet<int>[] keySets, ref int[][] positions, ref int[][] keyIndices, ref int[] maxKeys)
+    {
+      HashSet<int> alleNeuenKeys = new HashSet<int>();
+      HashSet<int> domainKeys;
+      HashSet<int> sternKeys;
+      int[] neueKeys;
+      for (int h = 0; h < DomainCount; h++)
+      {
+        // In the combination view, "*" domains are rebuilt below instead.
+        if (ShowHide != GmsManager.ShowHideEnum.ShowCombinationOfAllInDomain || Owner.Symbol.Domains[h] != "*")
+        {
+          DomainKeys[h] = keySets[h].ToArray();
+        }
+        domainKeys = new HashSet<int>(AllDomainKeys[h]);
+        for (int m = 0; m < keyIndices[h].Length; m++)
+        {
+          domainKeys.Add(keyIndices[h][m]);
+          alleNeuenKeys.Add(keyIndices[h][m]);
+        }
+        AllDomainKeys[h] = domainKeys.ToArray();
+        maxKeys[h] = DomainKeys[h].Length == 0 ? 0 : DomainKeys[h].Max();
+      }
+      if (ShowHide != GmsManager.ShowHideEnum.ShowCombinationOfAllInDomain)
+      {
+        return;
+      }
+      neueKeys = alleNeuenKeys.ToArray();
+      Array.Sort(neueKeys);
+      for (int p = 0; p < DomainCount; p++)
+      {
+        if (Owner.Symbol.Domains[p] != "*")
+        {
+          continue;
+        }
+        sternKeys = new HashSet<int>(keySets[p]);
+        for (int v = 0; v < positions[p].Length; v++)
+        {
+          if (keyIndices[p][v] > keyBase)
+          {
+            positions[p][v] = keyIndices[p][v] - 1;
+          }
+        }
+        for (int w = 0; w < neueKeys.Length; w++)
+        {
+          sternKeys.Add(neueKeys[w]);
+        }
+        DomainKeys[p] = sternKeys.ToArray();
+        maxKeys[p] = DomainKeys[p].Length == 0 ? 0 : DomainKeys[p].Max();
+        keyIndices[p] = new HashSet<int>(neueKeys).ToArray();
+      }
+    }
+
+    private void ExtractRecords(GmsData.SymbolRecords.Record[] records, out double[] values, out string[][] texts, bool useOldValues)
+    {
+      bool hasAttributeDim;
+      int anzDims;
+      values = new double[records.Length];
+      hasAttributeDim = Owner.HasAttributeDim;
+      anzDims = DomainCount + (hasAttributeDim ? 1 : 0);
+      texts = new string[anzDims][];
+      for (int h = 0; h < anzDims; h++)
+      {
+        texts[h] = new string[records.Length];
+      }
+      for (int i = 0; i < records.Length; i++)
+      {
+        values[i] = useOldValues ? records[i].OldValue : records[i].NewValue;
+        for (int m = 0; m < DomainCount; m++)
+        {
+          texts[m][i] = records[i].Keys[m];
+        }
+        if (hasAttributeDim)
+        {
+          texts[DomainCount][i] = GmsManager.Base.bratezaLMUpLoArray[records[i].Attribute];
+        }
+      }
+    }
+
+    /// <summary>
+    /// Preloads names added earlier but not yet published, numbered from BaseKeyCount + 1, so a
+    /// repeated paste reuses their indices.
+    /// </summary>
+    private void CreateNewKeyNames(int keyCount, out int keyCountWithNew, out int keyBase, out Dictionary<string, int> newKeyNames)
+    {
+      newKeyNames = new Dictionary<string, int>(StringComparer.InvariantCultureIgnoreCase);
+      if (NewKeyNames != null)
+      {
+        for (int f = 0; f < NewKeyNames.Count; f++)
+        {
+          newKeyNames.Add(NewKeyNames[f], BaseKeyCount + 1 + f);
+        }
+      }
+      keyBase = keyCount;
+      keyCountWithNew = keyCount + (NewKeyNames == null ? 0 : NewKeyNames.Count);
+    }
+
+    /// <summary>
+    /// Returns false when an attribute name is unknown or two pasted records share keys; the record
+    /// data is left unchanged in those cases.
+    /// </summary>
+    private bool ApplyRecords(Dictionary<string, int> KeyNamenDict, string[][] texts, double[] values, out int[][] keyIndices, bool keepDefaultValues)
+    {
+      int keyCountWithNew, keyBase;
+      int anzahl = values.Length;
+      HashSet<int>[] originalKeySets = CreateKeySets(DomainKeys, texts);
+      HashSet<int>[] keySets = CreateKeySets(DomainKeys, texts);
+      Dictionary<string, int> newKeyNames;
+      int[] sortIndices = new int[values.Length];
+      int[] maxKeys = new int[DomainCount];
+      int[][] addedKeys, allKeys;
+      int[][] positions;
+      CreateNewKeyNames(KeyNamenDict.Count, out keyCountWithNew, out keyBase, out newKeyNames);
+      AssignKeyIndices(anzahl, keyBase, texts, ref keySets, ref sortIndices, ref newKeyNames, KeyNamenDict, out keyIndices);
+      positions = BuildKeyPositions(anzahl, keyCountWithNew, keyBase, originalKeySets, keySets, newKeyNames, keyIndices, texts, out addedKeys, out allKeys);
+      if (positions == null)
+      {
+        return false;
+      }
+      UpdateDomainKeys(keyBase, keySets, ref positions, ref keyIndices, ref maxKeys);
+      // Sorting by position lets the duplicate check compare only neighbours and lets MergeRecords
+      // insert in ascending order.
+      GmsTools.RecordSorting.SortRecords(null, positions, DomainCount, DomainCount, true, maxKeys, ref sortIndices);
+      if (NrRowsNeuEintragNeueZeichenHinzufuegenAndAlreadyExists(texts, values.Length, positions, sortIndices))
+      {
+        return false;
+      }
+      UsedKeysPerDim = new List<HashSet<int>>();
+      for (int x = 0; x < DomainCount; x++)
+      {
+        UsedKeysPerDim.Add(new HashSet<int>());
+      }
+      MergeRecords(anzahl, texts, values, positions, sortIndices, addedKeys, allKeys, keepDefaultValues);
+      // The pending new names replace the list so PublishChanges can add them to the model.
+      NewKeyNames = new List<string>();
+      foreach (KeyValuePair<string, int> entry in newKeyNames)
+      {
+        NewKeyNames.Add(entry.Key);
+      }
+      return true;
+    }
+
+    /// <summary>
+    /// Writes pasted values into existing cells; cells that are not paste targets are queued as new
+    /// rows.
+    /// </summary>
+    private void InsertCopiedValues(int gmslmupsongiven, int rstart, int rend, double[] copiedValues, int indexWert0Erster, int[] temptextarraysfastkey, int[] temptextarraysCRowIndices,
+      int NormierungWertKeynamen, int anzArraysCounter, bool temptextarraysvariantcontrol, ref int countertemp, ref List<int> extenedInsertRowNr)
+    {
+      int counterRowNr = indexWert0Erster;
+      int rowLimit;
+      int position;
+      int zeile;
+      int spalte;
+      if (GmsManager.Base.ShowCombinationsHash.Contains(ShowHide))
+      {
+        rowLimit = RowLength;
+      }
+      else
+      {
+        rowLimit = NormierungWertKeynamen;
+      }
+      for (int j = rstart; j < rend && counterRowNr < rowLimit; j++)
+      {
+        if (IsPasteTarget(gmslmupsongiven, j, temptextarraysvariantcontrol, counterRowNr, anzArraysCounter))
+        {
+          position = temptextarraysvariantcontrol ? counterRowNr : anzArraysCounter;
+          zeile = position / RecordKeys[0].Length;
+          if (temptextarraysCRowIndices != null)
+          {
+            zeile = temptextarraysCRowIndices[zeile];
+          }
+          spalte = position - zeile * RecordKeys[0].Length;
+          Values[zeile][spalte] = copiedValues[j - rstart];
+          counterRowNr++;
+        }
+        else
+        {
+          extenedInsertRowNr.Add(j);
+          countertemp = countertemp + 1;
+        }
+      }
+    }
+
+    private void CollectNewRowPositions(int indexWert0Erster, int anzArraysCounter, double[] copiedValues, List<int> NeuEinzufuegendeWerteRowNr,
+      ref List<double> neueHilfsArrayListOld, ref List<List<int>> ArrayAllerPositionenJeDim, ref List<int> AnzahlNeuEinzufuegenderWerteJeCol)
+    {
+      int countercolnextgreater = 0;
+      int[] arrayPositionentemp = new int[ColDims.Length];
+      if (GmsManager.Base.ShowCombinationsHash.Contains(ShowHide))
+      {
+        countercolnextgreater = indexWert0Erster;
+      }
+      for (int counterMainColWhichAreAbove = 0; counterMainColWhichAreAbove < ColDims.Length; counterMainColWhichAreAbove++)
+      {
+        arrayPositionentemp[counterMainColWhichAreAbove] = GetHeaderPosition(GmsManager.ColumnRowsBoth.Col, ColHeader, ColDims,
+          indexWert0Erster, counterMainColWhichAreAbove, ref countercolnextgreater, false);
+      }
+      for (int f = 0; f < NeuEinzufuegendeWerteRowNr.Count; f++)
+      {
+        int[] positionen = new int[DomainCount + (Owner.HasAttributeDim ? 1 : 0)];
+        int rowNrTemp = NeuEinzufuegendeWerteRowNr[f];
+        bool mymultiplikatorkontrollesum;
+        countercolnextgreater = rowNrTemp;
+        neueHilfsArrayListOld.Add(copiedValues[rowNrTemp - anzArraysCounter]);
+        for (int counterMainColWhichAreAbove = 0; counterMainColWhichAreAbove < ColDims.Length; counterMainColWhichAreAbove++)
+        {
+          positionen[ColDims[counterMainColWhichAreAbove]] = GetHeaderPosition(GmsManager.ColumnRowsBoth.Col, ColHeader, ColDims,
+            indexWert0Erster, counterMainColWhichAreAbove, ref countercolnextgreater, false);
+          ArrayAllerPositionenJeDim[ColDims[counterMainColWhichAreAbove]].Add(arrayPositionentemp[counterMainColWhichAreAbove]);
+        }
+        if (GmsManager.Base.ShowCombinationsHash.Contains(ShowHide))
+        {
+          countercolnextgreater = rowNrTemp;
+        }
+        for (int counterMainRow = 0; counterMainRow < RowDims.Length; counterMainRow++)
+        {
+          positionen[RowDims[counterMainRow]] = GetHeaderPosition(GmsManager.ColumnRowsBoth.Row, RowHeader, RowDims,
+            rowNrTemp, counterMainRow, ref countercolnextgreater, false);
+          ArrayAllerPositionenJeDim[RowDims[counterMainRow]].Add(positionen[RowDims[counterMainRow]]);
+        }
+        mymultiplikatorkontrollesum = false;
+        AnzahlNeuEinzufuegenderWerteJeCol.Add(
+          GmsManager.MyForm.FindRecordIndex(RecordKeys, positionen, 0, RecordKeys[0].Length - 1, ref mymultiplikatorkontrollesum, DomainCount));
+      }
+    }
+
+    private void PrepareNewRows(int[] copiedValuesMemberIndices, int OriginalNrRowOfTKey, int indexWert0Erster, int indexWert0Zweiter, int ersteZeile,
+      int anzArraysCounter, int NormierungWertKeynamen, int[] extentedNrValuesCtKey,
+      double[] copiedValues, ref List<double> neueHilfsArrayListOld,
+      ref List<List<int>> ArrayAllerPositionenJeDim, ref List<int> AnzahlNeuEinzufuegenderWerteJeCol, ref List<int> anzahlNeueZeilen)
+    {
+      int[] rowIndices = null;
+      bool rangeChanged = false;
+      int rangeStart, rangeEnd, rangeCount;
+      bool rangeFound;
+      List<int> NeuEinzufuegendeWerteTableNr;
+      PreparePasteRange(OriginalNrRowOfTKey, indexWert0Erster, indexWert0Zweiter, ersteZeile, anzArraysCounter,
+        out rangeStart, out rangeEnd, out rangeCount, ref rowIndices, out rangeFound, ref rangeChanged);
+      NeuEinzufuegendeWerteTableNr = new List<int>();
+      CollectNewRowNumbers(OriginalNrRowOfTKey, indexWert0Erster, indexWert0Zweiter, ersteZeile, anzArraysCounter, NormierungWertKeynamen,
+        copiedValues, ref NeuEinzufuegendeWerteTableNr);
+      anzahlNeueZeilen.Add(NeuEinzufuegendeWerteTableNr.Count);
+      if (NeuEinzufuegendeWerteTableNr.Count > 0)
+      {
+        CollectNewRowPositions(ersteZeile, anzArraysCounter, copiedValues, NeuEinzufuegendeWerteTableNr, ref neueHilfsArrayListOld,
+          ref ArrayAllerPositionenJeDim, ref AnzahlNeuEinzufuegenderWerteJeCol);
+      }
+    }
+
+    /// <summary>
+    /// With an attribute dimension, consecutive entries with equal domain keys form one record;
+    /// their values go to the value row named by the attribute.
+    /// </summary>
+    private void InsertNewRecordsWithAttribute(List<double> NeuEinzufuegendeWerte, List<List<int>> ArrayAllerPositionenJeDim,
+      int[] NeueExperimenteIndicesTableSortOriSort, int[] NeueExperimenteTableSortIndices)
+    {
+      var NeueExperimenteIndices = new List<int>();
+      int[] antemp = new int[DomainCount];
+      int[] TableSortOriSortExperimenteIndices = new int[DomainCount];
+      double[][] XTTempRecetdVars;
+      for (int j = 0; j < DomainCount; j++)
+      {
+        antemp[j] = -1;
+      }
+      for (int j = 0; j < NeueExperimenteIndicesTableSortOriSort.Length; j++)
+      {
+        for (int k = 0; k < DomainCount; k++)
+        {
+          TableSortOriSortExperimenteIndices[k] =
+            ArrayAllerPositionenJeDim[k][NeueExperimenteIndicesTableSortOriSort[j]];
+        }
+        if (!SameKeys(TableSortOriSortExperimenteIndices, antemp))
+        {
+          NeueExperimenteIndices.Add(j);
+        }
+        antemp = TableSortOriSortExperimenteIndices.ToArray();
+      }
+      for (int k = 0; k < DomainCount; k++)
+      {
+        var tempterms = RecordKeys[k].ToList();
+        for (int j = NeueExperimenteIndices.Count - 1; j >= 0; j--)
+        {
+          int tcsi = NeueExperimenteIndices[j];
+          int Int1 = NeueExperimenteIndicesTableSortOriSort[tcsi];
+          tempterms.Insert(NeueExperimenteTableSortIndices[tcsi], ArrayAllerPositionenJeDim[k][Int1]);
+        }
+        RecordKeys[k] = tempterms.ToArray();
+      }
+      XTTempRecetdVars = new double[ValueRowCount][];
+      for (int i = 0; i < ValueRowCount; i++)
+      {
+        XTTempRecetdVars[i] = new double[NeueExperimenteIndices.Count];
+      }
+      for (int j = 0; j < NeueExperimenteIndices.Count; j++)
+      {
+        int i = NeueExperimenteIndices[j];
+        while (i < ((j < NeueExperimenteIndices.Count - 1) ? NeueExperimenteIndices[j + 1] : NeueExperimenteIndicesTableSortOriSort.Length))
+        {
+          XTTempRecetdVars[ArrayAllerPositionenJeDim[DomainCount][NeueExperimenteIndicesTableSortOriSort[i]]][j]
+            = NeuEinzufuegendeWerte[NeueExperimenteIndicesTableSortOriSort[i]];
+          i = i + 1;
+        }
+      }
+      for (int i = 0; i < ValueRowCount; i++)
+      {
+        var tempterms = Values[i].ToList();
+        for (int j = NeueExperimenteIndices.Count - 1; j >= 0; j--)
+        {
+          var kcountersnowsinked = NeueExperimenteIndices[j];
+          tempterms.Insert(NeueExperimenteTableSortIndices[kcountersnowsinked], XTTempRecetdVars[i][j]);
+        }
+        Values[i] = tempterms.ToArray();
+      }
+    }
+
+    /// <summary>
+    /// Inserts new records at their row numbers. The inverse permutation maps sorted order back to
+    /// input order, and inserting from the end keeps earlier insert positions valid.
+    /// </summary>
+    private void InsertNewRecords(List<double> NeuEinzufuegendeWerte, List<List<int>> ArrayAllerPositionenJeDim,
+      int[] NeuEinzufuegendeWerteRowNr, List<int> AnzahlNeuEinzufuegenderWerteJeCol)
+    {
+      int i;
+      int[] tktksortindtemppar2;
+      int[] tksortInd = new int[NeuEinzufuegendeWerteRowNr.Length];
+      for (i = 0; i < NeuEinzufuegendeWerteRowNr.Length; i++)
+      {
+        tksortInd[i] = i;
+      }
+      Array.Sort(NeuEinzufuegendeWerteRowNr, tksortInd);
+      tktksortindtemppar2 = new int[tksortInd.Length];
+      for (i = tksortInd.Length - 1; i >= 0; i--)
+      {
+        tktksortindtemppar2[tksortInd[i]] = i;
+      }
+      tksortInd = null;
+      if (Owner.HasAttributeDim)
+      {
+        InsertNewRecordsWithAttribute(NeuEinzufuegendeWerte, ArrayAllerPositionenJeDim, tktksortindtemppar2, NeuEinzufuegendeWerteRowNr);
+        return;
+      }
+      for (int j = 0; j < DomainCount; j++)
+      {
+        List<int> NeueExperimenteTableSortIndicespre;
+        NeueExperimenteTableSortIndicespre = RecordKeys[j].ToList();
+        for (int k = tktksortindtemppar2.Length - 1; k >= 0; k--)
+        {
+          int TableSortOriSortExperimenteIndices = tktksortindtemppar2[k];
+          NeueExperimenteTableSortIndicespre.Insert(NeuEinzufuegendeWerteRowNr[k], ArrayAllerPositionenJeDim[j][TableSortOriSortExperimenteIndices]);
+        }
+        RecordKeys[j] = NeueExperimenteTableSortIndicespre.ToArray();
+      }
+      var variableTableheaderList = Values[0].ToList();
+      for (int k = tktksortindtemppar2.Length - 1; k >= 0; k--)
+      {
+        int TableSortOriSortExperimenteIndices = tktksortindtemppar2[k];
+        variableTableheaderList.Insert(NeuEinzufuegendeWerteRowNr[k], NeuEinzufuegendeWerte[TableSortOriSortExperimenteIndices]);
+      }
+      Values[0] = variableTableheaderList.ToArray();
+    }
+
+    internal double[][] UpdateGmsmupToCell(ref int[][] domainPositioningDict2, ref int[][] domainPositioningIndicesDictirect,
+      ref double[] extentedSel, bool addKeyValues, bool MouseMult)
+    {
+      int bereichAnzahl, bereichSchritt, bereichStart, bereichAnfang, bereichEnde;
+      int[] bereichPositionen;
+      int[] kombinationsIndizes;
+      bool kombinationGefunden;
+      int kombinationsStart;
+      bool ohneKombination;
+      bool neuerBereich;
+      List<double[]> vergleichsWerte;
+      List<int[]> vergleichsKeys;
+      List<double[]> werte;
+      List<int[]> keys;
+      int gespeicherteErsteZeile;
+      int bisZeile;
+
+      domainPositioningDict2 = BuildHeaderPositions(GmsManager.ColumnRowsBoth.Row, HeaderRowOffset, HeaderRowCount, RowLength, RowDims, RowHeader, RowSortState);
+      bereichEnde = HeaderRowOffset + HeaderRowCount;
+      if (Values == null && ShowHide != GmsManager.ShowHideEnum.ShowCombinationOfAllInDomain)
+      {
+        return null;
+      }
+      kombinationsIndizes = new int[HeaderRowCount];
+      kombinationGefunden = false;
+      kombinationsStart = 0;
+      ohneKombination = !GmsManager.Base.ShowCombinationsHash.Contains(ShowHide);
+      neuerBereich = false;
+      vergleichsWerte = new List<double[]>();
+      vergleichsKeys = new List<int[]>();
+      if (Owner.ComparisonRow > -1)
+      {
+        gespeicherteErsteZeile = FirstVisibleRow;
+        FirstVisibleRow = Owner.ComparisonRow;
+        GetDefinedRange(GmsManager.DefinierterBereichEnum.DefinierterBereich, out bereichAnzahl, out bereichSchritt, out bereichStart, out bereichAnfang, ref bereichEnde, out bereichPositionen);
+        if (GmsManager.Base.ShowCombinationsHash.Contains(ShowHide))
+        {
+          kombinationsStart = FindCombinationStart(Owner.ComparisonRow, bereichPositionen, ref kombinationsIndizes, ref kombinationGefunden);
+        }
+        DisplayChanged = false;
+        CollectRowValues(ref bereichPositionen, Owner.ComparisonRow, bereichStart, bereichAnzahl, bereichAnfang, bereichEnde, true, null, bereichSchritt,
+          ref kombinationsStart, ref ohneKombination, ref neuerBereich, ref kombinationGefunden, ref kombinationsIndizes, ref vergleichsKeys, ref vergleichsWerte);
+        if (!Owner.ComparisonFixed && Owner.Model.GetSettings().CompareColumns == GmsManager.CompareColumnsEnum.CompareWithSpecified)
+        {
+          extentedSel = vergleichsWerte[0];
+        }
+        FirstVisibleRow = gespeicherteErsteZeile;
+      }
+      GetDefinedRange(GmsManager.DefinierterBereichEnum.DefinierterBereich, out bereichAnzahl, out bereichSchritt, out bereichStart, out bereichAnfang, ref bereichEnde, out bereichPositionen);
+      werte = new List<double[]>();
+      keys = new List<int[]>();
+      bisZeile = FirstVisibleRow + VisibleRowCount < TotalRowCount ? FirstVisibleRow + VisibleRowCount : TotalRowCount;
+      neuerBereich = false;
+      ohneKombination = !GmsManager.Base.ShowCombinationsHash.Contains(ShowHide);
+      kombinationGefunden = GmsManager.Base.ShowCombinationsHash.Contains(ShowHide);
+      kombinationsIndizes = null;
+      kombinationsStart = FirstVisibleRow;
+      if (GmsManager.Base.ShowCombinationsHash.Contains(ShowHide))
+      {
+        kombinationsStart = FindCombinationStart(FirstVisibleRow, bereichPositionen, ref kombinationsIndizes, ref kombinationGefunden);
+      }
+      DisplayChanged = false;
+      for (int zeile = FirstVisibleRow; zeile < bisZeile; zeile++)
+      {
+        CollectRowValues(ref bereichPositionen, zeile, bereichStart, bereichAnzahl, bereichAnfang, bereichEnde, true, new double[bereichEnde - bereichAnfang], bereichSchritt,
+          ref kombinationsStart, ref ohneKombination, ref neuerBereich, ref kombinationGefunden, ref kombinationsIndizes, ref keys, ref werte);
+      }
+      if (MouseMult || !addKeyValues)
+      {
+        domainPositioningIndicesDictirect = keys.ToArray();
+      }
+      return werte.ToArray();
+    }
+
+    /// <summary>
+    /// Grows each domain list by the number of new members; new items start checked.
+    /// </summary>
+    internal void UpdateDomainViews(int[][] keyIndices, bool keepOrder, int[] oldCounts)
+    {
+      bool added = false;
+      for (int g = 0; g < keyIndices.Length; g++)
+      {
+        var view = Owner.Model.DomainPanel.Views[g];
+        HashSet<int> members = new HashSet<int>(Owner.DomainKeys[g]);
+        int count;
+        List<bool> checkedStates;
+        bool sizeDiffers;
+        for (int r = 0; r < keyIndices[g].Length; r++)
+        {
+          members.Add(keyIndices[g][r]);
+        }
+        count = members.Count;
+        view.Members = members.ToArray();
+        checkedStates = view.List.CheckedStates.ToList();
+        for (int s = oldCounts[g]; s < count; s++)
+        {
+          checkedStates.Add(true);
+          added = true;
+        }
+        view.List.CheckedStates = checkedStates.ToArray();
+        // Computed before ItemCount changes, so it compares the old size with the grown
+        // checked-state array.
+        sizeDiffers = !(view.List.CheckedStates.Length == view.List.ItemCount);
+        view.List.ItemCount += count - oldCounts[g];
+        view.List.VerticalScroll.Maximum += count - oldCounts[g];
+        if (added & sizeDiffers)
+        {
+          view.List.Refresh();
+        }
+        if (ShowHide != GmsManager.ShowHideEnum.ShowCombinationOfAllInDomain)
+        {
+          Owner.MaxDomainKeys[g] = Owner.AllDomainKeys[g].Length == 0 ? 0 : Owner.AllDomainKeys[g].Max();
+        }
+        else
+        {
+          Owner.MaxDomainKeys[g] = Owner.DomainKeys[g].Length == 0 ? 0 : Owner.DomainKeys[g].Max();
+        }
+      }
+      if (RecordKeys.Length != 0)
+      {
+        Owner.RecordCount = RecordKeys[0].Length;
+        Owner.Symbol.NrRecs = RecordKeys[0].Length;
+        Owner.Model.SymbolTable.Symbols[Owner.Symbol.SymbolNameNoUpper].NrRecs = RecordKeys[0].Length;
+      }
+      Owner.Model.DomainPanel.UpdateLayout(Owner.Model.Grid.HorizontalScroll.Value, Owner.Model.Grid.VerticalScroll.Value, false, true, true);
+    }
+
+    private void RestoreLayout(bool restore, ref int[] columnOrder)
+    {
+      LayoutState.Snapshot snapshot;
+      GmsTools.RecordSorter sorter;
+      if (restore)
+      {
+        snapshot = new LayoutState.Snapshot();
+        if (Owner.PendingLayout != null)
+        {
+          columnOrder = Owner.Model.ColumnOrder.ToArray();
+          snapshot.Capture(Owner);
+          Owner.ColumnLayout = snapshot.ColumnLayout;
+          RowHeader = snapshot.RowHeader;
+          Owner.PendingColumnOrder = null;
+          Owner.PendingRowOrder = null;
+        }
+      }
+      if (Owner.Model.SortElements != GmsManager.SortElementsEnum.Unsorted)
+      {
+        sorter = new GmsTools.RecordSorter();
+        sorter.ApplySortOrder(ref RecordKeys, Owner.SortOrder);
+        Owner.RecordKeys = RecordKeys;
+        Owner.SortOrder = null;
+      }
+    }
+
+    /// <summary>
+    /// New names are appended to the model dictionary in list order, so their indices keep going up
+    /// from the current count.
+    /// </summary>
+    private void PublishChanges(bool keepOrder, int[] columnOrder)
+    {
+      GmsManager.SortElementsEnum sortElements;
+      if (NewKeyNames.Count > 0)
+      {
+        Owner.Model.KeyNamenChanged = true;
+      }
+      foreach (string keyName in NewKeyNames)
+      {
+        Owner.Model.KeyNamenDict.Add(keyName, Owner.Model.KeyNamenDict.Count + 1);
+      }
+      Owner.Model.KeyNamen.AddRange(NewKeyNames);
+      Owner.BaseKeyCount = Owner.Model.KeyNamen.Count;
+      sortElements = Owner.Model.SortElements;
+      if (sortElements == GmsManager.SortElementsEnum.Unsorted)
+      {
+        GmsTools.KeySorter keySorter = new GmsTools.KeySorter();
+        Owner.SortOrder = keySorter.CreateSortOrder(DomainKeys, out Owner.SortedKeys);
+      }
+      else
+      {
+        GmsTools.RecordSorter recordSorter = new GmsTools.RecordSorter();
+        Owner.SortOrder = recordSorter.CreateSortOrder(Owner.Model.KeyNamen, NewKeyNames, DomainKeys, RecordKeys,
+          sortElements == GmsManager.SortElementsEnum.SortKeysAscending, out Owner.SortedKeys);
+      }
+      Owner.DomainKeys = DomainKeys;
+      Owner.AllDomainKeys = AllDomainKeys;
+      Owner.RecordKeys = RecordKeys;
+      Owner.RecordCount = Values[0].Length;
+      Owner.Symbol.NrRecs = Owner.RecordCount;
+      Owner.Values = Values;
+      Owner.RefreshRecordView();
+      if (GmsManager.BaseUni.SteuerungsDateiInformationen.ShowHide == GmsManager.ShowHideEnum.ShowCombinationOfAllInDomain)
+      {
+        Owner.RefreshCombinations();
+      }
+      // Events are enabled only for this redraw and then suppressed again.
+      Owner.Model.Workbench.Table.SuppressEvents = false;
+      Owner.Model.Workbench.Table.Redraw(false);
+      Owner.Model.Workbench.Table.SuppressEvents = true;
+    }
+
+    /// <summary>
+    /// Checks each pasted name against its domain; "*" domains accept anything. Names are compared
+    /// case-insensitively and each is checked once.
+    /// </summary>
+    private bool AllElementsInDomains(string[][] texts, out string domain, out string element)
+    {
+      HashSet<int> domainMembers;
+      HashSet<string> checkedNames;
+      for (int e = 0; e < DomainCount; e++)
+      {
+        if (Owner.Symbol.Domains[e] == "*")
+        {
+          continue;
+        }
+        domainMembers = new HashSet<int>(Owner.DomainMembers[e]);
+        checkedNames = new HashSet<string>(StringComparer.InvariantCultureIgnoreCase);
+        for (int h = 0; h < texts[e].Length; h++)
+        {
+          string name = texts[e][h];
+          if (!checkedNames.Contains(name)
+            && (!Owner.Model.KeyNamenDict.ContainsKey(name) || !domainMembers.Contains(Owner.Model.KeyNamenDict[name])))
+          {
+            domain = Owner.Symbol.Domains[e];
+            element = name;
+            return false;
+          }
+          checkedNames.Add(name);
+        }
+      }
+      domain = null;
+      element = null;
+      return true;
+    }
+
+    /// <summary>
+    /// Turns key indices into names; a dimension equal to DomainCount is the attribute dimension
+    /// and uses the attribute names.
+    /// </summary>
+    internal string[][] KeyTexts(int[][] keys, int[] dims)
+    {
+      string[][] texts = new string[keys.Length][];
+      for (int e = 0; e < keys.Length; e++)
+      {
+        texts[e] = new string[keys[e].Length];
+        for (int f = 0; f < keys[0].Length; f++)
+        {
+          if (e < dims.Length && dims[e] == DomainCount)
+          {
+            texts[e][f] = GmsManager.Base.bratezaLMUpLoArray[keys[e][f]];
+          }
+          else
+          {
+            texts[e][f] = KeyNamen[keys[e][f]];
+          }
+        }
+      }
+      return texts;
+    }
+
+    internal void PasteRecords(int[][] colKeys, int[][] rowKeys, double[][] pastedValues, out int errorCode, bool isUndoRedo, bool keepDefaultValues)
+    {
+      string[][] colDomainTexts = KeyTexts(colKeys, ColDims);
+      string[][] rowDomainTexts = KeyTexts(rowKeys, RowDims);
+      PasteRecords(colDomainTexts, rowDomainTexts, pastedValues, out errorCode, isUndoRedo, keepDefaultValues);
+    }
+
+    internal void PasteRecords(string[][] colDomainTexts, int[][] rowKeys, double[][] pastedValues, out int errorCode, bool isUndoRedo)
+    {
+      string[][] rowDomainTexts = KeyTexts(rowKeys, RowDims);
+      PasteRecords(colDomainTexts, rowDomainTexts, pastedValues, out errorCode, isUndoRedo, false);
+    }
+
+    internal void PasteRecords(int[][] colKeys, string[][] rowDomainTexts, double[][] pastedValues, out int errorCode, bool isUndoRedo)
+    {
+      string[][] colDomainTexts = KeyTexts(colKeys, ColDims);
+      PasteRecords(colDomainTexts, rowDomainTexts, pastedValues, out errorCode, isUndoRedo, false);
+    }
+
+    /// <summary>
+    /// Main paste entry. Order matters: texts are flattened first, checked against the domains,
+    /// then applied; PublishChanges runs before UpdateDomainViews so Owner.DomainKeys already holds
+    /// the merged keys when views are resized.
+    /// </summary>
+    internal void PasteRecords(string[][] colDomainTexts, string[][] rowDomainTexts, double[][] pastedValues, out int errorCode, bool isUndoRedo, bool keepDefaultValues)
+    {
+      int[][] keyIndices;
+      bool keepOrder;
+      int[] columnOrder;
+      string[][] texts;
+      double[] values;
+      string domain, element;
+      int[] oldCounts;
+      // The flag is kept in a field because MergeRecords reads it to decide whether old values are
+      // captured and whether an undo entry is pushed.
+      applyingUndoRedo = isUndoRedo;
+      // Each symbol gets its own undo history, created lazily on its first paste.
+      if (!Owner.Model.UndoHistories.ContainsKey(Owner.Symbol))
+      {
+        Owner.Model.UndoHistories.Add(Owner.Symbol, new GmsTools.UndoHistory<GmsData.SymbolRecords.RecordSet>(UndoDepth, Owner.Model.CurrentPage));
+      }
+      undoHistory = Owner.Model.UndoHistories[Owner.Symbol];
+      errorCode = 0;
+      keepOrder = Owner.KeepOrder;
+      columnOrder = null;
+      NrRowsCopyFreshSetup(colDomainTexts, rowDomainTexts, pastedValues, out values, out texts);
+      // Nothing has been changed yet, so returning here leaves the data untouched; errorCode stays
+      // 0.
+      if (!AllElementsInDomains(texts, out domain, out element))
+      {
+        Eto.Forms.MessageBox.Show("Sorry, but the combination of elements you entered does not meet the requirements of unrelaxed gdx rules.\r\nFor example the domain "
+          + domain + " does not contain the element " + (element == "" ? GmsManager.Base.EmptyName : element) + ".",
+          Eto.Forms.MessageBoxType.Information);
+        return;
+      }
+      rowDomainTexts = null;
+      colDomainTexts = null;
+      pastedValues = null;
+      // The result of ApplyRecords is ignored, so a rejected attribute or a duplicate key still
+      // falls through to publishing.
+      ApplyRecords(Owner.Model.KeyNamenDict, texts, values, out keyIndices, keepDefaultValues);
+      // These counts are read after ApplyRecords has already replaced the domain keys, so they
+      // hold the post-merge lengths.
+      oldCounts = new int[keyIndices.Length];
+      for (int w = 0; w < keyIndices.Length; w++)
+      {
+        oldCounts[w] = Owner.DomainKeys[w].Length;
+      }
+      PublishChanges(keepOrder, columnOrder);
+      Owner.Model.FirstRecordKeys = new int[texts.Length];
+      for (int x = 0; x < keyIndices.Length; x++)
+      {
+        // Takes the first pasted element per dimension; this assumes at least one pasted value.
+        Owner.Model.FirstRecordKeys[x] = keyIndices[x][0];
+      }
+      UpdateDomainViews(keyIndices, keepOrder, oldCounts);
+      Owner.DataChanged = true;
+      Owner.Model.Workbench.Tabs.Pages[Owner.Model.CurrentPage].Title = Owner.Model.GetPageTitle();
+    }
+
+    /// <summary>
+    /// Replays a stored change set. Undo writes each record's OldValue back and redo writes its
+    /// NewValue; applyingUndoRedo stops the replay from pushing a new history entry.
+    /// </summary>
+    internal void ApplyUndoRedo(GmsData.SymbolRecords.RecordSet changes, GmsManager.UndoRedoEnum direction)
+    {
+      double[] values;
+      string[][] texts;
+      int[][] keyIndices;
+      bool keepOrder;
+      int[] columnOrder;
+      int[] oldCounts;
+      applyingUndoRedo = true;
+      keepOrder = Owner.KeepOrder;
+      columnOrder = null;
+      ExtractRecords(changes.Records, out values, out texts, direction == GmsManager.UndoRedoEnum.Undo);
+      // keepDefaultValues is false, so records that return to all-default values are removed
+      // again.
+      ApplyRecords(Owner.Model.KeyNamenDict, texts, values, out keyIndices, false);
+      oldCounts = new int[keyIndices.Length];
+      for (int o = 0; o < keyIndices.Length; o++)
+      {
+        oldCounts[o] = Owner.DomainKeys[o].Length;
+      }
+      PublishChanges(keepOrder, columnOrder);
+      UpdateDomainViews(keyIndices, keepOrder, oldCounts);
+    }
+
+    private void UpdateRecordNumbers(int recordCount, int[] sortOrder, int[] keys)
+    {
+    }
+  }
+}

@@ -1,0 +1,504 @@
+#pragma warning disable MEN012 // Code block has Complexity
+#pragma warning disable 1591
+#pragma warning disable 612
+#pragma warning disable 1574
+#pragma warning disable 219
+
+using System;
+using System.ComponentModel;
+using Eto.Forms;
+using System.IO;
+using GmsManager;
+using System.Management;
+using System.Xml.Serialization;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+
+namespace GmsManagerForms
+{
+    internal partial class MainForm : MainFormKlasse
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void OnLostFocus ( EventArgs a )
+        {
+            base.OnLostFocus(a);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void OnGotFocus ( EventArgs a )
+        {
+            try
+            {
+                TimerAndSetupsBegin();
+
+                base.OnGotFocus(a);
+            }
+            catch(Exception ex)
+            {
+                _ = Errmsg.PutMessageBox(ex,"MF1085",Severity.Normal,false);
+            }
+        }
+
+        //Control
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void PrgFlowListGmsOutput_DragOver ( object a, DragEventArgs b )
+        {
+            try
+            {
+                // The error flag is reset on every drag-over so that a later failure is reported
+                // again.
+                FGMCEMELCMICBNACGOGHAIPEDNMEDAENLGEI = ErrorType.none;
+            }
+            catch (Exception ex)
+            {
+                // Only the first failure after a reset shows a message box; repeated DragOver
+                // events would otherwise open one box per event.
+                if(FGMCEMELCMICBNACGOGHAIPEDNMEDAENLGEI == ErrorType.none)
+                {
+                    FGMCEMELCMICBNACGOGHAIPEDNMEDAENLGEI = ErrorType.EventError;
+                    _ = Errmsg.PutMessageBox(ex, "Error 0506a", Severity.Normal, true);
+                }
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void PrgFlowListGmsOutput_DragDrop ( object a, DragEventArgs b )
+        {
+            try
+            {
+                // The window is brought to the front first so the result of the drop is visible.
+                Activate();
+
+                var Files = b.FolderFileOderText;
+
+                // The second argument is passed as true; its meaning lies in HandleNewSolverFile.
+                KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.HandleNewSolverFile(Files, true);
+                RefreshMainForm();
+
+                // The flag is cleared only after a successful drop, so after a failure further
+                // errors stay silent until a drop succeeds.
+                PGNIDNFIMHLJANDIBPBAFCJOGOAJOLIGHPLC = ErrorType.none;
+            }
+            catch(Exception ex)
+            {
+                if(PGNIDNFIMHLJANDIBPBAFCJOGOAJOLIGHPLC == ErrorType.none)
+                {
+                    PGNIDNFIMHLJANDIBPBAFCJOGOAJOLIGHPLC = ErrorType.EventError;
+                    _ = Errmsg.PutMessageBox(ex,"Error 0506",Severity.Normal,true);
+                }
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        DialogResult ShowStartDialog ( object sender, System.EventArgs e )
+        {
+            EmpfangsForm empfangsForm;
+            string FirstFileWithPath, FileName;
+
+            // Captured before the dialog runs so a changed choice can be told apart from the file
+            // that was already active.
+            FirstFileWithPath = FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ConfigFile;
+
+            empfangsForm = new EmpfangsForm(this, FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ConfigFile);
+
+            // The modal dialog is shown through SyncWithUI so it runs on the UI thread even when
+            // this method is called from elsewhere.
+            _ = ThreadingExtensions.SyncWithUI(this, () => empfangsForm.ShowModal(this));
+
+            if(empfangsForm.Result == DialogResult.OK)
+            {
+                StartTimer();
+
+                // do/while(false) is a single pass; each break skips the reload and falls through
+                // to return the dialog's result.
+                do
+                {
+                    // A null ConfigFile means the dialog was confirmed without choosing a file, so
+                    // nothing is reloaded.
+                    if(empfangsForm.ConfigFile == null)
+                    {
+                        break;
+                    }
+
+                    // Choosing the file that is already active needs no reload.
+                    if(empfangsForm.ConfigFile == FirstFileWithPath)
+                    {
+                        break;
+                    }
+
+                    FileName = empfangsForm.ConfigFile;
+
+                    // The old file is put back in both places for the refresh, and only afterwards
+                    // is the new name set, so RefreshMainForm works against the configuration
+                    // still in effect.
+                    FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ConfigFile = FirstFileWithPath;
+                    KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.ConfigFileName = FirstFileWithPath;
+
+                    if(empfangsForm.ConfigFile != null)
+                    {
+                        RefreshMainForm();
+                    }
+
+                    FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ConfigFile = FileName;
+                    KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.ConfigFileName = FileName;
+
+                    // The solver executable name depends on the platform: "brateza.exe" on Windows,
+                    // "brateza" elsewhere.
+                    Base.bratezaSystemPfad = Path.Combine(Base.sysDir, Base.FileSystem == FileSystemEnum.Windows ? "brateza.exe" : "brateza");
+
+                    FillRecentFilesMenu(BaseUni.SteuerungsDateiInformationen.LetzteProjektDateien,
+                                        new EventHandler<EventArgs>(KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.RecentProject_Click));
+
+                    UpdateMenus();
+
+                    // If the open project refuses to close, the switch is abandoned and Cancel is
+                    // returned, although the new name has already been stored above.
+                    if(!KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.CloseProject(true,true,CloseProjectType.CloseProject,false,null))
+                    {
+                        return DialogResult.Cancel;
+                    }
+
+                    // A missing configuration file is created empty so LoadConfigFile has a file
+                    // to read; Close releases the handle File.Create returns.
+                    if(!File.Exists(FileName))
+                    {
+                        File.Create(FileName).Close();
+                    }
+
+                    // FileName is passed by ref, so the default directory is taken from whatever
+                    // path LoadConfigFile leaves in it.
+                    KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LoadConfigFile(ref FileName);
+                    KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.Standardverzeichnis = Path.GetDirectoryName(FileName);
+                } while(false);
+            }
+            else if(empfangsForm.Result == DialogResult.Restart)
+            {
+                // On Restart, the flag decides between closing the window and the timer-based
+                // close path.
+                if(HIEONDKANEJHGBCGDOFECCBGJBAMECFHHGCC)
+                {
+                    Close();
+                }
+                else
+                {
+                    CloseTimerAfterDefaultAssociation_call();
+                }
+            }
+            else
+            {
+                StartTimer();
+            }
+
+            return empfangsForm.Result;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void StartDialog_Click ( object a, System.EventArgs b )
+        {
+            try
+            {
+                _ = ShowStartDialog(a,b);
+            }
+            catch(Exception ex)
+            {
+                _ = Errmsg.PutMessageBox(ex,"Error initialising GMS-Manager options",Severity.critical);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void License_Click ( object a, System.EventArgs b )
+        {
+            try
+            {
+                LizenzForm lizenzForm = new LizenzForm(this);
+                _ = ThreadingExtensions.SyncWithUI(this,() => lizenzForm.ShowModal());
+            }
+            catch(Exception ex)
+            {
+                _ = Errmsg.PutMessageBox(ex,"Error showing license form",Severity.critical);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void About_Click ( object a, System.EventArgs b )
+        {
+            try
+            {
+                AboutForm aboutForm = new AboutForm(this);
+                _ = ThreadingExtensions.SyncWithUI(this,() => aboutForm.ShowModal());
+            }
+            catch(Exception ex)
+            {
+                _ = Errmsg.PutMessageBox(ex,"MF1087",Severity.Normal);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void Copy_Click ( object a, System.EventArgs b )
+        {
+            try
+            {
+                CopyCutPaste(CopyCutPasteEnum.copy);
+            }
+            catch(Exception ex)
+            {
+                _ = Errmsg.PutMessageBox(ex,"Error 0221",Severity.Normal,true);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void Cut_Click ( object a, System.EventArgs b )
+        {
+            try
+            {
+                CopyCutPaste(CopyCutPasteEnum.cut);
+            }
+            catch(Exception ex)
+            {
+                _ = Errmsg.PutMessageBox(ex,"Error 0221a",Severity.Normal,true);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void Paste_Click ( object a, System.EventArgs b )
+        {
+            try
+            {
+                CopyCutPaste(CopyCutPasteEnum.paste);
+            }
+            catch(Exception ex)
+            {
+                _ = Errmsg.PutMessageBox(ex,"Error 0221b",Severity.Normal,true);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void StandardSolvers_Click ( object a, System.EventArgs b )
+        {
+            try
+            {
+                new StandardSolverDialog(this,KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH);
+            }
+            catch(Exception ex)
+            {
+                _ = Errmsg.PutMessageBox(ex, "An error occured when trying to choose standard solvers.",
+                                        Severity.critical, true);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void Exit_Click ( object a, System.EventArgs b )
+        {
+            do
+            {
+                // Only when FileSystem is OS does exit go through closing the project; all other
+                // platforms close the window directly.
+                if(Base.FileSystem != FileSystemEnum.OS)
+                {
+                    Close();
+                    break;
+                }
+
+                try
+                {
+                    do
+                    {
+                        if(KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH == null)
+                        {
+                            break;
+                        }
+
+                        // When this flag is set, exit does nothing at all and the window stays
+                        // open.
+                        if(FIOHNKHHLANIGAANAGEGEPGPNMGALNLKGDCL)
+                        {
+                            break;
+                        }
+
+                        RefreshMainForm();
+
+                        // The result is ignored; ForceClose is what decides whether the window is
+                        // closed.
+                        _ = KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.CloseProject(true,true,CloseProjectType.CloseForm,false,null);
+
+                        if(KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.ForceClose)
+                        {
+                            break;
+                        }
+
+                        // CloseMainWindow sends a close request to the main window instead of
+                        // ending the process, so the normal closing handlers still run.
+                        System.Diagnostics.Process.GetCurrentProcess().CloseMainWindow();
+
+                    } while(false);
+                }
+                catch(Exception)
+                {
+                    // Any failure while closing the project still closes the window so that exit
+                    // always takes effect.
+                    Close();
+                }
+
+            } while(false);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void NoAction_Click ( object a, System.EventArgs b )
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void CommandPrompt_Click ( object a, System.EventArgs b )
+        {
+            try
+            {
+                // /k keeps the console open after the command. The command sets PATH to the solver
+                // folder only, replacing the inherited search path for this console.
+                Process.Start(new ProcessStartInfo()
+                {
+                    FileName = "cmd.exe",
+                    Arguments = "/k Path = \"" + Base.sysDir + "\"",
+                    WorkingDirectory = KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.Standardverzeichnis
+                });
+            }
+            catch(Exception ex)
+            {
+                _ = Errmsg.PutMessageBox(ex,"Error 0224a",Severity.Normal,true);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void ProcessOverview_Click ( object a, System.EventArgs b )
+        {
+            try
+            {
+                ProzessUebersichtBisher imageDuration = new ProzessUebersichtBisher(this);
+                imageDuration.Show();
+            }
+            catch(Exception ex)
+            {
+                _ = Errmsg.PutMessageBox(ex,"MF1088",Severity.Normal);
+            }
+        }
+
+        [MethodImpl
+            (MethodImplOptions.NoInlining)]
+        internal void GmsEditor_Click ( object a, System.EventArgs b )
+        {
+            try
+            {
+                TimerAndSetupsBegin();
+
+                // The sender tells which menu item triggered the switch; each one changes the
+                // visibility of a different item.
+                if(a == IDDGCAMFEIEMHODBOPPNABDAIFIJNHCENJDF)
+                {
+                    IDDGCAMFEIEMHODBOPPNABDAIFIJNHCENJDF.ChangeVisibility(false);
+                }
+                else if(a == OGNOEKMJCOKJGIBHIPKBCNECLHJAAOMDGIPH
+                    && !OGNOEKMJCOKJGIBHIPKBCNECLHJAAOMDGIPH.IsVisible())
+                {
+                    OGNOEKMJCOKJGIBHIPKBCNECLHJAAOMDGIPH.ChangeVisibility(true);
+                }
+
+                KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.GmsEditor.ShowEditor();
+            }
+            catch(Exception ex)
+            {
+                _ = Errmsg.PutMessageBox(ex,"Error changing to gms-Editor",
+                                        Severity.Normal,true);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void GdxEditor_Click ( object a, System.EventArgs b )
+        {
+            string Key;
+
+            try
+            {
+                TimerAndSetupsBegin();
+
+                // The viewer is refreshed only when the whole chain down to the selected file's
+                // content is non-null, so a missing tree selection or an unloaded document does
+                // not throw here.
+                if(KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.GdxEditorActive)
+                {
+                    MAJPHLJBNKIBLGDONNBPOIGLEDLCHGEKKIBD.ChangeVisibility(true);
+
+                    do
+                    {
+                        if(KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.GdxEditor == null)
+                        {
+                            break;
+                        }
+
+                        if(KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.GdxEditor.Tree.SelectedNode() == null)
+                        {
+                            break;
+                        }
+
+                        Key = KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.GdxEditor.Tree.SelectedNode().Key;
+
+                        // The selected node's key may not be among the loaded files; it is checked
+                        // before the indexer, which would throw on a missing key.
+                        if(!KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.GdxEditor.Files.ContainsKey(Key))
+                        {
+                            break;
+                        }
+
+                        if(KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.GdxEditor.Files[Key].Document == null)
+                        {
+                            break;
+                        }
+
+                        if(KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.GdxEditor.Files[Key].Document.Content == null)
+                        {
+                            break;
+                        }
+
+                        KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.GdxEditor.Viewer.Refresh(this, null);
+                    } while(false);
+                }
+                else
+                {
+                    ACJJGPNJOFKNNOOHHICBBGIEODKLOPEMDCPD.ChangeVisibility(false);
+                }
+
+                // This runs whether or not the GdxEditor check above found it null, so a null
+                // GdxEditor ends in the catch below.
+                KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.GdxEditor.ShowEditor();
+            }
+            catch(Exception ex)
+            {
+                _ = Errmsg.PutMessageBox(ex,
+                                        "Error changing to gdx-Editor",Severity.Normal,true);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void EditorCommand_Click ( object a, System.EventArgs b )
+        {
+            try
+            {
+                if(KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.GdxEditorActive)
+                {
+                    // The form gets the first chance at the command; the gdx editor only runs it
+                    // when EditorCommandHandled returns false.
+                    if(!EditorCommandHandled())
+                    {
+                        KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.GdxEditor.EditorCommand();
+                    }
+                }
+                else
+                {
+                    KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.GmsEditor.EditorCommand();
+                }
+            }
+            catch(Exception ex)
+            {
+                _ = Errmsg.PutMessageBox(ex,"Error 0226",Severity.Normal,true);
+            }
+        }
+    }
+}

@@ -1,0 +1,25 @@
+namespace GMSManagerPrepare
+{
+    internal class PrepareComponent: PrepareComponentBase
+    {
+        /// <summary>
+        /// The JIT never inlines this constructor into callers.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public PrepareComponent()
+        {
+            // Runs shared setup on every construction.
+            PrepareContext.Current.Initialize();
+        }
+
+        internal static bool IsEnabled()
+        {
+            return true;
+        }
+
+        internal static bool IsDisabled()
+        {
+            return false;
+        }
+    }
+}

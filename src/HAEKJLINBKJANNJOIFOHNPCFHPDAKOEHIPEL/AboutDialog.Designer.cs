@@ -1,0 +1,143 @@
+using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+using System;
+using Eto.Drawing;
+using Eto.Forms;
+using AlraVo;
+
+namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
+{
+    internal class AboutDialog : Dialog
+    {
+        private KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainWindow;
+
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ versionLabel;
+        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ versionValueLabel;
+        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ homepageLabel;
+        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ homepageValueLabel;
+        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ extraLabel1;
+        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ contactValueLabel;
+        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ contactLabel;
+        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ extraLabel2;
+        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ extraLabel3;
+        private Eto.Forms.Button okButton;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Vom Komponenten-Designer generierter Code
+
+        /// <summary>
+        /// Erforderliche Methode für die Designerunterstützung.
+        /// Der Inhalt der Methode darf nicht mit dem Code-Editor geändert werden.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            versionLabel = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ();
+            versionValueLabel = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ();
+            homepageLabel = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ();
+            homepageValueLabel = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ();
+            extraLabel1 = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ();
+            contactLabel = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ();
+            contactValueLabel = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ();
+            extraLabel2 = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ();
+            extraLabel3 = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ();
+            okButton = new Eto.Forms.Button();
+
+            SuspendLayout();
+            // 
+            // versionLabel
+            // 
+            versionLabel.Font = new Eto.Drawing.Font(AlraVo.Base.StandardFontName, 11, FontStyle.Bold, FontDecoration.None);
+            versionLabel.Location = new Point((int)(12 * Fonts.ScreenResolutionFactor), (int)(17 * Fonts.ScreenResolutionFactor));
+            versionLabel.IOLJIFLLCDEMFOEIDEBPGKCPLPIHNAOAKHLJ("Version:");
+            // 
+            // versionValueLabel
+            // 
+            versionValueLabel.Font = new Eto.Drawing.Font(AlraVo.Base.StandardFontName, 11, FontStyle.None, FontDecoration.None);
+            versionValueLabel.IOLJIFLLCDEMFOEIDEBPGKCPLPIHNAOAKHLJ("");
+            // 
+            // homepageLabel
+            // 
+            homepageLabel.Font = new Eto.Drawing.Font(AlraVo.Base.StandardFontName, 11, FontStyle.Bold, FontDecoration.None);
+            homepageLabel.ID = "label5";
+            homepageLabel.IOLJIFLLCDEMFOEIDEBPGKCPLPIHNAOAKHLJ("Homepage, documentation:");
+            // 
+            // homepageValueLabel
+            // 
+            homepageValueLabel.Font = new Eto.Drawing.Font(AlraVo.Base.StandardFontName, 11, FontStyle.None, FontDecoration.None);
+            homepageValueLabel.IOLJIFLLCDEMFOEIDEBPGKCPLPIHNAOAKHLJ("www.vendor.example");
+            // 
+            // contactLabel
+            // 
+            contactLabel.Font = new Eto.Drawing.Font(AlraVo.Base.StandardFontName, 11, FontStyle.Bold, FontDecoration.None);
+            contactLabel.ID = "label5";
+            contactLabel.IOLJIFLLCDEMFOEIDEBPGKCPLPIHNAOAKHLJ("Contact AlraVo, Consulting:");
+            // 
+            // contactValueLabel
+            // 
+            contactValueLabel.Font = new Eto.Drawing.Font(AlraVo.Base.StandardFontName, 11, FontStyle.None, FontDecoration.None);
+            contactValueLabel.ID = "label6";
+            contactValueLabel.IOLJIFLLCDEMFOEIDEBPGKCPLPIHNAOAKHLJ("info@vendor.example");
+            // 
+            // okButton
+            // 
+            okButton.ID = "button4";
+            okButton.Text = "OK";
+            okButton.Click += okButton_Click;
+
+            // create table layout
+            var table = new TableLayout(1, 7);
+
+            table.Spacing = new Eto.Drawing.Size(0, 4);
+            table.Padding = new Eto.Drawing.Padding(7);
+
+            if (AlraVo.Base.FileSystem == AlraVo.FileSystem.Windows)
+            {
+                Width = contactLabel.Width + mainWindow.Width - mainWindow.ClientSize.Width + table.Padding.Horizontal + 30;
+            }
+            int c = 0;
+            table.Add(versionLabel, 0, c++);
+            table.Add(versionValueLabel, 0, c++);
+            table.Add(homepageLabel, 0, c++);
+            table.Add(homepageValueLabel, 0, c++);
+            table.Add(contactLabel, 0, c++);
+            table.Add(contactValueLabel, 0, c++);
+
+            var tl = new TableLayout(3, 1);
+            
+            tl.Add(okButton, 1, 0);
+            tl.SetColumnScale(0, true);
+            tl.SetColumnScale(2, true);
+
+            table.Add(tl, 0, c++);
+
+            okButton.Font = new Eto.Drawing.Font(AlraVo.Base.StandardFontName, 11, FontStyle.Bold, FontDecoration.None);
+
+            this.AddControlSync(table);
+
+            Title = "About";
+            ResumeLayout();
+        }
+
+        private void okButton_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+        #endregion
+    }
+}

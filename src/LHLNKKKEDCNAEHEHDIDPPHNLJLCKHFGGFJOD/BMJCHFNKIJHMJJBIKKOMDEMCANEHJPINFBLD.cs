@@ -1,0 +1,272 @@
+namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
+{
+    using GmsManager;
+    using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+    using JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI;
+    using System;
+    using System.Collections.Generic;
+    using System.IO;
+    using Eto.Drawing;
+    using Eto.Forms;
+
+    internal partial class BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD : Drawable
+    {
+        internal TreeViewTyp treeViewType;
+        internal List<MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD> rows;
+        internal Dictionary<string, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD> nodesByName;
+        internal Dictionary<string, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD> secondaryNodesByName;
+        private string filterText;
+        private List<string> selectedNames;
+        private List<string> expandedNames;
+        private List<string> addedNames;
+        private List<string> removedNames;
+        private MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD dragNode;
+        private UITimer dragTimer;
+        private COFMFMMPMIIFKNEFLEBEJKELEOPAFKDLFJPC dragImage;
+        private int dragStartX;
+        private int dragStartY;
+        private int lastMouseX;
+        private int lastMouseY;
+        internal int contentWidth;
+        private int contentHeight;
+        internal int horizontalOffset;
+        internal int verticalOffset;
+        internal int columnWidth;
+        internal int maxTextWidth;
+        internal int hoverIndex;
+        internal int firstVisibleRow;
+        internal int lastClickedIndex;
+        private int selectedIndex;
+        private bool isDragging;
+        private bool disposed;
+        internal bool showCheckBoxes;
+        internal bool[] expandedFlags;
+        internal bool[] checkedFlags;
+        internal ContextMenu itemContextMenu;
+        private MenuItem toggleMenuItem;
+        internal ContextMenu groupContextMenu;
+        internal ContextMenu listContextMenu;
+        internal ContextMenu backgroundContextMenu;
+        internal UITimer updateTimer;
+        internal UITimer scrollTimer;
+        internal UITimer hoverTimer;
+        internal KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE host;
+        internal IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE project;
+        internal PCHDEMNCCHFHCFANGFGNACCIENCKIPBNOEEF horizontalScrollBar;
+        internal GOCEIEOHCJHMOHGEHDPNLGPEKGINPEOLBHIJ verticalScrollBar;
+        internal TableLayout mainLayout;
+        internal TableLayout scrollLayout;
+        internal PLHNKEMBEFFLANLKODHGMNOFKNCEJAKECABM header;
+        internal HDGEMLOCBNBEBHMABDNMCHNEGKGANHCCFKMC detailsView;
+        internal NHNNICEJCNFEFFFPBLLLFOGLKEJIAMBOEEHO filterBox;
+        internal static int indentWidth;
+        internal static int smallSpacing;
+        internal static int mediumSpacing;
+        internal static int expanderSize;
+        internal static int checkBoxSize;
+        internal static int textPadding;
+        internal static int rowHeight;
+        internal static int iconSize;
+
+        private int GetLastVisibleRow()
+        {
+            // Index of the last row that can be at least partly on screen, clamped to the last
+            // existing row and never below 0, so an empty list yields 0 rather than -1.
+            return MathBase.Max(MathBase.Min(this.rows.Count - 1, this.firstVisibleRow + this.GetVisibleRowCount()), 0);
+        }
+
+        internal int GetSelectedIndex()
+        {
+            return this.selectedIndex;
+        }
+
+        internal void SetSelectedIndex(int index)
+        {
+            // The index is stored even when out of range; only a valid, non-null row gets its
+            // context menu, otherwise the control's menu is cleared.
+            this.selectedIndex = index;
+            if (index > -1 && index < this.rows.Count && this.rows[index] != null)
+            {
+                this.FBHKAEOMNODBNDNKLOIPLJBIJJDMFEJNHKLK(this.rows[index]);
+            }
+            else
+            {
+                this.ContextMenu = null;
+            }
+        }
+
+        internal int GetVisibleRowCount()
+        {
+            // The +1 counts a partly visible row at the bottom. Example: height 230, scroll bar
+            // 30, rowHeight 20 gives 200 / 20 + 1 = 11 rows.
+            return ((base.Size.Height - this.horizontalScrollBar.Height) / rowHeight) + 1;
+        }
+
+        internal void ReloadNode(string first, string second, string key)
+        {
+            // The lines read here are not kept. The call still throws if the key is absent from
+            // the project or the file cannot be read, so the node below is only reset once the
+            // file is readable.
+            File.ReadAllLines(Path.Combine(project.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[key].PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), project.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[key].KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN + ".fil"), Base.TextFileFormatEncoding);
+            // A key that is not in nodesByName is not an error; nothing is reset.
+            if (this.nodesByName.ContainsKey(key))
+            {
+                MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD node = this.nodesByName[key];
+                // Fresh dictionaries with the same comparer as the rest of the lookups, so name
+                // matching keeps the same case rules after the reload.
+                node.OKMIGOPIOJPIIJJHEPGDMBLILKIKIFLHKBEA = new Dictionary<string, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD>(Base.stringComparer);
+                node.IDMBHPKIPMKBPGFIGAHNOJCIPCAEDKCBLJOC = new Dictionary<string, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD>(Base.stringComparer);
+                node.MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB = null;
+            }
+        }
+
+        internal int IndexOfNode(MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD target)
+        {
+            int index = 0;
+            MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD node = null;
+            while (index < this.rows.Count)
+            {
+                node = this.rows[index];
+                // A row matches on name first; null rows are skipped, but target itself must not
+                // be null.
+                if ((node != null) && (node.DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD == target.DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD))
+                {
+                    // Two parentless nodes with the same name are taken as the same row.
+                    if ((node.MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB == null) && (target.MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB == null))
+                    {
+                        return index;
+                    }
+                    // For nodes with a parent, only the first parent's name is compared, along
+                    // with this additional field. A node with a null parent never matches one with
+                    // a parent.
+                    if ((node.MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB != null) && (target.MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB != null)
+                        && (node.MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB[0].DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD == target.MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB[0].DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD)
+                        && (node.GKLDPKPFNPEJEEMBAMOBPGDCDFFPDHJAEGIC == target.GKLDPKPFNPEJEEMBAMOBPGDCDFFPDHJAEGIC))
+                    {
+                        return index;
+                    }
+                }
+                index++;
+            }
+            return -1;
+        }
+
+        /// <summary>
+        /// Same search as IndexOfNode without the extra field check, so it returns the first row
+        /// whose name and first parent's name match.
+        /// </summary>
+        internal int FindNodeIndex(MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD target)
+        {
+            int index = 0;
+            MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD node = null;
+            while (index < this.rows.Count)
+            {
+                node = this.rows[index];
+                if ((node != null) && (node.DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD == target.DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD))
+                {
+                    if ((node.MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB == null) && (target.MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB == null))
+                    {
+                        return index;
+                    }
+                    // The parent collection is indexed at [0], so a non-null but empty collection
+                    // throws here.
+                    if ((node.MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB != null) && (target.MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB != null)
+                        && (target.MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB[0].DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD == node.MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB[0].DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD))
+                    {
+                        return index;
+                    }
+                }
+                index++;
+            }
+            return -1;
+        }
+
+        /// <summary>
+        /// Must run before any layout or row math; until then rowHeight is 0 and GetVisibleRowCount
+        /// divides by zero.
+        /// </summary>
+        internal static void InitializeMetrics()
+        {
+            float screenResolutionFactor = Fonts.ScreenResolutionFactor;
+            // Base sizes are in pixels at a factor of 1 and are truncated after scaling, e.g.
+            // factor 1.25 gives rowHeight 25 and indentWidth 18.
+            indentWidth = (int)(15f * screenResolutionFactor);
+            smallSpacing = (int)(5f * screenResolutionFactor);
+            mediumSpacing = (int)(10f * screenResolutionFactor);
+            expanderSize = (int)(8f * screenResolutionFactor);
+            checkBoxSize = (int)(8f * screenResolutionFactor);
+            textPadding = (int)(4f * screenResolutionFactor);
+            rowHeight = (int)(20f * screenResolutionFactor);
+            iconSize = (int)(16f * screenResolutionFactor);
+        }
+
+        ~BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD()
+        {
+            // Passes true from the finalizer as well, so event handlers are detached and Dispose
+            // is called even on the finalizer thread.
+            this.DisposeView(true);
+            if (this.detailsView != null)
+            {
+                this.detailsView.PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB();
+            }
+        }
+
+        public void DisposeView()
+        {
+            // Suppressing finalization stops the finalizer from repeating the teardown; the
+            // disposed flag alone would also prevent a second pass.
+            this.DisposeView(true);
+            GC.SuppressFinalize(this);
+        }
+
+        private void DisposeView(bool disposing)
+        {
+            // The disposed flag makes repeated calls do nothing.
+            if (!this.disposed)
+            {
+                if (disposing)
+                {
+                    if (this.updateTimer != null)
+                    {
+                        // Each removal builds a new delegate for the same method and target, which
+                        // removes the matching handler that was added earlier; removing a handler
+                        // that was never added is harmless.
+                        this.updateTimer.Elapsed -= new EventHandler<EventArgs>(this.DAOPBGJKLAJGGNMKFIJOFAJADGKFAMMBCOOG);
+                    }
+                    if (this.scrollTimer != null)
+                    {
+                        this.scrollTimer.Elapsed -= new EventHandler<EventArgs>(this.BGFPIMIHFEPACJDMLOODLKMOMIKPJLCMMANB);
+                    }
+                    if (this.hoverTimer != null)
+                    {
+                        this.hoverTimer.Elapsed -= new EventHandler<EventArgs>(this.MKIGEKACHMHLKBAHIGLAGLJCGPEPFCEKKFGM);
+                    }
+                    if (this.horizontalScrollBar != null)
+                    {
+                        this.horizontalScrollBar.Scroll -= new EventHandler<ScrollEventArgs>(this.PPKIHGEBCFMHIAGICGPBLCIOGKAIPBPFMIMM);
+                    }
+                    if (this.verticalScrollBar != null)
+                    {
+                        this.verticalScrollBar.Scroll -= new EventHandler<ScrollEventArgs>(this.JFGCJBEAMABADILDEMNHCMDEKLAAGKKAJDGN);
+                    }
+                    if (this.dragTimer != null)
+                    {
+                        this.dragTimer.Elapsed -= new EventHandler<EventArgs>(this.BIHIPMLJAONKAJPOCLNPIOOAPMNDNCPIEOPL);
+                    }
+                    base.MouseDoubleClick -= new EventHandler<MouseEventArgs>(this.IFPDGGNNILCLIDLMPBIMHOHIAKFEBPOMBKIG);
+                    // The handlers that are removed belong to a different member of project than
+                    // the one tested here for null.
+                    if (this.project != null && this.project.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH != null)
+                    {
+                        base.DragEnter -= new EventHandler<DragEventArgs>(this.project.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KDBIJKMNOADBFFEKOJLNJLEHHHJOPNHLFLLL);
+                        base.DragDrop -= new EventHandler<DragEventArgs>(this.project.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.BHJELLELEKLKPCBBABGDCMIKMJGADGIEAIIH);
+                    }
+                    // The base control is disposed only after every handler is detached, so no
+                    // timer or scroll event reaches a disposed control.
+                    this.Dispose();
+                }
+                this.disposed = true;
+            }
+        }
+    }
+}

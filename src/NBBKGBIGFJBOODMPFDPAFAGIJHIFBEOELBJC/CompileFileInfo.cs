@@ -1,0 +1,1244 @@
+namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
+{
+    using System;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using System.Diagnostics;
+    using System.IO;
+    using System.Runtime.CompilerServices;
+
+    internal partial class CompileFileInfo : IDisposable
+    {
+        /// <summary>
+        /// previousErrors and newErrors exist only between a first pass and the correction pass
+        /// that compares them.
+        /// </summary>
+        private List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse> previousErrors;
+        private List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse> newErrors;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm;
+        private JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE owner;
+        internal CDAJEBHHICLHBKPLBIHMOAMGMAOAFMJNGAMK filParser;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH compileWorker;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH referenceWorker;
+        internal Eto.Forms.UITimer compileTimer;
+        internal Eto.Forms.UITimer restartTimer;
+        internal Eto.Forms.UITimer startTimer;
+        internal Eto.Forms.UITimer gdxDiffTimer;
+        internal Process mainProcess;
+        internal Process gdxDiffProcess;
+        internal List<GmsManager.MutterDateiUndDateiName> parentFiles;
+        internal List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse> errorList;
+        internal List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse> errorListCopy;
+        internal Dictionary<string, List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse>> errorsByFile;
+        internal Dictionary<string, List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse>> errorsByFileCopy;
+        internal GmsManager.CommentsStruct comments;
+        internal NPJGBOJFGALNDDEJIMMALANGMEEBFFOAFMEC referenceData;
+        internal GmsManager.LogListErrStruct logListErr;
+        internal Eto.Drawing.Color goodCompilationColor;
+        internal Eto.Drawing.Color badCompilationColor;
+        internal Eto.Drawing.Color lastCompileColor;
+        internal bool isDisposing;
+        private bool disposed;
+        private bool compileLinkBool;
+        internal bool endQuickErrorSearchBool;
+        internal bool quickErrorSearchRestartBool;
+        internal bool multipassErrors;
+        internal bool ignoreAbortErrorDebugModeBool;
+        internal bool compileTimerBool;
+        internal bool returnMultipassAbortError;
+        /// <summary>
+        /// Ticks counted after the process exits while waiting for the .fil output. It is reset
+        /// whenever a run starts or is stopped.
+        /// </summary>
+        private int compileWaitCount;
+        internal int bratezaReturnCode;
+        internal int startCounter;
+        private double progressValue;
+        private string noCompileBecauseChangedShortBecomesLongAbsoluteDirectoryToIndexPList;
+        internal string pfadCompileGdxRefBefehl;
+        internal string pfadCompileGdxRefBefehlName;
+        internal string pfadCompileGdxRefBefehlNurName;
+        internal string pfadCompileGdxRefOutputBefehl;
+        internal string mainFile;
+        internal string gdxDiffOutputFileName;
+        internal string restartMainFile;
+        internal string buildTasksAfterMainCompilationPath;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal string NormalizeIncludePath(string a)
+        {
+            while (a[0] == ' ')
+            {
+                a = a.Substring(1);
+            }
+            if (a.StartsWith("'"))
+            {
+                a = a.Split(Path.DirectorySeparatorChar)[1];
+            }
+            if (a[1] != ':')
+            {
+                a = MainFileDirectory + a;
+            }
+            return a;
+        }
+
+        /// <summary>
+        /// Moves the start of an error range back to the token that ends at the end position,
+        /// choosing the rule by the character found there. Returns null when the end lies beyond
+        /// the line, which callers take as "keep the error unchanged". Otherwise it returns the
+        /// same instance, changed in place. Exceptions are logged, and the error is still returned
+        /// with whatever had been set.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal GmsManager.LstFileFehlerStartEndeZeileNummerKlasse AdjustErrorPosition(string line, GmsManager.LstFileFehlerStartEndeZeileNummerKlasse error)
+        {
+            int errPositionEnd = error.FehlerPositionenEnde;
+            char lastChar;
+            int cPos = -1;
+            try
+            {
+                if (errPositionEnd > line.Length) { return null; }
+                // An end equal to the length points one past the last character, so it is moved
+                // onto that character.
+                if (errPositionEnd == line.Length) { errPositionEnd -= 1; }
+                // Only one trailing space is stepped over.
+                if (errPositionEnd >= 0 && line[errPositionEnd] == ' ') { errPositionEnd -= 1; }
+                if (errPositionEnd < 0) { errPositionEnd = 0; }
+                lastChar = line[errPositionEnd];
+                cPos = errPositionEnd - 1;
+                // With the end at index 0 there is nothing before it, so the range starts at 0.
+                if (cPos == -1) { error.FehlerPositionenStart = 0; }
+                else
+                {
+                    // The searches below overwrite cPos, so reserveCindex keeps the index of the
+                    // character just before the end.
+                    int reserveCindex = cPos;
+                    try
+                    {
+                        switch (lastChar)
+                        {
+                            case '"':
+                            case '\'':
+                                {
+                                    // For a quote, the start goes just after the index the helper
+                                    // returns for the text before it. A negative result leaves the
+                                    // start unchanged.
+                                    cPos = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.PEGGDBNGNPBBDDCDKCOAPFLACAKGIPNJPNML(line.Substring(0, cPos), lastChar);
+                                    if (cPos >= 0) { error.FehlerPositionenStart = cPos + 1; }
+                                    break;
+                                }
+                            case ')':
+                            case ']':
+                            case '}':
+                                {
+                                    // For numbers in JLNAHJPENJFLLBLDLGNKCNJNBPNBGICEGPAG, the
+                                    // closing bracket is dropped from the range (end minus one),
+                                    // and the start goes after the last separator before the
+                                    // bracket.
+                                    if (JLNAHJPENJFLLBLDLGNKCNJNBPNBGICEGPAG.Contains(error.BratezaFehlerNummer))
+                                    {
+                                        // With cPos 0 the search would start at index -1 and
+                                        // throw. It is skipped, and the start becomes 1.
+                                        if (cPos > 0)
+                                        {
+                                            // LastIndexOfAny(chars, start, count) scans backward
+                                            // from start over count characters. Example: end 10
+                                            // gives reserveCindex 9, so indexes 8 down to 0 are
+                                            // scanned; a separator at 4 gives start 5.
+                                            cPos = reserveCindex < line.Length ? line.LastIndexOfAny(GmsManager.Base.Trennzeichen, reserveCindex - 1, reserveCindex) : line.LastIndexOfAny(GmsManager.Base.Trennzeichen);
+                                        }
+                                        error.FehlerPositionenEnde -= 1;
+                                        if (cPos >= 0) { error.FehlerPositionenStart = cPos + 1; }
+                                    }
+                                    else if (line.Length > cPos + 2)
+                                    {
+                                        // Otherwise, if at least one character follows the
+                                        // bracket, the start comes from the helper applied to the
+                                        // text up to and including the bracket (cPos + 2
+                                        // characters), and never falls below 0.
+                                        error.FehlerPositionenStart = GmsManager.MathBase.Max(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.HIGJLKOLACJNJIFEDIDFCNGPLLHOOKJEGALI(line.Substring(0, cPos + 2), out _, out _, out _, out _, out _), 0);
+                                    }
+                                    break;
+                                }
+                            case ',':
+                                {
+                                    if (cPos > 0)
+                                    {
+                                        // This scan starts at reserveCindex itself (indexes
+                                        // reserveCindex down to 0). If the character just before
+                                        // the comma is a separator, the start lands on the comma.
+                                        cPos = reserveCindex < line.Length ? line.LastIndexOfAny(GmsManager.Base.Trennzeichen, reserveCindex, reserveCindex + 1) : line.LastIndexOfAny(GmsManager.Base.Trennzeichen);
+                                    }
+                                    if (JLNAHJPENJFLLBLDLGNKCNJNBPNBGICEGPAG.Contains(error.BratezaFehlerNummer)) { error.FehlerPositionenEnde -= 1; }
+                                    if (cPos >= 0) { error.FehlerPositionenStart = cPos + 1; }
+                                    break;
+                                }
+                            default:
+                                {
+                                    // Same backward scan as for a comma. Example: end 7 scans 6
+                                    // down to 0; the nearest separator at 3 gives start 4.
+                                    cPos = reserveCindex < line.Length ? line.LastIndexOfAny(GmsManager.Base.Trennzeichen, reserveCindex, reserveCindex + 1) : line.LastIndexOfAny(GmsManager.Base.Trennzeichen);
+                                    if (cPos >= 0) { error.FehlerPositionenStart = cPos + 1; }
+                                    break;
+                                }
+                        }
+                    }
+                    catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(err, "Error 1253", GmsManager.Severity.Normal, false); }
+                }
+            }
+            catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(err, "Error 1254", GmsManager.Severity.Normal, false); }
+            return error;
+        }
+
+        /// <summary>
+        /// Adjusts the errors recorded for one file, with lst as its lines indexed by FehlerZeile.
+        /// Errors whose line is outside lst or empty are left as they are. An exception ends the
+        /// loop, so the file's later errors stay unadjusted.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void AdjustErrorPositionsOfFile(string dateiName1, IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF lst)
+        {
+            List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse> indexErrorList;
+            if (errorsByFile == null) { return; }
+            if (!errorsByFile.ContainsKey(dateiName1)) { return; }
+            indexErrorList = errorsByFile[dateiName1];
+            for (int i = 0; i < indexErrorList.Count; i++)
+            {
+                try
+                {
+                    int iZeile = indexErrorList[i].FehlerZeile;
+                    GmsManager.LstFileFehlerStartEndeZeileNummerKlasse lstFileFehlerStartEndeZeileNummer = null;
+                    if (iZeile > -1 && iZeile < lst.Count) { if (lst[iZeile].Length > 0) { lstFileFehlerStartEndeZeileNummer = AdjustErrorPosition(lst[iZeile], indexErrorList[i]); } }
+                    if (lstFileFehlerStartEndeZeileNummer != null) { indexErrorList[i] = lstFileFehlerStartEndeZeileNummer; }
+                }
+                catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(err, "Error P0009", GmsManager.Severity.Normal, false); return; }
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void InsertCopiedErrors(ref int errorIndex, ref int copyIndex, int fehlerZeileInserted, ref int nextCopyLine, ref Dictionary<string, int> fehlerCount, ref Dictionary<string, int> fehlerCountSecondCopy)
+        {
+            while (nextCopyLine < fehlerZeileInserted && copyIndex < errorListCopy.Count)
+            {
+                try
+                {
+                    errorList.Add(errorListCopy[copyIndex]);
+                    string dateiNameAckt = errorListCopy[copyIndex].VerzeichnisDateiName;
+                    if (errorsByFile.ContainsKey(dateiNameAckt))
+                    {
+                        errorsByFile[dateiNameAckt].Add(errorListCopy[copyIndex]);
+                        copyIndex = copyIndex + 1;
+                        nextCopyLine = (copyIndex < errorListCopy.Count) ? errorListCopy[copyIndex].FehlerZeileInsgesamt : int.MaxValue;
+                        // Both counters hold the same keys as errorsByFile, because LoadErrors
+                        // seeds all three from one set of names. The ContainsKey check above
+                        // therefore also guards these increments.
+                        fehlerCount[dateiNameAckt]++;
+                        fehlerCountSecondCopy[dateiNameAckt]++;
+                        // FehlerReihenfolgeNummer is the entry's position in errorList. For that
+                        // to hold, errorIndex has to advance in step with every Add to errorList.
+                        errorList[errorIndex].FehlerReihenfolgeNummer = errorIndex;
+                        errorIndex = errorIndex + 1;
+                    }
+                    else
+                    {
+                        // An entry whose file is not among the current file names is dropped: its
+                        // file's list leaves errorsByFileCopy and the entry leaves errorListCopy.
+                        // copyIndex stays put because RemoveAt moves the next entry into that
+                        // slot.
+                        errorsByFileCopy.Remove(dateiNameAckt);
+                        errorListCopy.RemoveAt(copyIndex);
+                    }
+                }
+                catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(err, "Error 1207", GmsManager.Severity.Normal, false); return; }
+            }
+        }
+
+        /// <summary>
+        /// A saved ResultTrue or ResultFalse answers without a dialog, and any other saved value
+        /// shows it. The answer is stored only when the checkbox is ticked and it is not Cancel.
+        /// All is stored as ResultError, the value under which the dialog keeps appearing. The
+        /// dialog's answer is returned whether or not it was stored.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private GmsManager.YesNoAllCancel AskFixMultipassProblem()
+        {
+            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.EJHELGOFECMAADINGOCADGBIABJCBKCHPDBN giveMultipassDecision;
+            GmsManager.ResultTrueFalseError decision = GmsManager.BaseUni.SteuerungsDateiInformationen.FixMultipassProblemAutomaticallyDecision;
+            if (decision == GmsManager.ResultTrueFalseError.ResultTrue) { return GmsManager.YesNoAllCancel.Yes; }
+            if (decision == GmsManager.ResultTrueFalseError.ResultFalse) { return GmsManager.YesNoAllCancel.No; }
+            giveMultipassDecision = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.EJHELGOFECMAADINGOCADGBIABJCBKCHPDBN(mainForm, "The multipass-option of GMS-Manager fast error search found an abort-error,\r\nwhich is not produced in debug mode. This can happen because of multipass-specifications.\r\nDo you want GMS-Manager to fix this problem automatically in your code?", "Abort-Error");
+            giveMultipassDecision.ShowModal(mainForm);
+            if (giveMultipassDecision.AJPJMCFNHGLPBPFDGDCJANNEMACLGHDJNNFP.Checked && giveMultipassDecision.MPOMFJCBGPDHJBLJOEJIGLEOLADFJMJAHPPG != GmsManager.YesNoAllCancel.Cancel)
+            {
+                switch (giveMultipassDecision.MPOMFJCBGPDHJBLJOEJIGLEOLADFJMJAHPPG)
+                {
+                    case GmsManager.YesNoAllCancel.Yes:
+                        {
+                            GmsManager.BaseUni.SteuerungsDateiInformationen.FixMultipassProblemAutomaticallyDecision = GmsManager.ResultTrueFalseError.ResultTrue;
+                            break;
+                        }
+                    case GmsManager.YesNoAllCancel.No:
+                        {
+                            GmsManager.BaseUni.SteuerungsDateiInformationen.FixMultipassProblemAutomaticallyDecision = GmsManager.ResultTrueFalseError.ResultFalse;
+                            break;
+                        }
+                    case GmsManager.YesNoAllCancel.All:
+                        {
+                            GmsManager.BaseUni.SteuerungsDateiInformationen.FixMultipassProblemAutomaticallyDecision = GmsManager.ResultTrueFalseError.ResultError;
+                            break;
+                        }
+                }
+            }
+            return giveMultipassDecision.MPOMFJCBGPDHJBLJOEJIGLEOLADFJMJAHPPG;
+        }
+
+        /// <summary>
+        /// Matching uses end position, line, error number and file name; the start position is not
+        /// compared.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void RemoveFromNewErrors(GmsManager.LstFileFehlerStartEndeZeileNummerKlasse a)
+        {
+            int h;
+            GmsManager.LstFileFehlerStartEndeZeileNummerKlasse b;
+            for (h = 0; h < newErrors.Count; h++)
+            {
+                b = newErrors[h];
+                if (a.FehlerPositionenEnde == b.FehlerPositionenEnde)
+                {
+                    if (a.FehlerZeile == b.FehlerZeile)
+                    {
+                        if (a.BratezaFehlerNummer == b.BratezaFehlerNummer)
+                        {
+                            if (a.VerzeichnisDateiName == b.VerzeichnisDateiName)
+                            {
+                                newErrors.RemoveAt(h);
+                            }
+                        }
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Removing the first pass's errors leaves those that are new in the correction pass. They
+        /// are handed on from last to first, and only the final call (index 0) passes true in the
+        /// arguments tied to i1 == 0.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ApplyMultipassFix()
+        {
+            for (int i = 0; i < previousErrors.Count; i++)
+            {
+                RemoveFromNewErrors(previousErrors[i]);
+            }
+            for (int i1 = newErrors.Count - 1; i1 >= 0; i1--)
+            {
+                GmsManager.LstFileFehlerStartEndeZeileNummerKlasse a = newErrors[i1];
+                mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.OEBLEBGNAGNPJKDBFALGELFAAKAIEPGPMNIJ(a.VerzeichnisDateiName, mainFile, goodCompilationColor, comments, true, i1 == 0, false, i1 == 0, GmsManager.ErrorType.none, true);
+                mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[a.VerzeichnisDateiName].NAGLFBCAKODLGBNOHKLGAPAICKKPFAJFLNGE(a);
+            }
+        }
+
+        /// <summary>
+        /// The entry is looked up by the name "Compile options" on the last line, so it must be
+        /// present after the click.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OpenCompileOptions()
+        {
+            if (mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO) { mainForm.OGNOEKMJCOKJGIBHIPKBCNECLHJAAOMDGIPH.KDBFPPBHLJHKPDDALICDHCEOCJHBPPCLPODE(); }
+            if (!mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.HLNMHMBCEDILDPBLCOBBJDOEKNNJKHEKCMPL("Compile options"))
+            {
+                mainForm.LNCFKPNOAKLPKJGIBMFNENLKDDOJCIDABPFA.PerformClick();
+            }
+            mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP.ADCDGPBFCGHLANBLEJJAHJNGLHLNJINJMNNL(mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE["Compile options"]);
+        }
+
+        /// <summary>
+        /// Compares element by element, in list order, on end position, line, error number and
+        /// file. The same errors in another order count as changed. Only identical lists return No
+        /// without asking; any difference, a different count included, goes to the saved decision
+        /// or the dialog.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private GmsManager.YesNoAllCancel CompareErrorLists()
+        {
+            GmsManager.YesNoAllCancel checkCancelAll;
+            GmsManager.LstFileFehlerStartEndeZeileNummerKlasse lstFileList, lstFileListCount;
+            if (previousErrors.Count == newErrors.Count)
+            {
+                bool changed = false;
+                for (int i = 0; i < previousErrors.Count && i < newErrors.Count; i++)
+                {
+                    lstFileList = previousErrors[i];
+                    lstFileListCount = newErrors[i];
+                    if (lstFileList.FehlerPositionenEnde != lstFileListCount.FehlerPositionenEnde
+                        || lstFileList.FehlerZeile != lstFileListCount.FehlerZeile
+                        || lstFileList.BratezaFehlerNummer != lstFileListCount.BratezaFehlerNummer
+                        || lstFileList.VerzeichnisDateiName != lstFileListCount.VerzeichnisDateiName)
+                    {
+                        changed = true;
+                        break;
+                    }
+                }
+                if (!changed) { return GmsManager.YesNoAllCancel.No; }
+            }
+            checkCancelAll = AskFixMultipassProblem();
+            if (checkCancelAll == GmsManager.YesNoAllCancel.Yes)
+            {
+                ApplyMultipassFix();
+                return GmsManager.YesNoAllCancel.Yes;
+            }
+            // AllYes opens the compile options instead of applying the fix.
+            if (checkCancelAll == GmsManager.YesNoAllCancel.AllYes)
+            {
+                OpenCompileOptions();
+            }
+            return GmsManager.YesNoAllCancel.No;
+        }
+
+        /// <summary>
+        /// Reads the error file in one of two passes. With CorrectErrorBool false (first pass) it
+        /// starts new comparison lists, collects previousErrors and keeps the numbers in
+        /// CLLFBJABKBFEKLHMBKCNLGOJIOAHADMAIKNP as fixed copies. With CorrectErrorBool true
+        /// (correction pass) it leaves out numbers in GAPMEFDEBGOJPAEKFPKJJNNBIKLMNIJJMHOD,
+        /// collects newErrors, merges the fixed copies back by overall line and finally compares
+        /// the two lists.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ReadErrorFile(string fileName, bool CorrectErrorBool, ref Dictionary<string, int> fehlerCount, ref Dictionary<string, int> fehlerCountSecondCopy)
+        {
+            string[] printOutputs;
+            int copyIndex, errorIndex, nextCopyLine;
+            GmsManager.LstFileFehlerStartEndeZeileNummerKlasse c;
+            if (!CorrectErrorBool)
+            {
+                previousErrors = new List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse>();
+                newErrors = new List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse>();
+            }
+            if (!IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.PIDHKMFFLPDGOHDIMOBHONFNPEJDNGMHLBEF(fileName, out printOutputs))
+            {
+                // When the file cannot be read, errorList stays empty as LoadErrors left it.
+                owner.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.MHHMMLMMELOPPBOGEHPBJAKOPODDBIIJFNGI();
+                return;
+            }
+            copyIndex = 0;
+            errorIndex = 0;
+            nextCopyLine = (errorListCopy != null && errorListCopy.Count > 0) ? errorListCopy[0].FehlerZeileInsgesamt : int.MaxValue;
+            // Index 0 is skipped, and at most 99 error lines (indexes 1 to 99) are read, however
+            // long the file is.
+            for (int lineIndex = 1; lineIndex < GmsManager.MathBase.Min(printOutputs.Length, 100); lineIndex++)
+            {
+                try
+                {
+                    string line1 = printOutputs[lineIndex];
+                    // Each line has fixed columns: x at 0-6 (compared with FehlerZeileInsgesamt),
+                    // u at 8-13, z at 14-20 (tested against the error-number sets), w at 21-27,
+                    // and the file name from column 28 on. Example: x=3, u=12, z=8, w=17 gives an
+                    // error built with 11 and 16 and number 8. A short or non-numeric line throws
+                    // and is skipped by the outer catch.
+                    int x = int.Parse(line1.Substring(0, 7));
+                    int u = int.Parse(line1.Substring(8, 6));
+                    int z = int.Parse(line1.Substring(14, 7));
+                    int w = int.Parse(line1.Substring(21, 7));
+                    // The first pass takes every number.
+                    if (!GAPMEFDEBGOJPAEKFPKJJNNBIKLMNIJJMHOD.Contains(z) || !CorrectErrorBool)
+                    {
+                        string tmp = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.CJIPGLJEGHALGHAFABEPAALAAFNEHKAEINPC.LLECCKFFJGPODBMDJBFJKMECNDMAIKDJGJDA(mainForm, pfadCompileGdxRefOutputBefehl, MainFileDirectory, line1.Substring(28));
+                        // The resolved name can be null or name a file outside the current set.
+                        // Such lines are dropped, which matters because fehlerCount has keys only
+                        // for that set.
+                        if (tmp != null && errorsByFile.ContainsKey(tmp))
+                        {
+                            tmp = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.GEJFCAIKEIJCDKPOBOHOHFMFLJPCLGELNPJG(pfadCompileGdxRefOutputBefehl, MainFileDirectory, tmp);
+                            c = new GmsManager.LstFileFehlerStartEndeZeileNummerKlasse(tmp, u - 1, w - 1, z);
+                            // Copies with a smaller overall line are inserted before c, which
+                            // keeps errorList in overall-line order.
+                            if (CorrectErrorBool) { InsertCopiedErrors(ref errorIndex, ref copyIndex, x, ref nextCopyLine, ref fehlerCount, ref fehlerCountSecondCopy); }
+                            try
+                            {
+                                c.FehlerReihenfolgeNummer = errorIndex;
+                                if (errorsByFile.ContainsKey(tmp)) { errorsByFile[tmp].Add(c); }
+                                errorList.Add(c);
+                                c.fixedNormalErrorType = GmsManager.FixedNormalErrorType.normalError;
+                                // previousErrors is null after a correction pass has compared.
+                                // Later correction passes collect nothing until a first pass
+                                // recreates the lists.
+                                if (MGHPFHIOFLNMIMADDNKOCGEFMOGFFELPOFKJ.Contains(z) && previousErrors != null)
+                                {
+                                    if (CorrectErrorBool) { newErrors.Add(c); }
+                                    else { previousErrors.Add(c); }
+                                }
+                                // On the first pass no copies are merged, so errorList[errorIndex]
+                                // is c itself. The fixed errors copied here are what
+                                // InsertCopiedErrors replays on the correction pass.
+                                // errorsByFileCopy[tmp] exists because LoadErrors seeds it from
+                                // the same names on every first pass.
+                                if (!CorrectErrorBool && CLLFBJABKBFEKLHMBKCNLGOJIOAHADMAIKNP.Contains(z))
+                                {
+                                    c.fixedNormalErrorType = GmsManager.FixedNormalErrorType.fixedError;
+                                    errorListCopy.Add(errorList[errorIndex]);
+                                    errorsByFileCopy[tmp].Add(errorList[errorIndex]);
+                                    fehlerCountSecondCopy[tmp]++;
+                                }
+                                errorIndex++;
+                                fehlerCount[tmp]++;
+                            }
+                            catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(err, "Error 1258", GmsManager.Severity.Normal, false); }
+                        }
+                    }
+                }
+                catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(err, "Error 1255", GmsManager.Severity.Normal, false); }
+            }
+            // Copies past the last new error are appended. The comparison then runs once, and both
+            // lists are nulled so it cannot repeat before the next first pass.
+            if (CorrectErrorBool)
+            {
+                InsertCopiedErrors(ref errorIndex, ref copyIndex, int.MaxValue, ref nextCopyLine, ref fehlerCount, ref fehlerCountSecondCopy);
+                if (previousErrors != null)
+                {
+                    // The returned answer is not used. Its effects (the fix applied or the options
+                    // opened) happen inside CompareErrorLists.
+                    CompareErrorLists();
+                    newErrors = null;
+                    previousErrors = null;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Rebuilds errorsByFile and both counters from the names in DateiNamenHash using
+        /// GmsManager.Base.stringComparer. The copies are recreated only on a first pass or when
+        /// none exist yet, so a correction pass still sees the first pass's fixed errors.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void LoadErrors(string a, bool CorrectErrorBool, HashSet<string> DateiNamenHash)
+        {
+            Dictionary<string, int> fehlerCount = new Dictionary<string, int>(GmsManager.Base.stringComparer);
+            Dictionary<string, int> fehlerCountSecondCopy = new Dictionary<string, int>(GmsManager.Base.stringComparer);
+            errorsByFile = new Dictionary<string, List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse>>(GmsManager.Base.stringComparer);
+            try
+            {
+                foreach (string d in DateiNamenHash)
+                {
+                    errorsByFile.Add(d, new List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse>());
+                    fehlerCount.Add(d, 0);
+                    fehlerCountSecondCopy.Add(d, 0);
+                }
+                errorList = new List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse>();
+                if (!CorrectErrorBool || errorListCopy == null)
+                {
+                    errorListCopy = new List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse>();
+                    errorsByFileCopy = new Dictionary<string, List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse>>(GmsManager.Base.stringComparer);
+                    foreach (string d in DateiNamenHash)
+                    {
+                        errorsByFileCopy.Add(d, new List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse>());
+                    }
+                }
+            }
+            catch (Exception) { }
+            ReadErrorFile(a, CorrectErrorBool, ref fehlerCount, ref fehlerCountSecondCopy);
+        }
+
+        internal string MainFileDirectory
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return Path.GetDirectoryName(owner.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE); }
+        }
+
+        internal string WorkDirectory
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return owner.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.EILLKEKKMMOLCCJPFHGIIEGEPIHIIMKDKAHM; }
+        }
+
+        internal string OutputDirectory
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return owner.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.DCLOODBAPPEKBAPNHFJDNLBPDAKALCGAGFPA; }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        ~CompileFileInfo()
+        {
+            Dispose(true);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Dispose()
+        {
+            Dispose(true);
+            System.GC.SuppressFinalize(this);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void Dispose(bool disposing)
+        {
+            if (disposed) { return; }
+            if (disposing)
+            {
+                isDisposing = disposing;
+                try
+                {
+                    // mainProcess may be null or never started. Either case throws here and is
+                    // swallowed, as is a process that exits in between.
+                    if (!mainProcess.HasExited) { GmsManager.BaseNative.KillProcessAndChildrens(mainProcess.Id); }
+                    mainProcess = null;
+                }
+                catch (Exception) { }
+                try
+                {
+                    if (!gdxDiffProcess.HasExited) { GmsManager.BaseNative.KillProcessAndChildrens(gdxDiffProcess.Id); }
+                    gdxDiffProcess = null;
+                }
+                catch (Exception) { }
+                if (compileWorker != null)
+                {
+                    // Removing with a new delegate instance works because delegates compare equal
+                    // by target and method.
+                    compileWorker.DoWork -= new DoWorkEventHandler(CompileWorkerDoWork);
+                    compileWorker.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(CompileWorkerCompleted);
+                }
+                if (restartTimer != null) { restartTimer.Elapsed -= new EventHandler<EventArgs>(RestartTimerElapsed); }
+                if (compileTimer != null) { compileTimer.Elapsed -= new EventHandler<EventArgs>(CompileTimerElapsed); }
+                if (startTimer != null) { startTimer.Elapsed -= new EventHandler<EventArgs>(StartTimerElapsed); }
+                if (gdxDiffTimer != null) { gdxDiffTimer.Elapsed -= new EventHandler<EventArgs>(GdxDiffTimerElapsed); }
+                if (referenceWorker != null)
+                {
+                    referenceWorker.DoWork -= new DoWorkEventHandler(ReferenceWorkerDoWork);
+                    referenceWorker.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(ReferenceWorkerCompleted);
+                }
+                // The owner's data is cleared only when it belongs to this mainFile, so another
+                // file's data stays.
+                if (owner.HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM != null
+                    && owner.HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM.LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP != null
+                    && owner.HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM.LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD == mainFile)
+                {
+                    owner.HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM.LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP = null;
+                    owner.HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM = null;
+                }
+                if (referenceData != null) { referenceData.Dispose(); }
+            }
+            // disposed is set for both values of disposing, so later calls return at once.
+            disposed = true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void GdxDiffTimerElapsed(object a, EventArgs b)
+        {
+            try
+            {
+                gdxDiffTimer.Enabled = false;
+            }
+            catch (Exception) { }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void StartTimerElapsed(object a, EventArgs b)
+        {
+            string dateiNameAct1;
+            try
+            {
+                // Progress restarts at 1 whenever the bar reads 0 and grows by 0.5 per tick, so
+                // the bar moves one step every second tick: 1.5 shows 1, 2.0 and 2.5 show 2.
+                // Unlike CompileTimerElapsed, this handler does not wrap at 100.
+                if (mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.DDHBFACPNFBPFONGDNFOFOBNGCCPJMGLAFNM.EEJEKFDOGFDELEMAIAJHPDHAAIBMLAPBCPLG == 0) { progressValue = 1d; }
+                progressValue += 0.5d;
+                owner.DDHBFACPNFBPFONGDNFOFOBNGCCPJMGLAFNM.EEJEKFDOGFDELEMAIAJHPDHAAIBMLAPBCPLG = (int)progressValue;
+                if (multipassErrors)
+                {
+                    dateiNameAct1 = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.LHOFMOMOCGJAMFNPBIOOIPFCECDLHOLOMOIM(Path.GetDirectoryName(owner.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE), mainFile, ".log");
+                    if (mainForm.JIBABEOALDJOBAFCHLKGDNLGAPCBPKIFNDAI.ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN.ContainsKey(mainFile)
+                        && owner.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.HLNMHMBCEDILDPBLCOBBJDOEKNNJKHEKCMPL(dateiNameAct1))
+                    {
+                        mainForm.JIBABEOALDJOBAFCHLKGDNLGAPCBPKIFNDAI.ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN[mainFile].ILDFMAKBFIFNHHBPNKDDIIHNDADLBBGFGCHN.BHPDCMJDICGIECJKLMHMKDKNFPMOFHFIEPOG(OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.NCGLMAEEAKHBPFAAEHLPGABEHHJNABCJLJPA.OKHPMEEIKMEGHCGOLHEOJEGNIACDKENIIHBC(dateiNameAct1));
+                    }
+                }
+                owner.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP.FNBIBOJGPIMICKGJNMHOFAEOBNFPGJKMGFBN.Enabled = true;
+            }
+            catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(err, "Error MD1081", GmsManager.Severity.harmless, false); }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private string GetGdxDiffOutputFilePath()
+        {
+            string a = pfadCompileGdxRefOutputBefehl + Path.DirectorySeparatorChar.ToString() + gdxDiffOutputFileName;
+            return a;
+        }
+
+        /// <summary>
+        /// Returns true only when the compile timer, the restart timer or the reference worker was
+        /// active. Stopping just the start timer or the compile worker returns false.
+        /// compileWaitCount is reset so the next run waits the full count.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal bool StopCompilation()
+        {
+            bool stopped = false;
+            if (compileTimer.Enabled)
+            {
+                compileTimer.Enabled = false;
+                compileWaitCount = 0;
+                owner.DDHBFACPNFBPFONGDNFOFOBNGCCPJMGLAFNM.EEJEKFDOGFDELEMAIAJHPDHAAIBMLAPBCPLG = 0;
+                owner.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP.FNBIBOJGPIMICKGJNMHOFAEOBNFPGJKMGFBN.Enabled = true;
+                stopped = true;
+            }
+            if (startTimer.Enabled) { startTimer.Enabled = false; }
+            if (restartTimer.Enabled)
+            {
+                restartTimer.Enabled = false;
+                stopped = true;
+            }
+            if (compileWorker.IsBusy) { compileWorker.HKBJMDLJBLDCDFLCOOHOEJLBCNPBDACEMHII(); }
+            if (referenceWorker.IsBusy)
+            {
+                referenceWorker.HKBJMDLJBLDCDFLCOOHOEJLBCNPBDACEMHII();
+                stopped = true;
+            }
+            return stopped;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void StartCompilation(string quelltextdatei)
+        {
+            // The error count is refreshed even when instant compile is off.
+            UpdateErrorCount(true);
+            if (GmsManager.BaseUni.SteuerungsDateiInformationen.instantCompileMode == GmsManager.InstantCompileMode.NoInstantCompile) { return; }
+            try
+            {
+                string pfad;
+                pfad = owner.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.NAGABBKAKDKJJDNIIPOKONECBKJFANLKBAHO(quelltextdatei, GetGdxDiffOutputFilePath(), this);
+                JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.LBIDEHKBPJGIDFGAGHOPAIEBKOJLILGFDOEN(mainForm, ref mainProcess, WorkDirectory, WorkDirectory, pfadCompileGdxRefBefehlNurName, pfad, returnMultipassAbortError);
+            }
+            catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdw(err, "Error 1016", this, GmsManager.Severity.harmless, false); }
+        }
+
+        /// <summary>
+        /// b.Result tells CompileWorkerCompleted what happened: a string message, the loaded gdx
+        /// object, the AMEMJKPAONNKPCEMNNJGMGHHHPGFBLHAIEEE wrapper with reference data, or the
+        /// exception. A non-zero return from a start helper leaves b.Result unset.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void CompileWorkerDoWork(object a, DoWorkEventArgs b)
+        {
+            try
+            {
+                string folderFile = ((GmsManager.FolderFileUndCommandoZeileInStruct)b.Argument).FolderFile;
+                string commandoZeile = ((GmsManager.FolderFileUndCommandoZeileInStruct)b.Argument).CommandoZeileIn;
+                bool lxiErstellenTrue = ((GmsManager.FolderFileUndCommandoZeileInStruct)b.Argument).LxiErstellenTrue;
+                Process compileProcess = new Process();
+                string pfad = owner.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.NAGABBKAKDKJJDNIIPOKONECBKJFANLKBAHO(commandoZeile, pfadCompileGdxRefOutputBefehl + Path.DirectorySeparatorChar.ToString() + gdxDiffOutputFileName, this);
+                if (lxiErstellenTrue)
+                {
+                    if (JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.BADLCBBFHGGIHMFILGDGPOJFKPAMNAIFLHJE(mainForm, ref compileProcess, MainFileDirectory, MainFileDirectory, Path.GetFileName(folderFile), pfad) != 0) { return; }
+                }
+                else
+                {
+                    if (JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.KLGMEPPAFBEJPCCJOMHLBDBOLFPIBIOOLPFA(mainForm, ref compileProcess, MainFileDirectory, WorkDirectory, pfadCompileGdxRefBefehlName, pfad) != 0) { return; }
+                }
+                // Blocks this handler until the compiler exits.
+                compileProcess.WaitForExit();
+                compileProcess.Dispose();
+                string gdxPath = Path.Combine(OutputDirectory, pfadCompileGdxRefBefehlName + ".gdx");
+                GmsManager.ErrorType errorType;
+                // A missing .gdx file is treated as a failed compile. The command line is checked
+                // first for a more specific message.
+                if (File.Exists(gdxPath))
+                {
+                    JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM = new PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA(mainForm, gdxPath, true, false, out errorType);
+                    if (errorType != GmsManager.ErrorType.none) { return; }
+                }
+                else
+                {
+                    string commandLineError = FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC.AONKMOKDEDOMJIFAKCJBIJCBLFDDLOECPIBG.FDBNECPMENEPGKCOHMDCLCPLAJICCMEMCCPK(commandoZeile);
+                    if (commandLineError != null)
+                    {
+                        b.Result = commandLineError;
+                        return;
+                    }
+                    if (commandoZeile != "")
+                    {
+                        b.Result = "Error compiling the file " + folderFile + ".\r\nMaybe there is a problem in the command line:\r\n" + commandoZeile;
+                    }
+                    else
+                    {
+                        b.Result = "Error compiling the file " + folderFile + ".";
+                    }
+                    return;
+                }
+                // Reference files are read here only when instant compile is on and all three
+                // create settings are set. Otherwise only the gdx object is returned.
+                if (GmsManager.BaseUni.SteuerungsDateiInformationen.instantCompileMode != GmsManager.InstantCompileMode.NoInstantCompile
+                    && GmsManager.BaseUni.SteuerungsDateiInformationen.CompileCreateGdxTrue
+                    && GmsManager.BaseUni.SteuerungsDateiInformationen.CompileCreateRefTrue
+                    && GmsManager.BaseUni.SteuerungsDateiInformationen.CompileCreateFilTrue)
+                {
+                    string kopierPfadString = FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC.AONKMOKDEDOMJIFAKCJBIJCBLFDDLOECPIBG.AEMPBOMGJMNBLCJHGGGBIOFFNNMGJOIEMPBF(this, MainFileDirectory, mainFile, "");
+                    if (ReadReferenceFiles(ref b, kopierPfadString))
+                    {
+                        b.Result = new AMEMJKPAONNKPCEMNNJGMGHHHPGFBLHAIEEE(JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM, mainFile, referenceData);
+                    }
+                    else
+                    {
+                        b.Result = new AMEMJKPAONNKPCEMNNJGMGHHHPGFBLHAIEEE(JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM, mainFile, null);
+                    }
+                    return;
+                }
+                b.Result = JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM;
+            }
+            catch (Exception err)
+            {
+                b.Result = err;
+            }
+        }
+
+        /// <summary>
+        /// The .fil file is parsed first because it fills ADAJKADFCOHJKCFJMLDKHEECIPAGMCBMCHLK, the
+        /// name set that LoadErrors keys its dictionaries on. LoadErrorsAfterCompilation returns at
+        /// once unless lastCompileColor is already Black. So errors load here only when the
+        /// previous result also ended Black, and the assignment at the end of this method governs
+        /// the next run, not this one.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ProcessCompilationResult(PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA compileResult)
+        {
+            DoWorkEventArgs b = new DoWorkEventArgs(new object());
+            filParser.IAFLCKOHKCHNCBDFLLLEMIOBPHGFGPKJPIDG(ref b, Path.Combine(OutputDirectory, pfadCompileGdxRefBefehlName + ".fil"), pfadCompileGdxRefOutputBefehl, MainFileDirectory, errorsByFileCopy, false, out ADAJKADFCOHJKCFJMLDKHEECIPAGMCBMCHLK);
+            errorList = new List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse>();
+            if (owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.Count > 0)
+            {
+                LoadErrorsAfterCompilation(Path.Combine(OutputDirectory, pfadCompileGdxRefBefehlName + ".err"), true);
+            }
+            mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.IGAKDBJKCJBKOKCCNEAAEACBNOPBNIHHNBMM(this);
+            lastCompileColor = Eto.Drawing.Colors.Black;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void CompileWorkerCompleted(object a, RunWorkerCompletedEventArgs b)
+        {
+            string logFile;
+            try
+            {
+                // An exception result turns the colour red and, if the owner's current entry
+                // belongs to mainFile, recolours the label before the error is reported. No type
+                // branch below matches it.
+                if (!b.Cancelled && HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.PLLAAEAPEHLBBFDMKLPLDIBGHCFPFPODBHDO(b.Result))
+                {
+                    lastCompileColor = Eto.Drawing.Colors.Red;
+                    if (owner.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD)
+                        && owner.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD].KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD == mainFile)
+                    {
+                        owner.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.TextColor = lastCompileColor;
+                        owner.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.Invalidate();
+                    }
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdw((Exception)b.Result, "Error 1702", this, GmsManager.Severity.harmless, false);
+                }
+                if (multipassErrors)
+                {
+                    multipassErrors = false;
+                    logFile = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.LHOFMOMOCGJAMFNPBIOOIPFCECDLHOLOMOIM(Path.GetDirectoryName(owner.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE), mainFile, ".log");
+                    if (mainForm.JIBABEOALDJOBAFCHLKGDNLGAPCBPKIFNDAI.ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN.ContainsKey(mainFile)
+                        && owner.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.HLNMHMBCEDILDPBLCOBBJDOEKNNJKHEKCMPL(logFile))
+                    {
+                        mainForm.JIBABEOALDJOBAFCHLKGDNLGAPCBPKIFNDAI.ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN[mainFile].HPOFLDPNCNCAJIEADNNIGBMGPFACOLJELANA.Enabled = true;
+                        mainForm.JIBABEOALDJOBAFCHLKGDNLGAPCBPKIFNDAI.ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN[mainFile].ILDFMAKBFIFNHHBPNKDDIIHNDADLBBGFGCHN.BHPDCMJDICGIECJKLMHMKDKNFPMOFHFIEPOG(OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.NCGLMAEEAKHBPFAAEHLPGABEHHJNABCJLJPA.OKHPMEEIKMEGHCGOLHEOJEGNIACDKENIIHBC(logFile));
+                    }
+                }
+                startTimer.Enabled = false;
+                progressValue = 0d;
+                owner.DDHBFACPNFBPFONGDNFOFOBNGCCPJMGLAFNM.EEJEKFDOGFDELEMAIAJHPDHAAIBMLAPBCPLG = 0;
+                owner.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP.FNBIBOJGPIMICKGJNMHOFAEOBNFPGJKMGFBN.Enabled = true;
+                mainForm.PMNAGAODIMFLBNJPHHGKFIEAFGOIBPICKADE.GNGCFKEMDJGFMGCJMFFGPMJJBIDNILIHKFKC.IOLJIFLLCDEMFOEIDEBPGKCPLPIHNAOAKHLJ("");
+                // A cancelled or failed run only turns red; its result is not inspected.
+                if (b.Cancelled || b.Error != null)
+                {
+                    lastCompileColor = Eto.Drawing.Colors.Red;
+                }
+                else if (b.Result.GetType() == typeof(string))
+                {
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdw(null, b.Result.ToString(), this, GmsManager.Severity.harmless, false);
+                    lastCompileColor = Eto.Drawing.Colors.Red;
+                }
+                else if (b.Result.GetType() == typeof(PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA))
+                {
+                    ProcessCompilationResult((PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA)b.Result);
+                }
+                else if (b.Result.GetType() == typeof(AMEMJKPAONNKPCEMNNJGMGHHHPGFBLHAIEEE))
+                {
+                    ProcessCompilationResult(((AMEMJKPAONNKPCEMNNJGMGHHHPGFBLHAIEEE)b.Result).JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM);
+                    referenceData = ((AMEMJKPAONNKPCEMNNJGMGHHHPGFBLHAIEEE)b.Result).AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM;
+                    ShowCompilationResult();
+                }
+                if (owner.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD)
+                    && owner.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD].KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD == mainFile)
+                {
+                    owner.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.TextColor = lastCompileColor;
+                    owner.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.Invalidate();
+                }
+                // Incremented on every completion, failed runs included.
+                owner.IPDKDHJPGIHKDMKCLPNMGMJHDBKADPJMFBLE += 1;
+            }
+            catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdw(err, "Error 1703", this, GmsManager.Severity.harmless, false); }
+        }
+
+        /// <summary>
+        /// Acts only on a file of this mainFile that is known to filParser and listed by the owner,
+        /// and a DifferentHardDrive status is never overwritten. The first call position whose line
+        /// contains ":\" marks the file AbsolutePathNamesInFile and ends the check. If no line
+        /// does, any earlier warning is reset to None.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void CheckAbsolutePathsInFile(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA a)
+        {
+            if (!owner.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(a.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC)) return;
+            if (owner.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[a.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC].KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD != mainFile) return;
+            if (!filParser.EGFKCAGAKKPLPPKDOKNJNBOFKNKBENCKAJKG.ContainsKey(a.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC)) return;
+            if (!owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.HLNMHMBCEDILDPBLCOBBJDOEKNNJKHEKCMPL(a.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC)) return;
+            if (owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[a.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC].NGNEHIAPGGBIGEGHMAHPPHCDGOFFCNIGNJFL == GmsManager.WarningNoUpdateBecauseOfPathNameEnum.DifferentHardDrive) return;
+            List<int> libList = filParser.EGFKCAGAKKPLPPKDOKNJNBOFKNKBENCKAJKG[a.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC].PositionenCallsInDateiStartListe;
+            for (int i = 0; i < libList.Count; i++)
+            {
+                // Call positions past the last line are skipped.
+                if (a.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count <= libList[i]) { continue; }
+                if (!a.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[libList[i]].Contains(@":\")) { continue; }
+                owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[a.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC].NGNEHIAPGGBIGEGHMAHPPHCDGOFFCNIGNJFL = GmsManager.WarningNoUpdateBecauseOfPathNameEnum.AbsolutePathNamesInFile;
+                owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.NOFIINAGDGEPNNJFAKKELBLHLFKDIGJOKKPO();
+                owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.FNBIBOJGPIMICKGJNMHOFAEOBNFPGJKMGFBN.Enabled = true;
+                return;
+            }
+            if (owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[a.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC].NGNEHIAPGGBIGEGHMAHPPHCDGOFFCNIGNJFL != GmsManager.WarningNoUpdateBecauseOfPathNameEnum.None)
+            {
+                owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[a.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC].NGNEHIAPGGBIGEGHMAHPPHCDGOFFCNIGNJFL = GmsManager.WarningNoUpdateBecauseOfPathNameEnum.None;
+                owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.NOFIINAGDGEPNNJFAKKELBLHLFKDIGJOKKPO();
+                owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.FNBIBOJGPIMICKGJNMHOFAEOBNFPGJKMGFBN.Enabled = true;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void CheckAbsolutePaths()
+        {
+            // Runs only when GmsManager.Base.FileSystem is 0.
+            if (GmsManager.Base.FileSystem != 0) { return; }
+            foreach (IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA a in owner.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.Values) { CheckAbsolutePathsInFile(a); }
+        }
+
+        /// <summary>
+        /// Returns false only when the .fil file is missing, its parse fails, or an exception
+        /// occurs. It returns true when cancelled, when loading the gdx fails (Cancel is set) and
+        /// when no .gdx exists; in the last case referenceData keeps its earlier contents.
+        /// referenceData is created once and reused across runs.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal bool ReadReferenceFiles(ref DoWorkEventArgs b, string d)
+        {
+            try
+            {
+                string pfadFILEWIN = Path.Combine(OutputDirectory, d + ".fil");
+                if (!File.Exists(pfadFILEWIN)) { return false; }
+                if (referenceData == null) { referenceData = new NPJGBOJFGALNDDEJIMMALANGMEEBFFOAFMEC(mainForm); }
+                if (!filParser.IAFLCKOHKCHNCBDFLLLEMIOBPHGFGPKJPIDG(ref b, pfadFILEWIN, pfadCompileGdxRefOutputBefehl, MainFileDirectory, errorsByFileCopy, true, out ADAJKADFCOHJKCFJMLDKHEECIPAGMCBMCHLK)) { return false; }
+                if (b.Cancel) { return true; }
+                string pfadGDXWIN = Path.Combine(OutputDirectory, d + ".gdx");
+                if (File.Exists(pfadGDXWIN))
+                {
+                    GmsManager.ErrorType errorType;
+                    JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM = new PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA(mainForm, pfadGDXWIN, true, false, out errorType);
+                    if (errorType != GmsManager.ErrorType.none) { b.Cancel = true; }
+                    if (b.Cancel) { return true; }
+                    referenceData.IIOHIKACAEOCEBAADOLNILDGKPDFFIKONLDM(ref b, this, JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM, Path.Combine(OutputDirectory, d + ".ref"));
+                    CKFDBNNKJBNCBGALIHLDPFBMOAOFOLELDOIG = referenceData.CKFDBNNKJBNCBGALIHLDPFBMOAOFOLELDOIG;
+                }
+            }
+            catch (Exception err)
+            {
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdw(err, "Error 1703a", this, GmsManager.Severity.harmless, false);
+                return false;
+            }
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void LoadErrorsAfterCompilation(string fileName, bool CorrectErrorBool)
+        {
+            try
+            {
+                // Skipped unless the last result ended Black, and while the gdx diff process is
+                // still running. A process that cannot be queried does not block loading.
+                if (lastCompileColor != Eto.Drawing.Colors.Black) return;
+                try { if (gdxDiffProcess != null) { if (gdxDiffProcess.HasExited == false) return; } } catch (Exception) { }
+                LoadErrors(fileName, CorrectErrorBool, ADAJKADFCOHJKCFJMLDKHEECIPAGMCBMCHLK);
+                if (owner.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(mainFile))
+                {
+                    IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA ctime = null;
+                    ctime = owner.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[mainFile];
+                    // Positions are adjusted here only on a first pass; ShowCompilationResult
+                    // adjusts after its own correction pass.
+                    if (ctime != null && CorrectErrorBool == false)
+                    {
+                        AdjustErrorPositionsOfFile(mainFile, ctime.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC);
+                    }
+                    ctime.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.PCLNCAPNCBDAPDEKMAAGNFKLBECEGEDEBJNG.Enabled = true;
+                    compileTimerBool = true;
+                    // Arming restartTimer schedules the next cycle: RestartTimerElapsed deletes
+                    // the old outputs and compiles again.
+                    restartTimer.Enabled = true;
+                }
+            }
+            catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdw(err, "Error 1704", this, GmsManager.Severity.harmless, false); }
+        }
+
+        /// <summary>
+        /// Does nothing unless errorList exists and the owner's current entry belongs to mainFile,
+        /// so another file's compile cannot overwrite the count.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void UpdateErrorCount(bool minimalReaction)
+        {
+            if (errorList == null) return;
+            if (owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == null) return;
+            if (owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP == null) return;
+            if (owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD != mainFile) return;
+            owner.DDHBFACPNFBPFONGDNFOFOBNGCCPJMGLAFNM.EEJEKFDOGFDELEMAIAJHPDHAAIBMLAPBCPLG = 0;
+            owner.DDHBFACPNFBPFONGDNFOFOBNGCCPJMGLAFNM.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN = "Errors: " + errorList.Count;
+            owner.DDHBFACPNFBPFONGDNFOFOBNGCCPJMGLAFNM.KCHNAFEBDEHJOLODHDDBOBBIAFJGFPOOHIHG(owner.DDHBFACPNFBPFONGDNFOFOBNGCCPJMGLAFNM.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN, false);
+            owner.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP.NOFIINAGDGEPNNJFAKKELBLHLFKDIGJOKKPO();
+            owner.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP.FNBIBOJGPIMICKGJNMHOFAEOBNFPGJKMGFBN.Enabled = true;
+            // The invalidation is posted through SyncWithUI.
+            GmsManager.ThreadingExtensions.SyncWithUI(mainForm, new Action(InvalidateErrorView));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void CompileTimerElapsed(object a, EventArgs b)
+        {
+            try
+            {
+                if (mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.DDHBFACPNFBPFONGDNFOFOBNGCCPJMGLAFNM.EEJEKFDOGFDELEMAIAJHPDHAAIBMLAPBCPLG == 0) { progressValue = 1d; }
+                progressValue += 0.5d;
+                owner.DDHBFACPNFBPFONGDNFOFOBNGCCPJMGLAFNM.EEJEKFDOGFDELEMAIAJHPDHAAIBMLAPBCPLG = (int)progressValue;
+                // The bar wraps from 100 to 0, and the next tick restarts it at 1.
+                if (owner.DDHBFACPNFBPFONGDNFOFOBNGCCPJMGLAFNM.EEJEKFDOGFDELEMAIAJHPDHAAIBMLAPBCPLG == 100) { owner.DDHBFACPNFBPFONGDNFOFOBNGCCPJMGLAFNM.EEJEKFDOGFDELEMAIAJHPDHAAIBMLAPBCPLG = 0; }
+                mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP.FNBIBOJGPIMICKGJNMHOFAEOBNFPGJKMGFBN.Enabled = true;
+                bool isXZero = true;
+                // If the process is null or was never started, HasExited throws and isXZero stays
+                // true, so the run counts as finished.
+                try { isXZero = mainProcess.HasExited; } catch (Exception) { }
+                if (isXZero == true)
+                {
+                    try
+                    {
+                        // The run ends once the .fil output exists, or otherwise on the twelfth
+                        // tick after exit, when compileWaitCount has passed 10.
+                        if (compileWaitCount > 10 || File.Exists(Path.Combine(OutputDirectory, pfadCompileGdxRefBefehlNurName + ".fil")))
+                        {
+                            compileTimer.Enabled = false;
+                            compileWaitCount = 0;
+                            owner.DDHBFACPNFBPFONGDNFOFOBNGCCPJMGLAFNM.EEJEKFDOGFDELEMAIAJHPDHAAIBMLAPBCPLG = 0;
+                            owner.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP.FNBIBOJGPIMICKGJNMHOFAEOBNFPGJKMGFBN.Enabled = true;
+                            // The NurName outputs are copied over the Name files only when the
+                            // .err file exists; the .fil copy depends on that same check.
+                            if (File.Exists(Path.Combine(OutputDirectory, pfadCompileGdxRefBefehlNurName + ".err")))
+                            {
+                                File.Copy(Path.Combine(OutputDirectory, pfadCompileGdxRefBefehlNurName + ".err"), Path.Combine(OutputDirectory, pfadCompileGdxRefBefehlName + ".err"), true);
+                                File.Copy(Path.Combine(OutputDirectory, pfadCompileGdxRefBefehlNurName + ".fil"), Path.Combine(OutputDirectory, pfadCompileGdxRefBefehlName + ".fil"), true);
+                            }
+                            if (owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.Count > 0)
+                            {
+                                referenceWorker.JJGOKINIDFPCKFDBMNKMHEPAPEPJHDLOLOKI(mainFile);
+                            }
+                        }
+                        else
+                        {
+                            compileWaitCount++;
+                        }
+                    }
+                    catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdw(err, "Error 1705", this, GmsManager.Severity.harmless, false); }
+                }
+            }
+            catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(err, "Error MD1082", GmsManager.Severity.Normal, false); }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void RestartTimerElapsed(object a, EventArgs b)
+        {
+            // In NoInstantCompile the timer is left enabled, and each tick returns here.
+            if (GmsManager.BaseUni.SteuerungsDateiInformationen.instantCompileMode == GmsManager.InstantCompileMode.NoInstantCompile) return;
+            try
+            {
+                restartTimer.Enabled = false;
+                owner.DDHBFACPNFBPFONGDNFOFOBNGCCPJMGLAFNM.EEJEKFDOGFDELEMAIAJHPDHAAIBMLAPBCPLG = 0;
+                try
+                {
+                    // Old outputs are deleted first so that CompileTimerElapsed sees a .fil file
+                    // only from the new run. File.Delete does not fail on a missing file. A file
+                    // in use throws; the timer is then re-armed to retry on the next tick, and no
+                    // compile starts.
+                    File.Delete(Path.Combine(OutputDirectory, pfadCompileGdxRefBefehlNurName + ".err"));
+                    File.Delete(Path.Combine(OutputDirectory, pfadCompileGdxRefBefehlNurName + ".fil"));
+                    File.Delete(Path.Combine(OutputDirectory, pfadCompileGdxRefBefehlNurName + ".lst"));
+                    File.Delete(Path.Combine(OutputDirectory, pfadCompileGdxRefBefehlNurName + ".gdx"));
+                    File.Delete(Path.Combine(OutputDirectory, pfadCompileGdxRefBefehlNurName + ".sym"));
+                    File.Delete(Path.Combine(OutputDirectory, pfadCompileGdxRefBefehlNurName + ".dmp"));
+                }
+                catch (Exception) { restartTimer.Enabled = true; return; }
+                compileWaitCount = 0;
+                compileTimer.Enabled = true;
+                owner.DDHBFACPNFBPFONGDNFOFOBNGCCPJMGLAFNM.EEJEKFDOGFDELEMAIAJHPDHAAIBMLAPBCPLG = 0;
+                owner.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP.FNBIBOJGPIMICKGJNMHOFAEOBNFPGJKMGFBN.Enabled = true;
+                // compileTimer was just enabled, so this block always runs: a previous process
+                // still running is killed before the new start.
+                if (compileTimer.Enabled)
+                {
+                    try { if (!mainProcess.HasExited) { GmsManager.BaseNative.KillProcessAndChildrens(mainProcess.Id); } } catch (Exception) { }
+                }
+                StartCompilation(restartMainFile);
+            }
+            catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdw(err, "Error 1706", this, GmsManager.Severity.harmless, false); }
+        }
+
+        /// <summary>
+        /// Reads the NurName outputs of the latest run, not the Name copies. The argument is passed
+        /// through as FileName.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ReferenceWorkerDoWork(object noUse, DoWorkEventArgs b)
+        {
+            try
+            {
+                string d = (string)b.Argument;
+                if (ReadReferenceFiles(ref b, pfadCompileGdxRefBefehlNurName))
+                {
+                    b.Result = new ReferenceWorkResult(d, referenceData);
+                }
+                else
+                {
+                    b.Result = new ReferenceWorkResult(d, null);
+                }
+            }
+            catch (Exception err) { b.Result = err; }
+        }
+
+        /// <summary>
+        /// a is the owner's current name only when that entry belongs to mainFile. Otherwise error
+        /// loading and the owner refresh below are skipped.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ShowCompilationResult()
+        {
+            string a = "";
+            IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA c = null;
+            IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA e;
+            if (owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() != null
+                && owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP != null
+                && owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD == mainFile)
+            {
+                a = owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD;
+            }
+            if (a != "")
+            {
+                // Without reference data, the owner's method is called only once;
+                // quickErrorSearchRestartBool suppresses repeats until data arrives.
+                if (referenceData == null)
+                {
+                    if (!quickErrorSearchRestartBool) { owner.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.MHHMMLMMELOPPBOGEHPBJAKOPODDBIIJFNGI(); }
+                    quickErrorSearchRestartBool = true;
+                    return;
+                }
+                quickErrorSearchRestartBool = false;
+                owner.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.BackgroundColor = Eto.Drawing.Colors.White;
+                if (owner.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(a))
+                {
+                    c = owner.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[a];
+                    referenceData.KPOMIMBBKIFCFDNMFOKNGHJBJLEAGFOIKEKK(this, c);
+                }
+                // Runs the correction pass: the fresh error file is merged with the first pass's
+                // fixed errors and then compared.
+                LoadErrors(Path.Combine(OutputDirectory, pfadCompileGdxRefBefehlName + ".err"), true, ADAJKADFCOHJKCFJMLDKHEECIPAGMCBMCHLK);
+                AdjustErrorPositionsOfFile(a, c.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC);
+                owner.BKBELHNCPMKDEGHINHJLLMGMIMIMBJMELHCG.KKMBFPKFHEKGBIMIDBLJHNHBEAAFJJEIJCDC(ref errorList);
+            }
+            CheckAbsolutePaths();
+            if (a != "") { owner.PKIOFAAMJLIPLEKCJGLEACEFAIEMPOEMIPIK(true, true); }
+            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.OOAKLBEOKKAMMPJAILJEBCOJFNCOHGLKOFCA(MainFileDirectory, mainFile);
+            owner.HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC.BLFGDJPFCJLFBLIJCOOEOEALEHLKCNCAHDPG(owner.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.CHIIPFBDIOPMBKNKEKJDJPNMPGNKHBDJJHAJ, MainFileDirectory, mainFile);
+            owner.HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC.IJNALFJBJMOGFAPCFMLJAPILALNMJHDOLNJO(owner.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.CHIIPFBDIOPMBKNKEKJDJPNMPGNKHBDJJHAJ, MainFileDirectory, mainFile, pfadCompileGdxRefBefehlNurName + ".fil");
+            var fileEntry = owner.HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF[mainFile];
+            owner.HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF[mainFile] = fileEntry;
+            owner.HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC.PFPJFCCOAEFCKDAGDAIILKJJJEKFNMFEMMNI(fileEntry);
+            owner.HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC.CPGGHPANGNDJFFIMKNIIBBABGBLDKHHJKMDL();
+            owner.CLLMOAMAJLGNAPIAAIBEEIEECNMNCNKPDGAJ = true;
+            owner.CLLMOAMAJLGNAPIAAIBEEIEECNMNCNKPDGAJ = false;
+            if (a != "" && owner.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(a))
+            {
+                e = owner.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[a];
+                e.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.NPFBNIBIJBHLAJNJKCKKECFOCJGDDKNOJBGB = true;
+                if (e != null)
+                {
+                    e.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.PCLNCAPNCBDAPDEKMAAGNFKLBECEGEDEBJNG.Enabled = true;
+                }
+            }
+        }
+
+        /// <summary>
+        /// On cancel or error, only the count is refreshed. An exception result is reported and
+        /// returns before that.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ReferenceWorkerCompleted(object a, RunWorkerCompletedEventArgs b)
+        {
+            string dumpFile, mainDumpFile;
+            try
+            {
+                if (b.Error == null && !b.Cancelled)
+                {
+                    if (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.PLLAAEAPEHLBBFDMKLPLDIBGHCFPFPODBHDO(b.Result))
+                    {
+                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdw((Exception)b.Result, "Error 1707", this, GmsManager.Severity.harmless, false);
+                        return;
+                    }
+                    // returnMultipassAbortError is one-shot and is cleared before the dump file is
+                    // handled.
+                    if (returnMultipassAbortError)
+                    {
+                        returnMultipassAbortError = false;
+                        dumpFile = Path.Combine(OutputDirectory, pfadCompileGdxRefBefehlNurName + ".dmp");
+                        mainDumpFile = Path.Combine(Path.GetDirectoryName(mainForm.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE), Path.GetFileNameWithoutExtension(mainFile) + ".dmp");
+                        if (mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(mainDumpFile))
+                        {
+                            mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.KCPONGMDEGCOOAMLFIMIPAHCBBHOIFFPAENC(mainDumpFile, this, false, false, false);
+                        }
+                        if (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(mainForm, dumpFile, mainDumpFile))
+                        {
+                            mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.INKHJLHFMCMCEMGDKDDMGNNIOIODJPJMIPKA(mainDumpFile, mainFile, true, false, GmsManager.ErrorType.none);
+                        }
+                    }
+                    referenceData = ((ReferenceWorkResult)b.Result).ReferenceData;
+                    ShowCompilationResult();
+                    return;
+                }
+                UpdateErrorCount(false);
+            }
+            catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdw(err, "Error 1708", this, GmsManager.Severity.harmless, false); }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void InvalidateErrorView()
+        {
+            owner.DDHBFACPNFBPFONGDNFOFOBNGCCPJMGLAFNM.OFFBOLEEKGLEMMDMEMJFMNNFHNIIKINPHOKB.FEFAKFFAPMEGGBCIKJBNMNIMKBLNACPFOMPK.Invalidate();
+        }
+
+        private struct ReferenceWorkResult
+        {
+            internal string FileName;
+            internal NPJGBOJFGALNDDEJIMMALANGMEEBFFOAFMEC ReferenceData;
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal ReferenceWorkResult(string fileName, NPJGBOJFGALNDDEJIMMALANGMEEBFFOAFMEC referenceData)
+            {
+                IEBOKFAHKNFPLENCOLNAGAOKOMKHCGNCGCLH.HJMGNBHJIPEDBEMKCIKHKNOIADCBLHJNPHCJ.GEOIOOOGDNEAMNBLBNFCLBBMECFOMAEDJONP();
+                FileName = fileName;
+                ReferenceData = referenceData;
+            }
+        }
+    }
+}

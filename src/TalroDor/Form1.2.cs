@@ -1,0 +1,361 @@
+using System;
+using System.Collections.Generic;
+using GmsManager;
+
+namespace TalroDor
+{
+    internal partial class Form1 : IDisposable
+    {
+        #region Deklarationen
+
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE Datenverwaltung;
+
+        internal PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO.FEFLEOJIJNGHKDJNIEFOPODGNJGGCMNBPLLO WarteFormular;
+
+        internal OLCNBOPFPKNGBOBEBKGNBGFKNGPKGAHMJJOA MakroFormular;
+
+        internal HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH.GLIOBEJBPOFAODMJKBDJOCOGCBJCPAJFKAIH HilfsFormular;
+
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.NHNNICEJCNFEFFFPBLLLFOGLKEJIAMBOEEHO DateiUeberwachung;
+
+        private Eto.Forms.UITimer IntervallTimer;
+
+        private Eto.Forms.UITimer EinmalTimer;
+
+        internal Eto.Forms.UITimer AktualisierungsTimer;
+
+        internal Eto.Forms.UITimer VerzoegerungsTimer;
+
+        internal DAPJFMNGIEOBGAPENPIBNJMMCEFEIMKKAPGF Ansicht;
+
+        internal BratezaSymbolVereinfachtStruct AktuellesSymbol;
+
+        internal CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP ZusatzDialog;
+
+        internal ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.OBBDADLDKAGGCJDJEKKICJFCHPJECOPMCKIK GroessenDialog;
+
+        internal BKBHBBJNPKOJIDLMHAMFMNDMLAANCPFGHPJJ EinstellungsFormular;
+
+        internal bratezaLMUpLoStruct Grenzwerte;
+
+        private List<SetInformationenImPanelSelektiertStruct> SelektierteInformationen;
+
+        /// <summary>
+        /// Backgroundworker
+        /// </summary>
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH HintergrundArbeiter;
+
+        internal Dictionary<BratezaSymbolVereinfachtStruct, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.BPHCDOOBMGNCIHCCKJHIPILNMNKEJLIGPFHF<VALDAREN.LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM>> SymbolZuordnungen;
+
+        internal Dictionary<string, int> NamensIndex;
+
+        internal VALDAREN.GEHKFJJOPCNNHLJBINCDENPKJMMFIDHJMBCD Balken;
+
+        internal VALDAREN.MKNBABHKNCPOBBKGDBCKOIJPLCFAHOIGFLCC LadeAnzeige;
+
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PCHDEMNCCHFHCFANGFGNACCIENCKIPBNOEEF Auswerter;
+
+        internal ZeilenNamenUndValues ZeilenNamenUndWerte;
+
+        internal GDXFontInformationenStruct WelttextFont;
+
+        internal GDXFontInformationenStruct EffektnameFont;
+
+        internal GDXFontInformationenStruct VerwendeteDateiFont;
+
+        internal GDXFontInformationenStruct ObjektNameFont;
+
+        internal GDXFontInformationenStruct EffektBezeichnerFont;
+
+        internal GDXFontInformationenStruct SpielStiftungFont;
+
+        internal SortElementsEnum Sortierung;
+
+        /// <summary>
+        /// The two position arrays are not touched by Dispose and keep their contents after
+        /// teardown.
+        /// </summary>
+        internal int[] PositionenMonsterEigenschaften;
+
+        internal int[] PositionenEffekte;
+
+        internal static bool ParameterGeladen;
+
+        internal bool Merker1;
+
+        internal bool Merker2;
+
+        internal bool Merker3;
+
+        internal bool Merker4;
+
+        internal bool Merker5;
+
+        internal bool Merker6;
+
+        private bool Merker7;
+
+        /// <summary>
+        /// This is set at the start of Dispose(true) and stays true afterwards.
+        /// </summary>
+        internal bool WirdFreigegeben;
+
+        /// <summary>
+        /// This is set at the end of every Dispose call and guards against a second run.
+        /// </summary>
+        private bool IstFreigegeben;
+
+        internal bool Merker8;
+
+        internal bool Merker9;
+
+        internal bool Merker10;
+
+        internal bool Merker11;
+
+        internal bool Merker12;
+
+        internal bool Merker13;
+
+        internal bool Merker14;
+
+        internal bool Merker15;
+
+        internal bool Merker16;
+
+        internal bool Schreibgeschuetzt;
+
+        private int Zaehler1;
+
+        private int Zaehler2;
+
+        private int Zaehler3;
+
+        private int Zaehler4;
+
+        private int Zaehler5;
+
+        internal int[] Werte1;
+
+        internal int[] Werte2;
+
+        internal int[] Werte3;
+
+        internal int Abschlag;
+
+        internal int LetzteAenderung;
+
+        internal int[] LetzteAenderungen;
+
+        internal int Anzeigestatus;
+
+        internal int Wartezaehler;
+
+        internal double WattageMonster;
+
+        internal double WattageEigenschaften;
+
+        internal double WattageWeitere;
+
+        internal double WattageGesamt;
+
+        private string[] Dateilisten;
+
+        internal string Startpfad;
+
+        internal string SteuerungsdateiPfad;
+
+        internal string GefundenerIndexText;
+
+        internal string Klammerstart;
+
+        internal List<string> LetzteErgebnisse;
+
+        internal string[] Texte;
+
+        internal string[] Regeldateien;
+
+        private System.ComponentModel.IContainer components;
+
+        private Eto.Forms.Button Schaltflaeche;
+
+        private int Zaehler6;
+
+        private bool Merker17;
+
+        #endregion Deklarationen
+
+        #region Eigenschaften
+
+        /// <summary>
+        /// Every view property below goes through Ansicht and AnsichtInhalt. They throw
+        /// NullReferenceException while Ansicht is null.
+        /// </summary>
+        internal JPFDCFJIKOIKIFNCGGGGEBMIKPIDIBFKENAE AnsichtInhalt
+        {
+            get { return Ansicht.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN; }
+        }
+
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ AnsichtSteuerung
+        {
+            get { return AnsichtInhalt.JBFNACCJGLFPCDAFIFGGONOHHEPBIDOIAKGC; }
+        }
+
+        internal Eto.Forms.TableLayout Tabelle
+        {
+            get { return AnsichtInhalt.HPGFOPCNMNCBNEFOHFKLHOLHOHCHPGDFKIKH; }
+        }
+
+        internal FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE.JHKBBGLAIMGGKOJDGJDAKCPMEOEKJEFNDBAK Ansichtsteil1
+        {
+            get { return AnsichtInhalt.IMEBKOADNMPMCMCAMMONOADOIPKLCFHAJLLC; }
+        }
+
+        internal FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE.CIDBGMLJENNPLILIPHMEANEBNHPLHIJLPOJO Ansichtsteil2
+        {
+            get { return AnsichtInhalt.HDEPKGDIMIBFLGFBPOJECLPLLLHMGLLPJJNO; }
+        }
+
+        /// <summary>
+        /// This reads through Datenverwaltung, which Dispose does not release or clear.
+        /// </summary>
+        internal PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI Datenquelle
+        {
+            get { return Datenverwaltung.MGMEDDEGDIGIPGGKIFAJIGGDCDILMACJPFOF; }
+        }
+
+        internal int EintragsAnzahl
+        {
+            get { return Balken.EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK(); }
+        }
+
+        internal int BalkenWert
+        {
+            get { return Balken.JOCNLJMKKBELODCNHDKGBHJBFJGOJKJDLAIL; }
+        }
+
+        internal GmsManager.SteuerungsDateiInformationenStruct SteuerungsDateiInformationen { get; set; }
+
+        #endregion Eigenschaften
+
+        #region Methoden
+        #region Form1-Disposable
+
+        /// <summary>
+        /// Form1-Disposable
+        /// </summary>
+        public void Dispose()
+        {
+            // SuppressFinalize is called after the release work, so the finalizer does not run
+            // again for an object that is already disposed.
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+        /// <summary>
+        /// Form1-Disposable
+        /// </summary>
+        ~Form1()
+        {
+            // The IstFreigegeben guard turns this call into a no-op if Dispose has already run.
+            Dispose(true);
+        }
+
+        /// <summary>
+        /// Form1-Disposable
+        /// </summary>
+        internal void Dispose(bool disposing)
+        {
+            // Once this flag is set, every later call returns at once, so calling Dispose more
+            // than once does nothing further.
+            if (IstFreigegeben) return;
+
+            if (disposing)
+            {
+                // This is set to true before anything is released and is never reset. Code that
+                // checks it can tell that teardown has started even while the objects are still
+                // alive.
+                WirdFreigegeben = true;
+
+                if (VerzoegerungsTimer != null)
+                {
+                    // The handler is removed before the timer is disposed, so the timer no longer
+                    // holds a reference to this form's method. The same detach-then-release order
+                    // is used for each timer below.
+                    VerzoegerungsTimer.Elapsed -= (BPOFNINFCNJBCKFMOGEDDMKOJEIDFAEKHKCE);
+                    VerzoegerungsTimer.Dispose();
+                }
+
+                if (AktualisierungsTimer != null)
+                {
+                    AktualisierungsTimer.Elapsed -= (HLCMKHHMKBIPCCOKCOGDHBEJHMKEKFPDEOCH);
+                    AktualisierungsTimer.Dispose();
+                }
+
+                if (EinmalTimer != null)
+                {
+                    EinmalTimer.Elapsed -= (FELOHDEBBPCBIKJGAHEDNPPLDLBAPFGKJHDM);
+                    EinmalTimer.Dispose();
+                }
+
+                if (DateiUeberwachung != null)
+                {
+                    // The same handler is attached to three separate events, so it has to be
+                    // removed from each of them one by one.
+                    DateiUeberwachung.GCLGJEGPMCLIOMJOMPHDOMBFLNCCBJJHPCKK -= (FAOEMMNIMIHMCOCFBBPDDNNMCIMCINPIKBJA);
+                    DateiUeberwachung.FOODODPGEJGJMCAFKBJFNGLKJABLCDMBBCMJ -= (HNCMCPBMIGLFGEJKGCBGDPPHHECDHOIKCDAJ);
+                    DateiUeberwachung.GBBNOPFKGFDBHGKMBPGKHHHDHOPAMHKKOAKL -= (HNCMCPBMIGLFGEJKGCBGDPPHHECDHOIKCDAJ);
+                    DateiUeberwachung.ALAKJLLGKLOJHFCKOHIEBIBDEAMECEBLFNPJ -= (HNCMCPBMIGLFGEJKGCBGDPPHHECDHOIKCDAJ);
+                    // This is called with false before the object's final release call below.
+                    DateiUeberwachung.HBBODJFFAGPPEDKENFLJDFDJFMPAEJMMFMOB(false);
+                    DateiUeberwachung.PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB();
+                }
+
+                if (EinstellungsFormular != null) EinstellungsFormular.PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB();
+                if (DateiUeberwachung != null) DateiUeberwachung.PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB();
+                if (HilfsFormular != null) HilfsFormular.PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB();
+
+                if (IntervallTimer != null)
+                {
+                    IntervallTimer.Elapsed -= (HBCCMEFGHLOMFCCMEOLJAPIAMEJBIMNFIICI);
+                    IntervallTimer.Dispose();
+                }
+
+                if (ZusatzDialog != null) ZusatzDialog.Dispose();
+                if (GroessenDialog != null) GroessenDialog.Dispose();
+
+                // Both worker events are detached before the worker is released, so a completion
+                // that arrives later does not reach this form.
+                if (HintergrundArbeiter != null)
+                {
+                    HintergrundArbeiter.DoWork -= (APMPLMNLNGFPGLKFKAEMIEBOBKBFEDPNJJLJ);
+                    HintergrundArbeiter.RunWorkerCompleted -= (BOLIBGNBHJODNAPAFONBPHELGALMPLJFNBGK);
+                    HintergrundArbeiter.PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB();
+                }
+
+                // Balken and LadeAnzeige are set to null after release. EintragsAnzahl and
+                // BalkenWert read Balken without a null check, so they throw
+                // NullReferenceException once the form has been disposed.
+                if (Balken != null) Balken.Dispose();
+                Balken = null;
+
+                if (LadeAnzeige != null) LadeAnzeige.Dispose();
+                LadeAnzeige = null;
+
+                if (WarteFormular != null) WarteFormular.PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB();
+
+                if (MakroFormular != null) MakroFormular.Dispose();
+
+                // Only this collection is cleared here. SymbolZuordnungen and the other lists keep
+                // their contents.
+                NamensIndex = null;
+            }
+
+            // This is set outside the disposing branch, so any call marks the object as released,
+            // whatever the argument.
+            IstFreigegeben = true;
+        }
+        #endregion Form1-Disposable
+        #endregion Methoden
+    }
+}

@@ -1,0 +1,295 @@
+using System;
+using Eto.Forms;
+
+namespace TalroDor
+{
+    internal partial class Form11
+    {
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal void ShowSetParVarCheckBox_CheckedChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                // The setting is written before UpdateSetParVar runs. If the update throws, the
+                // new value stays stored.
+                GmsManager.BaseUni.SteuerungsDateiInformationen.ShowSetParVarGMSTrue = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.IsChecked(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.ShowSetParVarCheckBox);
+
+                UpdateSetParVar();
+            }
+            catch (Exception ex)
+            {
+                // A failure is reported under this handler's own code and does not leave the
+                // event. Each handler passes a different code, so a report shows which check box
+                // failed.
+                GmsShared.ErrorReporter.ErrorHandling(ex, "Error 15401b", GmsManager.Severity.Normal, true);
+            }
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal void ShowRowNumberCheckBox_CheckedChanged(object sender, EventArgs e)
+        {
+            try
+            {
+
+                GmsManager.BaseUni.SteuerungsDateiInformationen.ShowRowNumberGMSTrue = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.IsChecked(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.ShowRowNumberCheckBox);
+
+                // Null goes into cell 0,0 of both layouts whatever the new state is. Only turning
+                // the option on triggers the layout refresh.
+                this.FMGCCBMMNJBIGHFDAIECOBCMHLKFLLDPFBJK.Add((Control)null, 0, 0);
+
+                DFJFMHDHAHAELHIDBAMBOCCKPGIKOCFFCAAH.Add((Control)null, 0, 0);
+
+                if (GmsManager.BaseUni.SteuerungsDateiInformationen.ShowRowNumberGMSTrue)
+                {
+                    RefreshLayout();
+                }
+            }
+            catch (Exception ex)
+            {
+                GmsShared.ErrorReporter.ErrorHandling(ex, "Error 15401c", GmsManager.Severity.Normal, true);
+            }
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal void ShowBottomBarCheckBox_CheckedChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                GmsManager.BaseUni.SteuerungsDateiInformationen.ShowBottomBarGMSTrue = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.IsChecked(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.ShowBottomBarCheckBox);
+
+                // The bottom bar setting is already stored when UpdateBottomBar runs.
+                UpdateBottomBar();
+            }
+            catch (Exception ex)
+            {
+                GmsShared.ErrorReporter.ErrorHandling(ex, "Error 15401d", GmsManager.Severity.Normal, true);
+            }
+        }
+
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal void ShowCompileOptionsCheckBox_CheckedChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                bool showCompileOptions = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.IsChecked(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.ShowCompileOptionsCheckBox);
+
+                GmsManager.BaseUni.SteuerungsDateiInformationen.ShowCompileOptionsGMSTrue = showCompileOptions;
+
+                if (showCompileOptions)
+                {
+                    DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.AddCompileOptionItem(IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP, MEAHFEJJIKAGOJFFHGCLKABMLELMCLEOLCEA.CompileOptionsItem);
+
+                    // Turning the option on refreshes with true when ShouldRefreshEditor holds.
+                    // Otherwise it refreshes with false, but not while closing.
+                    if (ShouldRefreshEditor())
+                    {
+                        PENODPDNHEBLAHJAGNBELFIBKJDMNDAKEODC.AssignPropertyOfAccessibleName(true);
+                    }
+                    else if (!KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IsClosing)
+                    {
+                        PENODPDNHEBLAHJAGNBELFIBKJDMNDAKEODC.AssignPropertyOfAccessibleName(false);
+                    }
+                }
+                else
+                {
+                    IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP.Items.Remove(MEAHFEJJIKAGOJFFHGCLKABMLELMCLEOLCEA.CompileOptionsItem);
+
+                    // Count is read after the removal, so an empty item list here means the
+                    // compile option item was the last entry.
+                    if (ShouldRefreshEditor() || (!KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IsClosing && IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP.Items.Count == 0))
+                    {
+                        PENODPDNHEBLAHJAGNBELFIBKJDMNDAKEODC.AssignPropertyOfAccessibleName(true);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                GmsShared.ErrorReporter.ErrorHandling(ex, "Error 15401e", GmsManager.Severity.Normal, true);
+            }
+        }
+
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal void ShowErrorsCheckBox_CheckedChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                GmsManager.BaseUni.SteuerungsDateiInformationen.ShowErrorsGMSTrue = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.IsChecked(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.ShowErrorsCheckBox);
+
+                // Visibility follows the value just stored, so the setting and the error toolbar
+                // agree.
+                SetVisibility(DDHBFACPNFBPFONGDNFOFOBNGCCPJMGLAFNM, GmsManager.BaseUni.SteuerungsDateiInformationen.ShowErrorsGMSTrue);
+            }
+            catch (Exception ex)
+            {
+                GmsShared.ErrorReporter.ErrorHandling(ex, "Error 15402", GmsManager.Severity.Normal, true);
+            }
+        }
+
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal void ShowSearchOnTopCheckBox_CheckedChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                GmsManager.BaseUni.SteuerungsDateiInformationen.ShowSearchOnTopGMSTrue = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.IsChecked(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.ShowSearchOnTopCheckBox);
+
+                GetSearchBar().SearchPanel.Visible = GmsManager.BaseUni.SteuerungsDateiInformationen.ShowSearchOnTopGMSTrue;
+
+                if (GmsManager.Base.FileSystem == GmsManager.FileSystemKind.Default)
+                {
+                    if (GmsManager.BaseUni.SteuerungsDateiInformationen.ShowSearchOnTopGMSTrue)
+                    {
+                        // Under the default file system the search box gives up the button's width
+                        // while the button sits beside it. With a box 200 wide and a button 30
+                        // wide, the box becomes 170. The same width comes back when the option is
+                        // turned off, so these two branches must stay paired or the box drifts on
+                        // every toggle.
+                        PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.SearchTextBox.Width -= GetSearchBar().SearchButton.Width;
+                        DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.SearchToolBarLayout.Add((Control)GetSearchBar().SearchButton, 0, 0);
+                    }
+                    else
+                    {
+                        // Putting null at cell 0,0 takes the button out of the toolbar layout
+                        // before the box gets its width back.
+                        DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.SearchToolBarLayout.Add((Control)null, 0, 0);
+                        PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.SearchTextBox.Width += GetSearchBar().SearchButton.Width;
+                    }
+                }
+
+                // This runs on both branches and under any file system. It keeps the box 10 past
+                // the label's right edge: a label at 20 that is 60 wide puts the box at 90.
+                PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.SearchTextBox.Left = PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.SearchLabel.Left + PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.SearchLabel.Width + 10;
+
+                UpdateSearchToolBar();
+
+                // The layout is not refreshed while the form is closing. The setting and the
+                // search panel are still updated.
+                if (!KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IsClosing)
+                {
+                    RefreshLayout();
+                }
+            }
+            catch (Exception ex)
+            {
+                // This handler passes false as the last argument, unlike the other handlers in
+                // this file.
+                GmsShared.ErrorReporter.ErrorHandling(ex, "Error GME1083", GmsManager.Severity.Normal, false);
+            }
+        }
+
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal void ShowSearchCheckBox_CheckedChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                GmsManager.BaseUni.SteuerungsDateiInformationen.ShowSearchGMSTrue = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.IsChecked(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.ShowSearchCheckBox);
+
+                SetVisibility(BANLDAFODGMGHGBKBCEKCDKFDOHECFFFJLJE, GmsManager.BaseUni.SteuerungsDateiInformationen.ShowSearchGMSTrue);
+            }
+            catch (Exception ex)
+            {
+                GmsShared.ErrorReporter.ErrorHandling(ex, "Error 15403", GmsManager.Severity.Normal, true);
+            }
+        }
+
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal void SelectEditorWindow_Check_CheckedChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                // Nothing happens when SelectEditorWindowCheck returns null.
+                if (!(JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.SelectEditorWindowCheck() == null))
+                {
+                    if (GetCheckCoordinate())
+                    {
+                        // When GetCheckCoordinate holds, an unknown button name ends the handler
+                        // before any button is enabled.
+                        if (!HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.SelectEditorWindowCheck().ButtonName))
+                        {
+                            return;
+                        }
+
+                        CLLMOAMAJLGNAPIAAIBEEIEECNMNCNKPDGAJ = true;
+                    }
+
+                    CLLMOAMAJLGNAPIAAIBEEIEECNMNCNKPDGAJ = false;
+
+                    HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.SelectEditorWindowCheck().ButtonName].ButtonHost.Button.Enabled = true;
+                }
+            }
+            catch (Exception ex)
+            {
+                GmsShared.ErrorReporter.ErrorHandling(ex, "Error 15404a", GmsManager.Severity.Normal, true);
+            }
+        }
+
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal void ShowTreeViewFileListCheckBox_CheckedChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                GmsManager.BaseUni.SteuerungsDateiInformationen.ShowTreeViewFileListGMSTrue = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.IsChecked(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.ShowTreeViewFileListCheckBox);
+
+                // While closing, only the setting is stored and the panel is left as it is. The
+                // panel collapses when the option is off.
+                if (!DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Status.IsClosing)
+                {
+                    DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.TreeViewFilePanel.SetCollapsed(!GmsManager.BaseUni.SteuerungsDateiInformationen.ShowTreeViewFileListGMSTrue);
+                }
+            }
+            catch (Exception ex)
+            {
+                GmsShared.ErrorReporter.ErrorHandling(ex, "Error 15404", GmsManager.Severity.Normal, true);
+            }
+        }
+
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal void ShowListFileAfterRunCheckBox_CheckedChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                // Only the setting is stored here and no layout changes.
+                GmsManager.BaseUni.SteuerungsDateiInformationen.ShowListFileAfterRunGMSTrue = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.IsChecked(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.ShowListFileAfterRunCheckBox);
+            }
+            catch (Exception ex)
+            {
+                GmsShared.ErrorReporter.ErrorHandling(ex, "Error 15405", GmsManager.Severity.Normal, true);
+            }
+        }
+
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal void ShowAutoCompleteCheckBox_CheckedChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                // Only the setting is stored here and no layout changes.
+                GmsManager.BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.IsChecked(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.ShowAutoCompleteCheckBox);
+            }
+            catch (Exception ex)
+            {
+                GmsShared.ErrorReporter.ErrorHandling(ex, "Error 15406", GmsManager.Severity.Normal, true);
+            }
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal void CloseLstLogWithBaseCheckBox_CheckedChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                // Only the setting is stored here and no layout changes.
+                GmsManager.BaseUni.SteuerungsDateiInformationen.CloseLstLogWithBaseTrue = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.IsChecked(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.CloseLstLogWithBaseCheckBox);
+            }
+            catch (Exception ex)
+            {
+                GmsShared.ErrorReporter.ErrorHandling(ex, "Error 15406c", GmsManager.Severity.Normal, true);
+            }
+        }
+    }
+}

@@ -1,0 +1,324 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Eto.Forms;
+using GMSManagerProjectHandling;
+using GMSManagerProjects;
+using GMSManagerTabs;
+using GmsManager;
+
+namespace TalroDor
+{
+    internal partial class ProjectListRecent : Drawable
+    {
+        /// <summary>
+        /// Rebuilds the tree of p from the index file secondSubfile in the directory of the
+        /// sub-project newSubFile, and returns early without changes if that file is missing.
+        /// </summary>
+        internal void LoadSubProjectFiles(ref project p, string newFilename, string currentFilename, string newSubFile, string secondSubfile)
+        {
+            Dictionary<int, project> paths = new Dictionary<int, project>();
+            try
+            {
+                var P1 = parent.subProjects[newSubFile];
+                if (!File.Exists(Path.Combine(P1.GetDirectory(), secondSubfile)))
+                {
+                    return;
+                }
+                string[] t1 = File.ReadAllLines(Path.Combine(P1.GetDirectory(), secondSubfile), Base.TextFileFormatEncoding);
+
+                try
+                {
+                    // Old entries are taken out of the shared list before the dictionaries are
+                    // rebuilt, except the one keyed by the current platform.
+                    foreach (var v1 in p.openProject)
+                    {
+                        if (v1.Key == P1.newPlatform)
+                        {
+                            continue;
+                        }
+                        projects.Remove(v1.Value);
+                    }
+                }
+                catch (Exception)
+                {
+                }
+                // The sort value is taken before openProject is replaced, and every entry built
+                // below shares it.
+                int maxSort = string2Project(p);
+                p.openProject = new Dictionary<string, project>(Base.stringComparer);
+                p.openProjectFiles = new Dictionary<string, project>(Base.stringComparer);
+                int maxTr = -5;
+                p.projectFilesFound = new HashSet<string>(Base.stringComparer);
+                p.projectFilesFound.Add(newSubFile);
+                foreach (var a1 in t1)
+                {
+                    // The first six characters are a 1-based line number; subtracting 1 makes it
+                    // 0-based, so line 1 becomes key 0.
+                    int l1 = Int32.Parse(a1.Substring(0, 6)) - 1;
+                    if (a1.Substring(6, 10).Trim() == "EXIT")
+                    {
+                        continue;
+                    }
+                    // Line numbers must rise strictly; a line whose number is not above the last
+                    // accepted one is skipped, so duplicates and out-of-order lines are ignored.
+                    if (l1 <= maxTr)
+                    {
+                        continue;
+                    }
+                    maxTr = l1;
+                    // Columns 21 to 26 hold the 1-based number of the parent line; a value of 0
+                    // becomes -1 and marks a root entry.
+                    int tr = Int32.Parse(a1.Substring(21, 6)) - 1;
+                    // A root line maps its key to the folder entry for this sub-project, which
+                    // later lines then attach to as their parent.
+                    if (tr == -1)
+                    {
+                        try
+                        {
+                            paths.Add(l1, folders[newSubFile]);
+                            continue;
+                        }
+                        catch (Exception ex)
+                        {
+                            Logger.LogError(ex, "Error 0507", Severity.Normal, false);
+                            return;
+                        }
+                    }
+                    var gsl1 = PlatformFiles.CombinePath(P1.platformFolder, currentFilename, a1.Substring(55));
+                    var t2 = FileLocations.getFileLocationPlatform(parent.mainForm, P1.platformFolder, currentFilename, gsl1);
+                    if (t2 == null)
+                    {
+                        continue;
+                    }
+                    // Contains is checked before Add so that b5 records whether this file was
+                    // already placed, either earlier in the file or as the sub-project file
+                    // itself.
+                    var b5 = p.projectFilesFound.Contains(t2);
+                    p.projectFilesFound.Add(t2);
+
+                    // A child is built only when its parent line was already accepted; entries
+                    // whose parent is unknown are dropped, so file order matters.
+                    if (paths.ContainsKey(tr))
+                    {
+                        if (!b5)
+                        {
+                            try
+                            {
+                                string currentProjectSubFile = PlatformFiles.getFileLocationPlatform_make(currentFilename, t2);
+                                PlatformFiles.writeToPlatformFile(currentFilename, t2);
+                                var r3 = paths[tr];
+                                // The parent entry is passed by ref and written back afterwards,
+                                // since the constructor may replace the value held in the
+                                // dictionary.
+                                project pj3 = new project(this, ref r3, t2, currentProjectSubFile, newSubFile, maxSort, false);
+                                paths[tr] = r3;
+                                pj3.isProjectFile = PlatformFiles.writeToPlatformFile_1(mainForm, t2);
+                                try
+                                {
+                                    paths.Add(l1, pj3);
+                                }
+                                catch (Exception ex)
+                                {
+                                    Logger.LogError(ex, "Error 0508", Severity.Normal, false);
+                                    return;
+                                }
+                                continue;
+                            }
+                            catch
+                            {
+                                Logger.LogError(null, "Error 0504", Severity.Normal, false);
+                                return;
+                            }
+                        }
+
+                        if (t2 != p.OldSubPlatform)
+                        {
+                            try
+                            {
+                                // An already placed file is reused as a parent for later lines
+                                // only when it is in openProject; otherwise its children are
+                                // dropped.
+                                if (p.openProject.ContainsKey(t2))
+                                {
+                                    paths.Add(l1, p.openProject[t2]);
+                                }
+                            }
+                            catch (Exception ex)
+                            {
+                                Logger.LogError(ex, "Error 0508b", Severity.Normal, false);
+                                return;
+                            }
+                        }
+                    }
+                }
+
+                // Core files not listed in the index are added under key 0, the first line's
+                // entry; if no line mapped key 0 this indexer throws and the outer handler logs
+                // it.
+                foreach (var a2 in P1.coreProjectFiles)
+                {
+                    if (p.projectFilesFound.Contains(a2))
+                    {
+                        continue;
+                    }
+                    if (!File.Exists(a2))
+                    {
+                        continue;
+                    }
+                    p.projectFilesFound.Add(a2);
+                    string currentSubfile = PlatformFiles.getFileLocationPlatform_make(currentFilename, a2);
+                    var pj5 = paths[0];
+                    project pj4 = new project(this, ref pj5, a2, currentSubfile, newSubFile, maxSort, false);
+                    paths[0] = pj5;
+                    pj4.isProjectFile = PlatformFiles.writeToPlatformFile_1(mainForm, a2);
+                    // Core files added here are flagged as visited, unlike entries read from the
+                    // index.
+                    pj4.visited = true;
+                }
+            }
+            catch (Exception ex)
+            {
+                if (parent != null)
+                {
+                    Logger.LogError(ex, "Error 0505", Severity.Normal, false);
+                }
+            }
+        }
+
+        /// <summary>
+        /// This timer only passes control to processTimer once, so a burst of watcher events gives
+        /// one processing run.
+        /// </summary>
+        internal virtual void ChangeTimer_Elapsed(object sender, EventArgs e)
+        {
+            try
+            {
+                if (changeTimer.Enabled)
+                {
+                    changeTimer.Enabled = false;
+                    processTimer.Enabled = true;
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        /// <summary>
+        /// Each change queues its path and restarts the debounce timer; the queue is created lazily
+        /// in case it was cleared to null.
+        /// </summary>
+        internal virtual void FileWatcher_Changed(object sender, GmsManager.FileSystemEventArgs e)
+        {
+            try
+            {
+                if (watchQueue == null)
+                {
+                    watchQueue = new List<string>();
+                }
+                watchQueue.Add(e.FolderFile);
+                changeTimer.Enabled = true;
+            }
+            catch (Exception ex)
+            {
+                Logger.LogError(ex, "TV1081", Severity.Normal, false);
+            }
+        }
+
+        internal void Initialize(ProjectsTab parent, Panel tableLayoutPanel1)
+        {
+            this.parent = parent;
+            mainForm = parent.mainForm;
+            folders = new Dictionary<string, project>(Base.stringComparer);
+            // -1 means no selection; SelectedProject must not be read while the index is -1.
+            SetSelectedIndex(-1);
+
+            DragEnter += mainForm.ProjectListRecent_DragEnter;
+            DragDrop += mainForm.ProjectListRecent_DragDrop;
+            AllowDrop = true;
+
+            cM.Items.Add("Open", ImageAndFontBase.SymbolLeistenImages["openfolder"], project_openProjectClick);
+
+            CM_AddToProject = new ButtonMenuItem();
+            CM_AddToProject.Text = "Add to Project...";
+            cMAddToProject = new ContextMenu();
+            cMAddToProject.Items.Add(CM_AddToProject);
+
+            timer1 = new UITimer();
+            timer1.Elapsed += timer1_Tick;
+            // timer1 fires on the next UI tick; timer1_Tick disables it again, so each enable
+            // gives one redraw.
+            timer1.Interval = 1d;
+
+            pathQueue = new List<string>();
+            mPath = new List<string>();
+            watchQueue = new List<string>();
+            folderQueue = new List<string>();
+
+            HorizontalScrollbar = new ProjectHScrollBar(this);
+            VerticalScrollbar = new ProjectVScrollBar(this);
+
+            fs = new TableLayout(2, 1);
+            fs.SetColumnScale(0, true);
+            fs.Add(this, 0, 0);
+            fs.Add(VerticalScrollbar, 1, 0);
+
+            var size = tableLayoutPanel1.Size;
+            // The scrollbar widths are sized only when the panel reports a non-negative width.
+            if (size.Width > -1)
+            {
+                size = tableLayoutPanel1.Size;
+                HorizontalScrollbar.Width = size.Width - scrollBarWidth;
+                VerticalScrollbar.Width = scrollBarWidth;
+            }
+
+            HorizontalScrollbar.Scroll += HScrollBar1_Scroll;
+            VerticalScrollbar.Scroll += VScrollBar1_Scroll;
+
+            fileWatcher = new FileWatcher();
+
+            watchTimer1 = new UITimer();
+            // On Linux the watch timer polls every tick, elsewhere every 100 units of Interval.
+            watchTimer1.Interval = Base.FileSystem == FileSystemEnum.Linux ? 1 : 100;
+            watchTimer1.Elapsed += WatchTimer_Tick;
+
+            projects = new List<project>();
+            pathDone = new HashSet<string>(Base.stringComparer);
+
+            MouseDoubleClick += Pz1_DoubleClick;
+        }
+
+        private void FileWatcher_Error(object sender, GmsManager.ErrorEventArgs e)
+        {
+            Logger.LogError(e.Exception, "Error DW1001", Severity.Normal, false);
+        }
+
+        internal project SelectedProject
+        {
+            get
+            {
+                return projects[GetSelectedIndex()];
+            }
+        }
+
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            try
+            {
+                timer1.Enabled = false;
+
+                if (projectsView != null)
+                {
+                    projectsView.updateTimer.Enabled = true;
+                }
+
+                Invalidate();
+            }
+            catch (Exception ex)
+            {
+                Logger.LogError(ex, "Error 15601", Severity.Normal, false);
+            }
+        }
+    }
+}

@@ -1,0 +1,47 @@
+using System;
+using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+using System.Windows.Forms;
+using gms = GmsManager.Base;
+
+
+namespace TextLines {
+    internal class EingabeVerarbeiter {
+
+        KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE Besitzer;
+        internal string DokumentSchluessel;
+
+        bool disposed;
+
+
+        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA
+                AktuellesDokument() {
+            if (!Besitzer.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.
+                    HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(DokumentSchluessel)) { return null; }
+            return (FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA)Besitzer.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.
+                    LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.
+                    HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[DokumentSchluessel];
+        }
+
+        #region Dispose
+        ~EingabeVerarbeiter() => Dispose(true);
+        public void Dispose() { Dispose(true); GC.SuppressFinalize(this); }
+        void Dispose(bool disposing) {
+            if (disposed) { return; }
+            disposed = true;
+        }
+        #endregion
+
+        internal void Add(GmsManager.EingegebenesZeichenPositionStruct position) {
+            try{
+                // Once the tracked entries exceed the limit the document gives, further changes
+                // are dropped.
+                if (AktuellesDokument().HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count > AktuellesDokument().MGHMMMKIHFLHGDFKFNICEBOMKLMHOBLDLJIM) { return; }
+                // The document is looked up again on every call; if its key is no longer
+                // registered the lookup yields null and the failure goes to the catch below.
+                AktuellesDokument().AJOIPBABCJHHOPCOLFICMGALOGLEAICGLICB(position.BlockFormatTrue, position.RowMin, position.DelRowMax, position.InsRowMax, position.ColMin, position.DelColMax, position.InsColMax, position.BlockTextAlsEineZeile, position.GeloeschterText, position.BlockZeilenAnzahlGeaendert, position.BlockTextNettoLaenge, position.NeueZeilenAnzahl, position.GeloeschteZeilenAnzahl);
+            } catch (Exception ex) {GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt(ex, "Error ota1001", AktuellesDokument(), GmsManager.Severity.Normal); }
+        }
+
+
+    }
+}

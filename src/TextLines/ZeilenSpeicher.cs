@@ -1,0 +1,135 @@
+using gms = GmsManager.Base;
+using sio = System.IO;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace TextLines {
+    internal class ZeilenSpeicher : IDisposable {
+
+        internal bool AusDatei;
+        bool disposed;
+        int[] Zeilenpositionen;
+        string Dateipfad;
+        List<string> AlleZeilen;
+
+        #region Dispose
+        ~ZeilenSpeicher() => Dispose(true);
+        public void Dispose() { Dispose(true); GC.SuppressFinalize(this); }
+
+        internal void Dispose(bool disposing) {
+            if (disposed) { return; }
+            if (disposing) {
+                AlleZeilen = null;
+                Zeilenpositionen = null;
+            }
+            disposed = true;
+        }
+        #endregion
+
+        internal virtual string this[int index] {
+            get {
+                if (AusDatei) {
+                    string Zeile;
+                    using (var fs0 = new sio::FileStream(Dateipfad, System.IO.FileMode.Open)) {
+                        fs0.Seek(Zeilenpositionen[index], System.IO.SeekOrigin.Begin);
+                        // The byte count is the gap to the next stored offset, so the last line
+                        // needs a closing entry; Count is one less than the offset array's length
+                        // for this reason.
+                        byte[] arr = new byte[Zeilenpositionen[index + 1] - Zeilenpositionen[index]];
+                        fs0.Read(arr, 0, arr.Length);
+                        Zeile = gms.TextFileFormatEncoding.GetString(arr);
+                        // A leading form feed is dropped from the returned line.
+                        if (Zeile.ToString().StartsWith("\f")) { return Zeile.Substring(1); }
+                    }
+                    return Zeile.ToString();
+                }
+                return AlleZeilen[index];
+            }
+            // In file mode assignments are silently ignored; the same holds for every editing
+            // method below.
+            set { if (!AusDatei) { AlleZeilen[index] = value; } }
+        }
+        internal int Count {
+            // Offsets hold one more entry than there are lines, the last marking the end of the
+            // final line.
+            get { if (AusDatei) { return Zeilenpositionen.Length - 1; } else { return AlleZeilen.Count; } }
+        }
+
+        internal List<string> ToList() {
+            // Returns a copy of the in-memory list; in file mode the result is null, so callers
+            // must check.
+            if (!AusDatei) { return AlleZeilen.ToList(); }
+            return null;
+        }
+        internal string[] ToArray() {
+            if (!AusDatei) { return AlleZeilen.ToArray(); }
+            return null;
+        }
+        /// <summary>
+        /// Both Join overloads read only the in-memory list, whatever the mode.
+        /// </summary>
+        internal string Join(string trenner) { return String.Join(trenner, AlleZeilen); }
+        internal string Join(string trenner, int start, int anzahl) { return String.Join(trenner, AlleZeilen.GetRange(start, anzahl)); }
+
+
+        internal ZeilenSpeicher(bool ausDatei, List<string> AlleZeilen_) {
+            AusDatei = ausDatei;
+            AlleZeilen = AlleZeilen_;
+        }
+
+        void ZeilenpositionenErmitteln(ref System.Text.StringBuilder puffer, ref List<int> positionen, ref int positionIndex) {
+            string Zeilentext = puffer.ToString();
+            int Suchposition = 0;
+            char Trenner;
+            int Trennerlaenge;
+
+            // Under the operating-system file system a line ends in a two-character break found by
+            // its first character; otherwise a single newline.
+            if (gms.FileSystem == GmsManager.FileSystem.OperatingSystem) { Trenner = '\r'; Trennerlaenge = 2; } else { Trenner = '\n'; Trennerlaenge = 1; }
+
+            while (Suchposition < Zeilentext.Length) {
+                int antrefferposition = Zeilentext.IndexOf(Trenner, Suchposition);
+                // A break within the last few characters, or none at all, leaves the remaining
+                // text in the buffer to be scanned with the next chunk.
+                if (antrefferposition > Zeilentext.Length - 4 || antrefferposition == -1) {
+                    puffer = new System.Text.StringBuilder(Zeilentext.Substring(Suchposition));
+                    return;
+                }
+                // Each new offset is the previous one plus the line length and break, e.g.
+                // previous 100, line of 20 characters, two-character break: 122.
+                positionen.Add(positionen[positionIndex++] + antrefferposition - Suchposition + Trennerlaenge);
+                Suchposition = antrefferposition + Trennerlaenge;
+            }
+        }
+
+        internal List<string> GetRange(int start, int anzahl) {
+            if (AusDatei) {
+                var Zeilenliste = new List<string>();
+                using (sio::StreamReader fs = new sio::StreamReader(Dateipfad, gms.TextFileFormatEncoding)) {
+                    // Reading starts at the stored offset of the first requested line and then
+                    // follows the reader's own line breaks.
+                    fs.BaseStream.Seek(Zeilenpositionen[start], sio::SeekOrigin.Begin);
+                    for (int i = 0; i < anzahl; i++) { Zeilenliste.Add(fs.ReadLine()); }
+                    return Zeilenliste;
+                }
+            } else {
+                return AlleZeilen.GetRange(start, anzahl);
+            }
+        }
+        internal void RemoveRange(int start, int anzahl) {
+            if (!AusDatei) { AlleZeilen.RemoveRange(start, anzahl); }
+        }
+        internal void InsertRange(int index, List<string> NeueZeilen) {
+            if (!AusDatei) { AlleZeilen.InsertRange(index, NeueZeilen); }
+        }
+        internal void Insert(int index, string zeile) { if (!AusDatei) { AlleZeilen.Insert(index, zeile); } }
+        internal void AddRange(List<string> NeueZeilen) {
+            if (!AusDatei) { AlleZeilen.AddRange(NeueZeilen); }
+        }
+        internal void Add(string zeile) { if (!AusDatei) { AlleZeilen.Add(zeile); } }
+        internal void RemoveAt(int index) { if (!AusDatei) { AlleZeilen.RemoveAt(index); } }
+    }
+
+}

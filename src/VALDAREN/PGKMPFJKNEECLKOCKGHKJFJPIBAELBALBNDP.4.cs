@@ -1,0 +1,134 @@
+using Eto.Drawing;
+using GmsManager;
+
+namespace VALDAREN
+{
+    internal partial class PGKMPFJKNEECLKOCKGHKJFJPIBAELBALBNDP
+    {
+        internal void FillTopHeaderArea()
+        {
+            int q = ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ.Length > EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP
+                ? ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ[EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP]
+                : ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ[ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ.Length - 1];
+
+            if ((q == 0 && FAACHGBGOBICKPHONCELBAAOPLPENMINFLII.Length == 1)
+                || (ENBDLGFEAANKGLAOPHPAKEFCPBFECBBCAHBL && q == ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ[1] && FAACHGBGOBICKPHONCELBAAOPLPENMINFLII.Length == 2))
+            {
+                if (ENBDLGFEAANKGLAOPHPAKEFCPBFECBBCAHBL && FAACHGBGOBICKPHONCELBAAOPLPENMINFLII.Length > 1)
+                {
+                    q = ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ[1] + FAACHGBGOBICKPHONCELBAAOPLPENMINFLII[1];
+                }
+                else
+                {
+                    q = FAACHGBGOBICKPHONCELBAAOPLPENMINFLII[0];
+                }
+            }
+
+            Rectangle rhAbove = new Rectangle(1, 1, CENEGKKFPJFEIBDKFMFLKNDKNNGNOAKPOGIP, q);
+            PEIPJCDGHLOFKKPGCDIJANBEKDMEJPFLOKAO.FillRectangle(new SolidBrush(SystemColors.Control), rhAbove);
+
+            if (OABKMDGCNMEAPBNODCBLDBBMGFLAFEJHDNJF > 0)
+            {
+                rhAbove.X += rhAbove.Width;
+                rhAbove.Width = OABKMDGCNMEAPBNODCBLDBBMGFLAFEJHDNJF;
+                PEIPJCDGHLOFKKPGCDIJANBEKDMEJPFLOKAO.FillRectangle(new SolidBrush(SystemColors.ControlLightLight), rhAbove);
+            }
+        }
+
+        internal void FillLeftHeaderArea(int width, int height)
+        {
+            Rectangle rhFirst = new Rectangle(1, 1, width, height);
+            rhFirst.Width += rhFirst.X;
+            rhFirst.X = 0;
+            rhFirst.Height = HMCBBJFMAKHPHOFAEAJOLGJCKEPFMMBGFFKL;
+            PEIPJCDGHLOFKKPGCDIJANBEKDMEJPFLOKAO.FillRectangle(new SolidBrush(SystemColors.Control), rhFirst);
+
+            if (KFEHBPJMLPIACBCFPOLMLFEMJHALMJAFFLEI > 0)
+            {
+                rhFirst.Y += rhFirst.Height;
+                rhFirst.Height = KFEHBPJMLPIACBCFPOLMLFEMJHALMJAFFLEI;
+                PEIPJCDGHLOFKKPGCDIJANBEKDMEJPFLOKAO.FillRectangle(new SolidBrush(SystemColors.ControlLightLight), rhFirst);
+            }
+        }
+
+        private void HighlightChangedHeader()
+        {
+            Rectangle rhAbove;
+            int q = FDMNCAEEEBMPCHNLMBAHGOKLJIEIJECPGGFP.ZeilenOderSpaltenNummer;
+            ColumnRowsBoth her = FDMNCAEEEBMPCHNLMBAHGOKLJIEIJECPGGFP.columnRowBoth;
+
+            if (her == ColumnRowsBoth.Column)
+            {
+                int index = q - OCMHEKCOLKBDEBFIMAGEMOHMHICPMFGBPEGI;
+                if (index < 0 || index >= OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM.Length)
+                {
+                    return;
+                }
+
+                rhAbove = new Rectangle(OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[index + IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE], 1, BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE[index + IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE], ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ[EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP - 1] + FAACHGBGOBICKPHONCELBAAOPLPENMINFLII[EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP - 1]);
+            }
+            else
+            {
+                if (her != ColumnRowsBoth.Row)
+                {
+                    return;
+                }
+
+                int index = q - NLDCBLJLPBHCJCIFKIDPOOBBBPBLLEDKIMGK + EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP;
+                if (index < 0 || index >= ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ.Length)
+                {
+                    return;
+                }
+
+                rhAbove = new Rectangle(1, ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ[index], OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE - 1] + BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE[IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE - 1], FAACHGBGOBICKPHONCELBAAOPLPENMINFLII[index]);
+            }
+
+            PEIPJCDGHLOFKKPGCDIJANBEKDMEJPFLOKAO.FillRectangle(new SolidBrush(SystemColors.ControlLightLight), rhAbove);
+        }
+
+        private void DrawAcceptButton(int padding)
+        {
+            RectangleF rf = new RectangleF(PNGIHCKGMMBGGOLFMICNCJNHJNGIKKIPKCGN.X, PNGIHCKGMMBGGOLFMICNCJNHJNGIKKIPKCGN.Y, PNGIHCKGMMBGGOLFMICNCJNHJNGIKKIPKCGN.Width, PNGIHCKGMMBGGOLFMICNCJNHJNGIKKIPKCGN.Height);
+            PEIPJCDGHLOFKKPGCDIJANBEKDMEJPFLOKAO.FillRectangle(new SolidBrush(SystemColors.ControlDarkDark), rf);
+
+            // draw check
+            GmsManager.Base.DrawLines(PEIPJCDGHLOFKKPGCDIJANBEKDMEJPFLOKAO, new Pen(Colors.LightGreen, 3), new[] { new PointF(PNGIHCKGMMBGGOLFMICNCJNHJNGIKKIPKCGN.X + padding, PNGIHCKGMMBGGOLFMICNCJNHJNGIKKIPKCGN.Y + padding + 7), new PointF(PNGIHCKGMMBGGOLFMICNCJNHJNGIKKIPKCGN.X + padding + 3, PNGIHCKGMMBGGOLFMICNCJNHJNGIKKIPKCGN.Y + padding + 11), new PointF(PNGIHCKGMMBGGOLFMICNCJNHJNGIKKIPKCGN.X + padding + 12, PNGIHCKGMMBGGOLFMICNCJNHJNGIKKIPKCGN.Y + padding + 1) });
+
+            PEIPJCDGHLOFKKPGCDIJANBEKDMEJPFLOKAO.DrawText("Accept", IMMKLOAJPKKPGIDCDOMBCABPLOAFBGADCKDP, Colors.WhiteSmoke, PNGIHCKGMMBGGOLFMICNCJNHJNGIKKIPKCGN.X + padding + 14, PNGIHCKGMMBGGOLFMICNCJNHJNGIKKIPKCGN.Y + padding);
+        }
+
+        private void DrawCancelButton(int padding)
+        {
+            RectangleF rf = new RectangleF(NNPLKEFONBODLFCJBLGMCDEADADDAIHCBPBB.X, NNPLKEFONBODLFCJBLGMCDEADADDAIHCBPBB.Y, NNPLKEFONBODLFCJBLGMCDEADADDAIHCBPBB.Width, NNPLKEFONBODLFCJBLGMCDEADADDAIHCBPBB.Height);
+            PEIPJCDGHLOFKKPGCDIJANBEKDMEJPFLOKAO.FillRectangle(new SolidBrush(SystemColors.ControlDarkDark), rf);
+            PEIPJCDGHLOFKKPGCDIJANBEKDMEJPFLOKAO.DrawLine(new Pen(Colors.DarkRed, 4), NNPLKEFONBODLFCJBLGMCDEADADDAIHCBPBB.X + padding, NNPLKEFONBODLFCJBLGMCDEADADDAIHCBPBB.Y + padding + 12, NNPLKEFONBODLFCJBLGMCDEADADDAIHCBPBB.X + padding + 12, NNPLKEFONBODLFCJBLGMCDEADADDAIHCBPBB.Y + padding);
+            PEIPJCDGHLOFKKPGCDIJANBEKDMEJPFLOKAO.DrawLine(new Pen(Colors.DarkRed, 4), NNPLKEFONBODLFCJBLGMCDEADADDAIHCBPBB.X + padding, NNPLKEFONBODLFCJBLGMCDEADADDAIHCBPBB.Y + padding, NNPLKEFONBODLFCJBLGMCDEADADDAIHCBPBB.X + padding + 12, NNPLKEFONBODLFCJBLGMCDEADADDAIHCBPBB.Y + padding + 12);
+            PEIPJCDGHLOFKKPGCDIJANBEKDMEJPFLOKAO.DrawText("Cancel", IMMKLOAJPKKPGIDCDOMBCABPLOAFBGADCKDP, Colors.WhiteSmoke, NNPLKEFONBODLFCJBLGMCDEADADDAIHCBPBB.X + padding + 14, NNPLKEFONBODLFCJBLGMCDEADADDAIHCBPBB.Y + padding);
+        }
+
+        private void DrawAcceptCancelButtons(int padding)
+        {
+            if (OABKMDGCNMEAPBNODCBLDBBMGFLAFEJHDNJF > 0)
+            {
+                PNGIHCKGMMBGGOLFMICNCJNHJNGIKKIPKCGN = LDMCPHDHIHKBHCLEPCONHDFKHLFMEAJLBKHN;
+                PNGIHCKGMMBGGOLFMICNCJNHJNGIKKIPKCGN.Y += PNGIHCKGMMBGGOLFMICNCJNHJNGIKKIPKCGN.Height + padding * 2;
+                NNPLKEFONBODLFCJBLGMCDEADADDAIHCBPBB = PNGIHCKGMMBGGOLFMICNCJNHJNGIKKIPKCGN;
+                NNPLKEFONBODLFCJBLGMCDEADADDAIHCBPBB.Y += NNPLKEFONBODLFCJBLGMCDEADADDAIHCBPBB.Height + padding * 2;
+            }
+            else if (KFEHBPJMLPIACBCFPOLMLFEMJHALMJAFFLEI > 0)
+            {
+                PNGIHCKGMMBGGOLFMICNCJNHJNGIKKIPKCGN = PGPAILPOAEIFHFJLEHGLEBMIEOCOIKEJEKGN;
+                PNGIHCKGMMBGGOLFMICNCJNHJNGIKKIPKCGN.X += PNGIHCKGMMBGGOLFMICNCJNHJNGIKKIPKCGN.Width + padding * 2;
+                NNPLKEFONBODLFCJBLGMCDEADADDAIHCBPBB = PNGIHCKGMMBGGOLFMICNCJNHJNGIKKIPKCGN;
+                NNPLKEFONBODLFCJBLGMCDEADADDAIHCBPBB.X += NNPLKEFONBODLFCJBLGMCDEADADDAIHCBPBB.Width + padding * 2;
+            }
+            else
+            {
+                return;
+            }
+
+            DrawAcceptButton(padding);
+            DrawCancelButton(padding);
+        }
+    }
+}

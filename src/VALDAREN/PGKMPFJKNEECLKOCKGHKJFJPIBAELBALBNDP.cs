@@ -1,0 +1,271 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Runtime.CompilerServices;
+using Eto.Drawing;
+using Eto.Forms;
+using GmsManager;
+using Color = Eto.Drawing.Color;
+using Control = Eto.Forms.Control;
+using FontStyle = Eto.Drawing.FontStyle;
+using Size = Eto.Drawing.Size;
+
+namespace VALDAREN
+{
+	internal partial class PGKMPFJKNEECLKOCKGHKJFJPIBAELBALBNDP
+	{
+		internal Graphics graphics;
+
+		internal Font headerFont;
+
+		internal Font cellFont;
+
+		internal Font boldCellFont;
+
+		internal Font titleFont;
+
+		internal Font smallFont;
+
+		internal Color backgroundColor;
+
+		internal Color foregroundColor;
+
+		internal Color gridLineColor;
+
+		internal Color highlightColor;
+
+		private Size cellSize;
+
+		private CultureInfo culture;
+
+		internal HorizontalAlignment headerAlignment;
+
+		internal HorizontalAlignment textAlignment;
+
+		internal HorizontalAlignment numberAlignment;
+
+		internal HorizontalAlignment labelAlignment;
+
+		private SymbolTypen symbolType;
+
+		private ColumnRowsBoth markingScope;
+
+		internal Rectangle headerBounds;
+
+		internal Rectangle rowHeaderBounds;
+
+		internal Rectangle columnHeaderBounds;
+
+		internal Rectangle cellAreaBounds;
+
+		private List<GDXZeilenUndSpaltenMarkierungsStruct>
+			markings;
+
+		private bratezaLMUpLoEnum[] levelFields;
+
+		private GridViewWertSumUelEnum viewMode;
+
+		private GdxZeilenOderSpaltenVeraenderteUngespeichertStruct
+			unsavedChanges;
+
+		private Dictionary<bratezaLMUpLoEnum, double> defaultValues;
+
+		internal bool[] levelFieldVisibility;
+
+		private bool isEditable;
+
+		private bool showHeaders;
+
+		private bool isDirty;
+
+		private bool isPainting;
+
+		private bool isSelecting;
+
+		private bool showGridLines;
+
+		private bool isResizing;
+
+		private bool showRowHeaders;
+
+		private bool isScrolling;
+
+		private bool showColumnHeaders;
+
+		private bool showTotals;
+
+		private bool readOnly;
+
+		private bool wrapText;
+
+		private bool autoSizeColumns;
+
+		private bool showZeroes;
+
+		private bool showUelTexts;
+
+		private bool showDomainNames;
+
+		/// <summary>
+		/// Zero means no error has been recorded yet. HandleError only logs while it is zero.
+		/// </summary>
+		internal int errorCode;
+
+		internal int firstVisibleRow;
+
+		internal int firstVisibleColumn;
+
+		internal int visibleRowCount;
+
+		internal int visibleColumnCount;
+
+		internal int rowDimensionCount;
+
+		internal int columnDimensionCount;
+
+		private int maxDimensions;
+
+		private int[] rowDimensions;
+
+		private int[] columnDimensions;
+
+		private int cellPadding;
+
+		private int dataColumnOffset;
+
+		internal int[] columnWidths;
+
+		internal int[] rowHeights;
+
+		private int borderWidth;
+
+		internal int[] columnOrder;
+
+		internal int selectedRow;
+
+		internal int[] dimensionOrder;
+
+		internal int selectedColumn;
+
+		private int scrollStep;
+
+		private int hoveredIndex;
+
+		private int minColumnWidth;
+
+		private int lineWidth;
+
+		private int scrollOffset;
+
+		internal int totalRows;
+
+		internal int totalColumns;
+
+		internal int[][] rowKeys;
+
+		internal int[][] columnKeys;
+
+		internal int[][] currentRowKeys;
+
+		internal int[][] currentColumnKeys;
+
+		private int rowHeaderWidth;
+
+		private int columnHeaderHeight;
+
+		private double zoomFactor;
+
+		private double scrollX;
+
+		private double scrollY;
+
+		private double fontSizeValue;
+
+		private bool[][] cellMarked;
+
+		private bool[] rowMarked;
+
+		private double[] rowSums;
+
+		private double[][] cellValues;
+
+		private string fileName;
+
+		private string companyName;
+
+		private string website;
+
+		private string productName;
+
+		private string statusText;
+
+		private string lastError;
+
+		private string[][] cellTexts;
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal int HandleError(Exception exception, int code)
+		{
+			// Only the first nonzero code is kept and logged. Later calls leave errorCode
+			// unchanged and just return their code.
+			if (errorCode == 0)
+			{
+				EKABPGKJMDOAFLBFOJOHGMIDJONDLDPPHOGA();
+				// This is set before the log call, so the code is already recorded even if logging
+				// throws. A code of 0 leaves the field at zero, so the next error is still logged.
+				errorCode = code;
+				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
+					exception, "Error G" + code, Severity.Normal, false);
+			}
+			// The code is returned whether or not it was logged, so callers can write "return
+			// HandleError(ex, n);".
+			return code;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal virtual void CopyViewState(LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB view,
+			PaintEventArgs e)
+		{
+			// Editing is only taken over when the source view is in Werte mode and its
+			// OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK also allows it. Every other mode makes this
+			// view read-only.
+			isEditable =
+				view.viewMode == GridViewWertSumUelEnum.Werte &&
+				view.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.isEditable;
+			// Taking over the source view's error code means an error that view has already logged
+			// is not logged again by this one.
+			errorCode = view.errorCode;
+			rowDimensions =
+				view.NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().rowDimensions;
+			columnDimensions =
+				view.NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().columnDimensions;
+			dataColumnOffset =
+				view.NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().dataColumnOffset;
+			// A null dimension array counts as zero dimensions, so the counts never fail on a view
+			// with no layout.
+			rowDimensionCount = view.NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO()
+				.rowDimensions == null
+				? 0
+				: view.NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().rowDimensions
+					.Length;
+			columnDimensionCount = view.NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO()
+				.columnDimensions == null
+				? 0
+				: view.NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO()
+					.columnDimensions.Length;
+			currentRowKeys = view.NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO()
+				.rowKeys;
+			currentColumnKeys =
+				view.NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO()
+					.columnKeys;
+			showUelTexts =
+				view.NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().showUelTexts;
+			showDomainNames =
+				view.NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().showDomainNames;
+			rowHeaderWidth = view.NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO()
+				.rowHeaderWidth;
+			columnHeaderHeight = view.NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO()
+				.columnHeaderHeight;
+		}
+	}
+}

@@ -1,0 +1,103 @@
+using System;
+using System.IO;
+using System.Management;
+using Eto.Drawing;
+using Eto.Forms;
+
+namespace ZALTARIA
+{
+    class KKFLBPHLKAGGGACBGMJPPNELLCOIEDEFGJND : Panel
+    {
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ PLNGIOLHHGNGFNDGMLJEOLINIADOOALBKABB;
+        internal TextBox IJFHAPKADNFFJJOOOKDDCFOPOKKOPGCPFGGB;
+		internal Button ACHIFPLJFCGJICKKKMLGOLPCMIEAEKHFFKEE;
+		private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE settingsHelper;
+        private ALPIILGGOOGJHNJFBJEMFCLLGLNDOHCOAPGL ownerList;
+		private int margin;
+
+		internal void BJHPHNILGFGMMMNEEBGPHKIJADFMIAPLDIPK()
+        {
+            float j = Fonts.ScreenResolutionFactor;
+            this.Left = (int)(10 * j);
+            this.ACHIFPLJFCGJICKKKMLGOLPCMIEAEKHFFKEE.Left = Width - this.ACHIFPLJFCGJICKKKMLGOLPCMIEAEKHFFKEE.Width - this.margin;
+            this.IJFHAPKADNFFJJOOOKDDCFOPOKKOPGCPFGGB.Left = this.ACHIFPLJFCGJICKKKMLGOLPCMIEAEKHFFKEE.Left - this.IJFHAPKADNFFJJOOOKDDCFOPOKKOPGCPFGGB.Width - this.margin;
+        }
+
+        internal void PMLCIAFPJIKLHPLALCJAIDHJFCGMCEPAEHBL(object sender, EventArgs e)
+        {
+            try
+            {
+                this.ownerList.MKFAOGIDCFHOPDFOAAPKKBMCFLNEJAHFBNCN(this);
+            }
+            catch (Exception ex)
+            {
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 23081", GmsManager.Severity.Normal, true);
+            }
+        }
+
+        internal GmsManager.ErrorType CJLOJDJGMFEGGENAFHLKHOFGHBMPHMCFMDHD(ALPIILGGOOGJHNJFBJEMFCLLGLNDOHCOAPGL list, string fileName)
+        {
+            TableLayout table;
+            float j;
+            bool isFilled;
+            GmsManager.ErrorType result = GmsManager.ErrorType.none;
+            this.ownerList = list;
+            foreach (KKFLBPHLKAGGGACBGMJPPNELLCOIEDEFGJND entry in list.OEPBACLMPIBPCEJGCBMLAIAFKBAFNBBEFBOC)
+            {
+                if(entry.PLNGIOLHHGNGFNDGMLJEOLINIADOOALBKABB.MHHPMHJNDIMHIALAKGOHPLGHNDFDFPMFHPBK() == fileName)
+                {
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "The file " + fileName + " is already in the merge file list. Please select another file.", GmsManager.Severity.critical, true);
+                    result = GmsManager.ErrorType.FileError;
+                    return result;
+                }
+            }
+            j = Fonts.ScreenResolutionFactor;
+            this.Height = (int)(30 * j);
+            this.Top = list.OEPBACLMPIBPCEJGCBMLAIAFKBAFNBBEFBOC.Count * (this.Height + (int)(10 * j)) + list.NOONMOGKLOBKJILFFFDCNNEOMJNIKAAKEGLD.Top + list.NOONMOGKLOBKJILFFFDCNNEOMJNIKAAKEGLD.Height + (int)(15 * j);
+            this.BackgroundColor = SystemColors.ControlDark;
+            // place the control in the first free row of the list
+            isFilled = false;
+            for (int i = 1; i < list.KONGDNINOMCPDMDGLDKDGCBBCKJLKDNBGNDH.Rows.Count - 3; i++)
+            {
+                if (list.KONGDNINOMCPDMDGLDKDGCBBCKJLKDNBGNDH.Rows[i].Cells[0].Control == null)
+                {
+                    list.KONGDNINOMCPDMDGLDKDGCBBCKJLKDNBGNDH.Add(this, 0, i);
+
+                    isFilled = true;
+                    break;
+                }
+            }
+            if (!isFilled)
+                return result;
+
+            this.PLNGIOLHHGNGFNDGMLJEOLINIADOOALBKABB = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ();
+            this.PLNGIOLHHGNGFNDGMLJEOLINIADOOALBKABB.IOLJIFLLCDEMFOEIDEBPGKCPLPIHNAOAKHLJ(fileName);
+            this.PLNGIOLHHGNGFNDGMLJEOLINIADOOALBKABB.Left = this.margin;
+            this.PLNGIOLHHGNGFNDGMLJEOLINIADOOALBKABB.Top = (int)(7 * j);
+            this.PLNGIOLHHGNGFNDGMLJEOLINIADOOALBKABB.Width = (int)(140 * j);
+            this.PLNGIOLHHGNGFNDGMLJEOLINIADOOALBKABB.Font = new Font(GmsManager.Base.StandardFontName, 8);
+            this.IJFHAPKADNFFJJOOOKDDCFOPOKKOPGCPFGGB = new TextBox();
+            this.IJFHAPKADNFFJJOOOKDDCFOPOKKOPGCPFGGB.Text = Path.GetFileNameWithoutExtension(fileName);
+            this.IJFHAPKADNFFJJOOOKDDCFOPOKKOPGCPFGGB.Width = (int)(200 * j);
+            this.IJFHAPKADNFFJJOOOKDDCFOPOKKOPGCPFGGB.Top = (int)(4 * j);
+            this.IJFHAPKADNFFJJOOOKDDCFOPOKKOPGCPFGGB.Font = new Font(GmsManager.Base.StandardFontName, 8);
+            this.ACHIFPLJFCGJICKKKMLGOLPCMIEAEKHFFKEE = new Button();
+            this.ACHIFPLJFCGJICKKKMLGOLPCMIEAEKHFFKEE.Text = "Remove";
+            this.ACHIFPLJFCGJICKKKMLGOLPCMIEAEKHFFKEE.Width = (int)(90 * j);
+            this.ACHIFPLJFCGJICKKKMLGOLPCMIEAEKHFFKEE.Top = (int)(3 * j);
+            this.ACHIFPLJFCGJICKKKMLGOLPCMIEAEKHFFKEE.Font = new Font(GmsManager.Base.StandardFontName, 8);
+            this.ACHIFPLJFCGJICKKKMLGOLPCMIEAEKHFFKEE.Click += this.PMLCIAFPJIKLHPLALCJAIDHJFCGMCEPAEHBL;
+            table = new TableLayout(3, 1);
+            table.Spacing = new Size(4, 0);
+            table.Padding = new Padding(7, 4);
+            table.SetColumnScale(0, true);
+            table.Add(this.PLNGIOLHHGNGFNDGMLJEOLINIADOOALBKABB, 0, 0);
+            table.Add(this.IJFHAPKADNFFJJOOOKDDCFOPOKKOPGCPFGGB, 1, 0);
+            table.Add(this.ACHIFPLJFCGJICKKKMLGOLPCMIEAEKHFFKEE, 2, 0);
+            GmsManager.ThreadingExtensions.AddControlSync(this, table);
+            this.BJHPHNILGFGMMMNEEBGPHKIJADFMIAPLDIPK();
+
+            return result;
+        }
+    }
+}
