@@ -70,7 +70,7 @@ partial class ListBoxTemplate
 		{
 			// Errors are logged rather than rethrown so a failing handler does not break event
 			// dispatch.
-			ErrorLog.Write(ex, "Error 12800", Severity.Normal, false);
+			HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12800", Severity.Normal, false);
 		}
 	}
 
@@ -86,7 +86,7 @@ partial class ListBoxTemplate
 		}
 		catch (Exception ex)
 		{
-			ErrorLog.Write(ex, "Error LB1081", Severity.Normal, false);
+			HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error LB1081", Severity.Normal, false);
 		}
 	}
 
@@ -101,7 +101,7 @@ partial class ListBoxTemplate
 		}
 		catch (Exception ex)
 		{
-			ErrorLog.Write(ex, "Error LB1082", Severity.Normal, false);
+			HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error LB1082", Severity.Normal, false);
 		}
 	}
 

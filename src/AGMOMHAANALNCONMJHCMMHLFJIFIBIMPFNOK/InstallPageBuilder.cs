@@ -17,29 +17,29 @@ namespace AGMOMHAANALNCONMJHCMMHLFJIFIBIMPFNOK
 
 
     #region GdxFirstinstallIn Namespaces
-    internal class InstallPageBuilder :
+    internal class CHMHGLPNEEIHLIAMIIDJKDFJGIDAKFEBEJAN :
 NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB
 {
         public virtual void Dispose()
         {
         }
         
-        internal static int DefaultWidth = 120;
-        internal static int DefaultMargin = 1;
-        internal static int DefaultPadding = 3;
-        internal static int ControlHeight = 20;
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE Host;
-        internal Eto.Forms.Panel ContentPanel;
+        internal static int JOEBPAFIJONHECIGLFJMGKGGLMMBPOKKDFJF = 120;
+        internal static int KAKELFNOACLBBFJHFJCIPFKAFJJGNADBJKFO = 1;
+        internal static int ACKDPFMGOAIFFFDKCIEAFBNBOFBBFBNDKNML = 3;
+        internal static int ECCCGELFHFBOCAHMGNLBOGPOCKAMOEGDAOJK = 20;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
+        internal Eto.Forms.Panel EPLPOOOIEMIICDMHKGEMOEMDHHPAFDHEKAPA;
 
-        internal Eto.Forms.TableLayout MainLayout;
-        internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI ParentPage;
+        internal Eto.Forms.TableLayout KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG;
+        internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI IGEKBKNBANNEKDAGEBDCJLDPLDBKFNBEBHAM;
         
         /// <summary>
-        /// Creates a bezel-framed panel, places it at the top of a new column of MainLayout and
+        /// Creates a bezel-framed panel, places it at the top of a new column of KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG and
         /// returns it so the caller can fill it.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal Eto.Forms.Panel AddBorderedPanel(int pcc)
+        internal Eto.Forms.Panel JMAPELPCJJKGJAAKNJBMOKMGAKFGJBDIOEBK(int pcc)
         {
             Eto.Forms.Panel 
 panel = new Eto.Forms.Panel();
@@ -54,10 +54,10 @@ layout= new Eto.Forms.TableLayout (1,2);
                 layout.
                  Add(panel,0,0);
             }
-            // The wrapper layout, not the panel, goes into column pcc of row 0 of MainLayout, so
-            // MainLayout must exist before this is called and each call should use a distinct
+            // The wrapper layout, not the panel, goes into column pcc of row 0 of KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG, so
+            // KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG must exist before this is called and each call should use a distinct
             // column.
-            MainLayout.Add(
+            KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG.Add(
                 layout,pcc,0);
             return panel;
         }
@@ -68,7 +68,7 @@ layout= new Eto.Forms.TableLayout (1,2);
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal  HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ
-        AddHeaderLabel
+        DMCNHMKALOKHIENMHFJAHKPJDDEOJEDMJGAP
          (Eto.Forms.TableLayout table ,int x,int y,int width,String text,Eto.Drawing.Font font)
         {
             var label =
@@ -89,7 +89,7 @@ layout= new Eto.Forms.TableLayout (1,2);
         /// The new button joins the group of the given parent radio button; ID takes name and the
         /// visible text takes title.
         /// </summary>
-        internal Eto.Forms.RadioButton AddRadioButton(Eto.Forms.RadioButton parent,Eto.Forms.TableLayout table ,int x,int y,int width, String name,String title, EventHandler<EventArgs> ClickEvent)
+        internal Eto.Forms.RadioButton NBNALOJANAJBIMCGDFAIMALILAEDILDBAFOH(Eto.Forms.RadioButton parent,Eto.Forms.TableLayout table ,int x,int y,int width, String name,String title, EventHandler<EventArgs> ClickEvent)
         {
             Eto.Forms.RadioButton 
                 result = new Eto.Forms.RadioButton(parent);
@@ -157,10 +157,10 @@ HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE
 
 
         /// <summary>
-        /// Check box with the fixed ControlHeight; the handler is attached after placement and
+        /// Check box with the fixed ECCCGELFHFBOCAHMGNLBOGPOCKAMOEGDAOJK; the handler is attached after placement and
         /// fires on every change of the checked state, not only on clicks.
         /// </summary>
-        internal Eto.Forms.CheckBox AddCheckBox (
+        internal Eto.Forms.CheckBox IECADHJPFOIMNKLODMDKIJOJFOLMCIMACJHH (
         
          Eto.Forms.TableLayout table ,int x,int y,int width,
          String name,String title  ,EventHandler<EventArgs> ClickEvent)
@@ -169,7 +169,7 @@ HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE
         result = 
                 new Eto.Forms.CheckBox();
             result.ID=name;
-            result.Height = InstallPageBuilder.ControlHeight;
+            result.Height = CHMHGLPNEEIHLIAMIIDJKDFJGIDAKFEBEJAN.ECCCGELFHFBOCAHMGNLBOGPOCKAMOEGDAOJK;
             result.Width = width;
             result.Text = title ;
             result.BackgroundColor=Eto.Drawing.SystemColors.Control;
@@ -182,7 +182,7 @@ HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE
             return result;
         }
         /// <summary>
-        /// Text button with the fixed ControlHeight and the standard font, identified by name; the
+        /// Text button with the fixed ECCCGELFHFBOCAHMGNLBOGPOCKAMOEGDAOJK and the standard font, identified by name; the
         /// handler is attached after the button is placed.
         /// </summary>
         internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE AddButton (
@@ -195,7 +195,7 @@ HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE
  HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE
 		();
             result.ID=name;
-            result.Height = InstallPageBuilder.ControlHeight;
+            result.Height = CHMHGLPNEEIHLIAMIIDJKDFJGIDAKFEBEJAN.ECCCGELFHFBOCAHMGNLBOGPOCKAMOEGDAOJK;
             result.Width = width;
             result.HFHMCJKCPDPMCJBMNFAALGKEAPCPFDJNIJIA = title ;
             result.BackgroundColor=Eto.Drawing.SystemColors.Control;

@@ -13,7 +13,10 @@ namespace AlraVo
         }
 
     }
+}
 
+namespace GmsManager
+{
     /// <summary>
     /// Mouse helpers for callers that need whole-pixel positions and a double-click time in an int.
     /// </summary>

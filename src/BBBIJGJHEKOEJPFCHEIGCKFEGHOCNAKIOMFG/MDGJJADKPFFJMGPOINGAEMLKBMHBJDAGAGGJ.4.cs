@@ -48,9 +48,9 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
                     KINPPJANOMMMKKHGFKAHKKJIIIPJNFFANPHK.Enabled = false;
                     NAIABDPIJPHFGOMADBANMAFNGMAPCBMCHMMC = 0;
                     IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA editor = MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA();
-                    Eto.Drawing.Point location = a.Location;
+                    Eto.Drawing.Point location = (Eto.Drawing.Point)a.Location;
                     int row = editor.AMGNDFCIPABOKJHGJPIGMJBNEFNEBNNBGMIO(this, MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA().DNPJINGJBNJKEKHMBDAOMDMCOOICDBJCGPEI(location.Y));
-                    location = a.Location;
+                    location = (Eto.Drawing.Point)a.Location;
                     int column = BHBJCHNOECIODHBKIGDBIAALILDJPNJDHMBJ(location.X);
                     MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA().DOOLJIJAPNDFIACDBLBCEEFBODGMNIHKOHCC(a, row, column);
                     return;

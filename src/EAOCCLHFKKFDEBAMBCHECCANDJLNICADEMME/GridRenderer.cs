@@ -7,7 +7,7 @@ using GmsManager;
 
 namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
 {
-    internal class GridRenderer
+    internal class GLOMEKBKJGKIMECGCIHFICKGGGPLLDIDAHLM
     {
         internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE Owner;
         internal GridTyp GridType;
@@ -109,7 +109,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal int Paint(NGBMEPMLOBDNNKFMELAEENGPPLPGECDIJGDB source, PaintEventArgs e, int currentRow)
+        internal int OCJBLDFJBGIDOGMBCICONGEMEHGKIBHGDOKJ(NGBMEPMLOBDNNKFMELAEENGPPLPGECDIJGDB source, PaintEventArgs e, int currentRow)
         {
             CurrentRow = currentRow;
             // LastError starts from the source's stored code, so ReportError logs only the first

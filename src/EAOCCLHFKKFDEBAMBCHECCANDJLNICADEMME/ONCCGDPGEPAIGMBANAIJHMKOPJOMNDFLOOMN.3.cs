@@ -124,7 +124,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal void SelectCellAtMouse(Eto.Forms.MouseEventArgs args, bool extend, out int row, out int column)
+        internal void FLHOAMMMHLIKAAENCIFMHMOFLECMJKMOECDA(Eto.Forms.MouseEventArgs args, bool extend, out int row, out int column)
         {
             column = -1;
             row = -1;
@@ -189,11 +189,11 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal virtual void OnGridMouseUp(object sender, Eto.Forms.MouseEventArgs args)
+        internal virtual void KGHBKMJFDIOBFHIMKOLLLMFACHBOHPAIAEEK(object sender, Eto.Forms.MouseEventArgs args)
         {
             try
             {
-                OnBeforeMouseUp(sender, args);
+                JIBKGJLMGOOIEEPMAPMPGGALEAMAAEGDBKKM(sender, args);
                 int row,
                     column;
                 row = -1;
@@ -210,7 +210,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
                 }
                 else
                 {
-                    SelectCellAtMouse(args, false, out row, out column);
+                    FLHOAMMMHLIKAAENCIFMHMOFLECMJKMOECDA(args, false, out row, out column);
                 }
 
                 if (ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ != null)
@@ -239,7 +239,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal virtual void OnGridMouseDown(object sender, Eto.Forms.MouseEventArgs args)
+        internal virtual void FELAGMNEPKEEELDOPOCKOJGJPAACCFHEGKEE(object sender, Eto.Forms.MouseEventArgs args)
         {
             try
             {
@@ -256,7 +256,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
                 }
                 else if (FAACHGBGOBICKPHONCELBAAOPLPENMINFLII != null)
                 {
-                    SelectCellAtMouse(args, true, out row, out column);
+                    FLHOAMMMHLIKAAENCIFMHMOFLECMJKMOECDA(args, true, out row, out column);
                 }
             }
             catch (System.Exception ex)
@@ -270,11 +270,11 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal virtual void OnBeforeMouseUp(object sender, Eto.Forms.MouseEventArgs args)
+        internal virtual void JIBKGJLMGOOIEEPMAPMPGGALEAMAAEGDBKKM(object sender, Eto.Forms.MouseEventArgs args)
         {
         }
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal virtual void OnAdditionalMouseEvent(object sender, Eto.Forms.MouseEventArgs args)
+        internal virtual void JKOIFGNLMDHEGKKBCOGABGNEJADMPJLDCLAB(object sender, Eto.Forms.MouseEventArgs args)
         {
         }
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

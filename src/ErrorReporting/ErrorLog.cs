@@ -4,14 +4,14 @@ using System.Runtime.CompilerServices;
 using System.Text;
 using Eto.Forms;
 using System.Collections.Generic;
-namespace ErrorReporting
+namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-    class ErrorLog
+    class GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK
     {
         private static List<string> recentMessages = new List<string>();
         private static bool dateHeaderWritten;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        static ErrorLog(){}
+        static GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK(){}
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void RememberMessage(object message)
@@ -26,7 +26,7 @@ namespace ErrorReporting
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool IsException(object value)
+        internal static bool PLLAAEAPEHLBBFDMKLPLDIBGHCFPFPODBHDO(object value)
         {
             if (value == null)
             {
@@ -54,24 +54,24 @@ namespace ErrorReporting
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void Log(object exception, object message, GmsManager.Severity severity)
+        internal static void KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(object exception, object message, GmsManager.Severity severity)
         {
             // Convenience overload. Forcing means the message bypasses duplicate filtering.
-            ErrorLog.Log(exception, message, severity, true);
+            GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, message, severity, true);
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void Log(object exception, object message, object context, GmsManager.Severity severity)
+        internal static void KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(object exception, object message, object context, GmsManager.Severity severity)
         {
             // The cast and member access may throw on a context of the wrong type. The catch then
             // logs through the warning path instead of losing the message.
             try
             {
-                ErrorLog.LogUnlessCurrent(exception, message, (object)((HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH.BHAHEGPEBKNLBCFBJEAPGEPKLMLHIABCFCPK)context).OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity);
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bds(exception, message, (object)((HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH.BHAHEGPEBKNLBCFBJEAPGEPKLMLHIABCFCPK)context).OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity);
             }
             catch (Exception)
             {
-                ErrorLog.LogAsWarning(exception, message, severity);
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.LogAsWarning(exception, message, severity);
             }
         }
 
@@ -80,37 +80,37 @@ namespace ErrorReporting
         {
             try
             {
-                ErrorLog.LogUnlessCurrent(exception, message, (object)((HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH.AEJKIOGLKEFBOCPOCAIHGEPCFMOJLEIJEDGG)context).OLAFICBOJPMHLGCEHPGPCHNJBGNBPJPONOBH.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity);
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bds(exception, message, (object)((HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH.AEJKIOGLKEFBOCPOCAIHGEPCFMOJLEIJEDGG)context).OLAFICBOJPMHLGCEHPGPCHNJBGNBPJPONOBH.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity);
             }
             catch (Exception)
             {
-                ErrorLog.LogAsWarning(exception, message, severity);
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.LogAsWarning(exception, message, severity);
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void Log(object exception, object message, object context, GmsManager.Severity severity, bool force)
+        internal static void KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(object exception, object message, object context, GmsManager.Severity severity, bool force)
         {
             try
             {
-                ErrorLog.LogRegistered(exception, message, (object)((ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.OBBDADLDKAGGCJDJEKKICJFCHPJECOPMCKIK)context).OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity, force);
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdu(exception, message, (object)((ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.OBBDADLDKAGGCJDJEKKICJFCHPJECOPMCKIK)context).OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity, force);
             }
             catch (Exception)
             {
-                ErrorLog.LogAsWarning(exception, message, severity, force);
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.LogAsWarning(exception, message, severity, force);
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void LogForSource(object exception, object message, object context, GmsManager.Severity severity)
+        internal static void bdq(object exception, object message, object context, GmsManager.Severity severity)
         {
             try
             {
-                ErrorLog.LogRegistered(exception, message, (object)((ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.OBBDADLDKAGGCJDJEKKICJFCHPJECOPMCKIK)context).OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity, true);
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdu(exception, message, (object)((ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.OBBDADLDKAGGCJDJEKKICJFCHPJECOPMCKIK)context).OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity, true);
             }
             catch (Exception)
             {
-                ErrorLog.LogAsWarning(exception, message, severity);
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.LogAsWarning(exception, message, severity);
             }
         }
 
@@ -119,16 +119,16 @@ namespace ErrorReporting
         {
             try
             {
-                ErrorLog.LogRegistered(exception, message, (object)((CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP)context).OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity, true);
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdu(exception, message, (object)((CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP)context).OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity, true);
             }
             catch (Exception)
             {
-                ErrorLog.LogAsWarning(exception, message, severity);
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.LogAsWarning(exception, message, severity);
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void LogRegistered(object exception, object message, object context, GmsManager.Severity severity, bool force)
+        internal static void bdu(object exception, object message, object context, GmsManager.Severity severity, bool force)
         {
             try
             {
@@ -139,24 +139,24 @@ namespace ErrorReporting
                 // force is set.
                 if (run == null || run.DJOALOILHANJLOKDGGJOOJAHOLABINLIACNN || !run.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.ContainsKey(run.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC))
                 {
-                    ErrorLog.LogAsWarning(exception, message, severity);
+                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.LogAsWarning(exception, message, severity);
                 }
-                ErrorLog.Log(exception, message, severity, force);
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, message, severity, force);
             }
             catch (Exception)
             {
-                ErrorLog.LogAsWarning(exception, message, severity, force);
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.LogAsWarning(exception, message, severity, force);
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void LogUnlessCurrent(object exception, object message, object context, GmsManager.Severity severity)
+        internal static void bds(object exception, object message, object context, GmsManager.Severity severity)
         {
             try
             {
                 ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD run = (ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD)context;
                 // Any of these conditions counts as the run not being current. As in
-                // LogRegistered, there is no else, so Log on the next line always runs as well.
+                // bdu, there is no else, so the log call on the next line always runs as well.
                 if (run == null
                     || run.DJOALOILHANJLOKDGGJOOJAHOLABINLIACNN
                     || (run.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD != null && (run.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.LABNJJILCIPFGEJOPPINHNMDCJNLGCDFOFLA || run.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI == null))
@@ -165,18 +165,18 @@ namespace ErrorReporting
                     || run.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == null
                     || !(run.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD != run.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC))
                 {
-                    ErrorLog.LogAsWarning(exception, message, severity);
+                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.LogAsWarning(exception, message, severity);
                 }
-                ErrorLog.Log(exception, message, severity);
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, message, severity);
             }
             catch (Exception)
             {
-                ErrorLog.LogAsWarning(exception, message, severity);
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.LogAsWarning(exception, message, severity);
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void LogIfCurrent(object exception, object message, object context, GmsManager.Severity severity)
+        internal static void bdt(object exception, object message, object context, GmsManager.Severity severity)
         {
             try
             {
@@ -190,21 +190,21 @@ namespace ErrorReporting
                     || run.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == null
                     || run.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD != run.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC)
                 {
-                    ErrorLog.LogAsWarning(exception, message, severity);
+                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.LogAsWarning(exception, message, severity);
                 }
                 else
                 {
-                    ErrorLog.Log(exception, message, severity);
+                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, message, severity);
                 }
             }
             catch (Exception)
             {
-                ErrorLog.LogAsWarning(exception, message, severity);
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.LogAsWarning(exception, message, severity);
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void LogIfCurrent(object exception, object message, object context, GmsManager.Severity severity, bool force)
+        internal static void bdv(object exception, object message, object context, GmsManager.Severity severity, bool force)
         {
             try
             {
@@ -216,40 +216,47 @@ namespace ErrorReporting
                     || run.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == null
                     || run.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD != run.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC)
                 {
-                    ErrorLog.LogAsWarning(exception, message, severity, force);
+                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.LogAsWarning(exception, message, severity, force);
                 }
                 else
                 {
-                    ErrorLog.Log(exception, message, severity, force);
+                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, message, severity, force);
                 }
             }
             catch (Exception)
             {
-                ErrorLog.LogAsWarning(exception, message, severity, force);
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.LogAsWarning(exception, message, severity, force);
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void LogIfListed(object exception, object message, object context, GmsManager.Severity severity, bool force)
+        internal static void bdw(object exception, object message, object context, GmsManager.Severity severity, bool force)
         {
             try
             {
                 NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG item = (NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG)context;
                 if (item == null || item.DJOALOILHANJLOKDGGJOOJAHOLABINLIACNN || !item.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(item.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD))
                 {
-                    ErrorLog.LogAsWarning(exception, message, severity, force);
+                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.LogAsWarning(exception, message, severity, force);
                 }
                 else
                 {
-                    ErrorLog.Log(exception, message, severity, force);
+                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, message, severity, force);
                 }
             }
             catch (Exception)
             {
-                ErrorLog.LogAsWarning(exception, message, severity, force);
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.LogAsWarning(exception, message, severity, force);
             }
         }
         
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void bdw(object exception, object message, object context, GmsManager.Severity severity)
+        {
+            // Convenience overload, forced like the other four-argument overloads.
+            GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdw(exception, message, context, severity, true);
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void LogAsWarning(object exception, object message, GmsManager.Severity severity, bool force)
         {
@@ -274,11 +281,11 @@ namespace ErrorReporting
                     // Any message starting with "Error" is logged unforced, whether or not it was
                     // rewritten, so the caller's force flag is ignored for it and duplicates are
                     // filtered.
-                    ErrorLog.Log(exception, message, severity, false);
+                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, message, severity, false);
                 }
                 else
                 {
-                    ErrorLog.Log(exception, message, severity, force);
+                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, message, severity, force);
                 }
             }
             catch (Exception)
@@ -290,17 +297,17 @@ namespace ErrorReporting
         private static void LogAsWarning(object exception, object message, GmsManager.Severity severity)
         {
             // Warnings default to unforced, so repeats within the recent list are dropped.
-            ErrorLog.LogAsWarning(exception, message, severity, false);
+            GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.LogAsWarning(exception, message, severity, false);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void WriteDateHeader(object path)
         {
-            if (!ErrorLog.dateHeaderWritten)
+            if (!GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.dateHeaderWritten)
             {
                 // The flag is set before the write, so if the write fails the header is not
                 // retried in this session.
-                ErrorLog.dateHeaderWritten = true;
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.dateHeaderWritten = true;
                 using (StreamWriter streamWriter = File.AppendText((string)path))
                 {
                     streamWriter.WriteLine("");
@@ -311,18 +318,18 @@ namespace ErrorReporting
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void Log(object exception, object message, GmsManager.Severity severity, bool force)
+        internal static void KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(object exception, object message, GmsManager.Severity severity = GmsManager.Severity.Normal, bool generateMsgBox = false)
         {
             try
             {
-                ErrorLog.MessageDialog dialog =
-                    new ErrorLog.MessageDialog();
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.MessageDialog dialog =
+                    new GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.MessageDialog();
                 // Unless forced, a message already held in the recent list is dropped entirely: no
                 // dialog and no log line. Forced messages bypass the check and are never
                 // remembered, so they cannot suppress later copies.
-                if (force || !recentMessages.Contains((string)message))
+                if (generateMsgBox || !recentMessages.Contains((string)message))
                 {
-                    if (!force)
+                    if (!generateMsgBox)
                     {
                         RememberMessage(message);
                     }
@@ -380,7 +387,7 @@ Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".GM
                     string logFile = Path.Combine(logDirectory, "GMS-Manager.log");
                     // The header is written before the message so that the first entry of a
                     // session follows its date.
-                    ErrorLog.WriteDateHeader((object)logFile);
+                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.WriteDateHeader((object)logFile);
                     using (StreamWriter streamWriter = File.AppendText(logFile))
                     {
                         streamWriter.WriteLine((string)message);

@@ -5,9 +5,9 @@ using System.Text;
 
 namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
 {
-    internal class SourceScanner : IDisposable
+    internal class CPDDPGJMKNNNJNPJPLDFCLBFMJJMLOENODMC : IDisposable
     {
-        internal GmsManager.CommentsStruct Comments;
+        internal GmsManager.CommentsStruct DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO;
 
         internal int CurrentLine;
 
@@ -19,15 +19,15 @@ namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
 
         internal System.Tuple<int, int> EndPosition;
 
-        internal System.Collections.Generic.List<System.Collections.Generic.List<System.Tuple<int, int>>> QuotePairsPerLine;
+        internal System.Collections.Generic.List<System.Collections.Generic.List<System.Tuple<int, int>>> AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG;
 
-        internal System.Collections.Generic.List<System.Collections.Generic.List<int>> SpecialCharactersPerLine;
+        internal System.Collections.Generic.List<System.Collections.Generic.List<int>> FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI;
 
-        internal System.Collections.Generic.List<GmsManager.CommentPositionenStruct> CommentPositions;
+        internal System.Collections.Generic.List<GmsManager.CommentPositionenStruct> NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO;
 
         private System.String text;
 
-        internal IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF Lines;
+        internal IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC;
 
         internal System.String[] SetElements;
 
@@ -89,7 +89,7 @@ namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
         /// failure the position becomes the line length and the default character is returned.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static System.Boolean FindNextChar(System.Object line, System.Collections.Generic.List<System.Int32> SpecialCharactesInDerZeile, System.Collections.Generic.List<System.Tuple<int, int>> QuotesPaareInDerZeile, ref System.Int32 position, out System.Char foundChar, System.Collections.Generic.HashSet<System.Char> SuchChars, System.Char defaultChar)
+        internal static System.Boolean KJCKNAIKEBDCPKMDOMNOCKCJMGPAEGMNDLDB(System.Object line, System.Collections.Generic.List<System.Int32> SpecialCharactesInDerZeile, System.Collections.Generic.List<System.Tuple<int, int>> QuotesPaareInDerZeile, ref System.Int32 position, out System.Char foundChar, System.Collections.Generic.HashSet<System.Char> SuchChars, System.Char defaultChar)
         {
             foundChar = defaultChar;
             int spacePosition = -1;
@@ -145,7 +145,7 @@ namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
         /// success the position is moved onto the hit.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool FindPreviousChar(System.Object line, System.Collections.Generic.List<System.Int32> SpecialCharactesInDerZeile, ref System.Int32 position, out System.Char foundChar, System.Collections.Generic.HashSet<System.Char> SuchChars, System.Char defaultChar, System.Boolean stopBeforeStart)
+        internal static bool GDIDALAJOFDOAFBCOGBFMGICBCMFADICEDKD(System.Object line, System.Collections.Generic.List<System.Int32> SpecialCharactesInDerZeile, ref System.Int32 position, out System.Char foundChar, System.Collections.Generic.HashSet<System.Char> SuchChars, System.Char defaultChar, System.Boolean stopBeforeStart)
         {
             foundChar = defaultChar;
             int spacePosition = -1;
@@ -191,7 +191,7 @@ namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static string GetLineWithoutComments(System.Object comments, System.Collections.Generic.List<GmsManager.CommentPositionenStruct> CommentPositionenListe, object line, int lineNr)
+        internal static string PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF(System.Object comments, System.Collections.Generic.List<GmsManager.CommentPositionenStruct> CommentPositionenListe, object line, int lineNr)
         {
             // Without comment settings or comment ranges there is nothing to strip, and the line
             // is returned as is.
@@ -226,30 +226,30 @@ namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal System.String GetLineWithoutComments(System.Int32 lineNr)
+        internal System.String PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF(System.Int32 lineNr)
         {
-            System.String line = Lines[lineNr];
-            if (!JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.OIONMGKCCFEHHENADHNCGLPNOLOILLCEBMEE(Comments, line))
+            System.String line = HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[lineNr];
+            if (!JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.OIONMGKCCFEHHENADHNCGLPNOLOILLCEBMEE(DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, line))
             {
-                if (line.Length == 0 || line[0] == Comments.CommentFirstPlaceChar || line[0] == '$')
+                if (line.Length == 0 || line[0] == DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO.CommentFirstPlaceChar || line[0] == '$')
                 {
                     return "".PadLeft(line.Length);
                 }
             }
-            if (CommentPositions.Count == 0)
+            if (NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO.Count == 0)
             {
                 return line;
             }
-            int index = IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.IOCCEPMOMDFCJODCOBGHOJCAFJCHBDNPHLCJ.HOOPJKGKDGPIBMLBDDHPHKHLKJHHFOANIOEG(CommentPositions, (object)Comments, (object)line, lineNr, 0, 0, CommentPositions.Count - 1, false);
-            if (index >= CommentPositions.Count || CommentPositions[index].ZeilenNrStart > lineNr)
+            int index = IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.IOCCEPMOMDFCJODCOBGHOJCAFJCHBDNPHLCJ.HOOPJKGKDGPIBMLBDDHPHKHLKJHHFOANIOEG(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, (object)DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, (object)line, lineNr, 0, 0, NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO.Count - 1, false);
+            if (index >= NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO.Count || NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO[index].ZeilenNrStart > lineNr)
             {
                 return line;
             }
-            return JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.IPFGJBBNLPNDJIIKOPKCCICFBDLODIOCCCNP(CommentPositions, Comments, ref index, line, lineNr);
+            return JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.IPFGJBBNLPNDJIIKOPKCCICFBDLODIOCCCNP(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, ref index, line, lineNr);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal bool FindPreviousCharInLines(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF lines, System.Collections.Generic.List<System.Collections.Generic.List<System.Int32>> SpecialCharactesJeZeile, System.Int32 firstLine, System.Int32 lastLine, ref System.Int32 lineNr, ref System.Int32 column, out System.Char foundChar, System.Collections.Generic.HashSet<System.Char> SuchChars, System.Char defaultChar)
+        internal bool KNHLOAEFEPAKJKOGNFMCINPIGFFEFNDKCJLE(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF lines, System.Collections.Generic.List<System.Collections.Generic.List<System.Int32>> SpecialCharactesJeZeile, System.Int32 firstLine, System.Int32 lastLine, ref System.Int32 lineNr, ref System.Int32 column, out System.Char foundChar, System.Collections.Generic.HashSet<System.Char> SuchChars, System.Char defaultChar)
         {
             foundChar = defaultChar;
             for (int index = lineNr; index >= firstLine; index++)
@@ -258,7 +258,7 @@ namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
                 {
                     return false;
                 }
-                if (FindPreviousChar(GetLineWithoutComments(Comments, CommentPositions, (object)lines[index], index), SpecialCharactesJeZeile[index], ref column, out foundChar, SuchChars, defaultChar, true))
+                if (GDIDALAJOFDOAFBCOGBFMGICBCMFADICEDKD(PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF(DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, (object)lines[index], index), SpecialCharactesJeZeile[index], ref column, out foundChar, SuchChars, defaultChar, true))
                 {
                     lineNr = index;
                     return true;
@@ -277,7 +277,7 @@ namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
             // starting line.
             for (int index = lineNr; index < lines.Count; index++)
             {
-                if (FindNextChar(GetLineWithoutComments(Comments, CommentPositions, (object)lines[index], index), SpecialCharactesJeZeile[index], QuotesPaareJeZeile[index], ref column, out foundChar, SuchChars, defaultChar))
+                if (KJCKNAIKEBDCPKMDOMNOCKCJMGPAEGMNDLDB(PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF(DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, (object)lines[index], index), SpecialCharactesJeZeile[index], QuotesPaareJeZeile[index], ref column, out foundChar, SuchChars, defaultChar))
                 {
                     lineNr = index;
                     return true;
@@ -305,7 +305,7 @@ namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static System.Int32 FirstPositionOfAny(System.Object line, System.Object chars)
+        internal static System.Int32 FJBNJEEEBBGOOPOMJHOLMNPDIGPIMMNMJFHB(System.Object line, System.Object chars)
         {
             // Starts above every real index, so a line with none of the characters yields length
             // plus one.
@@ -363,11 +363,11 @@ namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
             int endColumn = Ende.Item2;
             // When the opening character ends its line, reading moves to the start of the next
             // non-empty line.
-            if (Lines[startLine].Length <= startColumn)
+            if (HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[startLine].Length <= startColumn)
             {
                 startLine++;
                 startColumn = 0;
-                while (startLine <= endLine && Lines[startLine].Length == 0)
+                while (startLine <= endLine && HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[startLine].Length == 0)
                 {
                     startLine++;
                 }
@@ -375,20 +375,20 @@ namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
             StringBuilder builder = new StringBuilder();
             for (int lineNr = startLine; lineNr <= endLine; lineNr++)
             {
-                string line = Lines[lineNr];
+                string line = HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[lineNr];
                 // The last line is cut at the end column; earlier lines are read to their end and
                 // joined with a single space, so a definition spread over lines reads as one line.
                 if (lineNr == endLine)
                 {
-                    builder.Append(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.OCCCOKEIOOKHLCKPMBEINFEBICIHDKAJMJDP(CommentPositions, Comments, line, lineNr, startColumn, endColumn).Trim());
+                    builder.Append(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.OCCCOKEIOOKHLCKPMBEINFEBICIHDKAJMJDP(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, line, lineNr, startColumn, endColumn).Trim());
                 }
                 else if (startColumn == 0)
                 {
-                    builder.Append(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.OCCCOKEIOOKHLCKPMBEINFEBICIHDKAJMJDP(CommentPositions, Comments, line, lineNr, 0, line.Length).Trim() + " ");
+                    builder.Append(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.OCCCOKEIOOKHLCKPMBEINFEBICIHDKAJMJDP(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, line, lineNr, 0, line.Length).Trim() + " ");
                 }
                 else
                 {
-                    builder.Append(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.OCCCOKEIOOKHLCKPMBEINFEBICIHDKAJMJDP(CommentPositions, Comments, line, lineNr, startColumn, line.Length).Trim() + " ");
+                    builder.Append(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.OCCCOKEIOOKHLCKPMBEINFEBICIHDKAJMJDP(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, line, lineNr, startColumn, line.Length).Trim() + " ");
                 }
                 // Only the first line read starts mid-line; every later line starts at column
                 // zero.
@@ -428,7 +428,7 @@ namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
         {
             int position = CurrentColumn;
             char foundChar;
-            if (FindNextChar(Lines[CurrentLine], SpecialCharactersPerLine[CurrentLine], QuotePairsPerLine[CurrentLine], ref position, out foundChar, SuchZeichen, '\n'))
+            if (KJCKNAIKEBDCPKMDOMNOCKCJMGPAEGMNDLDB(HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[CurrentLine], FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI[CurrentLine], AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG[CurrentLine], ref position, out foundChar, SuchZeichen, '\n'))
             {
                 // The column moves one past the hit so the next call does not find the same
                 // character again.
@@ -452,7 +452,7 @@ namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static System.Collections.Generic.HashSet<System.Char> CollectSearchChars(System.Object first, System.Object second, System.Boolean includeSpace)
+        internal static System.Collections.Generic.HashSet<System.Char> ADOJCFNNDPMNIMKNIBMIMNIHEKBNCMAGFPME(System.Object first, System.Object second, System.Boolean includeSpace)
         {
             var result = new System.Collections.Generic.HashSet<System.Char>();
             AddIfContained(first, second, '/', ref result);

@@ -7,7 +7,7 @@ using System.Management;
 using System.Text;
 using System.Windows.Forms;
 
-namespace GaldalorManager
+namespace GmsManager
 {
     internal partial class ActiveEditorTextCodeKlasse : EditorBasis
     {
@@ -72,11 +72,11 @@ namespace GaldalorManager
             if (error != ErrorType.none && !IstListingDatei)
             {
                 if (!LeseDatei(DateiName, out TextZeilen))
-                    Meldungen.PrintMessage(null, string.Concat("Error reading file ", DateiName, "."), Severity.critical, true);
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, string.Concat("Error reading file ", DateiName, "."), Severity.critical, true);
                 // A failed read or interpretation is reported, but loading goes on with whatever
                 // lines were read.
                 if (ErsetzeTabulatoren(ref TextZeilen) != ErrorType.none)
-                    Meldungen.PrintMessage(null, string.Concat("Error interpreting file ", DateiName, "."), Severity.critical, true);
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, string.Concat("Error interpreting file ", DateiName, "."), Severity.critical, true);
                 ZeilenBereinigen(ref TextZeilen);
                 // An empty file still gets one empty line, so later code that reads the last line
                 // always finds one.
@@ -120,7 +120,7 @@ namespace GaldalorManager
                 else
                 {
                     if (!LeseDatei(file, out TextZeilen))
-                        Meldungen.PrintMessage(null, string.Concat("Error reading file ", DateiName, "."), Severity.critical, true);
+                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, string.Concat("Error reading file ", DateiName, "."), Severity.critical, true);
                     if (TextZeilen.Count == 0)
                         TextZeilen.Add("");
                 }
@@ -194,7 +194,7 @@ namespace GaldalorManager
             }
             catch (Exception ex)
             {
-                Meldungen.bdt(ex, "Error S1002", this, Severity.Normal);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt(ex, "Error S1002", this, Severity.Normal);
                 return ErrorType.EventError;
             }
             return ErrorType.none;

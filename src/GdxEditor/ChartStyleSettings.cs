@@ -192,7 +192,7 @@ namespace GdxEditor
             }
             catch (Exception exception)
             {
-                UiTools.ErrorLog.Report(exception, "Error 11100", Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 11100", Severity.Normal, true);
             }
         }
 
@@ -293,7 +293,7 @@ namespace GdxEditor
             }
             catch (Exception exception)
             {
-                UiTools.ErrorLog.Report(exception, "Error 11101", Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 11101", Severity.Normal, true);
             }
         }
 
@@ -371,7 +371,7 @@ namespace GdxEditor
             }
             catch (Exception exception)
             {
-                UiTools.ErrorLog.Report(exception, "Error 11102", Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 11102", Severity.Normal, true);
             }
         }
 
@@ -399,7 +399,7 @@ namespace GdxEditor
             }
             catch (Exception exception)
             {
-                UiTools.ErrorLog.Report(exception, "Error 11103", Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 11103", Severity.Normal, true);
             }
         }
 
@@ -442,7 +442,7 @@ namespace GdxEditor
             }
             catch (Exception exception)
             {
-                UiTools.ErrorLog.Report(exception, "Error 11104", Severity.harmless, false);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 11104", Severity.harmless, false);
             }
         }
 
@@ -471,7 +471,7 @@ namespace GdxEditor
             }
             catch (Exception exception)
             {
-                UiTools.ErrorLog.Report(exception, "Error 11109", Severity.harmless, false);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 11109", Severity.harmless, false);
             }
         }
 
@@ -492,7 +492,7 @@ namespace GdxEditor
             }
             catch (Exception exception)
             {
-                UiTools.ErrorLog.Report(exception, "Error 11109a", Severity.harmless, false);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 11109a", Severity.harmless, false);
             }
         }
 
@@ -514,7 +514,7 @@ namespace GdxEditor
             }
             catch (Exception exception)
             {
-                UiTools.ErrorLog.Report(exception, "Error 11109b", Severity.harmless, false);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 11109b", Severity.harmless, false);
             }
         }
 
@@ -537,7 +537,7 @@ namespace GdxEditor
             }
             catch (Exception exception)
             {
-                UiTools.ErrorLog.Report(exception, "Error 11109c", Severity.harmless, false);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 11109c", Severity.harmless, false);
             }
         }
 
@@ -580,7 +580,7 @@ namespace GdxEditor
             }
             catch (Exception exception)
             {
-                UiTools.ErrorLog.Report(exception, "Error 11110", Severity.harmless, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 11110", Severity.harmless, true);
             }
         }
         
@@ -596,7 +596,7 @@ namespace GdxEditor
             }
             catch (Exception exception)
             {
-                UiTools.ErrorLog.Report(exception, "Error 11106", Severity.harmless, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 11106", Severity.harmless, true);
             }
         }
 
@@ -611,7 +611,7 @@ namespace GdxEditor
             }
             catch (Exception exception)
             {
-                UiTools.ErrorLog.Report(exception, "Error 11107", Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 11107", Severity.Normal, true);
             }
         }
 

@@ -116,7 +116,7 @@ namespace GmsGdx
             }
             catch (Exception ex)
             {
-                ErrorReporter.Report(ex, "Error GD1081", Severity.Normal);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error GD1081", Severity.Normal);
             }
         }
 
@@ -340,7 +340,7 @@ namespace GmsGdx
             }
             catch (Exception ex)
             {
-                ErrorReporter.Report(ex, "Error GD1082", Severity.Normal);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error GD1082", Severity.Normal);
             }
         }
 
@@ -353,7 +353,7 @@ namespace GmsGdx
             }
             catch (Exception ex)
             {
-                ErrorReporter.Report(ex, "Error 12000", Severity.harmless, false);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12000", Severity.harmless, false);
             }
         }
 
@@ -470,7 +470,7 @@ namespace GmsGdx
             }
             catch (Exception ex)
             {
-                ErrorReporter.Report(ex, "Error 12001", Severity.Normal, false);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12001", Severity.Normal, false);
             }
         }
 
@@ -536,7 +536,7 @@ namespace GmsGdx
             }
             catch (Exception ex)
             {
-                ErrorReporter.Report(ex, "Error 12002", Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12002", Severity.Normal, true);
             }
         }
 
@@ -558,7 +558,7 @@ namespace GmsGdx
             }
             catch (Exception ex)
             {
-                ErrorReporter.Report(ex, "Error 12003", Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12003", Severity.Normal, true);
             }
         }
 
@@ -578,7 +578,7 @@ namespace GmsGdx
             }
             catch (Exception ex)
             {
-                ErrorReporter.Report(ex, "Error 12001a", Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12001a", Severity.Normal, true);
             }
         }
 
@@ -599,7 +599,7 @@ namespace GmsGdx
             }
             catch (Exception ex)
             {
-                ErrorReporter.Report(ex, "Error saving image", Severity.critical, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error saving image", Severity.critical, true);
             }
         }
 
@@ -618,7 +618,7 @@ namespace GmsGdx
             }
             catch (Exception ex)
             {
-                ErrorReporter.Report(ex, "Error 15404", Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15404", Severity.Normal, true);
             }
         }
 

@@ -16,6 +16,17 @@ namespace GmsManager
         public static readonly HashSet<KeyEventRelEnum> MoveUpDownLefRight;
         public static readonly HashSet<KeyEventRelEnum> MoveKeysMitJump;
         public static readonly HashSet<KeyEventRelEnum> MoveUpDown;
+
+        /// <summary>
+        /// Every setting of the program; ProjectFileManager.LoadControlFile fills it from
+        /// ProjectControl.ini and SaveControlFile writes it back.
+        /// </summary>
+        public static SteuerungsDateiInformationenStruct SteuerungsDateiInformationen;
+
+        /// <summary>
+        /// Name of the program that was started; compared against GDXEditor.PROGRAMM.
+        /// </summary>
+        public static string ProgrammStarten;
         
         
         /// <summary>

@@ -104,7 +104,7 @@ namespace GmsManager
             {
                 // Any failure while choosing or highlighting is reported as critical and does not
                 // propagate to the click handler's caller.
-                ErrorReporter.Report(aEx, "A problem occured when trying to choose files for syntax highlighting", Severity.critical, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(aEx, "A problem occured when trying to choose files for syntax highlighting", Severity.critical, true);
             }
         }
 

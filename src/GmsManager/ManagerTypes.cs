@@ -9,7 +9,7 @@ using System.Drawing;
 
 namespace GmsManager
     {
-     public class Base
+     public partial class Base
         {
 
         /// <summary>

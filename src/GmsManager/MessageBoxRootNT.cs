@@ -68,22 +68,22 @@ namespace GmsManager
             this.panel1.SuspendLayout();
             this.SuspendLayout();
 
-            this.AllButton.Location = new Point(86, 3);
+            this.AllButton.MoveTo(new Point(86, 3));
             this.AllButton.ID = "AllButton";
             this.AllButton.Text = "Save All";
             this.AllButton.Click += new EventHandler<EventArgs>(this.AllButton_Click);
 
-            this.YesButton.Location = new Point(167, 3);
+            this.YesButton.MoveTo(new Point(167, 3));
             this.YesButton.ID = "YesButton";
             this.YesButton.Text = "Yes";
             this.YesButton.Click += new EventHandler<EventArgs>(this.YesButton_Click);
 
-            this.NoButton.Location = new Point(234, 3);
+            this.NoButton.MoveTo(new Point(234, 3));
             this.NoButton.ID = "NoButton";
             this.NoButton.Text = "No";
             this.NoButton.Click += new EventHandler<EventArgs>(this.NoButton_Click);
 
-            this.CancelButton.Location = new Point(304, 3);
+            this.CancelButton.MoveTo(new Point(304, 3));
             this.CancelButton.ID = "CancelButton";
             this.CancelButton.Text = "Cancel";
             this.CancelButton.Click += new EventHandler<EventArgs>(this.CancelButton_Click);
@@ -99,7 +99,7 @@ namespace GmsManager
             this.textBox1.ID = "textBox1";
             this.textBox1.Alignment = TextAlignment.Center;
 
-            this.panel1.Location = new Point(0, 57);
+            this.panel1.MoveTo(new Point(0, 57));
             this.panel1.ID = "panel1";
 
             this.tableLayout1 = new TableLayout(6, 1);

@@ -204,7 +204,7 @@ namespace GmsManager
             }
             catch (Exception ex)
             {
-                Fehlerbericht.Instanz.Melden(ex, "Error 15304", EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal, false);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdv(ex, "Error 15304", EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal, false);
             }
         }
 

@@ -25,7 +25,7 @@ namespace GmsManager
             }
             catch (Exception ex)
             {
-                SomeHelpfulMethods.ShSHMDebug(ex, "Error 1801", EigeneInstanz, Severity.Normal);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt(ex, "Error 1801", EigeneInstanz, Severity.Normal);
                 return null;
             }
             // BratezaSymbolIST is set before the domain check, so it holds the symbol even when null
@@ -465,7 +465,7 @@ namespace GmsManager
                     {
                         // One failing symbol ends the whole listing. Symbols handled before it
                         // stay in the list.
-                        SomeHelpfulMethods.ShSHMDebug(esadasdg, "Error W1001", EigeneInstanz, Severity.Normal);
+                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt(esadasdg, "Error W1001", EigeneInstanz, Severity.Normal);
                         return;
                     }
                 }

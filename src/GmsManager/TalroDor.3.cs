@@ -173,7 +173,7 @@ namespace GmsManager
       catch (Exception error)
       {
         // Failures here return null, unlike failed searches, which return a partly filled record.
-        UserErr.Notify(error, "Error 4001", doccursor, Severity.Normal, false);
+        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdv(error, "Error 4001", doccursor, Severity.Normal, false);
         return null;
       }
       _cursorPos++;
@@ -193,7 +193,7 @@ namespace GmsManager
       }
       catch (Exception error)
       {
-        UserErr.Notify(error, "Error 4002", doccursor, Severity.Normal, false);
+        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdv(error, "Error 4002", doccursor, Severity.Normal, false);
         return null;
       }
       return CreateLoopInformation();

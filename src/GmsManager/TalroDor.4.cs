@@ -34,7 +34,7 @@ namespace GmsManager
         if (kontroll)
         {
           exceptionmessage = new StringBuilder("Unfortunately you want to paste 2 Elements with identical keys:");
-          GmsTools.Messages.Show(null, exceptionmessage.ToString(), GmsManager.Severity.critical, true);
+          HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, exceptionmessage.ToString(), GmsManager.Severity.critical, true);
           return true;
         }
       }
@@ -256,7 +256,7 @@ namespace GmsManager
           string attribute = texts[DomainCount][x];
           if (!GmsManager.Base.bratezaLMUpLoDict.ContainsKey(attribute))
           {
-            GmsTools.Messages.Show(null, "Please use the key words Level, Margin, Lower, Upper or Scale for Variable or Equation in the last dimension.", GmsManager.Severity.critical, true);
+            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Please use the key words Level, Margin, Lower, Upper or Scale for Variable or Equation in the last dimension.", GmsManager.Severity.critical, true);
             return null;
           }
           positions[DomainCount][x] = GmsManager.Base.bratezaLMUpLoDict[attribute];

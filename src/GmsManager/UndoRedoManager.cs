@@ -1,24 +1,25 @@
-namespace GmsManager
+namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
     using System;
     using System.Collections.Generic;
     using System.Linq;
     using System.Runtime.CompilerServices;
     using System.Threading;
+    using GmsManager;
 
-    internal partial class UndoRedoManager<T>
+    internal partial class BPHCDOOBMGNCIHCCKJHIPILNMNKEJLIGPFHF<T>
     {
         internal int SavedCount;
         internal int SyncedCount;
         internal KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE MainForm;
         internal bool HasUnsyncedChanges;
-        internal bool HasChanges;
+        internal bool GNEBJOEJMNLKKGOAFIKHBIHIHGBFPDHAMOFP;
         internal bool SyncedStateLost;
-        internal bool SavedStateLost;
+        internal bool ALBCMPODONKHJBFIBONFLPMBGMJGEPJKABBP;
         private bool undoPerformed;
         internal List<T> Items;
-        internal string Key;
-        internal T CurrentItem;
+        internal string KPLJEAIINPFDNGJBODGKNKOLBIGOBODODFDD;
+        internal T GJOKBLLDDLGCKMKDIOJJDOCMJDJDPNIDGIPH;
         private EventHandler<IOLAIHMHNGCJPBFIDDCHEMKNEEKLLBGBAKJN> undoHappened;
 
         private EventHandler<IOLAIHMHNGCJPBFIDDCHEMKNEEKLLBGBAKJN> redoHappened;
@@ -32,19 +33,19 @@ namespace GmsManager
             AKAHGOLOAGKFGOHCCMDOJBMLHNBEKGNCOBLB.Clear();
             // Clearing leaves SavedCount and SyncedCount as they are. The depth is now 0, so the
             // next Refresh reports changes unless a baseline was 0.
-            CurrentItem = default(T);
-            Refresh();
+            GJOKBLLDDLGCKMKDIOJJDOCMJDJDPNIDGIPH = default(T);
+            JMMGKAPCCEFFOIGCLAIAHNGJJEFILMLAILKI();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void MarkSaved()
+        internal void NABEOIPIFACHAGAIPCENOBIAJFJJABBPOLHK()
         {
             // Saving also counts as syncing, so MarkSynced runs first and both baselines match the
             // same depth.
             MarkSynced();
             SavedCount = GHFNOPAGCEJPBGAMNHKOFACAIFHADEHMEIBI.Count;
-            HasChanges = false;
-            SavedStateLost = false;
+            GNEBJOEJMNLKKGOAFIKHBIHIHGBFPDHAMOFP = false;
+            ALBCMPODONKHJBFIBONFLPMBGMJGEPJKABBP = false;
             undoPerformed = false;
         }
 
@@ -57,14 +58,14 @@ namespace GmsManager
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void Add(T item, bool refresh)
+        internal void BDCLLHJJANBCIDKFHGPDLBIJHICDCGOPKMEK(T item, bool refresh)
         {
-            CurrentItem = item;
+            GJOKBLLDDLGCKMKDIOJJDOCMJDJDPNIDGIPH = item;
             // A null item still becomes current but is not pushed, so it adds no undo step. The
             // redo stack is still cleared below.
-            if (CurrentItem != null)
+            if (GJOKBLLDDLGCKMKDIOJJDOCMJDJDPNIDGIPH != null)
             {
-                GHFNOPAGCEJPBGAMNHKOFACAIFHADEHMEIBI.Push(CurrentItem);
+                GHFNOPAGCEJPBGAMNHKOFACAIFHADEHMEIBI.Push(GJOKBLLDDLGCKMKDIOJJDOCMJDJDPNIDGIPH);
             }
 
             // Adding a new state after an undo throws away the redo history. If an undo had
@@ -73,7 +74,7 @@ namespace GmsManager
             // next MarkSaved or MarkSynced.
             if (AKAHGOLOAGKFGOHCCMDOJBMLHNBEKGNCOBLB.Count > 0 && undoPerformed)
             {
-                SavedStateLost = true;
+                ALBCMPODONKHJBFIBONFLPMBGMJGEPJKABBP = true;
                 SyncedStateLost = true;
             }
 
@@ -81,7 +82,7 @@ namespace GmsManager
             // Callers adding several states in a row can pass false and refresh once at the end.
             if (refresh)
             {
-                Refresh();
+                JMMGKAPCCEFFOIGCLAIAHNGJJEFILMLAILKI();
             }
         }
 
@@ -99,15 +100,15 @@ namespace GmsManager
             if (usesFirstView)
             {
                 firstNode = MainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO();
-                return firstNode != null && firstNode.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD == Key;
+                return firstNode != null && firstNode.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD == KPLJEAIINPFDNGJBODGKNKOLBIGOBODODFDD;
             }
 
             secondNode = MainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO();
-            return secondNode != null && secondNode.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD == Key;
+            return secondNode != null && secondNode.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD == KPLJEAIINPFDNGJBODGKNKOLBIGOBODODFDD;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void Refresh()
+        internal void JMMGKAPCCEFFOIGCLAIAHNGJJEFILMLAILKI()
         {
             if (IsCurrentSelection())
             {
@@ -119,66 +120,66 @@ namespace GmsManager
             // Both flags compare stack depth with the depth recorded at save or sync time. For
             // example, if it was saved at depth 3, then two undos and one add give depth 2, which
             // differs, and the Lost flag covers the case where the depths happen to match again.
-            HasChanges = SavedStateLost || GHFNOPAGCEJPBGAMNHKOFACAIFHADEHMEIBI.Count != SavedCount;
+            GNEBJOEJMNLKKGOAFIKHBIHIHGBFPDHAMOFP = ALBCMPODONKHJBFIBONFLPMBGMJGEPJKABBP || GHFNOPAGCEJPBGAMNHKOFACAIFHADEHMEIBI.Count != SavedCount;
             HasUnsyncedChanges = SyncedStateLost || GHFNOPAGCEJPBGAMNHKOFACAIFHADEHMEIBI.Count != SyncedCount;
             ThreadingExtensions.SyncWithUI(MainForm, new Action(UpdateSaveState));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void Undo()
+        internal void PCKHHHOKFMAHJAMDBHLJBGLCPNGCDMEDDCIC()
         {
             // Undo takes the newest undo entry as current and pushes the old current onto the redo
             // stack. Pop throws when the undo stack is empty, so callers must check CanUndo first.
-            AKAHGOLOAGKFGOHCCMDOJBMLHNBEKGNCOBLB.Push(CurrentItem);
-            CurrentItem = GHFNOPAGCEJPBGAMNHKOFACAIFHADEHMEIBI.Pop();
+            AKAHGOLOAGKFGOHCCMDOJBMLHNBEKGNCOBLB.Push(GJOKBLLDDLGCKMKDIOJJDOCMJDJDPNIDGIPH);
+            GJOKBLLDDLGCKMKDIOJJDOCMJDJDPNIDGIPH = GHFNOPAGCEJPBGAMNHKOFACAIFHADEHMEIBI.Pop();
             if (undoHappened != null)
             {
-                undoHappened(this, new IOLAIHMHNGCJPBFIDDCHEMKNEEKLLBGBAKJN(CurrentItem));
+                undoHappened(this, new IOLAIHMHNGCJPBFIDDCHEMKNEEKLLBGBAKJN(GJOKBLLDDLGCKMKDIOJJDOCMJDJDPNIDGIPH));
             }
 
-            Refresh();
+            JMMGKAPCCEFFOIGCLAIAHNGJJEFILMLAILKI();
             // Undo only sets undoPerformed when the state now differs from the saved one. An undo
             // that lands exactly on the saved depth leaves it unchanged.
-            if (HasChanges)
+            if (GNEBJOEJMNLKKGOAFIKHBIHIHGBFPDHAMOFP)
             {
                 undoPerformed = true;
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void Redo()
+        internal void IGCEGGBMKKGBNDKBBMPNEHGFABBOMPJMMLCE()
         {
             // Redo pushes the current item before checking the redo stack. With an empty redo
             // stack, the current item stays as it is but the undo stack still grows by one, so
             // callers should check CanRedo first.
-            GHFNOPAGCEJPBGAMNHKOFACAIFHADEHMEIBI.Push(CurrentItem);
+            GHFNOPAGCEJPBGAMNHKOFACAIFHADEHMEIBI.Push(GJOKBLLDDLGCKMKDIOJJDOCMJDJDPNIDGIPH);
             if (AKAHGOLOAGKFGOHCCMDOJBMLHNBEKGNCOBLB.Count > 0)
             {
-                CurrentItem = AKAHGOLOAGKFGOHCCMDOJBMLHNBEKGNCOBLB.Pop();
+                GJOKBLLDDLGCKMKDIOJJDOCMJDJDPNIDGIPH = AKAHGOLOAGKFGOHCCMDOJBMLHNBEKGNCOBLB.Pop();
             }
 
             if (redoHappened != null)
             {
-                redoHappened(this, new IOLAIHMHNGCJPBFIDDCHEMKNEEKLLBGBAKJN(CurrentItem));
+                redoHappened(this, new IOLAIHMHNGCJPBFIDDCHEMKNEEKLLBGBAKJN(GJOKBLLDDLGCKMKDIOJJDOCMJDJDPNIDGIPH));
             }
 
-            Refresh();
+            JMMGKAPCCEFFOIGCLAIAHNGJJEFILMLAILKI();
             // After Refresh, a redo that returns to the saved state clears undoPerformed, so a
             // later Add no longer marks the states lost.
-            if (!HasChanges)
+            if (!GNEBJOEJMNLKKGOAFIKHBIHIHGBFPDHAMOFP)
             {
                 undoPerformed = false;
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal bool CanUndo()
+        internal bool LFAOGKCLEKMBLCOFFOEOFCONKBKHNMLNHANC()
         {
             return GHFNOPAGCEJPBGAMNHKOFACAIFHADEHMEIBI.Count > 0;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal bool CanRedo()
+        internal bool MBOCNLIMJCIKEONBNJOPHBDBDNGJBCCLOGEN()
         {
             return AKAHGOLOAGKFGOHCCMDOJBMLHNBEKGNCOBLB.Count > 0;
         }
@@ -216,9 +217,9 @@ namespace GmsManager
             if (MainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
             {
                 if (MainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE != null
-                    && MainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.HLNMHMBCEDILDPBLCOBBJDOEKNNJKHEKCMPL(Key))
+                    && MainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.HLNMHMBCEDILDPBLCOBBJDOEKNNJKHEKCMPL(KPLJEAIINPFDNGJBODGKNKOLBIGOBODODFDD))
                 {
-                    MainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[Key].GNEBJOEJMNLKKGOAFIKHBIHIHGBFPDHAMOFP = HasChanges;
+                    MainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[KPLJEAIINPFDNGJBODGKNKOLBIGOBODODFDD].GNEBJOEJMNLKKGOAFIKHBIHIHGBFPDHAMOFP = GNEBJOEJMNLKKGOAFIKHBIHIHGBFPDHAMOFP;
                 }
 
                 MainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.FNBIBOJGPIMICKGJNMHOFAEOBNFPGJKMGFBN.Enabled = true;
@@ -226,9 +227,9 @@ namespace GmsManager
             }
 
             if (MainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE != null
-                && MainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.HLNMHMBCEDILDPBLCOBBJDOEKNNJKHEKCMPL(Key))
+                && MainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.HLNMHMBCEDILDPBLCOBBJDOEKNNJKHEKCMPL(KPLJEAIINPFDNGJBODGKNKOLBIGOBODODFDD))
             {
-                MainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[Key].GNEBJOEJMNLKKGOAFIKHBIHIHGBFPDHAMOFP = HasChanges;
+                MainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[KPLJEAIINPFDNGJBODGKNKOLBIGOBODODFDD].GNEBJOEJMNLKKGOAFIKHBIHIHGBFPDHAMOFP = GNEBJOEJMNLKKGOAFIKHBIHIHGBFPDHAMOFP;
             }
 
             MainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.FNBIBOJGPIMICKGJNMHOFAEOBNFPGJKMGFBN.Enabled = true;

@@ -92,14 +92,14 @@ namespace GmsManagerForms
         [MethodImpl(MethodImplOptions.NoInlining)]
         DialogResult ShowStartDialog ( object sender, System.EventArgs e )
         {
-            EmpfangsForm empfangsForm;
+            GmsManagerPrepare.WelcomeDialog empfangsForm;
             string FirstFileWithPath, FileName;
 
             // Captured before the dialog runs so a changed choice can be told apart from the file
             // that was already active.
             FirstFileWithPath = FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ConfigFile;
 
-            empfangsForm = new EmpfangsForm(this, FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ConfigFile);
+            empfangsForm = new GmsManagerPrepare.WelcomeDialog(this, FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ConfigFile);
 
             // The modal dialog is shown through SyncWithUI so it runs on the UI thread even when
             // this method is called from elsewhere.
@@ -224,7 +224,7 @@ namespace GmsManagerForms
         {
             try
             {
-                AboutForm aboutForm = new AboutForm(this);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.AboutDialog aboutForm = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.AboutDialog(this);
                 _ = ThreadingExtensions.SyncWithUI(this,() => aboutForm.ShowModal());
             }
             catch(Exception ex)

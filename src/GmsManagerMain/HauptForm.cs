@@ -98,7 +98,7 @@ namespace GmsManagerMain
 			ProjektVerwaltung.ProjektInitialisieren(ref Optionen.ProjektDaten);
 			}
 			 catch (System.Exception g)
-			{	 FehlerMeldung.Anzeigen(g, "Error initialising the project", GmsManager.Severity.critical, false);
+			{	 HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(g, "Error initialising the project", GmsManager.Severity.critical, false);
 			}
 		}
 
@@ -178,7 +178,7 @@ namespace GmsManagerMain
 				}
 			}
 			 catch (System.Exception g)
-			{	 FehlerMeldung.Anzeigen(g, "MF1083", GmsManager.Severity.Normal);
+			{	 HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(g, "MF1083", GmsManager.Severity.Normal);
 			}
 		}
 
@@ -205,7 +205,7 @@ namespace GmsManagerMain
 				GmsManager.BaseUni.SteuerungsDateiInformationen.UserSavedScreenResolutionTrue = true;
 			}
 			 catch (System.Exception g)
-			{	 FehlerMeldung.Anzeigen(g, "MF1084", GmsManager.Severity.Normal);
+			{	 HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(g, "MF1084", GmsManager.Severity.Normal);
 			}
 		}
 
@@ -233,7 +233,7 @@ namespace GmsManagerMain
 			Optionen.Speichern(ProjektVerwaltung.OptionenDateipfad);
 			}
 			 catch (System.Exception g)
-			{	 FehlerMeldung.Anzeigen(g, "Error saving options", GmsManager.Severity.critical, true);
+			{	 HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(g, "Error saving options", GmsManager.Severity.critical, true);
 			}
 		}
 

@@ -79,7 +79,7 @@ namespace GmsManagerPrepare
       // Clicked fires only if the button is released inside its own bounds, so dragging off the
       // button cancels the click.
       Rectangle rectangle = new Rectangle(this.Size);
-      if (rectangle.Contains(e.Location))
+      if (rectangle.Contains((Eto.Drawing.Point)e.Location))
         this.OnClick(null);
       base.OnMouseUp(e);
     }

@@ -105,7 +105,7 @@ namespace GmsManagerPrepare
             }
             catch (Exception ex)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15900", GmsManager.Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15900", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -119,7 +119,7 @@ namespace GmsManagerPrepare
             }
             catch (Exception ex)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15900", GmsManager.Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15900", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -133,7 +133,7 @@ namespace GmsManagerPrepare
             }
             catch (Exception ex)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15901", GmsManager.Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15901", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -147,7 +147,7 @@ namespace GmsManagerPrepare
             }
             catch (Exception ex)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15902", GmsManager.Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15902", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -161,7 +161,7 @@ namespace GmsManagerPrepare
             }
             catch (Exception ex)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15903", GmsManager.Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15903", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -211,7 +211,7 @@ namespace GmsManagerPrepare
             }
             MessageText.PPCIHDBIONECCKMNAJEJCIDDOHAKHMGFJJJK = Eto.Forms.TextAlignment.Center;
 
-            Panel.Location = new Eto.Drawing.Point(0, 43);
+            Panel.MoveTo(new Eto.Drawing.Point(0, 43));
             Panel.ID = "panel1";
 
             RememberDecisionCheckBox.ID = "RememberDecisionCheckBox";
@@ -280,7 +280,7 @@ namespace GmsManagerPrepare
             }
             catch (Exception e)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e,
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e,
                     "Error checking BRATEZA version.",
                     GmsManager.Severity.critical, true);
                 possible = false;

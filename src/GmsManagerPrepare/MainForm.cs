@@ -242,7 +242,7 @@ namespace GmsManagerPrepare
                     }
                     // Reported as critical with the final flag true, unlike the exception path
                     // below, which passes false.
-                    ErrorLog.Report(null, message.ToString(), GmsManager.Severity.critical, true);
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, message.ToString(), GmsManager.Severity.critical, true);
                 }
                 else if (projectSettings.CheckProjectFile(projectSettings.ProjectFileName) == 0)
                 {
@@ -274,7 +274,7 @@ namespace GmsManagerPrepare
             {
                 // Any failure in the steps above lands here, leaving initialised false and drag
                 // and drop off.
-                ErrorLog.Report(exception, "Error completing the GMS-Manager initialisation", GmsManager.Severity.critical, false);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error completing the GMS-Manager initialisation", GmsManager.Severity.critical, false);
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -15,7 +15,7 @@ namespace GmsManagerPrepare
         bool sizeAdjusted;
 
         internal string StartParameter;
-        internal string SelectedProjectFile;
+        internal string ConfigFile;
         internal string CurrentLicenceFile;
 
         string lastBratezaFolder;
@@ -236,13 +236,13 @@ namespace GmsManagerPrepare
                 // ToString is called on the selected item before the null check below, so the list
                 // must have a selection whenever it holds items; the add handlers always select
                 // the item they insert.
-                SelectedProjectFile = projectListBox.ListBox.GetSelectedItem().ToString();
+                ConfigFile = projectListBox.ListBox.GetSelectedItem().ToString();
                 if (openProject)
                 {
-                    if (SelectedProjectFile == null)
+                    if (ConfigFile == null)
                         return;
                     // If loading fails the dialog stays open and Result keeps its previous value.
-                    if (mainForm.Settings.LoadProjectFile(SelectedProjectFile) != GmsManager.ResultTrueFalseError.ResultTrue)
+                    if (mainForm.Settings.LoadProjectFile(ConfigFile) != GmsManager.ResultTrueFalseError.ResultTrue)
                         return;
                 }
             }
@@ -251,7 +251,7 @@ namespace GmsManagerPrepare
             // A project file given at startup takes precedence over the one picked here.
             if (!mainForm.StartedWithProjectFile)
             {
-                mainForm.Settings.ProjectFile = SelectedProjectFile;
+                mainForm.Settings.ProjectFile = ConfigFile;
             }
 
             // Starts as Cancel so that, with the checkbox off or disabled, the flow takes the
@@ -291,9 +291,9 @@ namespace GmsManagerPrepare
                 GmsManager.Base.sysDir = bratezaSystemFolder;
                 GmsManager.Base.bratezaSystemPfad = Path.Combine(bratezaSystemFolder, GmsManager.Base.FileSystem == GmsManager.FileSystemEnum.Windows ? "brateza.exe" : "brateza");
                 GmsManager.Base.AlternativerBratezaSystemPfadFuerGdx = alternativeBratezaFolder;
-                if (SelectedProjectFile != null)
+                if (ConfigFile != null)
                 {
-                    mainForm.Settings.OpenProjectFile(SelectedProjectFile);
+                    mainForm.Settings.OpenProjectFile(ConfigFile);
                 }
             }
             Close();
@@ -372,7 +372,7 @@ namespace GmsManagerPrepare
                         projectListBox.GetItems().Insert(0, projectFile);
                     projectListBox.SetItems(projectListBox.GetItems());
                     projectListBox.ListBox.SelectIndex(projectListBox.GetItems().IndexOf(projectFile));
-                    SelectedProjectFile = projectFile;
+                    ConfigFile = projectFile;
                     projectListPanel.BackgroundColor = SystemColors.Control;
                 }
                 GmsManager.ThreadingExtensions.SyncWithUI(mainForm, () =>
@@ -402,7 +402,7 @@ namespace GmsManagerPrepare
                         projectListBox.GetItems().Insert(0, projectFile);
                     projectListBox.SetItems(projectListBox.GetItems());
                     projectListBox.ListBox.SelectIndex(projectListBox.GetItems().IndexOf(projectFile));
-                    SelectedProjectFile = projectFile;
+                    ConfigFile = projectFile;
                     projectListPanel.BackgroundColor = SystemColors.Control;
                 }
                 GmsManager.ThreadingExtensions.SyncWithUI(mainForm, () =>
@@ -460,7 +460,7 @@ namespace GmsManagerPrepare
         {
             try
             {
-                AboutForm aboutForm = new AboutForm(mainForm);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.AboutDialog aboutForm = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.AboutDialog(mainForm);
                 GmsManager.ThreadingExtensions.SyncWithUI(mainForm, () => aboutForm.ShowModal());
                 okButton.Focus();
             }
@@ -590,7 +590,7 @@ namespace GmsManagerPrepare
             bratezaSystemFolderLabel.Height = bratezaSystemFolderLabel.Font.Height + 4;
 
             changeBratezaFolderButton.Font = new Font(GmsManager.Base.StandardFontName, 9f, FontStyle.Bold, FontDecoration.None);
-            changeBratezaFolderButton.Location = new Point((int)(43f * scale), (int)(36f * scale));
+            changeBratezaFolderButton.MoveTo(new Point((int)(43f * scale), (int)(36f * scale)));
             changeBratezaFolderButton.ID = "ChangeBratezaFolderButton";
             changeBratezaFolderButton.Text = "Change BRATEZA system folder...";
             changeBratezaFolderButton.Click += new EventHandler<EventArgs>(ChangeBratezaFolderButtonClick);
@@ -603,21 +603,21 @@ namespace GmsManagerPrepare
             projectFilesLabel.Height = projectFilesLabel.Font.Height + 4;
 
             newProjectButton.Font = new Font(GmsManager.Base.StandardFontName, 9f, FontStyle.Bold, FontDecoration.None);
-            newProjectButton.Location = new Point((int)(43f * scale), (int)(74f * scale));
+            newProjectButton.MoveTo(new Point((int)(43f * scale), (int)(74f * scale)));
             newProjectButton.ID = "New project";
             newProjectButton.Text = "Create new project file...";
             newProjectButton.Click += new EventHandler<EventArgs>(NewProjectButtonClick);
             newProjectButton.BackgroundColor = SystemColors.Control;
 
             addExistingProjectButton.Font = new Font(GmsManager.Base.StandardFontName, 9f, FontStyle.Bold, FontDecoration.None);
-            addExistingProjectButton.Location = new Point((int)(260f * scale), (int)(74f * scale));
+            addExistingProjectButton.MoveTo(new Point((int)(260f * scale), (int)(74f * scale)));
             addExistingProjectButton.ID = "Open project";
             addExistingProjectButton.Text = "Add existing project file...";
             addExistingProjectButton.Click += new EventHandler<EventArgs>(AddExistingProjectButtonClick);
             addExistingProjectButton.BackgroundColor = SystemColors.Control;
 
             aboutButton.Font = new Font(GmsManager.Base.StandardFontName, 12f, FontStyle.Bold, FontDecoration.None);
-            aboutButton.Location = new Point((int)(641f * scale), (int)(4f * scale));
+            aboutButton.MoveTo(new Point((int)(641f * scale), (int)(4f * scale)));
             aboutButton.ID = "ButtonHelp";
             aboutButton.Text = "About...";
             aboutButton.Click += new EventHandler<EventArgs>(AboutButtonClick);
@@ -629,7 +629,7 @@ namespace GmsManagerPrepare
             licenceLayout.Add(licenceLabel, 0, 0);
             licenceListBox = new ListBoxes.FileListBox(mainForm, true, GmsManager.ListBoxTyp.Default);
             licenceListPanel.BorderType = BorderType.Line;
-            licenceListPanel.Location = new Point((int)(43f * scale), (int)(22f * scale));
+            licenceListPanel.MoveTo(new Point((int)(43f * scale), (int)(22f * scale)));
             licenceListPanel.ID = "LicenceListBox";
             projectListBox = new ListBoxes.FileListBox(mainForm, true, GmsManager.ListBoxTyp.Default);
             GmsManager.ThreadingExtensions.AddControlSync(licenceListPanel, licenceListBox.Control);
@@ -641,7 +641,7 @@ namespace GmsManagerPrepare
             licenceButtonLayout.Add(addLicenceButton, 0, 0);
             licenceLayout.Add(licenceButtonLayout, 0, 2);
 
-            licencePanel.Location = new Point((int)(3f * scale), (int)(250f * scale));
+            licencePanel.MoveTo(new Point((int)(3f * scale), (int)(250f * scale)));
             licencePanel.ID = "LicencePanel";
             licencePanel.Height = (int)(106f * scale);
 
@@ -655,7 +655,7 @@ namespace GmsManagerPrepare
             licenceListBox.ListBox.ID = "LicenceListBox";
 
             addLicenceButton.Font = new Font(GmsManager.Base.StandardFontName, 9f, FontStyle.Bold, FontDecoration.None);
-            addLicenceButton.Location = new Point((int)(43f * scale), (int)(75f * scale));
+            addLicenceButton.MoveTo(new Point((int)(43f * scale), (int)(75f * scale)));
             addLicenceButton.ID = "LicenceButton";
             addLicenceButton.Text = "Add license file...";
             addLicenceButton.Click += new EventHandler<EventArgs>(AddLicenceButtonClick);
@@ -675,12 +675,12 @@ namespace GmsManagerPrepare
             projectButtonLayout.Add(newProjectButton, 0, 0);
             projectButtonLayout.Add(addExistingProjectButton, 1, 0);
 
-            projectListPanel.Location = new Point((int)(3f * scale), (int)(141f * scale));
+            projectListPanel.MoveTo(new Point((int)(3f * scale), (int)(141f * scale)));
             projectListPanel.ID = "ProjectListPanel";
             projectListPanel.Height = (int)(106f * scale);
 
             projectListBox.ListBox.Font = new Font(GmsManager.Base.StandardFontName, 9f, FontStyle.None, FontDecoration.None);
-            projectListBoxPanel.Location = new Point((int)(43f * scale), (int)(22f * scale));
+            projectListBoxPanel.MoveTo(new Point((int)(43f * scale), (int)(22f * scale)));
             projectListBox.ListBox.ID = "ProjectFilesListBox";
             projectListBoxPanel.Height = projectListBox.ListBox.Font.Height * 3 + 2;
             GmsManager.ThreadingExtensions.AddControlSync(projectListBoxPanel, projectListBox.Control);
@@ -697,7 +697,7 @@ namespace GmsManagerPrepare
             bratezaFolderButtonLayout.Add(changeBratezaFolderButton, 0, 0);
             bratezaSystemFolderLayout.Add(bratezaFolderButtonLayout, 0, 2);
 
-            bratezaSystemFolderPanel.Location = new Point(3, 3);
+            bratezaSystemFolderPanel.MoveTo(new Point(3, 3));
             bratezaSystemFolderPanel.ID = "BratezaSystemFolderPanel";
             bratezaSystemFolderPanel.Height = (int)((GmsManager.Base.FileSystem == GmsManager.FileSystemEnum.Linux ? 96 : 86) * scale);
 
@@ -718,7 +718,7 @@ namespace GmsManagerPrepare
             pleaseNoteLabel.Height = pleaseNoteLabel.Font.Height + 4;
 
             defaultApplicationCheckBox.Font = new Font(GmsManager.Base.StandardFontName, 9f, FontStyle.Bold, FontDecoration.None);
-            defaultApplicationCheckBox.Location = new Point((int)(17f * scale), (int)(359f * scale));
+            defaultApplicationCheckBox.MoveTo(new Point((int)(17f * scale), (int)(359f * scale)));
             defaultApplicationCheckBox.ID = "DefaultApplicationCheckBox";
             defaultApplicationCheckBox.Text = "Declare GMS-Manager to be the default application for *.gmp, *.gms and *.gdx  files";
             defaultApplicationCheckBox.Height = defaultApplicationCheckBox.Font.Height + 4;

@@ -346,7 +346,7 @@ namespace GmsManagerTasten
                 ClickAction(false);
             }
             catch (System.Exception created)
-            { GmsAllgemein.Fehlerbehandlung.GrobeFehlermeldungAllgemein_(created, "Error copying cell content", GmsManager.Severity.critical, true); }
+            { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(created, "Error copying cell content", GmsManager.Severity.critical, true); }
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -357,7 +357,7 @@ namespace GmsManagerTasten
                 ClickAction(true);
             }
             catch (System.Exception created)
-            { GmsAllgemein.Fehlerbehandlung.GrobeFehlermeldungAllgemein_(created, "Error copying cell content", GmsManager.Severity.critical, true); }
+            { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(created, "Error copying cell content", GmsManager.Severity.critical, true); }
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -72,7 +72,7 @@ namespace GmsPrepare
                 {
                     // The first failing symbol stops the whole read. Sets already added stay in
                     // the tables.
-                    BratezaIo.ErrorLog.Report(ex, "Error 0201", GmsManager.Severity.Normal);
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 0201", GmsManager.Severity.Normal);
                     errorType = GmsManager.ErrorType.bratezaError;
                     return;
                 }
@@ -195,7 +195,7 @@ namespace GmsPrepare
                         }
                         catch (Exception ex)
                         {
-                            BratezaIo.ErrorLog.Report(ex, "Error 0202", GmsManager.Severity.Normal);
+                            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 0202", GmsManager.Severity.Normal);
                             ret1 = GmsManager.ErrorType.FileError;
 
                             return ret1;
@@ -224,7 +224,7 @@ namespace GmsPrepare
                 }
                 catch (Exception ex)
                 {
-                    BratezaIo.ErrorLog.Report(ex, "Error 0203", GmsManager.Severity.Normal);
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 0203", GmsManager.Severity.Normal);
                     ret1 = GmsManager.ErrorType.FileError;
 
                     return ret1;

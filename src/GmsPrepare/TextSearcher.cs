@@ -93,7 +93,7 @@ namespace GmsPrepare
                 {
                     // Any exception, such as start or end beyond the text, is logged and reported
                     // as no match.
-                    ErrorLog.Report(ex, "S2002", GmsManager.Severity.Normal, false);
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "S2002", GmsManager.Severity.Normal, false);
                     return -1;
                 }
             }

@@ -18,16 +18,13 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 EventHandler<EventArgs> Pause_Click,
                 EventHandler<EventArgs> Stop_Click)
         {
-            MIBKDMOGMCNLDPPFNOEFMLEHPEKJANCBEJPD = new ButtonMenuItem("Debug and run Project File (F9)", 
-                (Image) ImageAndFontBase.SymbolLeistenImages[ "FormRun"], RunProjectButton_Click);
+            MIBKDMOGMCNLDPPFNOEFMLEHPEKJANCBEJPD = new ButtonMenuItem(RunProjectButton_Click) { Text = "Debug and run Project File (F9)", Image = (Image) ImageAndFontBase.SymbolLeistenImages[ "FormRun"] };
             EGEDGGJEOGFDHFPKIMCDCLHEHMAMEGMEPLLE.Items.Add(MIBKDMOGMCNLDPPFNOEFMLEHPEKJANCBEJPD);
 
-            ODAOFDPIBOKIDNMADELGNEBGIGIOEJCFDPNE = new ButtonMenuItem("Compile Project File (F8)", 
-                (Image) ImageAndFontBase.SymbolLeistenImages[ "StartCompile"], DebugProjectButton_Click);
+            ODAOFDPIBOKIDNMADELGNEBGIGIOEJCFDPNE = new ButtonMenuItem(DebugProjectButton_Click) { Text = "Compile Project File (F8)", Image = (Image) ImageAndFontBase.SymbolLeistenImages[ "StartCompile"] };
             EGEDGGJEOGFDHFPKIMCDCLHEHMAMEGMEPLLE.Items.Add(ODAOFDPIBOKIDNMADELGNEBGIGIOEJCFDPNE);
 
-            MOBFIMADGHBLEFKOAOFBMJBBGLKBDOPHCPMA = new ButtonMenuItem("Pause", (Image) ImageAndFontBase.SymbolLeistenImages[ "Pause"], 
-                Pause_Click);
+            MOBFIMADGHBLEFKOAOFBMJBBGLKBDOPHCPMA = new ButtonMenuItem(Pause_Click) { Text = "Pause", Image = (Image) ImageAndFontBase.SymbolLeistenImages[ "Pause"] };
             // The Pause entry is built every time but is added to the menu only under the OS file
             // system, so the field exists even when it is not shown.
             if (Base.FileSystem == FileSystemEnum.OS)
@@ -35,8 +32,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 EGEDGGJEOGFDHFPKIMCDCLHEHMAMEGMEPLLE.Items.Add(MOBFIMADGHBLEFKOAOFBMJBBGLKBDOPHCPMA);
             }
 
-            CKELFBMFMHHHKEFAMIEFLLHADNGHLAILEDKK = new ButtonMenuItem("Stop (Shift + F9)", 
-                (Image) ImageAndFontBase.SymbolLeistenImages[ "Stop"], Stop_Click);
+            CKELFBMFMHHHKEFAMIEFLLHADNGHLAILEDKK = new ButtonMenuItem(Stop_Click) { Text = "Stop (Shift + F9)", Image = (Image) ImageAndFontBase.SymbolLeistenImages[ "Stop"] };
             EGEDGGJEOGFDHFPKIMCDCLHEHMAMEGMEPLLE.Items.Add(CKELFBMFMHHHKEFAMIEFLLHADNGHLAILEDKK);
         }
 
@@ -59,7 +55,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 EventHandler<EventArgs> ShowAutoComplete,
                 EventHandler<EventArgs> CloseLstLogWithBaseEvent)
         {
-            PPMPLBIPPKEMPBKJIJNALLCIBDELGHAJHOJP = new ButtonMenuItem( "GMS Manager...");
+            PPMPLBIPPKEMPBKJIJNALLCIBDELGHAJHOJP = new ButtonMenuItem { Text = "GMS Manager..." };
             GCMFMKIFMKONMKDKLICIDMLBBOBJHPJEBPMN = new ANFHOCGKJAIDPENDOMCFJCJMILBFEACGGALK( 
                 "List of symbols", info.ShowSetParVarGMSTrue, ChangeSetParVarStatus);
             IBJFGMANPMNCNCAONJCDPIKDPNMLGCLDKJEK = new ANFHOCGKJAIDPENDOMCFJCJMILBFEACGGALK( "Bottom bar", true, ChangeBottomBarStatus);
@@ -115,7 +111,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 EventHandler<EventArgs> ChangeTabControlGridSystemStatus,
                 EventHandler<EventArgs> ShowTreeView)
         {
-            KMGDCKNOCGCGPCAEGMMIKHLCDEKFAEJNDINJ = new ButtonMenuItem( "GDX Editor...");
+            KMGDCKNOCGCGPCAEGMMIKHLCDEKFAEJNDINJ = new ButtonMenuItem { Text = "GDX Editor..." };
             FJBAMDMIDHBLBBNKJKOOPFKGNEDCDNLEDLOH = new ANFHOCGKJAIDPENDOMCFJCJMILBFEACGGALK( 
                 "List of symbols", info.ShowSetParVarGDXTrue, ChangeSetParVarStatus);
             // The bottom bar starts checked no matter what the settings hold.
@@ -160,7 +156,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 EventHandler<EventArgs> ChangeResolutionStatus,
                 EventHandler<EventArgs> ChangeFontSize)
         {
-            MGIMHFNAJHJJGAFKCONPDMBIOFNNCPLJLFMO = new ButtonMenuItem( "Adapt Font size");
+            MGIMHFNAJHJJGAFKCONPDMBIOFNNCPLJLFMO = new ButtonMenuItem { Text = "Adapt Font size" };
             // The font size submenu is added to the View menu only when the file system is not OS.
             // The zoom and font items below are still created either way.
             if (Base.FileSystem != FileSystemEnum.OS)
@@ -222,17 +218,13 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 EventHandler<EventArgs> ShowLizenzForm,
                 EventHandler<EventArgs> Refresh)
         {
-            FHFLJAJJGCOLJDGENFHEPFOOFMOODMECONGP.Items.Add( new ButtonMenuItem( "GMS-Manager Documentation", null, 
-                    ShowDocumentation));
-            FHFLJAJJGCOLJDGENFHEPFOOFMOODMECONGP.Items.Add( new ButtonMenuItem( "BRATEZA User Guide (McCarl)", null, 
-                    ShowBRATEZAHelp));
+            FHFLJAJJGCOLJDGENFHEPFOOFMOODMECONGP.Items.Add( new ButtonMenuItem(ShowDocumentation) { Text = "GMS-Manager Documentation", Image = null });
+            FHFLJAJJGCOLJDGENFHEPFOOFMOODMECONGP.Items.Add( new ButtonMenuItem(ShowBRATEZAHelp) { Text = "BRATEZA User Guide (McCarl)", Image = null });
             FHFLJAJJGCOLJDGENFHEPFOOFMOODMECONGP.Items.Add( new SeparatorMenuItem());
-            FHFLJAJJGCOLJDGENFHEPFOOFMOODMECONGP.Items.Add( new ButtonMenuItem( "About", null, 
-                    ShowAboutForm));
-            FHFLJAJJGCOLJDGENFHEPFOOFMOODMECONGP.Items.Add( new ButtonMenuItem( "GMS-Manager license", null, 
-                    ShowLizenzForm));
+            FHFLJAJJGCOLJDGENFHEPFOOFMOODMECONGP.Items.Add( new ButtonMenuItem(ShowAboutForm) { Text = "About", Image = null });
+            FHFLJAJJGCOLJDGENFHEPFOOFMOODMECONGP.Items.Add( new ButtonMenuItem(ShowLizenzForm) { Text = "GMS-Manager license", Image = null });
             FHFLJAJJGCOLJDGENFHEPFOOFMOODMECONGP.Items.Add( new SeparatorMenuItem());
-            FHFLJAJJGCOLJDGENFHEPFOOFMOODMECONGP.Items.Add( new ButtonMenuItem( "Refresh", null, Refresh));
+            FHFLJAJJGCOLJDGENFHEPFOOFMOODMECONGP.Items.Add( new ButtonMenuItem(Refresh) { Text = "Refresh", Image = null });
         }
 
         /// <summary>
@@ -249,10 +241,10 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 SymbolBarPanel.BackgroundColor = SystemColors.Control;
             }
 
-            KOCPJCCOPIMLMCJOKHILHNMNLLFIDDEHGKPL = new ButtonMenuItem( "File");
-            GFHKJANIIDHIJFEBMGKMMBFPCNIIMNHANMPK = new ButtonMenuItem( "Edit");
-            EGEDGGJEOGFDHFPKIMCDCLHEHMAMEGMEPLLE = new ButtonMenuItem( "Project");
-            FHFLJAJJGCOLJDGENFHEPFOOFMOODMECONGP = new ButtonMenuItem( "View");
+            KOCPJCCOPIMLMCJOKHILHNMNLLFIDDEHGKPL = new ButtonMenuItem { Text = "File" };
+            GFHKJANIIDHIJFEBMGKMMBFPCNIIMNHANMPK = new ButtonMenuItem { Text = "Edit" };
+            EGEDGGJEOGFDHFPKIMCDCLHEHMAMEGMEPLLE = new ButtonMenuItem { Text = "Project" };
+            FHFLJAJJGCOLJDGENFHEPFOOFMOODMECONGP = new ButtonMenuItem { Text = "View" };
             Menu = new MenuBar();
             Menu.Items.Add(KOCPJCCOPIMLMCJOKHILHNMNLLFIDDEHGKPL);
             Menu.Items.Add(GFHKJANIIDHIJFEBMGKMMBFPCNIIMNHANMPK);
@@ -348,7 +340,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 // contains points from x 100 to 299 and y 50 to 129.
                 foreach (Form form in BJMCFNBCBOPGNFMJLJBOGDJJCJENNBFGALGB)
                 {
-                    Rectangle bounds = new Rectangle(form.PointToScreen(new Point(0, 0)), form.Size);
+                    Rectangle bounds = new Rectangle((Point)form.PointToScreen(new Point(0, 0)), form.Size);
                     if (bounds.Contains(point))
                     {
                         pointInsideForm = true;

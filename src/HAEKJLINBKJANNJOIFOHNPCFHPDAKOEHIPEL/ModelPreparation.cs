@@ -89,7 +89,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
                 if (!System.IO.Directory.Exists(directory)) {
                     System.IO.Directory.CreateDirectory(directory);
                 }
-                if (CJIPGLJEGHALGHAFABEPAALAAFNEHKAEINPC.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(context, source, target)) {
+                if (FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(context, source, target)) {
                     return true;
                 }
                 if (OCIIHHAAKIBCKMHELMHLLJMOKIHBBPDJGCAB()) 
@@ -160,7 +160,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
     // when the target is missing, and the error is then reset.
     if (error == GmsManager.ErrorType.none)
     {
-        CJIPGLJEGHALGHAFABEPAALAAFNEHKAEINPC.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(
+        FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(
         context, 
 		sourceFile, 
 		targetFile);
@@ -170,7 +170,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
     if (System.IO.File.Exists(targetFile))
         return;
     
-    CJIPGLJEGHALGHAFABEPAALAAFNEHKAEINPC.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(
+    FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(
     context, 
 	sourceFile, 
 	targetFile);
@@ -181,7 +181,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
         System.IO.Directory.CreateDirectory(targetDirectory);
 		char separator = System.IO.Path.DirectorySeparatorChar;
 		targetFile = string.Concat(targetDirectory, separator.ToString(), System.IO.Path.GetFileName(sourceFile));
-        CJIPGLJEGHALGHAFABEPAALAAFNEHKAEINPC.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(
+        FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(
         context, 
 		sourceFile, 
 		targetFile);

@@ -107,11 +107,11 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
       popupForm.ShowActivated = false;
       popupForm.ShowInsideForm(anchor);
 
-      Point anchorOrigin = anchor.PointToScreen(Point.Empty);
+      Point anchorOrigin = (Point)anchor.PointToScreen(Point.Empty);
       // On Linux the position is taken relative to the owner window, not the screen.
       if (GmsManager.Base.FileSystem == GmsManager.Base.EnumFileSystem.LINUX)
       {
-        anchorOrigin -= owner.PointToScreen(Point.Empty);
+        anchorOrigin -= (Point)owner.PointToScreen(Point.Empty);
       }
       Eto.Forms.Form form = popupForm;
       int left = offsetX + anchorOrigin.X;

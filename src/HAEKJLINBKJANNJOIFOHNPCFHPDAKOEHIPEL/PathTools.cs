@@ -7,10 +7,10 @@ using Eto.Forms;
 
 namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-    internal class PathTools
+    internal class FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static GmsManager.FileImageKeys GetFileImageKey(object mainForm, object fileName)
+        internal static GmsManager.FileImageKeys EDEILDPLLMPOAEHOGPAMAAIGKIGDODENONLC(object mainForm, object fileName)
         {
             // Names found in this lookup get the Base image no matter what their extension is.
             if (((KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE) mainForm).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF.ContainsKey((string) fileName))
@@ -24,7 +24,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool CopyFile(object owner, object source, object target, int retries)
+        internal static bool JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(object owner, object source, object target, int retries)
         {
             bool flag = false;
             int i = 0;
@@ -53,14 +53,14 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool CopyFile(object owner, object source, object target)
+        internal static bool JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(object owner, object source, object target)
         {
             // 30 attempts by default.
-            return PathTools.CopyFile(owner, source, target, 30);
+            return FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(owner, source, target, 30);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool DeleteFile(object owner, object path)
+        internal static bool JLPIDHEIFAHIPGNFJBOKIGIOGCKMEEMDMJBK(object owner, object path)
         {
             bool flag = false;
             int e = 0;
@@ -133,7 +133,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static string GetOriginalPath(object mirrorRoot, object rootPath, object mirroredPath)
+        internal static string GEJFCAIKEIJCDKPOBOHOHFMFLJPCLGELNPJG(object mirrorRoot, object rootPath, object mirroredPath)
         {
             string root = (string) mirrorRoot;
             string path = (string) mirroredPath;
@@ -159,7 +159,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static string GetRelativePath(object fromDirectory, object targetPath)
+        internal static string OOAKLBEOKKAMMPJAILJEBCOJFNCOHGLKOFCA(object fromDirectory, object targetPath)
         {
             string text = "";
             string directory = (string) fromDirectory;
@@ -246,21 +246,21 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static string ResolvePath(object owner, object mirrorRoot, object rootPath, object path)
+        internal static string LLECCKFFJGPODBMDJBFJKMECNDMAIKDJGJDA(object owner, object mirrorRoot, object rootPath, object path)
         {
-            string text = PathTools.NormalizePath(owner, rootPath, path);
+            string text = FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.NormalizePath(owner, rootPath, path);
             // Returns null when the normalised path is not an existing file.
             if (!File.Exists(text))
                 return null;
             text = Path.GetFullPath(text);
             // A path that resolves into the mirror is mapped back to its original location.
             if (text.StartsWith((string) mirrorRoot))
-                text = PathTools.GetOriginalPath(mirrorRoot, rootPath, text);
+                text = FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.GEJFCAIKEIJCDKPOBOHOHFMFLJPCLGELNPJG(mirrorRoot, rootPath, text);
             return text;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static string FlattenPath(object path)
+        internal static string GIPMDIJJMPPGOLLGHKEBKILNJDGONIOCDFGD(object path)
         {
             string source = (string) path;
             char[] chArray = source.ToCharArray();
@@ -311,7 +311,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static string CombineWithExtension(object directory, object path, object extension)
+        internal static string LHOFMOMOCGJAMFNPBIOOIPFCECDLHOLOMOIM(object directory, object path, object extension)
         {
             return Path.Combine((string) directory, Path.GetFileNameWithoutExtension((string) path) + (string) extension);
         }
@@ -327,7 +327,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         {
             // Assumes a three-letter extension with its dot, so four characters are cut off
             // whatever the real extension is.
-            return PathTools.GetMirrorPath(owner, mirrorRoot, ((string) path).Substring(0, ((string) path).Length - 4) + (string) extension);
+            return FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.GetMirrorPath(owner, mirrorRoot, ((string) path).Substring(0, ((string) path).Length - 4) + (string) extension);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -11,20 +11,20 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
     /// <summary>
     /// UITimer
     /// </summary>
-    class TimedWorker : BackgroundWorker
+    class IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH : BackgroundWorker
     {
         private UITimer timer;
         private object argument;
         private bool disposed;
 
-        ~TimedWorker()
+        ~IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH()
         {
-            ReleaseTimer(false);
+            PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB(false);
         }
 
-        public void ReleaseTimer()
+        public void PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB()
         {
-            ReleaseTimer(true);
+            PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB(true);
             GC.SuppressFinalize(this);
         }
 
@@ -32,7 +32,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         /// Repeat calls do nothing once disposed is set. The finalizer passes false, so the timer
         /// is only unhooked and disposed on the explicit path.
         /// </summary>
-        internal void ReleaseTimer(bool disposing)
+        internal void PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB(bool disposing)
         {
             if (disposed)
             {
@@ -69,26 +69,26 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             }
         }
 
-        internal void Stop()
+        internal void HKBJMDLJBLDCDFLCOOHOEJLBCNPBDACEMHII()
         {
             timer.Enabled = false;
             CancelAsync();
         }
 
-        internal void Start(object value)
+        internal void JJGOKINIDFPCKFDBMNKMHEPAPEPJHDLOLOKI(object value)
         {
             argument = value;
             timer.Enabled = true;
         }
 
-        internal void Restart(object value)
+        internal void OLLBLLOIBKDIDIDEFHLCHPGHMJFKOCKEKJJN(object value)
         {
             argument = value;
             // Running work is cancelled only when cancellation is supported; the timer then starts
             // the next run with the new argument.
             if (WorkerSupportsCancellation && IsBusy)
             {
-                Stop();
+                HKBJMDLJBLDCDFLCOOHOEJLBCNPBDACEMHII();
             }
             timer.Enabled = true;
         }

@@ -2,7 +2,7 @@ using System;
 
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
-    internal partial class GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIJOIGJPJDPKJFEFLMPH
+    internal partial class GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ
     {
         /// <summary>
         /// Stops the scroll timer and reports the first event error only.
@@ -246,7 +246,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
         }
 
-        private void ScrollTimer_Elapsed(object sender, EventArgs e)
+        private void JOIDNBJCPPOGNLFPDNHNPLLIBJKJIFOHIKPP(object sender, EventArgs e)
         {
             try
             {

@@ -12,7 +12,7 @@ using System.Linq;
 
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
-    internal partial class GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA: DecoratorBase
+    internal partial class GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ
     {
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -20,15 +20,15 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                     ParsedLineCollection lines, 
                     int lineIndex, 
                     int bufferIndex, 
-                    ref ColoredParseContainer[][] primaryMarks, 
-                    ref ColoredParseContainer[][] secondaryMarks, 
+                    ref JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN[][] primaryMarks, 
+                    ref JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN[][] secondaryMarks, 
                     ref FixedNormalErrorType[][] errorMarks)
     {
         // Each of the three buffers gets exactly one slot per character of the line, so they can
         // be indexed by the same column.
         int lineLength = lines[lineIndex].Length;
-        primaryMarks[bufferIndex] = new ColoredParseContainer[lineLength];
-        secondaryMarks[bufferIndex] = new ColoredParseContainer[lineLength];
+        primaryMarks[bufferIndex] = new JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN[lineLength];
+        secondaryMarks[bufferIndex] = new JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN[lineLength];
         errorMarks[bufferIndex] = new FixedNormalErrorType[lineLength];
     }
     
@@ -37,21 +37,21 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
     internal void CreateLineBuffers(
                     ParsedLineCollection lines, 
                     int[] lineIndices, 
-                    out CircularBuffer<ColoredParseContainer>[] primaryMarks, 
-                    out CircularBuffer<ColoredParseContainer>[] secondaryMarks, 
-                    out CircularBuffer<FixedNormalErrorType>[] errorMarks)
+                    out BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] primaryMarks, 
+                    out BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] secondaryMarks, 
+                    out BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<FixedNormalErrorType>[] errorMarks)
     {
-        primaryMarks = new CircularBuffer<ColoredParseContainer>[lineIndices.Length];
-        secondaryMarks = new CircularBuffer<ColoredParseContainer>[lineIndices.Length];
-        errorMarks = new CircularBuffer<FixedNormalErrorType>[lineIndices.Length];
+        primaryMarks = new BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[lineIndices.Length];
+        secondaryMarks = new BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[lineIndices.Length];
+        errorMarks = new BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<FixedNormalErrorType>[lineIndices.Length];
         for (int index = 0; index < lineIndices.Length; index++)
         {
-            primaryMarks[index] = new CircularBuffer<ColoredParseContainer>();
+            primaryMarks[index] = new BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>();
             // Fills positions 0 to Length - 1 with zero, one entry per character of the line.
-            primaryMarks[index].AddRangeWithInitValuesParams(0, lines[lineIndices[index]].Length - 1, (ColoredParseContainer)0);
-            secondaryMarks[index] = new CircularBuffer<ColoredParseContainer>();
-            secondaryMarks[index].AddRangeWithInitValuesParams(0, lines[lineIndices[index]].Length - 1, (ColoredParseContainer)0);
-            errorMarks[index] = new CircularBuffer<FixedNormalErrorType>();
+            primaryMarks[index].AddRangeWithInitValuesParams(0, lines[lineIndices[index]].Length - 1, (JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN)0);
+            secondaryMarks[index] = new BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>();
+            secondaryMarks[index].AddRangeWithInitValuesParams(0, lines[lineIndices[index]].Length - 1, (JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN)0);
+            errorMarks[index] = new BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<FixedNormalErrorType>();
             errorMarks[index].AddRangeWithInitValuesParams(0, lines[lineIndices[index]].Length - 1, FixedNormalErrorType.noError);
         }
     }

@@ -164,7 +164,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnMoveParagraphUp(object sender, System.EventArgs args) {
+		private void BOGHKHFBCBLNJLDOEKHOBGHIMOKONHMMKJBC(object sender, System.EventArgs args) {
 			try {
 				if (DFFDAMHFGJLHEJPBOEJNKCAGHFJAJMKJPPEP) {
 					return;
@@ -173,14 +173,14 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
 				bool refresh = false;
 				int line = NGNNPFBHFGFFNMFCHLIHJFCGGDBCIOGMHKEB().Value;
 				int column = DCFLIKIGKINEBFKMECALDKIICPLPNCJEDKCK().Value;
-				MoveParagraphUp(POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK, ref changed, ref refresh, ref line, ref column, true);
+				BOGHKHFBCBLNJLDOEKHOBGHIMOKONHMMKJBC(POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK, ref changed, ref refresh, ref line, ref column, true);
 			} catch (Exception er1082) {
 				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(er1082, "Error ZB1082", Severity.Normal);
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnMoveParagraphDown(object sender, System.EventArgs args) {
+		private void JMIPOLKMKADHHJDIKGBMFBMIONAHMIDLFKHP(object sender, System.EventArgs args) {
 			try {
 				if (DFFDAMHFGJLHEJPBOEJNKCAGHFJAJMKJPPEP) {
 					return;
@@ -196,7 +196,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void MoveParagraphUp(int lineIndex, ref bool changed, ref bool refresh, ref int line, ref int column, bool undo) {
+		private void BOGHKHFBCBLNJLDOEKHOBGHIMOKONHMMKJBC(int lineIndex, ref bool changed, ref bool refresh, ref int line, ref int column, bool undo) {
 			if (DFFDAMHFGJLHEJPBOEJNKCAGHFJAJMKJPPEP) {
 				return;
 			}

@@ -11,7 +11,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
     internal partial class GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ProcessNextSection(ref bool firstFlag, ref bool secondFlag, ref int firstValue, ref int secondValue, bool option)
+        private void JMIPOLKMKADHHJDIKGBMFBMIONAHMIDLFKHP(ref bool firstFlag, ref bool secondFlag, ref int firstValue, ref int secondValue, bool option)
         {
             // When this flag is set, the call does nothing.
             if (DFFDAMHFGJLHEJPBOEJNKCAGHFJAJMKJPPEP)

@@ -24,7 +24,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void ToolTipTimer_Tick(object sender, EventArgs e)
+        private void DGPBDADGCPDCMOHEAKPEGOKOCEBCLGGLHEIE(object sender, EventArgs e)
         {
             string text = default;
             try
@@ -152,7 +152,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void CursorTimer_Tick(object sender, EventArgs e)
+        private void EOHFNMPPEIEJLBINCKOMBHHBLGFPLIKIDBED(object sender, EventArgs e)
         {
             try
             {
@@ -201,7 +201,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void WordTimer_Tick(object sender, EventArgs e)
+        private void MPIHBLEMNIEAAIPCPNLGBAHKPFCJAEMJDDLP(object sender, EventArgs e)
         {
             Int32 startColumn = default, endColumn = default;
             try
@@ -264,7 +264,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void ZoomInItem_Click(object sender, EventArgs e)
+        private void LHNPHEOACPANHELJOEKHHMGAEKBLALAIOANN(object sender, EventArgs e)
         {
             try
             {
@@ -278,7 +278,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void ZoomOutItem_Click(object sender, EventArgs e)
+        private void EOOOFJBNFPHJPLNOEGKCPMLNDOFBEAHJCDOC(object sender, EventArgs e)
         {
             try
             {

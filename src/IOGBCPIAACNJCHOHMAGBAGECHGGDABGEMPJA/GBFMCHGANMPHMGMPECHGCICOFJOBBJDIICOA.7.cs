@@ -32,7 +32,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal void HelpMenu_Click(object sender, EventArgs eventArgs)
+        internal void JKCMFKINBFPFPIENICMPPMEBHLIKMOMBGBKO(object sender, EventArgs eventArgs)
         {
             try
             {
@@ -79,7 +79,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         {
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void SaveFile_Click(object sender, EventArgs eventArgs)
+        private void GKNKDPDIBPCIGOODOOBPCPIPJJNEKPHABDJJ(object sender, EventArgs eventArgs)
         {
             try
             {
@@ -110,7 +110,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void Refresh_Click(object sender, EventArgs eventArgs)
+        private void KIDLEHFENDKJODGCJEJDMGJMHJGGFDENKAPI(object sender, EventArgs eventArgs)
         {
             try
             {
@@ -144,7 +144,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         /// one is still running.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void WatchTimer_Tick(object sender, EventArgs eventArgs)
+        private void BPOFNINFCNJBCKFMOGEDDMKOJEIDFAEKHKCE(object sender, EventArgs eventArgs)
         {
 
             try
@@ -312,7 +312,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal void DatabaseFile_Changed(object sender, GmsManager.FileSystemEventArgs e)
+        internal void HNCMCPBMIGLFGEJKGCBGDPPHHECDHOIKCDAJ(object sender, GmsManager.FileSystemEventArgs e)
         {
             try
             {

@@ -1,6 +1,6 @@
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
-    internal class OutputDocument : GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA
+    internal class FLGIFNPPBILJLKDBHFJJJLBCOGAIHFLGMKGM : GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA
     {
         /// <summary>
         /// Parses an output line ending in a bracketed reference of the form ["file",line,column].

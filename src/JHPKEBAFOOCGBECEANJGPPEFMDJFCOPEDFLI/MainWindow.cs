@@ -9,7 +9,7 @@ using Eto.Drawing;
 
 namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 {
-    partial class MainWindow
+    internal partial class IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE
     {
         /// <summary>
         /// Returns the main-file entry that owns the given path, or null. Checks the direct map

@@ -83,13 +83,13 @@ namespace KeyBindingSettings
                     commandLabel.Location = new Point(closeButton.Left / 2, keyCombinationLabel.Top);
                     KeyCombinationBox.Location = new Point(10, keyCombinationLabel.Top + verticalOffset);
                     KeyCombinationBox.Width = closeButton.Left / 2 - 20;
-                    CommandDropDown.Location = new Point(closeButton.Left / 2, KeyCombinationBox.Top);
+                    CommandDropDown.MoveTo(new Point(closeButton.Left / 2, KeyCombinationBox.Top));
                     CommandDropDown.Width = closeButton.Left / 2 - 10;
                 }
             }
             catch (Exception ex)
             {
-                GmsCore.ErrorReporter.Report(ex, "Error KB1001.", Severity.Normal);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error KB1001.", Severity.Normal);
             }
         }
 
@@ -128,7 +128,7 @@ namespace KeyBindingSettings
             }
             catch (Exception ex)
             {
-                GmsCore.ErrorReporter.Report(ex, "Error KB1081", Severity.Normal, false);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error KB1081", Severity.Normal, false);
             }
         }
 
@@ -164,7 +164,7 @@ namespace KeyBindingSettings
             }
             catch (Exception ex)
             {
-                GmsCore.ErrorReporter.Report(ex, "Error changing key bindings.", Severity.critical);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error changing key bindings.", Severity.critical);
             }
         }
 
@@ -212,11 +212,11 @@ namespace KeyBindingSettings
                 // Several different names can map to the same Keys value. This is why the later
                 // checks compare both the name table and the key table.
                 Keys keys = Eto.KeyConverterKlasse.WholeStringToKeyEventArgs(KeyCombinationBox.Text, out isSequence);
-                KeyEventRelEnum relevantKeys = Conversions.RelevanteKeysErmitteln(keys, ref firstFlag, ref secondFlag);
+                KeyEventRelEnum relevantKeys = AlraVo.Conversions.RelevanteKeysErmitteln(keys, ref firstFlag, ref secondFlag);
                 KeyEventRelEnum moveContent = KeyEventRelEnum.None;
                 if (!isSequence)
                 {
-                    moveContent = Conversions.MoveContentErmitteln(relevantKeys);
+                    moveContent = AlraVo.Conversions.MoveContentErmitteln(relevantKeys);
                     // A cursor-move binding also claims its Shift variant for selection. This is
                     // refused when the Shift variant is already bound to something else and the
                     // plain key is not.
@@ -352,7 +352,7 @@ namespace KeyBindingSettings
             }
             catch (Exception ex)
             {
-                GmsCore.ErrorReporter.Report(ex, "Error deleting key.", Severity.critical);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error deleting key.", Severity.critical);
             }
         }
 

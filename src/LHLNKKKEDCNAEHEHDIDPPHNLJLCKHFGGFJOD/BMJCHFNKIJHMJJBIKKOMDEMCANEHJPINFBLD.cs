@@ -11,9 +11,9 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 
     internal partial class BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD : Drawable
     {
-        internal TreeViewTyp treeViewType;
-        internal List<MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD> rows;
-        internal Dictionary<string, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD> nodesByName;
+        internal TreeViewTyp GGPAHNBEBINEMFGIIHOLFNHCGDHHBMGGFGHL;
+        internal List<MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD> HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB;
+        internal Dictionary<string, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD> IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF;
         internal Dictionary<string, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD> secondaryNodesByName;
         private string filterText;
         private List<string> selectedNames;
@@ -29,12 +29,12 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
         private int lastMouseY;
         internal int contentWidth;
         private int contentHeight;
-        internal int horizontalOffset;
+        internal int KGCEDBMFHPHMKDMFLGCJGCBJBGDFEPHBIMPL;
         internal int verticalOffset;
         internal int columnWidth;
         internal int maxTextWidth;
         internal int hoverIndex;
-        internal int firstVisibleRow;
+        internal int DFFJPDKLEJLONMNJJNKCPEMCMIAOEBOOHBPA;
         internal int lastClickedIndex;
         private int selectedIndex;
         private bool isDragging;
@@ -42,40 +42,40 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
         internal bool showCheckBoxes;
         internal bool[] expandedFlags;
         internal bool[] checkedFlags;
-        internal ContextMenu itemContextMenu;
+        internal ContextMenu EPGPCLPGHIPAKGAFIAEHDGCLKKKLGDIBIMDI;
         private MenuItem toggleMenuItem;
-        internal ContextMenu groupContextMenu;
+        internal ContextMenu IGICFFBBKIOHBGJBALOCIJPOMBLOBOJHOAMJ;
         internal ContextMenu listContextMenu;
         internal ContextMenu backgroundContextMenu;
-        internal UITimer updateTimer;
-        internal UITimer scrollTimer;
+        internal UITimer FMFEHDPKKLOMHGJJIHNGBCPEEMFLBBPGOPDF;
+        internal UITimer KHMOFFOCFGMPBMJKIIFPKDGPJEIAJIKLLDDO;
         internal UITimer hoverTimer;
-        internal KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE host;
-        internal IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE project;
-        internal PCHDEMNCCHFHCFANGFGNACCIENCKIPBNOEEF horizontalScrollBar;
-        internal GOCEIEOHCJHMOHGEHDPNLGPEKGINPEOLBHIJ verticalScrollBar;
+        internal KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
+        internal IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+        internal PCHDEMNCCHFHCFANGFGNACCIENCKIPBNOEEF KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE;
+        internal GOCEIEOHCJHMOHGEHDPNLGPEKGINPEOLBHIJ ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA;
         internal TableLayout mainLayout;
         internal TableLayout scrollLayout;
         internal PLHNKEMBEFFLANLKODHGMNOFKNCEJAKECABM header;
         internal HDGEMLOCBNBEBHMABDNMCHNEGKGANHCCFKMC detailsView;
         internal NHNNICEJCNFEFFFPBLLLFOGLKEJIAMBOEEHO filterBox;
-        internal static int indentWidth;
-        internal static int smallSpacing;
-        internal static int mediumSpacing;
-        internal static int expanderSize;
-        internal static int checkBoxSize;
-        internal static int textPadding;
-        internal static int rowHeight;
-        internal static int iconSize;
+        internal static int GHKGOIOFMEPDEAAKINNKPMDFMONCLGGEDJGO;
+        internal static int KOGAJEHEDCOPLEGEEEEHOFKPAHEANNEDBAMG;
+        internal static int KAKELFNOACLBBFJHFJCIPFKAFJJGNADBJKFO;
+        internal static int OGDMNNHGAIPFIHMJKOJBEKKMOIFMKBIKBKNC;
+        internal static int PGJBLKNMHDIHCANONOAOMINGKFMKNGGOAJPJ;
+        internal static int MEGOKAJHHIDJFMJFNIOEJALDJBBOEBHEJHFA;
+        internal static int EFLFJJFFDOEBMJDPGKBADKDOCMEKHNNPICKO;
+        internal static int EJPJIMJJODGKJNIIOMPHBGIAJDLBFEIFLOLJ;
 
         private int GetLastVisibleRow()
         {
             // Index of the last row that can be at least partly on screen, clamped to the last
             // existing row and never below 0, so an empty list yields 0 rather than -1.
-            return MathBase.Max(MathBase.Min(this.rows.Count - 1, this.firstVisibleRow + this.GetVisibleRowCount()), 0);
+            return MathBase.Max(MathBase.Min(this.HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB.Count - 1, this.DFFJPDKLEJLONMNJJNKCPEMCMIAOEBOOHBPA + this.EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK()), 0);
         }
 
-        internal int GetSelectedIndex()
+        internal int PACHLHBBBLKJBIMDFBAJLAJKCCNMPJBFPMPN()
         {
             return this.selectedIndex;
         }
@@ -85,9 +85,9 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
             // The index is stored even when out of range; only a valid, non-null row gets its
             // context menu, otherwise the control's menu is cleared.
             this.selectedIndex = index;
-            if (index > -1 && index < this.rows.Count && this.rows[index] != null)
+            if (index > -1 && index < this.HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB.Count && this.HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB[index] != null)
             {
-                this.FBHKAEOMNODBNDNKLOIPLJBIJJDMFEJNHKLK(this.rows[index]);
+                this.FBHKAEOMNODBNDNKLOIPLJBIJJDMFEJNHKLK(this.HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB[index]);
             }
             else
             {
@@ -95,11 +95,11 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
             }
         }
 
-        internal int GetVisibleRowCount()
+        internal int EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK()
         {
             // The +1 counts a partly visible row at the bottom. Example: height 230, scroll bar
             // 30, rowHeight 20 gives 200 / 20 + 1 = 11 rows.
-            return ((base.Size.Height - this.horizontalScrollBar.Height) / rowHeight) + 1;
+            return ((base.Size.Height - this.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Height) / EFLFJJFFDOEBMJDPGKBADKDOCMEKHNNPICKO) + 1;
         }
 
         internal void ReloadNode(string first, string second, string key)
@@ -107,11 +107,11 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
             // The lines read here are not kept. The call still throws if the key is absent from
             // the project or the file cannot be read, so the node below is only reset once the
             // file is readable.
-            File.ReadAllLines(Path.Combine(project.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[key].PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), project.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[key].KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN + ".fil"), Base.TextFileFormatEncoding);
+            File.ReadAllLines(Path.Combine(LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[key].PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[key].KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN + ".fil"), Base.TextFileFormatEncoding);
             // A key that is not in nodesByName is not an error; nothing is reset.
-            if (this.nodesByName.ContainsKey(key))
+            if (this.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF.ContainsKey(key))
             {
-                MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD node = this.nodesByName[key];
+                MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD node = this.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF[key];
                 // Fresh dictionaries with the same comparer as the rest of the lookups, so name
                 // matching keeps the same case rules after the reload.
                 node.OKMIGOPIOJPIIJJHEPGDMBLILKIKIFLHKBEA = new Dictionary<string, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD>(Base.stringComparer);
@@ -124,9 +124,9 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
         {
             int index = 0;
             MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD node = null;
-            while (index < this.rows.Count)
+            while (index < this.HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB.Count)
             {
-                node = this.rows[index];
+                node = this.HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB[index];
                 // A row matches on name first; null rows are skipped, but target itself must not
                 // be null.
                 if ((node != null) && (node.DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD == target.DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD))
@@ -159,9 +159,9 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
         {
             int index = 0;
             MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD node = null;
-            while (index < this.rows.Count)
+            while (index < this.HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB.Count)
             {
-                node = this.rows[index];
+                node = this.HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB[index];
                 if ((node != null) && (node.DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD == target.DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD))
                 {
                     if ((node.MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB == null) && (target.MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB == null))
@@ -185,19 +185,19 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
         /// Must run before any layout or row math; until then rowHeight is 0 and GetVisibleRowCount
         /// divides by zero.
         /// </summary>
-        internal static void InitializeMetrics()
+        internal static void OMKGOILIFCOIPONIMJNAAKEKHAHHIEFOOOFO()
         {
             float screenResolutionFactor = Fonts.ScreenResolutionFactor;
             // Base sizes are in pixels at a factor of 1 and are truncated after scaling, e.g.
             // factor 1.25 gives rowHeight 25 and indentWidth 18.
-            indentWidth = (int)(15f * screenResolutionFactor);
-            smallSpacing = (int)(5f * screenResolutionFactor);
-            mediumSpacing = (int)(10f * screenResolutionFactor);
-            expanderSize = (int)(8f * screenResolutionFactor);
-            checkBoxSize = (int)(8f * screenResolutionFactor);
-            textPadding = (int)(4f * screenResolutionFactor);
-            rowHeight = (int)(20f * screenResolutionFactor);
-            iconSize = (int)(16f * screenResolutionFactor);
+            GHKGOIOFMEPDEAAKINNKPMDFMONCLGGEDJGO = (int)(15f * screenResolutionFactor);
+            KOGAJEHEDCOPLEGEEEEHOFKPAHEANNEDBAMG = (int)(5f * screenResolutionFactor);
+            KAKELFNOACLBBFJHFJCIPFKAFJJGNADBJKFO = (int)(10f * screenResolutionFactor);
+            OGDMNNHGAIPFIHMJKOJBEKKMOIFMKBIKBKNC = (int)(8f * screenResolutionFactor);
+            PGJBLKNMHDIHCANONOAOMINGKFMKNGGOAJPJ = (int)(8f * screenResolutionFactor);
+            MEGOKAJHHIDJFMJFNIOEJALDJBBOEBHEJHFA = (int)(4f * screenResolutionFactor);
+            EFLFJJFFDOEBMJDPGKBADKDOCMEKHNNPICKO = (int)(20f * screenResolutionFactor);
+            EJPJIMJJODGKJNIIOMPHBGIAJDLBFEIFLOLJ = (int)(16f * screenResolutionFactor);
         }
 
         ~BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD()
@@ -226,28 +226,28 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
             {
                 if (disposing)
                 {
-                    if (this.updateTimer != null)
+                    if (this.FMFEHDPKKLOMHGJJIHNGBCPEEMFLBBPGOPDF != null)
                     {
                         // Each removal builds a new delegate for the same method and target, which
                         // removes the matching handler that was added earlier; removing a handler
                         // that was never added is harmless.
-                        this.updateTimer.Elapsed -= new EventHandler<EventArgs>(this.DAOPBGJKLAJGGNMKFIJOFAJADGKFAMMBCOOG);
+                        this.FMFEHDPKKLOMHGJJIHNGBCPEEMFLBBPGOPDF.Elapsed -= new EventHandler<EventArgs>(this.DAOPBGJKLAJGGNMKFIJOFAJADGKFAMMBCOOG);
                     }
-                    if (this.scrollTimer != null)
+                    if (this.KHMOFFOCFGMPBMJKIIFPKDGPJEIAJIKLLDDO != null)
                     {
-                        this.scrollTimer.Elapsed -= new EventHandler<EventArgs>(this.BGFPIMIHFEPACJDMLOODLKMOMIKPJLCMMANB);
+                        this.KHMOFFOCFGMPBMJKIIFPKDGPJEIAJIKLLDDO.Elapsed -= new EventHandler<EventArgs>(this.BGFPIMIHFEPACJDMLOODLKMOMIKPJLCMMANB);
                     }
                     if (this.hoverTimer != null)
                     {
                         this.hoverTimer.Elapsed -= new EventHandler<EventArgs>(this.MKIGEKACHMHLKBAHIGLAGLJCGPEPFCEKKFGM);
                     }
-                    if (this.horizontalScrollBar != null)
+                    if (this.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE != null)
                     {
-                        this.horizontalScrollBar.Scroll -= new EventHandler<ScrollEventArgs>(this.PPKIHGEBCFMHIAGICGPBLCIOGKAIPBPFMIMM);
+                        this.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Scroll -= new EventHandler<ScrollEventArgs>(this.PPKIHGEBCFMHIAGICGPBLCIOGKAIPBPFMIMM);
                     }
-                    if (this.verticalScrollBar != null)
+                    if (this.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA != null)
                     {
-                        this.verticalScrollBar.Scroll -= new EventHandler<ScrollEventArgs>(this.JFGCJBEAMABADILDEMNHCMDEKLAAGKKAJDGN);
+                        this.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Scroll -= new EventHandler<ScrollEventArgs>(this.JFGCJBEAMABADILDEMNHCMDEKLAAGKKAJDGN);
                     }
                     if (this.dragTimer != null)
                     {
@@ -256,10 +256,10 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
                     base.MouseDoubleClick -= new EventHandler<MouseEventArgs>(this.IFPDGGNNILCLIDLMPBIMHOHIAKFEBPOMBKIG);
                     // The handlers that are removed belong to a different member of project than
                     // the one tested here for null.
-                    if (this.project != null && this.project.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH != null)
+                    if (this.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL != null && this.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH != null)
                     {
-                        base.DragEnter -= new EventHandler<DragEventArgs>(this.project.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KDBIJKMNOADBFFEKOJLNJLEHHHJOPNHLFLLL);
-                        base.DragDrop -= new EventHandler<DragEventArgs>(this.project.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.BHJELLELEKLKPCBBABGDCMIKMJGADGIEAIIH);
+                        base.DragEnter -= new EventHandler<DragEventArgs>(this.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KDBIJKMNOADBFFEKOJLNJLEHHHJOPNHLFLLL);
+                        base.DragDrop -= new EventHandler<DragEventArgs>(this.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.BHJELLELEKLKPCBBABGDCMIKMJGADGIEAIIH);
                     }
                     // The base control is disposed only after every handler is detached, so no
                     // timer or scroll event reaches a disposed control.

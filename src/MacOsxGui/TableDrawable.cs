@@ -187,6 +187,6 @@ namespace MacOsxGui
         /// Feeds a carriage return through the normal text input path so it behaves like a typed
         /// Enter.
         /// </summary>
-        internal void SimulateEnterKey(object sender, System.EventArgs e) => OnTextInput(new TextInputEventArgs('\r'));
+        internal void SimulateEnterKey(object sender, System.EventArgs e) => OnTextInput(new TextInputEventArgs("\r"));
     }
 }

@@ -7,7 +7,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
     using System.IO;
     using System.Runtime.CompilerServices;
 
-    internal partial class CompileFileInfo : IDisposable
+    internal partial class HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG : IDisposable
     {
         /// <summary>
         /// previousErrors and newErrors exist only between a first pass and the correction pass
@@ -17,24 +17,24 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         private List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse> newErrors;
         internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm;
         private JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE owner;
-        internal CDAJEBHHICLHBKPLBIHMOAMGMAOAFMJNGAMK filParser;
+        internal CDAJEBHHICLHBKPLBIHMOAMGMAOAFMJNGAMK CIMFGCCMFPMCEAIPEIBFHNGJOBGDAAENLLBB;
         internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH compileWorker;
         internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH referenceWorker;
         internal Eto.Forms.UITimer compileTimer;
         internal Eto.Forms.UITimer restartTimer;
         internal Eto.Forms.UITimer startTimer;
         internal Eto.Forms.UITimer gdxDiffTimer;
-        internal Process mainProcess;
+        internal Process FLDBPDFOAHBMDGDACHJOCPEPPDFMOCNCHOCA;
         internal Process gdxDiffProcess;
         internal List<GmsManager.MutterDateiUndDateiName> parentFiles;
         internal List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse> errorList;
         internal List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse> errorListCopy;
         internal Dictionary<string, List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse>> errorsByFile;
-        internal Dictionary<string, List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse>> errorsByFileCopy;
-        internal GmsManager.CommentsStruct comments;
+        internal Dictionary<string, List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse>> HJKJDAAFNJIDAJBAMDHCKLKFOEENNLGNEICL;
+        internal GmsManager.CommentsStruct DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO;
         internal NPJGBOJFGALNDDEJIMMALANGMEEBFFOAFMEC referenceData;
         internal GmsManager.LogListErrStruct logListErr;
-        internal Eto.Drawing.Color goodCompilationColor;
+        internal Eto.Drawing.Color HPFGDIDKMIAAEAJMHJKGELGABGOFCOABKJAA;
         internal Eto.Drawing.Color badCompilationColor;
         internal Eto.Drawing.Color lastCompileColor;
         internal bool isDisposing;
@@ -57,9 +57,9 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         private string noCompileBecauseChangedShortBecomesLongAbsoluteDirectoryToIndexPList;
         internal string pfadCompileGdxRefBefehl;
         internal string pfadCompileGdxRefBefehlName;
-        internal string pfadCompileGdxRefBefehlNurName;
-        internal string pfadCompileGdxRefOutputBefehl;
-        internal string mainFile;
+        internal string KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN;
+        internal string CIJPFGNCFEKCGGKIKIJFCMPOOCJKHEHOJHEN;
+        internal string KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD;
         internal string gdxDiffOutputFileName;
         internal string restartMainFile;
         internal string buildTasksAfterMainCompilationPath;
@@ -77,7 +77,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
             }
             if (a[1] != ':')
             {
-                a = MainFileDirectory + a;
+                a = PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM() + a;
             }
             return a;
         }
@@ -242,10 +242,10 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                     else
                     {
                         // An entry whose file is not among the current file names is dropped: its
-                        // file's list leaves errorsByFileCopy and the entry leaves errorListCopy.
+                        // file's list leaves HJKJDAAFNJIDAJBAMDHCKLKFOEENNLGNEICL and the entry leaves errorListCopy.
                         // copyIndex stays put because RemoveAt moves the next entry into that
                         // slot.
-                        errorsByFileCopy.Remove(dateiNameAckt);
+                        HJKJDAAFNJIDAJBAMDHCKLKFOEENNLGNEICL.Remove(dateiNameAckt);
                         errorListCopy.RemoveAt(copyIndex);
                     }
                 }
@@ -335,7 +335,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
             for (int i1 = newErrors.Count - 1; i1 >= 0; i1--)
             {
                 GmsManager.LstFileFehlerStartEndeZeileNummerKlasse a = newErrors[i1];
-                mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.OEBLEBGNAGNPJKDBFALGELFAAKAIEPGPMNIJ(a.VerzeichnisDateiName, mainFile, goodCompilationColor, comments, true, i1 == 0, false, i1 == 0, GmsManager.ErrorType.none, true);
+                mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.OEBLEBGNAGNPJKDBFALGELFAAKAIEPGPMNIJ(a.VerzeichnisDateiName, KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, HPFGDIDKMIAAEAJMHJKGELGABGOFCOABKJAA, DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, true, i1 == 0, false, i1 == 0, GmsManager.ErrorType.none, true);
                 mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[a.VerzeichnisDateiName].NAGLFBCAKODLGBNOHKLGAPAICKKPFAJFLNGE(a);
             }
         }
@@ -445,13 +445,13 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                     // The first pass takes every number.
                     if (!GAPMEFDEBGOJPAEKFPKJJNNBIKLMNIJJMHOD.Contains(z) || !CorrectErrorBool)
                     {
-                        string tmp = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.CJIPGLJEGHALGHAFABEPAALAAFNEHKAEINPC.LLECCKFFJGPODBMDJBFJKMECNDMAIKDJGJDA(mainForm, pfadCompileGdxRefOutputBefehl, MainFileDirectory, line1.Substring(28));
+                        string tmp = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.LLECCKFFJGPODBMDJBFJKMECNDMAIKDJGJDA(mainForm, CIJPFGNCFEKCGGKIKIJFCMPOOCJKHEHOJHEN, PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), line1.Substring(28));
                         // The resolved name can be null or name a file outside the current set.
                         // Such lines are dropped, which matters because fehlerCount has keys only
                         // for that set.
                         if (tmp != null && errorsByFile.ContainsKey(tmp))
                         {
-                            tmp = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.GEJFCAIKEIJCDKPOBOHOHFMFLJPCLGELNPJG(pfadCompileGdxRefOutputBefehl, MainFileDirectory, tmp);
+                            tmp = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.GEJFCAIKEIJCDKPOBOHOHFMFLJPCLGELNPJG(CIJPFGNCFEKCGGKIKIJFCMPOOCJKHEHOJHEN, PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), tmp);
                             c = new GmsManager.LstFileFehlerStartEndeZeileNummerKlasse(tmp, u - 1, w - 1, z);
                             // Copies with a smaller overall line are inserted before c, which
                             // keeps errorList in overall-line order.
@@ -473,13 +473,13 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                                 // On the first pass no copies are merged, so errorList[errorIndex]
                                 // is c itself. The fixed errors copied here are what
                                 // InsertCopiedErrors replays on the correction pass.
-                                // errorsByFileCopy[tmp] exists because LoadErrors seeds it from
+                                // HJKJDAAFNJIDAJBAMDHCKLKFOEENNLGNEICL[tmp] exists because LoadErrors seeds it from
                                 // the same names on every first pass.
                                 if (!CorrectErrorBool && CLLFBJABKBFEKLHMBKCNLGOJIOAHADMAIKNP.Contains(z))
                                 {
                                     c.fixedNormalErrorType = GmsManager.FixedNormalErrorType.fixedError;
                                     errorListCopy.Add(errorList[errorIndex]);
-                                    errorsByFileCopy[tmp].Add(errorList[errorIndex]);
+                                    HJKJDAAFNJIDAJBAMDHCKLKFOEENNLGNEICL[tmp].Add(errorList[errorIndex]);
                                     fehlerCountSecondCopy[tmp]++;
                                 }
                                 errorIndex++;
@@ -530,10 +530,10 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                 if (!CorrectErrorBool || errorListCopy == null)
                 {
                     errorListCopy = new List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse>();
-                    errorsByFileCopy = new Dictionary<string, List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse>>(GmsManager.Base.stringComparer);
+                    HJKJDAAFNJIDAJBAMDHCKLKFOEENNLGNEICL = new Dictionary<string, List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse>>(GmsManager.Base.stringComparer);
                     foreach (string d in DateiNamenHash)
                     {
-                        errorsByFileCopy.Add(d, new List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse>());
+                        HJKJDAAFNJIDAJBAMDHCKLKFOEENNLGNEICL.Add(d, new List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse>());
                     }
                 }
             }
@@ -541,10 +541,10 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
             ReadErrorFile(a, CorrectErrorBool, ref fehlerCount, ref fehlerCountSecondCopy);
         }
 
-        internal string MainFileDirectory
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal string PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM()
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return Path.GetDirectoryName(owner.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE); }
+            return Path.GetDirectoryName(owner.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE);
         }
 
         internal string WorkDirectory
@@ -553,14 +553,14 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
             get { return owner.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.EILLKEKKMMOLCCJPFHGIIEGEPIHIIMKDKAHM; }
         }
 
-        internal string OutputDirectory
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal string PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC()
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return owner.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.DCLOODBAPPEKBAPNHFJDNLBPDAKALCGAGFPA; }
+            return owner.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.DCLOODBAPPEKBAPNHFJDNLBPDAKALCGAGFPA;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        ~CompileFileInfo()
+        ~HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG()
         {
             Dispose(true);
         }
@@ -581,10 +581,10 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                 isDisposing = disposing;
                 try
                 {
-                    // mainProcess may be null or never started. Either case throws here and is
+                    // FLDBPDFOAHBMDGDACHJOCPEPPDFMOCNCHOCA may be null or never started. Either case throws here and is
                     // swallowed, as is a process that exits in between.
-                    if (!mainProcess.HasExited) { GmsManager.BaseNative.KillProcessAndChildrens(mainProcess.Id); }
-                    mainProcess = null;
+                    if (!FLDBPDFOAHBMDGDACHJOCPEPPDFMOCNCHOCA.HasExited) { GmsManager.BaseNative.KillProcessAndChildrens(FLDBPDFOAHBMDGDACHJOCPEPPDFMOCNCHOCA.Id); }
+                    FLDBPDFOAHBMDGDACHJOCPEPPDFMOCNCHOCA = null;
                 }
                 catch (Exception) { }
                 try
@@ -609,11 +609,11 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                     referenceWorker.DoWork -= new DoWorkEventHandler(ReferenceWorkerDoWork);
                     referenceWorker.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(ReferenceWorkerCompleted);
                 }
-                // The owner's data is cleared only when it belongs to this mainFile, so another
+                // The owner's data is cleared only when it belongs to this KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, so another
                 // file's data stays.
                 if (owner.HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM != null
                     && owner.HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM.LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP != null
-                    && owner.HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM.LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD == mainFile)
+                    && owner.HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM.LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD == KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD)
                 {
                     owner.HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM.LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP = null;
                     owner.HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM = null;
@@ -648,11 +648,11 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                 owner.DDHBFACPNFBPFONGDNFOFOBNGCCPJMGLAFNM.EEJEKFDOGFDELEMAIAJHPDHAAIBMLAPBCPLG = (int)progressValue;
                 if (multipassErrors)
                 {
-                    dateiNameAct1 = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.LHOFMOMOCGJAMFNPBIOOIPFCECDLHOLOMOIM(Path.GetDirectoryName(owner.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE), mainFile, ".log");
-                    if (mainForm.JIBABEOALDJOBAFCHLKGDNLGAPCBPKIFNDAI.ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN.ContainsKey(mainFile)
+                    dateiNameAct1 = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.LHOFMOMOCGJAMFNPBIOOIPFCECDLHOLOMOIM(Path.GetDirectoryName(owner.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE), KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, ".log");
+                    if (mainForm.JIBABEOALDJOBAFCHLKGDNLGAPCBPKIFNDAI.ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN.ContainsKey(KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD)
                         && owner.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.HLNMHMBCEDILDPBLCOBBJDOEKNNJKHEKCMPL(dateiNameAct1))
                     {
-                        mainForm.JIBABEOALDJOBAFCHLKGDNLGAPCBPKIFNDAI.ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN[mainFile].ILDFMAKBFIFNHHBPNKDDIIHNDADLBBGFGCHN.BHPDCMJDICGIECJKLMHMKDKNFPMOFHFIEPOG(OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.NCGLMAEEAKHBPFAAEHLPGABEHHJNABCJLJPA.OKHPMEEIKMEGHCGOLHEOJEGNIACDKENIIHBC(dateiNameAct1));
+                        mainForm.JIBABEOALDJOBAFCHLKGDNLGAPCBPKIFNDAI.ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN[KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD].ILDFMAKBFIFNHHBPNKDDIIHNDADLBBGFGCHN.BHPDCMJDICGIECJKLMHMKDKNFPMOFHFIEPOG(OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.NCGLMAEEAKHBPFAAEHLPGABEHHJNABCJLJPA.OKHPMEEIKMEGHCGOLHEOJEGNIACDKENIIHBC(dateiNameAct1));
                     }
                 }
                 owner.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP.FNBIBOJGPIMICKGJNMHOFAEOBNFPGJKMGFBN.Enabled = true;
@@ -663,7 +663,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string GetGdxDiffOutputFilePath()
         {
-            string a = pfadCompileGdxRefOutputBefehl + Path.DirectorySeparatorChar.ToString() + gdxDiffOutputFileName;
+            string a = CIJPFGNCFEKCGGKIKIJFCMPOOCJKHEHOJHEN + Path.DirectorySeparatorChar.ToString() + gdxDiffOutputFileName;
             return a;
         }
 
@@ -709,7 +709,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
             {
                 string pfad;
                 pfad = owner.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.NAGABBKAKDKJJDNIIPOKONECBKJFANLKBAHO(quelltextdatei, GetGdxDiffOutputFilePath(), this);
-                JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.LBIDEHKBPJGIDFGAGHOPAIEBKOJLILGFDOEN(mainForm, ref mainProcess, WorkDirectory, WorkDirectory, pfadCompileGdxRefBefehlNurName, pfad, returnMultipassAbortError);
+                JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.LBIDEHKBPJGIDFGAGHOPAIEBKOJLILGFDOEN(mainForm, ref FLDBPDFOAHBMDGDACHJOCPEPPDFMOCNCHOCA, WorkDirectory, WorkDirectory, KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN, pfad, returnMultipassAbortError);
             }
             catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdw(err, "Error 1016", this, GmsManager.Severity.harmless, false); }
         }
@@ -728,19 +728,19 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                 string commandoZeile = ((GmsManager.FolderFileUndCommandoZeileInStruct)b.Argument).CommandoZeileIn;
                 bool lxiErstellenTrue = ((GmsManager.FolderFileUndCommandoZeileInStruct)b.Argument).LxiErstellenTrue;
                 Process compileProcess = new Process();
-                string pfad = owner.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.NAGABBKAKDKJJDNIIPOKONECBKJFANLKBAHO(commandoZeile, pfadCompileGdxRefOutputBefehl + Path.DirectorySeparatorChar.ToString() + gdxDiffOutputFileName, this);
+                string pfad = owner.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.NAGABBKAKDKJJDNIIPOKONECBKJFANLKBAHO(commandoZeile, CIJPFGNCFEKCGGKIKIJFCMPOOCJKHEHOJHEN + Path.DirectorySeparatorChar.ToString() + gdxDiffOutputFileName, this);
                 if (lxiErstellenTrue)
                 {
-                    if (JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.BADLCBBFHGGIHMFILGDGPOJFKPAMNAIFLHJE(mainForm, ref compileProcess, MainFileDirectory, MainFileDirectory, Path.GetFileName(folderFile), pfad) != 0) { return; }
+                    if (JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.BADLCBBFHGGIHMFILGDGPOJFKPAMNAIFLHJE(mainForm, ref compileProcess, PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), Path.GetFileName(folderFile), pfad) != 0) { return; }
                 }
                 else
                 {
-                    if (JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.KLGMEPPAFBEJPCCJOMHLBDBOLFPIBIOOLPFA(mainForm, ref compileProcess, MainFileDirectory, WorkDirectory, pfadCompileGdxRefBefehlName, pfad) != 0) { return; }
+                    if (JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.KLGMEPPAFBEJPCCJOMHLBDBOLFPIBIOOLPFA(mainForm, ref compileProcess, PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), WorkDirectory, pfadCompileGdxRefBefehlName, pfad) != 0) { return; }
                 }
                 // Blocks this handler until the compiler exits.
                 compileProcess.WaitForExit();
                 compileProcess.Dispose();
-                string gdxPath = Path.Combine(OutputDirectory, pfadCompileGdxRefBefehlName + ".gdx");
+                string gdxPath = Path.Combine(PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), pfadCompileGdxRefBefehlName + ".gdx");
                 GmsManager.ErrorType errorType;
                 // A missing .gdx file is treated as a failed compile. The command line is checked
                 // first for a more specific message.
@@ -774,14 +774,14 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                     && GmsManager.BaseUni.SteuerungsDateiInformationen.CompileCreateRefTrue
                     && GmsManager.BaseUni.SteuerungsDateiInformationen.CompileCreateFilTrue)
                 {
-                    string kopierPfadString = FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC.AONKMOKDEDOMJIFAKCJBIJCBLFDDLOECPIBG.AEMPBOMGJMNBLCJHGGGBIOFFNNMGJOIEMPBF(this, MainFileDirectory, mainFile, "");
+                    string kopierPfadString = FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC.AONKMOKDEDOMJIFAKCJBIJCBLFDDLOECPIBG.AEMPBOMGJMNBLCJHGGGBIOFFNNMGJOIEMPBF(this, PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, "");
                     if (ReadReferenceFiles(ref b, kopierPfadString))
                     {
-                        b.Result = new AMEMJKPAONNKPCEMNNJGMGHHHPGFBLHAIEEE(JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM, mainFile, referenceData);
+                        b.Result = new AMEMJKPAONNKPCEMNNJGMGHHHPGFBLHAIEEE(JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM, KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, referenceData);
                     }
                     else
                     {
-                        b.Result = new AMEMJKPAONNKPCEMNNJGMGHHHPGFBLHAIEEE(JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM, mainFile, null);
+                        b.Result = new AMEMJKPAONNKPCEMNNJGMGHHHPGFBLHAIEEE(JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM, KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, null);
                     }
                     return;
                 }
@@ -804,11 +804,11 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         private void ProcessCompilationResult(PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA compileResult)
         {
             DoWorkEventArgs b = new DoWorkEventArgs(new object());
-            filParser.IAFLCKOHKCHNCBDFLLLEMIOBPHGFGPKJPIDG(ref b, Path.Combine(OutputDirectory, pfadCompileGdxRefBefehlName + ".fil"), pfadCompileGdxRefOutputBefehl, MainFileDirectory, errorsByFileCopy, false, out ADAJKADFCOHJKCFJMLDKHEECIPAGMCBMCHLK);
+            CIMFGCCMFPMCEAIPEIBFHNGJOBGDAAENLLBB.IAFLCKOHKCHNCBDFLLLEMIOBPHGFGPKJPIDG(ref b, Path.Combine(PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), pfadCompileGdxRefBefehlName + ".fil"), CIJPFGNCFEKCGGKIKIJFCMPOOCJKHEHOJHEN, PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), HJKJDAAFNJIDAJBAMDHCKLKFOEENNLGNEICL, false, out ADAJKADFCOHJKCFJMLDKHEECIPAGMCBMCHLK);
             errorList = new List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse>();
             if (owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.Count > 0)
             {
-                LoadErrorsAfterCompilation(Path.Combine(OutputDirectory, pfadCompileGdxRefBefehlName + ".err"), true);
+                LoadErrorsAfterCompilation(Path.Combine(PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), pfadCompileGdxRefBefehlName + ".err"), true);
             }
             mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.IGAKDBJKCJBKOKCCNEAAEACBNOPBNIHHNBMM(this);
             lastCompileColor = Eto.Drawing.Colors.Black;
@@ -821,13 +821,13 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
             try
             {
                 // An exception result turns the colour red and, if the owner's current entry
-                // belongs to mainFile, recolours the label before the error is reported. No type
+                // belongs to KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, recolours the label before the error is reported. No type
                 // branch below matches it.
                 if (!b.Cancelled && HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.PLLAAEAPEHLBBFDMKLPLDIBGHCFPFPODBHDO(b.Result))
                 {
                     lastCompileColor = Eto.Drawing.Colors.Red;
                     if (owner.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD)
-                        && owner.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD].KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD == mainFile)
+                        && owner.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD].KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD == KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD)
                     {
                         owner.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.TextColor = lastCompileColor;
                         owner.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.Invalidate();
@@ -837,12 +837,12 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                 if (multipassErrors)
                 {
                     multipassErrors = false;
-                    logFile = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.LHOFMOMOCGJAMFNPBIOOIPFCECDLHOLOMOIM(Path.GetDirectoryName(owner.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE), mainFile, ".log");
-                    if (mainForm.JIBABEOALDJOBAFCHLKGDNLGAPCBPKIFNDAI.ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN.ContainsKey(mainFile)
+                    logFile = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.LHOFMOMOCGJAMFNPBIOOIPFCECDLHOLOMOIM(Path.GetDirectoryName(owner.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE), KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, ".log");
+                    if (mainForm.JIBABEOALDJOBAFCHLKGDNLGAPCBPKIFNDAI.ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN.ContainsKey(KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD)
                         && owner.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.HLNMHMBCEDILDPBLCOBBJDOEKNNJKHEKCMPL(logFile))
                     {
-                        mainForm.JIBABEOALDJOBAFCHLKGDNLGAPCBPKIFNDAI.ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN[mainFile].HPOFLDPNCNCAJIEADNNIGBMGPFACOLJELANA.Enabled = true;
-                        mainForm.JIBABEOALDJOBAFCHLKGDNLGAPCBPKIFNDAI.ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN[mainFile].ILDFMAKBFIFNHHBPNKDDIIHNDADLBBGFGCHN.BHPDCMJDICGIECJKLMHMKDKNFPMOFHFIEPOG(OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.NCGLMAEEAKHBPFAAEHLPGABEHHJNABCJLJPA.OKHPMEEIKMEGHCGOLHEOJEGNIACDKENIIHBC(logFile));
+                        mainForm.JIBABEOALDJOBAFCHLKGDNLGAPCBPKIFNDAI.ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN[KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD].HPOFLDPNCNCAJIEADNNIGBMGPFACOLJELANA.Enabled = true;
+                        mainForm.JIBABEOALDJOBAFCHLKGDNLGAPCBPKIFNDAI.ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN[KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD].ILDFMAKBFIFNHHBPNKDDIIHNDADLBBGFGCHN.BHPDCMJDICGIECJKLMHMKDKNFPMOFHFIEPOG(OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.NCGLMAEEAKHBPFAAEHLPGABEHHJNABCJLJPA.OKHPMEEIKMEGHCGOLHEOJEGNIACDKENIIHBC(logFile));
                     }
                 }
                 startTimer.Enabled = false;
@@ -871,7 +871,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                     ShowCompilationResult();
                 }
                 if (owner.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD)
-                    && owner.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD].KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD == mainFile)
+                    && owner.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD].KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD == KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD)
                 {
                     owner.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.TextColor = lastCompileColor;
                     owner.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.Invalidate();
@@ -883,7 +883,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         }
 
         /// <summary>
-        /// Acts only on a file of this mainFile that is known to filParser and listed by the owner,
+        /// Acts only on a file of this KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD that is known to CIMFGCCMFPMCEAIPEIBFHNGJOBGDAAENLLBB and listed by the owner,
         /// and a DifferentHardDrive status is never overwritten. The first call position whose line
         /// contains ":\" marks the file AbsolutePathNamesInFile and ends the check. If no line
         /// does, any earlier warning is reset to None.
@@ -892,11 +892,11 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         private void CheckAbsolutePathsInFile(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA a)
         {
             if (!owner.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(a.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC)) return;
-            if (owner.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[a.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC].KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD != mainFile) return;
-            if (!filParser.EGFKCAGAKKPLPPKDOKNJNBOFKNKBENCKAJKG.ContainsKey(a.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC)) return;
+            if (owner.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[a.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC].KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD != KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD) return;
+            if (!CIMFGCCMFPMCEAIPEIBFHNGJOBGDAAENLLBB.EGFKCAGAKKPLPPKDOKNJNBOFKNKBENCKAJKG.ContainsKey(a.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC)) return;
             if (!owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.HLNMHMBCEDILDPBLCOBBJDOEKNNJKHEKCMPL(a.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC)) return;
             if (owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[a.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC].NGNEHIAPGGBIGEGHMAHPPHCDGOFFCNIGNJFL == GmsManager.WarningNoUpdateBecauseOfPathNameEnum.DifferentHardDrive) return;
-            List<int> libList = filParser.EGFKCAGAKKPLPPKDOKNJNBOFKNKBENCKAJKG[a.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC].PositionenCallsInDateiStartListe;
+            List<int> libList = CIMFGCCMFPMCEAIPEIBFHNGJOBGDAAENLLBB.EGFKCAGAKKPLPPKDOKNJNBOFKNKBENCKAJKG[a.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC].PositionenCallsInDateiStartListe;
             for (int i = 0; i < libList.Count; i++)
             {
                 // Call positions past the last line are skipped.
@@ -934,19 +934,19 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         {
             try
             {
-                string pfadFILEWIN = Path.Combine(OutputDirectory, d + ".fil");
+                string pfadFILEWIN = Path.Combine(PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), d + ".fil");
                 if (!File.Exists(pfadFILEWIN)) { return false; }
                 if (referenceData == null) { referenceData = new NPJGBOJFGALNDDEJIMMALANGMEEBFFOAFMEC(mainForm); }
-                if (!filParser.IAFLCKOHKCHNCBDFLLLEMIOBPHGFGPKJPIDG(ref b, pfadFILEWIN, pfadCompileGdxRefOutputBefehl, MainFileDirectory, errorsByFileCopy, true, out ADAJKADFCOHJKCFJMLDKHEECIPAGMCBMCHLK)) { return false; }
+                if (!CIMFGCCMFPMCEAIPEIBFHNGJOBGDAAENLLBB.IAFLCKOHKCHNCBDFLLLEMIOBPHGFGPKJPIDG(ref b, pfadFILEWIN, CIJPFGNCFEKCGGKIKIJFCMPOOCJKHEHOJHEN, PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), HJKJDAAFNJIDAJBAMDHCKLKFOEENNLGNEICL, true, out ADAJKADFCOHJKCFJMLDKHEECIPAGMCBMCHLK)) { return false; }
                 if (b.Cancel) { return true; }
-                string pfadGDXWIN = Path.Combine(OutputDirectory, d + ".gdx");
+                string pfadGDXWIN = Path.Combine(PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), d + ".gdx");
                 if (File.Exists(pfadGDXWIN))
                 {
                     GmsManager.ErrorType errorType;
                     JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM = new PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA(mainForm, pfadGDXWIN, true, false, out errorType);
                     if (errorType != GmsManager.ErrorType.none) { b.Cancel = true; }
                     if (b.Cancel) { return true; }
-                    referenceData.IIOHIKACAEOCEBAADOLNILDGKPDFFIKONLDM(ref b, this, JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM, Path.Combine(OutputDirectory, d + ".ref"));
+                    referenceData.IIOHIKACAEOCEBAADOLNILDGKPDFFIKONLDM(ref b, this, JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM, Path.Combine(PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), d + ".ref"));
                     CKFDBNNKJBNCBGALIHLDPFBMOAOFOLELDOIG = referenceData.CKFDBNNKJBNCBGALIHLDPFBMOAOFOLELDOIG;
                 }
             }
@@ -968,15 +968,15 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                 if (lastCompileColor != Eto.Drawing.Colors.Black) return;
                 try { if (gdxDiffProcess != null) { if (gdxDiffProcess.HasExited == false) return; } } catch (Exception) { }
                 LoadErrors(fileName, CorrectErrorBool, ADAJKADFCOHJKCFJMLDKHEECIPAGMCBMCHLK);
-                if (owner.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(mainFile))
+                if (owner.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD))
                 {
                     IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA ctime = null;
-                    ctime = owner.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[mainFile];
+                    ctime = owner.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD];
                     // Positions are adjusted here only on a first pass; ShowCompilationResult
                     // adjusts after its own correction pass.
                     if (ctime != null && CorrectErrorBool == false)
                     {
-                        AdjustErrorPositionsOfFile(mainFile, ctime.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC);
+                        AdjustErrorPositionsOfFile(KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, ctime.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC);
                     }
                     ctime.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.PCLNCAPNCBDAPDEKMAAGNFKLBECEGEDEBJNG.Enabled = true;
                     compileTimerBool = true;
@@ -989,7 +989,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         }
 
         /// <summary>
-        /// Does nothing unless errorList exists and the owner's current entry belongs to mainFile,
+        /// Does nothing unless errorList exists and the owner's current entry belongs to KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD,
         /// so another file's compile cannot overwrite the count.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -998,7 +998,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
             if (errorList == null) return;
             if (owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == null) return;
             if (owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP == null) return;
-            if (owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD != mainFile) return;
+            if (owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD != KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD) return;
             owner.DDHBFACPNFBPFONGDNFOFOBNGCCPJMGLAFNM.EEJEKFDOGFDELEMAIAJHPDHAAIBMLAPBCPLG = 0;
             owner.DDHBFACPNFBPFONGDNFOFOBNGCCPJMGLAFNM.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN = "Errors: " + errorList.Count;
             owner.DDHBFACPNFBPFONGDNFOFOBNGCCPJMGLAFNM.KCHNAFEBDEHJOLODHDDBOBBIAFJGFPOOHIHG(owner.DDHBFACPNFBPFONGDNFOFOBNGCCPJMGLAFNM.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN, false);
@@ -1022,14 +1022,14 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                 bool isXZero = true;
                 // If the process is null or was never started, HasExited throws and isXZero stays
                 // true, so the run counts as finished.
-                try { isXZero = mainProcess.HasExited; } catch (Exception) { }
+                try { isXZero = FLDBPDFOAHBMDGDACHJOCPEPPDFMOCNCHOCA.HasExited; } catch (Exception) { }
                 if (isXZero == true)
                 {
                     try
                     {
                         // The run ends once the .fil output exists, or otherwise on the twelfth
                         // tick after exit, when compileWaitCount has passed 10.
-                        if (compileWaitCount > 10 || File.Exists(Path.Combine(OutputDirectory, pfadCompileGdxRefBefehlNurName + ".fil")))
+                        if (compileWaitCount > 10 || File.Exists(Path.Combine(PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN + ".fil")))
                         {
                             compileTimer.Enabled = false;
                             compileWaitCount = 0;
@@ -1037,14 +1037,14 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                             owner.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP.FNBIBOJGPIMICKGJNMHOFAEOBNFPGJKMGFBN.Enabled = true;
                             // The NurName outputs are copied over the Name files only when the
                             // .err file exists; the .fil copy depends on that same check.
-                            if (File.Exists(Path.Combine(OutputDirectory, pfadCompileGdxRefBefehlNurName + ".err")))
+                            if (File.Exists(Path.Combine(PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN + ".err")))
                             {
-                                File.Copy(Path.Combine(OutputDirectory, pfadCompileGdxRefBefehlNurName + ".err"), Path.Combine(OutputDirectory, pfadCompileGdxRefBefehlName + ".err"), true);
-                                File.Copy(Path.Combine(OutputDirectory, pfadCompileGdxRefBefehlNurName + ".fil"), Path.Combine(OutputDirectory, pfadCompileGdxRefBefehlName + ".fil"), true);
+                                File.Copy(Path.Combine(PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN + ".err"), Path.Combine(PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), pfadCompileGdxRefBefehlName + ".err"), true);
+                                File.Copy(Path.Combine(PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN + ".fil"), Path.Combine(PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), pfadCompileGdxRefBefehlName + ".fil"), true);
                             }
                             if (owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.Count > 0)
                             {
-                                referenceWorker.JJGOKINIDFPCKFDBMNKMHEPAPEPJHDLOLOKI(mainFile);
+                                referenceWorker.JJGOKINIDFPCKFDBMNKMHEPAPEPJHDLOLOKI(KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD);
                             }
                         }
                         else
@@ -1073,12 +1073,12 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                     // only from the new run. File.Delete does not fail on a missing file. A file
                     // in use throws; the timer is then re-armed to retry on the next tick, and no
                     // compile starts.
-                    File.Delete(Path.Combine(OutputDirectory, pfadCompileGdxRefBefehlNurName + ".err"));
-                    File.Delete(Path.Combine(OutputDirectory, pfadCompileGdxRefBefehlNurName + ".fil"));
-                    File.Delete(Path.Combine(OutputDirectory, pfadCompileGdxRefBefehlNurName + ".lst"));
-                    File.Delete(Path.Combine(OutputDirectory, pfadCompileGdxRefBefehlNurName + ".gdx"));
-                    File.Delete(Path.Combine(OutputDirectory, pfadCompileGdxRefBefehlNurName + ".sym"));
-                    File.Delete(Path.Combine(OutputDirectory, pfadCompileGdxRefBefehlNurName + ".dmp"));
+                    File.Delete(Path.Combine(PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN + ".err"));
+                    File.Delete(Path.Combine(PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN + ".fil"));
+                    File.Delete(Path.Combine(PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN + ".lst"));
+                    File.Delete(Path.Combine(PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN + ".gdx"));
+                    File.Delete(Path.Combine(PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN + ".sym"));
+                    File.Delete(Path.Combine(PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN + ".dmp"));
                 }
                 catch (Exception) { restartTimer.Enabled = true; return; }
                 compileWaitCount = 0;
@@ -1089,7 +1089,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                 // still running is killed before the new start.
                 if (compileTimer.Enabled)
                 {
-                    try { if (!mainProcess.HasExited) { GmsManager.BaseNative.KillProcessAndChildrens(mainProcess.Id); } } catch (Exception) { }
+                    try { if (!FLDBPDFOAHBMDGDACHJOCPEPPDFMOCNCHOCA.HasExited) { GmsManager.BaseNative.KillProcessAndChildrens(FLDBPDFOAHBMDGDACHJOCPEPPDFMOCNCHOCA.Id); } } catch (Exception) { }
                 }
                 StartCompilation(restartMainFile);
             }
@@ -1106,7 +1106,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
             try
             {
                 string d = (string)b.Argument;
-                if (ReadReferenceFiles(ref b, pfadCompileGdxRefBefehlNurName))
+                if (ReadReferenceFiles(ref b, KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN))
                 {
                     b.Result = new ReferenceWorkResult(d, referenceData);
                 }
@@ -1119,7 +1119,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         }
 
         /// <summary>
-        /// a is the owner's current name only when that entry belongs to mainFile. Otherwise error
+        /// a is the owner's current name only when that entry belongs to KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD. Otherwise error
         /// loading and the owner refresh below are skipped.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1130,7 +1130,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
             IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA e;
             if (owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() != null
                 && owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP != null
-                && owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD == mainFile)
+                && owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD == KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD)
             {
                 a = owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD;
             }
@@ -1153,17 +1153,17 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                 }
                 // Runs the correction pass: the fresh error file is merged with the first pass's
                 // fixed errors and then compared.
-                LoadErrors(Path.Combine(OutputDirectory, pfadCompileGdxRefBefehlName + ".err"), true, ADAJKADFCOHJKCFJMLDKHEECIPAGMCBMCHLK);
+                LoadErrors(Path.Combine(PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), pfadCompileGdxRefBefehlName + ".err"), true, ADAJKADFCOHJKCFJMLDKHEECIPAGMCBMCHLK);
                 AdjustErrorPositionsOfFile(a, c.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC);
                 owner.BKBELHNCPMKDEGHINHJLLMGMIMIMBJMELHCG.KKMBFPKFHEKGBIMIDBLJHNHBEAAFJJEIJCDC(ref errorList);
             }
             CheckAbsolutePaths();
             if (a != "") { owner.PKIOFAAMJLIPLEKCJGLEACEFAIEMPOEMIPIK(true, true); }
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.OOAKLBEOKKAMMPJAILJEBCOJFNCOHGLKOFCA(MainFileDirectory, mainFile);
-            owner.HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC.BLFGDJPFCJLFBLIJCOOEOEALEHLKCNCAHDPG(owner.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.CHIIPFBDIOPMBKNKEKJDJPNMPGNKHBDJJHAJ, MainFileDirectory, mainFile);
-            owner.HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC.IJNALFJBJMOGFAPCFMLJAPILALNMJHDOLNJO(owner.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.CHIIPFBDIOPMBKNKEKJDJPNMPGNKHBDJJHAJ, MainFileDirectory, mainFile, pfadCompileGdxRefBefehlNurName + ".fil");
-            var fileEntry = owner.HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF[mainFile];
-            owner.HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF[mainFile] = fileEntry;
+            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.OOAKLBEOKKAMMPJAILJEBCOJFNCOHGLKOFCA(PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD);
+            owner.HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC.BLFGDJPFCJLFBLIJCOOEOEALEHLKCNCAHDPG(owner.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.CHIIPFBDIOPMBKNKEKJDJPNMPGNKHBDJJHAJ, PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD);
+            owner.HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC.IJNALFJBJMOGFAPCFMLJAPILALNMJHDOLNJO(owner.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.CHIIPFBDIOPMBKNKEKJDJPNMPGNKHBDJJHAJ, PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN + ".fil");
+            var fileEntry = owner.HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF[KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD];
+            owner.HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF[KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD] = fileEntry;
             owner.HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC.PFPJFCCOAEFCKDAGDAIILKJJJEKFNMFEMMNI(fileEntry);
             owner.HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC.CPGGHPANGNDJFFIMKNIIBBABGBLDKHHJKMDL();
             owner.CLLMOAMAJLGNAPIAAIBEEIEECNMNCNKPDGAJ = true;
@@ -1201,15 +1201,15 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                     if (returnMultipassAbortError)
                     {
                         returnMultipassAbortError = false;
-                        dumpFile = Path.Combine(OutputDirectory, pfadCompileGdxRefBefehlNurName + ".dmp");
-                        mainDumpFile = Path.Combine(Path.GetDirectoryName(mainForm.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE), Path.GetFileNameWithoutExtension(mainFile) + ".dmp");
+                        dumpFile = Path.Combine(PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN + ".dmp");
+                        mainDumpFile = Path.Combine(Path.GetDirectoryName(mainForm.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE), Path.GetFileNameWithoutExtension(KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD) + ".dmp");
                         if (mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(mainDumpFile))
                         {
                             mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.KCPONGMDEGCOOAMLFIMIPAHCBBHOIFFPAENC(mainDumpFile, this, false, false, false);
                         }
                         if (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(mainForm, dumpFile, mainDumpFile))
                         {
-                            mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.INKHJLHFMCMCEMGDKDDMGNNIOIODJPJMIPKA(mainDumpFile, mainFile, true, false, GmsManager.ErrorType.none);
+                            mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.INKHJLHFMCMCEMGDKDDMGNNIOIODJPJMIPKA(mainDumpFile, KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, true, false, GmsManager.ErrorType.none);
                         }
                     }
                     referenceData = ((ReferenceWorkResult)b.Result).ReferenceData;

@@ -435,7 +435,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                     }
                     catch (Exception e)
                     {
-                        GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdv(e, "14304", symbolAufruf, Severity.harmless);
+                        GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt(e, "14304", symbolAufruf, Severity.harmless);
                         return ErrorType.EventError;
                     }
                     // Unreachable after the check above, because -1 has already returned.
@@ -475,7 +475,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                                 }
                                 catch (Exception e_2)
                                 {
-                                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdv(e_2, "Error 14303b", symbolAufruf, Severity.harmless);
+                                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt(e_2, "Error 14303b", symbolAufruf, Severity.harmless);
                                     return ErrorType.EventError;
                                 }
                             }
@@ -528,7 +528,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
             {
                 return EICIBIGPCMADPDLIBJAACFCLFOEABCGEIDLP[ZumSetgehoeren];
             }
-            string schluessel = CJIPGLJEGHALGHAFABEPAALAAFNEHKAEINPC.LLECCKFFJGPODBMDJBFJKMECNDMAIKDJGJDA(
+            string schluessel = FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.LLECCKFFJGPODBMDJBFJKMECNDMAIKDJGJDA(
                 DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, CIJPFGNCFEKCGGKIKIJFCMPOOCJKHEHOJHEN,
                 MFBDIIKONBJPGIGDMHMKHDEHMNEBBMCPLDOF, RestZusammensetzen(teile));
             schluessel = FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.GEJFCAIKEIJCDKPOBOHOHFMFLJPCLGELNPJG(

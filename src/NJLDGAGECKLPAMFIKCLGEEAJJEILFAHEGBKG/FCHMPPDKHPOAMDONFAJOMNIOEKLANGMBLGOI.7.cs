@@ -54,7 +54,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 					basisAuswahlItem.Items.Add(eintrag.Value.DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD, ImageAndFontBase.CreateFilledBitmapColorMutterDatei(FarbenEinesElementes), HHGABOPIAEOGIIDFLBAAFHNEMMEIBBAJAJAH);
 				}
 			}
-			if (EJIAKHMABLANFBCGOCDPNBHMAHEEOJEKNGNC.BildSchluessel != FileImageKeys.Base)
+			if (EJIAKHMABLANFBCGOCDPNBHMAHEEOJEKNGNC.GKLDPKPFNPEJEEMBAMOBPGDCDFFPDHJAEGIC != FileImageKeys.Base)
 				basisAuswahlItem.Items.Add("<none>", (Image)null, HEABDLAPJCODBFDHCMNECOPOHHCBIIGAFAON);
 			basisAuswahlItem.Text = "Select associated Base File...";
 			basisAuswahlItem.Image = GmsManager.ImageAndFontBase.TreeViewFileImages[GmsManager.FileImageKeys.Base];
@@ -63,18 +63,18 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 			// The extension keeps its leading dot and is lowercased, so the comparisons below
 			// ignore case. A file without an extension yields an empty string and gets the
 			// highlighting toggle.
-			string Endung = Path.GetExtension(EJIAKHMABLANFBCGOCDPNBHMAHEEOJEKNGNC.DateiPfad).ToLower();
+			string Endung = Path.GetExtension(EJIAKHMABLANFBCGOCDPNBHMAHEEOJEKNGNC.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD).ToLower();
 			// A file counts as its own base only when its path equals the base's path exactly, as
 			// a case-sensitive string comparison.
-			var istEigeneBasis = EJIAKHMABLANFBCGOCDPNBHMAHEEOJEKNGNC.ZugehoerigeBasis != null
-				&& EJIAKHMABLANFBCGOCDPNBHMAHEEOJEKNGNC.DateiPfad == EJIAKHMABLANFBCGOCDPNBHMAHEEOJEKNGNC.ZugehoerigeBasis.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD;
+			var istEigeneBasis = EJIAKHMABLANFBCGOCDPNBHMAHEEOJEKNGNC.LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP != null
+				&& EJIAKHMABLANFBCGOCDPNBHMAHEEOJEKNGNC.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD == EJIAKHMABLANFBCGOCDPNBHMAHEEOJEKNGNC.LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD;
 			if (istEigeneBasis)
 			{
 				var ItemToChangeColor = new Eto.Forms.ButtonMenuItem();
 				ItemToChangeColor.Text = "Change color of this base file...";
 				// This requires that the file's own path is a key in the color dictionary; the
 				// indexer throws KeyNotFoundException otherwise.
-				ItemToChangeColor.Image = ImageAndFontBase.CreateFilledBitmapColorMutterDatei(BasisDatei.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[EJIAKHMABLANFBCGOCDPNBHMAHEEOJEKNGNC.DateiPfad].HPFGDIDKMIAAEAJMHJKGELGABGOFCOABKJAA);
+				ItemToChangeColor.Image = ImageAndFontBase.CreateFilledBitmapColorMutterDatei(BasisDatei.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[EJIAKHMABLANFBCGOCDPNBHMAHEEOJEKNGNC.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD].HPFGDIDKMIAAEAJMHJKGELGABGOFCOABKJAA);
 
 				// Colors already used by any base file are collected so the submenu offers only
 				// free colors. If every predefined color is taken, the submenu stays empty.
@@ -100,8 +100,8 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 
 			// Extra base-related items are added only when the file belongs to a base. The menu is
 			// passed by ref so the helper may extend or replace it.
-			if (EJIAKHMABLANFBCGOCDPNBHMAHEEOJEKNGNC.ZugehoerigeBasis != null)
-				GKLEEEKGNPAIEIAIDHLNNNIOPPIEDFKLEDHE(ref kontextMenu, EJIAKHMABLANFBCGOCDPNBHMAHEEOJEKNGNC.DateiPfad);
+			if (EJIAKHMABLANFBCGOCDPNBHMAHEEOJEKNGNC.LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP != null)
+				GKLEEEKGNPAIEIAIDHLNNNIOPPIEDFKLEDHE(ref kontextMenu, EJIAKHMABLANFBCGOCDPNBHMAHEEOJEKNGNC.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD);
 
 			// Highlighting is not toggled for .gms, .lst or .log files. Both labels use the same
 			// handler, and the text reflects whether the extension is currently in the list.
@@ -168,23 +168,23 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 
 		internal partial class CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB
 		{
-			internal Eto.Forms.Panel InhaltsPanel;
-			internal FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI Besitzer;
+			internal Eto.Forms.Panel EILLHFIFNEEENJCBLHNCLDNLAIIAGAPJOFHE;
+			internal FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI OFFBOLEEKGLEMMDMEMJFMNNFHNIIKINPHOKB;
 			internal TabControlTyp TabTyp;
-			internal NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG ZugehoerigeBasis;
-			internal bool IstMarkiert;
-			internal WarningNoUpdateBecauseOfPathNameEnum PfadNamenWarnung;
-			internal int Wert1;
-			internal int Wert2;
-			internal int Wert3;
-			internal int Wert4;
-			internal int Wert5;
-			internal int Wert6;
-			internal string DateiPfad;
-			internal string Zusatztext1;
-			internal string Zusatztext2;
+			internal NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP;
+			internal bool GNEBJOEJMNLKKGOAFIKHBIHIHGBFPDHAMOFP;
+			internal WarningNoUpdateBecauseOfPathNameEnum NGNEHIAPGGBIGEGHMAHPPHCDGOFFCNIGNJFL;
+			internal int LJCNIIIKEEOBLJMKMNGGJKAGBAEPNLPMELDO;
+			internal int FCOAFFFJLKPICKNNBKEHIBMCJHJPNLHOBCEI;
+			internal int DPMAEFDKGODIJMMEFNLGOCHKHDLHHEFJCPAE;
+			internal int BIFEIIEFGIINEBBMNKCCGGMDMBOEBKADPFOI;
+			internal int IMMDKEHGGPDPGJHFBPNHJNIJOEFLOBANJCCE;
+			internal int EEJEKFDOGFDELEMAIAJHPDHAAIBMLAPBCPLG;
+			internal string GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD;
+			internal string KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN;
+			internal string JAFFBDHLCONNIIPKJGCDFDOBBFLJIHMCFOJG;
 			internal string Zusatztext3;
-			internal FileImageKeys BildSchluessel;
+			internal FileImageKeys GKLDPKPFNPEJEEMBAMOBPGDCDFFPDHJAEGIC;
 
 			/// <summary>
 			/// Content forwards to InhaltsPanel, so InhaltsPanel must be assigned before either
@@ -195,12 +195,12 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
-					return InhaltsPanel.Content;
+					return EILLHFIFNEEENJCBLHNCLDNLAIIAGAPJOFHE.Content;
 				}
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				set
 				{
-					InhaltsPanel.Content = value;
+					EILLHFIFNEEENJCBLHNCLDNLAIIAGAPJOFHE.Content = value;
 				}
 			}
 		}

@@ -12,41 +12,41 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 internal partial class FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI
 {
     internal BCOIEGCFPHAHHPANCIAPDKCNFNLEKGNLNOIJ hostControl;
-    internal Panel headerPanel;
-    internal Panel contentPanel;
+    internal Panel IHHPLPBMJKDAKEKHLBKOIEMKELAGAKBHCOIB;
+    internal Panel EFCLKLDEFLPHIKGKPDFKBPHBJAKJJGPEFMEP;
     HOBELCKLKGIGIKMNPPKKEMKFEEDDPJANFOHN contentPresenter;
-    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm;
+    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
     GmsManager.TabControlTyp tabControlType;
-    internal CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB hoverTab;
-    internal CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB mouseDownTab;
-    internal CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB closeTab;
-    CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB lastTab;
-    internal HFAPNHADLLALPFHMPMPFNBILKAFFAHLPEFPH tabs;
-    internal UITimer refreshTimer;
-    UITimer scrollTimer, hoverTimer;
-    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.COFMFMMPMIIFKNEFLEBEJKELEOPAFKDLFJPC popup;
-    ContextMenu contextMenu;
+    internal CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB EJIAKHMABLANFBCGOCDPNBHMAHEEOJEKNGNC;
+    internal CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB DKOEBJFLNIKKKMDIIOKMCADJHCKNFMLCLHCF;
+    internal CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB CPPOCJOKFGDFLKBBNJENBLMHMOCLKEOIFCHH;
+    CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB MJGGDCONICFBJIKPCOOPJGJEJLEHCIILMKPM;
+    internal HFAPNHADLLALPFHMPMPFNBILKAFFAHLPEFPH JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE;
+    internal UITimer FNBIBOJGPIMICKGJNMHOFAEOBNFPGJKMGFBN;
+    UITimer MIHGDLMOAONKJHOHOKOLJONFDKKILFDONBPJ, DAHIFCMKPIGLJFBHGOAIMECEBCNCKJBKMDPC;
+    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.COFMFMMPMIIFKNEFLEBEJKELEOPAFKDLFJPC EIPKNNHKLHENINPAGKCGJLEHHOJLINMIKEGC;
+    ContextMenu MCFKDOPDINADFLFEMGBKKHMKDDPKFDLJLEGM;
     internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PCHDEMNCCHFHCFANGFGNACCIENCKIPBNOEEF menuButton;
     internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GOCEIEOHCJHMOHGEHDPNLGPEKGINPEOLBHIJ navigationButtons;
-    internal Drawable drawable;
-    Point mouseDownLocation;
-    internal static Font NormalFont;
+    internal Drawable FEFAKFFAPMEGGBCIKJBNMNIMKBLNACPFOMPK;
+    Point ACFPNHMJICCJDENNPLDDBJGHIFAAJCPKHEKL;
+    internal static Font HDCMGGFPIKIBJGAPLBLJNKPAEHAPFOOCIPFB;
     internal static Font BoldFont;
     internal GmsManager.ErrorType errorType;
     bool isDragging;
-    int offsetX, offsetY;
-    internal static int MaxTabWidth, TabSpacing,
-        IconSize, TextPadding, TabHeight, StripHeight, CloseButtonTop, CornerRadius, BorderWidth, CloseButtonPadding,
-        CloseButtonSize, CloseButtonMargin;
-    int hoverIndex;
+    int LOCPAHJILLDKHBJPPBAOOIMLHCELFBADIPGC, LODKJCMAKAPMIGFMJAMJOKEJGGBDCJDNBJAM;
+    internal static int LKGGNMKIMAPCKDIDAABPGCHOMKNPHIBBKNJI, GMLFIENFAIDAMIKIJDIDEKMFKNDJKMABENHK,
+        OJIBOHFEDAAAHCEBKAAKOGPGDDHKFMPJMDHB, AILFFCODFCLOJAOBKEJPEBONCJNIDDHJHABN, HEDBBOGPPPNIMPHNAPLEOLGGPJDMLCHEEAKG, IHLIIBKOAIEEPGMIKOLBJNFLINIDELBLOGJI, GCHCDPILHBLDMLDMCLPIOJMAJDNKMGNNGHDB, FNFBEFFCHEFEPMIBJNFCLOAHMDBFCIGKCFGD, GEDDMLONCADPAOODJFFFOOJDGKDODEIBAEKN, EJLFBLHLNKNJJNGNMOOINKBCNHFCGBPALAIO,
+        LIBELGDOBEOECBPOIFNEBCHPBPHGLLGCAEBP, DIBDGKJPBHHPJIMEPCBHNFKCBEEBEDHMMMHG;
+    int HLHLCCCEBPPJIOPDAEMIFCGLIMFAKDOPPEGC;
     internal int scrollPosition;
-    internal static int TabMargin;
-    internal int selectedIndex;
+    internal static int FNEBDHBOLBNNEFHNJCNBCEEKKFCHPHMKAECN;
+    internal int PBBKLMGCLIDCHFLIAJPGKHHMGIPOPGIBLANM;
     string lastText;
-    EventHandler<KFBDCNLMFIGBKJAPOJAOPGOLOEGDKIDDJMHG> selectedTabChanged;
-    List<int> tabWidths;
-    int totalWidth;
-    internal List<List<CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB>> tabRows;
+    EventHandler<KFBDCNLMFIGBKJAPOJAOPGOLOEGDKIDDJMHG> LMKCFFNIMMOJGBCFCOMDCHCDLJDCNCNLPBLJ;
+    List<int> MHELKALNNEHIGHNPEPCDNBHODLDPNFLAMNMF;
+    int IGBKJPPELBJODMKICIIDNIFFFLHEMNKGJKGP;
+    internal List<List<CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB>> KOHCPINDFPHEIHCDJJNCHCJEAFAFLKNJHJFG;
     internal GmsManager.TabControlTyp TabControlType
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -57,12 +57,12 @@ internal partial class FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI
     HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ MainView
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        get => mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
+        get => DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
     }
     internal int SelectedIndex
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        get => selectedIndex;
+        get => PBBKLMGCLIDCHFLIAJPGKHHMGIPOPGIBLANM;
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
@@ -70,45 +70,45 @@ internal partial class FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI
             {
                 // The field is stored before anything can throw. An index of Count or more keeps
                 // that value while the exception is logged.
-                selectedIndex = value;
-                if(selectedIndex > -1) {
-                    contentPresenter.BDCLLHJJANBCIDKFHGPDLBIJHICDCGOPKMEK(tabs[selectedIndex]);
+                PBBKLMGCLIDCHFLIAJPGKHHMGIPOPGIBLANM = value;
+                if(PBBKLMGCLIDCHFLIAJPGKHHMGIPOPGIBLANM > -1) {
+                    contentPresenter.BDCLLHJJANBCIDKFHGPDLBIJHICDCGOPKMEK(JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[PBBKLMGCLIDCHFLIAJPGKHHMGIPOPGIBLANM]);
                     // Listeners get the tab as sender and null event args.
-                    if(selectedIndex > -1 && selectedTabChanged != null)
-                        selectedTabChanged(tabs[selectedIndex], null);
+                    if(PBBKLMGCLIDCHFLIAJPGKHHMGIPOPGIBLANM > -1 && LMKCFFNIMMOJGBCFCOMDCHCDLJDCNCNLPBLJ != null)
+                        LMKCFFNIMMOJGBCFCOMDCHCDLJDCNCNLPBLJ(JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[PBBKLMGCLIDCHFLIAJPGKHHMGIPOPGIBLANM], null);
                 }
-                refreshTimer.Enabled = true;
+                FNBIBOJGPIMICKGJNMHOFAEOBNFPGJKMGFBN.Enabled = true;
             } catch(Exception lolba) {
                 HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(lolba, "Error 13500", GmsManager.Severity.Normal, true);
             }
         }
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void InitializeMetrics() {
+    internal static void HDAABCPCCBJACLMJBDOKMPPJNHPKPAJGMAND() {
         // Fonts stay at 9 points and only pixel sizes scale, truncated to int. At factor 1.5,
         // IconSize is 24 and BorderWidth is 1.
         float factor = Fonts.ScreenResolutionFactor;
-        NormalFont = new Font(GmsManager.Base.StandardFontName, 9f, FontStyle.None, FontDecoration.None);
+        HDCMGGFPIKIBJGAPLBLJNKPAEHAPFOOCIPFB = new Font(GmsManager.Base.StandardFontName, 9f, FontStyle.None, FontDecoration.None);
         BoldFont = new Font(GmsManager.Base.StandardFontName, 9f, FontStyle.Bold, FontDecoration.None);
-        int fontHeight = (int)NormalFont.Height;
-        TabSpacing = (int)(4f * factor);
-        IconSize = (int)(16f * factor);
-        TextPadding = (int)(3f * factor);
-        BorderWidth = (int)(1f * factor);
-        CloseButtonPadding = (int)(2f * factor);
-        CloseButtonSize = (int)(8f * factor);
-        CloseButtonMargin = (int)(2f * factor);
+        int fontHeight = (int)HDCMGGFPIKIBJGAPLBLJNKPAEHAPFOOCIPFB.Height;
+        GMLFIENFAIDAMIKIJDIDEKMFKNDJKMABENHK = (int)(4f * factor);
+        OJIBOHFEDAAAHCEBKAAKOGPGDDHKFMPJMDHB = (int)(16f * factor);
+        AILFFCODFCLOJAOBKEJPEBONCJNIDDHJHABN = (int)(3f * factor);
+        GEDDMLONCADPAOODJFFFOOJDGKDODEIBAEKN = (int)(1f * factor);
+        EJLFBLHLNKNJJNGNMOOINKBCNHFCGBPALAIO = (int)(2f * factor);
+        LIBELGDOBEOECBPOIFNEBCHPBPHGLLGCAEBP = (int)(8f * factor);
+        DIBDGKJPBHHPJIMEPCBHNFKCBEEBEDHMMMHG = (int)(2f * factor);
         // Tab height is the larger of the icon height plus 2 and the font height plus padding and
         // both borders. At factor 1 with a 15 px font that is max(18, 15 + 3 + 2) = 20, so
         // StripHeight becomes 22.
-        TabHeight = (int)GmsManager.MathBase.Max(16f * factor + 2f, (float)(fontHeight + TextPadding + BorderWidth * 2));
-        CornerRadius = (int)(2f * factor);
-        TabMargin = (int)(4f * factor);
-        StripHeight = TabHeight + BorderWidth * 2;
+        HEDBBOGPPPNIMPHNAPLEOLGGPJDMLCHEEAKG = (int)GmsManager.MathBase.Max(16f * factor + 2f, (float)(fontHeight + AILFFCODFCLOJAOBKEJPEBONCJNIDDHJHABN + GEDDMLONCADPAOODJFFFOOJDGKDODEIBAEKN * 2));
+        FNFBEFFCHEFEPMIBJNFCLOAHMDBFCIGKCFGD = (int)(2f * factor);
+        FNEBDHBOLBNNEFHNJCNBCEEKKFCHPHMKAECN = (int)(4f * factor);
+        IHLIIBKOAIEEPGMIKOLBJNFLINIDELBLOGJI = HEDBBOGPPPNIMPHNAPLEOLGGPJDMLCHEEAKG + GEDDMLONCADPAOODJFFFOOJDGKDODEIBAEKN * 2;
         // Centres the close button vertically below the top border, using integer division. With
         // TabHeight 20 and size 8 the result is 1 + 10 - 4 = 7.
-        CloseButtonTop = BorderWidth + TabHeight / 2 - CloseButtonSize / 2;
-        MaxTabWidth = (int)(200f * factor);
+        GCHCDPILHBLDMLDMCLPIOJMAJDNKMGNNGHDB = GEDDMLONCADPAOODJFFFOOJDGKDODEIBAEKN + HEDBBOGPPPNIMPHNAPLEOLGGPJDMLCHEEAKG / 2 - LIBELGDOBEOECBPOIFNEBCHPBPHGLLGCAEBP / 2;
+        LKGGNMKIMAPCKDIDAABPGCHOMKNPHIBBKNJI = (int)(200f * factor);
     }
     internal CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB SelectedTab
     {
@@ -117,20 +117,20 @@ internal partial class FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI
         {
             CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB tab = null;
             try {
-                if (tabs != null
-                    && tabs.Count > 0
+                if (JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE != null
+                    && JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.Count > 0
                     && SelectedIndex > -1) {
-                    if (SelectedIndex < tabs.Count) {
-                        tab = tabs[SelectedIndex];
+                    if (SelectedIndex < JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.Count) {
+                        tab = JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[SelectedIndex];
                     } else {
                         try {
                             // A stale index past the end, for example after tabs were removed, is
                             // clamped to the last tab. This goes through the setter, so the
                             // content is shown and listeners are notified as a side effect of
                             // reading.
-                            SelectedIndex = tabs.Count - 1;
+                            SelectedIndex = JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.Count - 1;
                             if(SelectedIndex > -1)
-                                tab = tabs[SelectedIndex];
+                                tab = JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[SelectedIndex];
                         } catch(Exception) {
                             // Assigning -1 through the setter skips the content and the event but
                             // still schedules a refresh.
@@ -150,27 +150,27 @@ internal partial class FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI
         set
         {
             try {
-                for(int i = 0; i < tabs.Count; ++i) {
-                    if(tabs[i] == null)
+                for(int i = 0; i < JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.Count; ++i) {
+                    if(JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[i] == null)
                         continue;
                     // Tabs are matched by this key, not by reference, and only the first match is
                     // used. A null value throws at the first non-null tab and is logged.
-                    if(tabs[i].GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD != value.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD)
+                    if(JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[i].GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD != value.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD)
                         continue;
                     // Choosing the already selected tab raises no change event. For MitKreuzGMS it
                     // focuses that tab's view, but only if the key is registered.
                     if(SelectedIndex == i) {
                         if(TabControlType == GmsManager.TabControlTyp.MitKreuzGMS
-                            && mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(value.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD)) {
-                            mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[value.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD].DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Focus();
-                            mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[value.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD].DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.EIEFLAMKCEDGJPKGDFFNFPAGJEMONLAEFKHI.Enabled = true;
+                            && DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(value.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD)) {
+                            DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[value.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD].DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Focus();
+                            DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[value.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD].DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.EIEFLAMKCEDGJPKGDFFNFPAGJEMONLAEFKHI.Enabled = true;
                         }
                     } else {
                         SelectedIndex = i;
                     }
                     // Reached only on a match, so an unknown tab leaves the selection and the
                     // refresh timer untouched.
-                    refreshTimer.Enabled = true;
+                    FNBIBOJGPIMICKGJNMHOFAEOBNFPGJKMGFBN.Enabled = true;
                     break;
                 }
             } catch(Exception lolba) {

@@ -8,7 +8,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 
     internal class NavigationHistory
     {
-        internal FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB Current;
+        internal FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB GJOKBLLDDLGCKMKDIOJJDOCMJDJDPNIDGIPH;
         internal List<FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB> ForwardList;
         internal List<FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB> BackList;
         private int maxCount;
@@ -20,14 +20,14 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
             // repeated visits to the same place do not pile up in history and the forward list
             // survives. This line dereferences a before the null check below, so a null argument
             // only passes when Current is null.
-            if (this.Current != null && this.Current.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD == a.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD)
+            if (this.GJOKBLLDDLGCKMKDIOJJDOCMJDJDPNIDGIPH != null && this.GJOKBLLDDLGCKMKDIOJJDOCMJDJDPNIDGIPH.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD == a.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD)
             {
                 return;
             }
-            this.Current = a;
-            if (this.Current != null)
+            this.GJOKBLLDDLGCKMKDIOJJDOCMJDJDPNIDGIPH = a;
+            if (this.GJOKBLLDDLGCKMKDIOJJDOCMJDJDPNIDGIPH != null)
             {
-                this.BackList.Add(this.Current);
+                this.BackList.Add(this.GJOKBLLDDLGCKMKDIOJJDOCMJDJDPNIDGIPH);
             }
             // Any new visit invalidates the forward path, as in a browser.
             this.ForwardList.Clear();
@@ -41,7 +41,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void GoBack()
+        internal void PCKHHHOKFMAHJAMDBHLJBGLCPNGCDMEDDCIC()
         {
             // The last entry of BackList is always the current item, so going back needs at least
             // two entries; with one entry there is nothing earlier to show.
@@ -51,12 +51,12 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
                 // GoForward pops the most recently left item first.
                 this.ForwardList.Add(this.BackList[this.BackList.Count - 1]);
                 this.BackList.RemoveAt(this.BackList.Count - 1);
-                this.Current = this.BackList[this.BackList.Count - 1];
+                this.GJOKBLLDDLGCKMKDIOJJDOCMJDJDPNIDGIPH = this.BackList[this.BackList.Count - 1];
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void GoForward()
+        internal void IGCEGGBMKKGBNDKBBMPNEHGFABBOMPJMMLCE()
         {
             if (this.ForwardList.Count > 0)
             {
@@ -64,26 +64,26 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
                 // current again.
                 this.BackList.Add(this.ForwardList[this.ForwardList.Count - 1]);
                 this.ForwardList.RemoveAt(this.ForwardList.Count - 1);
-                this.Current = this.BackList[this.BackList.Count - 1];
+                this.GJOKBLLDDLGCKMKDIOJJDOCMJDJDPNIDGIPH = this.BackList[this.BackList.Count - 1];
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal bool CanGoBack() => this.BackList.Count > 1;
+        internal bool LFAOGKCLEKMBLCOFFOEOFCONKBKHNMLNHANC() => this.BackList.Count > 1;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal bool CanGoForward() => this.ForwardList.Count > 0;
+        internal bool MBOCNLIMJCIKEONBNJOPHBDBDNGJBCCLOGEN() => this.ForwardList.Count > 0;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void Clear()
         {
             this.BackList.Clear();
             this.ForwardList.Clear();
-            this.Current = null;
+            this.GJOKBLLDDLGCKMKDIOJJDOCMJDJDPNIDGIPH = null;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void RemoveAll(FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB a)
+        internal void DPPACANOGDJKILBBNJIDPANOLHJGGILKKEHF(FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB a)
         {
             // The walk runs from the end so that RemoveAt does not shift indexes still to be
             // visited. Entries are matched by key, so every visit under that key is dropped.
@@ -96,7 +96,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
             }
             // Current falls back to whatever is now newest in BackList, or null when nothing is
             // left.
-            this.Current = (this.BackList.Count > 0) ? this.BackList[this.BackList.Count - 1] : null;
+            this.GJOKBLLDDLGCKMKDIOJJDOCMJDJDPNIDGIPH = (this.BackList.Count > 0) ? this.BackList[this.BackList.Count - 1] : null;
             // The forward history is discarded rather than filtered, so it cannot hold the removed
             // key.
             this.ForwardList = new List<FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB>();
@@ -112,7 +112,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
             this.data;
     }
 
-    internal class ItemCollection
+    internal class HFAPNHADLLALPFHMPMPFNBILKAFFAHLPEFPH
     {
         internal List<FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB> Items;
         internal Dictionary<string, FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB> ItemsByKey;
@@ -136,7 +136,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal virtual void Insert(int a, FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB b)
+        internal virtual void PKBKIAGJGIEJOCHKDHELNCFNBMDKJOFOFFBF(int a, FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB b)
         {
             if (b.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD != null && !this.ItemsByKey.ContainsKey(b.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD))
             {
@@ -166,7 +166,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void Remove(FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB a)
+        internal void PMJHLDNCGHEEMGFGHEACFCOPHLOEDEJDCBNN(FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB a)
         {
             // The key entry is removed only when this exact item owns it, so removing a duplicate
             // that never got the key leaves the owner findable.
@@ -183,16 +183,16 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void Remove(string a)
+        internal void PMJHLDNCGHEEMGFGHEACFCOPHLOEDEJDCBNN(string a)
         {
             if (this.ItemsByKey.ContainsKey(a))
             {
-                this.Remove(this.ItemsByKey[a]);
+                this.PMJHLDNCGHEEMGFGHEACFCOPHLOEDEJDCBNN(this.ItemsByKey[a]);
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal virtual void Move(int a, int b)
+        internal virtual void GDHJKFGAEIEPDBIHJNGHGEFHNHNLGFHEOLCP(int a, int b)
         {
             // Both indexes must be below Count. Negative indexes are not rejected here. Moves
             // raise no Changed event.
@@ -212,7 +212,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
             // A bad index throws here, unlike the int indexer, which returns null when the index
             // is past the end.
             FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB item = this.Items[a];
-            this.Remove(item);
+            this.PMJHLDNCGHEEMGFGHEACFCOPHLOEDEJDCBNN(item);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -224,7 +224,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
             ((IEnumerable) this.Items).GetEnumerator();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal virtual bool ContainsKey(string a) => 
+        internal virtual bool HLNMHMBCEDILDPBLCOBBJDOEKNNJKHEKCMPL(string a) => 
             this.ItemsByKey.ContainsKey(a);
 
         internal int Count

@@ -97,26 +97,19 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
                 var cMenu = new ContextMenu();
                 if (e.Buttons == MouseButtons.Alternate)
                 {
-                    cMenu.Items.Add(new ButtonMenuItem("Hide bottom bar" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideBottomTab), null,
-                        MainView.JAHKPEOLKBEFELCKFEMCMMNADKIPLHOPGCOD));
-                    cMenu.Items.Add(new ButtonMenuItem("Close tab", null,
-                        listState.OFFBOLEEKGLEMMDMEMJFMNNFHNIIKINPHOKB.FNEHKCMIBJLAJOOFJMFIPOOFLEAPAKGFHNNP));
-                    cMenu.Items.Add(new ButtonMenuItem("Open base file",
-                        ImageAndFontBase.TreeViewFileImages[FileImageKeys.Base], listState.OFFBOLEEKGLEMMDMEMJFMNNFHNIIKINPHOKB.NIBPIDFJIOOLEHKNGPBDBAIAHHLOHHGLCNCE));
+                    cMenu.Items.Add(new ButtonMenuItem(MainView.JAHKPEOLKBEFELCKFEMCMMNADKIPLHOPGCOD) { Text = "Hide bottom bar" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideBottomTab), Image = null });
+                    cMenu.Items.Add(new ButtonMenuItem(listState.OFFBOLEEKGLEMMDMEMJFMNNFHNIIKINPHOKB.FNEHKCMIBJLAJOOFJMFIPOOFLEAPAKGFHNNP) { Text = "Close tab", Image = null });
+                    cMenu.Items.Add(new ButtonMenuItem(listState.OFFBOLEEKGLEMMDMEMJFMNNFHNIIKINPHOKB.NIBPIDFJIOOLEHKNGPBDBAIAHHLOHHGLCNCE) { Text = "Open base file", Image = ImageAndFontBase.TreeViewFileImages[FileImageKeys.Base] });
                     cMenu.Items.Add(new SeparatorMenuItem());
                     if (listState.EEJEKFDOGFDELEMAIAJHPDHAAIBMLAPBCPLG == 0)
                     {
-                        cMenu.Items.Add(new ButtonMenuItem("Open log file" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.OpenLogFile),
-                            ImageAndFontBase.TreeViewFileImages[FileImageKeys.log], listState.OFFBOLEEKGLEMMDMEMJFMNNFHNIIKINPHOKB.HMOJKACBKGHLJIOGGAKMHHDBHGDEGKKNKCHI));
-                        cMenu.Items.Add(new ButtonMenuItem("Open lst file" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.OpenListFile),
-                            ImageAndFontBase.TreeViewFileImages[FileImageKeys.lst], listState.OFFBOLEEKGLEMMDMEMJFMNNFHNIIKINPHOKB.HCIFKEJMEIALLEGLMPIDPMDAINPADDAJNNGP));
+                        cMenu.Items.Add(new ButtonMenuItem(listState.OFFBOLEEKGLEMMDMEMJFMNNFHNIIKINPHOKB.HMOJKACBKGHLJIOGGAKMHHDBHGDEGKKNKCHI) { Text = "Open log file" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.OpenLogFile), Image = ImageAndFontBase.TreeViewFileImages[FileImageKeys.log] });
+                        cMenu.Items.Add(new ButtonMenuItem(listState.OFFBOLEEKGLEMMDMEMJFMNNFHNIIKINPHOKB.HCIFKEJMEIALLEGLMPIDPMDAINPADDAJNNGP) { Text = "Open lst file" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.OpenListFile), Image = ImageAndFontBase.TreeViewFileImages[FileImageKeys.lst] });
                     }
                     else
                     {
-                        cMenu.Items.Add(new ButtonMenuItem("Pause/resume process", ImageAndFontBase.SymbolLeistenImages["Pause"],
-                            listState.OFFBOLEEKGLEMMDMEMJFMNNFHNIIKINPHOKB.PGCDGFIBNLCGHMCFMONABDDNFHHAANBMKLKP));
-                        cMenu.Items.Add(new ButtonMenuItem("Stop process" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.StopProjectRun),
-                            ImageAndFontBase.SymbolLeistenImages["Stop"], listState.OFFBOLEEKGLEMMDMEMJFMNNFHNIIKINPHOKB.BCIHMCBLGFJAKILGOCGLBDAIICKLPAKPDBIP));
+                        cMenu.Items.Add(new ButtonMenuItem(listState.OFFBOLEEKGLEMMDMEMJFMNNFHNIIKINPHOKB.PGCDGFIBNLCGHMCFMONABDDNFHHAANBMKLKP) { Text = "Pause/resume process", Image = ImageAndFontBase.SymbolLeistenImages["Pause"] });
+                        cMenu.Items.Add(new ButtonMenuItem(listState.OFFBOLEEKGLEMMDMEMJFMNNFHNIIKINPHOKB.BCIHMCBLGFJAKILGOCGLBDAIICKLPAKPDBIP) { Text = "Stop process" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.StopProjectRun), Image = ImageAndFontBase.SymbolLeistenImages["Stop"] });
                     }
                 }
 
@@ -372,8 +365,8 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
                 return;
             }
 
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.CJIPGLJEGHALGHAFABEPAALAAFNEHKAEINPC.JLPIDHEIFAHIPGNFJBOKIGIOGCKMEEMDMJBK(ownerForm, cfileInfo);
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.CJIPGLJEGHALGHAFABEPAALAAFNEHKAEINPC.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(ownerForm, FileName, cfileInfo);
+            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.JLPIDHEIFAHIPGNFJBOKIGIOGCKMEEMDMJBK(ownerForm, cfileInfo);
+            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(ownerForm, FileName, cfileInfo);
         }
 
         /// <summary>

@@ -11,7 +11,7 @@ using GmsManager;
 
 namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 {
-	class SearchResultsNLinesPanel : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.NGBMEPMLOBDNNKFMELAEENGPPLPGECDIJGDB
+	class JFIMPMNKHDLEELMHHINKPELGNFCLJCAEJPFK : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.NGBMEPMLOBDNNKFMELAEENGPPLPGECDIJGDB
 	{
 		/// <summary>
 		/// These column indexes are shared by the cell text, the sort and the header click. They
@@ -52,7 +52,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 		internal int[] sortOrderInverse;
 		private string currentFile;
 
-		~SearchResultsNLinesPanel()
+		~JFIMPMNKHDLEELMHHINKPELGNFCLJCAEJPFK()
 		{
 			Dispose(true);
 		}

@@ -427,7 +427,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal int ClampedIndexAt(global::Eto.Forms.MouseEventArgs e)
         {
-            global::Eto.Drawing.Point location = e.Location;
+            global::Eto.Drawing.Point location = (global::Eto.Drawing.Point)e.Location;
             int num = global::GmsManager.MathBase.Min(this.FirstVisibleIndex() + this.RowAt(location.Y), this.ItemList().Count - 1);
             bool flag = num == this.FirstVisibleIndex() + this.VisibleRowCount() - 1 && this.VisibleRowCount() > 1;
             if (flag)
@@ -443,7 +443,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal int IndexAt(global::Eto.Forms.MouseEventArgs e)
         {
-            global::Eto.Drawing.Point location = e.Location;
+            global::Eto.Drawing.Point location = (global::Eto.Drawing.Point)e.Location;
             int num = this.FirstVisibleIndex() + this.RowAt(location.Y);
             bool flag = num == this.FirstVisibleIndex() + this.VisibleRowCount() - 1 && this.VisibleRowCount() > 1;
             if (flag)
@@ -598,7 +598,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
             if (flag8)
             {
                 string candidate = Path.Combine(directory, path);
-                candidate = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.CJIPGLJEGHALGHAFABEPAALAAFNEHKAEINPC.LLECCKFFJGPODBMDJBFJKMECNDMAIKDJGJDA(this.mainForm, project.CIJPFGNCFEKCGGKIKIJFCMPOOCJKHEHOJHEN, directory, candidate);
+                candidate = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.LLECCKFFJGPODBMDJBFJKMECNDMAIKDJGJDA(this.mainForm, project.CIJPFGNCFEKCGGKIKIJFCMPOOCJKHEHOJHEN, directory, candidate);
                 bool flag9 = candidate != null;
                 if (flag9)
                 {
@@ -907,7 +907,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
                     this.cursorIndex = this.IndexAt(e);
                     this.SetSelectedIndex(this.cursorIndex);
                 }
-                this.ContextMenu.Items.Add(new global::Eto.Forms.ButtonMenuItem("Show documenation", (global::Eto.Drawing.Image)null, new EventHandler<EventArgs>(this.ShowDocumentation)));
+                this.ContextMenu.Items.Add(new global::Eto.Forms.ButtonMenuItem(new EventHandler<EventArgs>(this.ShowDocumentation)) { Text = "Show documenation", Image = (global::Eto.Drawing.Image)null });
                 base.OnMouseDown(e);
             }
             catch (Exception ex)
@@ -917,7 +917,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public override void OnKeyDown(global::Eto.Forms.KeyEventArgs e)
+        protected override void OnKeyDown(global::Eto.Forms.KeyEventArgs e)
         {
             try
             {

@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 
 namespace PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF
 {
-    internal partial class GmsLanguageTables
+    internal partial class FLLGAFEDNMLNPIMIFFHBJEJEOCLAIFKKFCDK
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeLookupSets()
@@ -22,7 +22,7 @@ namespace PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        static GmsLanguageTables()
+        static FLLGAFEDNMLNPIMIFFHBJEJEOCLAIFKKFCDK()
         {
             IEBOKFAHKNFPLENCOLNAGAOKOMKHCGNCGCLH.HJMGNBHJIPEDBEMKCIKHKNOIADCBLHJNPHCJ.GEOIOOOGDNEAMNBLBNFCLBBMECFOMAEDJONP();
 
@@ -918,7 +918,7 @@ namespace PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF
                 "Variables"
             };
 
-            SolverNames = new string[]
+            FEOJGHGHILJMHPGLHFELMOLOKLDLMBLOOHFK = new string[]
             {
                 "Alphaecp",
                 "Ampl",
@@ -3018,10 +3018,74 @@ namespace PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF
 
         internal static string[] ReservedWords;
 
-        internal static string[] SolverNames;
+        internal static string[] FEOJGHGHILJMHPGLHFELMOLOKLDLMBLOOHFK;
 
         internal static Dictionary<string, GmsManager.CommandOptionVarType> CommandOptionTypes;
 
         internal static Dictionary<string, string[]> CommandOptionValues;
+
+        internal static Dictionary<GmsManager.ReservedSuchTyp, HashSet<string>> NPEPIECJNBPJNIJFEJMIIKMDHICBJNPOELMD;
+
+        internal static HashSet<string> GNMKDDJKPGMCPJJMMEKAJDHDOFDKAENFJFBB;
+
+        internal static HashSet<string> JKEGLONHHEFELDMIMJALFDLOKLFKFAHPGFHM;
+
+        internal static HashSet<string> GECPOKCEMGCDCLLJAIEBKLCFHIFEEFMEKOEH;
+
+        internal static HashSet<string> BPMBLGOBKGMLBCGMGJBGBBPLMAFLAAJDGOEL;
+
+        internal static HashSet<string> OKBCCNEMKGENDHKOKLNDPIOCACAKNHOONIHM;
+
+        internal static HashSet<string> EDBPLBEDEBJHPLGKBDNBAFCPMGACBBKGDKGL;
+
+        internal static HashSet<string> DGKAPLHKKABIMFMKBJDIOCFCGDGKCJGIIBHC;
+
+        internal static HashSet<string> BBELHPDMEBELBFDGDGPKJBIENDKPOGOBBAEI;
+
+        internal static HashSet<string> MBPIOFFCONAOCIKOPDNDHGIFMEDAJMFONKHM;
+
+        internal static HashSet<string> BECHEPFBBCIIJOPAIINBEGPOFEHHMPHLLMBF;
+
+        internal static HashSet<string> HNHODCMDFPANKMDFHOFMGCKILKCEIPAHOJMO;
+
+        internal static HashSet<string> JLFMLJAKCNDDHBLHLIDGDDNEPIDPAGIEBBAN;
+
+        internal static HashSet<string> DFMEKLIHPHOMDACOEHCBBHALGPGBOOKIDONK;
+
+        internal static HashSet<string> BJPNEKLCHAPPOJCEJLFJNOJCFILBLNNADFFK;
+
+        internal static HashSet<string> POODMCGALPIPKEHDNKAOJIMGNIHNKGHGOOOF;
+
+        internal static HashSet<string> KBMGBEOJPBOMDEGFPPJJJCHINCOLHDEFDCBF;
+
+        internal static HashSet<string> EEBMJBNBBFOIJMDCFAHLLHAPOOFJCDDMGGGP;
+
+        internal static HashSet<string> GNJLGNAMKAKPBBKOLKJMKBFBHFGPNFDHNOCD;
+
+        internal static HashSet<string> PIILJHFNNENPOMJKHGNPEGNOEMMNEFNJCOKN;
+
+        internal static HashSet<string> DKCOGFBJPFAEODJJJEJCIBKKCJJKLHKBNBMI;
+
+        internal static HashSet<string> EGADGGCECHJKLDCDOPCPELOANAEIIPDILIDJ;
+
+        internal static HashSet<string> BGLLIFJPNICADEPCHLFMNDLGEGBEENMCLPLF;
+
+        internal static HashSet<string> HFKNIACEDGKBIBINAOGAPHDBKEOCGCMJDHBO;
+
+        internal static HashSet<string> MKLAOJDCMOPKPLCAPIACDMLMPLIMMEMBGHLH;
+
+        internal static HashSet<string> PNGDEEMKGJADKBJKMKBKGIGOBJBIGPOJBGLG;
+
+        internal static HashSet<string> FHLOGOPMGPECMFMDPDIHLGLPLEMLPAKLMIBI;
+
+        internal static HashSet<string> JMHEDAHBAFAOOJAMFKDGDJHPFIOMHELCBHOF;
+
+        internal static HashSet<string> BHOJCBAPIGDPIFJBGGGPFPFAAMFPDIOFDKOJ;
+
+        internal static HashSet<string> EIMKJAAFPBEKJIEBFONIAAOFBMEHEENBFBGI;
+
+        internal static HashSet<string> LOKCGHPEDAAMIBGBPAFJPHLGALAGHMHJDPLD;
+
+        internal static HashSet<string> ICLGDMIAGJHDOLLIDMBANFHNMJCKJEIJJDEL;
     }
 }

@@ -41,7 +41,7 @@ namespace ProjectCreator
 			}
 			catch (Exception ex)
 			{
-				ErrorHandler.Report(ex, "Error 15900", Severity.Normal, true);
+				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15900", Severity.Normal, true);
 			}
 		}
 
@@ -55,7 +55,7 @@ namespace ProjectCreator
 			}
 			catch (Exception ex)
 			{
-				ErrorHandler.Report(ex, "Error adding file", Severity.critical, true);
+				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error adding file", Severity.critical, true);
 			}
 		}
 
@@ -69,7 +69,7 @@ namespace ProjectCreator
 			}
 			catch (Exception ex)
 			{
-				ErrorHandler.Report(ex, "Error adding files", Severity.critical, true);
+				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error adding files", Severity.critical, true);
 			}
 		}
 
@@ -83,7 +83,7 @@ namespace ProjectCreator
 			}
 			catch (Exception ex)
 			{
-				ErrorHandler.Report(ex, "Error 15903", Severity.Normal, true);
+				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15903", Severity.Normal, true);
 			}
 		}
 
@@ -97,7 +97,7 @@ namespace ProjectCreator
 			}
 			catch (Exception ex)
 			{
-				ErrorHandler.Report(ex, "Error 15904", Severity.Normal, true);
+				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15904", Severity.Normal, true);
 			}
 		}
 
@@ -143,28 +143,28 @@ namespace ProjectCreator
 			this.CancelButton = new Button();
 			this.panel1.SuspendLayout();
 			this.SuspendLayout();
-			this.YesButton.Location = new Point(48, 3);
+			this.YesButton.MoveTo(new Point(48, 3));
 			this.YesButton.ID = "YesButton";
 			this.YesButton.Text = "Yes";
 			this.YesButton.Click += new EventHandler<EventArgs>(YesButton_Click);
-			this.NoButton.Location = new Point(129, 3);
+			this.NoButton.MoveTo(new Point(129, 3));
 			this.NoButton.ID = "NoButton";
 			this.NoButton.Text = "No";
 			this.NoButton.Click += new EventHandler<EventArgs>(NoButton_Click);
-			this.YesAllButton.Location = new Point(196, 3);
+			this.YesAllButton.MoveTo(new Point(196, 3));
 			this.YesAllButton.ID = "YesAllButton";
 			this.YesAllButton.Text = "Yes to all";
 			this.YesAllButton.Click += new EventHandler<EventArgs>(YesAllButton_Click);
-			this.NoAllButton.Location = new Point(266, 3);
+			this.NoAllButton.MoveTo(new Point(266, 3));
 			this.NoAllButton.ID = "NoAllButton";
 			this.NoAllButton.Text = "No to all";
 			this.NoAllButton.Click += new EventHandler<EventArgs>(NoAllButton_Click);
 			this.textBox1.Location = new Point(0, 0);
 			this.textBox1.ID = "textBox1";
 			this.textBox1.TextAlign = TextAlignment.Center;
-			this.panel1.Location = new Point(0, 57);
+			this.panel1.MoveTo(new Point(0, 57));
 			this.panel1.ID = "panel1";
-			this.CancelButton.Location = new Point(382, 3);
+			this.CancelButton.MoveTo(new Point(382, 3));
 			this.CancelButton.ID = "CancelButton";
 			this.CancelButton.Text = "Cancel";
 			this.CancelButton.Click += new EventHandler<EventArgs>(CancelButton_Click);

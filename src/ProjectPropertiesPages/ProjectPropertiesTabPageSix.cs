@@ -166,7 +166,7 @@ namespace ProjectPropertiesPages
             }
             catch (Exception ex)
             {
-                Gui.ErrorHandler.Mistakes(ex, "Error 13201", GmsManager.Severity.Normal, false);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 13201", GmsManager.Severity.Normal, false);
             }
         }
 
@@ -180,7 +180,7 @@ namespace ProjectPropertiesPages
             }
             catch (Exception ex)
             {
-                Gui.ErrorHandler.Mistakes(ex, "Error 13800", GmsManager.Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 13800", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -207,7 +207,7 @@ namespace ProjectPropertiesPages
             }
             catch (Exception ex)
             {
-                Gui.ErrorHandler.Mistakes(ex, "Error 13801", GmsManager.Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 13801", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -226,11 +226,11 @@ namespace ProjectPropertiesPages
             // generic message is shown, and it includes the text when there is one.
             string sFehler = CheckCommandLine(commandLineComboBox.Text);
             if (sFehler != null)
-                Gui.ErrorHandler.Mistakes(null, sFehler, GmsManager.Severity.critical, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, sFehler, GmsManager.Severity.critical, true);
             else if (commandLineComboBox.Text != "")
-                Gui.ErrorHandler.Mistakes(null, "Error updating errors and include file structure." + "\n" + "Maybe there is a problem in the command line options:" + "\n" + commandLineComboBox.Text, GmsManager.Severity.critical, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error updating errors and include file structure." + "\n" + "Maybe there is a problem in the command line options:" + "\n" + commandLineComboBox.Text, GmsManager.Severity.critical, true);
             else
-                Gui.ErrorHandler.Mistakes(null, "Error updating errors and include file structure.", GmsManager.Severity.critical, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error updating errors and include file structure.", GmsManager.Severity.critical, true);
         }
 
         /// <summary>
@@ -720,7 +720,7 @@ namespace ProjectPropertiesPages
             {
                 if (!File.Exists(licensestring))
                 {
-                    Gui.ErrorHandler.Mistakes(null, "Error: The license file " + licensestring + " could not be found.", GmsManager.Severity.critical, true);
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error: The license file " + licensestring + " could not be found.", GmsManager.Severity.critical, true);
                     return GmsManager.ErrorType.FileError;
                 }
                 sb.Append(" LICENSE = \"" + licensestring + "\"");
@@ -825,13 +825,13 @@ namespace ProjectPropertiesPages
             }
             catch (Exception ex)
             {
-                Gui.ErrorHandler.Mistakes(ex, "Error CM1081", GmsManager.Severity.Normal);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error CM1081", GmsManager.Severity.Normal);
             }
         }
 
         private GmsManager.ErrorType ReportEqualValues(string ILTextbox, string FPTextbox)
         {
-            Gui.ErrorHandler.Mistakes(null, "Error: The values of the " + ILTextbox + " and the " + FPTextbox + " are equal. Please change one of them.", GmsManager.Severity.critical, true);
+            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error: The values of the " + ILTextbox + " and the " + FPTextbox + " are equal. Please change one of them.", GmsManager.Severity.critical, true);
             return GmsManager.ErrorType.EventError;
         }
 
@@ -906,7 +906,7 @@ namespace ProjectPropertiesPages
                         string sMo_brateza = project.Tree.GetSelectedItem().FileName;
                         if (!project.Files.ContainsKey(sMo_brateza))
                         {
-                            Gui.ErrorHandler.Mistakes(null, "Error: Base file not found in project structure.", GmsManager.Severity.critical, true);
+                            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error: Base file not found in project structure.", GmsManager.Severity.critical, true);
                             RestoreCommentSettings();
                             return GmsManager.YesNoAllCancel.Cancel;
                         }
@@ -1056,7 +1056,7 @@ namespace ProjectPropertiesPages
                                 }
                                 catch (Exception ex)
                                 {
-                                    Gui.ErrorHandler.Mistakes(ex, "Error activating comments", GmsManager.Severity.critical, true);
+                                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error activating comments", GmsManager.Severity.critical, true);
                                     // At this point baseFile.Comments already holds the new
                                     // settings. Returning Cancel does not undo them.
                                     return GmsManager.YesNoAllCancel.Cancel;
@@ -1088,7 +1088,7 @@ namespace ProjectPropertiesPages
             }
             catch (Exception ex)
             {
-                Gui.ErrorHandler.Mistakes(ex, "Error 25000", GmsManager.Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 25000", GmsManager.Severity.Normal, true);
                 return GmsManager.YesNoAllCancel.Cancel;
             }
             return GmsManager.YesNoAllCancel.All;
@@ -1102,7 +1102,7 @@ namespace ProjectPropertiesPages
             }
             catch (Exception ex)
             {
-                Gui.ErrorHandler.Mistakes(ex, "Error CM1082", GmsManager.Severity.Normal);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error CM1082", GmsManager.Severity.Normal);
             }
         }
 
@@ -1122,7 +1122,7 @@ namespace ProjectPropertiesPages
             }
             catch (Exception ex)
             {
-                Gui.ErrorHandler.Mistakes(ex, "Error 25002a", GmsManager.Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 25002a", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -1153,7 +1153,7 @@ namespace ProjectPropertiesPages
             }
             catch (Exception ex)
             {
-                Gui.ErrorHandler.Mistakes(ex, "Error CM1083", GmsManager.Severity.Normal);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error CM1083", GmsManager.Severity.Normal);
             }
         }
 
@@ -1415,7 +1415,7 @@ namespace ProjectPropertiesPages
             }
             catch (Exception ex)
             {
-                Gui.ErrorHandler.Mistakes(ex, "Error 25002", GmsManager.Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 25002", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -1428,7 +1428,7 @@ namespace ProjectPropertiesPages
             }
             catch (Exception ex)
             {
-                Gui.ErrorHandler.Mistakes(ex, "Error CM1084", GmsManager.Severity.Normal, false);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error CM1084", GmsManager.Severity.Normal, false);
             }
         }
 

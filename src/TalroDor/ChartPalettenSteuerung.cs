@@ -140,7 +140,7 @@ namespace TalroDor
                 if ((MouseMoveFehlerGemeldet == false))
                 {
                     MouseMoveFehlerGemeldet = true;
-                    Manager.Fehlermeldung(ex, "Error 13003", this, GmsManager.Severity.Normal);
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 13003", this, GmsManager.Severity.Normal);
                 }
             }
         }
@@ -170,7 +170,7 @@ namespace TalroDor
             }
             catch (System.Exception ex)
             {
-                Manager.Fehlermeldung(ex, "Error 13002", this, GmsManager.Severity.Normal);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 13002", this, GmsManager.Severity.Normal);
             }
         }
 
@@ -192,7 +192,7 @@ namespace TalroDor
                     Rectangle R = Rectangle.Empty;
                     R = RelativZuPixel(SkalaRechteck);
 
-                    if ((R.Contains(b.Location) == false))
+                    if ((R.Contains((Point)b.Location) == false))
                     {
                         ZiehenFehlerGemeldet = false;
                     }
@@ -219,7 +219,7 @@ namespace TalroDor
                     if ((Ziehrichtung == ZiehrichtungEnum.Keine))
                     {
                         // gesamtes Fenster wird verschoben
-                        PalettenFenster.ParentWindow.Location = CursorKlasse.Position - MausStartPosition + (Base.FileSystem == 0 ? -HauptAnsicht.PointToScreen(Point.Empty) : Point.Empty);
+                        PalettenFenster.ParentWindow.Location = CursorKlasse.Position - MausStartPosition + (GmsManager.Base.FileSystem == 0 ? -HauptAnsicht.PointToScreen(Point.Empty) : Point.Empty);
                         if ((AusgewaehltesRechteck == GmsManager.ChartRectangleSelectedEnum.ChartImageSelected))
                         {
                             ErstelltesChartBild = ChartBildErstellen();
@@ -298,7 +298,7 @@ namespace TalroDor
                 if ((ZiehenFehlerGemeldet == false))
                 {
                     ZiehenFehlerGemeldet = true;
-                    Manager.Fehlermeldung(ex, "Error 13001", this, GmsManager.Severity.Normal);
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 13001", this, GmsManager.Severity.Normal);
                 }
             }
         }
@@ -322,7 +322,7 @@ namespace TalroDor
             }
             catch (Exception ex)
             {
-                Manager.Fehlermeldung(ex, "Error SP1082", this, GmsManager.Severity.Normal);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error SP1082", this, GmsManager.Severity.Normal);
             }
         }
 #endregion

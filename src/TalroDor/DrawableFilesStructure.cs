@@ -22,7 +22,7 @@ namespace TalroDor
 				
 				if (!Zeichner.ParserInstances.ContainsKey(gogogo))
 				{
-					Base.SimpleErrorMessageBox(null, "Error: The base file could not be found.", 
+					HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error: The base file could not be found.", 
 						GmsManager.Severity.critical, true);
 					return;
 				}
@@ -49,7 +49,7 @@ namespace TalroDor
  			}
 			catch(Exception ex)
 			{
-				Base.SimpleErrorMessageBox(ex, "Error 15714", 
+				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15714", 
 					GmsManager.Severity.Normal, true);
 			}
 		}
@@ -72,7 +72,7 @@ namespace TalroDor
 				{
 					if (!Zeichner.ParserInstances.ContainsKey(parentPath))
 					{
-						Base.SimpleErrorMessageBox(null, "Error: The base file could not be found.", 
+						HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error: The base file could not be found.", 
 							GmsManager.Severity.critical, true);
 						return;
 					}
@@ -112,7 +112,7 @@ namespace TalroDor
 			}
 			catch (Exception ex)
 			{
-				Base.SimpleErrorMessageBox(ex, "Error removing association", 
+				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error removing association", 
 					GmsManager.Severity.critical, true);
 			}
 		}
@@ -159,7 +159,7 @@ namespace TalroDor
 			}
 			catch (Exception ex)
 			{
-				Base.SimpleErrorMessageBox(ex, "Error creating base file", 
+				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error creating base file", 
 					GmsManager.Severity.critical, true);
 			}
 		}
@@ -176,7 +176,7 @@ namespace TalroDor
 			}
 			catch (Exception ex)
 			{
-				Base.SimpleErrorMessageBox(ex, "TV1082", GmsManager.Severity.Normal, false);
+				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "TV1082", GmsManager.Severity.Normal, false);
 			}
 		}
 		void CopyName2(object sender, EventArgs e)
@@ -191,7 +191,7 @@ namespace TalroDor
 			}
 			catch (Exception ex)
 			{
-				Base.SimpleErrorMessageBox(ex, "TV1083", GmsManager.Severity.Normal, false);
+				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "TV1083", GmsManager.Severity.Normal, false);
 			}
 		}
 		
@@ -235,7 +235,7 @@ namespace TalroDor
 			}
 			catch (Exception ex)
 			{
-				Base.SimpleErrorMessageBox(ex, "Error opening file.", 
+				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error opening file.", 
 					GmsManager.Severity.critical);
 			}
 		}
@@ -274,14 +274,14 @@ namespace TalroDor
 				// The submenu is added only when at least one calling file was found.
 				if (daba.Count > 0)
 				{
-					ButtonMenuItem zk = new ButtonMenuItem("Called by files...");
+					ButtonMenuItem zk = new ButtonMenuItem { Text = "Called by files..." };
 					
 					foreach (KeyValuePair<string, int> dkd in daba)
 					{
 						// The stored row is zero-based and shown one-based;
 						// TriggerFirstClickedByIndex parses this text back, so both sides must
 						// keep the same separator.
-						zk.Items.Add(new ButtonMenuItem(dkd.Key + " - Row: " + (dkd.Value + 1), null, TriggerFirstClickedByIndex));
+						zk.Items.Add(new ButtonMenuItem(TriggerFirstClickedByIndex) { Text = dkd.Key + " - Row: " + (dkd.Value + 1), Image = null });
 					}
 					cm.Items.Add(zk);
 				}

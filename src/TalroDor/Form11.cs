@@ -21,7 +21,7 @@ namespace TalroDor
                 // A failure is reported under this handler's own code and does not leave the
                 // event. Each handler passes a different code, so a report shows which check box
                 // failed.
-                GmsShared.ErrorReporter.ErrorHandling(ex, "Error 15401b", GmsManager.Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15401b", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -46,7 +46,7 @@ namespace TalroDor
             }
             catch (Exception ex)
             {
-                GmsShared.ErrorReporter.ErrorHandling(ex, "Error 15401c", GmsManager.Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15401c", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -62,7 +62,7 @@ namespace TalroDor
             }
             catch (Exception ex)
             {
-                GmsShared.ErrorReporter.ErrorHandling(ex, "Error 15401d", GmsManager.Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15401d", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -105,7 +105,7 @@ namespace TalroDor
             }
             catch (Exception ex)
             {
-                GmsShared.ErrorReporter.ErrorHandling(ex, "Error 15401e", GmsManager.Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15401e", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -123,7 +123,7 @@ namespace TalroDor
             }
             catch (Exception ex)
             {
-                GmsShared.ErrorReporter.ErrorHandling(ex, "Error 15402", GmsManager.Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15402", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -175,7 +175,7 @@ namespace TalroDor
             {
                 // This handler passes false as the last argument, unlike the other handlers in
                 // this file.
-                GmsShared.ErrorReporter.ErrorHandling(ex, "Error GME1083", GmsManager.Severity.Normal, false);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error GME1083", GmsManager.Severity.Normal, false);
             }
         }
 
@@ -191,7 +191,7 @@ namespace TalroDor
             }
             catch (Exception ex)
             {
-                GmsShared.ErrorReporter.ErrorHandling(ex, "Error 15403", GmsManager.Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15403", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -223,7 +223,7 @@ namespace TalroDor
             }
             catch (Exception ex)
             {
-                GmsShared.ErrorReporter.ErrorHandling(ex, "Error 15404a", GmsManager.Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15404a", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -244,7 +244,7 @@ namespace TalroDor
             }
             catch (Exception ex)
             {
-                GmsShared.ErrorReporter.ErrorHandling(ex, "Error 15404", GmsManager.Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15404", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -259,7 +259,7 @@ namespace TalroDor
             }
             catch (Exception ex)
             {
-                GmsShared.ErrorReporter.ErrorHandling(ex, "Error 15405", GmsManager.Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15405", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -274,7 +274,7 @@ namespace TalroDor
             }
             catch (Exception ex)
             {
-                GmsShared.ErrorReporter.ErrorHandling(ex, "Error 15406", GmsManager.Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15406", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -288,7 +288,7 @@ namespace TalroDor
             }
             catch (Exception ex)
             {
-                GmsShared.ErrorReporter.ErrorHandling(ex, "Error 15406c", GmsManager.Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15406c", GmsManager.Severity.Normal, true);
             }
         }
     }

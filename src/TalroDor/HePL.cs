@@ -195,7 +195,7 @@ namespace TalroDor
             }
             catch (Exception mye)
             {
-                HGB.SearchError(mye, "Error 1406bb", this, Severity.harmless, false);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(mye, "Error 1406bb", this, Severity.harmless, false);
                 return ErrorType.CalculationError;
             }
 
@@ -269,7 +269,7 @@ namespace TalroDor
             {
                 if (mye != null)
                 {
-                    HGB.SearchError(mye, "Error 1406f", this, Severity.harmless, false);
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(mye, "Error 1406f", this, Severity.harmless, false);
                     return ErrorType.CalculationError;
 
                 }
@@ -345,7 +345,7 @@ namespace TalroDor
                     if (ErrorFound)
                     {
 
-                        HGB.SearchError(null, "Error 1406c", this, Severity.harmless, false);
+                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error 1406c", this, Severity.harmless, false);
                         return ErrorType.CalculationError;
                     }
 
@@ -356,7 +356,7 @@ namespace TalroDor
                 }
                 catch (Exception mye)
                 {
-                    HGB.SearchError(mye, "Error 1405b", this, Severity.harmless, false);
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(mye, "Error 1405b", this, Severity.harmless, false);
                     return ErrorType.CalculationError;
                 }
 
@@ -366,7 +366,7 @@ namespace TalroDor
             {
                 if (mye != null)
                 {
-                    HGB.LogError(mye, "Error 1406b", this, Severity.harmless);
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(mye, "Error 1406b", this, Severity.harmless);
                     return ErrorType.CalculationError;
 
                 }

@@ -138,7 +138,7 @@ namespace TalroDor
             }
             catch (Exception Exception)
             {
-                GmsErrors.ErrorLog.LogError(Exception, "Error KB1501", Severity.Normal, false);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(Exception, "Error KB1501", Severity.Normal, false);
             }
         }
         internal void LadeListeHerunterUndZeigeAn()
@@ -192,7 +192,7 @@ namespace TalroDor
             }
             catch (Exception Exception)
             {
-                GmsErrors.ErrorLog.LogError(Exception, "Error KB1502", GmsManager.Severity.Normal, false);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(Exception, "Error KB1502", GmsManager.Severity.Normal, false);
             }
         }
         protected override void OnPaint(PaintEventArgs Em)
@@ -202,7 +202,7 @@ namespace TalroDor
         private void SetzeBreite()
         {
             bool sb;
-            if (Base.FileSystem == FileSystemEnum.OS)
+            if (GmsManager.Base.FileSystem == FileSystemEnum.OS)
             {
                 sb = true;
             }
@@ -241,7 +241,7 @@ namespace TalroDor
             }
             catch (Exception Exception)
             {
-                GmsErrors.ErrorLog.LogError(Exception, "Error 14001", GmsManager.Severity.Normal, false);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(Exception, "Error 14001", GmsManager.Severity.Normal, false);
             }
         }
         private void OrdneZeilenUm(int[] A)
@@ -318,7 +318,7 @@ namespace TalroDor
             }
             catch (Exception Exception)
             {
-                GmsErrors.ErrorLog.LogError(Exception, "Error KB1084", GmsManager.Severity.Normal, false);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(Exception, "Error KB1084", GmsManager.Severity.Normal, false);
             }
         }
         internal override void PictureBoxVorneOnMouseUp(object a, MouseEventArgs MMausMD)
@@ -361,7 +361,7 @@ namespace TalroDor
             }
             catch (Exception Exception)
             {
-                GmsErrors.ErrorLog.LogError(Exception, "Error 14002", GmsManager.Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(Exception, "Error 14002", GmsManager.Severity.Normal, true);
             }
         }
         private void SetzeComboBox(int a)
@@ -390,7 +390,7 @@ namespace TalroDor
             }
             catch (Exception Exception)
             {
-                GmsErrors.ErrorLog.LogError(Exception, "Error 14003", GmsManager.Severity.Normal, false);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(Exception, "Error 14003", GmsManager.Severity.Normal, false);
             }
         }
         private void OnGridDoubleClick(object a, MouseEventArgs KPP)
@@ -412,7 +412,7 @@ namespace TalroDor
             }
             catch (Exception Exception)
             {
-                GmsErrors.ErrorLog.LogError(Exception, "Error 14004", GmsManager.Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(Exception, "Error 14004", GmsManager.Severity.Normal, true);
             }
         }
     }

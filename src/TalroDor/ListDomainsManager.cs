@@ -492,9 +492,9 @@ namespace TalroDor
 
             // DoWork hands exceptions back through Result, so Result must be checked for an
             // exception before it is cast.
-            if (GmsManagerShared.ErrorHandler.IsException(e.Result))
+            if (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.PLLAAEAPEHLBBFDMKLPLDIBGHCFPFPODBHDO(e.Result))
             {
-                GmsManagerShared.ErrorHandler.ShowError((Exception)e.Result, "Error 10001", DomElText_RemElLevels_Boundary, Severity.Normal);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((Exception)e.Result, "Error 10001", DomElText_RemElLevels_Boundary, Severity.Normal);
                 return;
             }
 
@@ -513,7 +513,7 @@ namespace TalroDor
             }
             catch (Exception ex)
             {
-                GmsManagerShared.ErrorHandler.ShowError(ex, "Error 10002", DomElText_RemElLevels_Boundary, Severity.Normal);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 10002", DomElText_RemElLevels_Boundary, Severity.Normal);
             }
         }
 
@@ -548,9 +548,9 @@ namespace TalroDor
                 return;
             }
 
-            if (GmsManagerShared.ErrorHandler.IsException(e.Result))
+            if (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.PLLAAEAPEHLBBFDMKLPLDIBGHCFPFPODBHDO(e.Result))
             {
-                GmsManagerShared.ErrorHandler.ShowError((Exception)e.Result, "Error 10010", DomElText_RemElLevels_Boundary, Severity.Normal);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((Exception)e.Result, "Error 10010", DomElText_RemElLevels_Boundary, Severity.Normal);
                 return;
             }
 
@@ -568,7 +568,7 @@ namespace TalroDor
             }
             catch (Exception ex)
             {
-                GmsManagerShared.ErrorHandler.ShowError(ex, "Error 10011", DomElText_RemElLevels_Boundary, Severity.Normal);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 10011", DomElText_RemElLevels_Boundary, Severity.Normal);
             }
         }
 
@@ -909,14 +909,14 @@ namespace TalroDor
                 }
                 catch (Exception ex)
                 {
-                    GmsManagerShared.ErrorHandler.ShowError(ex, "Error 10006", DomElText_RemElLevels_Boundary, Severity.Normal);
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 10006", DomElText_RemElLevels_Boundary, Severity.Normal);
                 }
                 return;
             }
 
-            if (GmsManagerShared.ErrorHandler.IsException(e.Result))
+            if (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.PLLAAEAPEHLBBFDMKLPLDIBGHCFPFPODBHDO(e.Result))
             {
-                GmsManagerShared.ErrorHandler.ShowError((Exception)e.Result, "Error 10003", DomElText_RemElLevels_Boundary, Severity.Normal);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((Exception)e.Result, "Error 10003", DomElText_RemElLevels_Boundary, Severity.Normal);
                 return;
             }
 
@@ -978,7 +978,7 @@ namespace TalroDor
             }
             catch (Exception ex)
             {
-                GmsManagerShared.ErrorHandler.ShowError(ex, "Error 10005", DomElText_RemElLevels_Boundary, Severity.Normal);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 10005", DomElText_RemElLevels_Boundary, Severity.Normal);
             }
         }
 
@@ -991,7 +991,7 @@ namespace TalroDor
             }
             catch (Exception ex)
             {
-                GmsManagerShared.ErrorHandler.ShowError(ex, "Error 10004", DomElText_RemElLevels_Boundary, Severity.Normal);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 10004", DomElText_RemElLevels_Boundary, Severity.Normal);
                 CalculationWorker.CancelWork();
             }
         }
@@ -1102,7 +1102,7 @@ namespace TalroDor
             }
             catch (Exception ex)
             {
-                GmsManagerShared.ErrorHandler.ReportError(ex, "Error 100019e", DomElText_RemElLevels_Boundary, Severity.Normal, false);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 100019e", DomElText_RemElLevels_Boundary, Severity.Normal, false);
             }
         }
 
@@ -1148,7 +1148,7 @@ namespace TalroDor
                 }
                 catch (Exception ex)
                 {
-                    GmsManagerShared.ErrorHandler.ShowError(ex, "Error 100020a", DomElText_RemElLevels_Boundary, Severity.Normal);
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 100020a", DomElText_RemElLevels_Boundary, Severity.Normal);
                 }
 
                 try
@@ -1157,7 +1157,7 @@ namespace TalroDor
                 }
                 catch (Exception ex)
                 {
-                    GmsManagerShared.ErrorHandler.ShowError(ex, "Error 100020b", DomElText_RemElLevels_Boundary, Severity.Normal);
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 100020b", DomElText_RemElLevels_Boundary, Severity.Normal);
                 }
 
                 LowerBoundary = builder.LowerBoundary;
@@ -1171,7 +1171,7 @@ namespace TalroDor
             }
             catch (Exception ex)
             {
-                GmsManagerShared.ErrorHandler.ShowError(ex, "Error 100020", DomElText_RemElLevels_Boundary, Severity.Normal);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 100020", DomElText_RemElLevels_Boundary, Severity.Normal);
             }
         }
 
@@ -1221,7 +1221,7 @@ namespace TalroDor
             }
             catch (Exception ex)
             {
-                GmsManagerShared.ErrorHandler.ShowError(ex, "Error 100021", DomElText_RemElLevels_Boundary, Severity.Normal);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 100021", DomElText_RemElLevels_Boundary, Severity.Normal);
             }
         }
 
@@ -1268,9 +1268,9 @@ namespace TalroDor
         {
             if (!e.Cancelled && e.Error == null)
             {
-                if (GmsManagerShared.ErrorHandler.IsException(e.Result))
+                if (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.PLLAAEAPEHLBBFDMKLPLDIBGHCFPFPODBHDO(e.Result))
                 {
-                    GmsManagerShared.ErrorHandler.ShowError((Exception)e.Result, "Error 100015", DomElText_RemElLevels_Boundary, Severity.Normal);
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((Exception)e.Result, "Error 100015", DomElText_RemElLevels_Boundary, Severity.Normal);
                 }
                 else
                 {
@@ -1348,7 +1348,7 @@ namespace TalroDor
                     }
                     catch (Exception ex)
                     {
-                        GmsManagerShared.ErrorHandler.ShowError(ex, "Error 100017", DomElText_RemElLevels_Boundary, Severity.Normal);
+                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 100017", DomElText_RemElLevels_Boundary, Severity.Normal);
                     }
                 }
             }
@@ -1372,7 +1372,7 @@ namespace TalroDor
             }
             catch (Exception ex)
             {
-                GmsManagerShared.ErrorHandler.ShowError(ex, "Error 100016", DomElText_RemElLevels_Boundary, Severity.Normal);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 100016", DomElText_RemElLevels_Boundary, Severity.Normal);
                 DomainLoadWorker.CancelWork();
             }
         }

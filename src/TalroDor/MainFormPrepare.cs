@@ -13,7 +13,7 @@ namespace TalroDor
         /// for the selected key. Any exception is reported, not rethrown, so a failing command
         /// cannot break key handling.
         /// </summary>
-        public override void OnKeyDown(KeyEventArgs e)
+        protected override void OnKeyDown(KeyEventArgs e)
         {
             try
             {
@@ -915,7 +915,7 @@ namespace TalroDor
             {
                 // Any exception from a command ends up here, is reported with this code and is not
                 // thrown further.
-                ExcMef.ErrorMessage(ex, "Error 0233", GmsManager.Severity.Normal, false);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 0233", GmsManager.Severity.Normal, false);
             }
         }
         #endregion

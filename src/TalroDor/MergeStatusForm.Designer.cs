@@ -81,7 +81,7 @@ namespace TalroDor
             }
             catch (Exception exb)
             {
-                GmsManager.HelpfulMethodsAndClasses.AddIssueToIssueList(exb, "Problem preparing to mergie", GmsManager.Severity.critical, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exb, "Problem preparing to mergie", GmsManager.Severity.critical, true);
             }
         }
 
@@ -193,7 +193,7 @@ namespace TalroDor
             }
             catch (Exception exb)
             {
-                GmsManager.HelpfulMethodsAndClasses.AddIssueToIssueList(exb, "Error writing file " + outputFile.FilePath, GmsManager.Severity.critical, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exb, "Error writing file " + outputFile.FilePath, GmsManager.Severity.critical, true);
                 return GmsManager.ErrorType.FileError;
             }
 
@@ -320,7 +320,7 @@ namespace TalroDor
             }
             catch (Exception exb)
             {
-                GmsManager.HelpfulMethodsAndClasses.AddIssueToIssueList(exb, "Error merging element descriptions.", GmsManager.Severity.critical, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exb, "Error merging element descriptions.", GmsManager.Severity.critical, true);
                 return GmsManager.ErrorType.EventError;
             }
 
@@ -406,7 +406,7 @@ namespace TalroDor
             }
             catch (Exception exb)
             {
-                GmsManager.HelpfulMethodsAndClasses.AddIssueToIssueList(exb, "Error writing symbols.", GmsManager.Severity.critical, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exb, "Error writing symbols.", GmsManager.Severity.critical, true);
                 return GmsManager.ErrorType.FileError;
             }
         }
@@ -468,7 +468,7 @@ namespace TalroDor
 
                     if (merk.SymbolTyp != typen)
                     {
-                        GmsManager.HelpfulMethodsAndClasses.AddIssueToIssueList(null, "Error: The symbol " + sp + " is defined with varying types. It is defined as a " +
+                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error: The symbol " + sp + " is defined with varying types. It is defined as a " +
                                                                                 GmsManager.Base.SymbolNameJeTypDict[typen] + " in the file " +
                                                                                 inputFiles[fp].FilePath + " and as a " + GmsManager.Base.SymbolNameJeTypDict[merk.SymbolTyp] +
                                                                                 " in the file " + file.FilePath + ".", GmsManager.Severity.critical, true);
@@ -479,7 +479,7 @@ namespace TalroDor
                     string[] hold = merk.Domains;
                     if ((nms.Length - 1) != hold.Length)
                     {
-                        GmsManager.HelpfulMethodsAndClasses.AddIssueToIssueList(null, "Error: The symbol " + sp + " is defined with a varying amounts of dimensions. It is defined with " +
+                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error: The symbol " + sp + " is defined with a varying amounts of dimensions. It is defined with " +
                                                                                 (nms.Length - 1) + " dimensions in the file " + inputFiles[fp].FilePath +
                                                                                 " and with " + hold.Length + " dimensions in the file " + file.FilePath + ".", GmsManager.Severity.critical, true);
                         return GmsManager.ErrorType.FileError;
@@ -489,7 +489,7 @@ namespace TalroDor
                     {
                         if (hold[j] != nms[j])
                         {
-                            GmsManager.HelpfulMethodsAndClasses.AddIssueToIssueList(null, "Error: The symbol " + sp + " is defined with varying domain names. It is defined with the domain " +
+                            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error: The symbol " + sp + " is defined with varying domain names. It is defined with the domain " +
                                                                                     nms[j] + " in the file " + inputFiles[fp].FilePath + " and with the domain " +
                                                                                     hold[j] + " in the file " + file.FilePath + " at dimension number " + j +
                                                                                     ".", GmsManager.Severity.critical, true);
@@ -530,7 +530,7 @@ namespace TalroDor
             }
             catch (Exception exb)
             {
-                GmsManager.HelpfulMethodsAndClasses.AddIssueToIssueList(exb, "Error reading the symbol " + sp + ".", GmsManager.Severity.critical, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exb, "Error reading the symbol " + sp + ".", GmsManager.Severity.critical, true);
                 return GmsManager.ErrorType.FileError;
             }
 
@@ -565,12 +565,12 @@ namespace TalroDor
                     a = result + "_" + i;
                 }
 
-                GmsManager.HelpfulMethodsAndClasses.AddIssueToIssueList(null, "Error finding correct set name for merging.", GmsManager.Severity.critical, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error finding correct set name for merging.", GmsManager.Severity.critical, true);
                 return GmsManager.ErrorType.FileError;
             }
             catch (Exception exb)
             {
-                GmsManager.HelpfulMethodsAndClasses.AddIssueToIssueList(exb, "Error finding correct set name for merging.", GmsManager.Severity.critical, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exb, "Error finding correct set name for merging.", GmsManager.Severity.critical, true);
                 return GmsManager.ErrorType.FileError;
             }
         }
@@ -599,7 +599,7 @@ namespace TalroDor
             }
             catch (Exception exb)
             {
-                GmsManager.HelpfulMethodsAndClasses.AddIssueToIssueList(exb, "Error creating element description for symbol " + symbolName + " in " + file.FilePath, GmsManager.Severity.critical, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exb, "Error creating element description for symbol " + symbolName + " in " + file.FilePath, GmsManager.Severity.critical, true);
                 return GmsManager.ErrorType.EventError;
             }
 
@@ -619,13 +619,13 @@ namespace TalroDor
 
             ProgressAnzeigeBalken.Size = new Size(Width - (int)(24 * br), (int)(18 * br));
 
-            ProgressAnzeigeBalken.Location = new Point((int)(12 * br), Height - ProgressAnzeigeBalken.Height - (int)(12 * br));
+            ProgressAnzeigeBalken.MoveTo(new Point((int)(12 * br), Height - ProgressAnzeigeBalken.Height - (int)(12 * br)));
 
             ProgressAnzeigeBalken.ID = "progressBar1";
 
             ProgressStatusLabel.Font = new Font(GmsManager.Base.StandardFontName, 9.25f, FontStyle.None);
 
-            ProgressStatusLabel.Location = new Point((int)(9 * br), (int)(47 * br));
+            ProgressStatusLabel.MoveTo(new Point((int)(9 * br), (int)(47 * br)));
 
             ProgressStatusLabel.ID = "ProgressStatusLabel";
 

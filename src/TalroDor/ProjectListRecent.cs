@@ -25,7 +25,7 @@ namespace TalroDor
                 {
                     return;
                 }
-                string[] t1 = File.ReadAllLines(Path.Combine(P1.GetDirectory(), secondSubfile), Base.TextFileFormatEncoding);
+                string[] t1 = File.ReadAllLines(Path.Combine(P1.GetDirectory(), secondSubfile), GmsManager.Base.TextFileFormatEncoding);
 
                 try
                 {
@@ -46,10 +46,10 @@ namespace TalroDor
                 // The sort value is taken before openProject is replaced, and every entry built
                 // below shares it.
                 int maxSort = string2Project(p);
-                p.openProject = new Dictionary<string, project>(Base.stringComparer);
-                p.openProjectFiles = new Dictionary<string, project>(Base.stringComparer);
+                p.openProject = new Dictionary<string, project>(GmsManager.Base.stringComparer);
+                p.openProjectFiles = new Dictionary<string, project>(GmsManager.Base.stringComparer);
                 int maxTr = -5;
-                p.projectFilesFound = new HashSet<string>(Base.stringComparer);
+                p.projectFilesFound = new HashSet<string>(GmsManager.Base.stringComparer);
                 p.projectFilesFound.Add(newSubFile);
                 foreach (var a1 in t1)
                 {
@@ -81,7 +81,7 @@ namespace TalroDor
                         }
                         catch (Exception ex)
                         {
-                            Logger.LogError(ex, "Error 0507", Severity.Normal, false);
+                            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 0507", Severity.Normal, false);
                             return;
                         }
                     }
@@ -120,14 +120,14 @@ namespace TalroDor
                                 }
                                 catch (Exception ex)
                                 {
-                                    Logger.LogError(ex, "Error 0508", Severity.Normal, false);
+                                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 0508", Severity.Normal, false);
                                     return;
                                 }
                                 continue;
                             }
                             catch
                             {
-                                Logger.LogError(null, "Error 0504", Severity.Normal, false);
+                                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error 0504", Severity.Normal, false);
                                 return;
                             }
                         }
@@ -146,7 +146,7 @@ namespace TalroDor
                             }
                             catch (Exception ex)
                             {
-                                Logger.LogError(ex, "Error 0508b", Severity.Normal, false);
+                                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 0508b", Severity.Normal, false);
                                 return;
                             }
                         }
@@ -181,7 +181,7 @@ namespace TalroDor
             {
                 if (parent != null)
                 {
-                    Logger.LogError(ex, "Error 0505", Severity.Normal, false);
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 0505", Severity.Normal, false);
                 }
             }
         }
@@ -222,7 +222,7 @@ namespace TalroDor
             }
             catch (Exception ex)
             {
-                Logger.LogError(ex, "TV1081", Severity.Normal, false);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "TV1081", Severity.Normal, false);
             }
         }
 
@@ -230,7 +230,7 @@ namespace TalroDor
         {
             this.parent = parent;
             mainForm = parent.mainForm;
-            folders = new Dictionary<string, project>(Base.stringComparer);
+            folders = new Dictionary<string, project>(GmsManager.Base.stringComparer);
             // -1 means no selection; SelectedProject must not be read while the index is -1.
             SetSelectedIndex(-1);
 
@@ -280,18 +280,18 @@ namespace TalroDor
 
             watchTimer1 = new UITimer();
             // On Linux the watch timer polls every tick, elsewhere every 100 units of Interval.
-            watchTimer1.Interval = Base.FileSystem == FileSystemEnum.Linux ? 1 : 100;
+            watchTimer1.Interval = GmsManager.Base.FileSystem == FileSystemEnum.Linux ? 1 : 100;
             watchTimer1.Elapsed += WatchTimer_Tick;
 
             projects = new List<project>();
-            pathDone = new HashSet<string>(Base.stringComparer);
+            pathDone = new HashSet<string>(GmsManager.Base.stringComparer);
 
             MouseDoubleClick += Pz1_DoubleClick;
         }
 
         private void FileWatcher_Error(object sender, GmsManager.ErrorEventArgs e)
         {
-            Logger.LogError(e.Exception, "Error DW1001", Severity.Normal, false);
+            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e.Exception, "Error DW1001", Severity.Normal, false);
         }
 
         internal project SelectedProject
@@ -317,7 +317,7 @@ namespace TalroDor
             }
             catch (Exception ex)
             {
-                Logger.LogError(ex, "Error 15601", Severity.Normal, false);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15601", Severity.Normal, false);
             }
         }
     }

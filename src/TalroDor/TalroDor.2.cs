@@ -39,7 +39,7 @@ namespace TalroDor
                 // The editor height is a multiple of the font height: 1.8 times on the OS file
                 // system, 1.5 times otherwise. Example: a 15 pixel font gives 27 or 22.
                 height = (int) (FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.Font.Height *
-                                (Base.FileSystem == FileSystemEnum.OS ? 1.8 : 1.5));
+                                (GmsManager.Base.FileSystem == FileSystemEnum.OS ? 1.8 : 1.5));
                 width = FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.GetPreferredWidth();
 
                 // The sum column lies just past the last data column, so its cell index equals
@@ -68,7 +68,7 @@ namespace TalroDor
                     // half the difference to stay vertically centred. Example: height 27 over a
                     // row of 21 moves it up by 3.
                     int top = RowTop[RowTop.Length - 1] + RowHeight[RowHeight.Length - 1] -
-                              (Base.FileSystem == FileSystemEnum.OS ? (height - SumRowHeight) / 2 : 0);
+                              (GmsManager.Base.FileSystem == FileSystemEnum.OS ? (height - SumRowHeight) / 2 : 0);
                     // A top below the control's height means the cell is scrolled out of view, so
                     // the editor is hidden rather than placed outside the grid.
                     if (top <= Height)
@@ -81,7 +81,7 @@ namespace TalroDor
                     row = rowIndex;
                     height = MathBase.Max(height, RowHeight[rowIndex]);
                     int top = RowTop[rowIndex] -
-                              (Base.FileSystem == FileSystemEnum.OS ? (height - RowHeight[rowIndex]) / 2 : 0);
+                              (GmsManager.Base.FileSystem == FileSystemEnum.OS ? (height - RowHeight[rowIndex]) / 2 : 0);
                     if (top <= Height)
                         location.Y = top;
                     else
@@ -97,7 +97,7 @@ namespace TalroDor
                 FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.Location = location + (OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.IsDetached
                     ? OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.DetachedPanel.PointToScreen(Point.Empty)
                     : OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.GridPanel.PointToScreen(Point.Empty)) -
-                                                                (Base.FileSystem == FileSystemEnum.OS
+                                                                (GmsManager.Base.FileSystem == FileSystemEnum.OS
                                                                     ? OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.MainPanel.PointToScreen(Point.Empty)
                                                                     : Point.Empty);
             }
@@ -106,7 +106,7 @@ namespace TalroDor
                 int left;
                 int top;
                 height = (int) (KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.Popup.Font.Height *
-                                (Base.FileSystem == FileSystemEnum.OS ? 1.8 : 1.5));
+                                (GmsManager.Base.FileSystem == FileSystemEnum.OS ? 1.8 : 1.5));
                 width = KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.GetPreferredWidth();
 
                 if (SumColumnWidth > 0 && CurrentCell.Links == ColumnLeft.Length + GetFirstColumn())
@@ -144,7 +144,7 @@ namespace TalroDor
                     row = MathBase.Min(rowIndex, RowHeight.Length - 1);
                     height = MathBase.Max(RowHeight[row], height);
                     top = RowTop[row] -
-                          (Base.FileSystem == FileSystemEnum.OS ? (height - RowHeight[row]) / 2 : 0);
+                          (GmsManager.Base.FileSystem == FileSystemEnum.OS ? (height - RowHeight[row]) / 2 : 0);
                 }
                 else
                 {

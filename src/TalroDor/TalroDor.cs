@@ -178,7 +178,7 @@ namespace TalroDor
             }
             catch (Exception ex)
             {
-                DebugAusgabe.DebugAusgeben(ex, "Error 12900", GmsManager.Severity.Normal, false);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12900", GmsManager.Severity.Normal, false);
             }
 
         }
@@ -194,7 +194,7 @@ namespace TalroDor
             }
             catch (Exception ex)
             {
-                DebugAusgabe.DebugAusgeben(ex, "Error 12901", GmsManager.Severity.Normal, false);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12901", GmsManager.Severity.Normal, false);
             }
         }
         #endregion
@@ -356,7 +356,7 @@ namespace TalroDor
                         // Any failure on a single symbol abandons the whole listing: the out array
                         // keeps the empty value set at the start, so callers get two empty arrays
                         // rather than a partial list.
-                        DebugAusgabe.DebugAusgeben(ex, "Error 12903", GmsManager.Severity.Normal, false);
+                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12903", GmsManager.Severity.Normal, false);
                         return new string[] { };
                     }
 
@@ -392,7 +392,7 @@ namespace TalroDor
             }
             catch (Exception ex)
             {
-                DebugAusgabe.DebugAusgeben(ex, "Error 12902", GmsManager.Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12902", GmsManager.Severity.Normal, true);
                 return;
             }
 

@@ -28,7 +28,7 @@ namespace TalroDor
             // off; it is found again on the next pass and lowers the depth once more.
             while (!ende)
             {
-                trennzeichenPosition = teilstring.IndexOfAny(System.Linq.Enumerable.ToArray(Base.KlammernUndKommaHash));
+                trennzeichenPosition = teilstring.IndexOfAny(System.Linq.Enumerable.ToArray(GmsManager.Base.KlammernUndKommaHash));
 
                 if (trennzeichenPosition == -1)
                 {
@@ -180,7 +180,7 @@ namespace TalroDor
 
             if (!istLoop)
             {
-                SchluesselwortWahl = Base.Schluesselworter;
+                SchluesselwortWahl = GmsManager.Base.Schluesselworter;
             }
             else
             {
@@ -205,7 +205,7 @@ namespace TalroDor
                     {
                         var pos = start;
 
-                        if (Base.GanzesWortTruePositionEnum(text, start, schluesselwortLänge, false) == GanzesWortTrueEnum.GanzSingular)
+                        if (GmsManager.Base.GanzesWortTruePositionEnum(text, start, schluesselwortLänge, false) == GanzesWortTrueEnum.GanzSingular)
                         {
                             KlammerAufPositionenWelcheSchluesselwortAufweisen.Add(new System.Tuple<int, string>(pos,schluesselwort));
                         }
@@ -234,7 +234,7 @@ namespace TalroDor
                         {
                             KlammerAufKorrigiert.Add(KlammerAufPosition + versatz);
                         }
-                        else if (zwischenText.Length == 1 && Base.KlammerAufHash.Contains(zwischenText[0]))
+                        else if (zwischenText.Length == 1 && GmsManager.Base.KlammerAufHash.Contains(zwischenText[0]))
                         {
                             klammerNachSchluesselwort = true;
                         }
@@ -257,7 +257,7 @@ namespace TalroDor
         private void KONEPOIEGHCOAEHIEDPFMHMLFANGNEEBODNJ(int zahlDerDomains, ref HashSet<string> setNamen, ref string restString)
         {
             // Die Domains stehen selbst in einer Klammer: alle darin enthaltenen Namen übernehmen
-            if (Base.KlammerAufHash.Contains(restString[0]))
+            if (GmsManager.Base.KlammerAufHash.Contains(restString[0]))
             {
                 // Any known symbol inside the bracket is taken, without a check of its type.
                 int ebene;
@@ -268,7 +268,7 @@ namespace TalroDor
 
                 var klammerZuPosition = KlammerHilfe.PassendeKlammerZuPosition(restString, 0, out ebene, out klammerPositionen, out klammerAufZeichen, out klammerZuZeichen, out anzahlKlammern);
 
-                var NamenImSetTeilstrings = restString.Substring(0, klammerZuPosition).Split(System.Linq.Enumerable.ToArray(Base.KlammernUndKommaHash));
+                var NamenImSetTeilstrings = restString.Substring(0, klammerZuPosition).Split(System.Linq.Enumerable.ToArray(GmsManager.Base.KlammernUndKommaHash));
 
                 for (var index = 0; index < NamenImSetTeilstrings.Length; index++)
                 {
@@ -288,7 +288,7 @@ namespace TalroDor
             {
                 restString = KFOFEJILCKPOJNOONNFKFLAAPDHMPKCNIAIL(restString);
 
-                var KommaPosition = restString.IndexOfAny(System.Linq.Enumerable.ToArray(Base.KlammernUndKommaHash));
+                var KommaPosition = restString.IndexOfAny(System.Linq.Enumerable.ToArray(GmsManager.Base.KlammernUndKommaHash));
 
                 string Namensteilstring;
 
@@ -333,7 +333,7 @@ namespace TalroDor
                         return;
                     }
                 }
-                else if (!Base.KlammerZuHash.Contains(restString[0]))
+                else if (!GmsManager.Base.KlammerZuHash.Contains(restString[0]))
                 {
                     return;
                 }
@@ -382,14 +382,14 @@ namespace TalroDor
                             TabellenInformationen.SymbolTyp == SymbolTypen.BRATEZAVariable)
                         {
                             var StringAbNachdemName2 = StringAbNachdemName.Substring(1).TrimStart();
-                            var indexKlammerAuf = StringAbNachdemName.IndexOfAny(Base.KlammerAufHash.ToArray()) - 1;
+                            var indexKlammerAuf = StringAbNachdemName.IndexOfAny(GmsManager.Base.KlammerAufHash.ToArray()) - 1;
                             var letzterTeilstring = indexKlammerAuf < 0 ? "" : StringAbNachdemName2.Substring(0, indexKlammerAuf).Trim();
                             
                             if ((TabellenInformationen.SymbolTyp == SymbolTypen.BRATEZAEquation &&
-                                 Base.AllePunktWorteEquations.Contains(letzterTeilstring)) 
+                                 GmsManager.Base.AllePunktWorteEquations.Contains(letzterTeilstring)) 
                                 ||
                                 (TabellenInformationen.SymbolTyp == SymbolTypen.BRATEZAVariable &&
-                                 Base.AllePunktWorteVariablen.Contains(letzterTeilstring)))
+                                 GmsManager.Base.AllePunktWorteVariablen.Contains(letzterTeilstring)))
                             {
                                 StringAbNachdemName = StringAbNachdemName.Substring(indexKlammerAuf + 1).TrimStart();
                             }
@@ -401,7 +401,7 @@ namespace TalroDor
 
                 // After the name, only an opening bracket, '=' or '$' leads on; anything else
                 // gives null. That one character is then dropped.
-                if (string.IsNullOrEmpty(StringAbNachdemName) || (!Base.KlammerAufHash.Contains(StringAbNachdemName[0]) && StringAbNachdemName[0] != '=' && StringAbNachdemName[0] != '$'))
+                if (string.IsNullOrEmpty(StringAbNachdemName) || (!GmsManager.Base.KlammerAufHash.Contains(StringAbNachdemName[0]) && StringAbNachdemName[0] != '=' && StringAbNachdemName[0] != '$'))
                 {
                     return null;
                 }
@@ -425,24 +425,24 @@ namespace TalroDor
             var KlammerAufPositionen = new System.Collections.Generic.List<int>();
             var KlammerZuPositionen = new System.Collections.Generic.List<int>();
 
-            int n = StringAbNachdemName.IndexOfAny(Base.KlammerAufHash.ToArray());
+            int n = StringAbNachdemName.IndexOfAny(GmsManager.Base.KlammerAufHash.ToArray());
 
             while (n >= 0)
             {
                 KlammerAufPositionen.Add(n);
 
-                n = StringAbNachdemName.IndexOfAny(Base.KlammerAufHash.ToArray(), n + 1);
+                n = StringAbNachdemName.IndexOfAny(GmsManager.Base.KlammerAufHash.ToArray(), n + 1);
 
             }
 
 
-            n = StringAbNachdemName.IndexOfAny(Base.KlammerZuHash.ToArray(), 0);
+            n = StringAbNachdemName.IndexOfAny(GmsManager.Base.KlammerZuHash.ToArray(), 0);
 
             while (n >= 0)
             {
                 KlammerZuPositionen.Add(n);
 
-                n = StringAbNachdemName.IndexOfAny(Base.KlammerZuHash.ToArray(), n + 1);
+                n = StringAbNachdemName.IndexOfAny(GmsManager.Base.KlammerZuHash.ToArray(), n + 1);
             }
 
 
@@ -588,7 +588,7 @@ namespace TalroDor
             while (erstanlauf)
             {
                 erstanlauf = false;
-                var trennzeichenPosition = JNDDFAMLOEKCHKNDFLJLEJADDILBJFOCJEOH.IndexOfAny(Base.Trennzeichen);
+                var trennzeichenPosition = JNDDFAMLOEKCHKNDFLJLEJADDILBJFOCJEOH.IndexOfAny(GmsManager.Base.Trennzeichen);
                 if (trennzeichenPosition >= 0)
                 {
                     PotentiellesSchluesselwort = JNDDFAMLOEKCHKNDFLJLEJADDILBJFOCJEOH.Substring(0, trennzeichenPosition).ToUpper();
@@ -608,14 +608,14 @@ namespace TalroDor
                 }
             }
 
-            if (Base.Deklarationsschluesselworter.Contains(PotentiellesSchluesselwort))
+            if (GmsManager.Base.Deklarationsschluesselworter.Contains(PotentiellesSchluesselwort))
             {
                 var deklaration = new HashSet<string>(System.StringComparer.InvariantCultureIgnoreCase);
                 deklaration.Add("DEKLARATION");
                 return deklaration;
             }
 
-            if (Base.WortImDictionary(BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN, PotentiellesSchluesselwort) || PotentiellesSchluesselwort == "LOOP")
+            if (GmsManager.Base.WortImDictionary(BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN, PotentiellesSchluesselwort) || PotentiellesSchluesselwort == "LOOP")
             {
                 return EEGLEMDKOOPNLBFICEFPOFJICACOHKJKBONC(PotentiellesSchluesselwort, PotentiellesSchluesselwort == "LOOP", out direktKlammerNachSchluesselwort, out kommaInEinzigerKlammer, out position );
 
@@ -632,7 +632,7 @@ namespace TalroDor
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private bool AEEJODBKOLHDALDJBJABGPAMKCOBGKEBLGHE()
         {
-            var ersteKlammerAuf = JNDDFAMLOEKCHKNDFLJLEJADDILBJFOCJEOH.IndexOfAny(Base.KlammerAufHash.ToArray());
+            var ersteKlammerAuf = JNDDFAMLOEKCHKNDFLJLEJADDILBJFOCJEOH.IndexOfAny(GmsManager.Base.KlammerAufHash.ToArray());
 
             if (ersteKlammerAuf == -1)
             {
@@ -645,7 +645,7 @@ namespace TalroDor
                 return false;
             }
 
-            return JNDDFAMLOEKCHKNDFLJLEJADDILBJFOCJEOH.IndexOfAny(Base.KlammerAufHash.ToArray(), ersteKlammerAuf + 1) > -1;
+            return JNDDFAMLOEKCHKNDFLJLEJADDILBJFOCJEOH.IndexOfAny(GmsManager.Base.KlammerAufHash.ToArray(), ersteKlammerAuf + 1) > -1;
         }
 
 

@@ -5,17 +5,17 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace TextLines {
-    internal class ZeilenSpeicher : IDisposable {
+namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
+    internal class ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF : IDisposable {
 
-        internal bool AusDatei;
+        internal bool DFFDAMHFGJLHEJPBOEJNKCAGHFJAJMKJPPEP;
         bool disposed;
         int[] Zeilenpositionen;
         string Dateipfad;
         List<string> AlleZeilen;
 
         #region Dispose
-        ~ZeilenSpeicher() => Dispose(true);
+        ~ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF() => Dispose(true);
         public void Dispose() { Dispose(true); GC.SuppressFinalize(this); }
 
         internal void Dispose(bool disposing) {
@@ -30,7 +30,7 @@ namespace TextLines {
 
         internal virtual string this[int index] {
             get {
-                if (AusDatei) {
+                if (DFFDAMHFGJLHEJPBOEJNKCAGHFJAJMKJPPEP) {
                     string Zeile;
                     using (var fs0 = new sio::FileStream(Dateipfad, System.IO.FileMode.Open)) {
                         fs0.Seek(Zeilenpositionen[index], System.IO.SeekOrigin.Begin);
@@ -49,33 +49,33 @@ namespace TextLines {
             }
             // In file mode assignments are silently ignored; the same holds for every editing
             // method below.
-            set { if (!AusDatei) { AlleZeilen[index] = value; } }
+            set { if (!DFFDAMHFGJLHEJPBOEJNKCAGHFJAJMKJPPEP) { AlleZeilen[index] = value; } }
         }
         internal int Count {
             // Offsets hold one more entry than there are lines, the last marking the end of the
             // final line.
-            get { if (AusDatei) { return Zeilenpositionen.Length - 1; } else { return AlleZeilen.Count; } }
+            get { if (DFFDAMHFGJLHEJPBOEJNKCAGHFJAJMKJPPEP) { return Zeilenpositionen.Length - 1; } else { return AlleZeilen.Count; } }
         }
 
-        internal List<string> ToList() {
+        internal List<string> LJAGDCKDDPIDAOFAOGOEOEEKPOJJDHKAMBAP() {
             // Returns a copy of the in-memory list; in file mode the result is null, so callers
             // must check.
-            if (!AusDatei) { return AlleZeilen.ToList(); }
+            if (!DFFDAMHFGJLHEJPBOEJNKCAGHFJAJMKJPPEP) { return AlleZeilen.ToList(); }
             return null;
         }
-        internal string[] ToArray() {
-            if (!AusDatei) { return AlleZeilen.ToArray(); }
+        internal string[] GDCOLFMJCAMBAHJOCAEDIJLMDFFCGMLOJFJM() {
+            if (!DFFDAMHFGJLHEJPBOEJNKCAGHFJAJMKJPPEP) { return AlleZeilen.ToArray(); }
             return null;
         }
         /// <summary>
         /// Both Join overloads read only the in-memory list, whatever the mode.
         /// </summary>
-        internal string Join(string trenner) { return String.Join(trenner, AlleZeilen); }
-        internal string Join(string trenner, int start, int anzahl) { return String.Join(trenner, AlleZeilen.GetRange(start, anzahl)); }
+        internal string FPENLHMNEKCDEPILIMLINICNLBGGIFDEKKDO(string trenner) { return String.Join(trenner, AlleZeilen); }
+        internal string FPENLHMNEKCDEPILIMLINICNLBGGIFDEKKDO(string trenner, int start, int anzahl) { return String.Join(trenner, AlleZeilen.GetRange(start, anzahl)); }
 
 
-        internal ZeilenSpeicher(bool ausDatei, List<string> AlleZeilen_) {
-            AusDatei = ausDatei;
+        internal ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF(bool ausDatei, List<string> AlleZeilen_) {
+            DFFDAMHFGJLHEJPBOEJNKCAGHFJAJMKJPPEP = ausDatei;
             AlleZeilen = AlleZeilen_;
         }
 
@@ -104,8 +104,8 @@ namespace TextLines {
             }
         }
 
-        internal List<string> GetRange(int start, int anzahl) {
-            if (AusDatei) {
+        internal List<string> CBNFICNBKDHNHPMBKDFDDHOABJPHAAKGAFBH(int start, int anzahl) {
+            if (DFFDAMHFGJLHEJPBOEJNKCAGHFJAJMKJPPEP) {
                 var Zeilenliste = new List<string>();
                 using (sio::StreamReader fs = new sio::StreamReader(Dateipfad, gms.TextFileFormatEncoding)) {
                     // Reading starts at the stored offset of the first requested line and then
@@ -118,18 +118,18 @@ namespace TextLines {
                 return AlleZeilen.GetRange(start, anzahl);
             }
         }
-        internal void RemoveRange(int start, int anzahl) {
-            if (!AusDatei) { AlleZeilen.RemoveRange(start, anzahl); }
+        internal void EJGJOLJJOFCDGJALGJACOGMEELBFIADJIGIH(int start, int anzahl) {
+            if (!DFFDAMHFGJLHEJPBOEJNKCAGHFJAJMKJPPEP) { AlleZeilen.RemoveRange(start, anzahl); }
         }
-        internal void InsertRange(int index, List<string> NeueZeilen) {
-            if (!AusDatei) { AlleZeilen.InsertRange(index, NeueZeilen); }
+        internal void APLAAIIMABHHKBFBMLCCJNLMLFKLCHDLCHEG(int index, List<string> NeueZeilen) {
+            if (!DFFDAMHFGJLHEJPBOEJNKCAGHFJAJMKJPPEP) { AlleZeilen.InsertRange(index, NeueZeilen); }
         }
-        internal void Insert(int index, string zeile) { if (!AusDatei) { AlleZeilen.Insert(index, zeile); } }
-        internal void AddRange(List<string> NeueZeilen) {
-            if (!AusDatei) { AlleZeilen.AddRange(NeueZeilen); }
+        internal void PKBKIAGJGIEJOCHKDHELNCFNBMDKJOFOFFBF(int index, string zeile) { if (!DFFDAMHFGJLHEJPBOEJNKCAGHFJAJMKJPPEP) { AlleZeilen.Insert(index, zeile); } }
+        internal void EJHAFPKIJNDDLKFIILEAGEPPPEIIGIIBNPEK(List<string> NeueZeilen) {
+            if (!DFFDAMHFGJLHEJPBOEJNKCAGHFJAJMKJPPEP) { AlleZeilen.AddRange(NeueZeilen); }
         }
-        internal void Add(string zeile) { if (!AusDatei) { AlleZeilen.Add(zeile); } }
-        internal void RemoveAt(int index) { if (!AusDatei) { AlleZeilen.RemoveAt(index); } }
+        internal void HIGCPKKPCAGFHLMBFBBPBEOGELHEAEEGDBHN(string zeile) { if (!DFFDAMHFGJLHEJPBOEJNKCAGHFJAJMKJPPEP) { AlleZeilen.Add(zeile); } }
+        internal void GOLOBIJHBIPPHIAINLGFFPNPPFBCJJDGELED(int index) { if (!DFFDAMHFGJLHEJPBOEJNKCAGHFJAJMKJPPEP) { AlleZeilen.RemoveAt(index); } }
     }
 
 }

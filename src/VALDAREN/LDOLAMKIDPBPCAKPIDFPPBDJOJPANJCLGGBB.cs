@@ -19,37 +19,37 @@ namespace VALDAREN
 
         internal string caption;
 
-        internal ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD owner;
+        internal ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK;
 
         internal PGKMPFJKNEECLKOCKGHKJFJPIBAELBALBNDP settings;
 
-        internal OPEBJFHIOJADPCKDPGDLLPPNJBMNOAHBDODP editor;
+        internal OPEBJFHIOJADPCKDPGDLLPPNJBMNOAHBDODP FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA;
 
-        internal CNGHFCKELHEHGCLNEIEBNHDHAGEPFMKPCBLA.BIBPAIPAAKHAMPGOELJDOBKPHCODEKPNLNGH inputBar;
+        internal CNGHFCKELHEHGCLNEIEBNHDHAGEPFMKPCBLA.BIBPAIPAAKHAMPGOELJDOBKPHCODEKPNLNGH KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI;
 
-        internal GmsManager.GdxZeilenOderSpaltenVeraenderteUngespeichertStruct unsavedChanges;
+        internal GmsManager.GdxZeilenOderSpaltenVeraenderteUngespeichertStruct FDMNCAEEEBMPCHNLMBAHGOKLJIEIJECPGGFP;
 
         internal GmsManager.ValuesOderSumMinMaxEnum valueMode;
 
-        internal Rectangle firstArea;
+        internal Rectangle LDMCPHDHIHKBHCLEPCONHDFKHLFMEAJLBKHN;
 
-        internal Rectangle secondArea;
+        internal Rectangle PGPAILPOAEIFHFJLEHGLEBMIEOCOIKEJEKGN;
 
-        internal Rectangle thirdArea;
+        internal Rectangle PNGIHCKGMMBGGOLFMICNCJNHJNGIKKIPKCGN;
 
-        internal Rectangle fourthArea;
+        internal Rectangle NNPLKEFONBODLFCJBLGMCDEADADDAIHCBPBB;
 
         private GmsManager.RectanglePositionEnum rectanglePosition;
 
-        internal ContextMenu contextMenu;
+        internal ContextMenu MADGJEOLMGFBIFDPJMFMLBHINIEEJPLKNANE;
 
-        internal CultureInfo culture;
+        internal CultureInfo KAILJCKAIDIJEEJCJBFJIEGJJHCKEEJMJAIP;
 
-        internal HorizontalAlignment firstAlignment;
+        internal HorizontalAlignment JIPJAPLMOGJEJOHJHKHIDIDOGJLJHCHEGOCJ;
 
-        internal HorizontalAlignment secondAlignment;
+        internal HorizontalAlignment KKBPCKDFKKLMFHDHDHEGCBMHMMANKAIGEPGJ;
 
-        internal HorizontalAlignment thirdAlignment;
+        internal HorizontalAlignment LMLAIGDNEKLFMKKFGIJGBEOKIGFFPHFCHIAB;
 
         internal Font font;
 
@@ -127,7 +127,7 @@ namespace VALDAREN
         [SpecialName]
         internal HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP GetCurrentSymbol()
         {
-            return owner?.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD;
+            return OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK?.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -160,19 +160,19 @@ namespace VALDAREN
             {
                 // Handlers are detached so the input bar and editor no longer reference this panel
                 // after disposal.
-                if (inputBar != null)
+                if (KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI != null)
                 {
-                    inputBar.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.LostFocus -= NJGGGHCLJKLBAPPIIEAMJEMGJMIEKDPBDAPA;
-                    inputBar.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.LostFocus -= NJGGGHCLJKLBAPPIIEAMJEMGJMIEKDPBDAPA;
-                    inputBar.IAGELECNKEFPBCLDNILGMNLLHMLHCEAPJCMJ -= BFBLPAAJACFOMBJEIFNJEEONAEAIHBHLIIBL;
-                    inputBar.MJFFNIMKFNPBPNEKOCBCDCOGHCHKABPFFJGP -= EPKGGMAPDEELDKLIJINPAHHJKFFBFDAKLHJG;
+                    KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.LostFocus -= NJGGGHCLJKLBAPPIIEAMJEMGJMIEKDPBDAPA;
+                    KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.LostFocus -= NJGGGHCLJKLBAPPIIEAMJEMGJMIEKDPBDAPA;
+                    KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.IAGELECNKEFPBCLDNILGMNLLHMLHCEAPJCMJ -= BFBLPAAJACFOMBJEIFNJEEONAEAIHBHLIIBL;
+                    KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.MJFFNIMKFNPBPNEKOCBCDCOGHCHKABPFFJGP -= EPKGGMAPDEELDKLIJINPAHHJKFFBFDAKLHJG;
                 }
 
-                if (editor != null)
+                if (FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA != null)
                 {
-                    editor.LostFocus -= NJGGGHCLJKLBAPPIIEAMJEMGJMIEKDPBDAPA;
-                    editor.KeyDown -= BFBLPAAJACFOMBJEIFNJEEONAEAIHBHLIIBL;
-                    editor.TextChanged -= EPKGGMAPDEELDKLIJINPAHHJKFFBFDAKLHJG;
+                    FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.LostFocus -= NJGGGHCLJKLBAPPIIEAMJEMGJMIEKDPBDAPA;
+                    FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.KeyDown -= BFBLPAAJACFOMBJEIFNJEEONAEAIHBHLIIBL;
+                    FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.TextChanged -= EPKGGMAPDEELDKLIJINPAHHJKFFBFDAKLHJG;
                 }
 
                 // Base disposal runs only on the disposing path.
@@ -196,15 +196,15 @@ namespace VALDAREN
             {
                 // When the panel has no height yet, the height of the control in the third row,
                 // first cell of the owner's grid is used instead.
-                value = owner.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.OFFOAMFPJGKAFFIOFIFBBPDOCDEDIEOBMPNM.Rows[2].Cells[0].Control.Height;
+                value = OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.OFFOAMFPJGKAFFIOFIFBBPDOCDEDIEOBMPNM.Rows[2].Cells[0].Control.Height;
                 // On this fallback path a null current symbol skips the symbol-type check and goes
                 // straight to the split-area adjustment, which avoids a null dereference.
-                checkSymbolType = owner.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD != null;
+                checkSymbolType = OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD != null;
             }
 
             // When the current symbol has a nonzero type, the space for the split areas is taken
             // off the height, or replaces it when the flag is set.
-            if (!checkSymbolType || owner.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK.SymbolTyp != 0)
+            if (!checkSymbolType || OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK.SymbolTyp != 0)
             {
                 if (HKPFDHOBAHOEBIGPOAOCLJFHAKOLFNBOILED)
                 {
@@ -232,7 +232,7 @@ namespace VALDAREN
         {
             // The layout is reset only after the panel is set up against the owner's grid, and the
             // panel is added to the parent last.
-            DBABKCKIFHJKHALLHELFKDDKKELGNKFFHENP(owner.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, parent, false);
+            DBABKCKIFHJKHALLHELFKDDKKELGNKFFHENP(OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, parent, false);
             ResetLayout();
             parent.AddControlSync(this);
         }
@@ -241,12 +241,12 @@ namespace VALDAREN
         internal void UpdatePositionStatus()
         {
             // The status bar shows 1-based line and column numbers taken from 0-based positions.
-            owner.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.PMNAGAODIMFLBNJPHHGKFIEAFGOIBPICKADE.JHLJDCCBABMJEAFKMCGGPLKKNNEANKJLFDGP.IOLJIFLLCDEMFOEIDEBPGKCPLPIHNAOAKHLJ($"Line: {1 + JBDFHLNNOMBNONCICMIANDJPDHICOBOEHEEH}");
-            owner.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.PMNAGAODIMFLBNJPHHGKFIEAFGOIBPICKADE.EBHLBIDJLGFONJHLKCBCMBBLEDNLKKHLDCPJ.IOLJIFLLCDEMFOEIDEBPGKCPLPIHNAOAKHLJ($"Column: {1 + PIHKGKDECMMLLEKOFEELDIBEECBGPDMBDFDJ}");
+            OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.PMNAGAODIMFLBNJPHHGKFIEAFGOIBPICKADE.JHLJDCCBABMJEAFKMCGGPLKKNNEANKJLFDGP.IOLJIFLLCDEMFOEIDEBPGKCPLPIHNAOAKHLJ($"Line: {1 + JBDFHLNNOMBNONCICMIANDJPDHICOBOEHEEH}");
+            OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.PMNAGAODIMFLBNJPHHGKFIEAFGOIBPICKADE.EBHLBIDJLGFONJHLKCBCMBBLEDNLKKHLDCPJ.IOLJIFLLCDEMFOEIDEBPGKCPLPIHNAOAKHLJ($"Column: {1 + PIHKGKDECMMLLEKOFEELDIBEECBGPDMBDFDJ}");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void BuildNumberFormats(GmsManager.SteuerungsDateiInformationenStruct st, bool relative, out string plainFormat, out string groupedFormat, out string scientificFormat)
+        internal static void CJMGJBLHNMBPCJEDCMHNNCHOFCJAFGPPMKOE(GmsManager.SteuerungsDateiInformationenStruct st, bool relative, out string plainFormat, out string groupedFormat, out string scientificFormat)
         {
             char value = '.';
             char value2 = ',';
@@ -356,7 +356,7 @@ namespace VALDAREN
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static string BuildSubSetName(object name, int index)
+        internal static string IHIPONPNNBOFOLCCMPIMAMBNMNDINMOJFIOI(object name, int index)
         {
             // Names longer than 8 characters are cut to 8 before the suffix. For example,
             // "abcdefghij" with index 0 gives "abcdefgh_" + prefix + "1".

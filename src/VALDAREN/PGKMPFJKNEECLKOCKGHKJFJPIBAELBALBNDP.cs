@@ -14,7 +14,7 @@ namespace VALDAREN
 {
 	internal partial class PGKMPFJKNEECLKOCKGHKJFJPIBAELBALBNDP
 	{
-		internal Graphics graphics;
+		internal Graphics PEIPJCDGHLOFKKPGCDIJANBEKDMEJPFLOKAO;
 
 		internal Font headerFont;
 
@@ -34,39 +34,39 @@ namespace VALDAREN
 
 		internal Color highlightColor;
 
-		private Size cellSize;
+		private Size PBOAGFJMJELIKBCOMEKPEPNGCPJNIDJOIKNN;
 
-		private CultureInfo culture;
+		private CultureInfo KAILJCKAIDIJEEJCJBFJIEGJJHCKEEJMJAIP;
 
-		internal HorizontalAlignment headerAlignment;
+		internal HorizontalAlignment JIPJAPLMOGJEJOHJHKHIDIDOGJLJHCHEGOCJ;
 
-		internal HorizontalAlignment textAlignment;
+		internal HorizontalAlignment KKBPCKDFKKLMFHDHDHEGCBMHMMANKAIGEPGJ;
 
-		internal HorizontalAlignment numberAlignment;
+		internal HorizontalAlignment LMLAIGDNEKLFMKKFGIJGBEOKIGFFPHFCHIAB;
 
-		internal HorizontalAlignment labelAlignment;
+		internal HorizontalAlignment MFJIIPPDEOJOJIKDFPMFDMMECPKOEANADICH;
 
-		private SymbolTypen symbolType;
+		private SymbolTypen HGHDAJDENMMEKECBMHPPLGGBHFBFOOBACOGB;
 
-		private ColumnRowsBoth markingScope;
+		private ColumnRowsBoth AKNFLGJHPEODDDHHLAFIEKICAHLJAENKJFIJ;
 
-		internal Rectangle headerBounds;
+		internal Rectangle LDMCPHDHIHKBHCLEPCONHDFKHLFMEAJLBKHN;
 
-		internal Rectangle rowHeaderBounds;
+		internal Rectangle PGPAILPOAEIFHFJLEHGLEBMIEOCOIKEJEKGN;
 
-		internal Rectangle columnHeaderBounds;
+		internal Rectangle PNGIHCKGMMBGGOLFMICNCJNHJNGIKKIPKCGN;
 
-		internal Rectangle cellAreaBounds;
+		internal Rectangle NNPLKEFONBODLFCJBLGMCDEADADDAIHCBPBB;
 
 		private List<GDXZeilenUndSpaltenMarkierungsStruct>
-			markings;
+			KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI;
 
 		private bratezaLMUpLoEnum[] levelFields;
 
-		private GridViewWertSumUelEnum viewMode;
+		private GridViewWertSumUelEnum GHMKLFADFFLCEHPCAEEOGLAGHMJEIJCIPFLE;
 
 		private GdxZeilenOderSpaltenVeraenderteUngespeichertStruct
-			unsavedChanges;
+			FDMNCAEEEBMPCHNLMBAHGOKLJIEIJECPGGFP;
 
 		private Dictionary<bratezaLMUpLoEnum, double> defaultValues;
 
@@ -230,11 +230,11 @@ namespace VALDAREN
 			// OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK also allows it. Every other mode makes this
 			// view read-only.
 			isEditable =
-				view.viewMode == GridViewWertSumUelEnum.Werte &&
+				view.GHMKLFADFFLCEHPCAEEOGLAGHMJEIJCIPFLE == GridViewWertSumUelEnum.Werte &&
 				view.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.isEditable;
 			// Taking over the source view's error code means an error that view has already logged
 			// is not logged again by this one.
-			errorCode = view.errorCode;
+			errorCode = view.CPJPCFOFFIOMIDDCJFHMBAGNDOOAJKIJGEPM;
 			rowDimensions =
 				view.NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().rowDimensions;
 			columnDimensions =

@@ -103,13 +103,13 @@ namespace ZALTARIA
                 // All positions scale with the screen factor. With a factor of 1.5, the margin is
                 // 18. If the client height is 600 and the button height is 49, the top is 600 − 18
                 // − 49 = 533.
-                addFilesButton.Location = new Point((int)(12 * c), ClientSize.Height - (int)(12 * c) - addFilesButton.Height);
+                addFilesButton.MoveTo(new Point((int)(12 * c), ClientSize.Height - (int)(12 * c) - addFilesButton.Height));
                 // The right margin reuses the left margin given by addFilesButton.Left.
-                cancelButton.Location = new Point(
+                cancelButton.MoveTo(new Point(
                     ClientSize.Width - cancelButton.Width - addFilesButton.Left,
-                    addFilesButton.Top);
-                mergeButton.Location = new Point(cancelButton.Left - mergeButton.Width - addFilesButton.Left, addFilesButton.Top);
-                compressCheckBox.Location = new Point(mergeButton.Left + (int)(30 * c), mergeButton.Top - (int)(30 * c));
+                    addFilesButton.Top));
+                mergeButton.MoveTo(new Point(cancelButton.Left - mergeButton.Width - addFilesButton.Left, addFilesButton.Top));
+                compressCheckBox.MoveTo(new Point(mergeButton.Left + (int)(30 * c), mergeButton.Top - (int)(30 * c)));
                 if (filePanels != null)
                 {
                     foreach (var panel in filePanels)
@@ -341,40 +341,40 @@ namespace ZALTARIA
             addFilesButton.Font = new Font(Base.StandardFontName, 9.75f, FontStyle.None, FontDecoration.None);
             addFilesButton.ID = "AddFilesButton";
             addFilesButton.Size = new Size((int)(176 * g), (int)(33 * g));
-            addFilesButton.Location = new Point((int)(12 * g), Height - (int)(12 * g) - addFilesButton.Height);
+            addFilesButton.MoveTo(new Point((int)(12 * g), Height - (int)(12 * g) - addFilesButton.Height));
             addFilesButton.Text = "Add File(s)...";
             addFilesButton.Click += new EventHandler<EventArgs>(AddFilesButton_Click);
 
             cancelButton.Font = new Font(Base.StandardFontName, 9.75f, FontStyle.None, FontDecoration.None);
             cancelButton.ID = "CancelButton";
             cancelButton.Size = new Size((int)(176 * g), (int)(33 * g));
-            cancelButton.Location = new Point(Width - cancelButton.Width - addFilesButton.Left, addFilesButton.Top);
+            cancelButton.MoveTo(new Point(Width - cancelButton.Width - addFilesButton.Left, addFilesButton.Top));
             cancelButton.Text = "Cancel";
             cancelButton.Click += new EventHandler<EventArgs>(CancelButton_Click);
 
             mergeButton.Font = new Font(Base.StandardFontName, 9.75f, FontStyle.None, FontDecoration.None);
             mergeButton.ID = "OKButton";
             mergeButton.Size = new Size((int)(276 * g), (int)(33 * g));
-            mergeButton.Location = new Point(cancelButton.Left - mergeButton.Width - addFilesButton.Left, addFilesButton.Top);
+            mergeButton.MoveTo(new Point(cancelButton.Left - mergeButton.Width - addFilesButton.Left, addFilesButton.Top));
             mergeButton.Text = "Merge and save as new gdx file...";
             mergeButton.Click += new EventHandler<EventArgs>(MergeButton_Click);
 
             compressCheckBox.Font = new Font(Base.StandardFontName, 9.75f, FontStyle.None, FontDecoration.None);
-            compressCheckBox.Location = new Point(mergeButton.Left + (int)(30 * g), mergeButton.Top - (int)(30 * g));
+            compressCheckBox.MoveTo(new Point(mergeButton.Left + (int)(30 * g), mergeButton.Top - (int)(30 * g)));
             compressCheckBox.Width = mergeButton.Width;
             compressCheckBox.Height = (int)(33 * g);
             compressCheckBox.Text = "Compress merged gdx file";
             compressCheckBox.Checked = true;
 
             saveListButton.Font = new Font(Base.StandardFontName, 9.75f, FontStyle.None, FontDecoration.None);
-            saveListButton.Location = new Point((int)(12 * g), (int)(523 * g));
+            saveListButton.MoveTo(new Point((int)(12 * g), (int)(523 * g)));
             saveListButton.ID = "saveButton";
             saveListButton.Size = new Size((int)(176 * g), (int)(33 * g));
             saveListButton.Text = "Save Merge List (.mdx)";
             saveListButton.Click += new EventHandler<EventArgs>(SaveListButton_Click);
 
             headlineLabel.Font = new Font(Base.StandardFontName, 12f, FontStyle.Bold, FontDecoration.None);
-            headlineLabel.Location = new Point((int)(214 * g), (int)(18 * g));
+            headlineLabel.MoveTo(new Point((int)(214 * g), (int)(18 * g)));
             headlineLabel.ID = "headline";
             headlineLabel.Size = new Size((int)(354 * g), (int)(30 * g));
             headlineLabel.TextAlignment = TextAlignment.Center;

@@ -58,6 +58,15 @@ namespace Eto.Forms
             }
         }
 
+        /// <summary>
+        /// Raised on the tick after Counter reaches MaximumCounter (see HandleTick).
+        /// </summary>
+        public event EventHandler<EventArgs> Elapsed
+        {
+            add { elapsed += value; }
+            remove { elapsed -= value; }
+        }
+
         protected virtual void OnElapsed(EventArgs e)
         {
             if (isDisposed)
@@ -77,6 +86,11 @@ namespace Eto.Forms
                     return TimerHandler.Interval;
                 else
                     return 1.0;
+            }
+            set
+            {
+                if (!isDisposed)
+                    TimerHandler.Interval = value;
             }
         }
 

@@ -507,7 +507,7 @@ namespace GmsManager.BaseStatic
             }
             catch (Exception ex)
             {
-                ErrorHandler.HandleError(ex, "Error 1409", Severity.Normal, false);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1409", Severity.Normal, false);
                 return "";
             }
         }
@@ -536,7 +536,7 @@ namespace GmsManager.BaseStatic
             }
             catch (Exception ex)
             {
-                ErrorHandler.HandleError(ex, "Error 1409", Severity.Normal, false);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1409", Severity.Normal, false);
                 return "";
             }
         }
@@ -760,7 +760,7 @@ namespace GmsManager.BaseStatic
             }
             catch (Exception ex)
             {
-                ErrorHandler.HandleError(ex, "Error executing BRATEZA. Maybe the BRATEZA installation is corrupted.", Severity.critical, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error executing BRATEZA. Maybe the BRATEZA installation is corrupted.", Severity.critical, true);
                 return ErrorType.bratezaError;
             }
             return ErrorType.none;

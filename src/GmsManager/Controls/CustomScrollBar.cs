@@ -59,7 +59,7 @@ namespace GmsManager.Controls {
                     // 95 is stored as 90. The listener is told only when the requested value
                     // differs from the old one.
                     CurrentValue = MathBase.Max(MathBase.Min(value, Maximum - LargeChange), 0);
-                    RaiseScroll(new ScrollEventArgs(ScrollOrientation, CurrentValue));
+                    RaiseScroll(new ScrollEventArgs(ScrollOrientation == Orientation.Horizontal ? new Point(CurrentValue, 0) : new Point(0, CurrentValue)));
                 }
                 // The thumb position and the repaint request run even when the value is unchanged,
                 // so setting Value also serves as a refresh.
@@ -385,7 +385,7 @@ namespace GmsManager.Controls {
                 // Sent on every tick, including ticks where nothing changed and the final tick
                 // after release, so listeners receive the current value again.
                 if (Scroll != null) {
-                    Scroll(this, new ScrollEventArgs(ScrollOrientation, Value));
+                    Scroll(this, new ScrollEventArgs(ScrollOrientation == Orientation.Horizontal ? new Point(Value, 0) : new Point(0, Value)));
                 }
             }
             catch (Exception) {

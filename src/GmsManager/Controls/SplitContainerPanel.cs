@@ -43,7 +43,7 @@ namespace GmsManager.Controls {
             // This runs before splitterWidth and the minimum sizes are set, so the first pass uses
             // their defaults. The minimums set at the end re-run the layout through their setters.
             SplitterPosition = splitterDistance;
-            Panel1.Location = new Point(0, 0);
+            Panel1.MoveTo(new Point(0, 0));
             splitterWidth = 6;
             Panel2.Left = Size.Width / 2 + splitterWidth / 2;
             Splitter.Left = Size.Width / 2 - splitterWidth / 2;
@@ -89,9 +89,9 @@ namespace GmsManager.Controls {
                     layout.Add(Splitter, 0, 1);
                     layout.Add(Panel2, 0, 2);
                     GmsManager.ThreadingExtensions.AddControlSync(this, layout);
-                    Panel1.Location = new Point(0, 0);
+                    Panel1.MoveTo(new Point(0, 0));
                     Panel1.Size = new Size(Width, Height / 2 - splitterWidth / 2);
-                    Panel2.Location = new Point(0, Height / 2 + splitterWidth / 2);
+                    Panel2.MoveTo(new Point(0, Height / 2 + splitterWidth / 2));
                     Panel2.Size = new Size(Width, Height / 2 - splitterWidth / 2);
                     Splitter.Location = new Point(0, Height / 2 - splitterWidth / 2);
                     Splitter.Size = new Size(Width, splitterWidth);
@@ -102,9 +102,9 @@ namespace GmsManager.Controls {
                     layout.Add(Splitter, 1, 0);
                     layout.Add(Panel2, 2, 0);
                     GmsManager.ThreadingExtensions.AddControlSync(this, layout);
-                    Panel1.Location = new Point(0, 0);
+                    Panel1.MoveTo(new Point(0, 0));
                     Panel1.Size = new Size(Width / 2 - splitterWidth / 2, Height);
-                    Panel2.Location = new Point(Height / 2 + splitterWidth / 2, 0);
+                    Panel2.MoveTo(new Point(Height / 2 + splitterWidth / 2, 0));
                     Panel2.Size = new Size(Width / 2 - splitterWidth / 2, Height);
                     Splitter.Location = new Point(Height / 2 - splitterWidth / 2, 0);
                     Splitter.Size = new Size(splitterWidth, Height);
@@ -205,7 +205,7 @@ namespace GmsManager.Controls {
                     Panel2.Visible = false;
                 }
                 if (Panel2.Left != panel2Left || Panel2.Top != panel2Top)
-                    Panel2.Location = new Point(panel2Left, panel2Top);
+                    Panel2.MoveTo(new Point(panel2Left, panel2Top));
                 if (Splitter.Left != splitterLeft || Splitter.Top != splitterTop)
                     Splitter.Location = new Point(splitterLeft, splitterTop);
                 // The cross axis always fills the control, whatever the branch above computed for

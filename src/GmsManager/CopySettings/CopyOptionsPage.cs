@@ -95,7 +95,7 @@ namespace GmsManager.CopySettings
             for (int index = 0; index <= tabControl.Pages.Count - 1; index++)
             {
                 Rectangle tabRectangle = tabControl.GetTabRectangle(index);
-                if (tabRectangle.Contains(e.Location))
+                if (tabRectangle.Contains((Point)e.Location))
                 {
                     return index;
                 }
@@ -140,7 +140,7 @@ namespace GmsManager.CopySettings
             catch (Exception ex)
             {
                 // The exception is caught here, so it does not leave the event handler.
-                ErrorHandler.HandleException(ex, "Error 11301", Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11301", Severity.Normal, true);
             }
         }
 
@@ -157,7 +157,7 @@ namespace GmsManager.CopySettings
             }
             catch (Exception ex)
             {
-                ErrorHandler.HandleException(ex, "Error 11302", Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11302", Severity.Normal, true);
             }
         }
 
@@ -182,7 +182,7 @@ namespace GmsManager.CopySettings
             }
             catch (Exception ex)
             {
-                ErrorHandler.HandleException(ex, "Error 11303", Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11303", Severity.Normal, true);
             }
         }
 

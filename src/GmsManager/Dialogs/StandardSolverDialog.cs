@@ -69,7 +69,7 @@ namespace GmsManager.Dialogs
             }
             catch (Exception ex)
             {
-                ErrorLogger.Log(ex, "Error SW1081", Severity.Normal);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error SW1081", Severity.Normal);
             }
         }
 
@@ -97,7 +97,7 @@ namespace GmsManager.Dialogs
             catch (Exception ex)
             {
                 lastError = ErrorType.EventError;
-                ErrorLogger.Log(ex, "Error saving solver information.", Severity.critical, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error saving solver information.", Severity.critical, true);
             }
             try
             {
@@ -138,7 +138,7 @@ namespace GmsManager.Dialogs
                 catch (Exception ex)
                 {
                     lastError = ErrorType.EventError;
-                    ErrorLogger.Log(ex, "Error saving solver information.", Severity.critical, true);
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error saving solver information.", Severity.critical, true);
                 }
             }
             base.OnClosing(a);
@@ -338,7 +338,7 @@ namespace GmsManager.Dialogs
                 if (lastError != ErrorType.no)
                 {
                     lastError = ErrorType.FileError;
-                    ErrorLogger.Log(null, "Error loading solver information.", Severity.critical, true);
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error loading solver information.", Severity.critical, true);
                     return;
                 }
                 ModelTypes = modelTypes.ToArray();
@@ -354,7 +354,7 @@ namespace GmsManager.Dialogs
                 if (lastError != ErrorType.no)
                 {
                     lastError = ErrorType.FileError;
-                    ErrorLogger.Log(null, "Error loading solver information.", Severity.critical, true);
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error loading solver information.", Severity.critical, true);
                     return;
                 }
                 solverGrid.Populate();
@@ -370,7 +370,7 @@ namespace GmsManager.Dialogs
                     if (lastError != ErrorType.no)
                     {
                         lastError = ErrorType.FileError;
-                        ErrorLogger.Log(null, "Error loading solver information.", Severity.critical, true);
+                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error loading solver information.", Severity.critical, true);
                     }
                 }
                 catch (Exception)

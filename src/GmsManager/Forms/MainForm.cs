@@ -60,7 +60,7 @@ namespace GmsManager.Forms
             }
             catch (Exception ex)
             {
-                ExceptionReport.ReportApplicationError(ex, "Error 0234", Severity.Normal, false);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 0234", Severity.Normal, false);
             }
         }
 
@@ -84,15 +84,15 @@ namespace GmsManager.Forms
                     {
                         // Every license entry shares one click handler, so the handler has to tell
                         // files apart by the item's text, which is the full file string.
-                        licenseFilesMenuItem.Items.Add(new ButtonMenuItem(fileName, ImageAndFontBase.SymbolLeistenImages["Haekchen"], LicenceFileClick));
+                        licenseFilesMenuItem.Items.Add(new ButtonMenuItem(LicenceFileClick) { Text = fileName, Image = ImageAndFontBase.SymbolLeistenImages["Haekchen"] });
                     }
                     else
                     {
-                        licenseFilesMenuItem.Items.Add(new ButtonMenuItem(fileName, ImageAndFontBase.SymbolLeistenImages["NoHaekchen"], LicenceFileClick));
+                        licenseFilesMenuItem.Items.Add(new ButtonMenuItem(LicenceFileClick) { Text = fileName, Image = ImageAndFontBase.SymbolLeistenImages["NoHaekchen"] });
                     }
                 }
             }
-            licenseFilesMenuItem.Items.Add(new ButtonMenuItem("Add license file...", null, EmpfangsFormStartenUndAktuellerFileAnpassenCall));
+            licenseFilesMenuItem.Items.Add(new ButtonMenuItem(EmpfangsFormStartenUndAktuellerFileAnpassenCall) { Text = "Add license file...", Image = null });
         }
 
         /// <summary>
@@ -109,7 +109,7 @@ namespace GmsManager.Forms
                 {
                     // All entries share OpenProjectFromMenuSelected, so the clicked item's text is
                     // what identifies the project.
-                    ButtonMenuItem item = new ButtonMenuItem(projectFile, (Eto.Drawing.Image)null, OpenProjectFromMenuSelected);
+                    ButtonMenuItem item = new ButtonMenuItem(OpenProjectFromMenuSelected) { Text = projectFile, Image = (Eto.Drawing.Image)null };
                     recentProjectsMenuItem.Items.Add(item);
                 }
             }
@@ -171,36 +171,36 @@ namespace GmsManager.Forms
             newFileCommand.Image = ImageAndFontBase.SymbolLeistenImages["NewDocument"];
             newFileCommand.MenuText = "New";
             newFileMenuItem = new ButtonMenuItem(newFileCommand);
-            openFileMenuItem = new ButtonMenuItem("Open...", ImageAndFontBase.SymbolLeistenImages["OpenFile"], FileOpenDialog);
-            saveFileMenuItem = new ButtonMenuItem("Save", ImageAndFontBase.SymbolLeistenImages["save"], ProjectSaveFile);
-            saveFileAsMenuItem = new ButtonMenuItem("Save As...", ImageAndFontBase.SymbolLeistenImages["save"], ProjectSaveAsFile);
-            saveAllFilesMenuItem = new ButtonMenuItem("Save All", ImageAndFontBase.SymbolLeistenImages["SaveAll"], ProjectSaveAllFiles);
-            closeFileMenuItem = new ButtonMenuItem("Close File", null, CloseFileFromMenu);
-            ButtonMenuItem closeAllMenuItem = new ButtonMenuItem("Close All...");
-            closeAllFilesMenuItem = new ButtonMenuItem("Close All Files", null, CloseAllFilesFromMenu);
-            ButtonMenuItem closeAllGmsFilesMenuItem = new ButtonMenuItem("Close All Files in GMS-Manager", null, CloseAllGMSFilesFromMenu);
-            ButtonMenuItem closeAllGdxFilesMenuItem = new ButtonMenuItem("Close All Files in GDX-Editor", null, CloseAllGDXFilesFromMenu);
-            closeAllFilesButCurrentMenuItem = new ButtonMenuItem("Close All Files but current", null, CloseAllFilesButCurrentFromMenu);
-            ButtonMenuItem optionsMenuItem = new ButtonMenuItem("Options...");
-            ButtonMenuItem showWelcomeMenuItem = new ButtonMenuItem("Show Welcome Window", null, EmpfangsFormStartenUndAktuellerFileAnpassenCall);
+            openFileMenuItem = new ButtonMenuItem(FileOpenDialog) { Text = "Open...", Image = ImageAndFontBase.SymbolLeistenImages["OpenFile"] };
+            saveFileMenuItem = new ButtonMenuItem(ProjectSaveFile) { Text = "Save", Image = ImageAndFontBase.SymbolLeistenImages["save"] };
+            saveFileAsMenuItem = new ButtonMenuItem(ProjectSaveAsFile) { Text = "Save As...", Image = ImageAndFontBase.SymbolLeistenImages["save"] };
+            saveAllFilesMenuItem = new ButtonMenuItem(ProjectSaveAllFiles) { Text = "Save All", Image = ImageAndFontBase.SymbolLeistenImages["SaveAll"] };
+            closeFileMenuItem = new ButtonMenuItem(CloseFileFromMenu) { Text = "Close File", Image = null };
+            ButtonMenuItem closeAllMenuItem = new ButtonMenuItem { Text = "Close All..." };
+            closeAllFilesMenuItem = new ButtonMenuItem(CloseAllFilesFromMenu) { Text = "Close All Files", Image = null };
+            ButtonMenuItem closeAllGmsFilesMenuItem = new ButtonMenuItem(CloseAllGMSFilesFromMenu) { Text = "Close All Files in GMS-Manager", Image = null };
+            ButtonMenuItem closeAllGdxFilesMenuItem = new ButtonMenuItem(CloseAllGDXFilesFromMenu) { Text = "Close All Files in GDX-Editor", Image = null };
+            closeAllFilesButCurrentMenuItem = new ButtonMenuItem(CloseAllFilesButCurrentFromMenu) { Text = "Close All Files but current", Image = null };
+            ButtonMenuItem optionsMenuItem = new ButtonMenuItem { Text = "Options..." };
+            ButtonMenuItem showWelcomeMenuItem = new ButtonMenuItem(EmpfangsFormStartenUndAktuellerFileAnpassenCall) { Text = "Show Welcome Window", Image = null };
             // Created without items; UpdateLicenseFilesMenu fills it, and this method never calls
             // it, so the submenu stays empty until that is done elsewhere.
-            licenseFilesMenuItem = new ButtonMenuItem("Choose License Files...");
-            ButtonMenuItem standardSolversMenuItem = new ButtonMenuItem("Choose Standard Solvers...", null, ChooseStandardSolvers);
-            ButtonMenuItem bratezaSystemFolderMenuItem = new ButtonMenuItem("Choose BRATEZA system folder and file manually...", null, ChooseBratezaSystemFolderFile);
-            ButtonMenuItem syntaxHighlightingMenuItem = new ButtonMenuItem("Choose files for syntax highlighting...", null, ChooseFilesForSyntaxHighlighting);
-            ButtonMenuItem keyBindingsMenuItem = new ButtonMenuItem("Key bindings...", null, ChooseKeyBindings);
-            ButtonMenuItem resetOptionsMenuItem = new ButtonMenuItem("Reset all GMS-Manager options", null, ResetAllOptions);
-            ButtonMenuItem newProjectMenuItem = new ButtonMenuItem("New Project...", ImageAndFontBase.SymbolLeistenImages["NewDocument"], NewProjectFromMenu);
-            ButtonMenuItem openProjectMenuItem = new ButtonMenuItem("Open Project...", ImageAndFontBase.SymbolLeistenImages["OpenFile"], OpenProjectFromMenuAuswahl);
+            licenseFilesMenuItem = new ButtonMenuItem { Text = "Choose License Files..." };
+            ButtonMenuItem standardSolversMenuItem = new ButtonMenuItem(ChooseStandardSolvers) { Text = "Choose Standard Solvers...", Image = null };
+            ButtonMenuItem bratezaSystemFolderMenuItem = new ButtonMenuItem(ChooseBratezaSystemFolderFile) { Text = "Choose BRATEZA system folder and file manually...", Image = null };
+            ButtonMenuItem syntaxHighlightingMenuItem = new ButtonMenuItem(ChooseFilesForSyntaxHighlighting) { Text = "Choose files for syntax highlighting...", Image = null };
+            ButtonMenuItem keyBindingsMenuItem = new ButtonMenuItem(ChooseKeyBindings) { Text = "Key bindings...", Image = null };
+            ButtonMenuItem resetOptionsMenuItem = new ButtonMenuItem(ResetAllOptions) { Text = "Reset all GMS-Manager options", Image = null };
+            ButtonMenuItem newProjectMenuItem = new ButtonMenuItem(NewProjectFromMenu) { Text = "New Project...", Image = ImageAndFontBase.SymbolLeistenImages["NewDocument"] };
+            ButtonMenuItem openProjectMenuItem = new ButtonMenuItem(OpenProjectFromMenuAuswahl) { Text = "Open Project...", Image = ImageAndFontBase.SymbolLeistenImages["OpenFile"] };
             // Filled right away at the end of this method from LetzteProjektDateien.
-            recentProjectsMenuItem = new ButtonMenuItem("Recent Projects");
-            ButtonMenuItem closeProjectMenuItem = new ButtonMenuItem("Close Project", null, ProjectClose);
+            recentProjectsMenuItem = new ButtonMenuItem { Text = "Recent Projects" };
+            ButtonMenuItem closeProjectMenuItem = new ButtonMenuItem(ProjectClose) { Text = "Close Project", Image = null };
             optionsMenuItem.Items.AddRange(new MenuItem[] { showWelcomeMenuItem, licenseFilesMenuItem, syntaxHighlightingMenuItem, keyBindingsMenuItem, new SeparatorMenuItem(), standardSolversMenuItem, bratezaSystemFolderMenuItem, new SeparatorMenuItem(), resetOptionsMenuItem });
             closeAllMenuItem.Items.AddRange(new ButtonMenuItem[] { closeAllFilesMenuItem, closeAllGmsFilesMenuItem, closeAllGdxFilesMenuItem, closeAllFilesButCurrentMenuItem });
             // Wrapping CloseGMSManager.Invoke needs a non-null handler here; a null one throws at
             // this point rather than on click.
-            ButtonMenuItem closeApplicationMenuItem = new ButtonMenuItem("Close GMS-Manager", null, new EventHandler<EventArgs>(CloseGMSManager.Invoke));
+            ButtonMenuItem closeApplicationMenuItem = new ButtonMenuItem(new EventHandler<EventArgs>(CloseGMSManager.Invoke)) { Text = "Close GMS-Manager", Image = null };
             fileMenu.Items.Clear();
             fileMenu.Items.AddRange(new MenuItem[] { newFileMenuItem, openFileMenuItem, saveFileMenuItem, saveFileAsMenuItem, saveAllFilesMenuItem,
             new SeparatorMenuItem(), closeFileMenuItem, closeAllMenuItem, optionsMenuItem, new SeparatorMenuItem(), newProjectMenuItem, openProjectMenuItem, recentProjectsMenuItem, closeProjectMenuItem, new SeparatorMenuItem(), closeApplicationMenuItem });
@@ -219,13 +219,13 @@ namespace GmsManager.Forms
         {
             // Undo and redo start disabled until there is something to undo or redo; their labels
             // have a fixed shortcut until UpdateKeyBindingTexts replaces it.
-            undoMenuItem = new ButtonMenuItem("Undo (Ctrl + Z)", ImageAndFontBase.SymbolLeistenImages["Edit_Undo"], UndoClick);
+            undoMenuItem = new ButtonMenuItem(UndoClick) { Text = "Undo (Ctrl + Z)", Image = ImageAndFontBase.SymbolLeistenImages["Edit_Undo"] };
             undoMenuItem.Enabled = false;
-            redoMenuItem = new ButtonMenuItem("Redo (Ctrl + Shift + Z)", ImageAndFontBase.SymbolLeistenImages["Edit_Redo"], RedoClick);
+            redoMenuItem = new ButtonMenuItem(RedoClick) { Text = "Redo (Ctrl + Shift + Z)", Image = ImageAndFontBase.SymbolLeistenImages["Edit_Redo"] };
             redoMenuItem.Enabled = false;
-            copyMenuItem = new ButtonMenuItem("Copy", ImageAndFontBase.ToolTipImages["Copy"], CopyText);
-            cutMenuItem = new ButtonMenuItem("Cut", ImageAndFontBase.ToolTipImages["Cut"], CutText);
-            pasteMenuItem = new ButtonMenuItem("Paste", ImageAndFontBase.ToolTipImages["Paste"], PasteText);
+            copyMenuItem = new ButtonMenuItem(CopyText) { Text = "Copy", Image = ImageAndFontBase.ToolTipImages["Copy"] };
+            cutMenuItem = new ButtonMenuItem(CutText) { Text = "Cut", Image = ImageAndFontBase.ToolTipImages["Cut"] };
+            pasteMenuItem = new ButtonMenuItem(PasteText) { Text = "Paste", Image = ImageAndFontBase.ToolTipImages["Paste"] };
             editMenu.Items.AddRange(new ButtonMenuItem[] { undoMenuItem, redoMenuItem, copyMenuItem, cutMenuItem, pasteMenuItem });
         }
 

@@ -134,7 +134,7 @@ namespace GmsManager.IDEConnectionNS
 					ApplySortSelection();
 				}
 			} catch (System.Exception ex) {
-				GmsManager.Common.ErrorReporter.Report(ex, "Error 11600", GmsManager.Severity.harmless, false);
+				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11600", GmsManager.Severity.harmless, false);
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -188,7 +188,7 @@ namespace GmsManager.IDEConnectionNS
 				}
 				SetModified(true);
 			} catch (System.Exception ex) {
-				GmsManager.Common.ErrorReporter.Report(ex, "Error 11601", GmsManager.Severity.Normal, true);
+				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11601", GmsManager.Severity.Normal, true);
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -264,7 +264,7 @@ namespace GmsManager.IDEConnectionNS
 				}
 				GetDocument().Grid.Refresh(0, 0, false);
 			} catch (System.Exception ex) {
-				GmsManager.Common.ErrorReporter.Report(ex, "Error 11602", GmsManager.Severity.Normal, true);
+				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11602", GmsManager.Severity.Normal, true);
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -286,7 +286,7 @@ namespace GmsManager.IDEConnectionNS
 				// apply when it elapses.
 				applyTimer.Enabled = true;
 			} catch (System.Exception ex) {
-				GmsManager.Common.ErrorReporter.Report(ex, "Error 11603", GmsManager.Severity.Normal, true);
+				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11603", GmsManager.Severity.Normal, true);
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

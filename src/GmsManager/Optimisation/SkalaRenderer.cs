@@ -489,7 +489,7 @@ namespace GmsManager.Optimisation
                         (float)bitmapSize.Height / (float)chartSize.Height);
                 }
 
-                using (Eto.Drawing.Graphics graphics = new Eto.Drawing.Graphics(bitmap, false))
+                using (Eto.Drawing.Graphics graphics = new Eto.Drawing.Graphics(bitmap) { AntiAlias = false })
                 {
                     graphics.AntiAlias = true;
                     graphics.ImageInterpolation = Eto.Drawing.ImageInterpolation.High;

@@ -325,7 +325,7 @@ namespace GmsManager.Search
             catch (Exception ex)
             {
                 // Errors are logged and not rethrown, so a bad key press does not reach the form.
-                ErrorLog.Report(ex, "Error g1515", Severity.Normal, false);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error g1515", Severity.Normal, false);
             }
         }
 
@@ -391,7 +391,7 @@ namespace GmsManager.Search
             }
             catch (Exception ex)
             {
-                ErrorLog.Report(ex, "Error g1516", Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error g1516", Severity.Normal, true);
             }
         }
 
@@ -524,7 +524,7 @@ namespace GmsManager.Search
             }
             catch (Exception ex)
             {
-                ErrorLog.Report(ex, "Error g1517", Severity.Normal, false);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error g1517", Severity.Normal, false);
             }
 
             return null;
@@ -594,7 +594,7 @@ namespace GmsManager.Search
                             }
                             catch (Exception ex)
                             {
-                                ErrorLog.Report(ex, "Error g1513", Severity.Normal, false);
+                                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error g1513", Severity.Normal, false);
                                 // A failing cell ends the refresh. Cells not yet filled stay null.
                                 return;
                             }
@@ -635,7 +635,7 @@ namespace GmsManager.Search
                             }
                             catch (Exception ex)
                             {
-                                ErrorLog.Report(ex, "Error g1511", Severity.Normal, false);
+                                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error g1511", Severity.Normal, false);
                                 return;
                             }
                         }
@@ -668,7 +668,7 @@ namespace GmsManager.Search
                             }
                             catch (Exception ex)
                             {
-                                ErrorLog.Report(ex, "Error g1512", Severity.Normal, false);
+                                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error g1512", Severity.Normal, false);
                                 return;
                             }
                         }
@@ -1182,7 +1182,7 @@ namespace GmsManager.Search
             }
             catch (Exception ex)
             {
-                ErrorLog.Report(ex, "Error g1522", Severity.Normal);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error g1522", Severity.Normal);
             }
         }
 
@@ -1248,7 +1248,7 @@ namespace GmsManager.Search
             }
             catch (Exception ex)
             {
-                ErrorLog.Report(ex, "Error g1518", Severity.Normal, false);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error g1518", Severity.Normal, false);
             }
         }
 
@@ -1311,7 +1311,7 @@ namespace GmsManager.Search
                 // An error is reported only while no resize error state is set.
                 if (ResizeErrorState == ErrorType.none)
                 {
-                    ErrorLog.Report(ex, "Error g1519", Severity.Normal, false);
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error g1519", Severity.Normal, false);
                 }
             }
         }
@@ -1330,7 +1330,7 @@ namespace GmsManager.Search
                 if (ScrollErrorState == ErrorType.none)
                 {
                     ScrollErrorState = ErrorType.EventError;
-                    ErrorLog.Report(ex, "Error g1520", Severity.Normal, false);
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error g1520", Severity.Normal, false);
                 }
             }
         }

@@ -74,7 +74,7 @@ namespace GmsManager.SymbolBrowsing
             }
             catch (Exception ex)
             {
-                ErrorHandler.bdt((object)ex, (object)"Error 15200", (object)Editor, Severity.Normal);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt((object)ex, (object)"Error 15200", (object)Editor, Severity.Normal);
             }
         }
 
@@ -241,7 +241,7 @@ namespace GmsManager.SymbolBrowsing
             }
             catch (Exception ex)
             {
-                ErrorHandler.bdt((object)ex, (object)"Error 15201", (object)Editor, Severity.Normal);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt((object)ex, (object)"Error 15201", (object)Editor, Severity.Normal);
             }
         }
 
@@ -356,7 +356,7 @@ namespace GmsManager.SymbolBrowsing
             }
             catch (Exception ex)
             {
-                ErrorHandler.bdt((object)ex, (object)"Error 15202", (object)Editor, Severity.Normal);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt((object)ex, (object)"Error 15202", (object)Editor, Severity.Normal);
             }
         }
 
@@ -424,7 +424,7 @@ namespace GmsManager.SymbolBrowsing
                         InsertSelection("");
                         Editor.TextArea.Focus();
                         // Enter inserts the entry and then types a line break into the editor.
-                        Editor.TextArea.OnTextInput(new TextInputEventArgs('\r'));
+                        Editor.TextArea.OnTextInput(new TextInputEventArgs("\r"));
                         return;
                 }
 
@@ -482,7 +482,7 @@ namespace GmsManager.SymbolBrowsing
             }
             catch (Exception ex)
             {
-                ErrorHandler.bdt((object)ex, (object)"Error 15203", (object)Editor, Severity.Normal);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt((object)ex, (object)"Error 15203", (object)Editor, Severity.Normal);
             }
         }
 
@@ -504,7 +504,7 @@ namespace GmsManager.SymbolBrowsing
             }
             catch (Exception ex)
             {
-                ErrorHandler.bdt((object)ex, (object)"Error 15204", (object)Editor, Severity.Normal);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt((object)ex, (object)"Error 15204", (object)Editor, Severity.Normal);
             }
         }
 
@@ -658,7 +658,7 @@ namespace GmsManager.SymbolBrowsing
             }
             catch (Exception ex)
             {
-                ErrorHandler.ShowException((object)ex, (object)"Error WV1081", Severity.Normal);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)ex, (object)"Error WV1081", Severity.Normal);
             }
         }
     }

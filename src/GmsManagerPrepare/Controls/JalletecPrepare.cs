@@ -49,7 +49,7 @@ namespace GmsManagerPrepare.Controls
             var bounds = new Eto.Drawing.Rectangle(Size);
             // The press only toggles when the mouse is released inside the control, so dragging
             // off the button before releasing cancels the click.
-            if (bounds.Contains(e.Location)) IsPressed = !IsPressed;
+            if (bounds.Contains((Eto.Drawing.Point)e.Location)) IsPressed = !IsPressed;
 
             base.OnMouseUp(e);
         }

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
 
-namespace GmsWorkspaceManager.Searching
+namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 {
     /// <summary>
     /// Binary searches over sorted lists and arrays used by the editor. Each Find method recurses
@@ -12,7 +12,7 @@ namespace GmsWorkspaceManager.Searching
     /// range has crossed (high &lt; low); then low is the insertion point and high equals low - 1,
     /// the last entry below the key.
     /// </summary>
-    class BinarySearchCompare
+    class MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE
     {
         #region CompareBaseCompareCaseInsensitive und string.Compare
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -75,7 +75,7 @@ namespace GmsWorkspaceManager.Searching
         #region CompareMathIquals suchen Array
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int FindIntIndexOrInsertPosition(object values, int value, int low, int high, bool returnHigh)
+        internal static int ODDIICDFODMMBFDFHHDEHCCHKPKOGEDMKANM(object values, int value, int low, int high, bool returnHigh)
         {
             if (high < low)
             {
@@ -92,17 +92,17 @@ namespace GmsWorkspaceManager.Searching
 
             if (value > current)
             {
-                return FindIntIndexOrInsertPosition(values, value, middle + 1, high, returnHigh);
+                return ODDIICDFODMMBFDFHHDEHCCHKPKOGEDMKANM(values, value, middle + 1, high, returnHigh);
             }
             if (value < current)
             {
-                return FindIntIndexOrInsertPosition(values, value, low, middle - 1, returnHigh);
+                return ODDIICDFODMMBFDFHHDEHCCHKPKOGEDMKANM(values, value, low, middle - 1, returnHigh);
             }
             return middle;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int FindIntIndexOrHigh(object values, int value, int low, int high)
+        internal static int MLCCGLDDKGBCLCNOHCBFCKLKCDLLFOHHPLIC(object values, int value, int low, int high)
         {
             if (high < low)
             {
@@ -115,24 +115,24 @@ namespace GmsWorkspaceManager.Searching
 
             if (value > current)
             {
-                return FindIntIndexOrHigh(values, value, middle + 1, high);
+                return MLCCGLDDKGBCLCNOHCBFCKLKCDLLFOHHPLIC(values, value, middle + 1, high);
             }
             if (value < current)
             {
-                return FindIntIndexOrHigh(values, value, low, middle - 1);
+                return MLCCGLDDKGBCLCNOHCBFCKLKCDLLFOHHPLIC(values, value, low, middle - 1);
             }
             return middle;
         }
         #endregion
 
-        #region FindIntIndex
+        #region JMJABDOLBGAEFNJJPILOBNBFKMIBOFBCFFDG
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int FindIntIndex(object values, int value, int low, int high)
+        internal static int JMJABDOLBGAEFNJJPILOBNBFKMIBOFBCFFDG(object values, int value, int low, int high)
         {
             if (high < low)
             {
                 // A miss gives -1, so a caller cannot tell between positions here. Use
-                // FindIntIndexOrInsertPosition when the gap matters.
+                // ODDIICDFODMMBFDFHHDEHCCHKPKOGEDMKANM when the gap matters.
                 return -1;
             }
 
@@ -142,11 +142,11 @@ namespace GmsWorkspaceManager.Searching
 
             if (value > current)
             {
-                return FindIntIndex(values, value, middle + 1, high);
+                return JMJABDOLBGAEFNJJPILOBNBFKMIBOFBCFFDG(values, value, middle + 1, high);
             }
             if (value < current)
             {
-                return FindIntIndex(values, value, low, middle - 1);
+                return JMJABDOLBGAEFNJJPILOBNBFKMIBOFBCFFDG(values, value, low, middle - 1);
             }
             return middle;
         }
@@ -160,7 +160,7 @@ namespace GmsWorkspaceManager.Searching
         /// the index of an exact match, otherwise the position where NeuePosition keeps that order.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int FindDeclarationPositionInsertIndex(/* ref */ List<DeklarationsNummerZeilenZummerPosInZeileDeklarationswortLaengeStruct> DeklarationsNummerZeilenZummerPosInZeileDeklarationswortLaengeListe, Tuple<int, int> NeuePosition, int low, int high)
+        internal static int DDDLHNBPCECBLMKHBKOMGADGBOAJGDAJEPBF(/* ref */ List<DeklarationsNummerZeilenZummerPosInZeileDeklarationswortLaengeStruct> DeklarationsNummerZeilenZummerPosInZeileDeklarationswortLaengeListe, Tuple<int, int> NeuePosition, int low, int high)
         {
             if (high < low)
             {
@@ -175,11 +175,11 @@ namespace GmsWorkspaceManager.Searching
             // (4, 7) sorts after (4, 2) and before (5, 0).
             if (NeuePosition.Item1 > middleLine || NeuePosition.Item1 == middleLine && NeuePosition.Item2 > middleColumn)
             {
-                return FindDeclarationPositionInsertIndex(DeklarationsNummerZeilenZummerPosInZeileDeklarationswortLaengeListe, NeuePosition, middle + 1, high);
+                return DDDLHNBPCECBLMKHBKOMGADGBOAJGDAJEPBF(DeklarationsNummerZeilenZummerPosInZeileDeklarationswortLaengeListe, NeuePosition, middle + 1, high);
             }
             if (NeuePosition.Item1 < middleLine || NeuePosition.Item1 == middleLine && NeuePosition.Item2 < middleColumn)
             {
-                return FindDeclarationPositionInsertIndex(DeklarationsNummerZeilenZummerPosInZeileDeklarationswortLaengeListe, NeuePosition, low, middle - 1);
+                return DDDLHNBPCECBLMKHBKOMGADGBOAJGDAJEPBF(DeklarationsNummerZeilenZummerPosInZeileDeklarationswortLaengeListe, NeuePosition, low, middle - 1);
             }
             return middle;
         }
@@ -254,7 +254,7 @@ namespace GmsWorkspaceManager.Searching
         /// reaching past the list returns -1.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int FindBySearchWordNumber(List<LstFileSuchWortStartEndeZeileNummerKlasse> SuchListe_, object searchWord, int low, int high)
+        internal static int LHDBIDMCDEIIDJIJGDIAHAGKBNGIMHNOKJLM(List<LstFileSuchWortStartEndeZeileNummerKlasse> SuchListe_, object searchWord, int low, int high)
         {
             if (high < low)
             {
@@ -270,11 +270,11 @@ namespace GmsWorkspaceManager.Searching
 
             if (((LstFileSuchWortStartEndeZeileNummerKlasse)searchWord).SuchWortNummer > SuchListe_[middle].SuchWortNummer)
             {
-                return FindBySearchWordNumber(SuchListe_, searchWord, middle + 1, high);
+                return LHDBIDMCDEIIDJIJGDIAHAGKBNGIMHNOKJLM(SuchListe_, searchWord, middle + 1, high);
             }
             if (((LstFileSuchWortStartEndeZeileNummerKlasse)searchWord).SuchWortNummer < SuchListe_[middle].SuchWortNummer)
             {
-                return FindBySearchWordNumber(SuchListe_, searchWord, low, middle - 1);
+                return LHDBIDMCDEIIDJIJGDIAHAGKBNGIMHNOKJLM(SuchListe_, searchWord, low, middle - 1);
             }
             return middle;
         }
@@ -284,7 +284,7 @@ namespace GmsWorkspaceManager.Searching
         /// file. A miss returns high, the last entry above which line would go.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int FindBySearchWordLine(List<LstFileSuchWortStartEndeZeileNummerKlasse> SuchListeInDatei_, int line, int low, int high)
+        internal static int CKCGAPMLKPNOLIMAAHOPFGBKNLKEAHBONPML(List<LstFileSuchWortStartEndeZeileNummerKlasse> SuchListeInDatei_, int line, int low, int high)
         {
             if (high < low)
             {
@@ -300,11 +300,11 @@ namespace GmsWorkspaceManager.Searching
 
             if (line > SuchListeInDatei_[middle].SuchWortZeile)  // Zeile
             {
-                return FindBySearchWordLine(SuchListeInDatei_, line, middle + 1, high);
+                return CKCGAPMLKPNOLIMAAHOPFGBKNLKEAHBONPML(SuchListeInDatei_, line, middle + 1, high);
             }
             if (line < SuchListeInDatei_[middle].SuchWortZeile)
             {
-                return FindBySearchWordLine(SuchListeInDatei_, line, low, middle - 1);
+                return CKCGAPMLKPNOLIMAAHOPFGBKNLKEAHBONPML(SuchListeInDatei_, line, low, middle - 1);
             }
             return middle;
         }
@@ -314,7 +314,7 @@ namespace GmsWorkspaceManager.Searching
         /// stays -1 when the line is missed or has no start positions.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)] // for Zeilenmuster
-        internal static int FindBySearchWordLineAndPosition(List<LstFileSuchWortStartEndeZeileNummerKlasse> SuchListeInDatei_, int line, int position, int low, int high, out bool found, out int positionIndex)
+        internal static int IGPHJKPEMKPJPIGAILELKJEKCOIMOJGGLODN(List<LstFileSuchWortStartEndeZeileNummerKlasse> SuchListeInDatei_, int line, int position, int low, int high, out bool found, out int positionIndex)
         {
             found = false;
             positionIndex = -1;
@@ -333,11 +333,11 @@ namespace GmsWorkspaceManager.Searching
 
             if (line > SuchListeInDatei_[middle].SuchWortZeile)  // Zeile testen
             {
-                return FindBySearchWordLineAndPosition(SuchListeInDatei_, line, position, middle + 1, high, out found, out positionIndex);
+                return IGPHJKPEMKPJPIGAILELKJEKCOIMOJGGLODN(SuchListeInDatei_, line, position, middle + 1, high, out found, out positionIndex);
             }
             if (line < SuchListeInDatei_[middle].SuchWortZeile)
             {
-                return FindBySearchWordLineAndPosition(SuchListeInDatei_, line, position, low, middle - 1, out found, out positionIndex);
+                return IGPHJKPEMKPJPIGAILELKJEKCOIMOJGGLODN(SuchListeInDatei_, line, position, low, middle - 1, out found, out positionIndex);
             }
 
             if (SuchListeInDatei_[middle].SuchWortPositionenStart.Count > 0)
@@ -359,7 +359,7 @@ namespace GmsWorkspaceManager.Searching
         /// positionIndex is filled with the start-position index to use.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int FindBySearchWordAbsoluteLine(object workspace, List<LstFileSuchWortStartEndeZeileNummerKlasse> SuchListe_, int absoluteLine, int position, int low, int high, bool flag, bool searchUp, ref int positionIndex)
+        internal static int LHDBIDMCDEIIDJIJGDIAHAGKBNGIMHNOKJLM(object workspace, List<LstFileSuchWortStartEndeZeileNummerKlasse> SuchListe_, int absoluteLine, int position, int low, int high, bool flag, bool searchUp, ref int positionIndex)
         {
             if (high < low)
             {
@@ -385,11 +385,11 @@ namespace GmsWorkspaceManager.Searching
 
             if (absoluteLine > middleLine)
             {
-                return FindBySearchWordAbsoluteLine(workspace, SuchListe_, absoluteLine, position, middle + 1, high, flag, searchUp, ref positionIndex);
+                return LHDBIDMCDEIIDJIJGDIAHAGKBNGIMHNOKJLM(workspace, SuchListe_, absoluteLine, position, middle + 1, high, flag, searchUp, ref positionIndex);
             }
             if (absoluteLine < middleLine)
             {
-                return FindBySearchWordAbsoluteLine(workspace, SuchListe_, absoluteLine, position, low, middle - 1, flag, searchUp, ref positionIndex);
+                return LHDBIDMCDEIIDJIJGDIAHAGKBNGIMHNOKJLM(workspace, SuchListe_, absoluteLine, position, low, middle - 1, flag, searchUp, ref positionIndex);
             }
             if (SuchListe_[middle].SuchWortPositionenStart.Count > 0)
             {
@@ -444,7 +444,7 @@ namespace GmsWorkspaceManager.Searching
         /// on the same absolute line.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int FindErrorByAbsoluteLine(object zeiger, List<LstFileFehlerStartEndeZeileNummerKlasse> FehlerListe_, int sucheZeileAbsNeu, int sucheZeileAbsAlt, int low, int high, bool returnHigh)
+        internal static int MMFCIBEMJIOADICJBHAOPEKGKGCLLKKNOJCM(object zeiger, List<LstFileFehlerStartEndeZeileNummerKlasse> FehlerListe_, int sucheZeileAbsNeu, int sucheZeileAbsAlt, int low, int high, bool returnHigh)
         {
             if (high < low)
             {
@@ -465,21 +465,21 @@ namespace GmsWorkspaceManager.Searching
 
             if (sucheZeileAbsNeu > middleLine)
             {
-                return FindErrorByAbsoluteLine(zeiger, FehlerListe_, sucheZeileAbsNeu, sucheZeileAbsAlt, middle + 1, high, returnHigh);
+                return MMFCIBEMJIOADICJBHAOPEKGKGCLLKKNOJCM(zeiger, FehlerListe_, sucheZeileAbsNeu, sucheZeileAbsAlt, middle + 1, high, returnHigh);
             }
             if (sucheZeileAbsNeu < middleLine)
             {
-                return FindErrorByAbsoluteLine(zeiger, FehlerListe_, sucheZeileAbsNeu, sucheZeileAbsAlt, low, middle - 1, returnHigh);
+                return MMFCIBEMJIOADICJBHAOPEKGKGCLLKKNOJCM(zeiger, FehlerListe_, sucheZeileAbsNeu, sucheZeileAbsAlt, low, middle - 1, returnHigh);
             }
 
             // Second key: it is used only once the absolute line already matches.
             if (sucheZeileAbsAlt > FehlerListe_[middle].FehlerPositionenEnde)
             {
-                return FindErrorByAbsoluteLine(zeiger, FehlerListe_, sucheZeileAbsNeu, sucheZeileAbsAlt, middle + 1, high, returnHigh);
+                return MMFCIBEMJIOADICJBHAOPEKGKGCLLKKNOJCM(zeiger, FehlerListe_, sucheZeileAbsNeu, sucheZeileAbsAlt, middle + 1, high, returnHigh);
             }
             if (sucheZeileAbsAlt < FehlerListe_[middle].FehlerPositionenEnde)
             {
-                return FindErrorByAbsoluteLine(zeiger, FehlerListe_, sucheZeileAbsNeu, sucheZeileAbsAlt, low, middle - 1, returnHigh);
+                return MMFCIBEMJIOADICJBHAOPEKGKGCLLKKNOJCM(zeiger, FehlerListe_, sucheZeileAbsNeu, sucheZeileAbsAlt, low, middle - 1, returnHigh);
             }
             return middle;
         }
@@ -566,7 +566,7 @@ namespace GmsWorkspaceManager.Searching
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)] // ZeilenCompareLoop
-        internal static void GetLoopIndexRange(List<LoopInformationenStruct> LoopInformationenListe_, int line, out int firstIndex, out int lastIndex, bool returnHigh)
+        internal static void CFOBBHPBJEHGBPGNLPBDCNBOEDOJBNMAMOLA(List<LoopInformationenStruct> LoopInformationenListe_, int line, out int firstIndex, out int lastIndex, bool returnHigh)
         {
             int index = FindLoopIndex(LoopInformationenListe_, line, 0, LoopInformationenListe_.Count - 1, returnHigh);
 
@@ -591,7 +591,7 @@ namespace GmsWorkspaceManager.Searching
         /// decides only within the same line.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int FindDeclarationDefinitionAssignIndex(List<DeklarationDefinitionAssignStruct> DeklarationDefinitionAssignsListe_, int line, int position, int low, int high, bool returnHigh)
+        internal static int NNNOLJMDLDMFMNCCOMNFCLGAGOIPHPIGPOJE(List<DeklarationDefinitionAssignStruct> DeklarationDefinitionAssignsListe_, int line, int position, int low, int high, bool returnHigh)
         {
             if (high < low)
             {
@@ -604,20 +604,20 @@ namespace GmsWorkspaceManager.Searching
 
             if (line > middleLine)
             {
-                return FindDeclarationDefinitionAssignIndex(DeklarationDefinitionAssignsListe_, line, position, middle + 1, high, returnHigh);
+                return NNNOLJMDLDMFMNCCOMNFCLGAGOIPHPIGPOJE(DeklarationDefinitionAssignsListe_, line, position, middle + 1, high, returnHigh);
             }
             if (line < middleLine)
             {
-                return FindDeclarationDefinitionAssignIndex(DeklarationDefinitionAssignsListe_, line, position, low, middle - 1, returnHigh);
+                return NNNOLJMDLDMFMNCCOMNFCLGAGOIPHPIGPOJE(DeklarationDefinitionAssignsListe_, line, position, low, middle - 1, returnHigh);
             }
 
             if (position > DeklarationDefinitionAssignsListe_[middle].PositionInZeile)
             {
-                return FindDeclarationDefinitionAssignIndex(DeklarationDefinitionAssignsListe_, line, position, middle + 1, high, returnHigh);
+                return NNNOLJMDLDMFMNCCOMNFCLGAGOIPHPIGPOJE(DeklarationDefinitionAssignsListe_, line, position, middle + 1, high, returnHigh);
             }
             if (position < DeklarationDefinitionAssignsListe_[middle].PositionInZeile)
             {
-                return FindDeclarationDefinitionAssignIndex(DeklarationDefinitionAssignsListe_, line, position, low, middle - 1, returnHigh);
+                return NNNOLJMDLDMFMNCCOMNFCLGAGOIPHPIGPOJE(DeklarationDefinitionAssignsListe_, line, position, low, middle - 1, returnHigh);
             }
 
             return middle;
@@ -631,7 +631,7 @@ namespace GmsWorkspaceManager.Searching
         /// may be found in any order.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int FindCodeFoldingIndex(List<CodeFoldingPositionStruct> CodeFoldingPositionenListe_, int line, int low, int high, bool returnHigh)
+        internal static int AICJACBALDPHPHEDLDNGFOJHGEOAMKGAJDLM(List<CodeFoldingPositionStruct> CodeFoldingPositionenListe_, int line, int low, int high, bool returnHigh)
         {
             if (high < low)
             {
@@ -644,11 +644,11 @@ namespace GmsWorkspaceManager.Searching
 
             if (line > middleLine)
             {
-                return FindCodeFoldingIndex(CodeFoldingPositionenListe_, line, middle + 1, high, returnHigh);
+                return AICJACBALDPHPHEDLDNGFOJHGEOAMKGAJDLM(CodeFoldingPositionenListe_, line, middle + 1, high, returnHigh);
             }
             if (line < middleLine)
             {
-                return FindCodeFoldingIndex(CodeFoldingPositionenListe_, line, low, middle - 1, returnHigh);
+                return AICJACBALDPHPHEDLDNGFOJHGEOAMKGAJDLM(CodeFoldingPositionenListe_, line, low, middle - 1, returnHigh);
             }
             return middle;
         }
@@ -661,10 +661,10 @@ namespace GmsWorkspaceManager.Searching
         /// it. Returns Count when the search falls outside the list.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int GetCodeFoldingTreeViewIndex(List<CodeFoldingPositionStruct> CodeFoldingPositionenListe_, int line)
+        internal static int OPOOAGHKLNGIGBFOCJJKKLECPGFKAPIGLBFD(List<CodeFoldingPositionStruct> CodeFoldingPositionenListe_, int line)
         {
             // returnHigh is false, so a miss gives the insertion point, which may equal Count.
-            int index, firstIndex = FindCodeFoldingIndex(CodeFoldingPositionenListe_, line, 0, CodeFoldingPositionenListe_.Count - 1, false);
+            int index, firstIndex = AICJACBALDPHPHEDLDNGFOJHGEOAMKGAJDLM(CodeFoldingPositionenListe_, line, 0, CodeFoldingPositionenListe_.Count - 1, false);
 
             if (firstIndex > -1 && firstIndex < CodeFoldingPositionenListe_.Count)
             {
@@ -754,7 +754,7 @@ namespace GmsWorkspaceManager.Searching
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void GetCodeFoldingIndexRange(List<CodeFoldingPositionStruct> CodeFoldingPositionenListe_, int line, out int firstIndex, out int lastIndex,
+        internal static void IOGLHNGHNGHGBMIIJJHEEKAKBFFBJBGILEAI(List<CodeFoldingPositionStruct> CodeFoldingPositionenListe_, int line, out int firstIndex, out int lastIndex,
                                                           bool checkFolded, bool searchEnclosing)
         {
             firstIndex = -1;
@@ -762,7 +762,7 @@ namespace GmsWorkspaceManager.Searching
 
             // returnHigh is true, so index is the last region starting on or before line. It is -1
             // when every region starts after line.
-            int index = FindCodeFoldingIndex(CodeFoldingPositionenListe_, line, 0, CodeFoldingPositionenListe_.Count - 1, true);
+            int index = AICJACBALDPHPHEDLDNGFOJHGEOAMKGAJDLM(CodeFoldingPositionenListe_, line, 0, CodeFoldingPositionenListe_.Count - 1, true);
 
             if (index < 0 || index >= CodeFoldingPositionenListe_.Count)
             {
@@ -805,7 +805,7 @@ namespace GmsWorkspaceManager.Searching
 
         /// <summary>
         /// The list must be sorted ascending by ZeilenNrStart. Miss handling follows returnHigh, as
-        /// in FindCodeFoldingIndex.
+        /// in AICJACBALDPHPHEDLDNGFOJHGEOAMKGAJDLM.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int FindCommentIndex(List<CommentPositionenStruct> CommentPositionenListe_, int line, int low, int high, bool returnHigh)
@@ -879,7 +879,7 @@ namespace GmsWorkspaceManager.Searching
         #endregion
         #region COMMENTTREEVIEWFERTIG	
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void GetCommentIndexRange(List<CommentPositionenStruct> CommentPositionenListe_, int line, out int firstIndex,
+        internal static void MEPINDFJJPJABPDDFKGAKCMBCMBDIBCEGOJH(List<CommentPositionenStruct> CommentPositionenListe_, int line, out int firstIndex,
                                                           out int lastIndex, bool searchEnclosing)
         {
             firstIndex = -1;
@@ -1003,7 +1003,7 @@ namespace GmsWorkspaceManager.Searching
         /// line. Otherwise both outputs hold the raw search result.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void GetSystemNameIndexRange(List<DeklarationsSystemNameUndDeklarationenStruct> DeklarationsSystemNameUndDeklarationenListe_, int line, out int firstIndex, out int lastIndex, bool returnHigh)
+        internal static void OBOIPPFPHNGJANOBGDIFOIMHHIPLLNIMGGGP(List<DeklarationsSystemNameUndDeklarationenStruct> DeklarationsSystemNameUndDeklarationenListe_, int line, out int firstIndex, out int lastIndex, bool returnHigh)
         {
             if (DeklarationsSystemNameUndDeklarationenListe_ == null)
             {
@@ -1076,7 +1076,7 @@ namespace GmsWorkspaceManager.Searching
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void GetDeclarationIndexRange(DeklarationsSystemNameUndDeklarationenStruct systemName, int line, out int firstIndex, out int lastIndex, bool returnHigh)
+        internal static void IDFNDBCLOMLJJBBHFOJKNAMBBNILAKALJFBN(DeklarationsSystemNameUndDeklarationenStruct systemName, int line, out int firstIndex, out int lastIndex, bool returnHigh)
         {
             int index;
 
@@ -1110,7 +1110,7 @@ namespace GmsWorkspaceManager.Searching
         /// that same frame. flag is not read.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)] // COMPAREMATHIQUALS
-        internal static void GetDeclarationIndexRange(List<DeklarationsInformationenStruct> DeklarationsInformationenListe, int relativeLine, int lineOffset, out int firstIndex, out int lastIndex, bool flag, bool returnHigh)
+        internal static void IDFNDBCLOMLJJBBHFOJKNAMBBNILAKALJFBN(List<DeklarationsInformationenStruct> DeklarationsInformationenListe, int relativeLine, int lineOffset, out int firstIndex, out int lastIndex, bool flag, bool returnHigh)
         {
             int deklarationsInformationenIndex = FindDeclarationIndex(DeklarationsInformationenListe, relativeLine, 0, DeklarationsInformationenListe.Count - 1, returnHigh);
 
@@ -1205,7 +1205,7 @@ namespace GmsWorkspaceManager.Searching
         #endregion
         #region constructor
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public BinarySearchCompare()
+        public MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE()
         {
             IEBOKFAHKNFPLENCOLNAGAOKOMKHCGNCGCLH.HJMGNBHJIPEDBEMKCIKHKNOIADCBLHJNPHCJ.GEOIOOOGDNEAMNBLBNFCLBBMECFOMAEDJONP();
         }

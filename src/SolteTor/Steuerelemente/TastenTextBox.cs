@@ -9,7 +9,7 @@ namespace SolteTor.Steuerelemente
     class TastenTextBox : TextBox
     {        
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public override void OnKeyDown(KeyEventArgs e)
+        protected override void OnKeyDown(KeyEventArgs e)
         {
             try
             {

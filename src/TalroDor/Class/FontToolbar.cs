@@ -215,7 +215,7 @@ namespace TalroDor.Class
             }
             catch (Exception ex)
             {
-                EtoTools.ErrorLog.Report(ex, "Error 11004", GmsManager.Severity.Normal, false);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11004", GmsManager.Severity.Normal, false);
             }
         }
 
@@ -318,7 +318,7 @@ namespace TalroDor.Class
             }
             catch (Exception ex)
             {
-                EtoTools.ErrorLog.Report(ex, "Error 11001", GmsManager.Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11001", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -382,7 +382,7 @@ namespace TalroDor.Class
             }
             catch (Exception ex)
             {
-                EtoTools.ErrorLog.Report(ex, "Error 11002", GmsManager.Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11002", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -463,7 +463,7 @@ namespace TalroDor.Class
             }
             catch (Exception ex)
             {
-                EtoTools.ErrorLog.Report(ex, "Error 11003", GmsManager.Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11003", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -538,7 +538,7 @@ namespace TalroDor.Class
             }
             catch (Exception ex)
             {
-                EtoTools.ErrorLog.Report(ex, "Error 11000", GmsManager.Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11000", GmsManager.Severity.Normal, true);
             }
         }
 

@@ -38,8 +38,8 @@ namespace TalroDor.Explorer
 		{
 			// The watchers and the pending-change set start empty here, so this runs before any
 			// folder is opened or watched.
-			this.folderWatchers = new Dictionary<string, Platform.FolderWatcher>(Base.stringComparer);
-			this.changedFolders = new HashSet<string>(Base.stringComparer);
+			this.folderWatchers = new Dictionary<string, Platform.FolderWatcher>(GmsManager.Base.stringComparer);
+			this.changedFolders = new HashSet<string>(GmsManager.Base.stringComparer);
 			// On Windows "C:\a\b.txt" splits to ["C:","a","b.txt"]. A rooted Unix path like
 			// "/home/u/b.txt" splits to ["","home","u","b.txt"], so the root is "/" plus the
 			// second segment.
@@ -48,7 +48,7 @@ namespace TalroDor.Explorer
 				Path.DirectorySeparatorChar
 			});
 			string text;
-			if (Base.FileSystem != FileSystemType.Windows)
+			if (GmsManager.Base.FileSystem != FileSystemType.Windows)
 			{
 				text = "/" + array[1];
 			}
@@ -66,7 +66,7 @@ namespace TalroDor.Explorer
 			int i;
 			// Starts after the root segment(s) and stops before the last segment, which is the
 			// file name.
-			if (Base.FileSystem == FileSystemType.Windows)
+			if (GmsManager.Base.FileSystem == FileSystemType.Windows)
 			{
 				i = 1;
 			}
@@ -78,7 +78,7 @@ namespace TalroDor.Explorer
 			{
 				// Dot-prefixed segments are skipped on non-Windows systems and are not appended to
 				// text.
-				if (Base.FileSystem != FileSystemType.Windows && array[i].StartsWith("."))
+				if (GmsManager.Base.FileSystem != FileSystemType.Windows && array[i].StartsWith("."))
 				{
 					continue;
 				}
@@ -220,14 +220,14 @@ namespace TalroDor.Explorer
 				ownerNode = folderNode;
 			}
 			this.ReadFolder(a, out string[] array, out string[] array2);
-			HashSet<string> hashSet = new HashSet<string>(array, Base.stringComparer);
-			HashSet<string> hashSet2 = new HashSet<string>(array2, Base.stringComparer);
-			Dictionary<string, FolderNode> dictionary = new Dictionary<string, FolderNode>(Base.stringComparer);
-			Dictionary<string, FolderNode> dictionary2 = new Dictionary<string, FolderNode>(Base.stringComparer);
+			HashSet<string> hashSet = new HashSet<string>(array, GmsManager.Base.stringComparer);
+			HashSet<string> hashSet2 = new HashSet<string>(array2, GmsManager.Base.stringComparer);
+			Dictionary<string, FolderNode> dictionary = new Dictionary<string, FolderNode>(GmsManager.Base.stringComparer);
+			Dictionary<string, FolderNode> dictionary2 = new Dictionary<string, FolderNode>(GmsManager.Base.stringComparer);
 			foreach (KeyValuePair<string, FolderNode> keyValuePair in folderNode.Children)
 			{
 				// Folder and file children are told apart only by image key.
-				if (Base.FolderImageKeys.Contains(keyValuePair.Value.ImageKey))
+				if (GmsManager.Base.FolderImageKeys.Contains(keyValuePair.Value.ImageKey))
 				{
 					dictionary.Add(keyValuePair.Key, keyValuePair.Value);
 				}
@@ -237,7 +237,7 @@ namespace TalroDor.Explorer
 				}
 			}
 			// Children are cleared before re-adding, so any entry that is not on disk is left out.
-			folderNode.Children = new Dictionary<string, FolderNode>(Base.stringComparer);
+			folderNode.Children = new Dictionary<string, FolderNode>(GmsManager.Base.stringComparer);
 			foreach (KeyValuePair<string, FolderNode> keyValuePair in dictionary)
 			{
 				if (!hashSet.Contains(keyValuePair.Key))
@@ -355,7 +355,7 @@ namespace TalroDor.Explorer
 			}
 			Array.Sort<string, KeyValuePair<string, FolderNode>>(array, array2);
 			// The dictionary is rebuilt by adding the pairs in sorted key order.
-			this.rootNodes = new Dictionary<string, FolderNode>(Base.stringComparer);
+			this.rootNodes = new Dictionary<string, FolderNode>(GmsManager.Base.stringComparer);
 			KeyValuePair<string, FolderNode>[] array3 = array2;
 			for (int i = 0; i < array3.Length; i++)
             {
@@ -387,7 +387,7 @@ namespace TalroDor.Explorer
 			{
 				this.refreshTimer.Enabled = false;
 				string[] array = this.changedFolders.ToArray<string>();
-				this.changedFolders = new HashSet<string>(Base.stringComparer);
+				this.changedFolders = new HashSet<string>(GmsManager.Base.stringComparer);
 				string[] array2 = array;
 				for (int i = 0; i < array2.Length; i++)
 				{
@@ -406,7 +406,7 @@ namespace TalroDor.Explorer
 			}
 			catch (Exception e)
 			{
-				Platform.ErrorReporter.Report(e, "TV1087", Severity.Normal, false);
+				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "TV1087", Severity.Normal, false);
 			}
 		}
 
@@ -424,7 +424,7 @@ namespace TalroDor.Explorer
 			}
 			catch (Exception e)
 			{
-				Platform.ErrorReporter.Report(e, "TV1088", Severity.Normal, false);
+				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "TV1088", Severity.Normal, false);
 			}
 		}
 
@@ -450,7 +450,7 @@ namespace TalroDor.Explorer
 			}
 			catch (Exception e)
 			{
-				Platform.ErrorReporter.Report(e, "TV1089", Severity.Normal, false);
+				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "TV1089", Severity.Normal, false);
 			}
 		}
 
@@ -461,7 +461,7 @@ namespace TalroDor.Explorer
 				b.IsExpanded = false;
 				// Windows drive roots keep their drive icon. Every other node gets the folder
 				// icon.
-				if (!this.rootNodes.ContainsKey(b.RootPath) || Base.FileSystem != FileSystemType.Windows)
+				if (!this.rootNodes.ContainsKey(b.RootPath) || GmsManager.Base.FileSystem != FileSystemType.Windows)
 				{
 					b.ImageKey = FileImageKeys.ClosedFolder;
 				}
@@ -494,7 +494,7 @@ namespace TalroDor.Explorer
 			}
 			catch (Exception e)
 			{
-				Platform.ErrorReporter.Report(e, "Error 21801", Severity.Normal, false);
+				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error 21801", Severity.Normal, false);
 				return ErrorType.FileError;
 			}
 			return ErrorType.none;
@@ -505,7 +505,7 @@ namespace TalroDor.Explorer
 			try
 			{
 				b.IsExpanded = true;
-				if (!this.rootNodes.ContainsKey(b.RootPath) || Base.FileSystem != FileSystemType.Windows)
+				if (!this.rootNodes.ContainsKey(b.RootPath) || GmsManager.Base.FileSystem != FileSystemType.Windows)
 				{
 					b.ImageKey = FileImageKeys.OpenedFolder;
 				}
@@ -530,7 +530,7 @@ namespace TalroDor.Explorer
 			}
 			catch (Exception e)
 			{
-				Platform.ErrorReporter.Report(e, "Error opening folder " + a, Severity.critical, true);
+				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error opening folder " + a, Severity.critical, true);
 				return ErrorType.FileError;
 			}
 			return ErrorType.none;
@@ -538,7 +538,7 @@ namespace TalroDor.Explorer
 
 		private void OnWatcherError(object a, GmsManager.ErrorEventArgs b)
 		{
-			Platform.ErrorReporter.Report(b.Exception, "Error FS1001", Severity.Normal, false);
+			HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(b.Exception, "Error FS1001", Severity.Normal, false);
 		}
 
 		internal void RefreshRoots(bool a)
@@ -548,7 +548,7 @@ namespace TalroDor.Explorer
 			List<string> list3 = new List<string>();
 			// Roots are drive names on Windows. Elsewhere they are the top-level folders of "/"
 			// without dot-prefixed ones, all typed Fixed.
-			if (Base.FileSystem == FileSystemType.Windows)
+			if (GmsManager.Base.FileSystem == FileSystemType.Windows)
 			{
 				DriveInfo[] drives = DriveInfo.GetDrives();
 				for (int j = 0; j < drives.Length; j++)
@@ -591,7 +591,7 @@ namespace TalroDor.Explorer
 				string text = list[k];
 				FolderNode parentNode = null;
 				FolderNode rootNode = new FolderNode(this.mainWindow.FolderTree, ref parentNode, text, text, text, -1, false);
-				if (Base.FileSystem != FileSystemType.Windows)
+				if (GmsManager.Base.FileSystem != FileSystemType.Windows)
 				{
 					rootNode.ImageKey = FileImageKeys.OpenedFolder;
 				}

@@ -25,7 +25,7 @@ namespace TalroDor.Managers
             }
             catch (Exception e)
             {
-                Core.ErrorLog.Report(e, "Error opening list file", GmsManager.Severity.critical, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error opening list file", GmsManager.Severity.critical, true);
             }
         }
 
@@ -40,7 +40,7 @@ namespace TalroDor.Managers
             }
             catch (Exception e)
             {
-                Core.ErrorLog.Report(e, "Error TC1084", GmsManager.Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error TC1084", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -69,7 +69,7 @@ namespace TalroDor.Managers
             }
             catch (Exception e)
             {
-                Core.ErrorLog.Report(e, "Error terminating process.", GmsManager.Severity.critical);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error terminating process.", GmsManager.Severity.critical);
             }
         }
 
@@ -91,7 +91,7 @@ namespace TalroDor.Managers
             }
             catch (Exception e)
             {
-                Core.ErrorLog.Report(e, "Error terminating process.", GmsManager.Severity.critical);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error terminating process.", GmsManager.Severity.critical);
             }
         }
 
@@ -141,7 +141,7 @@ namespace TalroDor.Managers
             }
             catch (Exception g)
             {
-                Core.ErrorLog.Report(g, "Error opening file.", GmsManager.Severity.critical);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(g, "Error opening file.", GmsManager.Severity.critical);
             }
         }
 
@@ -172,13 +172,13 @@ namespace TalroDor.Managers
 
                 if (c.Count > 0)
                 {
-                    ButtonMenuItem f = new ButtonMenuItem("Called by files...");
+                    ButtonMenuItem f = new ButtonMenuItem { Text = "Called by files..." };
 
                     foreach (KeyValuePair<string, int> h in c)
                     {
                         // The stored row is 0-based and is shown 1-based. CallerMenuItem_Click
                         // depends on this exact text format.
-                        f.Items.Add(new ButtonMenuItem(h.Key + " - Row: " + (h.Value + 1), null, new EventHandler<EventArgs>(CallerMenuItem_Click)));
+                        f.Items.Add(new ButtonMenuItem(new EventHandler<EventArgs>(CallerMenuItem_Click)) { Text = h.Key + " - Row: " + (h.Value + 1), Image = null });
                     }
 
                     a.Items.Add(f);

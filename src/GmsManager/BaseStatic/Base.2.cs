@@ -1,0 +1,109 @@
+using System.Collections.Generic;
+
+namespace GmsManager
+{
+    public partial class Base
+    {
+        /// <summary>
+        /// Trennzeichen als Menge, fuer schnelles Contains auf ein einzelnes Zeichen.
+        /// </summary>
+        public static HashSet<char> TrennzeichenHash;
+
+        /// <summary>
+        /// Trennzeichen ohne die Anfuehrungszeichen ' und ", so dass ein Text in Quotes nicht
+        /// als Trenner zaehlt.
+        /// </summary>
+        public static HashSet<char> TrennzeichenOhneQuotesHash;
+
+        public static HashSet<char> KlammerAufHash;
+        public static HashSet<char> KlammerZuHash;
+        public static HashSet<char> KlammernHash;
+
+        /// <summary>
+        /// Die Anzeigearten, die Kombinationen der Elemente zeigen statt nur der belegten.
+        /// </summary>
+        public static HashSet<ShowHideEnum> ShowCombinationsHash;
+
+        /// <summary>
+        /// Bildschluessel der Knoten, die Ordner sind (Ordner und Laufwerke); alle anderen sind
+        /// Dateien.
+        /// </summary>
+        public static HashSet<FileImageKeys> FolderImageKeys;
+
+        /// <summary>
+        /// Die Endungen, die der Dateifilter zur Auswahl anbietet, in Anzeigereihenfolge; ".*"
+        /// steht fuer alle.
+        /// </summary>
+        public static List<string> ValidExtensions;
+
+        /// <summary>
+        /// TabControl-Typen mit Schliesskreuz, und die davon, die zusaetzlich ein Dateibild
+        /// zeigen.
+        /// </summary>
+        public static HashSet<TabControlTyp> TabControlMitKreuzHash;
+        public static HashSet<TabControlTyp> TabControlMitKreuzUndImageHash;
+
+        /// <summary>
+        /// Ersetzarten, bei denen die Arbeit an der Ansicht je Aenderung (Zeilenpruefung, Caret,
+        /// Scrollen, Refresh) entfaellt.
+        /// </summary>
+        public static HashSet<ReplaceType> ReplaceAllTypes;
+
+        /// <summary>
+        /// Klammern und Komma, die Trenner in einer Liste von Namen in Klammern.
+        /// </summary>
+        public static HashSet<char> KlammernUndKommaHash;
+
+        /// <summary>
+        /// Die Schluesselwoerter mit Index in Klammern (Sum, Prod, Smax, Smin).
+        /// </summary>
+        internal static HashSet<string> Schluesselworter => PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.FLLGAFEDNMLNPIMIFFHBJEJEOCLAIFKKFCDK.FHLOGOPMGPECMFMDPDIHLGLPLEMLPAKLMIBI;
+
+        /// <summary>
+        /// Die einzelnen Woerter, mit denen eine Deklaration beginnt (Set, Parameter, Variable, ...).
+        /// </summary>
+        internal static HashSet<string> Deklarationsschluesselworter => PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.FLLGAFEDNMLNPIMIFFHBJEJEOCLAIFKKFCDK.DKCOGFBJPFAEODJJJEJCIBKKCJJKLHKBNBMI;
+
+        /// <summary>
+        /// Die Punktwoerter (Attribute) hinter einem Gleichungs- bzw. Variablennamen, wie die
+        /// Sprachtabellen sie fuer Gleichungen und Variablen fuehren.
+        /// </summary>
+        internal static HashSet<string> AllePunktWorteEquations => PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.FLLGAFEDNMLNPIMIFFHBJEJEOCLAIFKKFCDK.GNJLGNAMKAKPBBKOLKJMKBFBHFGPNFDHNOCD;
+        internal static HashSet<string> AllePunktWorteVariablen => PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.FLLGAFEDNMLNPIMIFFHBJEJEOCLAIFKKFCDK.BJPNEKLCHAPPOJCEJLFJNOJCFILBLNNADFFK;
+
+        /// <summary>
+        /// Prueft, ob das Wort der Laenge wortLaenge an position in text ein ganzes Wort ist, also
+        /// vorn und hinten von Trennzeichen begrenzt.
+        /// </summary>
+        internal static GanzesWortTrueEnum GanzesWortTruePositionEnum(string text, int position, int wortLaenge, bool pluralErlaubt)
+        {
+            return IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.PruefeGanzesWort(text, position, wortLaenge, pluralErlaubt);
+        }
+
+        static Base()
+        {
+            Trennzeichen = new char[] { ' ', '\t', ',', ';', '(', ')', '[', ']', '{', '}', '+', '-', '*', '/', '=', '<', '>', '.', ':', '$', '%', '"', '\'', '^', '!', '#', '&', '|', '@', '\\', '?', '~' };
+            TrennzeichenHash = new HashSet<char>(Trennzeichen);
+            TrennzeichenOhneQuotesHash = new HashSet<char>(Trennzeichen);
+            TrennzeichenOhneQuotesHash.Remove('"');
+            TrennzeichenOhneQuotesHash.Remove('\'');
+
+            KlammerAufHash = new HashSet<char> { '(', '[', '{' };
+            KlammerZuHash = new HashSet<char> { ')', ']', '}' };
+            KlammernHash = new HashSet<char>(KlammerAufHash);
+            KlammernHash.UnionWith(KlammerZuHash);
+            KlammernUndKommaHash = new HashSet<char>(KlammernHash) { ',' };
+
+            ShowCombinationsHash = new HashSet<ShowHideEnum> { ShowHideEnum.ShowCombinationOfAllInDomain, ShowHideEnum.ShowCombinationOfAllUsed };
+
+            FolderImageKeys = new HashSet<FileImageKeys> { FileImageKeys.ClosedFolder, FileImageKeys.OpenedFolder, FileImageKeys.HardDisk, FileImageKeys.Drive, FileImageKeys.CdDrive };
+
+            ValidExtensions = new List<string> { ".*", ".gms", ".lst", ".log", ".gdx", ".txt", ".csv" };
+
+            TabControlMitKreuzHash = new HashSet<TabControlTyp> { TabControlTyp.MitKreuzGMS, TabControlTyp.MitKreuzGALDALOR, TabControlTyp.MitKreuzNormal };
+            TabControlMitKreuzUndImageHash = new HashSet<TabControlTyp> { TabControlTyp.MitKreuzGMS, TabControlTyp.MitKreuzGALDALOR };
+
+            ReplaceAllTypes = new HashSet<ReplaceType> { ReplaceType.ReplaceAll };
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using System.Runtime.CompilerServices;
+
+namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
+{
+    internal partial class FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI
+    {
+        // Visited tabs, for back and forward navigation between them.
+        NavigationHistory NEEDCOGBPIKLIEFPBCFKBFJJFLBNIEHONLCK;
+        // Set once the strip has released its timers and handlers.
+        bool LABNJJILCIPFGEJOPPINHNMDCJNLGCDFOFLA;
+        // Row the layout is currently filling.
+        int MFDDLMKDOALDGJDOJLKPIAFMKKJPFGMMFLMF;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() => SelectedTab;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void ADCDGPBFCGHLANBLEJJAHJNGLHLNJINJMNNL(CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB a) => SelectedTab = a;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal int PACHLHBBBLKJBIMDFBAJLAJKCCNMPJBFPMPN() => SelectedIndex;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(int a) => SelectedIndex = a;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal GmsManager.TabControlTyp NGPKELJFBMCDPMMMEJLIPPICLEBJMONICMBG() => TabControlType;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ JABGFFMPOKBAHIJFBCGNMBPICFBIOAKMJOLG() => MainView;
+    }
+}
