@@ -142,7 +142,7 @@ namespace CNGHFCKELHEHGCLNEIEBNHDHAGEPFMKPCBLA
 
 			// Only on Windows is the host's screen origin subtracted; elsewhere the screen point
 			// is used as is.
-			Point origin = GmsManager.Base.FileSystem == GmsManager.FileSystem.Windows ? DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.PointToScreen(new Point(0, 0)) : Point.Empty;
+			Point origin = GmsManager.Base.FileSystem == GmsManager.FileSystemEnum.Windows ? DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.PointToScreen(new Point(0, 0)) : Point.Empty;
 
 			int x = (int)screen.X - origin.X;
 

@@ -7,7 +7,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
     internal partial class ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN : Eto.Forms.Drawable
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void HandleNavigationKey(ref Eto.Forms.KeyEventArgs keyArgs, ref Eto.Forms.ScrollEventArgs verticalScroll, ref Eto.Forms.ScrollEventArgs horizontalScroll, int verticalScrollRange, int horizontalScrollRange, int rowCount, int columnCount, int verticalScrollValue, int reservedRow, int reservedColumn, int pageSize, int visibleColumns, ref bool rowsChanged, ref bool columnsChanged, int frozenColumns, ref int scrollColumn, ref int topRow, ref int cursorColumn, ref int cursorRow, bool scrollRows, bool scrollColumns, object frozenColumnWidths, object columnWidths, int availableWidth)
+        internal static void JGGNHEEPJBKPNHPMOGEOKPBJLMIGPIOOHBIC(ref Eto.Forms.KeyEventArgs keyArgs, ref Eto.Forms.ScrollEventArgs verticalScroll, ref Eto.Forms.ScrollEventArgs horizontalScroll, int verticalScrollRange, int horizontalScrollRange, int rowCount, int columnCount, int verticalScrollValue, int reservedRow, int reservedColumn, int pageSize, int visibleColumns, ref bool rowsChanged, ref bool columnsChanged, int frozenColumns, ref int scrollColumn, ref int topRow, ref int cursorColumn, ref int cursorRow, bool scrollRows, bool scrollColumns, object frozenColumnWidths, object columnWidths, int availableWidth)
         {
             try
             {
@@ -30,7 +30,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
                             if (topRow > 0)
                             {
                                 topRow = topRow - 1;
-                                verticalScroll = new Eto.Forms.ScrollEventArgs(Eto.Forms.Orientation.Vertical, topRow);
+                                verticalScroll = new Eto.Forms.ScrollEventArgs(new Eto.Drawing.Point(0, topRow));
                                 cursorRow = topRow;
                                 rowsChanged = true;
                             }
@@ -50,7 +50,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
                         }
                         else if (scrollRows && verticalScrollValue < verticalScrollRange)
                         {
-                            verticalScroll = new Eto.Forms.ScrollEventArgs(Eto.Forms.Orientation.Vertical, verticalScrollValue + 1);
+                            verticalScroll = new Eto.Forms.ScrollEventArgs(new Eto.Drawing.Point(0, verticalScrollValue + 1));
                             rowsChanged = true;
                         }
                         // Once the cursor passes the last visible row, the view scrolls down by
@@ -61,7 +61,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
                             {
                                 topRow = topRow + 1;
                             }
-                            verticalScroll = new Eto.Forms.ScrollEventArgs(Eto.Forms.Orientation.Vertical, topRow);
+                            verticalScroll = new Eto.Forms.ScrollEventArgs(new Eto.Drawing.Point(0, topRow));
                             rowsChanged = true;
                         }
                         break;
@@ -75,7 +75,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
                         if (cursorColumn <= scrollColumn + frozenColumns && scrollColumn > 0 && scrollColumns)
                         {
                             scrollColumn = scrollColumn - 1;
-                            horizontalScroll = new Eto.Forms.ScrollEventArgs(Eto.Forms.Orientation.Horizontal, scrollColumn);
+                            horizontalScroll = new Eto.Forms.ScrollEventArgs(new Eto.Drawing.Point(scrollColumn, 0));
                             cursorColumn = scrollColumn + frozenColumns;
                             columnsChanged = true;
                         }
@@ -101,7 +101,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
                             // from it. Example: it returns 7 while scrollColumn is 3, so
                             // scrollColumn becomes max(6, 4) = 6.
                             scrollColumn = GmsManager.MathBase.Max(GetFirstColumnToShow(frozenColumnWidths, columnWidths, availableWidth, cursorColumn) - 1, scrollColumn + 1);
-                            horizontalScroll = new Eto.Forms.ScrollEventArgs(Eto.Forms.Orientation.Horizontal, scrollColumn);
+                            horizontalScroll = new Eto.Forms.ScrollEventArgs(new Eto.Drawing.Point(scrollColumn, 0));
                             columnsChanged = true;
                         }
                         break;
@@ -116,7 +116,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
                         {
                             topRow = 0;
                         }
-                        verticalScroll = new Eto.Forms.ScrollEventArgs(Eto.Forms.Orientation.Vertical, topRow);
+                        verticalScroll = new Eto.Forms.ScrollEventArgs(new Eto.Drawing.Point(0, topRow));
                         if (scrollRows)
                         {
                             cursorRow = cursorRow - pageSize;
@@ -150,7 +150,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
                         {
                             cursorRow = rowCount - 1;
                         }
-                        verticalScroll = new Eto.Forms.ScrollEventArgs(Eto.Forms.Orientation.Vertical, topRow);
+                        verticalScroll = new Eto.Forms.ScrollEventArgs(new Eto.Drawing.Point(0, topRow));
                         if (cursorRow >= rowCount)
                         {
                             cursorRow = rowCount - 1;
@@ -164,7 +164,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
                     case Eto.Forms.KeyEventRelEnum.Home:
                     case Eto.Forms.KeyEventRelEnum.Shift | Eto.Forms.KeyEventRelEnum.Home:
                         scrollColumn = 0;
-                        horizontalScroll = new Eto.Forms.ScrollEventArgs(Eto.Forms.Orientation.Horizontal, scrollColumn);
+                        horizontalScroll = new Eto.Forms.ScrollEventArgs(new Eto.Drawing.Point(scrollColumn, 0));
                         cursorColumn = frozenColumns;
                         columnsChanged = true;
                         break;
@@ -174,7 +174,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
                         if (scrollColumns && scrollColumn < horizontalScrollRange && columnCount > visibleColumns)
                         {
                             scrollColumn = GmsManager.MathBase.Max(horizontalScrollRange - 1, 0);
-                            horizontalScroll = new Eto.Forms.ScrollEventArgs(Eto.Forms.Orientation.Horizontal, scrollColumn);
+                            horizontalScroll = new Eto.Forms.ScrollEventArgs(new Eto.Drawing.Point(scrollColumn, 0));
                             columnsChanged = true;
                         }
                         // With column scrolling, the cursor is set to horizontalScrollRange, not
@@ -191,12 +191,12 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
                         {
                             rowsChanged = true;
                             topRow = rowCount - 1;
-                            verticalScroll = new Eto.Forms.ScrollEventArgs(Eto.Forms.Orientation.Vertical, rowCount - 1);
+                            verticalScroll = new Eto.Forms.ScrollEventArgs(new Eto.Drawing.Point(0, rowCount - 1));
                         }
                         if (scrollColumns && scrollColumn < horizontalScrollRange && columnCount > visibleColumns)
                         {
                             scrollColumn = GmsManager.MathBase.Max(horizontalScrollRange - 1, 0);
-                            horizontalScroll = new Eto.Forms.ScrollEventArgs(Eto.Forms.Orientation.Horizontal, scrollColumn);
+                            horizontalScroll = new Eto.Forms.ScrollEventArgs(new Eto.Drawing.Point(scrollColumn, 0));
                             columnsChanged = true;
                         }
                         keyArgs.Handled = true;
@@ -209,9 +209,9 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
                     case Eto.Forms.KeyEventRelEnum.Select | Eto.Forms.KeyEventRelEnum.Home:
                     case Eto.Forms.KeyEventRelEnum.Shift | Eto.Forms.KeyEventRelEnum.Select | Eto.Forms.KeyEventRelEnum.Home:
                         scrollColumn = 0;
-                        horizontalScroll = new Eto.Forms.ScrollEventArgs(Eto.Forms.Orientation.Horizontal, scrollColumn);
+                        horizontalScroll = new Eto.Forms.ScrollEventArgs(new Eto.Drawing.Point(scrollColumn, 0));
                         topRow = 0;
-                        verticalScroll = new Eto.Forms.ScrollEventArgs(Eto.Forms.Orientation.Vertical, topRow);
+                        verticalScroll = new Eto.Forms.ScrollEventArgs(new Eto.Drawing.Point(0, topRow));
                         cursorRow = 0;
                         cursorColumn = frozenColumns;
                         keyArgs.Handled = true;
@@ -249,7 +249,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
             // overflows does not fit, so the one to its right is the first to show. Example:
             // availableWidth 100, frozen 20, widths 30, 30, 30 from lastColumn leftwards: 50, 80,
             // 110, so the result is the column just right of the third. A lastColumn beyond the
-            // array throws, and the catch in HandleNavigationKey absorbs it.
+            // array throws, and the catch in JGGNHEEPJBKPNHPMOGEOKPBJLMIGPIOOHBIC absorbs it.
             for (int column = lastColumn; column >= 0; column--)
             {
                 width += widths[column];

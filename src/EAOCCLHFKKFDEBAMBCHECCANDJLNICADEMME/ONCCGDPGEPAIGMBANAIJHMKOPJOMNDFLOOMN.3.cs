@@ -278,7 +278,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
         {
         }
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void ShiftColumnWidths(int splitterIndex, ref int delta, int minimumWidth)
+        private void MAKECHHEKNPGMEGFIAMLLHOIMMOALKEBCOIG(int splitterIndex, ref int delta, int minimumWidth)
         {
             int originalDelta,
             index,

@@ -57,7 +57,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
             {
                 if (altePositionX != BGOOMJBEKGMNACKJONEDKNOKAOOMKJFPGJNC())
                 {
-                    AJDHBHEELMFLGCKPCBMPLIBINPGPKDOBELNA(this, new ScrollEventArgs(Orientation.Horizontal, BGOOMJBEKGMNACKJONEDKNOKAOOMKJFPGJNC()));
+                    AJDHBHEELMFLGCKPCBMPLIBINPGPKDOBELNA(this, new ScrollEventArgs(new Eto.Drawing.Point(BGOOMJBEKGMNACKJONEDKNOKAOOMKJFPGJNC(), 0)));
                     return;
                 }
             }
@@ -66,7 +66,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
             {
                 if (altePositionY != FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA())
                 {
-                    LDEFLNDOEPDBFPDJGHICPDPGPGMILJPDHGDG(this, new ScrollEventArgs(Orientation.Vertical, FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA()));
+                    LDEFLNDOEPDBFPDJGHICPDPGPGMILJPDHGDG(this, new ScrollEventArgs(new Eto.Drawing.Point(0, FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA())));
                     return;
                 }
             }

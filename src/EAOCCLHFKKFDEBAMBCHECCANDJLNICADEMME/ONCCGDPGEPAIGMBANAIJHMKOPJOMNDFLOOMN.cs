@@ -11,7 +11,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
     internal partial class ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN : Eto.Forms.Drawable
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public override void OnKeyDown(KeyEventArgs keyArgs)
+        protected override void OnKeyDown(KeyEventArgs keyArgs)
         {
             ScrollEventArgs scrollFirst;
             ScrollEventArgs scrollSecond;

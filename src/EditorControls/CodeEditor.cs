@@ -39,13 +39,13 @@ namespace EditorControls
 
         internal Dictionary<string, GmsManager.GMSFontInformationenStruct> fontInformation;
 
-        internal RangeList<EditorCore.Highlighter.Token>[] tokenRanges;
-        internal RangeList<EditorCore.Highlighter.Token>[] previousTokenRanges;
-        internal RangeList<EditorCore.Highlighter.Token>[] commentRanges;
-        internal RangeList<EditorCore.Highlighter.Token>[] stringRanges;
+        internal StaticCpForProGui.RangeList<EditorCore.Highlighter.Token>[] tokenRanges;
+        internal StaticCpForProGui.RangeList<EditorCore.Highlighter.Token>[] previousTokenRanges;
+        internal StaticCpForProGui.RangeList<EditorCore.Highlighter.Token>[] commentRanges;
+        internal StaticCpForProGui.RangeList<EditorCore.Highlighter.Token>[] stringRanges;
         
-        internal RangeList<GmsManager.FixedNormalErrorType>[] errorRanges;
-        internal RangeList<GmsManager.FixedNormalErrorType>[] previousErrorRanges;
+        internal StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorRanges;
+        internal StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] previousErrorRanges;
 
         internal Point dragStart;
         internal Point mouseDownLocation;

@@ -692,7 +692,7 @@ namespace GmsGdx
             this.Owner.Loading = true;
             // On Windows the file split stays hidden during the first build. It is shown again at
             // the end of this method.
-            if (!this.State.IsLoaded && Base.FileSystem == FileSystemType.Windows)
+            if (!this.State.IsLoaded && Base.FileSystem == FileSystemEnum.Windows)
             {
                 this.Owner.FileSplit.Visible = false;
             }
@@ -713,7 +713,7 @@ namespace GmsGdx
             {
                 this.Owner.SymbolLeistenLayout.Add(this.Owner.SymbolBar, 1, 0);
             }
-            if (Base.FileSystem == FileSystemType.Windows)
+            if (Base.FileSystem == FileSystemEnum.Windows)
             {
                 this.Owner.SymbolBar.Width = this.Owner.Width;
             }

@@ -36,7 +36,7 @@ namespace GmsManager
         /// <summary>
         /// Ermittelt Linuxtyp
         /// </summary>
-        public static LinuxType LinuxType;
+        public static FileSystemEnum LinuxType;
         
         /// <summary>
         /// Instance field in a class otherwise used through static members.

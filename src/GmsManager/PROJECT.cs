@@ -3,12 +3,12 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
 
-namespace GmsManager
+namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 {
     /// <summary>
     /// Search and replace in the code files of a project.
     /// </summary>
-    internal partial class PROJECT : Base
+    internal partial class FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI : GmsManager.Base
     {
         /// <summary>
         /// Replaces the selected search result in the given code file and moves on to the next result.
@@ -43,7 +43,7 @@ namespace GmsManager
                 #region NO RESULTS FOR THIS SEARCH WORD - SEARCH AGAIN
                 // A new search is needed when the search word was changed after the last search,
                 // when there are no results, or when the first check returns false.
-                if (!MEAILNLGLKENPKMDDIGKMIMAJEEGABNCLMJL()
+                if (!SearchSettingsUnchanged()
                     || LAKGEIKPHFMFMAJBFOBDPMMICCMGHPOADNAM == null
                     || LAKGEIKPHFMFMAJBFOBDPMMICCMGHPOADNAM.Count == 0
                     || LLNLJPFPMENKKBBCMPFEAEPPPCKBHEAJHAEB != BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Text)

@@ -50,7 +50,7 @@ namespace GmsManagerPrepare
 
             // On Windows the popup is placed inside the host form, so the screen point is made
             // relative to the form's client origin. Other platforms keep screen coordinates.
-            if (GmsManager.Base.FileSystem == GmsManager.FileSystemKind.Windows)
+            if (GmsManager.Base.FileSystem == GmsManager.FileSystemEnum.Windows)
             {
                 Eto.Drawing.Point locOffset = HostForm.PointToScreen(new Eto.Drawing.Point(0, 0));
                 p.X -= locOffset.X;

@@ -205,7 +205,7 @@ namespace GmsManagerPrepare
 
             MessageText.Location = new Eto.Drawing.Point(0, 0);
             MessageText.ID = "textBox1";
-            if (GmsManager.Base.FileSystem == GmsManager.FileSystem.Windows)
+            if (GmsManager.Base.FileSystem == GmsManager.FileSystemEnum.Windows)
             {
                 MessageText.Size = new Eto.Drawing.Size(469, 109);
             }

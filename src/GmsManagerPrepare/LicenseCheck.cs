@@ -1,9 +1,9 @@
 using System;
 
 //Prüfung der GMS-Manager-Lizenz: Lizenzdatei, Evaluierungszeit und Update-Berechtigung
-namespace GmsManagerPrepare
+namespace IBIKHENGPKKMDFPNNKAPGHIAPKOBGDIMJBHO
 {
-	internal class LicenseCheck
+	internal partial class DAIEGHMIADBCHLFNOGKCAIHKIEOEKKLMDLKN
 	{
 		//Dieser Parameter legt fest, ob die Lizenz in diesem Programmlauf bereits geprüft worden ist.
 		internal static bool LicenseChecked;
@@ -470,7 +470,7 @@ namespace GmsManagerPrepare
 			return ChooseLicenseFile(false, ref alreadyDone);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public LicenseCheck()
+		public DAIEGHMIADBCHLFNOGKCAIHKIEOEKKLMDLKN()
 		{
 			// Creating an instance runs the application startup initialisation.
 			AppStartup.Instance.Initialize();

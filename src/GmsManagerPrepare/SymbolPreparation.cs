@@ -102,7 +102,7 @@ namespace GmsManagerPrepare
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool IsUsedAsDomain(GmsManager.BratezaSymbolVereinfachtStruct symbol)
         {
-            if (symbol.SymbolTyp != GmsManager.SymbolListTyp.Set)
+            if (symbol.SymbolTyp != GmsManager.SymbolTypen.Set)
             {
                 return false;
             }

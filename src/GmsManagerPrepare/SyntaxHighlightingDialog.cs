@@ -45,7 +45,7 @@ namespace GmsManagerPrepare
       }
       // Lowercased only on Windows; the set in OnOkClick ignores case anyway, so this only changes
       // the stored spelling.
-      if (Base.FileSystem == FileSystemType.Windows)
+      if (Base.FileSystem == FileSystemEnum.Windows)
         extension = extension.ToLower();
       // These three extensions are dropped without any message and never reach the set.
       if (extension != ".lst" && extension != ".log" && extension != ".gdx")

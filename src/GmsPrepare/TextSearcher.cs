@@ -1,9 +1,9 @@
 using System;
 using System.Runtime.CompilerServices;
 
-namespace GmsPrepare
+namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-    internal class TextSearcher
+    internal class ANANCKMFFCOAJLCMBGPDEDCPHCHFEELHBPGD
     {
         private char[] pattern;
 
@@ -11,7 +11,16 @@ namespace GmsPrepare
 
         private bool caseSensitive;
 
-        private EditorView editor;
+        private KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE editor;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal ANANCKMFFCOAJLCMBGPDEDCPHCHFEELHBPGD(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form, string word, bool matchCase)
+        {
+            editor = form;
+            caseSensitive = matchCase;
+            pattern = (matchCase ? word : word.ToUpper()).ToCharArray();
+            skipTable = BuildSkipTable(pattern);
+        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private int[] BuildSkipTable(char[] word)
@@ -51,7 +60,7 @@ namespace GmsPrepare
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal int Find(string text, int start, int end)
+        internal int OJDKADDEJDDCMLMLLONKEEOGBPPDMMIJJOHH(string text, int start, int end)
         {
             // Only the text is upper-cased, so pattern must already be upper case when the search
             // ignores case.

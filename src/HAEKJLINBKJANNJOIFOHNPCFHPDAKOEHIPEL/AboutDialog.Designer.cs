@@ -106,7 +106,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             table.Spacing = new Eto.Drawing.Size(0, 4);
             table.Padding = new Eto.Drawing.Padding(7);
 
-            if (AlraVo.Base.FileSystem == AlraVo.FileSystem.Windows)
+            if (AlraVo.Base.FileSystem == GmsManager.FileSystemEnum.Windows)
             {
                 Width = contactLabel.Width + mainWindow.Width - mainWindow.ClientSize.Width + table.Padding.Horizontal + 30;
             }

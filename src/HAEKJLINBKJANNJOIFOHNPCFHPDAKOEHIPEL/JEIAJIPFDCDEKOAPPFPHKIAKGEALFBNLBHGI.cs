@@ -1,6 +1,7 @@
 using System;
 using Eto.Drawing;
 using Eto.Forms;
+using IBIKHENGPKKMDFPNNKAPGHIAPKOBGDIMJBHO;
 
 namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
 
@@ -31,6 +32,14 @@ internal class JEIAJIPFDCDEKOAPPFPHKIAKGEALFBNLBHGI : Dialog
 
     private Eto.Forms.Button okButton;
 
+    internal JEIAJIPFDCDEKOAPPFPHKIAKGEALFBNLBHGI(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm)
+    {
+        this.mainForm = mainForm;
+        Title = "GMS-Manager license";
+        InitializeComponent();
+        changeLicenseButton.Click += OnChangeLicenseClick;
+    }
+
     protected override void OnLoadComplete(EventArgs a)
     {
         base.OnLoadComplete(a);
@@ -50,11 +59,11 @@ internal class JEIAJIPFDCDEKOAPPFPHKIAKGEALFBNLBHGI : Dialog
         string text6 = "0";
         // If this check fails, or any read below throws, the placeholder texts set above are
         // displayed instead.
-        if (IBIKHENGPKKMDFPNNKAPGHIAPKOBGDIMJBHO.DAIEGHMIADBCHLFNOGKCAIHKIEOEKKLMDLKN.DHOGPIPDJJLNPNMFELCPGAAPOOKLBEGKJAOJ())
+        if (IBIKHENGPKKMDFPNNKAPGHIAPKOBGDIMJBHO.DAIEGHMIADBCHLFNOGKCAIHKIEOEKKLMDLKN.IsRegistered())
         {
             try
             {
-                QLicense.LicenseTypes licenseTypes = KOPMNKGOEIHDOAFKMKJHGKENJCHDGAOLMMOG.PBDKOABBIFJEKFGJGDDANCCFACFLKHIJPNNO.AOKDNPBJCKBMGMCCBNLMDIDALMBENBCLLFFK();
+                QLicense.LicenseTypes licenseTypes = LicenseReader.Instance.GetLicenseType();
                 switch (licenseTypes)
                 {
                 case QLicense.LicenseTypes.OneYearLicense:
@@ -70,10 +79,10 @@ internal class JEIAJIPFDCDEKOAPPFPHKIAKGEALFBNLBHGI : Dialog
                     text = "GMS-Manager Test License";
                     break;
                 }
-                string text7 = KOPMNKGOEIHDOAFKMKJHGKENJCHDGAOLMMOG.PBDKOABBIFJEKFGJGDDANCCFACFLKHIJPNNO.HFKNMOACPOILMINACHEDJGNJDBLJOPIPJHCB();
-                string text8 = KOPMNKGOEIHDOAFKMKJHGKENJCHDGAOLMMOG.PBDKOABBIFJEKFGJGDDANCCFACFLKHIJPNNO.BPIGNCCEADHOLKMNOEJKPMMEHMDLKHKFKPJF();
-                text5 = KOPMNKGOEIHDOAFKMKJHGKENJCHDGAOLMMOG.PBDKOABBIFJEKFGJGDDANCCFACFLKHIJPNNO.NBAFEHALHFMAPBMMMAIBJDFJKCMHHIKJGAPP();
-                int num = KOPMNKGOEIHDOAFKMKJHGKENJCHDGAOLMMOG.PBDKOABBIFJEKFGJGDDANCCFACFLKHIJPNNO.JEONNLBAHDEKDJKKNIBFIJAMAOCJCAPGAFLM();
+                string text7 = LicenseReader.Instance.GetFirstName();
+                string text8 = LicenseReader.Instance.GetLastName();
+                text5 = LicenseReader.Instance.GetInstitution();
+                int num = LicenseReader.Instance.GetNumberOfUsers();
                 // A null part blanks the name; when both parts are empty the name is blank too,
                 // but one empty part still yields a name with a leading or trailing space.
                 if (text7 == null || text8 == null)
@@ -92,12 +101,12 @@ internal class JEIAJIPFDCDEKOAPPFPHKIAKGEALFBNLBHGI : Dialog
                 // company line is blanked, so it is not shown twice.
                 if (text2 == "")
                 {
-                    text2 = KOPMNKGOEIHDOAFKMKJHGKENJCHDGAOLMMOG.PBDKOABBIFJEKFGJGDDANCCFACFLKHIJPNNO.NBAFEHALHFMAPBMMMAIBJDFJKCMHHIKJGAPP();
+                    text2 = LicenseReader.Instance.GetInstitution();
                     text5 = "";
                 }
                 // The test licence shows only its kind and validity; name, company and user lines
                 // are emptied.
-                if (KOPMNKGOEIHDOAFKMKJHGKENJCHDGAOLMMOG.PBDKOABBIFJEKFGJGDDANCCFACFLKHIJPNNO.AOKDNPBJCKBMGMCCBNLMDIDALMBENBCLLFFK() == QLicense.LicenseTypes.BratezaTestLicense)
+                if (LicenseReader.Instance.GetLicenseType() == QLicense.LicenseTypes.BratezaTestLicense)
                 {
                     text2 = "";
                     text5 = "";
@@ -113,27 +122,27 @@ internal class JEIAJIPFDCDEKOAPPFPHKIAKGEALFBNLBHGI : Dialog
                     }
                     text4 = "Licensed for " + num + " User" + ((num > 1) ? "s" : "");
                 }
-                if (KOPMNKGOEIHDOAFKMKJHGKENJCHDGAOLMMOG.PBDKOABBIFJEKFGJGDDANCCFACFLKHIJPNNO.AOKDNPBJCKBMGMCCBNLMDIDALMBENBCLLFFK() == QLicense.LicenseTypes.PermanentLicense)
+                if (LicenseReader.Instance.GetLicenseType() == QLicense.LicenseTypes.PermanentLicense)
                 {
                     text3 = "Updates can be obtained until:";
-                    DateTime updatesUntil = IBIKHENGPKKMDFPNNKAPGHIAPKOBGDIMJBHO.DAIEGHMIADBCHLFNOGKCAIHKIEOEKKLMDLKN.KIOCPEPMBOLLIOIFLEDPHDNGFMCCBHNIDHHM();
+                    DateTime updatesUntil = IBIKHENGPKKMDFPNNKAPGHIAPKOBGDIMJBHO.DAIEGHMIADBCHLFNOGKCAIHKIEOEKKLMDLKN.ExpirationDate();
                     text6 = updatesUntil.ToShortDateString();
                 }
                 // Checked after the permanent-licence branch, so a valid-until date overrides the
                 // update deadline when both apply; when neither holds, the evaluation caption and
                 // "0" stay.
-                if (IBIKHENGPKKMDFPNNKAPGHIAPKOBGDIMJBHO.DAIEGHMIADBCHLFNOGKCAIHKIEOEKKLMDLKN.JJMIKCLLHEGEFLDJKCGOOKGLEIFHHPFHBHMG())
+                if (IBIKHENGPKKMDFPNNKAPGHIAPKOBGDIMJBHO.DAIEGHMIADBCHLFNOGKCAIHKIEOEKKLMDLKN.IsTemporaryLicense())
                 {
                     text3 = "Valid until:";
-                    DateTime validUntil = IBIKHENGPKKMDFPNNKAPGHIAPKOBGDIMJBHO.DAIEGHMIADBCHLFNOGKCAIHKIEOEKKLMDLKN.KIOCPEPMBOLLIOIFLEDPHDNGFMCCBHNIDHHM();
+                    DateTime validUntil = IBIKHENGPKKMDFPNNKAPGHIAPKOBGDIMJBHO.DAIEGHMIADBCHLFNOGKCAIHKIEOEKKLMDLKN.ExpirationDate();
                     text6 = validUntil.ToShortDateString();
                 }
-                else if (IBIKHENGPKKMDFPNNKAPGHIAPKOBGDIMJBHO.DAIEGHMIADBCHLFNOGKCAIHKIEOEKKLMDLKN.LFIKOFABHKFFIKEOGFFJAOCDCMNCKCCLOJMN())
+                else if (IBIKHENGPKKMDFPNNKAPGHIAPKOBGDIMJBHO.DAIEGHMIADBCHLFNOGKCAIHKIEOEKKLMDLKN.IsEvaluationMode())
                 {
                     text3 = "Remaining days:";
                     // Remaining days count both ends inclusively, so a value of 30 with 30 as the
                     // other operand gives 1, not 0; a negative result is shown as it stands.
-                    int num2 = JADKMJNJKBIOEHIMAEONIMNAJFFFCBKBCBFP.PBDKOABBIFJEKFGJGDDANCCFACFLKHIJPNNO.HAGCDMNMOJCGOALHJEEDLPIPCICMBOIBPFHK() - JADKMJNJKBIOEHIMAEONIMNAJFFFCBKBCBFP.PBDKOABBIFJEKFGJGDDANCCFACFLKHIJPNNO.HMAICGEOJEFBHODOCJFBPMACKKEACGPNIJMH() + 1;
+                    int num2 = EvaluationRegistry.Instance.LastEvaluationDay() - EvaluationRegistry.Instance.CurrentDay() + 1;
                     text6 = num2.ToString();
                 }
             }
@@ -162,7 +171,7 @@ internal class JEIAJIPFDCDEKOAPPFPHKIAKGEALFBNLBHGI : Dialog
         bool flag = false;
         // The licence change runs before the title and labels are rebuilt, so both show the new
         // licence state.
-        IBIKHENGPKKMDFPNNKAPGHIAPKOBGDIMJBHO.DAIEGHMIADBCHLFNOGKCAIHKIEOEKKLMDLKN.FAFELBJANEMJOHHAEINHPJOCIJINCINKGCNI(false, ref flag);
+        IBIKHENGPKKMDFPNNKAPGHIAPKOBGDIMJBHO.DAIEGHMIADBCHLFNOGKCAIHKIEOEKKLMDLKN.ChooseLicenseFile(false, ref flag);
         // The title is rebuilt in full; the project-file part appears only when a file name is
         // set.
         mainForm.Title = mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.KMNBEJBFLGNLDKNABGFHAHIDHDJINOMBJAJP + (string.IsNullOrEmpty(mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.OBAMEEKHLLHKCCNIIBLHPDFMBKBOFCPAKIJF) ? "" : (" - Project File: " + mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.OBAMEEKHLLHKCCNIIBLHPDFMBKBOFCPAKIJF)) + IBIKHENGPKKMDFPNNKAPGHIAPKOBGDIMJBHO.DAIEGHMIADBCHLFNOGKCAIHKIEOEKKLMDLKN.ICIMPBKODCMACLMAHCEKGKDLEHCGEBOKCNNM();

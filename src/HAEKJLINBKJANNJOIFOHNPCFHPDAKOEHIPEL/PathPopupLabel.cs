@@ -109,7 +109,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 
       Point anchorOrigin = (Point)anchor.PointToScreen(Point.Empty);
       // On Linux the position is taken relative to the owner window, not the screen.
-      if (GmsManager.Base.FileSystem == GmsManager.Base.EnumFileSystem.LINUX)
+      if (GmsManager.Base.FileSystem == GmsManager.FileSystemEnum.Linux)
       {
         anchorOrigin -= (Point)owner.PointToScreen(Point.Empty);
       }

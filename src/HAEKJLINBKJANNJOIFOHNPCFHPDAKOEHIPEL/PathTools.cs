@@ -140,7 +140,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             // Paths that are not strictly inside the mirror root are returned unchanged.
             if (root.Length >= path.Length || !path.StartsWith(root))
                 return path;
-            if (GmsManager.Base.FileSystem != GmsManager.FileSystemType.Windows)
+            if (GmsManager.Base.FileSystem != GmsManager.FileSystemEnum.Windows)
             {
                 // The +1 skips the separator that follows the mirror root. A leading '_' stands
                 // for the flattened root "/" and is turned back into it.
@@ -186,7 +186,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             string source = (string) path;
             char[] charArray;
             int shift;
-            if (GmsManager.Base.FileSystem != GmsManager.FileSystemType.Windows)
+            if (GmsManager.Base.FileSystem != GmsManager.FileSystemEnum.Windows)
             {
                 charArray = source.ToCharArray();
                 shift = 0;
@@ -264,7 +264,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         {
             string source = (string) path;
             char[] chArray = source.ToCharArray();
-            if (GmsManager.Base.FileSystem != GmsManager.FileSystemType.Windows)
+            if (GmsManager.Base.FileSystem != GmsManager.FileSystemEnum.Windows)
             {
                 if (chArray[0] == Path.DirectorySeparatorChar)
                     chArray[0] = '_';

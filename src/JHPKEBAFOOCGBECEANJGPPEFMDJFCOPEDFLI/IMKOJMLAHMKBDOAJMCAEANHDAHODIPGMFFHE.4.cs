@@ -129,7 +129,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void ToggleFolding(object sender, EventArgs e)
+		internal void ENNELJPMKGOIPFCMAKNCALAEOGPMFDCFHJEG(object sender, EventArgs e)
 		{
 			this.ToggleFolding();
 		}

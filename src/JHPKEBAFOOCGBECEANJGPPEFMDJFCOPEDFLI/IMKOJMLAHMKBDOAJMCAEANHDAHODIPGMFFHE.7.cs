@@ -127,7 +127,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
                             JDDJEJAMICJCJPHFECMAIFNPNCFBBEODAMDD.Add(fileState.DateiInhalt.JOCOPNCJHFBGAENOBICCLJLKEHDFPIOHKLGJ.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE, 0, 1);
                         }
 
-                        if (GmsManager.Base.FileSystem == GmsManager.FileSystem.Windows
+                        if (GmsManager.Base.FileSystem == GmsManager.FileSystemEnum.Windows
                             && fileState.DateiInhalt.JOCOPNCJHFBGAENOBICCLJLKEHDFPIOHKLGJ.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Width <= 1)
                         {
                             fileState.DateiInhalt.JOCOPNCJHFBGAENOBICCLJLKEHDFPIOHKLGJ.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Width = JDDJEJAMICJCJPHFECMAIFNPNCFBBEODAMDD.Width;
@@ -139,7 +139,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
                             EPHKEPGKALIFBOOFIKODGBDEGJHBOCHJPHGJ.Add(fileState.DateiInhalt.JOCOPNCJHFBGAENOBICCLJLKEHDFPIOHKLGJ.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA, 0, 0);
                         }
 
-                        if (GmsManager.Base.FileSystem == GmsManager.FileSystem.Windows
+                        if (GmsManager.Base.FileSystem == GmsManager.FileSystemEnum.Windows
                             && fileState.DateiInhalt.JOCOPNCJHFBGAENOBICCLJLKEHDFPIOHKLGJ.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Height <= 1)
                         {
                             fileState.DateiInhalt.JOCOPNCJHFBGAENOBICCLJLKEHDFPIOHKLGJ.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Height = JDDJEJAMICJCJPHFECMAIFNPNCFBBEODAMDD.Height;
@@ -170,7 +170,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
                             IKLCKGKOLLCDMGDHMIGKGCKKAMGGGCNJBDGI.Add(fileState.DateiInhalt.CPHGHHPMNILCPPMCONLAKLDNDNPILFOAHONI.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE, 0, 1);
                         }
 
-                        if (GmsManager.Base.FileSystem == GmsManager.FileSystem.Windows
+                        if (GmsManager.Base.FileSystem == GmsManager.FileSystemEnum.Windows
                             && fileState.DateiInhalt.CPHGHHPMNILCPPMCONLAKLDNDNPILFOAHONI.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Width <= 1)
                         {
                             fileState.DateiInhalt.CPHGHHPMNILCPPMCONLAKLDNDNPILFOAHONI.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Width = IKLCKGKOLLCDMGDHMIGKGCKKAMGGGCNJBDGI.Width;
@@ -182,7 +182,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
                             FGCHBHNGJJFAGCFDNAEIIECADOLDNEFPOBIP.Add(fileState.DateiInhalt.CPHGHHPMNILCPPMCONLAKLDNDNPILFOAHONI.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA, 0, 0);
                         }
 
-                        if (GmsManager.Base.FileSystem == GmsManager.FileSystem.Windows
+                        if (GmsManager.Base.FileSystem == GmsManager.FileSystemEnum.Windows
                             && fileState.DateiInhalt.CPHGHHPMNILCPPMCONLAKLDNDNPILFOAHONI.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Height <= 1)
                         {
                             fileState.DateiInhalt.CPHGHHPMNILCPPMCONLAKLDNDNPILFOAHONI.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Height = IKLCKGKOLLCDMGDHMIGKGCKKAMGGGCNJBDGI.Height;

@@ -75,7 +75,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 
 		internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
 
-		internal Color FirstColor;
+		internal Color DOLILIDECNGIEFEGABFCENMLGGOMEOICAFCN;
 
 		internal Color SecondColor;
 
@@ -264,7 +264,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal void ForwardToSelectedFile(object sender, EventArgs e)
+		internal void GNFJCICFNONFGEPEHIHMCIHFABCJIAKOIJME(object sender, EventArgs e)
 		{
 			// This stays null unless the selected path has a view.
 			IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA selectedView=default(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA);

@@ -64,7 +64,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
                 // On a case-sensitive file system the extension is re-read without lowercasing, so
                 // the comparison below matches the subject's exact spelling; on Windows the
                 // lowercased form is kept and the comparison ignores case.
-                if ( GmsManager.Base.FileSystem != LeFileSystem.windows )
+                if ( GmsManager.Base.FileSystem != FileSystemEnum.Windows )
                     extension = System.IO.Path.GetExtension( subject );
 
                 foreach ( string key in HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF.Keys )
@@ -83,7 +83,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
                     // The candidate path keeps the key's file name but takes the subject's
                     // extension, so "dir/a.gms" matches a subject "dir/a.lst" only when both sit
                     // in that entry's directory and the base names agree.
-                    if ( string.Equals( pfadOhneExtension + extension, subject, GmsManager.Base.FileSystem == LeFileSystem.windows ? StringComparison.InvariantCultureIgnoreCase : StringComparison.InvariantCulture ) )
+                    if ( string.Equals( pfadOhneExtension + extension, subject, GmsManager.Base.FileSystem == FileSystemEnum.Windows ? StringComparison.InvariantCultureIgnoreCase : StringComparison.InvariantCulture ) )
                         return mother;
                 }
             }

@@ -25,16 +25,16 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 			{
 				return;
 			}
-			SymbolBytes.AddRange(HFJMLACFAOKEIAOENMLCACPEAKAHGCCLIBDO("FFFFFFFF", true));
+			SymbolBytes.AddRange(StringToBytes("FFFFFFFF", true));
 			string[] domains = Symbol.Domains;
 			for (int i = 0; i < domains.Length; i++)
 			{
-				SymbolBytes.AddRange(HFJMLACFAOKEIAOENMLCACPEAKAHGCCLIBDO("00000000FFFFFF7F", true));
+				SymbolBytes.AddRange(StringToBytes("00000000FFFFFF7F", true));
 			}
 			// A symbol with no records gets only the closing FF byte after its header.
 			if (NumberRowCol.Length == 0 || NumberRowCol[0].Length == 0)
 			{
-				SymbolBytes.AddRange(HFJMLACFAOKEIAOENMLCACPEAKAHGCCLIBDO("FF", true));
+				SymbolBytes.AddRange(StringToBytes("FF", true));
 				return;
 			}
 			SymbolBytes.Add(1);
@@ -46,7 +46,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 				// When NumberColRow is given, the stored number is an index into it and the
 				// written key is the mapped value; otherwise the stored number is the key itself.
 				array[j] = (NumberColRow != null) ? NumberColRow[j][NumberRowCol[j][0]] : NumberRowCol[j][0];
-				SymbolBytes.AddRange(CGLOCBLOOIDJCJIFBKBLDMKPCJPMCMDBMCFJ(array[j]));
+				SymbolBytes.AddRange(IntToBytes(array[j]));
 			}
 			for (int k = 0; k < DndDomCountN; k++)
 			{
@@ -57,7 +57,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 				// The previous record's last key is kept before the array is overwritten, for the
 				// gap test below.
 				int num3 = array[Dim - 1];
-				int num4 = this.MPLFDAJFEPAKALPMJLEFGGEEJDCDBGMHLPJJ(NumberRowCol, NumberColRow, array, Dim, l);
+				int num4 = MPLFDAJFEPAKALPMJLEFGGEEJDCDBGMHLPJJ(NumberRowCol, NumberColRow, array, Dim, l);
 				// Positions before num4 keep the previous record's keys; only positions from num4
 				// on are refreshed.
 				for (int j = num4; j < Dim; j++)
@@ -80,10 +80,10 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 				{
 					// One byte for the first changed position plus one, followed by every key from
 					// that position to the end.
-					SymbolBytes.Add(JAPODNAPJBDKOMKMOMHDEGHPMLACCHDABOPF(num4 + 1));
+					SymbolBytes.Add(LowByte(num4 + 1));
 					for (int j = num4; j < Dim; j++)
 					{
-						SymbolBytes.AddRange(CGLOCBLOOIDJCJIFBKBLDMKPCJPMCMDBMCFJ(array[j]));
+						SymbolBytes.AddRange(IntToBytes(array[j]));
 					}
 				}
 				else if (array[Dim - 1] - num3 - Dim - 1 >= 255)
@@ -91,18 +91,18 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 					// A gap too large for the one-byte form writes Dim, then the full last key.
 					// Example with Dim 2, previous key 10, new key 300: 300 - 10 - 2 - 1 = 287,
 					// which is at least 255, so this branch is taken.
-					SymbolBytes.Add(JAPODNAPJBDKOMKMOMHDEGHPMLACCHDABOPF(Dim));
-					SymbolBytes.AddRange(CGLOCBLOOIDJCJIFBKBLDMKPCJPMCMDBMCFJ(array[Dim - 1]));
+					SymbolBytes.Add(LowByte(Dim));
+					SymbolBytes.AddRange(IntToBytes(array[Dim - 1]));
 				}
 				else if (NumberColRow != null)
 				{
 					// One byte holding Dim plus the step in the last key. Example with Dim 2,
 					// previous 10, new 13: the byte is 5.
-					SymbolBytes.Add(JAPODNAPJBDKOMKMOMHDEGHPMLACCHDABOPF(Dim + array[Dim - 1] - NumberColRow[Dim - 1][NumberRowCol[Dim - 1][l - 1]]));
+					SymbolBytes.Add(LowByte(Dim + array[Dim - 1] - NumberColRow[Dim - 1][NumberRowCol[Dim - 1][l - 1]]));
 				}
 				else
 				{
-					SymbolBytes.Add(JAPODNAPJBDKOMKMOMHDEGHPMLACCHDABOPF(Dim + array[Dim - 1] - NumberRowCol[Dim - 1][l - 1]));
+					SymbolBytes.Add(LowByte(Dim + array[Dim - 1] - NumberRowCol[Dim - 1][l - 1]));
 				}
 				for (int k = 0; k < DndDomCountN; k++)
 				{
@@ -113,7 +113,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 			{
 				this.LKKDFLHNJMNGCGMNHILFGLOFNPLHJFDDHHPO(NumberRowCol[0].Length - 1, ref SymbolBytes);
 			}
-			SymbolBytes.AddRange(HFJMLACFAOKEIAOENMLCACPEAKAHGCCLIBDO("FF", true));
+			SymbolBytes.AddRange(StringToBytes("FF", true));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -122,17 +122,17 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 			try
 			{
 				List<byte> list = new List<byte>();
-				list.AddRange(NICJIKLPABFPILFDIFECPINHKOODHEIDPCEI("_SETT_"));
-				CGLOCBLOOIDJCJIFBKBLDMKPCJPMCMDBMCFJ((PMIMEPKOEPAPHDPHEALGFGOGMKGLILOLEMPJ == null) ? 1 : (PMIMEPKOEPAPHDPHEALGFGOGMKGLILOLEMPJ.Length + 1));
-				JAPODNAPJBDKOMKMOMHDEGHPMLACCHDABOPF(0);
+				list.AddRange(ShortStringToBytes("_SETT_"));
+				IntToBytes((PMIMEPKOEPAPHDPHEALGFGOGMKGLILOLEMPJ == null) ? 1 : (PMIMEPKOEPAPHDPHEALGFGOGMKGLILOLEMPJ.Length + 1));
+				LowByte(0);
 				if (PMIMEPKOEPAPHDPHEALGFGOGMKGLILOLEMPJ != null && PMIMEPKOEPAPHDPHEALGFGOGMKGLILOLEMPJ.Length != 0)
 				{
 					foreach (string text in PMIMEPKOEPAPHDPHEALGFGOGMKGLILOLEMPJ)
 					{
-						list.AddRange(NICJIKLPABFPILFDIFECPINHKOODHEIDPCEI(text));
+						list.AddRange(ShortStringToBytes(text));
 					}
 				}
-				list.AddRange(NICJIKLPABFPILFDIFECPINHKOODHEIDPCEI("_SETT_"));
+				list.AddRange(ShortStringToBytes("_SETT_"));
 				byte[] array = list.ToArray();
 				this.BEIMOJLFNLNINMIMHNIHNBDLHGLDLPEFLLAN(ref array);
 				// The length is set before writing, so bytes left from an earlier, longer file

@@ -75,7 +75,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                         // The condition assigns the worker's current cancellation state to the
                         // shared flag, so every iteration overwrites that flag. Iterations can run
                         // concurrently, so the flag holds whichever state was written last.
-                        if (this.LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = backgroundWorkerErzeugungsStrukt.CancellationPending)
+                        if (!(this.LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = backgroundWorkerErzeugungsStrukt.CancellationPending))
                         {
                             #region defineStruct[i] - Loop, wird von allen Symbolen parallel  ausgeführt --- ACHTUNG Parallel.For Loop!
 
@@ -86,7 +86,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                                 this.FGBLNNIANNAGGCFLEJCIEGFHMBBEMDGGHHHL = null;
                                 return;
                             }
-
+                            new DimensionSortState { StarKeyCountOri = starKeyCountOri, NrRecs = nrRecs, Outer = new cq { sh = this, backgroundWorkerErzeugungsStrukt = backgroundWorkerErzeugungsStrukt } }.SortDimension(index);
                             #endregion
                         }
                     });
@@ -163,7 +163,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                 {
                     // The symbol's record and the stored symbol section pointer tell the reader
                     // where in the file to start.
-                    var me = this.EJAAIBPGFACNNGOLCPOEDMLMBHCAHNIAIDMA(stream, this.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN[symbolNameUpper], this.ELKFPIMPJOOCPADMHPBMCNIGNOGFJNEHPECD, out records, out valarray);
+                    var me = this.ReadSymbolData(stream, this.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN[symbolNameUpper], this.ELKFPIMPJOOCPADMHPBMCNIGNOGFJNEHPECD, out records, out valarray);
                     if (me !=  ErrorType.none)
                     {
                         this.LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
@@ -199,12 +199,12 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
             var datasatz = new List<byte>();
             // The byte order here is the on-disk header layout. The six pointers must stay in this
             // sequence, and each one is encoded by the same helper.
-            datasatz.AddRange(this.KPMADBBCFMMNHDCKFHJFMCFPGICOMOPPFNHK(this.BIBHDBMDEMPHNPNJFICMOJLGJLOAPFOKAAPC));
-            datasatz.AddRange(this.KPMADBBCFMMNHDCKFHJFMCFPGICOMOPPFNHK(this.CAHFAJADCBEFGPCMOPLFJAIOMECJJPBJJKOL));
-            datasatz.AddRange(this.KPMADBBCFMMNHDCKFHJFMCFPGICOMOPPFNHK(this.ELKFPIMPJOOCPADMHPBMCNIGNOGFJNEHPECD));
-            datasatz.AddRange(this.KPMADBBCFMMNHDCKFHJFMCFPGICOMOPPFNHK(this.JJIPKLOEEOMMMLKFNKAECKHNDILNCPCIKABJ));
-            datasatz.AddRange(this.KPMADBBCFMMNHDCKFHJFMCFPGICOMOPPFNHK(this.IMILLKIJHFCGFMBGMNLFOMGMGMGFIOIEFOOJ));
-            datasatz.AddRange(this.KPMADBBCFMMNHDCKFHJFMCFPGICOMOPPFNHK(this.DJNNCPJNDGMPEOAFIIPKAKOPMBHJNCOMMCCG));
+            datasatz.AddRange(this.LongToBytes(this.BIBHDBMDEMPHNPNJFICMOJLGJLOAPFOKAAPC));
+            datasatz.AddRange(this.LongToBytes(this.CAHFAJADCBEFGPCMOPLFJAIOMECJJPBJJKOL));
+            datasatz.AddRange(this.LongToBytes(this.ELKFPIMPJOOCPADMHPBMCNIGNOGFJNEHPECD));
+            datasatz.AddRange(this.LongToBytes(this.JJIPKLOEEOMMMLKFNKAECKHNDILNCPCIKABJ));
+            datasatz.AddRange(this.LongToBytes(this.IMILLKIJHFCGFMBGMNLFOMGMGMGFIOIEFOOJ));
+            datasatz.AddRange(this.LongToBytes(this.DJNNCPJNDGMPEOAFIIPKAKOPMBHJNCOMMCCG));
             return datasatz;
         }
 
@@ -331,7 +331,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                 }
 
                 // update header file signature
-                this.JJPOFDLNEEPBHEMDEOEDICIKFCIECJICFCOJ(fsOut, this.BIBHDBMDEMPHNPNJFICMOJLGJLOAPFOKAAPC, true);
+                this.WriteSymbolSection(fsOut, this.BIBHDBMDEMPHNPNJFICMOJLGJLOAPFOKAAPC, true);
 
                 return ErrorType.none;
             }

@@ -28,7 +28,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 				}
 				long start = AGAOKEHOKCADLOAJHBOLGGNJHEJGAIDECHIN[value.SymbolNameNoUpper];
 				// The block ends where the next symbol's data begins.
-				long end = DCNHMIMONNBKBDEIABMGMBOEACNKNHJLALKJ(value.SymbolNr + 1);
+				long end = GetNextDataPointer(value.SymbolNr + 1);
 				int valueCount;
 				// Values per record: 5 for variables and equations, 1 for parameters, 0 for
 				// anything else.
@@ -85,14 +85,14 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 				// The file moved by newLength - (end - start) bytes, e.g. an old block of 120
 				// bytes replaced by 150 moves the rest by +30. Both the data pointer and the
 				// offsets of the symbols after this one must move by the same delta.
-				if (JEFIHJIFPFMPDCONGLIAJDNHJFCPMDOMIACJ(stream, PointerPositionEnum.DataPointer, newLength - (end - start), updatePointers) != 0)
+				if (UpdatePointers(stream, PointerPositionEnum.DataPointer, newLength - (end - start), updatePointers) != 0)
 				{
 					LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
 					return ErrorType.FileError;
 				}
 				// Symbols after this one, numbered from SymbolNr + 1, are moved by the same delta
 				// as the data pointer.
-				if (LAJKOHLBNDHECACHHMHIHBFCGGGPDHMIFGNA(stream, value.SymbolNr + 1, newLength - (end - start), updatePointers) != 0)
+				if (ShiftDataPointers(stream, value.SymbolNr + 1, newLength - (end - start), updatePointers) != 0)
 				{
 					LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
 					return ErrorType.FileError;
@@ -131,7 +131,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 				{
 					return ErrorType.none;
 				}
-				DCNHMIMONNBKBDEIABMGMBOEACNKNHJLALKJ(bratezaSymbolVereinfachtStruct.SymbolNr);
+				GetNextDataPointer(bratezaSymbolVereinfachtStruct.SymbolNr);
 				int valueCount;
 				if (bratezaSymbolVereinfachtStruct.SymbolTyp == SymbolTypen.BRATEZAVariable || bratezaSymbolVereinfachtStruct.SymbolTyp == SymbolTypen.BRATEZAEquation)
 				{
@@ -179,7 +179,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 				// The recorded offset is ELKFPIMPJOOCPADMHPBMCNIGNOGFJNEHPECD minus the length of
 				// "_SYMB_" and one more byte.
 				BKJDPKIKEKKINBLIFOBCODEHIEENLGFOMADI.Add(symbolName, ELKFPIMPJOOCPADMHPBMCNIGNOGFJNEHPECD - "_SYMB_".Length - 1L);
-				if (JEFIHJIFPFMPDCONGLIAJDNHJFCPMDOMIACJ(stream, PointerPositionEnum.DataPointer, data.Length, updatePointers) != 0)
+				if (UpdatePointers(stream, PointerPositionEnum.DataPointer, data.Length, updatePointers) != 0)
 				{
 					LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
 					return ErrorType.FileError;
@@ -193,7 +193,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 						LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
 						return ErrorType.FileError;
 					}
-					if (JJPOFDLNEEPBHEMDEOEDICIKFCIECJICFCOJ(stream, BIBHDBMDEMPHNPNJFICMOJLGJLOAPFOKAAPC, true) != 0)
+					if (WriteSymbolSection(stream, BIBHDBMDEMPHNPNJFICMOJLGJLOAPFOKAAPC, true) != 0)
 					{
 						LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
 						return ErrorType.FileError;
@@ -246,7 +246,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 						LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
 						return ErrorType.FileError;
 					}
-					if (JEFIHJIFPFMPDCONGLIAJDNHJFCPMDOMIACJ(stream, PointerPositionEnum.UelPointer, uelData.Length - (JJIPKLOEEOMMMLKFNKAECKHNDILNCPCIKABJ - CAHFAJADCBEFGPCMOPLFJAIOMECJJPBJJKOL), !insertData) != 0)
+					if (UpdatePointers(stream, PointerPositionEnum.UelPointer, uelData.Length - (JJIPKLOEEOMMMLKFNKAECKHNDILNCPCIKABJ - CAHFAJADCBEFGPCMOPLFJAIOMECJJPBJJKOL), !insertData) != 0)
 					{
 						LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
 						return ErrorType.FileError;

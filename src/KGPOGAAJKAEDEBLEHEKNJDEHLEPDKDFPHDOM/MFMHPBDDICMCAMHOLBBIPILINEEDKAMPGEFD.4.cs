@@ -26,7 +26,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 		void WriteLong(FileStream stream, long value)
 		{
 			byte[] bytes = BitConverter.GetBytes(value);
-			BGLLHKLFPENDCFKICMMCIJOIAHBOBOEJEAOD(ref bytes);
+			ReverseBytes(ref bytes);
 			stream.Write(bytes, 0, bytes.Length);
 		}
 		byte[] IntToBytes(int value)
@@ -40,7 +40,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 		void WriteInt(FileStream stream, int value)
 		{
 			byte[] bytes = BitConverter.GetBytes(value);
-			BGLLHKLFPENDCFKICMMCIJOIAHBOBOEJEAOD(ref bytes);
+			ReverseBytes(ref bytes);
 			stream.Write(bytes, 0, bytes.Length);
 		}
 		/// <summary>
@@ -66,12 +66,12 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 		}
 		void WriteString(FileStream stream, string text, bool alternateEncoding)
 		{
-			var bytes = alternateEncoding ? CDKCMHPDOGLIDBPIMKKNDAPKODKLBPOKDFDF(text) : JBBMJMJMNJLIHBHLDCDCPICELGAMEILHJEDA(text);
+			var bytes = alternateEncoding ? HexStringToBytes(text) : StringToBytes(text);
 			stream.Write(bytes, 0, bytes.Length);
 		}
 		byte[] StringToBytes(string text, bool alternateEncoding)
 		{
-			return alternateEncoding ? CDKCMHPDOGLIDBPIMKKNDAPKODKLBPOKDFDF(text) : JBBMJMJMNJLIHBHLDCDCPICELGAMEILHJEDA(text);
+			return alternateEncoding ? HexStringToBytes(text) : StringToBytes(text);
 		}
 		void WriteShortString(FileStream stream, string text)
 		{
@@ -112,7 +112,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 			byte[] padded = new byte[4];
 			for (int i = 0; i < size; i++)
 				padded[3 - i] = bytes[size - 1 - i];
-			int value = Convert.ToInt32(FMMILGEEIJAIPFJBBFFIDOBLHFFAKMCLAPKI(bytes), 16);
+			int value = Convert.ToInt32(BytesToHexString(bytes), 16);
 			offset = offset + size;
 			return value;
 		}
@@ -122,14 +122,14 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 			byte[] padded = new byte[4];
 			for (int i = 0; i < bytes.Length; i++)
 				padded[3 - i] = bytes[i];
-			int value = Convert.ToInt32(FMMILGEEIJAIPFJBBFFIDOBLHFFAKMCLAPKI(padded), 16);
+			int value = Convert.ToInt32(BytesToHexString(padded), 16);
 			offset = offset + size;
 			return value;
 		}
 		static int ReadInt32(object buffer, ref long offset)
 		{
 			int size = 4;
-			int value = Convert.ToInt32(FMMILGEEIJAIPFJBBFFIDOBLHFFAKMCLAPKI(ReadReversed(buffer, offset, size)), 16);
+			int value = Convert.ToInt32(BytesToHexString(ReadReversed(buffer, offset, size)), 16);
 			offset = offset + size;
 			return value;
 		}
@@ -137,8 +137,8 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 		{
 			int size = 8;
 			byte[] bytes = ReadReversed(buffer, offset, size);
-			FMMILGEEIJAIPFJBBFFIDOBLHFFAKMCLAPKI(bytes);
-			long value = Convert.ToInt64(FMMILGEEIJAIPFJBBFFIDOBLHFFAKMCLAPKI(bytes), 16);
+			BytesToHexString(bytes);
+			long value = Convert.ToInt64(BytesToHexString(bytes), 16);
 			offset = offset + size;
 			return value;
 		}
@@ -151,7 +151,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 			byte[] bytes = new byte[8];
 			for (int i = 0; i < 7; i++)
 				bytes[i + 1] = ((byte[])buffer)[i];
-			long value = Convert.ToInt64(FMMILGEEIJAIPFJBBFFIDOBLHFFAKMCLAPKI(bytes), 16);
+			long value = Convert.ToInt64(BytesToHexString(bytes), 16);
 			offset = offset + size;
 			return value;
 		}

@@ -21,7 +21,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM {
             // With compression level None the range is read as raw bytes, with no block headers.
             if (HGGCGIIIFHOIDJDEILKFOCDGNJLDOECCNCMH == Ionic.Zlib.CompressionLevel.None)
             {
-                return LNOFOFMIENIDCIGJPNMPKEEHDEFNCCLFBBNH(stream, startPosition, endPosition);
+                return ReadRange(stream, startPosition, endPosition);
             }
 
             bool finished = false;
@@ -36,17 +36,17 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM {
                 // Each block starts with a three-byte header: one flag byte, then a two-byte
                 // length. headerPosition ends at 3, so startPosition moves past the header to the
                 // block data.
-                bool compressed = DKCAIKPHIAKDKNKCDKMONGFLDFLNKIGHAGDN(header, ref headerPosition) == 1;  // 1 Byte compression flag
-                int blockLength = DMKDAJLHPBGMBLFABPLAKDAJAKDJJPKNCCKP(header, ref headerPosition, 2);    // 2 Bytes(short)
+                bool compressed = ReadByte(header, ref headerPosition) == 1;  // 1 Byte compression flag
+                int blockLength = ReadSizedIntSwapped(header, ref headerPosition, 2);    // 2 Bytes(short)
                 startPosition = startPosition + headerPosition;
 
                 if (compressed)
                 {
-                    result.AddRange(LHNKEOAEJEDDPOJKFBJIJNDKFONHLHKHJBCP(stream, startPosition, startPosition + blockLength));
+                    result.AddRange(ReadCompressedRange(stream, startPosition, startPosition + blockLength));
                 }
                 else
                 {
-                    result.AddRange(LNOFOFMIENIDCIGJPNMPKEEHDEFNCCLFBBNH(stream, startPosition, startPosition + blockLength));
+                    result.AddRange(ReadRange(stream, startPosition, startPosition + blockLength));
                 }
                 startPosition = startPosition + blockLength;
 
@@ -61,14 +61,14 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM {
         [MethodImpl(MethodImplOptions.NoInlining)]
         private BratezaSymbolVereinfachtStruct JBELDBEJIMKIKGNICNMBNOPJCEEBELEFMOHF(byte[] buffer, ref long position, int symbolNr, bool hasDomainInfo, out long dataPosition)
         {
-            string symbolName = DNHBKMAKBPDPFJBPPJOPEENHHMLIICJFBAID(buffer, ref position);
-            dataPosition = FKPJKHBIOLGKOMOIMDNBEMNGMMODDDCAOENB(buffer, ref position);
-            int dimension = LNCJOPONGHEKKNDIGNFFLCOAMLHAGIOCKAOH(buffer, ref position);
+            string symbolName = ReadShortString(buffer, ref position);
+            dataPosition = ReadInt64(buffer, ref position);
+            int dimension = ReadInt32(buffer, ref position);
             // The type byte is used as an index into the type table; the subtype byte means
             // different things per type: a symbol number for an alias, a specification index for
             // variables and equations.
-            SymbolTypen symbolType = EIMHAJKHBIIJKANKKCIJCGPKLFGFJNFKMMCI[DKCAIKPHIAKDKNKCDKMONGFLDFLNKIGHAGDN(buffer, ref position)];
-            int subType = DKCAIKPHIAKDKNKCDKMONGFLDFLNKIGHAGDN(buffer, ref position);
+            SymbolTypen symbolType = EIMHAJKHBIIJKANKKCIJCGPKLFGFJNFKMMCI[ReadByte(buffer, ref position)];
+            int subType = ReadByte(buffer, ref position);
             SymbolTypenSpezifizierungen specification = SymbolTypenSpezifizierungen.none;
             string[] domains = new string[dimension];
 
@@ -104,14 +104,14 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM {
             // Skips three bytes whose meaning is not read here; the record count must follow them,
             // so removing this shifts every later field of the entry.
             position = position + 3;
-            int records = LNCJOPONGHEKKNDIGNFFLCOAMLHAGIOCKAOH(buffer, ref position);
+            int records = ReadInt32(buffer, ref position);
             position = position + 5;
-            string explanatoryText = DNHBKMAKBPDPFJBPPJOPEENHHMLIICJFBAID(buffer, ref position);
+            string explanatoryText = ReadShortString(buffer, ref position);
             position = position + 1;
 
             // SAMEAS always gets "*" on every dimension, even when the file's domain flag is 0.
             bool isSameAs = symbolName.ToUpper() == "SAMEAS";
-            bool hasDomains = DKCAIKPHIAKDKNKCDKMONGFLDFLNKIGHAGDN(buffer, ref position) == 1 | isSameAs;
+            bool hasDomains = ReadByte(buffer, ref position) == 1 | isSameAs;
 
             if (symbolType != SymbolTypen.BRATEZAAlias && hasDomains)
             {
@@ -123,7 +123,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM {
                 {
                     for (int index = 0; index < dimension; index++)
                     {
-                        int domainIndex = LNCJOPONGHEKKNDIGNFFLCOAMLHAGIOCKAOH(buffer, ref position);
+                        int domainIndex = ReadInt32(buffer, ref position);
                         // Index 0 is the universe "*" added before the entries; an index equal to
                         // the list count cannot refer to a symbol already added, so it is also
                         // treated as "*".
@@ -136,7 +136,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM {
             {
                 for (int index = 0; index < dimension; index++) { domains[index] = "*"; }
 
-                if (LNCJOPONGHEKKNDIGNFFLCOAMLHAGIOCKAOH(buffer, ref position) != 0)
+                if (ReadInt32(buffer, ref position) != 0)
                 {
                     // One four-byte domain index was already read as the test value, so only the
                     // remaining dimension - 1 indices are skipped. Example: dimension 3 skips 8
@@ -156,7 +156,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM {
                 // A non-zero four-byte value here is left for the next entry to read, so the
                 // position is moved back. Only tried while more than four bytes remain, which
                 // keeps the read inside the buffer.
-                if (LNCJOPONGHEKKNDIGNFFLCOAMLHAGIOCKAOH(buffer, ref position) != 0) { position = position - 4; }
+                if (ReadInt32(buffer, ref position) != 0) { position = position - 4; }
             }
 
             return new BratezaSymbolVereinfachtStruct(symbolName, explanatoryText, symbolNr, symbolType, specification, domains, records);
@@ -172,18 +172,18 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM {
             byte[] buffer = PLELLKIDBEHIPMIOPIHNEMAAKIHPIHHDEBKI(stream, DJNNCPJNDGMPEOAFIIPKAKOPMBHJNCOMMCCG, DJNNCPJNDGMPEOAFIIPKAKOPMBHJNCOMMCCG + 22);
             long position = 0;
 
-            string marker = DNHBKMAKBPDPFJBPPJOPEENHHMLIICJFBAID(buffer, ref position);
+            string marker = ReadShortString(buffer, ref position);
             // A positive count means domain information is present, without checking the closing
             // marker.
-            if (LNCJOPONGHEKKNDIGNFFLCOAMLHAGIOCKAOH(buffer, ref position) > 0) { return true; }
+            if (ReadInt32(buffer, ref position) > 0) { return true; }
 
-            if (marker != DNHBKMAKBPDPFJBPPJOPEENHHMLIICJFBAID(buffer, ref position))
+            if (marker != ReadShortString(buffer, ref position))
             {
                 HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error in File " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\n_DOMS_ not found", Severity.critical, true);
             }
 
             // -1 in the last field means no domain information.
-            return LNCJOPONGHEKKNDIGNFFLCOAMLHAGIOCKAOH(buffer, ref position) != -1;
+            return ReadInt32(buffer, ref position) != -1;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -196,8 +196,8 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM {
 
                 byte[] buffer = PLELLKIDBEHIPMIOPIHNEMAAKIHPIHHDEBKI(stream, startPosition, endPosition);
                 long position = 0;
-                string marker = DNHBKMAKBPDPFJBPPJOPEENHHMLIICJFBAID(buffer, ref position);
-                int symbolCount = LNCJOPONGHEKKNDIGNFFLCOAMLHAGIOCKAOH(buffer, ref position);
+                string marker = ReadShortString(buffer, ref position);
+                int symbolCount = ReadInt32(buffer, ref position);
 
                 // The universe "*" sits at index 0 so that symbol numbers from the file
                 // (1..symbolCount) match list indexes. Its record count is filled in when the
@@ -218,7 +218,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM {
 
                 // The symbol table has to end with the same marker it began with. If it does not,
                 // the file is counted as unreadable.
-                if (DNHBKMAKBPDPFJBPPJOPEENHHMLIICJFBAID(buffer, ref position) != marker)
+                if (ReadShortString(buffer, ref position) != marker)
                 {
                     LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
                     HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error in File " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\nError reading Symbols.", Severity.critical, true);
@@ -245,21 +245,21 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM {
                 stream.Position = startPosition;
                 // Makes sure at least 20 bytes of the label section are in the buffer before the
                 // marker and count are read.
-                OMCHHPECDCABHDFPMEFJCKOKOFJHOCIGCDGC(stream, ref buffer, startPosition, ref position, endPosition, 20);
+                FillBuffer(stream, ref buffer, startPosition, ref position, endPosition, 20);
 
-                string marker = DNHBKMAKBPDPFJBPPJOPEENHHMLIICJFBAID(buffer, ref position);
-                int elementCount = LNCJOPONGHEKKNDIGNFFLCOAMLHAGIOCKAOH(buffer, ref position);
+                string marker = ReadShortString(buffer, ref position);
+                int elementCount = ReadInt32(buffer, ref position);
                 string[] elements = new string[elementCount];
 
                 for (int index = 0; index < elementCount; index++)
                 {
                     // Reloads the buffer before each label. 65538 bytes leaves room for one label
                     // of any length up to a two-byte length prefix.
-                    OMCHHPECDCABHDFPMEFJCKOKOFJHOCIGCDGC(stream, ref buffer, startPosition, ref position, endPosition, 65538);
-                    elements[index] = DNHBKMAKBPDPFJBPPJOPEENHHMLIICJFBAID(buffer, ref position);
+                    FillBuffer(stream, ref buffer, startPosition, ref position, endPosition, 65538);
+                    elements[index] = ReadShortString(buffer, ref position);
                 }
 
-                if (DNHBKMAKBPDPFJBPPJOPEENHHMLIICJFBAID(buffer, ref position) != marker)
+                if (ReadShortString(buffer, ref position) != marker)
                 {
                     LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
                     HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error in File " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\nError reading UELs.", Severity.critical, true);

@@ -25,11 +25,11 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                 }
 
                 stream.Position = startPosition;
-                OMCHHPECDCABHDFPMEFJCKOKOFJHOCIGCDGC(stream, ref buffer, startPosition, ref offset, stream.Length, 20);
+                FillBuffer(stream, ref buffer, startPosition, ref offset, stream.Length, 20);
                 // The section opens with a delimiter string. The same string must appear after the
                 // names and again at the end, or the file is rejected.
-                string delimiter = DNHBKMAKBPDPFJBPPJOPEENHHMLIICJFBAID(buffer, ref offset);
-                int domainCount = LNCJOPONGHEKKNDIGNFFLCOAMLHAGIOCKAOH(buffer, ref offset);
+                string delimiter = ReadShortString(buffer, ref offset);
+                int domainCount = ReadInt32(buffer, ref offset);
 
                 if (domainCount == 0)
                 {
@@ -46,15 +46,15 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                 string[] domainNames = new string[domainCount + 1];
                 for (int domainIndex = 1; domainIndex <= domainCount; domainIndex++)
                 {
-                    OMCHHPECDCABHDFPMEFJCKOKOFJHOCIGCDGC(stream, ref buffer, startPosition, ref offset, stream.Length, 65538);
-                    domainNames[domainIndex] = DNHBKMAKBPDPFJBPPJOPEENHHMLIICJFBAID(buffer, ref offset);
+                    FillBuffer(stream, ref buffer, startPosition, ref offset, stream.Length, 65538);
+                    domainNames[domainIndex] = ReadShortString(buffer, ref offset);
                 }
 
                 // The lookup set compares names ignoring case. The unused slot 0 is included as
                 // well.
                 CMOMIIDJDDPMKIJMCNCCCPJLAKDKKADHDKBJ = new HashSet<string>(domainNames, StringComparer.InvariantCultureIgnoreCase);
 
-                if (DNHBKMAKBPDPFJBPPJOPEENHHMLIICJFBAID(buffer, ref offset) != delimiter)
+                if (ReadShortString(buffer, ref offset) != delimiter)
                 {
                     LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
                     HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error in File " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\nError reading Domains.", GmsManager.Severity.critical, true);
@@ -65,8 +65,8 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                 // loop ends once only about a delimiter's worth of bytes is left in the buffer.
                 while (offset < buffer.Length - delimiter.Length - 1)
                 {
-                    OMCHHPECDCABHDFPMEFJCKOKOFJHOCIGCDGC(stream, ref buffer, startPosition, ref offset, stream.Length, 100);
-                    int symbolIndex = LNCJOPONGHEKKNDIGNFFLCOAMLHAGIOCKAOH(buffer, ref offset);
+                    FillBuffer(stream, ref buffer, startPosition, ref offset, stream.Length, 100);
+                    int symbolIndex = ReadInt32(buffer, ref offset);
                     // A negative symbol index has no domain data and is skipped.
                     if (symbolIndex <= -1)
                     {
@@ -76,7 +76,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                     int dimension = GGGELPMBDELEGBJHGLLPMKDIEAOHHBFANEJO[symbolIndex].Domains.Length;
                     for (int position = 0; position < dimension; position++)
                     {
-                        int domainIndex = LNCJOPONGHEKKNDIGNFFLCOAMLHAGIOCKAOH(buffer, ref offset);
+                        int domainIndex = ReadInt32(buffer, ref offset);
                         // The domain indices are still read for aliases so the offset stays
                         // aligned, but an alias keeps its own domains.
                         if (GGGELPMBDELEGBJHGLLPMKDIEAOHHBFANEJO[symbolIndex].SymbolTyp != GmsManager.SymbolTypen.BRATEZAAlias)
@@ -86,8 +86,8 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                     }
                 }
 
-                OMCHHPECDCABHDFPMEFJCKOKOFJHOCIGCDGC(stream, ref buffer, startPosition, ref offset, stream.Length, 65538);
-                if (DNHBKMAKBPDPFJBPPJOPEENHHMLIICJFBAID(buffer, ref offset) != delimiter)
+                FillBuffer(stream, ref buffer, startPosition, ref offset, stream.Length, 65538);
+                if (ReadShortString(buffer, ref offset) != delimiter)
                 {
                     LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
                     HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error in File " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\nError reading Domains.", GmsManager.Severity.critical, true);
@@ -119,10 +119,10 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                 {
                     for (int valueIndex = 0; valueIndex < valueCount; valueIndex++)
                     {
-                        int code = DKCAIKPHIAKDKNKCDKMONGFLDFLNKIGHAGDN(buffer, ref offset);
+                        int code = ReadByte(buffer, ref offset);
                         if (code == 10)
                         {
-                            values[valueIndex][record] = OHENNEDNILFEHDJGIIKPPNHPFKAMBCJPCAGF(buffer, ref offset);
+                            values[valueIndex][record] = ReadDouble(buffer, ref offset);
                         }
                         else
                         {
@@ -133,7 +133,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                 else
                 {
                     values[0][record] = 1d;
-                    int marker = DKCAIKPHIAKDKNKCDKMONGFLDFLNKIGHAGDN(buffer, ref offset);
+                    int marker = ReadByte(buffer, ref offset);
                     // A marker of 5 records nothing extra. Markers 6, 9 and 10 each record a
                     // per-record flag. For marker 10, an inline double is read and truncated to an
                     // int.
@@ -156,7 +156,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                         }
                         else if (marker == 10)
                         {
-                            OGDNCLPEGIFFNELLBGBCMMFGIKIJFBBJJFOC[record] = (int)OHENNEDNILFEHDJGIIKPPNHPFKAMBCJPCAGF(buffer, ref offset);
+                            OGDNCLPEGIFFNELLBGBCMMFGIKIJFBBJJFOC[record] = (int)ReadDouble(buffer, ref offset);
                         }
                     }
                 }
@@ -207,8 +207,8 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 
             for (int record = 0; record < recordCount; record++)
             {
-                OMCHHPECDCABHDFPMEFJCKOKOFJHOCIGCDGC(stream, ref buffer, startPosition, ref offset, length, 76800);
-                int header = DKCAIKPHIAKDKNKCDKMONGFLDFLNKIGHAGDN(buffer, ref offset);
+                FillBuffer(stream, ref buffer, startPosition, ref offset, length, 76800);
+                int header = ReadByte(buffer, ref offset);
 
                 /// <summary>
                 /// A header above the dimension count means only the last key moved. It advanced by
@@ -240,7 +240,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                     {
                         // Each key is stored as an offset from its minimum, using that position's
                         // byte width.
-                        currentKeys[position] = minKeys[position] + MBLKLGAJOKHGDDMMLOIMGBHFDIMGJMLDNNMD(buffer, ref offset, keyWidths[position]);
+                        currentKeys[position] = minKeys[position] + ReadSizedInt(buffer, ref offset, keyWidths[position]);
                         keys[position][record] = currentKeys[position];
                     }
                 }

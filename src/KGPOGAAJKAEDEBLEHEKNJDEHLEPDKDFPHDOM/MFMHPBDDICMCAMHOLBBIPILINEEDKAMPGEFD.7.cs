@@ -48,12 +48,12 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 				}
 				symbolNr = symbol.SymbolNr;
 				position = AGAOKEHOKCADLOAJHBOLGGNJHEJGAIDECHIN[symbol.SymbolNameNoUpper];
-				endPosition = PKBGGNEAAENBNPLGIAJHOJGPACIKOOCMEJMC(symbolNr);
+				endPosition = GetNextSymbolPosition(symbolNr);
 				#region Scan for Symbol
 				buffer = null;
 				offset = 0L;
 				stream.Position = position;
-				OMCHHPECDCABHDFPMEFJCKOKOFJHOCIGCDGC(stream, ref buffer, position, ref offset, endPosition, 20);
+				FillBuffer(stream, ref buffer, position, ref offset, endPosition, 20);
 				dimension = symbol.Domains.Length;
 				recordCount = symbol.NrRecs;
 				symbolType = symbol.SymbolTyp;
@@ -81,8 +81,8 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 					varType = 0;
 				}
 				HLOLMMOBKOEBNKACLKGLNAEBKBFKDJECMFHC = 0;
-				DNHBKMAKBPDPFJBPPJOPEENHHMLIICJFBAID(buffer, ref offset);
-				storedDimension = DKCAIKPHIAKDKNKCDKMONGFLDFLNKIGHAGDN(buffer, ref offset);
+				ReadShortString(buffer, ref offset);
+				storedDimension = ReadByte(buffer, ref offset);
 				// The domain count stored in the file must match the symbol's domain count.
 				// Otherwise the records cannot be split into keys.
 				if (dimension != storedDimension)
@@ -103,15 +103,15 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 				{
 					values[valueIndex] = new double[recordCount];
 				}
-				LNCJOPONGHEKKNDIGNFFLCOAMLHAGIOCKAOH(buffer, ref offset);
+				ReadInt32(buffer, ref offset);
 				// The file stores a lower and an upper label bound for each domain, read as pairs
 				// in domain order.
 				lowerUels = new int[dimension];
 				upperUels = new int[dimension];
 				for (domainIndex = 0; domainIndex < dimension; domainIndex++)
 				{
-					lowerUels[domainIndex] = LNCJOPONGHEKKNDIGNFFLCOAMLHAGIOCKAOH(buffer, ref offset);
-					upperUels[domainIndex] = LNCJOPONGHEKKNDIGNFFLCOAMLHAGIOCKAOH(buffer, ref offset);
+					lowerUels[domainIndex] = ReadInt32(buffer, ref offset);
+					upperUels[domainIndex] = ReadInt32(buffer, ref offset);
 				}
 				#endregion
 				#region read data
@@ -122,7 +122,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 					result = GmsManager.ErrorType.none;
 					return result;
 				}
-				DHAOJEJOIIJBFDHGDMMENPFJBEDFKBFLFIOG(stream, symbol.SymbolNameNoUpper, buffer, position, ref offset, endPosition, dimension, recordCount, symbolType, varType, ref keys, ref values, lowerUels, upperUels);
+				ReadRecords(stream, symbol.SymbolNameNoUpper, buffer, position, ref offset, endPosition, dimension, recordCount, symbolType, varType, ref keys, ref values, lowerUels, upperUels);
 				// With zero records or no value rows, values is returned as null rather than as
 				// empty arrays.
 				if (values.Length == 0 || values[0].Length == 0)
@@ -164,11 +164,11 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 					return GmsManager.ErrorType.none;
 				}
 				stream.Position = position;
-				OMCHHPECDCABHDFPMEFJCKOKOFJHOCIGCDGC(stream, ref buffer, position, ref offset, CAHFAJADCBEFGPCMOPLFJAIOMECJJPBJJKOL, 20);
-				marker = DNHBKMAKBPDPFJBPPJOPEENHHMLIICJFBAID(buffer, ref offset);
+				FillBuffer(stream, ref buffer, position, ref offset, CAHFAJADCBEFGPCMOPLFJAIOMECJJPBJJKOL, 20);
+				marker = ReadShortString(buffer, ref offset);
 				// The stored count is one more than the number of labels, so a stored 4 gives 3
 				// labels.
-				uelCount = LNCJOPONGHEKKNDIGNFFLCOAMLHAGIOCKAOH(buffer, ref offset) - 1;
+				uelCount = ReadInt32(buffer, ref offset) - 1;
 				if (uelCount == 0)
 				{
 					return GmsManager.ErrorType.none;
@@ -180,15 +180,15 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 				{
 					// The buffer is refilled before each label so that the next string can be read
 					// in full.
-					OMCHHPECDCABHDFPMEFJCKOKOFJHOCIGCDGC(stream, ref buffer, position, ref offset, CAHFAJADCBEFGPCMOPLFJAIOMECJJPBJJKOL, 65538);
-					PMIMEPKOEPAPHDPHEALGFGOGMKGLILOLEMPJ[index] = DNHBKMAKBPDPFJBPPJOPEENHHMLIICJFBAID(buffer, ref offset);
+					FillBuffer(stream, ref buffer, position, ref offset, CAHFAJADCBEFGPCMOPLFJAIOMECJJPBJJKOL, 65538);
+					PMIMEPKOEPAPHDPHEALGFGOGMKGLILOLEMPJ[index] = ReadShortString(buffer, ref offset);
 				}
 				#endregion
 				// The table ends with the same marker string it starts with. A different string
 				// means the wrong table or a corrupt file.
-				OMCHHPECDCABHDFPMEFJCKOKOFJHOCIGCDGC(stream, ref buffer, position, ref offset, CAHFAJADCBEFGPCMOPLFJAIOMECJJPBJJKOL, 65538);
+				FillBuffer(stream, ref buffer, position, ref offset, CAHFAJADCBEFGPCMOPLFJAIOMECJJPBJJKOL, 65538);
 				#region Test if we found the right table
-				if (DNHBKMAKBPDPFJBPPJOPEENHHMLIICJFBAID(buffer, ref offset) != marker)
+				if (ReadShortString(buffer, ref offset) != marker)
 				{
 					LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
 					// Error in data table.

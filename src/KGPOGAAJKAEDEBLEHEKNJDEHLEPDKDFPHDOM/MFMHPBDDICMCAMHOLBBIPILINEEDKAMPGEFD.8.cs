@@ -17,9 +17,9 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 
             // Symbole
             section = new System.Collections.Generic.List<System.Byte>();
-            section.AddRange(NICJIKLPABFPILFDIFECPINHKOODHEIDPCEI("_SYMB_"));
-            section.AddRange(CGLOCBLOOIDJCJIFBKBLDMKPCJPMCMDBMCFJ(0));
-            section.AddRange(NICJIKLPABFPILFDIFECPINHKOODHEIDPCEI("_SYMB_"));
+            section.AddRange(ShortStringToBytes("_SYMB_"));
+            section.AddRange(IntToBytes(0));
+            section.AddRange(ShortStringToBytes("_SYMB_"));
             this.KJCKJIABNMJIMIFGHPPGCFFGKCGNJBKCDPCJ(ref buffer, section);
             // Each offset is recorded after its block is written, so it points at the first byte
             // of the next block, relative to baseOffset.
@@ -27,38 +27,38 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 
             // Sets
             section = new System.Collections.Generic.List<System.Byte>();
-            section.AddRange(NICJIKLPABFPILFDIFECPINHKOODHEIDPCEI("_SETT_"));
+            section.AddRange(ShortStringToBytes("_SETT_"));
             // Only the sets block has this extra byte between its name and the zero count.
             section.Add(1);
-            section.AddRange(CGLOCBLOOIDJCJIFBKBLDMKPCJPMCMDBMCFJ(0));
-            section.AddRange(NICJIKLPABFPILFDIFECPINHKOODHEIDPCEI("_SETT_"));
+            section.AddRange(IntToBytes(0));
+            section.AddRange(ShortStringToBytes("_SETT_"));
             this.KJCKJIABNMJIMIFGHPPGCFFGKCGNJBKCDPCJ(ref buffer, section);
             CAHFAJADCBEFGPCMOPLFJAIOMECJJPBJJKOL = (buffer.Count + baseOffset);
 
             // UEL
             section = new System.Collections.Generic.List<System.Byte>();
-            section.AddRange(NICJIKLPABFPILFDIFECPINHKOODHEIDPCEI("_UEL_"));
-            section.AddRange(CGLOCBLOOIDJCJIFBKBLDMKPCJPMCMDBMCFJ(0));
-            section.AddRange(NICJIKLPABFPILFDIFECPINHKOODHEIDPCEI("_UEL_"));
+            section.AddRange(ShortStringToBytes("_UEL_"));
+            section.AddRange(IntToBytes(0));
+            section.AddRange(ShortStringToBytes("_UEL_"));
             this.KJCKJIABNMJIMIFGHPPGCFFGKCGNJBKCDPCJ(ref buffer, section);
             JJIPKLOEEOMMMLKFNKAECKHNDILNCPCIKABJ = (buffer.Count + baseOffset);
 
             // Akronyme
             section = new System.Collections.Generic.List<System.Byte>();
-            section.AddRange(NICJIKLPABFPILFDIFECPINHKOODHEIDPCEI("_ACRO_"));
-            section.AddRange(CGLOCBLOOIDJCJIFBKBLDMKPCJPMCMDBMCFJ(0));
-            section.AddRange(NICJIKLPABFPILFDIFECPINHKOODHEIDPCEI("_ACRO_"));
+            section.AddRange(ShortStringToBytes("_ACRO_"));
+            section.AddRange(IntToBytes(0));
+            section.AddRange(ShortStringToBytes("_ACRO_"));
             this.KJCKJIABNMJIMIFGHPPGCFFGKCGNJBKCDPCJ(ref buffer, section);
             DJNNCPJNDGMPEOAFIIPKAKOPMBHJNCOMMCCG = (buffer.Count + baseOffset);
 
             // Domains
             section = new System.Collections.Generic.List<System.Byte>();
-            section.AddRange(NICJIKLPABFPILFDIFECPINHKOODHEIDPCEI("_DOMS_"));
-            section.AddRange(CGLOCBLOOIDJCJIFBKBLDMKPCJPMCMDBMCFJ(0));
-            section.AddRange(NICJIKLPABFPILFDIFECPINHKOODHEIDPCEI("_DOMS_"));
+            section.AddRange(ShortStringToBytes("_DOMS_"));
+            section.AddRange(IntToBytes(0));
+            section.AddRange(ShortStringToBytes("_DOMS_"));
             // An all-ones value closes the domains block, followed by one more marker.
-            section.AddRange(HFJMLACFAOKEIAOENMLCACPEAKAHGCCLIBDO("FFFFFFFF", true));
-            section.AddRange(NICJIKLPABFPILFDIFECPINHKOODHEIDPCEI("_DOMS_"));
+            section.AddRange(StringToBytes("FFFFFFFF", true));
+            section.AddRange(ShortStringToBytes("_DOMS_"));
             this.KJCKJIABNMJIMIFGHPPGCFFGKCGNJBKCDPCJ(ref buffer, section);
             return;
         }
@@ -70,20 +70,20 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
         private void WriteHeaderOffsets(System.IO.FileStream stream, Int64 position, Int64 firstOffset, Int64 secondOffset, Int64 thirdOffset, Int64 fourthOffset, Int64 fifthOffset)
         {
             stream.Seek(position, System.IO.SeekOrigin.Begin);
-            MEBOFMIMKJHIBMMKBGJKHHLNDPJKPHDKPGHA(stream, firstOffset);
-            MEBOFMIMKJHIBMMKBGJKHHLNDPJKPHDKPGHA(stream, secondOffset);
-            MEBOFMIMKJHIBMMKBGJKHHLNDPJKPHDKPGHA(stream, thirdOffset);
-            MEBOFMIMKJHIBMMKBGJKHHLNDPJKPHDKPGHA(stream, fourthOffset);
+            WriteLong(stream, firstOffset);
+            WriteLong(stream, secondOffset);
+            WriteLong(stream, thirdOffset);
+            WriteLong(stream, fourthOffset);
             // The first offset is written twice, in the first and fifth slots; the header layout
             // depends on this order, so the slots must not be reordered.
-            MEBOFMIMKJHIBMMKBGJKHHLNDPJKPHDKPGHA(stream, firstOffset);
-            MEBOFMIMKJHIBMMKBGJKHHLNDPJKPHDKPGHA(stream, fifthOffset);
+            WriteLong(stream, firstOffset);
+            WriteLong(stream, fifthOffset);
             // Three zero pointers and a final zero value fill the rest of the header after the six
             // offsets.
-            MEBOFMIMKJHIBMMKBGJKHHLNDPJKPHDKPGHA(stream, 0L);
-            MEBOFMIMKJHIBMMKBGJKHHLNDPJKPHDKPGHA(stream, 0L);
-            MEBOFMIMKJHIBMMKBGJKHHLNDPJKPHDKPGHA(stream, 0L);
-            ILHJOBPNEFLCEMKMMMPPOAEKEJMLHKACHDNL(stream, 0);
+            WriteLong(stream, 0L);
+            WriteLong(stream, 0L);
+            WriteLong(stream, 0L);
+            WriteInt(stream, 0);
             return;
         }
 
@@ -94,7 +94,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
             stream.Seek(position, System.IO.SeekOrigin.Begin);
             // The data marker is written at an absolute position, so callers must pass the final
             // file position.
-            AJOFCAAMJOPNJICCEFPAPEKGODEFOFNOJFNP(stream, "_Data_");
+            WriteShortString(stream, "_Data_");
             return;
         }
 
@@ -112,18 +112,18 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
             {
                 if (seekToSymbol)
                     stream.Seek(baseOffset + this.BKJDPKIKEKKINBLIFOBCODEHIEENLGFOMADI[symbol.SymbolNameNoUpper], System.IO.SeekOrigin.Begin);
-                buffer.AddRange(NICJIKLPABFPILFDIFECPINHKOODHEIDPCEI(symbol.SymbolNameNoUpper));
+                buffer.AddRange(ShortStringToBytes(symbol.SymbolNameNoUpper));
                 // Symbols without an entry in the offset dictionary get 0 here.
-                buffer.AddRange(KPMADBBCFMMNHDCKFHJFMCFPGICOMOPPFNHK(this.AGAOKEHOKCADLOAJHBOLGGNJHEJGAIDECHIN.ContainsKey(symbol.SymbolNameNoUpper) ? this.AGAOKEHOKCADLOAJHBOLGGNJHEJGAIDECHIN[symbol.SymbolNameNoUpper] : 0L));
-                buffer.AddRange(CGLOCBLOOIDJCJIFBKBLDMKPCJPMCMDBMCFJ(symbol.Domains.Length));
-                buffer.Add(JAPODNAPJBDKOMKMOMHDEGHPMLACCHDABOPF(MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD.PHKAOBAIJKCJDJMHOCLOCCGIOEOFOOGAMAPF[symbol.SymbolTyp]));
+                buffer.AddRange(LongToBytes(this.AGAOKEHOKCADLOAJHBOLGGNJHEJGAIDECHIN.ContainsKey(symbol.SymbolNameNoUpper) ? this.AGAOKEHOKCADLOAJHBOLGGNJHEJGAIDECHIN[symbol.SymbolNameNoUpper] : 0L));
+                buffer.AddRange(IntToBytes(symbol.Domains.Length));
+                buffer.Add(LowByte(MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD.PHKAOBAIJKCJDJMHOCLOCCGIOEOFOOGAMAPF[symbol.SymbolTyp]));
                 // An alias stores the symbol number of its first domain, the aliased set, instead
                 // of a subtype code, so an alias needs at least one domain.
                 if (symbol.SymbolTyp != GmsManager.SymbolTypen.BRATEZAAlias)
-                    buffer.AddRange(CGLOCBLOOIDJCJIFBKBLDMKPCJPMCMDBMCFJ(MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD.GJBLPEHFPNACELMBBBDPILHELGAKHIEEJKPC[symbol.SymbolTypenSpezifizierung]));
+                    buffer.AddRange(IntToBytes(MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD.GJBLPEHFPNACELMBBBDPILHELGAKHIEEJKPC[symbol.SymbolTypenSpezifizierung]));
                 else
-                    buffer.AddRange(CGLOCBLOOIDJCJIFBKBLDMKPCJPMCMDBMCFJ(this.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN[symbol.Domains[0]].SymbolNr));
-                buffer.AddRange(CGLOCBLOOIDJCJIFBKBLDMKPCJPMCMDBMCFJ(symbol.NrRecs));
+                    buffer.AddRange(IntToBytes(this.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN[symbol.Domains[0]].SymbolNr));
+                buffer.AddRange(IntToBytes(symbol.NrRecs));
 
                 // The flag is 1 for the SAMEAS set, for scalar parameters with no domains, and for
                 // every alias; all other symbols get 0.
@@ -142,9 +142,9 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                         typeFlag = 1;
                         break;
                 }
-                buffer.AddRange(CGLOCBLOOIDJCJIFBKBLDMKPCJPMCMDBMCFJ(typeFlag));
-                buffer.Add(JAPODNAPJBDKOMKMOMHDEGHPMLACCHDABOPF(0));
-                buffer.AddRange(NICJIKLPABFPILFDIFECPINHKOODHEIDPCEI(symbol.SymbolDescription));
+                buffer.AddRange(IntToBytes(typeFlag));
+                buffer.Add(LowByte(0));
+                buffer.AddRange(ShortStringToBytes(symbol.SymbolDescription));
 
                 isSameAs = symbol.SymbolNameNoUpper.ToUpper() == "SAMEAS";
                 // A domain list is written only for ordinary symbols that are not aliases or
@@ -152,7 +152,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                 hasDomains = !isSameAs && !DPBPJPDELHBHFKLCJNALPLNFFNBIGMDLDCJA && symbol.SymbolTyp != GmsManager.SymbolTypen.BRATEZAAlias
                     && symbol.Domains.Length > 0 && (symbol.Domains.Length != 1 || symbol.Domains[0] != "*");
                 // 1 marks compressed data, 0 that compression is off.
-                buffer.Add(JAPODNAPJBDKOMKMOMHDEGHPMLACCHDABOPF(this.HGGCGIIIFHOIDJDEILKFOCDGNJLDOECCNCMH == Ionic.Zlib.CompressionLevel.None ? 0 : 1));
+                buffer.Add(LowByte(this.HGGCGIIIFHOIDJDEILKFOCDGNJLDOECCNCMH == Ionic.Zlib.CompressionLevel.None ? 0 : 1));
 
                 hasRealDomain = false;
                 if (symbol.SymbolTyp != GmsManager.SymbolTypen.BRATEZAAlias)
@@ -166,8 +166,8 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                 // This extra field is written only when the flag is set and a SAMEAS set has a
                 // non-"*" domain; it is 0 when records exist and 1 when there are none.
                 if (DPBPJPDELHBHFKLCJNALPLNFFNBIGMDLDCJA && hasRealDomain && symbol.SymbolTyp == GmsManager.SymbolTypen.BRATEZASet && isSameAs)
-                    buffer.AddRange(CGLOCBLOOIDJCJIFBKBLDMKPCJPMCMDBMCFJ(symbol.NrRecs > 0 ? 0 : 1));
-                buffer.Add(JAPODNAPJBDKOMKMOMHDEGHPMLACCHDABOPF(hasDomains ? 1 : 0));
+                    buffer.AddRange(IntToBytes(symbol.NrRecs > 0 ? 0 : 1));
+                buffer.Add(LowByte(hasDomains ? 1 : 0));
 
                 if (!DPBPJPDELHBHFKLCJNALPLNFFNBIGMDLDCJA && symbol.SymbolTyp != GmsManager.SymbolTypen.BRATEZAAlias && !isSameAs)
                 {
@@ -176,7 +176,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                         domain = symbol.Domains[r];
                         // A "*" domain is written as symbol number 0; any other name must exist in
                         // the symbol dictionary or the lookup throws and the record fails.
-                        buffer.AddRange(CGLOCBLOOIDJCJIFBKBLDMKPCJPMCMDBMCFJ(domain == "*" ? 0 : this.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN[domain].SymbolNr));
+                        buffer.AddRange(IntToBytes(domain == "*" ? 0 : this.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN[domain].SymbolNr));
                         if (domain != "*")
                             hasRealDomain = true;
                     }
@@ -185,7 +185,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                 // exactly one domain that is "*" and the flag unset; readers must expect that
                 // record to be four bytes shorter.
                 if (hasRealDomain || symbol.SymbolTyp == GmsManager.SymbolTypen.BRATEZAAlias || symbol.Domains.Length != 1 || DPBPJPDELHBHFKLCJNALPLNFFNBIGMDLDCJA || isSameAs)
-                    buffer.AddRange(CGLOCBLOOIDJCJIFBKBLDMKPCJPMCMDBMCFJ(0));
+                    buffer.AddRange(IntToBytes(0));
                 result = GmsManager.ErrorType.none;
             }
             catch (System.Exception ex)
@@ -210,10 +210,10 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                 System.Collections.Generic.List<byte> buffer = new System.Collections.Generic.List<System.Byte>();
 
                 // Schreiben
-                buffer.AddRange(NICJIKLPABFPILFDIFECPINHKOODHEIDPCEI("_SYMB_"));
+                buffer.AddRange(ShortStringToBytes("_SYMB_"));
                 // The count precedes the records and must equal the number of records written
                 // below.
-                buffer.AddRange(CGLOCBLOOIDJCJIFBKBLDMKPCJPMCMDBMCFJ(this.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN.Count));
+                buffer.AddRange(IntToBytes(this.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN.Count));
                 foreach (GmsManager.BratezaSymbolVereinfachtStruct symbol in this.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN.Values)
                 {
                     // Symbol records go into the shared buffer without seeking, so their order
@@ -225,7 +225,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                         return result;
                     }
                 }
-                buffer.AddRange(NICJIKLPABFPILFDIFECPINHKOODHEIDPCEI("_SYMB_"));
+                buffer.AddRange(ShortStringToBytes("_SYMB_"));
                 byte[] data = buffer.ToArray();
                 buffer = null;
                 // The table is compressed in place before its length is used, so every offset
@@ -250,7 +250,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                         }
                         // The delta is new length minus old span, e.g. new 120 bytes, old span 100
                         // gives +20; a shorter table gives a negative delta.
-                        if (this.JEFIHJIFPFMPDCONGLIAJDNHJFCPMDOMIACJ(stream, GmsManager.PointerPositionEnum.SymbolPointer, data.Length - (this.ELKFPIMPJOOCPADMHPBMCNIGNOGFJNEHPECD - symbolOffset), true) != GmsManager.ErrorType.none)
+                        if (this.UpdatePointers(stream, GmsManager.PointerPositionEnum.SymbolPointer, data.Length - (this.ELKFPIMPJOOCPADMHPBMCNIGNOGFJNEHPECD - symbolOffset), true) != GmsManager.ErrorType.none)
                         {
                             result = GmsManager.ErrorType.FileError;
                             return result;

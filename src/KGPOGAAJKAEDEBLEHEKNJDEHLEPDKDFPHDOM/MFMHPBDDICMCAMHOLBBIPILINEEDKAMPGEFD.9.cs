@@ -14,19 +14,19 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM {
 				
 				bytes = new System.Collections.Generic.List<byte>();
 				
-				bytes.AddRange(NICJIKLPABFPILFDIFECPINHKOODHEIDPCEI("_UEL_"));
+				bytes.AddRange(ShortStringToBytes("_UEL_"));
 				
 				// Slot 0 of the label list is left out, so the count excludes it; a list holding
 				// only that slot writes a count of 0 and no labels.
-				bytes.AddRange(CGLOCBLOOIDJCJIFBKBLDMKPCJPMCMDBMCFJ(MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ.Count - 1));
+				bytes.AddRange(IntToBytes(MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ.Count - 1));
 				
 				index = 1;
 				while (index < MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ.Count) {
-					bytes.AddRange(NICJIKLPABFPILFDIFECPINHKOODHEIDPCEI(MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ[index]));
+					bytes.AddRange(ShortStringToBytes(MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ[index]));
 					index++;
 				}
 				
-				bytes.AddRange(NICJIKLPABFPILFDIFECPINHKOODHEIDPCEI("_UEL_"));
+				bytes.AddRange(ShortStringToBytes("_UEL_"));
 			}
 			return bytes.ToArray();
 		}
@@ -70,10 +70,10 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM {
 				bytes = new System.Collections.Generic.List<byte>();
 				symbolNumber = 1;
 				
-				bytes.AddRange(NICJIKLPABFPILFDIFECPINHKOODHEIDPCEI("_DOMS_"));
+				bytes.AddRange(ShortStringToBytes("_DOMS_"));
 				// Once the check has passed, the flag stays set so later saves write the full
 				// domain table without repeating it.
-				if (DPBPJPDELHBHFKLCJNALPLNFFNBIGMDLDCJA || DPIFDIBNAIMDFBGAOCBKGDFIHFMFNHCKLJDO()) {
+				if (DPBPJPDELHBHFKLCJNALPLNFFNBIGMDLDCJA || AllDomainsPresent()) {
 					DPBPJPDELHBHFKLCJNALPLNFFNBIGMDLDCJA = true;
 					
 					// Case-insensitive, so "I" and "i" map to the same domain number when symbols
@@ -90,7 +90,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM {
 								// different case throws here and is reported as a file error.
 								domainNumbers.Add(domainName, domainNumbers.Count + 1);
 								
-								bytes.AddRange(NICJIKLPABFPILFDIFECPINHKOODHEIDPCEI(domainName));
+								bytes.AddRange(ShortStringToBytes(domainName));
 							}
 						}
 					}
@@ -99,9 +99,9 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM {
 					// first, because it is only known once the loop has skipped null and "*"
 					// names; the offset assumes the marker encoding adds one byte to the text
 					// length.
-					bytes.InsertRange("_DOMS_".Length + 1, CGLOCBLOOIDJCJIFBKBLDMKPCJPMCMDBMCFJ(domainNumbers.Count));
+					bytes.InsertRange("_DOMS_".Length + 1, IntToBytes(domainNumbers.Count));
 					
-					bytes.AddRange(NICJIKLPABFPILFDIFECPINHKOODHEIDPCEI("_DOMS_"));
+					bytes.AddRange(ShortStringToBytes("_DOMS_"));
 					
 					foreach (GmsManager.BratezaSymbolVereinfachtStruct symbol in BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN.Values) {
 						
@@ -111,7 +111,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM {
 							continue;
 						}
 						
-						bytes.AddRange(CGLOCBLOOIDJCJIFBKBLDMKPCJPMCMDBMCFJ(symbolNumber));
+						bytes.AddRange(IntToBytes(symbolNumber));
 						
 						domains = symbol.Domains;
 						
@@ -122,9 +122,9 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM {
 							
 							// Domains not in the table, such as "*", are written as 0.
 							if (!domainNumbers.ContainsKey(domain)) {
-								bytes.AddRange(CGLOCBLOOIDJCJIFBKBLDMKPCJPMCMDBMCFJ(0));
+								bytes.AddRange(IntToBytes(0));
 							} else {
-								bytes.AddRange(CGLOCBLOOIDJCJIFBKBLDMKPCJPMCMDBMCFJ(domainNumbers[domain]));
+								bytes.AddRange(IntToBytes(domainNumbers[domain]));
 							}
 							index++;
 						}
@@ -132,18 +132,18 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM {
 						symbolNumber = symbolNumber + 1;
 					}
 					
-					bytes.AddRange(HFJMLACFAOKEIAOENMLCACPEAKAHGCCLIBDO("FFFFFFFF", true));
+					bytes.AddRange(StringToBytes("FFFFFFFF", true));
 					
-					bytes.AddRange(NICJIKLPABFPILFDIFECPINHKOODHEIDPCEI("_DOMS_"));
+					bytes.AddRange(ShortStringToBytes("_DOMS_"));
 				} else {
 					
-					bytes.AddRange(CGLOCBLOOIDJCJIFBKBLDMKPCJPMCMDBMCFJ(0));
+					bytes.AddRange(IntToBytes(0));
 					
-					bytes.AddRange(NICJIKLPABFPILFDIFECPINHKOODHEIDPCEI("_DOMS_"));
+					bytes.AddRange(ShortStringToBytes("_DOMS_"));
 					
-					bytes.AddRange(HFJMLACFAOKEIAOENMLCACPEAKAHGCCLIBDO("FFFFFFFF", true));
+					bytes.AddRange(StringToBytes("FFFFFFFF", true));
 					
-					bytes.AddRange(NICJIKLPABFPILFDIFECPINHKOODHEIDPCEI("_DOMS_"));
+					bytes.AddRange(ShortStringToBytes("_DOMS_"));
 				}
 				
 				data = bytes.ToArray();
@@ -224,15 +224,15 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM {
 				
 				bytes = new System.Collections.Generic.List<byte>();
 				
-				bytes.AddRange(NICJIKLPABFPILFDIFECPINHKOODHEIDPCEI("_DATA_"));
+				bytes.AddRange(ShortStringToBytes("_DATA_"));
 				
 				dimension = symbol.Domains.Length;
 				
-				bytes.Add(JAPODNAPJBDKOMKMOMHDEGHPMLACCHDABOPF(dimension));
+				bytes.Add(LowByte(dimension));
 				
 				isVariableOrEquation = symbol.SymbolTyp == GmsManager.SymbolTypen.BRATEZAVariable || symbol.SymbolTyp == GmsManager.SymbolTypen.BRATEZAEquation;
 				
-				GDOPOJHJJIBGIENNNKDLHEBGMDNDLCANCAKM(symbol, keys, maps, values, count, dimension, isVariableOrEquation, ref bytes);
+				WriteSymbolRecords(symbol, keys, maps, values, count, dimension, isVariableOrEquation, ref bytes);
 				
 				data = bytes.ToArray();
 			} catch (Exception ex) {
@@ -257,12 +257,12 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM {
 			// Values found in the lookup table are written as a single code byte; any other value
 			// is written as code 10 followed by the value itself.
 			if (!HBIDDLAGKJLFGBOOJEGEPEMLLKIAFKCEOADD.ContainsKey(value)) {
-				bytes.Add(JAPODNAPJBDKOMKMOMHDEGHPMLACCHDABOPF(10));
-				bytes.AddRange(DINKKAKFCFBECPIFGIHBNADEODEEPPLHMIFF(value));
+				bytes.Add(LowByte(10));
+				bytes.AddRange(DoubleToBytes(value));
 				return;
 			}
 			
-			bytes.Add(JAPODNAPJBDKOMKMOMHDEGHPMLACCHDABOPF(HBIDDLAGKJLFGBOOJEGEPEMLLKIAFKCEOADD[value]));
+			bytes.Add(LowByte(HBIDDLAGKJLFGBOOJEGEPEMLLKIAFKCEOADD[value]));
 		}
 		
 		
@@ -274,19 +274,19 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM {
 			// short or absent state arrays need no padding.
 			if (OGDNCLPEGIFFNELLBGBCMMFGIKIJFBBJJFOC == null || index >= OGDNCLPEGIFFNELLBGBCMMFGIKIJFBBJJFOC.Length || OGDNCLPEGIFFNELLBGBCMMFGIKIJFBBJJFOC[index] == 0) {
 				
-				bytes.Add(JAPODNAPJBDKOMKMOMHDEGHPMLACCHDABOPF(5));
+				bytes.Add(LowByte(5));
 				return;
 			}
 			state = OGDNCLPEGIFFNELLBGBCMMFGIKIJFBBJJFOC[index];
 			if (state == 1) {
 				
-				bytes.Add(JAPODNAPJBDKOMKMOMHDEGHPMLACCHDABOPF(6));
+				bytes.Add(LowByte(6));
 			} else if (state == 2) {
 				
-				bytes.Add(JAPODNAPJBDKOMKMOMHDEGHPMLACCHDABOPF(9));
+				bytes.Add(LowByte(9));
 			} else {
-				bytes.Add(JAPODNAPJBDKOMKMOMHDEGHPMLACCHDABOPF(10));
-				bytes.AddRange(DINKKAKFCFBECPIFGIHBNADEODEEPPLHMIFF(state));
+				bytes.Add(LowByte(10));
+				bytes.AddRange(DoubleToBytes(state));
 			}
 		}
 	}

@@ -63,7 +63,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                         // The header bytes are converted with the same routine as the end marker
                         // and compared with the expected marker string. The marker field is half
                         // the string's length, so each byte maps to two characters.
-                        if (IGLMHOLJNMGICIFFLDIELAHNDMPPGCCFCBCK(headerMarker, true) != BCEEBKABAMPFIGNIIFFEIJOOHDGJLBADJAAE)
+                        if (BytesToString(headerMarker, true) != BCEEBKABAMPFIGNIIFFEIJOOHDGJLBADJAAE)
                         {
                             LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
                             if (showMessages)
@@ -77,7 +77,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                             // A value of 1 at the byte after the header marker selects compression
                             // level 5 for later use. Any other value leaves the current
                             // compression level unchanged.
-                            if (LNCJOPONGHEKKNDIGNFFLCOAMLHAGIOCKAOH(buf, ref position) == 1)
+                            if (ReadInt32(buf, ref position) == 1)
                             {
                                 HGGCGIIIFHOIDJDEILKFOCDGNJLDOECCNCMH = Ionic.Zlib.CompressionLevel.Level5;
                             }
@@ -90,7 +90,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                             // blockLength is added, so the sum is the absolute offset of the
                             // trailer.
                             position = buf.Length - 1;
-                            blockLength = DKCAIKPHIAKDKNKCDKMONGFLDFLNKIGHAGDN(buf, ref position);
+                            blockLength = ReadByte(buf, ref position);
                             buf = new byte[52];
                             position += blockLength;
 
@@ -117,7 +117,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                                 endMarker = new byte[FPMNOPEJNKMFNNBEJIEIMMFMDMOPBKGMODBN.Length / 2];
                                 Array.Copy(buf, endMarker, endMarker.Length);
 
-                                if (IGLMHOLJNMGICIFFLDIELAHNDMPPGCCFCBCK(endMarker, true) != FPMNOPEJNKMFNNBEJIEIMMFMDMOPBKGMODBN)
+                                if (BytesToString(endMarker, true) != FPMNOPEJNKMFNNBEJIEIMMFMDMOPBKGMODBN)
                                 {
                                     LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
                                     if (showMessages)
@@ -132,7 +132,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                                     // advances position, so the order of these reads must match
                                     // the file layout.
                                     position = FPMNOPEJNKMFNNBEJIEIMMFMDMOPBKGMODBN.Length / 2;
-                                    BIBHDBMDEMPHNPNJFICMOJLGJLOAPFOKAAPC = FKPJKHBIOLGKOMOIMDNBEMNGMMODDDCAOENB(buf, ref position);
+                                    BIBHDBMDEMPHNPNJFICMOJLGJLOAPFOKAAPC = ReadInt64(buf, ref position);
 
                                     // Each pointer may equal the file length but not exceed it. A
                                     // pointer at exactly the end passes this check.
@@ -146,7 +146,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                                     }
                                     else
                                     {
-                                        CAHFAJADCBEFGPCMOPLFJAIOMECJJPBJJKOL = FKPJKHBIOLGKOMOIMDNBEMNGMMODDDCAOENB(buf, ref position);
+                                        CAHFAJADCBEFGPCMOPLFJAIOMECJJPBJJKOL = ReadInt64(buf, ref position);
 
                                         if (CAHFAJADCBEFGPCMOPLFJAIOMECJJPBJJKOL > fileLength)
                                         {
@@ -158,7 +158,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                                         }
                                         else
                                         {
-                                            ELKFPIMPJOOCPADMHPBMCNIGNOGFJNEHPECD = FKPJKHBIOLGKOMOIMDNBEMNGMMODDDCAOENB(buf, ref position);
+                                            ELKFPIMPJOOCPADMHPBMCNIGNOGFJNEHPECD = ReadInt64(buf, ref position);
 
                                             if (ELKFPIMPJOOCPADMHPBMCNIGNOGFJNEHPECD > fileLength)
                                             {
@@ -170,7 +170,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                                             }
                                             else
                                             {
-                                                JJIPKLOEEOMMMLKFNKAECKHNDILNCPCIKABJ = FKPJKHBIOLGKOMOIMDNBEMNGMMODDDCAOENB(buf, ref position);
+                                                JJIPKLOEEOMMMLKFNKAECKHNDILNCPCIKABJ = ReadInt64(buf, ref position);
 
                                                 if (JJIPKLOEEOMMMLKFNKAECKHNDILNCPCIKABJ > fileLength)
                                                 {
@@ -182,7 +182,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                                                 }
                                                 else
                                                 {
-                                                    IMILLKIJHFCGFMBGMNLFOMGMGMGFIOIEFOOJ = FKPJKHBIOLGKOMOIMDNBEMNGMMODDDCAOENB(buf, ref position);
+                                                    IMILLKIJHFCGFMBGMNLFOMGMGMGFIOIEFOOJ = ReadInt64(buf, ref position);
 
                                                     if (IMILLKIJHFCGFMBGMNLFOMGMGMGFIOIEFOOJ > fileLength)
                                                     {
@@ -208,7 +208,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                                                         }
                                                         else
                                                         {
-                                                            DJNNCPJNDGMPEOAFIIPKAKOPMBHJNCOMMCCG = FKPJKHBIOLGKOMOIMDNBEMNGMMODDDCAOENB(buf, ref position);
+                                                            DJNNCPJNDGMPEOAFIIPKAKOPMBHJNCOMMCCG = ReadInt64(buf, ref position);
 
                                                             if (DJNNCPJNDGMPEOAFIIPKAKOPMBHJNCOMMCCG > fileLength)
                                                             {
@@ -230,7 +230,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                                                                 {
                                                                     result = GmsManager.ErrorType.FileError;
                                                                 }
-                                                                else if ((int)HDNMGIOLOJIIDFNEBJBKDBNBHKJOOJBKPDMN(file, DJNNCPJNDGMPEOAFIIPKAKOPMBHJNCOMMCCG, BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN.Count) != 0)
+                                                                else if ((int)ReadDomains(file, DJNNCPJNDGMPEOAFIIPKAKOPMBHJNCOMMCCG, BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN.Count) != 0)
                                                                 {
                                                                     result = GmsManager.ErrorType.FileError;
                                                                 }

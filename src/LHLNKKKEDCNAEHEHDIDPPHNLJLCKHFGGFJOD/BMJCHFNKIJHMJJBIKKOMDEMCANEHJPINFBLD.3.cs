@@ -102,7 +102,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 			{HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 15700a");}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void OnVerticalScroll(object sender,Eto.Forms.ScrollEventArgs b)
+		private void JFGCJBEAMABADILDEMNHCMDEKLAAGKKAJDGN(object sender,Eto.Forms.ScrollEventArgs b)
 		{
 			try
 			{
@@ -114,7 +114,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 			{HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 15701");}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void OnHorizontalScroll(object sender,Eto.Forms.ScrollEventArgs b)
+		private void PPKIHGEBCFMHIAGICGPBLCIOGKAIPBPFMIMM(object sender,Eto.Forms.ScrollEventArgs b)
 		{
 			try
 			{

@@ -56,7 +56,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
         /// Rebuilds the tree context menu for a node. Sections depend on the node flag, on whether
         /// the node is a base file, on the tree view type and on isAssociated.
         /// </summary>
-        private void UpdateContextMenu(MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD node, bool isAssociated)
+        private void CMPIHPAINBEIADCNLENEKGNHGJLMIBPCJNKN(MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD node, bool isAssociated)
         {
             ButtonMenuItem             changeColorItem, rememberItem, associateItem, associateAllItem;
             HashSet<Eto.Drawing.Color> ecd;

@@ -16,10 +16,10 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
         internal Dictionary<string, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD> IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF;
         internal Dictionary<string, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD> secondaryNodesByName;
         private string filterText;
-        private List<string> selectedNames;
-        private List<string> expandedNames;
-        private List<string> addedNames;
-        private List<string> removedNames;
+        private List<string> POCPEFJJLAAJAOIHPPNFIGAMOMKPKAKJKBMN;
+        private List<string> MGMBAOMBAJDKFFOGMDOGMLAIEEACHGLNNOAP;
+        private List<string> GFJBJLPCONKBEMIFHFNAAKDCJPMOKLAGACIB;
+        private List<string> NHGPMCFKFIBOOKDFKILHPADOFLPNCKENPDLN;
         private MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD dragNode;
         private UITimer dragTimer;
         private COFMFMMPMIIFKNEFLEBEJKELEOPAFKDLFJPC dragImage;
@@ -80,7 +80,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
             return this.selectedIndex;
         }
 
-        internal void SetSelectedIndex(int index)
+        internal void GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(int index)
         {
             // The index is stored even when out of range; only a valid, non-null row gets its
             // context menu, otherwise the control's menu is cleared.
@@ -120,7 +120,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
             }
         }
 
-        internal int IndexOfNode(MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD target)
+        internal int POIDCLCKNLANIAEMAANKOOEBHNEHGFBACNCJ(MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD target)
         {
             int index = 0;
             MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD node = null;
@@ -152,7 +152,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
         }
 
         /// <summary>
-        /// Same search as IndexOfNode without the extra field check, so it returns the first row
+        /// Same search as POIDCLCKNLANIAEMAANKOOEBHNEHGFBACNCJ without the extra field check, so it returns the first row
         /// whose name and first parent's name match.
         /// </summary>
         internal int FindNodeIndex(MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD target)

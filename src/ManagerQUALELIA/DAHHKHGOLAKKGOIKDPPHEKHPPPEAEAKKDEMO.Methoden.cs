@@ -209,7 +209,7 @@ namespace ManagerQUALELIA
             string text;
 
             // Set symbols carry no numbers, so a one-letter text is measured instead.
-            if (this.symbol.SymbolTyp == GmsSymbolTyp.Set)
+            if (this.symbol.SymbolTyp == SymbolTypen.Set)
             {
                 return "N";
             }

@@ -7,7 +7,7 @@ using System.Runtime.CompilerServices;
 using System.Security;
 
 using static HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE;
-using static GmsManager;
+using GmsManager;
 
 namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 {

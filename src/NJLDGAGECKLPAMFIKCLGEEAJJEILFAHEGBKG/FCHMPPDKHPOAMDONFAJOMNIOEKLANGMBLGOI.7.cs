@@ -144,7 +144,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 			MCFKDOPDINADFLFEMGBKKHMKDDPKFDLJLEGM = cm;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void KontextMenueAktualisieren()
+		private void IIMOHCNCJABEIOGDMOJDGIEJPBCADPKJABHF()
 		{
 			// An unknown tab type builds nothing, and the previously stored menu stays in place.
 			switch (NGPKELJFBMCDPMMMEJLIPPICLEBJMONICMBG())

@@ -26,7 +26,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
                 DPMAEFDKGODIJMMEFNLGOCHKHDLHHEFJCPAE = BIFEIIEFGIINEBBMNKCCGGMDMBOEBKADPFOI;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]internal void Prepare(string a, bool b)
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]internal void KCHNAFEBDEHJOLODHDDBOBBIAFJGFPOOHIHG(string a, bool b)
 
             {
                 // The caption doubles as the image lookup key.

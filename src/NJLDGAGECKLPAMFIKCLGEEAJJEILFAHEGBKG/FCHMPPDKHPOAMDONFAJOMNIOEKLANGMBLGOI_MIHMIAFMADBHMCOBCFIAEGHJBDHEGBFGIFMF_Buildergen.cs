@@ -16,7 +16,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
             /// Disposal runs at most once; later calls return here because the flag below is
             /// already set.
             /// </summary>
-            [MethodImpl(MethodImplOptions.NoInlining)] private void DisposeResources(bool disposing)
+            [MethodImpl(MethodImplOptions.NoInlining)] private void PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB(bool disposing)
         {
             if (LABNJJILCIPFGEJOPPINHNMDCJNLGCDFOFLA)
                 {

@@ -265,7 +265,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 				compileOhneCallRadioButton.Enabled = false;
 			}
 
-			if (GmsManager.Base.FileSystem == GmsManager.FileSystemType.Windows)
+			if (GmsManager.Base.FileSystem == GmsManager.FileSystemEnum.Windows)
 			{
 				// The height is set only on Windows. It is one font height per table row, plus 1.5
 				// heading heights, plus the vertical padding. Example: 4 rows, a font height of

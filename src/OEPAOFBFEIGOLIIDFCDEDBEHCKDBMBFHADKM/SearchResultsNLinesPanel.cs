@@ -34,7 +34,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 		internal Eto.Forms.Panel contentPanel;
 		private Eto.Forms.UITimer searchTimer;
 		private Eto.Forms.ContextMenu resultContextMenu;
-		internal List<GmsManager.LstFileSuchWortStartEndeZeileNummerKlasse> searchResults;
+		internal List<GmsManager.LstFileSuchWortStartEndeZeileNummerKlasse> FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL;
 		private GmsManager.ErrorType timerError;
 		private Eto.Drawing.Size lastSize;
 		private bool isDisposed;
@@ -120,7 +120,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 			// has no syntax highlighting, or the selected index is outside the results.
 			if (!mainForm.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(currentFile)
 				|| !GmsManager.BaseUni.SteuerungsDateiInformationen.SyntaxHighlightingFiles.Contains(ext)
-				|| JBDFHLNNOMBNONCICMIANDJPDHICOBOEHEEH >= searchResults.Count
+				|| JBDFHLNNOMBNONCICMIANDJPDHICOBOEHEEH >= FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.Count
 				|| JBDFHLNNOMBNONCICMIANDJPDHICOBOEHEEH < 0)
 			{
 				searchTimer.Enabled = false;
@@ -129,7 +129,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 			}
 
 			ctt = mainForm.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[currentFile];
-			SearchResultListe = searchResults[JBDFHLNNOMBNONCICMIANDJPDHICOBOEHEEH];
+			SearchResultListe = FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL[JBDFHLNNOMBNONCICMIANDJPDHICOBOEHEEH];
 
 			// timerCounter is raised only after this method returns. A fresh start therefore sets
 			// the highlight on the second tick and finishes no earlier than the tick where the
@@ -226,8 +226,8 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 					// Oben is one more than the list index, hence the subtraction.
 					selection = KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI[0].Oben-1;
 					// These early returns also skip base.OnTextInput for this key.
-					if (selection >= searchResults.Count) return;
-					if (searchResults[selection].SuchWortPositionenStart.Count == 0) return;
+					if (selection >= FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.Count) return;
+					if (FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL[selection].SuchWortPositionenStart.Count == 0) return;
 
 					// The jump happens only when exactly one range covering a single row is
 					// selected.
@@ -235,7 +235,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 						&& KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI.Count == 1
 						&& KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI[0].Oben == KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI[0].Unten)
 					{
-						JumpToSearchResult(mainForm, searchResults, KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI[0].Oben-1, mainForm.NNIBHDJEGOLPBHONJBODNNCDBGHCGEGNPGMG().LLNLJPFPMENKKBBCMPFEAEPPPCKBHEAJHAEB, false, ref currentFile);
+						JumpToSearchResult(mainForm, FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL, KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI[0].Oben-1, mainForm.NNIBHDJEGOLPBHONJBODNNCDBGHCGEGNPGMG().LLNLJPFPMENKKBBCMPFEAEPPPCKBHEAJHAEB, false, ref currentFile);
 					}
 				}
 
@@ -262,7 +262,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 				// first visible index 10 gives 12.
 				listenNummer += FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA() - 1;
 
-				JumpToSearchResult(mainForm, searchResults, listenNummer, mainForm.NNIBHDJEGOLPBHONJBODNNCDBGHCGEGNPGMG().LLNLJPFPMENKKBBCMPFEAEPPPCKBHEAJHAEB, true, ref currentFile);
+				JumpToSearchResult(mainForm, FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL, listenNummer, mainForm.NNIBHDJEGOLPBHONJBODNNCDBGHCGEGNPGMG().LLNLJPFPMENKKBBCMPFEAEPPPCKBHEAJHAEB, true, ref currentFile);
 				args.Handled = true;
 			}
 			catch (Exception e)
@@ -286,11 +286,11 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 			// the result it opens stop agreeing. An empty sortOrder means the entries are shown in
 			// list order.
 			if (!KDNABPKJENABNFJPMNLLMMHJOJKPNHCDBPJJ)
-				ListIndex = searchResults.Count - ListIndex - 1;
+				ListIndex = FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.Count - ListIndex - 1;
 			if (sortOrder != null && sortOrder.Length != 0)
 				ListIndex = sortOrder[ListIndex];
 
-			SearchResultListe = searchResults[ListIndex];
+			SearchResultListe = FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL[ListIndex];
 
 			switch (Index)
 			{
@@ -379,9 +379,9 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 				NGKCAHDPNGDLFEEAICKGOBBLEPLFMABKDABL[column] = new String[0];
 			JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA = 1;
 
-			if (searchResults == null) return;
+			if (FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL == null) return;
 
-			JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA = searchResults.Count;
+			JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA = FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.Count;
 
 			if (EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK() < 0) return;
 
@@ -392,7 +392,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 				// null.
 				NGKCAHDPNGDLFEEAICKGOBBLEPLFMABKDABL[column] = new String[GmsManager.MathBase.Min(EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK(), JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA)];
 
-				MaxCalcIndex = GmsManager.MathBase.Min(FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA() + EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK(), searchResults.Count);
+				MaxCalcIndex = GmsManager.MathBase.Min(FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA() + EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK(), FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.Count);
 				for (int i = FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA(); i < MaxCalcIndex; i++)
 				{
 					try
@@ -415,8 +415,8 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 			bool setVisableScrollbar;
 			if (GmsManager.Base.FileSystem == GmsManager.FileSystemEnum.OS)
 				setVisableScrollbar = true;
-			else if (searchResults != null)
-				setVisableScrollbar = ((EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK()-2) < searchResults.Count);
+			else if (FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL != null)
+				setVisableScrollbar = ((EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK()-2) < FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.Count);
 			else
 				setVisableScrollbar = false;
 
@@ -428,15 +428,15 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 			}
 		}
 
-		internal List<GmsManager.LstFileSuchWortStartEndeZeileNummerKlasse> SetSearchResults(List<GmsManager.LstFileSuchWortStartEndeZeileNummerKlasse> LstFileSuchWortStartEndeZeileNummerListeIn, bool setVisableScrollbar, GmsManager.SearchReplaceNoneEnum gibtNeKartePos)
+		internal List<GmsManager.LstFileSuchWortStartEndeZeileNummerKlasse> DLDBCFJLODCKCOJIGNMDMPMIGHIOIPCKMJDD(List<GmsManager.LstFileSuchWortStartEndeZeileNummerKlasse> LstFileSuchWortStartEndeZeileNummerListeIn, bool setVisableScrollbar, GmsManager.SearchReplaceNoneEnum gibtNeKartePos)
 		{
 			// Setzt die SuchErgebnisse
-			searchResults = LstFileSuchWortStartEndeZeileNummerListeIn;
+			FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL = LstFileSuchWortStartEndeZeileNummerListeIn;
 			// A null list is stored and returned without touching the tab title or the grid.
-			if (searchResults == null) return searchResults;
+			if (FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL == null) return FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL;
 
-			tabSearchResults.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN = "Search Results: " + searchResults.Count;
-			if (gibtNeKartePos == GmsManager.SearchReplaceNoneEnum.Replace) tabSearchResults.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN = "Replacing... " + searchResults.Count + " entries left...";
+			tabSearchResults.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN = "Search Results: " + FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.Count;
+			if (gibtNeKartePos == GmsManager.SearchReplaceNoneEnum.Replace) tabSearchResults.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN = "Replacing... " + FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.Count + " entries left...";
 			tabSearchResults.KCHNAFEBDEHJOLODHDDBOBBIAFJGFPOOHIHG(tabSearchResults.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN, false);
 			tabSearchResults.OFFBOLEEKGLEMMDMEMJFMNNFHNIIKINPHOKB.FEFAKFFAPMEGGBCIKJBNMNIMKBLNACPFOMPK.Invalidate();
 
@@ -445,20 +445,20 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 			if (EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK() <= 0)
 			{
 				MCGDDEEKLEBBLMHHEONHPEBEJPGNAIOLNEOB(this, null);
-				if (EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK() <= 0) return searchResults;
+				if (EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK() <= 0) return FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL;
 			}
 
-			ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Maximum = searchResults.Count;
-			if (searchResults.Count > 0) ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.EAGANLCNJHAFOEOIEAKBNIEHCKKELEMBAJDB(PFBAPPDGPPGPKFFNPACMEIICNGLDCGEHBBFB() - 1);
+			ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Maximum = FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.Count;
+			if (FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.Count > 0) ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.EAGANLCNJHAFOEOIEAKBNIEHCKKELEMBAJDB(PFBAPPDGPPGPKFFNPACMEIICNGLDCGEHBBFB() - 1);
 
 			if (setVisableScrollbar)
-			SortSearchResults(searchResults, FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA(), true);
+			SortSearchResults(FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL, FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA(), true);
 			UpdateScrollbarVisibility();
 			PAOGJGGBPNFHIPKJIGOCEHOFEJHDFFINHHDN();
 			GMIJCOLAENOPEODFFDNMJLGLDGMMNEPOCMIM = Eto.Drawing.SystemColors.ControlDarkDark;
 			GICEGJBNAOCCBIINEGPMMPFEACLPGGOPKKLM();
 			CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Enabled = true;
-			return searchResults;
+			return FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL;
 		}
 
 		/// <summary>
@@ -669,7 +669,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 					&& listenNummer > -1
 					&& MPFLLONANIAACCHAAHILIFMAOFFKNBMFKAFI.X == args.Location.X
 					&& MPFLLONANIAACCHAAHILIFMAOFFKNBMFKAFI.Y == args.Location.Y
-					&& searchResults != null)
+					&& FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL != null)
 				{
 					_ = JBDFHLNNOMBNONCICMIANDJPDHICOBOEHEEH;
 					NBEBIGHMNBGELLFAENAOCLCAANEFGGIAMOAL(0);
@@ -682,7 +682,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 						KDNABPKJENABNFJPMNLLMMHJOJKPNHCDBPJJ = !KDNABPKJENABNFJPMNLLMMHJOJKPNHCDBPJJ;
 
 					sortColumn = listenNummer;
-					SortSearchResults(searchResults, listenNummer, true);
+					SortSearchResults(FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL, listenNummer, true);
 					PAOGJGGBPNFHIPKJIGOCEHOFEJHDFFINHHDN();
 					CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Enabled = true;
 				}

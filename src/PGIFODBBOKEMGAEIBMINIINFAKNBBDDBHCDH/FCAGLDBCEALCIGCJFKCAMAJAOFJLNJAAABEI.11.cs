@@ -130,7 +130,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         /// search runs before the replace.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void StartReplace(bool option, ReplaceType replaceType)
+        internal void BPBAIFLCNILHIEOEFMHEFCDLDNPPNGKCLEBF(bool option, ReplaceType replaceType)
         {
             if (DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
             {
@@ -287,9 +287,9 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                     if (!subDirectory.StartsWith("225") || subDirectory.Length > 5)
                     {
                         bool flag = true;
-                        // Folders whose name starts with a dot are skipped, except on a Unix
-                        // network share.
-                        if (FileSystem != FileSystemType.NetworkShareUnx)
+                        // Folders whose name starts with a dot are skipped, except under
+                        // Windows.
+                        if (FileSystem != FileSystemEnum.Windows)
                         {
                             int num = subDirectory.LastIndexOf(Path.DirectorySeparatorChar);
                             if (num > -1 && num < subDirectory.Length && subDirectory[num + 1] == '.')
@@ -330,7 +330,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         /// reached both from the folder or project and from the open files appears once.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private string[] GetFilesToSearch(NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG project, string fileName)
+        private string[] MNDEHNPALGBNIDOICGONFJDKBLLNEFCPPPFB(NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG project, string fileName)
         {
             HashSet<string> hashSet = new HashSet<string>(stringComparer);
             if (GJAHBDAGHOKIPNELOOBAFMHLDOMFEJCAKMIC != SearchType.OneFile && project != null)

@@ -23,7 +23,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
     internal partial class FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI : GmsManager.Base
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private bool ReportColumnHeader(IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH worker, ref DoWorkEventArgs args, DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO grid, int startColumn, int endColumn, int visibleCount)
+        private bool AMHMOAICKIEDKLJFFKOJJLPMNKNCPJBCBBHM(IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH worker, ref DoWorkEventArgs args, DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO grid, int startColumn, int endColumn, int visibleCount)
         {
             int[][] columnIndices = grid.IBDADGJLMLEAAJMIDOKEOLBEFGAEHPDEIEHN(GmsManager.ColumnRowsBoth.Col, startColumn, endColumn, visibleCount, ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM, ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.HHLIAODBKGLACMIJDABHCHFGDMKMOLPEOPJF, OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC);
             string[] headerCells;
@@ -59,7 +59,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
             string[] cells = new string[values.Length];
             // Sets carry membership, not quantities, so any non-zero value is shown as "Y" and
             // exactly 0 as "N".
-            if (FDGOALBEGMLBBLOPLFMNAHGOFLECBPKOOMEE.SymbolTyp == GmsManager.SymbolTypEnum.Set)
+            if (FDGOALBEGMLBBLOPLFMNAHGOFLECBPKOOMEE.SymbolTyp == GmsManager.SymbolTypen.Set)
             {
                 for (int index = 0; index < values.Length; index++)
                 {
@@ -86,7 +86,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private bool ReportSymbolValues(IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH worker, ref DoWorkEventArgs args, DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO grid, int startColumn, int startRow, int lastRow, int columnEnd)
+        private bool EKCENNAKGPMOCAIBCHOBOFDNKHIHNKIMOPOK(IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH worker, ref DoWorkEventArgs args, DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO grid, int startColumn, int startRow, int lastRow, int columnEnd)
         {
             bool rowFlag = false;
             // skipCombinations is passed by ref into the fill call, which may change it between
@@ -159,7 +159,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private bool ReportSymbolStructure(IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH worker, ref DoWorkEventArgs args)
+        private bool ICILHOPGJOLOFJEAJPKDMEGNOAABPGHHJBAD(IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH worker, ref DoWorkEventArgs args)
         {
             // The symbol list is expected at index 2 of the worker argument array.
             List<string> symbolNames = (List<string>)((object[])args.Argument)[2];

@@ -202,7 +202,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH {
         /// Liefert Änderungen vom Suchthread auf den UI-Thread
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void ReportColRowResults(System.Collections.Generic.List<GmsManager.GDXColRowLstSuchWortStartEndeZeileNummerKlasse> GDXLstSuchWortStartEndeZeileNummerListe, bool checkFile, bool replace)
+        private void FICKHEMOJHJKNDJBDBCDENNDEHKJEACDFFAK(System.Collections.Generic.List<GmsManager.GDXColRowLstSuchWortStartEndeZeileNummerKlasse> GDXLstSuchWortStartEndeZeileNummerListe, bool checkFile, bool replace)
         {
             // Hits are passed on together with a flag that says whether this run is a replace or a
             // plain search, so the same path serves both modes.
@@ -218,7 +218,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH {
         /// Liefert Änderungen vom Suchthread auf den UI-Thread
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void ReportValueResults(System.Collections.Generic.List<GmsManager.GDXValueLstSuchWortStartEndeZeileNummerKlasse> GDXValueLstSuchWortStartEndeZeileNummerListe, bool checkFile, bool replace)
+        private void PFDFMJCAMBMPGGAMOLBHAGGMNCNAOCBGJGJN(System.Collections.Generic.List<GmsManager.GDXValueLstSuchWortStartEndeZeileNummerKlasse> GDXValueLstSuchWortStartEndeZeileNummerListe, bool checkFile, bool replace)
         {
             OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().OAMOLJLJPEMAODJGMELNLDFLLILMHBJLOMBH.EGIFOIKOOOPJLHHDOABNEPGGPMJKMJBMKOHC(GDXValueLstSuchWortStartEndeZeileNummerListe, true, replace ? GmsManager.SearchReplaceNoneEnum.Replace : GmsManager.SearchReplaceNoneEnum.Search);
             OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().IGEKBKNBANNEKDAGEBDCJLDPLDBKFNBEBHAM.ADCDGPBFCGHLANBLEJJAHJNGLHLNJINJMNNL(HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().BANLDAFODGMGHGBKBCEKCDKFDOHECFFFJLJE);
@@ -228,7 +228,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH {
         /// Liefert Änderungen vom Suchthread auf den UI-Thread
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void ReportSymbolResults(System.Collections.Generic.List<GmsManager.GDXSymbolLstSuchWortStartEndeZeileNummerKlasse> GDXSymbolLstSuchWortStartEndeZeileNummerListe, bool checkFile, bool replace)
+        private void KDIPILHDALKPOODOFCFEMFNFGMFBJEGEEPEI(System.Collections.Generic.List<GmsManager.GDXSymbolLstSuchWortStartEndeZeileNummerKlasse> GDXSymbolLstSuchWortStartEndeZeileNummerListe, bool checkFile, bool replace)
         {
             HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().OAMOLJLJPEMAODJGMELNLDFLLILMHBJLOMBH.ECPEHEJIOCNGLHLNEPENLCJNBLPKFLPBBNNK(GDXSymbolLstSuchWortStartEndeZeileNummerListe, true, replace ? GmsManager.SearchReplaceNoneEnum.Replace : GmsManager.SearchReplaceNoneEnum.Search);
             HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().IGEKBKNBANNEKDAGEBDCJLDPLDBKFNBEBHAM.ADCDGPBFCGHLANBLEJJAHJNGLHLNJINJMNNL(HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().BANLDAFODGMGHGBKBCEKCDKFDOHECFFFJLJE);

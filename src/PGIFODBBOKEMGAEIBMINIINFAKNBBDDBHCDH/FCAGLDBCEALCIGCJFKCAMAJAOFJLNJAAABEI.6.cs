@@ -223,7 +223,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                 IPNNFPMONCMBAOCMAPOCEAJODDODLFNAKAGF = ALFGGOKKEJPPCGDFIEEKOLOBNEPKLBDEHJLP.Text;
                 // The cached matches are reused only if they were found for the same search text
                 // and are non-empty; otherwise a fresh replace-all runs on the current document.
-                if (MEAILNLGLKENPKMDDIGKMIMAJEEGABNCLMJL()
+                if (SearchSettingsUnchanged()
                     && LAKGEIKPHFMFMAJBFOBDPMMICCMGHPOADNAM != null
                     && LLNLJPFPMENKKBBCMPFEAEPPPCKBHEAJHAEB == BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Text
                     && LAKGEIKPHFMFMAJBFOBDPMMICCMGHPOADNAM.Count != 0)

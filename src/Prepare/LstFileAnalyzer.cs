@@ -5,14 +5,14 @@ namespace Prepare
     using System.ComponentModel;
     using System.Runtime.CompilerServices;
 
-    internal class LstFileAnalyzer
+    internal partial class CDAJEBHHICLHBKPLBIHMOAMGMAOAFMJNGAMK
     {
-        private Helpers.SourceFileCache sourceFileCache;
+        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE sourceFileCache;
         private Dictionary<string, IncludeState> includeStates;
         internal GmsManager.IncludeFileNumberPerLineNumberStruct[] IncludeFileNumberPerLine;
-        internal Dictionary<string, GmsManager.FilPositionenInDateiStruct> FilePositions;
+        internal Dictionary<string, GmsManager.FilPositionenInDateiStruct> EGFKCAGAKKPLPPKDOKNJNBOFKNKBENCKAJKG;
         private Dictionary<int, string> fileNameByLineIndex;
-        internal Dictionary<string, int> LineIndexByFileName;
+        internal Dictionary<string, int> PAEMFHEHNIDGNMDIMPDKAOILEDOKIKJBPAOD;
         private List<string> resolvedFileNames;
         internal string[] FileNamePerLine;
 
@@ -62,11 +62,11 @@ namespace Prepare
         {
           // FilPositionenInDateiStruct is a struct, so the modified copy must be written back; the
           // lists are shared references, but this keeps the pattern consistent.
-          GmsManager.FilPositionenInDateiStruct filPositionenInDateiStruct = this.FilePositions[fileKey];
+          GmsManager.FilPositionenInDateiStruct filPositionenInDateiStruct = this.EGFKCAGAKKPLPPKDOKNJNBOFKNKBENCKAJKG[fileKey];
           filPositionenInDateiStruct.PositionenCallsInDateiStartListe.Add(startLineInFile);
           filPositionenInDateiStruct.PositionenCallsAbsolutStartListe.Add(absoluteStart);
           filPositionenInDateiStruct.PositionenCallsAbsolutEndeListe.Add(absoluteEnd);
-          this.FilePositions[fileKey] = filPositionenInDateiStruct;
+          this.EGFKCAGAKKPLPPKDOKNJNBOFKNKBENCKAJKG[fileKey] = filPositionenInDateiStruct;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -84,7 +84,7 @@ namespace Prepare
           filPositionenInDateiStruct.PositionenCallsAbsolutStartListe = new List<int>();
           filPositionenInDateiStruct.PositionenCallsAbsolutEndeListe = new List<int>();
           filPositionenInDateiStruct.CalledByDateiName = callDateiName;
-          this.FilePositions.Add(KeyCallDateiName, filPositionenInDateiStruct);
+          this.EGFKCAGAKKPLPPKDOKNJNBOFKNKBENCKAJKG.Add(KeyCallDateiName, filPositionenInDateiStruct);
           // The first file listed at a line index wins; it becomes the parent name for lines that
           // point back to that index.
           if (!this.fileNameByLineIndex.ContainsKey(lineIndex))
@@ -116,13 +116,13 @@ namespace Prepare
               }
               // The listing has a fixed column layout: the file reference starts at column 55, so
               // a line shorter than 55 characters throws and is logged by the outer handler.
-              string s = Helpers.IncludeResolver.Resolve(this.sourceFileCache, dumpPath, assemblyName, lin.Substring(55));
+              string s = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.LLECCKFFJGPODBMDJBFJKMECNDMAIKDJGJDA(this.sourceFileCache, dumpPath, assemblyName, lin.Substring(55));
               if (s != null)
               {
                 outLstFileSourceFileCodeReferencedByTestCase.Add(s);
                 if (r_ActionAnalyzeErrorsIntensive)
                 {
-                  s = Helpers.PathNames.Normalize(dumpPath, assemblyName, s);
+                  s = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.GEJFCAIKEIJCDKPOBOHOHFMFLJPCLGELNPJG(dumpPath, assemblyName, s);
                   // Listing columns are one-based: columns 0-5 hold the line number, 21-26 the
                   // parent line, 27-35 the start line within the file, 36-44 and 45-53 the
                   // absolute start and end. All are shifted to zero-based here.
@@ -147,7 +147,7 @@ namespace Prepare
                         this.AddCallPositions(this.fileNameByLineIndex[parentLineIndex], startLin, absStart, absEnd);
                       // A file seen again only adds call positions to its parent; its own entry
                       // keeps the first call's position and caller.
-                      if (!this.FilePositions.ContainsKey(s))
+                      if (!this.EGFKCAGAKKPLPPKDOKNJNBOFKNKBENCKAJKG.ContainsKey(s))
                         this.AddFilePosition(s, parentLineIndex == -1 ? (string) null : this.fileNameByLineIndex[parentLineIndex], lineIndex, absStart, absEnd);
                     }
                   }
@@ -183,10 +183,10 @@ namespace Prepare
                   HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object) ex, (object) "Error 1252", GmsManager.Severity.Normal, false);
                 }
               }
-              string s = Helpers.IncludeResolver.Resolve(this.sourceFileCache, dumpPath, assemblyName, lin.Substring(55));
+              string s = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.LLECCKFFJGPODBMDJBFJKMECNDMAIKDJGJDA(this.sourceFileCache, dumpPath, assemblyName, lin.Substring(55));
               if (s != null)
               {
-                s = Helpers.PathNames.Normalize(dumpPath, assemblyName, s);
+                s = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.GEJFCAIKEIJCDKPOBOHOHFMFLJPCLGELNPJG(dumpPath, assemblyName, s);
                 // Both sides are normalized so the comparison matches the form used for the target
                 // name.
                 if (s == targetFileName)
@@ -212,7 +212,7 @@ namespace Prepare
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal bool AnalyzeLstFile(
+        internal bool IAFLCKOHKCHNCBDFLLLEMIOBPHGFGPKJPIDG(
           ref DoWorkEventArgs e,
           string FileLstLog,
           string dumpPath,
@@ -224,7 +224,7 @@ namespace Prepare
           // All result collections are rebuilt on each call, so a second analysis does not mix
           // with earlier data.
           outLstFileSourceFileCodeReferencedByTestCase = new HashSet<string>(GmsManager.Base.stringComparer);
-          this.FilePositions = new Dictionary<string, GmsManager.FilPositionenInDateiStruct>(GmsManager.Base.stringComparer);
+          this.EGFKCAGAKKPLPPKDOKNJNBOFKNKBENCKAJKG = new Dictionary<string, GmsManager.FilPositionenInDateiStruct>(GmsManager.Base.stringComparer);
           this.includeStates = new Dictionary<string, IncludeState>(GmsManager.Base.stringComparer);
           // Seeded with one empty entry so that index 0 stands for "no parent" in the parent
           // lookup.
@@ -234,24 +234,24 @@ namespace Prepare
           };
           this.fileNameByLineIndex = new Dictionary<int, string>();
           string[] array;
-          if (!TextFiles.Reader.TryReadLines((object) FileLstLog, out array))
+          if (!IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.PIDHKMFFLPDGOHDIMOBHONFNPEJDNGMHLBEF(FileLstLog, out array))
             return false;
           this.FileNamePerLine = new string[array.Length];
           for (int i = 0; i < array.Length; ++i)
           {
             // On cancellation the method reports success and leaves the results partly filled;
-            // LineIndexByFileName is not rebuilt in that case.
+            // PAEMFHEHNIDGNMDIMPDKAOILEDOKIKJBPAOD is not rebuilt in that case.
             if (e.Cancel)
               return true;
             this.ProcessLstLine(array[i], dumpPath, assemblyName, LstFileFehlerStartEndeZeileNummerJeDateiNameDictFixed, r_ActionAnalyzeErrorsIntensive, ref outLstFileSourceFileCodeReferencedByTestCase);
           }
-          this.LineIndexByFileName = new Dictionary<string, int>();
+          this.PAEMFHEHNIDGNMDIMPDKAOILEDOKIKJBPAOD = new Dictionary<string, int>();
           // Inverts the line-to-file map, keeping the first line index encountered for each file
           // name.
           foreach (KeyValuePair<int, string> keyValuePair in this.fileNameByLineIndex)
           {
-            if (!this.LineIndexByFileName.ContainsKey(keyValuePair.Value))
-              this.LineIndexByFileName.Add(keyValuePair.Value, keyValuePair.Key);
+            if (!this.PAEMFHEHNIDGNMDIMPDKAOILEDOKIKJBPAOD.ContainsKey(keyValuePair.Value))
+              this.PAEMFHEHNIDGNMDIMPDKAOILEDOKIKJBPAOD.Add(keyValuePair.Value, keyValuePair.Key);
           }
           // Released after the inversion; it is only needed while lines are being processed.
           this.fileNameByLineIndex = (Dictionary<int, string>) null;
@@ -270,9 +270,9 @@ namespace Prepare
           try
           {
             string[] array;
-            if (!TextFiles.Reader.TryReadLines((object) FileLstLog, out array))
+            if (!IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.PIDHKMFFLPDGOHDIMOBHONFNPEJDNGMHLBEF(FileLstLog, out array))
               return;
-            // Uses the same resolvedFileNames list as AnalyzeLstFile without resetting it, so
+            // Uses the same resolvedFileNames list as IAFLCKOHKCHNCBDFLLLEMIOBPHGFGPKJPIDG without resetting it, so
             // parent indices only line up if the list starts out holding just its initial entry.
             for (int index = 0; index < array.Length; ++index)
               this.CollectIncludingFiles(file_analyzeStatsLog, array[index], dumpPath, assemblyName, ref outAuProGurDictFixed);
@@ -296,7 +296,7 @@ namespace Prepare
           [MethodImpl(MethodImplOptions.NoInlining)]
           public IncludeState()
           {
-            RuntimeSupport.Guard.Check();
+            IEBOKFAHKNFPLENCOLNAGAOKOMKHCGNCGCLH.HJMGNBHJIPEDBEMKCIKHKNOIADCBLHJNPHCJ.GEOIOOOGDNEAMNBLBNFCLBBMECFOMAEDJONP();
           }
         }
     }

@@ -1,4 +1,4 @@
-namespace StringSorting
+namespace GmsManager
 {
     using System;
     using System.Runtime.CompilerServices;
@@ -114,7 +114,7 @@ namespace StringSorting
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int[] SortIndices(object strings, object indices)
+        internal static int[] Sort(object strings, object indices)
         {
             // Only the copy is read, so the caller's array stays unchanged. The positions in
             // indices are rearranged in place and must start as valid indexes into strings.

@@ -205,7 +205,7 @@ namespace TalroDor
             // Outside case-sensitive file systems, the second character of the path is dropped.
             // Offset 1 shifts each separator index found in the untouched path to match. For
             // example, "C:\a\b" has separators at 2 and 4, which become 1 and 3, giving "C_a_b".
-            if (GmsManager.Base.FileSystem == GmsManager.FileSystems.CaseSensitive)
+            if (GmsManager.Base.FileSystem != GmsManager.FileSystemEnum.Windows)
             {
                 chars = ((string)path).ToCharArray();
             }

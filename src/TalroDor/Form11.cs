@@ -137,11 +137,11 @@ namespace TalroDor
 
                 GetSearchBar().SearchPanel.Visible = GmsManager.BaseUni.SteuerungsDateiInformationen.ShowSearchOnTopGMSTrue;
 
-                if (GmsManager.Base.FileSystem == GmsManager.FileSystemKind.Default)
+                if (GmsManager.Base.FileSystem == GmsManager.FileSystemEnum.Windows)
                 {
                     if (GmsManager.BaseUni.SteuerungsDateiInformationen.ShowSearchOnTopGMSTrue)
                     {
-                        // Under the default file system the search box gives up the button's width
+                        // Under Windows the search box gives up the button's width
                         // while the button sits beside it. With a box 200 wide and a button 30
                         // wide, the box becomes 170. The same width comes back when the option is
                         // turned off, so these two branches must stay paired or the box drifts on

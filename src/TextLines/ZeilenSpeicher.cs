@@ -85,9 +85,9 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
             char Trenner;
             int Trennerlaenge;
 
-            // Under the operating-system file system a line ends in a two-character break found by
-            // its first character; otherwise a single newline.
-            if (gms.FileSystem == GmsManager.FileSystem.OperatingSystem) { Trenner = '\r'; Trennerlaenge = 2; } else { Trenner = '\n'; Trennerlaenge = 1; }
+            // Under Windows a line ends in a two-character break found by its first character;
+            // otherwise a single newline.
+            if (gms.FileSystem == GmsManager.FileSystemEnum.Windows) { Trenner = '\r'; Trennerlaenge = 2; } else { Trenner = '\n'; Trennerlaenge = 1; }
 
             while (Suchposition < Zeilentext.Length) {
                 int antrefferposition = Zeilentext.IndexOf(Trenner, Suchposition);

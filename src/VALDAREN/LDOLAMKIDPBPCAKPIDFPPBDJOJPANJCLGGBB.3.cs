@@ -65,7 +65,7 @@ namespace VALDAREN
             string[] array3;
             // Lines are split on a carriage return off Windows and on CR LF on Windows, so pasted
             // text with the other line ending stays as a single line or keeps a stray character.
-            if (((FileSystemBase)global::GmsManager.Base.FileSystem).platform != FileSystemBase.platformenum.Windows)
+            if (global::GmsManager.Base.FileSystem != global::GmsManager.FileSystemEnum.Windows)
             {
                 array3 = new string[1] { "\r" };
             }

@@ -136,7 +136,7 @@ namespace VALDAREN {
                     names[nameIndex] = new string[] { FDMNCAEEEBMPCHNLMBAHGOKLJIEIJECPGGFP.OriginalZeilenOderSpaltenNamen[nameIndex][0], FDMNCAEEEBMPCHNLMBAHGOKLJIEIJECPGGFP.VeraenderteZeilenOderSpaltenNamen[nameIndex][0] };
                 }
                 switch (FDMNCAEEEBMPCHNLMBAHGOKLJIEIJECPGGFP.columnRowBoth) {
-                    case GmsManager.ColumnRowBoth.isSpalte:
+                    case GmsManager.ColumnRowsBoth.Column:
                         // For a column, the values are passed as two parallel arrays. Array 0 is
                         // all zeros and array 1 holds the changed values, so values 3 and 5 give
                         // {0,0} and {3,5}.

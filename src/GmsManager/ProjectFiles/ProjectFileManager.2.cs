@@ -1,13 +1,14 @@
 #pragma warning disable 1591, 0109, 0114, 0108, 0169, 0414, 0219, 0168, 1574, 0067, 1572, 0105, 0162
 
 using System;
+using GmsManager;
 using System.Collections.Generic;
 using System.IO;
 using System.Globalization;
 
-namespace GmsManager.ProjectFiles
+namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-	internal partial class ProjectFileManager
+	internal partial class BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP
 	{
 		/// <summary>
 		/// Reads ProjectControl.ini in ControlFolder, the counterpart of SaveControlFile: every
@@ -20,14 +21,14 @@ namespace GmsManager.ProjectFiles
 		internal ErrorType LoadControlFile()
 		{
 			SteuerungsDateiInformationenStruct settings = new SteuerungsDateiInformationenStruct();
-			ResetSettings(ref settings, ResetTabType.All);
+			LPNNBIHIMKNNMCJLLNLIELPPKPJBGOBMHBHK(ref settings, ResetTabType.All);
 			settings.LicenceFiles = new List<string>();
 			settings.LetzteProjektDateien = new List<string>();
 			settings.SelectedSubSystemPerComponent = new Dictionary<string, string>();
 			settings.SyntaxHighlightingFiles = new HashSet<string>(StringComparer.InvariantCultureIgnoreCase);
 			settings.SelectedExtensions = new HashSet<string>(GmsManager.Base.stringComparer);
 			settings.MinMaxMeanWerte = new string[0];
-			CurrentLicenseFile = null;
+			BLJAKFGLGOFPAPBOPKKEPOELANCJBGPLIJHM = null;
 			// FontSizePlus is written only when nonzero.
 			Eto.Drawing.Fonts.FontSizePlus = 0;
 
@@ -48,7 +49,7 @@ namespace GmsManager.ProjectFiles
 			}
 			catch (Exception ex)
 			{
-				ErrorMessages.Show(ex, "Error reading the control file " + controlFile, Severity.critical, true);
+				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error reading the control file " + controlFile, Severity.critical, true);
 				BaseUni.SteuerungsDateiInformationen = settings;
 				return ErrorType.FileError;
 			}
@@ -164,7 +165,7 @@ namespace GmsManager.ProjectFiles
 				case "GridSystem.ShowAbsoluteDifference": settings.ShowAbsoluteDifferenceTrue = bool.Parse(value); return;
 				case "GridSystem.ShowRelativeDifference": settings.ShowRelativeChangeTrue = bool.Parse(value); return;
 				case "LicenseFile":
-				if (CurrentLicenseFile == null) CurrentLicenseFile = value;
+				if (BLJAKFGLGOFPAPBOPKKEPOELANCJBGPLIJHM == null) BLJAKFGLGOFPAPBOPKKEPOELANCJBGPLIJHM = value;
 				settings.LicenceFiles.Add(value);
 				return;
 				case "LastCalledProjectFiles":

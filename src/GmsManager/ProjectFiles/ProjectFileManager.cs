@@ -1,6 +1,7 @@
 #pragma warning disable 1591, 0109, 0114, 0108, 0169, 0414, 0219, 0168, 1574, 0067, 1572, 0105, 0162
 
 using System;
+using GmsManager;
 using System.Text;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,20 +11,20 @@ using System.Reflection;
 using System.Globalization;
 using Eto.Drawing;
 
-namespace GmsManager.ProjectFiles
+namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-	internal partial class ProjectFileManager : GmsManager.Base
+	internal partial class BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP : GmsManager.Base
 	{
 		#region members
 
-		private MainForm mainForm;
-		internal Dictionary<string, string> CommandLineOptionsPerMotherFile;
-		internal Dictionary<string, Color> ColorPerMotherFile;
-		internal List<MutterdateiNameUndSubdateiNameStruct> MotherAndSubFiles;
-		internal List<MutterdateiNameUndSubdateiNameStruct> AssociatedFiles;
+		private KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm;
+		internal Dictionary<string, string> CFBNEOFAABKJGIEBBPKEJAOJHCGFHDPEHMMH;
+		internal Dictionary<string, Color> OGELGFAFFBAODMHNJKANOPMLBLICABKDJBOM;
+		internal List<MutterdateiNameUndSubdateiNameStruct> POPKIAMIADJOFNOJIBCDGKAKMEGHNCALKDJL;
+		internal List<MutterdateiNameUndSubdateiNameStruct> JAHLGDLFPEBCNLILNFKJAHOFLIMJCCPKAJBJ;
 		internal List<DateiNameUndPositionImFileStruct> FilePositions;
-		internal List<string> GdxFiles;
-		internal string LastOpenedFileName;
+		internal List<string> CAGKEBCLPILAPHJEIHECDNFBAELBENDCAMNP;
+		internal string LBBFOBFOICGJGHOGEGIBNLBAIPEIMHIPJDNA;
 		private FileStream projectFileStream;
 		/// <summary>
 		/// This reader stays open between load and save and holds the project file opened with
@@ -42,8 +43,8 @@ namespace GmsManager.ProjectFiles
 		private int value5;
 		private int value6;
 		internal string ControlFolder;
-		internal string ProjectFileName;
-		internal string CurrentLicenseFile;
+		internal string ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE;
+		internal string BLJAKFGLGOFPAPBOPKKEPOELANCJBGPLIJHM;
 
 		#endregion
 
@@ -79,7 +80,7 @@ namespace GmsManager.ProjectFiles
 		/// Resets only the group named by tab, or every group for All; settings outside these
 		/// groups keep their values. Passed by ref so the caller's value receives the changes.
 		/// </summary>
-		internal static void ResetSettings(ref SteuerungsDateiInformationenStruct settings, ResetTabType tab)
+		internal static void LPNNBIHIMKNNMCJLLNLIELPPKPJBGOBMHBHK(ref SteuerungsDateiInformationenStruct settings, ResetTabType tab)
 		{
 			#region Reset Tab1
 
@@ -324,7 +325,7 @@ namespace GmsManager.ProjectFiles
 			// and five entries; the insert makes 6, RemoveAt(5) drops the oldest and leaves 5.
 			if (BaseUni.SteuerungsDateiInformationen.LetzteProjektDateien.Count > maxRecentProjectFiles) BaseUni.SteuerungsDateiInformationen.LetzteProjektDateien.RemoveAt(maxRecentProjectFiles) ;
 
-			ProjectFileName = projectFile ;
+			ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE = projectFile ;
 		}
 
 		/// <summary>
@@ -332,9 +333,9 @@ namespace GmsManager.ProjectFiles
 		/// CancelError on Cancel, FileError on Yes, and none after clearing the folder on any other
 		/// answer.
 		/// </summary>
-		internal ErrorType PrepareRecoveryFolder(string recoveryRoot, string projectFile, out string recoveryFolder)
+		internal ErrorType FDAEJBFFGJOBBMODOPKFKCDPALMFKNLKIOHF(string recoveryRoot, string projectFile, out string recoveryFolder)
 		{
-			recoveryFolder = Path.Combine(recoveryRoot, FileNameTools.DateiVerschnitt(projectFile).Substring(0, projectFile.Length - 4));
+			recoveryFolder = Path.Combine(recoveryRoot, FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.GIPMDIJJMPPGOLLGHKEBKILNJDGONIOCDFGD(projectFile).Substring(0, projectFile.Length - 4));
 
 			if (!System.IO.Directory.Exists(recoveryFolder))
 			{
@@ -349,12 +350,12 @@ namespace GmsManager.ProjectFiles
 				return ErrorType.none;
 			}
 
-			CustomMessageBox messagebox = new CustomMessageBox("It seems as if a crash has occured in the last session.\nWould you like GMS-Manager to restore the recovery files?", 
+			MNOJPDGMCPJEDNLLBLGHBCECNMCMOEAMECFI messagebox = new MNOJPDGMCPJEDNLLBLGHBCECNMCMOEAMECFI("It seems as if a crash has occured in the last session.\nWould you like GMS-Manager to restore the recovery files?", 
 				"GMS-Manager recovery", false, false) ;
 
 			GmsManager.ThreadingExtensions.SyncWithUI(mainForm, () => { messagebox.ShowModal(mainForm); });
 
-			if (messagebox.Result == YesNoAllCancel.Cancel)
+			if (messagebox.MPOMFJCBGPDHJBLJOEJIGLEOLADFJMJAHPPG == YesNoAllCancel.Cancel)
 			{
 				// Cancel also releases the held project file reader.
 				if ((object)projectFileReader != null) projectFileReader.Close();
@@ -362,7 +363,7 @@ namespace GmsManager.ProjectFiles
 			}
 
 			// Yes leaves all recovery files in place.
-			if (messagebox.Result == YesNoAllCancel.Yes) return ErrorType.FileError;
+			if (messagebox.MPOMFJCBGPDHJBLJOEJIGLEOLADFJMJAHPPG == YesNoAllCancel.Yes) return ErrorType.FileError;
 
 			// Any other answer discards recovery data. Errors deleting subfolders are swallowed; a
 			// failing .gms delete throws out of this method.
@@ -434,7 +435,7 @@ namespace GmsManager.ProjectFiles
 		/// comma-separated, in Encoding.Default. Optional lines are left out when empty, false or
 		/// zero, so reading must fall back to defaults for them.
 		/// </summary>
-		internal void SaveControlFile(string projectFile)
+		internal void DBHFMHFCADGBJBHDDDNKGDMGBDIJMBPGGHJC(string projectFile)
 		{
 			List<string> lines = new List<string>();
 
@@ -612,15 +613,15 @@ namespace GmsManager.ProjectFiles
 
 			// Current licence file first, then the other listed ones that still exist, so missing
 			// files drop out of the saved list.
-			if (CurrentLicenseFile != null)
+			if (BLJAKFGLGOFPAPBOPKKEPOELANCJBGPLIJHM != null)
 			{
-				lines.Add("LicenseFile " + CurrentLicenseFile);
+				lines.Add("LicenseFile " + BLJAKFGLGOFPAPBOPKKEPOELANCJBGPLIJHM);
 			}
 			if ((object)BaseUni.SteuerungsDateiInformationen.LicenceFiles != null)
 			{
 				for (int index = 0; index < BaseUni.SteuerungsDateiInformationen.LicenceFiles.Count; index++)
 				{
-					if (BaseUni.SteuerungsDateiInformationen.LicenceFiles[index] != CurrentLicenseFile && File.Exists(BaseUni.SteuerungsDateiInformationen.LicenceFiles[index]))
+					if (BaseUni.SteuerungsDateiInformationen.LicenceFiles[index] != BLJAKFGLGOFPAPBOPKKEPOELANCJBGPLIJHM && File.Exists(BaseUni.SteuerungsDateiInformationen.LicenceFiles[index]))
 					{
 						lines.Add("LicenseFile " + BaseUni.SteuerungsDateiInformationen.LicenceFiles[index]);
 					}
@@ -693,17 +694,17 @@ namespace GmsManager.ProjectFiles
 			return false;
 		}
 
-		internal ErrorType LoadProjectFile(string projectFile)
+		internal ErrorType KEODFCIJPBDLPAOBLFAMIAGPPBOLMEOBFDOK(string projectFile)
 		{
-			LastOpenedFileName = null;
+			LBBFOBFOICGJGHOGEGIBNLBAIPEIMHIPJDNA = null;
 			// All lists are replaced before reading; if reading fails midway they keep what was
 			// read up to that point.
-			CommandLineOptionsPerMotherFile = new Dictionary<string, string>();
-			ColorPerMotherFile = new Dictionary<string, Color>();
-			MotherAndSubFiles = new List<MutterdateiNameUndSubdateiNameStruct>();
-			AssociatedFiles = new List<MutterdateiNameUndSubdateiNameStruct>();
+			CFBNEOFAABKJGIEBBPKEJAOJHCGFHDPEHMMH = new Dictionary<string, string>();
+			OGELGFAFFBAODMHNJKANOPMLBLICABKDJBOM = new Dictionary<string, Color>();
+			POPKIAMIADJOFNOJIBCDGKAKMEGHNCALKDJL = new List<MutterdateiNameUndSubdateiNameStruct>();
+			JAHLGDLFPEBCNLILNFKJAHOFLIMJCCPKAJBJ = new List<MutterdateiNameUndSubdateiNameStruct>();
 			FilePositions = new List<DateiNameUndPositionImFileStruct>();
-			GdxFiles = new List<string>();
+			CAGKEBCLPILAPHJEIHECDNFBAELBENDCAMNP = new List<string>();
 			HashSet<Color> usedColors = new HashSet<Color>();
 
 			try
@@ -751,11 +752,11 @@ namespace GmsManager.ProjectFiles
 								// The colour is taken before the duplicate check, so a repeated
 								// mother line still marks a palette colour as used.
 								Color color = NextMotherFileColor(ref usedColors, parts[1]);
-								if (!ColorPerMotherFile.ContainsKey(motherFile))
+								if (!OGELGFAFFBAODMHNJKANOPMLBLICABKDJBOM.ContainsKey(motherFile))
 								{
-									ColorPerMotherFile.Add(motherFile, color);
-									CommandLineOptionsPerMotherFile.Add(motherFile, parts[2]);
-									MotherAndSubFiles.Add(new MutterdateiNameUndSubdateiNameStruct(motherFile, motherFile));
+									OGELGFAFFBAODMHNJKANOPMLBLICABKDJBOM.Add(motherFile, color);
+									CFBNEOFAABKJGIEBBPKEJAOJHCGFHDPEHMMH.Add(motherFile, parts[2]);
+									POPKIAMIADJOFNOJIBCDGKAKMEGHNCALKDJL.Add(new MutterdateiNameUndSubdateiNameStruct { MutterdateiName = motherFile, SubdateiName = motherFile });
 								}
 							}
 							// Eleven parts make a full mother line: name, colour, options,
@@ -766,7 +767,7 @@ namespace GmsManager.ProjectFiles
 							{
 								// This goes onto the last entry of MotherAndSubFiles, which is
 								// this mother file only if it was added just above.
-								MotherAndSubFiles[MotherAndSubFiles.Count-1].Comments = new CommentsStruct(parts[3][0], parts[4] == "True", parts[5], parts[6] == "True", parts[7], parts[8], parts[9], parts[10]);
+								POPKIAMIADJOFNOJIBCDGKAKMEGHNCALKDJL[POPKIAMIADJOFNOJIBCDGKAKMEGHNCALKDJL.Count-1].Comments = new CommentsStruct { CommentFirstPlaceChar = parts[3][0], CommentEOLTrue = parts[4] == "True", CommentEOLString = parts[5], CommentILTrue = parts[6] == "True", CommentILStartString = parts[7], CommentILEndeString = parts[8], RegionStartString = parts[9], RegionEndString = parts[10] };
 							}
 							break;
 
@@ -775,41 +776,41 @@ namespace GmsManager.ProjectFiles
 							{
 								// A pair with equal names is skipped because that mother file was
 								// already added from its mother line.
-								if (parts[0] != parts[1]) MotherAndSubFiles.Add(new MutterdateiNameUndSubdateiNameStruct(parts[0], parts[1]));
+								if (parts[0] != parts[1]) POPKIAMIADJOFNOJIBCDGKAKMEGHNCALKDJL.Add(new MutterdateiNameUndSubdateiNameStruct { MutterdateiName = parts[0], SubdateiName = parts[1] });
 							}
 							else
 							{
 								// A line without separator is a control file with no mother file,
 								// the form SaveProjectFile writes for such entries.
-								MotherAndSubFiles.Add(new MutterdateiNameUndSubdateiNameStruct(null, fileLine));
+								POPKIAMIADJOFNOJIBCDGKAKMEGHNCALKDJL.Add(new MutterdateiNameUndSubdateiNameStruct { MutterdateiName = null, SubdateiName = fileLine });
 							}
 							break;
 
 							case ProjectFileSection.AssociatedFiles:
 							if (parts.Length > 1 && parts[0] != parts[1])
 							{
-								AssociatedFiles.Add(new MutterdateiNameUndSubdateiNameStruct(parts[0], parts[1]));
+								JAHLGDLFPEBCNLILNFKJAHOFLIMJCCPKAJBJ.Add(new MutterdateiNameUndSubdateiNameStruct { MutterdateiName = parts[0], SubdateiName = parts[1] });
 							}
 							break;
 
 							case ProjectFileSection.LastOpenedFile:
 							// Each line here overwrites the previous one, so the last line before
 							// the next marker wins.
-							LastOpenedFileName = fileLine;
+							LBBFOBFOICGJGHOGEGIBNLBAIPEIMHIPJDNA = fileLine;
 							break;
 
 							// Reached in the GDX section, where each line is taken as one GDX
 							// path.
 							default:
-							GdxFiles.Add(fileLine);
+							CAGKEBCLPILAPHJEIHECDNFBAELBENDCAMNP.Add(fileLine);
 							break;
 						}
 
 						// Drops an entry whose mother name is the empty string, such as a mother
 						// line starting with the separator. Entries with a null mother name stay.
-						if (MotherAndSubFiles.Count > 0 && MotherAndSubFiles[MotherAndSubFiles.Count-1].MutterdateiName == "")
+						if (POPKIAMIADJOFNOJIBCDGKAKMEGHNCALKDJL.Count > 0 && POPKIAMIADJOFNOJIBCDGKAKMEGHNCALKDJL[POPKIAMIADJOFNOJIBCDGKAKMEGHNCALKDJL.Count-1].MutterdateiName == "")
 						{
-							MotherAndSubFiles.RemoveAt(MotherAndSubFiles.Count-1);
+							POPKIAMIADJOFNOJIBCDGKAKMEGHNCALKDJL.RemoveAt(POPKIAMIADJOFNOJIBCDGKAKMEGHNCALKDJL.Count-1);
 						}
 					}
 				}
@@ -824,7 +825,7 @@ namespace GmsManager.ProjectFiles
 			}
 			catch (Exception ex) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error: the project file " + projectFile + " is used by another instance of GMS-Manager. Please choose another project file or create a new one.", Severity.critical, true); projectFileReader.Close(); return ErrorType.FileError; }
 
-			ProjectFileName = projectFile ;
+			ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE = projectFile ;
 
 			return ErrorType.none;
 		}
@@ -853,9 +854,9 @@ namespace GmsManager.ProjectFiles
 			string folder = ProjectFolderFromArguments(arguments);
 
 			if (!System.IO.Directory.Exists(folder)) System.IO.Directory.CreateDirectory(folder) ;
-			ProjectFileName = ProjectFileNames.CreateUniqueFileName(folder, "Project", ".gmp", out string uniqueName);
+			ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE = ProjectFileNames.CreateUniqueFileName(folder, "Project", ".gmp", out string uniqueName);
 
-			if (ProjectFileName == null) return;
+			if (ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE == null) return;
 
 			List<string> modelFiles = new List<string>(), gdxFiles = new List<string>(), projectLines;
 			HashSet<Color> usedColors;
@@ -882,7 +883,7 @@ namespace GmsManager.ProjectFiles
 				Color color = NextMotherFileColor(ref usedColors, "");
 				// Name, colour name and an empty options field; the loader splits this into four
 				// parts, with empty options.
-				projectLines.Add(modelFile + " \\\t\\ " + color.Name + " \\\t\\ " + " \\\t\\ ");
+				projectLines.Add(modelFile + " \\\t\\ " + GmsManager.Base.MutterDateiFarbNamenJeFarbeDict[color] + " \\\t\\ " + " \\\t\\ ");
 			}
 			projectLines.Add("ControlFileNames...");
 			// The loader skips these equal pairs since each mother line already added the file.
@@ -891,14 +892,14 @@ namespace GmsManager.ProjectFiles
 			foreach (string gdxFile in gdxFiles) projectLines.Add(gdxFile);
 
 			// An existing file of that name is never overwritten.
-			if (!System.IO.File.Exists(ProjectFileName)) System.IO.File.WriteAllLines(ProjectFileName, projectLines);
+			if (!System.IO.File.Exists(ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE)) System.IO.File.WriteAllLines(ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE, projectLines);
 		}
 
-		internal void SaveProjectFile(HashSet<MutterdateiNameUndCommandLineOptionsStruct> ProjektDateiInformationenMotherFiles, List<MutterdateiNameUndSubdateiNameStruct> MutterdateiNameUndSubdateiNameListe, List<MutterdateiNameUndSubdateiNameStruct> ProjektDateiInformationenMutterdateiNameUndAssociationsListe, List<string> ProjektDateiGdxFilesListe)
+		internal void ONCDCBBEJJIMGNDHNCCADOIPAKEGFPALEJEM(HashSet<MutterdateiNameUndCommandLineOptionsStruct> ProjektDateiInformationenMotherFiles, List<MutterdateiNameUndSubdateiNameStruct> MutterdateiNameUndSubdateiNameListe, List<MutterdateiNameUndSubdateiNameStruct> ProjektDateiInformationenMutterdateiNameUndAssociationsListe, List<string> ProjektDateiGdxFilesListe)
 		{
 			// Nothing is written until a project name was set by loading, creating or
 			// AddToRecentProjectFiles.
-			if (ProjectFileName == null) return;
+			if (ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE == null) return;
 
 			StringBuilder content = new StringBuilder();
 
@@ -906,11 +907,11 @@ namespace GmsManager.ProjectFiles
 			// than they were loaded.
 			foreach (MutterdateiNameUndCommandLineOptionsStruct motherFile in ProjektDateiInformationenMotherFiles)
 			{
-				if (mainForm.Workspace.GmsArea.EditorPerFile.ContainsKey(motherFile.MutterdateiName))
+				if (mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(motherFile.MutterdateiName))
 				{
 					// Comment settings are only written for mother files with an open editor; the
 					// others get three fields and load without comment settings.
-					CommentsStruct comments = mainForm.Workspace.GmsArea.EditorPerFile[motherFile.MutterdateiName].Comments ;
+					CommentsStruct comments = mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[motherFile.MutterdateiName].OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF().DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO ;
 
 					// Bool.ToString writes True or False, and the loader compares these fields
 					// against True.
@@ -926,18 +927,18 @@ namespace GmsManager.ProjectFiles
 			// view is active, otherwise of the GMS area.
 			content.AppendLine("LastOpenedFileName");
 
-			if (mainForm.Workspace.GdxViewActive)
+			if (mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
 			{
-				if (mainForm.Workspace.GdxArea.TabControl.SelectedFileTab() != null)
+				if (mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() != null)
 				{ 
-					content.AppendLine(mainForm.Workspace.GdxArea.TabControl.SelectedFileTab().FileName);
+					content.AppendLine(mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD);
 				}
 			}
 			else
 			{
-				if (mainForm.Workspace.GmsArea.TabControl.SelectedFileTab() != null)
+				if (mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() != null)
 				{ 
-					content.AppendLine(mainForm.Workspace.GmsArea.TabControl.SelectedFileTab().FileName);
+					content.AppendLine(mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD);
 				}
 			}
 
@@ -969,7 +970,7 @@ namespace GmsManager.ProjectFiles
 				// truncates the old content.
 				if ((object)projectFileReader != null) projectFileReader.Close();
 
-				projectFileStream = new FileStream(ProjectFileName, FileMode.Create, FileAccess.Write, FileShare.None);
+				projectFileStream = new FileStream(ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE, FileMode.Create, FileAccess.Write, FileShare.None);
 				String text = content.ToString();
 				using (StreamWriter writer = new StreamWriter(projectFileStream)) { writer.Write(text); }
 			}
@@ -978,7 +979,7 @@ namespace GmsManager.ProjectFiles
 			// for the session.
 			try
 			{
-				projectFileStream = new FileStream(ProjectFileName, FileMode.Open, FileAccess.Read, FileShare.None);
+				projectFileStream = new FileStream(ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE, FileMode.Open, FileAccess.Read, FileShare.None);
 				projectFileReader = new StreamReader(projectFileStream, System.Text.Encoding.Default);
 			}
 			catch (Exception) { if ((object)projectFileReader != null) projectFileReader.Close(); }

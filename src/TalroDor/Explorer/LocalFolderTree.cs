@@ -48,7 +48,7 @@ namespace TalroDor.Explorer
 				Path.DirectorySeparatorChar
 			});
 			string text;
-			if (GmsManager.Base.FileSystem != FileSystemType.Windows)
+			if (GmsManager.Base.FileSystem != FileSystemEnum.Windows)
 			{
 				text = "/" + array[1];
 			}
@@ -66,7 +66,7 @@ namespace TalroDor.Explorer
 			int i;
 			// Starts after the root segment(s) and stops before the last segment, which is the
 			// file name.
-			if (GmsManager.Base.FileSystem == FileSystemType.Windows)
+			if (GmsManager.Base.FileSystem == FileSystemEnum.Windows)
 			{
 				i = 1;
 			}
@@ -78,7 +78,7 @@ namespace TalroDor.Explorer
 			{
 				// Dot-prefixed segments are skipped on non-Windows systems and are not appended to
 				// text.
-				if (GmsManager.Base.FileSystem != FileSystemType.Windows && array[i].StartsWith("."))
+				if (GmsManager.Base.FileSystem != FileSystemEnum.Windows && array[i].StartsWith("."))
 				{
 					continue;
 				}
@@ -461,7 +461,7 @@ namespace TalroDor.Explorer
 				b.IsExpanded = false;
 				// Windows drive roots keep their drive icon. Every other node gets the folder
 				// icon.
-				if (!this.rootNodes.ContainsKey(b.RootPath) || GmsManager.Base.FileSystem != FileSystemType.Windows)
+				if (!this.rootNodes.ContainsKey(b.RootPath) || GmsManager.Base.FileSystem != FileSystemEnum.Windows)
 				{
 					b.ImageKey = FileImageKeys.ClosedFolder;
 				}
@@ -505,7 +505,7 @@ namespace TalroDor.Explorer
 			try
 			{
 				b.IsExpanded = true;
-				if (!this.rootNodes.ContainsKey(b.RootPath) || GmsManager.Base.FileSystem != FileSystemType.Windows)
+				if (!this.rootNodes.ContainsKey(b.RootPath) || GmsManager.Base.FileSystem != FileSystemEnum.Windows)
 				{
 					b.ImageKey = FileImageKeys.OpenedFolder;
 				}
@@ -548,7 +548,7 @@ namespace TalroDor.Explorer
 			List<string> list3 = new List<string>();
 			// Roots are drive names on Windows. Elsewhere they are the top-level folders of "/"
 			// without dot-prefixed ones, all typed Fixed.
-			if (GmsManager.Base.FileSystem == FileSystemType.Windows)
+			if (GmsManager.Base.FileSystem == FileSystemEnum.Windows)
 			{
 				DriveInfo[] drives = DriveInfo.GetDrives();
 				for (int j = 0; j < drives.Length; j++)
@@ -591,7 +591,7 @@ namespace TalroDor.Explorer
 				string text = list[k];
 				FolderNode parentNode = null;
 				FolderNode rootNode = new FolderNode(this.mainWindow.FolderTree, ref parentNode, text, text, text, -1, false);
-				if (GmsManager.Base.FileSystem != FileSystemType.Windows)
+				if (GmsManager.Base.FileSystem != FileSystemEnum.Windows)
 				{
 					rootNode.ImageKey = FileImageKeys.OpenedFolder;
 				}

@@ -48,9 +48,9 @@ namespace TalroDor.Managers
         {
             try
             {
-                // The page can only be opened and refreshed when no file system mode is set. Any
-                // other mode leaves the panel as it is.
-                if (GmsManager.Base.FileSystem != GmsManager.Base.FileSystems.none)
+                // The page can only be opened and refreshed under Windows. Any other system
+                // leaves the panel as it is.
+                if (GmsManager.Base.FileSystem != GmsManager.FileSystemEnum.Windows)
                 {
                     return;
                 }

@@ -1,0 +1,263 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using Eto.Drawing;
+using Eto.Forms;
+using GmsManager;
+
+namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
+{
+    internal partial class ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN : Drawable
+    {
+        #region Felder
+
+        // Scroll bars: vertical (rows) and horizontal (columns).
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PCHDEMNCCHFHCFANGFGNACCIENCKIPBNOEEF ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PCHDEMNCCHFHCFANGFGNACCIENCKIPBNOEEF KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE;
+        // Redraw timer; its tick repaints the grid and switches itself off.
+        internal UITimer CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI;
+        // The control whose size the grid fills.
+        internal Control DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP;
+        internal Font IMMKLOAJPKKPGIDCDOMBCABPLOAFBGADCKDP;
+        internal Font BGMGIDCEKPHBBDNGHEAMCHJPNFNMCFMCIDED;
+        internal GridViewWertSumUelEnum GHMKLFADFFLCEHPCAEEOGLAGHMJEIJCIPFLE;
+        // Marked ranges, absolute rows and columns, and the current cell marker.
+        internal List<GDXZeilenUndSpaltenMarkierungsStruct> KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI;
+        internal GDXZeilenUndSpaltenMarkierungsStruct FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML = new GDXZeilenUndSpaltenMarkierungsStruct(-1, -1, -1, -1);
+        internal PointF MPFLLONANIAACCHAAHILIFMAOFFKNBMFKAFI;
+        // Column widths of the scrolling and of the fixed columns.
+        internal int[] CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC;
+        internal int[] KOMNJFKAJMFACFCLHMCHAJBCLCDDOMOLEKBF;
+        // Left edges and widths of the columns on screen, tops and heights of the rows on screen.
+        internal int[] OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM;
+        internal int[] BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE;
+        internal int[] ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ;
+        internal int[] FAACHGBGOBICKPHONCELBAAOPLPENMINFLII;
+        // Fixed header rows and fixed columns.
+        internal int EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP;
+        internal int IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE;
+        // Data rows and columns, and the number of columns on screen.
+        internal int JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA;
+        internal int KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO;
+        internal int JOCNLJMKKBELODCNHDKGBHJBFJGOJKJDLAIL;
+        internal int BGBHLBBEKFEKANEJINPOIIOEALJDHPNBGMDE;
+        // Anchor of a Shift range (absolute row and column), -1 when none is set.
+        internal int HKOJHMCBONDLDBEMENIEHEGBECPOMMJMPLGG = -1;
+        internal int NNMAINBKHKJGFHGNNFFJKILDNEINOCDGJIDI = -1;
+        // Current cell, relative to the fixed rows and columns.
+        internal int JBDFHLNNOMBNONCICMIANDJPDHICOBOEHEEH;
+        internal int PIHKGKDECMMLLEKOFEELDIBEECBGPDMBDFDJ;
+        // Splitter being dragged, -1 when none.
+        internal int FEAICLODBHHPEEHLFNEIDPACFCMACIBMLKEP = -1;
+        internal int DCOMDOMIAHPGDMMCCBEGFFJNGJBKKBFJPLIE = 20;
+        internal int HJPNKBLIANGACOILAOPJLMOAJBMPHDAMCCDG = 1;
+        internal int AMLPJAMILHDEDHCMCOLMFEJIMEKJDDIBINBC;
+        internal int NNHNDIKCLFKPCHLHNCEKAALLKCOFKNJFMILH;
+        // Row height, height of the header area and of one header row.
+        internal int MDPFMENMADKEIIOFLGHOOELDILECAIFOAGAD = 19;
+        internal int OADINNJDMPIDBDPHJEMFDHAKBGGLCCFFIDBC = 19;
+        internal int PDPGDOOBCLMMIJMNACEIDDLJJCICABPEJADE = 19;
+        internal int CPJPCFOFFIOMIDDCJFHMBAGNDOOAJKIJGEPM;
+        internal bool EALENJCGKPEIJPMDPLFFGKOIHOOGJGDKEOBB;
+        internal bool EMJBHCACFCNKBJIFINGFLEBKAGBLFIPDOBFJ;
+        internal bool HKPFDHOBAHOEBIGPOAOCLJFHAKOLFNBOILED;
+        internal bool HLECOADOOEJBFJEMBCCCFALNODGAMIJCLEKO;
+        internal bool JIHOKMJLMLEFIBALANLECCKMNCPLEKNFMIGE;
+        internal bool PEHKKLMGEBICECHOIMFNDPHIIGMEPODGAEIM;
+        internal ErrorType KJMCGHJAIAGKPJFLKABOGOMCAKJIGEOHOOIH;
+        internal ErrorType MEJLAGPPMGJCBBFADLLEFDLLIIIJPGAILJOE;
+        internal ErrorType MIIJGAHIAACKHCNFMMHHAJBOBAKBJNMCLBPP;
+        internal ErrorType NADKLNCBLADIMOIJOFMOIOFKAMFEKFNMFDHK;
+        internal ErrorType PFHJMFLHLKHDMHJHKHNIKIEGENNDKAHMJPKI;
+        private int firstRow;
+        private int firstColumn;
+
+        #endregion
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN()
+        {
+            CanFocus = true;
+            KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new List<GDXZeilenUndSpaltenMarkierungsStruct>() { FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML };
+            ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PCHDEMNCCHFHCFANGFGNACCIENCKIPBNOEEF(this);
+            CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI = new UITimer();
+            CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Interval = 0.05;
+            CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Elapsed += MPDBMFNCHAMPCLFNDIEINHKLFGMEHBFIMPEO;
+            MouseDown += FELAGMNEPKEEELDOPOCKOJGJPAACCFHEGKEE;
+            MouseUp += KGHBKMJFDIOBFHIMKOLLLMFACHBOHPAIAEEK;
+            MouseMove += BGELLBDBMMNKHMAKAHEOJOLGCMJAMLLGCNLH;
+            SizeChanged += MCGDDEEKLEBBLMHHEONHPEBEJPGNAIOLNEOB;
+        }
+
+        // First row and first column shown after the fixed ones.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal int FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA() { return firstRow; }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal int BGOOMJBEKGMNACKJONEDKNOKAOOMKJFPGJNC() { return firstColumn; }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void NBEBIGHMNBGELLFAENAOCLCAANEFGGIAMOAL(int row) { firstRow = MathBase.Max(row, 0); }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void PAOIIMANBCCEAIOAHJDDGDGBBINGBLPADLCJ(int column) { firstColumn = MathBase.Max(column, 0); }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal virtual bool HJIMDAOIIFLEELFDDMMNHHOPGMPICOGHLFKA() { return ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Visible; }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal virtual void BJOAOIAMOBKAHBNCKBCJEGBJMNIMFHCJGAJB(bool visible) { ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Visible = visible; }
+
+        // Rows on screen below the header, a partly shown row counted.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal virtual int EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK()
+        {
+            int height = MathBase.Max(Height - OADINNJDMPIDBDPHJEMFDHAKBGGLCCFFIDBC, 0);
+            int rowHeight = MathBase.Max(MDPFMENMADKEIIOFLGHOOELDILECAIFOAGAD, 1);
+            return (height + rowHeight - 1) / rowHeight;
+        }
+
+        // Rows fully on screen below the header: the page of the vertical bar.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal int PFBAPPDGPPGPKFFNPACMEIICNGLDCGEHBBFB()
+        {
+            return MathBase.Max(Height - OADINNJDMPIDBDPHJEMFDHAKBGGLCCFFIDBC, 0) / MathBase.Max(MDPFMENMADKEIIOFLGHOOELDILECAIFOAGAD, 1);
+        }
+
+        // Rebuilds the rows and columns on screen.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal virtual void GICEGJBNAOCCBIINEGPMMPFEACLPGGOPKKLM()
+        {
+            LECBHKFKFLHDKGKBLEGPLDCMPLFNFALFPGDP(KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO, JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA, EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP, IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE);
+        }
+
+        // Fits the scroll bars to the data after a resize.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal virtual void JLLHJJIBJPCDMOFCOOKEIHENCFKPEINKKEKH()
+        {
+            BJOAOIAMOBKAHBNCKBCJEGBJMNIMFHCJGAJB(JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA > PFBAPPDGPPGPKFFNPACMEIICNGLDCGEHBBFB());
+            ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Maximum = MathBase.Max(JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA - 1, 0);
+            if (KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE != null)
+            {
+                KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Maximum = MathBase.Max(KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO - 1, 0);
+            }
+        }
+
+        // After a scroll or a splitter drag: the layout is rebuilt and a redraw requested.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal virtual void PAOGJGGBPNFHIPKJIGOCEHOFEJHDFFINHHDN()
+        {
+            GICEGJBNAOCCBIINEGPMMPFEACLPGGOPKKLM();
+            CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Enabled = true;
+        }
+
+        // Copy (true) or cut (false) of the marked cells; each grid has its own.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal virtual void EGEFPFELHDCFMANPGLENNAGLOGKKBLGPLBPH(bool copy)
+        {
+        }
+
+        // Delete key and paste; each grid has its own.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal virtual void MCGOKMFDPDMABFIIHBLJNEBODLCNIBLLCIDF(object sender, EventArgs e)
+        {
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal virtual void NKMHOHHPBLMPFIJIFPBFNBJEMLHHCKOKOBMN(object sender, EventArgs e)
+        {
+        }
+
+        // Lays out the cells on screen: the fixed columns, then the scrolling columns from the
+        // first shown one, and the header rows, then the data rows from the first shown one.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void LECBHKFKFLHDKGKBLEGPLDCMPLFNFALFPGDP(int columnCount, int rowCount, int headerRows, int fixedColumns)
+        {
+            KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO = columnCount;
+            JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA = rowCount;
+            List<int> lefts = new List<int>();
+            List<int> widths = new List<int>();
+            int x = 0;
+            for (int column = 0; column < fixedColumns && KOMNJFKAJMFACFCLHMCHAJBCLCDDOMOLEKBF != null && column < KOMNJFKAJMFACFCLHMCHAJBCLCDDOMOLEKBF.Length; column++)
+            {
+                lefts.Add(x);
+                widths.Add(KOMNJFKAJMFACFCLHMCHAJBCLCDDOMOLEKBF[column]);
+                x += KOMNJFKAJMFACFCLHMCHAJBCLCDDOMOLEKBF[column];
+            }
+            for (int column = BGOOMJBEKGMNACKJONEDKNOKAOOMKJFPGJNC(); CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC != null && column < CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC.Length && x < Width; column++)
+            {
+                lefts.Add(x);
+                widths.Add(CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC[column]);
+                x += CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC[column];
+            }
+            OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM = lefts.ToArray();
+            BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE = widths.ToArray();
+            JOCNLJMKKBELODCNHDKGBHJBFJGOJKJDLAIL = widths.Count;
+            List<int> tops = new List<int>();
+            List<int> heights = new List<int>();
+            int y = 0;
+            for (int row = 0; row < headerRows; row++)
+            {
+                tops.Add(y);
+                heights.Add(PDPGDOOBCLMMIJMNACEIDDLJJCICABPEJADE);
+                y += PDPGDOOBCLMMIJMNACEIDDLJJCICABPEJADE;
+            }
+            for (int row = FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA(); row < rowCount && y < Height; row++)
+            {
+                tops.Add(y);
+                heights.Add(MDPFMENMADKEIIOFLGHOOELDILECAIFOAGAD);
+                y += MDPFMENMADKEIIOFLGHOOELDILECAIFOAGAD;
+            }
+            ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ = tops.ToArray();
+            FAACHGBGOBICKPHONCELBAAOPLPENMINFLII = heights.ToArray();
+        }
+
+        // Cell under a point, as indexes into the rows and columns on screen; -1 when outside.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void LBKJHOCKMFNHNBPHJFNLHFGAEMNLNHLENCMA(int x, int y, out int column, out int row)
+        {
+            column = -1;
+            row = -1;
+            for (int index = 0; OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM != null && index < OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM.Length; index++)
+            {
+                if (x >= OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[index] && x < OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[index] + BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE[index])
+                {
+                    column = index;
+                    break;
+                }
+            }
+            for (int index = 0; ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ != null && index < ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ.Length; index++)
+            {
+                if (y >= ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ[index] && y < ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ[index] + FAACHGBGOBICKPHONCELBAAOPLPENMINFLII[index])
+                {
+                    row = index;
+                    break;
+                }
+            }
+        }
+
+        // True when the point lies in the header on a column's right border; border is its index.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal bool CGPMGOGIHEGGPMECBCKHFNELNLLJHGFFGCBG(int x, int y, ref int border)
+        {
+            border = -1;
+            if (OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM == null || y < 0 || y > OADINNJDMPIDBDPHJEMFDHAKBGGLCCFFIDBC)
+            {
+                return false;
+            }
+            for (int index = 0; index < OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM.Length; index++)
+            {
+                if (MathBase.Abs(x - (OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[index] + BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE[index])) <= 2)
+                {
+                    border = index;
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        // Range from the anchor to the clicked position, clamped to the shown part.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void GONGNEGKMBMOEGFGNGLBPBMJJHOIECLLMBJC(int position, int anchor, int offset, int count, ref int start, ref int end)
+        {
+            start = MathBase.Max(MathBase.Min(anchor, offset + position), 0);
+            end = MathBase.Max(anchor, offset + MathBase.Min(position, MathBase.Max(count - 1, 0)));
+        }
+    }
+}

@@ -1,0 +1,68 @@
+#pragma warning disable 1591, 0109, 0114, 0108, 0169, 0414, 0219, 0168, 1574, 0067, 1572, 0105, 0162
+
+using System;
+using GmsManager;
+using System.Collections.Generic;
+using System.IO;
+using Eto.Drawing;
+
+namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
+{
+	internal partial class BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP
+	{
+		/// <summary>
+		/// The parts of a .gmp file, in the order of the markers that open them.
+		/// </summary>
+		private enum ProjectFileSection { MotherFiles, ControlFiles, AssociatedFiles, GdxFiles, LastOpenedFile }
+
+		/// <summary>
+		/// The settings folder is %USERPROFILE%\AppData\Local\GMS-Manager on Windows and
+		/// ~/.GMS-Manager elsewhere; the colour and font-style name maps the settings file uses are
+		/// filled here, before the first LoadControlFile.
+		/// </summary>
+		internal BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm)
+		{
+			this.mainForm = mainForm;
+			maxRecentProjectFiles = 5;
+			ControlFolder = GmsManager.Base.FileSystem == FileSystemEnum.Windows
+				? Path.Combine(Environment.GetEnvironmentVariable("USERPROFILE"), "AppData", "Local", "GMS-Manager")
+				: Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".GMS-Manager");
+			BuildColorDictionaries(out ColorPerNameDict, out NamePerColorDict);
+			StringPerFontStyle = new Dictionary<FontStyle, string>();
+			FontStylePerString = new Dictionary<string, FontStyle>();
+			foreach (FontStyle style in Enum.GetValues(typeof(FontStyle)))
+			{
+				StringPerFontStyle[style] = style.ToString();
+				FontStylePerString[style.ToString()] = style;
+			}
+			CFBNEOFAABKJGIEBBPKEJAOJHCGFHDPEHMMH = new Dictionary<string, string>();
+			OGELGFAFFBAODMHNJKANOPMLBLICABKDJBOM = new Dictionary<string, Color>();
+			POPKIAMIADJOFNOJIBCDGKAKMEGHNCALKDJL = new List<MutterdateiNameUndSubdateiNameStruct>();
+			JAHLGDLFPEBCNLILNFKJAHOFLIMJCCPKAJBJ = new List<MutterdateiNameUndSubdateiNameStruct>();
+			FilePositions = new List<DateiNameUndPositionImFileStruct>();
+			CAGKEBCLPILAPHJEIHECDNFBAELBENDCAMNP = new List<string>();
+		}
+	}
+
+	/// <summary>
+	/// Names for new project files.
+	/// </summary>
+	internal static class ProjectFileNames
+	{
+		/// <summary>
+		/// The first of baseName + extension, baseName1 + extension, … that does not exist in
+		/// folder, as full path; uniqueName is its file name. Null (and uniqueName null) when the
+		/// folder already holds all of the first thousand names.
+		/// </summary>
+		internal static string CreateUniqueFileName(string folder, string baseName, string extension, out string uniqueName)
+		{
+			for (int index = 0; index < 1000; index++)
+			{
+				uniqueName = baseName + (index == 0 ? "" : index.ToString()) + extension;
+				if (!File.Exists(Path.Combine(folder, uniqueName))) return Path.Combine(folder, uniqueName);
+			}
+			uniqueName = null;
+			return null;
+		}
+	}
+}

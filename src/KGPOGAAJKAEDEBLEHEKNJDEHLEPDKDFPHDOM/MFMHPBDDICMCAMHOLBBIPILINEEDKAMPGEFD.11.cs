@@ -1,0 +1,216 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Runtime.CompilerServices;
+using GmsManager;
+using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+
+namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
+{
+	internal partial class MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD
+	{
+		#region Fields
+
+		internal KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
+		// Error flag, set on every failed read or write.
+		internal bool LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI;
+		// Path shown in messages, and the path of the file actually read and written.
+		internal string LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC;
+		internal string JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM;
+		// Block size for file reads and writes.
+		internal int FPGDDBNCBADGEDDOONBAMDPFPACBPCCNHFIH = 4096;
+		internal Ionic.Zlib.CompressionLevel HGGCGIIIFHOIDJDEILKFOCDGNJLDOECCNCMH = Ionic.Zlib.CompressionLevel.None;
+		// Section pointers: symbols, UELs, set texts, acronyms, symbols (copy), domains.
+		internal long BIBHDBMDEMPHNPNJFICMOJLGJLOAPFOKAAPC;
+		internal long CAHFAJADCBEFGPCMOPLFJAIOMECJJPBJJKOL;
+		internal long ELKFPIMPJOOCPADMHPBMCNIGNOGFJNEHPECD;
+		internal long JJIPKLOEEOMMMLKFNKAECKHNDILNCPCIKABJ;
+		internal long IMILLKIJHFCGFMBGMNLFOMGMGMGFIOIEFOOJ;
+		internal long DJNNCPJNDGMPEOAFIIPKAKOPMBHJNCOMMCCG;
+		// File offset of the pointer block.
+		internal long CFAEDEEBNBJNKCFOHHEIMCBLKJBOMOJGNEPM;
+		internal Dictionary<string, BratezaSymbolVereinfachtStruct> BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN = new Dictionary<string, BratezaSymbolVereinfachtStruct>(StringComparer.InvariantCultureIgnoreCase);
+		internal List<BratezaSymbolVereinfachtStruct> GGGELPMBDELEGBJHGLLPMKDIEAOHHBFANEJO = new List<BratezaSymbolVereinfachtStruct>();
+		// Data pointer and symbol-record offset per symbol.
+		internal Dictionary<string, long> AGAOKEHOKCADLOAJHBOLGGNJHEJGAIDECHIN = new Dictionary<string, long>(StringComparer.InvariantCultureIgnoreCase);
+		internal Dictionary<string, long> BKJDPKIKEKKINBLIFOBCODEHIEENLGFOMADI = new Dictionary<string, long>(StringComparer.InvariantCultureIgnoreCase);
+		internal Dictionary<string, List<string>> LLEJONCDNBHGFMGJLEHFBPECGLMHMPPDMKHB = new Dictionary<string, List<string>>(StringComparer.InvariantCultureIgnoreCase);
+		internal Dictionary<string, HauptDomainAndSubSetsStruct> LLKBGPGJMIHJHKFIHPOPALCCBKBAMDHHMIGO = new Dictionary<string, HauptDomainAndSubSetsStruct>(StringComparer.InvariantCultureIgnoreCase);
+		internal HashSet<string> CMOMIIDJDDPMKIJMCNCCCPJLAKDKKADHDKBJ = new HashSet<string>(StringComparer.InvariantCultureIgnoreCase);
+		// Unique element labels; entry 0 is the value column name.
+		internal List<string> MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ = new List<string> { Base.ValueName };
+		internal string[] PMIMEPKOEPAPHDPHEALGFGOGMKGLILOLEMPJ;
+		internal bool DPBPJPDELHBHFKLCJNALPLNFFNBIGMDLDCJA;
+		internal IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH DEBCAFODNGCPOEDKLDPDKLGBMHLMIBKEGBCE;
+		private int HLOLMMOBKOEBNKACLKGLNAEBKBFKDJECMFHC;
+		// The symbol last read: record keys, values, set flags, sorted keys and sizes per domain.
+		internal int[][] DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI;
+		internal double[][] PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO;
+		internal int[] OGDNCLPEGIFFNELLBGBCMMFGIKIJFBBJJFOC;
+		internal int[][] LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG;
+		internal int[] FGBLNNIANNAGGCFLEJCIEGFHMBBEMDGGHHHL;
+
+		internal static SymbolTypen[] EIMHAJKHBIIJKANKKCIJCGPKLFGFJNFKMMCI;
+		internal static Dictionary<SymbolTypen, int> PHKAOBAIJKCJDJMHOCLOCCGIOEOFOOGAMAPF;
+		internal static Dictionary<SymbolTypenSpezifizierungen, int> GJBLPEHFPNACELMBBBDPILHELGAKHIEEJKPC;
+		internal static Dictionary<int, SymbolTypenSpezifizierungen> LBFDEKCCAMCAGGMNDCGNAHLMMCOAIEDNGFEC;
+		internal static string BCEEBKABAMPFIGNIIFFEIJOOHDGJLBADJAAE, NBHILAKFNGLNKPAPAPOHJHIKJJFLJNMDJBNL, EOJGBGMBANIHPNDPJOLFGHDDOPDDLPECKPHA,
+			HLCBPJBJDHHGGIKALNBBIOMDKLOBPIHJBNOD, CCLFGHKGDFJMJECAPODCDDMLLHOKJJKKKCDM, OAIPBKMDHAHDDMNGFHKOOHONANLPGBFOGNGO, FPMNOPEJNKMFNNBEJIEIMMFMDMOPBKGMODBN;
+		// Values stored as a single code byte (code 10 is an inline double); the two tables are
+		// inverse to each other.
+		internal static readonly double[] CHAJEDNLCDANEBFKDBFIJLJFMAPOPKEAOFJO = { 0d, 0d, double.NaN, double.PositiveInfinity, double.NegativeInfinity, double.Epsilon };
+		internal static readonly Dictionary<double, int> HBIDDLAGKJLFGBOOJEGEPEMLLKIAFKCEOADD = new Dictionary<double, int>
+		{
+			{ 0d, 1 }, { double.NaN, 2 }, { double.PositiveInfinity, 3 }, { double.NegativeInfinity, 4 }, { double.Epsilon, 5 }
+		};
+
+		#endregion
+
+		internal MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm)
+		{
+			DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = mainForm;
+		}
+
+		/// <summary>
+		/// Closure of the parallel domain sort: the reader and the worker polled for cancellation.
+		/// </summary>
+		internal sealed class cq
+		{
+			public MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD sh;
+			public IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH backgroundWorkerErzeugungsStrukt;
+		}
+
+		/// <summary>
+		/// True while another program holds the file open for writing, so it can't be read yet.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool LMMMCAJDOALLBFLKHPJNGDPLAKGNLNPNJBNN(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm, string filePath)
+		{
+			try
+			{
+				using (new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.Read)) { }
+				return false;
+			}
+			catch (IOException)
+			{
+				return File.Exists(filePath);
+			}
+		}
+
+		// Short English month name, e.g. 1 gives "Jan".
+		private static string PILIGJEFPMLIMILJHIGHPFACHKAHEIHFONBM(int month)
+		{
+			return System.Globalization.CultureInfo.InvariantCulture.DateTimeFormat.GetAbbreviatedMonthName(month);
+		}
+
+		// Drops what the symbol read before left, before a new symbol is set up.
+		private void DFEDNDDFDJPIAENAPOHFNOFPINHBOJNCBHGK(BratezaSymbolVereinfachtStruct symbol)
+		{
+			DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI = null;
+			PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO = null;
+			LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG = null;
+			FGBLNNIANNAGGCFLEJCIEGFHMBBEMDGGHHHL = null;
+		}
+
+		/// <summary>
+		/// Packs a section into blocks as the reader expects them: with compression off the bytes
+		/// stay as they are; otherwise each chunk gets a flag byte (1 = zlib) and a two-byte length.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private ErrorType BEIMOJLFNLNINMIMHNIHNBDLHGLDLPEFLLAN(ref byte[] data)
+		{
+			try
+			{
+				if (HGGCGIIIFHOIDJDEILKFOCDGNJLDOECCNCMH == Ionic.Zlib.CompressionLevel.None)
+					return ErrorType.none;
+				List<byte> blocks = new List<byte>();
+				for (int start = 0; start < data.Length; start += FPGDDBNCBADGEDDOONBAMDPFPACBPCCNHFIH)
+				{
+					byte[] chunk = new byte[Math.Min(FPGDDBNCBADGEDDOONBAMDPFPACBPCCNHFIH, data.Length - start)];
+					Array.Copy(data, start, chunk, 0, chunk.Length);
+					byte[] packed;
+					using (MemoryStream ms = new MemoryStream())
+					{
+						using (Ionic.Zlib.ZlibStream zs = new Ionic.Zlib.ZlibStream(ms, Ionic.Zlib.CompressionMode.Compress, HGGCGIIIFHOIDJDEILKFOCDGNJLDOECCNCMH))
+							zs.Write(chunk, 0, chunk.Length);
+						packed = ms.ToArray();
+					}
+					bool compressed = packed.Length < chunk.Length;
+					if (!compressed)
+						packed = chunk;
+					blocks.Add(LowByte(compressed ? 1 : 0));
+					blocks.AddRange(IntToBytesReversed(packed.Length, 2));
+					blocks.AddRange(packed);
+				}
+				data = blocks.ToArray();
+				return ErrorType.none;
+			}
+			catch (Exception e)
+			{
+				LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
+				GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error in File " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\nError compressing data.", Severity.critical, true);
+				return ErrorType.FileError;
+			}
+		}
+
+		// Appends a section, packed as it is stored in the file.
+		private void KJCKJIABNMJIMIFGHPPGCFFGKCGNJBKCDPCJ(ref List<byte> buffer, List<byte> section)
+		{
+			byte[] data = section.ToArray();
+			BEIMOJLFNLNINMIMHNIHNBDLHGLDLPEFLLAN(ref data);
+			buffer.AddRange(data);
+		}
+
+		/// <summary>
+		/// Writes data at position.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private ErrorType ABJEHFILFCOOMIPHCOJKDNLILEINPGFMNIAP(FileStream stream, long position, byte[] data)
+		{
+			try
+			{
+				long written;
+				KHCCLDIIDJKEONMDBKJLBFOGCAELKHENLJGD(stream, position, data, out written);
+				return ErrorType.none;
+			}
+			catch (Exception e)
+			{
+				LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
+				GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error writing file " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + ".", Severity.critical, true);
+				return ErrorType.FileError;
+			}
+		}
+
+		private void KHCCLDIIDJKEONMDBKJLBFOGCAELKHENLJGD(FileStream stream, long position, byte[] data, out long written)
+		{
+			stream.Position = position;
+			stream.Write(data, 0, data.Length);
+			stream.Flush();
+			written = data.Length;
+		}
+
+		/// <summary>
+		/// Makes the block of oldLength bytes at start newLength bytes long: everything behind it
+		/// is moved by the difference and the file grows or shrinks by it.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private ErrorType GKECOKPPOHEKCOMAAIEKHNCFBCINKDHFMNDM(FileStream stream, long start, long oldLength, long newLength)
+		{
+			try
+			{
+				stream.Position = start + oldLength;
+				byte[] rest = ReadRange(stream, start + oldLength, stream.Length);
+				stream.SetLength(start + newLength + rest.Length);
+				long written;
+				KHCCLDIIDJKEONMDBKJLBFOGCAELKHENLJGD(stream, start + newLength, rest, out written);
+				return ErrorType.none;
+			}
+			catch (Exception e)
+			{
+				LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
+				GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error in File " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\nError moving file content.", Severity.critical, true);
+				return ErrorType.FileError;
+			}
+		}
+	}
+}
