@@ -7,6 +7,7 @@ using System.Linq;
 using Eto.Serialization.Xaml;
 using System.Collections.Generic;
 using GmsManager;
+using FormMain = IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA;
 
 namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
 {

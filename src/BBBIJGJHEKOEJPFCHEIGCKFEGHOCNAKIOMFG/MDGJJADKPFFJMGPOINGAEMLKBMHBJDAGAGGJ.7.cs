@@ -11,7 +11,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
     partial class MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ : Drawable
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void PaintSelection(int[] lineNumbers, List<string> AlleZeilenFuerPaint_, ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] stopFormats, ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] continueFormats, ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<GmsManager.FixedNormalErrorType>[] errorFormats, Graphics graphics, OPIONNPNFFKMCHFCJACBJCFANEDCGDPLEDMF paintMode, int startLine, int startColumn, int endLine, int endColumn, int blockColumn, bool blockSelection)
+        internal void PaintSelection(int[] lineNumbers, List<string> AlleZeilenFuerPaint_, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] stopFormats, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] continueFormats, StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorFormats, Graphics graphics, OPIONNPNFFKMCHFCJACBJCFANEDCGDPLEDMF paintMode, int startLine, int startColumn, int endLine, int endColumn, int blockColumn, bool blockSelection)
         {
             // The selection colour depends on the editor's general background: CornflowerBlue on a
             // white background, a fixed RGB value otherwise.
@@ -176,21 +176,21 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void GetFontAndColor(CLLEPHLIHOCEMMFJOGDGDNJJLEDOBGANOLAO<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN> FontInfo, out Eto.Drawing.Font font, out DrawingColor color)
+        private void GetFontAndColor(StaticCpForProGui.MinMax<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN> FontInfo, out Eto.Drawing.Font font, out DrawingColor color)
         {
-            GmsManager.GMSFontInformationenStruct fontInformation = OMCFDDJDAIAPANGELBCJDHBOJBCDBOHCPFNA()[FontInfo.KGHILMABEHPHPLAFMFHNPOGOFJNHBELOPJFC];
+            GmsManager.GMSFontInformationenStruct fontInformation = OMCFDDJDAIAPANGELBCJDHBOJBCDBOHCPFNA()[FontInfo.Information];
             font = ACEFDNEAKEADCNHBHPBDCFBBCCGFFJBCKKNI()[fontInformation.fontStyle];
             color = fontInformation.ForegroundColor;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void GetFormatEnd(CLLEPHLIHOCEMMFJOGDGDNJJLEDOBGANOLAO<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN> FontInfo, ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN> GMSFontFormatJeBuchstabeInDerZeile, string line, int count, ref int index, out int end)
+        private void GetFormatEnd(StaticCpForProGui.MinMax<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN> FontInfo, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN> GMSFontFormatJeBuchstabeInDerZeile, string line, int count, ref int index, out int end)
         {
             // The end is clamped to the last character index, so a format that runs past the line
             // still yields a valid Substring range. For an empty line it is -1.
-            end = GmsManager.MathBase.Min(line.Length - 1, FontInfo.EDIGBBGDBGNHGBCFLHKGKCCFKOKGMKPGGLJK);
+            end = GmsManager.MathBase.Min(line.Length - 1, FontInfo.Max);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void PaintLineFormats(int[] lineNumbers, List<string> AlleZeilenFuerPaint_, ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] stopFormats, ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] continueFormats, ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<GmsManager.FixedNormalErrorType>[] errorFormats, Graphics graphics, FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF formatKind, int firstIndex, int lastIndex)
+        internal void PaintLineFormats(int[] lineNumbers, List<string> AlleZeilenFuerPaint_, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] stopFormats, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] continueFormats, StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorFormats, Graphics graphics, FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF formatKind, int firstIndex, int lastIndex)
         {
             // The loop stops at the smallest of lastIndex, the last text row and the last
             // stopFormats row, so every array indexed below stays in range.
@@ -209,12 +209,12 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
                         try
                         {
                             int lineLength = line.Length;
-                            ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN> stopList = stopFormats[index];
+                            StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN> stopList = stopFormats[index];
                             int stopCount = stopList.Count;
                             for (int formatIndex = 0; formatIndex < stopCount; formatIndex++)
                             {
-                                CLLEPHLIHOCEMMFJOGDGDNJJLEDOBGANOLAO<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN> format = stopList.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(formatIndex);
-                                PointF position = MCKJMNJALFNJPIFFMOFJAJALEGBANBBFMAFB(index, format.AIOMMMADBCAFAIECIGEFFNLKEMCEJGIJKMBP);
+                                StaticCpForProGui.MinMax<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN> format = stopList[formatIndex];
+                                PointF position = MCKJMNJALFNJPIFFMOFJAJALEGBANBBFMAFB(index, format.Min);
                                 string text = "";
                                 int end;
                                 // The end is inclusive, not a length.
@@ -223,18 +223,18 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
                                 // is taken. A start at or past the line end leaves the text empty.
                                 if (end >= lineLength - 1)
                                 {
-                                    if (format.AIOMMMADBCAFAIECIGEFFNLKEMCEJGIJKMBP < lineLength)
+                                    if (format.Min < lineLength)
                                     {
-                                        text = line.Substring(format.AIOMMMADBCAFAIECIGEFFNLKEMCEJGIJKMBP);
+                                        text = line.Substring(format.Min);
                                     }
                                 }
                                 else
                                 {
                                     // Inclusive end turned into a length. Example: start 4 and end
                                     // 7 give Substring(4, 4).
-                                    text = line.Substring(format.AIOMMMADBCAFAIECIGEFFNLKEMCEJGIJKMBP, end - format.AIOMMMADBCAFAIECIGEFFNLKEMCEJGIJKMBP + 1);
+                                    text = line.Substring(format.Min, end - format.Min + 1);
                                 }
-                                if (JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.OOLEFOCIJDCIPDKKODNPGPLJCIBANLJLLNDE.ContainsKey(format.KGHILMABEHPHPLAFMFHNPOGOFJNHBELOPJFC))
+                                if (JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.OOLEFOCIJDCIPDKKODNPGPLJCIBANLJLLNDE.ContainsKey(format.Information))
                                 {
                                     // This key is drawn in the font from
                                     // MAIKPNMCIHNEDDHJENCEALNLDCBPJINFBCEA, whose height can
@@ -244,9 +244,9 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
                                     // to that font's height.
                                     position.X -= IBKJMJDHDEOKLJBGOIPICGAOKMCFAFAKGBNA() * (MAIKPNMCIHNEDDHJENCEALNLDCBPJINFBCEA().Height - IMJGCPAOHPFEFFFGJJFBOHGDMIOKOLOECLKF().Height) / MAIKPNMCIHNEDDHJENCEALNLDCBPJINFBCEA().Height / 2f;
                                     position.Y -= (MAIKPNMCIHNEDDHJENCEALNLDCBPJINFBCEA().Height - IMJGCPAOHPFEFFFGJJFBOHGDMIOKOLOECLKF().Height) / 2;
-                                    graphics.DrawText(text, MAIKPNMCIHNEDDHJENCEALNLDCBPJINFBCEA(), new SolidBrush(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.OOLEFOCIJDCIPDKKODNPGPLJCIBANLJLLNDE[format.KGHILMABEHPHPLAFMFHNPOGOFJNHBELOPJFC]), position);
+                                    graphics.DrawText(text, MAIKPNMCIHNEDDHJENCEALNLDCBPJINFBCEA(), new SolidBrush(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.OOLEFOCIJDCIPDKKODNPGPLJCIBANLJLLNDE[format.Information]), position);
                                 } else if (OMCFDDJDAIAPANGELBCJDHBOJBCDBOHCPFNA() != null) {
-                                    GmsManager.GMSFontInformationenStruct fontInformation = OMCFDDJDAIAPANGELBCJDHBOJBCDBOHCPFNA()[format.KGHILMABEHPHPLAFMFHNPOGOFJNHBELOPJFC];
+                                    GmsManager.GMSFontInformationenStruct fontInformation = OMCFDDJDAIAPANGELBCJDHBOJBCDBOHCPFNA()[format.Information];
                                     graphics.DrawText(text, ACEFDNEAKEADCNHBHPBDCFBBCCGFFJBCKKNI()[fontInformation.fontStyle], new SolidBrush(fontInformation.ForegroundColor), position);
                                 } else {
                                     graphics.DrawText(text, IMJGCPAOHPFEFFFGJJFBOHGDMIOKOLOECLKF(), new SolidBrush(LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.DOLILIDECNGIEFEGABFCENMLGGOMEOICAFCN), position);
@@ -260,17 +260,17 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
                         }
                         break;
                         case FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF.InputWithContinue:
-                        ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN> continueList = continueFormats[index];
+                        StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN> continueList = continueFormats[index];
                         int continueCount = continueList.Count;
                         for (int continueIndex = 0; continueIndex < continueCount; continueIndex++)
                         {
-                            CLLEPHLIHOCEMMFJOGDGDNJJLEDOBGANOLAO<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN> format = continueList.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(continueIndex);
-                            PointF position = MCKJMNJALFNJPIFFMOFJAJALEGBANBBFMAFB(index, format.AIOMMMADBCAFAIECIGEFFNLKEMCEJGIJKMBP);
+                            StaticCpForProGui.MinMax<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN> format = continueList[continueIndex];
+                            PointF position = MCKJMNJALFNJPIFFMOFJAJALEGBANBBFMAFB(index, format.Min);
                             if (OMCFDDJDAIAPANGELBCJDHBOJBCDBOHCPFNA() != null)
                             {
                                 try
                                 {
-                                    JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN formatType = format.KGHILMABEHPHPLAFMFHNPOGOFJNHBELOPJFC;
+                                    JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN formatType = format.Information;
                                     if (OMCFDDJDAIAPANGELBCJDHBOJBCDBOHCPFNA().ContainsKey(formatType))
                                     {
                                         // Formats whose background equals the
@@ -280,25 +280,25 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
                                         {
                                             // Formats that start past the line end are skipped.
                                             // This also skips every format on an empty line.
-                                            if (format.AIOMMMADBCAFAIECIGEFFNLKEMCEJGIJKMBP > line.Length - 1)
+                                            if (format.Min > line.Length - 1)
                                             {
                                                 continue;
                                             }
-                                            int end = GmsManager.MathBase.Min(line.Length - 1, format.EDIGBBGDBGNHGBCFLHKGKCCFKOKGMKPGGLJK);
+                                            int end = GmsManager.MathBase.Min(line.Length - 1, format.Max);
                                             // The background is lightened before filling. Example:
                                             // start 3, end 5 and character width 8 give a
                                             // 24-pixel-wide rectangle.
-                                            graphics.FillRectangle(new SolidBrush(GmsManager.PaintLight.LightLight(OMCFDDJDAIAPANGELBCJDHBOJBCDBOHCPFNA()[formatType].BackgroundColor)), position.X + 0.3f, position.Y, (end - format.AIOMMMADBCAFAIECIGEFFNLKEMCEJGIJKMBP + 1) * IBKJMJDHDEOKLJBGOIPICGAOKMCFAFAKGBNA(), (float)IMJGCPAOHPFEFFFGJJFBOHGDMIOKOLOECLKF().Height);
+                                            graphics.FillRectangle(new SolidBrush(GmsManager.PaintLight.LightLight(OMCFDDJDAIAPANGELBCJDHBOJBCDBOHCPFNA()[formatType].BackgroundColor)), position.X + 0.3f, position.Y, (end - format.Min + 1) * IBKJMJDHDEOKLJBGOIPICGAOKMCFAFAKGBNA(), (float)IMJGCPAOHPFEFFFGJJFBOHGDMIOKOLOECLKF().Height);
                                         }
                                     }
                                     else if (JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.HEOINACIOEEMDOOAGPEEOEDFAOMLHFIGNFAG.ContainsKey(formatType))
                                     {
-                                        if (format.AIOMMMADBCAFAIECIGEFFNLKEMCEJGIJKMBP > line.Length - 1)
+                                        if (format.Min > line.Length - 1)
                                         {
                                             continue;
                                         }
-                                        int end = GmsManager.MathBase.Min(line.Length - 1, format.EDIGBBGDBGNHGBCFLHKGKCCFKOKGMKPGGLJK);
-                                        graphics.FillRectangle(new SolidBrush(GmsManager.PaintLight.LightLight(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.HEOINACIOEEMDOOAGPEEOEDFAOMLHFIGNFAG[formatType])), position.X + 0.3f, position.Y, (end - format.AIOMMMADBCAFAIECIGEFFNLKEMCEJGIJKMBP + 1) * IBKJMJDHDEOKLJBGOIPICGAOKMCFAFAKGBNA(), (float)IMJGCPAOHPFEFFFGJJFBOHGDMIOKOLOECLKF().Height);
+                                        int end = GmsManager.MathBase.Min(line.Length - 1, format.Max);
+                                        graphics.FillRectangle(new SolidBrush(GmsManager.PaintLight.LightLight(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.HEOINACIOEEMDOOAGPEEOEDFAOMLHFIGNFAG[formatType])), position.X + 0.3f, position.Y, (end - format.Min + 1) * IBKJMJDHDEOKLJBGOIPICGAOKMCFAFAKGBNA(), (float)IMJGCPAOHPFEFFFGJJFBOHGDMIOKOLOECLKF().Height);
                                     }
                                 }
                                 catch (Exception ex)
@@ -310,32 +310,32 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
                         }
                         break;
                         case FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF.InputWithReg:
-                        ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<GmsManager.FixedNormalErrorType> errorList = errorFormats[index];
+                        StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType> errorList = errorFormats[index];
                         int errorCount = errorList.Count;
                         for (int errorIndex = 0; errorIndex < errorCount; errorIndex++)
                         {
-                            CLLEPHLIHOCEMMFJOGDGDNJJLEDOBGANOLAO<GmsManager.FixedNormalErrorType> error = errorList.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(errorIndex);
-                            PointF position = MCKJMNJALFNJPIFFMOFJAJALEGBANBBFMAFB(index, error.AIOMMMADBCAFAIECIGEFFNLKEMCEJGIJKMBP);
+                            StaticCpForProGui.MinMax<GmsManager.FixedNormalErrorType> error = errorList[errorIndex];
+                            PointF position = MCKJMNJALFNJPIFFMOFJAJALEGBANBBFMAFB(index, error.Min);
                             try
                             {
                                 // The underline sits this many pixels above the bottom of the row:
                                 // 3 when FileSystem is 0, otherwise 1.
                                 int offset = (int)GmsManager.Base.FileSystem == 0 ? 3 : 1;
-                                if (error.AIOMMMADBCAFAIECIGEFFNLKEMCEJGIJKMBP > line.Length - 1)
+                                if (error.Min > line.Length - 1)
                                 {
                                     continue;
                                 }
-                                int end = GmsManager.MathBase.Min(line.Length - 1, error.EDIGBBGDBGNHGBCFLHKGKCCFKOKGMKPGGLJK);
+                                int end = GmsManager.MathBase.Min(line.Length - 1, error.Max);
                                 // The cursor underline is a straight line in the editor's
                                 // foreground colour, spanning the inclusive range start..end.
-                                if (error.KGHILMABEHPHPLAFMFHNPOGOFJNHBELOPJFC == GmsManager.FixedNormalErrorType.CursorUnderline)
+                                if (error.Information == GmsManager.FixedNormalErrorType.CursorUnderline)
                                 {
                                     DrawingColor color = GmsManager.BaseUni.SteuerungsDateiInformationen.GMSFontGeneral.ForegroundColor;
-                                    graphics.DrawLine(color, position.X, position.Y - offset + IMJGCPAOHPFEFFFGJJFBOHGDMIOKOLOECLKF().Height, position.X + (end - error.AIOMMMADBCAFAIECIGEFFNLKEMCEJGIJKMBP + 1) * IBKJMJDHDEOKLJBGOIPICGAOKMCFAFAKGBNA(), position.Y - offset + IMJGCPAOHPFEFFFGJJFBOHGDMIOKOLOECLKF().Height);
+                                    graphics.DrawLine(color, position.X, position.Y - offset + IMJGCPAOHPFEFFFGJJFBOHGDMIOKOLOECLKF().Height, position.X + (end - error.Min + 1) * IBKJMJDHDEOKLJBGOIPICGAOKMCFAFAKGBNA(), position.Y - offset + IMJGCPAOHPFEFFFGJJFBOHGDMIOKOLOECLKF().Height);
                                 }
-                                else if (error.KGHILMABEHPHPLAFMFHNPOGOFJNHBELOPJFC != 0)
+                                else if (error.Information != 0)
                                 {
-                                    GFAEJPIENNOACAFGPJAMOBGHBNKFILEGKENF(graphics, error.KGHILMABEHPHPLAFMFHNPOGOFJNHBELOPJFC == GmsManager.FixedNormalErrorType.fixedError ? DrawingColor.FromRgb(15443331) : Colors.Red, (int)position.X, (int)(position.X + (end - error.AIOMMMADBCAFAIECIGEFFNLKEMCEJGIJKMBP + 1) * IBKJMJDHDEOKLJBGOIPICGAOKMCFAFAKGBNA()), (int)position.Y - offset + IMJGCPAOHPFEFFFGJJFBOHGDMIOKOLOECLKF().Height);
+                                    GFAEJPIENNOACAFGPJAMOBGHBNKFILEGKENF(graphics, error.Information == GmsManager.FixedNormalErrorType.fixedError ? DrawingColor.FromRgb(15443331) : Colors.Red, (int)position.X, (int)(position.X + (end - error.Min + 1) * IBKJMJDHDEOKLJBGOIPICGAOKMCFAFAKGBNA()), (int)position.Y - offset + IMJGCPAOHPFEFFFGJJFBOHGDMIOKOLOECLKF().Height);
                                 }
                             }
                             catch (Exception ex)

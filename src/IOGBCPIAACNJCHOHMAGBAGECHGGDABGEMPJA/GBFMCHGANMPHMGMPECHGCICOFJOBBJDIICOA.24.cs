@@ -151,7 +151,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 		/// <summary>
 		/// Returns noError for a null array, a line outside the array, or no range at the column.
 		/// </summary>
-		internal GmsManager.FixedNormalErrorType GAOFJCFPBMCKOFMEDKMFKDLEBPLBNNBPNBEG(int lineIndex, int column, BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<GmsManager.FixedNormalErrorType>[] errorLines)
+		internal GmsManager.FixedNormalErrorType GAOFJCFPBMCKOFMEDKMFKDLEBPLBNNBPNBEG(int lineIndex, int column, StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorLines)
 		{
 			if (errorLines == null || lineIndex < 0 || lineIndex >= errorLines.Length)
 			{
@@ -162,20 +162,20 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 			{
 				return GmsManager.FixedNormalErrorType.noError;
 			}
-			BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.CLLEPHLIHOCEMMFJOGDGDNJJLEDOBGANOLAO<GmsManager.FixedNormalErrorType> range = errorLines[lineIndex].NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(rangeIndex);
+			StaticCpForProGui.MinMax<GmsManager.FixedNormalErrorType> range = errorLines[lineIndex][rangeIndex];
 			// The found range is checked again. A column outside its inclusive bounds counts as no
 			// error.
-			if (range.AIOMMMADBCAFAIECIGEFFNLKEMCEJGIJKMBP > column || range.EDIGBBGDBGNHGBCFLHKGKCCFKOKGMKPGGLJK < column)
+			if (range.Min > column || range.Max < column)
 			{
 				return GmsManager.FixedNormalErrorType.noError;
 			}
-			return range.KGHILMABEHPHPLAFMFHNPOGOFJNHBELOPJFC;
+			return range.Information;
 		}
 
 		/// <summary>
 		/// lineIndex is not range-checked here. The entry must already exist in errorLines.
 		/// </summary>
-		internal void GKNIMCHLHFLECDAOHOADELFILOPJLBMOCPNL(int lineIndex, int startColumn, int endColumn, GmsManager.FixedNormalErrorType errorType, ref BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<GmsManager.FixedNormalErrorType>[] errorLines)
+		internal void GKNIMCHLHFLECDAOHOADELFILOPJLBMOCPNL(int lineIndex, int startColumn, int endColumn, GmsManager.FixedNormalErrorType errorType, ref StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorLines)
 		{
 			if (LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.CLLMOAMAJLGNAPIAAIBEEIEECNMNCNKPDGAJ)
 			{
@@ -188,7 +188,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 		/// Replaces the error markup of entries firstIndex..lastIndex with empty collections. If
 		/// the flag is set, the loop stops early and later entries keep their old markup.
 		/// </summary>
-		internal void GKNIMCHLHFLECDAOHOADELFILOPJLBMOCPNL(int[] lineNumbers, int firstIndex, int lastIndex, bool reset, List<string> AlleZeilenFuerPaintVorbereitung, ref BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<GmsManager.FixedNormalErrorType>[] errorLines)
+		internal void GKNIMCHLHFLECDAOHOADELFILOPJLBMOCPNL(int[] lineNumbers, int firstIndex, int lastIndex, bool reset, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorLines)
 		{
 			lastIndex = GmsManager.MathBase.Min(lineNumbers.Length - 1, lastIndex);
 			for (int index = firstIndex; index <= lastIndex; index++)
@@ -197,11 +197,11 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 				{
 					return;
 				}
-				errorLines[index] = new BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<GmsManager.FixedNormalErrorType>();
+				errorLines[index] = new StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>();
 			}
 		}
 
-		internal void GIEJPPMJBLHHALKJEPPCPBDMJALANNIEACLD(int[] lineNumbers, int startLine, int endLine, int startColumn, int endColumn, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN style, bool mark, List<string> AlleZeilenFuerPaintVorbereitung, ref BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] backgroundStyles, ref BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] textStyles, ref BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<GmsManager.FixedNormalErrorType>[] errorLines)
+		internal void GIEJPPMJBLHHALKJEPPCPBDMJALANNIEACLD(int[] lineNumbers, int startLine, int endLine, int startColumn, int endColumn, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN style, bool mark, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] backgroundStyles, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] textStyles, ref StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorLines)
 		{
 			// The loop below stops at the first entry above endLine, so lineNumbers must be
 			// ascending. When startLine is not found, the result is moved one entry forward.
@@ -230,7 +230,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 			}
 		}
 
-		internal void CBPCLLDEJJKOIALLBEAJPOOHGPKECOBJCHKI(int[] lineNumbers, int startIndex, int endIndex, int startColumn, int endColumn, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN style, List<string> AlleZeilenFuerPaintVorbereitung, ref BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] styles)
+		internal void CBPCLLDEJJKOIALLBEAJPOOHGPKECOBJCHKI(int[] lineNumbers, int startIndex, int endIndex, int startColumn, int endColumn, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN style, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] styles)
 		{
 			endColumn = GmsManager.MathBase.Min(AlleZeilenFuerPaintVorbereitung[startIndex].Length, endColumn);
 			int lastIndex = GmsManager.MathBase.Min(lineNumbers.Length - 1, endIndex);
@@ -251,7 +251,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 		{
 		}
 
-		internal void CABMAGKPDFELABHIBBHGBFCOIHPEAAKGPHFE(int[] lineNumbers, int line, int column, int length, List<string> AlleZeilenFuerPaintVorbereitung, ref BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] backgroundStyles, ref BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] textStyles, ref BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<GmsManager.FixedNormalErrorType>[] errorLines)
+		internal void CABMAGKPDFELABHIBBHGBFCOIHPEAAKGPHFE(int[] lineNumbers, int line, int column, int length, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] backgroundStyles, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] textStyles, ref StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorLines)
 		{
 			// column + length is passed as the exclusive end column, so exactly length characters
 			// are marked.

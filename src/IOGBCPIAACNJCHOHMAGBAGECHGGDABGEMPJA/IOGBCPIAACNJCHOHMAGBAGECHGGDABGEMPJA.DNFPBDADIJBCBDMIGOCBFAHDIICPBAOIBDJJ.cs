@@ -18,7 +18,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 		/// block format.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private bool HighlightModelBlock(int[] lineNumbers, CommentPositionenStruct comment, int startIndex, int endIndex, List<string> AlleZeilenFuerPaintVorbereitung, ref BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] primaryFormats, ref BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] secondaryFormats, ref BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<FixedNormalErrorType>[] errorFormats)
+		private bool HighlightModelBlock(int[] lineNumbers, CommentPositionenStruct comment, int startIndex, int endIndex, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] primaryFormats, ref StaticCpForProGui.RangeList<ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] secondaryFormats, ref StaticCpForProGui.RangeList<FixedNormalErrorType>[] errorFormats)
 		{
 			// Reads the full document line list rather than the visible lines, so the test still
 			// works when the opening line is scrolled off.
@@ -155,7 +155,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 		/// one found for the first visible line, and commentIndex only grows.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal void HighlightCommentsAndDirectives(int[] lineNumbers, List<string> AlleZeilenFuerPaintVorbereitung, ref BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] primaryFormats, ref BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] secondaryFormats, ref BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<FixedNormalErrorType>[] errorFormats)
+		internal void HighlightCommentsAndDirectives(int[] lineNumbers, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] primaryFormats, ref StaticCpForProGui.RangeList<ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] secondaryFormats, ref StaticCpForProGui.RangeList<FixedNormalErrorType>[] errorFormats)
 		{
 			if (lineNumbers.Length == 0 || AlleZeilenFuerPaintVorbereitung.Count == 0)
 			{
@@ -321,7 +321,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 		/// offset outside the list, or a null entry, colours nothing.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal void HighlightElementDescriptions(DeklarationsInformationenStruct declaration, int[] lineNumbers, int lineNumber, int symbolLine, int index, List<string> AlleZeilenFuerPaintVorbereitung, ref BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] primaryFormats, ref BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] secondaryFormats, ref BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<FixedNormalErrorType>[] errorFormats)
+		internal void HighlightElementDescriptions(DeklarationsInformationenStruct declaration, int[] lineNumbers, int lineNumber, int symbolLine, int index, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] primaryFormats, ref StaticCpForProGui.RangeList<ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] secondaryFormats, ref StaticCpForProGui.RangeList<FixedNormalErrorType>[] errorFormats)
 		{
 			if (lineNumber - symbolLine >= declaration.PositionElementDescriptionZeileStartEnde.Count || lineNumber - symbolLine < 0)
 			{
@@ -342,7 +342,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 		/// are offsets from symbolLine.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal void HighlightDeclaration(BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ view, DeklarationsInformationenStruct declaration, int baseLine, int[] lineNumbers, int index, List<string> AlleZeilenFuerPaintVorbereitung, ref BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] primaryFormats, ref BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] secondaryFormats, ref BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<FixedNormalErrorType>[] errorFormats)
+		internal void HighlightDeclaration(BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ view, DeklarationsInformationenStruct declaration, int baseLine, int[] lineNumbers, int index, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] primaryFormats, ref StaticCpForProGui.RangeList<ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] secondaryFormats, ref StaticCpForProGui.RangeList<FixedNormalErrorType>[] errorFormats)
 		{
 			if (lineNumbers.Length == 0)
 			{
@@ -443,7 +443,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 		/// are coloured.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void HighlightBrackets(int[] lineNumbers, List<string> AlleZeilenFuerPaintVorbereitung, ref BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] primaryFormats, ref BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] secondaryFormats, ref BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<FixedNormalErrorType>[] errorFormats)
+		private void HighlightBrackets(int[] lineNumbers, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] primaryFormats, ref StaticCpForProGui.RangeList<ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] secondaryFormats, ref StaticCpForProGui.RangeList<FixedNormalErrorType>[] errorFormats)
 		{
 			if (lineNumbers.Length == 0)
 			{

@@ -68,7 +68,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 
         #region Methods
 
-        internal ErrorType ApplyQueuedInput(int[] lineNumbers, ref List<string> lines, ref BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] highlights, ref BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] secondaryHighlights, ref BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.ILHIPMLJOHEHAFEKBKLFGDCGBGBFIMJELPNE<FixedNormalErrorType>[] errorMarkers, bool isPreview)
+        internal ErrorType ApplyQueuedInput(int[] lineNumbers, ref List<string> lines, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] highlights, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] secondaryHighlights, ref StaticCpForProGui.RangeList<FixedNormalErrorType>[] errorMarkers, bool isPreview)
         {
             try
             {
@@ -181,8 +181,8 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 }
                 // The last highlight span is stretched, or cut, so that it ends on the final
                 // character of the new line.
-                if (highlights[lineIndex].Count > 0 && highlights[lineIndex].NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(highlights[lineIndex].Count - 1).EDIGBBGDBGNHGBCFLHKGKCCFKOKGMKPGGLJK != newLine.Length - 1)
-                    highlights[lineIndex].NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(highlights[lineIndex].Count - 1).EDIGBBGDBGNHGBCFLHKGKCCFKOKGMKPGGLJK = newLine.Length - 1;
+                if (highlights[lineIndex].Count > 0 && highlights[lineIndex][highlights[lineIndex].Count - 1].Max != newLine.Length - 1)
+                    highlights[lineIndex][highlights[lineIndex].Count - 1].Max = newLine.Length - 1;
 
                 // Only a real application of the input moves these two line indices to the edited
                 // line. A preview leaves them as they are.

@@ -190,6 +190,37 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 		}
 
 		/// <summary>
+		/// Starts a new file as the reader expects it: header marker, compression flag, the audit
+		/// text up to byte 113, the producer (its length byte at 113), the pointer trailer, the
+		/// data marker and the empty sections. Symbols and labels are then added with
+		/// UpdateUels and AddSymbolData on the returned stream.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal FileStream CreateNewFile(string filePath, string producer)
+		{
+			LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC = filePath;
+			JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM = filePath;
+			FileStream stream = new FileStream(filePath, FileMode.Create, FileAccess.ReadWrite, FileShare.Read, FPGDDBNCBADGEDDOONBAMDPFPACBPCCNHFIH);
+			List<byte> head = new List<byte>(HexStringToBytes(BCEEBKABAMPFIGNIIFFEIJOOHDGJLBADJAAE));
+			head.AddRange(IntToBytes(HGGCGIIIFHOIDJDEILKFOCDGNJLDOECCNCMH == Ionic.Zlib.CompressionLevel.None ? 0 : 1));
+			string audit = (HLCBPJBJDHHGGIKALNBBIOMDKLOBPIHJBNOD + OAIPBKMDHAHDDMNGFHKOOHONANLPGBFOGNGO).PadRight(112 - head.Count).Substring(0, 112 - head.Count);
+			head.AddRange(ShortStringToBytes(audit));
+			string producerText = string.IsNullOrEmpty(producer) ? CCLFGHKGDFJMJECAPODCDDMLLHOKJJKKKCDM : producer;
+			head.AddRange(ShortStringToBytes(producerText.Length > 255 ? producerText.Substring(0, 255) : producerText));
+			head.AddRange(HexStringToBytes(FPMNOPEJNKMFNNBEJIEIMMFMDMOPBKGMODBN));
+			CFAEDEEBNBJNKCFOHHEIMCBLKJBOMOJGNEPM = head.Count;
+			head.AddRange(BuildHeaderBytes());
+			stream.Write(head.ToArray(), 0, head.Count);
+			WriteDataMarker(stream, head.Count);
+			BIBHDBMDEMPHNPNJFICMOJLGJLOAPFOKAAPC = IMILLKIJHFCGFMBGMNLFOMGMGMGFIOIEFOOJ = stream.Position;
+			List<byte> sections = new List<byte>();
+			BuildSectionMarkers(ref sections, stream.Position);
+			stream.Write(sections.ToArray(), 0, sections.Count);
+			UpdatePointers(stream, PointerPositionEnum.DataPointer, 0L, true);
+			return stream;
+		}
+
+		/// <summary>
 		/// Makes the block of oldLength bytes at start newLength bytes long: everything behind it
 		/// is moved by the difference and the file grows or shrinks by it.
 		/// </summary>

@@ -6,6 +6,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
     using System.Diagnostics;
     using System.IO;
     using System.Runtime.CompilerServices;
+    using GmsManager.BaseStatic;
 
     internal partial class HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG : IDisposable
     {

@@ -1,6 +1,7 @@
 using Eto.Drawing;
 using Eto.Forms;
 using GmsManager;
+using GmsManager.BaseStatic;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -8,9 +8,6 @@ using Button = Eto.Forms.Button;
 using Eto.Drawing;
 using GmsManager.BaseStatic;
 using System.Runtime.CompilerServices;
-using BaseTypen;
-using BaseForms;
-using RemarkClassLibrary;
 
 namespace GmsManager.BaseStatic
 {
@@ -195,7 +192,7 @@ namespace GmsManager.BaseStatic
                 return "";
             if (IsCommentLine(comments, zeile) || zeile.Length > 0 && zeile[0] != comments.CommentFirstPlaceChar && zeile[0] != '$')
             {
-                int commentIndex = CommentSearch.FindCommentIndex(CommentPositionenListe, comments, zeile, zeilenNr, start, 0, CommentPositionenListe.Count - 1, false);
+                int commentIndex = FindCommentIndex(CommentPositionenListe, comments, zeile, zeilenNr, start, 0, CommentPositionenListe.Count - 1, false);
                 return RemoveComments(CommentPositionenListe, comments, ref commentIndex, zeile.Substring(start, ende - start), zeilenNr, false);
             }
             return "";
@@ -221,7 +218,7 @@ namespace GmsManager.BaseStatic
             }
             if (startIndex > endIndex || startIndex == -1)
                 return true;
-            int index = CommentSearch.FindCommentIndex(CommentPositionenListe, zeilenNr, startIndex, endIndex, false);
+            int index = PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE.FindCommentIndex(CommentPositionenListe, zeilenNr, startIndex, endIndex, false);
             commentInZeile = index < CommentPositionenListe.Count && CommentPositionenListe[index].ZeilenNrStart <= zeilenNr;
             if (index >= CommentPositionenListe.Count)
                 return true;
@@ -243,7 +240,7 @@ namespace GmsManager.BaseStatic
                 if (zeile.Length == 0 || zeile[0] == comments.CommentFirstPlaceChar || zeile[0] == '$')
                     return false;
             }
-            int index = CommentSearch.FindCommentIndex(CommentPositionenListe, comments, zeile, zeilenNr, 0, 0, CommentPositionenListe.Count - 1, false);
+            int index = FindCommentIndex(CommentPositionenListe, comments, zeile, zeilenNr, 0, 0, CommentPositionenListe.Count - 1, false);
             commentInZeile = index < CommentPositionenListe.Count && CommentPositionenListe[index].ZeilenNrStart <= zeilenNr;
             return index >= CommentPositionenListe.Count || CommentPositionenListe[index].ZeilenNrStart >= zeilenNr || CommentPositionenListe[index].ZeilenNrEnde <= zeilenNr;
         }

@@ -9,9 +9,6 @@ using Button = Eto.Forms.Button;
 using System.Diagnostics;
 using Eto.Drawing;
 using System.Runtime.CompilerServices;
-using BaseTypen;
-using BaseForms;
-using RemarkClassLibrary;
 
 namespace GmsManager.BaseStatic
 {
@@ -107,7 +104,7 @@ namespace GmsManager.BaseStatic
         /// for the newline. Example: lines "ab", "cde", "f" with start 0 give [0, 3, 7]. The result
         /// always has exactly one entry per line.
         /// </summary>
-        internal static List<int> BerechneAnzahlZeichenKumuliert(LineList zeilen, int start)
+        internal static List<int> BerechneAnzahlZeichenKumuliert(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF zeilen, int start)
         {
             List<int> kumuliert = new List<int>();
             kumuliert.Add(start);
@@ -117,7 +114,7 @@ namespace GmsManager.BaseStatic
         }
 
         /// <summary>
-        /// Same as the LineList overload, for a plain string list.
+        /// Same as the IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF overload, for a plain string list.
         /// </summary>
         internal static List<int> BerechneAnzahlZeichenKumuliert(List<string> _Zeilen, int start)
         {
@@ -195,7 +192,7 @@ namespace GmsManager.BaseStatic
                 gesuchteZeichen.Add(offen);
                 gesuchteZeichen.Add(geschlossen);
                 char zeichen;
-                if (!SpecialCharacters.FindNextSpecialCharacter(zeile, SpecialCharactesInDerZeile, QuotesPaareInDerZeile, ref position, out zeichen, gesuchteZeichen, '\n'))
+                if (!FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.CPDDPGJMKNNNJNPJPLDFCLBFMJJMLOENODMC.KJCKNAIKEBDCPKMDOMNOCKCJMGPAEGMNDLDB(zeile, SpecialCharactesInDerZeile, QuotesPaareInDerZeile, ref position, out zeichen, gesuchteZeichen, '\n'))
                     return start;
                 if (zeichen == offen)
                 {
@@ -299,7 +296,7 @@ namespace GmsManager.BaseStatic
         {
             klammern = new List<KlammerPositionUndEbeneStruct>();
             ebene = 0;
-            int start = SpecialCharacters.IndexOfAnyOutsideQuotes(zeile, new char[] { '(', '[', '{' });
+            int start = IndexOfAnyOutsideQuotes(zeile, new char[] { '(', '[', '{' });
             offen = '(';
             geschlossen = ')';
             maxEbene = 0;
@@ -338,7 +335,7 @@ namespace GmsManager.BaseStatic
             oeffnendeKlammern.Add('(');
             oeffnendeKlammern.Add('[');
             oeffnendeKlammern.Add('{');
-            if (!SpecialCharacters.FindNextSpecialCharacter(zeile, SpecialCharactesInDerZeile, QuotesPaareInDerZeile, ref start, out offen, oeffnendeKlammern, '\n'))
+            if (!FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.CPDDPGJMKNNNJNPJPLDFCLBFMJJMLOENODMC.KJCKNAIKEBDCPKMDOMNOCKCJMGPAEGMNDLDB(zeile, SpecialCharactesInDerZeile, QuotesPaareInDerZeile, ref start, out offen, oeffnendeKlammern, '\n'))
                 return 0;
             geschlossen = KlammerPaare[offen];
             return FindClosingBracket(zeile, SpecialCharactesInDerZeile, QuotesPaareInDerZeile, offset, start, offen, geschlossen, ref ebene, ref klammern, ref maxEbene);
@@ -355,7 +352,7 @@ namespace GmsManager.BaseStatic
             offen = '(';
             geschlossen = ')';
             maxEbene = 0;
-            int start = SpecialCharacters.LastIndexOfAnyOutsideQuotes(zeile, new char[] { ')', ']', '}' });
+            int start = FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.CPDDPGJMKNNNJNPJPLDFCLBFMJJMLOENODMC.LastPositionOfAny(zeile, new char[] { ')', ']', '}' });
             if (start < 0)
                 return 0;
             geschlossen = zeile[start];
@@ -468,7 +465,7 @@ namespace GmsManager.BaseStatic
                 int position = text.LastIndexOf(wort, start, StringComparison.InvariantCultureIgnoreCase);
                 if (position == -1)
                     return -1;
-                if (WordCheck.IsWholeWord(text, position, wort.Length, false) == GanzesWortTrueEnum.GanzSingular)
+                if (Base.GanzesWortTruePositionEnum(text, position, wort.Length, false) == GanzesWortTrueEnum.GanzSingular)
                     return position;
                 letzterStart = start;
                 start = position - 1;
@@ -480,7 +477,7 @@ namespace GmsManager.BaseStatic
         /// <summary>
         /// Looks only within line zeilenNr.
         /// </summary>
-        internal static int FindWholeWordBackwards(LineList zeilen, string wort, int zeilenNr, int endePosition, ref int gefundenePosition)
+        internal static int FindWholeWordBackwards(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF zeilen, string wort, int zeilenNr, int endePosition, ref int gefundenePosition)
         {
             return FindWholeWordBackwards(zeilen[zeilenNr], wort, zeilenNr, endePosition, ref gefundenePosition);
         }
@@ -495,15 +492,15 @@ namespace GmsManager.BaseStatic
         /// document; otherwise the range startZeile..endZeile is used, with endZeile clamped to the
         /// last line. Any exception yields an empty string.
         /// </summary>
-        internal static string GetSearchText(object editor, LineList zeilen, ReservedSuchTyp suchTyp, int startZeile, int endZeile)
+        internal static string GetSearchText(object editor, IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF zeilen, ReservedSuchTyp suchTyp, int startZeile, int endZeile)
         {
             try
             {
                 if (suchTyp == ReservedSuchTyp.Gesamt)
-                    return zeilen.JoinLines("\n");
+                    return zeilen.FPENLHMNEKCDEPILIMLINICNLBGGIFDEKKDO("\n");
                 if (zeilen.Count > 1)
-                    return zeilen.JoinLines("\n", startZeile, MathBase.Min(endZeile, zeilen.Count - 1) - startZeile + 1);
-                return zeilen.JoinLines("\n");
+                    return zeilen.FPENLHMNEKCDEPILIMLINICNLBGGIFDEKKDO("\n", startZeile, MathBase.Min(endZeile, zeilen.Count - 1) - startZeile + 1);
+                return zeilen.FPENLHMNEKCDEPILIMLINICNLBGGIFDEKKDO("\n");
             }
             catch (Exception ex)
             {
@@ -516,13 +513,13 @@ namespace GmsManager.BaseStatic
         /// Joins the chosen lines, each followed by a newline, and returns them in gefundeneZeilen
         /// too. Indices beyond the line count are skipped.
         /// </summary>
-        internal static string GetSearchText(object editor, LineList zeilen, ReservedSuchTyp suchTyp, int[] zeilenIndizes, out List<string> gefundeneZeilen)
+        internal static string GetSearchText(object editor, IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF zeilen, ReservedSuchTyp suchTyp, int[] zeilenIndizes, out List<string> gefundeneZeilen)
         {
             gefundeneZeilen = new List<string>();
             try
             {
                 if (suchTyp == ReservedSuchTyp.Gesamt)
-                    return zeilen.JoinLines("\n");
+                    return zeilen.FPENLHMNEKCDEPILIMLINICNLBGGIFDEKKDO("\n");
                 StringBuilder text = new StringBuilder();
                 for (int i = 0; i < zeilenIndizes.Length; i++)
                 {
@@ -546,7 +543,7 @@ namespace GmsManager.BaseStatic
         /// </summary>
         internal static DeklarationOderLoopTyp GetDeklarationOderLoopTyp(string wort)
         {
-            if (BratezaKeywords.DeclarationKeywords.Contains(wort) && wort != "ALIAS")
+            if (Base.SymbolTypJeNameDict.ContainsKey(wort) && wort != "ALIAS")
                 return DeklarationOderLoopTyp.Deklaration;
             if (wort == "LOOP")
                 return DeklarationOderLoopTyp.Loop;
@@ -715,14 +712,14 @@ namespace GmsManager.BaseStatic
             // as the outcome of this one.
             if (alteDateienLoeschen)
             {
-                FileFunctions.DeleteFile(aufrufer, basisPfad + ".lst");
-                FileFunctions.DeleteFile(aufrufer, basisPfad + ".fil");
-                FileFunctions.DeleteFile(aufrufer, basisPfad + gdxEndung);
-                FileFunctions.DeleteFile(aufrufer, basisPfad + ".err");
-                FileFunctions.DeleteFile(aufrufer, basisPfad + ".sym");
-                FileFunctions.DeleteFile(aufrufer, basisPfad + ".dmp");
-                FileFunctions.DeleteFile(aufrufer, basisPfad + ".lxi");
-                FileFunctions.DeleteFile(aufrufer, verzeichnis + Path.DirectorySeparatorChar.ToString() + saveDatei + ".g00");
+                global::TalroDor.FileOperations.DeleteFile(aufrufer, basisPfad + ".lst");
+                global::TalroDor.FileOperations.DeleteFile(aufrufer, basisPfad + ".fil");
+                global::TalroDor.FileOperations.DeleteFile(aufrufer, basisPfad + gdxEndung);
+                global::TalroDor.FileOperations.DeleteFile(aufrufer, basisPfad + ".err");
+                global::TalroDor.FileOperations.DeleteFile(aufrufer, basisPfad + ".sym");
+                global::TalroDor.FileOperations.DeleteFile(aufrufer, basisPfad + ".dmp");
+                global::TalroDor.FileOperations.DeleteFile(aufrufer, basisPfad + ".lxi");
+                global::TalroDor.FileOperations.DeleteFile(aufrufer, verzeichnis + Path.DirectorySeparatorChar.ToString() + saveDatei + ".g00");
             }
             // Paths are wrapped in quotes so that directories containing spaces stay one argument.
             arguments = gmsDatei + " LO=0 o=\"" + basisPfad + ".lst\" wdir=\"" + verzeichnis + "\" suppress=1";

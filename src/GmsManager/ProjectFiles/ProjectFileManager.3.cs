@@ -44,25 +44,4 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 		}
 	}
 
-	/// <summary>
-	/// Names for new project files.
-	/// </summary>
-	internal static class ProjectFileNames
-	{
-		/// <summary>
-		/// The first of baseName + extension, baseName1 + extension, … that does not exist in
-		/// folder, as full path; uniqueName is its file name. Null (and uniqueName null) when the
-		/// folder already holds all of the first thousand names.
-		/// </summary>
-		internal static string CreateUniqueFileName(string folder, string baseName, string extension, out string uniqueName)
-		{
-			for (int index = 0; index < 1000; index++)
-			{
-				uniqueName = baseName + (index == 0 ? "" : index.ToString()) + extension;
-				if (!File.Exists(Path.Combine(folder, uniqueName))) return Path.Combine(folder, uniqueName);
-			}
-			uniqueName = null;
-			return null;
-		}
-	}
 }

@@ -350,12 +350,12 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 				return ErrorType.none;
 			}
 
-			MNOJPDGMCPJEDNLLBLGHBCECNMCMOEAMECFI messagebox = new MNOJPDGMCPJEDNLLBLGHBCECNMCMOEAMECFI("It seems as if a crash has occured in the last session.\nWould you like GMS-Manager to restore the recovery files?", 
+			IBIKHENGPKKMDFPNNKAPGHIAPKOBGDIMJBHO.EtoModal.Message messagebox = new IBIKHENGPKKMDFPNNKAPGHIAPKOBGDIMJBHO.EtoModal.Message("It seems as if a crash has occured in the last session.\nWould you like GMS-Manager to restore the recovery files?", 
 				"GMS-Manager recovery", false, false) ;
 
 			GmsManager.ThreadingExtensions.SyncWithUI(mainForm, () => { messagebox.ShowModal(mainForm); });
 
-			if (messagebox.MPOMFJCBGPDHJBLJOEJIGLEOLADFJMJAHPPG == YesNoAllCancel.Cancel)
+			if (messagebox.Result == YesNoAllCancel.Cancel)
 			{
 				// Cancel also releases the held project file reader.
 				if ((object)projectFileReader != null) projectFileReader.Close();
@@ -363,7 +363,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 			}
 
 			// Yes leaves all recovery files in place.
-			if (messagebox.MPOMFJCBGPDHJBLJOEJIGLEOLADFJMJAHPPG == YesNoAllCancel.Yes) return ErrorType.FileError;
+			if (messagebox.Result == YesNoAllCancel.Yes) return ErrorType.FileError;
 
 			// Any other answer discards recovery data. Errors deleting subfolders are swallowed; a
 			// failing .gms delete throws out of this method.
@@ -854,7 +854,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 			string folder = ProjectFolderFromArguments(arguments);
 
 			if (!System.IO.Directory.Exists(folder)) System.IO.Directory.CreateDirectory(folder) ;
-			ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE = ProjectFileNames.CreateUniqueFileName(folder, "Project", ".gmp", out string uniqueName);
+			ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE = NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ.NHOELJIHIKILOJBOODKMDMOGACADODJEALNJ(folder, "Project", ".gmp", out string uniqueName);
 
 			if (ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE == null) return;
 

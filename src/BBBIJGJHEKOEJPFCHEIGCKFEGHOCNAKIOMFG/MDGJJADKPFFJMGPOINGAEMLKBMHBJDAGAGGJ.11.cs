@@ -1,0 +1,99 @@
+using System.Collections.Generic;
+using Eto.Drawing;
+using Eto.Forms;
+using GmsManager;
+
+namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
+{
+    /// <summary>
+    /// State of the canvas: its document, the workspace and main form it belongs to, the fold
+    /// lists, the timers and the mouse and paint state the event handlers share.
+    /// </summary>
+    internal partial class MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ : Drawable
+    {
+        /// <summary>The document tab the canvas draws.</summary>
+        private IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA dokument;
+
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
+        internal JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+        /// <summary>Path of the file shown.</summary>
+        internal string LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC;
+
+        /// <summary>Folds of the first kind; when it has entries they are the ones drawn.</summary>
+        internal List<CodeFoldingPositionStruct> GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD;
+        /// <summary>Folds of the text (regions, $ontext blocks).</summary>
+        internal List<CodeFoldingPositionStruct> MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC;
+
+        /// <summary>Redraw timer.</summary>
+        internal UITimer PCLNCAPNCBDAPDEKMAAGNFKLBECEGEDEBJNG;
+        internal UITimer DKALLCDPCLILCIIIAOCGBMEKODMPGCELEFEK;
+        /// <summary>Caret blink timer.</summary>
+        internal UITimer EIEFLAMKCEDGJPKGDFFNFPAGJEMONLAEFKHI;
+        internal UITimer ELKKCGPLHMBCNEIELEOGMAPDGIICAEKEJPHO;
+        /// <summary>Click counting timers (double and triple click).</summary>
+        internal UITimer IHBAFGNGFDJPPAILMOGEDPFHLAAEJKDHOPJO;
+        internal UITimer DGBDLDMLBGHAKPBIFKKLLFJIAOHDOOECNDJO;
+        internal UITimer KINPPJANOMMMKKHGFKAHKKJIIIPJNFFANPHK;
+        internal System.ComponentModel.BackgroundWorker PFKAPCHHDLHOKKOHEMNDBPPLBDOJJGAKOAFB;
+
+        /// <summary>Set once the canvas is disposed.</summary>
+        internal bool LABNJJILCIPFGEJOPPINHNMDCJNLGCDFOFLA;
+        /// <summary>Set once the timers and scrollbars are set up.</summary>
+        internal bool CPIMIIKINNPJMCFJCPHMNKMNNCHEIMHPCEPE;
+        internal bool COLMJDCNGIMCGFCJGMCCONFABFDHBBBCINKC;
+        internal bool CPADOIFLGHONABJPABDLHENLOBDGOJPLIPIA;
+        internal bool HPJDLMFPBLKMANOMHLGIALAAFMKGIAIODOCL;
+        internal bool JGGEOEJDGEMAIJCLBEJOLOPALGPEGAPCBPOC;
+        internal bool NJFKLPABAJMAHONOHCAKAFMJBLPEGANPEAPI;
+        internal bool NPFBNIBIJBHLAJNJKCKKECFOCJGDDKNOJBGB;
+        internal bool OBAMFAEIIAIOBANCEMMPOHKLGMCCHCKPEJKD;
+        internal bool OJOIINCBGFEAOLLKNFECJHLNHMBMKBBOJEPC;
+        internal bool PJKJGPFGFLEBGJACAECGFGCGJJGOGCFCJGMF;
+        internal bool LKBBAKOMPJBGNJIFCBJDHPIHELAEOCBAPLGB;
+        internal bool JIOLAIEMJCNAANANFFCJDODNNKHNELMBDCCD;
+        /// <summary>Control (Application on macOS) held during the last key event.</summary>
+        internal bool CJBHPPNGCCAHAMHEOBFNKODJJNMEOMPPECAP;
+
+        internal int AODLAPPHAAPMEIFIHINKMOANIMDHCFLONBAN;
+        internal int CDHIAHEKCGIHKACJGIBDJEAMCCEOMNIBCIOK;
+        internal int CLBLJOBHLDFILEMBJDHIOELHMLGOGFNBNLCA;
+        internal int DEAPDCILHOFIPDCHJLAJNMFPHCHFLNMPDIMD;
+        internal int EHEJFFOFNBGNBICKHNCFCKBAEFNHLHIJGOOL;
+        internal int HLNGPILKGPAGNFLHKPBCLPJHOMCACBNCFLMG;
+        internal int KHNBLKEDBMAABOLKLNECKOEOMCCKHHFAKOEC;
+        internal int LBNJCGOHCJAFLOJIGFLOHKBNPMKPJOLAKIEP;
+        internal int LFGBAKHLJIEOIFPBHDPDFNEFNIBEKDOABKNA;
+        internal int LGHOGHCKDMELHFJIEAJLDAEFJIOBGOADGPFP;
+        internal int LLKDPAHIJICFPGNHNJHOBIDBKDAIGNIKGPGL;
+        internal int JGMOBALMDKFCJBKJDDNICPGEFJCCKJBPKKHB;
+        internal int MBGKEAMPONBBBJEADHLKKFMKNCAKJBECOEMO;
+        /// <summary>Clicks counted by the click timer.</summary>
+        internal int MGHAPPDHANICMNGLANCKJJHHNGCELDALLGAC;
+        internal int NAIABDPIJPHFGOMADBANMAFNGMAPCBMCHMMC;
+        internal int NLMJKJOKKNIMBDIGNKIIGPKCBLJFEMKLHPGN;
+        internal int ODGBAMIDHGJKMDLMCBMOFICJJIABNAOOGOHE;
+        internal int PKIAAKKONMKIJEBJMPPKFJMNEIOGFKDCJBLH;
+
+        internal ErrorType DEKFCJMCOGMGAGNJOPKHICICLAJJCMHKPONP;
+        internal ErrorType MDJLBHHNLGOMLPAPCMBNNHDAHFFHCPLONJHD;
+
+        /// <summary>Mouse position of the last press, of the last move, and the canvas origin on the screen.</summary>
+        internal PointF BFLMDBCIBIJFAFNFADDBJHPOJNMFGCMJAOFL;
+        internal PointF KNBMJFELICCNLFFLJKPPBMGOLHFDFOCKAMKK;
+        internal PointF EBGIIPNLEOPINICHNGMEGLNBFCNHHEAGIOIP;
+
+        internal MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA owner)
+        {
+            dokument = owner;
+            DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = owner.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
+            LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL = owner.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+            LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC = owner.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC;
+        }
+
+        /// <summary>The document tab the canvas belongs to.</summary>
+        internal IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA()
+        {
+            return dokument;
+        }
+    }
+}

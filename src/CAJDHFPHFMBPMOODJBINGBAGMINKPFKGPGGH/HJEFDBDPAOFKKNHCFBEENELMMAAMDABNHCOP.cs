@@ -1,0 +1,76 @@
+using System.Collections.Generic;
+
+namespace CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH
+{
+    // The data of one GDX symbol as a view shows it: the symbol, its dimensions on rows and
+    // columns, the prepared keys and values and the layout kept for the grids.
+    internal class HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP
+    {
+        #region Felder
+
+        // The view showing the symbol.
+        internal ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK;
+        internal GmsManager.BratezaSymbolVereinfachtStruct IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK;
+        // Workers preparing the rows and the columns.
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH JIOAADJAPNLMPIFICLNDGCBOGHOCCEOMMEMP;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH LMLIGHGAFDKIKBHOFGEPCNOKCLKJNCDKPLOP;
+        internal GmsManager.ShowHideEnum NEAHIBEDJICKLINMBFKPDFKLLBIOAOBEODOJ;
+        // Dimensions: all, on rows, on columns, the value dimension, filtered and selected ones.
+        internal int[] FGBLNNIANNAGGCFLEJCIEGFHMBBEMDGGHHHL;
+        internal int[] AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ;
+        internal int[] CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM;
+        internal int HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA;
+        internal bool[] FGJENCNPBAAHJNGJNIJMKCHEGHKCAMOHGLEJ;
+        internal bool[] GCPGDKOBFDGHCLBOCPNHIMPDBFELGPKEPAHG;
+        internal bool[] FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN;
+        internal bool DGFDEIBHEAIKOPHHMIEOEEGHPOOOHDBCAAMO;
+        // Records, keys per record, elements per dimension and the selected elements.
+        internal int JKOJHDEHNLLDAELNENCEJAEAJHEBDJGGOCLC;
+        internal int FFPPCFGBLAKIJJCHBBENBCFDNMOLJOJIHODK;
+        internal int[][] DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI;
+        internal int[][] LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG;
+        internal int[][] NJMFGPLGHDHGPKBBLEEKLFDHNIBOICLNIJAP;
+        internal int[] NPHDAFJNLGGJEILIDMIFJFBGAJOMCBMGNNFC;
+        internal int[][] HNDLFBALOKBCEGNBKFPIJJPOGFKONEENHHOC;
+        internal int[][] JMOEAOHNNJMJCFOGLBNAOPFJCHOHHILNPBJF;
+        internal int[] AJNBMBBEDKFOBKHMPKCFNPJDJOECIPPNPGAG;
+        internal int[] PKGBFKMBNAMONDBLJCPDPLLMGMNDJLPGPJHG;
+        internal int[] KFGCOPIAIKDGNIKCMJILBANPJOGJNACAOELA;
+        internal int[] BMJLLGEAACIPBLCCGDBHMHFHMJMNGNNCJFCA;
+        internal int[] HHLIAODBKGLACMIJDABHCHFGDMKMOLPEOPJF;
+        internal int[] FOAGJIJHAJCHKJCNFPPBADOLNICDIIELPJGA;
+        internal int[] BMOBDBEHGHNPGNKFHKINDFIIAHLEBDFLCMMN;
+        internal bool MKCOGGDFJBHMNNIMBJAGJJBPJDNKJMDLDFLF;
+        internal bool ENBDLGFEAANKGLAOPHPAKEFCPBFECBBCAHBL;
+        internal bool EPHDIKIMJMKGAOGCECCIMJAPIGBLNNPMPMAB;
+        internal bool EMJBHCACFCNKBJIFINGFLEBKAGBLFIPDOBFJ;
+        // Row keys, column keys and values of the grid.
+        internal int[][] OGCJCFBCKDJGEFEGBFGHDPPOAJGEECAGECDM;
+        internal int[][] GDNALKPIMGIKECBGLKIHEOKECEHGAPMACAAJ;
+        internal double[][] EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE;
+        internal double[][] PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO;
+        internal double[][] MHKMDFGFDICHACCJGGKBBHPBCNMILOCMOKOH;
+        internal bool[] MOJEGMAOAHDKFOLJFCDJKEIEGGNEEPHBCLDH;
+        internal double[] BGFMAAONGFEMFFKMICMCGNABKEBBBFOFPHBK;
+        internal double[] LMEMIEEAHENFMFMBMKFEJDEPCFFBDKGCLIFP;
+        internal List<string> KAPPGJGJPLABAIPAPDEECFGNGNIGIBMIHFAD;
+        // Sizes of the grid: rows, columns, shown columns, the counts when all combinations are
+        // shown, first column and the scroll positions kept for the view.
+        internal int JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA;
+        internal int KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO;
+        internal int JOCNLJMKKBELODCNHDKGBHJBFJGOJKJDLAIL;
+        internal int KEKDEGBLOOIBNBGDNHPOHEEONKAHNDIIILOA;
+        internal int OINPBHFPIICGJGDLCALAPONMKLCCCCFONNIJ;
+        internal int KLMHEBBJDLFAMIELDIFLOBFABOAMLIHKAGDA;
+        internal int EENCFBGGJCMKPBAADGKKODNPBPDPGKAKIPAL;
+        internal int POOEHGFJBDNCBKCMLCACGFLKHBAJAGHDJDOH;
+        internal int OAKIHONIIPCPGPCHILCFLIOADOEMCFLNNNPD;
+        internal int ONBOEJECCDHKBAFNJDKPMEFBKCCJNMAFIBDP;
+        // Column widths of the values, of the fixed columns and of the Sum/Min/Max grid.
+        internal int[] CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC;
+        internal int[] KOMNJFKAJMFACFCLHMCHAJBCLCDDOMOLEKBF;
+        internal int[] IAPJCGKBDOLCMFOJGOACFGACNBANHPMAOBDP;
+
+        #endregion
+    }
+}

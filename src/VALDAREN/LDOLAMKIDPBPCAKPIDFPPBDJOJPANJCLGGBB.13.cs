@@ -1,0 +1,70 @@
+using System;
+using System.Runtime.CompilerServices;
+using Eto.Drawing;
+using GmsManager;
+
+namespace VALDAREN
+{
+    // Part of the cell area a point or an edit lies in.
+    internal enum PIKLJDMBGKBKFEOHJJHIAELPPCDBHJICFABN
+    {
+        Ecke,
+        SpaltenKopf,
+        ZeilenKopf,
+        ZeilenBegrenzt,
+        ZeilenBegrenztMitKopf
+    }
+
+    internal partial class LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN
+    {
+        #region Felder
+
+        // Text padding in pixels on each side of a cell.
+        internal static int FLKOJFDIMJKFPBJCIEMJHKOBFJBHMMAGOMFN = 2;
+        internal Font GAJAECKOIACKMHGPLCKNLFNBPOLBJPEMEBLH;
+        internal Font EPEPPAMJEONHKIHLIFBOFPGMLAKKBGHKNHCP;
+        internal int ILKJLCENPKFJDDEIBIELJOEPPIJHBJBAPJGK;
+        internal Color FIPOGCEEEDLEFPAIFGPKKMANEEKBADJJPPPM;
+        internal Color PAAJPHOAGLMIBLMIINDMBMCOACNIEDKHMHLP;
+        // Value format strings, plain and as percentages, for the three number kinds.
+        internal string JOKGLBMEOCAFLJBKIGHNJAOMNFDGNBJLCNHB;
+        internal string EJALPJBGELGPJFBNKOHBCGJOLDAFBKFJPCFE;
+        internal string DKFEBMFELFIAAALAOPKIJHDHCALHHIMHIMKC;
+        internal string PFIOPFBGICMHMNGAPLMDLKLLMANLIFLBHIGK;
+        internal string FFAHJCLLLFCNBDLKOBJKMMDBLJIBBFFKHMNM;
+        internal string MJFOBHFANOEIECMBLJNDLIBAFJDOBFLMFADK;
+        internal string NAJPBPJNPCMHMACJNIJMCIJACHKEFHCGCNKM;
+        // Values, row keys (UEL indexes per key column), column keys and the keys as text.
+        internal double[][] EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE;
+        internal int[][] OGCJCFBCKDJGEFEGBFGHDPPOAJGEECAGECDM;
+        internal int[][] GDNALKPIMGIKECBGLKIHEOKECEHGAPMACAAJ;
+        internal string[][] OGNLNCFCPFMFNNCKIILHCFBKNLJALIHDFEDH;
+        internal double[] BGFMAAONGFEMFFKMICMCGNABKEBBBFOFPHBK;
+        internal double[] MMDJAHJMNKNDCCDOBENCLDHCCPFEFNKJJMNG;
+        internal bool[] MHABLDCBOJIPHHADLOHAODLKDAFDJBHOALHN;
+        internal bool[][] HIECJOHEFNAMNELOHMCGIKFLLCONBGBEOPEP;
+        internal GDXZeilenUndSpaltenMarkierungsStruct[] FPMGDNCGJCLNAHGJFGIJODHAMPHPIBNIJPFM;
+        // Cell being edited: column and row.
+        internal Tuple<int, int> KLJAPLAIOEJNPCLEJPICKCKADCIFBBKIHPPP;
+        internal RectanglePositionEnum HNFFKKBCHOJLDFFGPIKOMHMMCPKBBHFOOAKE;
+        // Key levels of the rows and of the columns, width and height of the key area.
+        internal int EDFEMAGFJMHMACOFAGMINGPLFHNHJPOEPKFD;
+        internal int EGNBELKODBPLKLBHCDAPHFAKMDBOGKCLJLDL;
+        internal int CENEGKKFPJFEIBDKFMFLKNDKNNGNOAKPOGIP;
+        internal int HMCBBJFMAKHPHOFAEAJOLGJCKEPFMMBGFFKL;
+        internal int KFEHBPJMLPIACBCFPOLMLFEMJHALMJAFFLEI;
+        internal int BBOHFOLAKEJHALDFEAEFFOPBDHNEONONCFPF;
+        internal int OABKMDGCNMEAPBNODCBLDBBMGFLAFEJHDNJF;
+        internal bool ENBDLGFEAANKGLAOPHPAKEFCPBFECBBCAHBL;
+        internal bool GHGJKKAJKOJFGOKNAFJKGGPFHMPCPNGHNDNC;
+        internal bool HIDKCEFPBFEDJGJKOIGNAENMMNLHFOHHNAOI;
+        internal bool JCHAGFCDKMBGFOOPLAHADFLBBJHDLLMJKADK;
+        internal bool KFDEPOFPCCGPDDOBCDKOIIOKJDEDLJCNEEEB;
+        internal bool KGDFEIFBGPLGFICCEKEFAPKBMCFNGOHDMEAA;
+        internal bool NGLKHHGMNIIBOICJINLKMJKLJLMOENADCKFN;
+        internal bool OGMCGONFMMCGHMFCGNLABFLDGNGEKMAFDGEK;
+
+        #endregion
+
+    }
+}

@@ -1,0 +1,8 @@
+namespace ZALTARIA {
+
+    internal partial class PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD {
+
+        // Set by the licence check once the licence is valid; saving refuses while it is false.
+        internal static bool KLBJLIDJEOODBEJBNANLBLDJLAAFHLAPNLNO;
+    }
+}
