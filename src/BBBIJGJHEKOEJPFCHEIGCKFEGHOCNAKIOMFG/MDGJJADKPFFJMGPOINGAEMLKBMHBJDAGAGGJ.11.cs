@@ -95,5 +95,18 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
         {
             return dokument;
         }
+        /// <summary>Text line of every screen row, top to bottom.</summary>
+        internal int[] JAHFKGEBBLNFBEOGPLLAJICLCLKBMCNCGEEF;
+
+        /// <summary>Logs an exception of the canvas under "Error " and its number.</summary>
+        internal void JNLIBPPBFGDAGJDNLAOKEFFEBALCJPHFPHKD(System.Exception ex, int nummer)
+        {
+            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt(ex, "Error " + nummer, MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA(), Severity.Normal);
+        }
+        /// <summary>The lines of the document shown.</summary>
+        internal IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF KBBAHHGCGKBPPLLKPEALBAKLEKAHNGMKECLO()
+        {
+            return dokument.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC;
+        }
     }
 }

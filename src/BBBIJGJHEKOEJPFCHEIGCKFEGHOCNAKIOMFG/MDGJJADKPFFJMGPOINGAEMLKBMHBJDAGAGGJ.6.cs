@@ -99,11 +99,11 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
           // Lines no longer than the horizontal offset are skipped, because Substring would
           // otherwise throw or return an empty string. For example, with an offset of 5, a line of
           // 12 characters draws from character 5.
-          if (this.BDFNEAHHCBAPPPAJOHDMBCMCONJLPINMLPAO() < text.Length)
-            graphics.DrawText(text.Substring(this.BDFNEAHHCBAPPPAJOHDMBCMCONJLPINMLPAO()), this.IMJGCPAOHPFEFFFGJJFBOHGDMIOKOLOECLKF(), reservedBrush, this.GetTextPosition(rowMap, lineIndex, this.BDFNEAHHCBAPPPAJOHDMBCMCONJLPINMLPAO()));
+          if (this.GetStartColumn() < text.Length)
+            graphics.DrawText(text.Substring(this.GetStartColumn()), this.GetMainFont(), reservedBrush, this.GetTextPosition(rowMap, lineIndex, this.GetStartColumn()));
         }
-        else if (this.BDFNEAHHCBAPPPAJOHDMBCMCONJLPINMLPAO() < text.Length)
-          graphics.DrawText(text.Substring(this.BDFNEAHHCBAPPPAJOHDMBCMCONJLPINMLPAO()), this.IMJGCPAOHPFEFFFGJJFBOHGDMIOKOLOECLKF(), normalBrush, this.GetTextPosition(rowMap, lineIndex, this.BDFNEAHHCBAPPPAJOHDMBCMCONJLPINMLPAO()));
+        else if (this.GetStartColumn() < text.Length)
+          graphics.DrawText(text.Substring(this.GetStartColumn()), this.GetMainFont(), normalBrush, this.GetTextPosition(rowMap, lineIndex, this.GetStartColumn()));
       }
     }
 
@@ -197,16 +197,16 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
     {
       // The bitmap is as wide as this value and 2 pixels high, so the curve must stay within y 0
       // to 2.
-      Eto.Drawing.Bitmap bitmap = new Eto.Drawing.Bitmap((int) this.IBKJMJDHDEOKLJBGOIPICGAOKMCFAFAKGBNA(), 2, Eto.Drawing.PixelFormat.Format32bppRgba);
+      Eto.Drawing.Bitmap bitmap = new Eto.Drawing.Bitmap((int) this.GetCharWidth(), 2, Eto.Drawing.PixelFormat.Format32bppRgba);
       using (Eto.Drawing.Graphics graphics = new Eto.Drawing.Graphics(bitmap))
       {
-        Eto.Drawing.Point[] points = new Eto.Drawing.Point[(int) this.IBKJMJDHDEOKLJBGOIPICGAOKMCFAFAKGBNA()];
+        Eto.Drawing.Point[] points = new Eto.Drawing.Point[(int) this.GetCharWidth()];
         Eto.Drawing.Pen pen = new Eto.Drawing.Pen(color, 0.02f);
-        for (int index = 0; index < (int) this.IBKJMJDHDEOKLJBGOIPICGAOKMCFAFAKGBNA(); ++index)
+        for (int index = 0; index < (int) this.GetCharWidth(); ++index)
         {
           // This is a quarter sine period across the full width, scaled to 2 and cut down to whole
           // pixels. With a width of 8, index 4 gives sin(π/4)·2 ≈ 1.41, which becomes 1.
-          points[index] = new Eto.Drawing.Point(index, (int) (System.Math.Sin(index / this.IBKJMJDHDEOKLJBGOIPICGAOKMCFAFAKGBNA() * System.Math.PI / 2.0) * 2.0));
+          points[index] = new Eto.Drawing.Point(index, (int) (System.Math.Sin(index / this.GetCharWidth() * System.Math.PI / 2.0) * 2.0));
           if (index > 0)
             graphics.DrawLine(pen, (Eto.Drawing.PointF) points[index - 1], (Eto.Drawing.PointF) points[index]);
         }
@@ -226,7 +226,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
         // Each run of this value's width covers half a sine period, with amplitude 0.75, raised by
         // 1. With 8, x = 4 gives baseY + 0.75 − 1 = baseY − 0.25. The first point sits on baseY
         // without the shift.
-        current = new Eto.Drawing.PointF((float) x, (float) baseY + (float) (System.Math.Sin(x / this.IBKJMJDHDEOKLJBGOIPICGAOKMCFAFAKGBNA() * System.Math.PI) * 3.0 / 4.0) - 1f);
+        current = new Eto.Drawing.PointF((float) x, (float) baseY + (float) (System.Math.Sin(x / this.GetCharWidth() * System.Math.PI) * 3.0 / 4.0) - 1f);
         Eto.Drawing.GraphicsPathExtensions.AddLine(path, previous, current);
       }
       graphics.DrawPath(new Eto.Drawing.Pen(color, 0.8f), path);
@@ -272,7 +272,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
       // This finds where lineIndex sits in rowMap, clamps it to the last row, multiplies by the
       // line height, and subtracts the vertical pixel offset. With height 16, position 3 and
       // offset 10, the result is 38.
-      return (float) GmsManager.MathBase.Min(rowMap.Length - 1, this.PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE.MLCCGLDDKGBCLCNOHCBFCKLKCDLLFOHHPLIC(rowMap, lineIndex, 0, rowMap.Length - 1)) * (float) this.IMJGCPAOHPFEFFFGJJFBOHGDMIOKOLOECLKF().Height - (float) this.OHCLFCMFNPABCBCIKOPGJNMLPENDMAKLNLBF;
+      return (float) GmsManager.MathBase.Min(rowMap.Length - 1, this.PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE.MLCCGLDDKGBCLCNOHCBFCKLKCDLLFOHHPLIC(rowMap, lineIndex, 0, rowMap.Length - 1)) * (float) this.GetMainFont().Height - (float) this.OHCLFCMFNPABCBCIKOPGJNMLPENDMAKLNLBF;
     }
 
     [MethodImpl (MethodImplOptions.NoInlining)]
@@ -281,7 +281,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
       // The column is counted from the first visible column and multiplied by the character width,
       // then the horizontal pixel offset is subtracted. Column 7, first column 2, width 8 and
       // offset 3 give 37.
-      return new Eto.Drawing.PointF((float) ((column - this.BDFNEAHHCBAPPPAJOHDMBCMCONJLPINMLPAO()) * this.IBKJMJDHDEOKLJBGOIPICGAOKMCFAFAKGBNA() - this.GHDLLNPIEGMPAJHHOONLAJNDFOOKGLKFJPCI), this.GetLineY(rowMap, lineIndex));
+      return new Eto.Drawing.PointF((float) ((column - this.GetStartColumn()) * this.GetCharWidth() - this.GHDLLNPIEGMPAJHHOONLAJNDFOOKGLKFJPCI), this.GetLineY(rowMap, lineIndex));
     }
 
     [MethodImpl (MethodImplOptions.NoInlining)]
@@ -289,7 +289,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
     {
       // Unlike GetTextPosition, the row is used directly as a screen row, without a lookup in
       // rowMap.
-      return new Eto.Drawing.PointF((float) ((column - this.BDFNEAHHCBAPPPAJOHDMBCMCONJLPINMLPAO()) * this.IBKJMJDHDEOKLJBGOIPICGAOKMCFAFAKGBNA() - this.GHDLLNPIEGMPAJHHOONLAJNDFOOKGLKFJPCI), (float) (row * this.IMJGCPAOHPFEFFFGJJFBOHGDMIOKOLOECLKF().Height - this.OHCLFCMFNPABCBCIKOPGJNMLPENDMAKLNLBF));
+      return new Eto.Drawing.PointF((float) ((column - this.GetStartColumn()) * this.GetCharWidth() - this.GHDLLNPIEGMPAJHHOONLAJNDFOOKGLKFJPCI), (float) (row * this.GetMainFont().Height - this.OHCLFCMFNPABCBCIKOPGJNMLPENDMAKLNLBF));
     }
 
     [MethodImpl (MethodImplOptions.NoInlining)]

@@ -46,17 +46,17 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
             if (blockSelection)
             {
                 // Block columns are taken between the start column and blockColumn, not endColumn,
-                // and are shifted by the value from BDFNEAHHCBAPPPAJOHDMBCMCONJLPINMLPAO.
-                int leftColumn = GmsManager.MathBase.Min(startColumn, blockColumn) - BDFNEAHHCBAPPPAJOHDMBCMCONJLPINMLPAO();
-                int rightColumn = GmsManager.MathBase.Max(startColumn, blockColumn) - BDFNEAHHCBAPPPAJOHDMBCMCONJLPINMLPAO();
+                // and are shifted by the value from GetStartColumn.
+                int leftColumn = GmsManager.MathBase.Min(startColumn, blockColumn) - GetStartColumn();
+                int rightColumn = GmsManager.MathBase.Max(startColumn, blockColumn) - GetStartColumn();
                 // Example: row height 16, firstIndex 2 and lastIndex 4 give top 32 and bottom 80,
                 // which covers three rows.
-                float top = IMJGCPAOHPFEFFFGJJFBOHGDMIOKOLOECLKF().Height * firstIndex;
-                float bottom = IMJGCPAOHPFEFFFGJJFBOHGDMIOKOLOECLKF().Height * (lastIndex + 1);
+                float top = GetMainFont().Height * firstIndex;
+                float bottom = GetMainFont().Height * (lastIndex + 1);
                 // The cast truncates to whole pixels before the 0.3 offset. The same 0.3 offset is
                 // used for the line-wise fills, so left edges line up in both modes.
-                float left = (int)(IBKJMJDHDEOKLJBGOIPICGAOKMCFAFAKGBNA() * leftColumn) + 0.3f;
-                float right = (int)(IBKJMJDHDEOKLJBGOIPICGAOKMCFAFAKGBNA() * rightColumn) + 0.3f;
+                float left = (int)(GetCharWidth() * leftColumn) + 0.3f;
+                float right = (int)(GetCharWidth() * rightColumn) + 0.3f;
                 // A zero-width block has no area to fill, so a vertical line marks its column
                 // instead.
                 if (left < right)
@@ -135,7 +135,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
                                     // gives min(9, 6) = 6 characters, and the loop then jumps past
                                     // them.
                                     int runLength = GmsManager.MathBase.Min(AlleZeilenFuerPaint_[index].Length - runStart + 1, lineEnd - column);
-                                    graphics.FillRectangle(selectionBrush, point.X + 0.3f, point.Y, runLength * IBKJMJDHDEOKLJBGOIPICGAOKMCFAFAKGBNA(), (float)IMJGCPAOHPFEFFFGJJFBOHGDMIOKOLOECLKF().Height);
+                                    graphics.FillRectangle(selectionBrush, point.X + 0.3f, point.Y, runLength * GetCharWidth(), (float)GetMainFont().Height);
                                     column += runLength - 1;
                                     fromColumn = column;
                                     runStart += runLength - 1;
@@ -144,7 +144,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
                             else if (line != lastLine || (FMJOOPNDPMBLIMLILHDKEOHAAFDKHCGIGINE() > HNCFIFCDEAIIAPAMLCAOBJBKAHIBBPDADNPP() && line != FMJOOPNDPMBLIMLILHDKEOHAAFDKHCGIGINE() || FMJOOPNDPMBLIMLILHDKEOHAAFDKHCGIGINE() < HNCFIFCDEAIIAPAMLCAOBJBKAHIBBPDADNPP() && line != HNCFIFCDEAIIAPAMLCAOBJBKAHIBBPDADNPP()))
                             {
                                 PointF endPoint = EKLAFLDMHGGFIJPOJDFCDCNHFDPBNEPODJEO(lineNumbers, line, lineEnd);
-                                graphics.FillRectangle(selectionBrush, endPoint.X + 0.3f, endPoint.Y, (float)IBKJMJDHDEOKLJBGOIPICGAOKMCFAFAKGBNA(), (float)IMJGCPAOHPFEFFFGJJFBOHGDMIOKOLOECLKF().Height);
+                                graphics.FillRectangle(selectionBrush, endPoint.X + 0.3f, endPoint.Y, (float)GetCharWidth(), (float)GetMainFont().Height);
                             }
                             // Only the first painted row begins at the selection column; all later
                             // rows begin at column 0.
@@ -178,8 +178,8 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void GetFontAndColor(StaticCpForProGui.MinMax<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN> FontInfo, out Eto.Drawing.Font font, out DrawingColor color)
         {
-            GmsManager.GMSFontInformationenStruct fontInformation = OMCFDDJDAIAPANGELBCJDHBOJBCDBOHCPFNA()[FontInfo.Information];
-            font = ACEFDNEAKEADCNHBHPBDCFBBCCGFFJBCKKNI()[fontInformation.fontStyle];
+            GmsManager.GMSFontInformationenStruct fontInformation = GetFontInformation()[FontInfo.Information];
+            font = GetFontsByStyle()[fontInformation.fontStyle];
             color = fontInformation.ForegroundColor;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -242,14 +242,14 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
                                     // height difference so it stays centred in the row. X moves by
                                     // the character width scaled by the same difference relative
                                     // to that font's height.
-                                    position.X -= IBKJMJDHDEOKLJBGOIPICGAOKMCFAFAKGBNA() * (MAIKPNMCIHNEDDHJENCEALNLDCBPJINFBCEA().Height - IMJGCPAOHPFEFFFGJJFBOHGDMIOKOLOECLKF().Height) / MAIKPNMCIHNEDDHJENCEALNLDCBPJINFBCEA().Height / 2f;
-                                    position.Y -= (MAIKPNMCIHNEDDHJENCEALNLDCBPJINFBCEA().Height - IMJGCPAOHPFEFFFGJJFBOHGDMIOKOLOECLKF().Height) / 2;
+                                    position.X -= GetCharWidth() * (MAIKPNMCIHNEDDHJENCEALNLDCBPJINFBCEA().Height - GetMainFont().Height) / MAIKPNMCIHNEDDHJENCEALNLDCBPJINFBCEA().Height / 2f;
+                                    position.Y -= (MAIKPNMCIHNEDDHJENCEALNLDCBPJINFBCEA().Height - GetMainFont().Height) / 2;
                                     graphics.DrawText(text, MAIKPNMCIHNEDDHJENCEALNLDCBPJINFBCEA(), new SolidBrush(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.OOLEFOCIJDCIPDKKODNPGPLJCIBANLJLLNDE[format.Information]), position);
-                                } else if (OMCFDDJDAIAPANGELBCJDHBOJBCDBOHCPFNA() != null) {
-                                    GmsManager.GMSFontInformationenStruct fontInformation = OMCFDDJDAIAPANGELBCJDHBOJBCDBOHCPFNA()[format.Information];
-                                    graphics.DrawText(text, ACEFDNEAKEADCNHBHPBDCFBBCCGFFJBCKKNI()[fontInformation.fontStyle], new SolidBrush(fontInformation.ForegroundColor), position);
+                                } else if (GetFontInformation() != null) {
+                                    GmsManager.GMSFontInformationenStruct fontInformation = GetFontInformation()[format.Information];
+                                    graphics.DrawText(text, GetFontsByStyle()[fontInformation.fontStyle], new SolidBrush(fontInformation.ForegroundColor), position);
                                 } else {
-                                    graphics.DrawText(text, IMJGCPAOHPFEFFFGJJFBOHGDMIOKOLOECLKF(), new SolidBrush(LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.DOLILIDECNGIEFEGABFCENMLGGOMEOICAFCN), position);
+                                    graphics.DrawText(text, GetMainFont(), new SolidBrush(LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.DOLILIDECNGIEFEGABFCENMLGGOMEOICAFCN), position);
                                 }
                             }
                         }
@@ -266,17 +266,17 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
                         {
                             StaticCpForProGui.MinMax<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN> format = continueList[continueIndex];
                             PointF position = MCKJMNJALFNJPIFFMOFJAJALEGBANBBFMAFB(index, format.Min);
-                            if (OMCFDDJDAIAPANGELBCJDHBOJBCDBOHCPFNA() != null)
+                            if (GetFontInformation() != null)
                             {
                                 try
                                 {
                                     JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN formatType = format.Information;
-                                    if (OMCFDDJDAIAPANGELBCJDHBOJBCDBOHCPFNA().ContainsKey(formatType))
+                                    if (GetFontInformation().ContainsKey(formatType))
                                     {
                                         // Formats whose background equals the
                                         // LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL colour get no
                                         // highlight.
-                                        if (OMCFDDJDAIAPANGELBCJDHBOJBCDBOHCPFNA()[formatType].BackgroundColor != LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.CHJBKMPIFLGBCCBMMPFAAHEFPNMLHIIMLIPH)
+                                        if (GetFontInformation()[formatType].BackgroundColor != LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.CHJBKMPIFLGBCCBMMPFAAHEFPNMLHIIMLIPH)
                                         {
                                             // Formats that start past the line end are skipped.
                                             // This also skips every format on an empty line.
@@ -288,7 +288,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
                                             // The background is lightened before filling. Example:
                                             // start 3, end 5 and character width 8 give a
                                             // 24-pixel-wide rectangle.
-                                            graphics.FillRectangle(new SolidBrush(GmsManager.PaintLight.LightLight(OMCFDDJDAIAPANGELBCJDHBOJBCDBOHCPFNA()[formatType].BackgroundColor)), position.X + 0.3f, position.Y, (end - format.Min + 1) * IBKJMJDHDEOKLJBGOIPICGAOKMCFAFAKGBNA(), (float)IMJGCPAOHPFEFFFGJJFBOHGDMIOKOLOECLKF().Height);
+                                            graphics.FillRectangle(new SolidBrush(GmsManager.PaintLight.LightLight(GetFontInformation()[formatType].BackgroundColor)), position.X + 0.3f, position.Y, (end - format.Min + 1) * GetCharWidth(), (float)GetMainFont().Height);
                                         }
                                     }
                                     else if (JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.HEOINACIOEEMDOOAGPEEOEDFAOMLHFIGNFAG.ContainsKey(formatType))
@@ -298,7 +298,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
                                             continue;
                                         }
                                         int end = GmsManager.MathBase.Min(line.Length - 1, format.Max);
-                                        graphics.FillRectangle(new SolidBrush(GmsManager.PaintLight.LightLight(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.HEOINACIOEEMDOOAGPEEOEDFAOMLHFIGNFAG[formatType])), position.X + 0.3f, position.Y, (end - format.Min + 1) * IBKJMJDHDEOKLJBGOIPICGAOKMCFAFAKGBNA(), (float)IMJGCPAOHPFEFFFGJJFBOHGDMIOKOLOECLKF().Height);
+                                        graphics.FillRectangle(new SolidBrush(GmsManager.PaintLight.LightLight(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.HEOINACIOEEMDOOAGPEEOEDFAOMLHFIGNFAG[formatType])), position.X + 0.3f, position.Y, (end - format.Min + 1) * GetCharWidth(), (float)GetMainFont().Height);
                                     }
                                 }
                                 catch (Exception ex)
@@ -331,11 +331,11 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
                                 if (error.Information == GmsManager.FixedNormalErrorType.CursorUnderline)
                                 {
                                     DrawingColor color = GmsManager.BaseUni.SteuerungsDateiInformationen.GMSFontGeneral.ForegroundColor;
-                                    graphics.DrawLine(color, position.X, position.Y - offset + IMJGCPAOHPFEFFFGJJFBOHGDMIOKOLOECLKF().Height, position.X + (end - error.Min + 1) * IBKJMJDHDEOKLJBGOIPICGAOKMCFAFAKGBNA(), position.Y - offset + IMJGCPAOHPFEFFFGJJFBOHGDMIOKOLOECLKF().Height);
+                                    graphics.DrawLine(color, position.X, position.Y - offset + GetMainFont().Height, position.X + (end - error.Min + 1) * GetCharWidth(), position.Y - offset + GetMainFont().Height);
                                 }
                                 else if (error.Information != 0)
                                 {
-                                    GFAEJPIENNOACAFGPJAMOBGHBNKFILEGKENF(graphics, error.Information == GmsManager.FixedNormalErrorType.fixedError ? DrawingColor.FromRgb(15443331) : Colors.Red, (int)position.X, (int)(position.X + (end - error.Min + 1) * IBKJMJDHDEOKLJBGOIPICGAOKMCFAFAKGBNA()), (int)position.Y - offset + IMJGCPAOHPFEFFFGJJFBOHGDMIOKOLOECLKF().Height);
+                                    GFAEJPIENNOACAFGPJAMOBGHBNKFILEGKENF(graphics, error.Information == GmsManager.FixedNormalErrorType.fixedError ? DrawingColor.FromRgb(15443331) : Colors.Red, (int)position.X, (int)(position.X + (end - error.Min + 1) * GetCharWidth()), (int)position.Y - offset + GetMainFont().Height);
                                 }
                             }
                             catch (Exception ex)

@@ -41,7 +41,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
             Size1.Width = Size1.Width + 2;
             // The column is made relative to the first visible column, so the box moves with
             // horizontal scrolling.
-            c = MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA().NGCIIPCOCOGOFJNLDBLKFNKHLJCAEGNBMEDD.ColNr - BDFNEAHHCBAPPPAJOHDMBCMCONJLPINMLPAO();
+            c = MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA().NGCIIPCOCOGOFJNLDBLKFNKHLJCAEGNBMEDD.ColNr - GetStartColumn();
             r = MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA().NGCIIPCOCOGOFJNLDBLKFNKHLJCAEGNBMEDD.RowNr;
             Point1 = EKLAFLDMHGGFIJPOJDFCDCNHFDPBNEPODJEO(Spaltenbreite, r, c);
             // The box sits 1 px right of and 1 px above the cell point.
@@ -133,7 +133,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
                 }
                 // The column is made relative to the first visible column before it is multiplied
                 // by the cell width.
-                x1 = x - BDFNEAHHCBAPPPAJOHDMBCMCONJLPINMLPAO();
+                x1 = x - GetStartColumn();
 
                 if (MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA().IDLMPOLHMHMEFACLIHFEOMLKHOMGEHFEHLLG())
                 {
@@ -145,10 +145,10 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
                             // It starts 0.3 px right of the cell edge, the same x as the cursor
                             // line.
                             gr.FillRectangle(new Eto.Drawing.SolidBrush(GmsManager.PaintLight.FromArgb(60, Eto.Drawing.Colors.CornflowerBlue)
-                            ), x1 * IBKJMJDHDEOKLJBGOIPICGAOKMCFAFAKGBNA() + 0.3f,
-                            (float)(ColNum1 * IMJGCPAOHPFEFFFGJJFBOHGDMIOKOLOECLKF().Height),
-                            IBKJMJDHDEOKLJBGOIPICGAOKMCFAFAKGBNA(),
-                            (float)((RowNum2 + 1) * IMJGCPAOHPFEFFFGJJFBOHGDMIOKOLOECLKF().Height));
+                            ), x1 * GetCharWidth() + 0.3f,
+                            (float)(ColNum1 * GetMainFont().Height),
+                            GetCharWidth(),
+                            (float)((RowNum2 + 1) * GetMainFont().Height));
                         }
                     }
                     else if (y2_2 >= 0 && y2_2 < JAHFKGEBBLNFBEOGPLLAJICLCLKBMCNCGEEF.Length)
@@ -156,10 +156,10 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
                         // Single-row highlight. It is drawn only when the row index lies inside
                         // the width array.
                         gr.FillRectangle(new Eto.Drawing.SolidBrush(GmsManager.PaintLight.FromArgb(60, Eto.Drawing.Colors.CornflowerBlue)
-                        ), x1 * IBKJMJDHDEOKLJBGOIPICGAOKMCFAFAKGBNA() + 0.3f,
-                        (float)(y2_2 * IMJGCPAOHPFEFFFGJJFBOHGDMIOKOLOECLKF().Height),
-                        IBKJMJDHDEOKLJBGOIPICGAOKMCFAFAKGBNA(),
-                        (float)IMJGCPAOHPFEFFFGJJFBOHGDMIOKOLOECLKF().Height);
+                        ), x1 * GetCharWidth() + 0.3f,
+                        (float)(y2_2 * GetMainFont().Height),
+                        GetCharWidth(),
+                        (float)GetMainFont().Height);
                     }
                 }
                 else
@@ -171,10 +171,10 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
                             gr.DrawLine(new Eto.Drawing.Pen(
                             LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.DOLILIDECNGIEFEGABFCENMLGGOMEOICAFCN,
                             1.0f),
-                            x1 * IBKJMJDHDEOKLJBGOIPICGAOKMCFAFAKGBNA() + 0.3f,
-                            (float)(ColNum1 * IMJGCPAOHPFEFFFGJJFBOHGDMIOKOLOECLKF().Height),
-                            x1 * IBKJMJDHDEOKLJBGOIPICGAOKMCFAFAKGBNA() + 0.3f,
-                            (float)((RowNum2 + 1) * IMJGCPAOHPFEFFFGJJFBOHGDMIOKOLOECLKF().Height));
+                            x1 * GetCharWidth() + 0.3f,
+                            (float)(ColNum1 * GetMainFont().Height),
+                            x1 * GetCharWidth() + 0.3f,
+                            (float)((RowNum2 + 1) * GetMainFont().Height));
                         }
                     }
                     else if (y2_2 >= 0 && y2_2 < KJOHBEGKBGPCBCIMMKAIGBBLEADBNBMAICBF.Length)
@@ -184,10 +184,10 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
                         gr.DrawLine(new Eto.Drawing.Pen(
                         LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.DOLILIDECNGIEFEGABFCENMLGGOMEOICAFCN,
                         1.0f),
-                        x1 * IBKJMJDHDEOKLJBGOIPICGAOKMCFAFAKGBNA() + 0.3f,
-                        (float)(y2_2 * IMJGCPAOHPFEFFFGJJFBOHGDMIOKOLOECLKF().Height),
-                        x1 * IBKJMJDHDEOKLJBGOIPICGAOKMCFAFAKGBNA() + 0.3f,
-                        (float)((y2_2 + 1) * IMJGCPAOHPFEFFFGJJFBOHGDMIOKOLOECLKF().Height));
+                        x1 * GetCharWidth() + 0.3f,
+                        (float)(y2_2 * GetMainFont().Height),
+                        x1 * GetCharWidth() + 0.3f,
+                        (float)((y2_2 + 1) * GetMainFont().Height));
                     }
                 }
             }
@@ -213,9 +213,9 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
                 {
                     // The column is clamped to the end of the row text, taking the first visible
                     // column into account. Example: length 5, first column 2, column 7 becomes 3.
-                    if (i >= 0 && Anzahl + BDFNEAHHCBAPPPAJOHDMBCMCONJLPINMLPAO() > INLKKJEFBPMNKHMFFOFDGAIHOFAIIPCJINNO[i].Length)
+                    if (i >= 0 && Anzahl + GetStartColumn() > INLKKJEFBPMNKHMFFOFDGAIHOFAIIPCJINNO[i].Length)
                     {
-                        Anzahl = INLKKJEFBPMNKHMFFOFDGAIHOFAIIPCJINNO[i].Length - BDFNEAHHCBAPPPAJOHDMBCMCONJLPINMLPAO();
+                        Anzahl = INLKKJEFBPMNKHMFFOFDGAIHOFAIIPCJINNO[i].Length - GetStartColumn();
                     }
                 }
                 else
@@ -228,10 +228,10 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
                 // stays visible at row edges.
                 gr.DrawLine(new Eto.Drawing.Pen(
                 LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.DOLILIDECNGIEFEGABFCENMLGGOMEOICAFCN, 1.5f),
-                Anzahl * IBKJMJDHDEOKLJBGOIPICGAOKMCFAFAKGBNA() + 0.3f,
-                (float)(i * IMJGCPAOHPFEFFFGJJFBOHGDMIOKOLOECLKF().Height - 2),
-                Anzahl * IBKJMJDHDEOKLJBGOIPICGAOKMCFAFAKGBNA() + 0.3f,
-                (float)((i + 1) * IMJGCPAOHPFEFFFGJJFBOHGDMIOKOLOECLKF().Height + 2));
+                Anzahl * GetCharWidth() + 0.3f,
+                (float)(i * GetMainFont().Height - 2),
+                Anzahl * GetCharWidth() + 0.3f,
+                (float)((i + 1) * GetMainFont().Height + 2));
             }
         }
 
@@ -335,7 +335,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
                     // Example: span 5..14 with 16 px rows gives 10 * 16 + 10 = 170, so a 171 px
                     // clip triggers a full repaint.
                     allesNeu = rec.Height > (NLMJKJOKKNIMBDIGNKIIGPKCBLJFEMKLHPGN - CLBLJOBHLDFILEMBJDHIOELHMLGOGFNBNLCA + 1)
-                        * IMJGCPAOHPFEFFFGJJFBOHGDMIOKOLOECLKF().Height + 10;
+                        * GetMainFont().Height + 10;
                 }
                 if (allesNeu)
                 {

@@ -1,7 +1,5 @@
 using System.Windows.Forms;
-using MKKNMMPKMNIIKMIMLKAKANOFLJNIJJKLLHDM;
 using BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB;
-using IJCMFPFJPFCOCNNMONOKNLJNBFNFDMCJPGP;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -3,7 +3,6 @@ namespace BratezaLocation {
     using Eto.Forms;
     using GmsManager;
     using GmsManagerUi;
-    using ProgramRuntime;
     using Microsoft.Win32;
     using System.Runtime.CompilerServices;
     using System.IO;
@@ -63,7 +62,7 @@ namespace BratezaLocation {
                 }
                 // An unsupported version disables the option. The notice is shown only when the
                 // user had skip-call checked, so users who never chose it are not told.
-                if (BratezaVersionCheck.SupportsMultipassTwo(form, directory)) {
+                if (GmsManagerPrepare.BratezaVersionCheck.CheckMultipassPossible(form, directory)) {
                     EnableSkipCall(form, true);
                 }
                 else {
@@ -225,7 +224,7 @@ namespace BratezaLocation {
             if ((directory == null)) {
                 return ErrorType.none;
             }
-            if (BratezaVersionCheck.SupportsMultipassTwo(form, directory)) {
+            if (GmsManagerPrepare.BratezaVersionCheck.CheckMultipassPossible(form, directory)) {
                 // No notice during automatic detection. Only an explicit folder choice announces
                 // the mode switch.
                 EnableSkipCall(form, false);
@@ -241,8 +240,7 @@ namespace BratezaLocation {
         
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public BratezaDirectoryLocator() {
-            // Runtime setup must run before any locator method uses Base or MessageReporter.
-            ProgramRuntime.RuntimeSetup.Initialize();
+            IEBOKFAHKNFPLENCOLNAGAOKOMKHCGNCGCLH.HJMGNBHJIPEDBEMKCIKHKNOIADCBLHJNPHCJ.GEOIOOOGDNEAMNBLBNFCLBBMECFOMAEDJONP();
         }
     }
 }

@@ -40,6 +40,13 @@ namespace CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH
         internal int[] HHLIAODBKGLACMIJDABHCHFGDMKMOLPEOPJF;
         internal int[] FOAGJIJHAJCHKJCNFPPBADOLNICDIIELPJGA;
         internal int[] BMOBDBEHGHNPGNKFHKINDFIIAHLEBDFLCMMN;
+        internal int[] AGFJJDJNMNBOOJOPOOCLLCJFHLJOPLNIDKHA;
+        internal int[] PCKKIGECLBLJKMDOJMFDJGLPKFNONCAOMMOH;
+        internal int[] OJPAIIHMFFEINFJPELGHIIAOJFGEMKNLHOBK;
+        internal int[] IDJNMGEMNNGDFPEKMBBPADACDJHMGIMKPJHL;
+        // Columns the rows are sorted by, and ascending or not for each.
+        internal int[] KCKKJBNBEFGINNNBJGEBEJFJKBAGIFOACBKE;
+        internal bool[] BJCDPFFBDFLFAJNCIMNNKLNOPHJIAAHOPEPO;
         internal bool MKCOGGDFJBHMNNIMBJAGJJBPJDNKJMDLDFLF;
         internal bool ENBDLGFEAANKGLAOPHPAKEFCPBFECBBCAHBL;
         internal bool EPHDIKIMJMKGAOGCECCIMJAPIGBLNNPMPMAB;
@@ -52,7 +59,7 @@ namespace CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH
         internal double[][] MHKMDFGFDICHACCJGGKBBHPBCNMILOCMOKOH;
         internal bool[] MOJEGMAOAHDKFOLJFCDJKEIEGGNEEPHBCLDH;
         internal double[] BGFMAAONGFEMFFKMICMCGNABKEBBBFOFPHBK;
-        internal double[] LMEMIEEAHENFMFMBMKFEJDEPCFFBDKGCLIFP;
+        internal Dictionary<GmsManager.bratezaLMUpLoEnum, double> LMEMIEEAHENFMFMBMKFEJDEPCFFBDKGCLIFP;
         internal List<string> KAPPGJGJPLABAIPAPDEECFGNGNIGIBMIHFAD;
         // Sizes of the grid: rows, columns, shown columns, the counts when all combinations are
         // shown, first column and the scroll positions kept for the view.
@@ -66,6 +73,8 @@ namespace CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH
         internal int POOEHGFJBDNCBKCMLCACGFLKHBAJAGHDJDOH;
         internal int OAKIHONIIPCPGPCHILCFLIOADOEMCFLNNNPD;
         internal int ONBOEJECCDHKBAFNJDKPMEFBKCCJNMAFIBDP;
+        // Column compared with, -1 for none.
+        internal int KDMBNOBMCCGGFJJENAOLOCCEJHOGGDDMBLOG = -1;
         // Column widths of the values, of the fixed columns and of the Sum/Min/Max grid.
         internal int[] CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC;
         internal int[] KOMNJFKAJMFACFCLHMCHAJBCLCDDOMOLEKBF;

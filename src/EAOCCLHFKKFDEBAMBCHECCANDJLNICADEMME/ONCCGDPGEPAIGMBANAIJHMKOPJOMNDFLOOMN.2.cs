@@ -96,11 +96,11 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
                         if (scrollColumn < horizontalScrollRange - 1 && scrollColumns && columnCount > visibleColumns && cursorColumn > scrollColumn + visibleColumns)
                         {
                             // Scroll just far enough that cursorColumn fits in the available
-                            // width, but always advance at least one column. GetFirstColumnToShow
+                            // width, but always advance at least one column. NCNBGJACFFIAAALJCLNBFPEHJFBGADGOLKNJ
                             // returns the leftmost column that still fits, and one is subtracted
                             // from it. Example: it returns 7 while scrollColumn is 3, so
                             // scrollColumn becomes max(6, 4) = 6.
-                            scrollColumn = GmsManager.MathBase.Max(GetFirstColumnToShow(frozenColumnWidths, columnWidths, availableWidth, cursorColumn) - 1, scrollColumn + 1);
+                            scrollColumn = GmsManager.MathBase.Max(NCNBGJACFFIAAALJCLNBFPEHJFBGADGOLKNJ(frozenColumnWidths, columnWidths, availableWidth, cursorColumn) - 1, scrollColumn + 1);
                             horizontalScroll = new Eto.Forms.ScrollEventArgs(new Eto.Drawing.Point(scrollColumn, 0));
                             columnsChanged = true;
                         }
@@ -238,7 +238,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int GetFirstColumnToShow(object frozenColumnWidths, object columnWidths, int availableWidth, int lastColumn)
+        internal static int NCNBGJACFFIAAALJCLNBFPEHJFBGADGOLKNJ(object frozenColumnWidths, object columnWidths, int availableWidth, int lastColumn)
         {
             // The frozen columns are always drawn, so their total width counts against the space
             // first. frozenColumnWidths must be an IEnumerable<int> and columnWidths an int[], or

@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using RuntimeUniConvert=GmsManager.RuntimeUniConvert;
-namespace GmsManager
+using GmsManager;
+namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
 {
 	internal partial class DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO: System.IDisposable
 	{
@@ -266,7 +266,7 @@ namespace GmsManager
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private static int GAEAONDNPONHFOEOLJAEAKANDPBEMJBKOILI(int nenner, int zaehler, int locNenner, int locZaehler)
+		private int GAEAONDNPONHFOEOLJAEAKANDPBEMJBKOILI(int nenner, int zaehler, int locNenner, int locZaehler)
 		{
 			// Equal loc values return the quotient, otherwise the remainder. For 11 and 4 that is
 			// 2 or 3. A divisor of 0 or less gives 0 and zaehler.

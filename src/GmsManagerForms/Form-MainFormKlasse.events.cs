@@ -97,9 +97,9 @@ namespace GmsManagerForms
 
             // Captured before the dialog runs so a changed choice can be told apart from the file
             // that was already active.
-            FirstFileWithPath = FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ConfigFile;
+            FirstFileWithPath = FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE;
 
-            empfangsForm = new GmsManagerPrepare.WelcomeDialog(this, FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ConfigFile);
+            empfangsForm = new GmsManagerPrepare.WelcomeDialog(this, FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE);
 
             // The modal dialog is shown through SyncWithUI so it runs on the UI thread even when
             // this method is called from elsewhere.
@@ -131,16 +131,16 @@ namespace GmsManagerForms
                     // The old file is put back in both places for the refresh, and only afterwards
                     // is the new name set, so RefreshMainForm works against the configuration
                     // still in effect.
-                    FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ConfigFile = FirstFileWithPath;
-                    KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.ConfigFileName = FirstFileWithPath;
+                    FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE = FirstFileWithPath;
+                    KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.OBAMEEKHLLHKCCNIIBLHPDFMBKBOFCPAKIJF = FirstFileWithPath;
 
                     if(empfangsForm.ConfigFile != null)
                     {
                         RefreshMainForm();
                     }
 
-                    FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ConfigFile = FileName;
-                    KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.ConfigFileName = FileName;
+                    FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE = FileName;
+                    KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.OBAMEEKHLLHKCCNIIBLHPDFMBKBOFCPAKIJF = FileName;
 
                     // The solver executable name depends on the platform: "brateza.exe" on Windows,
                     // "brateza" elsewhere.
@@ -167,7 +167,7 @@ namespace GmsManagerForms
 
                     // FileName is passed by ref, so the default directory is taken from whatever
                     // path LoadConfigFile leaves in it.
-                    KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LoadConfigFile(ref FileName);
+                    KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LBCAEDHOMBKOCDNEGHKKJMPODNOFIOLPEBBC(ref FileName);
                     KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.Standardverzeichnis = Path.GetDirectoryName(FileName);
                 } while(false);
             }

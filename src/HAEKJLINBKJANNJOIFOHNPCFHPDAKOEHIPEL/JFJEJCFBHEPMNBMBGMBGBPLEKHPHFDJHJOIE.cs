@@ -52,6 +52,18 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             Invalidate();
         }
 
+        /// <summary> Whether the button is marked as the current choice. </summary>
+        internal bool AIBACHBKONGGJNJGLLLMCAGFDPDIDMPIMDBP()
+        {
+            return marked;
+        }
+
+        /// <summary> Acts as a click on the button: raises its click event. </summary>
+        internal void KDBFPPBHLJHKPDDALICDHCEOCJHBPPCLPODE()
+        {
+            KBIONDEFNLELNNMAEKOLFFMHCBLNJCDIHFPL?.Invoke(this, EventArgs.Empty);
+        }
+
         private void OnButtonMouseUp(object sender, MouseEventArgs e)
         {
             if (Enabled && e.Buttons == MouseButtons.Primary && e.Location.X >= 0 && e.Location.Y >= 0 && e.Location.X < Width && e.Location.Y < Height)

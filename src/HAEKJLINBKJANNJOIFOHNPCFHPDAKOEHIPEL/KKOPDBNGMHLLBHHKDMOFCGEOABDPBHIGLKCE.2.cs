@@ -61,11 +61,11 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             // Keeps the window on the primary screen by moving it back to the left edge, without
             // shrinking it. For example, Left 1500 with Width 800 on a 1920-wide working area
             // gives 2300 > 1920, so Left becomes 0. Only the primary screen's size is checked.
-            if (Left + Width > Screen.PrimaryScreen.WorkingArea.Width)
-                Left = 0;
+            if (this.Left + Width > Screen.PrimaryScreen.WorkingArea.Width)
+                this.Left = 0;
 
-            if (Top + Height > Screen.PrimaryScreen.WorkingArea.Height)
-                Top = 0;
+            if (this.Top + Height > Screen.PrimaryScreen.WorkingArea.Height)
+                this.Top = 0;
 
             // The saved splitter position is used only when a total width was saved. It is raised
             // to at least 10, so a saved 3 becomes 10.
@@ -197,9 +197,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                              in motherFile.Value.FKDGJLGJGACPABHJACIOKIDAHEJCIBHHHPIO)
 
                             subFileEntries
-                                .Add(new MutterdateiNameUndSubdateiNameStruct(
-                                    motherFile.Value.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD,
-                                        subFileName));
+                                .Add(new MutterdateiNameUndSubdateiNameStruct { MutterdateiName = motherFile.Value.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, SubdateiName = subFileName });
 
                         knownMotherFileNames
                               .Add(motherFile.Value.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD);
@@ -215,11 +213,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                     if (dependency.OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF() != null)
                     {
                         projectFileEntries.Add(
-                            new MutterdateiNameUndSubdateiNameStruct(
-
-                                dependency.OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF().KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD,
-
-                                dependency.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC));
+                            new MutterdateiNameUndSubdateiNameStruct { MutterdateiName = dependency.OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF().KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, SubdateiName = dependency.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC });
                     }
 
                     else
@@ -227,9 +221,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                         // A dependency without the looked-up object is still recorded, with null
                         // as the mother file name.
                         projectFileEntries.Add(
-                            new MutterdateiNameUndSubdateiNameStruct(
-                                null,
-                                dependency.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC));
+                            new MutterdateiNameUndSubdateiNameStruct { MutterdateiName = null, SubdateiName = dependency.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC });
                     }
                 }
 

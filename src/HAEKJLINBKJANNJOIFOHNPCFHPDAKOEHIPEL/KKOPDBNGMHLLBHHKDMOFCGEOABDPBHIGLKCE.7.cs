@@ -49,8 +49,22 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         // layout timer, popup forms shown inside the form, the window a drag started from, state flags
         internal UITimer LDFDDJAOJGBJGPIKOJCCBDGIMNLJCLMGNOOO;
         internal List<Form> BJMCFNBCBOPGNFMJLJBOGDJJCJENNBFGALGB = new List<Form>();
-        internal Window IAHLABPDLLBOJJMJPMMMHAHMHGAMBDFJEIBP;
+        internal object IAHLABPDLLBOJJMJPMMMHAHMHGAMBDFJEIBP;
         internal bool DEEIJACIIDFIJEHKFCKBEDLNDGOJJABDNEHE, ENHEOFCPFNDHBFPOKNMCEHFOMHDKJIONMDBG, GFPECNJGMHPGMCLFODLCALBPAGONNDBELIFM, SizeChangingTrue;
+
+        /// <summary>
+        /// Closes the pop-up forms shown inside the main form that are still open and empties
+        /// their list.
+        /// </summary>
+        internal void NCDMCFFNHBGEHOHEIIBEMKGFOOOHBMNIFOPN()
+        {
+            foreach (Form popup in BJMCFNBCBOPGNFMJLJBOGDJJCJENNBFGALGB.ToArray())
+            {
+                if (popup.Visible)
+                    popup.Close();
+            }
+            BJMCFNBCBOPGNFMJLJBOGDJJCJENNBFGALGB.Clear();
+        }
 
         /// <summary>
         /// A symbol-bar button showing the symbol-bar image imageKey with toolTip, placed in

@@ -14,7 +14,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 	internal partial class NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-internal void OpenProject(ref string projectFile)
+internal void LBCAEDHOMBKOCDNEGHKKJMPODNOFIOLPEBBC(ref string projectFile)
 {
   try
   {

@@ -157,7 +157,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 			{
 				return GmsManager.FixedNormalErrorType.noError;
 			}
-			int rangeIndex = errorLines[lineIndex].PCCJJHNIPEDCHHHMOBFCEMLCEMDCBELACPMH(column);
+			int rangeIndex = errorLines[lineIndex].IndexOf(column);
 			if (rangeIndex == -1)
 			{
 				return GmsManager.FixedNormalErrorType.noError;
@@ -181,7 +181,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 			{
 				return;
 			}
-			errorLines[lineIndex].HIGCPKKPCAGFHLMBFBBPBEOGELHEAEEGDBHN(startColumn, endColumn, errorType);
+			errorLines[lineIndex].Add(startColumn, endColumn, errorType);
 		}
 
 		/// <summary>
@@ -220,12 +220,12 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 				int toColumn = lineNumbers[index] == endLine ? GmsManager.MathBase.Min(endColumn, AlleZeilenFuerPaintVorbereitung[index].Length) : AlleZeilenFuerPaintVorbereitung[index].Length;
 				// toColumn is exclusive, so the stored range ends at toColumn - 1. Example: column
 				// 4 with endColumn 7 styles columns 4..6.
-				textStyles[index].HIGCPKKPCAGFHLMBFBBPBEOGELHEAEEGDBHN(fromColumn, toColumn - 1, style);
+				textStyles[index].Add(fromColumn, toColumn - 1, style);
 				// Background markup is added only if the style has no entry or its background
 				// differs from the general font background.
-				if (!DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.OMCFDDJDAIAPANGELBCJDHBOJBCDBOHCPFNA().ContainsKey(style) || (DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.OMCFDDJDAIAPANGELBCJDHBOJBCDBOHCPFNA()[style].BackgroundColor != GmsManager.BaseUni.SteuerungsDateiInformationen.GMSFontGeneral.BackgroundColor))
+				if (!DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.GetFontInformation().ContainsKey(style) || (DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.GetFontInformation()[style].BackgroundColor != GmsManager.BaseUni.SteuerungsDateiInformationen.GMSFontGeneral.BackgroundColor))
 				{
-					backgroundStyles[index].HIGCPKKPCAGFHLMBFBBPBEOGELHEAEEGDBHN(fromColumn, toColumn - 1, style);
+					backgroundStyles[index].Add(fromColumn, toColumn - 1, style);
 				}
 			}
 		}
@@ -243,7 +243,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 				{
 					return;
 				}
-				styles[index].HIGCPKKPCAGFHLMBFBBPBEOGELHEAEEGDBHN(fromColumn, toColumn - 1, style);
+				styles[index].Add(fromColumn, toColumn - 1, style);
 			}
 		}
 

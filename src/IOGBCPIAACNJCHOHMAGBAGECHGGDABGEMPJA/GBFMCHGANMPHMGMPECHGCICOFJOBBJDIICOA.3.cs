@@ -123,7 +123,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 
             IOFKMDAIBDHKKELOEFFLEANNFKAHGOBHFKEH = new TreeView();
             IOFKMDAIBDHKKELOEFFLEANNFKAHGOBHFKEH.NodeMouseClick += new EventHandler<TreeViewItemEventArgs>(INEPDDKGCJNMMIHHAPAHACOOGMBFIAGMDAKI);
-            IOFKMDAIBDHKKELOEFFLEANNFKAHGOBHFKEH.Font = DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.IMJGCPAOHPFEFFFGJJFBOHGDMIOKOLOECLKF();
+            IOFKMDAIBDHKKELOEFFLEANNFKAHGOBHFKEH.Font = DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.GetMainFont();
             // Any background other than white switches the tree to white text on black.
             if (BaseUni.SteuerungsDateiInformationen.GMSFontGeneral.BackgroundColor != Colors.White)
             {

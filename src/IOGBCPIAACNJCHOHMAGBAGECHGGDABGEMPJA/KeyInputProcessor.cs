@@ -156,17 +156,17 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 if (removedAfter > 0)
                 {
                     int count = MathBase.Min(originalLength - cursor - 1, removedAfter);
-                    highlights[lineIndex].MDEDMAECBFOOKLGCGFABPPELHDJNBMJOKECE(cursor, cursor + count);
-                    secondaryHighlights[lineIndex].MDEDMAECBFOOKLGCGFABPPELHDJNBMJOKECE(cursor, cursor + count);
-                    errorMarkers[lineIndex].MDEDMAECBFOOKLGCGFABPPELHDJNBMJOKECE(cursor, cursor + count);
+                    highlights[lineIndex].ShiftForRemoval(cursor, cursor + count);
+                    secondaryHighlights[lineIndex].ShiftForRemoval(cursor, cursor + count);
+                    errorMarkers[lineIndex].ShiftForRemoval(cursor, cursor + count);
                 }
                 // Inserted text shifts the ranges, and the width is extended when the edited line
                 // becomes longer than the current width.
                 if (insertedLength > 0)
                 {
-                    highlights[lineIndex].OEKMFFPHFHKLEOCJHKGNNBLHKBKKFFGDOLOB(cursor, cursor + insertedLength);
-                    secondaryHighlights[lineIndex].OEKMFFPHFHKLEOCJHKGNNBLHKBKKFFGDOLOB(cursor, cursor + insertedLength);
-                    errorMarkers[lineIndex].OEKMFFPHFHKLEOCJHKGNNBLHKBKKFFGDOLOB(cursor, cursor + insertedLength);
+                    highlights[lineIndex].ShiftForInsertion(cursor, cursor + insertedLength);
+                    secondaryHighlights[lineIndex].ShiftForInsertion(cursor, cursor + insertedLength);
+                    errorMarkers[lineIndex].ShiftForInsertion(cursor, cursor + insertedLength);
                     if (cursor + insertedLength > Editor.KLPCOBCIMAMMLGKAPFACOPGLCFIIPDACOEMN())
                         Editor.HANBGPMDEOKAGOAPMHCJNDMHGPOGEKMPPDFD(cursor + insertedLength);
                 }
@@ -175,9 +175,9 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 if (removedBefore > 0)
                 {
                     int count = MathBase.Min(cursor, removedBefore);
-                    highlights[lineIndex].MDEDMAECBFOOKLGCGFABPPELHDJNBMJOKECE(cursor - count, cursor);
-                    secondaryHighlights[lineIndex].MDEDMAECBFOOKLGCGFABPPELHDJNBMJOKECE(cursor - count, cursor);
-                    errorMarkers[lineIndex].MDEDMAECBFOOKLGCGFABPPELHDJNBMJOKECE(cursor - count, cursor);
+                    highlights[lineIndex].ShiftForRemoval(cursor - count, cursor);
+                    secondaryHighlights[lineIndex].ShiftForRemoval(cursor - count, cursor);
+                    errorMarkers[lineIndex].ShiftForRemoval(cursor - count, cursor);
                 }
                 // The last highlight span is stretched, or cut, so that it ends on the final
                 // character of the new line.

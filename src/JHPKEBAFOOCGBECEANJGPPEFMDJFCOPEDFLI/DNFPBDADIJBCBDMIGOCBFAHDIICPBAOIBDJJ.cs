@@ -351,10 +351,12 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
             return index >= 0 ? index : MathBase.Max(~index - 1, 0);
         }
 
-        /// <summary>Length of the marker closing the fold.</summary>
+        /// <summary>Length of the marker closing the fold: "$Offtext", "*endregion", else one bracket.</summary>
         internal static int AILPMABMJJDKIOJNKHNMIGFMJEBGKDLICGPE(CodeFoldingPositionStruct eintrag)
         {
-            return GmsManager.BaseStatic.LibFunctions.GetFoldingEndLength(eintrag);
+            if (eintrag.CodeFoldingType == CodeFoldingType.Ontext) { return "$Offtext".Length; }
+            if (eintrag.CodeFoldingType == CodeFoldingType.Region) { return "*endregion".Length; }
+            return 1;
         }
 
         /// <summary>
@@ -401,7 +403,6 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
             {
                 if (bereich.Item1 > zeile) { break; }
                 bildschirmZeile -= MathBase.Min(bereich.Item2, zeile) - bereich.Item1 + 1;
-                if (bereich.Item2 >= zeile) { bildschirmZeile--; }
             }
             return bildschirmZeile;
         }
@@ -448,7 +449,8 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
         /// and with startEinschliessen a range beginning at the edit start counts as covered. A
         /// range after it moves (ErhoeheZeileSpalte) by zeilenSprung lines and, on the edit's last
         /// line, by spaltenSprung columns.
-        /// endZeile, pruefSpalte and pruefEnde only bound the checked rows of the caller.
+        /// endZeile, pruefSpalte and pruefEnde describe the caller's checked range and do not enter
+        /// the shift.
         /// </summary>
         internal static ErhoehenLoeschenEnum FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO(int startZeile, int endZeile, int pruefSpalte, int pruefEnde, int aenderungStart, int aenderungEnde, int alteZeilen, int zeilenVersatz, int neuErsteLaenge, int altErsteLaenge, int neuLetzteLaenge, int altLetzteLaenge, bool angrenzendLoeschen, bool startEinschliessen, int zeile, int startSpalte, int endSpalte, out int zeilenSprung, out int spaltenSprung)
         {

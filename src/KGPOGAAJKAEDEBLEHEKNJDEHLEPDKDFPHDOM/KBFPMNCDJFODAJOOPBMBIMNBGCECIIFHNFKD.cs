@@ -18,6 +18,10 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         private FileStream stream;
         // The symbol started by FDECMHIP… and written by BIJJFPBN….
         private BratezaSymbolVereinfachtStruct pending;
+        // The records being read by DataReadRaw, and the next one.
+        private int[][] readKeys;
+        private double[][] readValues;
+        private int readRecord;
 
         internal KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm, ref string message)
         {
@@ -36,12 +40,83 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             return errNr;
         }
 
+        internal int OpenRead(string path, ref int errNr) => HIIKBBJELEPKOHDPBGPKPCPNMKFMGFENGOPO(path, ref errNr);
+
+        // Symbol number of a name; the universe "*" is number 0.
+        internal int FindSymbol(string name, ref int symbolNr, bool ignoreCase)
+        {
+            if (name == "*")
+                symbolNr = 0;
+            else if (Gdx != null && Gdx.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN.TryGetValue(name, out BratezaSymbolVereinfachtStruct symbol))
+                symbolNr = symbol.SymbolNr;
+            else
+                return (int)ErrorType.FileError;
+            return 0;
+        }
+
+        // Start reading a symbol's records; for the universe the records are the label numbers.
+        internal int DataReadRawStart(int symbolNr, ref int recordCount)
+        {
+            if (Gdx == null || symbolNr < 0 || symbolNr >= Gdx.GGGELPMBDELEGBJHGLLPMKDIEAOHHBFANEJO.Count)
+                return (int)ErrorType.FileError;
+            readRecord = 0;
+            if (symbolNr == 0)
+            {
+                readKeys = new[] { Enumerable.Range(1, Gdx.MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ.Count - 1).ToArray() };
+                readValues = null;
+            }
+            else if (Gdx.ReadSymbolRecords(Gdx.GGGELPMBDELEGBJHGLLPMKDIEAOHHBFANEJO[symbolNr].SymbolNameNoUpper, out readKeys, out readValues) != ErrorType.none)
+                return (int)ErrorType.FileError;
+            recordCount = readKeys[0].Length;
+            return 0;
+        }
+
+        // The next record: its label numbers, values and the first (1-based) key that changed.
+        internal int DataReadRaw(ref int[] keys, ref double[] values, ref int dimFirst)
+        {
+            if (readKeys == null || readRecord >= readKeys[0].Length)
+                return (int)ErrorType.FileError;
+            if (keys.Length < readKeys.Length)
+                keys = new int[readKeys.Length];
+            dimFirst = readKeys.Length + 1;
+            for (int d = readKeys.Length - 1; d >= 0; d--)
+            {
+                if (readRecord == 0 || readKeys[d][readRecord - 1] != readKeys[d][readRecord])
+                    dimFirst = d + 1;
+                keys[d] = readKeys[d][readRecord];
+            }
+            for (int v = 0; readValues != null && v < readValues.Length && v < values.Length; v++)
+                values[v] = readValues[v][readRecord];
+            readRecord++;
+            return 0;
+        }
+
+        internal int DataReadDone()
+        {
+            readKeys = null;
+            readValues = null;
+            return 0;
+        }
+
+        // Label of a label number (1-based); no user map is kept, so the map is the number itself.
+        internal int UmUelGet(int uelNr, ref string uel, ref int uelMap)
+        {
+            if (Gdx == null || uelNr < 1 || uelNr >= Gdx.MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ.Count)
+                return (int)ErrorType.FileError;
+            uel = Gdx.MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ[uelNr];
+            uelMap = uelNr;
+            return 0;
+        }
+
+        internal int UMUelGet(int uelNr, ref string uel, ref int uelMap) => UmUelGet(uelNr, ref uel, ref uelMap);
+
         // Open a new file for writing; an existing file is replaced.
         internal int BEFNDDMJFFEMOFBFCNPKHFABINNJGCOANPLN(string path, string producer, ref int errNr)
         {
             Gdx = new MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD(owner);
-            stream = Gdx.CreateNewFile(path, producer);
-            errNr = Gdx.LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI ? (int)ErrorType.FileError : 0;
+            errNr = (int)Gdx.CreateFile(path, path, Base.sysDir, Ionic.Zlib.CompressionLevel.None, producer);
+            if (errNr == 0)
+                stream = new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.Read, Gdx.FPGDDBNCBADGEDDOONBAMDPFPACBPCCNHFIH);
             return errNr;
         }
 
@@ -98,6 +173,8 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             stream = null;
             pending = null;
         }
+
+        internal void Close() => KEIDMEJDGGHPAFDLDGODNBMNCELFAAHMGLEC();
 
         internal void PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB()
         {

@@ -97,10 +97,11 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 			}
 		}
 
-		// Short English month name, e.g. 1 gives "Jan".
+		// Three-letter month name as in the file header, as GmsFileWriter.MonthName: 5 gives "Mai",
+		// anything outside 1 to 11 gives "Dec".
 		private static string PILIGJEFPMLIMILJHIGHPFACHKAHEIHFONBM(int month)
 		{
-			return System.Globalization.CultureInfo.InvariantCulture.DateTimeFormat.GetAbbreviatedMonthName(month);
+			return month >= 1 && month <= 11 ? "Jan Feb Mar Apr Mai Jun Jul Aug Sep Oct Nov".Split(' ')[month - 1] : "Dec";
 		}
 
 		// Drops what the symbol read before left, before a new symbol is set up.
@@ -190,34 +191,45 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 		}
 
 		/// <summary>
-		/// Starts a new file as the reader expects it: header marker, compression flag, the audit
-		/// text up to byte 113, the producer (its length byte at 113), the pointer trailer, the
-		/// data marker and the empty sections. Symbols and labels are then added with
-		/// UpdateUels and AddSymbolData on the returned stream.
+		/// Writes a new, empty file as the reader expects it: header marker, compression flag, the
+		/// audit text up to byte 113, the producer (its length byte at 113), the pointer trailer,
+		/// the data marker and the empty sections. Labels and symbols are added afterwards on a
+		/// stream of the file (UpdateUels, AddSymbolData). The system folder is not needed, as no
+		/// library is loaded.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal FileStream CreateNewFile(string filePath, string producer)
+		internal ErrorType CreateFile(string filePath, string label, string systemDirectory, Ionic.Zlib.CompressionLevel level, string producer = null)
 		{
-			LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC = filePath;
-			JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM = filePath;
-			FileStream stream = new FileStream(filePath, FileMode.Create, FileAccess.ReadWrite, FileShare.Read, FPGDDBNCBADGEDDOONBAMDPFPACBPCCNHFIH);
-			List<byte> head = new List<byte>(HexStringToBytes(BCEEBKABAMPFIGNIIFFEIJOOHDGJLBADJAAE));
-			head.AddRange(IntToBytes(HGGCGIIIFHOIDJDEILKFOCDGNJLDOECCNCMH == Ionic.Zlib.CompressionLevel.None ? 0 : 1));
-			string audit = (HLCBPJBJDHHGGIKALNBBIOMDKLOBPIHJBNOD + OAIPBKMDHAHDDMNGFHKOOHONANLPGBFOGNGO).PadRight(112 - head.Count).Substring(0, 112 - head.Count);
-			head.AddRange(ShortStringToBytes(audit));
-			string producerText = string.IsNullOrEmpty(producer) ? CCLFGHKGDFJMJECAPODCDDMLLHOKJJKKKCDM : producer;
-			head.AddRange(ShortStringToBytes(producerText.Length > 255 ? producerText.Substring(0, 255) : producerText));
-			head.AddRange(HexStringToBytes(FPMNOPEJNKMFNNBEJIEIMMFMDMOPBKGMODBN));
-			CFAEDEEBNBJNKCFOHHEIMCBLKJBOMOJGNEPM = head.Count;
-			head.AddRange(BuildHeaderBytes());
-			stream.Write(head.ToArray(), 0, head.Count);
-			WriteDataMarker(stream, head.Count);
-			BIBHDBMDEMPHNPNJFICMOJLGJLOAPFOKAAPC = IMILLKIJHFCGFMBGMNLFOMGMGMGFIOIEFOOJ = stream.Position;
-			List<byte> sections = new List<byte>();
-			BuildSectionMarkers(ref sections, stream.Position);
-			stream.Write(sections.ToArray(), 0, sections.Count);
-			UpdatePointers(stream, PointerPositionEnum.DataPointer, 0L, true);
-			return stream;
+			try
+			{
+				LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC = label;
+				JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM = filePath;
+				HGGCGIIIFHOIDJDEILKFOCDGNJLDOECCNCMH = level;
+				using (FileStream stream = new FileStream(filePath, FileMode.Create, FileAccess.ReadWrite, FileShare.None, FPGDDBNCBADGEDDOONBAMDPFPACBPCCNHFIH))
+				{
+					List<byte> head = new List<byte>(HexStringToBytes(BCEEBKABAMPFIGNIIFFEIJOOHDGJLBADJAAE));
+					head.AddRange(IntToBytes(level == Ionic.Zlib.CompressionLevel.None ? 0 : 1));
+					string audit = (HLCBPJBJDHHGGIKALNBBIOMDKLOBPIHJBNOD + OAIPBKMDHAHDDMNGFHKOOHONANLPGBFOGNGO).PadRight(112 - head.Count).Substring(0, 112 - head.Count);
+					head.AddRange(ShortStringToBytes(audit));
+					head.AddRange(ShortStringToBytes(producer ?? CCLFGHKGDFJMJECAPODCDDMLLHOKJJKKKCDM));
+					head.AddRange(HexStringToBytes(FPMNOPEJNKMFNNBEJIEIMMFMDMOPBKGMODBN));
+					CFAEDEEBNBJNKCFOHHEIMCBLKJBOMOJGNEPM = head.Count;
+					head.AddRange(BuildHeaderBytes());
+					stream.Write(head.ToArray(), 0, head.Count);
+					WriteDataMarker(stream, head.Count);
+					BIBHDBMDEMPHNPNJFICMOJLGJLOAPFOKAAPC = IMILLKIJHFCGFMBGMNLFOMGMGMGFIOIEFOOJ = stream.Position;
+					List<byte> sections = new List<byte>();
+					BuildSectionMarkers(ref sections, stream.Position);
+					stream.Write(sections.ToArray(), 0, sections.Count);
+					return UpdatePointers(stream, PointerPositionEnum.DataPointer, 0L, true);
+				}
+			}
+			catch (Exception e)
+			{
+				LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
+				GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error creating file " + label + ".", Severity.critical, true);
+				return ErrorType.FileError;
+			}
 		}
 
 		/// <summary>

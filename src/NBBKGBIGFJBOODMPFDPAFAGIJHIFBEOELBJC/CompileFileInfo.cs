@@ -21,23 +21,23 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         internal Prepare.CDAJEBHHICLHBKPLBIHMOAMGMAOAFMJNGAMK CIMFGCCMFPMCEAIPEIBFHNGJOBGDAAENLLBB;
         internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH compileWorker;
         internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH referenceWorker;
-        internal Eto.Forms.UITimer compileTimer;
-        internal Eto.Forms.UITimer restartTimer;
+        internal Eto.Forms.UITimer DBMMJNOKDLGACMICKOCELMBPOBJILMJLGLPK;
+        internal Eto.Forms.UITimer EEIEENFGHJKFPDCMAPFHDEIBLMBDFAMANLGL;
         internal Eto.Forms.UITimer startTimer;
         internal Eto.Forms.UITimer gdxDiffTimer;
         internal Process FLDBPDFOAHBMDGDACHJOCPEPPDFMOCNCHOCA;
         internal Process gdxDiffProcess;
         internal List<GmsManager.MutterDateiUndDateiName> parentFiles;
-        internal List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse> errorList;
+        internal List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse> AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL;
         internal List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse> errorListCopy;
         internal Dictionary<string, List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse>> errorsByFile;
         internal Dictionary<string, List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse>> HJKJDAAFNJIDAJBAMDHCKLKFOEENNLGNEICL;
         internal GmsManager.CommentsStruct DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO;
-        internal NPJGBOJFGALNDDEJIMMALANGMEEBFFOAFMEC referenceData;
-        internal GmsManager.LogListErrStruct logListErr;
+        internal NPJGBOJFGALNDDEJIMMALANGMEEBFFOAFMEC AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM;
+        internal GmsManager.LogListErrStruct AOHMPLLEBADJICDEMLJAABBNKODBFPOKLGGG;
         internal Eto.Drawing.Color HPFGDIDKMIAAEAJMHJKGELGABGOFCOABKJAA;
         internal Eto.Drawing.Color badCompilationColor;
-        internal Eto.Drawing.Color lastCompileColor;
+        internal Eto.Drawing.Color EIPIHOKEGHNOKBLGDMJIHILGKDFOLCIBJDBF;
         internal bool isDisposing;
         private bool disposed;
         private bool compileLinkBool;
@@ -223,7 +223,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
             {
                 try
                 {
-                    errorList.Add(errorListCopy[copyIndex]);
+                    AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL.Add(errorListCopy[copyIndex]);
                     string dateiNameAckt = errorListCopy[copyIndex].VerzeichnisDateiName;
                     if (errorsByFile.ContainsKey(dateiNameAckt))
                     {
@@ -235,9 +235,9 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                         // therefore also guards these increments.
                         fehlerCount[dateiNameAckt]++;
                         fehlerCountSecondCopy[dateiNameAckt]++;
-                        // FehlerReihenfolgeNummer is the entry's position in errorList. For that
-                        // to hold, errorIndex has to advance in step with every Add to errorList.
-                        errorList[errorIndex].FehlerReihenfolgeNummer = errorIndex;
+                        // FehlerReihenfolgeNummer is the entry's position in AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL. For that
+                        // to hold, errorIndex has to advance in step with every Add to AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL.
+                        AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL[errorIndex].FehlerReihenfolgeNummer = errorIndex;
                         errorIndex = errorIndex + 1;
                     }
                     else
@@ -269,7 +269,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
             if (decision == GmsManager.ResultTrueFalseError.ResultFalse) { return GmsManager.YesNoAllCancel.No; }
             giveMultipassDecision = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.EJHELGOFECMAADINGOCADGBIABJCBKCHPDBN(mainForm, "The multipass-option of GMS-Manager fast error search found an abort-error,\r\nwhich is not produced in debug mode. This can happen because of multipass-specifications.\r\nDo you want GMS-Manager to fix this problem automatically in your code?", "Abort-Error");
             giveMultipassDecision.ShowModal(mainForm);
-            if (giveMultipassDecision.AJPJMCFNHGLPBPFDGDCJANNEMACLGHDJNNFP.Checked && giveMultipassDecision.MPOMFJCBGPDHJBLJOEJIGLEOLADFJMJAHPPG != GmsManager.YesNoAllCancel.Cancel)
+            if (giveMultipassDecision.AJPJMCFNHGLPBPFDGDCJANNEMACLGHDJNNFP.Checked == true && giveMultipassDecision.MPOMFJCBGPDHJBLJOEJIGLEOLADFJMJAHPPG != GmsManager.YesNoAllCancel.Cancel)
             {
                 switch (giveMultipassDecision.MPOMFJCBGPDHJBLJOEJIGLEOLADFJMJAHPPG)
                 {
@@ -420,7 +420,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
             }
             if (!IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.PIDHKMFFLPDGOHDIMOBHONFNPEJDNGMHLBEF(fileName, out printOutputs))
             {
-                // When the file cannot be read, errorList stays empty as LoadErrors left it.
+                // When the file cannot be read, AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL stays empty as LoadErrors left it.
                 owner.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.MHHMMLMMELOPPBOGEHPBJAKOPODDBIIJFNGI();
                 return;
             }
@@ -455,13 +455,13 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                             tmp = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.GEJFCAIKEIJCDKPOBOHOHFMFLJPCLGELNPJG(CIJPFGNCFEKCGGKIKIJFCMPOOCJKHEHOJHEN, PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), tmp);
                             c = new GmsManager.LstFileFehlerStartEndeZeileNummerKlasse(tmp, u - 1, w - 1, z);
                             // Copies with a smaller overall line are inserted before c, which
-                            // keeps errorList in overall-line order.
+                            // keeps AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL in overall-line order.
                             if (CorrectErrorBool) { InsertCopiedErrors(ref errorIndex, ref copyIndex, x, ref nextCopyLine, ref fehlerCount, ref fehlerCountSecondCopy); }
                             try
                             {
                                 c.FehlerReihenfolgeNummer = errorIndex;
                                 if (errorsByFile.ContainsKey(tmp)) { errorsByFile[tmp].Add(c); }
-                                errorList.Add(c);
+                                AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL.Add(c);
                                 c.fixedNormalErrorType = GmsManager.FixedNormalErrorType.normalError;
                                 // previousErrors is null after a correction pass has compared.
                                 // Later correction passes collect nothing until a first pass
@@ -471,7 +471,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                                     if (CorrectErrorBool) { newErrors.Add(c); }
                                     else { previousErrors.Add(c); }
                                 }
-                                // On the first pass no copies are merged, so errorList[errorIndex]
+                                // On the first pass no copies are merged, so AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL[errorIndex]
                                 // is c itself. The fixed errors copied here are what
                                 // InsertCopiedErrors replays on the correction pass.
                                 // HJKJDAAFNJIDAJBAMDHCKLKFOEENNLGNEICL[tmp] exists because LoadErrors seeds it from
@@ -479,8 +479,8 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                                 if (!CorrectErrorBool && CLLFBJABKBFEKLHMBKCNLGOJIOAHADMAIKNP.Contains(z))
                                 {
                                     c.fixedNormalErrorType = GmsManager.FixedNormalErrorType.fixedError;
-                                    errorListCopy.Add(errorList[errorIndex]);
-                                    HJKJDAAFNJIDAJBAMDHCKLKFOEENNLGNEICL[tmp].Add(errorList[errorIndex]);
+                                    errorListCopy.Add(AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL[errorIndex]);
+                                    HJKJDAAFNJIDAJBAMDHCKLKFOEENNLGNEICL[tmp].Add(AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL[errorIndex]);
                                     fehlerCountSecondCopy[tmp]++;
                                 }
                                 errorIndex++;
@@ -527,7 +527,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                     fehlerCount.Add(d, 0);
                     fehlerCountSecondCopy.Add(d, 0);
                 }
-                errorList = new List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse>();
+                AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL = new List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse>();
                 if (!CorrectErrorBool || errorListCopy == null)
                 {
                     errorListCopy = new List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse>();
@@ -601,8 +601,8 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                     compileWorker.DoWork -= new DoWorkEventHandler(CompileWorkerDoWork);
                     compileWorker.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(CompileWorkerCompleted);
                 }
-                if (restartTimer != null) { restartTimer.Elapsed -= new EventHandler<EventArgs>(RestartTimerElapsed); }
-                if (compileTimer != null) { compileTimer.Elapsed -= new EventHandler<EventArgs>(CompileTimerElapsed); }
+                if (EEIEENFGHJKFPDCMAPFHDEIBLMBDFAMANLGL != null) { EEIEENFGHJKFPDCMAPFHDEIBLMBDFAMANLGL.Elapsed -= new EventHandler<EventArgs>(RestartTimerElapsed); }
+                if (DBMMJNOKDLGACMICKOCELMBPOBJILMJLGLPK != null) { DBMMJNOKDLGACMICKOCELMBPOBJILMJLGLPK.Elapsed -= new EventHandler<EventArgs>(CompileTimerElapsed); }
                 if (startTimer != null) { startTimer.Elapsed -= new EventHandler<EventArgs>(StartTimerElapsed); }
                 if (gdxDiffTimer != null) { gdxDiffTimer.Elapsed -= new EventHandler<EventArgs>(GdxDiffTimerElapsed); }
                 if (referenceWorker != null)
@@ -619,7 +619,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                     owner.HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM.LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP = null;
                     owner.HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM = null;
                 }
-                if (referenceData != null) { referenceData.Dispose(); }
+                if (AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM != null) { AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM.Dispose(); }
             }
             // disposed is set for both values of disposing, so later calls return at once.
             disposed = true;
@@ -674,21 +674,21 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         /// compileWaitCount is reset so the next run waits the full count.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal bool StopCompilation()
+        internal bool CHHNEKGNILMBCMJMEPNCLIPGLBCDDEJEIELB()
         {
             bool stopped = false;
-            if (compileTimer.Enabled)
+            if (DBMMJNOKDLGACMICKOCELMBPOBJILMJLGLPK.Enabled)
             {
-                compileTimer.Enabled = false;
+                DBMMJNOKDLGACMICKOCELMBPOBJILMJLGLPK.Enabled = false;
                 compileWaitCount = 0;
                 owner.DDHBFACPNFBPFONGDNFOFOBNGCCPJMGLAFNM.EEJEKFDOGFDELEMAIAJHPDHAAIBMLAPBCPLG = 0;
                 owner.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP.FNBIBOJGPIMICKGJNMHOFAEOBNFPGJKMGFBN.Enabled = true;
                 stopped = true;
             }
             if (startTimer.Enabled) { startTimer.Enabled = false; }
-            if (restartTimer.Enabled)
+            if (EEIEENFGHJKFPDCMAPFHDEIBLMBDFAMANLGL.Enabled)
             {
-                restartTimer.Enabled = false;
+                EEIEENFGHJKFPDCMAPFHDEIBLMBDFAMANLGL.Enabled = false;
                 stopped = true;
             }
             if (compileWorker.IsBusy) { compileWorker.HKBJMDLJBLDCDFLCOOHOEJLBCNPBDACEMHII(); }
@@ -778,7 +778,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                     string kopierPfadString = FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC.AONKMOKDEDOMJIFAKCJBIJCBLFDDLOECPIBG.AEMPBOMGJMNBLCJHGGGBIOFFNNMGJOIEMPBF(this, PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, "");
                     if (ReadReferenceFiles(ref b, kopierPfadString))
                     {
-                        b.Result = new AMEMJKPAONNKPCEMNNJGMGHHHPGFBLHAIEEE(JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM, KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, referenceData);
+                        b.Result = new AMEMJKPAONNKPCEMNNJGMGHHHPGFBLHAIEEE(JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM, KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM);
                     }
                     else
                     {
@@ -796,8 +796,8 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
 
         /// <summary>
         /// The .fil file is parsed first because it fills ADAJKADFCOHJKCFJMLDKHEECIPAGMCBMCHLK, the
-        /// name set that LoadErrors keys its dictionaries on. LoadErrorsAfterCompilation returns at
-        /// once unless lastCompileColor is already Black. So errors load here only when the
+        /// name set that LoadErrors keys its dictionaries on. DDOONFBEIPFHBKLMBJHIHGMJJOOOCCILDPDM returns at
+        /// once unless EIPIHOKEGHNOKBLGDMJIHILGKDFOLCIBJDBF is already Black. So errors load here only when the
         /// previous result also ended Black, and the assignment at the end of this method governs
         /// the next run, not this one.
         /// </summary>
@@ -806,13 +806,13 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         {
             DoWorkEventArgs b = new DoWorkEventArgs(new object());
             CIMFGCCMFPMCEAIPEIBFHNGJOBGDAAENLLBB.IAFLCKOHKCHNCBDFLLLEMIOBPHGFGPKJPIDG(ref b, Path.Combine(PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), pfadCompileGdxRefBefehlName + ".fil"), CIJPFGNCFEKCGGKIKIJFCMPOOCJKHEHOJHEN, PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), HJKJDAAFNJIDAJBAMDHCKLKFOEENNLGNEICL, false, out ADAJKADFCOHJKCFJMLDKHEECIPAGMCBMCHLK);
-            errorList = new List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse>();
+            AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL = new List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse>();
             if (owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.Count > 0)
             {
-                LoadErrorsAfterCompilation(Path.Combine(PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), pfadCompileGdxRefBefehlName + ".err"), true);
+                DDOONFBEIPFHBKLMBJHIHGMJJOOOCCILDPDM(Path.Combine(PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), pfadCompileGdxRefBefehlName + ".err"), true);
             }
             mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.IGAKDBJKCJBKOKCCNEAAEACBNOPBNIHHNBMM(this);
-            lastCompileColor = Eto.Drawing.Colors.Black;
+            EIPIHOKEGHNOKBLGDMJIHILGKDFOLCIBJDBF = Eto.Drawing.Colors.Black;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -826,11 +826,11 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                 // branch below matches it.
                 if (!b.Cancelled && HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.PLLAAEAPEHLBBFDMKLPLDIBGHCFPFPODBHDO(b.Result))
                 {
-                    lastCompileColor = Eto.Drawing.Colors.Red;
+                    EIPIHOKEGHNOKBLGDMJIHILGKDFOLCIBJDBF = Eto.Drawing.Colors.Red;
                     if (owner.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD)
                         && owner.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD].KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD == KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD)
                     {
-                        owner.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.TextColor = lastCompileColor;
+                        owner.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.TextColor = EIPIHOKEGHNOKBLGDMJIHILGKDFOLCIBJDBF;
                         owner.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.Invalidate();
                     }
                     HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdw((Exception)b.Result, "Error 1702", this, GmsManager.Severity.harmless, false);
@@ -854,12 +854,12 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                 // A cancelled or failed run only turns red; its result is not inspected.
                 if (b.Cancelled || b.Error != null)
                 {
-                    lastCompileColor = Eto.Drawing.Colors.Red;
+                    EIPIHOKEGHNOKBLGDMJIHILGKDFOLCIBJDBF = Eto.Drawing.Colors.Red;
                 }
                 else if (b.Result.GetType() == typeof(string))
                 {
                     HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdw(null, b.Result.ToString(), this, GmsManager.Severity.harmless, false);
-                    lastCompileColor = Eto.Drawing.Colors.Red;
+                    EIPIHOKEGHNOKBLGDMJIHILGKDFOLCIBJDBF = Eto.Drawing.Colors.Red;
                 }
                 else if (b.Result.GetType() == typeof(PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA))
                 {
@@ -868,13 +868,13 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                 else if (b.Result.GetType() == typeof(AMEMJKPAONNKPCEMNNJGMGHHHPGFBLHAIEEE))
                 {
                     ProcessCompilationResult(((AMEMJKPAONNKPCEMNNJGMGHHHPGFBLHAIEEE)b.Result).JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM);
-                    referenceData = ((AMEMJKPAONNKPCEMNNJGMGHHHPGFBLHAIEEE)b.Result).AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM;
+                    AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM = ((AMEMJKPAONNKPCEMNNJGMGHHHPGFBLHAIEEE)b.Result).AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM;
                     ShowCompilationResult();
                 }
                 if (owner.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD)
                     && owner.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD].KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD == KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD)
                 {
-                    owner.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.TextColor = lastCompileColor;
+                    owner.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.TextColor = EIPIHOKEGHNOKBLGDMJIHILGKDFOLCIBJDBF;
                     owner.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.Invalidate();
                 }
                 // Incremented on every completion, failed runs included.
@@ -927,8 +927,8 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         /// <summary>
         /// Returns false only when the .fil file is missing, its parse fails, or an exception
         /// occurs. It returns true when cancelled, when loading the gdx fails (Cancel is set) and
-        /// when no .gdx exists; in the last case referenceData keeps its earlier contents.
-        /// referenceData is created once and reused across runs.
+        /// when no .gdx exists; in the last case AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM keeps its earlier contents.
+        /// AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM is created once and reused across runs.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal bool ReadReferenceFiles(ref DoWorkEventArgs b, string d)
@@ -937,7 +937,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
             {
                 string pfadFILEWIN = Path.Combine(PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), d + ".fil");
                 if (!File.Exists(pfadFILEWIN)) { return false; }
-                if (referenceData == null) { referenceData = new NPJGBOJFGALNDDEJIMMALANGMEEBFFOAFMEC(mainForm); }
+                if (AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM == null) { AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM = new NPJGBOJFGALNDDEJIMMALANGMEEBFFOAFMEC(mainForm); }
                 if (!CIMFGCCMFPMCEAIPEIBFHNGJOBGDAAENLLBB.IAFLCKOHKCHNCBDFLLLEMIOBPHGFGPKJPIDG(ref b, pfadFILEWIN, CIJPFGNCFEKCGGKIKIJFCMPOOCJKHEHOJHEN, PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), HJKJDAAFNJIDAJBAMDHCKLKFOEENNLGNEICL, true, out ADAJKADFCOHJKCFJMLDKHEECIPAGMCBMCHLK)) { return false; }
                 if (b.Cancel) { return true; }
                 string pfadGDXWIN = Path.Combine(PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), d + ".gdx");
@@ -947,8 +947,8 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                     JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM = new PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA(mainForm, pfadGDXWIN, true, false, out errorType);
                     if (errorType != GmsManager.ErrorType.none) { b.Cancel = true; }
                     if (b.Cancel) { return true; }
-                    referenceData.IIOHIKACAEOCEBAADOLNILDGKPDFFIKONLDM(ref b, this, JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM, Path.Combine(PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), d + ".ref"));
-                    CKFDBNNKJBNCBGALIHLDPFBMOAOFOLELDOIG = referenceData.CKFDBNNKJBNCBGALIHLDPFBMOAOFOLELDOIG;
+                    AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM.IIOHIKACAEOCEBAADOLNILDGKPDFFIKONLDM(ref b, this, JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM, Path.Combine(PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), d + ".ref"));
+                    CKFDBNNKJBNCBGALIHLDPFBMOAOFOLELDOIG = AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM.CKFDBNNKJBNCBGALIHLDPFBMOAOFOLELDOIG;
                 }
             }
             catch (Exception err)
@@ -960,13 +960,13 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void LoadErrorsAfterCompilation(string fileName, bool CorrectErrorBool)
+        internal void DDOONFBEIPFHBKLMBJHIHGMJJOOOCCILDPDM(string fileName, bool CorrectErrorBool)
         {
             try
             {
                 // Skipped unless the last result ended Black, and while the gdx diff process is
                 // still running. A process that cannot be queried does not block loading.
-                if (lastCompileColor != Eto.Drawing.Colors.Black) return;
+                if (EIPIHOKEGHNOKBLGDMJIHILGKDFOLCIBJDBF != Eto.Drawing.Colors.Black) return;
                 try { if (gdxDiffProcess != null) { if (gdxDiffProcess.HasExited == false) return; } } catch (Exception) { }
                 LoadErrors(fileName, CorrectErrorBool, ADAJKADFCOHJKCFJMLDKHEECIPAGMCBMCHLK);
                 if (owner.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD))
@@ -981,27 +981,27 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                     }
                     ctime.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.PCLNCAPNCBDAPDEKMAAGNFKLBECEGEDEBJNG.Enabled = true;
                     compileTimerBool = true;
-                    // Arming restartTimer schedules the next cycle: RestartTimerElapsed deletes
+                    // Arming EEIEENFGHJKFPDCMAPFHDEIBLMBDFAMANLGL schedules the next cycle: RestartTimerElapsed deletes
                     // the old outputs and compiles again.
-                    restartTimer.Enabled = true;
+                    EEIEENFGHJKFPDCMAPFHDEIBLMBDFAMANLGL.Enabled = true;
                 }
             }
             catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdw(err, "Error 1704", this, GmsManager.Severity.harmless, false); }
         }
 
         /// <summary>
-        /// Does nothing unless errorList exists and the owner's current entry belongs to KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD,
+        /// Does nothing unless AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL exists and the owner's current entry belongs to KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD,
         /// so another file's compile cannot overwrite the count.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void UpdateErrorCount(bool minimalReaction)
         {
-            if (errorList == null) return;
+            if (AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL == null) return;
             if (owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == null) return;
             if (owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP == null) return;
             if (owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD != KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD) return;
             owner.DDHBFACPNFBPFONGDNFOFOBNGCCPJMGLAFNM.EEJEKFDOGFDELEMAIAJHPDHAAIBMLAPBCPLG = 0;
-            owner.DDHBFACPNFBPFONGDNFOFOBNGCCPJMGLAFNM.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN = "Errors: " + errorList.Count;
+            owner.DDHBFACPNFBPFONGDNFOFOBNGCCPJMGLAFNM.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN = "Errors: " + AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL.Count;
             owner.DDHBFACPNFBPFONGDNFOFOBNGCCPJMGLAFNM.KCHNAFEBDEHJOLODHDDBOBBIAFJGFPOOHIHG(owner.DDHBFACPNFBPFONGDNFOFOBNGCCPJMGLAFNM.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN, false);
             owner.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP.NOFIINAGDGEPNNJFAKKELBLHLFKDIGJOKKPO();
             owner.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP.FNBIBOJGPIMICKGJNMHOFAEOBNFPGJKMGFBN.Enabled = true;
@@ -1032,7 +1032,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                         // tick after exit, when compileWaitCount has passed 10.
                         if (compileWaitCount > 10 || File.Exists(Path.Combine(PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN + ".fil")))
                         {
-                            compileTimer.Enabled = false;
+                            DBMMJNOKDLGACMICKOCELMBPOBJILMJLGLPK.Enabled = false;
                             compileWaitCount = 0;
                             owner.DDHBFACPNFBPFONGDNFOFOBNGCCPJMGLAFNM.EEJEKFDOGFDELEMAIAJHPDHAAIBMLAPBCPLG = 0;
                             owner.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP.FNBIBOJGPIMICKGJNMHOFAEOBNFPGJKMGFBN.Enabled = true;
@@ -1066,7 +1066,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
             if (GmsManager.BaseUni.SteuerungsDateiInformationen.instantCompileMode == GmsManager.InstantCompileMode.NoInstantCompile) return;
             try
             {
-                restartTimer.Enabled = false;
+                EEIEENFGHJKFPDCMAPFHDEIBLMBDFAMANLGL.Enabled = false;
                 owner.DDHBFACPNFBPFONGDNFOFOBNGCCPJMGLAFNM.EEJEKFDOGFDELEMAIAJHPDHAAIBMLAPBCPLG = 0;
                 try
                 {
@@ -1081,14 +1081,14 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                     File.Delete(Path.Combine(PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN + ".sym"));
                     File.Delete(Path.Combine(PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN + ".dmp"));
                 }
-                catch (Exception) { restartTimer.Enabled = true; return; }
+                catch (Exception) { EEIEENFGHJKFPDCMAPFHDEIBLMBDFAMANLGL.Enabled = true; return; }
                 compileWaitCount = 0;
-                compileTimer.Enabled = true;
+                DBMMJNOKDLGACMICKOCELMBPOBJILMJLGLPK.Enabled = true;
                 owner.DDHBFACPNFBPFONGDNFOFOBNGCCPJMGLAFNM.EEJEKFDOGFDELEMAIAJHPDHAAIBMLAPBCPLG = 0;
                 owner.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP.FNBIBOJGPIMICKGJNMHOFAEOBNFPGJKMGFBN.Enabled = true;
-                // compileTimer was just enabled, so this block always runs: a previous process
+                // DBMMJNOKDLGACMICKOCELMBPOBJILMJLGLPK was just enabled, so this block always runs: a previous process
                 // still running is killed before the new start.
-                if (compileTimer.Enabled)
+                if (DBMMJNOKDLGACMICKOCELMBPOBJILMJLGLPK.Enabled)
                 {
                     try { if (!FLDBPDFOAHBMDGDACHJOCPEPPDFMOCNCHOCA.HasExited) { GmsManager.BaseNative.KillProcessAndChildrens(FLDBPDFOAHBMDGDACHJOCPEPPDFMOCNCHOCA.Id); } } catch (Exception) { }
                 }
@@ -1109,7 +1109,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                 string d = (string)b.Argument;
                 if (ReadReferenceFiles(ref b, KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN))
                 {
-                    b.Result = new ReferenceWorkResult(d, referenceData);
+                    b.Result = new ReferenceWorkResult(d, AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM);
                 }
                 else
                 {
@@ -1139,7 +1139,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
             {
                 // Without reference data, the owner's method is called only once;
                 // quickErrorSearchRestartBool suppresses repeats until data arrives.
-                if (referenceData == null)
+                if (AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM == null)
                 {
                     if (!quickErrorSearchRestartBool) { owner.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.MHHMMLMMELOPPBOGEHPBJAKOPODDBIIJFNGI(); }
                     quickErrorSearchRestartBool = true;
@@ -1150,13 +1150,13 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                 if (owner.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(a))
                 {
                     c = owner.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[a];
-                    referenceData.KPOMIMBBKIFCFDNMFOKNGHJBJLEAGFOIKEKK(this, c);
+                    AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM.KPOMIMBBKIFCFDNMFOKNGHJBJLEAGFOIKEKK(this, c);
                 }
                 // Runs the correction pass: the fresh error file is merged with the first pass's
                 // fixed errors and then compared.
                 LoadErrors(Path.Combine(PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), pfadCompileGdxRefBefehlName + ".err"), true, ADAJKADFCOHJKCFJMLDKHEECIPAGMCBMCHLK);
                 AdjustErrorPositionsOfFile(a, c.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC);
-                owner.BKBELHNCPMKDEGHINHJLLMGMIMIMBJMELHCG.KKMBFPKFHEKGBIMIDBLJHNHBEAAFJJEIJCDC(ref errorList);
+                owner.BKBELHNCPMKDEGHINHJLLMGMIMIMBJMELHCG.KKMBFPKFHEKGBIMIDBLJHNHBEAAFJJEIJCDC(ref AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL);
             }
             CheckAbsolutePaths();
             if (a != "") { owner.PKIOFAAMJLIPLEKCJGLEACEFAIEMPOEMIPIK(true, true); }
@@ -1213,7 +1213,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                             mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.INKHJLHFMCMCEMGDKDDMGNNIOIODJPJMIPKA(mainDumpFile, KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, true, false, GmsManager.ErrorType.none);
                         }
                     }
-                    referenceData = ((ReferenceWorkResult)b.Result).ReferenceData;
+                    AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM = ((ReferenceWorkResult)b.Result).ReferenceData;
                     ShowCompilationResult();
                     return;
                 }
@@ -1234,11 +1234,11 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
             internal NPJGBOJFGALNDDEJIMMALANGMEEBFFOAFMEC ReferenceData;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal ReferenceWorkResult(string fileName, NPJGBOJFGALNDDEJIMMALANGMEEBFFOAFMEC referenceData)
+            internal ReferenceWorkResult(string fileName, NPJGBOJFGALNDDEJIMMALANGMEEBFFOAFMEC AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM)
             {
                 IEBOKFAHKNFPLENCOLNAGAOKOMKHCGNCGCLH.HJMGNBHJIPEDBEMKCIKHKNOIADCBLHJNPHCJ.GEOIOOOGDNEAMNBLBNFCLBBMECFOMAEDJONP();
                 FileName = fileName;
-                ReferenceData = referenceData;
+                ReferenceData = AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM;
             }
         }
     }

@@ -197,7 +197,7 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
                 mantissa = mantissa / (float)Math.Pow(10d, text.IndexOf("E") - (mantissa > 0f ? 2 : 3));
             }
             // A zero value gets exponent -999 so it always loses the exponent comparison in
-            // ComputeScale and the other end dominates.
+            // JFAPJBCJEIEGAJLPOHDADLFHNKCGNCAHDBEH and the other end dominates.
             if (mantissa == 0f)
             {
                 exponent = -999;
@@ -205,7 +205,7 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ComputeScale(int exponent, out int tickCount, out int resultExponent)
+        private void JFAPJBCJEIEGAJLPOHDADLFHNKCGNCAHDBEH(int exponent, out int tickCount, out int resultExponent)
         {
             int maxExponent = 0, minExponent = 0;
             float maxMantissa = 0f, minMantissa = 0f;

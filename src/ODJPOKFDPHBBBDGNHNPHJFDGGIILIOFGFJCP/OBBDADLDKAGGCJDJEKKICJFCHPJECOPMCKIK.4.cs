@@ -198,7 +198,7 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
 		/// until it is reset to 0.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void ReportError(Exception exception, int code)
+		private void JNLIBPPBFGDAGJDNLAOKEFFEBALCJPHFPHKD(Exception exception, int code)
 		{
 			if (this.BHOAALEECBHIHEIKPDKKOJNNOABLPBAHJNHP == 0)
 			{

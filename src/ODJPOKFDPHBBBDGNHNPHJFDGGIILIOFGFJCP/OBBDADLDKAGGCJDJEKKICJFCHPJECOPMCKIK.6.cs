@@ -8,7 +8,6 @@ using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
 using ZALTARIA;
 using ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP;
 using OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG;
-using LEEPPDFODNKNONMADODMKCGHFMBIMFFFKIPM;
 
 
 
@@ -19,7 +18,7 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
 
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void HandleMouseDown(Eto.Forms.MouseEventArgs e)
+		private void BKNEKFFPLDMHGOBFNFBAEMJKBDHOGOPHEKNC(Eto.Forms.MouseEventArgs e)
 			{
 
 			FKPDJHIOKALKBHLFLJBMENEAOKGJENENNEFL = true;
@@ -247,13 +246,13 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
 
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void HandleMouseUp(object sender, Eto.Forms.MouseEventArgs e)
+		private void NLBPKNGPIPGHJNGJCAKAFDHOFOOBELAHIPFI(object sender, Eto.Forms.MouseEventArgs e)
 			{
 
 			try
 				{
 				// Positions are stored only while this flag is false. Both this method and
-				// HandleMouseDown set it to true, so a release right after a press in this class
+				// BKNEKFFPLDMHGOBFNFBAEMJKBDHOGOPHEKNC set it to true, so a release right after a press in this class
 				// stores nothing.
 				if (!FKPDJHIOKALKBHLFLJBMENEAOKGJENENNEFL)
 					{

@@ -244,7 +244,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 			bool h = true;
 			if (GmsManager.Base.sysDir != null)
 			{
-				h = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JNJBCPFCAIFMEJOAMBEPFPPEGECAHBOFCHPO.PKFLACIBPGLMOEACOBMLICFJENPBIELNONCD(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, GmsManager.Base.sysDir);
+				h = GmsManagerPrepare.BratezaVersionCheck.CheckMultipassPossible(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, GmsManager.Base.sysDir);
 			}
 
 			// This button is created first because the other two receive it as their first
@@ -284,37 +284,37 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 				CheckBox ckB = (CheckBox) a;
 				if (ckB == createGdxCheckBox)
 				{
-					GmsManager.BaseUni.SteuerungsDateiInformationen.CompileCreateGdxTrue = ckB.Checked;
+					GmsManager.BaseUni.SteuerungsDateiInformationen.CompileCreateGdxTrue = ckB.Checked == true;
 					// This warning and the ones for the ref and fil files appear only while
 					// instant compile is off. Only then is nothing else left to update the symbol
 					// table.
-					if (!ckB.Checked && GmsManager.BaseUni.SteuerungsDateiInformationen.instantCompileMode == GmsManager.InstantCompileMode.NoInstantCompile)
+					if (ckB.Checked != true && GmsManager.BaseUni.SteuerungsDateiInformationen.instantCompileMode == GmsManager.InstantCompileMode.NoInstantCompile)
 					{
 						Eto.Forms.MessageBox.Show(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, "Please note: If you deactivate the automatic creation of the gdx file and the multipass compilation after typing,the symbol table and the auto complete domain information won't be updated.", Eto.Forms.MessageBoxType.Information);
 					}
 				}
 				else if (ckB == createRefCheckBox)
 				{
-					GmsManager.BaseUni.SteuerungsDateiInformationen.CompileCreateRefTrue = ckB.Checked;
-					if (!ckB.Checked && GmsManager.BaseUni.SteuerungsDateiInformationen.instantCompileMode == GmsManager.InstantCompileMode.NoInstantCompile)
+					GmsManager.BaseUni.SteuerungsDateiInformationen.CompileCreateRefTrue = ckB.Checked == true;
+					if (ckB.Checked != true && GmsManager.BaseUni.SteuerungsDateiInformationen.instantCompileMode == GmsManager.InstantCompileMode.NoInstantCompile)
 					{
 						Eto.Forms.MessageBox.Show(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, "Please note: If you deactivate the automatic creation of the reference file and the multipass compilation after typing,the symbol table and the auto complete domain information won't be updated.", Eto.Forms.MessageBoxType.Information);
 					}
 				}
 				else if (ckB == createErrCheckBox)
 				{
-					GmsManager.BaseUni.SteuerungsDateiInformationen.CompileCreateErrTrue = ckB.Checked;
+					GmsManager.BaseUni.SteuerungsDateiInformationen.CompileCreateErrTrue = ckB.Checked == true;
 					// The error-file warning does not depend on the compile mode. It is shown
 					// whenever the box is unchecked.
-					if (!ckB.Checked)
+					if (ckB.Checked != true)
 					{
 						Eto.Forms.MessageBox.Show(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, "Please note: Some errors are not implemented in the multipass-compiler.\r\nIf you deactivate the automatic creation of the error file,those errors will not be shown in the error window.", Eto.Forms.MessageBoxType.Information);
 					}
 				}
 				else if (ckB == createFilCheckBox)
 				{
-					GmsManager.BaseUni.SteuerungsDateiInformationen.CompileCreateFilTrue = ckB.Checked;
-					if (!ckB.Checked && GmsManager.BaseUni.SteuerungsDateiInformationen.instantCompileMode == GmsManager.InstantCompileMode.NoInstantCompile)
+					GmsManager.BaseUni.SteuerungsDateiInformationen.CompileCreateFilTrue = ckB.Checked == true;
+					if (ckB.Checked != true && GmsManager.BaseUni.SteuerungsDateiInformationen.instantCompileMode == GmsManager.InstantCompileMode.NoInstantCompile)
 					{
 						Eto.Forms.MessageBox.Show(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, "Please note: If you deactivate the automatic creation of the include structure file and the multipass compilation after typing,the include structure, the symbol table and the auto complete domain information won't be updated.", Eto.Forms.MessageBoxType.Information);
 					}

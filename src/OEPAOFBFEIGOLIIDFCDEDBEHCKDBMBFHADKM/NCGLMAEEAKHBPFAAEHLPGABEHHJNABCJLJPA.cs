@@ -12,7 +12,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 {
     internal class NCGLMAEEAKHBPFAAEHLPGABEHHJNABCJLJPA : IDisposable
     {
-        internal OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK.DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP ListOutput;
+        internal OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK.DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP ILDFMAKBFIFNHHBPNKDDIIHNDADLBBGFGCHN;
 
         internal Panel BottomPanel;
 
@@ -79,12 +79,12 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
                     ResultTimer.Elapsed -= ResultTimerElapsed;
                 }
 
-                // ListOutput itself is dereferenced without a check, so it must be set before
+                // ILDFMAKBFIFNHHBPNKDDIIHNDADLBBGFGCHN itself is dereferenced without a check, so it must be set before
                 // Dispose runs.
-                if (ListOutput.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM != null)
+                if (ILDFMAKBFIFNHHBPNKDDIIHNDADLBBGFGCHN.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM != null)
                 {
-                    ListOutput.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.MouseDown -= ListMouseDown;
-                    ListOutput.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.MouseUp -= ListMouseUp;
+                    ILDFMAKBFIFNHHBPNKDDIIHNDADLBBGFGCHN.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.MouseDown -= ListMouseDown;
+                    ILDFMAKBFIFNHHBPNKDDIIHNDADLBBGFGCHN.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.MouseUp -= ListMouseUp;
                 }
             }
 
@@ -114,7 +114,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
                     }
                 }
 
-                ListOutput.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.ContextMenu = cMenu;
+                ILDFMAKBFIFNHHBPNKDDIIHNDADLBBGFGCHN.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.ContextMenu = cMenu;
             }
             catch (Exception ex)
             {
@@ -129,7 +129,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
         /// <summary>
         /// Positioniert das untere Panel rechts unten im Anzeigebereich.
         /// </summary>
-        internal void PanelBottomPosition()
+        internal void NGFCFODNIEBEJEBOPLHENMCLDMFAHFMNLIHE()
         {
             if (AutoScrollCheckBox == null)
             {
@@ -144,7 +144,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
         {
             try
             {
-                PanelBottomPosition();
+                NGFCFODNIEBEJEBOPLHENMCLDMFAHFMNLIHE();
             }
             catch (Exception ex)
             {
@@ -159,7 +159,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
         /// </summary>
         /// <param name="fileName"></param>
         /// <returns></returns>
-        internal static List<string> ReadListFileLines(object fileName)
+        internal static List<string> OKHPMEEIKMEGHCGOLHEOJEGNIACDKENIIHBC(object fileName)
         {
             // laden der Datei von Disk
             var sItem1 = new List<string>();
@@ -209,23 +209,23 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
                 // The list is cleared with null and then refilled from a fresh read of the whole
                 // log file on every tick. Lines are never appended, so the display always mirrors
                 // the file as it is on disk.
-                ListOutput.BHPDCMJDICGIECJKLMHMKDKNFPMOFHFIEPOG(null);
-                ListOutput.BHPDCMJDICGIECJKLMHMKDKNFPMOFHFIEPOG(ReadListFileLines(logFilePath));
+                ILDFMAKBFIFNHHBPNKDDIIHNDADLBBGFGCHN.BHPDCMJDICGIECJKLMHMKDKNFPMOFHFIEPOG(null);
+                ILDFMAKBFIFNHHBPNKDDIIHNDADLBBGFGCHN.BHPDCMJDICGIECJKLMHMKDKNFPMOFHFIEPOG(OKHPMEEIKMEGHCGOLHEOJEGNIACDKENIIHBC(logFilePath));
 
-                if (AutoScrollCheckBox.Checked)
+                if (AutoScrollCheckBox.Checked == true)
                 {
-                    var view = ListOutput.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM;
-                    int lineCount = ListOutput.JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE().Count;
-                    Size viewSize = ListOutput.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.Size;
+                    var view = ILDFMAKBFIFNHHBPNKDDIIHNDADLBBGFGCHN.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM;
+                    int lineCount = ILDFMAKBFIFNHHBPNKDDIIHNDADLBBGFGCHN.JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE().Count;
+                    Size viewSize = ILDFMAKBFIFNHHBPNKDDIIHNDADLBBGFGCHN.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.Size;
                     // Scroll target is the first line of the last screenful: lineCount minus the
                     // rows that fit (view height / font height), floored at 0 and capped at the
                     // last index. Example: 250 lines, 200 px view, 16 px font gives 250 - 12 =
                     // 238. When the list is empty the cap becomes -1, so the call then receives
                     // -1.
-                    view.FNMKKBMOLNLGMBIFNDMBNPMGNHIMFKCBENBC(MathBase.Min(MathBase.Max(lineCount - viewSize.Height / ListOutput.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.Font.Height, 0), ListOutput.JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE().Count - 1));
+                    view.FNMKKBMOLNLGMBIFNDMBNPMGNHIMFKCBENBC(MathBase.Min(MathBase.Max(lineCount - viewSize.Height / ILDFMAKBFIFNHHBPNKDDIIHNDADLBBGFGCHN.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.Font.Height, 0), ILDFMAKBFIFNHHBPNKDDIIHNDADLBBGFGCHN.JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE().Count - 1));
                 }
 
-                ListOutput.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.FMFEHDPKKLOMHGJJIHNGBCPEEMFLBBPGOPDF.Enabled = true;
+                ILDFMAKBFIFNHHBPNKDDIIHNDADLBBGFGCHN.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.FMFEHDPKKLOMHGJJIHNGBCPEEMFLBBPGOPDF.Enabled = true;
 
                 // The counter only advances while the run is live. The context menu reads zero as
                 // "no run" and then offers the log and lst files instead of pause and stop.
@@ -294,7 +294,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
             currentListInfo = cStreamTmpklr;
             logFilePath = cStreamTmpklr.LogFolderFile;
             // Passing -1 is expected to clear the list selection.
-            ListOutput.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(-1);
+            ILDFMAKBFIFNHHBPNKDDIIHNDADLBBGFGCHN.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(-1);
             MainView.PENODPDNHEBLAHJAGNBELFIBKJDMNDAKEODC.OMNOGGIMJLPILHDHLNNEOCKABMJNBKBFEFJG(false);
             listState.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN = Path.GetFileName(listState.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD);
             listState.KCHNAFEBDEHJOLODHDDBOBBIAFJGFPOOHIHG(listState.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN, false);

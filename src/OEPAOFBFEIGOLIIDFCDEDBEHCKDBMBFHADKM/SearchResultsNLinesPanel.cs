@@ -39,7 +39,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 		private Eto.Drawing.Size lastSize;
 		private bool isDisposed;
 		internal int sortColumn;
-		private int timerCounter;
+		internal int NFODNOFMLAIFGOKLPPHOMPLGLFHBILBDLJCH;
 		/// <summary>
 		/// Each slot holds the list index of the entry shown at that row. An empty array means list
 		/// order. The list itself is never reordered by the column sort.
@@ -47,9 +47,9 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 		private int[] sortOrder;
 		/// <summary>
 		/// This is the reverse of sortOrder, indexed by list index. For example, sortOrder [2, 0,
-		/// 1] gives sortOrderInverse [1, 2, 0].
+		/// 1] gives ACLJDFIDJMOONICIKGAGOHECNNMHMBMKCMJN [1, 2, 0].
 		/// </summary>
-		internal int[] sortOrderInverse;
+		internal int[] ACLJDFIDJMOONICIKGAGOHECNNMHMBMKCMJN;
 		private string currentFile;
 
 		~JFIMPMNKHDLEELMHHINKPELGNFCLJCAEJPFK()
@@ -89,7 +89,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 			{
 				MarkSearchResult();
 
-				timerCounter++;
+				NFODNOFMLAIFGOKLPPHOMPLGLFHBILBDLJCH++;
 				timerError = GmsManager.ErrorType.none;
 			}
 			catch (Exception e)
@@ -124,17 +124,17 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 				|| JBDFHLNNOMBNONCICMIANDJPDHICOBOEHEEH < 0)
 			{
 				searchTimer.Enabled = false;
-				timerCounter = 0;
+				NFODNOFMLAIFGOKLPPHOMPLGLFHBILBDLJCH = 0;
 				return;
 			}
 
 			ctt = mainForm.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[currentFile];
 			SearchResultListe = FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL[JBDFHLNNOMBNONCICMIANDJPDHICOBOEHEEH];
 
-			// timerCounter is raised only after this method returns. A fresh start therefore sets
+			// NFODNOFMLAIFGOKLPPHOMPLGLFHBILBDLJCH is raised only after this method returns. A fresh start therefore sets
 			// the highlight on the second tick and finishes no earlier than the tick where the
 			// counter reaches MAX_SEARCH_COUNTER.
-			if (timerCounter == 1)
+			if (NFODNOFMLAIFGOKLPPHOMPLGLFHBILBDLJCH == 1)
 			{
 				ctt.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.DIFPLNHDPIHBHILDCKJPKPJFFJDBGDOKDCPK = true;
 				ctt.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.EMDNHJBFDOKBOIDDANFJAHIKMJPEHMAFKGMP =
@@ -146,7 +146,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 			}
 
 			CommentEbene = PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE.MLCCGLDDKGBCLCNOHCBFCKLKCDLLFOHHPLIC(ctt.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.JAHFKGEBBLNFBEOGPLLAJICLCLKBMCNCGEEF, SearchResultListe.SuchWortZeile, 0, ctt.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.JAHFKGEBBLNFBEOGPLLAJICLCLKBMCNCGEEF.Length - 1);
-			if (timerCounter < MAX_SEARCH_COUNTER) return;
+			if (NFODNOFMLAIFGOKLPPHOMPLGLFHBILBDLJCH < MAX_SEARCH_COUNTER) return;
 			// While CommentEbene is outside the array, the timer keeps running and this check is
 			// repeated on every later tick.
 			if (CommentEbene < 0 || CommentEbene >= ctt.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.JAHFKGEBBLNFBEOGPLLAJICLCLKBMCNCGEEF.Length) return;
@@ -157,7 +157,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 			ctt.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Focus();
 			ctt.MAMPNADBPLLPIAEPLCLMMCCOGPBKNHIECDNJ = new List<List<GmsManager.KlammerPositionUndEbeneStruct>>();
 			ctt.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.EIEFLAMKCEDGJPKGDFFNFPAGJEMONLAEFKHI.Enabled = true;
-			timerCounter = 0;
+			NFODNOFMLAIFGOKLPPHOMPLGLFHBILBDLJCH = 0;
 		}
     
 		internal static void JumpToSearchResult(object mainFormObject, List<GmsManager.LstFileSuchWortStartEndeZeileNummerKlasse> LstFileSuchWortStartEndeZeileNummerListe, int PositionInList, object LegacyTextBox_, bool inNewTab, ref string selectedFile)
@@ -215,7 +215,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 			}
 		}
 
-		public override void OnTextInput(TextInputEventArgs e)
+		protected override void OnTextInput(TextInputEventArgs e)
 		{
 			int selection;
 
@@ -579,7 +579,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 			if (sortIndex == NUMBERSTRING) // Wird nicht sortiert...
 			{
 				sortOrder = new int[0];
-				sortOrderInverse = new int[0];
+				ACLJDFIDJMOONICIKGAGOHECNNMHMBMKCMJN = new int[0];
 			}
 			else if (sortIndex >= FILESTRING && sortIndex <= LINESTRING)
 			{
@@ -587,13 +587,27 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 				// leaves sortList empty, so both orders become empty and rows fall back to list
 				// order. A sortIndex outside 0 to LINESTRING leaves both arrays as they were.
 				sortOrder = sortList;
-				sortOrderInverse = new int[sortList.Length];
+				ACLJDFIDJMOONICIKGAGOHECNNMHMBMKCMJN = new int[sortList.Length];
 
 				for (int loop = 0; loop < sortOrder.Length; loop++)
 				{
-					sortOrderInverse[sortList[loop]] = loop;
+					ACLJDFIDJMOONICIKGAGOHECNNMHMBMKCMJN[sortList[loop]] = loop;
 				}
 			}
+		}
+
+		/// <summary>
+		/// Empties the results: no entries, no marks, no sort, first row at the top.
+		/// </summary>
+		internal void PHGJNIDBLGBIKIBDFLBJHFMCLJILFHFCNGAO()
+		{
+			FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL = new List<GmsManager.LstFileSuchWortStartEndeZeileNummerKlasse>();
+			KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new List<GmsManager.GDXZeilenUndSpaltenMarkierungsStruct>();
+			sortOrder = new int[0];
+			ACLJDFIDJMOONICIKGAGOHECNNMHMBMKCMJN = new int[0];
+			NBEBIGHMNBGELLFAENAOCLCAANEFGGIAMOAL(0);
+			PAOGJGGBPNFHIPKJIGOCEHOFEJHDFFINHHDN();
+			CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Enabled = true;
 		}
 
 		private void BuildContextMenu(MouseEventArgs MouseArgs_)

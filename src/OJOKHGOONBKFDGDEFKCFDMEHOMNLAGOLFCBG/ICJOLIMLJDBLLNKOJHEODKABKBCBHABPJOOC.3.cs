@@ -109,7 +109,7 @@ namespace OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private bool DrawScaleLines()
+        private bool IKCCIGGOLPDHDKEOABOPGLFGNNAOHMBKDIJM()
         {
             Pen pen = new Pen(Eto.Drawing.SystemColors.ControlDark, 1f);
             if (this.FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.CNBKLEMOFPFJBFENPFOCHJKILDFONOEFIKJK.Length > 1)

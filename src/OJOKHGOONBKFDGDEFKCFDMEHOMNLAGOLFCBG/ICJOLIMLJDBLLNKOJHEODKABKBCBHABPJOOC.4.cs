@@ -8,7 +8,7 @@ namespace OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG
 	internal partial class ICJOLIMLJDBLLNKOJHEODKABKBCBHABPJOOC : IDisposable
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void DrawGridLines()
+		private void IHNMFFMMAGHOBNGFKFKGNJLAAKFGNKIJGMMC()
 		{
 			Pen pen = new Pen(SystemColors.ControlDark, 1f);
 			float offset = 0f;
@@ -52,7 +52,7 @@ namespace OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG
 			}
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void DrawConnectorLines()
+		private void NIGDKELFCMKJFGLCJLABKIHMJADIJJBAJNJE()
 		{
 			if (!FDJHJIKIMKBIPNDFIPOJMGGOJLAHJIJCJLLJ)
 			{
@@ -79,7 +79,7 @@ namespace OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG
 			}
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void DrawReturnLines()
+		private void NFOCCFMGIKBAEOIBMCPLIGBCAAJKBBDCKIHI()
 		{
 			if (!FDJHJIKIMKBIPNDFIPOJMGGOJLAHJIJCJLLJ)
 			{
@@ -106,7 +106,7 @@ namespace OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG
 			}
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void FillTopFace(float left, float bottom, float right, float top, Pen pen, Color color)
+		private void HFHGOAMOLHKIHLHJMIJKJFEPLDBHGKKPHMNC(float left, float bottom, float right, float top, Pen pen, Color color)
 		{
 			SolidBrush brush = new SolidBrush(color);
 			float depthX = FMALONIJKLLIDCDLAGBKHJIKOJFCLGBPJGBL ? EMDEKLMGOOFCPKHLFAKEPKFFJDEHPMBBPMNB : AHNABNOIGEHCONIMBGAAOKKDFJHGPHFDGBMO;
@@ -120,7 +120,7 @@ namespace OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG
 			});
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void FillSideFace(float left, float bottom, float right, float top, Pen pen, Color color)
+		private void PIOCMEEHEDLCLENDOPPFDMMEONOBDBIPIEOD(float left, float bottom, float right, float top, Pen pen, Color color)
 		{
 			SolidBrush brush = new SolidBrush(color);
 			float depthX = FMALONIJKLLIDCDLAGBKHJIKOJFCLGBPJGBL ? EMDEKLMGOOFCPKHLFAKEPKFFJDEHPMBBPMNB : AHNABNOIGEHCONIMBGAAOKKDFJHGPHFDGBMO;
@@ -160,7 +160,7 @@ namespace OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG
 			return points;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void FillGradientPie(RectangleF bounds, Pen pen, SolidBrush fill, Color color, Color gradientColor)
+		private void PFEFEHOEKFOAHPLPDHIIAGFGAELLMONJKCIJ(RectangleF bounds, Pen pen, SolidBrush fill, Color color, Color gradientColor)
 		{
 			RectangleF rectangleF = bounds;
 			if (!FMALONIJKLLIDCDLAGBKHJIKOJFCLGBPJGBL)
@@ -185,7 +185,7 @@ namespace OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG
 			PEIPJCDGHLOFKKPGCDIJANBEKDMEJPFLOKAO.FillPie(brush, rectangleF.X, rectangleF.Y, rectangleF.Width, rectangleF.Height, FMALONIJKLLIDCDLAGBKHJIKOJFCLGBPJGBL ? 360f : 90f, 180f);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void DrawCapEllipse(RectangleF bounds, Pen pen, SolidBrush fill, Color fillColor, Color borderColor)
+		private void ANMMCNOIAIBKJGIGNNHCOLDBEKMINIDCEMPN(RectangleF bounds, Pen pen, SolidBrush fill, Color fillColor, Color borderColor)
 		{
 			RectangleF rect;
 			if (FMALONIJKLLIDCDLAGBKHJIKOJFCLGBPJGBL)

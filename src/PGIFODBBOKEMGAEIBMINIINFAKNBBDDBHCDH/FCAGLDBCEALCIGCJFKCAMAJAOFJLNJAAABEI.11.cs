@@ -130,7 +130,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         /// search runs before the replace.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void BPBAIFLCNILHIEOEFMHEFCDLDNPPNGKCLEBF(bool option, ReplaceType replaceType)
+        internal void LHEIKCABABMDECEDBJLHLIOKMKIFHBLFIDFM(bool option, ReplaceType replaceType)
         {
             if (DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
             {

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Threading;
 using Eto.Drawing;
 using Eto.Forms;
-using GaldalorManager;
+using GmsManager;
 using Timer = System.Timers.Timer;
 using System.Runtime.CompilerServices;
 

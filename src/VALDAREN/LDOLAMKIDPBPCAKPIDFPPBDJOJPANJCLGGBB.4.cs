@@ -100,7 +100,7 @@ namespace VALDAREN
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private string FormatCell(ShowValueType showValueType, AFNDBALJDMPKAKMHJFCKGPGCGDOFFFIFCMKN cellInfo, ColumnRowsBoth columnRowsBoth, bratezaLMUpLoEnum[] kinds, System.Collections.Generic.Dictionary<bratezaLMUpLoEnum, double> DefaultValuesPerBratezaLMUpLo, double[][] values, int offset, int row, int column, int decimals, int percentDecimals, bool plainValues)
+        private string FormatCell(ShowValueType showValueType, DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO cellInfo, ColumnRowsBoth columnRowsBoth, bratezaLMUpLoEnum[] kinds, System.Collections.Generic.Dictionary<bratezaLMUpLoEnum, double> DefaultValuesPerBratezaLMUpLo, double[][] values, int offset, int row, int column, int decimals, int percentDecimals, bool plainValues)
         {
             double value = values[row][column];
             bratezaLMUpLoEnum kind = cellInfo.BCHDIKHNHJKJBODAGAOEIOGAPEPIDJMEOCOG(columnRowsBoth, kinds, row, column);
@@ -185,7 +185,7 @@ namespace VALDAREN
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void AppendValueRow(ref StringBuilder sb, ShowValueType showValueType, AFNDBALJDMPKAKMHJFCKGPGCGDOFFFIFCMKN cellInfo, ColumnRowsBoth columnRowsBoth, bratezaLMUpLoEnum[] kinds, System.Collections.Generic.Dictionary<bratezaLMUpLoEnum, double> DefaultValuesPerBratezaLMUpLo, double[][] values, int offset, int column, int decimals, int percentDecimals, bool plainValues, TabSpaceMitOhnePunktEnum separator, int[] widths, int spacing)
+        private void AppendValueRow(ref StringBuilder sb, ShowValueType showValueType, DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO cellInfo, ColumnRowsBoth columnRowsBoth, bratezaLMUpLoEnum[] kinds, System.Collections.Generic.Dictionary<bratezaLMUpLoEnum, double> DefaultValuesPerBratezaLMUpLo, double[][] values, int offset, int column, int decimals, int percentDecimals, bool plainValues, TabSpaceMitOhnePunktEnum separator, int[] widths, int spacing)
         {
             for (int row = 0; row < values.Length; row++)
             {

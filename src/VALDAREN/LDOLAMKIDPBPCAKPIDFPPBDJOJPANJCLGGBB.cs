@@ -13,9 +13,9 @@ namespace VALDAREN
 {
     internal partial class LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN
     {
-        internal ZALTARIA.DAPJFMNGIEOBGAPENPIBNJMMCEFEIMKKAPGF primaryData;
+        internal ZALTARIA.DAPJFMNGIEOBGAPENPIBNJMMCEFEIMKKAPGF IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP;
 
-        internal ZALTARIA.JPFDCFJIKOIKIFNCGGGGEBMIKPIDIBFKENAE secondaryData;
+        internal ZALTARIA.JPFDCFJIKOIKIFNCGGGGEBMIKPIDIBFKENAE DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN;
 
         internal string caption;
 
@@ -29,7 +29,7 @@ namespace VALDAREN
 
         internal GmsManager.GdxZeilenOderSpaltenVeraenderteUngespeichertStruct FDMNCAEEEBMPCHNLMBAHGOKLJIEIJECPGGFP;
 
-        internal GmsManager.ValuesOderSumMinMaxEnum valueMode;
+        internal GmsManager.ValuesOderSumMinMaxEnum EMBENAJNEECEKEIMFODGOOKNPANNOCKPGJDD;
 
         internal Rectangle LDMCPHDHIHKBHCLEPCONHDFKHLFMEAJLBKHN;
 
@@ -139,7 +139,7 @@ namespace VALDAREN
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public override void Dispose()
+        public new void Dispose()
         {
             ReleaseResources(true);
             // Finalization is suppressed only after cleanup has run.

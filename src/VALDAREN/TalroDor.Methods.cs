@@ -89,7 +89,7 @@ namespace VALDAREN {
             List<double> values;
             double[] originalValues, changedValues;
             int[][] keyArrays;
-            BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.AFNDBALJDMPKAKMHJFCKGPGCGDOFFFIFCMKN gdx;
+            BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO gdx;
             string[][] names;
             double[][] columnValues, rowValues;
             int rowIndex;
@@ -127,7 +127,7 @@ namespace VALDAREN {
                     keyArrays[arrayIndex] = keyLists[arrayIndex].ToArray();
                 }
 
-                gdx = new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.AFNDBALJDMPKAKMHJFCKGPGCGDOFFFIFCMKN();
+                gdx = new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO();
                 gdx.OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO(), 0, 0, OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC, 1, 1, true, null);
 
                 names = new string[FDMNCAEEEBMPCHNLMBAHGOKLJIEIJECPGGFP.OriginalZeilenOderSpaltenNamen.Length][];

@@ -149,5 +149,7 @@ public static class DrawingExtensions
             }
             graphics.DrawText(font, brush, bounds, text, FormattedTextWrapMode.None, textAlignment, FormattedTextTrimming.None);
         }
+
+        public void DrawText(string text, Font font, Brush brush, RectangleF bounds) => graphics.DrawText(font, brush, bounds, text);
     }
 }

@@ -226,4 +226,23 @@ public static class FormsExtensions
             return item;
         }
     }
+
+    extension(ListItemCollection items)
+    {
+        /// <summary>
+        /// Inserts an entry with the given text at index.
+        /// </summary>
+        public void Insert(int index, string text)
+        {
+            items.Insert(index, new ListItem { Text = text });
+        }
+
+        /// <summary>
+        /// True when an entry has exactly this text (case-sensitive).
+        /// </summary>
+        public bool Contains(string text)
+        {
+            return items.Any(item => item.Text == text);
+        }
+    }
 }

@@ -589,7 +589,7 @@ namespace GmsManager.Optimisation
                 workArgs = e;
 
                 // The argument array holds, in order, the chart, the legend rectangle, the mode
-                // and the font. It has to match the array built in StartRendering.
+                // and the font. It has to match the array built in HBAELGNBEPOGFMDCMJOFBIHHEFPDDEPGNPLI.
                 chart = (ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.OBBDADLDKAGGCJDJEKKICJFCHPJECOPMCKIK)((object[])e.Argument)[0];
                 rectangle = (Eto.Drawing.RectangleF)((object[])e.Argument)[1];
                 font = (Eto.Drawing.Font)((object[])e.Argument)[3];
@@ -632,7 +632,7 @@ namespace GmsManager.Optimisation
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void StartRendering(
+        internal void HBAELGNBEPOGFMDCMJOFBIHHEFPDDEPGNPLI(
           ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.OBBDADLDKAGGCJDJEKKICJFCHPJECOPMCKIK chart,
           GmsManager.ChartSkalaCreateMoveUpEnum mode)
         {

@@ -447,7 +447,7 @@ namespace TalroDor.CodeFolding
 
 
 
-            var CodeFoldingCollectionHeight = Editor().IMJGCPAOHPFEFFFGJJFBOHGDMIOKOLOECLKF().Height;
+            var CodeFoldingCollectionHeight = Editor().GetMainFont().Height;
             var CodeFoldingCollectionHeightValue = CodeFoldingCollectionHeight / 2;
 
             if (EndIndex >= CodeFoldingPositionenListe.Count) EndIndex = CodeFoldingPositionenListe.Count - 1;

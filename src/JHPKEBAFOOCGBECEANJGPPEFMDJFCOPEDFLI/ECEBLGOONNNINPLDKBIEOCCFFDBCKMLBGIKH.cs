@@ -1,0 +1,45 @@
+using System.Collections.Generic;
+using Eto.Drawing;
+
+namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
+{
+    /// <summary>
+    /// Paint types of the editor text and the colour tables the painter looks them up in.
+    /// </summary>
+    internal static class ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH
+    {
+        /// <summary>Paint type of a character range; 0 is unformatted text.</summary>
+        internal enum BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN
+        {
+            JKONNPLFFFAAHJNOIEHLEIFNLCFDGBAJGECP = 1,
+            CBKIKFNALELACBBOEIPCPCNHFJGDEMGHEHG,
+            LJPNOILEHLABHKPHEJDHHPMLMEPNALIIIAFI,
+            BFPLNGFMBIFNMBCLGJANCPELDGLOBOEAPOEFC,
+            BLAOPEMECMDDEJNHOIOPHGAIKFIAGDAJOHHN,
+            EJKIGFMGPEMAJFLAOHMJFIILEFJKNCNPAHM,
+            IINDOPBABFEJHACHEAEMLBOOMOCDOFIEOBDE,
+            JDIACJPGIHJEJMHOPOHGDMFJLMMOKGCLMHGL,
+            KJOLAILGNLFAJIELILJGNMHDCIPEDLBLGHHL,
+            LMNFFAPPDFHCPGEELMJEKFEHOCLEMBNOMEOF,
+            CodeFolding,
+            FoldingMarkerStart,
+            FoldingMarkerEnd,
+            SearchResult,
+            SearchResultContext,
+            SearchShrinkMarkerStart,
+            SearchShrinkMarkerEnd,
+            SectionType,
+            WordHighlight,
+            anlagenZugriff
+        }
+
+        /// <summary>Paint types of the bracket levels, innermost first.</summary>
+        internal static BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN[] GHOFFNGLJFKCAGKJOGNNEBDAGOLOMPNLOEBA = new BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN[0];
+
+        /// <summary>Paint types drawn in their own text colour.</summary>
+        internal static Dictionary<BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN, Color> OOLEFOCIJDCIPDKKODNPGPLJCIBANLJLLNDE = new Dictionary<BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN, Color>();
+
+        /// <summary>Paint types drawn on their own background colour.</summary>
+        internal static Dictionary<BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN, Color> HEOINACIOEEMDOOAGPEEOEDFAOMLHFIGNFAG = new Dictionary<BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN, Color>();
+    }
+}

@@ -1,0 +1,109 @@
+using System;
+using System.Runtime.CompilerServices;
+using Eto.Drawing;
+
+namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
+{
+	internal partial class OBBDADLDKAGGCJDJEKKICJFCHPJECOPMCKIK : IDisposable
+	{
+		/// <summary>
+		/// Upright chart: the picture's width is the room for the bars, its height the one for
+		/// the values, which is returned.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private float GMPKJEMKOBENDJPCPNNLHCGLGCKOFMJOILBO()
+		{
+			KOOCFFKOJLAPFBAHOFBECMJKPLIJKFKHOOMD = PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP.Width * LPDPDMAOHCOOOPOECKHAGLHLOKAJLCPJFIGC.Width;
+			return PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP.Height * LPDPDMAOHCOOOPOECKHAGLHLOKAJLCPJFIGC.Height;
+		}
+
+		/// <summary>Lying chart: the same with width and height exchanged.</summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private float KNJJHKIIOBFPMPKMIJINGIEDCDHOHLNLOMLC()
+		{
+			JGCNNCNFAFPKMGFFPLHDFDEFNHAPPCJONOAA = PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP.Height * LPDPDMAOHCOOOPOECKHAGLHLOKAJLCPJFIGC.Height;
+			return PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP.Width * LPDPDMAOHCOOOPOECKHAGLHLOKAJLCPJFIGC.Width;
+		}
+
+		/// <summary>A part's fractions of the surface as a pixel rectangle on it.</summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private Rectangle IKFLJDMBGJMDGLDCOIONMHPPDDFPGBFLPGIF(RectangleF bounds)
+		{
+			Size size = PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP.Size;
+			return new Rectangle((int)(size.Width * bounds.X), (int)(size.Height * bounds.Y), (int)(size.Width * bounds.Width), (int)(size.Height * bounds.Height));
+		}
+
+		/// <summary>The frame of a selected part closes when it loses the focus.</summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void FOHOGKHNOMFBJHEOLMIDGAKFKHEIHEHEBBMH(object sender, EventArgs e)
+		{
+			try
+			{
+				UpdateSelectedBounds();
+				CloseSelectionForm();
+				PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP.Invalidate();
+			}
+			catch (Exception ex)
+			{
+				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdq(ex, "Error 13006", this, GmsManager.Severity.Normal);
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void JKCMFKINBFPFPIENICMPPMEBHLIKMOMBGBKO(object sender, EventArgs e)
+		{
+			try
+			{
+				GmsManager.HelpKlasse.ShowHelp("https://www.docs-portal.example/documentation/gdx-editor/#Charts");
+			}
+			catch (Exception)
+			{
+			}
+		}
+
+		/// <summary>
+		/// Paints the surface: background, the chart picture, the scale and the title at their
+		/// places, then the axis titles. Copying and saving the image paint through here too.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal void AGJOBANOJIJCKMKNEBJJJFIOJDMNIEKKKGJF(object sender, Eto.Forms.PaintEventArgs e)
+		{
+			try
+			{
+				Graphics graphics = e.Graphics;
+				Size size = PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP.Size;
+				DrawBackground(graphics);
+				if (NDBGNDEBNICJHFMOEONLFCKAOKPIDANIDKGE != null)
+				{
+					graphics.DrawImage(NDBGNDEBNICJHFMOEONLFCKAOKPIDANIDKGE, size.Width * LPDPDMAOHCOOOPOECKHAGLHLOKAJLCPJFIGC.X + NJGMMBALKFGPACNPJKPEAKCMFBIMDLFDLEFD, size.Height * LPDPDMAOHCOOOPOECKHAGLHLOKAJLCPJFIGC.Y + NJGMMBALKFGPACNPJKPEAKCMFBIMDLFDLEFD);
+				}
+				if (LMHGFFLAHOBHKENBIDNGKFCODHMCNCKNKPIN != null)
+				{
+					graphics.DrawImage(LMHGFFLAHOBHKENBIDNGKFCODHMCNCKNKPIN, size.Width * NODIBKJHOCJAPDIKNCEDOOIMEDDOBONBCODI.X, size.Height * NODIBKJHOCJAPDIKNCEDOOIMEDDOBONBCODI.Y);
+				}
+				if (BCKMAODEDLNGNFHIEFGGIJBJPONHCACNBAJC != null)
+				{
+					graphics.DrawImage(BCKMAODEDLNGNFHIEFGGIJBJPONHCACNBAJC, size.Width * IIMNEDAAJGLMKOIOLOFOPHLNCNCFHFPDACKF.X, size.Height * IIMNEDAAJGLMKOIOLOFOPHLNCNCFHFPDACKF.Y);
+				}
+				DrawAxisTitles(graphics);
+			}
+			catch (Exception ex)
+			{
+				JNLIBPPBFGDAGJDNLAOKEFFEBALCJPHFPHKD(ex, 1001);
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void Dispose()
+		{
+			if (FNBIBOJGPIMICKGJNMHOFAEOBNFPGJKMGFBN != null)
+			{
+				FNBIBOJGPIMICKGJNMHOFAEOBNFPGJKMGFBN.Enabled = false;
+				FNBIBOJGPIMICKGJNMHOFAEOBNFPGJKMGFBN.Dispose();
+			}
+			FPJACHHBBEPPBAMPJAJGDAALDFGDODDGFINK?.Dispose();
+			HOFJPAOMJLEAILLLFBOBCEAGNNJNEJEGBIGJ?.Dispose();
+			GC.SuppressFinalize(this);
+		}
+	}
+}
