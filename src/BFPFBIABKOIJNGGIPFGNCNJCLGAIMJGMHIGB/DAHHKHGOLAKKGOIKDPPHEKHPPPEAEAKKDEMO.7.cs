@@ -27,6 +27,20 @@ namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
         internal int KDMBNOBMCCGGFJJENAOLOCCEJHOGGDDMBLOG;
         internal bool[] HKKANIJFLLEKLFPGOMPNPOMFMAJOEMDFHPMH;
         internal bool[] DNANDIMGKEHEOAFMBJEBNPGGLGHIBNLHIPHP;
+        internal string[] HKFJLNCLOOGIOAPBMADBEEACFMHHFIAODGON;
+        internal int[][] FMIBNDJADAPAFPIAAPPDNKDPFINMMKHDAOIK;
+        internal bool CFCKDMNLFHFMFGADLFELLMICECEJKDEOCCLH;
+        internal bool BDDNGDFFCKNOHHHCHMHOMHAMPDOEDCMHDAOD;
+        internal bool ACNBMABLMHLALCABIICCOIJMOBOJIDLFKEFK;
+        internal bool BKHICDGGAPDCPODKJDBEAFNMAJPIDNBHPHJH;
+        internal bool OCJBJEFCKKABDJEBLOOBFBAKNOBNCFPIDIFC;
+        internal int MFDFGCFCAADLNFCBNKLFJHBHCJEINHMOOFDB;
+        internal int PDOOLELMLIIOCIKCMACEGANBMFMGPLIFLKOL;
+        internal int IMLHOJOJIEKKKGKNEDOPFGEBGPCMCNLBIMDE;
+        // Fonts of the values, the row labels and the headers.
+        internal Eto.Drawing.Font ALPBEBCPJDKNICLMDAOEHLDLHLFCBBONJBAP;
+        internal Eto.Drawing.Font INNMEGGGMMHGFGEIPKGIDDPIHANMBDPMEPHD;
+        internal Eto.Drawing.Font OMMBKIHGNHMACLMDOMPHBJNPACPKGCGCFCKD;
         internal int[] PFGIEOBBFADIJFONNDLPFNHJDJJBCKGGKBFN;
         internal int[] PCKKIGECLBLJKMDOJMFDJGLPKFNONCAOMMOH;
         internal int[] OJPAIIHMFFEINFJPELGHIIAOJFGEMKNLHOBK;
@@ -73,6 +87,14 @@ namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
         internal double[][] PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO;
 
         #endregion
+
+        // Widens width to the width text takes in font, so that after several calls it holds the
+        // widest of the texts.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void MFJIJDPOFHJHOCELNMPNLDCAEGPECEKJACEL(Eto.Drawing.Graphics graphics, string text, ref float width, Eto.Drawing.Font font)
+        {
+            width = System.Math.Max(width, graphics.MeasureString(font, text).Width);
+        }
 
         // Lets go of the symbol data and the copies taken from it.
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -79,6 +79,10 @@ namespace CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH
         internal int[] CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC;
         internal int[] KOMNJFKAJMFACFCLHMCHAJBCLCDDOMOLEKBF;
         internal int[] IAPJCGKBDOLCMFOJGOACFGACNBANHPMAOBDP;
+        // Fonts of the values, the row labels and the headers.
+        internal Eto.Drawing.Font ALPBEBCPJDKNICLMDAOEHLDLHLFCBBONJBAP;
+        internal Eto.Drawing.Font INNMEGGGMMHGFGEIPKGIDDPIHANMBDPMEPHD;
+        internal Eto.Drawing.Font OMMBKIHGNHMACLMDOMPHBJNPACPKGCGCFCKD;
 
         #endregion
     }

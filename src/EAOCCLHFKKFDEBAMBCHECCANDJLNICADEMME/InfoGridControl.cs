@@ -19,6 +19,8 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
         internal GmsManager.GridTyp GridType;
         internal bool AlternateMode;
         bool layoutInitialized;
+        // Whether the scroll bar cell holds the scroll bar.
+        bool KDGLHMIAENOHNMHHBINDAOKICJFHEGPONMNI;
         int reservedIndex;
         internal string[] ColumnHeaders;
         internal string[] RowHeaders;

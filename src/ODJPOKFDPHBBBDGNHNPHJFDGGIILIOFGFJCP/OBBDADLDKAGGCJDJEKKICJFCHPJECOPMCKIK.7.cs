@@ -32,6 +32,7 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
 		internal OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG.ICJOLIMLJDBLLNKOJHEODKABKBCBHABPJOOC FPJACHHBBEPPBAMPJAJGDAALDFGDODDGFINK;
 		internal GmsManager.Optimisation.SkalaRenderer HOFJPAOMJLEAILLLFBOBCEAGNNJNEJEGBIGJ;
 		internal Eto.Forms.UITimer FNBIBOJGPIMICKGJNMHOFAEOBNFPGJKMGFBN;
+		internal Eto.Forms.Control BKBEJEMDIEIPJOHLBCPIFHDPGEAECHFHHHHI;
 
 		// Chart settings.
 		internal bool FMALONIJKLLIDCDLAGBKHJIKOJFCLGBPJGBL;
@@ -108,14 +109,17 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
 		internal Bitmap LMHGFFLAHOBHKENBIDNGKFCODHMCNCKNKPIN;
 		internal Bitmap BCKMAODEDLNGNFHIEFGGIJBJPONHCACNBAJC;
 
-		/// <summary>
-		/// The chart picture is ready: the scale is drawn next for the same request, and the timer
-		/// shows both on the surface once both pictures exist.
-		/// </summary>
+		/// <summary>The chart picture is ready: the scale is drawn next for the same request.</summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal void DPEEHAJHCGAINDGICKNFIJEEGGCIMCCMLEGC(ChartSkalaCreateMoveUpEnum mode)
 		{
 			HOFJPAOMJLEAILLLFBOBCEAGNNJNEJEGBIGJ.HBAELGNBEPOGFMDCMJOFBIHHEFPDDEPGNPLI(this, mode);
+		}
+
+		/// <summary>The scale picture is ready: the timer shows it once both pictures exist.</summary>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal void HFHCOAFEKJKCMLFGAKENNCEIBPLIIOAFFLPC()
+		{
 			FNBIBOJGPIMICKGJNMHOFAEOBNFPGJKMGFBN.Enabled = true;
 		}
 	}
