@@ -8,17 +8,15 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         /// Index of the first comment, between list indexes low and high, that ends at or after
         /// column spalte of line zeile; high + 1 when every one ends before. A comment that covers
         /// the position is the one found, when it starts at or before it. The list is sorted by
-        /// position.
+        /// end position; comments, the line text and the last flag do not enter the search.
         /// </summary>
-        internal static int HOOPJKGKDGPIBMLBDDHPHKHLKJHHFOANIOEG(List<GmsManager.CommentPositionenStruct> kommentare, object comments, object zeilenText, int zeile, int spalte, int low, int high, bool nurStart)
+        internal static int HOOPJKGKDGPIBMLBDDHPHKHLKJHHFOANIOEG(List<GmsManager.CommentPositionenStruct> kommentare, object comments, object zeilenText, int zeile, int spalte, int low, int high, bool option)
         {
             while (low <= high)
             {
                 int mitte = (low + high) / 2;
                 GmsManager.CommentPositionenStruct kommentar = kommentare[mitte];
-                int endeZeile = nurStart ? kommentar.ZeilenNrStart : kommentar.ZeilenNrEnde;
-                int endeSpalte = nurStart ? kommentar.PositionInZeileStart : kommentar.PositionInZeileEnde;
-                if (endeZeile < zeile || (endeZeile == zeile && endeSpalte < spalte))
+                if (kommentar.ZeilenNrEnde < zeile || (kommentar.ZeilenNrEnde == zeile && kommentar.PositionInZeileEnde < spalte))
                 {
                     low = mitte + 1;
                 }

@@ -54,7 +54,7 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
 		{
 			try
 			{
-				GmsManager.HelpKlasse.ShowHelp("https://www.docs-portal.example/documentation/gdx-editor/#Charts");
+				GmsManager.HelpKlasse.ShowHelp("https://www.product-docs.example/documentation/gdx-editor/#Charts");
 			}
 			catch (Exception)
 			{

@@ -110,5 +110,15 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                 return;
             LJKEPIDPNCCEPCOFNNJDONBADMLGCMDIDCKM(table.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD, FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL, forward, fromSelectedPos, replaceType);
         }
+
+        /// <summary>
+        /// Index of the hit on the entry's line at or after column (forward) or at or before it
+        /// (backward); Count or -1 when there is none.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private int CNFJHLHECAAFGNODILAMBPJOCHNHKGEPAOPL(LstFileSuchWortStartEndeZeileNummerKlasse entry, int column, int low, int high, bool forward)
+        {
+            return MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE.FindSearchWordStartIndex(entry, column, low, high, forward, !forward, out _);
+        }
     }
 }

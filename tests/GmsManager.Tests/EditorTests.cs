@@ -43,6 +43,8 @@ namespace GmsManager.Tests
             Assert.Equal("x =", Ed.IPFGJBBNLPNDJIIKOPKCCICFBDLODIOCCCNP(kommentare, null, ref index, "x = /* a", 1).TrimEnd());
             Assert.Equal("   y", Ed.IPFGJBBNLPNDJIIKOPKCCICFBDLODIOCCCNP(kommentare, null, ref index, "*/ y", 3));
             Assert.Equal(1, index);
+            Assert.Equal(0, IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.IOCCEPMOMDFCJODCOBGHOJCAFJCHBDNPHLCJ.HOOPJKGKDGPIBMLBDDHPHKHLKJHHFOANIOEG(kommentare, null, "x", 2, 0, 0, 0, false));
+            Assert.Equal(1, IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.IOCCEPMOMDFCJODCOBGHOJCAFJCHBDNPHLCJ.HOOPJKGKDGPIBMLBDDHPHKHLKJHHFOANIOEG(kommentare, null, "", 4, 0, 0, 0, false));
             List<int> starts = Ed.IGCJHEGLJKNIOAEICPDPCCLKAKPLFOFOFCAD(new List<string> { "ab", "", "cde" }, 0);
             Assert.Equal(new[] { 0, 3, 4 }, starts);
             Assert.Equal(2, Ed.LFBKDFOFPMIFJCOKPABNHCMEEDMNGEMBOLDE(5, starts));

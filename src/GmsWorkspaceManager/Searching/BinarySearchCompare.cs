@@ -192,7 +192,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         /// flag is passed down unchanged and never read.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static int FindSearchWordStartIndex(object /* as LstFileSuchWortStartEndeZeileNummerKlasse */ searchWord, int position, int low, int high, bool flag, bool returnHigh, out bool found)
+        internal static int FindSearchWordStartIndex(object /* as LstFileSuchWortStartEndeZeileNummerKlasse */ searchWord, int position, int low, int high, bool flag, bool returnHigh, out bool found)
         {
             // Set first so that every return path, including the -1 guard, leaves found defined.
             found = false;
