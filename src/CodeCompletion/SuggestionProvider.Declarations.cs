@@ -4,8 +4,8 @@ using System.Linq;
 
 using GmsManager;
 
-namespace CodeCompletion {
-    internal partial class SuggestionProvider : FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.CPDDPGJMKNNNJNPJPLDFCLBFMJJMLOENODMC {
+namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ {
+    internal partial class KNEDEEJJKLFKLEICHCKCCNABDDFBHBJALGHH : FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.CPDDPGJMKNNNJNPJPLDFCLBFMJJMLOENODMC {
 
         [System.Runtime.CompilerServices.MethodImpl (System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SuggestDomainElements (GmsManager.DeklarationsInformationenStruct declaration, int line, int column, string lastWord)

@@ -8,7 +8,7 @@ namespace GmsManagerPrepare
     {
         private void InitializeComponent()
         {
-            imageDrawable = new Eto.Forms.Drawable();
+            imageDrawable = new Eto.Forms.ImageView();
             cancelButton = new Eto.Forms.Button();
             ignoreButton = new Eto.Forms.Button();
             considerButton = new Eto.Forms.Button();

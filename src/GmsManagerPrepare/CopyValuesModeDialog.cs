@@ -14,7 +14,7 @@ namespace GmsManagerPrepare
         /// </summary>
         internal GmsManager.IgnoreConsiderCancelEnum Result;
         private IContainer components;
-        private Drawable imageDrawable;
+        private ImageView imageDrawable;
         private Button cancelButton;
         private Button ignoreButton;
         private Button considerButton;

@@ -9,10 +9,10 @@ namespace TalroDor
     /// <summary>
     /// Shows the progress while several files are merged into one.
     /// </summary>
-    internal class MergeStatusForm : Form
+    internal partial class MergeStatusForm : Form
     {
-        GmsManager.MainForm mainForm;
-        Dialogs.MergeDialog mergeDialog;
+        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm;
+        ZALTARIA.MergeForm mergeDialog;
         GdxFiles.GdxFile[] inputFiles;
         GdxFiles.GdxFile outputFile;
 
@@ -89,7 +89,7 @@ namespace TalroDor
         {
             try
             {
-                mergeDialog.MergeFinished(Fehlerhaft);
+                mergeDialog.FinishMerge(Fehlerhaft);
                 base.OnClosing(e);
             }
             catch (Exception)
@@ -116,11 +116,11 @@ namespace TalroDor
             inputFiles = new GdxFiles.GdxFile[inputFilePaths.Length];
             outputFile = new GdxFiles.GdxFile(mainForm);
 
-            Ionic.Zlib.CompressionLevel level = mergeDialog.CompressCheckBox.Checked == true
+            Ionic.Zlib.CompressionLevel level = mergeDialog.compressCheckBox.Checked == true
                 ? Ionic.Zlib.CompressionLevel.BestCompression
                 : Ionic.Zlib.CompressionLevel.None;
 
-            if (outputFile.CreateFile(outputFilePath, outputFilePath, mainForm.Settings.BratezaSystemDirectory, level) != GmsManager.ErrorType.none)
+            if (outputFile.CreateFile(outputFilePath, outputFilePath, GmsManager.Base.sysDir, level) != GmsManager.ErrorType.none)
             {
                 return GmsManager.ErrorType.FileError;
             }

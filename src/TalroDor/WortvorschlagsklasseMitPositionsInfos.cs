@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using GmsManager;
 
-namespace TalroDor
+namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 {
-    partial class WortvorschlagsklasseMitPositionsInfos
+    partial class KNEDEEJJKLFKLEICHCKCCNABDDFBHBJALGHH
     {
         /// <summary>
         /// Splits teilstring at brackets and commas and collects the pieces, upper-cased, until the

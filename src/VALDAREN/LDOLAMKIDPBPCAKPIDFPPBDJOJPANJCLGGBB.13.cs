@@ -46,6 +46,8 @@ namespace VALDAREN
         internal GDXZeilenUndSpaltenMarkierungsStruct[] FPMGDNCGJCLNAHGJFGIJODHAMPHPIBNIJPFM;
         // Cell being edited: column and row.
         internal Tuple<int, int> KLJAPLAIOEJNPCLEJPICKCKADCIFBBKIHPPP;
+        // Level, marginal, lower, upper, scale: which of them the view shows.
+        internal bratezaLMUpLoStruct IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC;
         internal RectanglePositionEnum HNFFKKBCHOJLDFFGPIKOMHMMCPKBBHFOOAKE;
         // Key levels of the rows and of the columns, width and height of the key area.
         internal int EDFEMAGFJMHMACOFAGMINGPLFHNHJPOEPKFD;

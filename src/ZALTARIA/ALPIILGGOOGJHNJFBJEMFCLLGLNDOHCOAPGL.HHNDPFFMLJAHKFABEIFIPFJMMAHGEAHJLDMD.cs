@@ -24,6 +24,13 @@ namespace ZALTARIA
         private Button saveListButton;
         internal Label headlineLabel;
 
+        internal MergeForm(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE manager)
+        {
+            this.manager = manager;
+            filePanels = new List<KKFLBPHLKAGGGACBGMJPPNELLCOIEDEFGJND>();
+            InitializeComponent();
+        }
+
         ~MergeForm()
         {
             Dispose(true);
@@ -232,7 +239,7 @@ namespace ZALTARIA
                 // next merge offers it again as the default.
                 mergedFileName = dialog.FileName;
 
-                var form = new HCJNFAGLFHKHDDFMCEDEACKHKCJFFKNLBMML.IEDHMBNMBOMPFMDDLAALNBBOEFIFBDNAGONI(manager, this, fileNames, elementNames, dialog.FileName);
+                var form = new TalroDor.MergeStatusForm(manager, this, fileNames, elementNames, dialog.FileName);
                 form.Show();
                 form.BringToFront();
             }

@@ -1,4 +1,4 @@
-namespace GmsManager.Controls {
+namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
     using System;
     using Eto.Forms;
     using Eto.Drawing;
@@ -7,8 +7,8 @@ namespace GmsManager.Controls {
     /// when vertical and a single column when horizontal. splitterDistance is measured from the top
     /// or left edge to the splitter.
     /// </summary>
-    class SplitContainerPanel : Panel {
-        internal ManagerForm OwnerForm;
+    internal partial class OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ : Panel {
+        internal KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE OwnerForm;
         TableLayout layout;
         public Panel Panel1, Panel2;
         public SplitterBar Splitter;
