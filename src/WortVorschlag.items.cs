@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using GaldalorManager;
+using GmsManager;
 
 using Eto;
 using Eto.Forms;

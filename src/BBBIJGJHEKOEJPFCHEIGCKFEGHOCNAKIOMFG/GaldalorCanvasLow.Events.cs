@@ -10,7 +10,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
 internal partial class MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ : Eto.Forms.Drawable
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public override void OnKeyDown(Eto.Forms.KeyEventArgs e)
+        protected override void OnKeyDown(Eto.Forms.KeyEventArgs e)
         {
             try
             {

@@ -144,7 +144,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public override void OnTextInput(TextInputEventArgs args)
+        protected override void OnTextInput(TextInputEventArgs args)
         {
             try
             {

@@ -4,7 +4,7 @@ namespace CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH
 {
     // The data of one GDX symbol as a view shows it: the symbol, its dimensions on rows and
     // columns, the prepared keys and values and the layout kept for the grids.
-    internal class HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP
+    internal class HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP : System.IDisposable
     {
         #region Felder
 
@@ -79,11 +79,27 @@ namespace CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH
         internal int[] CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC;
         internal int[] KOMNJFKAJMFACFCLHMCHAJBCLCDDOMOLEKBF;
         internal int[] IAPJCGKBDOLCMFOJGOACFGACNBANHPMAOBDP;
+        // Names of the header labels.
+        internal string[] HKFJLNCLOOGIOAPBMADBEEACFMHHFIAODGON;
         // Fonts of the values, the row labels and the headers.
         internal Eto.Drawing.Font ALPBEBCPJDKNICLMDAOEHLDLHLFCBBONJBAP;
         internal Eto.Drawing.Font INNMEGGGMMHGFGEIPKGIDDPIHANMBDPMEPHD;
         internal Eto.Drawing.Font OMMBKIHGNHMACLMDOMPHBJNPACPKGCGCFCKD;
 
         #endregion
+
+        // Releases the two workers.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public void Dispose()
+        {
+            if (JIOAADJAPNLMPIFICLNDGCBOGHOCCEOMMEMP != null)
+            {
+                JIOAADJAPNLMPIFICLNDGCBOGHOCCEOMMEMP.Dispose();
+            }
+            if (LMLIGHGAFDKIKBHOFGEPCNOKCLKJNCDKPLOP != null)
+            {
+                LMLIGHGAFDKIKBHOFGEPCNOKCLKJNCDKPLOP.Dispose();
+            }
+        }
     }
 }

@@ -213,7 +213,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ {
         }
 
         [System.Runtime.CompilerServices.MethodImpl (System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void SuggestInDeclarations (List<string> StringsBeforeSelection, Tuple<int, int> VorherigesDeklarationsEnde, DeklarationsSystemNameUndDeklarationenStruct systemDeclaration, int line, int column)
+        private void MGHOOHBJIIAIJANKJKNEGOLPJHPLBHDMCPEA (List<string> StringsBeforeSelection, Tuple<int, int> VorherigesDeklarationsEnde, DeklarationsSystemNameUndDeklarationenStruct systemDeclaration, int line, int column)
         {
             // With no words before the cursor there is nothing to complete, and the last-word
             // lookup further down would fail.
@@ -294,7 +294,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ {
         }
 
         [System.Runtime.CompilerServices.MethodImpl (System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void DetermineSearchStart (int line, int column, Tuple<int, int> VorherigesDeklarationsEnde, out int startLine, out int startColumn)
+        private void LMCDLBLGIGMGGLNBHMCBFNHOAMIPDMLIOOOE (int line, int column, Tuple<int, int> VorherigesDeklarationsEnde, out int startLine, out int startColumn)
         {
             // The backward search is limited to 30 lines above the cursor.
             FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.HICBFOECFNMCNBGOLLIODLEIODJHHICOCBOF.LMCDLBLGIGMGGLNBHMCBFNHOAMIPDMLIOOOE (EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, line, column, VorherigesDeklarationsEnde, line - 30, out startLine, out startColumn);

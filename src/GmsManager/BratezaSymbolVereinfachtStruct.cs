@@ -12,4 +12,17 @@ public class BratezaSymbolVereinfachtStruct
     public SymbolTypenSpezifizierungen SymbolTypenSpezifizierung;
     public string[] Domains;
     public int NrRecs;
+
+    public BratezaSymbolVereinfachtStruct() {}
+
+    public BratezaSymbolVereinfachtStruct(string a, string b, int c, SymbolTypen d, SymbolTypenSpezifizierungen e, string[] f, int g)
+    {
+        SymbolNameNoUpper = a;
+        SymbolDescription = b;
+        SymbolNr = c;
+        SymbolTyp = d;
+        SymbolTypenSpezifizierung = e;
+        Domains = f;
+        NrRecs = g;
+    }
 }

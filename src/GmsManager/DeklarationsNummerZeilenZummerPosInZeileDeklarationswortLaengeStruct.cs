@@ -350,8 +350,8 @@ namespace GmsManager
     public class LstFileFehlerStartEndeZeileNummerKlasse
     {
         /// <summary>
-        /// A class with no constructor. All fields start at 0, null or the enum's default value
-        /// until the reader fills them in.
+        /// A class; the constructor sets file, row, position and error number, the other fields
+        /// start at 0 or the enum's default value until the reader fills them in.
         /// </summary>
         public int FehlerReihenfolgeNummer; //Fehlerreihenfolge
         public string VerzeichnisDateiName; //Datei, in der die Fehlerstelle auftritt
@@ -367,6 +367,16 @@ namespace GmsManager
         public int BratezaFehlerNummer;//Fehlernummer, die im lst-File steht
         public int NummerInLstFileFehlerStartEndeZeileNummerListe;//Nummer in der LstFileFehlerStartEndeZeileNummerListe
         public FixedNormalErrorType fixedNormalErrorType;
+
+        //konstruktor: Datei, Zeile in der Datei, Spalte der Fehlerstelle, Fehlernummer (aus dem *.err-File)
+        public LstFileFehlerStartEndeZeileNummerKlasse(string VerzeichnisDateiNameIn, int FehlerZeileIn, int FehlerPositionIn, int BratezaFehlerNummerIn)
+        {
+            this.VerzeichnisDateiName = VerzeichnisDateiNameIn;
+            this.FehlerZeile = FehlerZeileIn;
+            this.FehlerPositionenStart = FehlerPositionIn;
+            this.FehlerPositionenEnde = FehlerPositionIn;
+            this.BratezaFehlerNummer = BratezaFehlerNummerIn;
+        }//konstruktor
     }//LstFileFehlerStartEndeZeileNummerKlasse
     //end LstFileFehlerStartEndeZeileNummerKlasse
 }

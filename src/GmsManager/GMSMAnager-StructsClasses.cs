@@ -99,6 +99,15 @@ namespace GmsManager
 		public int PositionInZeile;
 
 		public string DateiName;
+
+		public DeklarationDefinitionAssignStruct(string a, DeclDefEnum b, int c, int d, string e)
+		{
+			SymbolName = a;
+			declDef = b;
+			ZeilenNrInDatei = c;
+			PositionInZeile = d;
+			DateiName = e;
+		}
 	}
 
 	/// <summary>

@@ -347,6 +347,22 @@ namespace GmsManager
 
         public int ZeilenNrStart;
         public int ZeilenNrEnde;
+
+        [MethodImplAttribute(MethodImplOptions.NoInlining)] public CodeFoldingPositionStruct(CodeFoldingType a, int b, int c)
+            {
+            CodeFoldingType = a;
+            ZeilenNrStart   = b;
+            ZeilenNrEnde    = c;
+            }
+
+        [MethodImplAttribute(MethodImplOptions.NoInlining)] public CodeFoldingPositionStruct(CodeFoldingType a, bool b, bool c, int d, int e)
+            {
+            CodeFoldingType         = a;
+            ExtendedTrue            = b;
+            IndirektEingeklapptTrue = c;
+            ZeilenNrStart           = d;
+            ZeilenNrEnde            = e;
+            }
         }
 
      public struct ConcurrentPositionAndWordStruct
@@ -418,6 +434,20 @@ namespace GmsManager
         public string CommentILEndeString;
         public string RegionStartString;
         public string RegionEndString;
+
+        [MethodImplAttribute(MethodImplOptions.NoInlining)] public CommentsStruct() {}
+
+        [MethodImplAttribute(MethodImplOptions.NoInlining)] public CommentsStruct(char a, bool b, string c, bool d, string e, string f, string g, string h)
+            {
+            CommentFirstPlaceChar = a;
+            CommentEOLTrue        = b;
+            CommentEOLString      = c;
+            CommentILTrue         = d;
+            CommentILStartString  = e;
+            CommentILEndeString   = f;
+            RegionStartString     = g;
+            RegionEndString       = h;
+            }
         }
 
     public class ToolTipLabelKlasse

@@ -4,7 +4,7 @@ namespace GmsManagerPrepare
 /// <summary>
 /// Zuständig für die Kopier-Optionen-Toolbox
 /// </summary>
-internal class CopyOptionsToolbox : ToolboxBase
+internal class CopyOptionsToolbox : FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE.DLNPCLEAPKPAKKJCOHCKMDFBMBKCLNNIOHEA
 {
 /// <summary>
 /// Optionen-Panel der Form für die Toolbox unter Optionen
@@ -49,7 +49,7 @@ internal Eto.Forms.CheckBox quotedNamesCheckBox;
 /// <summary>
 /// Tab, in dem das Optionen-Panel angezeigt wird.
 /// </summary>
-internal GmsControls.Tabs.ToolboxTabPage optionsTab;
+internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB optionsTab;
 private System.Collections.Generic.Dictionary<string, int> isolatedFontSizes;
 /// <summary>
 /// Merker, ob die Ereignisbehandlungen bereits freigegeben wurden.
@@ -139,7 +139,7 @@ private void QuotedNames_CheckedChanged(object sender, System.EventArgs e)
     try
     {
         // If storing the setting fails, the error is ignored and the checkbox keeps its new state.
-        GmsManager.BaseUni.SteuerungsDateiInformationen.GDXCopyPasteQuotesUmNamenTrue = quotedNamesCheckBox.Checked;
+        GmsManager.BaseUni.SteuerungsDateiInformationen.GDXCopyPasteQuotesUmNamenTrue = quotedNamesCheckBox.Checked == true;
     }
     catch (Exception)
     {
@@ -226,7 +226,7 @@ private void CopyCompare_CheckedChanged(object sender, System.EventArgs e)
     try
     {
         // If storing the setting fails, the error is ignored and the checkbox keeps its new state.
-        GmsManager.BaseUni.SteuerungsDateiInformationen.GdxCopyCompareValuesTrue = copyCompareCheckBox.Checked;
+        GmsManager.BaseUni.SteuerungsDateiInformationen.GdxCopyCompareValuesTrue = copyCompareCheckBox.Checked == true;
     }
     catch (Exception)
     {
@@ -239,29 +239,29 @@ private void CopyCompare_CheckedChanged(object sender, System.EventArgs e)
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 internal void CreateValueCopyOptions(int panelIndex, Eto.Drawing.Font titleFont, int width, string title)
 {
-    Eto.Forms.Panel panel = GetOptionsPanel(panelIndex);
+    Eto.Forms.Panel panel = JMAPELPCJJKGJAAKNJBMOKMGAKFGJBDIOEBK(panelIndex);
     // One column with five rows. The count must cover every row++ below: the title, two radios and
     // the checkbox.
     Eto.Forms.TableLayout layout = new Eto.Forms.TableLayout(1, 5);
     layout.Spacing = new Eto.Drawing.Size(0, 2);
     layout.Padding = new Eto.Drawing.Padding(2, 2);
     int row = 0;
-    AddTitleLabel(layout, 0, row++, width, title, titleFont);
-    copyWithHeadersRadio = AddRadioButton(null, layout, 0, row++, width, "CopyWithHeaders", "Copy values with headers", new System.EventHandler<System.EventArgs>(HeaderOption_Click));
+    DMCNHMKALOKHIENMHFJAHKPJDDEOJEDMJGAP(layout, 0, row++, width, title, titleFont);
+    copyWithHeadersRadio = NBNALOJANAJBIMCGDFAIMALILAEDILDBAFOH(null, layout, 0, row++, width, "CopyWithHeaders", "Copy values with headers", new System.EventHandler<System.EventArgs>(HeaderOption_Click));
     // Only the radio that matches the stored setting starts checked. Any other stored value leaves
     // both unchecked.
-    if (GetSettings().GdxCopyHeaders == GmsManager.CopyHeaderEnum.CopyWithHeaders)
+    if (FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().GdxCopyHeaders == GmsManager.CopyHeaderEnum.CopyWithHeaders)
     {
         copyWithHeadersRadio.Checked = true;
     }
     // The first radio is passed in so that this one joins its group.
-    copyWithoutHeadersRadio = AddRadioButton(copyWithHeadersRadio, layout, 0, row++, width, "CopyWithOutHeaders", "Copy values without headers", new System.EventHandler<System.EventArgs>(HeaderOption_Click));
-    if (GetSettings().GdxCopyHeaders == GmsManager.CopyHeaderEnum.CopyWithoutHeaders)
+    copyWithoutHeadersRadio = NBNALOJANAJBIMCGDFAIMALILAEDILDBAFOH(copyWithHeadersRadio, layout, 0, row++, width, "CopyWithOutHeaders", "Copy values without headers", new System.EventHandler<System.EventArgs>(HeaderOption_Click));
+    if (FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().GdxCopyHeaders == GmsManager.CopyHeaderEnum.CopyWithoutHeaders)
     {
         copyWithoutHeadersRadio.Checked = true;
     }
-    copyCompareCheckBox = AddCheckBox(layout, 0, row++, width, "CopyCompare", "Copy including column comparison", new System.EventHandler<System.EventArgs>(CopyCompare_CheckedChanged));
-    copyCompareCheckBox.Checked = GetSettings().GdxCopyCompareValuesTrue;
+    copyCompareCheckBox = IECADHJPFOIMNKLODMDKIJOJFOLMCIMACJHH(layout, 0, row++, width, "CopyCompare", "Copy including column comparison", new System.EventHandler<System.EventArgs>(CopyCompare_CheckedChanged));
+    copyCompareCheckBox.Checked = FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().GdxCopyCompareValuesTrue;
     GmsManager.ThreadingExtensions.AddControlSync(panel, layout);
 }
 
@@ -271,24 +271,24 @@ internal void CreateValueCopyOptions(int panelIndex, Eto.Drawing.Font titleFont,
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 internal void CreateElementNameCopyOptions(int panelIndex, Eto.Drawing.Font titleFont, int width, string title)
 {
-    Eto.Forms.Panel panel = GetOptionsPanel(panelIndex);
+    Eto.Forms.Panel panel = JMAPELPCJJKGJAAKNJBMOKMGAKFGJBDIOEBK(panelIndex);
     int row = 0;
     // One column with six rows, enough for the title, three radios and the checkbox.
     Eto.Forms.TableLayout layout = new Eto.Forms.TableLayout(1, 6);
     layout.Spacing = new Eto.Drawing.Size(0, 2);
     layout.Padding = new Eto.Drawing.Padding(2, 2);
-    AddTitleLabel(layout, 0, row++, width, title, titleFont);
-    tabOnlyRadio = AddRadioButton(null, layout, 0, row++, width, "CopyPasteNurTab", "Copy table using tabs between element names and values", new System.EventHandler<System.EventArgs>(TabSpaceOption_Click));
+    DMCNHMKALOKHIENMHFJAHKPJDDEOJEDMJGAP(layout, 0, row++, width, title, titleFont);
+    tabOnlyRadio = NBNALOJANAJBIMCGDFAIMALILAEDILDBAFOH(null, layout, 0, row++, width, "CopyPasteNurTab", "Copy table using tabs between element names and values", new System.EventHandler<System.EventArgs>(TabSpaceOption_Click));
     // This option starts checked whatever value is stored.
     tabOnlyRadio.Checked = true;
-    spaceWithoutPointRadio = AddRadioButton(tabOnlyRadio, layout, 0, row++, width, "CopyPasteSpaceStattTabOhnePunkt", "Copy table using empty spaces instead of tabs", new System.EventHandler<System.EventArgs>(TabSpaceOption_Click));
-    spaceWithPointRadio = AddRadioButton(tabOnlyRadio, layout, 0, row++, width, "CopyPasteSpaceStattTabMitPunkt", "Copy in BRATEZA table style", new System.EventHandler<System.EventArgs>(TabSpaceOption_Click));
-    quotedNamesCheckBox = AddCheckBox(layout, 0, row++, width, "CopyPasteQuotes", "Copy column and row names in quotes", new System.EventHandler<System.EventArgs>(QuotedNames_CheckedChanged));
+    spaceWithoutPointRadio = NBNALOJANAJBIMCGDFAIMALILAEDILDBAFOH(tabOnlyRadio, layout, 0, row++, width, "CopyPasteSpaceStattTabOhnePunkt", "Copy table using empty spaces instead of tabs", new System.EventHandler<System.EventArgs>(TabSpaceOption_Click));
+    spaceWithPointRadio = NBNALOJANAJBIMCGDFAIMALILAEDILDBAFOH(tabOnlyRadio, layout, 0, row++, width, "CopyPasteSpaceStattTabMitPunkt", "Copy in BRATEZA table style", new System.EventHandler<System.EventArgs>(TabSpaceOption_Click));
+    quotedNamesCheckBox = IECADHJPFOIMNKLODMDKIJOJFOLMCIMACJHH(layout, 0, row++, width, "CopyPasteQuotes", "Copy column and row names in quotes", new System.EventHandler<System.EventArgs>(QuotedNames_CheckedChanged));
     GmsManager.ThreadingExtensions.AddControlSync(panel, layout);
 }
 
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-internal override void CreateToolboxContent()
+internal override void OHJEBKOHHFMEPMJGEPKIPAKAHGLNMCPKDMLH()
 {
     // The bitmap only supplies a Graphics for measuring text and is never shown.
     using (Eto.Drawing.Graphics graphics = new Eto.Drawing.Graphics(new Eto.Drawing.Bitmap(400, 50, Eto.Drawing.PixelFormat.Format24bppRgb)))
@@ -301,10 +301,10 @@ internal override void CreateToolboxContent()
         int width = (int)textSize.Width;
         int panelIndex = 0;
         // Three columns in one row, holding the panels at index 0 and 1.
-        contentLayout = new Eto.Forms.TableLayout(3, 1);
-        contentLayout.BackgroundColor = Eto.Drawing.SystemColors.ControlDarkDark;
-        contentLayout.Spacing = new Eto.Drawing.Size(5, 0);
-        contentLayout.Padding = new Eto.Drawing.Padding(5, 0);
+        KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG = new Eto.Forms.TableLayout(3, 1);
+        KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG.BackgroundColor = Eto.Drawing.SystemColors.ControlDarkDark;
+        KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG.Spacing = new Eto.Drawing.Size(5, 0);
+        KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG.Padding = new Eto.Drawing.Padding(5, 0);
         // The post-increment gives this panel index 0 and leaves 1 for the next panel.
         CreateValueCopyOptions(panelIndex++, titleFont, width, "Copy Options for values");
         // The second panel is measured again from a longer string, so its labels are wider than
@@ -314,7 +314,7 @@ internal override void CreateToolboxContent()
         width = (int)textSize.Width;
         CreateElementNameCopyOptions(panelIndex, titleFont, width, "Copy Options for element names");
     }
-    GmsManager.ThreadingExtensions.AddControlSync(toolboxPanel, contentLayout);
+    GmsManager.ThreadingExtensions.AddControlSync(EPLPOOOIEMIICDMHKGEMOEMDHHPAFDHEKAPA, KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG);
 }
 
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -322,7 +322,7 @@ private void ShowInOptionsTab()
 {
     // The same toolbox panel built in CreateToolboxContent becomes the tab content, so it should
     // be created first.
-    optionsTab.Content = toolboxPanel;
+    optionsTab.Content = EPLPOOOIEMIICDMHKGEMOEMDHHPAFDHEKAPA;
 }
 }
 }

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using Eto.Drawing;
 using Eto.Forms;
+using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
 
 namespace GmsManagerPrepare
 {
@@ -26,6 +27,15 @@ namespace GmsManagerPrepare
         internal DontAskAgainMessageBox()
         {
             IEBOKFAHKNFPLENCOLNAGAOKOMKHCGNCGCLH.HJMGNBHJIPEDBEMKCIKHKNOIADCBLHJNPHCJ.GEOIOOOGDNEAMNBLBNFCLBBMECFOMAEDJONP();
+        }
+
+        /// <summary>
+        /// Asks the question text under title with Yes, No and Cancel and the remember box.
+        /// </summary>
+        internal DontAskAgainMessageBox(Window owner, string text, string title) : this()
+        {
+            Owner = owner;
+            Prepare(text, title, false, true);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -295,7 +295,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static string GetParentDirectory(object path)
+        internal static string CPMFEBEMCPGOGGFAOLLCNLMEKJJDFGPBIJBM(object path)
         {
             int num = ((string) path).LastIndexOf(Path.DirectorySeparatorChar);
             if (num >= 0)
@@ -317,7 +317,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static string GetFileName(object owner, object path)
+        internal static string HBGGNFEKJJLBGGLPCEPLMLOMJJHHDCMNEBJI(object owner, object path)
         {
             return Path.GetFileName((string) path);
         }

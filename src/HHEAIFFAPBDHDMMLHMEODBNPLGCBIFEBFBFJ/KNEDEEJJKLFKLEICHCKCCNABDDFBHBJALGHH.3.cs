@@ -79,7 +79,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
             }
         }
 
-        void DollarBefehlePruefen(HashSet<string> VergleichsStrings, string suchText)
+        void JNGHBAEJAAHOJCFPCOILPFDKGFKIKOKNHPFB(HashSet<string> VergleichsStrings, string suchText)
         {
             if (KDEENCBGEJGKHNLHHOHOKNFNBILDNOJCNENM(suchText))
                 foreach (string VergleichsString in VergleichsStrings)
@@ -94,14 +94,14 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
                     OGFJGDMIBOPKKEGKMJPOAFDDNOIKIEBDFFIN.Add(SchreibweiseAnwenden(vergleichsString, BaseUni.SteuerungsDateiInformationen.GMSCaseReserved));
         }
 
-        void ReservierteWoerterPruefen(HashSet<string> VergleichsStrings, string suchText)
+        void GINIFLHDOCFPBOIILEPNFCMAGFOBOFGDJOIK(HashSet<string> VergleichsStrings, string suchText)
         {
             if (KDEENCBGEJGKHNLHHOHOKNFNBILDNOJCNENM(suchText))
                 foreach (string VergleichsString in VergleichsStrings)
                     ReserviertesWortPruefen(VergleichsString, suchText);
         }
 
-        void ReservierteWoerterArrayPruefen(string[] woerter, string suchText)
+        void FAICDNJEJDPJEGDGMLEDEPHHNLDIBDGDDCBO(string[] woerter, string suchText)
         {
             if (KDEENCBGEJGKHNLHHOHOKNFNBILDNOJCNENM(suchText))
                 foreach (string wort in woerter)
@@ -179,7 +179,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
             SymbolEintragen(symbolName, symbolTyp, suchText, true);
         }
 
-        void SymbolHinzufuegen(string symbolName, SymbolTypen symbolTyp, string suchText)
+        void JPFDIAGONPAKAMNMKABBCEFLIKACHFLNKIBN(string symbolName, SymbolTypen symbolTyp, string suchText)
         {
             SymbolEintragen(symbolName, symbolTyp, suchText, false);
         }
@@ -227,14 +227,14 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
             GDNNNHHBGNNJJNMIMBJHDPKPJOEGGBBFOLBE.Add(s + SchreibweiseAnwenden(setElement, BaseUni.SteuerungsDateiInformationen.GMSCaseSetElemente) + s);
         }
 
-        void SetsHinzufuegen(string[] sets, string suchText)
+        void BIDGGGCIPBGGNHFINLAHLJHNEIKNFCBNPEPM(string[] sets, string suchText)
         {
             if (KDEENCBGEJGKHNLHHOHOKNFNBILDNOJCNENM(suchText))
                 foreach (string set in sets)
                     SymbolVorschlagHinzufuegen(set, SymbolTypen.BRATEZASet, suchText);
         }
 
-        void SymboleHinzufuegen(Dictionary<string, BratezaSymbolVereinfachtStruct> BratezaSymbolVereinfachtDict_, string suchText)
+        void FPJKGPCMAJGAGEHOMPCEBEDJPBIMHMDFGEGC(Dictionary<string, BratezaSymbolVereinfachtStruct> BratezaSymbolVereinfachtDict_, string suchText)
         {
             if (KDEENCBGEJGKHNLHHOHOKNFNBILDNOJCNENM(suchText))
                 try
@@ -250,7 +250,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
                 }
         }
 
-        void DomainSetsHinzufuegen(Dictionary<string, HauptDomainAndSubSetsStruct> HauptDomainAndSubSets, string suchText)
+        void ACJHAOJMOOMEMANACDKGHJDJEAHLKMNLFINN(Dictionary<string, HauptDomainAndSubSetsStruct> HauptDomainAndSubSets, string suchText)
         {
             // Sets oder Domains
             if (KDEENCBGEJGKHNLHHOHOKNFNBILDNOJCNENM(suchText))
@@ -266,7 +266,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
                 }
         }
 
-        void SymboleHinzufuegen(HashSet<string> VergleichsStrings, string suchText)
+        void FPJKGPCMAJGAGEHOMPCEBEDJPBIMHMDFGEGC(HashSet<string> VergleichsStrings, string suchText)
         {
             if (KDEENCBGEJGKHNLHHOHOKNFNBILDNOJCNENM(suchText))
                 // Gilt für alle Symboltypen (Set, Parameter, Variable, Equation)
@@ -281,7 +281,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
                     }
         }
 
-        void SymboleHinzufuegen(List<string> VergleichsStrings, string suchText)
+        void FPJKGPCMAJGAGEHOMPCEBEDJPBIMHMDFGEGC(List<string> VergleichsStrings, string suchText)
         {
             if (KDEENCBGEJGKHNLHHOHOKNFNBILDNOJCNENM(suchText))
                 // Gilt für alle Symboltypen (Set, Parameter, Variable, Equation)
@@ -293,7 +293,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
                     }
         }
 
-        void SetElementeHinzufuegen(int[] indizes, string suchText, bool mitAnfuehrungszeichen)
+        void AMJHLBBNKIAFJBKDBFODNILPLMFAEAFHMHIN(int[] indizes, string suchText, bool mitAnfuehrungszeichen)
         {
             // Indexlisten
             string[] elemente = GDFIBCLEOIMFECOFHOJFIPIKCLKENMHNLIOM.BEOHPHFPKKFJAOGEKOPIIPJCMODJHIKEIIPG;
@@ -311,7 +311,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
                 }
         }
 
-        void SetVorschlaegeNachKlammerAuf(List<string> StringsBeforeSelection, DeklarationsInformationenStruct deklaration)
+        void ONCFFHLFLADBNPCNOPDHCDMONHIJHFLBGNFB(List<string> StringsBeforeSelection, DeklarationsInformationenStruct deklaration)
         {
             string VorletzterStringbeforeSelection, PStr;
 

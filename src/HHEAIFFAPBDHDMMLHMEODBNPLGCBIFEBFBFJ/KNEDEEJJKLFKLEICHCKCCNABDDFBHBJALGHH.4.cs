@@ -8,7 +8,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 {
 	partial class KNEDEEJJKLFKLEICHCKCCNABDDFBHBJALGHH : CPDDPGJMKNNNJNPJPLDFCLBFMJJMLOENODMC
 	{
-		private bool PositionInElementDescription (DeklarationsInformationenStruct DIS, int aktuelleZeile, int pos, int startwert)
+		private bool FOCNGHDIOLGAGEBDBHMFBNIOEFEDIBCELHOJ (DeklarationsInformationenStruct DIS, int aktuelleZeile, int pos, int startwert)
 		{
 			// The list index is the current line relative to the start value; both tuple bounds
 			// are inclusive.
@@ -39,7 +39,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 		/// Returns true when every line from the definition start up to, not including, the current
 		/// line is blank after trimming; this is also true when there are no such lines.
 		/// </summary>
-		private bool ZeilenBisDefinitionsStartLeer (DeklarationsInformationenStruct DIS, int aktuelleZeile)
+		private bool LGOAOEOIGIEDHHBMEGBPLLKDNPFIAJNMEOLO (DeklarationsInformationenStruct DIS, int aktuelleZeile)
 		{
 			for (
 				int zeile = DIS.DeklarationsSystemNameUndDeklarationen.ZeileSystemNameAbs + DIS.ZeileDeklarationsSymbolRel + DIS.PositionElementeDefinitionsStart.Item1,
@@ -52,7 +52,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 			return true;
 		}
 
-		private void AusgabeAnDomainWeitergeben (DeklarationsInformationenStruct DIS, int zeile, int positionSpalte, string textMath)
+		private void KEMEMHGPHJIPJPDNDCKBBLHBKCBGEMMNAOAP (DeklarationsInformationenStruct DIS, int zeile, int positionSpalte, string textMath)
 		{
 			string key = DIS.DeklarationsSymbolName.ToUpper ();
 			if (ILMODNEFAPBEMJMKLBFCIIFHMIHFFHDOCPDF.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN.ContainsKey (key))
@@ -65,7 +65,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 			}
 		}
 
-		private GmsManager.ErrorType KlammerPositionErmitteln (DeklarationsInformationenStruct DIS, int punktLevel, ref int zeile, ref int pos, int startZeile, ref bool klammerFrei, ref bool klammer80e, ref bool kommaFrei, ref int klammerPosition, ref int punktPosition, ref int endPosition, out bool sonderfall)
+		private GmsManager.ErrorType CGOLGLPINOGBHLKHCLNGDHFNPCMOJKPKNECE (DeklarationsInformationenStruct DIS, int punktLevel, ref int zeile, ref int pos, int startZeile, ref bool klammerFrei, ref bool klammer80e, ref bool kommaFrei, ref int klammerPosition, ref int punktPosition, ref int endPosition, out bool sonderfall)
 		{
 			HashSet<char> endZeichenSpezial;
 			char buchstabe, buchstabeNachPunkt, buchstabeNachKlammer, klammerGegenstueck;
@@ -82,7 +82,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 			stringinString = false;
 			if (punktLevel == 0)
 			{
-				PunktUndQuoteAuswerten (HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC [zeile], zeile, ref pos, ref punktLevelLokal, ref klammerFrei, ref stringinString, ref klammer80e, ref klammerPosition, ref punktPosition, ref endPosition, out sonderfall, out buchstabeNachPunkt);
+				LFIMLNLOLDJKDJJMGLJAGHJCCNNAKOOIEPNB (HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC [zeile], zeile, ref pos, ref punktLevelLokal, ref klammerFrei, ref stringinString, ref klammer80e, ref klammerPosition, ref punktPosition, ref endPosition, out sonderfall, out buchstabeNachPunkt);
 				if (buchstabeNachPunkt == ' ' || sonderfall)
 					return GmsManager.ErrorType.none;
 				maxPosition = MathBase.Max (punktPosition, endPosition);
@@ -152,7 +152,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 			return GmsManager.ErrorType.none;
 		}
 
-		private void PunktUndQuoteAuswerten (string textMathF, int zeile, ref int pos, ref int punktLevel, ref bool klammerFrei, ref bool stringinString, ref bool klammer80e, ref int klammerPosition, ref int punktPosition, ref int endPosition, out bool sonderfall, out char buchstabe)
+		private void LFIMLNLOLDJKDJJMGLJAGHJCCNNAKOOIEPNB (string textMathF, int zeile, ref int pos, ref int punktLevel, ref bool klammerFrei, ref bool stringinString, ref bool klammer80e, ref int klammerPosition, ref int punktPosition, ref int endPosition, out bool sonderfall, out char buchstabe)
 		{
 			HashSet<char> endZeichenSpezial = new HashSet<char> { '"', '\'', '.', ',', ';', '/' };
 			int posAlt, start;

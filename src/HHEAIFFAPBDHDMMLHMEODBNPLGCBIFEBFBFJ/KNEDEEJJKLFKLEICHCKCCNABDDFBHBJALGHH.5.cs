@@ -12,7 +12,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
         /// Splits the term from its end backwards and inserts each part at index 0, so the returned
         /// list is in source order. Returns null for an empty term.
         /// </summary>
-        internal List<string> ZerlegeBegriff()
+        internal List<string> HALKOIFFOMMMBPJMEPFHCLMEGKGDBCKBDCIK()
         {
             string s = JNDDFAMLOEKCHKNDFLJLEJADDILBJFOCJEOH;
 
@@ -128,7 +128,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
         /// results are reset first, so a position outside every loop leaves an empty set and (-1,
         /// -1).
         /// </summary>
-        private void SammleLoopSetNamen(int cLauAufPos, int cLauZuPos)
+        private void JHMNDBOPCHJBGDINCOHOKFKCJBIJCLOMCJHD(int cLauAufPos, int cLauZuPos)
         {
             HPFMAIFKFPKHPDEILFGFGGPJBPNAEKKNEAKP = new HashSet<string>(StringComparer.InvariantCultureIgnoreCase);
             BBPEAHCIDDDFBEBNCHFDBKDFKCDMJNONODHN = new Tuple<int, int>(-1, -1);
@@ -359,7 +359,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
         /// end; Groesser means none was found; Error means the list is null. fKlaAuf receives the
         /// absolute end of the matching declaration.
         /// </summary>
-        internal static GmsManager.KleinerGroesserGleich VergleicheDeklarationsPosition(List<GmsManager.DeklarationsSystemNameUndDeklarationenStruct> DeklarationsSystemNameUndDeklarationenListe, int cSchlZ1, int cSchlP1, out Tuple<int, int> fKlaAuf, out GmsManager.DeklarationsSystemNameUndDeklarationenStruct retDlkAkt)
+        internal static GmsManager.KleinerGroesserGleich IDFEOHGHIDENPPAGMMFJFKIJHMPJCLCNNMDD(List<GmsManager.DeklarationsSystemNameUndDeklarationenStruct> DeklarationsSystemNameUndDeklarationenListe, int cSchlZ1, int cSchlP1, out Tuple<int, int> fKlaAuf, out GmsManager.DeklarationsSystemNameUndDeklarationenStruct retDlkAkt)
         {
             if (DeklarationsSystemNameUndDeklarationenListe == null)
             {
@@ -445,7 +445,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
         /// <param name="lzpSchl">Endposition in der Endzeile.</param>
         /// <param name="replaceDoubleApos">Inhalte in Anführungszeichen durch Abstände ersetzen.</param>
         /// <returns>Der zusammengesetzte Text.</returns>
-        internal static string LeseMehrzeiligeAnweisung(object lz, List<GmsManager.CommentPositionenStruct> CommentPositionenListe, object cClsCol, int lzxDlkEswar, int lzSchl, int lzpDlkEswar, int lzpSchl, bool replaceDoubleApos)
+        internal static string KGCCABGLEBIDCMKGLMFOKHBJGOFIBKAIGAHN(object lz, List<GmsManager.CommentPositionenStruct> CommentPositionenListe, object cClsCol, int lzxDlkEswar, int lzSchl, int lzpDlkEswar, int lzpSchl, bool replaceDoubleApos)
         {
             StringBuilder s = new StringBuilder();
             string zw = "";

@@ -13,25 +13,25 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 	{
 		#region Felder
 
-		private IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA unterformular;
+		private IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM;
 
-		private Eto.Forms.UITimer ersterTimer;
-		private Eto.Forms.UITimer zweiterTimer;
+		private Eto.Forms.UITimer HHAGOEIJHIONHOPFHGMALPAJOKCKKNBPOCEM;
+		private Eto.Forms.UITimer FHKOHLCNEINKDNEEOFPHEFOPJDJCHPLMNMNA;
 
-		private List<DeklarationsSystemNameUndDeklarationenStruct> deklarationen;
-		private Dictionary<string, BratezaSymbolVereinfachtStruct> symbolWoerterbuch;
-		private List<LoopInformationenStruct> loopInformationen;
-		private Tuple<int, int> indexTupel;
+		private List<DeklarationsSystemNameUndDeklarationenStruct> JKCJPMBEBBKINMCBFGBMNOPKCFDFPEOLALIG;
+		private Dictionary<string, BratezaSymbolVereinfachtStruct> BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN;
+		private List<LoopInformationenStruct> FFPDDLGJMAOFEGFBKGJAFDJJOHHPNLEIHDFM;
+		private Tuple<int, int> BBPEAHCIDDDFBEBNCHFDBKDFKCDMJNONODHN;
 
 		private bool istAufgeraeumt;
 
-		internal WortvorschlagsListeIndexMarkierenTyp indexMarkierenTyp;
+		internal WortvorschlagsListeIndexMarkierenTyp FHHHHHEKIAHEBGONJNJOMJMJBPCMACBACFAB;
 		internal BratezaSymboleZuBeruecksichtigen zuBeruecksichtigendeSymbole;
 
 		//Numeric
 		private int ersterWert;
 		private int zweiterWert;
-		internal int markierterIndex;
+		internal int GPLGMOEOKFOHCDPHKJANPCLLCGACLLMANFGL;
 		private int dritterWert;
 		private int vierterWert;
 		private int fuenfterWert;
@@ -39,13 +39,13 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 		internal int anzahlMitLocals;
 
 		//Strings
-		internal string aktuelleZeile;
-		private static string ersterStatischerText;
-		private static string zweiterStatischerText;
+		internal string JNDDFAMLOEKCHKNDFLJLEJADDILBJFOCJEOH;
+		private static string EJNFFGHLBAGPFPCJHGNHKHMNEEOGEHGOCIEJ;
+		private static string HINJPNEAAEKONHGFINEDLOAKEILOPKFPEMJD;
 		private string ersterText;
 		private string zweiterText;
 		private string aktuellerEbenenname;
-		internal string symbolName;
+		internal string NBMNOJLDLBDGPHLOIGOEINKDGDFAMFLNHPJL;
 		internal string dritterText;
 		private string vierterText;
 		private string fuenfterText;
@@ -130,7 +130,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 			catch(Exception ex)
 			{
 				// On any failure an empty list is returned so the suggestion view stays usable.
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt(ex,"Error 15300",this.unterformular,Severity.Normal);
+				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt(ex,"Error 15300",this.EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM,Severity.Normal);
 				return new List<string>();
 			}
 		}
@@ -150,7 +150,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 			catch(Exception ex)
 			{
 				//Fehlerbehandlung
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt(ex,"Error 15301",this.unterformular,Severity.Normal);
+				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt(ex,"Error 15301",this.EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM,Severity.Normal);
 
 				//Wenn Fehler, dann Übergabe eines leeren Strings
 				this.aktuellerEbenenname="";
@@ -200,13 +200,13 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 			if(timerFreigeben)
 			{
 				//Löscht die Timers
-				this.ersterTimer.Elapsed-=new EventHandler<EventArgs>(this.PDFICPBFNOENEDMABNPACBLMECIBEJANINAA);
+				this.HHAGOEIJHIONHOPFHGMALPAJOKCKKNBPOCEM.Elapsed-=new EventHandler<EventArgs>(this.PDFICPBFNOENEDMABNPACBLMECIBEJANINAA);
 				// The handler is detached before disposal so no tick can reach this object
 				// afterwards.
-				this.ersterTimer.Dispose();
+				this.HHAGOEIJHIONHOPFHGMALPAJOKCKKNBPOCEM.Dispose();
 
-				this.zweiterTimer.Elapsed-=new EventHandler<EventArgs>(this.GKPDBAKMLOODOGOLCNLJLCCCFFOLDBLMEPFK);
-				this.zweiterTimer.Dispose();
+				this.FHKOHLCNEINKDNEEOFPHEFOPJDJCHPLMNMNA.Elapsed-=new EventHandler<EventArgs>(this.GKPDBAKMLOODOGOLCNLJLCCCFFOLDBLMEPFK);
+				this.FHKOHLCNEINKDNEEOFPHEFOPJDJCHPLMNMNA.Dispose();
 			}
 
 			//Löscht die Strings
@@ -229,7 +229,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 			this.OBGINNIDLINNOKGBHGECPEBEPEPCJCEKCAMD=null;
 			this.HPFMAIFKFPKHPDEILFGFGGPJBPNAEKKNEAKP=null;
 			this.CKFDBNNKJBNCBGALIHLDPFBMOAOFOLELDOIG=null;
-			this.deklarationen=null;
+			this.JKCJPMBEBBKINMCBFGBMNOPKCFDFPEOLALIG=null;
 
 			//Markiert die Aufräumarbeiten als abgeschlossen
 			istAufgeraeumt=true;
@@ -258,7 +258,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private List<string> VorschlagslisteErstellen(ref List<string> woerter)
+		private List<string> ODENHPDFPGJJKDBNNCHJEDFGKJHNNEJMCJJG(ref List<string> woerter)
 		{
 			//Ausgabeobjekte in der Initialisierung zuweisen:
 			GDNNNHHBGNNJJNMIMBJHDPKPJOEGGBBFOLBE=new HashSet<string>(StringComparer.InvariantCultureIgnoreCase);
@@ -266,7 +266,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 			LJIPIGKHBFNLDCODNGFCNJIJEGHMKMKEFBPH=new HashSet<string>(StringComparer.InvariantCultureIgnoreCase);
 
 			//Auslösungsfreistellung: Nur, wenn der Eintrag eine Anzeige beinhaltet, wird eine neue Anforderungsliste erzeugt:
-			if(this.aktuelleZeile.Length==0||this.aktuelleZeile[0]==
+			if(this.JNDDFAMLOEKCHKNDFLJLEJADDILBJFOCJEOH.Length==0||this.JNDDFAMLOEKCHKNDFLJLEJADDILBJFOCJEOH[0]==
 				DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO.CommentFirstPlaceChar)
 			{
 				//Rückgabe einer leeren Liste
@@ -298,14 +298,14 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 			// upper-cased and the line is not, a lower-case single word such as "x" yields
 			// Identisch.
 			PNCJENHNHJBDDLABCLNPOMDIICMKGKAIFCPD vergleich=
-				(this.aktuelleZeile.Trim()==letztesWort) ? PNCJENHNHJBDDLABCLNPOMDIICMKGKAIFCPD.NichtIdentisch:
+				(this.JNDDFAMLOEKCHKNDFLJLEJADDILBJFOCJEOH.Trim()==letztesWort) ? PNCJENHNHJBDDLABCLNPOMDIICMKGKAIFCPD.NichtIdentisch:
 				PNCJENHNHJBDDLABCLNPOMDIICMKGKAIFCPD.Identisch;
 
 			//Prüfung: Handelt es sich um die Auflösung einer Symboltabellendefinition?
 			if(woerter.Count>1)
 			{
 				//Wenn das Wort enthalten ist, dann wird geprüft, was Wert dran ist:
-				if(Base.WortImDictionary(this.symbolWoerterbuch,erstesWort)&&
+				if(Base.WortImDictionary(this.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN,erstesWort)&&
 					(erstesWort!=DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO.CommentFirstPlaceChar.ToString()))
 				{
 					//Prüfung, ob tatsächlich die genaue Abgrenzung zutrifft:
@@ -329,11 +329,11 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 						if(symbolPaar!=null)
 						{
 							//Symbolobjekt wird dem Fenster übergeben:
-							this.unterformular.NHADDLPENOFFOBOBNFDKIFBFOKCIKFJLJACJ=
+							this.EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.NHADDLPENOFFOBOBNFDKIFBFOKCIKFJLJACJ=
 								symbolPaar.Item1;
 
 							//Hauptweiternutzung der Liste ist SymbolNameNoUpper
-							this.symbolName=symbolPaar.Item1.SymbolNameNoUpper;
+							this.NBMNOJLDLBDGPHLOIGOEINKDGDFAMFLNHPJL=symbolPaar.Item1.SymbolNameNoUpper;
 
 							//SV-Bearbeitung der Brateza-Symboltabellenbearbeitung:
 							OBDNKMOMBAHOMGALFNKMOKOPCGGAMCONBABE(symbolPaar,
@@ -432,7 +432,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 					}
 				}
 			}
-			else if(this.aktuelleZeile[0]=='$')
+			else if(this.JNDDFAMLOEKCHKNDFLJLEJADDILBJFOCJEOH[0]=='$')
 			{
 				//Verarbeitung des Chars:
 				PGDEMLDAEMLJEIBGMEJHNNALGJMIJOEOELGO(woerter);
@@ -448,7 +448,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 			}
 
 			//Hilfsbedingung: Einzelwörter aufgrund vorheriger Funktionsaufrufe filtern
-			if(this.aktuelleZeile.Trim().IndexOfAny(Base.Trennzeichen)==-1)
+			if(this.JNDDFAMLOEKCHKNDFLJLEJADDILBJFOCJEOH.Trim().IndexOfAny(Base.Trennzeichen)==-1)
 			{
 				OBDNKMOMBAHOMGALFNKMOKOPCGGAMCONBABE(null,erstesWort,
 					letztesWort,vergleich);

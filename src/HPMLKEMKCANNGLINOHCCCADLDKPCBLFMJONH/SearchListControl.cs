@@ -7,10 +7,10 @@ using GmsManager;
 
 namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
 {
-    internal class SearchListControl
+    internal class BHAHEGPEBKNLBCFBJEAPGEPKLMLHIABCFCPK
     {
-        internal AEJKIOGLKEFBOCPOCAIHGEPCFMOJLEIJEDGG grid;
-        internal ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD dataSource;
+        internal AEJKIOGLKEFBOCPOCAIHGEPCFMOJLEIJEDGG FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC;
+        internal ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK;
         internal TableLayout layoutTable;
         internal Panel hostPanel;
         internal Panel gridPanel;
@@ -27,10 +27,10 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
         internal string secondText;
 
         /// <summary>
-        /// The finalizer passes true, so it also unsubscribes handlers and disposes the grid,
+        /// The finalizer passes true, so it also unsubscribes handlers and disposes the FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC,
         /// objects that may already have been finalized.
         /// </summary>
-        ~SearchListControl() { Dispose(true); }
+        ~BHAHEGPEBKNLBCFBJEAPGEPKLMLHIABCFCPK() { Dispose(true); }
         public void Dispose()
         {
             Dispose(true);
@@ -56,12 +56,12 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
                         layoutTable.SizeChanged -= LayoutTable_SizeChanged;
                     }
 
-                    if (grid != null)
+                    if (FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC != null)
                     {
-                        grid.Dispose();
+                        FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.Dispose();
                     }
 
-                    dataSource = null;
+                    OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK = null;
                 }
 
                 disposed = true;
@@ -73,16 +73,16 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
         {
             try
             {
-                Size size = grid.Size;
+                Size size = FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.Size;
 
-                // A height of 1 or less is skipped so the scrollbar step is not set from a grid
+                // A height of 1 or less is skipped so the scrollbar step is not set from a FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC
                 // that has not been laid out yet.
                 if (size.Height > 1)
                 {
-                    grid.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.EAGANLCNJHAFOEOIEAKBNIEHCKKELEMBAJDB(grid.EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK() - 3);
-                    grid.PAOGJGGBPNFHIPKJIGOCEHOFEJHDFFINHHDN();
-                    grid.GICEGJBNAOCCBIINEGPMMPFEACLPGGOPKKLM();
-                    grid.CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Enabled = true;
+                    FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.EAGANLCNJHAFOEOIEAKBNIEHCKKELEMBAJDB(FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK() - 3);
+                    FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.PAOGJGGBPNFHIPKJIGOCEHOFEJHDFFINHHDN();
+                    FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.GICEGJBNAOCCBIINEGPMMPFEACLPGGOPKKLM();
+                    FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Enabled = true;
                 }
             }
             catch (Exception ex)
@@ -93,36 +93,36 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
 
         internal void RefreshGrid(int row)
         {
-            if (grid.AEAGJBEDLIBMNLJOCAJHIDCFLAHMIBGJIOBM() != null)
+            if (FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.AEAGJBEDLIBMNLJOCAJHIDCFLAHMIBGJIOBM() != null)
             {
                 UpdateScrollBar();
-                grid.PAOGJGGBPNFHIPKJIGOCEHOFEJHDFFINHHDN();
-                grid.GICEGJBNAOCCBIINEGPMMPFEACLPGGOPKKLM();
-                grid.CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Enabled = true;
+                FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.PAOGJGGBPNFHIPKJIGOCEHOFEJHDFFINHHDN();
+                FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.GICEGJBNAOCCBIINEGPMMPFEACLPGGOPKKLM();
+                FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Enabled = true;
             }
         }
 
         internal void UpdateScrollBar()
         {
-            if (grid.AEAGJBEDLIBMNLJOCAJHIDCFLAHMIBGJIOBM() == null)
+            if (FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.AEAGJBEDLIBMNLJOCAJHIDCFLAHMIBGJIOBM() == null)
             {
                 return;
             }
 
-            // A scrollbar is attached only when the rows need more height than the grid has. Its
-            // large step is the number of whole rows that fit, minus one; a grid 200 high with
+            // A scrollbar is attached only when the rows need more height than the FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC has. Its
+            // large step is the number of whole rows that fit, minus one; a FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC 200 high with
             // rows of 20 gives 9.
-            if (grid.Height < grid.AEAGJBEDLIBMNLJOCAJHIDCFLAHMIBGJIOBM().Length * grid.MDPFMENMADKEIIOFLGHOOELDILECAIFOAGAD)
+            if (FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.Height < FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.AEAGJBEDLIBMNLJOCAJHIDCFLAHMIBGJIOBM().Length * FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.MDPFMENMADKEIIOFLGHOOELDILECAIFOAGAD)
             {
-                grid.FBNIJIOGICAKKLPDHEAHADKPPPJIKPJFOMLG.Add(grid.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA, 1, 0);
+                FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.FBNIJIOGICAKKLPDHEAHADKPPPJIKPJFOMLG.Add(FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA, 1, 0);
                 gridPanel.Padding = new Eto.Drawing.Padding(2, 2, 2, 2);
-                grid.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Maximum = itemIndices.Length;
-                grid.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.EAGANLCNJHAFOEOIEAKBNIEHCKKELEMBAJDB((int)((double)grid.Height / (double)grid.MDPFMENMADKEIIOFLGHOOELDILECAIFOAGAD) - 1);
+                FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Maximum = itemIndices.Length;
+                FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.EAGANLCNJHAFOEOIEAKBNIEHCKKELEMBAJDB((int)((double)FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.Height / (double)FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.MDPFMENMADKEIIOFLGHOOELDILECAIFOAGAD) - 1);
             }
             else
             {
                 // Setting the scrollbar cell to null removes it when every row fits.
-                grid.FBNIJIOGICAKKLPDHEAHADKPPPJIKPJFOMLG.Add(null, 1, 0);
+                FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.FBNIJIOGICAKKLPDHEAHADKPPPJIKPJFOMLG.Add(null, 1, 0);
                 gridPanel.Padding = new Eto.Drawing.Padding(2, 2, 2, 2);
             }
         }
@@ -134,18 +134,18 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
         internal void SetItems(int[] items, int[] marked)
         {
             itemIndices = items;
-            grid.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Maximum = items.Length;
-            grid.JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA = items.Length;
-            grid.CONFNNOJKKOCDNCIIIJMLPMCOPPOJENKHLMM();
+            FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Maximum = items.Length;
+            FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA = items.Length;
+            FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.CONFNNOJKKOCDNCIIIJMLPMCOPPOJENKHLMM();
             if (marked != null)
             {
                 // The marked array is sized to the new item count, so every value in marked must
                 // lie in 0 to items.Length - 1 or the assignment below throws. When marked is null
                 // the previous marks stay as they were.
-                grid.AAKECLFCCKOKEKEOANBBBDIHCKMEKJKLPLEM = new bool[items.Length];
+                FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.AAKECLFCCKOKEKEOANBBBDIHCKMEKJKLPLEM = new bool[items.Length];
                 for (int i = 0; i < marked.Length; i++)
                 {
-                    grid.AAKECLFCCKOKEKEOANBBBDIHCKMEKJKLPLEM[marked[i]] = true;
+                    FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.AAKECLFCCKOKEKEOANBBBDIHCKMEKJKLPLEM[marked[i]] = true;
                 }
             }
             // The handler is added on every call, so calling SetItems more than once makes each
@@ -157,10 +157,10 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
 
         /// <summary>
         /// Positions stack top to bottom: the search box sits one pixel below the header and the
-        /// grid panel one pixel below the search box, so the header and search box heights must be
+        /// FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC panel one pixel below the search box, so the header and search box heights must be
         /// set before these offsets are computed.
         /// </summary>
-        internal void ApplyLayout()
+        internal void OMKGOILIFCOIPONIMJNAAKEKHAHHIEFOOOFO()
         {
             float factor = Fonts.ScreenResolutionFactor;
             hostPanel.Top = GLIOBEJBPOFAODMJKBDJOCOGCBJCPAJFKAIH.NBJAJDFBPBBGKHAOCMENOBDIKMKDJJAEDDFM + GLIOBEJBPOFAODMJKBDJOCOGCBJCPAJFKAIH.KAKELFNOACLBBFJHFJCIPFKAFJJGNADBJKFO;
@@ -174,32 +174,32 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
             searchTextBox.Top = headerLabel.Height + 1;
             gridPanel.Top = searchTextBox.Top + searchTextBox.Height + 1;
             UpdateScrollBar();
-            grid.IMMKLOAJPKKPGIDCDOMBCABPLOAFBGADCKDP = new Eto.Drawing.Font(Base.StandardFontName, 8, Eto.Drawing.FontStyle.None, Eto.Drawing.FontDecoration.None);
-            grid.CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC[0] = Base.SetListenBreite;
-            grid.BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE[0] = Base.SetListenBreite;
-            grid.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Top = gridPanel.Top + 2;
-            grid.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Left = grid.Width;
-            grid.NHKMFBPMKMGOJJDFAKFCKJMIKLLFMCEOJEEN();
+            FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.IMMKLOAJPKKPGIDCDOMBCABPLOAFBGADCKDP = new Eto.Drawing.Font(Base.StandardFontName, 8, Eto.Drawing.FontStyle.None, Eto.Drawing.FontDecoration.None);
+            FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC[0] = Base.SetListenBreite;
+            FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE[0] = Base.SetListenBreite;
+            FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Top = gridPanel.Top + 2;
+            FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Left = FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.Width;
+            FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.NHKMFBPMKMGOJJDFAKFCKJMIKLLFMCEOJEEN();
             RefreshGrid(currentRow);
         }
 
         /// <summary>
-        /// ApplyLayout runs first so the sizes exist before the controls are placed into the table
+        /// OMKGOILIFCOIPONIMJNAAKEKHAHHIEFOOOFO runs first so the sizes exist before the controls are placed into the table
         /// rows 0, 1 and 2.
         /// </summary>
         private void BuildLayout(string title)
         {
-            ApplyLayout();
+            OMKGOILIFCOIPONIMJNAAKEKHAHHIEFOOOFO();
             headerLabel.Left = 0;
             searchTextBox.Left = 1;
-            grid.Left = 1;
-            grid.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Width = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFHOPGDEMFEOAEMKBDOKPIEEAIICHGELFPEK.OJABAGLPLNLDBHCMJDBPBEADKDDIOFFKKGBD;
+            FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.Left = 1;
+            FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Width = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFHOPGDEMFEOAEMKBDOKPIEEAIICHGELFPEK.OJABAGLPLNLDBHCMJDBPBEADKDDIOFFKKGBD;
             GmsManager.ThreadingExtensions.AddControlSync(hostPanel, layoutTable);
             layoutTable.Add(headerLabel, 0, 0);
             layoutTable.Add(searchTextBox, 0, 1);
             layoutTable.Add(gridPanel, 0, 2);
             layoutTable.SizeChanged += LayoutTable_SizeChanged;
-            GmsManager.ThreadingExtensions.AddControlSync(gridPanel, grid.FBNIJIOGICAKKLPDHEAHADKPPPJIKPJFOMLG);
+            GmsManager.ThreadingExtensions.AddControlSync(gridPanel, FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.FBNIJIOGICAKKLPDHEAHADKPPPJIKPJFOMLG);
             gridPanel.BackgroundColor = Eto.Drawing.SystemColors.ControlDark;
             layoutTable.BackgroundColor = Eto.Drawing.SystemColors.ControlDark;
             headerLabel.BackgroundColor = Eto.Drawing.SystemColors.Control;
@@ -213,10 +213,10 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
             {
                 TextBox txtSuchbegriff = (TextBox)sender;
                 List<string> ListeZumSuchen = owner.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ;
-                List<string> ListeZumSuchen2 = dataSource.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.KAPPGJGJPLABAIPAPDEECFGNGNIGIBMIHFAD;
+                List<string> ListeZumSuchen2 = OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.KAPPGJGJPLABAIPAPDEECFGNGNIGIBMIHFAD;
                 string Suchbegriff = txtSuchbegriff.Text.ToUpper();
                 // An empty term returns before any highlight is set, so the highlights from the
-                // previous term stay on the grid.
+                // previous term stay on the FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.
                 if (Suchbegriff == "")
                 {
                     return;
@@ -224,12 +224,12 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
                 int[] Mapping = null;
                 List<GmsManager.GDXZeilenUndSpaltenMarkierungsStruct> neudaten1 = new List<GmsManager.GDXZeilenUndSpaltenMarkierungsStruct>();
 
-                // When sort mappings exist, the grid row i shows the item at Mapping[i], so the
+                // When sort mappings exist, the FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC row i shows the item at Mapping[i], so the
                 // mapping for the current sortIndex must be applied to find the text that row
                 // displays.
-                if (dataSource.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.HNDLFBALOKBCEGNBKFPIJJPOGFKONEENHHOC != null)
+                if (OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.HNDLFBALOKBCEGNBKFPIJJPOGFKONEENHHOC != null)
                 {
-                    Mapping = dataSource.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.HNDLFBALOKBCEGNBKFPIJJPOGFKONEENHHOC[sortIndex];
+                    Mapping = OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.HNDLFBALOKBCEGNBKFPIJJPOGFKONEENHHOC[sortIndex];
                 }
 
                 for (int i = 0; i < itemIndices.Length; i++)
@@ -289,9 +289,9 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
                     }
                 }
 
-                grid.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = neudaten1;
-                grid.LCIHBKLLPAOOBEFGPIINOCDKJBHJLBDFHHDC();
-                grid.CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Enabled = true;
+                FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = neudaten1;
+                FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.LCIHBKLLPAOOBEFGPIINOCDKJBHJLBDFHHDC();
+                FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Enabled = true;
             }
             catch (Exception ex)
             {

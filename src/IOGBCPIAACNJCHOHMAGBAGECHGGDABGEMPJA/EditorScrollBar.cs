@@ -1,8 +1,17 @@
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
-    internal class EditorScrollBar : HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL .PCHDEMNCCHFHCFANGFGNACCIENCKIPBNOEEF
+    /// <summary>
+    /// The editor's horizontal scroll bar; its value is the document's first shown column.
+    /// </summary>
+    internal class APCMMOBMIBJOBDEJINPFLIPGALKCDBLMBFFN : HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL .PCHDEMNCCHFHCFANGFGNACCIENCKIPBNOEEF
     {
         private BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG .MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ editor ;
+
+        internal APCMMOBMIBJOBDEJINPFLIPGALKCDBLMBFFN (BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG .MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ a ) : base (a )
+        {
+            editor =a ;
+            ScrollOrientation =Eto .Forms .Orientation .Horizontal ;
+        }
         /// <summary>
         /// Setting the value also moves the editor's scroll position, which keeps the two in step.
         /// </summary>
@@ -37,7 +46,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             base .OnMouseDown (a );
         }
 
-        public override void OnKeyDown (Eto .Forms .KeyEventArgs a )
+        protected override void OnKeyDown (Eto .Forms .KeyEventArgs a )
         {
             try
             {
@@ -52,7 +61,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
         }
 
-        public override void OnTextInput (Eto .Forms .TextInputEventArgs a )
+        protected override void OnTextInput (Eto .Forms .TextInputEventArgs a )
         {
             try
             {

@@ -18,6 +18,20 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             return LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC];
         }
 
+        /// <summary>True while the second view of the split editor has the focus.</summary>
+        private bool zweiteAnsichtAktiv;
+
+        internal bool FIFOIMJKDEJIMNIHHHCCCBLMMIEDENHLHPBP()
+        {
+            return zweiteAnsichtAktiv;
+        }
+
+        /// <summary>Tells the document which view (second: true) took the focus.</summary>
+        internal void FPLGKOEEMBEHOJGHBKAAPGFIFBMDMGIHKKCO(bool zweite)
+        {
+            zweiteAnsichtAktiv = zweite;
+        }
+
         /// <summary>Screen line of the text line in this document's canvas.</summary>
         internal int OEFBAHIACAIDODNFHHCOODENPIBAHPMCJALD(int zeile)
         {

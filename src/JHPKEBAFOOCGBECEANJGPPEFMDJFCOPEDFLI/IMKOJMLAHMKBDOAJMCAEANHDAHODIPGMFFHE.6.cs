@@ -97,7 +97,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void ToggleBottomBar()
+		internal void JAHKPEOLKBEFELCKFEMCMMNADKIPLHOPGCOD(object sender, System.EventArgs e)
 		{
 			if (this.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.IBJFGMANPMNCNCAONJCDPIKDPNMLGCLDKJEK == null)
 			{

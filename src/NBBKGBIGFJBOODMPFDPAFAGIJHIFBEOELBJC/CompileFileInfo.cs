@@ -263,15 +263,15 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         [MethodImpl(MethodImplOptions.NoInlining)]
         private GmsManager.YesNoAllCancel AskFixMultipassProblem()
         {
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.EJHELGOFECMAADINGOCADGBIABJCBKCHPDBN giveMultipassDecision;
+            GmsManagerPrepare.DontAskAgainMessageBox giveMultipassDecision;
             GmsManager.ResultTrueFalseError decision = GmsManager.BaseUni.SteuerungsDateiInformationen.FixMultipassProblemAutomaticallyDecision;
             if (decision == GmsManager.ResultTrueFalseError.ResultTrue) { return GmsManager.YesNoAllCancel.Yes; }
             if (decision == GmsManager.ResultTrueFalseError.ResultFalse) { return GmsManager.YesNoAllCancel.No; }
-            giveMultipassDecision = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.EJHELGOFECMAADINGOCADGBIABJCBKCHPDBN(mainForm, "The multipass-option of GMS-Manager fast error search found an abort-error,\r\nwhich is not produced in debug mode. This can happen because of multipass-specifications.\r\nDo you want GMS-Manager to fix this problem automatically in your code?", "Abort-Error");
+            giveMultipassDecision = new GmsManagerPrepare.DontAskAgainMessageBox(mainForm, "The multipass-option of GMS-Manager fast error search found an abort-error,\r\nwhich is not produced in debug mode. This can happen because of multipass-specifications.\r\nDo you want GMS-Manager to fix this problem automatically in your code?", "Abort-Error");
             giveMultipassDecision.ShowModal(mainForm);
-            if (giveMultipassDecision.AJPJMCFNHGLPBPFDGDCJANNEMACLGHDJNNFP.Checked == true && giveMultipassDecision.MPOMFJCBGPDHJBLJOEJIGLEOLADFJMJAHPPG != GmsManager.YesNoAllCancel.Cancel)
+            if (giveMultipassDecision.RememberDecisionCheckBox.Checked == true && giveMultipassDecision.Answer != GmsManager.YesNoAllCancel.Cancel)
             {
-                switch (giveMultipassDecision.MPOMFJCBGPDHJBLJOEJIGLEOLADFJMJAHPPG)
+                switch (giveMultipassDecision.Answer)
                 {
                     case GmsManager.YesNoAllCancel.Yes:
                         {
@@ -290,7 +290,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                         }
                 }
             }
-            return giveMultipassDecision.MPOMFJCBGPDHJBLJOEJIGLEOLADFJMJAHPPG;
+            return giveMultipassDecision.Answer;
         }
 
         /// <summary>

@@ -753,7 +753,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM {
 			}
 		}
 
-		public override void OnTextInput( Eto.Forms.TextInputEventArgs e )
+		protected override void OnTextInput( Eto.Forms.TextInputEventArgs e )
 		{
 			try
 			{

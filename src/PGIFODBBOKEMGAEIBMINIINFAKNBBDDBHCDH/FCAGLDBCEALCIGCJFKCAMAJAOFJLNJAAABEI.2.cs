@@ -218,7 +218,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                     MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD reader = new MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA);
                     // A read result other than Ok aborts the whole run, so symbols after this one
                     // in the list are not reported either.
-                    if (reader.FBJGCINLMJKOONOPEEEBNGDBBJLFAEIHLNBD(symbolName, symbolName, true) != GmsManager.GdxReadResult.Ok)
+                    if (reader.FBJGCINLMJKOONOPEEEBNGDBBJLFAEIHLNBD(symbolName, symbolName, true) != GmsManager.ErrorType.none)
                     {
                         return false;
                     }

@@ -198,7 +198,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         /// through ReportProgress. When it stops on cancellation or failure, it sets args.Cancel,
         /// except in the early return inside the loop.
         /// </summary>
-        void DurchsucheDatei(ref System.ComponentModel.DoWorkEventArgs args, System.String dateiName, IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF zeilen, System.Int32 fortschritt, System.String[] dateien)
+        void JIGOCKPHNLCBBLPPKHPNGDOHAFELEFHJFPIO(ref System.ComponentModel.DoWorkEventArgs args, System.String dateiName, IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF zeilen, System.Int32 fortschritt, System.String[] dateien)
         {
             System.Int32 blockGroesse = 10000;//max in einem Thread verarbeitet werden.
             System.Boolean fertig = false;

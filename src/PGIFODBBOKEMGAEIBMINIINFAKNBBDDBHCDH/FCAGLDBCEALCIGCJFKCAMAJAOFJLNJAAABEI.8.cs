@@ -86,7 +86,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                 treffer.Add(new GmsManager.LstFileSuchWortStartEndeZeileNummerKlasse(this.GEFMEODGCEAGLHDBGGOLEAILBJKKJGHDLBBC, dateiPfad, zeile, new List<int>()
                 {
                   spalte
-                }, new List<int>() { length }, (List<GmsManager.SuchInGMSTrefferKopierenAnErstesCD>) null, zeilen[zeile]));
+                }, new List<int>() { length }, (List<GmsManager.DeclDefEnum>) null, zeilen[zeile]));
                 // This counter runs across all files of one search and is reset only when the
                 // worker starts.
                 ++this.GEFMEODGCEAGLHDBGGOLEAILBJKKJGHDLBBC;

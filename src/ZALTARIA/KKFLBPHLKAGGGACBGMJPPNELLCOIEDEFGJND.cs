@@ -12,8 +12,13 @@ namespace ZALTARIA
         internal TextBox IJFHAPKADNFFJJOOOKDDCFOPOKKOPGCPFGGB;
 		internal Button ACHIFPLJFCGJICKKKMLGOLPCMIEAEKHFFKEE;
 		private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE settingsHelper;
-        private ALPIILGGOOGJHNJFBJEMFCLLGLNDOHCOAPGL ownerList;
+        private MergeForm ownerList;
 		private int margin;
+
+		internal KKFLBPHLKAGGGACBGMJPPNELLCOIEDEFGJND(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE manager)
+		{
+			settingsHelper = manager;
+		}
 
 		internal void BJHPHNILGFGMMMNEEBGPHKIJADFMIAPLDIPK()
         {
@@ -27,7 +32,7 @@ namespace ZALTARIA
         {
             try
             {
-                this.ownerList.MKFAOGIDCFHOPDFOAAPKKBMCFLNEJAHFBNCN(this);
+                this.ownerList.RemoveFilePanel(this);
             }
             catch (Exception ex)
             {
@@ -35,14 +40,14 @@ namespace ZALTARIA
             }
         }
 
-        internal GmsManager.ErrorType CJLOJDJGMFEGGENAFHLKHOFGHBMPHMCFMDHD(ALPIILGGOOGJHNJFBJEMFCLLGLNDOHCOAPGL list, string fileName)
+        internal GmsManager.ErrorType CJLOJDJGMFEGGENAFHLKHOFGHBMPHMCFMDHD(MergeForm list, string fileName)
         {
             TableLayout table;
             float j;
             bool isFilled;
             GmsManager.ErrorType result = GmsManager.ErrorType.none;
             this.ownerList = list;
-            foreach (KKFLBPHLKAGGGACBGMJPPNELLCOIEDEFGJND entry in list.OEPBACLMPIBPCEJGCBMLAIAFKBAFNBBEFBOC)
+            foreach (KKFLBPHLKAGGGACBGMJPPNELLCOIEDEFGJND entry in list.filePanels)
             {
                 if(entry.PLNGIOLHHGNGFNDGMLJEOLINIADOOALBKABB.MHHPMHJNDIMHIALAKGOHPLGHNDFDFPMFHPBK() == fileName)
                 {
@@ -53,15 +58,15 @@ namespace ZALTARIA
             }
             j = Fonts.ScreenResolutionFactor;
             this.Height = (int)(30 * j);
-            this.Top = list.OEPBACLMPIBPCEJGCBMLAIAFKBAFNBBEFBOC.Count * (this.Height + (int)(10 * j)) + list.NOONMOGKLOBKJILFFFDCNNEOMJNIKAAKEGLD.Top + list.NOONMOGKLOBKJILFFFDCNNEOMJNIKAAKEGLD.Height + (int)(15 * j);
+            this.Top = list.filePanels.Count * (this.Height + (int)(10 * j)) + list.headlineLabel.Top + list.headlineLabel.Height + (int)(15 * j);
             this.BackgroundColor = SystemColors.ControlDark;
             // place the control in the first free row of the list
             isFilled = false;
-            for (int i = 1; i < list.KONGDNINOMCPDMDGLDKDGCBBCKJLKDNBGNDH.Rows.Count - 3; i++)
+            for (int i = 1; i < list.mainLayout.Rows.Count - 3; i++)
             {
-                if (list.KONGDNINOMCPDMDGLDKDGCBBCKJLKDNBGNDH.Rows[i].Cells[0].Control == null)
+                if (list.mainLayout.Rows[i].Cells[0].Control == null)
                 {
-                    list.KONGDNINOMCPDMDGLDKDGCBBCKJLKDNBGNDH.Add(this, 0, i);
+                    list.mainLayout.Add(this, 0, i);
 
                     isFilled = true;
                     break;

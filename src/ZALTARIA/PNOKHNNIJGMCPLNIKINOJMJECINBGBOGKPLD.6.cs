@@ -36,6 +36,9 @@ namespace ZALTARIA {
         internal int[] DMBLIOPINKHPEOGBACFFLPMFBCPGANDBNMIB;
         internal SortElementsEnum CIDBCLFONGOOKLLBDEMJEPJHNFGNMMEONMPD;
         internal bool CGJFNOJIJEGJPOONDLIOKBEDJJHJNKLOELJJ;
+        // The symbol shown and the names of its header labels.
+        internal BratezaSymbolVereinfachtStruct HHMNMPEJOGLKIPPACBBOKHMCLCKHCMDBGKOO;
+        internal string[] HKFJLNCLOOGIOAPBMADBEEACFMHHFIAODGON;
         internal bool OCJBJEFCKKABDJEBLOOBFBAKNOBNCFPIDIFC;
         internal bool DGCJCDGLECKAANOGIOGEBLDHGBNDDODACNDI;
         internal bool MOAPFDJKNNILFLOEDKMFGIAIBDBHBPBCEAPF;
@@ -48,5 +51,25 @@ namespace ZALTARIA {
         internal bool EKPFINHNGAOGDIGKHGMLMPFKDDHJNKHDIBON;
         internal bool KLKAIEEDPKBIBCEABNHLGGONMJNOBIPOHPLM;
         #endregion
+
+        // Stops the timers and lets go of the symbol data.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public void Dispose() {
+            foreach (UITimer timer in new[] { OOCHGABCBGJJKIGFFEHFNPEIPJNGLJPKPHIA, MJJGFAJKLHMNEBFINLFBOHBMCPCEIIFDINAN, NEAMGDPPGMPPINHDDGPLFKMMAEKENGGMJADB, KMIDNHBOLMAKLPPPELMLHEPOKHHCFCNNHBAB }) {
+                if (timer != null) {
+                    timer.Dispose();
+                }
+            }
+            if (ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD != null) {
+                ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.Dispose();
+            }
+            ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD = null;
+        }
+
+        // The settings the view shows its values with.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal SteuerungsDateiInformationenStruct FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN() {
+            return BaseUni.SteuerungsDateiInformationen;
+        }
     }
 }

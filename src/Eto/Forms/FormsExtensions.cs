@@ -245,4 +245,21 @@ public static class FormsExtensions
             return items.Any(item => item.Text == text);
         }
     }
+
+    extension(Control control)
+    {
+        /// <summary>
+        /// The program's Eto let one control hand a key or typed text to another; Eto's own
+        /// callback runs the receiver's handler (its OnKeyDown/OnTextInput override) and events.
+        /// </summary>
+        public void OnKeyDown(KeyEventArgs e)
+        {
+            ((Control.ICallback)((Eto.ICallbackSource)control).Callback).OnKeyDown(control, e);
+        }
+
+        public void OnTextInput(TextInputEventArgs e)
+        {
+            ((Control.ICallback)((Eto.ICallbackSource)control).Callback).OnTextInput(control, e);
+        }
+    }
 }

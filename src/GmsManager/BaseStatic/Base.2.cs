@@ -104,6 +104,18 @@ namespace GmsManager
             TabControlMitKreuzUndImageHash = new HashSet<TabControlTyp> { TabControlTyp.MitKreuzGMS, TabControlTyp.MitKreuzGALDALOR };
 
             ReplaceAllTypes = new HashSet<ReplaceType> { ReplaceType.ReplaceAll };
+
+            // Declaration words (as the code and the reference files write them, upper case) and
+            // the symbol type each declares.
+            SymbolTypJeNameDict = new Dictionary<string, SymbolTypen>
+            {
+                { "SET", SymbolTypen.BRATEZASet }, { "SETS", SymbolTypen.BRATEZASet }, { "ALIAS", SymbolTypen.BRATEZAAlias },
+                { "PARAMETER", SymbolTypen.BRATEZAParameter }, { "PARAMETERS", SymbolTypen.BRATEZAParameter },
+                { "SCALAR", SymbolTypen.BRATEZAParameter }, { "SCALARS", SymbolTypen.BRATEZAParameter }, { "TABLE", SymbolTypen.Table },
+                { "VARIABLE", SymbolTypen.BRATEZAVariable }, { "VARIABLES", SymbolTypen.BRATEZAVariable },
+                { "EQUATION", SymbolTypen.BRATEZAEquation }, { "EQUATIONS", SymbolTypen.BRATEZAEquation },
+                { "MODEL", SymbolTypen.Model }, { "MODELS", SymbolTypen.Model }
+            };
         }
     }
 }

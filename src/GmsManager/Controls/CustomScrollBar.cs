@@ -6,11 +6,11 @@ using System.Linq;
 using Eto.Forms;
 using Path = System.IO.Path;
 
-namespace GmsManager.Controls {
+namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
     /// <summary>
     /// Scroll bar.
     /// </summary>
-    internal class CustomScrollBar : Drawable {
+    internal class PCHDEMNCCHFHCFANGFGNACCIENCKIPBNOEEF : Drawable {
         /// <summary>
         /// Part of the scroll bar that was pressed.
         /// </summary>
@@ -33,7 +33,7 @@ namespace GmsManager.Controls {
         private bool thumbVisible;
         internal ScrollPart PressedPart;
         private int wheelDelta;
-        internal int AuxValue;
+        internal int EOOGJBNGJKOPKDDEGMMHPOOLHPFNFMGBMCKE;
         private int thumbPosition;
         internal int CurrentValue;
         internal int MaximumValue;
@@ -94,8 +94,27 @@ namespace GmsManager.Controls {
                 UpdateThumbMetrics();
             }
         }
+        /// <summary>
+        /// A vertical bar whose wheel input comes from the given control (none when null).
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        ~CustomScrollBar() {
+        internal PCHDEMNCCHFHCFANGFGNACCIENCKIPBNOEEF(Control a) {
+            ScrollOrientation = Orientation.Vertical;
+            Initialize(a);
+        }
+        /// <summary>
+        /// The page size (LargeChange), read and set by the grids and the editor.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal int FJLCNOCDIKHAGEPNELLOPLKNBBHNBCCNIFIE() {
+            return LargeChange;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void EAGANLCNJHAFOEOIEAKBNIEHCKKELEMBAJDB(int a) {
+            LargeChange = a;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        ~PCHDEMNCCHFHCFANGFGNACCIENCKIPBNOEEF() {
             Dispose(true);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -227,7 +246,7 @@ namespace GmsManager.Controls {
             thumbPosition = MathBase.Min(MathBase.Ceiling(pixelsPerValue * Value + buttonSize), trackEnd - thumbSize);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void HandleMouseWheel(MouseEventArgs a) {
+        internal void FFKFEODFOCCELAKMIGCLHIOBLJKBIFBJAEIC(MouseEventArgs a) {
             OnMouseWheel(a);
         }
         /// <summary>
@@ -243,7 +262,7 @@ namespace GmsManager.Controls {
                 // Dragging starts only after the pointer moves while pressed. A press on the thumb
                 // without movement never changes the value.
                 IsDragging = true;
-                mousePosition = ScrollOrientation == Orientation.Horizontal ? a.Location.X : a.Location.Y;
+                mousePosition = ScrollOrientation == Orientation.Horizontal ? (int)a.Location.X : (int)a.Location.Y;
                 MouseTimer.Enabled = true;
             }
             catch (Exception) {
@@ -256,7 +275,7 @@ namespace GmsManager.Controls {
         protected override void OnMouseDoubleClick(MouseEventArgs a) {
             try {
                 base.OnMouseDoubleClick(a);
-                mousePosition = ScrollOrientation == Orientation.Horizontal ? a.Location.X : a.Location.Y;
+                mousePosition = ScrollOrientation == Orientation.Horizontal ? (int)a.Location.X : (int)a.Location.Y;
                 // A double click outside the thumb first runs one tick with the part pressed last,
                 // then handles the position as a new press.
                 if (mousePosition < thumbPosition || mousePosition > thumbPosition + thumbSize) {
@@ -396,7 +415,7 @@ namespace GmsManager.Controls {
             try {
                 base.OnMouseDown(a);
                 Focus();
-                mousePosition = ScrollOrientation == Orientation.Horizontal ? a.Location.X : a.Location.Y;
+                mousePosition = ScrollOrientation == Orientation.Horizontal ? (int)a.Location.X : (int)a.Location.Y;
                 IsMouseDown = true;
                 // Positions below buttonSize are the decrease button and positions above trackEnd
                 // are the increase button. Everything else is the track or the thumb.

@@ -2,6 +2,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
     using System;
     using Eto.Forms;
     using Eto.Drawing;
+    using GmsPrepare;
     /// <summary>
     /// This control holds two panels and a splitter in a three-cell TableLayout, in a single row
     /// when vertical and a single column when horizontal. splitterDistance is measured from the top
@@ -93,7 +94,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
                     Panel1.Size = new Size(Width, Height / 2 - splitterWidth / 2);
                     Panel2.MoveTo(new Point(0, Height / 2 + splitterWidth / 2));
                     Panel2.Size = new Size(Width, Height / 2 - splitterWidth / 2);
-                    Splitter.Location = new Point(0, Height / 2 - splitterWidth / 2);
+                    Splitter.MoveTo(new Point(0, Height / 2 - splitterWidth / 2));
                     Splitter.Size = new Size(Width, splitterWidth);
                 } else if (value == Orientation.Vertical) {
                     layout.RemoveAll();
@@ -106,7 +107,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
                     Panel1.Size = new Size(Width / 2 - splitterWidth / 2, Height);
                     Panel2.MoveTo(new Point(Height / 2 + splitterWidth / 2, 0));
                     Panel2.Size = new Size(Width / 2 - splitterWidth / 2, Height);
-                    Splitter.Location = new Point(Height / 2 - splitterWidth / 2, 0);
+                    Splitter.MoveTo(new Point(Height / 2 - splitterWidth / 2, 0));
                     Splitter.Size = new Size(splitterWidth, Height);
                 }
                 // This re-applies the stored distance along the new axis and then notifies
@@ -207,7 +208,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
                 if (Panel2.Left != panel2Left || Panel2.Top != panel2Top)
                     Panel2.MoveTo(new Point(panel2Left, panel2Top));
                 if (Splitter.Left != splitterLeft || Splitter.Top != splitterTop)
-                    Splitter.Location = new Point(splitterLeft, splitterTop);
+                    Splitter.MoveTo(new Point(splitterLeft, splitterTop));
                 // The cross axis always fills the control, whatever the branch above computed for
                 // it.
                 if (Orientation == Orientation.Horizontal) {
@@ -400,8 +401,8 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
         /// Detaches the splitter's move timer handler. Call this before the control is discarded.
         /// </summary>
         public void ReleaseSplitterTimer() {
-            if (Splitter != null && Splitter.MoveTimer != null)
-                Splitter.MoveTimer.Elapsed -= new System.EventHandler<System.EventArgs>(Splitter.OnMoveTimerElapsed);
+            if (Splitter != null && Splitter.dragTimer != null)
+                Splitter.dragTimer.Elapsed -= new System.EventHandler<System.EventArgs>(Splitter.OnDragTimerTick);
         }
 
         /// <summary>

@@ -28,6 +28,16 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 				? Path.Combine(Environment.GetEnvironmentVariable("USERPROFILE"), "AppData", "Local", "GMS-Manager")
 				: Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".GMS-Manager");
 			BuildColorDictionaries(out ColorPerNameDict, out NamePerColorDict);
+			// the base-file palette: plain named colours, each offered once, in the order new base files take them
+			MutterDateiFarben = new Color[] { Colors.Red, Colors.Green, Colors.Blue, Colors.Orange, Colors.Purple, Colors.Brown, Colors.Magenta, Colors.Teal, Colors.Olive, Colors.Navy };
+			string[] motherColorNames = { "Red", "Green", "Blue", "Orange", "Purple", "Brown", "Magenta", "Teal", "Olive", "Navy" };
+			MutterDateiFarbenDict = new Dictionary<string, Color>();
+			MutterDateiFarbNamenJeFarbeDict = new Dictionary<Color, string>();
+			for (int index = 0; index < MutterDateiFarben.Length; index++)
+			{
+				MutterDateiFarbenDict[motherColorNames[index]] = MutterDateiFarben[index];
+				MutterDateiFarbNamenJeFarbeDict[MutterDateiFarben[index]] = motherColorNames[index];
+			}
 			StringPerFontStyle = new Dictionary<FontStyle, string>();
 			FontStylePerString = new Dictionary<string, FontStyle>();
 			foreach (FontStyle style in Enum.GetValues(typeof(FontStyle)))

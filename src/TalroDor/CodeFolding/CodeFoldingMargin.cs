@@ -7,15 +7,26 @@ using System.Drawing.Drawing2D;
 using System.IO;
 using GmsManager;
 
-namespace TalroDor.CodeFolding
+namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
     /// <summary>
     /// Margin drawn beside an editor: one fold marker per section and a guide line down its length.
     /// Clicking a marker toggles that section. Every member reaches the editor through Editor(),
     /// which is null when FileName is null or not a key of the document table.
     /// </summary>
-    internal class CodeFoldingMargin : Eto.Forms.Drawable
+    internal class LHOKBKCGEEOACNMIAJHOJCAEBCHKGHJBMKBI : Eto.Forms.Drawable
     {
+        /// <summary>
+        /// The margin of one view (the split view's when splitEditor is set) of the file's document.
+        /// </summary>
+        internal LHOKBKCGEEOACNMIAJHOJCAEBCHKGHJBMKBI(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE host, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE documents, string fileName, bool splitEditor)
+        {
+            Host = host;
+            Documents = documents;
+            FileName = fileName;
+            UseSplitEditor = splitEditor;
+        }
+
         private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE Host { get; set; }
         private JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE Documents { get; set; }
         private Eto.Drawing.Color MarginBackgroundColor { get; set; }

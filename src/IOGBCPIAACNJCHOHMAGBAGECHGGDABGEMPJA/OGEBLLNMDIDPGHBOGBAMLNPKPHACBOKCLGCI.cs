@@ -1,0 +1,13 @@
+namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
+{
+    /// <summary>
+    /// The editor's vertical scroll bar; the canvas handles its Scroll event and the mouse wheel
+    /// over the canvas moves it.
+    /// </summary>
+    internal class OGEBLLNMDIDPGHBOGBAMLNPKPHACBOKCLGCI : HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL .PCHDEMNCCHFHCFANGFGNACCIENCKIPBNOEEF
+    {
+        internal OGEBLLNMDIDPGHBOGBAMLNPKPHACBOKCLGCI (BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG .MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ a ) : base (a )
+        {
+        }
+    }
+}

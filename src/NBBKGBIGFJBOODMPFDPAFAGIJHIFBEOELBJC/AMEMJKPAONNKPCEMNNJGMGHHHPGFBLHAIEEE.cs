@@ -1,0 +1,23 @@
+namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
+{
+    using System.Runtime.CompilerServices;
+
+    /// <summary>
+    /// Result of an instant compile that also read the reference files: the gdx symbol data, the
+    /// base file it belongs to and the reference data (null when the reference read failed).
+    /// </summary>
+    internal class AMEMJKPAONNKPCEMNNJGMGHHHPGFBLHAIEEE
+    {
+        internal PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM;
+        internal string KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD;
+        internal NPJGBOJFGALNDDEJIMMALANGMEEBFFOAFMEC AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal AMEMJKPAONNKPCEMNNJGMGHHHPGFBLHAIEEE(PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA symbols, string baseFile, NPJGBOJFGALNDDEJIMMALANGMEEBFFOAFMEC references)
+        {
+            JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM = symbols;
+            KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD = baseFile;
+            AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM = references;
+        }
+    }
+}

@@ -1,0 +1,47 @@
+using System;
+using System.Collections.Generic;
+
+namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
+{
+    /// <summary> Whether a line holds one of the key terms of a search. </summary>
+    internal enum BFEIONFEJMBGKONFKJOBLKEOONCLAICFMLPM
+    {
+        KFJNMGNONPJBHGNMCFELLFOCMMJOHKFPKEAB,
+        PBMCHLPGDOBMMLOAONOONHEDFOLKHBDLJCICN
+    }
+}
+
+namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
+{
+    /// <summary> Number of whole-word matches of a term. </summary>
+    internal static class CGMHFFGFCDECDGPPINPAGDIPIBEFHEFAHCND
+    {
+        internal static int KAHEKKFNLLIAOACLJGCCGNKMMHCOGEHLGLIJ(System.Text.RegularExpressions.MatchCollection matches)
+        {
+            return matches.Count;
+        }
+    }
+
+    /// <summary> Looks for the key terms in a line next to a hit. </summary>
+    internal static class CCNGGLGGGJCHMPDNFKGGCLNGFGNAEPEHBNE
+    {
+        internal static JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.BFEIONFEJMBGKONFKJOBLKEOONCLAICFMLPM GFNLMOKBAENGNBILBBJGDDFKPKJGGNJHPMPD(List<string> keyTerms, string line)
+        {
+            foreach (string term in keyTerms)
+            {
+                if (line.IndexOf(term, StringComparison.InvariantCultureIgnoreCase) > -1)
+                    return JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.BFEIONFEJMBGKONFKJOBLKEOONCLAICFMLPM.PBMCHLPGDOBMMLOAONOONHEDFOLKHBDLJCICN;
+            }
+            return JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.BFEIONFEJMBGKONFKJOBLKEOONCLAICFMLPM.KFJNMGNONPJBHGNMCFELLFOCMMJOHKFPKEAB;
+        }
+    }
+
+    /// <summary> Compares the result of a line check with the one looked for. </summary>
+    internal static class ManagementClassManager
+    {
+        internal static bool OEHJINAMJAEGFGFBFBCBGJHHHKABEAPAAILO(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.BFEIONFEJMBGKONFKJOBLKEOONCLAICFMLPM found, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.BFEIONFEJMBGKONFKJOBLKEOONCLAICFMLPM wanted)
+        {
+            return found == wanted;
+        }
+    }
+}
