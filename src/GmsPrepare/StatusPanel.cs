@@ -5,15 +5,15 @@ using System.Runtime.CompilerServices;
 
 namespace GmsPrepare
 {
-	internal class StatusPanel : Panel
+	internal partial class StatusPanel : Panel
 	{
-		internal EditorView editor;
+		internal IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA editor;
 
-		internal InfoLabel mainLabel;
+		internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ GNGCFKEMDJGFMGCJMFFGPMJJBIDNILIHKFKC;
 
-		internal InfoLabel secondLabel;
+		internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ JHLJDCCBABMJEAFKMCGGPLKKNNEANKJLFDGP;
 
-		internal InfoLabel thirdLabel;
+		internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ EBHLBIDJLGFONJHLKCBCMBBLEDNLKKHLDCPJ;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void OnSizeChanged(EventArgs e)
@@ -22,25 +22,25 @@ namespace GmsPrepare
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void UpdateFonts()
+		internal void OMKGOILIFCOIPONIMJNAAKEKHAHHIEFOOOFO()
 		{
 			// Only the left inset scales with screen resolution; the fonts stay at a fixed 8
 			// points.
 			float factor = Fonts.ScreenResolutionFactor;
-			thirdLabel.Left = (int)(10f * factor);
-			mainLabel.Font = new Font(GmsManager.Base.StandardFontName, 8f, FontStyle.None, FontDecoration.None);
-			secondLabel.Font = new Font(GmsManager.Base.StandardFontName, 8f, FontStyle.None, FontDecoration.None);
-			thirdLabel.Font = new Font(GmsManager.Base.StandardFontName, 8f, FontStyle.None, FontDecoration.None);
+			EBHLBIDJLGFONJHLKCBCMBBLEDNLKKHLDCPJ.Left = (int)(10f * factor);
+			GNGCFKEMDJGFMGCJMFFGPMJJBIDNILIHKFKC.Font = new Font(GmsManager.Base.StandardFontName, 8f, FontStyle.None, FontDecoration.None);
+			JHLJDCCBABMJEAFKMCGGPLKKNNEANKJLFDGP.Font = new Font(GmsManager.Base.StandardFontName, 8f, FontStyle.None, FontDecoration.None);
+			EBHLBIDJLGFONJHLKCBCMBBLEDNLKKHLDCPJ.Font = new Font(GmsManager.Base.StandardFontName, 8f, FontStyle.None, FontDecoration.None);
 			// When FileSystem is nonzero the panel and label heights are left unchanged.
 			if (GmsManager.Base.FileSystem != 0)
 			{
 				return;
 			}
 			// Strip and labels take the font height plus 4 pixels of padding.
-			Height = mainLabel.Font.Height + 4;
-			mainLabel.Height = mainLabel.Font.Height + 4;
-			secondLabel.Height = mainLabel.Font.Height + 4;
-			thirdLabel.Height = mainLabel.Font.Height + 4;
+			Height = GNGCFKEMDJGFMGCJMFFGPMJJBIDNILIHKFKC.Font.Height + 4;
+			GNGCFKEMDJGFMGCJMFFGPMJJBIDNILIHKFKC.Height = GNGCFKEMDJGFMGCJMFFGPMJJBIDNILIHKFKC.Font.Height + 4;
+			JHLJDCCBABMJEAFKMCGGPLKKNNEANKJLFDGP.Height = GNGCFKEMDJGFMGCJMFFGPMJJBIDNILIHKFKC.Font.Height + 4;
+			EBHLBIDJLGFONJHLKCBCMBBLEDNLKKHLDCPJ.Height = GNGCFKEMDJGFMGCJMFFGPMJJBIDNILIHKFKC.Font.Height + 4;
 		}
 	}
 }

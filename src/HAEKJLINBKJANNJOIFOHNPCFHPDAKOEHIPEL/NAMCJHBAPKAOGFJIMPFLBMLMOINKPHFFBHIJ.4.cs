@@ -163,8 +163,8 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
       try
       {
         /* Bind Keys and Layout */
-        PDGLCHEHKCEDBFNDIDJGAEIGHNBEPIAOPLID.MFKOKHGNIOOJPCHLJLNLHLKKPODICCLLPBFJ keyBindingsForm = new
-        PDGLCHEHKCEDBFNDIDJGAEIGHNBEPIAOPLID.MFKOKHGNIOOJPCHLJLNLHLKKPODICCLLPBFJ(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA);
+        KeyBindingSettings.KeyBindingsForm keyBindingsForm = new
+        KeyBindingSettings.KeyBindingsForm(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA);
         // Shown without a modal owner, so the menu handler returns at once.
         keyBindingsForm.Show();
       }

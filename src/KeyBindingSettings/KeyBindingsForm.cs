@@ -11,9 +11,9 @@ namespace KeyBindingSettings
     /// Settings window for keyboard shortcuts. Edits act directly on the shared lookup
     /// dictionaries, so changes apply as soon as they are made, with no separate save step.
     /// </summary>
-    internal class KeyBindingsForm : Form
+    internal partial class KeyBindingsForm : Form
     {
-        internal GmsCore.MainForm ParentMainForm;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE ParentMainForm;
         private TableLayout mainLayout;
         internal Panel EntryPanel;
         private Panel topPanel;
@@ -22,11 +22,11 @@ namespace KeyBindingSettings
         private Button addButton;
         private Button defaultsButton;
         private Button closeButton;
-        private GmsCore.CaptionLabel keyCombinationLabel;
-        private GmsCore.CaptionLabel commandLabel;
-        private GmsCore.CaptionLabel bindingSetLabel;
+        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ keyCombinationLabel;
+        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ commandLabel;
+        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ bindingSetLabel;
         internal Button DeleteButton;
-        internal KeyCombinationsEmacsMain KeyCombinationBox;
+        internal SolteTor.Steuerelemente.TastenTextBox KeyCombinationBox;
         private DropDown bindingSetDropDown;
         internal DropDown CommandDropDown;
         private EntryControl keyList;
@@ -81,7 +81,7 @@ namespace KeyBindingSettings
                     keyCombinationLabel.Width = closeButton.Left / 2 - 20;
                     commandLabel.Width = closeButton.Left / 2 - 10;
                     commandLabel.Location = new Point(closeButton.Left / 2, keyCombinationLabel.Top);
-                    KeyCombinationBox.Location = new Point(10, keyCombinationLabel.Top + verticalOffset);
+                    KeyCombinationBox.MoveTo(new Point(10, keyCombinationLabel.Top + verticalOffset));
                     KeyCombinationBox.Width = closeButton.Left / 2 - 20;
                     CommandDropDown.MoveTo(new Point(closeButton.Left / 2, KeyCombinationBox.Top));
                     CommandDropDown.Width = closeButton.Left / 2 - 10;

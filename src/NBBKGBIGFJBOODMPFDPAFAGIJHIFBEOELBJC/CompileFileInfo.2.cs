@@ -39,7 +39,10 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
             /// <summary>Symbol data of the gdx file the last compile of this base file wrote.</summary>
         internal PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM;
 
-        /// <summary>Symbols declared by the system itself, kept apart from the model's symbols.</summary>
+        /// <summary>
+        /// The visible part of that symbol data (the symbols declared before the current symbol
+        /// call), published by the reference data.
+        /// </summary>
         internal PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA OMDLAFEIKDGBNHOIOFFHLCGGEOEDOKJMJOON;
 
         /// <summary>The command-line options of this base file, as the project file stores them.</summary>

@@ -1,12 +1,12 @@
 using System;
 using GmsManager;
 
-namespace SearchTools
+namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 {
-	internal partial class SearchPanel : GmsManager.Base
+	internal partial class FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI : GmsManager.Base
 	{
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal void BuildSearchControls(ref int offset, int mode, int rowHeight, bool searchOnly)
+		internal void NCGLHKOPHKEDLHLNPJEJHMMFOHCDAOFIBGJO(ref int offset, int mode, int rowHeight, bool searchOnly)
 		{
 			int dropDownWidth, replaceButtonWidth;
 			float scale;
@@ -35,7 +35,7 @@ namespace SearchTools
 			dropDownWidth = (int)(144f * scale);
 			replaceButtonWidth = (int)(80f * scale);
 			comboWidth = (int)(200f * scale);
-			searchPanel = new Eto.Forms.Panel();
+			LFFOOMJMDJOBJAKLBLBIGLFKBBALGAFNAHFO = new Eto.Forms.Panel();
 			// The incoming mode argument is always overwritten here, so searchMode always starts
 			// at 1 whatever the caller passes.
 			mode = 1;
@@ -45,25 +45,25 @@ namespace SearchTools
 			{
 				optionsLayout = new Eto.Forms.TableLayout(3, 1);
 				optionsLayout.Spacing = new Eto.Drawing.Size(1, 2);
-				searchModeDropDown = new Eto.Forms.DropDown();
+				EINKJNGGHHGLADOCJJJPOMCHKOBMLBNPEAJG = new Eto.Forms.DropDown();
 				searchModes = new Eto.Forms.ListItem[] { "Search rows + columns", "Search values", "Symbols + domains", "Search all open files", "Project directory" };
-				searchModeDropDown.Items.AddRange(searchModes);
-				searchModeDropDown.SelectedIndex = 0;
-				searchModeDropDown.Height = rowHeight;
-				searchModeDropDown.Width = dropDownWidth;
-				searchModeDropDown.SelectedValueChanged += new EventHandler<EventArgs>(OnSearchOptionChanged);
+				EINKJNGGHHGLADOCJJJPOMCHKOBMLBNPEAJG.Items.AddRange(searchModes);
+				EINKJNGGHHGLADOCJJJPOMCHKOBMLBNPEAJG.SelectedIndex = 0;
+				EINKJNGGHHGLADOCJJJPOMCHKOBMLBNPEAJG.Height = rowHeight;
+				EINKJNGGHHGLADOCJJJPOMCHKOBMLBNPEAJG.Width = dropDownWidth;
+				EINKJNGGHHGLADOCJJJPOMCHKOBMLBNPEAJG.SelectedValueChanged += new EventHandler<EventArgs>(OnSearchOptionChanged);
 				resolution = Eto.Drawing.Fonts.ScreenResolutionType;
 				if ((int)resolution == 2 || (int)resolution == 3)
-					searchModeDropDown.Font = new Eto.Drawing.Font(GmsManager.Base.StandardFontName, 9f);
+					EINKJNGGHHGLADOCJJJPOMCHKOBMLBNPEAJG.Font = new Eto.Drawing.Font(GmsManager.Base.StandardFontName, 9f);
 				else
-					searchModeDropDown.Font = new Eto.Drawing.Font(GmsManager.Base.StandardFontName, 8f);
+					EINKJNGGHHGLADOCJJJPOMCHKOBMLBNPEAJG.Font = new Eto.Drawing.Font(GmsManager.Base.StandardFontName, 8f);
 
 				// Linux gets a row of five toggle buttons in place of the drop-down, but
-				// searchModeDropDown is still created and configured above, so the Top assignments
+				// EINKJNGGHHGLADOCJJJPOMCHKOBMLBNPEAJG is still created and configured above, so the Top assignments
 				// below always have an object to act on.
 				if (GmsManager.Base.FileSystem != GmsManager.FileSystemEnum.Linux)
 				{
-					optionsLayout.Add(searchModeDropDown, 0, 0);
+					optionsLayout.Add(EINKJNGGHHGLADOCJJJPOMCHKOBMLBNPEAJG, 0, 0);
 				}
 				else
 				{
@@ -75,8 +75,8 @@ namespace SearchTools
 					searchColRowsButton = AddToggleButton(buttonFactory, modeLayout, 0, ref modeColumn, rowHeight, rowHeight + 1, "SearchColRows", "Search UELs in current columns and rows (Ctrl + F)", true, new EventHandler<EventArgs>(OnSearchModeClicked));
 					searchValuesButton = AddToggleButton(buttonFactory, modeLayout, 0, ref modeColumn, rowHeight, rowHeight + 1, "SearchVals", "Search values", false, new EventHandler<EventArgs>(OnSearchModeClicked));
 					searchSymbolsButton = AddToggleButton(buttonFactory, modeLayout, 0, ref modeColumn, rowHeight, rowHeight + 1, "SearchSymbols", "Search symbols and their domains", false, new EventHandler<EventArgs>(OnSearchModeClicked));
-					searchAllFilesButton = AddToggleButton(buttonFactory, modeLayout, 0, ref modeColumn, rowHeight, rowHeight + 1, "SearchAllFiles", "Search symbols and their domains in all opened gdx files (Ctrl + Shift + F)", false, new EventHandler<EventArgs>(OnSearchModeClicked));
-					searchDirectoryButton = AddToggleButton(buttonFactory, modeLayout, 0, ref modeColumn, rowHeight, rowHeight + 1, "SearchDirectory", "Search symbols and their domains in project directory and sub-folders (Ctrl + G)", false, new EventHandler<EventArgs>(OnSearchModeClicked));
+					IBOEINBBOLKACLIBJMIOBOJCJNDJEGGGCOPM = AddToggleButton(buttonFactory, modeLayout, 0, ref modeColumn, rowHeight, rowHeight + 1, "SearchAllFiles", "Search symbols and their domains in all opened gdx files (Ctrl + Shift + F)", false, new EventHandler<EventArgs>(OnSearchModeClicked));
+					ANKCMEPLHPIMHBDOIEBCABEBFFJHEGJHLEIF = AddToggleButton(buttonFactory, modeLayout, 0, ref modeColumn, rowHeight, rowHeight + 1, "SearchDirectory", "Search symbols and their domains in project directory and sub-folders (Ctrl + G)", false, new EventHandler<EventArgs>(OnSearchModeClicked));
 					optionsLayout.Add(modeLayout, 0, 0);
 				}
 
@@ -86,25 +86,25 @@ namespace SearchTools
 				if (resolution == Eto.Drawing.ScreenResolutionType.k25)
 				{
 					checkHeight = rowHeight - 4;
-					searchModeDropDown.Top = 4;
+					EINKJNGGHHGLADOCJJJPOMCHKOBMLBNPEAJG.Top = 4;
 				}
 				else if (resolution == Eto.Drawing.ScreenResolutionType.k4)
 				{
 					checkHeight = rowHeight - 10;
-					searchModeDropDown.Top = 6;
+					EINKJNGGHHGLADOCJJJPOMCHKOBMLBNPEAJG.Top = 6;
 				}
 				else
 				{
 					checkHeight = rowHeight + 1;
-					searchModeDropDown.Top = 2;
+					EINKJNGGHHGLADOCJJJPOMCHKOBMLBNPEAJG.Top = 2;
 				}
 				// Column 0 holds the mode selector, so the check buttons start at column 1 and
 				// checkColumn advances past each one.
 				checkColumn = 1;
 				// The check-button width scales with rowHeight plus a margin; for example, (24 +
 				// 4) * 1.5 gives 42.
-				caseSensitiveCheck = AddCheckButton(buttonFactory, optionsLayout, ref checkColumn, checkHeight, (int)((rowHeight + 4) * scale), "Case", "Case sensitive", false, new EventHandler<EventArgs>(OnSearchOptionChanged));
-				wholeWordsCheck = AddCheckButton(buttonFactory, optionsLayout, ref checkColumn, checkHeight, (int)((rowHeight + 12) * scale), "Whole Words", "Search for whole words only", false, new EventHandler<EventArgs>(OnSearchOptionChanged));
+				OKMCHMALJIFPBNMGACGCDDAPFHPMFFOCLAHH = AddCheckButton(buttonFactory, optionsLayout, ref checkColumn, checkHeight, (int)((rowHeight + 4) * scale), "Case", "Case sensitive", false, new EventHandler<EventArgs>(OnSearchOptionChanged));
+				AAMGMEKNJLOFMLDFCJBMLCOKNAAJMEOKPNDG = AddCheckButton(buttonFactory, optionsLayout, ref checkColumn, checkHeight, (int)((rowHeight + 12) * scale), "Whole Words", "Search for whole words only", false, new EventHandler<EventArgs>(OnSearchOptionChanged));
 			}
 			else
 			{
@@ -113,16 +113,16 @@ namespace SearchTools
 				column = 0;
 				scopeLayout = new Eto.Forms.TableLayout(3, 1);
 				scopeLayout.Padding = new Eto.Drawing.Padding(0, 0, 3, 0);
-				searchOneFileButton = AddToggleButton(buttonFactory, scopeLayout, 0, ref column, rowHeight, rowHeight, "SearchOneFile", "Search in current file only (Ctrl + F)", true, new EventHandler<EventArgs>(OnSearchOptionChanged));
-				searchAllFilesButton = AddToggleButton(buttonFactory, scopeLayout, 0, ref column, rowHeight, rowHeight, "SearchBase", "Search in base file and all files associated with the base file (Ctrl + Shift + F)", false, new EventHandler<EventArgs>(OnSearchOptionChanged));
-				searchDirectoryButton = AddToggleButton(buttonFactory, scopeLayout, 0, ref column, rowHeight, rowHeight, "SearchDirectory", "Search for gms files in current project folder and sub-folders (Ctrl + G)", false, new EventHandler<EventArgs>(OnSearchOptionChanged));
+				EIGNINPDPPPGAGBMBGKDOFAHMBBKDBHFMOBH = AddToggleButton(buttonFactory, scopeLayout, 0, ref column, rowHeight, rowHeight, "SearchOneFile", "Search in current file only (Ctrl + F)", true, new EventHandler<EventArgs>(OnSearchOptionChanged));
+				IBOEINBBOLKACLIBJMIOBOJCJNDJEGGGCOPM = AddToggleButton(buttonFactory, scopeLayout, 0, ref column, rowHeight, rowHeight, "SearchBase", "Search in base file and all files associated with the base file (Ctrl + Shift + F)", false, new EventHandler<EventArgs>(OnSearchOptionChanged));
+				ANKCMEPLHPIMHBDOIEBCABEBFFJHEGJHLEIF = AddToggleButton(buttonFactory, scopeLayout, 0, ref column, rowHeight, rowHeight, "SearchDirectory", "Search for gms files in current project folder and sub-folders (Ctrl + G)", false, new EventHandler<EventArgs>(OnSearchOptionChanged));
 				optionsLayout.Add(scopeLayout, 0, 0);
 				// Column 0 is taken by the scope buttons, so the options start at column 1; after
 				// the two check buttons column is 3, the folding layout takes 3 and the Replace >>
 				// button gets 4, filling the five columns.
 				column = 1;
-				caseSensitiveCheck = AddCheckButton(buttonFactory, optionsLayout, ref column, rowHeight, (int)((rowHeight + 3) * scale), "Case", "Case sensitive", false, new EventHandler<EventArgs>(OnSearchOptionChanged));
-				wholeWordsCheck = AddCheckButton(buttonFactory, optionsLayout, ref column, rowHeight, (int)((rowHeight + 12) * scale), "Whole words", "Search for whole words only", false, new EventHandler<EventArgs>(OnSearchOptionChanged));
+				OKMCHMALJIFPBNMGACGCDDAPFHPMFFOCLAHH = AddCheckButton(buttonFactory, optionsLayout, ref column, rowHeight, (int)((rowHeight + 3) * scale), "Case", "Case sensitive", false, new EventHandler<EventArgs>(OnSearchOptionChanged));
+				AAMGMEKNJLOFMLDFCJBMLCOKNAAJMEOKPNDG = AddCheckButton(buttonFactory, optionsLayout, ref column, rowHeight, (int)((rowHeight + 12) * scale), "Whole words", "Search for whole words only", false, new EventHandler<EventArgs>(OnSearchOptionChanged));
 				foldingLayout = new Eto.Forms.TableLayout(1, 1);
 				foldingLayout.Padding = new Eto.Drawing.Padding(3, 0);
 				foldingColumn = 0;
@@ -134,17 +134,17 @@ namespace SearchTools
 			}
 
 			searchLayout = new Eto.Forms.TableLayout(2, 1);
-			searchComboBox = new Eto.Forms.ComboBox() { Width = comboWidth, BackgroundColor = Eto.Drawing.Colors.White, Font = new Eto.Drawing.Font(GmsManager.Base.StandardFontName, 8.0f) };
+			BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN = new Eto.Forms.ComboBox() { Width = comboWidth, BackgroundColor = Eto.Drawing.Colors.White, Font = new Eto.Drawing.Font(GmsManager.Base.StandardFontName, 8.0f) };
 			resolution = Eto.Drawing.Fonts.ScreenResolutionType;
 			// Only the k25 and k4 resolutions raise the search box font from 8 to 10 points.
 			if (resolution == Eto.Drawing.ScreenResolutionType.k25 || resolution == Eto.Drawing.ScreenResolutionType.k4)
-				searchComboBox.Font = new Eto.Drawing.Font(GmsManager.Base.StandardFontName, 10.0f);
-			searchComboBox.KeyDown += new EventHandler<Eto.Forms.KeyEventArgs>(OnSearchKeyDown);
-			searchComboBox.TextChanged += new EventHandler<EventArgs>(OnSearchTextChanged);
-			searchComboBox.TextInput += new EventHandler<Eto.Forms.TextInputEventArgs>(OnSearchTextInput);
-			searchComboBox.LostFocus += new EventHandler<EventArgs>(OnSearchLostFocus);
+				BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Font = new Eto.Drawing.Font(GmsManager.Base.StandardFontName, 10.0f);
+			BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.KeyDown += new EventHandler<Eto.Forms.KeyEventArgs>(OnSearchKeyDown);
+			BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.TextChanged += new EventHandler<EventArgs>(OnSearchTextChanged);
+			BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.TextInput += new EventHandler<Eto.Forms.TextInputEventArgs>(OnSearchTextInput);
+			BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.LostFocus += new EventHandler<EventArgs>(AddSearchTextToHistory);
 			searchLayout.Spacing = new Eto.Drawing.Size(1, 0);
-			searchLayout.Add(searchComboBox, 0, 0);
+			searchLayout.Add(BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN, 0, 0);
 			// Column 0 scales, so the search box absorbs extra width while the navigation buttons
 			// keep their size.
 			searchLayout.SetColumnScale(0, true);
@@ -162,8 +162,8 @@ namespace SearchTools
 			cancelButton.ButtonStyle = Eto.Forms.FlatStyle.Flat;
 			cancelButton.BackgroundColor = Eto.Drawing.SystemColors.ControlLight;
 			cancelButton.MouseOverColor = Eto.Drawing.SystemColors.Control;
-			previousButton = AddToggleButton(buttonFactory, navLayout, 1, ref navColumn, rowHeight - 1, rowHeight - 1, "Previous", "Previous (Shift + F3)", false, new EventHandler<EventArgs>(OnSearchOptionChanged));
-			nextButton = AddToggleButton(buttonFactory, navLayout, 1, ref navColumn, rowHeight - 1, rowHeight - 1, "Next", "Next (F3)", true, new EventHandler<EventArgs>(OnSearchOptionChanged));
+			OBJLBFHMOHBMMCBILJNGHCGKGGGIPGPEOJJC = AddToggleButton(buttonFactory, navLayout, 1, ref navColumn, rowHeight - 1, rowHeight - 1, "Previous", "Previous (Shift + F3)", false, new EventHandler<EventArgs>(OnSearchOptionChanged));
+			JKHKLHAJBMBCEAADNJGNBKCBFFIHCPEEBLBH = AddToggleButton(buttonFactory, navLayout, 1, ref navColumn, rowHeight - 1, rowHeight - 1, "Next", "Next (F3)", true, new EventHandler<EventArgs>(OnSearchOptionChanged));
 
 			mainLayout = new Eto.Forms.TableLayout(1, 2);
 			switch (GmsManager.Base.FileSystem)
@@ -201,9 +201,9 @@ namespace SearchTools
 			// the panel is sized to the layout explicitly.
 			if (searchOnly)
 			{
-				GmsManager.ThreadingExtensions.AddControlSync(searchPanel, mainLayout);
+				GmsManager.ThreadingExtensions.AddControlSync(LFFOOMJMDJOBJAKLBLBIGLFKBBALGAFNAHFO, mainLayout);
 				if (GmsManager.Base.FileSystem == GmsManager.FileSystemEnum.OS)
-					searchPanel.Size = mainLayout.Size;
+					LFFOOMJMDJOBJAKLBLBIGLFKBBALGAFNAHFO.Size = mainLayout.Size;
 				return;
 			}
 
@@ -216,36 +216,36 @@ namespace SearchTools
 			// Off Linux the replace box matches the search box's actual width; on Linux it keeps
 			// the computed scaled width.
 			if (GmsManager.Base.FileSystem != GmsManager.FileSystemEnum.Linux)
-				comboWidth = searchComboBox.Width;
-			replaceComboBox = new Eto.Forms.ComboBox() { Width = comboWidth, BackgroundColor = Eto.Drawing.Colors.White };
+				comboWidth = BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Width;
+			ALFGGOKKEJPPCGDFIEEKOLOBNEPKLBDEHJLP = new Eto.Forms.ComboBox() { Width = comboWidth, BackgroundColor = Eto.Drawing.Colors.White };
 			if (GmsManager.Base.FileSystem == GmsManager.FileSystemEnum.OS)
-				replaceComboBox.Height = rowHeight;
-			replaceComboBox.TextInput += new EventHandler<Eto.Forms.TextInputEventArgs>(OnReplaceTextInput);
-			replaceComboBox.KeyDown += new EventHandler<Eto.Forms.KeyEventArgs>(OnReplaceKeyDown);
-			replaceComboBox.LostFocus += new EventHandler<EventArgs>(OnReplaceLostFocus);
-			replaceComboBox.Font = searchComboBox.Font;
+				ALFGGOKKEJPPCGDFIEEKOLOBNEPKLBDEHJLP.Height = rowHeight;
+			ALFGGOKKEJPPCGDFIEEKOLOBNEPKLBDEHJLP.TextInput += new EventHandler<Eto.Forms.TextInputEventArgs>(OnReplaceTextInput);
+			ALFGGOKKEJPPCGDFIEEKOLOBNEPKLBDEHJLP.KeyDown += new EventHandler<Eto.Forms.KeyEventArgs>(OnReplaceKeyDown);
+			ALFGGOKKEJPPCGDFIEEKOLOBNEPKLBDEHJLP.LostFocus += new EventHandler<EventArgs>(AddReplaceTextToHistory);
+			ALFGGOKKEJPPCGDFIEEKOLOBNEPKLBDEHJLP.Font = BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Font;
 			// The two replace buttons each take half the combo width, so together they span the
 			// replace box.
-			replaceNextButton = new FlatButtons.FlatButton() { Caption = "Replace Next", Size = new Eto.Drawing.Size(comboWidth / 2, rowHeight), BackgroundColor = Eto.Drawing.SystemColors.ControlLight, Font = new Eto.Drawing.Font(GmsManager.Base.StandardFontName, 8.0f) };
-			replaceNextButton.Clicked += new EventHandler<EventArgs>(OnReplaceNextClicked);
-			replaceAllButton = new FlatButtons.FlatButton() { Caption = "Replace All", Height = rowHeight, Width = comboWidth / 2, BackgroundColor = Eto.Drawing.SystemColors.ControlLight };
-			replaceAllButton.Font = new Eto.Drawing.Font(GmsManager.Base.StandardFontName, 8.0f);
-			replaceAllButton.Clicked += new EventHandler<EventArgs>(OnReplaceAllClicked);
+			LLMKLMHFEDKCHJECIHOMIIHFJMBHPJEKHKPI = new GmsManagerPrepare.FlatButton() { Caption = "Replace Next", Size = new Eto.Drawing.Size(comboWidth / 2, rowHeight), BackgroundColor = Eto.Drawing.SystemColors.ControlLight, Font = new Eto.Drawing.Font(GmsManager.Base.StandardFontName, 8.0f) };
+			LLMKLMHFEDKCHJECIHOMIIHFJMBHPJEKHKPI.Clicked += new EventHandler<EventArgs>(ReplaceNextRegExOrPlainText);
+			INLMDPAKPEMPHCKOCJADCOKIIONLCCOBKFEK = new GmsManagerPrepare.FlatButton() { Caption = "Replace All", Height = rowHeight, Width = comboWidth / 2, BackgroundColor = Eto.Drawing.SystemColors.ControlLight };
+			INLMDPAKPEMPHCKOCJADCOKIIONLCCOBKFEK.Font = new Eto.Drawing.Font(GmsManager.Base.StandardFontName, 8.0f);
+			INLMDPAKPEMPHCKOCJADCOKIIONLCCOBKFEK.Clicked += new EventHandler<EventArgs>(ODHLGDINILBHOIPDFAJPBLNHLGJPLFJEGJMN);
 			replaceButtons = new Eto.Forms.TableLayout(2, 1);
-			replaceButtons.Add(replaceNextButton, 0, 0);
-			replaceButtons.Add(replaceAllButton, 1, 0);
+			replaceButtons.Add(LLMKLMHFEDKCHJECIHOMIIHFJMBHPJEKHKPI, 0, 0);
+			replaceButtons.Add(INLMDPAKPEMPHCKOCJADCOKIIONLCCOBKFEK, 1, 0);
 			replaceLayout.Add(replaceButtons, 0, 0);
-			replaceLayout.Add(replaceComboBox, 0, 1);
+			replaceLayout.Add(ALFGGOKKEJPPCGDFIEEKOLOBNEPKLBDEHJLP, 0, 1);
 
 			searchReplaceLayout = new Eto.Forms.TableLayout(2, 1);
 			searchReplaceLayout.BackgroundColor = Eto.Drawing.SystemColors.ControlLight;
 			searchReplaceLayout.Spacing = new Eto.Drawing.Size(2, 0);
 			// The search-and-replace layout is attached before mainLayout is added to it; the
 			// replace layout is built but not added here, only kept in replaceLayout.
-			GmsManager.ThreadingExtensions.AddControlSync(searchPanel, searchReplaceLayout);
+			GmsManager.ThreadingExtensions.AddControlSync(LFFOOMJMDJOBJAKLBLBIGLFKBBALGAFNAHFO, searchReplaceLayout);
 			searchReplaceLayout.Add(mainLayout, 0, 0);
 			if (GmsManager.Base.FileSystem == GmsManager.FileSystemEnum.OS)
-				searchPanel.Size = searchReplaceLayout.Size;
+				LFFOOMJMDJOBJAKLBLBIGLFKBBALGAFNAHFO.Size = searchReplaceLayout.Size;
 		}
 	}
 }

@@ -73,5 +73,13 @@ namespace VALDAREN
         internal bool LBPILLJLDNPNNAFEEOLNMGIFGEEGGMEODBLF;
 
         #endregion
+
+        // Reports a failure of one painting step and hands its error code back to the caller.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private int JNLIBPPBFGDAGJDNLAOKEFFEBALCJPHFPHKD(System.Exception exception, int code)
+        {
+            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error " + code, GmsManager.Severity.Normal, false);
+            return code;
+        }
     }
 }

@@ -6,9 +6,9 @@ using System.IO;
 using System.ComponentModel;
 using Eto.Forms;
 
-namespace GmsManager.Forms
+namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-    internal partial class MainForm : MainFormKlasse
+    internal partial class KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE : MainFormKlasse
     {
         /// <summary>
         /// Closing handler: closes the open project, cleans its working folder and may restart; any
@@ -69,9 +69,9 @@ namespace GmsManager.Forms
         /// entry, and the add entry is always last.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void UpdateLicenseFilesMenu(List<string> LicenceFiles, string currentLicenceFile, EventHandler<EventArgs> LicenceFileClick, EventHandler<EventArgs> EmpfangsFormStartenUndAktuellerFileAnpassenCall)
+        internal void CDHIIFPADOIPOACAAHPKIDKPCNANBMNMBCHH(List<string> LicenceFiles, string currentLicenceFile, EventHandler<EventArgs> LicenceFileClick, EventHandler<EventArgs> EmpfangsFormStartenUndAktuellerFileAnpassenCall)
         {
-            licenseFilesMenuItem.Items.Clear();
+            FKIEMHOLEECGNAKNKIEDHJEHBHBJOEMCJHLI.Items.Clear();
             if (LicenceFiles != null)
             {
                 string fileName;
@@ -84,15 +84,15 @@ namespace GmsManager.Forms
                     {
                         // Every license entry shares one click handler, so the handler has to tell
                         // files apart by the item's text, which is the full file string.
-                        licenseFilesMenuItem.Items.Add(new ButtonMenuItem(LicenceFileClick) { Text = fileName, Image = ImageAndFontBase.SymbolLeistenImages["Haekchen"] });
+                        FKIEMHOLEECGNAKNKIEDHJEHBHBJOEMCJHLI.Items.Add(new ButtonMenuItem(LicenceFileClick) { Text = fileName, Image = ImageAndFontBase.SymbolLeistenImages["Haekchen"] });
                     }
                     else
                     {
-                        licenseFilesMenuItem.Items.Add(new ButtonMenuItem(LicenceFileClick) { Text = fileName, Image = ImageAndFontBase.SymbolLeistenImages["NoHaekchen"] });
+                        FKIEMHOLEECGNAKNKIEDHJEHBHBJOEMCJHLI.Items.Add(new ButtonMenuItem(LicenceFileClick) { Text = fileName, Image = ImageAndFontBase.SymbolLeistenImages["NoHaekchen"] });
                     }
                 }
             }
-            licenseFilesMenuItem.Items.Add(new ButtonMenuItem(EmpfangsFormStartenUndAktuellerFileAnpassenCall) { Text = "Add license file...", Image = null });
+            FKIEMHOLEECGNAKNKIEDHJEHBHBJOEMCJHLI.Items.Add(new ButtonMenuItem(EmpfangsFormStartenUndAktuellerFileAnpassenCall) { Text = "Add license file...", Image = null });
         }
 
         /// <summary>
@@ -100,7 +100,7 @@ namespace GmsManager.Forms
         /// keep the list order, and the text is the path passed in.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void UpdateRecentProjectsMenu(List<string> LetzteProjektDateien, EventHandler<EventArgs> OpenProjectFromMenuSelected)
+        internal void CEGMADJMCCLGHDIBGECGEFMEIBFKNICKHAAE(List<string> LetzteProjektDateien, EventHandler<EventArgs> OpenProjectFromMenuSelected)
         {
             recentProjectsMenuItem.Items.Clear();
             if (LetzteProjektDateien != null)
@@ -116,8 +116,8 @@ namespace GmsManager.Forms
         }
 
         /// <summary>
-        /// Reapplies shortcut suffixes to the menu texts; call it only after CreateFileMenu and
-        /// CreateEditMenu, since it dereferences the items they assign.
+        /// Reapplies shortcut suffixes to the menu texts; call it only after FGLHJLKAJGJEMEDHNOIGOMGOPBJCLLOCMNCC and
+        /// BCBBGBNLFLOOHJFCOALEHJDEFJMHMNOBPLEG, since it dereferences the items they assign.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void UpdateKeyBindingTexts()
@@ -130,42 +130,42 @@ namespace GmsManager.Forms
             saveFileAsMenuItem.Text = "Save As..." + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.SaveFileAs);
             saveAllFilesMenuItem.Text = "Save All" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.SaveAllFiles);
             closeFileMenuItem.Text = "Close File" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.CloseTab);
-            undoMenuItem.Text = "Undo" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.Undo);
-            redoMenuItem.Text = "Redo" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.Redo);
+            MENCMNBEFCMBOEPFPBLMCBELFFABLHEFOKNC.Text = "Undo" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.Undo);
+            MGDANGBKCDDHBDAGHPCFDDEHHJMGFKFJKPPN.Text = "Redo" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.Redo);
             copyMenuItem.Text = "Copy" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.CopyContent);
             cutMenuItem.Text = "Cut" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.CutContent);
             pasteMenuItem.Text = "Paste" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.InsertContent);
-            runProjectMenuItem.Text = "Debug and run Project File" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.RunProject);
-            compileProjectMenuItem.Text = "Compile Project File" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.Compile);
-            stopProjectRunMenuItem.Text = "Stop" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.StopProjectRun);
+            MIBKDMOGMCNLDPPFNOEFMLEHPEKJANCBEJPD.Text = "Debug and run Project File" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.RunProject);
+            ODAOFDPIBOKIDNMADELGNEBGIGIOEJCFDPNE.Text = "Compile Project File" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.Compile);
+            CKELFBMFMHHHKEFAMIEFLLHADNGHLAILEDKK.Text = "Stop" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.StopProjectRun);
             // The GMS and GDX views share KeyEventRel values, so both menus show the same shortcut
             // for symbol list, bottom bar, formatting, tree view and search results.
-            gmsSymbolListMenuItem.Text = "List of symbols" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideSetParVar);
-            gmsBottomBarMenuItem.Text = "Bottom bar" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideBottomTab);
-            gmsFormattingMenuItem.Text = "Formatting" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideFormatting);
-            errorResultsMenuItem.Text = "Error results" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideGMSErrors);
-            searchBarOnTopMenuItem.Text = "Search bar (on the top)" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideGMSSearchBarOnTop);
-            gmsSearchResultsMenuItem.Text = "Search results" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideSearchResults);
-            gmsFileStructureMenuItem.Text = "File structure" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideTreeView);
-            gdxSymbolListMenuItem.Text = "List of symbols" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideSetParVar);
-            gdxBottomBarMenuItem.Text = "Bottom bar" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideBottomTab);
-            gdxFormattingMenuItem.Text = "Formatting" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideFormatting);
-            gdxStatisticsMenuItem.Text = "Statistics" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideGDXStatistics);
-            gdxSortingMenuItem.Text = "Sort Options" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideGDXSorting);
-            gdxCopyPasteMenuItem.Text = "Copy & Paste Options" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideGDXCopyPaste);
-            gdxShowHideMenuItem.Text = "Show & Hide Options" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideGDXShowHide);
-            gdxFileStructureMenuItem.Text = "File structure" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideTreeView);
-            gdxChartsMenuItem.Text = "Chart Options" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideGDXCharts);
-            gdxSearchResultsMenuItem.Text = "Search Results" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideSearchResults);
+            GCMFMKIFMKONMKDKLICIDMLBBOBJHPJEBPMN.Text = "List of symbols" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideSetParVar);
+            IBJFGMANPMNCNCAONJCDPIKDPNMLGCLDKJEK.Text = "Bottom bar" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideBottomTab);
+            IIHBOOKOHJDDGBHHICIGDHICOLDJCFPFHFHO.Text = "Formatting" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideFormatting);
+            OKFNGFKMCOHCEELOMDMNPKBDIGFODEAACHEH.Text = "Error results" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideGMSErrors);
+            DCCJFKMEGKKKHGNJNIMJFDJBGNCCHLEMJNFP.Text = "Search bar (on the top)" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideGMSSearchBarOnTop);
+            LGMJAHLFDBIIINNLCBELNPOGLOMOIGHNNAJH.Text = "Search results" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideSearchResults);
+            HFMCKJIKAAGBKNGMCCEPCEDIEPFHMIJOKACG.Text = "File structure" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideTreeView);
+            FJBAMDMIDHBLBBNKJKOOPFKGNEDCDNLEDLOH.Text = "List of symbols" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideSetParVar);
+            ANAHABDHJKINIDHKJHHKPEHGJOJPACNCNCEO.Text = "Bottom bar" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideBottomTab);
+            JIHOOMKKAOEEIPFFJLDJACDEDBMNPEPIPHFG.Text = "Formatting" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideFormatting);
+            NMGIANGBINPBDINAOHILBJFEBLICBGIJIFJH.Text = "Statistics" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideGDXStatistics);
+            JPGJCIMJCEGDGEPFHJOLGBCPBMMGJGAFNHCO.Text = "Sort Options" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideGDXSorting);
+            KPGGMLBGOJAPALMHOGGHFMEKGFMOIJOCDPLE.Text = "Copy & Paste Options" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideGDXCopyPaste);
+            HACBLFMOELKLBGFBJDPMDDFFLLLLLDJKDLHJ.Text = "Show & Hide Options" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideGDXShowHide);
+            AKLGCGHNKGCGEBNKAHLDGLOHGDHMGKHMHDOD.Text = "File structure" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideTreeView);
+            JGAOOCAAKJMLMHBNNCPBJFMLDLCNLCNCAPHE.Text = "Chart Options" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideGDXCharts);
+            JLHNKAHJOCOFLCOLDMGKEJIANKODDMNEDOLG.Text = "Search Results" + EmacsSpecifics.KeyBindingStringErstellen(KeyEventRelEnum.ShowHideSearchResults);
         }
 
         /// <summary>
         /// Builds the whole File menu and assigns the fields that UpdateKeyBindingTexts and the
-        /// update methods write to later; fileMenu is cleared first, so calling it again replaces
+        /// update methods write to later; KOCPJCCOPIMLMCJOKHILHNMNLLFIDDEHGKPL is cleared first, so calling it again replaces
         /// the old menu rather than appending.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void CreateFileMenu(List<string> LetzteProjektDateien, List<string> LicenceFiles, string currentLicenceFile, EventHandler<EventArgs> NewFileUnknown, EventHandler<EventArgs> ProjectSaveFile, EventHandler<EventArgs> ProjectSaveAsFile, EventHandler<EventArgs> ProjectSaveAllFiles, EventHandler<EventArgs> ProjectClose, EventHandler<EventArgs> CloseFileFromMenu, EventHandler<EventArgs> CloseAllFilesFromMenu, EventHandler<EventArgs> CloseAllGMSFilesFromMenu, EventHandler<EventArgs> CloseAllGDXFilesFromMenu, EventHandler<EventArgs> CloseAllFilesButCurrentFromMenu, EventHandler<EventArgs> FileOpenDialog, EventHandler<EventArgs> EmpfangsFormStartenUndAktuellerFileAnpassenCall, EventHandler<EventArgs> ChooseStandardSolvers, EventHandler<EventArgs> ChooseBratezaSystemFolderFile, EventHandler<EventArgs> ChooseFilesForSyntaxHighlighting, EventHandler<EventArgs> ChooseKeyBindings, EventHandler<EventArgs> ResetAllOptions, EventHandler<EventArgs> NewProjectFromMenu, EventHandler<EventArgs> OpenProjectFromMenuAuswahl, EventHandler<EventArgs> CloseGMSManager, EventHandler<EventArgs> OpenProjectFromMenuSelected, EventHandler<EventArgs> SaveImage)
+        internal void FGLHJLKAJGJEMEDHNOIGOMGOPBJCLLOCMNCC(List<string> LetzteProjektDateien, List<string> LicenceFiles, string currentLicenceFile, EventHandler<EventArgs> NewFileUnknown, EventHandler<EventArgs> ProjectSaveFile, EventHandler<EventArgs> ProjectSaveAsFile, EventHandler<EventArgs> ProjectSaveAllFiles, EventHandler<EventArgs> ProjectClose, EventHandler<EventArgs> CloseFileFromMenu, EventHandler<EventArgs> CloseAllFilesFromMenu, EventHandler<EventArgs> CloseAllGMSFilesFromMenu, EventHandler<EventArgs> CloseAllGDXFilesFromMenu, EventHandler<EventArgs> CloseAllFilesButCurrentFromMenu, EventHandler<EventArgs> FileOpenDialog, EventHandler<EventArgs> EmpfangsFormStartenUndAktuellerFileAnpassenCall, EventHandler<EventArgs> ChooseStandardSolvers, EventHandler<EventArgs> ChooseBratezaSystemFolderFile, EventHandler<EventArgs> ChooseFilesForSyntaxHighlighting, EventHandler<EventArgs> ChooseKeyBindings, EventHandler<EventArgs> ResetAllOptions, EventHandler<EventArgs> NewProjectFromMenu, EventHandler<EventArgs> OpenProjectFromMenuAuswahl, EventHandler<EventArgs> CloseGMSManager, EventHandler<EventArgs> OpenProjectFromMenuSelected, EventHandler<EventArgs> SaveImage)
         {
             Command newFileCommand = new Command(NewFileUnknown);
             newFileCommand.Image = ImageAndFontBase.SymbolLeistenImages["NewDocument"];
@@ -183,9 +183,9 @@ namespace GmsManager.Forms
             closeAllFilesButCurrentMenuItem = new ButtonMenuItem(CloseAllFilesButCurrentFromMenu) { Text = "Close All Files but current", Image = null };
             ButtonMenuItem optionsMenuItem = new ButtonMenuItem { Text = "Options..." };
             ButtonMenuItem showWelcomeMenuItem = new ButtonMenuItem(EmpfangsFormStartenUndAktuellerFileAnpassenCall) { Text = "Show Welcome Window", Image = null };
-            // Created without items; UpdateLicenseFilesMenu fills it, and this method never calls
+            // Created without items; CDHIIFPADOIPOACAAHPKIDKPCNANBMNMBCHH fills it, and this method never calls
             // it, so the submenu stays empty until that is done elsewhere.
-            licenseFilesMenuItem = new ButtonMenuItem { Text = "Choose License Files..." };
+            FKIEMHOLEECGNAKNKIEDHJEHBHBJOEMCJHLI = new ButtonMenuItem { Text = "Choose License Files..." };
             ButtonMenuItem standardSolversMenuItem = new ButtonMenuItem(ChooseStandardSolvers) { Text = "Choose Standard Solvers...", Image = null };
             ButtonMenuItem bratezaSystemFolderMenuItem = new ButtonMenuItem(ChooseBratezaSystemFolderFile) { Text = "Choose BRATEZA system folder and file manually...", Image = null };
             ButtonMenuItem syntaxHighlightingMenuItem = new ButtonMenuItem(ChooseFilesForSyntaxHighlighting) { Text = "Choose files for syntax highlighting...", Image = null };
@@ -196,37 +196,37 @@ namespace GmsManager.Forms
             // Filled right away at the end of this method from LetzteProjektDateien.
             recentProjectsMenuItem = new ButtonMenuItem { Text = "Recent Projects" };
             ButtonMenuItem closeProjectMenuItem = new ButtonMenuItem(ProjectClose) { Text = "Close Project", Image = null };
-            optionsMenuItem.Items.AddRange(new MenuItem[] { showWelcomeMenuItem, licenseFilesMenuItem, syntaxHighlightingMenuItem, keyBindingsMenuItem, new SeparatorMenuItem(), standardSolversMenuItem, bratezaSystemFolderMenuItem, new SeparatorMenuItem(), resetOptionsMenuItem });
+            optionsMenuItem.Items.AddRange(new MenuItem[] { showWelcomeMenuItem, FKIEMHOLEECGNAKNKIEDHJEHBHBJOEMCJHLI, syntaxHighlightingMenuItem, keyBindingsMenuItem, new SeparatorMenuItem(), standardSolversMenuItem, bratezaSystemFolderMenuItem, new SeparatorMenuItem(), resetOptionsMenuItem });
             closeAllMenuItem.Items.AddRange(new ButtonMenuItem[] { closeAllFilesMenuItem, closeAllGmsFilesMenuItem, closeAllGdxFilesMenuItem, closeAllFilesButCurrentMenuItem });
             // Wrapping CloseGMSManager.Invoke needs a non-null handler here; a null one throws at
             // this point rather than on click.
             ButtonMenuItem closeApplicationMenuItem = new ButtonMenuItem(new EventHandler<EventArgs>(CloseGMSManager.Invoke)) { Text = "Close GMS-Manager", Image = null };
-            fileMenu.Items.Clear();
-            fileMenu.Items.AddRange(new MenuItem[] { newFileMenuItem, openFileMenuItem, saveFileMenuItem, saveFileAsMenuItem, saveAllFilesMenuItem,
+            KOCPJCCOPIMLMCJOKHILHNMNLLFIDDEHGKPL.Items.Clear();
+            KOCPJCCOPIMLMCJOKHILHNMNLLFIDDEHGKPL.Items.AddRange(new MenuItem[] { newFileMenuItem, openFileMenuItem, saveFileMenuItem, saveFileAsMenuItem, saveAllFilesMenuItem,
             new SeparatorMenuItem(), closeFileMenuItem, closeAllMenuItem, optionsMenuItem, new SeparatorMenuItem(), newProjectMenuItem, openProjectMenuItem, recentProjectsMenuItem, closeProjectMenuItem, new SeparatorMenuItem(), closeApplicationMenuItem });
             // Must run after recentProjectsMenuItem is assigned above, since it clears and fills
             // that field.
-            UpdateRecentProjectsMenu(LetzteProjektDateien, OpenProjectFromMenuSelected);
+            CEGMADJMCCLGHDIBGECGEFMEIBFKNICKHAAE(LetzteProjektDateien, OpenProjectFromMenuSelected);
         }
 
 
         /// <summary>
-        /// Adds to editMenu without clearing it first, so a second call would repeat the items; it
+        /// Adds to GFHKJANIIDHIJFEBMGKMMBFPCNIIMNHANMPK without clearing it first, so a second call would repeat the items; it
         /// also assigns the item fields that UpdateKeyBindingTexts needs.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void CreateEditMenu(EventHandler<EventArgs> UndoClick, EventHandler<EventArgs> RedoClick, EventHandler<EventArgs> CopyText, EventHandler<EventArgs> CutText, EventHandler<EventArgs> PasteText)
+        internal void BCBBGBNLFLOOHJFCOALEHJDEFJMHMNOBPLEG(EventHandler<EventArgs> UndoClick, EventHandler<EventArgs> RedoClick, EventHandler<EventArgs> CopyText, EventHandler<EventArgs> CutText, EventHandler<EventArgs> PasteText)
         {
             // Undo and redo start disabled until there is something to undo or redo; their labels
             // have a fixed shortcut until UpdateKeyBindingTexts replaces it.
-            undoMenuItem = new ButtonMenuItem(UndoClick) { Text = "Undo (Ctrl + Z)", Image = ImageAndFontBase.SymbolLeistenImages["Edit_Undo"] };
-            undoMenuItem.Enabled = false;
-            redoMenuItem = new ButtonMenuItem(RedoClick) { Text = "Redo (Ctrl + Shift + Z)", Image = ImageAndFontBase.SymbolLeistenImages["Edit_Redo"] };
-            redoMenuItem.Enabled = false;
+            MENCMNBEFCMBOEPFPBLMCBELFFABLHEFOKNC = new ButtonMenuItem(UndoClick) { Text = "Undo (Ctrl + Z)", Image = ImageAndFontBase.SymbolLeistenImages["Edit_Undo"] };
+            MENCMNBEFCMBOEPFPBLMCBELFFABLHEFOKNC.Enabled = false;
+            MGDANGBKCDDHBDAGHPCFDDEHHJMGFKFJKPPN = new ButtonMenuItem(RedoClick) { Text = "Redo (Ctrl + Shift + Z)", Image = ImageAndFontBase.SymbolLeistenImages["Edit_Redo"] };
+            MGDANGBKCDDHBDAGHPCFDDEHHJMGFKFJKPPN.Enabled = false;
             copyMenuItem = new ButtonMenuItem(CopyText) { Text = "Copy", Image = ImageAndFontBase.ToolTipImages["Copy"] };
             cutMenuItem = new ButtonMenuItem(CutText) { Text = "Cut", Image = ImageAndFontBase.ToolTipImages["Cut"] };
             pasteMenuItem = new ButtonMenuItem(PasteText) { Text = "Paste", Image = ImageAndFontBase.ToolTipImages["Paste"] };
-            editMenu.Items.AddRange(new ButtonMenuItem[] { undoMenuItem, redoMenuItem, copyMenuItem, cutMenuItem, pasteMenuItem });
+            GFHKJANIIDHIJFEBMGKMMBFPCNIIMNHANMPK.Items.AddRange(new ButtonMenuItem[] { MENCMNBEFCMBOEPFPBLMCBELFFABLHEFOKNC, MGDANGBKCDDHBDAGHPCFDDEHHJMGFKFJKPPN, copyMenuItem, cutMenuItem, pasteMenuItem });
         }
 
 
