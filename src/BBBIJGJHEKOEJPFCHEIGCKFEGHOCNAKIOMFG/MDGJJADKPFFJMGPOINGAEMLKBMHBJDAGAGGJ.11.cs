@@ -100,6 +100,25 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
         {
             return dokument;
         }
+        /// <summary>
+        /// What the document prepared for the last paint: line numbers with their level, the
+        /// lines, their syntax and error formats; the copies below are what the painter draws.
+        /// </summary>
+        internal int[] KJOHBEGKBGPCBCIMMKAIGBBLEADBNBMAICBF;
+        internal List<string> INLKKJEFBPMNKHMFFOFDGAIHOFAIIPCJINNO;
+        internal StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] EBJPKMNOCFOHFDIFHBEHFIBPGJGBNHJIGKLH;
+        internal StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] FEPCOHGGBNAFGBJAJPBKFCMBCMLEENOMONIH;
+        internal StaticCpForProGui.RangeList<FixedNormalErrorType>[] DJJPEFLMCLIEDMNEFFPNCFFFHDPIENAOLOJA;
+        internal int[] MFLFOFAAEAMMIHHFGAKCPACNKIKMGDBMMKHC;
+        internal List<string> EKFNHKAELKKHNGEIFKEMDBOKOJLNJELHFAPJ;
+        internal StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] OAEPPHOIONBFMCJIFJPHHCLLEJDIOJHCDKCH;
+        internal StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] DLFPEGAMAJJKMGKCKCKANGMOHHLBABFONBOL;
+        internal StaticCpForProGui.RangeList<FixedNormalErrorType>[] CPJLMFBNIGLHBFLBIDGLDKEJDOPKNCMKECEP;
+        /// <summary>Paint preparations running.</summary>
+        internal int NLDLONLEBDFPKDAJBBEPPEDFAALBHLHDLKPB;
+        /// <summary>The document's reserved words of the last paint.</summary>
+        internal string EDMECJPBALIMPAOCEJDEKJDLEHFLDCAOCNJA;
+
         /// <summary>Text line of every screen row, top to bottom.</summary>
         internal int[] JAHFKGEBBLNFBEOGPLLAJICLCLKBMCNCGEEF;
 

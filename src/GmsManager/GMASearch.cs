@@ -3,13 +3,14 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
-using System.Windows;
-using GmsManagerApp.Fenster;
-namespace GmsManager
+
+
+namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 {
     using System.ComponentModel;
+    using GmsManager;
     
-    internal partial class GMASearch : Base
+    internal partial class FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI : GmsManager.Base
     {
         #region Search
 
@@ -18,7 +19,7 @@ namespace GmsManager
         /// DieErsteSuchWortMarkierungStehtinZeile to the first line after the area the hit covers.
         /// The caller passes its loop index by ref, so the callee may move on to later hits.
         /// </summary>
-        private void SuchKlammerAuswertung(GmsEditor.GmsTextBox GMTB, CommentsStruct AlleZeilenVorkommenVonKommentarenKlasse, ref List<CodeFoldingPositionStruct> CodeFoldingPositionStructList, ref int DieErsteSuchWortMarkierungStehtinZeile, List<LstFileSuchWortStartEndeZeileNummerKlasse> LstFileSuchWortStartEndeZeileNummerListe, ref int SuchWortPositionenListeNummer, ref Boolean DieAktuelleZeileIstEineSuchKlammer)
+        private void SuchKlammerAuswertung(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA GMTB, CommentsStruct AlleZeilenVorkommenVonKommentarenKlasse, ref List<CodeFoldingPositionStruct> CodeFoldingPositionStructList, ref int DieErsteSuchWortMarkierungStehtinZeile, List<LstFileSuchWortStartEndeZeileNummerKlasse> LstFileSuchWortStartEndeZeileNummerListe, ref int SuchWortPositionenListeNummer, ref Boolean DieAktuelleZeileIstEineSuchKlammer)
         {
             var key = LstFileSuchWortStartEndeZeileNummerListe[SuchWortPositionenListeNummer];
             int Oldendindex = DieErsteSuchWortMarkierungStehtinZeile;
@@ -29,10 +30,10 @@ namespace GmsManager
 
             // Declarations have their own folding rules. The flag is cleared so that later folds
             // are not anchored at line 0.
-            if (SuchWortIstDeklaration(GMTB, key.SuchWortZeile, key.SuchWortPositionenStart.ToArray(), out Deklarationen, out DeklarationsInformationen))
+            if (DIDJOJOMCLBDBFLBKABJADMLKLIIFGOGLCIH(GMTB, key.SuchWortZeile, key.SuchWortPositionenStart.ToArray(), out Deklarationen, out DeklarationsInformationen))
             {
                 DieAktuelleZeileIstEineSuchKlammer = false;
-                DeklarationsSuchKlammerAuswertung(GMTB, AlleZeilenVorkommenVonKommentarenKlasse, ref CodeFoldingPositionStructList, ref DieErsteSuchWortMarkierungStehtinZeile, LstFileSuchWortStartEndeZeileNummerListe, Deklarationen, DeklarationsInformationen, ref SuchWortPositionenListeNummer, ref DieAktuelleZeileIstEineSuchKlammer);
+                ProcessSystemDeclarations(GMTB, AlleZeilenVorkommenVonKommentarenKlasse, ref CodeFoldingPositionStructList, ref DieErsteSuchWortMarkierungStehtinZeile, LstFileSuchWortStartEndeZeileNummerListe, Deklarationen, DeklarationsInformationen, ref SuchWortPositionenListeNummer, ref DieAktuelleZeileIstEineSuchKlammer);
                 return;
             }
 
@@ -42,7 +43,7 @@ namespace GmsManager
             {
                 if (DieErsteSuchWortMarkierungStehtinZeile == 0 || key.SuchWortZeile == DieErsteSuchWortMarkierungStehtinZeile)
                 {
-                    if (Addtoliste_Or_Newcodefolding(GMTB, AlleZeilenVorkommenVonKommentarenKlasse, ref CodeFoldingPositionStructList, ref DieErsteSuchWortMarkierungStehtinZeile, key, ref Oldendindex, ref endindex, ref DieAktuelleZeileIstEineSuchKlammer))
+                    if (TryFindBlockAtMarker(GMTB, AlleZeilenVorkommenVonKommentarenKlasse, ref CodeFoldingPositionStructList, ref DieErsteSuchWortMarkierungStehtinZeile, key, ref Oldendindex, ref endindex, ref DieAktuelleZeileIstEineSuchKlammer))
                     {
                         DieErsteSuchWortMarkierungStehtinZeile = endindex + 1;
                     }
@@ -57,9 +58,9 @@ namespace GmsManager
             int tmpSuchWortzeile = key.SuchWortZeile;
             int[] tmpsuchwortstart = key.SuchWortPositionenStart.ToArray();
 
-            if(!Addtoliste_Or_Newcodefolding(GMTB, AlleZeilenVorkommenVonKommentarenKlasse, ref CodeFoldingPositionStructList, ref DieErsteSuchWortMarkierungStehtinZeile, key, ref Oldendindex, ref endindex, ref DieAktuelleZeileIstEineSuchKlammer))
+            if(!TryFindBlockAtMarker(GMTB, AlleZeilenVorkommenVonKommentarenKlasse, ref CodeFoldingPositionStructList, ref DieErsteSuchWortMarkierungStehtinZeile, key, ref Oldendindex, ref endindex, ref DieAktuelleZeileIstEineSuchKlammer))
             {
-                ZeileabSuchWortMarkierungErkennen(GMTB, AlleZeilenVorkommenVonKommentarenKlasse, ref CodeFoldingPositionStructList, tmpSuchWortzeile, tmpsuchwortstart, ref DieErsteSuchWortMarkierungStehtinZeile, ref Oldendindex, out endindex, ref DieAktuelleZeileIstEineSuchKlammer);
+                FindBlockBounds(GMTB, AlleZeilenVorkommenVonKommentarenKlasse, ref CodeFoldingPositionStructList, tmpSuchWortzeile, tmpsuchwortstart, ref DieErsteSuchWortMarkierungStehtinZeile, ref Oldendindex, out endindex, ref DieAktuelleZeileIstEineSuchKlammer);
             }
 
             // When the hit lies at or before the start line, no fold is needed in front of it. The
@@ -91,31 +92,31 @@ namespace GmsManager
             DieErsteSuchWortMarkierungStehtinZeile = endindex + 1;
         }
 
-        internal void DurchsucheMarkiertesWort(String Currentfilename, Boolean IShighlight)
+        internal void CFJFBOOBOIFNIBIAGKHBMLOKBLOAFBKFFMMK(String Currentfilename, Boolean IShighlight)
         {
-            if (!MainWindow.OffeneTextBoxen.ContainsKey(Currentfilename))
+            if (!LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(Currentfilename))
             {
                 return;
             }
 
-            GmsEditor.GmsTextBox aktuelesErgebnis = MainWindow.OffeneTextBoxen[Currentfilename];
+            IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA aktuelesErgebnis = LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[Currentfilename];
             Boolean HatteMarkierungen = aktuelesErgebnis.SuchKlammern.Markierungen.Count > 0;
             Boolean DieAktuelleZeileIstEineSuchKlammer = true;
 
             List<CodeFoldingPositionStruct> CodeFoldingPositionStructList = new List<CodeFoldingPositionStruct>();
 
-            if (SuchWortPositionenProDatei != null
-                && SuchWortPositionenProDatei.Count > 0
-                && SuchWortPositionenProDatei.ContainsKey(Currentfilename)
-                && SuchWortPositionenProDatei[Currentfilename].Count > 0
+            if (LAKGEIKPHFMFMAJBFOBDPMMICCMGHPOADNAM != null
+                && LAKGEIKPHFMFMAJBFOBDPMMICCMGHPOADNAM.Count > 0
+                && LAKGEIKPHFMFMAJBFOBDPMMICCMGHPOADNAM.ContainsKey(Currentfilename)
+                && LAKGEIKPHFMFMAJBFOBDPMMICCMGHPOADNAM[Currentfilename].Count > 0
                 && GmsManager.BaseUni.SteuerungsDateiInformationen.SearchFoldingAktivTrue)
             {
-                var LstSuchWort = SuchWortPositionenProDatei[Currentfilename];
+                var LstSuchWort = LAKGEIKPHFMFMAJBFOBDPMMICCMGHPOADNAM[Currentfilename];
 
                 CommentsStruct Komments;
-                if (MainWindow.DateiInformationen.ContainsKey(aktuelesErgebnis.DateiSchluessel))
+                if (aktuelesErgebnis.OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF() != null)
                 {
-                    Komments = MainWindow.DateiInformationen[aktuelesErgebnis.DateiSchluessel].Kommentare;
+                    Komments = aktuelesErgebnis.OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF().DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO;
                 }
                 else
                 {
@@ -161,43 +162,43 @@ namespace GmsManager
                 // Folds the rest of the file after the last hit, but only if some hit moved the
                 // start line and lines remain below it. The start never lies before the line after
                 // the last hit.
-                if (ZeileMitSuchKlammer < aktuelesErgebnis.Zeilen.Count - 1 && ZeileMitSuchKlammer > 0)
+                if (ZeileMitSuchKlammer < aktuelesErgebnis.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count - 1 && ZeileMitSuchKlammer > 0)
                 {
                     if (LstSuchWort.Count > 0)
                     {
                         ZeileMitSuchKlammer = GmsManager.MathBase.Max(ZeileMitSuchKlammer, LstSuchWort[LstSuchWort.Count - 1].SuchWortZeile + 1);
                     }
 
-                    if (ZeileMitSuchKlammer < aktuelesErgebnis.Zeilen.Count - 1 && ZeileMitSuchKlammer > 0)
+                    if (ZeileMitSuchKlammer < aktuelesErgebnis.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count - 1 && ZeileMitSuchKlammer > 0)
                     {
-                        CodeFoldingPositionStructList.Add(new CodeFoldingPositionStruct(CodeFoldingType.SearchShrink, ZeileMitSuchKlammer, aktuelesErgebnis.Zeilen.Count - 1));
+                        CodeFoldingPositionStructList.Add(new CodeFoldingPositionStruct(CodeFoldingType.SearchShrink, ZeileMitSuchKlammer, aktuelesErgebnis.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count - 1));
                     }
                 }
             }
 
             // The list is assigned even when empty, so turning search folding off or having no
             // hits removes the old folds.
-            MainWindow.OffeneTextBoxen[Currentfilename].SuchKlammern.CodeFoldings = CodeFoldingPositionStructList;
+            LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[Currentfilename].DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD = CodeFoldingPositionStructList;
 
-            aktuelesErgebnis.NeuZeichnen(true);
+            aktuelesErgebnis.MFFMPLJFFNFAAFNDGFAJDIFPIEIPPLKKIOOL(true);
 
             // The scroll position is reset to the top after folding. This applies only while the
             // scroll line is below the maximum after redrawing.
-            if (aktuelesErgebnis.ScrollZeile < aktuelesErgebnis.MaximaleScrollZeile())
+            if (aktuelesErgebnis.IMBPKGPEOIOBMEIBLPBHCHHLOHGFECFFDEPM < aktuelesErgebnis.MaximaleScrollZeile())
             {
                 aktuelesErgebnis.ScrollPosition = 0;
             }
 
             int AuswahlZeile, AuswahlEndZeile, AuswahlStart, AuswahlEnde;
-            aktuelesErgebnis.AuswahlErmitteln(aktuelesErgebnis.HatAuswahl() || aktuelesErgebnis.IstMehrfachAuswahl, out AuswahlZeile, out AuswahlEndZeile, out AuswahlStart, out AuswahlEnde);
+            aktuelesErgebnis.OIONAHDHNBFICAOPCKABMFGAJHNDMMFOCLLF(aktuelesErgebnis.FCDHFEOJMBADPKNNEOEMAKEDOKBNNDIPNCFJ() || aktuelesErgebnis.ECFMMDFDKDPHIDCOOAFFHJOKPFFMNLNKPKBO, out AuswahlZeile, out AuswahlEndZeile, out AuswahlStart, out AuswahlEnde);
 
             string MarkiertesWort = "";
 
             // The word is re-marked only when marks existed before or exist now.
-            if (aktuelesErgebnis.CaretZeile < aktuelesErgebnis.Zeilen.Count
+            if (aktuelesErgebnis.GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA < aktuelesErgebnis.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count
                 && (HatteMarkierungen || aktuelesErgebnis.SuchKlammern.Markierungen.Count > 0))
             {
-                string ZeilenText = aktuelesErgebnis.Zeilen[AuswahlZeile];
+                string ZeilenText = aktuelesErgebnis.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[AuswahlZeile];
                 // Clamped so that a selection reaching the end of the line does not overrun the
                 // string.
                 if (AuswahlEnde < ZeilenText.Length)
@@ -209,12 +210,12 @@ namespace GmsManager
                     MarkiertesWort = ZeilenText.Substring(AuswahlStart);
                 }
 
-                aktuelesErgebnis.WortMarkieren(aktuelesErgebnis.CaretZeile, AuswahlStart, AuswahlEnde - AuswahlStart, MarkiertesWort, IShighlight, true, false);
+                aktuelesErgebnis.WortMarkieren(aktuelesErgebnis.GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA, AuswahlStart, AuswahlEnde - AuswahlStart, MarkiertesWort, IShighlight, true, false);
             }
 
-            MainWindow.OffeneTextBoxen[Currentfilename] = aktuelesErgebnis;
+            LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[Currentfilename] = aktuelesErgebnis;
             // The timer is started again after every evaluation.
-            MainWindow.OffeneTextBoxen[Currentfilename].SuchKlammern.Zeitgeber.Enabled = true;
+            LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[Currentfilename].DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.PCLNCAPNCBDAPDEKMAAGNFKLBECEGEDEBJNG.Enabled = true;
         }
 
         private SuchKonfiguration.Einstellungen SuchEinstellungen
@@ -229,7 +230,7 @@ namespace GmsManager
         /// Here the tooltip separator " \t " and the row separator " / " are both 3 chars long. A
         /// row therefore has the same length in both texts plus the trailing "\n".
         /// </summary>
-        private Boolean GDXsSondersearchResult(Hintergrund.SuchBackgroundWorker BackGroundWorker, ref DoWorkEventArgs B, List<string> AlleStarKeysString, int[] SignprovodersLength, Int32 CGETyp, int[][] Combisearch, out string[] SearchStringsFortheReplaceData, out string SignWithListcombination, out List<int> ZeileColList)
+        private Boolean JGPCBGLHFIKDILIFHPCEPELLLNFEHLFJJNDI(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH BackGroundWorker, ref DoWorkEventArgs B, List<string> AlleStarKeysString, int[] SignprovodersLength, Int32 CGETyp, int[][] Combisearch, out string[] SearchStringsFortheReplaceData, out string SignWithListcombination, out List<int> ZeileColList)
         {
             SearchStringsFortheReplaceData = new string[Combisearch[0].Length];
 
@@ -283,7 +284,7 @@ namespace GmsManager
         /// with " / " (3 chars). Offsets into the tooltip text must therefore be rebuilt from the
         /// row text lengths.
         /// </summary>
-        private Boolean GDXsMainsearchResult(Hintergrund.SuchBackgroundWorker BackGroundWorker, ref DoWorkEventArgs B, string[][] Combi, out string[] SearchStringsFortheReplaceData, out string SignWithListcombination, out List<int> ZeileColList)
+        private Boolean HHDPEFOOOAADIDGCILNIHDCBKGAGPBIKDFBK(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH BackGroundWorker, ref DoWorkEventArgs B, string[][] Combi, out string[] SearchStringsFortheReplaceData, out string SignWithListcombination, out List<int> ZeileColList)
         {
             StringBuilder TooltipStringbilder = new StringBuilder();
 
@@ -336,17 +337,17 @@ namespace GmsManager
         }
 
 
-        private Boolean GDXsIDSearchResult(Hintergrund.SuchBackgroundWorker BackGroundWorker, ref DoWorkEventArgs B, string curElemntFilename, string SignWithListcombination, string[] SearchStringsFortheReplaceData, List<int> AnzahlZeichenKumuliert, int ErsteZeile, int WertIndex)
+        private Boolean DBPCNBEKLIJGIFMCGPOJFCAJKMMBDBPFPOFP(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH BackGroundWorker, ref DoWorkEventArgs B, string curElemntFilename, string SignWithListcombination, string[] SearchStringsFortheReplaceData, List<int> AnzahlZeichenKumuliert, int ErsteZeile, int WertIndex)
         {
             // This overload passes an empty id string and no symbol names.
-            return GDXsIDSearchResult(BackGroundWorker, ref B, "", curElemntFilename, SignWithListcombination, SearchStringsFortheReplaceData, (string[])null, AnzahlZeichenKumuliert, ErsteZeile, WertIndex);
+            return DBPCNBEKLIJGIFMCGPOJFCAJKMMBDBPFPOFP(BackGroundWorker, ref B, "", curElemntFilename, SignWithListcombination, SearchStringsFortheReplaceData, (string[])null, AnzahlZeichenKumuliert, ErsteZeile, WertIndex);
         }
         /// <summary>
         /// Scans the flattened tooltip text for every occurrence of SuchWort and maps each hit back
         /// to its row through the cumulative row starts. AnzahlZeichenKumuliert must hold one start
         /// per row, in ascending order, matching SignWithListcombination.
         /// </summary>
-        private Boolean GDXsIDSearchResult(Hintergrund.SuchBackgroundWorker BackGroundWorker, ref DoWorkEventArgs B, string curElemIdstring, string curElemntFilename, string SignWithListcombination, string[] SearchStringsFortheReplaceData, string[] GDXSymbolname, List<int> AnzahlZeichenKumuliert, int ErsteZeile, int WertIndex)
+        private Boolean DBPCNBEKLIJGIFMCGPOJFCAJKMMBDBPFPOFP(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH BackGroundWorker, ref DoWorkEventArgs B, string curElemIdstring, string curElemntFilename, string SignWithListcombination, string[] SearchStringsFortheReplaceData, string[] GDXSymbolname, List<int> AnzahlZeichenKumuliert, int ErsteZeile, int WertIndex)
         {
             if (BackGroundWorker.CancellationPending)
             {
@@ -356,50 +357,50 @@ namespace GmsManager
             int curElemntindex = 0,
                 curElemnInputbuffer;
             bool CGETFirstRun = true;
-            int TheKeyelemntlength = SuchWort.Length;
+            int TheKeyelemntlength = LLNLJPFPMENKKBBCMPFEAEPPPCKBHEAJHAEB.Length;
             int OldCurElemntIndex = -1;
             // The loop runs until IndexOf finds nothing more. The start is advanced by one after
             // every hit, so overlapping occurrences are also visited.
             while (CGETFirstRun)
             {
-                curElemntindex = SignWithListcombination.IndexOf(SuchWort, curElemntindex, GrossKleinschreibungBeachten ? StringComparison.InvariantCulture : StringComparison.InvariantCultureIgnoreCase);
+                curElemntindex = SignWithListcombination.IndexOf(LLNLJPFPMENKKBBCMPFEAEPPPCKBHEAJHAEB, curElemntindex, LAGHJJJPKKNAGNOHDAMOLLAEAJGNBCCMNLIC ? StringComparison.InvariantCulture : StringComparison.InvariantCultureIgnoreCase);
                 if (curElemntindex == -1 || curElemntindex >= SignWithListcombination.Length)
                 {
                     CGETFirstRun = false;
                 }
                 else
                 {
-                    int Zeile = CodeFoldingMathe.MathCodeFolding.TooltipPositiontoZeile(curElemntindex, AnzahlZeichenKumuliert) + ErsteZeile;
+                    int Zeile = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.LFBKDFOFPMIFJCOKPABNHCMEEDMNGEMBOLDE(curElemntindex, AnzahlZeichenKumuliert) + ErsteZeile;
                     // Offset of the hit inside its own row, so the whole-word check can run
                     // against that row's text.
                     curElemnInputbuffer = curElemntindex - AnzahlZeichenKumuliert[Zeile - ErsteZeile];
 
                     string curElemntInputString = SearchStringsFortheReplaceData[Zeile - ErsteZeile];
 
-                    // Without NurGanzesWort every occurrence counts. With it, only a result of
+                    // Without BPMDLFJEJLMHEOBJDPCCHOMGPLIFAAGGJGOF every occurrence counts. With it, only a result of
                     // GanzSingular counts.
-                    Boolean IstTreffer = !NurGanzesWort;
-                    if (NurGanzesWort && GmsEditor.GmsTextBox.GanzesWortPruefen(curElemntInputString, curElemnInputbuffer, TheKeyelemntlength, false) == GanzesWortTrueEnum.GanzSingular)
+                    Boolean IstTreffer = !BPMDLFJEJLMHEOBJDPCCHOMGPLIFAAGGJGOF;
+                    if (BPMDLFJEJLMHEOBJDPCCHOMGPLIFAAGGJGOF && IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.AOALAOMOCKCMEIAICPFNMLANECAKBOMJJCDO(curElemntInputString, curElemnInputbuffer, TheKeyelemntlength, false) == GanzesWortTrueEnum.GanzSingular)
                     {
                         IstTreffer = true;
                     }
 
                     // OldCurElemntIndex keeps one entry per row even when the word occurs several
-                    // times in that row. TrefferZaehler numbers the hits across all result lists.
+                    // times in that row. MHMPAKDCCCIHLFCFFPMBGCMLAMOIANIGKLBN numbers the hits across all result lists.
                     if (IstTreffer && OldCurElemntIndex != Zeile)
                     {
-                        switch (AktuellerSuchTyp)
+                        switch (GJAHBDAGHOKIPNELOOBAFMHLDOMFEJCAKMIC)
                         {
                             case SearchType.ColRows:
-                                GDXColRowTrefferListe.Add(new GDXColRowLstSuchWortStartEndeZeileNummerKlasse(TrefferZaehler, curElemntFilename, Zeile, curElemntInputString));
+                                MIIJDMIHGHFMNAPLNMHCMLEMCOBLGPJHGHOC.Add(new GDXColRowLstSuchWortStartEndeZeileNummerKlasse(MHMPAKDCCCIHLFCFFPMBGCMLAMOIANIGKLBN, curElemntFilename, Zeile, curElemntInputString));
                                 break;
                             case SearchType.Values:
-                                GDXValueTrefferListe.Add(new GDXValueLstSuchWortStartEndeZeileNummerKlasse(TrefferZaehler, WertIndex, Zeile, curElemntInputString));
+                                CGGNMFLJCKPKJAPBGOBHENGDPOIBKKCOBNDE.Add(new GDXValueLstSuchWortStartEndeZeileNummerKlasse(MHMPAKDCCCIHLFCFFPMBGCMLAMOIANIGKLBN, WertIndex, Zeile, curElemntInputString));
                                 break;
                             case SearchType.Symbols:
                             case SearchType.AllFiles:
                             case SearchType.Directory:
-                                GDXSymbolTrefferListe.Add(new GDXSymbolLstSuchWortStartEndeZeileNummerKlasse(TrefferZaehler,
+                                PNOOEHGGLFHMIAHJIEKFDOHAOFFMBBGNKOLJ.Add(new GDXSymbolLstSuchWortStartEndeZeileNummerKlasse(MHMPAKDCCCIHLFCFFPMBGCMLAMOIANIGKLBN,
                                     curElemIdstring,
                                     Zeile,
                                     GDXSymbolname[Zeile - ErsteZeile],
@@ -408,7 +409,7 @@ namespace GmsManager
                                 break;
                         }
                         OldCurElemntIndex = Zeile;
-                        TrefferZaehler++;
+                        MHMPAKDCCCIHLFCFFPMBGCMLAMOIANIGKLBN++;
                     }
                 }
 
@@ -424,10 +425,10 @@ namespace GmsManager
             return true;
         }
 
-        private Boolean GDXsSymbolSearchResult(Hintergrund.SuchBackgroundWorker BackGroundWorker, ref DoWorkEventArgs B, BasisKlasse.TmpGMASearch TMPGMAS, int CurrentTyp, int indexparam, int SeachSymboliVarName)
+        private Boolean FMFACFPJCAONLNADPLHAAOMJAALIJIGONMPK(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH BackGroundWorker, ref DoWorkEventArgs B, BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO TMPGMAS, int CurrentTyp, int indexparam, int SeachSymboliVarName)
         {
 
-            int[][] Combi = TMPGMAS.GenerateColRowsCombinationsList(ColumnRowsBoth.Row, CurrentTyp, indexparam, SeachSymboliVarName, BaUns.signprovodersStringwitheverySet, BaUns.signprovodersStringwitheveryCombo, AktuelleSuche.SonderZeichen);
+            int[][] Combi = TMPGMAS.IBDADGJLMLEAAJMIDOKEOLBEFGAEHPDEIEHN(ColumnRowsBoth.Row, CurrentTyp, indexparam, SeachSymboliVarName, ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ, ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.BMJLLGEAACIPBLCCGDBHMHFHMJMNGNNCJFCA, OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC);
 
             string[] SearchStringsFortheReplaceData;
             string SignWithListcombination;
@@ -435,14 +436,14 @@ namespace GmsManager
 
             // On cancellation the helper has already set B.Cancel. This method only has to pass
             // false on.
-            if (!GDXsSondersearchResult(BackGroundWorker, ref B, BaUns.AktuelleSuche.AlleStarKeysString, BaUns.signprovodersStringwitheverySet, BaUns.CGETyp, Combi, out SearchStringsFortheReplaceData, out SignWithListcombination, out AnzahlZeichenKumuliert))
+            if (!JGPCBGLHFIKDILIFHPCEPELLLNFEHLFJJNDI(BackGroundWorker, ref B, ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ, ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ, ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA, Combi, out SearchStringsFortheReplaceData, out SignWithListcombination, out AnzahlZeichenKumuliert))
             {
                 return false;
             }
 
             // "Row" is passed as the file name, and CurrentTyp as the first row number. The value
             // index -1 marks that no value column applies.
-            if (!GDXsIDSearchResult(BackGroundWorker, ref B, "Row", SignWithListcombination, SearchStringsFortheReplaceData, AnzahlZeichenKumuliert, CurrentTyp, -1))
+            if (!DBPCNBEKLIJGIFMCGPOJFCAJKMMBDBPFPOFP(BackGroundWorker, ref B, "Row", SignWithListcombination, SearchStringsFortheReplaceData, AnzahlZeichenKumuliert, CurrentTyp, -1))
             {
                 return false;
             }

@@ -247,6 +247,11 @@ namespace GmsManager
     public class ErrorEventArgs : EventArgs
         {
         public Exception Exception;
+
+        [MethodImplAttribute(MethodImplOptions.NoInlining)] public ErrorEventArgs(Exception a)
+            {
+            Exception = a;
+            }
         }
 
     public class FileSystemEventArgs : EventArgs
@@ -254,6 +259,13 @@ namespace GmsManager
         public WatcherChangeTypes ChangeType;
         public string directory;
         public string FolderFile;
+
+        [MethodImplAttribute(MethodImplOptions.NoInlining)] public FileSystemEventArgs(WatcherChangeTypes a, string b, string c)
+            {
+            ChangeType = a;
+            directory  = b;
+            FolderFile = c;
+            }
         }
 
     public class KeyPressEventArgs : EventArgs

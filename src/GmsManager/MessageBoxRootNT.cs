@@ -9,7 +9,7 @@ namespace GmsManager
     /// Modal save prompt; after it closes, read YesNoAllCanceled for the chosen button. "Save All"
     /// is placed only when InitializeComponent gets allowSaveAll true.
     /// </summary>
-    internal class MessageBoxRootNT : Dialog
+    internal partial class MessageBoxRootNT : Dialog
     {
         /// <summary>
         /// Holds its default value until a button is clicked, such as when the dialog is closed

@@ -320,7 +320,7 @@ internal override void OHJEBKOHHFMEPMJGEPKIPAKAHGLNMCPKDMLH()
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 private void ShowInOptionsTab()
 {
-    // The same toolbox panel built in CreateToolboxContent becomes the tab content, so it should
+    // The same toolbox panel built in OHJEBKOHHFMEPMJGEPKIPAKAHGLNMCPKDMLH becomes the tab content, so it should
     // be created first.
     optionsTab.Content = EPLPOOOIEMIICDMHKGEMOEMDHHPAFDHEKAPA;
 }

@@ -38,6 +38,15 @@ namespace GmsManagerPrepare
             Prepare(text, title, false, true);
         }
 
+        /// <summary>
+        /// Asks message under title; okOnly shows OK and Cancel only, showCheckBox adds the
+        /// remember box.
+        /// </summary>
+        internal DontAskAgainMessageBox(string message, string title, bool okOnly, bool showCheckBox) : this()
+        {
+            Prepare(message, title, okOnly, showCheckBox);
+        }
+
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void OnLoadComplete(System.EventArgs e)
         {

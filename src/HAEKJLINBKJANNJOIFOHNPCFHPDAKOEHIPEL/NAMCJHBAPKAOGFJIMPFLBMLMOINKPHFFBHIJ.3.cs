@@ -37,9 +37,9 @@ internal void LBCAEDHOMBKOCDNEGHKKJMPODNOFIOLPEBBC(ref string projectFile)
         string[] directories = Directory.GetDirectories(this.PDNNPAPLLBECIHKDEOBALKJNIBNMAJMHKELI, "225*");
         if (directories.Length != 0)
         {
-          MNOJPDGMCPJEDNLLBLGHBCECNMCMOEAMECFI dialog = new MNOJPDGMCPJEDNLLBLGHBCECNMCMOEAMECFI("Do you wish to delete 225 directories?", "255 directories", false, false);
+          GmsManagerPrepare.DontAskAgainMessageBox dialog = new GmsManagerPrepare.DontAskAgainMessageBox("Do you wish to delete 225 directories?", "255 directories", false, false);
           dialog.ShowModal((Control) this.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA);
-          if (dialog.MPOMFJCBGPDHJBLJOEJIGLEOLADFJMJAHPPG == 0)
+          if (dialog.Answer == 0)
           {
             foreach (string path1 in directories)
             {

@@ -45,12 +45,12 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                     else
                     {
                         ai dataPrompt = new ai();
-                        dataPrompt.mbSave = new PILMBFCPPOIDLHDJNKJMONPGCLCPGCNFMIBN(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, fileName, false);
+                        dataPrompt.mbSave = new GmsManager.MessageBoxRootNT(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, fileName, false);
                         // The dialog is shown through SyncWithUI so the prompt runs against the UI
                         // control even when CloseFile is called from another thread. The answer is
                         // read back from the dialog object afterwards.
                         GmsManager.ThreadingExtensions.SyncWithUI(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, new Action(dataPrompt.og));
-                        GmsManager.YesNoAllCancel dataAnswer = dataPrompt.mbSave.MPOMFJCBGPDHJBLJOEJIGLEOLADFJMJAHPPG;
+                        GmsManager.YesNoAllCancel dataAnswer = dataPrompt.mbSave.YesNoAllCanceled;
                         if (dataAnswer == GmsManager.YesNoAllCancel.Yes)
                         {
                             // The file is saved before it is closed, so the close never discards
@@ -110,9 +110,9 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 && LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[fileName].LMJCPOKPPIEGOLFEKCFKLCHNAMCMJACHHGIK.GNEBJOEJMNLKKGOAFIKHBIHIHGBFPDHAMOFP)
             {
                 aj textPrompt = new aj();
-                textPrompt.mbSave = new PILMBFCPPOIDLHDJNKJMONPGCLCPGCNFMIBN(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, fileName, false);
+                textPrompt.mbSave = new GmsManager.MessageBoxRootNT(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, fileName, false);
                 GmsManager.ThreadingExtensions.SyncWithUI(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, new Action(textPrompt.oh));
-                GmsManager.YesNoAllCancel textAnswer = textPrompt.mbSave.MPOMFJCBGPDHJBLJOEJIGLEOLADFJMJAHPPG;
+                GmsManager.YesNoAllCancel textAnswer = textPrompt.mbSave.YesNoAllCanceled;
                 if (textAnswer == GmsManager.YesNoAllCancel.Yes)
                 {
                     CIALKOEIDDCHBCGHDPHKPCENPKENLJOCFIDP(fileName, GmsManager.GdxSpeicherArt.SaveOhneSaveAs);

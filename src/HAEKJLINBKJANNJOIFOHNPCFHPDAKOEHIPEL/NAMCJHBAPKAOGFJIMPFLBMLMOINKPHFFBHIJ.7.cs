@@ -49,9 +49,9 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                             {
                                 // The last argument is true only when several files were picked,
                                 // so the dialog can offer the "all" choices.
-                                OHJAKICLIHFJKHEIELIEMGGJHLANGABKOFBD dialog = new OHJAKICLIHFJKHEIELIEMGGJHLANGABKOFBD(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, text, fileNames.Length > 1);
+                                ProjectCreator.MessageBoxAddToProject dialog = new ProjectCreator.MessageBoxAddToProject(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, text, fileNames.Length > 1);
                                 dialog.ShowModal(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA);
-                                result = dialog.MPOMFJCBGPDHJBLJOEJIGLEOLADFJMJAHPPG;
+                                result = dialog.Choice;
                             }
                         }
                         else

@@ -11,9 +11,9 @@ namespace ProjectCreator
     /// Modal prompt for adding files to a project; the caller reads Choice after the dialog closes
     /// to learn which of the five buttons was pressed.
     /// </summary>
-    internal class MessageBoxAddToProject : Dialog
+    internal partial class MessageBoxAddToProject : Dialog
     {
-		private ProjectCreatorForm owner;
+		private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE owner;
 		/// <summary>
 		/// Set only by the button handlers, just before closing; if the dialog closes another way
 		/// it keeps whatever value it held before.
@@ -24,7 +24,7 @@ namespace ProjectCreator
 		private Button NoButton;
 		private Button YesAllButton;
 		private Button NoAllButton;
-		private MessageTextBox textBox1;
+		private RichTextAreaSub textBox1;
 		private Panel panel1;
 		private Button CancelButton;
 		private TableLayout buttonLayout;
@@ -138,7 +138,7 @@ namespace ProjectCreator
 			this.NoButton = new Button();
 			this.YesAllButton = new Button();
 			this.NoAllButton = new Button();
-			this.textBox1 = new MessageTextBox();
+			this.textBox1 = new RichTextAreaSub();
 			this.panel1 = new Panel();
 			this.CancelButton = new Button();
 			this.panel1.SuspendLayout();
@@ -161,7 +161,7 @@ namespace ProjectCreator
 			this.NoAllButton.Click += new EventHandler<EventArgs>(NoAllButton_Click);
 			this.textBox1.Location = new Point(0, 0);
 			this.textBox1.ID = "textBox1";
-			this.textBox1.TextAlign = TextAlignment.Center;
+			this.textBox1.Alignment = TextAlignment.Center;
 			this.panel1.MoveTo(new Point(0, 57));
 			this.panel1.ID = "panel1";
 			this.CancelButton.MoveTo(new Point(382, 3));

@@ -36,7 +36,10 @@ namespace ZALTARIA
             HCHDFEBDFBNKDPONBAFNCICEMNNMBCOFBFAL.Close();
             using (FileStream stream = new FileStream(gdx.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM, FileMode.Open, FileAccess.ReadWrite, FileShare.None, gdx.FPGDDBNCBADGEDDOONBAMDPFPACBPCCNHFIH))
             {
-                return gdx.UpdateUels(stream, labels, true, true);
+                ErrorType result = gdx.UpdateUels(stream, labels, true, true);
+                // The labels move the sections behind them; the header with the moved pointers is
+                // written last.
+                return result != ErrorType.none ? result : gdx.UpdatePointers(stream, PointerPositionEnum.DataPointer, 0L, true);
             }
         }
     }
