@@ -33,6 +33,12 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
         internal int[] BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE;
         internal int[] ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ;
         internal int[] FAACHGBGOBICKPHONCELBAAOPLPENMINFLII;
+        // Width of the extra strip right of the last column and height of the one below the
+        // last row.
+        internal int OABKMDGCNMEAPBNODCBLDBBMGFLAFEJHDNJF;
+        internal int KFEHBPJMLPIACBCFPOLMLFEMJHALMJAFFLEI;
+        // Per column and row: whether the cell was changed.
+        internal bool[][] HIECJOHEFNAMNELOHMCGIKFLLCONBGBEOPEP;
         // Fixed header rows and fixed columns.
         internal int EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP;
         internal int IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE;
@@ -149,108 +155,28 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
             CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Enabled = true;
         }
 
-        // Copy (true) or cut (false) of the marked cells; each grid has its own.
+        // Index of the entry whose interval holds position, searched between low and high in the
+        // ascending starts; the last entry reaches lastSize past its start. -1 when outside.
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal virtual void EGEFPFELHDCFMANPGLENNAGLOGKKBLGPLBPH(bool copy)
+        internal int NNDHGHDMPLIIMIBNEGFHAFHLBDNHENHACFIO(int[] starts, int lastSize, int position, int low, int high)
         {
-        }
-
-        // Delete key and paste; each grid has its own.
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal virtual void MCGOKMFDPDMABFIIHBLJNEBODLCNIBLLCIDF(object sender, EventArgs e)
-        {
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal virtual void NKMHOHHPBLMPFIJIFPBFNBJEMLHHCKOKOBMN(object sender, EventArgs e)
-        {
-        }
-
-        // Lays out the cells on screen: the fixed columns, then the scrolling columns from the
-        // first shown one, and the header rows, then the data rows from the first shown one.
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void LECBHKFKFLHDKGKBLEGPLDCMPLFNFALFPGDP(int columnCount, int rowCount, int headerRows, int fixedColumns)
-        {
-            KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO = columnCount;
-            JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA = rowCount;
-            List<int> lefts = new List<int>();
-            List<int> widths = new List<int>();
-            int x = 0;
-            for (int column = 0; column < fixedColumns && KOMNJFKAJMFACFCLHMCHAJBCLCDDOMOLEKBF != null && column < KOMNJFKAJMFACFCLHMCHAJBCLCDDOMOLEKBF.Length; column++)
+            if (high < low || position < starts[low] || position >= starts[high] + lastSize)
             {
-                lefts.Add(x);
-                widths.Add(KOMNJFKAJMFACFCLHMCHAJBCLCDDOMOLEKBF[column]);
-                x += KOMNJFKAJMFACFCLHMCHAJBCLCDDOMOLEKBF[column];
+                return -1;
             }
-            for (int column = BGOOMJBEKGMNACKJONEDKNOKAOOMKJFPGJNC(); CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC != null && column < CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC.Length && x < Width; column++)
+            while (low < high)
             {
-                lefts.Add(x);
-                widths.Add(CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC[column]);
-                x += CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC[column];
-            }
-            OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM = lefts.ToArray();
-            BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE = widths.ToArray();
-            JOCNLJMKKBELODCNHDKGBHJBFJGOJKJDLAIL = widths.Count;
-            List<int> tops = new List<int>();
-            List<int> heights = new List<int>();
-            int y = 0;
-            for (int row = 0; row < headerRows; row++)
-            {
-                tops.Add(y);
-                heights.Add(PDPGDOOBCLMMIJMNACEIDDLJJCICABPEJADE);
-                y += PDPGDOOBCLMMIJMNACEIDDLJJCICABPEJADE;
-            }
-            for (int row = FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA(); row < rowCount && y < Height; row++)
-            {
-                tops.Add(y);
-                heights.Add(MDPFMENMADKEIIOFLGHOOELDILECAIFOAGAD);
-                y += MDPFMENMADKEIIOFLGHOOELDILECAIFOAGAD;
-            }
-            ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ = tops.ToArray();
-            FAACHGBGOBICKPHONCELBAAOPLPENMINFLII = heights.ToArray();
-        }
-
-        // Cell under a point, as indexes into the rows and columns on screen; -1 when outside.
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void LBKJHOCKMFNHNBPHJFNLHFGAEMNLNHLENCMA(int x, int y, out int column, out int row)
-        {
-            column = -1;
-            row = -1;
-            for (int index = 0; OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM != null && index < OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM.Length; index++)
-            {
-                if (x >= OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[index] && x < OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[index] + BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE[index])
+                int middle = (low + high + 1) / 2;
+                if (starts[middle] <= position)
                 {
-                    column = index;
-                    break;
+                    low = middle;
+                }
+                else
+                {
+                    high = middle - 1;
                 }
             }
-            for (int index = 0; ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ != null && index < ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ.Length; index++)
-            {
-                if (y >= ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ[index] && y < ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ[index] + FAACHGBGOBICKPHONCELBAAOPLPENMINFLII[index])
-                {
-                    row = index;
-                    break;
-                }
-            }
-        }
-
-        // True when the point lies in the header on a column's right border; border is its index.
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal bool CGPMGOGIHEGGPMECBCKHFNELNLLJHGFFGCBG(int x, int y, ref int border)
-        {
-            border = -1;
-            if (OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM == null || y < 0 || y > OADINNJDMPIDBDPHJEMFDHAKBGGLCCFFIDBC)
-            {
-                return false;
-            }
-            for (int index = 0; index < OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM.Length; index++)
-            {
-                if (MathBase.Abs(x - (OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[index] + BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE[index])) <= 2)
-                {
-                    border = index;
-                    return true;
-                }
-            }
-            return false;
+            return low;
         }
 
         // Range from the anchor to the clicked position, clamped to the shown part.

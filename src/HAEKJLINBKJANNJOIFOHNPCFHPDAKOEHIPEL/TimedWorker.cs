@@ -17,6 +17,13 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         private object argument;
         private bool disposed;
 
+        public IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH()
+        {
+            timer = new UITimer();
+            timer.Interval = 1;
+            timer.Elapsed += Timer_Elapsed;
+        }
+
         ~IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH()
         {
             PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB(false);

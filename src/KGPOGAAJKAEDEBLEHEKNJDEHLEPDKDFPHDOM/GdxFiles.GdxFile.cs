@@ -30,7 +30,8 @@ namespace GdxFiles
         internal ErrorType ReadFile(string filePath, string label, bool showMessages) => FBJGCINLMJKOONOPEEEBNGDBBJLFAEIHLNBD(filePath, label, showMessages);
         internal ErrorType ReadSymbolValues(string symbolName, out int[][] records, out double[][] values) => ReadSymbolRecords(symbolName, out records, out values);
         internal ErrorType ReadElementTexts(FileStream stream, long position) => ReadUelTable(stream, position);
-        internal ErrorType WriteUels(FileStream stream, List<string> uels, bool checkDuplicates, bool insertData) => UpdateUels(stream, uels, checkDuplicates, insertData);
+        // The merge's label list holds the value slot at 0, which UpdateUels puts in itself.
+        internal ErrorType WriteUels(FileStream stream, List<string> uels, bool checkDuplicates, bool insertData) => UpdateUels(stream, uels.GetRange(1, uels.Count - 1), checkDuplicates, insertData);
         internal ErrorType WriteSymbol(FileStream stream, string symbolName, string symbolText, SymbolTypen symbolType, SymbolTypenSpezifizierungen typeSpecification, string[] domains,
             int[][] firstIndices, int[][] secondIndices, double[][] values, bool insertData, bool updatePointers)
             => AddSymbolData(stream, symbolName, symbolText, symbolType, typeSpecification, domains, firstIndices, secondIndices, values, insertData, updatePointers);

@@ -1,14 +1,14 @@
 using System;
 using System.Collections.Generic;
-using GaldalorManager;
+using GmsManager;
 using Eto.Drawing;
 using Eto.Forms;
 
-namespace MacOsxGui
+namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
 {
-    internal partial class TableDrawable : Drawable
+    internal partial class ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN : Drawable
     {
-        internal void CalculateLayout(int columnCount, int rowCount, int headerRowCount, int fixedColumnCount)
+        internal void LECBHKFKFLHDKGKBLEGPLDCMPLFNFALFPGDP(int columnCount, int rowCount, int headerRowCount, int fixedColumnCount)
         {
             ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ = new int[rowCount + headerRowCount];
             FAACHGBGOBICKPHONCELBAAOPLPENMINFLII = new int[rowCount + headerRowCount];
@@ -29,7 +29,7 @@ namespace MacOsxGui
             }
             // Scrolled columns start at the first visible source column, so the count is capped by
             // the source widths left after that offset, then shifted past the fixed columns.
-            int lastColumn = GaldalorManager.MathBase.Min(columnCount, CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC.Length - BGOOMJBEKGMNACKJONEDKNOKAOOMKJFPGJNC()) + fixedColumnCount;
+            int lastColumn = GmsManager.MathBase.Min(columnCount, CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC.Length - BGOOMJBEKGMNACKJONEDKNOKAOOMKJFPGJNC()) + fixedColumnCount;
             for (int i = fixedColumnCount; i < lastColumn; i++)
             {
                 OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[i] = i == 0 ? 0 : OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[i - 1] + BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE[i - 1];
@@ -66,7 +66,7 @@ namespace MacOsxGui
         /// </summary>
         internal static int UnscaleValue(int value, int factor, int divisor) => (int)(Math.Round(((double)(value * divisor)) / (double)factor));
 
-        internal bool HitTestColumnBorder(int x, int y, ref int columnIndex)
+        internal bool CGPMGOGIHEGGPMECBCKHFNELNLLJHGFFGCBG(int x, int y, ref int columnIndex)
         {
             if (OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM == null) return false;
             if (ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ == null) return false;
@@ -108,7 +108,7 @@ namespace MacOsxGui
             return NNDHGHDMPLIIMIBNEGFHAFHLBDNHENHACFIO(OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM, BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE[BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE.Length - 1], x, 0, lastVisibleColumn);
         }
 
-        internal void CellAt(int x, int y, out int column, out int row)
+        internal void LBKJHOCKMFNHNBPHJFNLHFGAEMNLNHLENCMA(int x, int y, out int column, out int row)
         {
             column = 0;
             row = 0;
@@ -135,9 +135,9 @@ namespace MacOsxGui
             }
         }
 
-        internal virtual void SetEditMode(bool value) { }
-        internal virtual void OnPrimaryEvent(object sender, EventArgs e) { }
-        internal virtual void OnSecondaryEvent(object sender, EventArgs e) { }
+        internal virtual void EGEFPFELHDCFMANPGLENNAGLOGKKBLGPLBPH(bool value) { }
+        internal virtual void MCGOKMFDPDMABFIIHBLJNEBODLCNIBLLCIDF(object sender, EventArgs e) { }
+        internal virtual void NKMHOHHPBLMPFIJIFPBFNBJEMLHHCKOKOBMN(object sender, EventArgs e) { }
         internal virtual void PerformRefresh() { }
         internal virtual void PrepareRefresh() { }
 
@@ -152,7 +152,7 @@ namespace MacOsxGui
 
         internal void OnEditModeRequested(object sender, EventArgs e)
         {
-            try { HLECOADOOEJBFJEMBCCCFALNODGAMIJCLEKO = true; SetEditMode(true); }
+            try { HLECOADOOEJBFJEMBCCCFALNODGAMIJCLEKO = true; EGEFPFELHDCFMANPGLENNAGLOGKKBLGPLBPH(true); }
             catch (Exception exception) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error GB1081", Severity.Normal, true); }
         }
 

@@ -32,9 +32,10 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         internal FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm)
         {
             DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = mainForm;
-            FIIEMDMGMJLOAKKONMJHEPFGMIAGAJGPGCHG = 1000;
             GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI = new IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
             GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.DoWork += HGMIIJGMMEOCBILOIDMHMCIECMKHCOPMJCDI;
+            GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.ProgressChanged += OnTextSearchProgress;
+            GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.RunWorkerCompleted += OnTextSearchCompleted;
             JANKPEGDMEGFCDJHAFMDHNLKEAODCDKOCGDB = new IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
             JANKPEGDMEGFCDJHAFMDHNLKEAODCDKOCGDB.DoWork += StartSearch;
             JANKPEGDMEGFCDJHAFMDHNLKEAODCDKOCGDB.ProgressChanged += MHCCIICJIJEFIOADEFEHKPHKIDMMCLIJBFHH;
@@ -78,6 +79,38 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                     continue;
                 (excluded ? JCAEIGPNBBAAFGOIDILECDKMIMNHFLHJNNEE : EMCANNJCPMBFLMKJGOHJNGCPIHADHHCIEFOO).Add(word);
             }
+        }
+
+        /// <summary>
+        /// The hits of one block of a file, reported by the text search worker: kept with all
+        /// hits and with the hits of that file; the refresh timer then shows them.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnTextSearchProgress(object sender, System.ComponentModel.ProgressChangedEventArgs e)
+        {
+            CCCDAPLPDJMFLBMMGGNLOLAJGKAAJDCBIBOK block = (CCCDAPLPDJMFLBMMGGNLOLAJGKAAJDCBIBOK)e.UserState;
+            FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.AddRange(block.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL);
+            if (!LAKGEIKPHFMFMAJBFOBDPMMICCMGHPOADNAM.ContainsKey(block.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC))
+                LAKGEIKPHFMFMAJBFOBDPMMICCMGHPOADNAM[block.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC] = new List<LstFileSuchWortStartEndeZeileNummerKlasse>();
+            LAKGEIKPHFMFMAJBFOBDPMMICCMGHPOADNAM[block.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC].AddRange(block.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL);
+            LNOMMBEKPGEPMPAKHGJIKCMEIJHDOGMCHKMP.Enabled = true;
+        }
+
+        /// <summary>
+        /// The text search has ended: a failure is logged; otherwise the hits are shown a last
+        /// time and a replace-all asked for while the search ran is carried out.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnTextSearchCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null || e.Result is Exception)
+            {
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e.Error ?? (Exception)e.Result, "Error 13304", Severity.Normal, false);
+                return;
+            }
+            LNOMMBEKPGEPMPAKHGJIKCMEIJHDOGMCHKMP.Enabled = true;
+            if (!e.Cancelled && HKBNLJBAFBELNKOLFOMAKCMIGPPBHNBCIFLH == ReplaceType.ReplaceAll)
+                HDPJPAGDBBPNPBFAOBMFBBOJHMMHEMFLJMIO();
         }
     }
 }
