@@ -7,7 +7,7 @@ namespace GmsPrepare
 {
 	internal class SplitterBar : Panel
 	{
-		private SplitPanel splitPanel;
+		private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ splitPanel;
 
 		internal UITimer dragTimer;
 
@@ -16,6 +16,13 @@ namespace GmsPrepare
 		private int grabOffset;
 
 		private bool isDragging;
+
+		internal SplitterBar(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ splitPanel)
+		{
+			this.splitPanel = splitPanel;
+			dragTimer = new UITimer();
+			dragTimer.Elapsed += OnDragTimerTick;
+		}
 
 		internal Orientation Orientation
 		{
