@@ -99,7 +99,7 @@ namespace GmsPrepare
 						return;
 					}
 					Point position = GmsManager.CursorKlasse.Position;
-					Point point = splitPanel.PointToScreen(new Point(0, 0));
+					Point point = (Point)splitPanel.PointToScreen(new Point(0, 0));
 					Point point2 = new Point(position.X - point.X, position.Y - point.Y);
 					// Cursor position relative to the split panel origin: Y for horizontal splits,
 					// X for vertical ones.
