@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using Eto.Forms;
 using Eto;
-using GaldalorManager;
+using GmsManager;
 using WinDrawing = System.Drawing;
 
 namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG

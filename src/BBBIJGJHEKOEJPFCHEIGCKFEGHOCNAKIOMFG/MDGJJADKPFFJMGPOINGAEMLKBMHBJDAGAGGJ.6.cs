@@ -100,15 +100,15 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
           // otherwise throw or return an empty string. For example, with an offset of 5, a line of
           // 12 characters draws from character 5.
           if (this.GetStartColumn() < text.Length)
-            graphics.DrawText(text.Substring(this.GetStartColumn()), this.GetMainFont(), reservedBrush, this.GetTextPosition(rowMap, lineIndex, this.GetStartColumn()));
+            graphics.DrawText(text.Substring(this.GetStartColumn()), this.GetMainFont(), reservedBrush, this.EKLAFLDMHGGFIJPOJDFCDCNHFDPBNEPODJEO(rowMap, lineIndex, this.GetStartColumn()));
         }
         else if (this.GetStartColumn() < text.Length)
-          graphics.DrawText(text.Substring(this.GetStartColumn()), this.GetMainFont(), normalBrush, this.GetTextPosition(rowMap, lineIndex, this.GetStartColumn()));
+          graphics.DrawText(text.Substring(this.GetStartColumn()), this.GetMainFont(), normalBrush, this.EKLAFLDMHGGFIJPOJDFCDCNHFDPBNEPODJEO(rowMap, lineIndex, this.GetStartColumn()));
       }
     }
 
     [MethodImpl (MethodImplOptions.NoInlining)]
-    internal virtual void PaintLines(int[] rowMap, Eto.Drawing.Graphics graphics, int firstRow, int lastRow, List<string> AlleZeilenFuerPaint_, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] firstMarkers, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] secondMarkers, StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorMarkers)
+    internal virtual void DIKCGLAIDBPJFIDFCEIHKBIGIMMBPGLBILGG(int[] rowMap, Eto.Drawing.Graphics graphics, int firstRow, int lastRow, List<string> AlleZeilenFuerPaint_, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] firstMarkers, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] secondMarkers, StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorMarkers)
     {
       // The returned stopwatch is not kept.
       System.Diagnostics.Stopwatch.StartNew();
@@ -267,27 +267,27 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
     }
 
     [MethodImpl (MethodImplOptions.NoInlining)]
-    internal float GetLineY(int[] rowMap, int lineIndex)
+    internal float IKDFGPBPPLAOFFCNMNHECNLPEPKCALIJNADB(int[] rowMap, int lineIndex)
     {
       // This finds where lineIndex sits in rowMap, clamps it to the last row, multiplies by the
       // line height, and subtracts the vertical pixel offset. With height 16, position 3 and
       // offset 10, the result is 38.
-      return (float) GmsManager.MathBase.Min(rowMap.Length - 1, this.PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE.MLCCGLDDKGBCLCNOHCBFCKLKCDLLFOHHPLIC(rowMap, lineIndex, 0, rowMap.Length - 1)) * (float) this.GetMainFont().Height - (float) this.OHCLFCMFNPABCBCIKOPGJNMLPENDMAKLNLBF;
+      return (float) GmsManager.MathBase.Min(rowMap.Length - 1, PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE.MLCCGLDDKGBCLCNOHCBFCKLKCDLLFOHHPLIC(rowMap, lineIndex, 0, rowMap.Length - 1)) * (float) this.GetMainFont().Height - (float) this.OHCLFCMFNPABCBCIKOPGJNMLPENDMAKLNLBF;
     }
 
     [MethodImpl (MethodImplOptions.NoInlining)]
-    internal Eto.Drawing.PointF GetTextPosition(int[] rowMap, int lineIndex, int column)
+    internal Eto.Drawing.PointF EKLAFLDMHGGFIJPOJDFCDCNHFDPBNEPODJEO(int[] rowMap, int lineIndex, int column)
     {
       // The column is counted from the first visible column and multiplied by the character width,
       // then the horizontal pixel offset is subtracted. Column 7, first column 2, width 8 and
       // offset 3 give 37.
-      return new Eto.Drawing.PointF((float) ((column - this.GetStartColumn()) * this.GetCharWidth() - this.GHDLLNPIEGMPAJHHOONLAJNDFOOKGLKFJPCI), this.GetLineY(rowMap, lineIndex));
+      return new Eto.Drawing.PointF((float) ((column - this.GetStartColumn()) * this.GetCharWidth() - this.GHDLLNPIEGMPAJHHOONLAJNDFOOKGLKFJPCI), this.IKDFGPBPPLAOFFCNMNHECNLPEPKCALIJNADB(rowMap, lineIndex));
     }
 
     [MethodImpl (MethodImplOptions.NoInlining)]
-    internal Eto.Drawing.PointF GetCellPosition(int row, int column)
+    internal Eto.Drawing.PointF MCKJMNJALFNJPIFFMOFJAJALEGBANBBFMAFB(int row, int column)
     {
-      // Unlike GetTextPosition, the row is used directly as a screen row, without a lookup in
+      // Unlike EKLAFLDMHGGFIJPOJDFCDCNHFDPBNEPODJEO, the row is used directly as a screen row, without a lookup in
       // rowMap.
       return new Eto.Drawing.PointF((float) ((column - this.GetStartColumn()) * this.GetCharWidth() - this.GHDLLNPIEGMPAJHHOONLAJNDFOOKGLKFJPCI), (float) (row * this.GetMainFont().Height - this.OHCLFCMFNPABCBCIKOPGJNMLPENDMAKLNLBF));
     }

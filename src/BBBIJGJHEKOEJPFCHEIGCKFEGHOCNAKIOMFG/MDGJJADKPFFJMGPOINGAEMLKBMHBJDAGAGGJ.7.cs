@@ -11,7 +11,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
     partial class MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ : Drawable
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void PaintSelection(int[] lineNumbers, List<string> AlleZeilenFuerPaint_, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] stopFormats, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] continueFormats, StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorFormats, Graphics graphics, OPIONNPNFFKMCHFCJACBJCFANEDCGDPLEDMF paintMode, int startLine, int startColumn, int endLine, int endColumn, int blockColumn, bool blockSelection)
+        internal void ICELAEGEHLDHJMCIINMENIHJIMJCIDKGLDOD(int[] lineNumbers, List<string> AlleZeilenFuerPaint_, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] stopFormats, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] continueFormats, StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorFormats, Graphics graphics, OPIONNPNFFKMCHFCJACBJCFANEDCGDPLEDMF paintMode, int startLine, int startColumn, int endLine, int endColumn, int blockColumn, bool blockSelection)
         {
             // The selection colour depends on the editor's general background: CornflowerBlue on a
             // white background, a fixed RGB value otherwise.
@@ -163,10 +163,10 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
                         // Order matters: stop-format text is drawn first, then the background
                         // highlights, then the underlines, so each later pass is drawn on top of
                         // the earlier ones.
-                        PaintLineFormats(lineNumbers, AlleZeilenFuerPaint_, stopFormats, continueFormats, errorFormats, graphics, FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF.InputWithStop, firstIndex, lastIndex);
-                        PaintLineFormats(lineNumbers, AlleZeilenFuerPaint_, stopFormats, continueFormats, errorFormats, graphics, FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF.InputWithContinue, firstIndex, lastIndex);
-                        PaintLineFormats(lineNumbers, AlleZeilenFuerPaint_, stopFormats, continueFormats, errorFormats, graphics, FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF.InputWithVar, firstIndex, lastIndex);
-                        PaintLineFormats(lineNumbers, AlleZeilenFuerPaint_, stopFormats, continueFormats, errorFormats, graphics, FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF.InputWithReg, firstIndex, lastIndex);
+                        CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(lineNumbers, AlleZeilenFuerPaint_, stopFormats, continueFormats, errorFormats, graphics, FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF.InputWithStop, firstIndex, lastIndex);
+                        CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(lineNumbers, AlleZeilenFuerPaint_, stopFormats, continueFormats, errorFormats, graphics, FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF.InputWithContinue, firstIndex, lastIndex);
+                        CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(lineNumbers, AlleZeilenFuerPaint_, stopFormats, continueFormats, errorFormats, graphics, FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF.InputWithVar, firstIndex, lastIndex);
+                        CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(lineNumbers, AlleZeilenFuerPaint_, stopFormats, continueFormats, errorFormats, graphics, FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF.InputWithReg, firstIndex, lastIndex);
                     }
                 }
                 catch (Exception ex)
@@ -190,7 +190,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
             end = GmsManager.MathBase.Min(line.Length - 1, FontInfo.Max);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void PaintLineFormats(int[] lineNumbers, List<string> AlleZeilenFuerPaint_, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] stopFormats, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] continueFormats, StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorFormats, Graphics graphics, FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF formatKind, int firstIndex, int lastIndex)
+        internal void CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(int[] lineNumbers, List<string> AlleZeilenFuerPaint_, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] stopFormats, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] continueFormats, StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorFormats, Graphics graphics, FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF formatKind, int firstIndex, int lastIndex)
         {
             // The loop stops at the smallest of lastIndex, the last text row and the last
             // stopFormats row, so every array indexed below stays in range.

@@ -33,7 +33,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
 
             // The font is built from the standard font name at the current size, so the hint
             // matches the view's text size.
-            Font1 = new Eto.Drawing.Font(GmsManager.Base.StandardFontName, DPEBKHBHDDDJELGIHHCALGFIKMFJAOOMIOHC().Size, Eto.Drawing.FontStyle.None, Eto.Drawing.FontDecoration.None);
+            Font1 = new Eto.Drawing.Font(GmsManager.Base.StandardFontName, GetMainFont().Size, Eto.Drawing.FontStyle.None, Eto.Drawing.FontDecoration.None);
             Size1 = gr.MeasureString(MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA().NGCIIPCOCOGOFJNLDBLKFNKHLJCAEGNBMEDD.Text, Font1);
             // Two pixels of padding on each side. Example: text measured at 40 x 12 gets a 42 x 14
             // box.

@@ -12,7 +12,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG {
         /// Settings form updaten
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void UpdateSettings() {
+        internal void EMNGDOOJJOJDOABGGGLGOINPAMNFJBDFKPBF() {
             PCLNCAPNCBDAPDEKMAAGNFKLBECEGEDEBJNG.Enabled = false;
             // The fonts are reapplied first, so each GetMainFont call below returns the updated
             // main font.
@@ -20,7 +20,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG {
             // The scroll position is only recalculated when this member is set. Otherwise only the
             // fonts are changed.
             if(ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA != null) {
-                RefreshScrollPosition();
+                MFOPNADBCDCKNPPNNLJNNLEIPLILCPOMJKAJ();
                 NPFBNIBIJBHLAJNJKCKKECFOCJGDDKNOJBGB = true;
             }
             PCLNCAPNCBDAPDEKMAAGNFKLBECEGEDEBJNG.Enabled = true;
@@ -40,18 +40,18 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG {
         /// Scrollt die Vorschau nach rechts
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void ScrollToColumn(Int32 column) {
+        internal void HANBGPMDEOKAGOAPMHCJNDMHGPOGEKMPPDFD(Int32 column) {
             // The current value is the starting position and listeners are notified. The position
             // written back through ref is not kept here.
             Int32 position = KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Value;
-            ScrollToColumn(column, ref position, true);
+            HANBGPMDEOKAGOAPMHCJNDMHGPOGEKMPPDFD(column, ref position, true);
         }
         
         /// <summary>
         /// Scrollt die Vorschau nach rechts
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void ScrollToColumn(Int32 column, ref Int32 position, Boolean notify) {
+        internal void HANBGPMDEOKAGOAPMHCJNDMHGPOGEKMPPDFD(Int32 column, ref Int32 position, Boolean notify) {
             Size size = Size;
             if(size.Width > 1) {
                 size = Size;
@@ -73,10 +73,10 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG {
         /// Aktualisiert Zeilenversatz und Scrollposition der Vorschau
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void RefreshScrollPosition() {
+        internal void MFOPNADBCDCKNPPNNLJNNLEIPLILCPOMJKAJ() {
             // The line offset is set from the visible line count even without a preview document.
-            // SetLineOffset never stores a negative value.
-            SetLineOffset(GetVisibleLineCount());
+            // HCPJCHCHBJIBPPKBEIHEGLEAHGCFFIIEEHIA never stores a negative value.
+            HCPJCHCHBJIBPPKBEIHEGLEAHGCFFIIEEHIA(GetVisibleLineCount());
             if(GetPreviewDocument() != null) {
                 // GetPreviewDocument returns null whenever there is no current entry, so
                 // GetCurrentEntry is not null inside this block.
@@ -84,7 +84,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG {
                 // The end value is last visible column - start column - 1. When the start column
                 // is the first visible column, this is visibleColumns - 2, so 100 visible columns
                 // give 98.
-                KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.EAGANLCNJHAFOEOIEAKBNIEHCKKELEMBAJDB(GetLastVisibleColumn() - GetStartColumn() - 1);
+                KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.EAGANLCNJHAFOEOIEAKBNIEHCKKELEMBAJDB(KLPCOBCIMAMMLGKAPFACOPGLCFIIPDACOEMN() - GetStartColumn() - 1);
             }
         }
         
@@ -124,7 +124,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [SpecialName]
-        private IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.PDKBCGICBODDDJPCHAFPAMPOANKDMEJGPACG GetEntryDetails() {
+        internal IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.PDKBCGICBODDDJPCHAFPAMPOANKDMEJGPACG KBEMNJFPKPMBFJAFENMEADIBDNAIDCDAKEOH() {
             // Requires a current entry, because GetCurrentEntry returns null when there is none.
             return GetCurrentEntry().NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE;
         }
@@ -197,7 +197,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         [SpecialName]
-        internal Font GetFontVariant6() {
+        internal Font MAIKPNMCIHNEDDHJENCEALNLDCBPJINFBCEA() {
             return JCLJJCGBLNIDJEEKFCGKHBMCFDJEHHNGFFHI.EODNHLONCPENCJPOLAHFIBDFNBHPGNGGKEKO;
         }
         
@@ -246,7 +246,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG {
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         [SpecialName]
-        private Boolean IsEntryFlagSet() {
+        private Boolean PNBJBEEBLADFJNNNCEDFGGFMNDFNPPHHEJPH() {
             // Requires a current entry, because GetCurrentEntry returns null when there is none.
             return GetCurrentEntry().FCFPPNHDCDNFOPOGKBFJPHMCOMCIFCLAKIEC;
         }
@@ -256,7 +256,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         [SpecialName]
-        internal Int32 GetMainFontHeight() {
+        internal Int32 CJEPNIFIDBJGOGJAGDMICCLLODPDGIHGPAOM() {
             // This reads the same font that GetMainFont returns, so it matches the line height
             // used by GetVisibleLineCount.
             return JCLJJCGBLNIDJEEKFCGKHBMCFDJEHHNGFFHI.MMAPCONDOKGHACLLEAEDDLLEGPEPPKPKHFNA.Height;
@@ -267,7 +267,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         [SpecialName]
-        internal Int32 GetLastVisibleColumn() {
+        internal Int32 KLPCOBCIMAMMLGKAPFACOPGLCFIIPDACOEMN() {
             // This is the entry's first column plus the visible columns minus one. Example: first
             // column 20 and 100 visible columns give 119. Requires a current entry.
             return GetCurrentEntry().KGCEDBMFHPHMKDMFLGCJGCBJBGDFEPHBIMPL + (Int32)(Size.Width / GetCharWidth()) - 1;
@@ -277,7 +277,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG {
         [SpecialName]
         internal Int32 GetStartColumn() {
             // Which entry field gives the start column depends on this flag. When the flag is set,
-            // the start column is the same field GetLastVisibleColumn counts from.
+            // the start column is the same field KLPCOBCIMAMMLGKAPFACOPGLCFIIPDACOEMN counts from.
             if(!LKBBAKOMPJBGNJIFCBJDHPIHELAEOCBAPLGB) {
                 return GetCurrentEntry().GHDKNPODCKLMJIKDCCIJBELCNCKBBIAMPPPP;
             } else {
@@ -399,7 +399,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         [SpecialName]
-        private void SetLineOffset(Int32 offset) {
+        private void HCPJCHCHBJIBPPKBEIHEGLEAHGCFFIIEEHIA(Int32 offset) {
             // Negative offsets are clamped to 0. Example: -3 is stored as 0.
             if(ODGBAMIDHGJKMDLMCBMOFICJJIABNAOOGOHE != offset) {
                 ODGBAMIDHGJKMDLMCBMOFICJJIABNAOOGOHE = MathBase.Max(offset, 0);

@@ -14,19 +14,20 @@ namespace GmsGdx
 {
 	internal partial class GdxFileManager : IDisposable
     {
-        internal ManagerForm Owner;
-        internal GdxToolPanel Tools;
-        internal ManagerState State;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE Owner;
+        internal ZALTARIA.JPFDCFJIKOIKIFNCGGGGEBMIKPIDIBFKENAE DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
         internal Button PivotButton;
         internal Button EditorButton;
         internal TableLayout GridLayout;
         private TableLayout HeaderLayout;
-        internal FileListControl FileList;
-        internal GdxSymbolPane SymbolPane;
-        internal Dictionary<string, GdxPage> Pages;
-        internal Dictionary<string, Dictionary<string, BratezaSymbolVereinfachtStruct>> SymbolsOfFile;
+        internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK;
+        internal GdxSymbolPane FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP;
+        internal Dictionary<string, ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD> JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE;
+        internal Dictionary<string, PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA> KGMNNAJPOCGLIBHGNILILGDHLPLJIOEBNGFH;
+        internal Dictionary<string, Dictionary<string, BratezaSymbolVereinfachtStruct>> ALBLAJJDOMLPBCHOANKAOJOIKNHPBOIAMLEE;
         internal bool IsDisposed;
-        internal string WorkDirectory;
+        internal string HMDLIAMAOAAKGFFHGGFDHEOJDLOHDLNHNLPP;
 
         /// <summary>
         /// The finalizer passes false, so pages, event handlers and the symbol pane are released
@@ -56,16 +57,16 @@ namespace GmsGdx
             }
             if (disposing)
             {
-                if (this.Pages != null)
+                if (this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE != null)
                 {
-                    foreach (GdxPage page in this.Pages.Values)
+                    foreach (ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD page in this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.Values)
                     {
                         page.Dispose();
                     }
                 }
-                if (this.FileList != null)
+                if (this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK != null)
                 {
-                    this.FileList.SelectionChanged -= new EventHandler<FileListControl.SelectionEventArgs>(this.FileList.OnSelectionChanged);
+                    this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.SelectionChanged -= new EventHandler<FileListControl.SelectionEventArgs>(this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.OnSelectionChanged);
                 }
                 if (this.EditorButton != null)
                 {
@@ -75,9 +76,9 @@ namespace GmsGdx
                 {
                     this.PivotButton.Click -= new EventHandler<EventArgs>(this.PivotButton_Click);
                 }
-                if (this.SymbolPane != null)
+                if (this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP != null)
                 {
-                    this.SymbolPane.Dispose();
+                    this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Dispose();
                 }
             }
             this.IsDisposed = true;
@@ -97,20 +98,20 @@ namespace GmsGdx
                 // not shrink the page's header grid.
                 if (this.HeaderLayout.Height > 1)
                 {
-                    if (!this.State.IsLoaded || this.State.Document == null || this.FileList.Items.Count <= 0)
+                    if (!this.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO || this.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.Document == null || this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.Count <= 0)
                     {
                         return;
                     }
                     // Selects the first file when none is selected, so the header height always
                     // goes to a page.
-                    if (this.FileList.GetSelectedItem() == null)
+                    if (this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == null)
                     {
-                        this.FileList.SelectIndex(0);
+                        this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.SelectIndex(0);
                     }
-                    text = this.FileList.GetSelectedItem().FilePath;
-                    if (this.Pages.ContainsKey(text))
+                    text = this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD;
+                    if (this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.ContainsKey(text))
                     {
-                        this.Pages[text].HeaderGrid.Height = this.HeaderLayout.Height;
+                        this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[text].HeaderGrid.Height = this.HeaderLayout.Height;
                     }
                 }
             }
@@ -124,30 +125,30 @@ namespace GmsGdx
         /// delete
         /// </summary>
         /// <param name="oldpath"></param>
-        internal void RemoveFile(string oldpath)
+        internal void AEEOMFPIPBJPJPNLBKBKAPKNLBNFKLAMIDHG(string oldpath)
         {
             // The page, reader and symbols are removed only when a page exists for this path. The
             // list item is removed either way.
-            if (this.FileList.Items.Contains(oldpath))
+            if (this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.HLNMHMBCEDILDPBLCOBBJDOEKNNJKHEKCMPL(oldpath))
             {
-                this.FileList.Items.Remove(oldpath);
+                this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.PMJHLDNCGHEEMGFGHEACFCOPHLOEDEJDCBNN(oldpath);
             }
-            if (this.Pages.ContainsKey(oldpath))
+            if (this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.ContainsKey(oldpath))
             {
-                GdxPage page = this.Pages[oldpath];
-                if (this.Readers.ContainsKey(oldpath))
+                ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD page = this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[oldpath];
+                if (this.KGMNNAJPOCGLIBHGNILILGDHLPLJIOEBNGFH.ContainsKey(oldpath))
                 {
-                    this.Readers.Remove(oldpath);
+                    this.KGMNNAJPOCGLIBHGNILILGDHLPLJIOEBNGFH.Remove(oldpath);
                 }
-                if (this.SymbolsOfFile.ContainsKey(oldpath))
+                if (this.ALBLAJJDOMLPBCHOANKAOJOIKNHPBOIAMLEE.ContainsKey(oldpath))
                 {
-                    this.SymbolsOfFile.Remove(oldpath);
+                    this.ALBLAJJDOMLPBCHOANKAOJOIKNHPBOIAMLEE.Remove(oldpath);
                 }
                 page.Dispose();
-                this.Pages.Remove(oldpath);
+                this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.Remove(oldpath);
                 // Clears the pane's page so it does not keep the disposed one. LoadSymbols then
                 // fills the list for whatever is selected now, or empties it when nothing is.
-                this.SymbolPane.Page = null;
+                this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Page = null;
                 this.LoadSymbols(false);
             }
         }
@@ -160,15 +161,15 @@ namespace GmsGdx
         /// <param name="item"></param>
         /// <param name="errorType"></param>
         /// <param name="refresh"></param>
-        internal void CreateFile(string directory, string filepath, FileListControl.FileItem item, ErrorType errorType, bool refresh)
+        internal void GLHKACDFMCMILLOJPHLBHFIJNHDNGJIMCEFK(string directory, string filepath, NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB item, ErrorType errorType, bool refresh)
         {
             ErrorType readError;
             // The symbol pane stays hidden while the file is read and is shown again after
             // loading.
-            this.SymbolPane.Layout.Visible = false;
-            FileTools.GetRelativePath(directory, filepath);
-            GdxPage page = new GdxPage(this, filepath, errorType, refresh);
-            GdxReader reader = new GdxReader(this.Owner, filepath, false, true, out readError);
+            this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Layout.Visible = false;
+            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.OOAKLBEOKKAMMPJAILJEBCOJFNCOHGLKOFCA(directory, filepath);
+            ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD page = new ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD(this, filepath, errorType, refresh);
+            PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA reader = new PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA(this.Owner, filepath, false, true, out readError);
             if (readError != ErrorType.none)
             {
                 return;
@@ -176,37 +177,37 @@ namespace GmsGdx
             // A path that already has a reader keeps its existing reader, symbols and page. The
             // new page is then not registered, and only the tool panel, symbol list and view are
             // refreshed.
-            if (!this.Readers.ContainsKey(filepath))
+            if (!this.KGMNNAJPOCGLIBHGNILILGDHLPLJIOEBNGFH.ContainsKey(filepath))
             {
                 // The bottom panel is hidden while the page is built and registered, and shown
                 // again afterwards.
                 this.Owner.BottomSplit.Panel1.Visible = false;
-                this.Readers.Add(filepath, reader);
-                this.SymbolsOfFile.Add(filepath, reader.Symbols);
+                this.KGMNNAJPOCGLIBHGNILILGDHLPLJIOEBNGFH.Add(filepath, reader);
+                this.ALBLAJJDOMLPBCHOANKAOJOIKNHPBOIAMLEE.Add(filepath, reader.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN);
                 page.Initialize(this.Owner, directory, reader);
-                this.SymbolPane.Page = page;
-                this.Pages.Add(filepath, page);
+                this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Page = page;
+                this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.Add(filepath, page);
                 // Clearing the list makes the following LoadSymbols fill it from this file's
                 // symbols.
-                this.SymbolPane.SymbolList.Symbols = null;
+                this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.Symbols = null;
                 this.Owner.BottomSplit.Panel1.Visible = true;
             }
             if (refresh)
             {
-                this.Tools.SetFile(filepath);
+                this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.SetFile(filepath);
             }
-            this.SymbolPane.Layout.Visible = true;
+            this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Layout.Visible = true;
             this.LoadSymbols(false);
-            if (this.FileList.GetSelectedItem() != null && this.FileList.GetSelectedItem().FilePath == filepath)
+            if (this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() != null && this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD == filepath)
             {
-                if (this.SymbolPane.SymbolList.Symbols != null && this.SymbolPane.SymbolList.Symbols.Length != 0)
+                if (this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.Symbols != null && this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.Symbols.Length != 0)
                 {
-                    this.SymbolPane.SymbolList.SelectIndex(0);
+                    this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.SelectIndex(0);
                 }
             }
-            else if (page.Data.Symbols != null && page.Data.Symbols.Count > 0)
+            else if (page.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.Symbols != null && page.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.Symbols.Count > 0)
             {
-                KeyValuePair<string, BratezaSymbolVereinfachtStruct> symbol = page.Data.Symbols.ElementAt(0);
+                KeyValuePair<string, BratezaSymbolVereinfachtStruct> symbol = page.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.Symbols.ElementAt(0);
                 int[] domains = new int[symbol.Value.Domains.Length];
                 for (int i = 0; i < symbol.Value.Domains.Length; i++)
                 {
@@ -216,19 +217,19 @@ namespace GmsGdx
                 page.ShowSymbol(TupleReader.Read(this.Owner, this.Owner.GetGdxHandle(), filepath, Base.TupleEinlesenEndungGDX), symbol.Value, symbol.Key);
             }
             // Resets the markings to a single zero entry for the newly loaded file.
-            this.SymbolPane.SymbolList.Markings = new List<GDXZeilenUndSpaltenMarkierungsStruct>
+            this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.Markings = new List<GDXZeilenUndSpaltenMarkierungsStruct>
             {
                 new GDXZeilenUndSpaltenMarkierungsStruct(0, 0, 0, 0)
             };
             if (refresh)
             {
-                this.RefreshView();
+                this.IKMMIBMGLAGBGIMGCOFPKCBFKPOHFFGCENED();
             }
         }
 
         internal void OpenSearch(bool replace)
         {
-            if (this.FileList.GetSelectedItem() == null)
+            if (this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == null)
             {
                 return;
             }
@@ -236,13 +237,13 @@ namespace GmsGdx
             // marks stay in step with the saved settings.
             if (!BaseUni.SteuerungsDateiInformationen.ShowBottomBarGDXTrue)
             {
-                this.BottomBarItem_Click(this, null);
+                this.JAHKPEOLKBEFELCKFEMCMMNADKIPLHOPGCOD(this, null);
             }
             if (!BaseUni.SteuerungsDateiInformationen.ShowSearchGDXTrue)
             {
-                this.ToolItem_Click(this.Owner.SearchItem, null);
+                this.NBAMENFABKDDANBBHGEFKJFOGAGGEEOFMPMJ(this.Owner.SearchItem, null);
             }
-            GdxPage page = this.Pages[this.FileList.GetSelectedItem().FilePath];
+            ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD page = this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD];
             // The replace flag picks exactly one panel: true shows the replace panel, and false
             // shows the search panel.
             page.GetSearch().ReplacePanel.SetVisible(replace);
@@ -261,53 +262,53 @@ namespace GmsGdx
 
         internal void LoadSymbols(bool refresh)
         {
-            if (this.FileList.GetSelectedItem() == null)
+            if (this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == null)
             {
-                this.SymbolPane.SymbolList.Symbols = null;
+                this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.Symbols = null;
                 // The filter array keeps its number of slots, because Length is read before the
                 // new array is assigned. Every slot becomes an empty array rather than null.
-                this.SymbolPane.SymbolList.Filters = new string[this.SymbolPane.SymbolList.Filters.Length][];
-                for (int i = 0; i < this.SymbolPane.SymbolList.Filters.Length; i++)
+                this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.Filters = new string[this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.Filters.Length][];
+                for (int i = 0; i < this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.Filters.Length; i++)
                 {
-                    this.SymbolPane.SymbolList.Filters[i] = new string[0];
+                    this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.Filters[i] = new string[0];
                 }
-                this.SymbolPane.SymbolList.Reset();
-                this.SymbolPane.SymbolList.FilterButton.Enabled = true;
+                this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.Reset();
+                this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.FilterButton.Enabled = true;
                 return;
             }
-            string filepath = this.FileList.GetSelectedItem().FilePath;
+            string filepath = this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD;
             // Only files ending in .GDX, in any letter case, that have already been read get a
             // symbol list. For any other selection the list keeps its previous content.
-            if (!filepath.ToUpper().EndsWith(".GDX") || !this.SymbolsOfFile.ContainsKey(filepath))
+            if (!filepath.ToUpper().EndsWith(".GDX") || !this.ALBLAJJDOMLPBCHOANKAOJOIKNHPBOIAMLEE.ContainsKey(filepath))
             {
                 return;
             }
-            this.SymbolPane.Symbols = this.SymbolsOfFile[filepath];
-            this.SymbolPane.Reader = this.Readers[filepath];
-            this.SymbolPane.Load(this.Readers[filepath], refresh);
+            this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Symbols = this.ALBLAJJDOMLPBCHOANKAOJOIKNHPBOIAMLEE[filepath];
+            this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Reader = this.KGMNNAJPOCGLIBHGNILILGDHLPLJIOEBNGFH[filepath];
+            this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Load(this.KGMNNAJPOCGLIBHGNILILGDHLPLJIOEBNGFH[filepath], refresh);
             // Suspended follows refresh while loading and selecting, and is always true when this
             // returns.
-            this.SymbolPane.Suspended = refresh;
-            if (this.SymbolPane.Symbols.Count > 1)
+            this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Suspended = refresh;
+            if (this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Symbols.Count > 1)
             {
                 // Keeps the current symbol selected. When there is no selection, index -1 becomes
                 // 0.
-                this.SymbolPane.SymbolList.SelectIndex(MathBase.Max(this.SymbolPane.SymbolList.GetSelectedIndex(), 0));
+                this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.SelectIndex(MathBase.Max(this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.GetSelectedIndex(), 0));
             }
-            this.SymbolPane.Suspended = true;
+            this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Suspended = true;
         }
 
         internal void HideBottomBar()
         {
-            if (this.State.IsLoaded)
+            if (this.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
             {
-                this.SetBottomBarHidden(true);
+                this.OMNOGGIMJLPILHDHLNNEOCKABMJNBKBFEFJG(true);
             }
         }
 
         internal void UpdateSymbolPane()
         {
-            if (this.State.IsLoaded)
+            if (this.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
             {
                 this.Owner.ContentSplit.SetCollapsed(!BaseUni.SteuerungsDateiInformationen.ShowSetParVarGDXTrue);
             }
@@ -315,18 +316,18 @@ namespace GmsGdx
 
         internal void FocusGrid()
         {
-            if (this.FileList.GetSelectedItem() == null)
+            if (this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == null)
             {
                 return;
             }
-            if (!this.Pages.ContainsKey(this.FileList.GetSelectedItem().FilePath))
+            if (!this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.ContainsKey(this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD))
             {
                 return;
             }
-            this.Pages[this.FileList.GetSelectedItem().FilePath].Grid.Focus();
+            this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD].AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Focus();
         }
 
-        internal void BottomBarItem_Click(object sender, EventArgs e)
+        internal void JAHKPEOLKBEFELCKFEMCMMNADKIPLHOPGCOD(object sender, EventArgs e)
         {
             try
             {
@@ -335,7 +336,7 @@ namespace GmsGdx
                 // saved setting and the actual visibility disagree.
                 if (BaseUni.SteuerungsDateiInformationen.ShowBottomBarGDXTrue == this.Owner.BottomSplit.IsHidden())
                 {
-                    this.SetBottomBarHidden(!BaseUni.SteuerungsDateiInformationen.ShowBottomBarGDXTrue);
+                    this.OMNOGGIMJLPILHDHLNNEOCKABMJNBKBFEFJG(!BaseUni.SteuerungsDateiInformationen.ShowBottomBarGDXTrue);
                 }
             }
             catch (Exception ex)
@@ -357,7 +358,7 @@ namespace GmsGdx
             }
         }
 
-        internal void SetBottomBarHidden(bool hidden)
+        internal void OMNOGGIMJLPILHDHLNNEOCKABMJNBKBFEFJG(bool hidden)
         {
             // Does nothing when the bar is already in the requested state, or before a document is
             // loaded.
@@ -365,7 +366,7 @@ namespace GmsGdx
             {
                 return;
             }
-            if (!this.State.IsLoaded || this.State.Document == null)
+            if (!this.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO || this.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.Document == null)
             {
                 return;
             }
@@ -376,17 +377,17 @@ namespace GmsGdx
         {
             if (!BaseUni.SteuerungsDateiInformationen.ShowBottomBarGDXTrue)
             {
-                this.BottomBarItem_Click(this, null);
+                this.JAHKPEOLKBEFELCKFEMCMMNADKIPLHOPGCOD(this, null);
             }
             if (!BaseUni.SteuerungsDateiInformationen.ShowSearchGDXTrue)
             {
-                this.ToolItem_Click(this.Owner.SearchItem, null);
+                this.NBAMENFABKDDANBBHGEFKJFOGAGGEEOFMPMJ(this.Owner.SearchItem, null);
             }
-            this.Tools.TabBar.SelectTab(this.Tools.SearchTab);
-            this.Tools.SearchBox.Focus();
+            this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.TabBar.SelectTab(this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.SearchTab);
+            this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.SearchBox.Focus();
         }
 
-        internal void ToolItem_Click(object sender, EventArgs e)
+        internal void NBAMENFABKDDANBBHGEFKJFOGAGGEEOFMPMJ(object sender, EventArgs e)
         {
             try
             {
@@ -395,11 +396,11 @@ namespace GmsGdx
                 // SearchItem for this reason.
                 ButtonMenuItem item = (ButtonMenuItem)sender;
                 this.Owner.ToggleCheck(item);
-                FileListControl.FileItem tab = null;
+                NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB tab = null;
                 bool show = false;
                 if (item == this.Owner.SearchItem)
                 {
-                    tab = this.Tools.SearchTab;
+                    tab = this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.SearchTab;
                     // Each item flips its own saved flag. The new value decides below whether the
                     // tab is added or removed.
                     show = !BaseUni.SteuerungsDateiInformationen.ShowSearchGDXTrue;
@@ -407,37 +408,37 @@ namespace GmsGdx
                 }
                 else if (item == this.Owner.FormattingItem)
                 {
-                    tab = this.Tools.Formatting.Tab;
+                    tab = this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.Formatting.Tab;
                     show = !BaseUni.SteuerungsDateiInformationen.ShowFormattingGDXTrue;
                     BaseUni.SteuerungsDateiInformationen.ShowFormattingGDXTrue = show;
                 }
                 else if (item == this.Owner.StatisticsItem)
                 {
-                    tab = this.Tools.Statistics.StatisticsTab;
+                    tab = this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.Statistics.StatisticsTab;
                     show = !BaseUni.SteuerungsDateiInformationen.ShowStatisticsGDXTrue;
                     BaseUni.SteuerungsDateiInformationen.ShowStatisticsGDXTrue = show;
                 }
                 else if (item == this.Owner.SortItem)
                 {
-                    tab = this.Tools.Sorting.Tab;
+                    tab = this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.Sorting.Tab;
                     show = !BaseUni.SteuerungsDateiInformationen.ShowSortGDXTrue;
                     BaseUni.SteuerungsDateiInformationen.ShowSortGDXTrue = show;
                 }
                 else if (item == this.Owner.ShowHideItem)
                 {
-                    tab = this.Tools.ShowHide.Tab;
+                    tab = this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.ShowHide.Tab;
                     show = !BaseUni.SteuerungsDateiInformationen.ShowShowHideGDXTrue;
                     BaseUni.SteuerungsDateiInformationen.ShowShowHideGDXTrue = show;
                 }
                 else if (item == this.Owner.CopyPasteItem)
                 {
-                    tab = this.Tools.CopyPaste.Tab;
+                    tab = this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.CopyPaste.Tab;
                     show = !BaseUni.SteuerungsDateiInformationen.ShowCopyPasteGDXTrue;
                     BaseUni.SteuerungsDateiInformationen.ShowCopyPasteGDXTrue = show;
                 }
                 else if (item == this.Owner.ChartsItem)
                 {
-                    tab = this.Tools.Charts.Tab;
+                    tab = this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.Charts.Tab;
                     show = !BaseUni.SteuerungsDateiInformationen.ShowChartsGDXTrue;
                     BaseUni.SteuerungsDateiInformationen.ShowChartsGDXTrue = show;
                 }
@@ -449,22 +450,22 @@ namespace GmsGdx
                     {
                         BaseUni.SteuerungsDateiInformationen.ShowBottomBarGDXTrue = this.Owner.ToggleCheck(this.Owner.BottomBarItem);
                     }
-                    this.Owner.AddTab(this.Tools.TabBar, tab);
-                    if (this.State.IsLoaded)
+                    this.Owner.AddTab(this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.TabBar, tab);
+                    if (this.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
                     {
-                        this.SetBottomBarHidden(false);
+                        this.OMNOGGIMJLPILHDHLNNEOCKABMJNBKBFEFJG(false);
                     }
-                    this.Tools.TabBar.PageContainer.Enabled = true;
-                    this.Tools.TabBar.SelectTab(tab);
+                    this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.TabBar.PageContainer.Enabled = true;
+                    this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.TabBar.SelectTab(tab);
                 }
                 else
                 {
-                    this.Tools.TabBar.Items.Remove(tab);
+                    this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.TabBar.Items.Remove(tab);
                     // Removing the last tab hides the bottom bar, so no empty tab strip is left
                     // showing.
-                    if (this.State.IsLoaded && this.Tools.TabBar.Items.Count == 0)
+                    if (this.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO && this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.TabBar.Items.Count == 0)
                     {
-                        this.SetBottomBarHidden(true);
+                        this.OMNOGGIMJLPILHDHLNNEOCKABMJNBKBFEFJG(true);
                     }
                 }
             }
@@ -478,37 +479,37 @@ namespace GmsGdx
         {
             try
             {
-                if (this.FileList.GetSelectedItem() != null
-                    && this.FileList.GetSelectedItem().FilePath.ToUpper().EndsWith(".GDX")
-                    && this.Pages.ContainsKey(this.FileList.GetSelectedItem().FilePath))
+                if (this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() != null
+                    && this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD.ToUpper().EndsWith(".GDX")
+                    && this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.ContainsKey(this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD))
                 {
-                    GdxPage page = this.Pages[this.FileList.GetSelectedItem().FilePath];
-                    this.Tools.SetFile(this.FileList.GetSelectedItem().FilePath);
-                    this.SymbolPane.Suspended = false;
+                    ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD page = this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD];
+                    this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.SetFile(this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD);
+                    this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Suspended = false;
                     this.LoadSymbols(false);
-                    this.SymbolPane.Suspended = false;
-                    page.Grid.Reset();
+                    this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Suspended = false;
+                    page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Reset();
                     bool found = false;
                     string symbolName = page.CurrentSymbol;
                     // The loop stops at the first symbol whose name matches the page's current
                     // symbol. If none matches, the list keeps the selection made by LoadSymbols.
-                    for (int i = 0; i < this.SymbolPane.SymbolList.Symbols.Length && !found; i++)
+                    for (int i = 0; i < this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.Symbols.Length && !found; i++)
                     {
-                        if (this.SymbolPane.SymbolList.Symbols[i].SymbolName != symbolName)
+                        if (this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.Symbols[i].SymbolName != symbolName)
                         {
                             continue;
                         }
-                        this.SymbolPane.SymbolList.SelectIndex(i);
-                        this.SymbolPane.SymbolList.MarkedRow = page.SelectedRow;
-                        this.SymbolPane.SymbolList.MarkedColumn = page.SelectedColumn;
-                        this.SymbolPane.SymbolList.Markings = new List<GDXZeilenUndSpaltenMarkierungsStruct>
+                        this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.SelectIndex(i);
+                        this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.MarkedRow = page.SelectedRow;
+                        this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.MarkedColumn = page.SelectedColumn;
+                        this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.Markings = new List<GDXZeilenUndSpaltenMarkierungsStruct>
                         {
                             new GDXZeilenUndSpaltenMarkierungsStruct(page.SelectedRow + 1, page.SelectedColumn, page.SelectedRow + 1, page.SelectedColumn)
                         };
                         found = true;
-                        if (page.Data.Symbols.ContainsKey(symbolName))
+                        if (page.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.Symbols.ContainsKey(symbolName))
                         {
-                            BratezaSymbolVereinfachtStruct symbol = page.Data.Symbols[symbolName];
+                            BratezaSymbolVereinfachtStruct symbol = page.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.Symbols[symbolName];
                             if (page.SymbolViews.ContainsKey(symbol))
                             {
                                 // Restores the saved view state of that symbol when the page has
@@ -526,13 +527,13 @@ namespace GmsGdx
                             this.Owner.DiagramItem.Enabled = false;
                         }
                     }
-                    this.SymbolPane.Suspended = true;
-                    this.Pages[this.FileList.GetSelectedItem().FilePath].Grid.Refresh(sender, e);
-                    ThreadingExtensions.AddControlSync(this.Owner.BottomSplit.Panel1, this.Tools.TabView);
+                    this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Suspended = true;
+                    this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD].AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Refresh(sender, e);
+                    ThreadingExtensions.AddControlSync(this.Owner.BottomSplit.Panel1, this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.TabView);
                 }
                 // Runs for every selection, including non-GDX files and an empty selection, so the
                 // layout always matches the list.
-                this.RefreshView();
+                this.IKMMIBMGLAGBGIMGCOFPKCBFKPOHFFGCENED();
             }
             catch (Exception ex)
             {
@@ -544,11 +545,11 @@ namespace GmsGdx
         {
             try
             {
-                if (this.FileList.GetSelectedItem() == null)
+                if (this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == null)
                 {
                     return;
                 }
-                GdxPage page = this.Pages[this.FileList.GetSelectedItem().FilePath];
+                ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD page = this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD];
                 // Only one of the pivot and the editor is open on a page at a time. A new one is
                 // not created while either is shown.
                 if (!page.ShowsEditor && !page.ShowsPivot)
@@ -566,11 +567,11 @@ namespace GmsGdx
         {
             try
             {
-                if (this.FileList.GetSelectedItem() == null)
+                if (this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == null)
                 {
                     return;
                 }
-                GdxPage page = this.Pages[this.FileList.GetSelectedItem().FilePath];
+                ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD page = this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD];
                 if (!page.ShowsEditor && !page.ShowsPivot)
                 {
                     page.Editor = new EditorPanel(page, this.Owner.ContentSplit.Panel1);
@@ -586,14 +587,14 @@ namespace GmsGdx
         {
             try
             {
-                if (this.FileList.GetSelectedItem() != null)
+                if (this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() != null)
                 {
-                    GdxPage page = this.Pages[this.FileList.GetSelectedItem().FilePath];
+                    ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD page = this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD];
                     // Saves only when the chart view is the control currently hosted in the main
                     // panel.
-                    if (this.Tools.MainHost.Panel1.Controls.Contains<Control>(page.Chart.View))
+                    if (this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.PCKFPBGMECDKJDJGBMHCJJHPPCEKKLBNBBJJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Controls.Contains<Control>(page.FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.OBBBBOHMNBNGFNAHOIANBFJBCIIONBMLKJDB))
                     {
-                        page.Chart.SaveImage_Click(sender, e);
+                        page.FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.SaveImage_Click(sender, e);
                     }
                 }
             }
@@ -610,10 +611,10 @@ namespace GmsGdx
                 BaseUni.SteuerungsDateiInformationen.ShowTreeViewFileListGDXTrue = this.Owner.ToggleCheck(this.Owner.TreeViewItem);
                 // The setting is saved even before a document is loaded. RefreshView applies it
                 // later through FileSplit.SetHidden.
-                if (this.Owner.State.IsLoaded)
+                if (this.Owner.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
                 {
                     this.Owner.FileSplit.SetHidden(!BaseUni.SteuerungsDateiInformationen.ShowTreeViewFileListGDXTrue);
-                    this.RefreshView();
+                    this.IKMMIBMGLAGBGIMGCOFPKCBFKPOHFFGCENED();
                 }
             }
             catch (Exception ex)
@@ -627,51 +628,51 @@ namespace GmsGdx
         /// </summary>
         /// <param name="oldpath"></param>
         /// <param name="newpath"></param>
-        internal void RenameFile(string oldpath, string newpath)
+        internal void JHJBGAACGNAFHPADMKENACKHOKCEPPAMEEOK(string oldpath, string newpath)
         {
             // An existing entry under the new path is dropped first, so the renamed item can be
             // added under that key.
-            if (this.FileList.Items.Contains(newpath))
+            if (this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.HLNMHMBCEDILDPBLCOBBJDOEKNNJKHEKCMPL(newpath))
             {
-                this.FileList.Items.Remove(newpath);
+                this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.PMJHLDNCGHEEMGFGHEACFCOPHLOEDEJDCBNN(newpath);
             }
-            FileListControl.FileItem item = this.FileList.Items[oldpath];
-            item.FilePath = newpath;
+            NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB item = this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[oldpath];
+            item.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD = newpath;
             // The temporary copy goes into the work directory under the new file name.
-            item.TempPath = Path.Combine(this.WorkDirectory, FileTools.GetFileName(newpath));
-            string directory = FileTools.GetDirectory(this.State.ProjectFile);
+            item.TempPath = Path.Combine(this.HMDLIAMAOAAKGFFHGGFDHEOJDLOHDLNHNLPP, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.GIPMDIJJMPPGOLLGHKEBKILNJDGONIOCDFGD(newpath));
+            string directory = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.CPMFEBEMCPGOGGFAOLLCNLMEKJJDFGPBIJBM(this.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.ProjectFile);
             FileTools.CheckPath(directory, newpath);
-            string relativePath = FileTools.GetRelativePath(directory, newpath);
+            string relativePath = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.OOAKLBEOKKAMMPJAILJEBCOJFNCOHGLKOFCA(directory, newpath);
             item.RelativePath = relativePath;
             // The item is removed and added again so the list is keyed by the new path.
-            this.FileList.Items.Remove(oldpath);
-            this.FileList.Items.Add(item);
-            if (this.Pages.ContainsKey(newpath))
+            this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.PMJHLDNCGHEEMGFGHEACFCOPHLOEDEJDCBNN(oldpath);
+            this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.Add(item);
+            if (this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.ContainsKey(newpath))
             {
-                this.Pages[newpath] = this.Pages[oldpath];
+                this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[newpath] = this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[oldpath];
                 // When the new path is already a key, its entries are overwritten rather than
                 // added, because Add would throw on a duplicate key. The old keys are removed only
                 // after the new ones point at the same page, reader and symbols.
-                this.Readers[newpath] = this.Readers[oldpath];
-                this.SymbolsOfFile[newpath] = this.SymbolsOfFile[oldpath];
+                this.KGMNNAJPOCGLIBHGNILILGDHLPLJIOEBNGFH[newpath] = this.KGMNNAJPOCGLIBHGNILILGDHLPLJIOEBNGFH[oldpath];
+                this.ALBLAJJDOMLPBCHOANKAOJOIKNHPBOIAMLEE[newpath] = this.ALBLAJJDOMLPBCHOANKAOJOIKNHPBOIAMLEE[oldpath];
             }
             else
             {
-                this.Pages.Add(newpath, this.Pages[oldpath]);
-                this.Readers.Add(newpath, this.Readers[oldpath]);
-                this.SymbolsOfFile.Add(newpath, this.SymbolsOfFile[oldpath]);
+                this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.Add(newpath, this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[oldpath]);
+                this.KGMNNAJPOCGLIBHGNILILGDHLPLJIOEBNGFH.Add(newpath, this.KGMNNAJPOCGLIBHGNILILGDHLPLJIOEBNGFH[oldpath]);
+                this.ALBLAJJDOMLPBCHOANKAOJOIKNHPBOIAMLEE.Add(newpath, this.ALBLAJJDOMLPBCHOANKAOJOIKNHPBOIAMLEE[oldpath]);
             }
-            this.Pages.Remove(oldpath);
-            this.Pages[newpath].FilePath = newpath;
-            this.Pages[newpath].Info.Path = Path.GetDirectoryName(newpath);
-            this.Pages[newpath].Info.SetFileName(Path.GetFileName(newpath));
-            this.Readers.Remove(oldpath);
-            this.SymbolsOfFile.Remove(oldpath);
-            this.FileList.Items[newpath].SetText(Path.GetFileName(newpath), true);
-            this.FileList.Refresh();
-            if (this.State.IsLoaded && this.FileList.GetSelectedItem() != null)
+            this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.Remove(oldpath);
+            this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[newpath].LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC = newpath;
+            this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[newpath].Info.Path = Path.GetDirectoryName(newpath);
+            this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[newpath].Info.SetFileName(Path.GetFileName(newpath));
+            this.KGMNNAJPOCGLIBHGNILILGDHLPLJIOEBNGFH.Remove(oldpath);
+            this.ALBLAJJDOMLPBCHOANKAOJOIKNHPBOIAMLEE.Remove(oldpath);
+            this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[newpath].SetText(Path.GetFileName(newpath), true);
+            this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.Refresh();
+            if (this.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO && this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() != null)
             {
-                this.RefreshView();
+                this.IKMMIBMGLAGBGIMGCOFPKCBFKPOHFFGCENED();
             }
         }
 
@@ -681,30 +682,30 @@ namespace GmsGdx
         /// holds something else, so repeated calls do not re-parent controls that are already in
         /// place.
         /// </summary>
-        internal void RefreshView()
+        internal void IKMMIBMGLAGBGIMGCOFPKCBFKPOHFFGCENED()
         {
             string filepath = null;
-            GdxPage page = null;
+            ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD page = null;
             int column = 0;
-            GdxPage current = null;
+            ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD current = null;
             // Loading stays true until the end of this method. The two control updates are begun
             // here and ended in reverse order below.
             this.Owner.Loading = true;
             // On Windows the file split stays hidden during the first build. It is shown again at
             // the end of this method.
-            if (!this.State.IsLoaded && Base.FileSystem == FileSystemEnum.Windows)
+            if (!this.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO && Base.FileSystem == FileSystemEnum.Windows)
             {
                 this.Owner.FileSplit.Visible = false;
             }
-            this.State.IsLoaded = true;
+            this.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO = true;
             this.Owner.FileSplit.SetHidden(!BaseUni.SteuerungsDateiInformationen.ShowTreeViewFileListGDXTrue);
-            if (this.FileList.GetSelectedItem() != null)
+            if (this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() != null)
             {
-                if (this.Pages.ContainsKey(this.FileList.GetSelectedItem().FilePath) && this.Owner.ContentSplit.Panel1.Content != this.Tools.MainView)
+                if (this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.ContainsKey(this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD) && this.Owner.ContentSplit.Panel1.Content != this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.MainView)
                 {
-                    ThreadingExtensions.AddControlSync(this.Owner.ContentSplit.Panel1, this.Tools.MainView);
+                    ThreadingExtensions.AddControlSync(this.Owner.ContentSplit.Panel1, this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.MainView);
                 }
-                this.Tools.MainView.Invalidate();
+                this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.MainView.Invalidate();
             }
             this.Owner.UpdateTitle();
             BaseNative.BeginControlUpdate(this.Owner.BottomSplit);
@@ -722,45 +723,45 @@ namespace GmsGdx
             {
                 this.Owner.ReloadTimer.Tick(this, null);
             }
-            if (this.Owner.ContentSplit.Panel2.Content != this.SymbolPane.Layout)
+            if (this.Owner.ContentSplit.Panel2.Content != this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Layout)
             {
-                ThreadingExtensions.AddControlSync(this.Owner.ContentSplit.Panel2, this.SymbolPane.Layout);
+                ThreadingExtensions.AddControlSync(this.Owner.ContentSplit.Panel2, this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Layout);
             }
             this.UpdateSymbolPane();
-            if (this.Owner.BottomSplit.Panel1.Content != this.Tools.TabView)
+            if (this.Owner.BottomSplit.Panel1.Content != this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.TabView)
             {
-                ThreadingExtensions.AddControlSync(this.Owner.BottomSplit.Panel1, this.Tools.TabView);
+                ThreadingExtensions.AddControlSync(this.Owner.BottomSplit.Panel1, this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.TabView);
             }
             // Selects the first file when none is selected, so a loaded document always shows a
             // page.
-            if (this.State.IsLoaded && this.State.Document != null && this.FileList.Items.Count > 0)
+            if (this.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO && this.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.Document != null && this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.Count > 0)
             {
-                if (this.FileList.GetSelectedItem() == null)
+                if (this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == null)
                 {
-                    this.FileList.SelectIndex(0);
+                    this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.SelectIndex(0);
                 }
-                filepath = this.FileList.GetSelectedItem().FilePath;
-                if (this.Tools.GetCurrentFile() != filepath)
+                filepath = this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD;
+                if (this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.GetCurrentFile() != filepath)
                 {
-                    this.Tools.SetFile(filepath);
+                    this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.SetFile(filepath);
                 }
-                if (this.Pages.ContainsKey(filepath))
+                if (this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.ContainsKey(filepath))
                 {
-                    page = this.Pages[filepath];
+                    page = this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[filepath];
                     // The bottom bar shows only when at least one tool tab is open and the setting
                     // allows it.
-                    if (this.Tools.TabBar.Items.Count != 0 && BaseUni.SteuerungsDateiInformationen.ShowBottomBarGDXTrue)
+                    if (this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.TabBar.Items.Count != 0 && BaseUni.SteuerungsDateiInformationen.ShowBottomBarGDXTrue)
                     {
-                        this.SetBottomBarHidden(false);
+                        this.OMNOGGIMJLPILHDHLNNEOCKABMJNBKBFEFJG(false);
                     }
                     else
                     {
-                        this.SetBottomBarHidden(true);
+                        this.OMNOGGIMJLPILHDHLNNEOCKABMJNBKBFEFJG(true);
                     }
                     column = 0;
-                    if (this.Tools.ColumnHeaderLayout.Rows[1].Cells[0].Control != page.ColumnHeader)
+                    if (this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.ColumnHeaderLayout.Rows[1].Cells[0].Control != page.ColumnHeader)
                     {
-                        this.Tools.ColumnHeaderLayout.Add(page.ColumnHeader, 0, 1);
+                        this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.ColumnHeaderLayout.Add(page.ColumnHeader, 0, 1);
                     }
                     if (page.ColumnHeader.Width <= 1)
                     {
@@ -769,22 +770,22 @@ namespace GmsGdx
                         // value changes at least once, even when it already equals the layout
                         // width. For example, with a layout 800 wide the header goes to 799 and
                         // then to 800.
-                        page.ColumnHeader.Width = this.Tools.ColumnHeaderLayout.Width - 1;
-                        page.ColumnHeader.Width = this.Tools.ColumnHeaderLayout.Width;
-                        this.Tools.ColumnHeaderLayout.Add(page.ColumnHeader, 0, 1);
+                        page.ColumnHeader.Width = this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.ColumnHeaderLayout.Width - 1;
+                        page.ColumnHeader.Width = this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.ColumnHeaderLayout.Width;
+                        this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.ColumnHeaderLayout.Add(page.ColumnHeader, 0, 1);
                         page.ColumnHeader.Invalidate();
                     }
-                    if (this.Tools.RowHeaderLayout.Rows[0].Cells[0].Control != page.RowHeader)
+                    if (this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.RowHeaderLayout.Rows[0].Cells[0].Control != page.RowHeader)
                     {
-                        this.Tools.RowHeaderLayout.Add(page.RowHeader, 0, 0);
+                        this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.RowHeaderLayout.Add(page.RowHeader, 0, 0);
                     }
-                    if (this.Tools.GridSplit.Panel2.Content != this.GridLayout)
+                    if (this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.GridSplit.Panel2.Content != this.GridLayout)
                     {
-                        ThreadingExtensions.AddControlSync(this.Tools.GridSplit.Panel2, this.GridLayout);
+                        ThreadingExtensions.AddControlSync(this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.GridSplit.Panel2, this.GridLayout);
                     }
-                    if (this.Tools.GridSplit.Panel1.Content != this.HeaderLayout)
+                    if (this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.GridSplit.Panel1.Content != this.HeaderLayout)
                     {
-                        ThreadingExtensions.AddControlSync(this.Tools.GridSplit.Panel1, this.HeaderLayout);
+                        ThreadingExtensions.AddControlSync(this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.GridSplit.Panel1, this.HeaderLayout);
                     }
                     if (this.HeaderLayout.Rows[0].Cells[0].Control != page.HeaderGrid)
                     {
@@ -798,9 +799,9 @@ namespace GmsGdx
                     {
                         this.GridLayout.Add(page.Grid, 0, 0);
                     }
-                    if (this.GridLayout.Rows[0].Cells[1].Control != page.Grid.ScrollBar)
+                    if (this.GridLayout.Rows[0].Cells[1].Control != page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.ScrollBar)
                     {
-                        this.GridLayout.Add(page.Grid.ScrollBar, 1, 0);
+                        this.GridLayout.Add(page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.ScrollBar, 1, 0);
                     }
                     page.RowHeader.UpdateLayout();
                     // The column counter starts at 0 for each call and is passed by reference to
@@ -808,33 +809,33 @@ namespace GmsGdx
                     page.GetSizer().AdjustColumns(ref column);
                 }
             }
-            this.FileList.Refresh();
-            if (this.Owner.FileListHolder.Content != this.FileList.Control)
+            this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.Refresh();
+            if (this.Owner.FileListHolder.Content != this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.Control)
             {
-                ThreadingExtensions.AddControlSync(this.Owner.FileListHolder, this.FileList.Control);
+                ThreadingExtensions.AddControlSync(this.Owner.FileListHolder, this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.Control);
             }
             if (BaseUni.SteuerungsDateiInformationen.ShowTreeViewFileListGDXTrue)
             {
-                if (!this.Owner.FileSplit.Panel1.Controls.Contains<Control>(this.State.FileBrowser.TreeView))
+                if (!this.Owner.FileSplit.Panel1.Controls.Contains<Control>(this.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.FileBrowser.TreeView))
                 {
-                    ThreadingExtensions.AddControlSync(this.Owner.FileSplit.Panel1, this.State.FileBrowser.TreeView);
+                    ThreadingExtensions.AddControlSync(this.Owner.FileSplit.Panel1, this.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.FileBrowser.TreeView);
                 }
             }
             else
             {
                 this.Owner.FileSplit.SetHidden(true);
             }
-            if (this.FileList.GetSelectedItem() != null && this.Pages.ContainsKey(this.FileList.GetSelectedItem().FilePath))
+            if (this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() != null && this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.ContainsKey(this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD))
             {
-                current = this.Pages[this.FileList.GetSelectedItem().FilePath];
-                if (this.SymbolPane.Layout.Rows[0].Cells[0].Control != null)
+                current = this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD];
+                if (this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Layout.Rows[0].Cells[0].Control != null)
                 {
                     // Suspended is lifted only while the page's tab and scroll position are
                     // restored, then set back.
-                    this.SymbolPane.Suspended = false;
-                    this.SymbolPane.Tabs.SelectIndex(current.SelectedTab);
-                    this.SymbolPane.SymbolList.ScrollBar.Value = current.ScrollPosition;
-                    this.SymbolPane.Suspended = true;
+                    this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Suspended = false;
+                    this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Tabs.SelectIndex(current.SelectedTab);
+                    this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.ScrollBar.Value = current.ScrollPosition;
+                    this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Suspended = true;
                 }
                 if (current.ShowsPivot && this.Owner.ContentSplit.Panel1.Content != current.Pivot.View)
                 {
@@ -844,16 +845,16 @@ namespace GmsGdx
                 {
                     ThreadingExtensions.AddControlSync(this.Owner.ContentSplit.Panel1, current.Editor.View);
                 }
-                if (current.ShowsChart)
+                if (current.ECMKOKFNMNJIGJKAPHPNOFHAKAHGDPPHBBHJ)
                 {
-                    if (this.Tools.MainHost.Panel1.Content != current.Chart.View)
+                    if (this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.PCKFPBGMECDKJDJGBMHCJJHPPCEKKLBNBBJJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Content != current.FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.OBBBBOHMNBNGFNAHOIANBFJBCIIONBMLKJDB)
                     {
-                        this.Tools.MainHost.Panel1.Content = current.Chart.View;
+                        this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.PCKFPBGMECDKJDJGBMHCJJHPPCEKKLBNBBJJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Content = current.FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.OBBBBOHMNBNGFNAHOIANBFJBCIIONBMLKJDB;
                     }
                 }
-                else if (this.Tools.MainHost.Panel1.Content != this.Tools.GridSplit)
+                else if (this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.PCKFPBGMECDKJDJGBMHCJJHPPCEKKLBNBBJJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Content != this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.GridSplit)
                 {
-                    this.Tools.MainHost.Panel1.Content = this.Tools.GridSplit;
+                    this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.PCKFPBGMECDKJDJGBMHCJJHPPCEKKLBNBBJJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Content = this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.GridSplit;
                 }
             }
             else
@@ -862,24 +863,24 @@ namespace GmsGdx
                 // grid background color.
                 this.Owner.ContentSplit.Panel1.Content = new Panel { BackgroundColor = SystemColors.GridViewBack };
             }
-            if (this.SymbolPane.Layout.Rows[0].Cells[0].Control != this.SymbolPane.Header)
+            if (this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Layout.Rows[0].Cells[0].Control != this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Header)
             {
-                this.SymbolPane.Layout.Add(this.SymbolPane.Header, 0, 0);
+                this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Layout.Add(this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Header, 0, 0);
             }
-            if (this.SymbolPane.Layout.Rows[1].Cells[0].Control != this.SymbolPane.SymbolList.Layout)
+            if (this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Layout.Rows[1].Cells[0].Control != this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.Layout)
             {
-                this.SymbolPane.Layout.Add(this.SymbolPane.SymbolList.Layout, 0, 1);
+                this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Layout.Add(this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.Layout, 0, 1);
             }
-            if (this.SymbolPane.SymbolList.Layout.Rows[0].Cells[0].Control != this.SymbolPane.SymbolList)
+            if (this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.Layout.Rows[0].Cells[0].Control != this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList)
             {
-                this.SymbolPane.SymbolList.Layout.Add(this.SymbolPane.SymbolList, 0, 0);
+                this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.Layout.Add(this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList, 0, 0);
             }
-            if (this.SymbolPane.SymbolList != null)
+            if (this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList != null)
             {
-                this.SymbolPane.SymbolList.Refresh(this, null);
+                this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.Refresh(this, null);
             }
-            this.SymbolPane.Layout.Invalidate();
-            this.SymbolPane.Tabs.PageContainer.Enabled = true;
+            this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Layout.Invalidate();
+            this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Tabs.PageContainer.Enabled = true;
             if (this.Owner.EditCommand != null)
             {
                 this.Owner.EditButton.Enabled = false;
@@ -895,19 +896,19 @@ namespace GmsGdx
 
 		internal void ExpandGrid()
         {
-            bool flag = this.Pages.ContainsKey(this.FileList.GetSelectedItem().FilePath);
+            bool flag = this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.ContainsKey(this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD);
             if (flag)
             {
-                this.Pages[this.FileList.GetSelectedItem().FilePath].Grid.ExpandAll();
+                this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD].AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.ExpandAll();
             }
         }
 
         internal void CollapseGrid()
         {
-            bool flag = this.Pages.ContainsKey(this.FileList.GetSelectedItem().FilePath);
+            bool flag = this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.ContainsKey(this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD);
             if (flag)
             {
-                this.Pages[this.FileList.GetSelectedItem().FilePath].Grid.CollapseAll();
+                this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD].AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.CollapseAll();
             }
         }
 	}

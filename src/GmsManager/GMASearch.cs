@@ -210,7 +210,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                     MarkiertesWort = ZeilenText.Substring(AuswahlStart);
                 }
 
-                aktuelesErgebnis.WortMarkieren(aktuelesErgebnis.GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA, AuswahlStart, AuswahlEnde - AuswahlStart, MarkiertesWort, IShighlight, true, false);
+                aktuelesErgebnis.LNHJLNMPLOMCHPKAKLCPELMMAEINFMBPPNJL(aktuelesErgebnis.GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA, AuswahlStart, AuswahlEnde - AuswahlStart, MarkiertesWort, IShighlight, true, false);
             }
 
             LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[Currentfilename] = aktuelesErgebnis;

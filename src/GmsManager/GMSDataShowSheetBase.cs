@@ -5,17 +5,18 @@ using System.Xml.Linq;
 using System.Runtime.CompilerServices;
 using Eto.Drawing;
 using Eto.Forms;
+using GmsManager;
 
 
-namespace GmsManager
+namespace VALDAREN
 {
-    partial class GMSDataShowSheetBase
+    internal partial class PGKMPFJKNEECLKOCKGHKJFJPIBAELBALBNDP
     {
         /// <summary>
         /// Zeichnet die Zeilen- und Spaltentrennungslinien.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void DrawStripesAndLines()
+        internal void BADNDGNMIPEILMDIAPDICEMMBPHEBCHKHELM()
         {
             int[] rowPositionsY = ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ;
 
@@ -80,7 +81,7 @@ namespace GmsManager
         /// Zeichnet die Titelzeile mit den Spaltennummern.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void DrawTitlesRow()
+        internal void CANHACGBOOCOKFIEHDPMMFPKIADNHJGIEFPG()
         {
             // Without a title row there is nothing to number.
             if (!ENBDLGFEAANKGLAOPHPAKEFCPBFECBBCAHBL)
@@ -105,9 +106,9 @@ namespace GmsManager
                 // The box area on the left of each cell is kept free of text and the cell is
                 // shrunk by one pixel on the right and two at the top so text does not overlap the
                 // grid lines.
-                forField.X += InputCharValidator.fieldLengthForBoxes;
+                forField.X += LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.FLKOJFDIMJKFPBJCIEMJHKOBFJBHMMAGOMFN;
                 forField.Y += 2;
-                forField.Width -= InputCharValidator.fieldLengthForBoxes + 1;
+                forField.Width -= LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.FLKOJFDIMJKFPBJCIEMJHKOBFJBHMMAGOMFN + 1;
                 forField.Height -= 2;
 
                 // Column numbers are 1-based and count from the scroll offset, e.g. offset 10 and
@@ -127,9 +128,9 @@ namespace GmsManager
                     BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE[BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE.Length - 1],
                     ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ[titleRow], OABKMDGCNMEAPBNODCBLDBBMGFLAFEJHDNJF,
                     FAACHGBGOBICKPHONCELBAAOPLPENMINFLII[titleRow]);
-                forField.X += InputCharValidator.fieldLengthForBoxes;
+                forField.X += LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.FLKOJFDIMJKFPBJCIEMJHKOBFJBHMMAGOMFN;
                 forField.Y += 2;
-                forField.Width -= InputCharValidator.fieldLengthForBoxes + 1;
+                forField.Width -= LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.FLKOJFDIMJKFPBJCIEMJHKOBFJBHMMAGOMFN + 1;
                 forField.Height -= 2;
 
                 // The extra column is numbered directly after the visible columns, e.g. offset 10
@@ -162,7 +163,7 @@ namespace GmsManager
         /// </summary>
         /// <param name="AlleStarKeysString">Enthält die Schlüssel aller Suchstern-Sets.</param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal virtual void DrawColumnHeaderFields(List<String> AlleStarKeysString)
+        internal virtual void FPBEJFDMKAFNINNLHLBPDBFHABAAPDPMHPJO(List<String> AlleStarKeysString)
         {
             // The title row, when shown, occupies the first row position, so key rows start one
             // further down and one fewer key row fits; the column loop likewise starts one column
@@ -185,9 +186,9 @@ namespace GmsManager
                             ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ[row + skipRows],
                             BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE[column],
                             FAACHGBGOBICKPHONCELBAAOPLPENMINFLII[row + skipRows]);
-                        forField.X += InputCharValidator.fieldLengthForBoxes;
+                        forField.X += LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.FLKOJFDIMJKFPBJCIEMJHKOBFJBHMMAGOMFN;
                         forField.Y += 2;
-                        forField.Width -= InputCharValidator.fieldLengthForBoxes + 1;
+                        forField.Width -= LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.FLKOJFDIMJKFPBJCIEMJHKOBFJBHMMAGOMFN + 1;
                         forField.Height -= 2;
 
                         int keyColumn = column - IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE;
@@ -243,11 +244,11 @@ namespace GmsManager
                         BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE[BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE.Length - 1],
                         ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ[row + skipRows], OABKMDGCNMEAPBNODCBLDBBMGFLAFEJHDNJF,
                         FAACHGBGOBICKPHONCELBAAOPLPENMINFLII[row + skipRows]);
-                    forExtraField.X += InputCharValidator.fieldLengthForBoxes;
+                    forExtraField.X += LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.FLKOJFDIMJKFPBJCIEMJHKOBFJBHMMAGOMFN;
                     // The extra field is inset by one pixel vertically instead of two, unlike the
                     // regular header fields.
                     forExtraField.Y += 1;
-                    forExtraField.Width -= InputCharValidator.fieldLengthForBoxes + 1;
+                    forExtraField.Width -= LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.FLKOJFDIMJKFPBJCIEMJHKOBFJBHMMAGOMFN + 1;
                     forExtraField.Height -= 1;
 
                     // Inactive entries of the extra column are shaded before the text so the text
@@ -271,7 +272,7 @@ namespace GmsManager
         /// </summary>
         /// <param name="AlleStarKeysString">Enthält die Schlüssel aller Suchstern-Sets.</param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal virtual void DrawRowHeaderFields(List<String> AlleStarKeysString)
+        internal virtual void OIIEIICLKPFFDDEMEJBGMCLHMNIMNHKKIFJH(List<String> AlleStarKeysString)
         {
             int numOfSetFeldsToDraw;
 
@@ -284,8 +285,8 @@ namespace GmsManager
 
             for (int i = 0; i < numOfSetFeldsToDraw; i++)
             {
-                int x = OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[i] + InputCharValidator.fieldLengthForBoxes;
-                int width = BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE[i] - 1 - InputCharValidator.fieldLengthForBoxes;
+                int x = OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[i] + LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.FLKOJFDIMJKFPBJCIEMJHKOBFJBHMMAGOMFN;
+                int width = BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE[i] - 1 - LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.FLKOJFDIMJKFPBJCIEMJHKOBFJBHMMAGOMFN;
 
                 // Row positions are offset by the number of header rows, so row j of the data sits
                 // at position j plus that count; the loop also stops at the end of the position
@@ -306,7 +307,7 @@ namespace GmsManager
                         // The single field spans from its left edge to the first data column,
                         // minus the box area and one pixel for the line.
                         forField.Width = OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE] - 1 -
-                                         InputCharValidator.fieldLengthForBoxes;
+                                         LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.FLKOJFDIMJKFPBJCIEMJHKOBFJBHMMAGOMFN;
                     }
 
                     // A changed but unsaved row name overrides the key; the row number compared

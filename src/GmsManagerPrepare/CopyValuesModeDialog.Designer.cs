@@ -2,9 +2,9 @@ using Eto.Forms;
 using Eto.Drawing;
 using GmsManager;
 
-namespace GmsManagerPrepare
+namespace ZALTARIA
 {
-    partial class CopyValuesModeDialog
+    partial class GNCFMKBPPLAKBIALNMFPDLHHDPFPHHMLKLJJ
     {
         private void InitializeComponent()
         {

@@ -4,15 +4,15 @@ using GmsManager;
 using System;
 using System.ComponentModel;
 
-namespace GmsManagerPrepare
+namespace ZALTARIA
 {
-    internal partial class CopyValuesModeDialog : Dialog
+    internal partial class GNCFMKBPPLAKBIALNMFPDLHHDPFPHHMLKLJJ : Dialog
     {
         /// <summary>
         /// Holds the button the user chose; read it after the dialog closes. Closing by other means
         /// than the three buttons leaves it at the enum's default value.
         /// </summary>
-        internal GmsManager.IgnoreConsiderCancelEnum Result;
+        internal GmsManager.IgnoreConsiderCancelEnum PJOLDMKNDBNMPPBIODMNEOMJGDJFDBJAIMIC;
         private IContainer components;
         private ImageView imageDrawable;
         private Button cancelButton;
@@ -25,19 +25,19 @@ namespace GmsManagerPrepare
         /// </summary>
         private void IgnoreButton_Click(object a, EventArgs b)
         {
-            Result = GmsManager.IgnoreConsiderCancelEnum.Ignore;
+            PJOLDMKNDBNMPPBIODMNEOMJGDJFDBJAIMIC = GmsManager.IgnoreConsiderCancelEnum.Ignore;
             Close();
         }
 
         private void ConsiderButton_Click(object a, EventArgs b)
         {
-            Result = GmsManager.IgnoreConsiderCancelEnum.Consider;
+            PJOLDMKNDBNMPPBIODMNEOMJGDJFDBJAIMIC = GmsManager.IgnoreConsiderCancelEnum.Consider;
             Close();
         }
 
         private void CancelButton_Click(object a, EventArgs b)
         {
-            Result = GmsManager.IgnoreConsiderCancelEnum.Cancel;
+            PJOLDMKNDBNMPPBIODMNEOMJGDJFDBJAIMIC = GmsManager.IgnoreConsiderCancelEnum.Cancel;
             Close();
         }
 

@@ -53,7 +53,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void BuildSymbolBar()
+        private void CADAACCGBJOFMKALAGKCLKIIFNODNDHGOOCG()
         {
             try
             {

@@ -157,7 +157,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
       return null;
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal void KeyBindingsMenuItem_Click(object sender,
+    internal void MDGMDKLIOBABLHCFAMCKDDMIKJDHLABBPDJK(object sender,
                                             EventArgs e)
     {
       try
@@ -175,7 +175,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
       }
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal void NewProjectMenuItem_Click(object sender,
+    internal void MPBBGJHEPLICCIOJJOAHMMIDKLLJFDABDPOP(object sender,
                                            EventArgs e)
     {
       try
@@ -191,7 +191,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
       }
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal void OpenProjectMenuItem_Click(object sender,
+    internal void LLPOKBOIFMEKECHGNIJNHFBKDLIGGPGNCNEP(object sender,
                                             EventArgs e)
     {
       try
@@ -245,7 +245,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
       }
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal void RecentProjectMenuItem_Click(object sender,
+    internal void APJECLINFEFAJJPLOMAMGAFEJNKMHNOHBFEG(object sender,
                                               EventArgs e)
     {
       try

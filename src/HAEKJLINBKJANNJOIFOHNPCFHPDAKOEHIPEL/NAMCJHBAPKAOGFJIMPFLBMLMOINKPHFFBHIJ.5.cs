@@ -13,7 +13,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         /// file; otherwise the method returns false without prompting.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal bool CloseFile(string fileName, NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG owner, bool enableOwner, bool collectGarbage, bool skipCompanionFiles)
+        internal bool KCPONGMDEGCOOAMLFIMIPAHCBBHOIFFPAENC(string fileName, NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG owner, bool enableOwner, bool collectGarbage, bool skipCompanionFiles)
         {
             // ToUpper makes the extension check case-insensitive, so both "a.gdx" and "A.GDX" take
             // this branch.
@@ -174,11 +174,11 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                     {
                         // A cancel returned by either nested close is ignored, so closing the base
                         // file still goes ahead.
-                        CloseFile(baseFile.AOHMPLLEBADJICDEMLJAABBNKODBFPOKLGGG.LogFolderFile, baseFile, false, true, false);
+                        KCPONGMDEGCOOAMLFIMIPAHCBBHOIFFPAENC(baseFile.AOHMPLLEBADJICDEMLJAABBNKODBFPOKLGGG.LogFolderFile, baseFile, false, true, false);
                     }
                     if (LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(baseFile.AOHMPLLEBADJICDEMLJAABBNKODBFPOKLGGG.LstFolderFile))
                     {
-                        CloseFile(baseFile.AOHMPLLEBADJICDEMLJAABBNKODBFPOKLGGG.LstFolderFile, baseFile, false, true, false);
+                        KCPONGMDEGCOOAMLFIMIPAHCBBHOIFFPAENC(baseFile.AOHMPLLEBADJICDEMLJAABBNKODBFPOKLGGG.LstFolderFile, baseFile, false, true, false);
                     }
                 }
             }
@@ -245,7 +245,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void OnCloseAllFiles(Object sender, EventArgs args)
+        internal void LNDLJMMCONGIMBIAICCEJABFGBMLOEHDEABJ(Object sender, EventArgs args)
         {
             try
             {
@@ -261,7 +261,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void OnCloseSelectedFiles(Object sender, EventArgs args)
+        internal void GEMMHBOAPGPNDANONLCOGIOOAMHNHAFPLAIM(Object sender, EventArgs args)
         {
             try
             {
@@ -274,7 +274,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void OnCloseAllGdxFiles(Object sender, EventArgs args)
+        internal void ACMHIJAEPDLFAFOGJJOCODKGLPKODMEPOHHD(Object sender, EventArgs args)
         {
             try
             {
@@ -287,7 +287,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void OnCloseAllButCurrent(Object sender, EventArgs args)
+        internal void HBCGOALPMMGDPFAMCMDMFDIAAILBMLJLJJBP(Object sender, EventArgs args)
         {
             try
             {

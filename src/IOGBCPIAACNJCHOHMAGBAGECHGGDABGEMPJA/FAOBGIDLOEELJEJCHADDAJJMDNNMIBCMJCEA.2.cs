@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using GmsManager;
 using Eto.Forms;
-using GMBGPGALKGEDCJBOLKNINPHAJKBBGBEBEBNB;
 using Eto.Drawing;
 
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
@@ -110,7 +109,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             {
                 // Any failure in keystroke handling goes to the central handler, so a typed key
                 // never raises out of the input event.
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.BDGCMEGPPDOBPDFBEPPKINNGHLEEJEFLENPP(eg, "Error G14903", this);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(eg, "Error G14903", this, GmsManager.Severity.Normal);
             }
         }
         internal override void JNCPNNGJEEKPFEBCPOIELLBOJGNHCNFGDAGE(string Zeile, bool ergaenzen, bool Newline, ref bool VollstaendigeZeie, ref bool InsertLeererPlatz, ref int CursorhinzueZurückinAbsatz, ref int RelativePosInAbsatz, bool NurMerlin)
@@ -125,7 +124,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             catch (Exception eg)
             {
                 eg.ToString();
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.BDGCMEGPPDOBPDFBEPPKINNGHLEEJEFLENPP(eg, "Error 14806b", this);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(eg, "Error 14806b", this, GmsManager.Severity.Normal);
                 return;
             }
         }
@@ -157,7 +156,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             catch (Exception eg)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.BDGCMEGPPDOBPDFBEPPKINNGHLEEJEFLENPP(eg, "Error 1001", this);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(eg, "Error 1001", this, GmsManager.Severity.Normal);
             }
         }
         private void GHBAPNOJOJHEFBBAJIBMJHCPAKBMLJKNKBAJ(int Laenge)
@@ -188,7 +187,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             {
                 // Failures here are reported as harmless, since this handler only refreshes
                 // suggestions.
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.BDGCMEGPPDOBPDFBEPPKINNGHLEEJEFLENPP(eh, "Error GmM1089", this, GmsManager.Severity.harmless);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(eh, "Error GmM1089", this, GmsManager.Severity.harmless);
             }
         }
 

@@ -5,7 +5,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
 	internal partial class GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal void ComputeEndPosition(bool secondary, string[] lines, int startRow, int row, out int endRow, int startColumn, int column, out int endColumn, bool keepSelection) {
+		internal void PBDDNCIPFPDFJFMMGPEMIFJMCODGMNMKOFEO(bool secondary, string[] lines, int startRow, int row, out int endRow, int startColumn, int column, out int endColumn, bool keepSelection) {
 			int selectionStartRow;
 			int selectionEndRow;
 			int selectionStartColumn;
@@ -67,19 +67,19 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal void ProcessEdit(int startRow, ref int endRow, int startColumn, ref int endColumn, Eto.Forms.KeyEventRelEnum key, bool secondary, bool replaying, GmsManager.ReplaceType replaceType, bool grouped, out bool handled) {
+		internal void JLLPOEKEMKNPPEKHKEHBDHPHPNNFCNPBEIGL(int startRow, ref int endRow, int startColumn, ref int endColumn, Eto.Forms.KeyEventRelEnum key, bool secondary, bool replaying, GmsManager.ReplaceType replaceType, bool grouped, out bool handled) {
 			bool canUndo = false;
 			bool restartTimer = false;
 			int position = IMBPKGPEOIOBMEIBLPBHCHHLOHGFECFFDEPM;
 			int counter = 0;
-			ProcessEdit(startRow, ref endRow, startColumn, ref endColumn, key, secondary, replaying, replaceType, grouped, out handled, ref canUndo, ref restartTimer, ref position, ref counter, true);
+			JLLPOEKEMKNPPEKHKEHBDHPHPNNFCNPBEIGL(startRow, ref endRow, startColumn, ref endColumn, key, secondary, replaying, replaceType, grouped, out handled, ref canUndo, ref restartTimer, ref position, ref counter, true);
 			// Both controls are switched on or off once, based on what the full overload reported.
 			KPPAIDINALLEDKFODGALCKHEFNGBAOKNMDPJ.Enabled = restartTimer;
 			DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.PCLNCAPNCBDAPDEKMAAGNFKLBECEGEDEBJNG.Enabled = canUndo;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal virtual void ProcessEdit(int startRow, ref int endRow, int startColumn, ref int endColumn, Eto.Forms.KeyEventRelEnum key, bool secondary, bool replaying, GmsManager.ReplaceType replaceType, bool grouped, out bool handled, ref bool canUndo, ref bool restartTimer, ref int position, ref int counter, bool refresh) {
+		internal virtual void JLLPOEKEMKNPPEKHKEHBDHPHPNNFCNPBEIGL(int startRow, ref int endRow, int startColumn, ref int endColumn, Eto.Forms.KeyEventRelEnum key, bool secondary, bool replaying, GmsManager.ReplaceType replaceType, bool grouped, out bool handled, ref bool canUndo, ref bool restartTimer, ref int position, ref int counter, bool refresh) {
 			IAANPIMJBPBFBFIIKLEDJHCBKFNIBCONINDG(true);
 			handled = false;
 			int savedPosition = IMBPKGPEOIOBMEIBLPBHCHHLOHGFECFFDEPM;
@@ -217,7 +217,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal bool ProcessText(string text, int startRow, int endRow, int startColumn, int endColumn, bool secondary, bool replaying, GmsManager.ReplaceType replaceType, bool grouped, out bool handled, bool insertMode) {
+		internal bool MNBKKJCFPADAKEHKBGCPKGNDGOCDHPKMNMCB(string text, int startRow, int endRow, int startColumn, int endColumn, bool secondary, bool replaying, GmsManager.ReplaceType replaceType, bool grouped, out bool handled, bool insertMode) {
 			bool canUndo = false;
 			bool restartTimer = false;
 			int position = IMBPKGPEOIOBMEIBLPBHCHHLOHGFECFFDEPM;

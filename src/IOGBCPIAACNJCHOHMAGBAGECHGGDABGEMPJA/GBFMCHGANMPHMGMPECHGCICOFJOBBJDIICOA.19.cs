@@ -12,9 +12,9 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 
         internal bool IsInSelection(Point currentPoint, bool ignoreLineLength)
         {
-            // The mouse row is turned into a visible row by ReChar, then mapped through
-            // ReGetEndChar, so rows past the last visible one clamp to the last mapped line.
-            int line = ReGetEndChar(DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM, ReChar(currentPoint.Y));
+            // The mouse row is turned into a visible row by DNPJINGJBNJKEKHMBDAOMDMCOOICDBJCGPEI, then mapped through
+            // AMGNDFCIPABOKJHGJPIGMJBNEFNEBNNBGMIO, so rows past the last visible one clamp to the last mapped line.
+            int line = AMGNDFCIPABOKJHGJPIGMJBNEFNEBNNBGMIO(DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM, DNPJINGJBNJKEKHMBDAOMDMCOOICDBJCGPEI(currentPoint.Y));
             int column = DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.BHBJCHNOECIODHBKIGDBIAALILDJPNJDHMBJ(currentPoint.X);
             int startLine;
             int endLine;
@@ -278,7 +278,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 
         #region ReChar
 
-        internal int ReChar(int startChar)
+        internal int DNPJINGJBNJKEKHMBDAOMDMCOOICDBJCGPEI(int startChar)
         {
             return DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.IPFDMGNIHAMOFKLHKGPIPMFKDJENAPPMJNCC(startChar);
         }
@@ -317,7 +317,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 
         #region ReGetEndChar
 
-        internal int ReGetEndChar(BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ paragraph, int enendChar)
+        internal int AMGNDFCIPABOKJHGJPIGMJBNEFNEBNNBGMIO(BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ paragraph, int enendChar)
         {
             if (paragraph.JAHFKGEBBLNFBEOGPLLAJICLCLKBMCNCGEEF == null || paragraph.JAHFKGEBBLNFBEOGPLLAJICLCLKBMCNCGEEF.Length == 0)
             {
@@ -334,7 +334,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 return paragraph.JAHFKGEBBLNFBEOGPLLAJICLCLKBMCNCGEEF[enendChar];
             }
 
-            // Unlike ReGetStartChar, an end index past the map is clamped to the last mapped entry
+            // Unlike ReGetStartChar, this end index past the map is clamped to the last mapped entry
             // itself, with no +1.
             return paragraph.JAHFKGEBBLNFBEOGPLLAJICLCLKBMCNCGEEF[paragraph.JAHFKGEBBLNFBEOGPLLAJICLCLKBMCNCGEEF.Length - 1];
         }

@@ -18,7 +18,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         {
             try
             {
-                Point location = e.Location;
+                Point location = (Point)e.Location;
 
                 //bei Bewegung den gemerkten Punkt verwerfen
                 if (MathBase.Abs(location.X - DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.BFLMDBCIBIJFAFNFADDBJHPOJNMFGCMJAOFL.X) > 5
@@ -73,7 +73,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 
                     // Storing the new position means the next event at the same spot does not
                     // count as a move.
-                    CFDHMDHCMJLMKBOEAMNGNJGKDICHOFFOCILG = e.Location;
+                    CFDHMDHCMJLMKBOEAMNGNJGKDICHOFFOCILG = (Point)e.Location;
                 }
 
                 // The timer is always stopped first, which restarts its interval; it runs again
@@ -163,7 +163,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                             DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.HOPBNDEDJDAOMKEEGAAMJEGPFIBEMGEHHEPF();
                         }
 
-                        Point location = e.Location;
+                        Point location = (Point)e.Location;
 
                         // Only a release within 4 pixels on both axes of the remembered press
                         // point places the caret; any larger distance ends a selection.
@@ -202,7 +202,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal virtual void DrawingControlMouseLeave(EventArgs e)
+        internal virtual void BGFPFHPIKACMCNFBOFPMJIJKOGEIKGIDAHHA(EventArgs e)
         {
             try
             {
@@ -219,7 +219,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal virtual bool TryGetToolTipText(int position, out string title, out string text, out int start, out int length)
+        internal virtual bool ELGGKAFEOOEJEOLOOIEGJPFAKLEMAMDCNEDL(int position, out string title, out string text, out int start, out int length)
         {
             // All out parameters must be assigned; false means there is no tooltip at this
             // position.
@@ -232,7 +232,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         /// Handles a double click on the drawing control without Alt or Shift: the line and column under the cursor become the new caret position.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal virtual void DrawingControlDoubleClick(Eto.Forms.MouseEventArgs e)
+        internal virtual void NMAFPBALKJJAAHGEAJIHJKHIDGKAJEDCDEOO(Eto.Forms.MouseEventArgs e)
         {
             int column, position;
             Point location;
@@ -270,7 +270,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         /// ID 14802: Handles text input on the drawing control. A visible tooltip label is hidden and the tooltip timer is stopped.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal virtual void DrawingControlTextInput(Eto.Forms.TextInputEventArgs e)
+        internal virtual void MBGKEDAKANIMBKCEHIDMOOFHPACHHEBHMNEG(Eto.Forms.TextInputEventArgs e)
         {
             // The null check lets text input arrive before the tooltip label exists.
             if (NGCIIPCOCOGOFJNLDBLKFNKHLJCAEGNBMEDD != null && NGCIIPCOCOGOFJNLDBLKFNKHLJCAEGNBMEDD.Visible)

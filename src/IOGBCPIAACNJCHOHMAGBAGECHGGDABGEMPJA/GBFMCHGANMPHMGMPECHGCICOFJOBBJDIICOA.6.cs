@@ -5,7 +5,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
     internal partial class GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal void HandleMouseWheel(Eto.Forms.MouseEventArgs mouseArgs)
+        internal void FPPIMLNGJDPONFHGCNJKBMCEELJDGOGDHKAI(Eto.Forms.MouseEventArgs mouseArgs)
         {
             // Holding Control turns the wheel into zoom instead of scroll. Return here so that a
             // zoom step never also scrolls.
@@ -58,8 +58,8 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 // gives the local point (300, 200).
                 point.X -= location.X;
                 point.Y -= location.Y;
-                column = DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.BHBJCHNOECIODHBKIGDBIAALILDJPNJDHMBJ(point.X);
-                row = DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.IPFDMGNIHAMOFKLHKGPIPMFKDJENAPPMJNCC(point.Y);
+                column = DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.BHBJCHNOECIODHBKIGDBIAALILDJPNJDHMBJ((int)point.X);
+                row = DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.IPFDMGNIHAMOFKLHKGPIPMFKDJENAPPMJNCC((int)point.Y);
                 line = AMGNDFCIPABOKJHGJPIGMJBNEFNEBNNBGMIO(DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM, row);
 
                 if (DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.INLKKJEFBPMNKHMFFOFDGAIHOFAIIPCJINNO == null)
@@ -235,7 +235,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal virtual GmsManager.ErrorType HandleKeyEvent(ref Eto.Forms.KeyEventArgs keyArgs, bool keyFlag, ref bool isInputKey, ref bool handledFlag, ref bool suppressFlag, ref bool extraFlag, ref Int32 line, ref Int32 column, bool modifierFlag, ref string text)
+        internal virtual GmsManager.ErrorType PEGNJOIJLGNKHMFLMLJIJMFHGPLINCDNDMLJ(ref Eto.Forms.KeyEventArgs keyArgs, bool keyFlag, ref bool isInputKey, ref bool handledFlag, ref bool suppressFlag, ref bool extraFlag, ref Int32 line, ref Int32 column, bool modifierFlag, ref string text)
         {
             // The flag is reset on every call. It becomes true only for keys that count as typing.
             isInputKey = false;
@@ -292,7 +292,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void OptionOnItem_Click(object sender, EventArgs e)
+        private void BDAPJEDOGOCDHIAGHJCLBLEEAGAFCBEMAKLB(object sender, EventArgs e)
         {
             try
             {
@@ -305,7 +305,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void OptionOffItem_Click(object sender, EventArgs e)
+        private void JOFJJCKCAPABJAJEPJAFCGLLGAHGNGGOLGBE(object sender, EventArgs e)
         {
             try
             {

@@ -75,7 +75,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal virtual void HandleMouseAt(Eto.Forms.MouseEventArgs mouseArgs, int column, int row)
+        internal virtual void DOOLJIJAPNDFIACDBLBCEEFBODGMNIHKOHCC(Eto.Forms.MouseEventArgs mouseArgs, int column, int row)
         {
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -365,7 +365,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal GmsManager.ErrorType HandleKeyDown(
+        internal GmsManager.ErrorType CMIMNDNCKLFGPFNLPFDCDNEHELJHGDEMHKEP(
             GmsManager.EventPositionUndKeyOderChar keyEvent, ref bool handled, ref String message, ref bool foundAfter, ref bool nothingFound, ref bool wrapped, ref int foundAtSelection, ref int selectionLength, bool silent, out System.Exception exception)
         {
             exception = null;
@@ -435,7 +435,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal GmsManager.ErrorType HandleKeyDownChar(string text, bool optionA, bool optionB, ref bool foundAfterw, ref bool ifNothingFound, ref int foundAtSelection, ref int selectionLength, bool murmel, ref string msg)
+        internal GmsManager.ErrorType MDANGKGDKAIMCNLNGBIAEFJJOFMIFJKKIBMH(string text, bool optionA, bool optionB, ref bool foundAfterw, ref bool ifNothingFound, ref int foundAtSelection, ref int selectionLength, bool murmel, ref string msg)
         {
             try
             {
@@ -468,7 +468,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal void newdgvList_KeyUp(GmsManager.EventPositionUndKeyOderChar keyEvent, ref bool handled)
+        internal void CBFMINOLPBCCDPJLPKCBMDCAOHBKJGHOLPEC(GmsManager.EventPositionUndKeyOderChar keyEvent, ref bool handled)
         {
             try
             {

@@ -9,8 +9,6 @@ using Eto.Forms;
 using Eto.Drawing;
 using Eto;
 using GmsManager;
-using GmsManager.Web;
-using GmsManager.Updater1;
 using Microsoft.Win32;
 using Environment = System.Environment;
 
@@ -149,7 +147,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void PasteBlock(int startLine, ref int endLine, int startColumn, int endColumn, ref string[] lines, ref string text, ReplaceType replaceType, bool insertMode, bool asLines, ref bool blockMode, bool combine)
+		private void JOIOJELDGJMIGHIEENNNKCABDPKPDAJOGMEP(int startLine, ref int endLine, int startColumn, int endColumn, ref string[] lines, ref string text, ReplaceType replaceType, bool insertMode, bool asLines, ref bool blockMode, bool combine)
 		{
 			// The block height follows the pasted line count, not the selection.
 			endLine = startLine + lines.Length - 1;
@@ -216,7 +214,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void TypeIntoBlock(int startLine, int endLine, int startColumn, int endColumn, ref string[] lines, ref string text, ReplaceType replaceType, bool insertMode, bool combine)
+		private void PDHJNDJNLANGPOIHHKOOLOIMIFDKOKACOFGI(int startLine, int endLine, int startColumn, int endColumn, ref string[] lines, ref string text, ReplaceType replaceType, bool insertMode, bool combine)
 		{
 			if (startColumn != endColumn)
 			{

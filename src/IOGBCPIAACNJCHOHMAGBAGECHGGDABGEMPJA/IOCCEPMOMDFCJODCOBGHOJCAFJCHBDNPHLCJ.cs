@@ -115,7 +115,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         /// <summary> Code-Foldings: code evaluating
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void CodeFoldingPositionenVerschieben(object quelle, ref List<GmsManager.CodeFoldingPositionStruct> CodeFoldingPositionen, object alteDaten, object neueDaten,
+        internal static void IALCPNBMPELPKAHAKEGCDJOOBFAJPEOKAAJJ(object quelle, ref List<GmsManager.CodeFoldingPositionStruct> CodeFoldingPositionen, object alteDaten, object neueDaten,
             int eingefuegteZeilen, int geloeschteZeilen, int anfangsZeile, int aktuelleZeile, int kommentarSpalte, int endeSpalte,
             int aenderungStartSpalte, int aenderungEndSpalte, bool kommentarUeberBereichTrue)
         {

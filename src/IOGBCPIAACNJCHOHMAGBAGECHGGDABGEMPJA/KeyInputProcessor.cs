@@ -822,7 +822,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                             if ((int)key > 60 && key == Eto.Forms.KeyEventRelEnum.Enter)
                             {
                                 if (keyArgs.KeyChar != '\r')
-                                    EventQueue.Add(new EventPositionUndKeyOderChar(EventType.KeyPress, new Eto.Forms.TextInputEventArgs('\r')));
+                                    EventQueue.Add(new EventPositionUndKeyOderChar(EventType.KeyPress, new Eto.Forms.TextInputEventArgs("\r")));
                             }
                             else if ((int)key >= 56 && (int)key <= 57)
                             {

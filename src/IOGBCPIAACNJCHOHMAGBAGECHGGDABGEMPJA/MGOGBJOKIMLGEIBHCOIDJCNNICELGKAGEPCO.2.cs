@@ -265,7 +265,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             // When the condition below is false, both shifts stay 0 and the position keeps its
             // values in a new tuple.
             int lineShift = 0, columnShift = 0;
-            if (this.OCIIHHAAKIBCKMHELMHLLJMOKIHBBPDJGCAB())
+            if (OCIIHHAAKIBCKMHELMHLLJMOKIHBBPDJGCAB())
             {
                 // For DeklarationsSymbol, position.Item1 is already relative to the system name.
                 // For other kinds it is relative to the symbol line, so that line is added too.
@@ -297,7 +297,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             {
                 position = new Tuple<int, int, int>(position.Item1 + lineShift, position.Item2 + columnShift, position.Item3 + columnShift);
             }
-            else if (this.OCIIHHAAKIBCKMHELMHLLJMOKIHBBPDJGCAB())
+            else if (OCIIHHAAKIBCKMHELMHLLJMOKIHBBPDJGCAB())
             {
                 // On deletion the span width is kept. The start moves by the length difference of
                 // the two strings. For example, a start of 10 with lengths 7 and 3 and a span of 4

@@ -45,5 +45,13 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         internal bool IKJLIILMKMPEBADIBMBFGNOMEONNNBJBBHCE;
         /// <summary>Set once the pass removed a declaration.</summary>
         internal bool CDHAIPMCGPLACIHKMDBPKEPNMEBHMMHDPPAB;
+        /// <summary>Absolute line of the declaration entry being checked (its relative line plus the system name line).</summary>
+        internal int CCPGDCCMDCBNHEAJOJNHIPABOEKIOCCEAIJK;
+        /// <summary>Index of the declaration entry being checked.</summary>
+        internal int EMJNPCCPBJPMMKIMAAJBGPFDEAHBPNJPMNHB;
+        /// <summary>Last row the pass reached; it only grows.</summary>
+        internal int BIKIBPKKKBCHBOPNOBDDPGOIALBMFKMKBNDM;
+        /// <summary>Set when a declaration was not simply shifted but has to be examined again.</summary>
+        internal bool MGBOHNIFHIKJPNMGLEOGKMILPEMEKKPNPBEB;
     }
 }

@@ -193,7 +193,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         internal static void LOPBDOKHBBANFEFGKCBGHBBAGBECNDDIDOMO(object dokument, Tuple<int, int, int> ZeileSpalte)
         {
             
-            int? index = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA)dokument).DCFLIKIGKINEBFKMECALDKIICPLPNCJEDKCK();
+            int? index = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA)dokument).DCFLIKIGKINEBFKMECALDKIICPLPNCJEDKCK().Value;
             
             // Without a position index there is nothing to select.
             if (index == null) return;

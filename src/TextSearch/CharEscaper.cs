@@ -2,16 +2,16 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Collections.Generic;
 
-namespace TextSearch
+namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 {
-	internal class CharEscaper
+	internal class CLJJPLFPBAFOMAOMCFEJKAAFCEHEGJLGMDLJ
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void EscapeCharacter(object searchContext, ref string text, ref List<char> chars, char target)
 		{
 			// Positions index into text but are applied to chars, so both must hold the same
 			// characters.
-			List<int> positions = FindOccurrences(searchContext, text, target.ToString(), 0, chars.Count, true);
+			List<int> positions = CKAJLALFHPEOIFOBGLBEBHNFKKNHKHEOAGJE(searchContext, text, target.ToString(), 0, chars.Count, true);
 			if (positions.Count > 0)
 			{
 				// Inserts run from the last position back so earlier indices stay valid; going
@@ -26,7 +26,7 @@ namespace TextSearch
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static List<int> FindOccurrences(object searchContext, object text, object pattern, int start, int end, bool option)
+		internal static List<int> CKAJLALFHPEOIFOBGLBEBHNFKKNHKHEOAGJE(object searchContext, object text, object pattern, int start, int end, bool option)
 		{
 			HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ANANCKMFFCOAJLCMBGPDEDCPHCHFEELHBPGD matcher = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ANANCKMFFCOAJLCMBGPDEDCPHCHFEELHBPGD((HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)searchContext, (string)pattern, option);
 			int num = start;
@@ -55,7 +55,7 @@ namespace TextSearch
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public CharEscaper()
+		public CLJJPLFPBAFOMAOMCFEJKAAFCEHEGJLGMDLJ()
 		{
 			IEBOKFAHKNFPLENCOLNAGAOKOMKHCGNCGCLH.HJMGNBHJIPEDBEMKCIKHKNOIADCBLHJNPHCJ.GEOIOOOGDNEAMNBLBNFCLBBMECFOMAEDJONP();
 		}

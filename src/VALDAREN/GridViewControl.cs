@@ -2,16 +2,23 @@ using System;
 using System.Globalization;
 using Eto.Drawing;
 using Eto.Forms;
-using Eto.JLPlotForm;
 
 namespace VALDAREN
 {
-    internal class GridViewControl : LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB
+    internal class JCBDEJINNDNHFAIBGAEGDPPFAKPLJJHADKMF : LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB
     {
         private bool isDisposed;
 
+        // Set while the grid must not redraw its content yet (until it is attached to its panel).
+        internal bool DDNHLIJFAHIKIPPPFCOFOKLJKEILJBJANBEP;
+
+        internal int KGBJMHHIICPDCHEGCKHDFMONDBFCHACPEGJK;
+
+        // Number of rows that fit into the visible height.
+        internal int CEBEGDPFNHEHMJGILHHAHJJLKONEIPLGOAJE;
+
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        ~GridViewControl()
+        ~JCBDEJINNDNHFAIBGAEGDPPFAKPLJJHADKMF()
         {
             // The finalizer passes disposing true, so event detaching and base disposal run on the
             // finalizer thread too if Dispose was never called.
@@ -19,7 +26,7 @@ namespace VALDAREN
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public override void Dispose()
+        public new void Dispose()
         {
             DisposeCore(disposing: true);
             // Once disposal is explicit, the finalizer no longer has to run a second cleanup.
@@ -72,7 +79,7 @@ namespace VALDAREN
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal void AttachToPanel(Eto.Forms.Panel panel, int index)
+        internal void JIPKDDMKPFFPHHBIOJDPMNKCMENKNPKJFOJD(Eto.Forms.Panel panel, int index)
         {
             // Requires the owner to be set already, because its scroll source, drag handlers and
             // settings are read here without a null check.
@@ -81,7 +88,7 @@ namespace VALDAREN
             DBABKCKIFHJKHALLHELFKDDKKELGNKFFHENP(panel);
             // Fonts must be assigned before the row height is calculated, since the measurement
             // uses them. ApplyDisplaySettings handles that order itself.
-            ApplyDisplaySettings();
+            CPDIHBOGNNHJCILJJDHKBEPONIEBGIAOCEAK();
             KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Scroll += AJDHBHEELMFLGCKPCBMPLIBINPGPKDOBELNA;
             AllowDrop = true;
             DragEnter += OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KDBIJKMNOADBFFEKOJLNJLEHHHJOPNHLFLLL;
@@ -89,7 +96,7 @@ namespace VALDAREN
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal virtual void RefreshContent()
+        internal virtual void AMKNAPNIAGPLHLJIHBCHADOPGNAMOGEJNGPP()
         {
         }
 
@@ -111,7 +118,7 @@ namespace VALDAREN
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal void ApplyDisplaySettings()
+        internal void CPDIHBOGNNHJCILJJDHKBEPONIEBGIAOCEAK()
         {
             GmsManager.SteuerungsDateiInformationenStruct settings = GmsManager.BaseUni.SteuerungsDateiInformationen;
             IMMKLOAJPKKPGIDCDOMBCABPLOAFBGADCKDP = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OMNJEPAMCBKLBKNACEOALFIHELCLIOIOLPKI.LIEBLGIEGBOJKGCEKPMIHKALBGCFHEEKEBBK(settings.GDXFontInformationenRegular);
@@ -120,7 +127,7 @@ namespace VALDAREN
             GAJAECKOIACKMHGPLCKNLFNBPOLBJPEMEBLH = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OMNJEPAMCBKLBKNACEOALFIHELCLIOIOLPKI.LIEBLGIEGBOJKGCEKPMIHKALBGCFHEEKEBBK(settings.GDXFontInformationenRows);
             // Falls back to the set type when no symbol is loaded, which gives a one-line row
             // height.
-            MDPFMENMADKEIIOFLGHOOELDILECAIFOAGAD = CalculateRowHeight((NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO() == null) ? GmsManager.SymbolTypen.BRATEZASet : NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK.SymbolTyp);
+            MDPFMENMADKEIIOFLGHOOELDILECAIFOAGAD = EJDEGGABHJAOIHKAMECKINNCGECBMMBFOONM((NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO() == null) ? GmsManager.SymbolTypen.BRATEZASet : NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK.SymbolTyp);
             char decimalSign = settings.DecimalSign;
             // Any decimal sign other than a comma is formatted with the invariant culture. A comma
             // selects German formatting, whose decimal separator is a comma.
@@ -142,7 +149,7 @@ namespace VALDAREN
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal int CalculateRowHeight(GmsManager.SymbolTypen symbolType)
+        internal int EJDEGGABHJAOIHKAMECKINNCGECBMMBFOONM(GmsManager.SymbolTypen symbolType)
         {
             float lineHeight;
             int lineCount = 1;
@@ -207,7 +214,7 @@ namespace VALDAREN
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal void StartTimerIfReady(bool immediate)
+        internal void MANBJDAHBGLONLPCBOPFEIJDLNKJHMKAMIOE(bool immediate)
         {
             GAFENBODCIPFPINIHNKEKBHJLMOJCPOICDBE();
             // The timer is only enabled when the owner's flag allows it, and not while the mode
@@ -224,7 +231,7 @@ namespace VALDAREN
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public GridViewControl()
+        public JCBDEJINNDNHFAIBGAEGDPPFAKPLJJHADKMF()
         {
             IEBOKFAHKNFPLENCOLNAGAOKOMKHCGNCGCLH.HJMGNBHJIPEDBEMKCIKHKNOIADCBLHJNPHCJ.GEOIOOOGDNEAMNBLBNFCLBBMECFOMAEDJONP();
         }

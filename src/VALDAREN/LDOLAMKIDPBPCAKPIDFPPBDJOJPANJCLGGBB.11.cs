@@ -21,8 +21,8 @@ namespace VALDAREN
         }
         #endregion
 
-        #region AntasteSetWertNET
-        internal virtual void AntasteSetWertNET(string newText)
+        #region NPAOFHIALHLPGLCOCGGONMCFIFBNDOAJNIAC
+        internal virtual void NPAOFHIALHLPGLCOCGGONMCFIFBNDOAJNIAC(string newText)
         {
             // The first flag wins when both are set. The row index comes from Item2 less the
             // offset, and one more if ENBDLGFEAANKGLAOPHPAKEFCPBFECBBCAHBL is set. With neither
@@ -34,12 +34,12 @@ namespace VALDAREN
         }
         #endregion
         #region SetKraftEigenwert
-        private void KraftResponseSetEigenwertUndImport(double wert_kra)
+        private void DGBJJFFIPBIDAFMOMFMJOOCAAPDLDGJBMHMC(double wert_kra)
         {
             double[][] d;
             int rc;
             // With this flag set the value is only kept in the local array, indexed like
-            // AntasteSetWertNET, and nothing is written through gcw.
+            // NPAOFHIALHLPGLCOCGGONMCFIFBNDOAJNIAC, and nothing is written through gcw.
             if (HIDKCEFPBFEDJGJKOIGNAENMMNLHFOHHNAOI)
             {
                 if (OGMCGONFMMCGHMFCGNLABFLDGNGEKMAFDGEK)
@@ -71,7 +71,7 @@ namespace VALDAREN
         {
         }
 
-        private void EingabeUebernehmenUndSchliessen(object sender, EventArgs e)
+        private void NJGGGHCLJKLBAPPIIEAMJEMGJMIEKDPBDAPA(object sender, EventArgs e)
         {
             try
             {
@@ -80,7 +80,7 @@ namespace VALDAREN
                 KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.NNFENCKDKOIBIMMIHLAPOIILHGGDMMONJMOG.Text = KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.FLGGICAPDEFMALCINJAIBIJDBAKGCCMINDIF();
                 KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new List<GmsManager.GDXZeilenUndSpaltenMarkierungsStruct>() { FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML };
                 // No key started this close, so a key event with None is passed.
-                JCKNNLNJPNLINNPLENEIKCEJBCGLFCDJEJGB(GmsManager.ZelleEingabeSchliessTyp.WegenGridSchliessenUndNeuZeichnen, new Eto.Forms.KeyEventArgs(Eto.Forms.KeyEventRelEnum.None, Eto.Forms.KeyEventRelEnum.None));
+                JCKNNLNJPNLINNPLENEIKCEJBCGLFCDJEJGB(GmsManager.ZelleEingabeSchliessTyp.WegenGridSchliessenUndNeuZeichnen, new Eto.Forms.KeyEventArgs(Eto.Forms.Keys.None, Eto.Forms.KeyEventType.KeyDown));
             }
             catch (Exception x)
             {
@@ -88,7 +88,7 @@ namespace VALDAREN
             }
         }
 
-        private void EingabeUebernehmen(object sender, EventArgs e)
+        private void OLKHJNKBDODCBMDDGBIDAAFJDIIDJIJIGDEF(object sender, EventArgs e)
         {
             try
             {
@@ -100,7 +100,7 @@ namespace VALDAREN
             }
         }
 
-        private void Eingabe_KeyDown(object sender, Eto.Forms.KeyEventArgs e)
+        private void BFBLPAAJACFOMBJEIFNJEEONAEAIHBHLIIBL(object sender, Eto.Forms.KeyEventArgs e)
         {
             try
             {
@@ -146,7 +146,7 @@ namespace VALDAREN
             }
         }
 
-        private void numericUpDown1_GotFocus(object sender, EventArgs e)
+        private void EPKGGMAPDEELDKLIJINPAHHJKFFBFDAKLHJG(object sender, EventArgs e)
         {
             try
             {
@@ -183,7 +183,7 @@ namespace VALDAREN
                         }
                         else if (GHMKLFADFFLCEHPCAEEOGLAGHMJEIJCIPFLE == GmsManager.GridViewWertSumUelEnum.Uel)
                         {
-                            AntasteSetWertNET(FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.Text);
+                            NPAOFHIALHLPGLCOCGGONMCFIFBNDOAJNIAC(FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.Text);
                         }
                         else
                         {

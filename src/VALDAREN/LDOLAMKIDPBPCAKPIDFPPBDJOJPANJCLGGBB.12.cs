@@ -11,7 +11,7 @@ namespace VALDAREN
     internal partial class LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB : ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void ZelleEingabeSchliessen(GmsManager.ZelleEingabeSchliessTyp ZelleEingabeSchliessTyp, Eto.Forms.KeyEventArgs KeyEventArgs)
+        internal void JCKNNLNJPNLINNPLENEIKCEJBCGLFCDJEJGB(GmsManager.ZelleEingabeSchliessTyp ZelleEingabeSchliessTyp, Eto.Forms.KeyEventArgs KeyEventArgs)
         {
             string sHilf = "";
             ComboboxOderTextBoxType UmschaltungEingabeMitComboboxTextBox = default;

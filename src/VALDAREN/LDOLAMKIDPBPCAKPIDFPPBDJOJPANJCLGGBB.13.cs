@@ -12,7 +12,8 @@ namespace VALDAREN
         SpaltenKopf,
         ZeilenKopf,
         ZeilenBegrenzt,
-        ZeilenBegrenztMitKopf
+        ZeilenBegrenztMitKopf,
+        Zellen
     }
 
     internal partial class LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN
@@ -24,8 +25,8 @@ namespace VALDAREN
         internal Font GAJAECKOIACKMHGPLCKNLFNBPOLBJPEMEBLH;
         internal Font EPEPPAMJEONHKIHLIFBOFPGMLAKKBGHKNHCP;
         internal int ILKJLCENPKFJDDEIBIELJOEPPIJHBJBAPJGK;
-        internal Color FIPOGCEEEDLEFPAIFGPKKMANEEKBADJJPPPM;
-        internal Color PAAJPHOAGLMIBLMIINDMBMCOACNIEDKHMHLP;
+        internal Color FIPOGCEEEDLEFPAIFGPKKMANEEKBADJJPPPM = SystemColors.Highlight;
+        internal Color PAAJPHOAGLMIBLMIINDMBMCOACNIEDKHMHLP = Colors.Black;
         // Value format strings, plain and as percentages, for the three number kinds.
         internal string JOKGLBMEOCAFLJBKIGHNJAOMNFDGNBJLCNHB;
         internal string EJALPJBGELGPJFBNKOHBCGJOLDAFBKFJPCFE;

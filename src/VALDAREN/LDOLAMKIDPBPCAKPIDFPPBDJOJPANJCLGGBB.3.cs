@@ -52,7 +52,7 @@ namespace VALDAREN
             GHGJKKAJKOJFGOKNAFJKGGPFHMPCPNGHNDNC = true;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private string[][] ReadClipboardCells(out int ZeilenDiskrepanz)
+        private string[][] GFKJJFBDLFCAOMMOHFHJIDNDHFEMNIKAFAGN(out int ZeilenDiskrepanz)
         {
             Eto.Forms.Clipboard clipboard = new Eto.Forms.Clipboard();
             string text = clipboard.Text;
@@ -105,7 +105,7 @@ namespace VALDAREN
             return array;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private bool FindValueColumns(string[][] Zellwerte, Dictionary<string, double> AkzeptierteEintraegeDict, out int[] SpaltenIndizes)
+        private bool PBPJDPNBOFEMADBDCIKGFJIPAFDLLEECGNHC(string[][] Zellwerte, Dictionary<string, double> AkzeptierteEintraegeDict, out int[] SpaltenIndizes)
         {
             bool result = true;
             // Each entry holds the first column of its row that parses as a number or is an
@@ -195,7 +195,7 @@ namespace VALDAREN
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private bool SplitIntoKeysAndPoints(string[][] Zellwerte, int[] SpaltenIndizes, Dictionary<string, double> AkzeptierteEintraegeDict, out string[][] AlleStarKeys, out string[][] AlleMultiKeys, out double[][] StarKeyPointsPerStar)
+        private bool GJBPMJBCIDDEHAEJDGANANAMKLCAJHDGMEKP(string[][] Zellwerte, int[] SpaltenIndizes, Dictionary<string, double> AkzeptierteEintraegeDict, out string[][] AlleStarKeys, out string[][] AlleMultiKeys, out double[][] StarKeyPointsPerStar)
         {
             int kopfzeilen = NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM.Length;
             int kopfspalten = NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ.Length;
@@ -313,7 +313,7 @@ namespace VALDAREN
             return num3 > 0;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal global::GmsManager.ResultTrueFalseError FindColumnWithOpenIds(int[] KeyIndex, string[][] OrginalZellwerte)
+        internal global::GmsManager.ResultTrueFalseError GCHLKNIFPBPHCPIOIHDFHDBNKHFEEOCFNGDP(int[] KeyIndex, string[][] OrginalZellwerte)
         {
             int[][] idsDerAnderenKomponenten = NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG;
             int[][] idsDerStarKeys = NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI;
@@ -354,7 +354,7 @@ namespace VALDAREN
             return array;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private global::GmsManager.ResultTrueFalseError CheckPasteArea(string[][] verglichenZellwerte, string[][] alleKeys)
+        private global::GmsManager.ResultTrueFalseError JFPCDIAKNBOPNIMJGDAOAFCMEENCGAGGFHLK(string[][] verglichenZellwerte, string[][] alleKeys)
         {
             global::GmsManager.GDXZeilenUndSpaltenMarkierungsStruct gDXZeilenUndSpaltenMarkierungsStruct = KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI[0];
             int links = gDXZeilenUndSpaltenMarkierungsStruct.Links;
@@ -378,12 +378,12 @@ namespace VALDAREN
             }
             // Value cells are checked first and key cells only when those gave true; any other
             // result is returned straight away.
-            global::GmsManager.ResultTrueFalseError result = FindColumnWithOpenIds(NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM, verglichenZellwerte);
+            global::GmsManager.ResultTrueFalseError result = GCHLKNIFPBPHCPIOIHDFHDBNKHFEEOCFNGDP(NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM, verglichenZellwerte);
             if (result != global::GmsManager.ResultTrueFalseError.ResultTrue)
             {
                 return result;
             }
-            return FindColumnWithOpenIds(NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ, alleKeys);
+            return GCHLKNIFPBPHCPIOIHDFHDBNKHFEEOCFNGDP(NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ, alleKeys);
         }
     }
 }

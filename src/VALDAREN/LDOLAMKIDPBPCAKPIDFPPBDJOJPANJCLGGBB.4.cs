@@ -16,7 +16,7 @@ namespace VALDAREN
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private string FormatNumber(double value, bratezaLMUpLoEnum kind, int decimals, bool percent)
+        private string AFCIDMIDMEONAMJKBJBDEENPELJNJMAHBNGP(double value, bratezaLMUpLoEnum kind, int decimals, bool percent)
         {
             // The hiding rules apply only in value display mode; in other modes every number is
             // formatted.
@@ -100,7 +100,7 @@ namespace VALDAREN
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private string FormatCell(ShowValueType showValueType, DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO cellInfo, ColumnRowsBoth columnRowsBoth, bratezaLMUpLoEnum[] kinds, System.Collections.Generic.Dictionary<bratezaLMUpLoEnum, double> DefaultValuesPerBratezaLMUpLo, double[][] values, int offset, int row, int column, int decimals, int percentDecimals, bool plainValues)
+        private string PDDHEMBIFFEFEPFLHPPOEHLOIGIPCFLKJMIB(ShowValueType showValueType, DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO cellInfo, ColumnRowsBoth columnRowsBoth, bratezaLMUpLoEnum[] kinds, System.Collections.Generic.Dictionary<bratezaLMUpLoEnum, double> DefaultValuesPerBratezaLMUpLo, double[][] values, int offset, int row, int column, int decimals, int percentDecimals, bool plainValues)
         {
             double value = values[row][column];
             bratezaLMUpLoEnum kind = cellInfo.BCHDIKHNHJKJBODAGAOEIOGAPEPIDJMEOCOG(columnRowsBoth, kinds, row, column);
@@ -112,7 +112,7 @@ namespace VALDAREN
                 {
                     return "Eps";
                 }
-                return FormatNumber(value, kind, decimals, false);
+                return AFCIDMIDMEONAMJKBJBDEENPELJNJMAHBNGP(value, kind, decimals, false);
             }
             // With no base array, each row is compared with the row before it; row 0 is compared
             // with itself, so its difference is 0 and its relative difference is hidden or
@@ -167,7 +167,7 @@ namespace VALDAREN
                             // The relative result is a fraction, so it is scaled by 100 before
                             // formatting: 0.125 becomes 12.5. The percent sign is added only to
                             // non-empty text, so a hidden cell stays empty.
-                            string text = FormatNumber(result * 100d, kind, percentDecimals, true);
+                            string text = AFCIDMIDMEONAMJKBJBDEENPELJNJMAHBNGP(result * 100d, kind, percentDecimals, true);
                             if (text != "")
                             {
                                 text += "%";
@@ -178,18 +178,18 @@ namespace VALDAREN
                         break;
                 }
 
-                return FormatNumber(result, kind, decimals, false);
+                return AFCIDMIDMEONAMJKBJBDEENPELJNJMAHBNGP(result, kind, decimals, false);
             }
 
             return "";
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void AppendValueRow(ref StringBuilder sb, ShowValueType showValueType, DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO cellInfo, ColumnRowsBoth columnRowsBoth, bratezaLMUpLoEnum[] kinds, System.Collections.Generic.Dictionary<bratezaLMUpLoEnum, double> DefaultValuesPerBratezaLMUpLo, double[][] values, int offset, int column, int decimals, int percentDecimals, bool plainValues, TabSpaceMitOhnePunktEnum separator, int[] widths, int spacing)
+        private void GLOJEHFEIJMLMBHHHLFOOPDKCACHBNENFIBD(ref StringBuilder sb, ShowValueType showValueType, DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO cellInfo, ColumnRowsBoth columnRowsBoth, bratezaLMUpLoEnum[] kinds, System.Collections.Generic.Dictionary<bratezaLMUpLoEnum, double> DefaultValuesPerBratezaLMUpLo, double[][] values, int offset, int column, int decimals, int percentDecimals, bool plainValues, TabSpaceMitOhnePunktEnum separator, int[] widths, int spacing)
         {
             for (int row = 0; row < values.Length; row++)
             {
-                string text = FormatCell(showValueType, cellInfo, columnRowsBoth, kinds, DefaultValuesPerBratezaLMUpLo, values, offset, row, column, decimals, percentDecimals, plainValues);
+                string text = PDDHEMBIFFEFEPFLHPPOEHLOIGIPCFLKJMIB(showValueType, cellInfo, columnRowsBoth, kinds, DefaultValuesPerBratezaLMUpLo, values, offset, row, column, decimals, percentDecimals, plainValues);
                 // In tab mode the tab goes before every cell except the first, so the row has no
                 // leading separator. In padded mode the cell is right-aligned to widths[row] plus
                 // spacing; text longer than that width makes PadLeft throw.
@@ -210,11 +210,11 @@ namespace VALDAREN
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void AppendLevelColumn(ref StringBuilder sb, double[][] values, int column, int decimals, TabSpaceMitOhnePunktEnum separator, int[] widths, int spacing)
+        private void CCMMKEJBOJOIHINNBENOLFGBOKCAEAMBJHDB(ref StringBuilder sb, double[][] values, int column, int decimals, TabSpaceMitOhnePunktEnum separator, int[] widths, int spacing)
         {
             for (int row = 0; row < values.Length; row++)
             {
-                string text = FormatNumber(values[row][column], bratezaLMUpLoEnum.Level, decimals, false);
+                string text = AFCIDMIDMEONAMJKBJBDEENPELJNJMAHBNGP(values[row][column], bratezaLMUpLoEnum.Level, decimals, false);
                 if (separator == TabSpaceMitOhnePunktEnum.TabOhnePunkt)
                 {
                     // Unlike AppendValueRow, a tab is written before the first cell too, so the
@@ -231,7 +231,7 @@ namespace VALDAREN
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void AppendColumnHeaderRows(ref StringBuilder sb, int columnCount, DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO symbol, int first, int last, int[][] keys, double[][] values, bool showAll, TabSpaceMitOhnePunktEnum separator, int[] rowHeaderWidths, int[] columnWidths, int spacing, bool quote)
+        private void CGMOCNEDNLHDDKADGHEOIOECFHJIDCPJHACJ(ref StringBuilder sb, int columnCount, DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO symbol, int first, int last, int[][] keys, double[][] values, bool showAll, TabSpaceMitOhnePunktEnum separator, int[] rowHeaderWidths, int[] columnWidths, int spacing, bool quote)
         {
             int[] rowDimensions = NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ;
             int[] columnDimensions = NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM;
@@ -315,7 +315,7 @@ namespace VALDAREN
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void AppendRowHeaderLines(ref StringBuilder sb, int columnCount, DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO symbol, int first, int last, int[][] keys, double[][] values, bool showAll, TabSpaceMitOhnePunktEnum separator, int rowHeaderWidth, int[] columnWidths, int spacing, bool quote)
+        private void EIOPBCKDBMBNGHKIOAJADAGLKMFNAOOILFGG(ref StringBuilder sb, int columnCount, DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO symbol, int first, int last, int[][] keys, double[][] values, bool showAll, TabSpaceMitOhnePunktEnum separator, int rowHeaderWidth, int[] columnWidths, int spacing, bool quote)
         {
             if (OGCJCFBCKDJGEFEGBFGHDPPOAJGEECAGECDM == null || OGCJCFBCKDJGEFEGBFGHDPPOAJGEECAGECDM.Length == 0)
             {

@@ -88,7 +88,7 @@ namespace VALDAREN
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public override void OnTextInput(TextInputEventArgs e)
+        protected override void OnTextInput(TextInputEventArgs e)
         {
             // This is 1 when an extra leading row has to be left out of the row bound check
             // further down; otherwise it stays 0.

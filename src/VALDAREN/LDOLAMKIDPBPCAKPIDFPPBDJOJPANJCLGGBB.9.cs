@@ -11,7 +11,7 @@ namespace VALDAREN
         /// already exists, and ResultFalse otherwise. On ResultFalse the ref array holds, for each
         /// key dimension, the index per entry that AddKeyEntries uses to build labels.
         /// </summary>
-        internal GmsManager.ResultTrueFalseError CheckExistingKeys(ref int[][] gdxZeilenOderSpaltenNummernAlle, string[][] bratezaLMUpLoStringsAuchAlle)
+        internal GmsManager.ResultTrueFalseError JPKJIDKMHAAMNEMKNHMDDJAIANLKLMLLLGPE(ref int[][] gdxZeilenOderSpaltenNummernAlle, string[][] bratezaLMUpLoStringsAuchAlle)
         {
             if (OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK == null)
             {
@@ -139,7 +139,7 @@ namespace VALDAREN
         /// Only acts when adding a column or a row has been requested; in every other case both
         /// outputs stay false and nothing is changed.
         /// </summary>
-        internal virtual void AddNewKeys(out bool keyExists, out bool terminateLesenTab)
+        internal virtual void COHAAMEBMPBNIFLMECPEPNFDKFNPDHHCBMOE(out bool keyExists, out bool terminateLesenTab)
         {
             keyExists = false;
             terminateLesenTab = false;
@@ -151,7 +151,7 @@ namespace VALDAREN
 
             int[][] gdxZeilenOderSpaltenNummernAlle = new int[0][];
 
-            GmsManager.ResultTrueFalseError result = this.CheckExistingKeys(ref gdxZeilenOderSpaltenNummernAlle, OGNLNCFCPFMFNNCKIILHCFBKNLJALIHDFEDH);
+            GmsManager.ResultTrueFalseError result = this.JPKJIDKMHAAMNEMKNHMDDJAIANLKLMLLLGPE(ref gdxZeilenOderSpaltenNummernAlle, OGNLNCFCPFMFNNCKIILHCFBKNLJALIHDFEDH);
 
             // On ResultError nothing is shown and keyExists stays false, so the caller cannot tell
             // this apart from a call that did nothing.
@@ -308,7 +308,7 @@ namespace VALDAREN
         /// Clears the pending selection and re-enables the control so that another key can be
         /// chosen.
         /// </summary>
-        internal void ResetKeySelection()
+        internal void BPDJMLLJPJFINJDELPBPFNHEHCHMGGDFKNKI()
         {
             MMDJAHJMNKNDCCDOBENCLDHCCPFEFNKJJMNG = null;
             OGNLNCFCPFMFNNCKIILHCFBKNLJALIHDFEDH = null;
@@ -323,9 +323,9 @@ namespace VALDAREN
         /// Returns true only after the keys were inserted. On failure the selection is kept so the
         /// user can try again.
         /// </summary>
-        internal bool TryAddKey(int xAnzahldim, bool mengeGiven)
+        internal bool BJJHPIMPFMIBGCEANMHCAGIBHLKMJAIFHENK(int xAnzahldim, bool mengeGiven)
         {
-            AddNewKeys(out var keyExists, out var terminateLesenTab);
+            COHAAMEBMPBNIFLMECPEPNFDKFNPDHHCBMOE(out var keyExists, out var terminateLesenTab);
 
             if (keyExists)
             {
@@ -344,7 +344,7 @@ namespace VALDAREN
 
             // The reset runs before the values are read, so it must not touch the two controls
             // read below.
-            ResetKeySelection();
+            BPDJMLLJPJFINJDELPBPFNHEHCHMGGDFKNKI();
 
             var rowValue = KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Value;
             var colValue = ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value;

@@ -238,7 +238,7 @@ namespace VALDAREN
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void UpdatePositionStatus()
+        internal void GAFENBODCIPFPINIHNKEKBHJLMOJCPOICDBE()
         {
             // The status bar shows 1-based line and column numbers taken from 0-based positions.
             OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.PMNAGAODIMFLBNJPHHGKFIEAFGOIBPICKADE.JHLJDCCBABMJEAFKMCGGPLKKNNEANKJLFDGP.IOLJIFLLCDEMFOEIDEBPGKCPLPIHNAOAKHLJ($"Line: {1 + JBDFHLNNOMBNONCICMIANDJPDHICOBOEHEEH}");
@@ -315,8 +315,8 @@ namespace VALDAREN
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void ResetLayout()
         {
-            Left = 1;
-            Top = 0;
+            this.Left = 1;
+            this.Top = 0;
             NBEBIGHMNBGELLFAENAOCLCAANEFGGIAMOAL(0);
             PAOIIMANBCCEAIOAHJDDGDGBBINGBLPADLCJ(0);
             // The width comes from a static field, so every instance shares it.

@@ -25,7 +25,7 @@ namespace VALDAREN
             // window is placed relative to the dialog rather than the screen; otherwise the raw
             // screen point is used.
             Point offset = GmsManager.Base.FileSystem == default
-                ? Dialog.PointToScreen(new Point(0, 0))
+                ? (Point)Dialog.PointToScreen(new Point(0, 0))
                 : default(Point);
             int left = (int)screen.X - offset.X;
             // The extra -1 raises the window one pixel above the control's point; Top's setter
@@ -64,7 +64,7 @@ namespace VALDAREN
                     ? entry.NIEGEGEEIMACNOGAELBJBFGMDHFCECKKFLKN.PointToScreen(new Point(value, Top))
                     : entry.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.PointToScreen(new Point(value, Top));
                 int offsetX = GmsManager.Base.FileSystem == default
-                    ? Dialog.PointToScreen(default(Point)).X
+                    ? (int)Dialog.PointToScreen(default(Point)).X
                     : 0;
                 frm.Left = (int)screen.X - offsetX;
             }
@@ -85,7 +85,7 @@ namespace VALDAREN
                     ? entry.NIEGEGEEIMACNOGAELBJBFGMDHFCECKKFLKN.PointToScreen(new Point(Left, value))
                     : entry.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.PointToScreen(new Point(Left, value));
                 int offsetY = GmsManager.Base.FileSystem == default
-                    ? Dialog.PointToScreen(default(Point)).Y
+                    ? (int)Dialog.PointToScreen(default(Point)).Y
                     : 0;
                 frm.Top = (int)screen.Y - offsetY - 1;
             }
@@ -129,7 +129,7 @@ namespace VALDAREN
             }
         }
 
-        internal void SetVisible(bool a)
+        internal void DFIHOMGOPINLLMPLHDFCGOKBIJBFFCFMHDLI(bool a)
         {
             if (a)
             {

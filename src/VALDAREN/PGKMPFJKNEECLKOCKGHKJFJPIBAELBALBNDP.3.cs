@@ -57,7 +57,7 @@ namespace VALDAREN
 			Size size = grid.Size;
 			try
 			{
-				ClearBackground();
+				OJAIBHFJMEFJPLBGKODDPLALLANJNDDENEKA();
 			}
 			catch (Exception ex)
 			{
@@ -247,7 +247,7 @@ namespace VALDAREN
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void ClearBackground()
+		internal void OJAIBHFJMEFJPLBGKODDPLALLANJNDDENEKA()
 		{
 			Rectangle rect = new Rectangle(0, 0, this.PBOAGFJMJELIKBCOMEKPEPNGCPJNIDJOIKNN.Width, this.PBOAGFJMJELIKBCOMEKPEPNGCPJNIDJOIKNN.Height);
 			this.PEIPJCDGHLOFKKPGCDIJANBEKDMEJPFLOKAO.FillRectangle(new SolidBrush(SystemColors.GridViewBack), rect);

@@ -5,7 +5,7 @@ namespace VALDAREN
 {
     internal partial class PGKMPFJKNEECLKOCKGHKJFJPIBAELBALBNDP
     {
-        internal void FillTopHeaderArea()
+        internal void JLGFOFBNCHKNPANFOGNJIMCEGHGJINJFBOBM()
         {
             int q = ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ.Length > EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP
                 ? ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ[EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP]
@@ -35,7 +35,7 @@ namespace VALDAREN
             }
         }
 
-        internal void FillLeftHeaderArea(int width, int height)
+        internal void FONGJBLMLIPCOODFKNPAFCNEEENAANGHMABP(int width, int height)
         {
             Rectangle rhFirst = new Rectangle(1, 1, width, height);
             rhFirst.Width += rhFirst.X;
@@ -51,7 +51,7 @@ namespace VALDAREN
             }
         }
 
-        private void HighlightChangedHeader()
+        private void FNBCBHDBKEDLKGCKKKCGLPCKBEMICGAAJJBD()
         {
             Rectangle rhAbove;
             int q = FDMNCAEEEBMPCHNLMBAHGOKLJIEIJECPGGFP.ZeilenOderSpaltenNummer;
@@ -106,7 +106,7 @@ namespace VALDAREN
             PEIPJCDGHLOFKKPGCDIJANBEKDMEJPFLOKAO.DrawText("Cancel", IMMKLOAJPKKPGIDCDOMBCABPLOAFBGADCKDP, Colors.WhiteSmoke, NNPLKEFONBODLFCJBLGMCDEADADDAIHCBPBB.X + padding + 14, NNPLKEFONBODLFCJBLGMCDEADADDAIHCBPBB.Y + padding);
         }
 
-        private void DrawAcceptCancelButtons(int padding)
+        private void CCFBMOKNNPDFGIKNALOKIBCDANEOHAALFMFK(int padding)
         {
             if (OABKMDGCNMEAPBNODCBLDBBMGFLAFEJHDNJF > 0)
             {

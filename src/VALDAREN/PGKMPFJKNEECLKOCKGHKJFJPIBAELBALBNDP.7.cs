@@ -9,13 +9,10 @@ namespace VALDAREN
 
         // The grid state the painter takes over from its grid before painting.
         internal bool ACNBMABLMHLALCABIICCOIJMOBOJIDLFKEFK;
-        internal int[] AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ;
         internal int BBOHFOLAKEJHALDFEAEFFOPBDHNEONONCFPF;
         internal int[] BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE;
         internal double[] BGFMAAONGFEMFFKMICMCGNABKEBBBFOFPHBK;
         internal int CENEGKKFPJFEIBDKFMFLKNDKNNGNOAKPOGIP;
-        internal int[] CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM;
-        internal int CPJPCFOFFIOMIDDCJFHMBAGNDOOAJKIJGEPM;
         internal string DKFEBMFELFIAAALAOPKIJHDHCALHHIMHIMKC;
         internal int EDFEMAGFJMHMACOFAGMINGPLFHNHJPOEPKFD;
         internal int EGNBELKODBPLKLBHCDAPHFAKMDBOGKCLJLDL;
@@ -27,8 +24,6 @@ namespace VALDAREN
         internal int[] FAACHGBGOBICKPHONCELBAAOPLPENMINFLII;
         internal string FFAHJCLLLFCNBDLKOBJKMMDBLJIBBFFKHMNM;
         internal Color FIPOGCEEEDLEFPAIFGPKKMANEEKBADJJPPPM;
-        internal int[][] GDNALKPIMGIKECBGLKIHEOKECEHGAPMACAAJ;
-        internal int HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA;
         internal bool[][] HIECJOHEFNAMNELOHMCGIKFLLCONBGBEOPEP;
         internal int HMCBBJFMAKHPHOFAEAJOLGJCKEPFMMBGFFKL;
         internal int IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE;
@@ -51,7 +46,6 @@ namespace VALDAREN
         internal int OABKMDGCNMEAPBNODCBLDBBMGFLAFEJHDNJF;
         internal bool OCJBJEFCKKABDJEBLOOBFBAKNOBNCFPIDIFC;
         internal int[] OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM;
-        internal int[][] OGCJCFBCKDJGEFEGBFGHDPPOAJGEECAGECDM;
         internal bool OGMCGONFMMCGHMFCGNLABFLDGNGEKMAFDGEK;
         internal string[][] OGNLNCFCPFMFNNCKIILHCFBKNLJALIHDFEDH;
         internal Color PAAJPHOAGLMIBLMIINDMBMCOACNIEDKHMHLP;
@@ -73,13 +67,5 @@ namespace VALDAREN
         internal bool LBPILLJLDNPNNAFEEOLNMGIFGEEGGMEODBLF;
 
         #endregion
-
-        // Reports a failure of one painting step and hands its error code back to the caller.
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private int JNLIBPPBFGDAGJDNLAOKEFFEBALCJPHFPHKD(System.Exception exception, int code)
-        {
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error " + code, GmsManager.Severity.Normal, false);
-            return code;
-        }
     }
 }

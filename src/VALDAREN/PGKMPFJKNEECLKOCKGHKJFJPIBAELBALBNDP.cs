@@ -107,9 +107,9 @@ namespace VALDAREN
 		private bool showDomainNames;
 
 		/// <summary>
-		/// Zero means no error has been recorded yet. HandleError only logs while it is zero.
+		/// Zero means no error has been recorded yet. JNLIBPPBFGDAGJDNLAOKEFFEBALCJPHFPHKD only logs while it is zero.
 		/// </summary>
-		internal int errorCode;
+		internal int CPJPCFOFFIOMIDDCJFHMBAGNDOOAJKIJGEPM;
 
 		internal int firstVisibleRow;
 
@@ -119,19 +119,19 @@ namespace VALDAREN
 
 		internal int visibleColumnCount;
 
-		internal int rowDimensionCount;
+		internal int FHMNJKMOHMAOFMFCJEAFIPMDBFAIDEEBJABA;
 
-		internal int columnDimensionCount;
+		internal int NIFIMNMMAKCJDFGBJGJHKGFOEAHMFLHMKCMP;
 
 		private int maxDimensions;
 
-		private int[] rowDimensions;
+		internal int[] AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ;
 
-		private int[] columnDimensions;
+		internal int[] CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM;
 
 		private int cellPadding;
 
-		private int dataColumnOffset;
+		internal int HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA;
 
 		internal int[] columnWidths;
 
@@ -165,9 +165,9 @@ namespace VALDAREN
 
 		internal int[][] columnKeys;
 
-		internal int[][] currentRowKeys;
+		internal int[][] GDNALKPIMGIKECBGLKIHEOKECEHGAPMACAAJ;
 
-		internal int[][] currentColumnKeys;
+		internal int[][] OGCJCFBCKDJGEFEGBFGHDPPOAJGEECAGECDM;
 
 		private int rowHeaderWidth;
 
@@ -204,26 +204,26 @@ namespace VALDAREN
 		private string[][] cellTexts;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal int HandleError(Exception exception, int code)
+		internal int JNLIBPPBFGDAGJDNLAOKEFFEBALCJPHFPHKD(Exception exception, int code)
 		{
-			// Only the first nonzero code is kept and logged. Later calls leave errorCode
+			// Only the first nonzero code is kept and logged. Later calls leave CPJPCFOFFIOMIDDCJFHMBAGNDOOAJKIJGEPM
 			// unchanged and just return their code.
-			if (errorCode == 0)
+			if (CPJPCFOFFIOMIDDCJFHMBAGNDOOAJKIJGEPM == 0)
 			{
 				EKABPGKJMDOAFLBFOJOHGMIDJONDLDPPHOGA();
 				// This is set before the log call, so the code is already recorded even if logging
 				// throws. A code of 0 leaves the field at zero, so the next error is still logged.
-				errorCode = code;
+				CPJPCFOFFIOMIDDCJFHMBAGNDOOAJKIJGEPM = code;
 				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
 					exception, "Error G" + code, Severity.Normal, false);
 			}
 			// The code is returned whether or not it was logged, so callers can write "return
-			// HandleError(ex, n);".
+			// JNLIBPPBFGDAGJDNLAOKEFFEBALCJPHFPHKD(ex, n);".
 			return code;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal virtual void CopyViewState(LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB view,
+		internal virtual void DCMDALBNGEPNLNKJMMNIFAAPNMJLMFHAABJF(LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB view,
 			PaintEventArgs e)
 		{
 			// Editing is only taken over when the source view is in Werte mode and its
@@ -234,30 +234,30 @@ namespace VALDAREN
 				view.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.isEditable;
 			// Taking over the source view's error code means an error that view has already logged
 			// is not logged again by this one.
-			errorCode = view.CPJPCFOFFIOMIDDCJFHMBAGNDOOAJKIJGEPM;
-			rowDimensions =
-				view.NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().rowDimensions;
-			columnDimensions =
-				view.NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().columnDimensions;
-			dataColumnOffset =
-				view.NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().dataColumnOffset;
+			CPJPCFOFFIOMIDDCJFHMBAGNDOOAJKIJGEPM = view.CPJPCFOFFIOMIDDCJFHMBAGNDOOAJKIJGEPM;
+			AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ =
+				view.NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ;
+			CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM =
+				view.NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM;
+			HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA =
+				view.NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA;
 			// A null dimension array counts as zero dimensions, so the counts never fail on a view
 			// with no layout.
-			rowDimensionCount = view.NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO()
-				.rowDimensions == null
+			FHMNJKMOHMAOFMFCJEAFIPMDBFAIDEEBJABA = view.NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO()
+				.AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ == null
 				? 0
-				: view.NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().rowDimensions
+				: view.NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ
 					.Length;
-			columnDimensionCount = view.NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO()
-				.columnDimensions == null
+			NIFIMNMMAKCJDFGBJGJHKGFOEAHMFLHMKCMP = view.NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO()
+				.CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM == null
 				? 0
 				: view.NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO()
-					.columnDimensions.Length;
-			currentRowKeys = view.NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO()
-				.rowKeys;
-			currentColumnKeys =
+					.CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM.Length;
+			GDNALKPIMGIKECBGLKIHEOKECEHGAPMACAAJ = view.NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO()
+				.GDNALKPIMGIKECBGLKIHEOKECEHGAPMACAAJ;
+			OGCJCFBCKDJGEFEGBFGHDPPOAJGEECAGECDM =
 				view.NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO()
-					.columnKeys;
+					.OGCJCFBCKDJGEFEGBFGHDPPOAJGEECAGECDM;
 			showUelTexts =
 				view.NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().showUelTexts;
 			showDomainNames =

@@ -34,6 +34,26 @@ namespace ZALTARIA
         internal string[] BBIAKLBEEJBIBABMBKJHCLFEHKDAFKFOBKKL;
         private double[][] values;
 
+        /// <summary>
+        /// Keeps the function names, hands back the row names built from them and wires the
+        /// worker that computes the statistics.
+        /// </summary>
+        internal BKBHBBJNPKOJIDLMHAMFMNDMLAANCPFGHPJJ(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE source, string[] functionNames, out string[] headerNames)
+        {
+            rowNameSource = source;
+            BBIAKLBEEJBIBABMBKJHCLFEHKDAFKFOBKKL = functionNames;
+            BuildRowNames(source, out rowNames);
+            headerNames = rowNames;
+            doWorkHandler = OnDoWork;
+            progressChangedHandler = OnProgressChanged;
+            runWorkerCompletedHandler = OnRunWorkerCompleted;
+            BAEHLNCONLHIKKAMLNBNINCDKIINHCAFFMJG = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH();
+            BAEHLNCONLHIKKAMLNBNINCDKIINHCAFFMJG.WorkerSupportsCancellation = true;
+            BAEHLNCONLHIKKAMLNBNINCDKIINHCAFFMJG.DoWork += doWorkHandler;
+            BAEHLNCONLHIKKAMLNBNINCDKIINHCAFFMJG.ProgressChanged += progressChangedHandler;
+            BAEHLNCONLHIKKAMLNBNINCDKIINHCAFFMJG.RunWorkerCompleted += runWorkerCompletedHandler;
+        }
+
         ~BKBHBBJNPKOJIDLMHAMFMNDMLAANCPFGHPJJ()
         {
             Release(true);

@@ -135,7 +135,7 @@ namespace ZALTARIA
             JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB.JOCNLJMKKBELODCNHDKGBHJBFJGOJKJDLAIL = AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM.Length;
         }
 
-        private bool HeaderNamesChanged(string[] names)
+        private bool EIBPCFHELLIPBIMPOPDOEJCFLFNCEMNGGBED(string[] names)
         {
             if (names == null)
             {

@@ -2,6 +2,12 @@ namespace ZALTARIA {
     using System.Collections.Generic;
     using Eto.Forms;
     using GmsManager;
+    using GmsGdx;
+    using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+    using HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH;
+    using ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP;
+    using FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE;
+    using PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF;
 
     internal partial class PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD {
 
@@ -50,7 +56,60 @@ namespace ZALTARIA {
         internal bool NBMNCEFBOODNLDIIIAEAAMPAEHGCDHGLEFJM;
         internal bool EKPFINHNGAOGDIGKHGMLMPFKDDHJNKHDIBON;
         internal bool KLKAIEEDPKBIBCEABNHLGGONMJNOBIPOHPLM;
+        // Row names and values of the Sum/Min/Max grid, and the statistic functions shown in it.
+        internal ZeilenNamenUndValues POCOKPOFEBIIGJAKKBDGLCHJBELPLFJAJLAH;
+        internal string[] EPCPJIPJNMGHIJJJMILNFNHLKKHIMLJPFEIL;
+        // Domains on the rows, column widths and the visible row count taken from the data.
+        internal int[] AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ;
+        internal int[] CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC;
+        internal int[] KOMNJFKAJMFACFCLHMCHAJBCLCDDOMOLEKBF;
+        internal int AELOKMNGEIEKDPEHFCGCFOHBJCDPAJHGIEBH;
+        // Bounds of the value filter: above, below, and the open interval between the last two.
+        internal double KDMDONNJEKCBPEEDLKIIFLPABFKJKEOIKKJC;
+        internal double HODNPOIGFBCOKHHMJLEGEPBGMHMPKDPAPPOJ;
+        internal double GNBPNGFEMFJBDLDKKELKNKHIDDENLCHCKPML;
+        internal double DOIIICJBNCOJEMPLKOAANCBBNFKACEDBMPCF;
+        // Undo/redo history of every symbol edited in this file.
+        internal Dictionary<BratezaSymbolVereinfachtStruct, BPHCDOOBMGNCIHCCKJHIPILNMNKEJLIGPFHF<VALDAREN.LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM>> FPGFLGCAFPEDEJPPPAHBILPFAEJDLJGHHBHF;
+        // Fonts of the chart texts kept with this view; the chart tab gets copies of them.
+        internal GDXFontInformationenStruct PJNMOIEGONOCHGEDAKHJJMLJECFDLACHFANB;
+        internal GDXFontInformationenStruct PIDFNEOKCAJHJBICPGOIMEKKCMCNPCOGPEKF;
+        internal GDXFontInformationenStruct LAMPAKDHKNEPFEMMFOEMHKOFPKBIPIKNHFFH;
+        internal GDXFontInformationenStruct PILGAOJNIPOEDONLGCOAHHGFEPOENEIJGALI;
+        internal GDXFontInformationenStruct DFAALLOKKIFILMFHEPHBGPDHFKGINPBDLEEI;
+        internal GDXFontInformationenStruct KEGOHDCCGAKHECKFCCGILCCJIEJIHEHLLKIJ;
+        // Set while the chart is shown in place of the table.
+        internal bool ECMKOKFNMNJIGJKAPHPNOFHAKAHGDPPHBBHJ;
+        // The reader of the GDX file the view shows.
+        internal PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE;
+        // The domain headers above the grid, one control per domain.
+        internal GLIOBEJBPOFAODMJKBDJOCOGCBJCPAJFKAIH ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL;
+        // The chart of the symbol shown.
+        internal OBBDADLDKAGGCJDJEKKICJFCHPJECOPMCKIK FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK;
+        // Watches the GDX file on disk.
+        internal NHNNICEJCNFEFFFPBLLLFOGLKEJIAMBOEEHO BABANGODBNODHAJPGDGEPBBFDBKJKHCCMGAP;
         #endregion
+
+        // The watcher's changed, created and deleted events; the reload wait is started on the
+        // UI thread.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal void HNCMCPBMIGLFGEJKGCBGDPPHHECDHOIKCDAJ(object sender, FileSystemEventArgs e) {
+            cg c = new cg();
+            c.e = e;
+            c.rm = this;
+            DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.SyncWithUI(c.rn);
+        }
+
+        // Gives the target a copy of the font.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void MAILJEFFDJDHMECCFEHDCNIKFCEGAOKFMCEK(GDXFontInformationenStruct font, ref GDXFontInformationenStruct target) {
+            target = OJLGHAHEBGNGNDPAOKANCMMDKGEACKADCDNC(font);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static bool OCIIHHAAKIBCKMHELMHLLJMOKIHBBPDJGCAB() {
+            return true;
+        }
 
         // Stops the timers and lets go of the symbol data.
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -64,6 +123,20 @@ namespace ZALTARIA {
                 ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.Dispose();
             }
             ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD = null;
+        }
+
+        // The GDX side of the workspace this view belongs to.
+        internal GdxFileManager IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP;
+
+        // The option tabs of the GDX side, and the sort, statistics and show/hide tabs on them.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal JPFDCFJIKOIKIFNCGGGGEBMIKPIDIBFKENAE HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK() {
+            return IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal CIDBGMLJENNPLILIPHMEANEBNHPLHIJLPOJO ECIHKGGLJNEIDHANCPBIAPCOJKFLAOJBJIHO() {
+            return HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().HDEPKGDIMIBFLGFBPOJECLPLLLHMGLLPJJNO;
         }
 
         // The settings the view shows its values with.

@@ -126,6 +126,8 @@ public static class DrawingExtensions
 
         public void DrawText(string text, Font font, Brush brush, PointF location) => graphics.DrawText(font, brush, location, text);
 
+        public void DrawText(string text, Font font, Color color, PointF location) => graphics.DrawText(font, color, location.X, location.Y, text);
+
         public void DrawText(string text, Font font, Color color, RectangleF bounds, HorizontalAlignment alignment) => graphics.DrawText(text, font, new SolidBrush(color), bounds, alignment);
 
         /// <summary>

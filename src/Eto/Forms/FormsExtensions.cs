@@ -262,4 +262,22 @@ public static class FormsExtensions
             ((Control.ICallback)((Eto.ICallbackSource)control).Callback).OnTextInput(control, e);
         }
     }
+
+    extension(TextBox textBox)
+    {
+        /// <summary>
+        /// WinForms-style start and length of the selected text, over Eto's Selection range.
+        /// </summary>
+        public int SelectionStart
+        {
+            get { return textBox.Selection.Start; }
+            set { textBox.Selection = new Range<int>(value, value + textBox.SelectionLength - 1); }
+        }
+
+        public int SelectionLength
+        {
+            get { return textBox.Selection.End - textBox.Selection.Start + 1; }
+            set { textBox.Selection = new Range<int>(textBox.Selection.Start, textBox.Selection.Start + value - 1); }
+        }
+    }
 }

@@ -20,25 +20,25 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         {
             try
             {
-                if (currentProject != null)
+                if (KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH != null)
                 {
                     // With skipProjectClose set, the project is left open and the working folder
                     // untouched; only the restart check below still applies.
                     if (!skipProjectClose)
                     {
-                        PrepareClosing();
-                        // PrepareClosing must come first; the project close may ask the user and
-                        // set CloseCancelled, which is read right after the call.
-                        currentProject.CloseProject(true, true, CloseProjectType.CloseForm, false, null);
+                        MDEAAFLEMEOOFBGJNGCHLKBPNAMJHEABGIDO();
+                        // The project and settings are saved first; the project close may ask the user and
+                        // set closeCancelled, which is read right after the call.
+                        KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.NNPANNOMBAJFPMDIADPOAEEEADFDJOKICKPH(true, true, CloseProjectType.CloseForm, false, null);
                         // A cancelled close keeps the form open and must leave the working folder
                         // in place, so cleanup is only in the else branch.
-                        if (currentProject.CloseCancelled)
+                        if (KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.closeCancelled)
                         {
                             e.Cancel = true;
                         }
-                        else if (Directory.Exists(GetWorkingFolderPath()))
+                        else if (Directory.Exists(KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.EILLKEKKMMOLCCJPFHGIIEGEPIHIIMKDKAHM))
                         {
-                            WorkingFolder.CleanUp(this, GetWorkingFolderPath());
+                            FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.DeleteDirectory(this, KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.EILLKEKKMMOLCCJPFHGIIEGEPIHIIMKDKAHM);
                         }
                     }
                     // Runs whether or not the project close was cancelled, so the restart step is

@@ -25,6 +25,9 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             Documents = documents;
             FileName = fileName;
             UseSplitEditor = splitEditor;
+            // The fold boxes are 10 pixels square: the paint centres them on a row by moving half
+            // a row down, minus 5.
+            BoxSize = 10;
         }
 
         private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE Host { get; set; }

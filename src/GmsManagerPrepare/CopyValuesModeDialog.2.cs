@@ -1,0 +1,10 @@
+namespace ZALTARIA
+{
+    internal partial class GNCFMKBPPLAKBIALNMFPDLHHDPFPHHMLKLJJ
+    {
+        internal GNCFMKBPPLAKBIALNMFPDLHHDPFPHHMLKLJJ()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,220 @@
+namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
+{
+    using System;
+    using System.IO;
+    using System.Text;
+    using Eto.Drawing;
+    using Eto.Forms;
+    using GmsManager;
+
+    /// <summary>
+    /// Construction of the main form: the running system, the settings, the layout of symbol bar,
+    /// tabs, splitters and status bar, and the start-up sequence that runs once the loop is going.
+    /// </summary>
+    internal partial class KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE : MainFormKlasse
+    {
+        /// <summary>
+        /// The command line as Environment.GetCommandLineArgs() gives it: the program first, then
+        /// the files to open.
+        /// </summary>
+        internal string[] KommandozeilenArgumente;
+        internal TableLayout HauptLayout;
+        // runs and compiles of the base files
+        internal RunController JIBABEOALDJOBAFCHLKGDNLGAPCBPKIFNDAI;
+        UITimer startupTimer, projectLoadTimer;
+        // read by the closing handler: leave the project open, restart for the default association
+        internal bool skipProjectClose, restartForDefaultAssociation;
+
+        internal KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE(string[] arguments)
+        {
+            KommandozeilenArgumente = arguments;
+            // Off Windows the system is Linux, or OS on macOS.
+            Base.FileSystem = Eto.EtoEnvironment.Platform.IsWindows ? FileSystemEnum.Windows : Eto.EtoEnvironment.Platform.IsMac ? FileSystemEnum.OS : FileSystemEnum.Linux;
+            Base.LinuxType = Base.FileSystem;
+            AHGGCLELMDNJKIDNDOEGCLCBCKIADLAFOLDJ();
+            FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO = new BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP(this);
+            FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.LoadControlFile();
+            if (Base.bratezaSystemPfad != null)
+            {
+                Base.sysDir = Path.GetDirectoryName(Base.bratezaSystemPfad);
+            }
+            InitializeComponent();
+            PIGGBBAMFNJGMFCMJLGLDKMDDGCMKJGCGDMN();
+
+            projectLoadTimer = new UITimer { Interval = 1 };
+            projectLoadTimer.Elapsed += ProjectLoadTimer_Tick;
+            startupTimer = new UITimer { Interval = 1 };
+            startupTimer.Elapsed += StartupTimer_Tick;
+            startupTimer.Enabled = true;
+        }
+
+        /// <summary>
+        /// Layout: symbol bar, tabs, the three splitters (tree beside the files, editors above the
+        /// bottom bar, symbol list beside the tabs) and the status bar, one row each.
+        /// </summary>
+        void InitializeComponent()
+        {
+            HauptLayout = new TableLayout(1, 4);
+            HBFIPAOIPALOHABGBCCMJCHILEIGJIGPLHAE = new Panel { ID = "TabsPanel" };
+            PMNAGAODIMFLBNJPHHGKFIEAFGOIBPICKADE = new GmsPrepare.StatusPanel { BackgroundColor = SystemColors.ControlLightLight };
+            JFHLOMIKCCOMHCNNIMNIKBKDAGFJIMFBEION = new OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ(this) { ID = "splitLinksVsFiles" };
+            JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ = new OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ(this) { ID = "splitObenVsFuß" };
+            GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK = new OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ(this) { ID = "splitSetParVarVsTabControl" };
+            LDFDDJAOJGBJGPIKOJCCBDGIMNLJCLMGNOOO = new UITimer();
+            LDFDDJAOJGBJGPIKOJCCBDGIMNLJCLMGNOOO.Elapsed += LayoutTimer_Tick;
+
+            HauptLayout.SetRowScale(2, true);
+            HauptLayout.Add(HBFIPAOIPALOHABGBCCMJCHILEIGJIGPLHAE, 0, 1);
+            SymbolBarPanel = new Panel();
+            SymbolLeistenLayout = new TableLayout(2, 1);
+            TableLayout menuUndSymbolLayout = new TableLayout(1, 2);
+            menuUndSymbolLayout.Add(SymbolBarPanel, 0, 1);
+            SymbolLeistenLayout.Add(menuUndSymbolLayout, 0, 0);
+            if (Base.FileSystem != FileSystemEnum.Linux)
+            {
+                HauptLayout.Add(SymbolLeistenLayout, 0, 0);
+            }
+            HauptLayout.Add(JFHLOMIKCCOMHCNNIMNIKBKDAGFJIMFBEION, 0, 2);
+            HauptLayout.Add(PMNAGAODIMFLBNJPHHGKFIEAFGOIBPICKADE, 0, 3);
+            ThreadingExtensions.AddControlSync(this, HauptLayout);
+
+            JFHLOMIKCCOMHCNNIMNIKBKDAGFJIMFBEION.OJCIIDODHHMJLEHHGHGBBLPDPENFHJMKDCLL(FixedPanel.Panel1);
+            JFHLOMIKCCOMHCNNIMNIKBKDAGFJIMFBEION.OJCIIDODHHMJLEHHGHGBBLPDPENFHJMKDCLL(FixedPanel.Panel2);
+            ThreadingExtensions.AddControlSync(JFHLOMIKCCOMHCNNIMNIKBKDAGFJIMFBEION.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB, JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ);
+
+            JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ.AFMPJGBMCOEDDFLBKFOBBAHPBBCDLKNDGDAH(Orientation.Horizontal);
+            JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ.OJCIIDODHHMJLEHHGHGBBLPDPENFHJMKDCLL(FixedPanel.Panel2);
+            JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ.FFENGFICPBFLKJIFAEKJOINFIFMHMFJLJAPF.BackgroundColor = SystemColors.ControlDarkDark;
+            JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ.AMDAJBIHJMKNEJDDDOINPILEPLEDAIPBCMMD(569);
+            ThreadingExtensions.AddControlSync(JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB, GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK);
+
+            GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.Panel1MinSize = 220;
+            GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.OJCIIDODHHMJLEHHGHGBBLPDPENFHJMKDCLL(FixedPanel.Panel1);
+
+            foreach (OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ splitter in new[] { JFHLOMIKCCOMHCNNIMNIKBKDAGFJIMFBEION, JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ, GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK })
+            {
+                splitter.BLMODOKFIPKFMCGJGAKCBLBCPECEHINMJIAJ += Splitter_PositionChanged;
+                splitter.ILGBEFHONCAIDCHPIJHODBHNCHALIONCGPOA += Splitter_SplitterMoving;
+            }
+
+            Size = new Size(1669, 669);
+            ID = "GMS-Manager";
+            Title = "GMS-Manager";
+            Closing += OnMainFormClosing;
+            SizeChanged += MainForm_SizeChanged;
+        }
+
+        /// <summary>
+        /// The controllers the form works through: files and projects (with its workspace) and
+        /// runs.
+        /// </summary>
+        void FLDBFGAAHHGDPDGNMLJJICONEHKEFPEFNGNF()
+        {
+            KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH = new NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ(this);
+            JIBABEOALDJOBAFCHLKGDNLGAPCBPKIFNDAI = new RunController(this);
+        }
+
+        /// <summary>
+        /// Runs once: the welcome dialog when the system folder or the project is missing, then the
+        /// project load, then the saved window layout.
+        /// </summary>
+        void StartupTimer_Tick(object sender, EventArgs e)
+        {
+            try
+            {
+                // Disabled first so this handler runs once only.
+                startupTimer.Enabled = false;
+                // Files named on the command line make a new project of their own, which is the
+                // one loaded.
+                if (KommandozeilenArgumente != null && KommandozeilenArgumente.Length > 1)
+                {
+                    FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.CreateProjectFromArguments(KommandozeilenArgumente);
+                }
+                else if (BaseUni.SteuerungsDateiInformationen.LetzteProjektDateien.Count > 0)
+                {
+                    FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE = BaseUni.SteuerungsDateiInformationen.LetzteProjektDateien[0];
+                }
+
+                bool showWelcomeDialog = Base.sysDir == null || GmsManagerPrepare.WelcomeDialog.CheckBratezaFolder(Base.sysDir) != ResultTrueFalseError.ResultTrue
+                    || FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE == null;
+                if (showWelcomeDialog)
+                {
+                    DialogResult dialogResult = ShowStartDialog(this, EventArgs.Empty);
+                    // Restart ends startup here; the start counts as finished but interrupted.
+                    if (dialogResult == DialogResult.Restart)
+                    {
+                        ENHEOFCPFNDHBFPOKNMCEHFOMHDKJIONMDBG = true;
+                        DEEIJACIIDFIJEHKFCKBEDLNDGOJJABDNEHE = true;
+                        CloseTimerAfterDefaultAssociation_call();
+                        return;
+                    }
+                    // An empty project file is created at the chosen path so the checks below
+                    // find it.
+                    if (FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE != null && !File.Exists(FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE))
+                    {
+                        File.Create(FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE).Close();
+                    }
+                }
+
+                // One warning covers one cause; the missing system folder wins.
+                if (FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE == null || Base.sysDir == null || !Directory.Exists(Base.sysDir))
+                {
+                    StringBuilder message = new StringBuilder();
+                    if (Base.sysDir == null || !Directory.Exists(Base.sysDir))
+                    {
+                        message.AppendLine("Warning: you have not selected a BRATEZA directory.");
+                        message.AppendLine("This way you cannot open gdx files or compile your project.");
+                        message.AppendLine("In order to select the BRATEZA directory, please select");
+                        message.AppendLine("File -> Options -> Show welcome window.");
+                    }
+                    else
+                    {
+                        message.AppendLine("Warning: You have not selected any project file.");
+                        message.AppendLine("This way you cannot open gdx files or compile your project.");
+                        message.AppendLine("In order to open or create a project file, please select");
+                        message.AppendLine("File -> Options -> Show welcome window.");
+                    }
+                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, message.ToString(), Severity.critical, true);
+                }
+                else
+                {
+                    projectLoadTimer.Enabled = true;
+                }
+                ENHEOFCPFNDHBFPOKNMCEHFOMHDKJIONMDBG = true;
+                HHCCIJFGNGIMCGBIMKFFGABEDJBKOMMHGNDP();
+                // SystemEvents is static: the closing handler detaches this again.
+                Microsoft.Win32.SystemEvents.DisplaySettingsChanged += OnDisplaySettingsChanged;
+            }
+            catch (Exception exception)
+            {
+                // Any failure above leaves the start unfinished.
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error completing the GMS-Manager initialisation", Severity.critical, false);
+            }
+        }
+
+        /// <summary>
+        /// A new screen size or resolution lays the splitters out again from the saved settings.
+        /// </summary>
+        void OnDisplaySettingsChanged(object sender, EventArgs e)
+        {
+            LDFDDJAOJGBJGPIKOJCCBDGIMNLJCLMGNOOO.Enabled = true;
+        }
+
+        /// <summary>
+        /// Loads the project chosen at start; a project the controller rejects is cleared there.
+        /// </summary>
+        void ProjectLoadTimer_Tick(object sender, EventArgs e)
+        {
+            try
+            {
+                projectLoadTimer.Enabled = false;
+                string projectFile = FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE;
+                KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LBCAEDHOMBKOCDNEGHKKJMPODNOFIOLPEBBC(ref projectFile);
+            }
+            catch (Exception exception)
+            {
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error loading the project", Severity.critical, false);
+            }
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
+    internal partial class ModelPreparation {
+        private bool OCIIHHAAKIBCKMHELMHLLJMOKIHBBPDJGCAB() {
+            return true;
+        }
+
+        private bool EKABPGKJMDOAFLBFOJOHGMIDJONDLDPPHOGA() {
+            return false;
+        }
+    }
+}

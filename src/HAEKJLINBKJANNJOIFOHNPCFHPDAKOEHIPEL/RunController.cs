@@ -1,0 +1,141 @@
+namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Diagnostics;
+    using GmsManager;
+    using NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC;
+
+    /// <summary>
+    /// Runs and compiles of the base files with BRATEZA: the run, compile, pause and stop commands
+    /// of the menu and symbol bar, and the run pages of the bottom bar by base file.
+    /// </summary>
+    internal class RunController
+    {
+        readonly KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm;
+
+        /// <summary> Run pages of the bottom bar, by base file. </summary>
+        internal Dictionary<string, OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.NCGLMAEEAKHBPFAAEHLPGABEHHJNABCJLJPA> ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN;
+
+        // processes paused by the pause command, by process id
+        readonly HashSet<int> pausedProcesses = new HashSet<int>();
+
+        internal RunController(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm)
+        {
+            this.mainForm = mainForm;
+            ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN = new Dictionary<string, OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.NCGLMAEEAKHBPFAAEHLPGABEHHJNABCJLJPA>(Base.stringComparer);
+        }
+
+        /// <summary> Debug and run (F9). </summary>
+        internal void LPOIAHODIMGCJPNOMMLCKHFIKOAKIKMJEFLP(object sender, EventArgs e) => Start(false);
+
+        /// <summary> Compile (F8). </summary>
+        internal void LKDBDOLLFGABGBIOFENKLIBCFPBOCHACPJLC(object sender, EventArgs e) => Start(true);
+
+        /// <summary> Pauses the run of the base file in front, or lets a paused one go on. </summary>
+        internal void ICKKIIOPFOHFCGAIAILFDLPNNIJIHCEJMBEB(object sender, EventArgs e)
+        {
+            HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG baseFile = CurrentBaseFile();
+            if (baseFile == null || baseFile.FLDBPDFOAHBMDGDACHJOCPEPPDFMOCNCHOCA == null || baseFile.FLDBPDFOAHBMDGDACHJOCPEPPDFMOCNCHOCA.HasExited)
+            {
+                return;
+            }
+            int id = baseFile.FLDBPDFOAHBMDGDACHJOCPEPPDFMOCNCHOCA.Id;
+            if (pausedProcesses.Remove(id))
+            {
+                BaseNative.ResumeProcess(id);
+            }
+            else if (BaseNative.SuspendProcess(id) == ErrorType.none)
+            {
+                pausedProcesses.Add(id);
+            }
+        }
+
+        /// <summary> Stops the run of the base file in front (Shift + F9). </summary>
+        internal void KLGGFDHEEHJIEEPHPLIMCPBDHGAIAODDAJDP(object sender, EventArgs e)
+        {
+            HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG baseFile = CurrentBaseFile();
+            if (baseFile != null)
+            {
+                CKBJIFBNMJCHIKIAOLNDANPFJJGLMPLLEJBH(baseFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD);
+            }
+        }
+
+        /// <summary>
+        /// Stops the run of the base file tabName: its process and its children are killed and its
+        /// run page stops following the log.
+        /// </summary>
+        internal void CKBJIFBNMJCHIKIAOLNDANPFJJGLMPLLEJBH(string tabName)
+        {
+            JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE workspace = mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+            if (!workspace.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(tabName))
+            {
+                return;
+            }
+            Process process = workspace.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[tabName].FLDBPDFOAHBMDGDACHJOCPEPPDFMOCNCHOCA;
+            if (process == null || process.HasExited)
+            {
+                return;
+            }
+            // A paused process is let go first so that it can end.
+            if (pausedProcesses.Remove(process.Id))
+            {
+                BaseNative.ResumeProcess(process.Id);
+            }
+            BaseNative.KillProcessAndChildrens(process.Id);
+            if (ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN.ContainsKey(tabName))
+            {
+                ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN[tabName].StopProcessRun(process);
+            }
+        }
+
+        /// <summary> The base file of the file in front of the editor, or null. </summary>
+        HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG CurrentBaseFile()
+        {
+            JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE workspace = mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+            NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB tab = workspace.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO();
+            if (tab == null || !workspace.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(tab.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD))
+            {
+                return null;
+            }
+            return workspace.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[tab.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD];
+        }
+
+        /// <summary>
+        /// Runs or compiles the base file in front in its working folder, with log and listing
+        /// next to it; with no valid licence nothing is run.
+        /// </summary>
+        void Start(bool compileOnly)
+        {
+            try
+            {
+                if (!KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE.KLBJLIDJEOODBEJBNANLBLDJLAAFHLAPNLNO
+                    || !ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD.KLBJLIDJEOODBEJBNANLBLDJLAAFHLAPNLNO
+                    || !IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.KLBJLIDJEOODBEJBNANLBLDJLAAFHLAPNLNO)
+                {
+                    IBIKHENGPKKMDFPNNKAPGHIAPKOBGDIMJBHO.DAIEGHMIADBCHLFNOGKCAIHKIEOEKKLMDLKN.KBFGCBGALJFHGODHDMDHEKKAKFNCEJNALACJ();
+                    return;
+                }
+                HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG baseFile = CurrentBaseFile();
+                if (baseFile == null)
+                {
+                    return;
+                }
+                Process process = new Process { EnableRaisingEvents = true };
+                if (ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN.ContainsKey(baseFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD))
+                {
+                    process.Exited += ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN[baseFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD].ProcessExited;
+                }
+                if (GmsManager.BaseStatic.LibFunctions.RunBrateza(mainForm, ref process, baseFile.WorkDirectory, baseFile.PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), baseFile.KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN,
+                        baseFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, compileOnly, true, false, true, true, "", "", ".gdx", true) == ErrorType.none)
+                {
+                    baseFile.FLDBPDFOAHBMDGDACHJOCPEPPDFMOCNCHOCA = process;
+                }
+            }
+            catch (Exception ex)
+            {
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error starting BRATEZA", Severity.Normal, true);
+            }
+        }
+    }
+}

@@ -1,0 +1,101 @@
+using System;
+using Eto.Forms;
+using Eto.Drawing;
+using GmsManager;
+
+namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
+{
+    /// <summary>
+    /// The one-column row grid of a set-element list: row i shows the element of the owner's item
+    /// index i; marked rows and search hits are drawn highlighted.
+    /// </summary>
+    internal class AEJKIOGLKEFBOCPOCAIHGEPCFMOJLEIJEDGG : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN
+    {
+        // The list control the grid belongs to.
+        internal BHAHEGPEBKNLBCFBJEAPGEPKLMLHIABCFCPK OLAFICBOJPMHLGCEHPGPCHNJBGNBPJPONOBH;
+        // Grid in column 0, the vertical scroll bar in column 1 while it is needed.
+        internal TableLayout FBNIJIOGICAKKLPDHEAHADKPPPJIKPJFOMLG;
+        // Rows marked as chosen, one flag per row.
+        internal bool[] AAKECLFCCKOKEKEOANBBBDIHCKMEKJKLPLEM;
+
+        internal AEJKIOGLKEFBOCPOCAIHGEPCFMOJLEIJEDGG(BHAHEGPEBKNLBCFBJEAPGEPKLMLHIABCFCPK owner)
+        {
+            OLAFICBOJPMHLGCEHPGPCHNJBGNBPJPONOBH = owner;
+            KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO = 1;
+            CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC = new int[1];
+            BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE = new int[1];
+            FBNIJIOGICAKKLPDHEAHADKPPPJIKPJFOMLG = new TableLayout(2, 1);
+            FBNIJIOGICAKKLPDHEAHADKPPPJIKPJFOMLG.SetColumnScale(0, true);
+            FBNIJIOGICAKKLPDHEAHADKPPPJIKPJFOMLG.SetRowScale(0, true);
+            FBNIJIOGICAKKLPDHEAHADKPPPJIKPJFOMLG.Add(this, 0, 0);
+        }
+
+        /// <summary> The item indices the rows show; null before the owner has items. </summary>
+        internal int[] AEAGJBEDLIBMNLJOCAJHIDCFLAHMIBGJIOBM()
+        {
+            return OLAFICBOJPMHLGCEHPGPCHNJBGNBPJPONOBH.itemIndices;
+        }
+
+        /// <summary> After a new row count: back to the first row and the rows rebuilt. </summary>
+        internal void CONFNNOJKKOCDNCIIIJMLPMCOPPOJENKHLMM()
+        {
+            NBEBIGHMNBGELLFAENAOCLCAANEFGGIAMOAL(0);
+            ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value = 0;
+            GICEGJBNAOCCBIINEGPMMPFEACLPGGOPKKLM();
+        }
+
+        /// <summary> After a font or width change: the row height from the font, then the layout refit. </summary>
+        internal void NHKMFBPMKMGOJJDFAKFCKJMIKLLFMCEOJEEN()
+        {
+            MDPFMENMADKEIIOFLGHOOELDILECAIFOAGAD = IMMKLOAJPKKPGIDCDOMBCABPLOAFBGADCKDP.Height + 6;
+            MCGDDEEKLEBBLMHHEONHPEBEJPGNAIOLNEOB(this, EventArgs.Empty);
+            GICEGJBNAOCCBIINEGPMMPFEACLPGGOPKKLM();
+        }
+
+        /// <summary> After new search hits: scrolls to the first hit and redraws. </summary>
+        internal void LCIHBKLLPAOOBEFGPIINOCDKJBHJLBDFHHDC()
+        {
+            if (KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI != null && KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI.Count > 0)
+            {
+                NBEBIGHMNBGELLFAENAOCLCAANEFGGIAMOAL(KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI[0].Oben);
+                ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value = FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA();
+            }
+            PAOGJGGBPNFHIPKJIGOCEHOFEJHDFFINHHDN();
+        }
+
+        /// <summary> The element text of row: item indices past the first list read the second one. </summary>
+        internal string RowText(int row)
+        {
+            BHAHEGPEBKNLBCFBJEAPGEPKLMLHIABCFCPK owner = OLAFICBOJPMHLGCEHPGPCHNJBGNBPJPONOBH;
+            int itemIndex = owner.itemIndices[row];
+            var first = owner.owner.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ;
+            return itemIndex < first.Count ? first[itemIndex] : owner.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.KAPPGJGJPLABAIPAPDEECFGNGNIGIBMIHFAD[itemIndex - first.Count];
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            int[] rows = AEAGJBEDLIBMNLJOCAJHIDCFLAHMIBGJIOBM();
+            e.Graphics.FillRectangle(Colors.White, new RectangleF(0, 0, Width, Height));
+            if (rows == null || IMMKLOAJPKKPGIDCDOMBCABPLOAFBGADCKDP == null)
+            {
+                return;
+            }
+            int shown = EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK();
+            for (int i = 0; i < shown && FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA() + i < rows.Length; i++)
+            {
+                int row = FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA() + i;
+                RectangleF cell = new RectangleF(0, i * MDPFMENMADKEIIOFLGHOOELDILECAIFOAGAD, Width, MDPFMENMADKEIIOFLGHOOELDILECAIFOAGAD);
+                bool hit = KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI != null && KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI.Exists(m => m.Oben <= row && row <= m.Unten);
+                if (AAKECLFCCKOKEKEOANBBBDIHCKMEKJKLPLEM != null && row < AAKECLFCCKOKEKEOANBBBDIHCKMEKJKLPLEM.Length && AAKECLFCCKOKEKEOANBBBDIHCKMEKJKLPLEM[row])
+                {
+                    e.Graphics.FillRectangle(SystemColors.Highlight, cell);
+                }
+                else if (hit)
+                {
+                    e.Graphics.FillRectangle(Colors.LightYellow, cell);
+                }
+                e.Graphics.DrawText(IMMKLOAJPKKPGIDCDOMBCABPLOAFBGADCKDP, Colors.Black, 2, cell.Y + 3, RowText(row));
+            }
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using System.Collections.Generic;
+
+namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
+{
+    internal partial class FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA : GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA
+    {
+        /// <summary>Set while a key press is handled; the completion reads it to know the input came from the keyboard.</summary>
+        internal bool DMIMDLJDDNKEHMCOFGFPDLKNMCKBONALCOPI;
+        /// <summary>Follow-up flag of a key press: set by the key-down path, kept only for Enter, Delete and BackSpace.</summary>
+        internal bool AKJLELJLOLLBNECNEJIFALEKBMMPKJFKKFKA;
+        /// <summary>Set once an insert has gone through the highlighted text handling.</summary>
+        internal bool NIKHMBCLFMPNDJJKOHLGFOJBABJAAHLKEPIC;
+        /// <summary>Background worker of the full analysis (declarations, comments, foldings).</summary>
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH FELINLCJIPNLJAHACIGMDFHBJDLFJONELAAG;
+        /// <summary>Word suggestions of this document.</summary>
+        internal HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ.KNEDEEJJKLFKLEICHCKCCNABDDFBHBJALGHH OLBIFPPJDGKJFHCLCFGMHLNJOEHJCPJFLODN;
+
+        /// <summary>
+        /// No bracket pair at the caret: nothing is highlighted and there is no start line (-1).
+        /// The redraw timer is only started when a bracket was highlighted, so the highlight gets
+        /// redrawn away (ResetBracketMatching of the readable controller).
+        /// </summary>
+        internal void MFAEGBJFMDOIGGGBEGLBBMDMPDJOPDFCMHNC()
+        {
+            if (MAHPGLPMHCKPDKLJPGGDHOAIPMEANNENPILL != -1)
+            {
+                DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.PCLNCAPNCBDAPDEKMAAGNFKLBECEGEDEBJNG.Enabled = true;
+            }
+            MAMPNADBPLLPIAEPLCLMMCCOGPBKNHIECDNJ = new List<List<GmsManager.KlammerPositionUndEbeneStruct>>();
+            MAHPGLPMHCKPDKLJPGGDHOAIPMEANNENPILL = -1;
+        }
+    }
+}

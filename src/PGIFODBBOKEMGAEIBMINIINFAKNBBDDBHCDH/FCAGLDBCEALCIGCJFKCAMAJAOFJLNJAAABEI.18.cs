@@ -1,0 +1,27 @@
+namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
+{
+    internal partial class FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI : GmsManager.Base
+    {
+        /// <summary>
+        /// The current search, read from the engine's search state.
+        /// </summary>
+        private SuchKonfiguration AktuelleSuche
+        {
+            get
+            {
+                return new SuchKonfiguration
+                {
+                    SuchEinstellungen = new SuchKonfiguration.Einstellungen
+                    {
+                        Suchbegriff = LLNLJPFPMENKKBBCMPFEAEPPPCKBHEAJHAEB,
+                        Ersetzen = IPNNFPMONCMBAOCMAPOCEAJODDODLFNAKAGF,
+                        Suchart = GJAHBDAGHOKIPNELOOBAFMHLDOMFEJCAKMIC,
+                        Ersetzungsart = HKBNLJBAFBELNKOLFOMAKCMIGPPBHNBCIFLH,
+                        GrossKleinschreibung = LAGHJJJPKKNAGNOHDAMOLLAEAJGNBCCMNLIC,
+                        GanzesWort = BPMDLFJEJLMHEOBJDPCCHOMGPLIFAAGGJGOF
+                    }
+                };
+            }
+        }
+    }
+}

@@ -1,0 +1,16 @@
+namespace VALDAREN
+{
+    /// <summary>
+    /// Asks, before pasting cells that hold element names, whether the names are ignored or
+    /// considered; the answer is read from the dialog after it closes.
+    /// </summary>
+    internal class cn
+    {
+        internal ZALTARIA.GNCFMKBPPLAKBIALNMFPDLHHDPFPHHMLKLJJ WertEinfuegeTyp;
+
+        internal void sb()
+        {
+            WertEinfuegeTyp.ShowModal();
+        }
+    }
+}
