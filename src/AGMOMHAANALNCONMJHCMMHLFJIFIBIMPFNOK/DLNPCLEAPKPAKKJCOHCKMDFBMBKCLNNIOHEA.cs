@@ -1,6 +1,7 @@
 namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
 {
     using System.Runtime.CompilerServices;
+    using ZALTARIA;
 
     /// <summary>
     /// Base of the option toolboxes: a settings page that builds its content from the current
@@ -8,6 +9,21 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
     /// </summary>
     internal abstract class DLNPCLEAPKPAKKJCOHCKMDFBMBKCLNNIOHEA : AGMOMHAANALNCONMJHCMMHLFJIFIBIMPFNOK.CHMHGLPNEEIHLIAMIIDJKDFJGIDAKFEBEJAN
     {
+        /// <summary>
+        /// The option tabs of the GDX side this toolbox sits on.
+        /// </summary>
+        internal JPFDCFJIKOIKIFNCGGGGEBMIKPIDIBFKENAE DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN;
+
+        /// <summary>
+        /// The view of the GDX file selected in the file tabs; the toolbox works on it.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ()
+        {
+            GmsGdx.GdxFileManager gdx = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP;
+            return gdx.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[gdx.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD];
+        }
+
         /// <summary>
         /// The settings the controls start from.
         /// </summary>

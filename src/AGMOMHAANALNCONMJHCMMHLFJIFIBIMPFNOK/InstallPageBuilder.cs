@@ -230,7 +230,7 @@ HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE
             table.Add(result,x,y);
             return result;
         }
-        internal Eto.Forms.ComboBox AddComboBox (Eto.Forms.TableLayout table ,int x,int y,int width,
+        internal Eto.Forms.ComboBox EKCDGKODEMICHKEPBMBHJCDLAPPFGFBOIBCO (Eto.Forms.TableLayout table ,int x,int y,int width,
     EventHandler<EventArgs> SelectedIndexChangedEvent)
         {
             

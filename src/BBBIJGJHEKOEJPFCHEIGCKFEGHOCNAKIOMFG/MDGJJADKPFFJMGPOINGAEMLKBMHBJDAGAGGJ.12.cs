@@ -12,7 +12,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
     /// </summary>
     internal partial class MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ : Drawable
     {
-        /// <summary>What PaintSelection draws for: the editor on screen, direct print.</summary>
+        /// <summary>What ICELAEGEHLDHJMCIINMENIHJIMJCIDKGLDOD draws for: the editor on screen, direct print.</summary>
         internal enum OPIONNPNFFKMCHFCJACBJCFANEDCGDPLEDMF
         {
             Input,
@@ -20,7 +20,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
         }
 
         /// <summary>
-        /// The format pass of PaintLineFormats: text of the stop formats, backgrounds of the
+        /// The format pass of CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO: text of the stop formats, backgrounds of the
         /// continue formats, variable marks, error underlines.
         /// </summary>
         internal enum FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF
@@ -254,6 +254,33 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
                 PCLNCAPNCBDAPDEKMAAGNFKLBECEGEDEBJNG.Enabled = true;
             }
             JNLFIBDPJMPDNMKCDIFFDKEAOCIKBMIILICP = null;
+        }
+
+        /// <summary>
+        /// With Ctrl held over the text, marks the word under the pointer (line, first and end
+        /// column) for the underline; a redraw is asked for when the mark changes.
+        /// </summary>
+        internal void GFOFDILMDJBHOFIAOBHBONBCLFCEFAHHJBFJ(Point location)
+        {
+            if (!NJFKLPABAJMAHONOHCAKAFMJBLPEGANPEAPI)
+            {
+                return;
+            }
+            Tuple<int, int, int> word = null;
+            int line, column;
+            if (NPJEOOACIEPAKLMJNDHFMOKNKFBOLIEFINFL(location, out line, out column, true))
+            {
+                int start = column, end = column;
+                if (!string.IsNullOrEmpty(APEFFOMLEJDLDKMDKINOMADNGMPLKOPPOBDL(false, line, ref start, ref end, Base.Trennzeichen)))
+                {
+                    word = Tuple.Create(line, start, end);
+                }
+            }
+            if (!Equals(word, JNLFIBDPJMPDNMKCDIFFDKEAOCIKBMIILICP))
+            {
+                JNLFIBDPJMPDNMKCDIFFDKEAOCIKBMIILICP = word;
+                PCLNCAPNCBDAPDEKMAAGNFKLBECEGEDEBJNG.Enabled = true;
+            }
         }
 
         /// <summary>

@@ -602,19 +602,19 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
         // setting.
         if (id == "ShowRelativeChange")
         {
-          GmsManager.BaseUni.SteuerungsDateiInformationen.ShowRelativeChangeTrue = checkBox.Checked;
+          GmsManager.BaseUni.SteuerungsDateiInformationen.ShowRelativeChangeTrue = checkBox.Checked == true;
         }
         else
         {
           if (id == "ShowAbsoluteDifference")
           {
-            GmsManager.BaseUni.SteuerungsDateiInformationen.ShowAbsoluteDifferenceTrue = checkBox.Checked;
+            GmsManager.BaseUni.SteuerungsDateiInformationen.ShowAbsoluteDifferenceTrue = checkBox.Checked == true;
           }
           else
           {
             if (id == "ShowValues")
             {
-              GmsManager.BaseUni.SteuerungsDateiInformationen.ShowValuesTrue = checkBox.Checked;
+              GmsManager.BaseUni.SteuerungsDateiInformationen.ShowValuesTrue = checkBox.Checked == true;
             }
           }
         }

@@ -14,9 +14,9 @@ using System.Xml.Serialization;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
 
-namespace GmsManagerForms
+namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-    internal partial class MainForm : MainFormKlasse
+    internal partial class KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE : MainFormKlasse
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnLostFocus ( EventArgs a )
@@ -35,7 +35,7 @@ namespace GmsManagerForms
             }
             catch(Exception ex)
             {
-                _ = Errmsg.PutMessageBox(ex,"MF1085",Severity.Normal,false);
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"MF1085",Severity.Normal,false);
             }
         }
 
@@ -56,7 +56,7 @@ namespace GmsManagerForms
                 if(FGMCEMELCMICBNACGOGHAIPEDNMEDAENLGEI == ErrorType.none)
                 {
                     FGMCEMELCMICBNACGOGHAIPEDNMEDAENLGEI = ErrorType.EventError;
-                    _ = Errmsg.PutMessageBox(ex, "Error 0506a", Severity.Normal, true);
+                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 0506a", Severity.Normal, true);
                 }
             }
         }
@@ -84,7 +84,7 @@ namespace GmsManagerForms
                 if(PGNIDNFIMHLJANDIBPBAFCJOGOAJOLIGHPLC == ErrorType.none)
                 {
                     PGNIDNFIMHLJANDIBPBAFCJOGOAJOLIGHPLC = ErrorType.EventError;
-                    _ = Errmsg.PutMessageBox(ex,"Error 0506",Severity.Normal,true);
+                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error 0506",Severity.Normal,true);
                 }
             }
         }
@@ -201,7 +201,7 @@ namespace GmsManagerForms
             }
             catch(Exception ex)
             {
-                _ = Errmsg.PutMessageBox(ex,"Error initialising GMS-Manager options",Severity.critical);
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error initialising GMS-Manager options",Severity.critical);
             }
         }
 
@@ -215,7 +215,7 @@ namespace GmsManagerForms
             }
             catch(Exception ex)
             {
-                _ = Errmsg.PutMessageBox(ex,"Error showing license form",Severity.critical);
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error showing license form",Severity.critical);
             }
         }
 
@@ -229,7 +229,7 @@ namespace GmsManagerForms
             }
             catch(Exception ex)
             {
-                _ = Errmsg.PutMessageBox(ex,"MF1087",Severity.Normal);
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"MF1087",Severity.Normal);
             }
         }
 
@@ -242,7 +242,7 @@ namespace GmsManagerForms
             }
             catch(Exception ex)
             {
-                _ = Errmsg.PutMessageBox(ex,"Error 0221",Severity.Normal,true);
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error 0221",Severity.Normal,true);
             }
         }
 
@@ -255,7 +255,7 @@ namespace GmsManagerForms
             }
             catch(Exception ex)
             {
-                _ = Errmsg.PutMessageBox(ex,"Error 0221a",Severity.Normal,true);
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error 0221a",Severity.Normal,true);
             }
         }
 
@@ -268,7 +268,7 @@ namespace GmsManagerForms
             }
             catch(Exception ex)
             {
-                _ = Errmsg.PutMessageBox(ex,"Error 0221b",Severity.Normal,true);
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error 0221b",Severity.Normal,true);
             }
         }
 
@@ -281,7 +281,7 @@ namespace GmsManagerForms
             }
             catch(Exception ex)
             {
-                _ = Errmsg.PutMessageBox(ex, "An error occured when trying to choose standard solvers.",
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "An error occured when trying to choose standard solvers.",
                                         Severity.critical, true);
             }
         }
@@ -363,7 +363,7 @@ namespace GmsManagerForms
             }
             catch(Exception ex)
             {
-                _ = Errmsg.PutMessageBox(ex,"Error 0224a",Severity.Normal,true);
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error 0224a",Severity.Normal,true);
             }
         }
 
@@ -377,7 +377,7 @@ namespace GmsManagerForms
             }
             catch(Exception ex)
             {
-                _ = Errmsg.PutMessageBox(ex,"MF1088",Severity.Normal);
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"MF1088",Severity.Normal);
             }
         }
 
@@ -405,7 +405,7 @@ namespace GmsManagerForms
             }
             catch(Exception ex)
             {
-                _ = Errmsg.PutMessageBox(ex,"Error changing to gms-Editor",
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error changing to gms-Editor",
                                         Severity.Normal,true);
             }
         }
@@ -471,7 +471,7 @@ namespace GmsManagerForms
             }
             catch(Exception ex)
             {
-                _ = Errmsg.PutMessageBox(ex,
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,
                                         "Error changing to gdx-Editor",Severity.Normal,true);
             }
         }
@@ -497,7 +497,7 @@ namespace GmsManagerForms
             }
             catch(Exception ex)
             {
-                _ = Errmsg.PutMessageBox(ex,"Error 0226",Severity.Normal,true);
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error 0226",Severity.Normal,true);
             }
         }
     }

@@ -16,6 +16,19 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         internal HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ.KNEDEEJJKLFKLEICHCKCCNABDDFBHBJALGHH OLBIFPPJDGKJFHCLCFGMHLNJOEHJCPJFLODN;
 
         /// <summary>
+        /// A syntax-highlighted document tab; besides the plain tab it owns the background worker
+        /// of the full analysis (work and completion handlers).
+        /// </summary>
+        internal FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE workspace, string directory,
+            NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB tabPage, string tempPath, string motherUnit, GmsManager.ErrorType errorType)
+            : base(mainForm, workspace, directory, tabPage, tempPath, motherUnit, errorType)
+        {
+            FELINLCJIPNLJAHACIGMDFHBJDLFJONELAAG = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH { WorkerSupportsCancellation = true };
+            FELINLCJIPNLJAHACIGMDFHBJDLFJONELAAG.DoWork += new System.ComponentModel.DoWorkEventHandler(JLGIJHLJIDPBGNHBPBINNOGADHPHBPHOLMAL);
+            FELINLCJIPNLJAHACIGMDFHBJDLFJONELAAG.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(HFAOPCEPFMOJBMAPJIOKIJHMNJOAHNPLOJGA);
+        }
+
+        /// <summary>
         /// No bracket pair at the caret: nothing is highlighted and there is no start line (-1).
         /// The redraw timer is only started when a bracket was highlighted, so the highlight gets
         /// redrawn away (ResetBracketMatching of the readable controller).

@@ -111,9 +111,9 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 
         #endregion
 
-        #region UpdateLineIndexes
+        #region ICNKMHPMOJCPGIDENDIIDAHBNODMHFNANONM
 
-        internal void UpdateLineIndexes(bool isParse)
+        internal void ICNKMHPMOJCPGIDENDIIDAHBNODMHFNANONM(bool isParse)
         {
             int maxLength = 0;
 

@@ -26,7 +26,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         /// Gibt Spalte und Zeile des Cursors im Status aus
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal void ShowCursorPosition() {
+        internal void GAFENBODCIPFPINIHNKEKBHJLMOJCPOICDBE() {
             // In this state the remembered column is shown instead of the capped one. Both are
             // 0-based, so 1 is added for display.
             if (ECFMMDFDKDPHIDCOOAFFHJOKPFFMNLNKPKBO || FCDHFEOJMBADPKNNEOEMAKEDOKBNNDIPNCFJ()) { 

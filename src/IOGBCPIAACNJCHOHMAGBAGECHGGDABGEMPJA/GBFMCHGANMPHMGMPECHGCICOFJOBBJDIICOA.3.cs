@@ -115,7 +115,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void BuildListDisplayTree()
+        internal void KCDEDBHKNLMAJANNEHFMDNEOMEBAHDEAKGDK()
         {
             bk tree = new bk();
             tree.UebergeordneterTreeNode = new TreeItem();

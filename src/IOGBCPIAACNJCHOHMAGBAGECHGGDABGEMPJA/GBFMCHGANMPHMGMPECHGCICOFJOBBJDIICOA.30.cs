@@ -33,6 +33,12 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
         /// <summary>Vertical scrollbar of the main view; its value is the first shown line.</summary>
         internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PCHDEMNCCHFHCFANGFGNACCIENCKIPBNOEEF NGNNPFBHFGFFNMFCHLIHJFCGGDBCIOGMHKEB() => DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA;
 
+        /// <summary>Vertical scrollbar of the second view (split screen).</summary>
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PCHDEMNCCHFHCFANGFGNACCIENCKIPBNOEEF MDHHLFMBNIKHOOGDFNNIFMLNPKKMBEGMIOIJ() => BGOOOGMIHKALJLBDINMAOLJCMILPGGKLLNFG.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA;
+
+        /// <summary>Number of whole lines the second view shows.</summary>
+        internal int OCHCKEHKPBMKEMEJIACMNMJIEMIBIHGMNFNO() => BGOOOGMIHKALJLBDINMAOLJCMILPGGKLLNFG.GetVisibleLineCount();
+
         /// <summary>Horizontal scrollbar of the main view; its value is the first shown column.</summary>
         internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PCHDEMNCCHFHCFANGFGNACCIENCKIPBNOEEF DCFLIKIGKINEBFKMECALDKIICPLPNCJEDKCK() => DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE;
 
@@ -63,5 +69,44 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
                 this.ClipBoardText = this.clipboard.Text;
             }
         }
+
+        /// <summary>
+        /// Text lines shown in rows firstRow .. firstRow + rowCount - 1 of a view: each row is
+        /// mapped through the folds (search folds first) and the list stops at the end of the
+        /// text. maxLength grows to the longest line shown.
+        /// </summary>
+        internal int[] ICNKMHPMOJCPGIDENDIIDAHBNODMHFNANONM(BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ view, int firstRow, int rowCount, ref int maxLength) {
+            System.Collections.Generic.List<int> lines = new System.Collections.Generic.List<int>();
+            int foldingIndex;
+            for (int row = firstRow; row < firstRow + rowCount; row++) {
+                int line = FCDJLIGBDBIHCNPGBBCIFEAEELFCICAPNKEN(view.GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD, view.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC, 0, row, out foldingIndex);
+                if (line >= HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count) {
+                    break;
+                }
+                lines.Add(line);
+                maxLength = GmsManager.MathBase.Max(maxLength, HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[line].Length);
+            }
+            return lines.ToArray();
+        }
+
+        /// <summary>The text with every occurrence of alt replaced by neu.</summary>
+        internal static string FJMBHLPBLIFJAILAAALDMIHLBEIMAADDIEOI(string text, string alt, string neu) => text.Replace(alt, neu);
+
+        /// <summary>
+        /// Replaces the tabs of a line that is put in at column startSpalte by spaces up to the
+        /// next multiple of four (the rule of the file loader): a tab at column 5 becomes three
+        /// spaces, one at column 4 four spaces.
+        /// </summary>
+        internal void ABGMBHFBNCBHBCCDHJGCEFBABAEMBOGMKDLM(int startSpalte, ref string zeile) {
+            int pos = zeile.IndexOf('\t');
+            while (pos != -1) {
+                string ersatz = new string(' ', 4 - (startSpalte + pos) % 4);
+                zeile = zeile.Substring(0, pos) + ersatz + zeile.Substring(pos + 1);
+                pos = zeile.IndexOf('\t', pos + ersatz.Length);
+            }
+        }
+
+        /// <summary>The text line shown rowOffset screen lines below (negative: above) text line line, folds skipped.</summary>
+        internal int IDPLIGMKDPHNIGBEMLDIDHMFHNEGJLKAGFKC(int line, int rowOffset) => FCDJLIGBDBIHCNPGBBCIFEAEELFCICAPNKEN(OEFBAHIACAIDODNFHHCOODENPIBAHPMCJALD(line) + rowOffset);
     }
 }

@@ -2,6 +2,13 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
     internal class FLGIFNPPBILJLKDBHFJJJLBCOGAIHFLGMKGM : GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA
     {
+        /// <summary>A log output tab; built like a plain document tab.</summary>
+        internal FLGIFNPPBILJLKDBHFJJJLBCOGAIHFLGMKGM(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE workspace, string directory,
+            NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB tabPage, string tempPath, string motherUnit, GmsManager.ErrorType errorType)
+            : base(mainForm, workspace, directory, tabPage, tempPath, motherUnit, errorType)
+        {
+        }
+
         /// <summary>
         /// Parses an output line ending in a bracketed reference of the form ["file",line,column].
         /// Returns false and leaves the out values at "" and -1 when the index is out of range or

@@ -166,7 +166,7 @@ namespace TalroDor
             // contain a separator, or LastIndexOf returns -1.
             if (result.Contains(parentMarker))
             {
-                var matches = StringSearch.Helper.FindAll(context, result, parentMarker, 0, result.Length, false);
+                var matches = PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.CLJJPLFPBAFOMAOMCFEJKAAFCEHEGJLGMDLJ.CKAJLALFHPEOIFOBGLBEBHNFKKNHKHEOAGJE(context, result, parentMarker, 0, result.Length, false);
                 var head = result.Substring(0, matches[0]);
                 head = head.Substring(0, head.LastIndexOf(Path.DirectorySeparatorChar));
                 // Adding 3 skips the separator and the two dots, so the separator that followed
@@ -192,7 +192,7 @@ namespace TalroDor
             candidate = Path.GetFullPath(candidate);
             if (candidate.StartsWith((string)root))
             {
-                candidate = PathMapper.Map(root, baseDirectory, candidate);
+                candidate = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.GEJFCAIKEIJCDKPOBOHOHFMFLJPCLGELNPJG(root, baseDirectory, candidate);
             }
             return candidate;
         }
@@ -214,7 +214,7 @@ namespace TalroDor
                 chars = (((string)path).Substring(0, 1) + ((string)path).Substring(2)).ToCharArray();
                 offset = 1;
             }
-            foreach (var index in StringSearch.Helper.FindAll(context, path, Path.DirectorySeparatorChar.ToString(), 0, ((string)path).Length - 1, true))
+            foreach (var index in PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.CLJJPLFPBAFOMAOMCFEJKAAFCEHEGJLGMDLJ.CKAJLALFHPEOIFOBGLBEBHNFKKNHKHEOAGJE(context, path, Path.DirectorySeparatorChar.ToString(), 0, ((string)path).Length - 1, true))
             {
                 chars[index - offset] = '_';
             }

@@ -1,0 +1,15 @@
+using Eto.Forms;
+
+namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
+{
+    /// <summary>
+    /// The vertical scroll bar; a scroll event coming from it moves the first row shown.
+    /// </summary>
+    internal class GOCEIEOHCJHMOHGEHDPNLGPEKGINPEOLBHIJ : PCHDEMNCCHFHCFANGFGNACCIENCKIPBNOEEF
+    {
+        internal GOCEIEOHCJHMOHGEHDPNLGPEKGINPEOLBHIJ(Control a) : base(a)
+        {
+            ScrollOrientation = Orientation.Vertical;
+        }
+    }
+}

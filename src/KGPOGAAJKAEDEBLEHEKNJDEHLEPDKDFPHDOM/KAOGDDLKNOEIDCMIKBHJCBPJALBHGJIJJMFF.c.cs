@@ -1,0 +1,101 @@
+using System.Linq;
+using System.Runtime.CompilerServices;
+
+namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
+{
+    internal static partial class KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF
+    {
+        /// <summary>
+        /// Stable counting sort of non-negative values below range: the result holds, for each
+        /// new position, the index the value had before.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int[] BHDDACFGAOEANHHMHCOBCPPHNCIBMJNLKKND(int[] values, int range)
+        {
+            int[] starts = new int[range + 1];
+            foreach (int value in values)
+                starts[value + 1]++;
+            for (int key = 1; key <= range; key++)
+                starts[key] += starts[key - 1];
+            int[] order = new int[values.Length];
+            for (int i = 0; i < values.Length; i++)
+                order[starts[values[i]]++] = i;
+            return order;
+        }
+
+        /// <summary>
+        /// Reorders the records by the values, smallest first; equal values keep their order.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void IOCMNJNIEBAGJFGIMJMINHHAGOPNOANPCLPB(double[] values, ref int[] order)
+        {
+            order = order.OrderBy(record => values[record]).ToArray();
+        }
+
+        /// <summary>
+        /// Reorders the records by the values, largest first; equal values keep their order.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void NGAOCOMDIKMLGPLDFJBBKHNCKPEJKPMADINL(double[] values, ref int[] order)
+        {
+            order = order.OrderByDescending(record => values[record]).ToArray();
+        }
+
+        /// <summary>
+        /// Orders the records by their keys, the first key dimension deciding first. Each key is
+        /// below its size; the order holds one record index per position.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void LCGKIIFIFLILMDEPPNLPOPCFGJEMDHGKJOFP(IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH worker, int[][] keys, int count, int valueDimension, bool columns, int[] sizes, ref int[] order)
+        {
+            SortByKeys(worker, keys, null, null, count, sizes, ref order);
+        }
+
+        /// <summary>
+        /// As above, with each key first mapped to the position of its element in the domain.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void LCGKIIFIFLILMDEPPNLPOPCFGJEMDHGKJOFP(IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH worker, int[][] keys, int[][] elementMapping, int[] dimensionList, int count, int valueDimension, bool columns, int[] sizes, ref int[] order)
+        {
+            SortByKeys(worker, keys, elementMapping, dimensionList, count, sizes, ref order);
+        }
+
+        /// <summary>
+        /// The key order for variables and equations, whose last key is the level, marginal,
+        /// lower, upper or scale index.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void OMCANBPCCGDDGCNAPAELLHHILGHJADLNDHJF(IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH worker, int[][] keys, int count, int valueDimension, bool columns, int[] sizes, ref int[] order, int upLoPosition)
+        {
+            SortByKeys(worker, keys, null, null, count, sizes, ref order);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void OMCANBPCCGDDGCNAPAELLHHILGHJADLNDHJF(IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH worker, int[][] keys, int[][] elementMapping, int[] dimensionList, int count, int valueDimension, bool columns, int[] sizes, ref int[] order, int upLoPosition)
+        {
+            SortByKeys(worker, keys, elementMapping, dimensionList, count, sizes, ref order);
+        }
+
+        // Least significant key first, each pass a stable counting sort, so the first key decides.
+        private static void SortByKeys(IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH worker, int[][] keys, int[][] elementMapping, int[] dimensionList, int count, int[] sizes, ref int[] order)
+        {
+            int records = count == 0 ? order.Length : keys[0].Length;
+            int[] result = Enumerable.Range(0, records).ToArray();
+            for (int d = count - 1; d >= 0; d--)
+            {
+                if (worker != null && worker.CancellationPending)
+                    return;
+                int[] dimensionKeys = keys[d];
+                int[] mapping = elementMapping != null && dimensionList[d] < elementMapping.Length ? elementMapping[dimensionList[d]] : null;
+                int[] current = new int[records];
+                for (int i = 0; i < records; i++)
+                    current[i] = mapping != null && dimensionKeys[result[i]] < mapping.Length ? mapping[dimensionKeys[result[i]]] : dimensionKeys[result[i]];
+                int range = System.Math.Max(sizes[d], current.Length == 0 ? 0 : current.Max() + 1);
+                int[] pass = BHDDACFGAOEANHHMHCOBCPPHNCIBMJNLKKND(current, range);
+                result = pass.Select(i => result[i]).ToArray();
+            }
+            for (int i = 0; i < records && i < order.Length; i++)
+                order[i] = result[i];
+        }
+    }
+}
