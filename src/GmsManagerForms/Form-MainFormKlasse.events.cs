@@ -67,7 +67,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             try
             {
                 // The window is brought to the front first so the result of the drop is visible.
-                Activate();
+                this.Activate();
 
                 var Files = b.FolderFileOderText;
 
@@ -103,7 +103,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 
             // The modal dialog is shown through SyncWithUI so it runs on the UI thread even when
             // this method is called from elsewhere.
-            _ = ThreadingExtensions.SyncWithUI(this, () => empfangsForm.ShowModal(this));
+            ThreadingExtensions.SyncWithUI(this, () => empfangsForm.ShowModal(this));
 
             if(empfangsForm.Result == DialogResult.OK)
             {
@@ -193,7 +193,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void StartDialog_Click ( object a, System.EventArgs b )
+        void GMBPBLDDPHDAJOPMAOGMGAPPDFMPDIEIOAMP ( object a, System.EventArgs b )
         {
             try
             {
@@ -206,12 +206,12 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void License_Click ( object a, System.EventArgs b )
+        void CJAPJMDFCCLHNMNCBFHGHAFEBMMGMDDKHFDM ( object a, System.EventArgs b )
         {
             try
             {
-                LizenzForm lizenzForm = new LizenzForm(this);
-                _ = ThreadingExtensions.SyncWithUI(this,() => lizenzForm.ShowModal());
+                JEIAJIPFDCDEKOAPPFPHKIAKGEALFBNLBHGI lizenzForm = new JEIAJIPFDCDEKOAPPFPHKIAKGEALFBNLBHGI(this);
+                ThreadingExtensions.SyncWithUI(this,() => lizenzForm.ShowModal());
             }
             catch(Exception ex)
             {
@@ -220,12 +220,12 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void About_Click ( object a, System.EventArgs b )
+        void GGONLFHMIPNFMICHBDIDPOCCGJJGNAIIICDJ ( object a, System.EventArgs b )
         {
             try
             {
                 HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.AboutDialog aboutForm = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.AboutDialog(this);
-                _ = ThreadingExtensions.SyncWithUI(this,() => aboutForm.ShowModal());
+                ThreadingExtensions.SyncWithUI(this,() => aboutForm.ShowModal());
             }
             catch(Exception ex)
             {
@@ -234,7 +234,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void Copy_Click ( object a, System.EventArgs b )
+        void LOODBDLBBNBOCCMGOKJJONKJMFIMDKLEIHKN ( object a, System.EventArgs b )
         {
             try
             {
@@ -247,7 +247,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void Cut_Click ( object a, System.EventArgs b )
+        void CFPCLPGOADICHLGENLAIMPGIILLCGNJDBAFE ( object a, System.EventArgs b )
         {
             try
             {
@@ -260,7 +260,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void Paste_Click ( object a, System.EventArgs b )
+        void PAEGANNOMLLANDGLHAICLAIJLPDAONDAKDCM ( object a, System.EventArgs b )
         {
             try
             {
@@ -273,7 +273,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void StandardSolvers_Click ( object a, System.EventArgs b )
+        internal void MBKGMGNGBOEELAOGCLEAOEJKINOCELAPIEKA ( object a, System.EventArgs b )
         {
             try
             {
@@ -287,7 +287,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void Exit_Click ( object a, System.EventArgs b )
+        void FCFNMBGPDHGAPPDGEPKPIAAKDBGOPCHKKFNJ ( object a, System.EventArgs b )
         {
             do
             {

@@ -6,7 +6,7 @@ using AlraVo;
 
 namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-    internal class AboutDialog : Dialog
+    internal partial class AboutDialog : Dialog
     {
         private KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainWindow;
 
@@ -62,35 +62,35 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             // 
             // versionLabel
             // 
-            versionLabel.Font = new Eto.Drawing.Font(AlraVo.Base.StandardFontName, 11, FontStyle.Bold, FontDecoration.None);
+            versionLabel.Font = new Eto.Drawing.Font(GmsManager.Base.StandardFontName, 11, FontStyle.Bold, FontDecoration.None);
             versionLabel.Location = new Point((int)(12 * Fonts.ScreenResolutionFactor), (int)(17 * Fonts.ScreenResolutionFactor));
             versionLabel.IOLJIFLLCDEMFOEIDEBPGKCPLPIHNAOAKHLJ("Version:");
             // 
             // versionValueLabel
             // 
-            versionValueLabel.Font = new Eto.Drawing.Font(AlraVo.Base.StandardFontName, 11, FontStyle.None, FontDecoration.None);
+            versionValueLabel.Font = new Eto.Drawing.Font(GmsManager.Base.StandardFontName, 11, FontStyle.None, FontDecoration.None);
             versionValueLabel.IOLJIFLLCDEMFOEIDEBPGKCPLPIHNAOAKHLJ("");
             // 
             // homepageLabel
             // 
-            homepageLabel.Font = new Eto.Drawing.Font(AlraVo.Base.StandardFontName, 11, FontStyle.Bold, FontDecoration.None);
+            homepageLabel.Font = new Eto.Drawing.Font(GmsManager.Base.StandardFontName, 11, FontStyle.Bold, FontDecoration.None);
             homepageLabel.ID = "label5";
             homepageLabel.IOLJIFLLCDEMFOEIDEBPGKCPLPIHNAOAKHLJ("Homepage, documentation:");
             // 
             // homepageValueLabel
             // 
-            homepageValueLabel.Font = new Eto.Drawing.Font(AlraVo.Base.StandardFontName, 11, FontStyle.None, FontDecoration.None);
+            homepageValueLabel.Font = new Eto.Drawing.Font(GmsManager.Base.StandardFontName, 11, FontStyle.None, FontDecoration.None);
             homepageValueLabel.IOLJIFLLCDEMFOEIDEBPGKCPLPIHNAOAKHLJ("www.vendor.example");
             // 
             // contactLabel
             // 
-            contactLabel.Font = new Eto.Drawing.Font(AlraVo.Base.StandardFontName, 11, FontStyle.Bold, FontDecoration.None);
+            contactLabel.Font = new Eto.Drawing.Font(GmsManager.Base.StandardFontName, 11, FontStyle.Bold, FontDecoration.None);
             contactLabel.ID = "label5";
             contactLabel.IOLJIFLLCDEMFOEIDEBPGKCPLPIHNAOAKHLJ("Contact AlraVo, Consulting:");
             // 
             // contactValueLabel
             // 
-            contactValueLabel.Font = new Eto.Drawing.Font(AlraVo.Base.StandardFontName, 11, FontStyle.None, FontDecoration.None);
+            contactValueLabel.Font = new Eto.Drawing.Font(GmsManager.Base.StandardFontName, 11, FontStyle.None, FontDecoration.None);
             contactValueLabel.ID = "label6";
             contactValueLabel.IOLJIFLLCDEMFOEIDEBPGKCPLPIHNAOAKHLJ("info@vendor.example");
             // 
@@ -106,7 +106,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             table.Spacing = new Eto.Drawing.Size(0, 4);
             table.Padding = new Eto.Drawing.Padding(7);
 
-            if (AlraVo.Base.FileSystem == GmsManager.FileSystemEnum.Windows)
+            if (GmsManager.Base.FileSystem == GmsManager.FileSystemEnum.Windows)
             {
                 Width = contactLabel.Width + mainWindow.Width - mainWindow.ClientSize.Width + table.Padding.Horizontal + 30;
             }
@@ -126,7 +126,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 
             table.Add(tl, 0, c++);
 
-            okButton.Font = new Eto.Drawing.Font(AlraVo.Base.StandardFontName, 11, FontStyle.Bold, FontDecoration.None);
+            okButton.Font = new Eto.Drawing.Font(GmsManager.Base.StandardFontName, 11, FontStyle.Bold, FontDecoration.None);
 
             this.AddControlSync(table);
 

@@ -10,7 +10,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 	internal partial class KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE : MainFormKlasse
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void RefreshButton_Click(object a, EventArgs b)
+		private void MCJGGFMBBPDGPDBINGNDJBCKLDDGFGEIHFFD(object a, EventArgs b)
 		{
 			try
 			{
@@ -218,7 +218,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void HelpMenuItem_Click(object a, EventArgs b)
+		private void AEIBDEKNCMFBBGPEFNJCIKECODFJHMGIBNFP(object a, EventArgs b)
 		{
 			try
 			{

@@ -8,7 +8,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
     internal partial class KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE : MainFormKlasse
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ButtonHelp_Click(object sender, EventArgs e)
+        private void FOKBNEFGLDHGNHFPOMAEGPOPMHAGMDDGLOMN(object sender, EventArgs e)
         {
             try
             {

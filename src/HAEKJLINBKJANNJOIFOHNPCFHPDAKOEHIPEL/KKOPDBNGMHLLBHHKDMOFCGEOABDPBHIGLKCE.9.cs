@@ -156,6 +156,11 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                     }
                 }
 
+                // The licence is checked once at start; without a valid one, saving and runs
+                // stay refused.
+                bool licenceMessageShown = false;
+                IBIKHENGPKKMDFPNNKAPGHIAPKOBGDIMJBHO.DAIEGHMIADBCHLFNOGKCAIHKIEOEKKLMDLKN.CheckLicense(false, false, ref licenceMessageShown);
+
                 // One warning covers one cause; the missing system folder wins.
                 if (FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE == null || Base.sysDir == null || !Directory.Exists(Base.sysDir))
                 {

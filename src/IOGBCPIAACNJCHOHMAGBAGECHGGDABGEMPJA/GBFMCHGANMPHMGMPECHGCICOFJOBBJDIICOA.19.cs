@@ -8,9 +8,9 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
     internal partial class GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ
     {
-        #region IsInSelection
+        #region DDGPBKBLGIOBBCGBGMEEACGFDJMHEGBPJNLN
 
-        internal bool IsInSelection(Point currentPoint, bool ignoreLineLength)
+        internal bool DDGPBKBLGIOBBCGBGMEEACGFDJMHEGBPJNLN(Point currentPoint, bool ignoreLineLength)
         {
             // The mouse row is turned into a visible row by DNPJINGJBNJKEKHMBDAOMDMCOOICDBJCGPEI, then mapped through
             // AMGNDFCIPABOKJHGJPIGMJBNEFNEBNNBGMIO, so rows past the last visible one clamp to the last mapped line.
@@ -268,7 +268,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             GetSingleLineRange(nbrFrom, nbrTo, out startLine, out endLine, out startColumn, out endColumn);
         }
 
-        internal void SigleParseLine(int nbrFrom, int nbrTo, out int startLine, out int endLine, out int startColumn, out int endColumn, out bool addToStack)
+        internal void IOCIPIJHKKFOCPOPDCEGJCBHPJJFKHPMLDFM(int nbrFrom, int nbrTo, out int startLine, out int endLine, out int startColumn, out int endColumn, out bool addToStack)
         {
             // The default iteration bounds are 0 and the last line index.
             SigleParseLine(nbrFrom, nbrTo, 0, HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count - 1, out startLine, out endLine, out startColumn, out endColumn, out addToStack);
@@ -276,7 +276,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 
         #endregion
 
-        #region ReChar
+        #region DNPJINGJBNJKEKHMBDAOMDMCOOICDBJCGPEI
 
         internal int DNPJINGJBNJKEKHMBDAOMDMCOOICDBJCGPEI(int startChar)
         {
@@ -315,7 +315,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 
         #endregion
 
-        #region ReGetEndChar
+        #region AMGNDFCIPABOKJHGJPIGMJBNEFNEBNNBGMIO
 
         internal int AMGNDFCIPABOKJHGJPIGMJBNEFNEBNNBGMIO(BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ paragraph, int enendChar)
         {

@@ -229,7 +229,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void HandleCursorKey(Eto.Forms.KeyEventArgs e, bool DownPressed, ref bool ESCGedrueckt, ref int NewCursorY, ref int LineLenth, bool Visible) {
+        private void JKCHIFGLOKODCJENJLFJCLFOEBBMCHGBFBBH(Eto.Forms.KeyEventArgs e, bool DownPressed, ref bool ESCGedrueckt, ref int NewCursorY, ref int LineLenth, bool Visible) {
             int RetZei;
             switch (e.MoveContent) {
                 case Eto.Forms.KeyEventRelEnum.Up: //// Zeile nach oben

@@ -6,24 +6,6 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
     internal static partial class KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF
     {
         /// <summary>
-        /// Stable counting sort of non-negative values below range: the result holds, for each
-        /// new position, the index the value had before.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int[] BHDDACFGAOEANHHMHCOBCPPHNCIBMJNLKKND(int[] values, int range)
-        {
-            int[] starts = new int[range + 1];
-            foreach (int value in values)
-                starts[value + 1]++;
-            for (int key = 1; key <= range; key++)
-                starts[key] += starts[key - 1];
-            int[] order = new int[values.Length];
-            for (int i = 0; i < values.Length; i++)
-                order[starts[values[i]]++] = i;
-            return order;
-        }
-
-        /// <summary>
         /// Reorders the records by the values, smallest first; equal values keep their order.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -91,8 +73,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 for (int i = 0; i < records; i++)
                     current[i] = mapping != null && dimensionKeys[result[i]] < mapping.Length ? mapping[dimensionKeys[result[i]]] : dimensionKeys[result[i]];
                 int range = System.Math.Max(sizes[d], current.Length == 0 ? 0 : current.Max() + 1);
-                int[] pass = BHDDACFGAOEANHHMHCOBCPPHNCIBMJNLKKND(current, range);
-                result = pass.Select(i => result[i]).ToArray();
+                result = JKMBAMCCJBJDFOKKIHDAFAOCFKGCAMGJKGKI(current, range, result);
             }
             for (int i = 0; i < records && i < order.Length; i++)
                 order[i] = result[i];

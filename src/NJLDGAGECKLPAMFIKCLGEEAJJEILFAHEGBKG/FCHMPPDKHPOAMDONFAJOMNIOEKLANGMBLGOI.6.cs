@@ -106,11 +106,11 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
             // up.
             if(JABGFFMPOKBAHIJFBCGNMBPICFBIOAKMJOLG().PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
             {
-                menu.Items.Add(new Eto.Forms.ButtonMenuItem("Hide bottom bar" + EmacsSpecifics.KeyBindingStringErstellen(Eto.Forms.KeyEventRelEnum.ShowHideBottomTab), null, JABGFFMPOKBAHIJFBCGNMBPICFBIOAKMJOLG().IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JAHKPEOLKBEFELCKFEMCMMNADKIPLHOPGCOD));
+                menu.Items.Add(new Eto.Forms.ButtonMenuItem(JABGFFMPOKBAHIJFBCGNMBPICFBIOAKMJOLG().IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JAHKPEOLKBEFELCKFEMCMMNADKIPLHOPGCOD) { Text = "Hide bottom bar" + EmacsSpecifics.KeyBindingStringErstellen(Eto.Forms.KeyEventRelEnum.ShowHideBottomTab), Image = null });
             }
             else
             {
-                menu.Items.Add(new Eto.Forms.ButtonMenuItem("Hide bottom bar" + EmacsSpecifics.KeyBindingStringErstellen(Eto.Forms.KeyEventRelEnum.ShowHideBottomTab), null, JABGFFMPOKBAHIJFBCGNMBPICFBIOAKMJOLG().LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JAHKPEOLKBEFELCKFEMCMMNADKIPLHOPGCOD));
+                menu.Items.Add(new Eto.Forms.ButtonMenuItem(JABGFFMPOKBAHIJFBCGNMBPICFBIOAKMJOLG().LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JAHKPEOLKBEFELCKFEMCMMNADKIPLHOPGCOD) { Text = "Hide bottom bar" + EmacsSpecifics.KeyBindingStringErstellen(Eto.Forms.KeyEventRelEnum.ShowHideBottomTab), Image = null });
             }
 
 
@@ -118,7 +118,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
             // menu holds only the bottom-bar entry.
             if (EJIAKHMABLANFBCGOCDPNBHMAHEEOJEKNGNC != null) 
             { 
-                menu.Items.Add(new Eto.Forms.ButtonMenuItem("Close", null, FNEHKCMIBJLAJOOFJMFIPOOFLEAPAKGFHNNP));
+                menu.Items.Add(new Eto.Forms.ButtonMenuItem(FNEHKCMIBJLAJOOFJMFIPOOFLEAPAKGFHNNP) { Text = "Close", Image = null });
 
                 // Base-file entries need a rooted path to a file that exists on disk, so relative
                 // or missing paths add nothing.
@@ -127,15 +127,15 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
                     && File.Exists(EJIAKHMABLANFBCGOCDPNBHMAHEEOJEKNGNC.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD))
                 {
                     menu.Items.Add(new Eto.Forms.SeparatorMenuItem());
-                    menu.Items.Add(new Eto.Forms.ButtonMenuItem("Open base file", ImageAndFontBase.TreeViewFileImages[FileImageKeys.Base], NIBPIDFJIOOLEHKNGPBDBAIAHHLOHHGLCNCE));
+                    menu.Items.Add(new Eto.Forms.ButtonMenuItem(NIBPIDFJIOOLEHKNGPBDBAIAHHLOHHGLCNCE) { Text = "Open base file", Image = ImageAndFontBase.TreeViewFileImages[FileImageKeys.Base] });
                     menu.Items.Add(new Eto.Forms.SeparatorMenuItem());
 
                     // When this value is 0 the log and lst files are offered; otherwise the run
                     // controls are shown instead.
                     if (EJIAKHMABLANFBCGOCDPNBHMAHEEOJEKNGNC.EEJEKFDOGFDELEMAIAJHPDHAAIBMLAPBCPLG == 0) 
                     {
-                        menu.Items.Add(new Eto.Forms.ButtonMenuItem("Open log file" + EmacsSpecifics.KeyBindingStringErstellen(Eto.Forms.KeyEventRelEnum.OpenLogFile), ImageAndFontBase.TreeViewFileImages[FileImageKeys.log], HMOJKACBKGHLJIOGGAKMHHDBHGDEGKKNKCHI));
-                        menu.Items.Add(new Eto.Forms.ButtonMenuItem("Open lst file" + EmacsSpecifics.KeyBindingStringErstellen(Eto.Forms.KeyEventRelEnum.OpenListFile), ImageAndFontBase.TreeViewFileImages[FileImageKeys.lst], HCIFKEJMEIALLEGLMPIDPMDAINPADDAJNNGP));
+                        menu.Items.Add(new Eto.Forms.ButtonMenuItem(HMOJKACBKGHLJIOGGAKMHHDBHGDEGKKNKCHI) { Text = "Open log file" + EmacsSpecifics.KeyBindingStringErstellen(Eto.Forms.KeyEventRelEnum.OpenLogFile), Image = ImageAndFontBase.TreeViewFileImages[FileImageKeys.log] });
+                        menu.Items.Add(new Eto.Forms.ButtonMenuItem(HCIFKEJMEIALLEGLMPIDPMDAINPADDAJNNGP) { Text = "Open lst file" + EmacsSpecifics.KeyBindingStringErstellen(Eto.Forms.KeyEventRelEnum.OpenListFile), Image = ImageAndFontBase.TreeViewFileImages[FileImageKeys.lst] });
                     }
                     else
                     {
@@ -143,9 +143,9 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
                         // offered in this branch.
                         if(Base.FileSystem == 0)
                         {
-                            menu.Items.Add(new Eto.Forms.ButtonMenuItem("Pause/resume process", ImageAndFontBase.SymbolLeistenImages["Pause"], PGCDGFIBNLCGHMCFMONABDDNFHHAANBMKLKP));
+                            menu.Items.Add(new Eto.Forms.ButtonMenuItem(PGCDGFIBNLCGHMCFMONABDDNFHHAANBMKLKP) { Text = "Pause/resume process", Image = ImageAndFontBase.SymbolLeistenImages["Pause"] });
                         }
-                        menu.Items.Add(new Eto.Forms.ButtonMenuItem("Stop process" + EmacsSpecifics.KeyBindingStringErstellen(Eto.Forms.KeyEventRelEnum.StopProjectRun), ImageAndFontBase.SymbolLeistenImages["Stop"], BCIHMCBLGFJAKILGOCGLBDAIICKLPAKPDBIP));
+                        menu.Items.Add(new Eto.Forms.ButtonMenuItem(BCIHMCBLGFJAKILGOCGLBDAIICKLPAKPDBIP) { Text = "Stop process" + EmacsSpecifics.KeyBindingStringErstellen(Eto.Forms.KeyEventRelEnum.StopProjectRun), Image = ImageAndFontBase.SymbolLeistenImages["Stop"] });
                     }
                 }
             }

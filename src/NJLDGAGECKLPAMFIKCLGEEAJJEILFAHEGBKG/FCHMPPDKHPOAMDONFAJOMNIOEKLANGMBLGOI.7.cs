@@ -91,12 +91,12 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 					if (hinzuzufuegendesElement.Contains(EineZuFaerbendeMutterDateiEndungFarbe))
 						continue;
 
-					ItemToChangeColor.Items.Add(new Eto.Forms.ButtonMenuItem(EineZuFaerbendeMutterDateiEndung.Key, ImageAndFontBase.CreateFilledBitmapColorMutterDatei(EineZuFaerbendeMutterDateiEndungFarbe), HHPKJEPOFGGOKEJCFGODBOIIKCBHMAHDBMCO));
+					ItemToChangeColor.Items.Add(new Eto.Forms.ButtonMenuItem(HHPKJEPOFGGOKEJCFGODBOIIKCBHMAHDBMCO) { Text = EineZuFaerbendeMutterDateiEndung.Key, Image = ImageAndFontBase.CreateFilledBitmapColorMutterDatei(EineZuFaerbendeMutterDateiEndungFarbe) });
 				}
 				kontextMenu.Items.Add(ItemToChangeColor);
 			}
 			else if (Endung != ".log" && Endung != ".lst")
-				kontextMenu.Items.Add(new Eto.Forms.ButtonMenuItem("Declare file as a new Base File", GmsManager.ImageAndFontBase.TreeViewFileImages[GmsManager.FileImageKeys.NewBase], IHFJJAJCPOAKGOBGKOKJMOBBPNACJKLANEMA));
+				kontextMenu.Items.Add(new Eto.Forms.ButtonMenuItem(IHFJJAJCPOAKGOBGKOKJMOBBPNACJKLANEMA) { Text = "Declare file as a new Base File", Image = GmsManager.ImageAndFontBase.TreeViewFileImages[GmsManager.FileImageKeys.NewBase] });
 
 			// Extra base-related items are added only when the file belongs to a base. The menu is
 			// passed by ref so the helper may extend or replace it.
@@ -108,9 +108,9 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 			if (!Endung.EndsWith(".gms") && !Endung.EndsWith(".lst") && !Endung.EndsWith(".log"))
 			{
 				if (GmsManager.BaseUni.SteuerungsDateiInformationen.SyntaxHighlightingFiles.Contains(Endung))
-					kontextMenu.Items.Add(new Eto.Forms.ButtonMenuItem("Deactivate syntax highlighting for \"" + Endung + "\"-files", null, GNKOIMJPOGLMEJAHMKGALAJBNKEFGDCBJJPG));
+					kontextMenu.Items.Add(new Eto.Forms.ButtonMenuItem(GNKOIMJPOGLMEJAHMKGALAJBNKEFGDCBJJPG) { Text = "Deactivate syntax highlighting for \"" + Endung + "\"-files", Image = null });
 				else
-					kontextMenu.Items.Add(new Eto.Forms.ButtonMenuItem("Activate syntax highlighting for \"" + Endung + "\"-files", null, GNKOIMJPOGLMEJAHMKGALAJBNKEFGDCBJJPG));
+					kontextMenu.Items.Add(new Eto.Forms.ButtonMenuItem(GNKOIMJPOGLMEJAHMKGALAJBNKEFGDCBJJPG) { Text = "Activate syntax highlighting for \"" + Endung + "\"-files", Image = null });
 			}
 
 			// The base selection item is always present, so the count is at least 1. More than 1
@@ -118,14 +118,14 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 			// the common actions.
 			if (kontextMenu.Items.Count > 1)
 				kontextMenu.Items.Add(new Eto.Forms.SeparatorMenuItem());
-			kontextMenu.Items.Add(new Eto.Forms.ButtonMenuItem("Save" + EmacsSpecifics.KeyBindingStringErstellen(Eto.Forms.KeyEventRelEnum.SaveFile), GmsManager.ImageAndFontBase.SymbolLeistenImages["save"], HKBPJOOGPKJBGHAOHDEJNOCNODOLOHPAPEBN));
-			kontextMenu.Items.Add(new Eto.Forms.ButtonMenuItem("Close tab" + EmacsSpecifics.KeyBindingStringErstellen(Eto.Forms.KeyEventRelEnum.CloseTab), null, PHNHGBEGMAEEBOBMKCOFPLJIIFCNKPFFKHKI));
-			kontextMenu.Items.Add(new Eto.Forms.ButtonMenuItem("Close all but this tab" + EmacsSpecifics.KeyBindingStringErstellen(Eto.Forms.KeyEventRelEnum.CloseAllTabsButCurrent), null, JABGFFMPOKBAHIJFBCGNMBPICFBIOAKMJOLG().HBCGOALPMMGDPFAMCMDMFDIAAILBMLJLJJBP));
+			kontextMenu.Items.Add(new Eto.Forms.ButtonMenuItem(HKBPJOOGPKJBGHAOHDEJNOCNODOLOHPAPEBN) { Text = "Save" + EmacsSpecifics.KeyBindingStringErstellen(Eto.Forms.KeyEventRelEnum.SaveFile), Image = GmsManager.ImageAndFontBase.SymbolLeistenImages["save"] });
+			kontextMenu.Items.Add(new Eto.Forms.ButtonMenuItem(PHNHGBEGMAEEBOBMKCOFPLJIIFCNKPFFKHKI) { Text = "Close tab" + EmacsSpecifics.KeyBindingStringErstellen(Eto.Forms.KeyEventRelEnum.CloseTab), Image = null });
+			kontextMenu.Items.Add(new Eto.Forms.ButtonMenuItem(JABGFFMPOKBAHIJFBCGNMBPICFBIOAKMJOLG().HBCGOALPMMGDPFAMCMDMFDIAAILBMLJLJJBP) { Text = "Close all but this tab" + EmacsSpecifics.KeyBindingStringErstellen(Eto.Forms.KeyEventRelEnum.CloseAllTabsButCurrent), Image = null });
 			kontextMenu.Items.Add(new Eto.Forms.SeparatorMenuItem());
-			kontextMenu.Items.Add(new Eto.Forms.ButtonMenuItem("Copy file name", null, OCANNPNGJFFCEMIONNAJMNONMEDPDPCGIHNA));
-			kontextMenu.Items.Add(new Eto.Forms.ButtonMenuItem("Copy folder and file name", null, COCAEHGIOIIFKEFMFMKAHCMIAFEOOBEKKPIO));
+			kontextMenu.Items.Add(new Eto.Forms.ButtonMenuItem(OCANNPNGJFFCEMIONNAJMNONMEDPDPCGIHNA) { Text = "Copy file name", Image = null });
+			kontextMenu.Items.Add(new Eto.Forms.ButtonMenuItem(COCAEHGIOIIFKEFMFMKAHCMIAFEOOBEKKPIO) { Text = "Copy folder and file name", Image = null });
 			kontextMenu.Items.Add(new Eto.Forms.SeparatorMenuItem());
-			kontextMenu.Items.Add(new Eto.Forms.ButtonMenuItem("Show documentation", null, JKCMFKINBFPFPIENICMPPMEBHLIKMOMBGBKO));
+			kontextMenu.Items.Add(new Eto.Forms.ButtonMenuItem(JKCMFKINBFPFPIENICMPPMEBHLIKMOMBGBKO) { Text = "Show documentation", Image = null });
 			// The finished menu is stored in a field rather than assigned to the control here.
 			MCFKDOPDINADFLFEMGBKKHMKDDPKFDLJLEGM = kontextMenu;
 		}
@@ -138,9 +138,9 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 				return;
 			}
 			var cm = new Eto.Forms.ContextMenu();
-			cm.Items.Add(new Eto.Forms.ButtonMenuItem("Save" + EmacsSpecifics.KeyBindingStringErstellen(Eto.Forms.KeyEventRelEnum.SaveFile), GmsManager.ImageAndFontBase.SymbolLeistenImages["save"], HKBPJOOGPKJBGHAOHDEJNOCNODOLOHPAPEBN));
-			cm.Items.Add(new Eto.Forms.ButtonMenuItem("Close" + EmacsSpecifics.KeyBindingStringErstellen(Eto.Forms.KeyEventRelEnum.CloseTab), null, PHNHGBEGMAEEBOBMKCOFPLJIIFCNKPFFKHKI));
-			cm.Items.Add(new Eto.Forms.ButtonMenuItem("Close All but this Tab" + EmacsSpecifics.KeyBindingStringErstellen(Eto.Forms.KeyEventRelEnum.CloseAllTabsButCurrent), null, JABGFFMPOKBAHIJFBCGNMBPICFBIOAKMJOLG().HBCGOALPMMGDPFAMCMDMFDIAAILBMLJLJJBP));
+			cm.Items.Add(new Eto.Forms.ButtonMenuItem(HKBPJOOGPKJBGHAOHDEJNOCNODOLOHPAPEBN) { Text = "Save" + EmacsSpecifics.KeyBindingStringErstellen(Eto.Forms.KeyEventRelEnum.SaveFile), Image = GmsManager.ImageAndFontBase.SymbolLeistenImages["save"] });
+			cm.Items.Add(new Eto.Forms.ButtonMenuItem(PHNHGBEGMAEEBOBMKCOFPLJIIFCNKPFFKHKI) { Text = "Close" + EmacsSpecifics.KeyBindingStringErstellen(Eto.Forms.KeyEventRelEnum.CloseTab), Image = null });
+			cm.Items.Add(new Eto.Forms.ButtonMenuItem(JABGFFMPOKBAHIJFBCGNMBPICFBIOAKMJOLG().HBCGOALPMMGDPFAMCMDMFDIAAILBMLJLJJBP) { Text = "Close All but this Tab" + EmacsSpecifics.KeyBindingStringErstellen(Eto.Forms.KeyEventRelEnum.CloseAllTabsButCurrent), Image = null });
 			MCFKDOPDINADFLFEMGBKKHMKDDPKFDLJLEGM = cm;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]

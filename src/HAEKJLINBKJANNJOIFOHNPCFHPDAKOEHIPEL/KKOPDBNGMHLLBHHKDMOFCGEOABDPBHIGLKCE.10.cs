@@ -1,0 +1,84 @@
+namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using Eto.Forms;
+    using GmsManager;
+
+    internal partial class KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE : MainFormKlasse
+    {
+        /// <summary>
+        /// Error flags of the drag-over and drop handlers: only the first failure after a reset
+        /// is reported.
+        /// </summary>
+        internal ErrorType FGMCEMELCMICBNACGOGHAIPEDNMEDAENLGEI, PGNIDNFIMHLJANDIBPBAFCJOGOAJOLIGHPLC;
+
+        /// <summary>
+        /// HIEONDKAN…: a restart asked for in the welcome dialog closes the window directly
+        /// instead of through the close timer. FIOHNKHHL…: exit is held back.
+        /// </summary>
+        internal bool HIEONDKANEJHGBCGDOFECCBGJBAMECFHHGCC, FIOHNKHHLANIGAANAGEGEPGPNMGALNLKGDCL;
+
+        /// <summary>
+        /// Undo of the Edit menu and toolbar: the GDX side when it is active, else the workspace,
+        /// as the redo handler does.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void NJDFIICHJBOFIBHNNEPPCBBPFAOANMNKMMKO(object a, EventArgs b)
+        {
+            try
+            {
+                if (KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
+                {
+                    KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.NJDFIICHJBOFIBHNNEPPCBBPFAOANMNKMMKO();
+                }
+                else
+                {
+                    KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.NJDFIICHJBOFIBHNNEPPCBBPFAOANMNKMMKO();
+                }
+            }
+            catch (Exception ex)
+            {
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 0227a", Severity.Normal, true);
+            }
+        }
+
+        /// <summary>
+        /// A licence file chosen in the licence menu: the item's text is the full path. It becomes
+        /// the current licence, is checked, and the menu marks it.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void AIBIHDOBNPDIGHOOPMKLIKABAFOEDNLNFGAH(object a, EventArgs b)
+        {
+            try
+            {
+                string licenceFile = ((MenuItem)a).Text;
+                FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.BLJAKFGLGOFPAPBOPKKEPOELANCJBGPLIJHM = licenceFile;
+                BaseUni.SteuerungsDateiInformationen.GmsManagerLicense = licenceFile;
+                bool alreadyDone = false;
+                IBIKHENGPKKMDFPNNKAPGHIAPKOBGDIMJBHO.DAIEGHMIADBCHLFNOGKCAIHKIEOEKKLMDLKN.CheckLicense(true, false, ref alreadyDone);
+                CDHIIFPADOIPOACAAHPKIDKPCNANBMNMBCHH();
+            }
+            catch (Exception ex)
+            {
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error choosing the license file", Severity.Normal, true);
+            }
+        }
+
+        /// <summary>
+        /// The "Merge gdx files" button opens the merge window.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void CKKBPOCPDLKIBIKFDEPLNAKLIOPNENOCCAEA(object a, EventArgs b)
+        {
+            try
+            {
+                new ZALTARIA.MergeForm(this).Show();
+            }
+            catch (Exception ex)
+            {
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error opening the merge window", Severity.Normal, true);
+            }
+        }
+    }
+}
