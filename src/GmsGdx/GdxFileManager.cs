@@ -181,7 +181,7 @@ namespace GmsGdx
             {
                 // The bottom panel is hidden while the page is built and registered, and shown
                 // again afterwards.
-                this.Owner.BottomSplit.Panel1.Visible = false;
+                this.Owner.JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Visible = false;
                 this.KGMNNAJPOCGLIBHGNILILGDHLPLJIOEBNGFH.Add(filepath, reader);
                 this.ALBLAJJDOMLPBCHOANKAOJOIKNHPBOIAMLEE.Add(filepath, reader.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN);
                 page.Initialize(this.Owner, directory, reader);
@@ -190,7 +190,7 @@ namespace GmsGdx
                 // Clearing the list makes the following LoadSymbols fill it from this file's
                 // symbols.
                 this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.Symbols = null;
-                this.Owner.BottomSplit.Panel1.Visible = true;
+                this.Owner.JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Visible = true;
             }
             if (refresh)
             {
@@ -241,7 +241,7 @@ namespace GmsGdx
             }
             if (!BaseUni.SteuerungsDateiInformationen.ShowSearchGDXTrue)
             {
-                this.NBAMENFABKDDANBBHGEFKJFOGAGGEEOFMPMJ(this.Owner.SearchItem, null);
+                this.NBAMENFABKDDANBBHGEFKJFOGAGGEEOFMPMJ(this.Owner.JLHNKAHJOCOFLCOLDMGKEJIANKODDMNEDOLG, null);
             }
             ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD page = this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD];
             // The replace flag picks exactly one panel: true shows the replace panel, and false
@@ -310,7 +310,7 @@ namespace GmsGdx
         {
             if (this.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
             {
-                this.Owner.ContentSplit.SetCollapsed(!BaseUni.SteuerungsDateiInformationen.ShowSetParVarGDXTrue);
+                this.Owner.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.JPGIEHBALMFPBJNBJMOJEKGPONABJLLGOFPD(!BaseUni.SteuerungsDateiInformationen.ShowSetParVarGDXTrue);
             }
         }
 
@@ -331,10 +331,10 @@ namespace GmsGdx
         {
             try
             {
-                BaseUni.SteuerungsDateiInformationen.ShowBottomBarGDXTrue = this.Owner.ToggleCheck(this.Owner.BottomBarItem);
+                BaseUni.SteuerungsDateiInformationen.ShowBottomBarGDXTrue = this.Owner.GCGJCGKPAONMPPOFMLNJGIPJEEPHEPNIMJHJ(this.Owner.ANAHABDHJKINIDHKJHHKPEHGJOJPACNCNCEO);
                 // ToggleCheck returns the new checked state. The split is changed only when the
                 // saved setting and the actual visibility disagree.
-                if (BaseUni.SteuerungsDateiInformationen.ShowBottomBarGDXTrue == this.Owner.BottomSplit.IsHidden())
+                if (BaseUni.SteuerungsDateiInformationen.ShowBottomBarGDXTrue == this.Owner.JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ.LLNNLBGCNMGIGKPPFOIEFOMHEDCEFPILJEPJ())
                 {
                     this.OMNOGGIMJLPILHDHLNNEOCKABMJNBKBFEFJG(!BaseUni.SteuerungsDateiInformationen.ShowBottomBarGDXTrue);
                 }
@@ -349,7 +349,7 @@ namespace GmsGdx
         {
             try
             {
-                BaseUni.SteuerungsDateiInformationen.ShowSetParVarGDXTrue = this.Owner.ToggleCheck(this.Owner.SetParVarItem);
+                BaseUni.SteuerungsDateiInformationen.ShowSetParVarGDXTrue = this.Owner.GCGJCGKPAONMPPOFMLNJGIPJEEPHEPNIMJHJ(this.Owner.FJBAMDMIDHBLBBNKJKOOPFKGNEDCDNLEDLOH);
                 this.UpdateSymbolPane();
             }
             catch (Exception ex)
@@ -362,7 +362,7 @@ namespace GmsGdx
         {
             // Does nothing when the bar is already in the requested state, or before a document is
             // loaded.
-            if (this.Owner.BottomSplit.IsHidden() == hidden)
+            if (this.Owner.JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ.LLNNLBGCNMGIGKPPFOIEFOMHEDCEFPILJEPJ() == hidden)
             {
                 return;
             }
@@ -370,7 +370,7 @@ namespace GmsGdx
             {
                 return;
             }
-            this.Owner.BottomSplit.SetHidden(hidden);
+            this.Owner.JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ.JPGIEHBALMFPBJNBJMOJEKGPONABJLLGOFPD(hidden);
         }
 
         internal void FocusSearch()
@@ -381,7 +381,7 @@ namespace GmsGdx
             }
             if (!BaseUni.SteuerungsDateiInformationen.ShowSearchGDXTrue)
             {
-                this.NBAMENFABKDDANBBHGEFKJFOGAGGEEOFMPMJ(this.Owner.SearchItem, null);
+                this.NBAMENFABKDDANBBHGEFKJFOGAGGEEOFMPMJ(this.Owner.JLHNKAHJOCOFLCOLDMGKEJIANKODDMNEDOLG, null);
             }
             this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.TabBar.SelectTab(this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.SearchTab);
             this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.SearchBox.Focus();
@@ -395,10 +395,10 @@ namespace GmsGdx
                 // cast throw, and the error is reported below. OpenSearch and FocusSearch pass
                 // SearchItem for this reason.
                 ButtonMenuItem item = (ButtonMenuItem)sender;
-                this.Owner.ToggleCheck(item);
+                this.Owner.GCGJCGKPAONMPPOFMLNJGIPJEEPHEPNIMJHJ(item);
                 NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB tab = null;
                 bool show = false;
-                if (item == this.Owner.SearchItem)
+                if (item == this.Owner.JLHNKAHJOCOFLCOLDMGKEJIANKODDMNEDOLG)
                 {
                     tab = this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.SearchTab;
                     // Each item flips its own saved flag. The new value decides below whether the
@@ -406,37 +406,37 @@ namespace GmsGdx
                     show = !BaseUni.SteuerungsDateiInformationen.ShowSearchGDXTrue;
                     BaseUni.SteuerungsDateiInformationen.ShowSearchGDXTrue = show;
                 }
-                else if (item == this.Owner.FormattingItem)
+                else if (item == this.Owner.JIHOOMKKAOEEIPFFJLDJACDEDBMNPEPIPHFG)
                 {
                     tab = this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.Formatting.Tab;
                     show = !BaseUni.SteuerungsDateiInformationen.ShowFormattingGDXTrue;
                     BaseUni.SteuerungsDateiInformationen.ShowFormattingGDXTrue = show;
                 }
-                else if (item == this.Owner.StatisticsItem)
+                else if (item == this.Owner.NMGIANGBINPBDINAOHILBJFEBLICBGIJIFJH)
                 {
                     tab = this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.Statistics.StatisticsTab;
                     show = !BaseUni.SteuerungsDateiInformationen.ShowStatisticsGDXTrue;
                     BaseUni.SteuerungsDateiInformationen.ShowStatisticsGDXTrue = show;
                 }
-                else if (item == this.Owner.SortItem)
+                else if (item == this.Owner.JPGJCIMJCEGDGEPFHJOLGBCPBMMGJGAFNHCO)
                 {
                     tab = this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.Sorting.Tab;
                     show = !BaseUni.SteuerungsDateiInformationen.ShowSortGDXTrue;
                     BaseUni.SteuerungsDateiInformationen.ShowSortGDXTrue = show;
                 }
-                else if (item == this.Owner.ShowHideItem)
+                else if (item == this.Owner.HACBLFMOELKLBGFBJDPMDDFFLLLLLDJKDLHJ)
                 {
                     tab = this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.ShowHide.Tab;
                     show = !BaseUni.SteuerungsDateiInformationen.ShowShowHideGDXTrue;
                     BaseUni.SteuerungsDateiInformationen.ShowShowHideGDXTrue = show;
                 }
-                else if (item == this.Owner.CopyPasteItem)
+                else if (item == this.Owner.KPGGMLBGOJAPALMHOGGHFMEKGFMOIJOCDPLE)
                 {
                     tab = this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.CopyPaste.Tab;
                     show = !BaseUni.SteuerungsDateiInformationen.ShowCopyPasteGDXTrue;
                     BaseUni.SteuerungsDateiInformationen.ShowCopyPasteGDXTrue = show;
                 }
-                else if (item == this.Owner.ChartsItem)
+                else if (item == this.Owner.JGAOOCAAKJMLMHBNNCPBJFMLDLCNLCNCAPHE)
                 {
                     tab = this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.Charts.Tab;
                     show = !BaseUni.SteuerungsDateiInformationen.ShowChartsGDXTrue;
@@ -448,7 +448,7 @@ namespace GmsGdx
                     // the setting is off, so here it always turns the bar on.
                     if (!BaseUni.SteuerungsDateiInformationen.ShowBottomBarGDXTrue)
                     {
-                        BaseUni.SteuerungsDateiInformationen.ShowBottomBarGDXTrue = this.Owner.ToggleCheck(this.Owner.BottomBarItem);
+                        BaseUni.SteuerungsDateiInformationen.ShowBottomBarGDXTrue = this.Owner.GCGJCGKPAONMPPOFMLNJGIPJEEPHEPNIMJHJ(this.Owner.ANAHABDHJKINIDHKJHHKPEHGJOJPACNCNCEO);
                     }
                     this.Owner.AddTab(this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.TabBar, tab);
                     if (this.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
@@ -529,7 +529,7 @@ namespace GmsGdx
                     }
                     this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Suspended = true;
                     this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD].AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Refresh(sender, e);
-                    ThreadingExtensions.AddControlSync(this.Owner.BottomSplit.Panel1, this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.TabView);
+                    ThreadingExtensions.AddControlSync(this.Owner.JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB, this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.TabView);
                 }
                 // Runs for every selection, including non-GDX files and an empty selection, so the
                 // layout always matches the list.
@@ -554,7 +554,7 @@ namespace GmsGdx
                 // not created while either is shown.
                 if (!page.ShowsEditor && !page.ShowsPivot)
                 {
-                    page.Pivot = new PivotPanel(page, this.Owner.ContentSplit.Panel1);
+                    page.Pivot = new PivotPanel(page, this.Owner.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB);
                 }
             }
             catch (Exception ex)
@@ -574,7 +574,7 @@ namespace GmsGdx
                 ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD page = this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD];
                 if (!page.ShowsEditor && !page.ShowsPivot)
                 {
-                    page.Editor = new EditorPanel(page, this.Owner.ContentSplit.Panel1);
+                    page.Editor = new EditorPanel(page, this.Owner.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB);
                 }
             }
             catch (Exception ex)
@@ -608,12 +608,12 @@ namespace GmsGdx
         {
             try
             {
-                BaseUni.SteuerungsDateiInformationen.ShowTreeViewFileListGDXTrue = this.Owner.ToggleCheck(this.Owner.TreeViewItem);
+                BaseUni.SteuerungsDateiInformationen.ShowTreeViewFileListGDXTrue = this.Owner.GCGJCGKPAONMPPOFMLNJGIPJEEPHEPNIMJHJ(this.Owner.AKLGCGHNKGCGEBNKAHLDGLOHGDHMGKHMHDOD);
                 // The setting is saved even before a document is loaded. RefreshView applies it
-                // later through FileSplit.SetHidden.
+                // later through the file split.
                 if (this.Owner.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
                 {
-                    this.Owner.FileSplit.SetHidden(!BaseUni.SteuerungsDateiInformationen.ShowTreeViewFileListGDXTrue);
+                    this.Owner.JFHLOMIKCCOMHCNNIMNIKBKDAGFJIMFBEION.JPGIEHBALMFPBJNBJMOJEKGPONABJLLGOFPD(!BaseUni.SteuerungsDateiInformationen.ShowTreeViewFileListGDXTrue);
                     this.IKMMIBMGLAGBGIMGCOFPKCBFKPOHFFGCENED();
                 }
             }
@@ -690,47 +690,47 @@ namespace GmsGdx
             ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD current = null;
             // Loading stays true until the end of this method. The two control updates are begun
             // here and ended in reverse order below.
-            this.Owner.Loading = true;
+            this.Owner.DEEIJACIIDFIJEHKFCKBEDLNDGOJJABDNEHE = true;
             // On Windows the file split stays hidden during the first build. It is shown again at
             // the end of this method.
             if (!this.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO && Base.FileSystem == FileSystemEnum.Windows)
             {
-                this.Owner.FileSplit.Visible = false;
+                this.Owner.JFHLOMIKCCOMHCNNIMNIKBKDAGFJIMFBEION.Visible = false;
             }
             this.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO = true;
-            this.Owner.FileSplit.SetHidden(!BaseUni.SteuerungsDateiInformationen.ShowTreeViewFileListGDXTrue);
+            this.Owner.JFHLOMIKCCOMHCNNIMNIKBKDAGFJIMFBEION.JPGIEHBALMFPBJNBJMOJEKGPONABJLLGOFPD(!BaseUni.SteuerungsDateiInformationen.ShowTreeViewFileListGDXTrue);
             if (this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() != null)
             {
-                if (this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.ContainsKey(this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD) && this.Owner.ContentSplit.Panel1.Content != this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.MainView)
+                if (this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.ContainsKey(this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD) && this.Owner.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Content != this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.MainView)
                 {
-                    ThreadingExtensions.AddControlSync(this.Owner.ContentSplit.Panel1, this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.MainView);
+                    ThreadingExtensions.AddControlSync(this.Owner.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB, this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.MainView);
                 }
                 this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.MainView.Invalidate();
             }
-            this.Owner.UpdateTitle();
-            BaseNative.BeginControlUpdate(this.Owner.BottomSplit);
-            BaseNative.BeginControlUpdate(this.Owner.BottomSplit.Panel1);
-            if (this.Owner.SymbolLeistenLayout.Rows[0].Cells[1].Control != this.Owner.SymbolBar)
+            this.Owner.NCDMCFFNHBGEHOHEIIBEMKGFOFHFHKFHAFMOC();
+            BaseNative.BeginControlUpdate(this.Owner.JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ);
+            BaseNative.BeginControlUpdate(this.Owner.JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB);
+            if (this.Owner.SymbolLeistenLayout.Rows[0].Cells[1].Control != this.Owner.GAGHJBHPGBLHLOBMILNGNFHHCEEDKEGCNEGH)
             {
-                this.Owner.SymbolLeistenLayout.Add(this.Owner.SymbolBar, 1, 0);
+                this.Owner.SymbolLeistenLayout.Add(this.Owner.GAGHJBHPGBLHLOBMILNGNFHHCEEDKEGCNEGH, 1, 0);
             }
             if (Base.FileSystem == FileSystemEnum.Windows)
             {
-                this.Owner.SymbolBar.Width = this.Owner.Width;
+                this.Owner.GAGHJBHPGBLHLOBMILNGNFHHCEEDKEGCNEGH.Width = this.Owner.Width;
             }
             // A pending reload is run now so the rebuilt view shows current file contents.
             if (this.Owner.ReloadTimer.Pending)
             {
                 this.Owner.ReloadTimer.Tick(this, null);
             }
-            if (this.Owner.ContentSplit.Panel2.Content != this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Layout)
+            if (this.Owner.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.FFENGFICPBFLKJIFAEKJOINFIFMHMFJLJAPF.Content != this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Layout)
             {
-                ThreadingExtensions.AddControlSync(this.Owner.ContentSplit.Panel2, this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Layout);
+                ThreadingExtensions.AddControlSync(this.Owner.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.FFENGFICPBFLKJIFAEKJOINFIFMHMFJLJAPF, this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Layout);
             }
             this.UpdateSymbolPane();
-            if (this.Owner.BottomSplit.Panel1.Content != this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.TabView)
+            if (this.Owner.JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Content != this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.TabView)
             {
-                ThreadingExtensions.AddControlSync(this.Owner.BottomSplit.Panel1, this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.TabView);
+                ThreadingExtensions.AddControlSync(this.Owner.JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB, this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.TabView);
             }
             // Selects the first file when none is selected, so a loaded document always shows a
             // page.
@@ -810,20 +810,20 @@ namespace GmsGdx
                 }
             }
             this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.Refresh();
-            if (this.Owner.FileListHolder.Content != this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.Control)
+            if (this.Owner.HBFIPAOIPALOHABGBCCMJCHILEIGJIGPLHAE.Content != this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.Control)
             {
-                ThreadingExtensions.AddControlSync(this.Owner.FileListHolder, this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.Control);
+                ThreadingExtensions.AddControlSync(this.Owner.HBFIPAOIPALOHABGBCCMJCHILEIGJIGPLHAE, this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.Control);
             }
             if (BaseUni.SteuerungsDateiInformationen.ShowTreeViewFileListGDXTrue)
             {
-                if (!this.Owner.FileSplit.Panel1.Controls.Contains<Control>(this.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.FileBrowser.TreeView))
+                if (!this.Owner.JFHLOMIKCCOMHCNNIMNIKBKDAGFJIMFBEION.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Controls.Contains<Control>(this.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.FileBrowser.TreeView))
                 {
-                    ThreadingExtensions.AddControlSync(this.Owner.FileSplit.Panel1, this.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.FileBrowser.TreeView);
+                    ThreadingExtensions.AddControlSync(this.Owner.JFHLOMIKCCOMHCNNIMNIKBKDAGFJIMFBEION.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB, this.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.FileBrowser.TreeView);
                 }
             }
             else
             {
-                this.Owner.FileSplit.SetHidden(true);
+                this.Owner.JFHLOMIKCCOMHCNNIMNIKBKDAGFJIMFBEION.JPGIEHBALMFPBJNBJMOJEKGPONABJLLGOFPD(true);
             }
             if (this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() != null && this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.ContainsKey(this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD))
             {
@@ -837,13 +837,13 @@ namespace GmsGdx
                     this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.ScrollBar.Value = current.ScrollPosition;
                     this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Suspended = true;
                 }
-                if (current.ShowsPivot && this.Owner.ContentSplit.Panel1.Content != current.Pivot.View)
+                if (current.ShowsPivot && this.Owner.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Content != current.Pivot.View)
                 {
-                    ThreadingExtensions.AddControlSync(this.Owner.ContentSplit.Panel1, current.Pivot.View);
+                    ThreadingExtensions.AddControlSync(this.Owner.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB, current.Pivot.View);
                 }
-                if (current.ShowsEditor && this.Owner.ContentSplit.Panel1.Content != current.Editor.View)
+                if (current.ShowsEditor && this.Owner.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Content != current.Editor.View)
                 {
-                    ThreadingExtensions.AddControlSync(this.Owner.ContentSplit.Panel1, current.Editor.View);
+                    ThreadingExtensions.AddControlSync(this.Owner.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB, current.Editor.View);
                 }
                 if (current.ECMKOKFNMNJIGJKAPHPNOFHAKAHGDPPHBBHJ)
                 {
@@ -861,7 +861,7 @@ namespace GmsGdx
             {
                 // With no page selected, the content area is replaced by an empty panel in the
                 // grid background color.
-                this.Owner.ContentSplit.Panel1.Content = new Panel { BackgroundColor = SystemColors.GridViewBack };
+                this.Owner.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Content = new Panel { BackgroundColor = SystemColors.GridViewBack };
             }
             if (this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Layout.Rows[0].Cells[0].Control != this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Header)
             {
@@ -881,17 +881,17 @@ namespace GmsGdx
             }
             this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Layout.Invalidate();
             this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Tabs.PageContainer.Enabled = true;
-            if (this.Owner.EditCommand != null)
+            if (this.Owner.DLBFPEMALEMBFMONDAKAJOGPHJJGJFFLKMMO != null)
             {
-                this.Owner.EditButton.Enabled = false;
-                this.Owner.EditCommand.Enabled = false;
+                this.Owner.HAEMLKGNEEGKPCLCKFOHJHOHIIHDJHHGJHGO.Enabled = false;
+                this.Owner.DLBFPEMALEMBFMONDAKAJOGPHJJGJFFLKMMO.Enabled = false;
             }
-            this.Owner.Loading = false;
-            BaseNative.EndControlUpdate(this.Owner.BottomSplit.Panel1);
-            BaseNative.EndControlUpdate(this.Owner.BottomSplit);
+            this.Owner.DEEIJACIIDFIJEHKFCKBEDLNDGOJJABDNEHE = false;
+            BaseNative.EndControlUpdate(this.Owner.JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB);
+            BaseNative.EndControlUpdate(this.Owner.JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ);
             // Undoes the hiding done for the first load on Windows. The split is visible after
             // every call.
-            this.Owner.FileSplit.Visible = true;
+            this.Owner.JFHLOMIKCCOMHCNNIMNIKBKDAGFJIMFBEION.Visible = true;
         }
 
 		internal void ExpandGrid()

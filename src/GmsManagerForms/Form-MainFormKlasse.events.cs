@@ -73,7 +73,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 
                 // The second argument is passed as true; its meaning lies in HandleNewSolverFile.
                 KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.HandleNewSolverFile(Files, true);
-                RefreshMainForm();
+                MDEAAFLEMEOOFBGJNGCHLKBPNAMJHEABGIDO();
 
                 // The flag is cleared only after a successful drop, so after a failure further
                 // errors stay silent until a drop succeeds.
@@ -136,7 +136,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 
                     if(empfangsForm.ConfigFile != null)
                     {
-                        RefreshMainForm();
+                        MDEAAFLEMEOOFBGJNGCHLKBPNAMJHEABGIDO();
                     }
 
                     FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE = FileName;
@@ -146,14 +146,14 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                     // "brateza" elsewhere.
                     Base.bratezaSystemPfad = Path.Combine(Base.sysDir, Base.FileSystem == FileSystemEnum.Windows ? "brateza.exe" : "brateza");
 
-                    FillRecentFilesMenu(BaseUni.SteuerungsDateiInformationen.LetzteProjektDateien,
-                                        new EventHandler<EventArgs>(KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.RecentProject_Click));
+                    CEGMADJMCCLGHDIBGECGEFMEIBFKNICKHAAE(BaseUni.SteuerungsDateiInformationen.LetzteProjektDateien,
+                                        new EventHandler<EventArgs>(KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.APJECLINFEFAJJPLOMAMGAFEJNKMHNOHBFEG));
 
                     UpdateMenus();
 
                     // If the open project refuses to close, the switch is abandoned and Cancel is
                     // returned, although the new name has already been stored above.
-                    if(!KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.CloseProject(true,true,CloseProjectType.CloseProject,false,null))
+                    if(!KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.NNPANNOMBAJFPMDIADPOAEEEADFDJOKICKPH(true,true,CloseProjectType.CloseProject,false,null))
                     {
                         return DialogResult.Cancel;
                     }
@@ -168,7 +168,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                     // FileName is passed by ref, so the default directory is taken from whatever
                     // path LoadConfigFile leaves in it.
                     KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LBCAEDHOMBKOCDNEGHKKJMPODNOFIOLPEBBC(ref FileName);
-                    KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.Standardverzeichnis = Path.GetDirectoryName(FileName);
+                    KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PDNNPAPLLBECIHKDEOBALKJNIBNMAJMHKELI = Path.GetDirectoryName(FileName);
                 } while(false);
             }
             else if(empfangsForm.Result == DialogResult.Restart)
@@ -277,7 +277,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         {
             try
             {
-                new StandardSolverDialog(this,KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH);
+                new GmsManager.Dialogs.StandardSolverDialog(this,KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH);
             }
             catch(Exception ex)
             {
@@ -315,13 +315,13 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                             break;
                         }
 
-                        RefreshMainForm();
+                        MDEAAFLEMEOOFBGJNGCHLKBPNAMJHEABGIDO();
 
-                        // The result is ignored; ForceClose is what decides whether the window is
+                        // The result is ignored; closeCancelled is what decides whether the window is
                         // closed.
-                        _ = KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.CloseProject(true,true,CloseProjectType.CloseForm,false,null);
+                        _ = KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.NNPANNOMBAJFPMDIADPOAEEEADFDJOKICKPH(true,true,CloseProjectType.CloseForm,false,null);
 
-                        if(KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.ForceClose)
+                        if(KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.closeCancelled)
                         {
                             break;
                         }
@@ -358,7 +358,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 {
                     FileName = "cmd.exe",
                     Arguments = "/k Path = \"" + Base.sysDir + "\"",
-                    WorkingDirectory = KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.Standardverzeichnis
+                    WorkingDirectory = KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PDNNPAPLLBECIHKDEOBALKJNIBNMAJMHKELI
                 });
             }
             catch(Exception ex)
