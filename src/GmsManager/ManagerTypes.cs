@@ -489,6 +489,17 @@ namespace GmsManager
 
         public double[] OriginalWerte;
         public double[] VeraenderteWerte;
+
+        public GdxZeilenOderSpaltenVeraenderteUngespeichertStruct(string symbolName, ColumnRowsBoth columnRowBoth, int zeilenOderSpaltenNummer, string[][] originalZeilenOderSpaltenNamen, string[][] veraenderteZeilenOderSpaltenNamen, double[] originalWerte, double[] veraenderteWerte)
+        {
+            SymbolName = symbolName;
+            this.columnRowBoth = columnRowBoth;
+            ZeilenOderSpaltenNummer = zeilenOderSpaltenNummer;
+            OriginalZeilenOderSpaltenNamen = originalZeilenOderSpaltenNamen;
+            VeraenderteZeilenOderSpaltenNamen = veraenderteZeilenOderSpaltenNamen;
+            OriginalWerte = originalWerte;
+            VeraenderteWerte = veraenderteWerte;
+        }
         }
 
     public struct GdxSetParVarEntryStruct

@@ -71,8 +71,8 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 
                 var Files = b.FolderFileOderText;
 
-                // The second argument is passed as true; its meaning lies in HandleNewSolverFile.
-                KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.HandleNewSolverFile(Files, true);
+                // The second argument is passed as true; it lets AddFilesToProject ask about highlighting.
+                KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.AddFilesToProject(Files, true);
                 MDEAAFLEMEOOFBGJNGCHLKBPNAMJHEABGIDO();
 
                 // The flag is cleared only after a successful drop, so after a failure further
@@ -383,7 +383,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 
         [MethodImpl
             (MethodImplOptions.NoInlining)]
-        internal void GmsEditor_Click ( object a, System.EventArgs b )
+        internal void DNKCJPLDACFFABLOGEHKFFGKILNBMMJLHJFC ( object a, System.EventArgs b )
         {
             try
             {
@@ -401,7 +401,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                     OGNOEKMJCOKJGIBHIPKBCNECLHJAAOMDGIPH.ChangeVisibility(true);
                 }
 
-                KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.GmsEditor.ShowEditor();
+                KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.IKMMIBMGLAGBGIMGCOFPKCBFKPOHFFGCENED();
             }
             catch(Exception ex)
             {
@@ -411,7 +411,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void GdxEditor_Click ( object a, System.EventArgs b )
+        internal void BBBAILLCBIPLENCJLEPBLBCHHLCHNIIFAAIK ( object a, System.EventArgs b )
         {
             string Key;
 
@@ -422,42 +422,42 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 // The viewer is refreshed only when the whole chain down to the selected file's
                 // content is non-null, so a missing tree selection or an unloaded document does
                 // not throw here.
-                if(KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.GdxEditorActive)
+                if(KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
                 {
                     MAJPHLJBNKIBLGDONNBPOIGLEDLCHGEKKIBD.ChangeVisibility(true);
 
                     do
                     {
-                        if(KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.GdxEditor == null)
+                        if(KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP == null)
                         {
                             break;
                         }
 
-                        if(KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.GdxEditor.Tree.SelectedNode() == null)
+                        if(KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == null)
                         {
                             break;
                         }
 
-                        Key = KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.GdxEditor.Tree.SelectedNode().Key;
+                        Key = KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD;
 
                         // The selected node's key may not be among the loaded files; it is checked
                         // before the indexer, which would throw on a missing key.
-                        if(!KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.GdxEditor.Files.ContainsKey(Key))
+                        if(!KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.ContainsKey(Key))
                         {
                             break;
                         }
 
-                        if(KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.GdxEditor.Files[Key].Document == null)
+                        if(KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[Key].AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF == null)
                         {
                             break;
                         }
 
-                        if(KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.GdxEditor.Files[Key].Document.Content == null)
+                        if(KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[Key].AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Content == null)
                         {
                             break;
                         }
 
-                        KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.GdxEditor.Viewer.Refresh(this, null);
+                        KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.Viewer.Refresh(this, null);
                     } while(false);
                 }
                 else
@@ -467,7 +467,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 
                 // This runs whether or not the GdxEditor check above found it null, so a null
                 // GdxEditor ends in the catch below.
-                KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.GdxEditor.ShowEditor();
+                KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.IKMMIBMGLAGBGIMGCOFPKCBFKPOHFFGCENED();
             }
             catch(Exception ex)
             {
@@ -481,18 +481,18 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         {
             try
             {
-                if(KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.GdxEditorActive)
+                if(KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
                 {
                     // The form gets the first chance at the command; the gdx editor only runs it
                     // when EditorCommandHandled returns false.
                     if(!EditorCommandHandled())
                     {
-                        KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.GdxEditor.EditorCommand();
+                        KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.EditorCommand();
                     }
                 }
                 else
                 {
-                    KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.GmsEditor.EditorCommand();
+                    KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.EditorCommand();
                 }
             }
             catch(Exception ex)

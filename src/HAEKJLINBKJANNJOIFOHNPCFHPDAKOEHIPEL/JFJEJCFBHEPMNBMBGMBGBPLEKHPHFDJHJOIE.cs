@@ -64,6 +64,18 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             KBIONDEFNLELNNMAEKOLFFMHCBLNJCDIHFPL?.Invoke(this, EventArgs.Empty);
         }
 
+        /// <summary> Shows or hides the button. </summary>
+        internal void ChangeVisibility(bool visible)
+        {
+            Visible = visible;
+        }
+
+        /// <summary> Whether the button is shown. </summary>
+        internal bool IsVisible()
+        {
+            return Visible;
+        }
+
         private void OnButtonMouseUp(object sender, MouseEventArgs e)
         {
             if (Enabled && e.Buttons == MouseButtons.Primary && e.Location.X >= 0 && e.Location.Y >= 0 && e.Location.X < Width && e.Location.Y < Height)

@@ -187,6 +187,11 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 }
                 ENHEOFCPFNDHBFPOKNMCEHFOMHDKJIONMDBG = true;
                 HHCCIJFGNGIMCGBIMKFFGABEDJBKOMMHGNDP();
+                // Drag and drop is wired only after a normal start; the restart path returns
+                // before this.
+                AllowDrop = true;
+                DragOver += PrgFlowListGmsOutput_DragOver;
+                DragDrop += PrgFlowListGmsOutput_DragDrop;
                 // SystemEvents is static: the closing handler detaches this again.
                 Microsoft.Win32.SystemEvents.DisplaySettingsChanged += OnDisplaySettingsChanged;
             }

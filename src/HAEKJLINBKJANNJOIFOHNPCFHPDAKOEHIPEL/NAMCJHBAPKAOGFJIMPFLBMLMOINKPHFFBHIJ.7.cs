@@ -97,7 +97,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             return result;
         }
 
-        internal void AddFileToProject_Click(object sender, EventArgs e)
+        internal void NPHBDFOMDOCONHLAOAEBBGEGFOKONBEJKKAF(object sender, EventArgs e)
         {
             try
             {

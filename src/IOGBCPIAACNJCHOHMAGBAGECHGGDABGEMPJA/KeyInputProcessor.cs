@@ -7,22 +7,22 @@ using System.Text;
 
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
-    internal class KeyInputProcessor
+    internal class PDKBCGICBODDDJPCHAFPAMPOANKDMEJGPACG
     {
         #region Properties
         private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE _mainForm;
 
-        internal string DocumentKey;
+        internal string LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC;
 
         internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH Worker;
         private Eto.Forms.UITimer _timer;
-        internal List<EventPositionUndKeyOderChar> EventQueue;
+        internal List<EventPositionUndKeyOderChar> NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE;
         private List<GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD> _items;
         private bool _disposed;
-        internal int InsertedLength;
-        internal int CursorPosition;
-        internal int StartEventIndex;
-        internal int ProcessedEventCount;
+        internal int MGJPHDEHKFENEKHPBOMFHNAKKOENJDFOABFN;
+        internal int IOCIDCKLJOKKDPNDPMODOOOEKLAGPPANIAAA;
+        internal int GIPFGIEHOMBKBDEKABLPMNDLJBMEONPEMPGG;
+        internal int MLKNJFHCBALJLFHJMGHHLBLEGANIMJGCFINL;
         private string _lineSnapshot;
         private int _previewLength;
 
@@ -30,9 +30,9 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         {
             get
             {
-                if (!_mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(DocumentKey))
+                if (!_mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC))
                     return null;
-                return _mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[DocumentKey];
+                return _mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC];
             }
         }
 
@@ -42,7 +42,23 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         }
         #endregion
 
-        ~KeyInputProcessor() { Dispose(true); }
+        internal PDKBCGICBODDDJPCHAFPAMPOANKDMEJGPACG(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm, GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA document)
+        {
+            _mainForm = mainForm;
+            LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC = document.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC;
+            NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE = new List<EventPositionUndKeyOderChar>();
+            _items = new List<GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD>();
+            Worker = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH();
+            Worker.WorkerReportsProgress = true;
+            Worker.DoWork += OnDoWork;
+            Worker.ProgressChanged += OnProgressChanged;
+            Worker.RunWorkerCompleted += OnRunWorkerCompleted;
+            _timer = new Eto.Forms.UITimer();
+            _timer.Interval = 20d;
+            _timer.Elapsed += OnTimerElapsed;
+        }
+
+        ~PDKBCGICBODDDJPCHAFPAMPOANKDMEJGPACG() { Dispose(true); }
 
         public void Dispose() { Dispose(true); GC.SuppressFinalize(this); }
 
@@ -68,18 +84,18 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 
         #region Methods
 
-        internal ErrorType ApplyQueuedInput(int[] lineNumbers, ref List<string> lines, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] highlights, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] secondaryHighlights, ref StaticCpForProGui.RangeList<FixedNormalErrorType>[] errorMarkers, bool isPreview)
+        internal ErrorType PGDGIGBFJGJDBOCGGIIOOEHONHKIBEBMEAAK(int[] lineNumbers, ref List<string> lines, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] highlights, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] secondaryHighlights, ref StaticCpForProGui.RangeList<FixedNormalErrorType>[] errorMarkers, bool justLoadJsonNotPicFile)
         {
             try
             {
                 if (Document.DFFDAMHFGJLHEJPBOEJNKCAGHFJAJMKJPPEP)
                     return ErrorType.none;
 
-                InsertedLength = 0;
-                int eventIndex = StartEventIndex;
+                MGJPHDEHKFENEKHPBOMFHNAKKOENJDFOABFN = 0;
+                int eventIndex = GIPFGIEHOMBKBDEKABLPMNDLJBMEONPEMPGG;
                 string snapshot = _lineSnapshot;
                 int lineNumber = Editor.HNCFIFCDEAIIAPAMLCAOBJBKAHIBBPDADNPP();
-                int cursor = CursorPosition;
+                int cursor = IOCIDCKLJOKKDPNDPMODOOOEKLAGPPANIAAA;
                 // The current line number is searched over the whole lineNumbers range. A result
                 // outside the array, or a line number that does not match, means the line is not
                 // among those given, and the edit is cancelled.
@@ -92,25 +108,25 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 // Outside of preview, the line is rebuilt from the snapshot taken in
                 // OnProgressChanged, so typing the worker has already applied is not applied a
                 // second time.
-                if (!isPreview && !string.IsNullOrEmpty(snapshot))
+                if (!justLoadJsonNotPicFile && !string.IsNullOrEmpty(snapshot))
                     line = snapshot;
                 // Outside of preview, the preview is abandoned while this count is positive. The
                 // same check is made again after the new line is built, because the value can
                 // change in the meantime.
-                if (!isPreview && Editor.NLDLONLEBDFPKDAJBBEPPEDFAALBHLHDLKPB > 0)
+                if (!justLoadJsonNotPicFile && Editor.NLDLONLEBDFPKDAJBBEPPEDFAALBHLHDLKPB > 0)
                     return ErrorType.CancelError;
 
                 // Every queued event has been consumed, so only the snapshot line is written back,
                 // without any added text.
-                if (eventIndex >= EventQueue.Count)
+                if (eventIndex >= NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Count)
                 {
-                    InsertedLength = 0;
+                    MGJPHDEHKFENEKHPBOMFHNAKKOENJDFOABFN = 0;
                     lines[lineIndex] = line;
                     return ErrorType.none;
                 }
                 // Only a keystroke at the start can begin a text run. Mouse events and key-up
                 // events leave the lines unchanged.
-                if (EventQueue[eventIndex].EventType != EventType.KeyPress && EventQueue[eventIndex].EventType != EventType.KeyDown)
+                if (NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE[eventIndex].EventType != EventType.KeyPress && NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE[eventIndex].EventType != EventType.KeyDown)
                     return ErrorType.none;
 
                 int consumed = 1;
@@ -139,11 +155,11 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 string newLine = new StringBuilder(before + inserted + after).ToString();
                 _previewLength = newLine.Length;
 
-                // InsertedLength is updated only while this editor flag is set. Without the flag
+                // MGJPHDEHKFENEKHPBOMFHNAKKOENJDFOABFN is updated only while this editor flag is set. Without the flag
                 // the method returns CancelError before anything is written to lines.
                 if (Editor.CPIMIIKINNPJMCFJCPHMNKMNNCHEIMHPCEPE)
-                    InsertedLength = insertedLength - removedBefore;
-                if (!isPreview && Editor.NLDLONLEBDFPKDAJBBEPPEDFAALBHLHDLKPB > 0)
+                    MGJPHDEHKFENEKHPBOMFHNAKKOENJDFOABFN = insertedLength - removedBefore;
+                if (!justLoadJsonNotPicFile && Editor.NLDLONLEBDFPKDAJBBEPPEDFAALBHLHDLKPB > 0)
                     return ErrorType.CancelError;
                 if (!Editor.CPIMIIKINNPJMCFJCPHMNKMNNCHEIMHPCEPE)
                     return ErrorType.CancelError;
@@ -186,7 +202,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 
                 // Only a real application of the input moves these two line indices to the edited
                 // line. A preview leaves them as they are.
-                if (!isPreview)
+                if (!justLoadJsonNotPicFile)
                 {
                     Editor.CLBLJOBHLDFILEMBJDHIOELHMLGOGFNBNLCA = lineIndex;
                     Editor.NLMJKJOKKNIMBDIGNKIIGPKCBLJFEMKLHPGN = lineIndex;
@@ -204,7 +220,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         /// <summary>
         /// The timer works from copies of the editor's line, highlight and marker collections, so a
         /// cancelled preview never touches the live data. The same three guards are checked again
-        /// after ApplyQueuedInput, because the state can change while it runs.
+        /// after PGDGIGBFJGJDBOCGGIIOOEHONHKIBEBMEAAK, because the state can change while it runs.
         /// </summary>
         private void OnTimerElapsed(object sender, EventArgs e)
         {
@@ -225,7 +241,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 Editor.EBJPKMNOCFOHFDIFHBEHFIBPGJGBNHJIGKLH = Editor.OAEPPHOIONBFMCJIFJPHHCLLEJDIOJHCDKCH.ToArray();
                 Editor.DJJPEFLMCLIEDMNEFFPNCFFFHDPIENAOLOJA = Editor.CPJLMFBNIGLHBFLBIDGLDKEJDOPKNCMKECEP.ToArray();
 
-                if (ApplyQueuedInput(Editor.JAHFKGEBBLNFBEOGPLLAJICLCLKBMCNCGEEF, ref Editor.INLKKJEFBPMNKHMFFOFDGAIHOFAIIPCJINNO, ref Editor.FEPCOHGGBNAFGBJAJPBKFCMBCMLEENOMONIH, ref Editor.EBJPKMNOCFOHFDIFHBEHFIBPGJGBNHJIGKLH, ref Editor.DJJPEFLMCLIEDMNEFFPNCFFFHDPIENAOLOJA, false) != ErrorType.none)
+                if (PGDGIGBFJGJDBOCGGIIOOEHONHKIBEBMEAAK(Editor.JAHFKGEBBLNFBEOGPLLAJICLCLKBMCNCGEEF, ref Editor.INLKKJEFBPMNKHMFFOFDGAIHOFAIIPCJINNO, ref Editor.FEPCOHGGBNAFGBJAJPBKFCMBCMLEENOMONIH, ref Editor.EBJPKMNOCFOHFDIFHBEHFIBPGJGBNHJIGKLH, ref Editor.DJJPEFLMCLIEDMNEFFPNCFFFHDPIENAOLOJA, false) != ErrorType.none)
                     return;
 
                 if (!Editor.CPIMIIKINNPJMCFJCPHMNKMNNCHEIMHPCEPE)
@@ -291,11 +307,11 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                     && Editor.BIHNFDBPCKFCLLFLPBGBBDJHOPHGLEBNMBPN.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.Visible
                     && Editor.BIHNFDBPCKFCLLFLPBGBBDJHOPHGLEBNMBPN.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.FLGGICAPDEFMALCINJAIBIJDBAKGCCMINDIF() != null;
                 int index = startIndex;
-                if (index >= EventQueue.Count)
+                if (index >= NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Count)
                     return "";
 
-                char letter = EventQueue[index].Letter;
-                bool altPressed = Document.ECFMMDFDKDPHIDCOOAFFHJOKPFFMNLNKPKBO || EventQueue[index].AltPressed;
+                char letter = NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE[index].Letter;
+                bool altPressed = Document.ECFMMDFDKDPHIDCOOAFFHJOKPFFMNLNKPKBO || NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE[index].AltPressed;
                 // A tab is always returned on its own and is never merged with other input.
                 if (letter == '\t')
                     return letter.ToString();
@@ -303,7 +319,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                     return letter.ToString();
 
                 StringBuilder text = new StringBuilder();
-                if (EventQueue[index].EventType == EventType.KeyPress)
+                if (NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE[index].EventType == EventType.KeyPress)
                 {
                     if (!includeChars)
                         return text.ToString();
@@ -313,17 +329,17 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 {
                     if (!includeKeys)
                         return text.ToString();
-                    Eto.Forms.KeyEventArgs firstArgs = (Eto.Forms.KeyEventArgs)EventQueue[index].EventArgs;
+                    Eto.Forms.KeyEventArgs firstArgs = (Eto.Forms.KeyEventArgs)NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE[index].EventArgs;
                     // The first event is checked for KeyDown again. This is always true here,
                     // because a KeyPress was handled in the branch above.
                     if (firstArgs.KeyEventRel == Eto.Forms.KeyEventRelEnum.Delete)
                     {
-                        if (EventQueue[index].EventType == EventType.KeyDown)
+                        if (NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE[index].EventType == EventType.KeyDown)
                             removedAfter++;
                     }
                     else if (firstArgs.KeyEventRel == Eto.Forms.KeyEventRelEnum.BackSpace)
                     {
-                        if (EventQueue[index].EventType == EventType.KeyDown)
+                        if (NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE[index].EventType == EventType.KeyDown)
                         {
                             if (text.Length != 0)
                                 text.Remove(text.Length - 1, 1);
@@ -338,9 +354,9 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                     }
                 }
 
-                for (int next = index + 1; next < EventQueue.Count; next++)
+                for (int next = index + 1; next < NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Count; next++)
                 {
-                    EventPositionUndKeyOderChar current = EventQueue[next];
+                    EventPositionUndKeyOderChar current = NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE[next];
                     if (current.EventType == EventType.KeyPress)
                     {
                         if (!includeChars)
@@ -423,7 +439,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                     HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt(((ExceptionAndMessageStruct)e.Result).exc, ((ExceptionAndMessageStruct)e.Result).Message, Document, Severity.Normal);
                 }
                 Editor.EBGIIPNLEOPINICHNGMEGLNBFCNHHEAGIOIP = Editor.PointToScreen(default(Eto.Drawing.Point));
-                if (EventQueue.Count > 0)
+                if (NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Count > 0)
                 {
                     Worker.OLLBLLOIBKDIDIDEFHLCHPGHMJFKOCKEKJJN(new object[] { Editor.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value, Editor.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Value });
                 }
@@ -431,7 +447,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 {
                     // When the queue is empty, the preview offset is cleared and the counter is
                     // set to its maximum before being enabled.
-                    InsertedLength = 0;
+                    MGJPHDEHKFENEKHPBOMFHNAKKOENJDFOABFN = 0;
                     Editor.EIEFLAMKCEDGJPKGDFFNFPAGJEMONLAEFKHI.Counter = Editor.EIEFLAMKCEDGJPKGDFFNFPAGJEMONLAEFKHI.MaximumCounter;
                     Editor.EIEFLAMKCEDGJPKGDFFNFPAGJEMONLAEFKHI.Enabled = true;
                 }
@@ -483,15 +499,15 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 
         /// <summary>
         /// These run on the UI thread before each worker step. They record the cursor column, the
-        /// queue index already applied, and the current line, which ApplyQueuedInput later uses as
+        /// queue index already applied, and the current line, which PGDGIGBFJGJDBOCGGIIOOEHONHKIBEBMEAAK later uses as
         /// its base.
         /// </summary>
         private void OnProgressChanged(object sender, ProgressChangedEventArgs e)
         {
             try
             {
-                CursorPosition = Document.FCDHFEOJMBADPKNNEOEMAKEDOKBNNDIPNCFJ() ? Document.EFOKIFIECLPEIKLEGBHGLBFFNNKFNOEKHHGC : Document.KDJJMPMOHMBBNGDAIHCDBFAIEFMEKKPHCFJD;
-                StartEventIndex = ProcessedEventCount;
+                IOCIDCKLJOKKDPNDPMODOOOEKLAGPPANIAAA = Document.FCDHFEOJMBADPKNNEOEMAKEDOKBNNDIPNCFJ() ? Document.EFOKIFIECLPEIKLEGBHGLBFFNNKFNOEKHHGC : Document.KDJJMPMOHMBBNGDAIHCDBFAIEFMEKKPHCFJD;
+                GIPFGIEHOMBKBDEKABLPMNDLJBMEONPEMPGG = MLKNJFHCBALJLFHJMGHHLBLEGANIMJGCFINL;
                 _lineSnapshot = Document.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[Document.GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA];
             }
             catch (Exception ex)
@@ -598,7 +614,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                     case EventType.KeyDown:
                         CheckBracketChange(ref report);
                         ThreadingExtensions.SyncWithUI(_mainForm, () => { Editor.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.FMFEHDPKKLOMHGJJIHNGBCPEEMFLBBPGOPDF.Enabled = true; });
-                        // The Select key records the editor's origin on screen, taken in Enqueue
+                        // The Select key records the editor's origin on screen, taken in HIGCPKKPCAGFHLMBFBBPBEOGELHEAEEGDBHN
                         // or in OnRunWorkerCompleted. It then passes the mouse position relative
                         // to that origin.
                         if (((Eto.Forms.KeyEventArgs)report.Event.EventArgs).KeyEventRel == Eto.Forms.KeyEventRelEnum.Select)
@@ -642,12 +658,12 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 
         /// <summary>
         /// ProcessEvent applies the event at the front of the queue together with any run merged
-        /// into it, removes the consumed events, and then reports the result. StartEventIndex and
-        /// ProcessedEventCount are reset to 0 to match the shortened queue.
+        /// into it, removes the consumed events, and then reports the result. GIPFGIEHOMBKBDEKABLPMNDLJBMEONPEMPGG and
+        /// MLKNJFHCBALJLFHJMGHHLBLEGANIMJGCFINL are reset to 0 to match the shortened queue.
         /// </summary>
         private void ProcessEvent(EventPositionUndKeyOderChar inputEvent, int verticalScroll, int horizontalScroll, int lineCount)
         {
-            InsertedLength = 0;
+            MGJPHDEHKFENEKHPBOMFHNAKKOENJDFOABFN = 0;
             Document.IIEFHJMCMNMFADJKOAFNLEJOLLPLCJMEABMA = null;
             int consumed = 1;
             bool altPressed = Document.ECFMMDFDKDPHIDCOOAFFHJOKPFFMNLNKPKBO || inputEvent.AltPressed;
@@ -670,7 +686,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             {
                 case EventType.KeyPress:
                     text = CollectTypedText(ref consumed, 0, true, false, out removedBefore, out removedAfter);
-                    ProcessedEventCount = consumed;
+                    MLKNJFHCBALJLFHJMGHHLBLEGANIMJGCFINL = consumed;
                     Document.MDANGKGDKAIMCNLNGBIAEFJJOFMIFJKKIBMH(text, Document.ECFMMDFDKDPHIDCOOAFFHJOKPFFMNLNKPKBO || Editor.JIOLAIEMJCNAANANFFCJDODNNKHNELMBDCCD, inputEvent.ShiftPressed, ref needsRedraw, ref lineChanged, ref verticalScroll, ref horizontalScroll, false, ref message);
                     break;
 
@@ -724,13 +740,13 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                                 }
                             }
                         }
-                        ProcessedEventCount = consumed;
+                        MLKNJFHCBALJLFHJMGHHLBLEGANIMJGCFINL = consumed;
                         Document.MDANGKGDKAIMCNLNGBIAEFJJOFMIFJKKIBMH(text, Document.ECFMMDFDKDPHIDCOOAFFHJOKPFFMNLNKPKBO || Editor.JIOLAIEMJCNAANANFFCJDODNNKHNELMBDCCD, inputEvent.ShiftPressed, ref needsRedraw, ref lineChanged, ref verticalScroll, ref horizontalScroll, false, ref message);
                     }
                     else
                     {
                         // A single key is handed to the document's own key handler as one event.
-                        ProcessedEventCount = 1;
+                        MLKNJFHCBALJLFHJMGHHLBLEGANIMJGCFINL = 1;
                         error = Document.CMIMNDNCKLFGPFNLPFDCDNEHELJHGDEMHKEP(inputEvent, ref textChanged, ref message, ref lineChanged, ref needsRedraw, ref selectionChanged, ref verticalScroll, ref horizontalScroll, false, out exception);
                     }
                     break;
@@ -754,7 +770,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             {
                 try
                 {
-                    EventQueue.RemoveAt(0);
+                    NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.RemoveAt(0);
                 }
                 catch (Exception)
                 {
@@ -762,11 +778,11 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             else if (consumed > 0)
             {
-                EventQueue.RemoveRange(0, consumed);
+                NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.RemoveRange(0, consumed);
             }
 
-            StartEventIndex = 0;
-            ProcessedEventCount = 0;
+            GIPFGIEHOMBKBDEKABLPMNDLJBMEONPEMPGG = 0;
+            MLKNJFHCBALJLFHJMGHHLBLEGANIMJGCFINL = 0;
             ReportResult(new InputReport(inputEvent, textChanged, needsRedraw, resetSelection, selectionChanged, keyReleased, lineChanged, verticalScroll, horizontalScroll, lineCount, error, exception, message));
             _lineSnapshot = null;
         }
@@ -780,8 +796,8 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 int lineCount = Document.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count;
                 int verticalScroll = (int)((object[])e.Argument)[0];
                 int horizontalScroll = (int)((object[])e.Argument)[1];
-                while (EventQueue.Count > 0)
-                    ProcessEvent(EventQueue[0], verticalScroll, horizontalScroll, lineCount);
+                while (NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Count > 0)
+                    ProcessEvent(NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE[0], verticalScroll, horizontalScroll, lineCount);
             }
             catch (Exception ex)
             {
@@ -789,14 +805,14 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
         }
 
-        internal void Enqueue(EventPositionUndKeyOderChar inputEvent)
+        internal void HIGCPKKPCAGFHLMBFBBPBEOGELHEAEEGDBHN(EventPositionUndKeyOderChar inputEvent)
         {
             try
             {
                 switch (inputEvent.EventType)
                 {
                     case EventType.KeyDownBinding:
-                        EventQueue.Add(inputEvent);
+                        NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Add(inputEvent);
                         Editor.EBGIIPNLEOPINICHNGMEGLNBFCNHHEAGIOIP = Editor.PointToScreen(default(Eto.Drawing.Point));
                         if (!Worker.IsBusy)
                             Worker.OLLBLLOIBKDIDIDEFHLCHPGHMJFKOCKEKJJN(new object[] { Editor.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value, Editor.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Value });
@@ -814,19 +830,19 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                             Editor.PCLNCAPNCBDAPDEKMAAGNFKLBECEGEDEBJNG.Enabled = true;
                             // The cursor column is captured only when the queue is empty. A
                             // non-empty queue already holds a starting column for the pending run.
-                            if (EventQueue.Count == 0)
-                                CursorPosition = Document.FCDHFEOJMBADPKNNEOEMAKEDOKBNNDIPNCFJ() ? Document.EFOKIFIECLPEIKLEGBHGLBFFNNKFNOEKHHGC : Document.KDJJMPMOHMBBNGDAIHCDBFAIEFMEKKPHCFJD;
+                            if (NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Count == 0)
+                                IOCIDCKLJOKKDPNDPMODOOOEKLAGPPANIAAA = Document.FCDHFEOJMBADPKNNEOEMAKEDOKBNNDIPNCFJ() ? Document.EFOKIFIECLPEIKLEGBHGLBFFNNKFNOEKHHGC : Document.KDJJMPMOHMBBNGDAIHCDBFAIEFMEKKPHCFJD;
                             Eto.Forms.KeyEventRelEnum key = keyArgs.KeyEventRel;
                             // Enter queues a carriage-return KeyPress in place of the key, unless
                             // the key event already carries '\r'.
                             if ((int)key > 60 && key == Eto.Forms.KeyEventRelEnum.Enter)
                             {
                                 if (keyArgs.KeyChar != '\r')
-                                    EventQueue.Add(new EventPositionUndKeyOderChar(EventType.KeyPress, new Eto.Forms.TextInputEventArgs("\r")));
+                                    NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Add(new EventPositionUndKeyOderChar(EventType.KeyPress, new Eto.Forms.TextInputEventArgs("\r")));
                             }
                             else if ((int)key >= 56 && (int)key <= 57)
                             {
-                                EventQueue.Add(inputEvent);
+                                NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Add(inputEvent);
                                 _timer.Enabled = true;
                             }
                             else if (((int)key >= 58 && (int)key <= 60) || ((int)key > 60 && key == Eto.Forms.KeyEventRelEnum.CutLine))
@@ -838,11 +854,11 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                                     ProcessEvent(inputEvent, Editor.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value, Editor.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Value, Document.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count);
                                     return;
                                 }
-                                EventQueue.Add(inputEvent);
+                                NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Add(inputEvent);
                             }
                             else
                             {
-                                EventQueue.Add(inputEvent);
+                                NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Add(inputEvent);
                             }
                         }
                         Editor.EBGIIPNLEOPINICHNGMEGLNBFCNHHEAGIOIP = Editor.PointToScreen(default(Eto.Drawing.Point));
@@ -858,22 +874,22 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                         }
                         // A keystroke that arrives while the queue is not empty triggers the
                         // document call below instead of recapturing the cursor column.
-                        if (EventQueue.Count == 0)
-                            CursorPosition = Document.FCDHFEOJMBADPKNNEOEMAKEDOKBNNDIPNCFJ() ? Document.EFOKIFIECLPEIKLEGBHGLBFFNNKFNOEKHHGC : Document.KDJJMPMOHMBBNGDAIHCDBFAIEFMEKKPHCFJD;
+                        if (NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Count == 0)
+                            IOCIDCKLJOKKDPNDPMODOOOEKLAGPPANIAAA = Document.FCDHFEOJMBADPKNNEOEMAKEDOKBNNDIPNCFJ() ? Document.EFOKIFIECLPEIKLEGBHGLBFFNNKFNOEKHHGC : Document.KDJJMPMOHMBBNGDAIHCDBFAIEFMEKKPHCFJD;
                         else
                             Document.BOOKKLDNNILEGIPBPABOLOIGHMNAJLDJCGPB().BODHFPKHIIHGNCKPBAONICPJFECKOGEAIMKL();
                         Document.DJHKPDBOAINBCJFJACOKOAAEDIIGADOPBEBG = System.Diagnostics.Stopwatch.StartNew();
                         // Each typed character starts the preview timer, so the pending text is
                         // shown before the worker applies it.
                         _timer.Enabled = true;
-                        EventQueue.Add(inputEvent);
+                        NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Add(inputEvent);
                         Editor.EBGIIPNLEOPINICHNGMEGLNBFCNHHEAGIOIP = Editor.PointToScreen(default(Eto.Drawing.Point));
                         if (!Worker.IsBusy)
                             Worker.OLLBLLOIBKDIDIDEFHLCHPGHMJFKOCKEKJJN(new object[] { Editor.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value, Editor.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Value });
                         break;
 
                     case EventType.MouseUp:
-                        InsertedLength = 0;
+                        MGJPHDEHKFENEKHPBOMFHNAKKOENJDFOABFN = 0;
                         break;
 
                     case EventType.MouseDown:

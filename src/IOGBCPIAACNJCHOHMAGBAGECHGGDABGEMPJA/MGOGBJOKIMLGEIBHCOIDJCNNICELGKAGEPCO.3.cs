@@ -4,7 +4,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
     internal partial class MGOGBJOKIMLGEIBHCOIDJCNNICELGKAGEPCO : global::JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ {
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private global::GmsManager.ErrorType BereinigeNachfolgendeDeklarationen(int index) {
+        private global::GmsManager.ErrorType EEOCAEOCIJKJHGIDAMMNLEOGDIEJOCEEMHGD(int index) {
             // An index past the end means there is no base declaration, which counts as success
             // rather than an error.
             if ((index >= this.HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF.Count)) {
@@ -34,7 +34,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
                         // The candidate's declaration information is handed over with an empty
                         // replacement list covering its whole range, before the candidate itself
                         // leaves the list.
-                        this.EDOCNFCPCDNMDMNDBDOCAPHCINCNMOJOIJLG(this.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, this.EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, kandidat.DeklarationsInformationenListe, new global::System.Collections.Generic.List<global::GmsManager.DeklarationsInformationenStruct>(), 0, kandidat.DeklarationsInformationenListe.Count);
+                        EDOCNFCPCDNMDMNDBDOCAPHCINCNMOJOIJLG(this.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, this.EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, kandidat.DeklarationsInformationenListe, new global::System.Collections.Generic.List<global::GmsManager.DeklarationsInformationenStruct>(), 0, kandidat.DeklarationsInformationenListe.Count);
                         this.IMPJBCPFPPJIJJMNDFNFBAKGHLJIJHBFGPHB(basis);
                         this.HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF.RemoveAt(position);
                         // Set only when at least one later declaration was removed.
@@ -83,7 +83,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
         }
 
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static global::GmsManager.ErrorType BereinigeZuordnungen(object quelle, object name, ref global::NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.NPJGBOJFGALNDDEJIMMALANGMEEBFFOAFMEC daten, global::System.Collections.Generic.HashSet<string> DateiNamenHash) {
+        private static global::GmsManager.ErrorType KJNKDOGHONOJALMIKLDIPIGFLLJKOMBPBIHB(object quelle, object name, ref global::NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.NPJGBOJFGALNDDEJIMMALANGMEEBFFOAFMEC daten, global::System.Collections.Generic.HashSet<string> DateiNamenHash) {
             try {
                 if (((daten.ENKNNLPGOMKGFOEJOLCBAFGNCHJLELKHBNOE != null) 
                             && daten.ENKNNLPGOMKGFOEJOLCBAFGNCHJLELKHBNOE.ContainsKey(((string)(name))))) {
@@ -171,7 +171,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static string[] ErmittleSetDomaenen(object datei, object deklaration, object einstellungen, int zeilenOffset) {
+        private static string[] GBEBCEFNOMADBABCBLOJCOCBEIJHGOECGGNM(object datei, object deklaration, object einstellungen, int zeilenOffset) {
             global::GmsManager.DeklarationsInformationenStruct information = ((global::GmsManager.DeklarationsInformationenStruct)(deklaration));
             global::System.Tuple<int, int, int> positionSystemName = information.DeklarationsSystemNameUndDeklarationen.PositionSystemName;
             if (((information.PositionSetDefinitionsStart.Item1 == -1) 
@@ -213,7 +213,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static void FuegeZuordnungSortiertEin(object dateiName, int zeile, int spalte, object assign, ref global::NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.NPJGBOJFGALNDDEJIMMALANGMEEBFFOAFMEC daten) {
+        private static void DHIIFEDGNCIOAHLOKOKKHHHOCPBDOFAJPEOF(object dateiName, int zeile, int spalte, object assign, ref global::NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.NPJGBOJFGALNDDEJIMMALANGMEEBFFOAFMEC daten) {
             // Creates the file's list the first time the file is seen, so the lookup below always
             // succeeds.
             if ((daten.KJOFBPCLFFCLNOFMGMPFNIDBMHIGHBBBIGFL.ContainsKey(((string)(dateiName))) != true)) {

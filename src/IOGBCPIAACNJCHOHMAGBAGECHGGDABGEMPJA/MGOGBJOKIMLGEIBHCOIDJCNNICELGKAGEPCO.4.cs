@@ -157,7 +157,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static ErrorType ParseDeklarationen(object ZweitWuerdigeSymbole, object DeklarationsSystemName, List<DeklarationsInformationenStruct> DeklarationsInformationenListeOri, List<DeklarationsInformationenStruct> DeklarationsInformationenListeNeu, int Start, int End)
+        internal static ErrorType EDOCNFCPCDNMDMNDBDOCAPHCINCNMOJOIJLG(object ZweitWuerdigeSymbole, object DeklarationsSystemName, List<DeklarationsInformationenStruct> DeklarationsInformationenListeOri, List<DeklarationsInformationenStruct> DeklarationsInformationenListeNeu, int Start, int End)
         {
             try
             {
@@ -209,14 +209,14 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void ParseDeklarationen(DeklarationsSystemNameUndDeklarationenStruct DeklarationsSystemName)
+        private void EDOCNFCPCDNMDMNDBDOCAPHCINCNMOJOIJLG(DeklarationsSystemNameUndDeklarationenStruct DeklarationsSystemName)
         {
             // Full pass: the whole list with no new entries. The result is ignored.
-            ParseDeklarationen(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, DeklarationsSystemName.DeklarationsInformationenListe, new List<DeklarationsInformationenStruct>(), 0, DeklarationsSystemName.DeklarationsInformationenListe.Count);
+            EDOCNFCPCDNMDMNDBDOCAPHCINCNMOJOIJLG(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, DeklarationsSystemName.DeklarationsInformationenListe, new List<DeklarationsInformationenStruct>(), 0, DeklarationsSystemName.DeklarationsInformationenListe.Count);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void UpdateDeklarationen(ref DeklarationsSystemNameUndDeklarationenStruct DeklarationsSystemName, ErneutUeberpruefEnum Reason, List<DeklarationsInformationenStruct> DeklarationsInformationenListeOri, List<DeklarationsInformationenStruct> DeklarationsInformationenListeNeu, AnalyseResultat reason, out int GeaenderteLaenge)
+        private void JKGMMCMKDPJPDMPECPCCHPDMJBLAFOILLEPM(ref DeklarationsSystemNameUndDeklarationenStruct DeklarationsSystemName, ErneutUeberpruefEnum Reason, List<DeklarationsInformationenStruct> DeklarationsInformationenListeOri, List<DeklarationsInformationenStruct> DeklarationsInformationenListeNeu, AnalyseResultat reason, out int GeaenderteLaenge)
         {
             int Start = 0;
             int End = 0;
@@ -314,7 +314,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 
             // The range starts at the prefix length, not at the raw Start value, so old entries
             // from the prefix length up to End (exclusive) are reprocessed.
-            ParseDeklarationen(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, DeklarationsInformationenListeOri, DeklarationsInformationenListeNeu, IndexNacheDeklarationsInformationenIst, End);
+            EDOCNFCPCDNMDMNDBDOCAPHCINCNMOJOIJLG(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, DeklarationsInformationenListeOri, DeklarationsInformationenListeNeu, IndexNacheDeklarationsInformationenIst, End);
 
             try
             {
@@ -350,7 +350,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void PruefeErneutUeberpruefGrund(ref ErneutUeberpruefEnum Reason, DeklarationsInformationenStruct Deklaration)
+        private void GKDNFEODGCPNNCFLPCGKAABMLEDHICJBEJHA(ref ErneutUeberpruefEnum Reason, DeklarationsInformationenStruct Deklaration)
         {
             bool beschreibungSetzen = !OCIIHHAAKIBCKMHELMHLLJMOKIHBBPDJGCAB();
             // Reason is only changed when OCII() is false, or when Reason is

@@ -31,7 +31,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
                         return;
                     }
 
-                    Point MousePoint = b.Location;
+                    Point MousePoint = (Point)b.Location;
                     int Row = MousePoint.Y / IHLIIBKOAIEEPGMIKOLBJNFLINIDELBLOGJI;
                     // Clamps the row index into 0..Count-1, so a pointer above the first row or
                     // below the last row maps to the nearest existing row instead of indexing out
@@ -47,7 +47,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
                     if (Row == LODKJCMAKAPMIGFMJAMJOKEJGGBDCJDNBJAM)
                     {
                         int SeiteLinks = IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().LJCNIIIKEEOBLJMKMNGGJKAGBAEPNLPMELDO;
-                        MousePoint = b.Location;
+                        MousePoint = (Point)b.Location;
                         // While the pointer stays inside the dragged tab's own horizontal span,
                         // the target is the tab itself, and the method returns at the later
                         // equality check.

@@ -84,12 +84,12 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
                 // false.
                 if (DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
                 {
-                    _ = GmsManager.HelpKlasse
+                    GmsManager.HelpKlasse
                         .ShowHelp("https://docs.example/documentation/gdx-editor/");
                 }
                 else
                 {
-                    _ = GmsManager.HelpKlasse
+                    GmsManager.HelpKlasse
                         .ShowHelp("https://docs.example/documentation/gms-editor/");
                 }
             }
@@ -271,7 +271,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 
                     // The file the action was opened on is saved afterwards without a save-as
                     // step; the return value is discarded.
-                    _ = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.CIALKOEIDDCHBCGHDPHKPCENPKENLJOCFIDP(
+                    DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.CIALKOEIDDCHBCGHDPHKPCENPKENLJOCFIDP(
                         fileToChange.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD,
                         GmsManager.GdxSpeicherArt.SaveOhneSaveAs);
                 }
@@ -294,7 +294,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
                 FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB fileToChange =
                     this.DKOEBJFLNIKKKMDIIOKMCADJHCKNFMLCLHCF;
 
-                _ = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.CIALKOEIDDCHBCGHDPHKPCENPKENLJOCFIDP(
+                DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.CIALKOEIDDCHBCGHDPHKPCENPKENLJOCFIDP(
                     fileToChange.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD,
                     GmsManager.GdxSpeicherArt.SaveOhneSaveAs);
             }

@@ -34,7 +34,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 
                 globalposTabsForm = GmsManager.CursorKlasse.Position;
 
-                globalposMainform = FEFAKFFAPMEGGBCIKJBNMNIMKBLNACPFOMPK.PointToScreen(new Eto.Drawing.Point(0, 0));
+                globalposMainform = (Point)FEFAKFFAPMEGGBCIKJBNMNIMKBLNACPFOMPK.PointToScreen(new Eto.Drawing.Point(0, 0));
                 // Cursor position relative to the tab control's origin. With the cursor at screen
                 // (500,300) and the control at (400,250), this gives (100,50).
                 differenzMainformTabs = new Eto.Drawing.Point(globalposTabsForm.X - globalposMainform.X, globalposTabsForm.Y - globalposMainform.Y);
@@ -231,7 +231,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
                     return null;
                 }
 
-                if (OMANHBFNDNMONIBCJHNGGHOOLMAMMCAPOBNE(tabpageindex).Contains(e.Location))
+                if (OMANHBFNDNMONIBCJHNGGHOOLMAMMCAPOBNE(tabpageindex).Contains((Point)e.Location))
                 {
                     return JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[tabpageindex];
                 }

@@ -6,7 +6,7 @@ using Eto.Drawing;
 using Eto.Forms;
 using Keys = Eto.Forms.Keys;
 using Point = Eto.Drawing.Point;
-using GaldalorManager;
+using GmsManager;
 
 namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 {
@@ -267,7 +267,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
                     // The row is the pointer's height below the offset, divided by the row height
                     // using integer division. For example, an offset of 20, a row height of 30 and
                     // Y = 95 give (95 - 20) / 30 = 2.
-                    LODKJCMAKAPMIGFMJAMJOKEJGGBDCJDNBJAM = (e.Location.Y - FNEBDHBOLBNNEFHNJCNBCEEKKFCHPHMKAECN) / IHLIIBKOAIEEPGMIKOLBJNFLINIDELBLOGJI;
+                    LODKJCMAKAPMIGFMJAMJOKEJGGBDCJDNBJAM = (e.Y - FNEBDHBOLBNNEFHNJCNBCEEKKFCHPHMKAECN) / IHLIIBKOAIEEPGMIKOLBJNFLINIDELBLOGJI;
                     // Clamps the row to 0..Count-1. A pointer above the first row gives 0, and so
                     // does an empty list, since Min yields -1 and Max raises it to 0.
                     LODKJCMAKAPMIGFMJAMJOKEJGGBDCJDNBJAM = System.Math.Max(System.Math.Min(LODKJCMAKAPMIGFMJAMJOKEJGGBDCJDNBJAM, KOHCPINDFPHEIHCDJJNCHCJEAFAFLKNJHJFG.Count - 1), 0);
@@ -297,7 +297,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
                         return;
                     }
 
-                    LOCPAHJILLDKHBJPPBAOOIMLHCELFBADIPGC = e.Location.X;
+                    LOCPAHJILLDKHBJPPBAOOIMLHCELFBADIPGC = e.X;
                     MCFKDOPDINADFLFEMGBKKHMKDDPKFDLJLEGM.Show(FEFAKFFAPMEGGBCIKJBNMNIMKBLNACPFOMPK);
                 }
                 catch (System.Exception ex)

@@ -216,7 +216,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
                                 this.PaintErrorCircle(b, top, f.DPMAEFDKGODIJMMEFNLGOCHKHDLHHEFJCPAE);
                             }
                         }
-                        PaintText(b + f.IMMDKEHGGPDPGJHFBPNHJNIJOEFLOBANJCCE, top, f.DPMAEFDKGODIJMMEFNLGOCHKHDLHHEFJCPAE, f.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN, f == this.selectedTab, f == this.hoveredTab, f.NGNEHIAPGGBIGEGHMAHPPHCDGOFFCNIGNJFL != ErrorType.none, f.LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP);
+                        PaintText(b + f.IMMDKEHGGPDPGJHFBPNHJNIJOEFLOBANJCCE, top, f.DPMAEFDKGODIJMMEFNLGOCHKHDLHHEFJCPAE, f.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN, f == this.selectedTab, f == this.hoveredTab, f.NGNEHIAPGGBIGEGHMAHPPHCDGOFFCNIGNJFL != WarningNoUpdateBecauseOfPathNameEnum.None, f.LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP);
                         if (Base.TabControlMitKreuzHash.Contains(this.TabType) && f.GKLDPKPFNPEJEEMBAMOBPGDCDFFPDHJAEGIC != default(FileImageKeys))
                         {
                             PaintImage(f.GKLDPKPFNPEJEEMBAMOBPGDCDFFPDHJAEGIC, b, top);

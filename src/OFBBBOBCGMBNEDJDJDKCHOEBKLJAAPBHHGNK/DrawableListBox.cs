@@ -9,7 +9,7 @@ using GmsManager;
 
 namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
 {
-    internal class DrawableListBox : Drawable
+    internal partial class CJHBMDECGFDNIOEEBLBJHJHNMIIJCEBODFBH : Drawable
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GOCEIEOHCJHMOHGEHDPNLGPEKGINPEOLBHIJ ScrollBar()
@@ -103,7 +103,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal DrawableListBox()
+        internal CJHBMDECGFDNIOEEBLBJHJHNMIIJCEBODFBH()
         {
         }
 
@@ -186,7 +186,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
         {
         }
 
-        internal event EventHandler<ListBoxEventArgs> ItemSelected;
+        internal event EventHandler<KFBDCNLMFIGBKJAPOJAOPGOLOEGDKIDDJMHG> ItemSelected;
 
         /// <summary>
         /// Runs once for each time the timer is enabled, because the first step stops it. It then
@@ -1148,7 +1148,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
 
         private Color backgroundColor;
 
-        internal class ListBoxEventArgs : EventArgs
+        internal class KFBDCNLMFIGBKJAPOJAOPGOLOEGDKIDDJMHG : EventArgs
         {
         }
 

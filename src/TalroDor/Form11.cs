@@ -1,18 +1,18 @@
 using System;
 using Eto.Forms;
 
-namespace TalroDor
+namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 {
-    internal partial class Form11
+    internal partial class IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal void ShowSetParVarCheckBox_CheckedChanged(object sender, EventArgs e)
+        internal void MNIJGCDFMGEIBEMHNANCJGDNIFCICANOFNCE(object sender, EventArgs e)
         {
             try
             {
                 // The setting is written before UpdateSetParVar runs. If the update throws, the
                 // new value stays stored.
-                GmsManager.BaseUni.SteuerungsDateiInformationen.ShowSetParVarGMSTrue = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.IsChecked(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.ShowSetParVarCheckBox);
+                GmsManager.BaseUni.SteuerungsDateiInformationen.ShowSetParVarGMSTrue = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.GCGJCGKPAONMPPOFMLNJGIPJEEPHEPNIMJHJ(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.GCMFMKIFMKONMKDKLICIDMLBBOBJHPJEBPMN);
 
                 UpdateSetParVar();
             }
@@ -26,12 +26,12 @@ namespace TalroDor
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal void ShowRowNumberCheckBox_CheckedChanged(object sender, EventArgs e)
+        internal void LCOJJEMLCNEONNBKNACGDLODGMOPHOCPGPKJ(object sender, EventArgs e)
         {
             try
             {
 
-                GmsManager.BaseUni.SteuerungsDateiInformationen.ShowRowNumberGMSTrue = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.IsChecked(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.ShowRowNumberCheckBox);
+                GmsManager.BaseUni.SteuerungsDateiInformationen.ShowRowNumberGMSTrue = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.GCGJCGKPAONMPPOFMLNJGIPJEEPHEPNIMJHJ(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.PBEHFJJEMFOKCHABAHKLCOKHOFNGCNKBONLF);
 
                 // Null goes into cell 0,0 of both layouts whatever the new state is. Only turning
                 // the option on triggers the layout refresh.
@@ -55,7 +55,7 @@ namespace TalroDor
         {
             try
             {
-                GmsManager.BaseUni.SteuerungsDateiInformationen.ShowBottomBarGMSTrue = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.IsChecked(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.ShowBottomBarCheckBox);
+                GmsManager.BaseUni.SteuerungsDateiInformationen.ShowBottomBarGMSTrue = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.GCGJCGKPAONMPPOFMLNJGIPJEEPHEPNIMJHJ(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.IBJFGMANPMNCNCAONJCDPIKDPNMLGCLDKJEK);
 
                 // The bottom bar setting is already stored when UpdateBottomBar runs.
                 UpdateBottomBar();
@@ -68,11 +68,11 @@ namespace TalroDor
 
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal void ShowCompileOptionsCheckBox_CheckedChanged(object sender, EventArgs e)
+        internal void BAGEOAMNNHLIEFLMBHAMBGEDCOHPIBBFPMCN(object sender, EventArgs e)
         {
             try
             {
-                bool showCompileOptions = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.IsChecked(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.ShowCompileOptionsCheckBox);
+                bool showCompileOptions = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.GCGJCGKPAONMPPOFMLNJGIPJEEPHEPNIMJHJ(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.LNCFKPNOAKLPKJGIBMFNENLKDDOJCIDABPFA);
 
                 GmsManager.BaseUni.SteuerungsDateiInformationen.ShowCompileOptionsGMSTrue = showCompileOptions;
 
@@ -111,11 +111,11 @@ namespace TalroDor
 
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal void ShowErrorsCheckBox_CheckedChanged(object sender, EventArgs e)
+        internal void HBGFBDHJPAONBMBCCCAIKHFPBGHKKEHCHMDG(object sender, EventArgs e)
         {
             try
             {
-                GmsManager.BaseUni.SteuerungsDateiInformationen.ShowErrorsGMSTrue = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.IsChecked(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.ShowErrorsCheckBox);
+                GmsManager.BaseUni.SteuerungsDateiInformationen.ShowErrorsGMSTrue = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.GCGJCGKPAONMPPOFMLNJGIPJEEPHEPNIMJHJ(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.OKFNGFKMCOHCEELOMDMNPKBDIGFODEAACHEH);
 
                 // Visibility follows the value just stored, so the setting and the error toolbar
                 // agree.
@@ -129,11 +129,11 @@ namespace TalroDor
 
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal void ShowSearchOnTopCheckBox_CheckedChanged(object sender, EventArgs e)
+        internal void HNINLFPAEPGINIBDCFBKANMOOKBLAGEMBGKK(object sender, EventArgs e)
         {
             try
             {
-                GmsManager.BaseUni.SteuerungsDateiInformationen.ShowSearchOnTopGMSTrue = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.IsChecked(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.ShowSearchOnTopCheckBox);
+                GmsManager.BaseUni.SteuerungsDateiInformationen.ShowSearchOnTopGMSTrue = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.GCGJCGKPAONMPPOFMLNJGIPJEEPHEPNIMJHJ(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.DCCJFKMEGKKKHGNJNIMJFDJBGNCCHLEMJNFP);
 
                 GetSearchBar().SearchPanel.Visible = GmsManager.BaseUni.SteuerungsDateiInformationen.ShowSearchOnTopGMSTrue;
 
@@ -181,11 +181,11 @@ namespace TalroDor
 
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal void ShowSearchCheckBox_CheckedChanged(object sender, EventArgs e)
+        internal void FNNECFOKAHMKPKODGKABJOKOIIGCKCKIOHDA(object sender, EventArgs e)
         {
             try
             {
-                GmsManager.BaseUni.SteuerungsDateiInformationen.ShowSearchGMSTrue = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.IsChecked(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.ShowSearchCheckBox);
+                GmsManager.BaseUni.SteuerungsDateiInformationen.ShowSearchGMSTrue = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.GCGJCGKPAONMPPOFMLNJGIPJEEPHEPNIMJHJ(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.LGMJAHLFDBIIINNLCBELNPOGLOMOIGHNNAJH);
 
                 SetVisibility(BANLDAFODGMGHGBKBCEKCDKFDOHECFFFJLJE, GmsManager.BaseUni.SteuerungsDateiInformationen.ShowSearchGMSTrue);
             }
@@ -229,11 +229,11 @@ namespace TalroDor
 
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal void ShowTreeViewFileListCheckBox_CheckedChanged(object sender, EventArgs e)
+        internal void MMKLNPKMCCCAEPBCLGCHEKDDKNPKFBDPADFK(object sender, EventArgs e)
         {
             try
             {
-                GmsManager.BaseUni.SteuerungsDateiInformationen.ShowTreeViewFileListGMSTrue = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.IsChecked(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.ShowTreeViewFileListCheckBox);
+                GmsManager.BaseUni.SteuerungsDateiInformationen.ShowTreeViewFileListGMSTrue = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.GCGJCGKPAONMPPOFMLNJGIPJEEPHEPNIMJHJ(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.HFMCKJIKAAGBKNGMCCEPCEDIEPFHMIJOKACG);
 
                 // While closing, only the setting is stored and the panel is left as it is. The
                 // panel collapses when the option is off.
@@ -250,12 +250,12 @@ namespace TalroDor
 
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal void ShowListFileAfterRunCheckBox_CheckedChanged(object sender, EventArgs e)
+        internal void GMEKLLCGNACOKALENJOHFJBIJFPCPMAJKNEN(object sender, EventArgs e)
         {
             try
             {
                 // Only the setting is stored here and no layout changes.
-                GmsManager.BaseUni.SteuerungsDateiInformationen.ShowListFileAfterRunGMSTrue = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.IsChecked(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.ShowListFileAfterRunCheckBox);
+                GmsManager.BaseUni.SteuerungsDateiInformationen.ShowListFileAfterRunGMSTrue = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.GCGJCGKPAONMPPOFMLNJGIPJEEPHEPNIMJHJ(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.FMLCBJFBOOBJKOPGKNJGINBGEIEOJIIACJIE);
             }
             catch (Exception ex)
             {
@@ -265,12 +265,12 @@ namespace TalroDor
 
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal void ShowAutoCompleteCheckBox_CheckedChanged(object sender, EventArgs e)
+        internal void DCMEBDAJONJGNOIKCNKDHHCMKHKKDGAHLMJD(object sender, EventArgs e)
         {
             try
             {
                 // Only the setting is stored here and no layout changes.
-                GmsManager.BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.IsChecked(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.ShowAutoCompleteCheckBox);
+                GmsManager.BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.GCGJCGKPAONMPPOFMLNJGIPJEEPHEPNIMJHJ(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KJOOJLBPDPFJFHNJEOKIOBGNHHHENFKMCGKO);
             }
             catch (Exception ex)
             {
@@ -279,12 +279,12 @@ namespace TalroDor
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal void CloseLstLogWithBaseCheckBox_CheckedChanged(object sender, EventArgs e)
+        internal void HIHAJINGBGNKAKDLBLDIFMCAFOIHPCNPMMEK(object sender, EventArgs e)
         {
             try
             {
                 // Only the setting is stored here and no layout changes.
-                GmsManager.BaseUni.SteuerungsDateiInformationen.CloseLstLogWithBaseTrue = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.IsChecked(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.CloseLstLogWithBaseCheckBox);
+                GmsManager.BaseUni.SteuerungsDateiInformationen.CloseLstLogWithBaseTrue = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.GCGJCGKPAONMPPOFMLNJGIPJEEPHEPNIMJHJ(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.JKFIJFABPHCACKAHNGFOEOGMHODEKCPBBGNL);
             }
             catch (Exception ex)
             {

@@ -235,5 +235,20 @@ namespace VALDAREN
                 JCKNNLNJPNLINNPLENEIKCEJBCGLFCDJEJGB(ZelleEingabeSchliessTyp.NurSchliessen, new KeyEventArgs(Keys.None, KeyEventType.KeyDown));
             }
         }
+
+        /// <summary>
+        /// The context menu's Copy and Cut do what the copy and cut keys do.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void BPFFHBGLJPHDHKHGHOJJHGJBJNBKODHDGBOH(object sender, EventArgs e)
+        {
+            EGEFPFELHDCFMANPGLENNAGLOGKKBLGPLBPH(true);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void PMHCAGBPIFCIBEFKMDKGLIKEBNDMHLEKBKED(object sender, EventArgs e)
+        {
+            EGEFPFELHDCFMANPGLENNAGLOGKKBLGPLBPH(false);
+        }
     }
 }

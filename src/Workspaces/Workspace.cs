@@ -83,7 +83,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
                             NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG project = projects[w];
                             projects.RemoveAt(w);
                             // Inside this branch the second argument is always true.
-                            LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.CloseProject(project, closeType == GmsManager.CloseProjectType.CloseProject, currentPath);
+                            LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.CAHFCCNPAALMIGGBFGCCMDIAKEKFNCFIAGJD(project, closeType == GmsManager.CloseProjectType.CloseProject, currentPath);
                             if (!keepCurrent) {
                                 project.Dispose();
                             }

@@ -2,19 +2,19 @@ using System;
 using System.Collections.Generic;
 using Eto.Forms;
 
-namespace GmsManager.Files
+namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 {
   /// <summary>
   /// Открытие и закрытие файлов баз.
   /// </summary>
-  internal partial class BaseFileManager
+  internal partial class IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE
   {
     /// <summary>
     /// Открывает файл и связывает его с базой.
     /// </summary>
     /// <param name="folderFile">Путь к файлу</param>
     /// <param name="baseItem">База, к которой относится файл</param>
-    internal void OpenBaseFile(string folderFile, NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG baseItem)
+    internal void HHGABOPIAEOGIIDFLBAAFHNEMMEIBBAJAJAH(string folderFile, NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG baseItem)
     {
       NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG previousBase = null;
       bool replaced = false;
@@ -100,7 +100,7 @@ namespace GmsManager.Files
     /// <param name="folderFile">Путь к файлу</param>
     /// <param name="baseItem">База, к которой относится файл</param>
     /// <param name="removeFromBase">Удалить файл из списка файлов базы</param>
-    internal void CloseBaseFile(string folderFile, NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG baseItem, bool removeFromBase)
+    internal void AEEOMFPIPBJPJPNLBKBKAPKNLBNFKLAMIDHG(string folderFile, NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG baseItem, bool removeFromBase)
     {
       if (baseItem != null && removeFromBase)
         baseItem.FKDGJLGJGACPABHJACIOKIDAHEJCIBHHHPIO.Remove(folderFile);
