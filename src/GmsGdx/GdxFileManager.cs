@@ -5,10 +5,6 @@ using System.Linq;
 using Eto.Forms;
 using Eto.Drawing;
 using GmsManager;
-using GmsCore;
-using GmsControls;
-using GmsReader;
-using GmsPivot;
 
 namespace GmsGdx
 {
@@ -205,9 +201,9 @@ namespace GmsGdx
                     this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.SelectIndex(0);
                 }
             }
-            else if (page.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.Symbols != null && page.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.Symbols.Count > 0)
+            else if (page.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN != null && page.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN.Count > 0)
             {
-                KeyValuePair<string, BratezaSymbolVereinfachtStruct> symbol = page.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.Symbols.ElementAt(0);
+                KeyValuePair<string, BratezaSymbolVereinfachtStruct> symbol = page.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN.ElementAt(0);
                 int[] domains = new int[symbol.Value.Domains.Length];
                 for (int i = 0; i < symbol.Value.Domains.Length; i++)
                 {
@@ -507,9 +503,9 @@ namespace GmsGdx
                             new GDXZeilenUndSpaltenMarkierungsStruct(page.SelectedRow + 1, page.SelectedColumn, page.SelectedRow + 1, page.SelectedColumn)
                         };
                         found = true;
-                        if (page.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.Symbols.ContainsKey(symbolName))
+                        if (page.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN.ContainsKey(symbolName))
                         {
-                            BratezaSymbolVereinfachtStruct symbol = page.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.Symbols[symbolName];
+                            BratezaSymbolVereinfachtStruct symbol = page.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN[symbolName];
                             if (page.SymbolViews.ContainsKey(symbol))
                             {
                                 // Restores the saved view state of that symbol when the page has
@@ -795,13 +791,13 @@ namespace GmsGdx
                     {
                         this.HeaderLayout.Add(page.HeaderGrid.ScrollBar, 1, 0);
                     }
-                    if (this.GridLayout.Rows[0].Cells[0].Control != page.Grid)
+                    if (this.GridLayout.Rows[0].Cells[0].Control != page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF)
                     {
-                        this.GridLayout.Add(page.Grid, 0, 0);
+                        this.GridLayout.Add(page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF, 0, 0);
                     }
-                    if (this.GridLayout.Rows[0].Cells[1].Control != page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.ScrollBar)
+                    if (this.GridLayout.Rows[0].Cells[1].Control != page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA)
                     {
-                        this.GridLayout.Add(page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.ScrollBar, 1, 0);
+                        this.GridLayout.Add(page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA, 1, 0);
                     }
                     page.RowHeader.UpdateLayout();
                     // The column counter starts at 0 for each call and is passed by reference to

@@ -80,5 +80,56 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error opening the merge window", Severity.Normal, true);
             }
         }
+
+        /// <summary>
+        /// Copy, cut and paste of the Edit menu: to the grid of the selected GDX file while the GDX
+        /// view is in front, else to the selected text document; with no selected tab nothing
+        /// happens.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void CopyCutPaste(CopyCutPasteEnum copyCutPasteEnum)
+        {
+            if (KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
+            {
+                GmsGdx.GdxFileManager gdxSide = KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP;
+                if (gdxSide.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == null)
+                {
+                    return;
+                }
+                VALDAREN.LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB grid = gdxSide.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[gdxSide.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD].AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
+                switch (copyCutPasteEnum)
+                {
+                    case CopyCutPasteEnum.copy:
+                        grid.BPFFHBGLJPHDHKHGHOJJHGJBJNBKODHDGBOH(this, null);
+                        break;
+                    case CopyCutPasteEnum.paste:
+                        grid.NKMHOHHPBLMPFIJIFPBFNBJEMLHHCKOKOBMN(this, null);
+                        break;
+                    case CopyCutPasteEnum.cut:
+                        grid.PMHCAGBPIFCIBEFKMDKGLIKEBNDMHLEKBKED(this, null);
+                        break;
+                }
+                return;
+            }
+
+            JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE workspace = KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+            if (workspace.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == null)
+            {
+                return;
+            }
+            IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA document = workspace.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[workspace.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD];
+            switch (copyCutPasteEnum)
+            {
+                case CopyCutPasteEnum.copy:
+                    document.PDOMGGNPOOBHEAPKFEIDAJDIMGPHAFMIKJJH(this, null);
+                    break;
+                case CopyCutPasteEnum.paste:
+                    document.EKEMADNBIDNKJBDNPGCDJHEHMHIMBFDFBAGN(this, null);
+                    break;
+                case CopyCutPasteEnum.cut:
+                    document.PGCFBHBJHAENFHOIMOMHHOIGFKNMHDLGHGKA(this, null);
+                    break;
+            }
+        }
     }
 }

@@ -12,5 +12,15 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
 
         // The GDX file; its element list (the UELs) is what the lists search in first.
         internal KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM.MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK;
+
+        // One element list per domain of the symbol shown.
+        internal BHAHEGPEBKNLBCFBJEAPGEPKLMLHIABCFCPK[] OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC;
+        // Domains on the columns (for variables and equations the level/marginal column is the
+        // extra domain after the last one), the position of every domain, the element chosen in
+        // each domain (-1: none), and the domains on the rows.
+        internal int[] CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM;
+        internal int[] DFGOMFAPJHMLAOFHOFCONFBICAHDIHAELFIG;
+        internal int[] NPHDAFJNLGGJEILIDMIFJFBGAJOMCBMGNNFC;
+        internal int[] AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ;
     }
 }

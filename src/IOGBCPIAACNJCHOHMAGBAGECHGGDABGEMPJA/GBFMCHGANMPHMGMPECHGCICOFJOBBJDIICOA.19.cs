@@ -133,7 +133,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         /// Exceptions are logged with a fixed code rather than allowed to propagate out of the
         /// event handler.
         /// </summary>
-        internal void ResetLarge(object sender, System.EventArgs e)
+        internal void JHJNFOCCFLMJLKMINHOBLJPPKDOACBKOBKAG(object sender, System.EventArgs e)
         {
             try
             {
@@ -149,7 +149,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 
         #region ResetSmall
 
-        internal void ResetSmall(object sender, System.EventArgs e)
+        internal void JONEPNCJBDKOCAKNIBEAKKMMACMHJKPPBBEI(object sender, System.EventArgs e)
         {
             try
             {
@@ -165,7 +165,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 
         #region ToggleLarge
 
-        internal void ToggleLarge(object sender, System.EventArgs e)
+        internal void GIIFDJCDGHOJHLHPBKKBBPDLMKDCOHHJBHMF(object sender, System.EventArgs e)
         {
             try
             {

@@ -70,7 +70,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnMarkParagraph(object sender, System.EventArgs args) {
+		private void NLGDBNCJMMDGCPNHMKLFFNHFEBKLPEMOMGKK(object sender, System.EventArgs args) {
 			try {
 				MarkCurrentParagraph();
 			} catch (Exception er1081) {

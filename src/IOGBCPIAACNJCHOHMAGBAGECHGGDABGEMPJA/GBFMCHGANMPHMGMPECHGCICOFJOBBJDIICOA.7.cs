@@ -48,11 +48,12 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal void GoToEnd_Click(object sender, EventArgs eventArgs)
+        internal void FJOLINLJKFDACIKOMMKPJECLPAILANJGJDIG(object sender, EventArgs eventArgs)
         {
             try
             {
-                // Moves the caret to the last line. The first index counts lines from 0, so with
+                // Selects the whole text: the anchor goes to line 0, column 0 and the caret to
+                // the last line. The first index counts lines from 0, so with
                 // 10 lines it becomes 9. The column is set to that line's length, which places the
                 // caret after its last character. If the line list is empty, Count - 1 is -1 and
                 // the indexer throws; the catch logs TB1089.

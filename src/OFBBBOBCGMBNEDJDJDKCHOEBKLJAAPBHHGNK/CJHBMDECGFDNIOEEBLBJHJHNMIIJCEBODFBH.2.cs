@@ -12,5 +12,18 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
         }
 
         internal UITimer FMFEHDPKKLOMHGJJIHNGBCPEEMFLBBPGOPDF => timer;
+
+        internal int ACHOKKBLDDDNFCAICBINGKAHJEHMGBHBMFIB { get => selectedIndex; set => selectedIndex = value; }
+
+        /// <summary>Set once the user has moved in the list; arrow keys step the selection only then.</summary>
+        internal bool AAJNHNNNGAAFPDDDJIFKOAIEMJDFDDFOAMML { get => auxiliaryFlag; set => auxiliaryFlag = value; }
+
+        internal int PACHLHBBBLKJBIMDFBAJLAJKCCNMPJBFPMPN() => GetSelectedIndex();
+
+        internal void GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(int index) => SetSelectedIndex(index);
+
+        internal void FNMKKBMOLNLGMBIFNDMBNPMGNHIMFKCBENBC(int index) => SetFirstVisibleIndex(index);
+
+        internal string FLGGICAPDEFMALCINJAIBIJDBAKGCCMINDIF() => SelectedItem();
     }
 }

@@ -69,7 +69,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
             {
                 int itemsHeight = items.Count * AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.Font.Height;
                 int maxBottom = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Top + DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Height - (int)(10f * Fonts.ScreenResolutionFactor);
-                int height = MathBase.Min(MathBase.Min(itemsHeight, maxBottom - AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.PointToScreen(new PointF(0, 0)).Y), 200);
+                int height = MathBase.Min(MathBase.Min(itemsHeight, maxBottom - (int)AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.PointToScreen(new PointF(0, 0)).Y), 200);
                 if (height != AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.Height)
                     AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.Height = height;
                 ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Left = AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.Width - ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Width;

@@ -1040,7 +1040,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public override void OnTextInput(global::Eto.Forms.TextInputEventArgs e)
+        protected override void OnTextInput(global::Eto.Forms.TextInputEventArgs e)
         {
             try
             {

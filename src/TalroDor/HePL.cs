@@ -5,14 +5,14 @@ using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Collections.Concurrent;
 using GmsManager;
-namespace TalroDor
+namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
     #region HePL
-    partial class HePL
+    internal partial class GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA
     {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal ErrorType SearchReservedWords(int StartPosInCommentsListe1, int EndPosInCommentsListe1,
+        internal ErrorType LMHNEEGCJOKGGDOHPOECCHMIDEMPFJGJENCL(int StartPosInCommentsListe1, int EndPosInCommentsListe1,
             ReservedSuchTyp reservedSuchTyp, CommentsStruct MutterDateiComments)
         {
             int ersteZeile, letzteZeile, StartPosInCommentsListe, EndPosInCommentsListe;
@@ -136,7 +136,7 @@ namespace TalroDor
 
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal ErrorType SearchReservedWords(int[] TextStartInZeilen_, int[] TextAnzahlZuletzt_,
+        internal ErrorType LMHNEEGCJOKGGDOHPOECCHMIDEMPFJGJENCL(int[] TextStartInZeilen_, int[] TextAnzahlZuletzt_,
             ReservedSuchTyp reservedSuchTyp, CommentsStruct MutterDateiComments)
 
         {

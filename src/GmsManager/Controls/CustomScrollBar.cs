@@ -24,6 +24,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
         private Control wheelSource;
         internal Orientation ScrollOrientation;
         internal UITimer RepaintTimer;
+        internal UITimer FMFEHDPKKLOMHGJJIHNGBCPEEMFLBBPGOPDF => RepaintTimer;
         internal UITimer MouseTimer;
         internal UITimer WheelTimer;
         internal bool IsDisposed;
