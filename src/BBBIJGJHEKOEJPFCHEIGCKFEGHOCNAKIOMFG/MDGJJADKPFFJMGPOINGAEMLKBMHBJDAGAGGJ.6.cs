@@ -181,7 +181,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
     }
 
     [MethodImpl (MethodImplOptions.NoInlining)]
-    void ResetScrollPosition()
+    internal void IMIDCHGMFCBLABBGJNKPKACLHLFAMOAGBAKP()
     {
       this.AODLAPPHAAPMEIFIHINKMOANIMDHCFLONBAN = 0;
       this.HLNGPILKGPAGNFLHKPBCLPJHOMCACBNCFLMG = 0;

@@ -22,6 +22,24 @@ namespace CNGHFCKELHEHGCLNEIEBNHDHAGEPFMKPCBLA
         internal ODFDPLBGJKOEPKBCHINPPFLBGPBDFCNCMOIB NNFENCKDKOIBIMMIHLAPOIILHGGDMMONJMOG;
         private bool disposed;
 
+		/// <summary>
+		/// Built empty for the grid, which sets the view, kind and index after; the field sits in
+		/// its own pop-up and the list with its scroll bar in another, both inside the main form.
+		/// </summary>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]internal BIBPAIPAAKHAMPGOELJDOBKPHCODEKPNLNGH() : base(Application.Instance.MainForm as HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE, true, GmsManager.ListBoxTyp.GdxDropDown)
+		{
+			NNFENCKDKOIBIMMIHLAPOIILHGGDMMONJMOG = new ODFDPLBGJKOEPKBCHINPPFLBGPBDFCNCMOIB(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, this);
+			GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE = new Form { Content = JDAHLEHFCLIFPNFCEIJLODFNCLEBAJHKDJIF, WindowStyle = WindowStyle.None };
+			NNFENCKDKOIBIMMIHLAPOIILHGGDMMONJMOG.GotFocus += (s, e) => MJFFNIMKFNPBPNEKOCBCDCOGHCHKABPFFJGP?.Invoke(this, e);
+			NNFENCKDKOIBIMMIHLAPOIILHGGDMMONJMOG.KeyDown += (s, e) => IAGELECNKEFPBCLDNILGMNLLHMLHCEAPJCMJ?.Invoke(s, e);
+		}
+
+		/// <summary>Key-down of the field.</summary>
+		internal event EventHandler<KeyEventArgs> IAGELECNKEFPBCLDNILGMNLLHMLHCEAPJCMJ;
+
+		/// <summary>The field got the focus.</summary>
+		internal event EventHandler<EventArgs> MJFFNIMKFNPBPNEKOCBCDCOGHCHKABPFFJGP;
+
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]internal GmsManager.ComboBoxStyle IIDBKMCBGIMIMCMKLFKIIJHEDBEADFLBEDJI()
 		{
 			// A read-only field is reported as the pick-only style.
@@ -54,7 +72,7 @@ namespace CNGHFCKELHEHGCLNEIEBNHDHAGEPFMKPCBLA
 
 			// The smallest of full list height, room from the list's screen top down to that edge,
 			// and 200; e.g. 180 and 150 give 150.
-			int height = GmsManager.MathBase.Min(GmsManager.MathBase.Min(itemsHeight, bottom - AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.PointToScreen(new Point(0, 0)).Y), 200);
+			int height = GmsManager.MathBase.Min(GmsManager.MathBase.Min(itemsHeight, bottom - (int)AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.PointToScreen(new Point(0, 0)).Y), 200);
 
 			// A height of zero or below, from an empty list or a list already past the edge, is
 			// never applied.
@@ -142,11 +160,11 @@ namespace CNGHFCKELHEHGCLNEIEBNHDHAGEPFMKPCBLA
 
 			// Only on Windows is the host's screen origin subtracted; elsewhere the screen point
 			// is used as is.
-			Point origin = GmsManager.Base.FileSystem == GmsManager.FileSystemEnum.Windows ? DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.PointToScreen(new Point(0, 0)) : Point.Empty;
+			Point origin = GmsManager.Base.FileSystem == GmsManager.FileSystemEnum.Windows ? (Point)DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.PointToScreen(new Point(0, 0)) : Point.Empty;
 
 			int x = (int)screen.X - origin.X;
 
-			int y = (int)screen.Y - HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FPDFBGJADEDDJDGHLKECGBMCFKGJBKJBLCOE.LLAJMNFPAPIMICIIBAKFBCGIEOBDDAILPCOA(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA).Y - origin.Y;
+			int y = (int)screen.Y - HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PositionHelper.GetPosition(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA).Y - origin.Y;
 
 			NNFENCKDKOIBIMMIHLAPOIILHGGDMMONJMOG.Location = new Point(x, y);
 

@@ -4,7 +4,7 @@ using System.Text;
 
 namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
 {
-    class InfoGridControl : ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN
+    class InfoGridControl : NGBMEPMLOBDNNKFMELAEENGPPLPGECDIJGDB
     {
         #region Felder
 

@@ -312,7 +312,7 @@ namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
             int minPosition = ((string)line).Length + 1;
             for (int index = 0; index < ((System.Array)chars).Length; index++)
             {
-                int position = FirstValidIndexOf(((string)line).ToUpper(), ((char[])chars)[index]);
+                int position = PALNDHIKIJODCEAGLBLFFMAPKDNLCNGFJCMM(((string)line).ToUpper(), ((char[])chars)[index]);
                 if (minPosition > position)
                 {
                     minPosition = position;
@@ -322,7 +322,7 @@ namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static System.Int32 FirstValidIndexOf(System.Object line, System.Char searchChar)
+        internal static System.Int32 PALNDHIKIJODCEAGLBLFFMAPKDNLCNGFJCMM(System.Object line, System.Char searchChar)
         {
             int start = 0;
             int notFound = ((string)line).Length + 1;

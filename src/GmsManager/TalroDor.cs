@@ -2,10 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using GmsManager;
+using FileSystemEventArgs = GmsManager.FileSystemEventArgs;
+using ErrorEventArgs = GmsManager.ErrorEventArgs;
+using NotifyFilters = GmsManager.NotifyFilters;
+using WatcherChangeTypes = GmsManager.WatcherChangeTypes;
 
-namespace GmsManager
+namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-    internal partial class TalroDor
+    internal partial class NHNNICEJCNFEFFFPBLLLFOGLKEJIAMBOEEHO
     {
         private TimerKlasse timer;
         private System.IO.FileAttributes fileAttributes;

@@ -42,7 +42,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void GetParagraphBounds(int lineIndex, out int startLine, out int endLine, out int endColumn) {
+		private void AGGPNPHPEKLDMIODDINPODCHDHJBLNNMAFKO(int lineIndex, out int startLine, out int endLine, out int endColumn) {
 			startLine = FindParagraphStart(lineIndex);
 			endLine = FindParagraphEnd(lineIndex);
 			endColumn = HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[endLine].Length;
@@ -57,7 +57,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
 			int startLine;
 			int endLine;
 			int endColumn;
-			GetParagraphBounds(POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK, out startLine, out endLine, out endColumn);
+			AGGPNPHPEKLDMIODDINPODCHDHJBLNNMAFKO(POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK, out startLine, out endLine, out endColumn);
 			// Widens the mark one line upward so it also covers the blank separator above the
 			// paragraph, unless the paragraph starts at line 0.
 			if (startLine > 0) {
@@ -86,7 +86,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
 			int startLine;
 			int endLine;
 			int endColumn;
-			GetParagraphBounds(POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK, out startLine, out endLine, out endColumn);
+			AGGPNPHPEKLDMIODDINPODCHDHJBLNNMAFKO(POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK, out startLine, out endLine, out endColumn);
 			JLLPOEKEMKNPPEKHKEHBDHPHPNNFCNPBEIGL(startLine, ref endLine, 0, ref endColumn, Eto.Forms.KeyEventRelEnum.Delete, false, false, GmsManager.ReplaceType.none, false, out bool handled, ref changed, ref refresh, ref line, ref column, undo);
 		}
 
@@ -95,7 +95,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
 			int startLine;
 			int endLine;
 			int endColumn;
-			GetParagraphBounds(POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK, out startLine, out endLine, out endColumn);
+			AGGPNPHPEKLDMIODDINPODCHDHJBLNNMAFKO(POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK, out startLine, out endLine, out endColumn);
 			// The selection is pointed at the whole paragraph before the call, so the call acts on
 			// the paragraph rather than the prior selection. The paragraph is deleted only after
 			// that.
@@ -122,7 +122,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
 			int startLine;
 			int endLine;
 			int endColumn;
-			GetParagraphBounds(POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK, out startLine, out endLine, out endColumn);
+			AGGPNPHPEKLDMIODDINPODCHDHJBLNNMAFKO(POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK, out startLine, out endLine, out endColumn);
 			POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK = startLine;
 			GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA = endLine;
 			MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM = 0;
@@ -150,7 +150,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private int FindNextNonEmptyLine(int lineIndex) {
+		private int AAHCMBCEEFBFGEGJBAMHPGEBEHEJGAHHDDME(int lineIndex) {
 			lineIndex = GmsManager.MathBase.Max(GmsManager.MathBase.Min(lineIndex, HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count - 1), 0);
 			int line = lineIndex + 1;
 			while (line < HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count) {
@@ -204,7 +204,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
 			int startLine;
 			int endLine;
 			int endColumn;
-			GetParagraphBounds(lineIndex, out startLine, out endLine, out endColumn);
+			AGGPNPHPEKLDMIODDINPODCHDHJBLNNMAFKO(lineIndex, out startLine, out endLine, out endColumn);
 			// If there is no non-empty line above the paragraph, it is already first and nothing
 			// is moved.
 			int previousLine = FindPreviousNonEmptyLine(startLine);
@@ -217,7 +217,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
 			int previousStart;
 			int previousEnd;
 			int previousEndColumn;
-			GetParagraphBounds(previousLine, out previousStart, out previousEnd, out previousEndColumn);
+			AGGPNPHPEKLDMIODDINPODCHDHJBLNNMAFKO(previousLine, out previousStart, out previousEnd, out previousEndColumn);
 			// The replacement text is the current paragraph, one empty line, then the previous
 			// paragraph, joined with "\r". For example, with the previous paragraph on lines 2–3
 			// and the current one on lines 5–6, the range from line 2 onward is rewritten as lines

@@ -14,7 +14,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         /// ID 14806: Handles a mouse move on the drawing control. A move of more than 5 pixels discards the remembered mouse-down point. A visible tooltip label is hidden as soon as the cursor position changes, and the tooltip timer is restarted while no mouse button is pressed.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal virtual void DrawingControlMouseMove(Eto.Forms.MouseEventArgs e, bool leftControl)
+        internal virtual void PNPPDBCECBJPJEBKCCJOMNFLPLIKMPCGONPI(Eto.Forms.MouseEventArgs e, bool leftControl)
         {
             try
             {
@@ -104,7 +104,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         /// ID 14804: Handles releasing the primary mouse button on the drawing control. It places the caret at the clicked line and column, or finishes a selection when the pointer has moved since the button was pressed.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal virtual void DrawingControlMouseUp(Eto.Forms.MouseEventArgs e)
+        internal virtual void DKLGFPNPOEGHNJBEBADMEHMPBCCBNOEDMMEN(Eto.Forms.MouseEventArgs e)
         {
             int line = 0, column = 0, value;
 
@@ -284,7 +284,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal virtual void InsertText(string text, bool selection, bool option, ref bool caretUsed, ref bool redraw, ref int firstLine, ref int lastLine, bool scroll)
+        internal virtual void JNCPNNGJEEKPFEBCPOIELLBOJGNHCNFGDAGE(string text, bool selection, bool option, ref bool caretUsed, ref bool redraw, ref int firstLine, ref int lastLine, bool scroll)
         {
             int startLine, startColumn, endLine, endColumn;
 

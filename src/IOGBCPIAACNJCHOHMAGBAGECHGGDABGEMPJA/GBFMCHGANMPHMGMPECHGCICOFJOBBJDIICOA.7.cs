@@ -9,7 +9,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
     internal partial class GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal void HandleMouseActivate(Eto.Forms.MouseEventArgs mouseArgs)
+        internal void HLOEFAFFDKIJCCDDLINFLLJKKACIMBINKADO(Eto.Forms.MouseEventArgs mouseArgs)
         {
             // The first call runs only when the flag is set and both objects exist; the
             // first-object call below does not depend on the flag.

@@ -60,7 +60,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 
         ~PDKBCGICBODDDJPCHAFPAMPOANKDMEJGPACG() { Dispose(true); }
 
-        public void Dispose() { Dispose(true); GC.SuppressFinalize(this); }
+        internal void PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB() { Dispose(true); GC.SuppressFinalize(this); }
 
         private void Dispose(bool disposing)
         {

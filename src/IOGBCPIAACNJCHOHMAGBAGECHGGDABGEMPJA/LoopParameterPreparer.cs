@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
-    internal class LoopParameterPreparer: JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ {
+    internal class AKPPKHACJBDFHBBHHDGIFMEMHBMGGNMJCFEO: JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ {
         private FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA _mainManager;
         private List<GmsManager.LoopInformationenStruct> _loopInformationen;
         private bool _inProgress;
@@ -228,7 +228,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal void Prepare(
+        internal void MJLMJHLFBFIDCKDJDEGDPNOAHOCBENGJMABI(
             FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA manager,
             bool isInheritanceCase, 
             int definingRow,
@@ -280,7 +280,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public LoopParameterPreparer()
+        public AKPPKHACJBDFHBBHHDGIFMEMHBMGGNMJCFEO()
         {
             IEBOKFAHKNFPLENCOLNAGAOKOMKHCGNCGCLH.HJMGNBHJIPEDBEMKCIKHKNOIADCBLHJNPHCJ.GEOIOOOGDNEAMNBLBNFCLBBMECFOMAEDJONP();
         }

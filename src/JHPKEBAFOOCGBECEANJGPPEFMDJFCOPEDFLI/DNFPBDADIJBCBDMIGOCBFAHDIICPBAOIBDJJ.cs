@@ -16,6 +16,12 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
         /// <summary>Separator characters of the running pass.</summary>
         internal HashSet<char> PMCLPHFBOFJPNCMMHNIPNOPIOMPPOCNDGMBF;
 
+        /// <summary>Releases the state of the base: the separator set.</summary>
+        internal void PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB()
+        {
+            PMCLPHFBOFJPNCMMHNIPNOPIOMPPOCNDGMBF = null;
+        }
+
         /// <summary>Opening bracket to its closing partner.</summary>
         internal static readonly Dictionary<char, char> AMHHBJOBOEAGIHFJEEHPBGEANMAPFCAAFMLK = LibFunctions.KlammerPaare;
 

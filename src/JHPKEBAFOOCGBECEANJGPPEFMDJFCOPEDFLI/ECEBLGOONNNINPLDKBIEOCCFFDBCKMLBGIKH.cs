@@ -30,7 +30,12 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
             SearchShrinkMarkerEnd,
             SectionType,
             WordHighlight,
-            anlagenZugriff
+            anlagenZugriff,
+            SymbolSet,
+            SymbolParameter,
+            SymbolVariable,
+            SymbolEquation,
+            SymbolMacro
         }
 
         /// <summary>Paint types of the bracket levels, innermost first.</summary>

@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.CompilerServices;
 using Eto.Forms;
 
@@ -13,6 +14,12 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
 
         internal UITimer FMFEHDPKKLOMHGJJIHNGBCPEEMFLBBPGOPDF => timer;
 
+        internal event EventHandler<KFBDCNLMFIGBKJAPOJAOPGOLOEGDKIDDJMHG> JBGCLEJNKDMPNGPGBHMEACHGFDKCIPCFBFLA
+        {
+            add { ItemSelected += value; }
+            remove { ItemSelected -= value; }
+        }
+
         internal int ACHOKKBLDDDNFCAICBINGKAHJEHMGBHBMFIB { get => selectedIndex; set => selectedIndex = value; }
 
         /// <summary>Set once the user has moved in the list; arrow keys step the selection only then.</summary>
@@ -25,5 +32,15 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
         internal void FNMKKBMOLNLGMBIFNDMBNPMGNHIMFKCBENBC(int index) => SetFirstVisibleIndex(index);
 
         internal string FLGGICAPDEFMALCINJAIBIJDBAKGCCMINDIF() => SelectedItem();
+
+        internal int EPLOBLAGCAMDGHLFIAFPGFIHLCILIKDOBCIO() => FirstVisibleIndex();
+
+        internal int EHNNIHOGOGGOKDHNHNHOHCNNEBMFENJOOEJK() => LastVisibleIndex();
+
+        internal Eto.Drawing.PointF EKLAFLDMHGGFIJPOJDFCDCNHFDPBNEPODJEO(int row) => RowPosition(row);
+
+        internal Eto.Drawing.Rectangle APJIDBCPCHHIHJJPCAOKLOJAFADPLMHBFCBG(int row, int count) => RowRectangle(row, count);
+
+        internal Eto.Drawing.Graphics PEIPJCDGHLOFKKPGCDIJANBEKDMEJPFLOKAO => graphics;
     }
 }

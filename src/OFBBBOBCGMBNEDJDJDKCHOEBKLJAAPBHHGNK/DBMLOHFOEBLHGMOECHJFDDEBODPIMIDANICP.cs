@@ -24,6 +24,12 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
         private List<string> items;
         private bool disposed;
 
+        /// <summary>For derived lists built without a form; the form is set by their owner.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP() : this(null, false, GmsManager.ListBoxTyp.Default)
+        {
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form, bool selectMode, GmsManager.ListBoxTyp type)
         {

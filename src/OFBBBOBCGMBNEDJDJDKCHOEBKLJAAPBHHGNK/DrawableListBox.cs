@@ -264,7 +264,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
         /// around the cursor row.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal virtual void PaintMarks()
+        internal virtual void DKNHOLNNLAPHMIHGPJKDDLAKHLFHKPACIBCO()
         {
             int num = global::GmsManager.MathBase.Max(this.FirstVisibleIndex(), 0);
             // Also bounded by the mark array's length, so a shorter array cannot be indexed past
@@ -320,7 +320,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal virtual void PaintItems()
+        internal virtual void AIDLIJNMHKBNAFIEHAPGLDJEEOMFLIMHBMHF()
         {
             global::Eto.Drawing.SolidBrush brush = new global::Eto.Drawing.SolidBrush(this.foregroundColor);
             // Location entries use a colour chosen for contrast: dark blue on a white background,
@@ -392,7 +392,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
                 }
                 // Rows are drawn from the first visible index, so no pixel offset is applied.
                 this.scrollOffset = 0;
-                this.PaintMarks();
+                this.DKNHOLNNLAPHMIHGPJKDDLAKHLFHKPACIBCO();
             }
             catch (Exception ex2)
             {
@@ -410,7 +410,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
             }
             try
             {
-                this.PaintItems();
+                this.AIDLIJNMHKBNAFIEHAPGLDJEEOMFLIMHBMHF();
             }
             catch (Exception ex4)
             {

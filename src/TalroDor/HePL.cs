@@ -38,14 +38,14 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 }
 
                 ersteZeile = StartPosInCommentsListe1; letzteZeile = EndPosInCommentsListe1;
-                text = GetTextOfVisibleLines(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC, reservedSuchTyp, StartPosInCommentsListe1, EndPosInCommentsListe1);
+                text = GmsManager.BaseStatic.LibFunctions.GetSearchText(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC, reservedSuchTyp, StartPosInCommentsListe1, EndPosInCommentsListe1);
                 // The cumulative counts map a match index in the joined text back to a line; for
                 // SuchtextSelektiert they are built over the whole list, otherwise only over the
                 // lines from ersteZeile to letzteZeile.
                 if (reservedSuchTyp == ReservedSuchTyp.SuchtextSelektiert)
-                    AnzahlZeichenKumuliert = ListClone(HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC, 0);
+                    AnzahlZeichenKumuliert = GmsManager.BaseStatic.LibFunctions.BerechneAnzahlZeichenKumuliert(HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC, 0);
                 else
-                    AnzahlZeichenKumuliert = ListClone(HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.GetRange(ersteZeile, letzteZeile - ersteZeile + 1), 0);
+                    AnzahlZeichenKumuliert = GmsManager.BaseStatic.LibFunctions.BerechneAnzahlZeichenKumuliert(HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.CBNFICNBKDHNHPMBKDFDDHOABJPHAAKGAFBH(ersteZeile, letzteZeile - ersteZeile + 1), 0);
 
                 // -1 stays in both bounds when there is no comment list, and the end bound also
                 // stays -1 when the start search returns a position past the list.
@@ -56,10 +56,10 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                     // The start bound is searched from column 0 of the first line and the end
                     // bound from the last column of the last line, so comments anywhere on those
                     // lines fall inside the bounds.
-                    StartPosInCommentsListe = CommentsPositionStructFunctions.BinarySearchComment(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, MutterDateiComments,
+                    StartPosInCommentsListe = IOCCEPMOMDFCJODCOBGHOJCAFJCHBDNPHLCJ.HOOPJKGKDGPIBMLBDDHPHKHLKJHHFOANIOEG(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, MutterDateiComments,
                         HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[StartPosInCommentsListe1], StartPosInCommentsListe1, 0, 0, NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO.Count - 1, false);
                     if (StartPosInCommentsListe < NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO.Count)
-                        EndPosInCommentsListe = CommentsPositionStructFunctions.BinarySearchComment(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, MutterDateiComments,
+                        EndPosInCommentsListe = IOCCEPMOMDFCJODCOBGHOJCAFJCHBDNPHLCJ.HOOPJKGKDGPIBMLBDDHPHKHLKJHHFOANIOEG(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, MutterDateiComments,
                             HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[EndPosInCommentsListe1], EndPosInCommentsListe1,
                             HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[EndPosInCommentsListe1].Length, 0, NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO.Count - 1, true);
                 }
@@ -75,7 +75,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 
                 if ((reservedSuchTyp == ReservedSuchTyp.SuchtextSelektiert) || (reservedSuchTyp == ReservedSuchTyp.LoopDefinitionNeuSuchenInZeilen))
                 {
-                    PutFoundReservedPositionsWithUpdate(ReservedWords, ConcurrentPositionAndWordListe);
+                    HNLLMFEBFMENFNFHIHCFGDFNADEKOMNFGJOK(ReservedWords, ConcurrentPositionAndWordListe);
                 }
                 else if (reservedSuchTyp == ReservedSuchTyp.CommentSuche)
                 {
@@ -156,14 +156,14 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 // Old hits for the chosen lines are cleared before the new search, so a repeated
                 // search does not add the same positions twice.
                 if (reservedSuchTyp == ReservedSuchTyp.AllesSuchenWennNochNieAnalysiertUpdate)
-                    ResetFoundPositionsForLines(TextAnzahlZuletzt_, reservedSuchTyp);
+                    ONBLPGIKIHAGBJJPKIPGNBKLNKBEJIMNEMNA(TextAnzahlZuletzt_, reservedSuchTyp);
                 else if (reservedSuchTyp == ReservedSuchTyp.AktuellesWort)
                     ResetFoundPositionsForCurrentWord(TextAnzahlZuletzt_);
 
-                text_ = GetTextOfVisibleLines(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC, reservedSuchTyp, TextAnzahlZuletzt_, out zeilen);
+                text_ = GmsManager.BaseStatic.LibFunctions.GetSearchText(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC, reservedSuchTyp, TextAnzahlZuletzt_, out zeilen);
                 // The cumulative counts are built from the fetched lines only, so match indices
                 // are converted relative to the chosen lines and the line offset passed on is 0.
-                AnzahlZeichenKumuliert = ListClone(zeilen, 0);
+                AnzahlZeichenKumuliert = GmsManager.BaseStatic.LibFunctions.BerechneAnzahlZeichenKumuliert(zeilen, 0);
 
                 StartPosInCommentsListe = -1;
                 EndPosInCommentsListe = -1;
@@ -173,10 +173,10 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                     // the bounds for the comment search.
                     int ersteZeile = TextAnzahlZuletzt_[0];
                     int letzteZeile = TextAnzahlZuletzt_[TextAnzahlZuletzt_.Length - 1];
-                    StartPosInCommentsListe = CommentsPositionStructFunctions.BinarySearchComment(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, MutterDateiComments,
+                    StartPosInCommentsListe = IOCCEPMOMDFCJODCOBGHOJCAFJCHBDNPHLCJ.HOOPJKGKDGPIBMLBDDHPHKHLKJHHFOANIOEG(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, MutterDateiComments,
                         HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[ersteZeile], ersteZeile, 0, 0, NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO.Count - 1, false);
                     if (StartPosInCommentsListe < NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO.Count)
-                        EndPosInCommentsListe = CommentsPositionStructFunctions.BinarySearchComment(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, MutterDateiComments,
+                        EndPosInCommentsListe = IOCCEPMOMDFCJODCOBGHOJCAFJCHBDNPHLCJ.HOOPJKGKDGPIBMLBDDHPHKHLKJHHFOANIOEG(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, MutterDateiComments,
                             HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[letzteZeile], letzteZeile,
                             HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[letzteZeile].Length, 0, NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO.Count - 1, true);
                 }
@@ -191,7 +191,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 if (reservedSuchTyp == ReservedSuchTyp.AktuellesWort)
                     PutFoundReservedPositionsToSearchResults(TextAnzahlZuletzt_, ConcurrentPositionAndWordListe);
                 else
-                    PutFoundReservedPositionsToLines(TextAnzahlZuletzt_, ReservedWords, ConcurrentPositionAndWordListe);
+                    EPKJJACCLKDPNCDBKNADNBCNPGCEMMDEKNGA(TextAnzahlZuletzt_, ReservedWords, ConcurrentPositionAndWordListe);
             }
             catch (Exception mye)
             {
@@ -250,7 +250,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 {
                     // The first failing match stops the loop, and hits already queued for earlier
                     // matches stay in the queue.
-                    if (FindReservedWordPositions(ersteIndex, match.Value, match.Length, AnzahlZeichenKumuliert, reservedSuchTyp,
+                    if (PruefeTreffer(ersteIndex, match.Value, match.Length, AnzahlZeichenKumuliert, reservedSuchTyp,
                         MutterDateiComments, CommentFirstPlaceString, true, VisibleLines_, ErsteZeileBeiRange,
                         match.Index, StartPosInCommentsListe,
                     ref anzahlZeilenSchnittMengeMatchindex, EndePosInCommentsListe,
@@ -297,7 +297,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             {
                 if (reservedSuchTyp != ReservedSuchTyp.AktuellesWort)
                 {
-                    ReservedWords = Globals.MyHePL.DictReservedWords[reservedSuchTyp];
+                    ReservedWords = PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.FLLGAFEDNMLNPIMIFFHBJEJEOCLAIFKKFCDK.NPEPIECJNBPJNIJFEJMIIKMDHICBJNPOELMD[reservedSuchTyp];
 
                 }
                 else
@@ -307,8 +307,8 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 reservedWords = ReservedWords;
 
 
-                if ((reservedSuchTyp == ReservedSuchTyp.AllesSuchenWennNochNieAnalysiertUpdate) && (GetCurrentGmsEditor() != null)
-                    &&    (GetCurrentGmsEditor().GmsFileEditor.CommentsGmsEditor != null))
+                if ((reservedSuchTyp == ReservedSuchTyp.AllesSuchenWennNochNieAnalysiertUpdate) && (OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF() != null)
+                    &&    (OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF().DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO != null))
                 {
                     // A case-insensitive copy is made so that lookups later on do not depend on
                     // how the keyword was written in the source.
@@ -318,7 +318,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 {
                     // For a comment search the words searched for are the comment markers rather
                     // than keywords.
-                    reservedWords = getCommentSearches(MutterDateiComments);
+                    reservedWords = ErstelleKommentarSchluessel(MutterDateiComments);
                 }
 
                 try
@@ -334,9 +334,8 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                     Parallel.ForEach(reservedWords, reservedSearchString =>
                     {
 
-                        if (FindReservedWordPositions(reservedSearchString, reservedSuchTyp, MutterDateiComments, CommentFirstPlaceString,
-                          text, AnzahlZeichenKumuliert, StartPosInCommentsListe, EndePosInCommentsListe,
-                          VisibleLines_, ErsteZeileBeiRange,
+                        if (SucheWortInText(StartPosInCommentsListe, 0, reservedSearchString, text, AnzahlZeichenKumuliert, reservedSuchTyp, MutterDateiComments, CommentFirstPlaceString,
+                          EndePosInCommentsListe, VisibleLines_, ErsteZeileBeiRange,
                         ref ConcurrentPositionAndWordListe_) != ErrorType.none)
                           { ErrorFound = true; }
 
@@ -376,6 +375,23 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         }
 
 
+        /// <summary>
+        /// The number of lines the search may reach; a range end at or past it is clamped to the
+        /// last line.
+        /// </summary>
+        private int GetVisibleLines() => HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count;
+
+        /// <summary>
+        /// One empty hit list per chosen line for the current-word search, so the slot indices
+        /// match the array indices (as the reserved-word buckets are reset).
+        /// </summary>
+        private void ResetFoundPositionsForCurrentWord(int[] zeilenNummern)
+        {
+            HMBLEOECFIPMMFAOFPNCOMNOCDNNGKLKPFDG = new List<List<int>>();
+            for (int i = 0; i < zeilenNummern.Length; i++)
+                HMBLEOECFIPMMFAOFPNCOMNOCDNNGKLKPFDG.Add(new List<int>());
+        }
+
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void PutFoundReservedPositionsToSearchResults(int[] gefundeneZeilen, ConcurrentQueue<ConcurrentPositionAndWordStruct> ConcurrentPositionAndWordListe)
         {
@@ -387,7 +403,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 if (ConcurrentPositionAndWordListe.TryDequeue(out thecps))
                 {
 
-                   int k1Ca = MyMathOperations.BinarySearch(gefundeneZeilen, thecps.ZeilenNr, 0, gefundeneZeilen.Length - 1);
+                   int k1Ca = PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE.JMJABDOLBGAEFNJJPILOBNBFKMIBOFBCFFDG(gefundeneZeilen, thecps.ZeilenNr, 0, gefundeneZeilen.Length - 1);
 
                     // Hits whose index falls outside the result lists are dropped rather than
                     // throwing.

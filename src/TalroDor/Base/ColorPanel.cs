@@ -103,7 +103,7 @@ namespace TalroDor.Base
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public override void OnTextInput(Eto.Forms.TextInputEventArgs e)
+        protected override void OnTextInput(Eto.Forms.TextInputEventArgs e)
         {
             try
             {
@@ -117,7 +117,7 @@ namespace TalroDor.Base
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public override void OnKeyDown(Eto.Forms.KeyEventArgs e)
+        protected override void OnKeyDown(Eto.Forms.KeyEventArgs e)
         {
             try
             {
