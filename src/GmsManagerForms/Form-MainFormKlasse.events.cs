@@ -149,7 +149,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                     CEGMADJMCCLGHDIBGECGEFMEIBFKNICKHAAE(BaseUni.SteuerungsDateiInformationen.LetzteProjektDateien,
                                         new EventHandler<EventArgs>(KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.APJECLINFEFAJJPLOMAMGAFEJNKMHNOHBFEG));
 
-                    UpdateMenus();
+                    FGLHJLKAJGJEMEDHNOIGOMGOPBJCLLOCMNCC();
 
                     // If the open project refuses to close, the switch is abandoned and Cancel is
                     // returned, although the new name has already been stored above.

@@ -10,7 +10,7 @@ namespace GmsManagerPrepare
 {
     internal class WelcomeDialog : Dialog
     {
-        MainForm mainForm;
+        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm;
         internal DialogResult Result;
         bool sizeAdjusted;
 
@@ -242,22 +242,22 @@ namespace GmsManagerPrepare
                     if (ConfigFile == null)
                         return;
                     // If loading fails the dialog stays open and Result keeps its previous value.
-                    if (mainForm.Settings.LoadProjectFile(ConfigFile) != GmsManager.ResultTrueFalseError.ResultTrue)
+                    if (mainForm.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.KEODFCIJPBDLPAOBLFAMIAGPPBOLMEOBFDOK(ConfigFile) != GmsManager.ErrorType.no)
                         return;
                 }
             }
 
-            mainForm.Settings.LicenceFile = CurrentLicenceFile;
+            mainForm.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.BLJAKFGLGOFPAPBOPKKEPOELANCJBGPLIJHM = CurrentLicenceFile;
             // A project file given at startup takes precedence over the one picked here.
-            if (!mainForm.StartedWithProjectFile)
+            if (!(mainForm.KommandozeilenArgumente != null && mainForm.KommandozeilenArgumente.Length > 1))
             {
-                mainForm.Settings.ProjectFile = ConfigFile;
+                mainForm.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE = ConfigFile;
             }
 
             // Starts as Cancel so that, with the checkbox off or disabled, the flow takes the
             // plain OK branch below rather than the restart branch.
             DialogResult associationResult = DialogResult.Cancel;
-            if (defaultApplicationCheckBox.Enabled && defaultApplicationCheckBox.Checked)
+            if (defaultApplicationCheckBox.Enabled && defaultApplicationCheckBox.Checked == true)
             {
                 string associationMessage;
                 associationResult = GmsManager.DefineAssociationsKlasse.DefineAssociations(mainForm, out associationMessage);
@@ -272,14 +272,14 @@ namespace GmsManagerPrepare
             if (associationResult == DialogResult.Yes)
             {
                 Result = DialogResult.Restart;
-                mainForm.RestartRequested = true;
+                mainForm.HIEONDKANEJHGBCGDOFECCBGJBAMECFHHGCC = true;
             }
             else
             {
                 GmsManager.ThreadingExtensions.SyncWithUI(mainForm, () =>
                 {
-                    mainForm.UpdateRecentProjectsMenu(GmsManager.BaseUni.SteuerungsDateiInformationen.LetzteProjektDateien, new EventHandler<EventArgs>(mainForm.FileHandler.RecentProjectClick));
-                    mainForm.UpdateMenus();
+                    mainForm.CEGMADJMCCLGHDIBGECGEFMEIBFKNICKHAAE(GmsManager.BaseUni.SteuerungsDateiInformationen.LetzteProjektDateien, new EventHandler<EventArgs>(mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.APJECLINFEFAJJPLOMAMGAFEJNKMHNOHBFEG));
+                    mainForm.FGLHJLKAJGJEMEDHNOIGOMGOPBJCLLOCMNCC();
                 });
                 Result = DialogResult.OK;
             }
@@ -293,7 +293,7 @@ namespace GmsManagerPrepare
                 GmsManager.Base.AlternativerBratezaSystemPfadFuerGdx = alternativeBratezaFolder;
                 if (ConfigFile != null)
                 {
-                    mainForm.Settings.OpenProjectFile(ConfigFile);
+                    mainForm.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.AddToRecentProjectFiles(ConfigFile);
                 }
             }
             Close();
@@ -315,7 +315,7 @@ namespace GmsManagerPrepare
         {
             try
             {
-                GmsManager.ThreadingExtensions.SyncWithUI(mainForm, () => mainForm.HelpClick(sender, e));
+                GmsManager.ThreadingExtensions.SyncWithUI(mainForm, () => mainForm.FOKBNEFGLDHGNHFPOMAEGPOPMHAGMDDGLOMN(sender, e));
                 okButton.Focus();
             }
             catch (Exception exception)
@@ -360,7 +360,7 @@ namespace GmsManagerPrepare
         {
             try
             {
-                string projectFile = mainForm.FileHandler.ChooseProjectFile(true, true);
+                string projectFile = mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.ShowProjectFileDialog(true, true);
                 BringToFront();
                 // Duplicates are ignored; a new file goes to the top of the list and becomes the
                 // selection that ApplySelection reads.
@@ -391,7 +391,7 @@ namespace GmsManagerPrepare
         {
             try
             {
-                string projectFile = mainForm.FileHandler.ChooseProjectFile(false, true);
+                string projectFile = mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.ShowProjectFileDialog(false, true);
                 // Same insertion rule as for new projects: no duplicates, newest first and
                 // selected.
                 if (projectFile != null && !projectListBox.GetItems().Contains(projectFile))
@@ -526,7 +526,7 @@ namespace GmsManagerPrepare
 
             welcomeLabel = new WrappingLabel();
             welcomeLabel.Font = new Font(GmsManager.Base.StandardFontName, 14f, FontStyle.Bold, FontDecoration.None);
-            welcomeLabel.SetText("Welcome to GMS-Manager " + MainForm.VersionText);
+            welcomeLabel.SetText("Welcome to GMS-Manager " + HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE.JFGPGCKAHOJPEHDOENPOIFJOOGOLGAJFOPMI);
             welcomeLabel.Top = (int)(10f * scale);
             welcomeLabel.Alignment = TextAlignment.Center;
             welcomeLabel.Width = Width;

@@ -8,7 +8,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
     internal partial class KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE : MainFormKlasse
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void FOKBNEFGLDHGNHFPOMAEGPOPMHAGMDDGLOMN(object sender, EventArgs e)
+        internal void FOKBNEFGLDHGNHFPOMAEGPOPMHAGMDDGLOMN(object sender, EventArgs e)
         {
             try
             {

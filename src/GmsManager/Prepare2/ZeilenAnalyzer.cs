@@ -11,7 +11,7 @@ namespace GmsManager.Prepare2
     /// <summary>
     /// Analysiert eine Deklaration (Systemname, Deklarationssymbole, Set-Definitionen, Elemente und Beschreibungen).
     /// </summary>
-    internal class ZeilenAnalyzer : ZeilenAnalyzerBasis
+    internal class ZeilenAnalyzer : FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.CPDDPGJMKNNNJNPJPLDFCLBFMJJMLOENODMC
     {
         private Einstellungen einstellungen;
         private SymbolTypen symbolTyp;
@@ -43,25 +43,25 @@ namespace GmsManager.Prepare2
 
         private void SucheSemikolonInZeile(int zeile, out bool zeileBeginntMitSchluesselwort)
         {
-            string text = this.ZeileText(zeile);
+            string text = this.PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF(zeile);
             int wortStart = 0;
             zeileBeginntMitSchluesselwort = BeginntMitSchluesselwort(text, out wortStart);
-            int position = Position_im_Zeilenstring;
+            int position = CurrentColumn;
 
             // A line that starts with a line-start keyword ends the table just before that
             // keyword, without needing a semicolon.
             if (zeileBeginntMitSchluesselwort)
             {
-                Aktuellezeile = zeile;
-                Position_im_Zeilenstring = wortStart;
-                PositionElementeDefinitionsEnde = new Tuple<int, int>(Aktuellezeile - zeileDeklarationsSymbol, Position_im_Zeilenstring - 1);
+                CurrentLine = zeile;
+                CurrentColumn = wortStart;
+                PositionElementeDefinitionsEnde = new Tuple<int, int>(CurrentLine - zeileDeklarationsSymbol, CurrentColumn - 1);
                 fertig = true;
                 return;
             }
 
             int semikolon = -1;
             char gefunden;
-            if (ZeilenAnalyzerBasis.SucheNaechstesZeichen(text, IgnorierPositionen[zeile], StringBereiche[zeile], ref position, out gefunden, new HashSet<char> { ';' }, '\n'))
+            if (KJCKNAIKEBDCPKMDOMNOCKCJMGPAEGMNDLDB(text, FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI[zeile], AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG[zeile], ref position, out gefunden, new HashSet<char> { ';' }, '\n'))
             {
                 semikolon = position;
             }
@@ -72,15 +72,15 @@ namespace GmsManager.Prepare2
                 // the semicolon line.
                 if (semikolon <= 0)
                 {
-                    Aktuellezeile = zeile - 1;
-                    Position_im_Zeilenstring = Set[zeile - 1].Length;
-                    PositionElementeDefinitionsEnde = new Tuple<int, int>(Aktuellezeile - zeileDeklarationsSymbol, Position_im_Zeilenstring);
+                    CurrentLine = zeile - 1;
+                    CurrentColumn = HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[zeile - 1].Length;
+                    PositionElementeDefinitionsEnde = new Tuple<int, int>(CurrentLine - zeileDeklarationsSymbol, CurrentColumn);
                 }
                 else
                 {
-                    Aktuellezeile = zeile;
-                    Position_im_Zeilenstring = semikolon;
-                    PositionElementeDefinitionsEnde = new Tuple<int, int>(Aktuellezeile - zeileDeklarationsSymbol, Position_im_Zeilenstring - 1);
+                    CurrentLine = zeile;
+                    CurrentColumn = semikolon;
+                    PositionElementeDefinitionsEnde = new Tuple<int, int>(CurrentLine - zeileDeklarationsSymbol, CurrentColumn - 1);
                 }
                 fertig = true;
             }
@@ -90,33 +90,33 @@ namespace GmsManager.Prepare2
         {
             DescriptionZeileStartEnde = new List<List<Tuple<int, int>>>();
 
-            if (PositionSetDefinitionsEnde.Item1 != -1)
+            if (EndPosition.Item1 != -1)
             {
                 // If the current line is not the line where the set definition ended, the table
                 // body starts on the line after that end. On the same line, a semicolon after the
                 // bracket ends the declaration right away.
-                if (Aktuellezeile != PositionSetDefinitionsEnde.Item1 + zeileDeklarationsSymbol)
+                if (CurrentLine != EndPosition.Item1 + zeileDeklarationsSymbol)
                 {
-                    Aktuellezeile = PositionSetDefinitionsEnde.Item1 + zeileDeklarationsSymbol + 1;
+                    CurrentLine = EndPosition.Item1 + zeileDeklarationsSymbol + 1;
                 }
                 else
                 {
-                    string text = this.ZeileText(Aktuellezeile);
-                    int position = Position_im_Zeilenstring;
+                    string text = this.PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF(CurrentLine);
+                    int position = CurrentColumn;
                     char gefunden;
-                    if (ZeilenAnalyzerBasis.SucheNaechstesZeichen(text, IgnorierPositionen[Aktuellezeile], StringBereiche[Aktuellezeile], ref position, out gefunden, new HashSet<char> { ';' }, '\n'))
+                    if (KJCKNAIKEBDCPKMDOMNOCKCJMGPAEGMNDLDB(text, FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI[CurrentLine], AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG[CurrentLine], ref position, out gefunden, new HashSet<char> { ';' }, '\n'))
                     {
                         fertig = true;
                         return;
                     }
-                    Aktuellezeile++;
+                    CurrentLine++;
                 }
             }
 
-            Position_im_Zeilenstring = 0;
-            PositionElementeDefinitionsStart = new Tuple<int, int>(Aktuellezeile - zeileDeklarationsSymbol, 0);
+            CurrentColumn = 0;
+            PositionElementeDefinitionsStart = new Tuple<int, int>(CurrentLine - zeileDeklarationsSymbol, 0);
 
-            for (int zeile = Aktuellezeile; zeile < Set.Count; zeile++)
+            for (int zeile = CurrentLine; zeile < HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count; zeile++)
             {
                 bool beginntMitSchluesselwort;
                 SucheSemikolonInZeile(zeile, out beginntMitSchluesselwort);
@@ -127,40 +127,40 @@ namespace GmsManager.Prepare2
             }
 
             // If no semicolon or keyword line is found, the table runs to the end of the text. The
-            // end row Set.Count + 1 - symbol line lies one line past the last real line.
-            PositionElementeDefinitionsEnde = new Tuple<int, int>(Set.Count + 1 - zeileDeklarationsSymbol, 0);
-            Aktuellezeile = Set.Count;
-            Position_im_Zeilenstring = 0;
+            // end row HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count + 1 - symbol line lies one line past the last real line.
+            PositionElementeDefinitionsEnde = new Tuple<int, int>(HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count + 1 - zeileDeklarationsSymbol, 0);
+            CurrentLine = HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count;
+            CurrentColumn = 0;
             fertig = true;
             trennzeichen = ';';
         }
 
         private bool IstDateiendeErreicht()
         {
-            if (Aktuellezeile >= Set.Count)
+            if (CurrentLine >= HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count)
             {
                 return true;
             }
-            if (Position_im_Zeilenstring < Set[Aktuellezeile].Length)
+            if (CurrentColumn < HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[CurrentLine].Length)
             {
                 return false;
             }
-            Aktuellezeile++;
-            if (Aktuellezeile >= Set.Count)
+            CurrentLine++;
+            if (CurrentLine >= HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count)
             {
                 return true;
             }
-            Position_im_Zeilenstring = 0;
+            CurrentColumn = 0;
             return false;
         }
 
         private char NaechstesZeichen(string zeile, HashSet<char> SuchZeichen, ref int position, bool positionUebernehmen)
         {
-            if (Aktuellezeile >= Set.Count)
+            if (CurrentLine >= HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count)
             {
                 return '\n';
             }
-            if (Position_im_Zeilenstring >= zeile.Length)
+            if (CurrentColumn >= zeile.Length)
             {
                 return '\n';
             }
@@ -170,18 +170,18 @@ namespace GmsManager.Prepare2
                 return ';';
             }
             char gefunden;
-            if (!ZeilenAnalyzerBasis.SucheNaechstesZeichen(zeile, IgnorierPositionen[Aktuellezeile], StringBereiche[Aktuellezeile], ref position, out gefunden, SuchZeichen, '\n'))
+            if (!KJCKNAIKEBDCPKMDOMNOCKCJMGPAEGMNDLDB(zeile, FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI[CurrentLine], AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG[CurrentLine], ref position, out gefunden, SuchZeichen, '\n'))
             {
                 return '\n';
             }
             // A hit before the current position or beyond the line counts as no hit and gives
             // '\n'. The position advances only when positionUebernehmen is set.
-            if (position >= Position_im_Zeilenstring && position < zeile.Length)
+            if (position >= CurrentColumn && position < zeile.Length)
             {
                 char zeichen = zeile[position];
                 if (positionUebernehmen)
                 {
-                    Position_im_Zeilenstring = position + 1;
+                    CurrentColumn = position + 1;
                 }
                 return zeichen;
             }
@@ -190,7 +190,7 @@ namespace GmsManager.Prepare2
 
         private void LeerzeichenUeberspringen(string zeile, ref int position)
         {
-            if (Aktuellezeile == Set.Count)
+            if (CurrentLine == HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count)
             {
                 return;
             }
@@ -202,52 +202,52 @@ namespace GmsManager.Prepare2
 
         internal bool BeschreibungSuchen(ref char trennzeichen)
         {
-            string zeile = this.ZeileText(Aktuellezeile);
-            int startPosition = Position_im_Zeilenstring;
+            string zeile = this.PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF(CurrentLine);
+            int startPosition = CurrentColumn;
 
             // A description can only follow the symbol name, or the closing bracket of its domain,
             // on that same line.
             bool aufSymbolZeile = !fertig
-                && (Aktuellezeile == zeileDeklarationsSymbol
-                    || ((object)PositionSetDefinitionsEnde != null && Aktuellezeile == zeileDeklarationsSymbol + PositionSetDefinitionsEnde.Item1));
+                && (CurrentLine == zeileDeklarationsSymbol
+                    || ((object)EndPosition != null && CurrentLine == zeileDeklarationsSymbol + EndPosition.Item1));
 
-            if (!aufSymbolZeile || Position_im_Zeilenstring >= zeile.TrimEnd().Length)
+            if (!aufSymbolZeile || CurrentColumn >= zeile.TrimEnd().Length)
             {
                 PositionDescriptionStartEnde = new Tuple<int, int, int>(-1, -1, -1);
                 // With no description here, the next separator is read and the position is
                 // restored, so the caller sees the separator without it being consumed.
-                trennzeichen = NaechstesZeichen(zeile, SuchZeichen, ref Position_im_Zeilenstring, true);
-                Position_im_Zeilenstring = startPosition;
+                trennzeichen = NaechstesZeichen(zeile, SuchZeichen, ref CurrentColumn, true);
+                CurrentColumn = startPosition;
                 return false;
             }
 
             int beschreibungStart;
             // Without a domain, the description starts one column after the symbol name. Otherwise
             // it starts one column after the closing bracket.
-            if ((object)PositionSetDefinitionsEnde == null || PositionSetDefinitionsEnde.Item1 == -1)
+            if ((object)EndPosition == null || EndPosition.Item1 == -1)
             {
                 beschreibungStart = PositionDeklarationsSymbol.Item2 + deklarationsSymbolName.Length + 1;
             }
             else
             {
-                beschreibungStart = PositionSetDefinitionsEnde.Item2 + 1;
+                beschreibungStart = EndPosition.Item2 + 1;
             }
 
-            if (Aktuellezeile >= Set.Count)
+            if (CurrentLine >= HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count)
             {
                 PositionDescriptionStartEnde = new Tuple<int, int, int>(-1, -1, -1);
                 return false;
             }
 
-            LeerzeichenUeberspringen(zeile, ref Position_im_Zeilenstring);
+            LeerzeichenUeberspringen(zeile, ref CurrentColumn);
 
-            if (Position_im_Zeilenstring >= zeile.Length)
+            if (CurrentColumn >= zeile.Length)
             {
                 PositionDescriptionStartEnde = new Tuple<int, int, int>(-1, -1, -1);
                 return false;
             }
 
-            int textStart = Position_im_Zeilenstring + ZeilenAnalyzerBasis.FuehrendeLeerzeichen(zeile.Substring(Position_im_Zeilenstring));
+            int textStart = CurrentColumn + FirstNonSpaceIndex(zeile.Substring(CurrentColumn));
             char erstesZeichen = zeile[textStart];
 
             // erstesZeichen is read before this range check, so textStart must already be below
@@ -259,16 +259,16 @@ namespace GmsManager.Prepare2
                 return false;
             }
 
-            Position_im_Zeilenstring = textStart;
+            CurrentColumn = textStart;
 
             char gefunden;
             if (erstesZeichen == '"' || erstesZeichen == '\'')
             {
-                gefunden = SucheAusserhalbStrings(zeile, new HashSet<char> { ';', ',', '/', '\'', '"' }, true, ref Position_im_Zeilenstring);
+                gefunden = SucheAusserhalbStrings(zeile, new HashSet<char> { ';', ',', '/', '\'', '"' }, true, ref CurrentColumn);
             }
             else
             {
-                gefunden = SucheAusserhalbStrings(zeile, new HashSet<char> { ';', ',', '/' }, true, ref Position_im_Zeilenstring);
+                gefunden = SucheAusserhalbStrings(zeile, new HashSet<char> { ';', ',', '/' }, true, ref CurrentColumn);
             }
 
             if (gefunden == ';')
@@ -277,12 +277,12 @@ namespace GmsManager.Prepare2
             }
 
             // If the search did not move, the description runs to the end of the line.
-            if (Position_im_Zeilenstring == textStart)
+            if (CurrentColumn == textStart)
             {
-                Position_im_Zeilenstring = zeile.Length;
+                CurrentColumn = zeile.Length;
             }
 
-            PositionDescriptionStartEnde = new Tuple<int, int, int>(Aktuellezeile - zeileDeklarationsSymbol, beschreibungStart, Position_im_Zeilenstring);
+            PositionDescriptionStartEnde = new Tuple<int, int, int>(CurrentLine - zeileDeklarationsSymbol, beschreibungStart, CurrentColumn);
             return true;
         }
 
@@ -291,17 +291,17 @@ namespace GmsManager.Prepare2
             inElementNamen = false;
             abgeschlossen = true;
             fertig = true;
-            Position_im_Zeilenstring = position;
+            CurrentColumn = position;
             trennzeichen = ';';
         }
 
         private void DescriptionBereichHinzufuegen(int start, int ende)
         {
-            while (Aktuellezeile - zeileDeklarationsSymbol >= DescriptionZeileStartEnde.Count)
+            while (CurrentLine - zeileDeklarationsSymbol >= DescriptionZeileStartEnde.Count)
             {
                 DescriptionZeileStartEnde.Add(new List<Tuple<int, int>>());
             }
-            DescriptionZeileStartEnde[Aktuellezeile - zeileDeklarationsSymbol].Add(new Tuple<int, int>(start, ende));
+            DescriptionZeileStartEnde[CurrentLine - zeileDeklarationsSymbol].Add(new Tuple<int, int>(start, ende));
         }
 
         internal void ElementZeileAuswerten(string zeile, ref bool deklarationAbgeschlossen, ref char trennzeichen)
@@ -312,7 +312,7 @@ namespace GmsManager.Prepare2
 
             // The loop also stops when a pass leaves the position unchanged, so a line that the
             // scanner cannot advance through cannot spin forever.
-            while (!zeileFertig && !deklarationAbgeschlossen && letztePosition != Position_im_Zeilenstring)
+            while (!zeileFertig && !deklarationAbgeschlossen && letztePosition != CurrentColumn)
             {
                 if (zeile.Trim().Length <= 0)
                 {
@@ -320,9 +320,9 @@ namespace GmsManager.Prepare2
                     continue;
                 }
 
-                letztePosition = Position_im_Zeilenstring;
-                int position = Position_im_Zeilenstring
-                    + (Position_im_Zeilenstring >= zeile.Length ? 0 : ZeilenAnalyzerBasis.FuehrendeLeerzeichen(zeile.Substring(Position_im_Zeilenstring)));
+                letztePosition = CurrentColumn;
+                int position = CurrentColumn
+                    + (CurrentColumn >= zeile.Length ? 0 : FirstNonSpaceIndex(zeile.Substring(CurrentColumn)));
 
                 bool imElementNamen = false;
                 char zeichen = default(char);
@@ -339,9 +339,9 @@ namespace GmsManager.Prepare2
                 while (imElementNamen)
                 {
                     punktGefunden = false;
-                    Position_im_Zeilenstring = position;
+                    CurrentColumn = position;
                     LeerzeichenUeberspringen(zeile, ref position);
-                    ZeilenAnalyzerBasis.SucheNaechstesZeichen(zeile, IgnorierPositionen[Aktuellezeile], StringBereiche[Aktuellezeile], ref position, out zeichen, new HashSet<char> { ';', ' ', '/', '.', ',', '\'', '"' }, '\n');
+                    KJCKNAIKEBDCPKMDOMNOCKCJMGPAEGMNDLDB(zeile, FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI[CurrentLine], AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG[CurrentLine], ref position, out zeichen, new HashSet<char> { ';', ' ', '/', '.', ',', '\'', '"' }, '\n');
 
                     if (position >= zeile.Length)
                     {
@@ -359,15 +359,15 @@ namespace GmsManager.Prepare2
                         // A quoted element name is skipped by searching for the same quote
                         // character that opened it, zeile[position - 1].
                         position++;
-                        ZeilenAnalyzerBasis.SucheNaechstesZeichen(zeile, IgnorierPositionen[Aktuellezeile], StringBereiche[Aktuellezeile], ref position, out zeichen, new HashSet<char> { zeile[position - 1] }, '\n');
+                        KJCKNAIKEBDCPKMDOMNOCKCJMGPAEGMNDLDB(zeile, FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI[CurrentLine], AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG[CurrentLine], ref position, out zeichen, new HashSet<char> { zeile[position - 1] }, '\n');
                         if (position < zeile.Length - 1)
                         {
-                            position = position + 1 + ZeilenAnalyzerBasis.FuehrendeLeerzeichen(zeile.Substring(position + 1));
+                            position = position + 1 + FirstNonSpaceIndex(zeile.Substring(position + 1));
                         }
-                        Position_im_Zeilenstring = position;
+                        CurrentColumn = position;
                         // After a quoted name, the element name continues only if a '.' follows,
                         // as in 'a'.'b'. Otherwise the element name ends.
-                        if (position >= zeile.Length || zeile[Position_im_Zeilenstring] != '.')
+                        if (position >= zeile.Length || zeile[CurrentColumn] != '.')
                         {
                             imElementNamen = false;
                         }
@@ -378,7 +378,7 @@ namespace GmsManager.Prepare2
                     }
                     else if (zeile[position] != '/' && position < zeile.Length - 1)
                     {
-                        position = position + 1 + ZeilenAnalyzerBasis.FuehrendeLeerzeichen(zeile.Substring(position + 1));
+                        position = position + 1 + FirstNonSpaceIndex(zeile.Substring(position + 1));
                     }
 
                     if (position >= zeile.Length)
@@ -420,15 +420,15 @@ namespace GmsManager.Prepare2
                 }
 
                 char erstesZeichen = zeile[position];
-                int suchPosition = Position_im_Zeilenstring;
+                int suchPosition = CurrentColumn;
                 char gefunden = SucheAusserhalbStrings(zeile, new HashSet<char> { '/', ',', ';', '\'', '"' }, false, ref suchPosition);
 
                 // A '/' directly after the current position, or any ';', closes the element list.
                 // For a set element with text before the '/', that text is recorded as the element
                 // description.
-                if ((suchPosition == Position_im_Zeilenstring + 1 && gefunden == '/') || gefunden == ';')
+                if ((suchPosition == CurrentColumn + 1 && gefunden == '/') || gefunden == ';')
                 {
-                    Position_im_Zeilenstring = suchPosition;
+                    CurrentColumn = suchPosition;
                     suchPosition--;
                     deklarationAbgeschlossen = true;
                     // A description is recorded only for sets, only when text lies before the
@@ -449,10 +449,10 @@ namespace GmsManager.Prepare2
                     {
                         DescriptionBereichHinzufuegen(position, MathBase.Min(suchPosition, zeile.Length));
                     }
-                    Position_im_Zeilenstring = suchPosition + 1;
+                    CurrentColumn = suchPosition + 1;
                     if (gefunden == '/')
                     {
-                        Position_im_Zeilenstring--;
+                        CurrentColumn--;
                         deklarationAbgeschlossen = true;
                     }
                 }
@@ -464,7 +464,7 @@ namespace GmsManager.Prepare2
                     if (erstesZeichen != '"' && erstesZeichen != '\''
                         && symbolTyp == SymbolTypen.BRATEZASet
                         && !punktGefunden
-                        && ZeilenAnalyzerBasis.FuehrendeLeerzeichen(zeile) != position)
+                        && FirstNonSpaceIndex(zeile) != position)
                     {
                         DescriptionBereichHinzufuegen(position, zeile.Length);
                     }
@@ -477,17 +477,17 @@ namespace GmsManager.Prepare2
         {
             bool abgeschlossen = false;
 
-            if (this.ZeileText(Aktuellezeile).Trim().Length > 0)
+            if (this.PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF(CurrentLine).Trim().Length > 0)
             {
-                while (!abgeschlossen && Aktuellezeile <= letzteZeile)
+                while (!abgeschlossen && CurrentLine <= letzteZeile)
                 {
-                    string zeile = this.ZeileText(Aktuellezeile);
+                    string zeile = this.PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF(CurrentLine);
                     ElementZeileAuswerten(zeile, ref abgeschlossen, ref trennzeichen);
                     if (!abgeschlossen)
                     {
-                        Aktuellezeile++;
-                        Position_im_Zeilenstring = 0;
-                        if (Aktuellezeile >= Set.Count)
+                        CurrentLine++;
+                        CurrentColumn = 0;
+                        if (CurrentLine >= HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count)
                         {
                             abgeschlossen = true;
                         }
@@ -500,7 +500,7 @@ namespace GmsManager.Prepare2
                 DescriptionZeileStartEnde = new List<List<Tuple<int, int>>>();
             }
 
-            if (Aktuellezeile == letzteZeile)
+            if (CurrentLine == letzteZeile)
             {
                 fertig = true;
             }
@@ -514,7 +514,7 @@ namespace GmsManager.Prepare2
             // replaced twice.
             if (wort.ToUpper() == "TABLE" && SystemName.ToUpper() == "SET" && deklarationenInSystemzeile.Count == 0)
             {
-                PositionSystemName = new Tuple<int, int, int>(PositionSystemName.Item1, PositionSystemName.Item2, Position_im_Zeilenstring);
+                PositionSystemName = new Tuple<int, int, int>(PositionSystemName.Item1, PositionSystemName.Item2, CurrentColumn);
                 SystemName = "SET TABLE";
                 systemNameErsetzt = true;
                 return true;
@@ -535,9 +535,9 @@ namespace GmsManager.Prepare2
                 {
                     // The position is rewound by the word length so that the following declaration
                     // starts at its keyword.
-                    Position_im_Zeilenstring -= wort.Length;
+                    CurrentColumn -= wort.Length;
                 }
-                positionDeklarationsWort = new Tuple<int, int>(Aktuellezeile, position);
+                positionDeklarationsWort = new Tuple<int, int>(CurrentLine, position);
                 deklarationsWortLaenge = wort.Length;
                 deklarationsWortGefunden = true;
             }
@@ -551,24 +551,24 @@ namespace GmsManager.Prepare2
 
         private void NaechsteZeileMitInhalt(out bool zeileGewechselt, ref char trennzeichen, bool deklarationsWortPruefen, out string zeile)
         {
-            int startPosition = Position_im_Zeilenstring;
-            int startZeile = Aktuellezeile;
+            int startPosition = CurrentColumn;
+            int startZeile = CurrentLine;
             zeileGewechselt = false;
-            zeile = this.ZeileText(Aktuellezeile);
-            bool inhaltGefunden = Position_im_Zeilenstring < zeile.TrimEnd().Length;
+            zeile = this.PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF(CurrentLine);
+            bool inhaltGefunden = CurrentColumn < zeile.TrimEnd().Length;
 
             while (!inhaltGefunden)
             {
-                Aktuellezeile = Aktuellezeile + 1;
+                CurrentLine = CurrentLine + 1;
                 zeileGewechselt = true;
-                Position_im_Zeilenstring = 0;
-                if (Aktuellezeile >= Set.Count)
+                CurrentColumn = 0;
+                if (CurrentLine >= HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count)
                 {
                     trennzeichen = ';';
                     fertig = true;
                     return;
                 }
-                zeile = this.ZeileText(Aktuellezeile);
+                zeile = this.PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF(CurrentLine);
                 if (zeile.TrimEnd().Length > 0)
                 {
                     inhaltGefunden = true;
@@ -580,14 +580,14 @@ namespace GmsManager.Prepare2
 
             // A declaration keyword at the start of a new line ends the current declaration,
             // because IstDeklarationsWort sets fertig.
-            if (!fertig & zeileGewechselt & deklarationsWortPruefen && Aktuellezeile < Set.Count && zeile.Length > 0)
+            if (!fertig & zeileGewechselt & deklarationsWortPruefen && CurrentLine < HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count && zeile.Length > 0)
             {
-                wortStart = ZeilenAnalyzerBasis.FuehrendeLeerzeichen(zeile);
+                wortStart = FirstNonSpaceIndex(zeile);
                 int wortEnde = wortStart;
-                if (!IgnorierPositionen[Aktuellezeile].Contains(wortEnde))
+                if (!FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI[CurrentLine].Contains(wortEnde))
                 {
                     char gefunden;
-                    ZeilenAnalyzerBasis.SucheNaechstesZeichen(zeile, IgnorierPositionen[Aktuellezeile], StringBereiche[Aktuellezeile], ref wortEnde, out gefunden, new HashSet<char> { ' ', ';' }, '\n');
+                    KJCKNAIKEBDCPKMDOMNOCKCJMGPAEGMNDLDB(zeile, FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI[CurrentLine], AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG[CurrentLine], ref wortEnde, out gefunden, new HashSet<char> { ' ', ';' }, '\n');
                 }
                 // The second argument of Substring is a length, but wortEnde is a column. The
                 // guard keeps the call in range only when wortStart + wortEnde stays below the
@@ -596,13 +596,13 @@ namespace GmsManager.Prepare2
                 IstDeklarationsWort(wort, wortStart, ref trennzeichen, false);
             }
 
-            if (fertig || Aktuellezeile >= Set.Count || zeile.Length <= 0 || deklarationsWortPruefen)
+            if (fertig || CurrentLine >= HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count || zeile.Length <= 0 || deklarationsWortPruefen)
             {
                 return;
             }
 
-            int suchPosition = Position_im_Zeilenstring;
-            zeile = this.ZeileText(Aktuellezeile);
+            int suchPosition = CurrentColumn;
+            zeile = this.PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF(CurrentLine);
             if (trennzeichen != ';')
             {
                 trennzeichen = NaechstesZeichen(zeile, SuchZeichen, ref suchPosition, false);
@@ -624,10 +624,10 @@ namespace GmsManager.Prepare2
             // With no line change, and the separator still open ('\n' or '('), the position
             // returns to where it started, one line back at most, and the separator is read again
             // without consuming it.
-            Aktuellezeile = MathBase.Max(Aktuellezeile - 1, startZeile);
-            Position_im_Zeilenstring = startPosition;
-            zeile = this.ZeileText(Aktuellezeile);
-            trennzeichen = NaechstesZeichen(zeile, SuchZeichen, ref Position_im_Zeilenstring, false);
+            CurrentLine = MathBase.Max(CurrentLine - 1, startZeile);
+            CurrentColumn = startPosition;
+            zeile = this.PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF(CurrentLine);
+            trennzeichen = NaechstesZeichen(zeile, SuchZeichen, ref CurrentColumn, false);
         }
 
         private char SucheAusserhalbStrings(string zeile, HashSet<char> Symbole, bool positionSetzen, ref int position)
@@ -645,14 +645,14 @@ namespace GmsManager.Prepare2
                 // stops the search.
                 if (zeichen == '\'' || zeichen == '"')
                 {
-                    List<Tuple<int, int>> bereiche = StringBereiche[Aktuellezeile];
+                    List<Tuple<int, int>> bereiche = AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG[CurrentLine];
                     bool bereichGefunden = false;
                     for (int index = 0; index < bereiche.Count; index++)
                     {
                         if (bereiche[index].Item1 == position)
                         {
-                            Position_im_Zeilenstring = bereiche[index].Item2 + 1;
-                            suchPosition = Position_im_Zeilenstring;
+                            CurrentColumn = bereiche[index].Item2 + 1;
+                            suchPosition = CurrentColumn;
                             position = suchPosition;
                             bereichGefunden = true;
                         }
@@ -674,18 +674,18 @@ namespace GmsManager.Prepare2
 
         private bool KommaUeberspringen(ref char trennzeichen, ref string zeile)
         {
-            if (Position_im_Zeilenstring >= zeile.Length || zeile[Position_im_Zeilenstring] != ',')
+            if (CurrentColumn >= zeile.Length || zeile[CurrentColumn] != ',')
             {
                 return false;
             }
-            Position_im_Zeilenstring++;
+            CurrentColumn++;
             bool zeileGewechselt;
             NaechsteZeileMitInhalt(out zeileGewechselt, ref trennzeichen, true, out zeile);
             if (fertig)
             {
                 return false;
             }
-            LeerzeichenUeberspringen(zeile, ref Position_im_Zeilenstring);
+            LeerzeichenUeberspringen(zeile, ref CurrentColumn);
             return true;
         }
 
@@ -702,12 +702,12 @@ namespace GmsManager.Prepare2
                 return;
             }
 
-            LeerzeichenUeberspringen(zeile, ref Position_im_Zeilenstring);
+            LeerzeichenUeberspringen(zeile, ref CurrentColumn);
             symbolGueltig = true;
 
-            if (Position_im_Zeilenstring >= zeile.Length)
+            if (CurrentColumn >= zeile.Length)
             {
-                if (Aktuellezeile != Set.Count - 1)
+                if (CurrentLine != HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count - 1)
                 {
                     trennzeichen = '\n';
                     symbolGueltig = false;
@@ -730,9 +730,9 @@ namespace GmsManager.Prepare2
                 return;
             }
 
-            int symbolStart = Position_im_Zeilenstring;
-            trennzeichen = NaechstesZeichen(zeile, new HashSet<char> { ';', '(', '[', '{', ',', '/', ' ' }, ref Position_im_Zeilenstring, false);
-            bool zeilenendeErreicht = Position_im_Zeilenstring >= zeile.TrimEnd().Length;
+            int symbolStart = CurrentColumn;
+            trennzeichen = NaechstesZeichen(zeile, new HashSet<char> { ';', '(', '[', '{', ',', '/', ' ' }, ref CurrentColumn, false);
+            bool zeilenendeErreicht = CurrentColumn >= zeile.TrimEnd().Length;
 
             if (symbolStart >= 0)
             {
@@ -743,11 +743,11 @@ namespace GmsManager.Prepare2
                 }
                 else
                 {
-                    if (Position_im_Zeilenstring <= symbolStart)
+                    if (CurrentColumn <= symbolStart)
                     {
-                        Position_im_Zeilenstring = zeile.Length;
+                        CurrentColumn = zeile.Length;
                     }
-                    deklarationsSymbolName = zeile.Substring(symbolStart, Position_im_Zeilenstring - symbolStart);
+                    deklarationsSymbolName = zeile.Substring(symbolStart, CurrentColumn - symbolStart);
                 }
             }
 
@@ -762,7 +762,7 @@ namespace GmsManager.Prepare2
             }
             else
             {
-                zeileDeklarationsSymbol = Aktuellezeile;
+                zeileDeklarationsSymbol = CurrentLine;
                 PositionDeklarationsSymbol = new Tuple<int, int>(zeileDeklarationsSymbol - zeileSystemNameAbs, symbolStart);
                 bool systemNameErsetzt = false;
 
@@ -771,7 +771,7 @@ namespace GmsManager.Prepare2
                 if (deklarationsSymbolName == "/")
                 {
                     deklarationsSymbolName = "";
-                    Position_im_Zeilenstring = Position_im_Zeilenstring - 1;
+                    CurrentColumn = CurrentColumn - 1;
                 }
                 else if (IstDeklarationsWort(deklarationsSymbolName, symbolStart, ref trennzeichen, true, out systemNameErsetzt))
                 {
@@ -787,11 +787,11 @@ namespace GmsManager.Prepare2
                 else if (zeilenendeErreicht)
                 {
                     PositionDescriptionStartEnde = new Tuple<int, int, int>(-1, -1, -1);
-                    if (!Base.TrennzeichenHash.Contains(zeile[Position_im_Zeilenstring]))
+                    if (!Base.TrennzeichenHash.Contains(zeile[CurrentColumn]))
                     {
-                        Position_im_Zeilenstring = Position_im_Zeilenstring + 1;
+                        CurrentColumn = CurrentColumn + 1;
                     }
-                    trennzeichen = SucheAusserhalbStrings(zeile, new HashSet<char> { ';', '(', ',', '/', '\'', '"' }, true, ref Position_im_Zeilenstring);
+                    trennzeichen = SucheAusserhalbStrings(zeile, new HashSet<char> { ';', '(', ',', '/', '\'', '"' }, true, ref CurrentColumn);
                 }
             }
 
@@ -828,18 +828,18 @@ namespace GmsManager.Prepare2
 
             if (!Base.KlammerAufHash.Contains(trennzeichen))
             {
-                PositionSetDefinitionsStart = new Tuple<int, int>(-1, -1);
-                PositionSetDefinitionsEnde = new Tuple<int, int>(-1, -1);
+                StartPosition = new Tuple<int, int>(-1, -1);
+                EndPosition = new Tuple<int, int>(-1, -1);
                 return;
             }
 
-            PositionSetDefinitionsStart = new Tuple<int, int>(Aktuellezeile - zeileDeklarationsSymbol, Position_im_Zeilenstring);
+            StartPosition = new Tuple<int, int>(CurrentLine - zeileDeklarationsSymbol, CurrentColumn);
             char klammerZu = Klammern.Gegenklammer[trennzeichen];
             char gefunden;
 
             // If the closing bracket or ';' is on the same line, it is taken from there. Otherwise
             // the search goes on from the next line across lines, and '/' also stops it.
-            if (ZeilenAnalyzerBasis.SucheNaechstesZeichen(zeile, IgnorierPositionen[Aktuellezeile], StringBereiche[Aktuellezeile], ref Position_im_Zeilenstring, out gefunden, new HashSet<char> { klammerZu, ';' }, ';'))
+            if (KJCKNAIKEBDCPKMDOMNOCKCJMGPAEGMNDLDB(zeile, FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI[CurrentLine], AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG[CurrentLine], ref CurrentColumn, out gefunden, new HashSet<char> { klammerZu, ';' }, ';'))
             {
                 if (gefunden == ';')
                 {
@@ -848,9 +848,9 @@ namespace GmsManager.Prepare2
             }
             else
             {
-                Aktuellezeile = Aktuellezeile + 1;
-                Position_im_Zeilenstring = 0;
-                if (!SucheUeberZeilen(Set, IgnorierPositionen, StringBereiche, ref Aktuellezeile, ref Position_im_Zeilenstring, out gefunden, new HashSet<char> { klammerZu, ';', '/' }, ';'))
+                CurrentLine = CurrentLine + 1;
+                CurrentColumn = 0;
+                if (!SucheUeberZeilen(HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC, FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI, AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG, ref CurrentLine, ref CurrentColumn, out gefunden, new HashSet<char> { klammerZu, ';', '/' }, ';'))
                 {
                     fertig = true;
                 }
@@ -860,19 +860,19 @@ namespace GmsManager.Prepare2
             {
                 // This makes the current line absolute when the declaration ends here. The end row
                 // below subtracts the symbol line again.
-                Aktuellezeile = Aktuellezeile + (zeileDeklarationsSymbol + 1);
+                CurrentLine = CurrentLine + (zeileDeklarationsSymbol + 1);
             }
 
-            PositionSetDefinitionsEnde = new Tuple<int, int>(Aktuellezeile - zeileDeklarationsSymbol, Position_im_Zeilenstring);
+            EndPosition = new Tuple<int, int>(CurrentLine - zeileDeklarationsSymbol, CurrentColumn);
 
             if (gefunden == klammerZu || gefunden == ';')
             {
-                Position_im_Zeilenstring = Position_im_Zeilenstring + 1;
+                CurrentColumn = CurrentColumn + 1;
             }
 
             // Inside the text, ')' is returned as the separator, so the caller goes on to the
             // description and the elements.
-            if (Aktuellezeile < Set.Count)
+            if (CurrentLine < HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count)
             {
                 trennzeichen = ')';
                 return;
@@ -922,46 +922,46 @@ namespace GmsManager.Prepare2
 
             // A '/' at the end of the line records the start one column back, so the start points
             // at the slash.
-            if (Position_im_Zeilenstring >= zeile.Length)
+            if (CurrentColumn >= zeile.Length)
             {
-                PositionElementeDefinitionsStart = new Tuple<int, int>(Aktuellezeile - zeileDeklarationsSymbol, Position_im_Zeilenstring - 1);
+                PositionElementeDefinitionsStart = new Tuple<int, int>(CurrentLine - zeileDeklarationsSymbol, CurrentColumn - 1);
             }
             else
             {
-                PositionElementeDefinitionsStart = new Tuple<int, int>(Aktuellezeile - zeileDeklarationsSymbol, Position_im_Zeilenstring);
-                Position_im_Zeilenstring = Position_im_Zeilenstring + 1;
+                PositionElementeDefinitionsStart = new Tuple<int, int>(CurrentLine - zeileDeklarationsSymbol, CurrentColumn);
+                CurrentColumn = CurrentColumn + 1;
             }
 
             DescriptionZeileStartEnde = new List<List<Tuple<int, int>>>();
-            ElementZeilenAuswerten(Set.Count, ref trennzeichen);
+            ElementZeilenAuswerten(HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count, ref trennzeichen);
 
-            if (fertig || Aktuellezeile >= Set.Count)
+            if (fertig || CurrentLine >= HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count)
             {
-                if (Aktuellezeile != Set.Count)
+                if (CurrentLine != HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count)
                 {
-                    PositionElementeDefinitionsEnde = new Tuple<int, int>(Aktuellezeile - zeileDeklarationsSymbol, Position_im_Zeilenstring - 1);
+                    PositionElementeDefinitionsEnde = new Tuple<int, int>(CurrentLine - zeileDeklarationsSymbol, CurrentColumn - 1);
                 }
                 else
                 {
-                    // This value is symbol line + Set.Count + 1, while the relative rows elsewhere
+                    // This value is symbol line + HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count + 1, while the relative rows elsewhere
                     // subtract the symbol line. Readers of this end position must accept the form
                     // that is stored here.
-                    PositionElementeDefinitionsEnde = new Tuple<int, int>(Set.Count + zeileDeklarationsSymbol + 1, 0);
+                    PositionElementeDefinitionsEnde = new Tuple<int, int>(HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count + zeileDeklarationsSymbol + 1, 0);
                     trennzeichen = ';';
                 }
                 return;
             }
 
-            int position = Position_im_Zeilenstring;
-            zeile = this.ZeileText(Aktuellezeile);
+            int position = CurrentColumn;
+            zeile = this.PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF(CurrentLine);
             trennzeichen = NaechstesZeichen(zeile, new HashSet<char> { ';', '/' }, ref position, false);
 
             // A '/' left over after the element lines closes the list. The position moves past it.
             if (trennzeichen == '/')
             {
-                PositionElementeDefinitionsEnde = new Tuple<int, int>(Aktuellezeile - zeileDeklarationsSymbol, position);
+                PositionElementeDefinitionsEnde = new Tuple<int, int>(CurrentLine - zeileDeklarationsSymbol, position);
                 position = position + 1;
-                Position_im_Zeilenstring = position;
+                CurrentColumn = position;
                 return;
             }
 
@@ -976,21 +976,21 @@ namespace GmsManager.Prepare2
             // If a pass did not move beyond the position of the previous pass, the position is
             // pushed forward by one column, or by one line at the end of a line, so the main loop
             // cannot repeat the same position.
-            if (Aktuellezeile != letzteZeile || Position_im_Zeilenstring > letztePosition)
+            if (CurrentLine != letzteZeile || CurrentColumn > letztePosition)
             {
                 return;
             }
 
-            if (letztePosition < Set[Aktuellezeile].Length)
+            if (letztePosition < HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[CurrentLine].Length)
             {
-                Position_im_Zeilenstring = letztePosition + 1;
+                CurrentColumn = letztePosition + 1;
             }
             else
             {
-                Aktuellezeile = letzteZeile + 1;
+                CurrentLine = letzteZeile + 1;
             }
 
-            if (Aktuellezeile >= Set.Count)
+            if (CurrentLine >= HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count)
             {
                 fertig = true;
             }
@@ -1000,28 +1000,28 @@ namespace GmsManager.Prepare2
         {
             // Trailing blank lines are skipped, so the end lands on the next line that has
             // content.
-            bool ende = Aktuellezeile >= Set.Count - 1;
+            bool ende = CurrentLine >= HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count - 1;
             while (!ende)
             {
-                if (Aktuellezeile >= Set.Count || this.ZeileText(Aktuellezeile).Trim().Length != 0)
+                if (CurrentLine >= HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count || this.PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF(CurrentLine).Trim().Length != 0)
                 {
                     ende = true;
                 }
                 else
                 {
-                    Aktuellezeile++;
+                    CurrentLine++;
                 }
             }
 
-            if (Aktuellezeile >= Set.Count)
+            if (CurrentLine >= HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count)
             {
                 // Past the end of the text the line is set so that the relative end row becomes
-                // Set.Count + 1. For example, with 40 lines and the system name on line 10, the
+                // HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count + 1. For example, with 40 lines and the system name on line 10, the
                 // line is 51 and the stored row is 41.
-                Aktuellezeile = Set.Count + zeileSystemNameAbs + 1;
+                CurrentLine = HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count + zeileSystemNameAbs + 1;
             }
 
-            PositionDeklarationsEnde = new Tuple<int, int>(Aktuellezeile - zeileSystemNameAbs, Position_im_Zeilenstring);
+            PositionDeklarationsEnde = new Tuple<int, int>(CurrentLine - zeileSystemNameAbs, CurrentColumn);
         }
 
         private AnalyseResultat Initialisieren(ref ErneutUeberpruefEnum pruefung, DeklarationsNummerZeilenZummerPosInZeileDeklarationswortLaengeStruct deklaration, ref int textStart)
@@ -1033,16 +1033,16 @@ namespace GmsManager.Prepare2
             // state from the stored system data and symbol information.
             if (pruefung == ErneutUeberpruefEnum.Initialisierung)
             {
-                Position_im_Zeilenstring = deklaration.DeklarationsPosition.Item2 + deklaration.DeklarationsWort.Length;
+                CurrentColumn = deklaration.DeklarationsPosition.Item2 + deklaration.DeklarationsWort.Length;
                 PositionDescriptionStartEnde = new Tuple<int, int, int>(-1, -1, -1);
-                PositionSetDefinitionsStart = new Tuple<int, int>(-1, -1);
-                PositionSetDefinitionsEnde = new Tuple<int, int>(-1, -1);
+                StartPosition = new Tuple<int, int>(-1, -1);
+                EndPosition = new Tuple<int, int>(-1, -1);
                 PositionElementeDefinitionsStart = new Tuple<int, int>(-1, -1);
                 PositionElementeDefinitionsEnde = new Tuple<int, int>(-1, -1);
                 DescriptionZeileStartEnde = null;
                 zeileSystemNameAbs = deklaration.DeklarationsPosition.Item1;
 
-                string zeile = this.ZeileText(zeileSystemNameAbs);
+                string zeile = this.PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF(zeileSystemNameAbs);
                 string wort = deklaration.DeklarationsWort.ToUpper();
 
                 if (!Base.SymbolTypJeNameDict.ContainsKey(wort))
@@ -1053,7 +1053,7 @@ namespace GmsManager.Prepare2
                 symbolTyp = Base.SymbolTypJeNameDict[wort];
                 SystemName = wort;
                 PositionSystemName = new Tuple<int, int, int>(zeileSystemNameAbs, deklaration.DeklarationsPosition.Item2, deklaration.DeklarationsPosition.Item2 + deklaration.DeklarationsWort.Length);
-                textStart = Position_im_Zeilenstring + ZeilenAnalyzerBasis.FuehrendeLeerzeichen(zeile.Substring(Position_im_Zeilenstring));
+                textStart = CurrentColumn + FirstNonSpaceIndex(zeile.Substring(CurrentColumn));
 
                 // A '.' right after the declaration word means the word is used inside a
                 // definition, not as a declaration.
@@ -1062,7 +1062,7 @@ namespace GmsManager.Prepare2
                     return AnalyseResultat.SystemWordInDefinition;
                 }
 
-                Aktuellezeile = deklaration.DeklarationsPosition.Item1;
+                CurrentLine = deklaration.DeklarationsPosition.Item1;
                 return AnalyseResultat.BisherKeinFehler;
             }
 
@@ -1073,8 +1073,8 @@ namespace GmsManager.Prepare2
 
             // A re-check of the system name, or one with no symbol information, starts right after
             // the system name.
-            Aktuellezeile = systemZeile + (pruefung == ErneutUeberpruefEnum.SystemName || information == null ? 0 : information.ZeileDeklarationsSymbolRel);
-            Position_im_Zeilenstring = information == null ? systemDaten.PositionSystemName.Item3 : information.PositionDeklarationsSymbol.Item2;
+            CurrentLine = systemZeile + (pruefung == ErneutUeberpruefEnum.SystemName || information == null ? 0 : information.ZeileDeklarationsSymbolRel);
+            CurrentColumn = information == null ? systemDaten.PositionSystemName.Item3 : information.PositionDeklarationsSymbol.Item2;
             symbolTyp = systemDaten.symbolTyp;
             SystemName = systemDaten.SystemName;
             PositionSystemName = systemDaten.PositionSystemName;
@@ -1082,16 +1082,16 @@ namespace GmsManager.Prepare2
 
             if (pruefung == ErneutUeberpruefEnum.SystemName || information == null)
             {
-                Aktuellezeile = systemZeile;
-                Position_im_Zeilenstring = systemDaten.PositionSystemName.Item3;
+                CurrentLine = systemZeile;
+                CurrentColumn = systemDaten.PositionSystemName.Item3;
             }
             else
             {
                 deklarationsSymbolName = information.DeklarationsSymbolName;
                 PositionDeklarationsSymbol = information.PositionDeklarationsSymbol;
                 zeileDeklarationsSymbol = information.ZeileDeklarationsSymbolRel + zeileSystemNameAbs;
-                PositionSetDefinitionsStart = information.PositionSetDefinitionsStart;
-                PositionSetDefinitionsEnde = information.PositionSetDefinitionsEnde;
+                StartPosition = information.StartPosition;
+                EndPosition = information.EndPosition;
                 DescriptionZeileStartEnde = information.PositionElementDescriptionZeileStartEnde;
                 PositionElementeDefinitionsStart = information.PositionElementeDefinitionsStart;
                 PositionElementeDefinitionsEnde = information.PositionElementeDefinitionsEnde;
@@ -1103,8 +1103,8 @@ namespace GmsManager.Prepare2
             if (pruefung == ErneutUeberpruefEnum.Description || pruefung == ErneutUeberpruefEnum.SetDefinitionStart)
             {
                 pruefung = ErneutUeberpruefEnum.DeklarationsSymbol;
-                Aktuellezeile = systemZeile + PositionDeklarationsSymbol.Item1;
-                Position_im_Zeilenstring = PositionDeklarationsSymbol.Item2;
+                CurrentLine = systemZeile + PositionDeklarationsSymbol.Item1;
+                CurrentColumn = PositionDeklarationsSymbol.Item2;
             }
 
             return AnalyseResultat.BisherKeinFehler;
@@ -1137,8 +1137,8 @@ namespace GmsManager.Prepare2
                 return;
             }
 
-            PositionSetDefinitionsStart = information.PositionSetDefinitionsStart;
-            PositionSetDefinitionsEnde = information.PositionSetDefinitionsEnde;
+            StartPosition = information.StartPosition;
+            EndPosition = information.EndPosition;
         }
 
         private void DeklarationsDatenSchreiben(ErneutUeberpruefEnum pruefung, ErneutUeberpruefEnum uebernahme, DeklarationsInformationenStruct information, int zeile, ref DeklarationsSystemNameUndDeklarationenStruct systemDaten, char trennzeichen, AnalyseResultat analyseErgebnis)
@@ -1181,21 +1181,21 @@ namespace GmsManager.Prepare2
             bool zeileGewechselt;
             NaechsteZeileMitInhalt(out zeileGewechselt, ref trennzeichen, true, out zeile);
 
-            if (Aktuellezeile == Set.Count)
+            if (CurrentLine == HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count)
             {
                 fertig = true;
                 return;
             }
 
-            LeerzeichenUeberspringen(zeile, ref Position_im_Zeilenstring);
+            LeerzeichenUeberspringen(zeile, ref CurrentColumn);
 
-            if (Position_im_Zeilenstring >= zeile.Length)
+            if (CurrentColumn >= zeile.Length)
             {
                 trennzeichen = '\n';
             }
             else
             {
-                trennzeichen = zeile[Position_im_Zeilenstring];
+                trennzeichen = zeile[CurrentColumn];
             }
         }
 
@@ -1208,30 +1208,30 @@ namespace GmsManager.Prepare2
                 return;
             }
 
-            if (Aktuellezeile >= Set.Count)
+            if (CurrentLine >= HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count)
             {
-                // Past the end of the text the current line is set to Set.Count + symbol line + 1,
-                // so the relative end row works out to Set.Count + 1, which lies beyond every real
+                // Past the end of the text the current line is set to HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count + symbol line + 1,
+                // so the relative end row works out to HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count + 1, which lies beyond every real
                 // line.
-                Aktuellezeile = Set.Count + zeileDeklarationsSymbol + 1;
+                CurrentLine = HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count + zeileDeklarationsSymbol + 1;
             }
 
             // Positions are stored relative to the symbol line. A '/' separator pulls the end back
             // one column so that it lands on the slash, not after it.
-            Tuple<int, int> deklarationsEnde = new Tuple<int, int>(Aktuellezeile - zeileDeklarationsSymbol, Position_im_Zeilenstring - (trennzeichen == '/' ? 1 : 0));
+            Tuple<int, int> deklarationsEnde = new Tuple<int, int>(CurrentLine - zeileDeklarationsSymbol, CurrentColumn - (trennzeichen == '/' ? 1 : 0));
 
             // On the symbol line a description that ends after the current position moves the
             // position to the description start, so the end column recorded for the declaration is
             // not reset to before the description.
-            if (deklarationsEnde.Item1 == 0 && PositionDescriptionStartEnde.Item2 > Position_im_Zeilenstring)
+            if (deklarationsEnde.Item1 == 0 && PositionDescriptionStartEnde.Item2 > CurrentColumn)
             {
-                Position_im_Zeilenstring = PositionDescriptionStartEnde.Item2;
+                CurrentColumn = PositionDescriptionStartEnde.Item2;
             }
 
             // After a symbol has been added these fields are null. A symbol with an element start
             // then closes its element range at the declaration end, and one without it gets -1
             // values.
-            if ((object)PositionElementeDefinitionsEnde == null || (object)PositionSetDefinitionsStart == null)
+            if ((object)PositionElementeDefinitionsEnde == null || (object)StartPosition == null)
             {
                 if ((object)PositionElementeDefinitionsStart == null || PositionElementeDefinitionsStart.Item1 == -1)
                 {
@@ -1250,8 +1250,8 @@ namespace GmsManager.Prepare2
                 deklarationsSymbolName,
                 PositionDeklarationsSymbol,
                 PositionDescriptionStartEnde,
-                PositionSetDefinitionsStart,
-                PositionSetDefinitionsEnde,
+                StartPosition,
+                EndPosition,
                 PositionElementeDefinitionsStart,
                 PositionElementeDefinitionsEnde,
                 deklarationsEnde,
@@ -1273,27 +1273,27 @@ namespace GmsManager.Prepare2
 
         internal bool ElementeNeuAuswerten(AnalyseUebergabe uebergabe, DeklarationsInformationenStruct information, int ersteZeile, int letzteZeile)
         {
-            Set = uebergabe.Set;
+            HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC = uebergabe.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC;
             DateiInfo = uebergabe.DateiInfo;
             Optionen = uebergabe.HoleKonfiguration().Optionen;
             ElementDescription = uebergabe.ElementDescription;
-            IgnorierPositionen = uebergabe.IgnorierPositionen;
-            StringBereiche = uebergabe.StringBereiche;
+            FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI = uebergabe.FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI;
+            AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG = uebergabe.AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG;
             symbolTyp = information.DeklarationsSystemNameUndDeklarationen.symbolTyp;
             zeileSystemNameAbs = information.DeklarationsSystemNameUndDeklarationen.ZeileSystemNameAbs;
             deklarationsSymbolName = information.DeklarationsSymbolName;
             zeileDeklarationsSymbol = information.ZeileDeklarationsSymbolRel + zeileSystemNameAbs;
             DescriptionZeileStartEnde = information.PositionElementDescriptionZeileStartEnde;
-            Aktuellezeile = zeileDeklarationsSymbol + information.PositionElementeDefinitionsStart.Item1;
+            CurrentLine = zeileDeklarationsSymbol + information.PositionElementeDefinitionsStart.Item1;
             PositionElementeDefinitionsEnde = information.PositionElementeDefinitionsEnde;
-            Position_im_Zeilenstring = information.PositionElementeDefinitionsStart.Item2 + 1;
+            CurrentColumn = information.PositionElementeDefinitionsStart.Item2 + 1;
 
             // Re-evaluation starts at the first changed line if that lies after the element start.
             // That line is then read from column 0.
-            if (ersteZeile > Aktuellezeile)
+            if (ersteZeile > CurrentLine)
             {
-                Aktuellezeile = ersteZeile;
-                Position_im_Zeilenstring = 0;
+                CurrentLine = ersteZeile;
+                CurrentColumn = 0;
             }
 
             bool abgeschlossen = false;
@@ -1305,14 +1305,14 @@ namespace GmsManager.Prepare2
                 Tuple<int, int> altesEnde = new Tuple<int, int>(PositionElementeDefinitionsEnde.Item1, PositionElementeDefinitionsEnde.Item2);
                 bool beginntMitSchluesselwort = false;
 
-                while (Aktuellezeile <= letzteZeile && !abgeschlossen)
+                while (CurrentLine <= letzteZeile && !abgeschlossen)
                 {
-                    SucheSemikolonInZeile(Aktuellezeile, out beginntMitSchluesselwort);
+                    SucheSemikolonInZeile(CurrentLine, out beginntMitSchluesselwort);
                     if (fertig)
                     {
                         abgeschlossen = true;
                     }
-                    Aktuellezeile++;
+                    CurrentLine++;
                 }
 
                 // The stored end is updated only when the re-scan moved it. When the table ends at
@@ -1329,29 +1329,29 @@ namespace GmsManager.Prepare2
             }
             else
             {
-                while (Aktuellezeile <= letzteZeile && !abgeschlossen)
+                while (CurrentLine <= letzteZeile && !abgeschlossen)
                 {
-                    if (symbolTyp == SymbolTypen.BRATEZASet && Aktuellezeile - zeileDeklarationsSymbol < DescriptionZeileStartEnde.Count)
+                    if (symbolTyp == SymbolTypen.BRATEZASet && CurrentLine - zeileDeklarationsSymbol < DescriptionZeileStartEnde.Count)
                     {
                         // Description ranges of each re-scanned row are cleared first, so that
                         // stale ranges from the text before the edit do not survive.
-                        DescriptionZeileStartEnde[Aktuellezeile - zeileDeklarationsSymbol] = new List<Tuple<int, int>>();
+                        DescriptionZeileStartEnde[CurrentLine - zeileDeklarationsSymbol] = new List<Tuple<int, int>>();
                     }
 
-                    ElementZeileAuswerten(this.ZeileText(Aktuellezeile), ref abgeschlossen, ref trennzeichen);
-                    Position_im_Zeilenstring = 0;
+                    ElementZeileAuswerten(this.PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF(CurrentLine), ref abgeschlossen, ref trennzeichen);
+                    CurrentColumn = 0;
 
                     // When a set's element list closes on this line, description rows after the
                     // closing row are removed. For example, with the list closing on relative row
                     // 3 of 6 rows, rows 4 and 5 are dropped, leaving 4.
-                    if (symbolTyp == SymbolTypen.BRATEZASet && abgeschlossen && DescriptionZeileStartEnde.Count > Aktuellezeile - zeileDeklarationsSymbol)
+                    if (symbolTyp == SymbolTypen.BRATEZASet && abgeschlossen && DescriptionZeileStartEnde.Count > CurrentLine - zeileDeklarationsSymbol)
                     {
                         DescriptionZeileStartEnde.RemoveRange(
-                            Aktuellezeile - zeileDeklarationsSymbol + 1,
-                            DescriptionZeileStartEnde.Count - (Aktuellezeile - zeileDeklarationsSymbol) - 1);
+                            CurrentLine - zeileDeklarationsSymbol + 1,
+                            DescriptionZeileStartEnde.Count - (CurrentLine - zeileDeklarationsSymbol) - 1);
                     }
 
-                    Aktuellezeile++;
+                    CurrentLine++;
                 }
             }
 
@@ -1363,20 +1363,20 @@ namespace GmsManager.Prepare2
             information.PositionElementDescriptionZeileStartEnde = DescriptionZeileStartEnde;
 
             // Returns true only when scanning stopped exactly on letzteZeile.
-            return Aktuellezeile == letzteZeile;
+            return CurrentLine == letzteZeile;
         }
 
         internal AnalyseResultat DeklarationAnalysieren(ErneutUeberpruefEnum pruefung, AnalyseUebergabe uebergabe, int zeile, ref DeklarationsNummerZeilenZummerPosInZeileDeklarationswortLaengeStruct deklaration, ref int wortLaenge, List<DeklarationsSystemNameUndDeklarationenStruct> DeklarationsSystemNameUndDeklarationenListeIntern)
         {
             deklarationsWortGefunden = false;
             einstellungen = uebergabe.Einstellungen;
-            Set = uebergabe.Set;
+            HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC = uebergabe.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC;
             DateiInfo = uebergabe.DateiInfo;
             deklarationsListe = DeklarationsSystemNameUndDeklarationenListeIntern;
             Optionen = uebergabe.HoleKonfiguration().Optionen;
             ElementDescription = uebergabe.ElementDescription;
-            IgnorierPositionen = uebergabe.IgnorierPositionen;
-            StringBereiche = uebergabe.StringBereiche;
+            FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI = uebergabe.FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI;
+            AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG = uebergabe.AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG;
             kommentarPositionen = uebergabe.KommentarPositionen;
             PositionLetzteDeklaration = null;
 
@@ -1396,19 +1396,19 @@ namespace GmsManager.Prepare2
 
                 fertig = false;
 
-                if (Aktuellezeile < Set.Count)
+                if (CurrentLine < HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count)
                 {
                     while (!fertig)
                     {
                         try
                         {
-                            if (this.ZeileText(Aktuellezeile).Trim().Length > 0)
+                            if (this.PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF(CurrentLine).Trim().Length > 0)
                             {
                                 try
                                 {
                                     FortschrittSicherstellen(letzteZeile, letztePosition);
-                                    letzteZeile = Aktuellezeile;
-                                    letztePosition = Position_im_Zeilenstring;
+                                    letzteZeile = CurrentLine;
+                                    letztePosition = CurrentColumn;
 
                                     // PruefReihenfolge lists the steps that each kind of re-check
                                     // runs. The symbol search runs only when the list includes it.
@@ -1429,8 +1429,8 @@ namespace GmsManager.Prepare2
                                             PositionDescriptionStartEnde = new Tuple<int, int, int>(-1, -1, -1);
                                             PositionElementeDefinitionsStart = new Tuple<int, int>(-1, -1);
                                             PositionElementeDefinitionsEnde = new Tuple<int, int>(-1, -1);
-                                            PositionSetDefinitionsStart = new Tuple<int, int>(-1, -1);
-                                            PositionSetDefinitionsEnde = new Tuple<int, int>(-1, -1);
+                                            StartPosition = new Tuple<int, int>(-1, -1);
+                                            EndPosition = new Tuple<int, int>(-1, -1);
 
                                             if (deklarationsWortGefunden)
                                             {
@@ -1438,7 +1438,7 @@ namespace GmsManager.Prepare2
                                             }
                                             else
                                             {
-                                                PositionLetzteDeklaration = new Tuple<int, int>(Aktuellezeile - zeileSystemNameAbs, Position_im_Zeilenstring);
+                                                PositionLetzteDeklaration = new Tuple<int, int>(CurrentLine - zeileSystemNameAbs, CurrentColumn);
                                             }
                                         }
                                     }
@@ -1453,7 +1453,7 @@ namespace GmsManager.Prepare2
                                 {
                                     // The domain is looked for only while still on the symbol
                                     // line.
-                                    if (PruefReihenfolge[pruefung].Contains(ErneutUeberpruefEnum.SetDefinitionStart) && !fertig && Aktuellezeile == zeileDeklarationsSymbol)
+                                    if (PruefReihenfolge[pruefung].Contains(ErneutUeberpruefEnum.SetDefinitionStart) && !fertig && CurrentLine == zeileDeklarationsSymbol)
                                     {
                                         SetDefinitionSuchen(ref trennzeichen);
                                         if (fertig)
@@ -1520,10 +1520,10 @@ namespace GmsManager.Prepare2
                                 // the next line.
                                 if (trennzeichen == '(' || trennzeichen == '\n')
                                 {
-                                    if (Aktuellezeile <= Set.Count && !fertig)
+                                    if (CurrentLine <= HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count && !fertig)
                                     {
-                                        Aktuellezeile++;
-                                        Position_im_Zeilenstring = 0;
+                                        CurrentLine++;
+                                        CurrentColumn = 0;
                                     }
                                 }
 
@@ -1534,9 +1534,9 @@ namespace GmsManager.Prepare2
                             }
                             else
                             {
-                                Aktuellezeile++;
-                                Position_im_Zeilenstring = 0;
-                                if (Aktuellezeile >= Set.Count)
+                                CurrentLine++;
+                                CurrentColumn = 0;
+                                if (CurrentLine >= HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count)
                                 {
                                     fertig = true;
                                 }
@@ -1548,7 +1548,7 @@ namespace GmsManager.Prepare2
                             return AnalyseResultat.Error;
                         }
 
-                        if (Aktuellezeile >= Set.Count)
+                        if (CurrentLine >= HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count)
                         {
                             fertig = true;
                         }
