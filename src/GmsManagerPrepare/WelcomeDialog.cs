@@ -53,6 +53,49 @@ namespace GmsManagerPrepare
         Panel projectListBoxPanel;
         Panel bratezaSystemFolderPanel;
         TableLayout bratezaSystemFolderLayout;
+        Button cancelButton;
+
+        /// <summary>
+        /// Shows the current system folder, the recent project files (projectFile selected) and
+        /// the licence files; Result stays Cancel unless a choice is applied.
+        /// </summary>
+        internal WelcomeDialog(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form, string projectFile)
+        {
+            mainForm = form;
+            StartParameter = projectFile;
+            ConfigFile = projectFile;
+            Result = DialogResult.Cancel;
+            bratezaSystemFolder = GmsManager.Base.sysDir;
+            lastBratezaFolder = bratezaSystemFolder;
+            InitializeComponent();
+
+            okButton = new Button { Text = "OK" };
+            okButton.Click += new EventHandler<EventArgs>(OkButtonClick);
+            cancelButton = new Button { Text = "Cancel" };
+            cancelButton.Click += new EventHandler<EventArgs>(CancelButtonClick);
+            bottomButtonLayout.Add(okButton, 1, 0);
+            bottomButtonLayout.Add(cancelButton, 2, 0);
+            DefaultButton = okButton;
+            AbortButton = cancelButton;
+
+            if (bratezaSystemFolder != null)
+                bratezaSystemFolderLabel.SetText(bratezaSystemFolder);
+            List<string> projectFiles = new List<string>(GmsManager.BaseUni.SteuerungsDateiInformationen.LetzteProjektDateien ?? new List<string>());
+            projectListBox.SetItems(projectFiles);
+            if (projectFiles.Count > 0)
+            {
+                projectFilesLabel.SetText("Project files:");
+                projectListBox.ListBox.SelectIndex(projectFile != null && projectFiles.Contains(projectFile) ? projectFiles.IndexOf(projectFile) : 0);
+                projectListBox.ListBox.ActionButton.Enabled = true;
+            }
+            licenceListBox.SetItems(new List<string>());
+            List<string> licenceFiles = GmsManager.BaseUni.SteuerungsDateiInformationen.LicenceFiles ?? new List<string>();
+            // Added last to first, as each goes to the top, so the list keeps the stored order.
+            for (int index = licenceFiles.Count - 1; index >= 0; index--)
+                AddLicenceFile(licenceFiles[index]);
+            AddLicenceFileFromBratezaFolder();
+            SizeChanged += new EventHandler<EventArgs>(OnDialogSizeChanged);
+        }
 
         protected override void OnLoadComplete(EventArgs a)
         {

@@ -246,7 +246,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 
         #region SigleParseLine
 
-        private void GetSingleLineRange(int nbrFrom, int nbrTo, out int startLine, out int endLine, out int startColumn, out int endColumn)
+        private void CFHLHPIHHNMAIBLGLKKNDPNPALBCLKDFOGFD(int nbrFrom, int nbrTo, out int startLine, out int endLine, out int startColumn, out int endColumn)
         {
             // nbrFrom is clamped into the valid line range, so out-of-range input selects the
             // first or last line. This still throws if the line list is empty, because index 0 is
@@ -265,7 +265,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         internal virtual void SigleParseLine(int nbrFrom, int nbrTo, int iteration, int maxIterations, out int startLine, out int endLine, out int startColumn, out int endColumn, out bool addToStack)
         {
             addToStack = false;
-            GetSingleLineRange(nbrFrom, nbrTo, out startLine, out endLine, out startColumn, out endColumn);
+            CFHLHPIHHNMAIBLGLKKNDPNPALBCLKDFOGFD(nbrFrom, nbrTo, out startLine, out endLine, out startColumn, out endColumn);
         }
 
         internal void IOCIPIJHKKFOCPOPDCEGJCBHPJJFKHPMLDFM(int nbrFrom, int nbrTo, out int startLine, out int endLine, out int startColumn, out int endColumn, out bool addToStack)

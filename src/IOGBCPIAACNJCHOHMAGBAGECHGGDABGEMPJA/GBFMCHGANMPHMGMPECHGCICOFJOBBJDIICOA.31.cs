@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
@@ -44,6 +45,33 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         internal void LHDBBCOPBMNCPABPKALMOGCKHOKJFMFNGGJN(object sender, EventArgs e)
         {
             ICNKMHPMOJCPGIDENDIIDAHBNODMHFNANONM(true);
+        }
+
+        /// <summary>Scrolls the main view so that text line zeile (folds skipped) is its first shown line.</summary>
+        internal void EHJPGPBLFHDGDLBHACCENOFPFLKAIPMOLMJG(int zeile)
+        {
+            GGGNNDCGMMCCHMEHONCCDLJFMDDFAEFHGEFN(OEFBAHIACAIDODNFHHCOODENPIBAHPMCJALD(zeile));
+        }
+
+        /// <summary>
+        /// Puts the hits of a line in the order of their start columns after hits were split off or
+        /// merged in. The lengths and the extra information follow when they hold one entry per hit
+        /// (a single length stands for all hits).
+        /// </summary>
+        internal void BBCCEPGPKPCGHBKKCDLJJEMNADOAFPCINKGG(ref List<int> positionen, ref List<int> laengen, ref List<GmsManager.DeclDefEnum> info)
+        {
+            List<int> pos = positionen, len = laengen;
+            List<GmsManager.DeclDefEnum> inf = info;
+            int[] folge = Enumerable.Range(0, pos.Count).OrderBy(i => pos[i]).ToArray();
+            positionen = folge.Select(i => pos[i]).ToList();
+            if (len != null && len.Count == pos.Count)
+            {
+                laengen = folge.Select(i => len[i]).ToList();
+            }
+            if (inf != null && inf.Count == pos.Count)
+            {
+                info = folge.Select(i => inf[i]).ToList();
+            }
         }
 
         /// <summary>True when the caret line lies in a code folding of the main view.</summary>

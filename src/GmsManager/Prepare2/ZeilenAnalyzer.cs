@@ -850,7 +850,7 @@ namespace GmsManager.Prepare2
             {
                 CurrentLine = CurrentLine + 1;
                 CurrentColumn = 0;
-                if (!SucheUeberZeilen(HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC, FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI, AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG, ref CurrentLine, ref CurrentColumn, out gefunden, new HashSet<char> { klammerZu, ';', '/' }, ';'))
+                if (!FindNextCharInLines(HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC, FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI, AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG, ref CurrentLine, ref CurrentColumn, out gefunden, new HashSet<char> { klammerZu, ';', '/' }, ';'))
                 {
                     fertig = true;
                 }
@@ -1090,8 +1090,8 @@ namespace GmsManager.Prepare2
                 deklarationsSymbolName = information.DeklarationsSymbolName;
                 PositionDeklarationsSymbol = information.PositionDeklarationsSymbol;
                 zeileDeklarationsSymbol = information.ZeileDeklarationsSymbolRel + zeileSystemNameAbs;
-                StartPosition = information.StartPosition;
-                EndPosition = information.EndPosition;
+                StartPosition = information.PositionSetDefinitionsStart;
+                EndPosition = information.PositionSetDefinitionsEnde;
                 DescriptionZeileStartEnde = information.PositionElementDescriptionZeileStartEnde;
                 PositionElementeDefinitionsStart = information.PositionElementeDefinitionsStart;
                 PositionElementeDefinitionsEnde = information.PositionElementeDefinitionsEnde;
@@ -1137,8 +1137,8 @@ namespace GmsManager.Prepare2
                 return;
             }
 
-            StartPosition = information.StartPosition;
-            EndPosition = information.EndPosition;
+            StartPosition = information.PositionSetDefinitionsStart;
+            EndPosition = information.PositionSetDefinitionsEnde;
         }
 
         private void DeklarationsDatenSchreiben(ErneutUeberpruefEnum pruefung, ErneutUeberpruefEnum uebernahme, DeklarationsInformationenStruct information, int zeile, ref DeklarationsSystemNameUndDeklarationenStruct systemDaten, char trennzeichen, AnalyseResultat analyseErgebnis)
