@@ -323,7 +323,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 // The single-file check works only after Filter has named an existing file without
                 // a wildcard. A missing file raises Deleted once; fileMissing suppresses repeats
                 // until the file is back.
-                if (NotifyFilter.HasFlag(NotifyFilters.Attributes) && watchedFile != null && Deleted != null)
+                if ((NotifyFilter & (NotifyFilters.Attributes | NotifyFilters.Size | NotifyFilters.LastWrite | NotifyFilters.CreationTime)) != 0 && watchedFile != null && Deleted != null)
                 {
                     if (!File.Exists(watchedFile))
                     {
@@ -356,7 +356,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 // The last access time is stored but not compared. Reading a file can update its
                 // access time, and comparing it could raise Changed with nothing edited.
                 if (Changed != null
-                    && NotifyFilter.HasFlag(NotifyFilters.Attributes)
+                    && (NotifyFilter & (NotifyFilters.Attributes | NotifyFilters.Size | NotifyFilters.LastWrite | NotifyFilters.CreationTime)) != 0
                     && watchedFile != null
                     && File.Exists(watchedFile))
                 {

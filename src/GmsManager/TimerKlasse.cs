@@ -11,6 +11,11 @@ namespace GmsManager
         private int intervall;
         private Boolean disposed;
 
+        public TimerKlasse()
+        {
+            this.timer = new UITimer();
+            this.timer.Elapsed += new EventHandler<EventArgs>(Tick_Ausfuehren);
+        }
         ~TimerKlasse()
         {
             this.Dispose(true);

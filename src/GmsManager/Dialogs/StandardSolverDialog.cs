@@ -5,16 +5,16 @@ namespace GmsManager.Dialogs
     using System.Linq;
     using Eto.Forms;
     using GmsManager;
-    using GmsManager.Common;
+    using GdxFile = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD;
 
     internal partial class StandardSolverDialog : Dialog
     {
-        private MainForm mainForm;
+        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm;
         internal TableLayout MainLayout;
         private Button okButton, cancelButton;
         private System.Diagnostics.Process bratezaProcess;
         private SolverOptions solverOptions;
-        private SolverGrid solverGrid;
+        private SolverGrids.SolverSelectionGrid solverGrid;
         private Dictionary<string, int> uelIndex, solverIndex, modelTypeIndex;
         private ErrorType lastError;
         internal Dictionary<string, string> SelectedSolvers = new Dictionary<string, string>();
@@ -24,6 +24,7 @@ namespace GmsManager.Dialogs
         internal bool[][] SolverModelTypeMatrix;
         private string gdxFileName;
         private List<string> uelList = new List<string>();
+        private HashSet<string> solverSet, modelTypes, licensedSubSystems, freeSolvers;
         internal string[] Solvers;
         internal string[] ModelTypes;
 
@@ -357,7 +358,7 @@ namespace GmsManager.Dialogs
                     HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error loading solver information.", Severity.critical, true);
                     return;
                 }
-                solverGrid.Populate();
+                solverGrid.LoadData();
                 // The handler runs on the process's exit thread, so the redraw is marshalled to
                 // the UI thread.
                 ThreadingExtensions.SyncWithUI(mainForm, () => Invalidate());
