@@ -209,7 +209,7 @@ namespace GmsGdx
                 {
                     domains[i] = i;
                 }
-                page.DomainOrder = domains;
+                page.AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ = domains;
                 page.ShowSymbol(TupleReader.Read(this.Owner, this.Owner.GetGdxHandle(), filepath, Base.TupleEinlesenEndungGDX), symbol.Value, symbol.Key);
             }
             // Resets the markings to a single zero entry for the newly loaded file.
@@ -590,7 +590,7 @@ namespace GmsGdx
                     // panel.
                     if (this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.PCKFPBGMECDKJDJGBMHCJJHPPCEKKLBNBBJJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Controls.Contains<Control>(page.FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.OBBBBOHMNBNGFNAHOIANBFJBCIIONBMLKJDB))
                     {
-                        page.FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.SaveImage_Click(sender, e);
+                        page.FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.FFPHGOJOBAJOMJPFMADPJBGJFMBFCBILJENC(sender, e);
                     }
                 }
             }

@@ -6,22 +6,22 @@ using System.Linq;
 using GmsManager;
 
 #endregion
-namespace GmsManager
+namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
 {
   /// <summary>
   /// Collects the bracket and comma positions of a loop header, with lines stored relative to the
   /// enclosing block's start line.
   /// </summary>
-  internal class TalroDor : PrepareParam
+  internal class NBGLPHFACDLMJDFLCGHPHGJHMHLMKLEAAHFK : CPDDPGJMKNNNJNPJPLDFCLBFMJJMLOENODMC
   { LoopInformationenStruct _loopInformationenStruct;private Tuple<int, int> _returnParamList;
     private Tuple<int, int> _putDeclarationBegin;
     private Tuple<int, int> _loopConditionVariables;
     private char _os;
     
 
-    internal LoopInformationenStruct LoopInformationen
+    internal LoopInformationenStruct DJKKHFIMBADAHPCMPMBDICHNMBKFIFIJONJL()
     {
-      get { return _loopInformationenStruct; }
+      return _loopInformationenStruct;
     }
 
     private void     ShiftTuple(ref Tuple<int, int> tuple)
@@ -35,10 +35,10 @@ namespace GmsManager
     /// </summary>
     private bool     Find_Closing_Sign(int cursorLine, ref int cursorPos, char openingSign, char closingSign, ref int openingSignCounter)
     {
-      if (cursorLine >= _curDocText.Count)
+      if (cursorLine >= HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count)
         return true;
 
-      List<int> codePositions = _codePositions[cursorLine];
+      List<int> codePositions = FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI[cursorLine];
       if (codePositions.Count == 0)
         return false;
 
@@ -47,7 +47,7 @@ namespace GmsManager
         int charPos = codePositions[index];
         if (charPos >= cursorPos)
         {
-          char c = _curDocText[cursorLine][charPos];
+          char c = HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[cursorLine][charPos];
           if (c == openingSign)
           {
             openingSignCounter++;
@@ -74,42 +74,41 @@ namespace GmsManager
       // Unset positions default to the document's line count and column 0. These defaults are not
       // made block-relative.
       if (_loopConditionVariables == null)
-        _loopConditionVariables = new Tuple<int, int>(_curDocText.Count, 0);
+        _loopConditionVariables = new Tuple<int, int>(HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count, 0);
       if (_putDeclarationBegin == null)
-        _putDeclarationBegin = new Tuple<int, int>(_curDocText.Count, 0);
-      if (_paramListBegin == null) _paramListBegin = new Tuple<int, int>(_curDocText.Count, 0);
-      if (_paramListEnd == null) _paramListEnd = new Tuple<int, int>(_curDocText.Count, 0);
-      if (_loopVariables == null) _loopVariables = new string[0];
+        _putDeclarationBegin = new Tuple<int, int>(HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count, 0);
+      if (StartPosition == null) StartPosition = new Tuple<int, int>(HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count, 0);
+      if (EndPosition == null) EndPosition = new Tuple<int, int>(HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count, 0);
+      if (SetElements == null) SetElements = new string[0];
 
-      _loopInformationenStruct = new LoopInformationenStruct(_returnParamList, _putDeclarationBegin, _paramListBegin, _paramListEnd, _loopConditionVariables, _os, _loopVariables);
+      _loopInformationenStruct = new LoopInformationenStruct(_returnParamList, _putDeclarationBegin, StartPosition, EndPosition, _loopConditionVariables, _os, SetElements);
       return _loopInformationenStruct;
     }
 
-    internal LoopInformationenStruct       FindDeclarationBegin(Interpreter.DocCursor doccursor, int cursorLine, int cursorPos)
+    internal LoopInformationenStruct       CCPIECIMCDJLJDCBEFIIDOLHMJFOAPCCJEJJ(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA doccursor, int cursorLine, int cursorPos)
     {
-        _curDocText = doccursor.DocText;
-        _settings = doccursor.Settings;
-        _codePositions = doccursor.CodePositions;
-        _stringRanges = doccursor.StringRanges;
-        _docId = doccursor.GetInfo().DocId;
-        _cursorLine = cursorLine;
-        _cursorPos = cursorPos;
-        _returnParamList = GetBlockOffset();
-        // Reassigned so the search starts at the caller's position whatever GetBlockOffset left in
-        // the field.
-        _cursorPos = cursorPos;
+        HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC = doccursor.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC;
+        DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO = doccursor.OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF().DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO;
+        FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI = doccursor.FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI;
+        AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG = doccursor.AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG;
+        NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO = doccursor.NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO;
+        CurrentLine = cursorLine;
+        CurrentColumn = cursorPos;
+        // The loop keyword's position is the block offset that all stored lines are relative to.
+        _returnParamList = GetCurrentPosition();
+        CurrentColumn = cursorPos;
 
         HashSet<char> openingSigns = new HashSet<char>();
         openingSigns.Add('(');
         openingSigns.Add('[');
         openingSigns.Add('{');
 
-        if (!SearchTill(_curDocText, _codePositions, _stringRanges, ref _cursorLine, ref _cursorPos, out this._os, openingSigns, '\n'))
+        if (!FindNextCharInLines(HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC, FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI, AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG, ref CurrentLine, ref CurrentColumn, out this._os, openingSigns, '\n'))
           return CreateLoopInformation();
 
-        char closingSign = SignTables.ClosingSigns[_os];
-        _paramListBegin = new Tuple<int, int>(_cursorLine - _returnParamList.Item1, _cursorPos);
-        _cursorPos++;
+        char closingSign = GmsManager.BaseStatic.LibFunctions.KlammerPaare[_os];
+        StartPosition = new Tuple<int, int>(CurrentLine - _returnParamList.Item1, CurrentColumn);
+        CurrentColumn++;
 
         HashSet<char> pars = new HashSet<char>();
         pars.Add('(');
@@ -118,20 +117,20 @@ namespace GmsManager
         pars.Add(',');
 
         char innerSign;
-        if (!SearchTill(_curDocText, _codePositions, _stringRanges, ref _cursorLine, ref _cursorPos, out innerSign, pars, '\n'))
+        if (!FindNextCharInLines(HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC, FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI, AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG, ref CurrentLine, ref CurrentColumn, out innerSign, pars, '\n'))
           return CreateLoopInformation();
 
         // With no inner bracket, the list end and the declaration start are both the comma.
         if (innerSign == ',')
         {
-          _paramListEnd = new Tuple<int, int>(_cursorLine - _returnParamList.Item1, _cursorPos);
-          _putDeclarationBegin = new Tuple<int, int>(_cursorLine - _returnParamList.Item1, _cursorPos);
+          EndPosition = new Tuple<int, int>(CurrentLine - _returnParamList.Item1, CurrentColumn);
+          _putDeclarationBegin = new Tuple<int, int>(CurrentLine - _returnParamList.Item1, CurrentColumn);
         }
         else
         {
-          char innerClosingSign = SignTables.ClosingSigns[innerSign];
-          _paramListBegin = new Tuple<int, int>(_cursorLine - _returnParamList.Item1, _cursorPos);
-          _cursorPos++;
+          char innerClosingSign = GmsManager.BaseStatic.LibFunctions.KlammerPaare[innerSign];
+          StartPosition = new Tuple<int, int>(CurrentLine - _returnParamList.Item1, CurrentColumn);
+          CurrentColumn++;
 
           int os1 = 0;
           // Same-type brackets nest. The loop ends on the matching close with the cursor left on
@@ -143,7 +142,7 @@ namespace GmsManager
             innerSigns.Add(innerClosingSign);
 
             char foundSign;
-            if (!SearchTill(_curDocText, _codePositions, _stringRanges, ref _cursorLine, ref _cursorPos, out foundSign, innerSigns, '\n'))
+            if (!FindNextCharInLines(HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC, FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI, AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG, ref CurrentLine, ref CurrentColumn, out foundSign, innerSigns, '\n'))
               return CreateLoopInformation();
 
             if (foundSign == innerSign)
@@ -152,23 +151,23 @@ namespace GmsManager
               os1--;
 
             if (os1 >= 0)
-              _cursorPos++;
+              CurrentColumn++;
           }
-          _paramListEnd = new Tuple<int, int>(_cursorLine - _returnParamList.Item1, _cursorPos);
+          EndPosition = new Tuple<int, int>(CurrentLine - _returnParamList.Item1, CurrentColumn);
 
           HashSet<char> comma = new HashSet<char>();
           comma.Add(',');
 
           char foundComma;
-          if (!SearchTill(_curDocText, _codePositions, _stringRanges, ref _cursorLine, ref _cursorPos, out foundComma, comma, '\n'))
+          if (!FindNextCharInLines(HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC, FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI, AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG, ref CurrentLine, ref CurrentColumn, out foundComma, comma, '\n'))
             return CreateLoopInformation();
 
-          _putDeclarationBegin = new Tuple<int, int>(_cursorLine - _returnParamList.Item1, _cursorPos);
+          _putDeclarationBegin = new Tuple<int, int>(CurrentLine - _returnParamList.Item1, CurrentColumn);
         }
 
       try
       {
-        CheckParamList(_returnParamList.Item1, _paramListBegin, _paramListEnd);
+        ReadSetElements(_returnParamList.Item1, StartPosition, EndPosition);
       }
       catch (Exception error)
       {
@@ -176,20 +175,20 @@ namespace GmsManager
         HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdv(error, "Error 4001", doccursor, Severity.Normal, false);
         return null;
       }
-      _cursorPos++;
+      CurrentColumn++;
 
       try
       {
         int openingSignCounter = 1;
-        while (!Find_Closing_Sign(_cursorLine, ref _cursorPos, _os, closingSign, ref openingSignCounter))
+        while (!Find_Closing_Sign(CurrentLine, ref CurrentColumn, _os, closingSign, ref openingSignCounter))
         {
-          _cursorLine++;
+          CurrentLine++;
         }
         // Running off the end yields line Count+1 after the offset is subtracted: with Count 50
         // and offset 10, the stored line is 51.
-        if (_cursorLine == _curDocText.Count)
-          _cursorLine += _returnParamList.Item1 + 1;
-        _loopConditionVariables = new Tuple<int, int>(_cursorLine - _returnParamList.Item1, _cursorPos);
+        if (CurrentLine == HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count)
+          CurrentLine += _returnParamList.Item1 + 1;
+        _loopConditionVariables = new Tuple<int, int>(CurrentLine - _returnParamList.Item1, CurrentColumn);
       }
       catch (Exception error)
       {

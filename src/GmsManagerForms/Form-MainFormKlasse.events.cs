@@ -71,8 +71,8 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 
                 var Files = b.FolderFileOderText;
 
-                // The second argument is passed as true; it lets AddFilesToProject ask about highlighting.
-                KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.AddFilesToProject(Files, true);
+                // The second argument is passed as true; it lets PPBFKKNN… ask about highlighting.
+                KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PPBFKKNNKPFMCHLHEKNPGJCBMLFBBHPLMDNP(Files, true);
                 MDEAAFLEMEOOFBGJNGCHLKBPNAMJHEABGIDO();
 
                 // The flag is cleared only after a successful drop, so after a failure further

@@ -110,7 +110,7 @@ internal void LBCAEDHOMBKOCDNEGHKKJMPODNOFIOLPEBBC(ref string projectFile)
       }
       foreach (string andSubDateiName in skippedFiles)
       {
-        this.OEBLEBGNAGNPJKDBFALGELFAAKAIEPGPMNIJ(andSubDateiName, (string) null, Colors.White, (string) null, false, fileIndex == stringSet.Count - 1, false, false, this.LABGIEFBEACCJPNBPJAOHGAKGNHNIGBBLEFH, false);
+        this.OEBLEBGNAGNPJKDBFALGELFAAKAIEPGPMNIJ(andSubDateiName, (string) null, Colors.White, (GmsManager.CommentsStruct) null, false, fileIndex == stringSet.Count - 1, false, false, this.LABGIEFBEACCJPNBPJAOHGAKGNHNIGBBLEFH, false);
       }
       if (subFiles.Count == 0)
       {

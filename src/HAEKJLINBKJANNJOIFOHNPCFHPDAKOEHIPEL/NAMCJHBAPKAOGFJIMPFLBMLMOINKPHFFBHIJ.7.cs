@@ -11,7 +11,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         /// Decides per file whether to open it with highlighting (Yes), without it (No), or stop
         /// asking (AllYes/AllNo), and returns the last decision made.
         /// </summary>
-        internal GmsManager.YesNoAllCancel AddFilesToProject(string[] fileNames, bool askForHighlighting)
+        internal GmsManager.YesNoAllCancel PPBFKKNNKPFMCHLHEKNPGJCBMLFBBHPLMDNP(string[] fileNames, bool askForHighlighting)
         {
             GmsManager.YesNoAllCancel result = GmsManager.YesNoAllCancel.Cancel;
             int count = fileNames.Length;
@@ -147,7 +147,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 
                 if (dialogResult == DialogResult.OK)
                 {
-                    AddFilesToProject(openFileToAddToProject.FileNames.ToArray(), true);
+                    PPBFKKNNKPFMCHLHEKNPGJCBMLFBBHPLMDNP(openFileToAddToProject.FileNames.ToArray(), true);
                 }
             }
             catch (Exception ex)

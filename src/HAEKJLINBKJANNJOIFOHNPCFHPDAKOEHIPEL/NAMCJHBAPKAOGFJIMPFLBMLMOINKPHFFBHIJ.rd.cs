@@ -1,10 +1,8 @@
-using GmsGdx;
-
 namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
     internal partial class NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ
     {
         // The GDX side of the workspace: the open GDX files, their tab strip and the tool tabs.
-        internal GdxFileManager IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP;
+        internal ZALTARIA.DAPJFMNGIEOBGAPENPIBNJMMCEFEIMKKAPGF IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP;
     }
 }

@@ -44,6 +44,13 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
             GICEGJBNAOCCBIINEGPMMPFEACLPGGOPKKLM();
         }
 
+        /// <summary> For a newly shown symbol: no row marked and no search hit left from the last one. </summary>
+        internal void BDNJCOPPFMFONJGCEEMLDMNOOJGEIDMJMEAM()
+        {
+            AAKECLFCCKOKEKEOANBBBDIHCKMEKJKLPLEM = null;
+            KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = null;
+        }
+
         /// <summary> After a font or width change: the row height from the font, then the layout refit. </summary>
         internal void NHKMFBPMKMGOJJDFAKFCKJMIKLLFMCEOJEEN()
         {

@@ -102,6 +102,19 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
             }
         }
 
+        /// <summary> Redraws the list at the row it stands on. </summary>
+        internal void MOKNIBCFDHJOBEHOLPIOBBIEHFELOJDBPOOC()
+        {
+            RefreshGrid(currentRow);
+        }
+
+        /// <summary> Gives the list a new height; the scroll bar follows it. </summary>
+        internal void KCGPEJJNFEPLPDNGPIPCBGEODCMNAODKKKPL(int height)
+        {
+            hostPanel.Height = height;
+            UpdateScrollBar();
+        }
+
         internal void UpdateScrollBar()
         {
             if (FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.AEAGJBEDLIBMNLJOCAJHIDCFLAHMIBGJIOBM() == null)

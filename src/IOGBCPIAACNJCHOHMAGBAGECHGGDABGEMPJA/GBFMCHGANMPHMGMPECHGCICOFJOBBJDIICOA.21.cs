@@ -43,7 +43,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         /// Reads the contents of a text file, retrying in case of a potential IOException.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool ReadAllLines(object FileName, out string[] Lines) {
+        internal static bool PIDHKMFFLPDGOHDIMOBHONFNPEJDNGMHLBEF(object FileName, out string[] Lines) {
             bool Success = false;
             Lines = new string[0];
             // Counter
@@ -72,11 +72,11 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         /// Reads the contents of a text file, retrying in case of a potential IOException.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool ReadAllLines(object FileName, out ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF Lines) {
+        internal static bool PIDHKMFFLPDGOHDIMOBHONFNPEJDNGMHLBEF(object FileName, out ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF Lines) {
             string[] ReadLines;
-            bool result = ReadAllLines(FileName, out ReadLines);
-            // A failed read yields an instance built without a line list, not null.
-            Lines = result ? (new ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF(false, ReadLines.ToList())) : (new ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF(false));
+            bool result = PIDHKMFFLPDGOHDIMOBHONFNPEJDNGMHLBEF((string)FileName, out ReadLines);
+            // A failed read yields an empty line store, not null.
+            Lines = result ? (new ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF(false, ReadLines.ToList())) : (new ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF(false, new List<string>()));
             return(result);
         }// end ReadAllLines
         

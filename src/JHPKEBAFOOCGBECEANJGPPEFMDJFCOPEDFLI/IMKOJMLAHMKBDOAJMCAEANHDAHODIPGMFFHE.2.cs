@@ -1,6 +1,4 @@
-using GMSManager.Arrays;
 using GmsManager;
-using GmsManager.Data;
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
@@ -14,7 +12,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 	internal partial class IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void SaveFileAndDequeue(NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG file)
+		internal void IGAKDBJKCJBKOKCCNEAAEACBNOPBNIHHNBMM(NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG file)
 		{
 			List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse> lstFileFehlerStartEndeZeileNummerKlasse = default(List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse>);
 

@@ -79,6 +79,37 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
             AlleZeilen = AlleZeilen_;
         }
 
+        /// <summary>
+        /// A store over the file datei: with ausDatei only the start offset of every line is kept
+        /// (the last entry closes the last line) and a line is read from the file when asked for;
+        /// otherwise the file's lines are held in memory.
+        /// </summary>
+        internal ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF(bool ausDatei, string datei) {
+            DFFDAMHFGJLHEJPBOEJNKCAGHFJAJMKJPPEP = ausDatei;
+            Dateipfad = datei;
+            if (!ausDatei) { AlleZeilen = sio::File.ReadAllLines(datei, gms.TextFileFormatEncoding).ToList(); return; }
+            var positionen = new List<int> { 0 };
+            int positionIndex = 0;
+            var puffer = new System.Text.StringBuilder();
+            using (var sr = new sio::StreamReader(datei, gms.TextFileFormatEncoding)) {
+                char[] block = new char[65536];
+                int gelesen;
+                while ((gelesen = sr.Read(block, 0, block.Length)) > 0) {
+                    puffer.Append(block, 0, gelesen);
+                    ZeilenpositionenErmitteln(ref puffer, ref positionen, ref positionIndex);
+                }
+            }
+            // The breaks left in the last few characters close their lines; a last line without
+            // a break ends at the end of the file.
+            string rest = puffer.ToString();
+            int start = 0;
+            for (int i = 0; i < rest.Length; i++) {
+                if (rest[i] == '\n') { positionen.Add(positionen[positionIndex++] + i + 1 - start); start = i + 1; }
+            }
+            if (start < rest.Length) { positionen.Add(positionen[positionIndex] + rest.Length - start); }
+            Zeilenpositionen = positionen.ToArray();
+        }
+
         void ZeilenpositionenErmitteln(ref System.Text.StringBuilder puffer, ref List<int> positionen, ref int positionIndex) {
             string Zeilentext = puffer.ToString();
             int Suchposition = 0;

@@ -1,17 +1,17 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using GmsManager.Analyse;
-using GmsManager.Schluesselwoerter;
-using GmsManager.Zeichen;
-using GmsManagerHelper;
+using GmsManager;
+using Einstellungen = GmsManager.SteuerungsDateiInformationenStruct;
+using AnalyseUebergabe = IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA;
+using AnalyseDatei = IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA;
 
-namespace GmsManager.Prepare2
+namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
 {
     /// <summary>
     /// Analysiert eine Deklaration (Systemname, Deklarationssymbole, Set-Definitionen, Elemente und Beschreibungen).
     /// </summary>
-    internal class ZeilenAnalyzer : FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.CPDDPGJMKNNNJNPJPLDFCLBFMJJMLOENODMC
+    internal partial class MDFCJMNANMJBBJPMEONLDGKOBHKFAADFAAOL : CPDDPGJMKNNNJNPJPLDFCLBFMJJMLOENODMC
     {
         private Einstellungen einstellungen;
         private SymbolTypen symbolTyp;
@@ -1271,12 +1271,9 @@ namespace GmsManager.Prepare2
             }
         }
 
-        internal bool ElementeNeuAuswerten(AnalyseUebergabe uebergabe, DeklarationsInformationenStruct information, int ersteZeile, int letzteZeile)
+        internal bool ELDFGFHCNLPPNFDKCJLJHPPAEOMLLPGHELOO(AnalyseUebergabe uebergabe, DeklarationsInformationenStruct information, int ersteZeile, int letzteZeile)
         {
             HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC = uebergabe.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC;
-            DateiInfo = uebergabe.DateiInfo;
-            Optionen = uebergabe.HoleKonfiguration().Optionen;
-            ElementDescription = uebergabe.ElementDescription;
             FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI = uebergabe.FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI;
             AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG = uebergabe.AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG;
             symbolTyp = information.DeklarationsSystemNameUndDeklarationen.symbolTyp;
@@ -1366,18 +1363,15 @@ namespace GmsManager.Prepare2
             return CurrentLine == letzteZeile;
         }
 
-        internal AnalyseResultat DeklarationAnalysieren(ErneutUeberpruefEnum pruefung, AnalyseUebergabe uebergabe, int zeile, ref DeklarationsNummerZeilenZummerPosInZeileDeklarationswortLaengeStruct deklaration, ref int wortLaenge, List<DeklarationsSystemNameUndDeklarationenStruct> DeklarationsSystemNameUndDeklarationenListeIntern)
+        internal AnalyseResultat KHNNMNAJLMGCLJLKBMMPJNGNBEAKOBGDJAAD(ErneutUeberpruefEnum pruefung, AnalyseUebergabe uebergabe, int zeile, ref DeklarationsNummerZeilenZummerPosInZeileDeklarationswortLaengeStruct deklaration, ref int wortLaenge, List<DeklarationsSystemNameUndDeklarationenStruct> DeklarationsSystemNameUndDeklarationenListeIntern)
         {
             deklarationsWortGefunden = false;
-            einstellungen = uebergabe.Einstellungen;
+            einstellungen = BaseUni.SteuerungsDateiInformationen;
             HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC = uebergabe.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC;
-            DateiInfo = uebergabe.DateiInfo;
             deklarationsListe = DeklarationsSystemNameUndDeklarationenListeIntern;
-            Optionen = uebergabe.HoleKonfiguration().Optionen;
-            ElementDescription = uebergabe.ElementDescription;
             FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI = uebergabe.FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI;
             AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG = uebergabe.AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG;
-            kommentarPositionen = uebergabe.KommentarPositionen;
+            kommentarPositionen = uebergabe.BJOMEHJPKNCLGDHLPHDPFEGPDGIIHCGJNHON;
             PositionLetzteDeklaration = null;
 
             bool symbolGueltig = true;

@@ -1,0 +1,11 @@
+namespace ZALTARIA
+{
+    /// <summary>
+    /// The GDX side of the workspace under the name its callers use (the file controller's field,
+    /// the search, the grid and the chart table hold it under this type): the open GDX files,
+    /// their tab strip and the tool tabs. Its body stands in src/GmsGdx/GdxFileManager.cs.
+    /// </summary>
+    internal class DAPJFMNGIEOBGAPENPIBNJMMCEFEIMKKAPGF : GmsGdx.GdxFileManager
+    {
+    }
+}
