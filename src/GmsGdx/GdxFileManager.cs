@@ -379,7 +379,7 @@ namespace GmsGdx
             {
                 this.NBAMENFABKDDANBBHGEFKJFOGAGGEEOFMPMJ(this.Owner.JLHNKAHJOCOFLCOLDMGKEJIANKODDMNEDOLG, null);
             }
-            this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.TabBar.SelectTab(this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.SearchTab);
+            this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.IGEKBKNBANNEKDAGEBDCJLDPLDBKFNBEBHAM.ADCDGPBFCGHLANBLEJJAHJNGLHLNJINJMNNL(this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.BANLDAFODGMGHGBKBCEKCDKFDOHECFFFJLJE);
             this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.SearchBox.Focus();
         }
 
@@ -396,7 +396,7 @@ namespace GmsGdx
                 bool show = false;
                 if (item == this.Owner.JLHNKAHJOCOFLCOLDMGKEJIANKODDMNEDOLG)
                 {
-                    tab = this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.SearchTab;
+                    tab = this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.BANLDAFODGMGHGBKBCEKCDKFDOHECFFFJLJE;
                     // Each item flips its own saved flag. The new value decides below whether the
                     // tab is added or removed.
                     show = !BaseUni.SteuerungsDateiInformationen.ShowSearchGDXTrue;
@@ -404,37 +404,37 @@ namespace GmsGdx
                 }
                 else if (item == this.Owner.JIHOOMKKAOEEIPFFJLDJACDEDBMNPEPIPHFG)
                 {
-                    tab = this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.Formatting.Tab;
+                    tab = this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.FLHBIFDPNAOOEAFJPJAFJIMDIPNKGNACBNLE;
                     show = !BaseUni.SteuerungsDateiInformationen.ShowFormattingGDXTrue;
                     BaseUni.SteuerungsDateiInformationen.ShowFormattingGDXTrue = show;
                 }
                 else if (item == this.Owner.NMGIANGBINPBDINAOHILBJFEBLICBGIJIFJH)
                 {
-                    tab = this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.Statistics.StatisticsTab;
+                    tab = this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.HDEPKGDIMIBFLGFBPOJECLPLLLHMGLLPJJNO;
                     show = !BaseUni.SteuerungsDateiInformationen.ShowStatisticsGDXTrue;
                     BaseUni.SteuerungsDateiInformationen.ShowStatisticsGDXTrue = show;
                 }
                 else if (item == this.Owner.JPGJCIMJCEGDGEPFHJOLGBCPBMMGJGAFNHCO)
                 {
-                    tab = this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.Sorting.Tab;
+                    tab = this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.IMEBKOADNMPMCMCAMMONOADOIPKLCFHAJLLC;
                     show = !BaseUni.SteuerungsDateiInformationen.ShowSortGDXTrue;
                     BaseUni.SteuerungsDateiInformationen.ShowSortGDXTrue = show;
                 }
                 else if (item == this.Owner.HACBLFMOELKLBGFBJDPMDDFFLLLLLDJKDLHJ)
                 {
-                    tab = this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.ShowHide.Tab;
+                    tab = this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.KDJGEFIPCIIILNMAAFFEEMCCGLBGJDAEKIFH;
                     show = !BaseUni.SteuerungsDateiInformationen.ShowShowHideGDXTrue;
                     BaseUni.SteuerungsDateiInformationen.ShowShowHideGDXTrue = show;
                 }
                 else if (item == this.Owner.KPGGMLBGOJAPALMHOGGHFMEKGFMOIJOCDPLE)
                 {
-                    tab = this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.CopyPaste.Tab;
+                    tab = this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.CHKMGHAPNLPLJDBIBCPFDMBFMDHMLPAJMNOK;
                     show = !BaseUni.SteuerungsDateiInformationen.ShowCopyPasteGDXTrue;
                     BaseUni.SteuerungsDateiInformationen.ShowCopyPasteGDXTrue = show;
                 }
                 else if (item == this.Owner.JGAOOCAAKJMLMHBNNCPBJFMLDLCNLCNCAPHE)
                 {
-                    tab = this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.Charts.Tab;
+                    tab = this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.GBLFAAAILODDGPKONOHDOGIICKLMGAKMGHME;
                     show = !BaseUni.SteuerungsDateiInformationen.ShowChartsGDXTrue;
                     BaseUni.SteuerungsDateiInformationen.ShowChartsGDXTrue = show;
                 }
@@ -446,20 +446,20 @@ namespace GmsGdx
                     {
                         BaseUni.SteuerungsDateiInformationen.ShowBottomBarGDXTrue = this.Owner.GCGJCGKPAONMPPOFMLNJGIPJEEPHEPNIMJHJ(this.Owner.ANAHABDHJKINIDHKJHHKPEHGJOJPACNCNCEO);
                     }
-                    this.Owner.AddTab(this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.TabBar, tab);
+                    this.Owner.AddTab(this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.IGEKBKNBANNEKDAGEBDCJLDPLDBKFNBEBHAM, tab);
                     if (this.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
                     {
                         this.OMNOGGIMJLPILHDHLNNEOCKABMJNBKBFEFJG(false);
                     }
-                    this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.TabBar.PageContainer.Enabled = true;
-                    this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.TabBar.SelectTab(tab);
+                    this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.IGEKBKNBANNEKDAGEBDCJLDPLDBKFNBEBHAM.PageContainer.Enabled = true;
+                    this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.IGEKBKNBANNEKDAGEBDCJLDPLDBKFNBEBHAM.ADCDGPBFCGHLANBLEJJAHJNGLHLNJINJMNNL(tab);
                 }
                 else
                 {
-                    this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.TabBar.Items.Remove(tab);
+                    this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.IGEKBKNBANNEKDAGEBDCJLDPLDBKFNBEBHAM.Items.Remove(tab);
                     // Removing the last tab hides the bottom bar, so no empty tab strip is left
                     // showing.
-                    if (this.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO && this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.TabBar.Items.Count == 0)
+                    if (this.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO && this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.IGEKBKNBANNEKDAGEBDCJLDPLDBKFNBEBHAM.Items.Count == 0)
                     {
                         this.OMNOGGIMJLPILHDHLNNEOCKABMJNBKBFEFJG(true);
                     }
@@ -746,7 +746,7 @@ namespace GmsGdx
                     page = this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[filepath];
                     // The bottom bar shows only when at least one tool tab is open and the setting
                     // allows it.
-                    if (this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.TabBar.Items.Count != 0 && BaseUni.SteuerungsDateiInformationen.ShowBottomBarGDXTrue)
+                    if (this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.IGEKBKNBANNEKDAGEBDCJLDPLDBKFNBEBHAM.Items.Count != 0 && BaseUni.SteuerungsDateiInformationen.ShowBottomBarGDXTrue)
                     {
                         this.OMNOGGIMJLPILHDHLNNEOCKABMJNBKBFEFJG(false);
                     }

@@ -25,5 +25,92 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             }
             OEBLEBGNAGNPJKDBFALGELFAAKAIEPGPMNIJ(filePath, ownerPath, baseFile.HPFGDIDKMIAAEAJMHJKGELGABGOFCOABKJAA, baseFile.DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, true, last, reload, last, errorType, last);
         }
+        /// <summary>
+        /// Close File of the File menu: closes the file of the selected tab of the active view,
+        /// as the tab's close button does.
+        /// </summary>
+        internal void JHKNLECKNGOIFCAIGIDLONKFKCJAACIFBMMJ(object sender, System.EventArgs e)
+        {
+            try
+            {
+                NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI tabs = PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO ? IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK : LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL;
+                if (tabs == null || tabs.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == null)
+                    return;
+                string fileName = tabs.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD;
+                NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG baseFile;
+                // A base file closes together with what it owns.
+                if (LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.TryGetValue(fileName, out baseFile))
+                    KCPONGMDEGCOOAMLFIMIPAHCBBHOIFFPAENC(fileName, baseFile, true, true, false);
+                else
+                    KCPONGMDEGCOOAMLFIMIPAHCBBHOIFFPAENC(fileName, null, false, true, false);
+            }
+            catch (System.Exception ex)
+            {
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error closing the file", GmsManager.Severity.critical, true);
+            }
+        }
+
+        /// <summary>
+        /// Close Project of the File menu: saves the settings, then closes every file of the
+        /// project in both views.
+        /// </summary>
+        internal void LKGDANLBPHODBBAKBBNIFLJFIIPFPIBIIHIB(object sender, System.EventArgs e)
+        {
+            try
+            {
+                DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.MDEAAFLEMEOOFBGJNGCHLKBPNAMJHEABGIDO();
+                NNPANNOMBAJFPMDIADPOAEEEADFDJOKICKPH(true, true, GmsManager.CloseProjectType.CloseProject, false, null);
+            }
+            catch (System.Exception ex)
+            {
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error closing the project", GmsManager.Severity.critical, true);
+            }
+        }
+
+        /// <summary>
+        /// Reset all GMS-Manager options: every settings group back to its default, then saved.
+        /// </summary>
+        internal void KKECMJBAMKDEGODALDNNCFCOGMCMAFNNMAOM(object sender, System.EventArgs e)
+        {
+            try
+            {
+                // The settings are a struct: reset on a copy, then written back.
+                GmsManager.SteuerungsDateiInformationenStruct settings = GmsManager.BaseUni.SteuerungsDateiInformationen;
+                BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP.LPNNBIHIMKNNMCJLLNLIELPPKPJBGOBMHBHK(ref settings, GmsManager.ResetTabType.All);
+                GmsManager.BaseUni.SteuerungsDateiInformationen = settings;
+                DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.DBHFMHFCADGBJBHDDDNKGDMGBDIJMBPGGHJC(OBAMEEKHLLHKCCNIIBLHPDFMBKBOFCPAKIJF);
+            }
+            catch (System.Exception ex)
+            {
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error reseting options", GmsManager.Severity.critical, true);
+            }
+        }
+
+        /// <summary>
+        /// Choose BRATEZA system folder manually: a folder holding brateza and the gdx library of
+        /// this bitness becomes the system folder and is saved; any other is refused.
+        /// </summary>
+        internal void DHNNADLACJLPCMDKPNCKFEBFPGFALGLJBOJL(object sender, System.EventArgs e)
+        {
+            try
+            {
+                string folder = GmsManager.Base.sysDir;
+                new GmsManagerPrepare.Dialogs.FolderChooser().ChooseFolder(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, ref folder, true);
+                if (folder == null)
+                    return;
+                if (GmsManagerPrepare.WelcomeDialog.CheckBratezaFolder(folder) != GmsManager.ResultTrueFalseError.ResultTrue)
+                {
+                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Sorry, but no valid " + (System.IntPtr.Size == 8 ? "64" : "32") + " bit version of BRATEZA was found in the selected folder.", GmsManager.Severity.critical, true);
+                    return;
+                }
+                GmsManager.Base.sysDir = folder;
+                GmsManager.Base.bratezaSystemPfad = System.IO.Path.Combine(folder, GmsManager.Base.FileSystem == GmsManager.FileSystemEnum.Windows ? "brateza.exe" : "brateza");
+                DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.DBHFMHFCADGBJBHDDDNKGDMGBDIJMBPGGHJC(OBAMEEKHLLHKCCNIIBLHPDFMBKBOFCPAKIJF);
+            }
+            catch (System.Exception ex)
+            {
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error choosing the BRATEZA system folder", GmsManager.Severity.critical, true);
+            }
+        }
     }
 }

@@ -10,7 +10,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal void AllocateLineBuffers(
-                    ParsedLineCollection lines, 
+                    ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF lines, 
                     int lineIndex, 
                     int bufferIndex, 
                     ref JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN[][] primaryMarks, 
@@ -28,7 +28,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal void CreateLineBuffers(
-                    ParsedLineCollection lines, 
+                    ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF lines, 
                     int[] lineIndices, 
                     out StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] primaryMarks, 
                     out StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] secondaryMarks, 

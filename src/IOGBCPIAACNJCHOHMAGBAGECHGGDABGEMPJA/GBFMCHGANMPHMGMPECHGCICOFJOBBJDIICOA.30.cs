@@ -16,6 +16,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
             // An empty document still has one empty line.
             HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC = new ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF(false, new System.Collections.Generic.List<string> { "" });
             OMKMEKLIMMEAKCMODLJHCHDNLLOGIPHMMMEJ = new System.Text.StringBuilder();
+            DPNLNLAKEGPJAPFOHFEGPIODLCCPOGCHIDFL = new GPJJMGACJIKIKDBJPKAIIHNKGDMGAEGBOIMD(mainForm);
             NGCIIPCOCOGOFJNLDBLKFNKHLJCAEGNBMEDD = new GmsManager.ToolTipLabelKlasse();
             NGCIIPCOCOGOFJNLDBLKFNKHLJCAEGNBMEDD.Visible = false;
             MAMPNADBPLLPIAEPLCLMMCCOGPBKNHIECDNJ = new System.Collections.Generic.List<System.Collections.Generic.List<GmsManager.KlammerPositionUndEbeneStruct>>();

@@ -38,6 +38,8 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                     TrimEndLines(ref zeilen);
             }
             HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC = zeilen;
+            // Typed changes are reported to the document under its file path.
+            DPNLNLAKEGPJAPFOHFEGPIODLCCPOGCHIDFL.DokumentSchluessel = Path.GetFullPath(datei);
 
             if (error == GmsManager.ErrorType.none || istListingDatei || string.IsNullOrEmpty(arbeitsKopie) || !File.Exists(arbeitsKopie))
                 return;

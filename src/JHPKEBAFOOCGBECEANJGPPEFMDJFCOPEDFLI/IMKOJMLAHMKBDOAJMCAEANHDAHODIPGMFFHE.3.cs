@@ -84,7 +84,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
             HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.Remove(oldName);
 
             // This gets both the bare file name and the full newName.
-            JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[newName].KCHNAFEBDEHJOLODHDDBOBBIAFJGFPOOHIHG(System.IO.Path.GetFileName(newName), newName, true);
+            JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[newName].Prepare(System.IO.Path.GetFileName(newName), newName, true);
             JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.NOFIINAGDGEPNNJFAKKELBLHLFKDIGJOKKPO();
             // The view's path is copied from the entry only after the entry has been re-added with
             // its new path, so both agree.

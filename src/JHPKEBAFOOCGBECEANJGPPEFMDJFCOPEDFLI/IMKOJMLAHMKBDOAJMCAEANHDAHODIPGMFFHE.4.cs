@@ -172,7 +172,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 							foldings[i].IndirektEingeklapptTrue = false;
 						}
 					}
-					editor.LNHJLNMPLOMCHPKAKLCPELMMAEINFMBPPNJL(folding.ZeilenNrStart, (folding.ZeilenNrStart < editor.HMANMPMNOCFDBGMGJNFLFBAGHIBPCEBGO_Count(editor)) ? editor.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[folding.ZeilenNrStart].Length : 0, 0, null, true, false, false);
+					editor.LNHJLNMPLOMCHPKAKLCPELMMAEINFMBPPNJL(folding.ZeilenNrStart, (folding.ZeilenNrStart < editor.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count) ? editor.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[folding.ZeilenNrStart].Length : 0, 0, null, true, false, false);
 				}
 				editor.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.PCLNCAPNCBDAPDEKMAAGNFKLBECEGEDEBJNG.Enabled = true;
 			}

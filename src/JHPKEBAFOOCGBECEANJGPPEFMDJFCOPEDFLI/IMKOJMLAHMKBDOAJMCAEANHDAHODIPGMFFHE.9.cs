@@ -2,6 +2,19 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 {
 	internal partial class IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE
 	{
+		/// <summary>
+		/// The file maps and the compile queue start empty, keyed by path with the comparer of the
+		/// file system; the refresh timer runs RefreshTimer_Tick once each time ShowSelectedFile arms it.
+		/// </summary>
+		internal IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE()
+		{
+			ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC = new System.Collections.Generic.Dictionary<string, NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG>((System.Collections.Generic.IEqualityComparer<string>)GmsManager.Base.stringComparer);
+			HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ = new System.Collections.Generic.Dictionary<string, IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA>((System.Collections.Generic.IEqualityComparer<string>)GmsManager.Base.stringComparer);
+			MDLOGDBLKDKGPOPJIIKDFJLDLODKPMNCMAIM = new System.Collections.Generic.List<NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG>();
+			HIPLIHCOOCEOMCJFMOEODMAINBOEMPOADPOK = new Eto.Forms.UITimer();
+			HIPLIHCOOCEOMCJFMOEODMAINBOEMPOADPOK.Elapsed += RefreshTimer_Tick;
+		}
+
 		/// <summary>The compile-options page: its tab item, its menu item and its radio buttons.</summary>
 		internal OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.CompileOptionsTab MEAHFEJJIKAGOJFFHGCLKABMLELMCLEOLCEA;
 
@@ -12,6 +25,14 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 		internal static NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG MNOIBGKCFOJMNAKGMKJFGIDJOHNLFKDPKJMB(object workspace, string path)
 		{
 			return ((IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE)workspace).FindMutterDatei(path);
+		}
+		/// <summary>
+		/// True when the editor is shown with the bottom bar switched off: a bottom tab coming or
+		/// going then leaves the bar hidden (the rule of HandlePageChange).
+		/// </summary>
+		internal bool ShouldRefreshEditor()
+		{
+			return !KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO && !GmsManager.BaseUni.SteuerungsDateiInformationen.ShowBottomBarGMSTrue;
 		}
 	}
 }

@@ -10,11 +10,11 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
         {
             try
             {
-                // The setting is written before UpdateSetParVar runs. If the update throws, the
+                // The setting is written before ToggleSetParVar applies it. If that throws, the
                 // new value stays stored.
                 GmsManager.BaseUni.SteuerungsDateiInformationen.ShowSetParVarGMSTrue = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.GCGJCGKPAONMPPOFMLNJGIPJEEPHEPNIMJHJ(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.GCMFMKIFMKONMKDKLICIDMLBBOBJHPJEBPMN);
 
-                UpdateSetParVar();
+                ToggleSetParVar();
             }
             catch (Exception ex)
             {
@@ -57,8 +57,8 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
             {
                 GmsManager.BaseUni.SteuerungsDateiInformationen.ShowBottomBarGMSTrue = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.GCGJCGKPAONMPPOFMLNJGIPJEEPHEPNIMJHJ(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.IBJFGMANPMNCNCAONJCDPIKDPNMLGCLDKJEK);
 
-                // The bottom bar setting is already stored when UpdateBottomBar runs.
-                UpdateBottomBar();
+                // The bottom bar setting is already stored when the bottom-bar handler applies it.
+                JAHKPEOLKBEFELCKFEMCMMNADKIPLHOPGCOD(this, null);
             }
             catch (Exception ex)
             {
@@ -78,28 +78,28 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 
                 if (showCompileOptions)
                 {
-                    DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.AddCompileOptionItem(IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP, MEAHFEJJIKAGOJFFHGCLKABMLELMCLEOLCEA.CompileOptionsItem);
+                    DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.EDNMGFOEGOANECNDJBKKHMFDDJKIFDBNKOOF(IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP, MEAHFEJJIKAGOJFFHGCLKABMLELMCLEOLCEA.OCPFMKNOCEHPFGBNHLHDFIMJCIBCACBODGIM);
 
-                    // Turning the option on refreshes with true when ShouldRefreshEditor holds.
-                    // Otherwise it refreshes with false, but not while closing.
+                    // Turning the option on keeps the bottom bar hidden when ShouldRefreshEditor holds.
+                    // Otherwise it shows the bar, but not while the GDX manager is shown.
                     if (ShouldRefreshEditor())
                     {
-                        PENODPDNHEBLAHJAGNBELFIBKJDMNDAKEODC.AssignPropertyOfAccessibleName(true);
+                        PENODPDNHEBLAHJAGNBELFIBKJDMNDAKEODC.OMNOGGIMJLPILHDHLNNEOCKABMJNBKBFEFJG(true);
                     }
-                    else if (!KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IsClosing)
+                    else if (!KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
                     {
-                        PENODPDNHEBLAHJAGNBELFIBKJDMNDAKEODC.AssignPropertyOfAccessibleName(false);
+                        PENODPDNHEBLAHJAGNBELFIBKJDMNDAKEODC.OMNOGGIMJLPILHDHLNNEOCKABMJNBKBFEFJG(false);
                     }
                 }
                 else
                 {
-                    IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP.Items.Remove(MEAHFEJJIKAGOJFFHGCLKABMLELMCLEOLCEA.CompileOptionsItem);
+                    IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.PMJHLDNCGHEEMGFGHEACFCOPHLOEDEJDCBNN(MEAHFEJJIKAGOJFFHGCLKABMLELMCLEOLCEA.OCPFMKNOCEHPFGBNHLHDFIMJCIBCACBODGIM);
 
                     // Count is read after the removal, so an empty item list here means the
                     // compile option item was the last entry.
-                    if (ShouldRefreshEditor() || (!KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IsClosing && IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP.Items.Count == 0))
+                    if (ShouldRefreshEditor() || (!KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO && IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.Count == 0))
                     {
-                        PENODPDNHEBLAHJAGNBELFIBKJDMNDAKEODC.AssignPropertyOfAccessibleName(true);
+                        PENODPDNHEBLAHJAGNBELFIBKJDMNDAKEODC.OMNOGGIMJLPILHDHLNNEOCKABMJNBKBFEFJG(true);
                     }
                 }
             }
@@ -119,7 +119,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 
                 // Visibility follows the value just stored, so the setting and the error toolbar
                 // agree.
-                SetVisibility(DDHBFACPNFBPFONGDNFOFOBNGCCPJMGLAFNM, GmsManager.BaseUni.SteuerungsDateiInformationen.ShowErrorsGMSTrue);
+                HandlePageChange(DDHBFACPNFBPFONGDNFOFOBNGCCPJMGLAFNM, GmsManager.BaseUni.SteuerungsDateiInformationen.ShowErrorsGMSTrue);
             }
             catch (Exception ex)
             {
@@ -164,9 +164,9 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 
                 UpdateSearchToolBar();
 
-                // The layout is not refreshed while the form is closing. The setting and the
+                // The layout is not refreshed while the GDX manager is shown. The setting and the
                 // search panel are still updated.
-                if (!KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IsClosing)
+                if (!KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
                 {
                     RefreshLayout();
                 }
@@ -187,7 +187,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
             {
                 GmsManager.BaseUni.SteuerungsDateiInformationen.ShowSearchGMSTrue = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.GCGJCGKPAONMPPOFMLNJGIPJEEPHEPNIMJHJ(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.LGMJAHLFDBIIINNLCBELNPOGLOMOIGHNNAJH);
 
-                SetVisibility(BANLDAFODGMGHGBKBCEKCDKFDOHECFFFJLJE, GmsManager.BaseUni.SteuerungsDateiInformationen.ShowSearchGMSTrue);
+                HandlePageChange(BANLDAFODGMGHGBKBCEKCDKFDOHECFFFJLJE, GmsManager.BaseUni.SteuerungsDateiInformationen.ShowSearchGMSTrue);
             }
             catch (Exception ex)
             {
@@ -201,14 +201,14 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
         {
             try
             {
-                // Nothing happens when SelectEditorWindowCheck returns null.
-                if (!(JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.SelectEditorWindowCheck() == null))
+                // Nothing happens when no tab is selected.
+                if (!(JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == null))
                 {
                     if (GetCheckCoordinate())
                     {
-                        // When GetCheckCoordinate holds, an unknown button name ends the handler
+                        // When GetCheckCoordinate holds, an unknown tab path ends the handler
                         // before any button is enabled.
-                        if (!HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.SelectEditorWindowCheck().ButtonName))
+                        if (!HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD))
                         {
                             return;
                         }
@@ -218,7 +218,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 
                     CLLMOAMAJLGNAPIAAIBEEIEECNMNCNKPDGAJ = false;
 
-                    HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.SelectEditorWindowCheck().ButtonName].ButtonHost.Button.Enabled = true;
+                    HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD].ButtonHost.Button.Enabled = true;
                 }
             }
             catch (Exception ex)
@@ -239,7 +239,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
                 // panel collapses when the option is off.
                 if (!DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Status.IsClosing)
                 {
-                    DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.TreeViewFilePanel.SetCollapsed(!GmsManager.BaseUni.SteuerungsDateiInformationen.ShowTreeViewFileListGMSTrue);
+                    DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.JFHLOMIKCCOMHCNNIMNIKBKDAGFJIMFBEION.JPGIEHBALMFPBJNBJMOJEKGPONABJLLGOFPD(!GmsManager.BaseUni.SteuerungsDateiInformationen.ShowTreeViewFileListGMSTrue);
                 }
             }
             catch (Exception ex)

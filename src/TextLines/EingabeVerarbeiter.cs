@@ -4,13 +4,18 @@ using System.Windows.Forms;
 using gms = GmsManager.Base;
 
 
-namespace TextLines {
-    internal class EingabeVerarbeiter {
+namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
+    internal class GPJJMGACJIKIKDBJPKAIIHNKGDMGAEGBOIMD {
 
         KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE Besitzer;
         internal string DokumentSchluessel;
 
         bool disposed;
+
+        /// <summary>Typed changes of the document registered under DokumentSchluessel in the owner's workspace.</summary>
+        internal GPJJMGACJIKIKDBJPKAIIHNKGDMGAEGBOIMD(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE besitzer) {
+            Besitzer = besitzer;
+        }
 
 
         IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA
@@ -23,7 +28,7 @@ namespace TextLines {
         }
 
         #region Dispose
-        ~EingabeVerarbeiter() => Dispose(true);
+        ~GPJJMGACJIKIKDBJPKAIIHNKGDMGAEGBOIMD() => Dispose(true);
         public void Dispose() { Dispose(true); GC.SuppressFinalize(this); }
         void Dispose(bool disposing) {
             if (disposed) { return; }
@@ -31,7 +36,7 @@ namespace TextLines {
         }
         #endregion
 
-        internal void Add(GmsManager.EingegebenesZeichenPositionStruct position) {
+        internal void HIGCPKKPCAGFHLMBFBBPBEOGELHEAEEGDBHN(GmsManager.EingegebenesZeichenPositionStruct position) {
             try{
                 // Once the tracked entries exceed the limit the document gives, further changes
                 // are dropped.

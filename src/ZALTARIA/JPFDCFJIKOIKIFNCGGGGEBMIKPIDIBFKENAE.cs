@@ -1,0 +1,37 @@
+namespace ZALTARIA
+{
+    using FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE;
+    using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+
+    /// <summary>
+    /// The tool panel of the GDX side: the tab strip with the option toolboxes (sorting,
+    /// show/hide, copy/paste, formatting, statistics, charts), the splitters the tables and the
+    /// chart are shown in, and the view of the GDX file it works on. Toolboxes whose own class is
+    /// not in the tree are held under their base, the option toolbox.
+    /// </summary>
+    internal partial class JPFDCFJIKOIKIFNCGGGGEBMIKPIDIBFKENAE
+    {
+        // The tab strip of the toolboxes and the tab of the search results.
+        internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI IGEKBKNBANNEKDAGEBDCJLDPLDBKFNBEBHAM;
+        internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB BANLDAFODGMGHGBKBCEKCDKFDOHECFFFJLJE;
+
+        // The option toolboxes, each one tab of the strip: statistics (under its own class),
+        // charts, copy/paste, formatting, show/hide and sorting.
+        internal CIDBGMLJENNPLILIPHMEANEBNHPLHIJLPOJO HDEPKGDIMIBFLGFBPOJECLPLLLHMGLLPJJNO;
+        internal DLNPCLEAPKPAKKJCOHCKMDFBMBKCLNNIOHEA GBLFAAAILODDGPKONOHDOGIICKLMGAKMGHME;
+        internal DLNPCLEAPKPAKKJCOHCKMDFBMBKCLNNIOHEA CHKMGHAPNLPLJDBIBCPFDMBFMDHMLPAJMNOK;
+        internal DLNPCLEAPKPAKKJCOHCKMDFBMBKCLNNIOHEA FLHBIFDPNAOOEAFJPJAFJIMDIPNKGNACBNLE;
+        internal DLNPCLEAPKPAKKJCOHCKMDFBMBKCLNNIOHEA KDJGEFIPCIIILNMAAFFEEMCCGLBGJDAEKIFH;
+        internal DLNPCLEAPKPAKKJCOHCKMDFBMBKCLNNIOHEA IMEBKOADNMPMCMCAMMONOADOIPKLCFHAJLLC;
+
+        // The splitters: the chart is shown in Panel1 of the first; the other two part the
+        // tables from the toolboxes. The table layout the grids sit in.
+        internal OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ PCKFPBGMECDKJDJGBMHCJJHPPCEKKLBNBBJJ;
+        internal OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ DMBLKIGBBOCAOCOOOKCJGNPJMLIAFCBOJFFC;
+        internal OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ JBFNACCJGLFPCDAFIFGGONOHHEPBIDOIAKGC;
+        internal Eto.Forms.TableLayout HPGFOPCNMNCBNEFOHFKLHOLHOHCHPGDFKIKH;
+
+        // The view of the GDX file the toolboxes work on.
+        internal PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK;
+    }
+}
