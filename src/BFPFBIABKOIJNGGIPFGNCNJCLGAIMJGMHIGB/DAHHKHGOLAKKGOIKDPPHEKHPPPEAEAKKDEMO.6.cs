@@ -195,7 +195,7 @@ namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
         #region Complies 1
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal double[] CalculateComplies()
+        internal double[] NCIMEMOIGDLDGAFLEIEJIJGFGPMJFEDDIIGA()
         {
             int domainIndex;
             // Only the "all used" mode restricts to the used entries; other modes use the whole

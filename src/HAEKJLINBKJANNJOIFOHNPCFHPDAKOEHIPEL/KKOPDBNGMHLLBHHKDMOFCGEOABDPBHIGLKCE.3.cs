@@ -113,7 +113,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void Splitter_SplitterMoving(object a, SplitterCancelEventArgs b)
+		internal void JDINBAGHCMBJGMFEJNMMEIKILMJCDNODCMJE(object a, SplitterCancelEventArgs b)
 		{
 			try
 			{
