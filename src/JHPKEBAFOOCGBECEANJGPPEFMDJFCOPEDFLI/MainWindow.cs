@@ -146,6 +146,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
                         tabPage_at_history_at_Tag = new FLGIFNPPBILJLKDBHFJJJLBCOGAIHFLGMKGM( DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, this, shortDir, os.tabPage, tempPath, motherUnit, errorType );
                     else
                         tabPage_at_history_at_Tag = new GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA( DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, this, shortDir, os.tabPage, tempPath, motherUnit, errorType );
+                    tabPage_at_history_at_Tag.LadeDatei( file, tempPath, errorType );
                 }
                 else if ( tabPage_at_history_at_Tag.GetType() == typeof( FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA ) )
                 {

@@ -1,0 +1,18 @@
+namespace ZALTARIA
+{
+    using System.Runtime.CompilerServices;
+    using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+
+    internal partial class PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD
+    {
+        /// <summary>
+        /// The splitter of the tool panel whose second panel holds the statistics table; that
+        /// panel is collapsed while there is nothing to show in it.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ OFOOLDIGNBBBLCPPAPILLLPAKIKCOGIBCDBH()
+        {
+            return HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().JBFNACCJGLFPCDAFIFGGONOHHEPBIDOIAKGC;
+        }
+    }
+}
