@@ -5,6 +5,9 @@ namespace ZALTARIA
 
     internal partial class PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD
     {
+        // The symbols of the file as read at the last reload.
+        internal System.Collections.Generic.Dictionary<string, GmsManager.BratezaSymbolVereinfachtStruct> JEMLLEKKKLDOGEGGPACKMEMCBDBCNMCIOMMB;
+
         /// <summary>
         /// The splitter of the tool panel whose second panel holds the statistics table; that
         /// panel is collapsed while there is nothing to show in it.
