@@ -7,7 +7,7 @@ namespace GmsManager
 {
   class TalroDor : GmsManager.MyForm
   {
-    GmsTools.UndoHistory<GmsData.SymbolRecords.RecordSet> undoHistory;
+    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.BPHCDOOBMGNCIHCCKJHIPILNMNKEJLIGPFHF<VALDAREN.LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM> undoHistory;
     bool applyingUndoRedo;
 
     /// <summary>
@@ -42,7 +42,7 @@ namespace GmsManager
     }
 
     /// <summary>
-    /// Flattens a pasted block into one value array plus one text column per dimension. Values are
+    /// Flattens a pasted block into one value array plus one text column per dimension. PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO are
     /// ordered column-major over the paste block: for a 2x3 block, index = j*2 + i.
     /// </summary>
     internal void NrRowsCopyFreshSetup(string[][] colDomainTexts, string[][] rowDomainTexts, double[][] inputgedehntArray, out double[] copiedValuestemp,
@@ -55,28 +55,28 @@ namespace GmsManager
       string fixedName;
       copiedValuestemp = new double[inputgedehntArray.Length * inputgedehntArray[0].Length];
       // An extra text column holds the attribute name when the symbol has an attribute dimension.
-      anzDims = DomainCount + (Owner.HasAttributeDim ? 1 : 0);
+      anzDims = HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA + (ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.HasAttributeDim ? 1 : 0);
       gedehntesdomainsArraytemp = new string[anzDims][];
       for (int o = 0; o < anzDims; o++)
       {
         gedehntesdomainsArraytemp[o] = new string[copiedValuestemp.Length];
       }
       counttemp = 0;
-      fixedDomains = Owner.FixedDomains;
-      domainPositions = Owner.SelectedDomainPositions;
+      fixedDomains = HKKANIJFLLEKLFPGOMPNPOMFMAJOEMDFHPMH;
+      domainPositions = NPHDAFJNLGGJEILIDMIFJFBGAJOMCBMGNNFC;
       // Fixed (filtered) domains are not part of the pasted headers, so every record gets the
       // currently selected element for them.
       if (fixedDomains != null)
       {
-        for (int p = 0; p < DomainCount; p++)
+        for (int p = 0; p < HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA; p++)
         {
           if (!fixedDomains[p])
           {
             continue;
           }
-          fixedName = Owner.Model.KeyNamen[Owner.ShowHide == GmsManager.ShowHideEnum.ShowCombinationOfAllInDomain
-            ? Owner.AllDomainKeys[p][domainPositions[p]]
-            : Owner.DomainKeys[p][domainPositions[p]]];
+          fixedName = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ[ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.NEAHIBEDJICKLINMBFKPDFKLLBIOAOBEODOJ == GmsManager.ShowHideEnum.ShowCombinationOfAllInDomain
+            ? ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.AllDomainKeys[p][domainPositions[p]]
+            : ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG[p][domainPositions[p]]];
           for (int s = 0; s < gedehntesdomainsArraytemp[0].Length; s++)
           {
             gedehntesdomainsArraytemp[p][s] = fixedName;
@@ -87,14 +87,14 @@ namespace GmsManager
       {
         for (int i = 0; i < inputgedehntArray.Length; i++)
         {
-          for (int x = 0; x < RowDimCount; x++)
+          for (int x = 0; x < IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE; x++)
           {
             // The display placeholder for an empty name is stored as the empty string.
-            gedehntesdomainsArraytemp[RowDims[x]][counttemp] = rowDomainTexts[x][j] == GmsManager.Base.EmptyName ? "" : rowDomainTexts[x][j];
+            gedehntesdomainsArraytemp[AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ[x]][counttemp] = rowDomainTexts[x][j] == GmsManager.Base.EmptyName ? "" : rowDomainTexts[x][j];
           }
-          for (int y = 0; y < ColDimCount; y++)
+          for (int y = 0; y < EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP; y++)
           {
-            gedehntesdomainsArraytemp[ColDims[y]][counttemp] = colDomainTexts[y][i] == GmsManager.Base.EmptyName ? "" : colDomainTexts[y][i];
+            gedehntesdomainsArraytemp[CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM[y]][counttemp] = colDomainTexts[y][i] == GmsManager.Base.EmptyName ? "" : colDomainTexts[y][i];
           }
           copiedValuestemp[counttemp] = inputgedehntArray[i][j];
           counttemp = counttemp + 1;
@@ -110,18 +110,18 @@ namespace GmsManager
     {
       HashSet<int>[] keySets = new HashSet<int>[texts.Length];
       int[] attributes;
-      for (int e = 0; e < DomainCount; e++)
+      for (int e = 0; e < HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA; e++)
       {
         keySets[e] = new HashSet<int>(domainKeys[e]);
       }
-      if (texts.Length > DomainCount)
+      if (texts.Length > HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA)
       {
         attributes = new int[ValueRowCount];
         for (int g = 1; g < ValueRowCount; g++)
         {
           attributes[g] = g;
         }
-        keySets[DomainCount] = new HashSet<int>(attributes);
+        keySets[HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA] = new HashSet<int>(attributes);
       }
       return keySets;
     }
@@ -134,20 +134,20 @@ namespace GmsManager
     private void AssignKeyIndices(int anzahl, int keyBase, string[][] texts, ref HashSet<int>[] keySets, ref int[] sortIndices,
       ref Dictionary<string, int> newKeyNames, Dictionary<string, int> KeyNamenDictOri, out int[][] keyIndices)
     {
-      keyIndices = new int[DomainCount][];
-      for (int i = 0; i < DomainCount; i++)
+      keyIndices = new int[HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA][];
+      for (int i = 0; i < HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA; i++)
       {
         keyIndices[i] = new int[anzahl];
       }
       for (int m = 0; m < anzahl; m++)
       {
         sortIndices[m] = m;
-        string[] recordTexts = new string[DomainCount];
-        for (int p = 0; p < DomainCount; p++)
+        string[] recordTexts = new string[HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA];
+        for (int p = 0; p < HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA; p++)
         {
           recordTexts[p] = texts[p][m];
         }
-        for (int r = 0; r < DomainCount; r++)
+        for (int r = 0; r < HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA; r++)
         {
           int index = -1;
           if (KeyNamenDictOri.ContainsKey(recordTexts[r]))
@@ -197,14 +197,14 @@ namespace GmsManager
       int[] keys;
       int[] positions;
       addedKeys = new HashSet<int>();
-      allKeys = new HashSet<int>(AllDomainKeys == null ? DomainKeys[dim] : AllDomainKeys[dim]);
+      allKeys = new HashSet<int>(AllDomainKeys == null ? LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG[dim] : AllDomainKeys[dim]);
       for (int p = 0; p < anzahl; p++)
       {
         // Keys not above keyBase already exist in the model; finding one outside the domain list
         // means the domain is being extended.
         if (keyIndices[dim][p] <= keyBase && !allKeys.Contains(keyIndices[dim][p]))
         {
-          Owner.DomainsExtended = true;
+          ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.DomainsExtended = true;
           allKeys.Add(keyIndices[dim][p]);
         }
       }
@@ -234,9 +234,9 @@ namespace GmsManager
       Dictionary<string, int> HinzugefuegteKeyNamenUndPositionen, int[][] keyIndices, string[][] texts, out int[][] addedKeys, out int[][] allKeys)
     {
       int[][] positions = new int[originalKeySets.Length][];
-      addedKeys = new int[DomainCount][];
-      allKeys = new int[DomainCount][];
-      for (int p = 0; p < DomainCount; p++)
+      addedKeys = new int[HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA][];
+      allKeys = new int[HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA][];
+      for (int p = 0; p < HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA; p++)
       {
         HashSet<int> added, all;
         int[] keyPositionen = ExtendDomainKeys(anzahl, keyCountWithNew, keyBase, p, keySets, HinzugefuegteKeyNamenUndPositionen, keyIndices, out added, out all);
@@ -248,18 +248,18 @@ namespace GmsManager
         addedKeys[p] = added.ToArray();
         allKeys[p] = all.ToArray();
       }
-      if (positions.Length == DomainCount + 1)
+      if (positions.Length == HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA + 1)
       {
-        positions[DomainCount] = new int[anzahl];
+        positions[HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA] = new int[anzahl];
         for (int x = 0; x < anzahl; x++)
         {
-          string attribute = texts[DomainCount][x];
+          string attribute = texts[HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA][x];
           if (!GmsManager.Base.bratezaLMUpLoDict.ContainsKey(attribute))
           {
             HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Please use the key words Level, Margin, Lower, Upper or Scale for Variable or Equation in the last dimension.", GmsManager.Severity.critical, true);
             return null;
           }
-          positions[DomainCount][x] = GmsManager.Base.bratezaLMUpLoDict[attribute];
+          positions[HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA][x] = GmsManager.Base.bratezaLMUpLoDict[attribute];
         }
       }
       return positions;
@@ -275,7 +275,7 @@ namespace GmsManager
       {
         return false;
       }
-      for (int e = 0; e < DomainCount; e++)
+      for (int e = 0; e < HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA; e++)
       {
         if (keys1[e] != keys2[e])
         {
@@ -285,34 +285,34 @@ namespace GmsManager
       return true;
     }
 
-    private GmsData.SymbolRecords.Record CreateRecord(string[][] texts, double[] values, double oldValue, int index, int attribute)
+    private VALDAREN.LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM.Record CreateRecord(string[][] texts, double[] values, double oldValue, int index, int attribute)
     {
-      string[] keys = new string[DomainCount];
-      for (int h = 0; h < DomainCount; h++)
+      string[] keys = new string[HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA];
+      for (int h = 0; h < HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA; h++)
       {
         keys[h] = texts[h][index];
       }
-      return new GmsData.SymbolRecords.Record(keys, values[index], oldValue, attribute);
+      return new VALDAREN.LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM.Record(keys, values[index], oldValue, attribute);
     }
 
-    private GmsData.SymbolRecords.Record CreateRecord(string[][] texts, double[] values, double oldValue, int[] indices, int position, int attribute)
+    private VALDAREN.LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM.Record CreateRecord(string[][] texts, double[] values, double oldValue, int[] indices, int position, int attribute)
     {
-      string[] keys = new string[DomainCount];
-      for (int i = 0; i < DomainCount; i++)
+      string[] keys = new string[HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA];
+      for (int i = 0; i < HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA; i++)
       {
         keys[i] = texts[i][indices[position]];
       }
-      return new GmsData.SymbolRecords.Record(keys, values[indices[position]], oldValue, attribute);
+      return new VALDAREN.LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM.Record(keys, values[indices[position]], oldValue, attribute);
     }
 
-    private GmsData.SymbolRecords.Record CreateRecord(string[][] texts, double value, double oldValue, int[] indices, int position, int attribute)
+    private VALDAREN.LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM.Record CreateRecord(string[][] texts, double value, double oldValue, int[] indices, int position, int attribute)
     {
-      string[] keys = new string[DomainCount];
-      for (int i = 0; i < DomainCount; i++)
+      string[] keys = new string[HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA];
+      for (int i = 0; i < HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA; i++)
       {
         keys[i] = texts[i][indices[position]];
       }
-      return new GmsData.SymbolRecords.Record(keys, value, oldValue, attribute);
+      return new VALDAREN.LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM.Record(keys, value, oldValue, attribute);
     }
 
     /// <summary>
@@ -349,7 +349,7 @@ namespace GmsManager
     /// </summary>
     private bool HasDefaultValues(double[] defaults, List<List<double>> AlleRecvsListe, int index)
     {
-      for (int c = 0; c < Values.Length; c++)
+      for (int c = 0; c < PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO.Length; c++)
       {
         if (AlleRecvsListe[c][index] != defaults[c])
         {
@@ -372,42 +372,42 @@ namespace GmsManager
       double[] defaults;
       bool hasAttributeDim;
       List<int> removable;
-      List<GmsData.SymbolRecords.Record> changes;
+      List<VALDAREN.LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM.Record> changes;
       int[] removeRows;
       // A symbol with no data starts with one empty list per value row so the inserts below have
       // something to go into.
-      if (Values == null)
+      if (PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO == null)
       {
-        Values = new double[Owner.ValueRowCount][];
-        for (int x = 0; x < Values.Length; x++)
+        PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO = new double[ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.ValueRowCount][];
+        for (int x = 0; x < PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO.Length; x++)
         {
-          Values[x] = new double[0];
+          PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO[x] = new double[0];
         }
       }
-      defaults = new double[Values.Length];
-      for (int y = 0; y < Values.Length; y++)
+      defaults = new double[PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO.Length];
+      for (int y = 0; y < PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO.Length; y++)
       {
-        defaults[y] = DefaultValues[GmsManager.Base.bratezaLMUpLoEnumArray[y]];
+        defaults[y] = LMEMIEEAHENFMFMBMKFEJDEPCFFBDKGCLIFP[GmsManager.Base.bratezaLMUpLoEnumArray[y]];
       }
-      for (int v = 0; v < Values.Length; v++)
+      for (int v = 0; v < PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO.Length; v++)
       {
-        valueLists.Add(Values[v].ToList());
+        valueLists.Add(PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO[v].ToList());
       }
-      for (int d = 0; d < DomainCount; d++)
+      for (int d = 0; d < HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA; d++)
       {
-        keyLists.Add(RecordKeys[d].ToList());
+        keyLists.Add(DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI[d].ToList());
       }
-      hasAttributeDim = Owner.HasAttributeDim;
+      hasAttributeDim = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.HasAttributeDim;
       removable = new List<int>();
-      changes = new List<GmsData.SymbolRecords.Record>();
+      changes = new List<VALDAREN.LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM.Record>();
       for (int ce = 0; ce < anzahl; ce++)
       {
         double oldValue = 0d;
-        int[] keys = new int[DomainCount];
+        int[] keys = new int[HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA];
         bool found = false;
         int position;
         int valueRow;
-        for (int d = 0; d < DomainCount; d++)
+        for (int d = 0; d < HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA; d++)
         {
           keys[d] = keyPositions[d][ce];
         }
@@ -421,7 +421,7 @@ namespace GmsManager
           position = 0;
           found = true;
         }
-        valueRow = hasAttributeDim ? GmsManager.Base.bratezaLMUpLoDict[keyTexts[DomainCount][ce]] : 0;
+        valueRow = hasAttributeDim ? GmsManager.Base.bratezaLMUpLoDict[keyTexts[HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA][ce]] : 0;
         if (found)
         {
           if (!applyingUndoRedo)
@@ -467,14 +467,14 @@ namespace GmsManager
           {
             for (int r = 0; r < ValueRowCount; r++)
             {
-              valueLists[r].Add(r == valueRow ? values[ce] : DefaultValues[GmsManager.Base.bratezaLMUpLoEnumArray[r]]);
+              valueLists[r].Add(r == valueRow ? values[ce] : LMEMIEEAHENFMFMBMKFEJDEPCFFBDKGCLIFP[GmsManager.Base.bratezaLMUpLoEnumArray[r]]);
             }
           }
           else
           {
             for (int r = 0; r < ValueRowCount; r++)
             {
-              valueLists[r].Insert(position, r == valueRow ? values[ce] : DefaultValues[GmsManager.Base.bratezaLMUpLoEnumArray[r]]);
+              valueLists[r].Insert(position, r == valueRow ? values[ce] : LMEMIEEAHENFMFMBMKFEJDEPCFFBDKGCLIFP[GmsManager.Base.bratezaLMUpLoEnumArray[r]]);
             }
           }
         }
@@ -487,7 +487,7 @@ namespace GmsManager
       }
       if (!applyingUndoRedo)
       {
-        undoHistory.Push(new GmsData.SymbolRecords.RecordSet(changes.ToArray()), true);
+        undoHistory.BDCLLHJJANBCIDKFHGPDLBIJHICDCGOPKMEK(new VALDAREN.LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM(changes.ToArray()), true);
       }
       // Duplicates are dropped and rows removed from the end so earlier indices stay valid.
       removeRows = new HashSet<int>(removable).ToArray();
@@ -495,22 +495,22 @@ namespace GmsManager
       for (int r = removeRows.Length - 1; r >= 0; r--)
       {
         int row = removeRows[r];
-        for (int v = 0; v < Values.Length; v++)
+        for (int v = 0; v < PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO.Length; v++)
         {
           valueLists[v].RemoveAt(row);
         }
-        for (int d = 0; d < DomainCount; d++)
+        for (int d = 0; d < HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA; d++)
         {
           keyLists[d].RemoveAt(row);
         }
       }
-      for (int d = 0; d < DomainCount; d++)
+      for (int d = 0; d < HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA; d++)
       {
-        RecordKeys[d] = keyLists[d].ToArray();
+        DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI[d] = keyLists[d].ToArray();
       }
-      for (int v = 0; v < Values.Length; v++)
+      for (int v = 0; v < PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO.Length; v++)
       {
-        Values[v] = valueLists[v].ToArray();
+        PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO[v] = valueLists[v].ToArray();
       }
     }
 
@@ -553,12 +553,12 @@ namespace GmsManager
       bool exact, passed, matching, below;
       exactMatch = false;
       previousKeys = new int[keys.Length];
-      for (int g = 0; g < DomainCount; g++)
+      for (int g = 0; g < HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA; g++)
       {
         previousKeys[g] = -1;
       }
       result = int.MaxValue;
-      if (RecordKeys[0].Length == 0)
+      if (DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI[0].Length == 0)
       {
         return result;
       }
@@ -569,14 +569,14 @@ namespace GmsManager
         matching = true;
         below = true;
         currentKeys = new int[keys.Length];
-        if (h >= RecordKeys[0].Length)
+        if (h >= DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI[0].Length)
         {
           exactMatch = false;
           return result;
         }
-        for (int s = 0; s < DomainCount && (matching | passed); s++)
+        for (int s = 0; s < HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA && (matching | passed); s++)
         {
-          int recordKey = RecordKeys[s][h];
+          int recordKey = DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI[s][h];
           int key = keys[s];
           if (IsKeyInRange(recordKey, key, previousKeys[s], below, exact, below, ref passed))
           {
@@ -624,9 +624,9 @@ namespace GmsManager
         return low;
       }
       int middle = low + high >> 1;
-      for (int h = 0; h < DomainCount; h++)
+      for (int h = 0; h < HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA; h++)
       {
-        int key = DomainKeys[h][AlleKeysPositionenListe[h][middle]];
+        int key = LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG[h][AlleKeysPositionenListe[h][middle]];
         if (keys[h] > key)
         {
           return FindRecordByDomainKeys(keys, AlleKeysPositionenListe, middle + 1, high, dim, ref found);
@@ -650,12 +650,12 @@ namespace GmsManager
       HashSet<int> domainKeys;
       HashSet<int> sternKeys;
       int[] neueKeys;
-      for (int h = 0; h < DomainCount; h++)
+      for (int h = 0; h < HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA; h++)
       {
         // In the combination view, "*" domains are rebuilt below instead.
-        if (ShowHide != GmsManager.ShowHideEnum.ShowCombinationOfAllInDomain || Owner.Symbol.Domains[h] != "*")
+        if (NEAHIBEDJICKLINMBFKPDFKLLBIOAOBEODOJ != GmsManager.ShowHideEnum.ShowCombinationOfAllInDomain || ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK.Domains[h] != "*")
         {
-          DomainKeys[h] = keySets[h].ToArray();
+          LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG[h] = keySets[h].ToArray();
         }
         domainKeys = new HashSet<int>(AllDomainKeys[h]);
         for (int m = 0; m < keyIndices[h].Length; m++)
@@ -664,17 +664,17 @@ namespace GmsManager
           alleNeuenKeys.Add(keyIndices[h][m]);
         }
         AllDomainKeys[h] = domainKeys.ToArray();
-        maxKeys[h] = DomainKeys[h].Length == 0 ? 0 : DomainKeys[h].Max();
+        maxKeys[h] = LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG[h].Length == 0 ? 0 : LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG[h].Max();
       }
-      if (ShowHide != GmsManager.ShowHideEnum.ShowCombinationOfAllInDomain)
+      if (NEAHIBEDJICKLINMBFKPDFKLLBIOAOBEODOJ != GmsManager.ShowHideEnum.ShowCombinationOfAllInDomain)
       {
         return;
       }
       neueKeys = alleNeuenKeys.ToArray();
       Array.Sort(neueKeys);
-      for (int p = 0; p < DomainCount; p++)
+      for (int p = 0; p < HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA; p++)
       {
-        if (Owner.Symbol.Domains[p] != "*")
+        if (ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK.Domains[p] != "*")
         {
           continue;
         }
@@ -690,19 +690,19 @@ namespace GmsManager
         {
           sternKeys.Add(neueKeys[w]);
         }
-        DomainKeys[p] = sternKeys.ToArray();
-        maxKeys[p] = DomainKeys[p].Length == 0 ? 0 : DomainKeys[p].Max();
+        LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG[p] = sternKeys.ToArray();
+        maxKeys[p] = LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG[p].Length == 0 ? 0 : LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG[p].Max();
         keyIndices[p] = new HashSet<int>(neueKeys).ToArray();
       }
     }
 
-    private void ExtractRecords(GmsData.SymbolRecords.Record[] records, out double[] values, out string[][] texts, bool useOldValues)
+    private void ExtractRecords(VALDAREN.LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM.Record[] records, out double[] values, out string[][] texts, bool useOldValues)
     {
       bool hasAttributeDim;
       int anzDims;
       values = new double[records.Length];
-      hasAttributeDim = Owner.HasAttributeDim;
-      anzDims = DomainCount + (hasAttributeDim ? 1 : 0);
+      hasAttributeDim = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.HasAttributeDim;
+      anzDims = HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA + (hasAttributeDim ? 1 : 0);
       texts = new string[anzDims][];
       for (int h = 0; h < anzDims; h++)
       {
@@ -711,13 +711,13 @@ namespace GmsManager
       for (int i = 0; i < records.Length; i++)
       {
         values[i] = useOldValues ? records[i].OldValue : records[i].NewValue;
-        for (int m = 0; m < DomainCount; m++)
+        for (int m = 0; m < HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA; m++)
         {
           texts[m][i] = records[i].Keys[m];
         }
         if (hasAttributeDim)
         {
-          texts[DomainCount][i] = GmsManager.Base.bratezaLMUpLoArray[records[i].Attribute];
+          texts[HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA][i] = GmsManager.Base.bratezaLMUpLoArray[records[i].Attribute];
         }
       }
     }
@@ -748,11 +748,11 @@ namespace GmsManager
     {
       int keyCountWithNew, keyBase;
       int anzahl = values.Length;
-      HashSet<int>[] originalKeySets = CreateKeySets(DomainKeys, texts);
-      HashSet<int>[] keySets = CreateKeySets(DomainKeys, texts);
+      HashSet<int>[] originalKeySets = CreateKeySets(LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG, texts);
+      HashSet<int>[] keySets = CreateKeySets(LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG, texts);
       Dictionary<string, int> newKeyNames;
       int[] sortIndices = new int[values.Length];
-      int[] maxKeys = new int[DomainCount];
+      int[] maxKeys = new int[HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA];
       int[][] addedKeys, allKeys;
       int[][] positions;
       CreateNewKeyNames(KeyNamenDict.Count, out keyCountWithNew, out keyBase, out newKeyNames);
@@ -765,13 +765,13 @@ namespace GmsManager
       UpdateDomainKeys(keyBase, keySets, ref positions, ref keyIndices, ref maxKeys);
       // Sorting by position lets the duplicate check compare only neighbours and lets MergeRecords
       // insert in ascending order.
-      GmsTools.RecordSorting.SortRecords(null, positions, DomainCount, DomainCount, true, maxKeys, ref sortIndices);
+      GmsTools.RecordSorting.SortRecords(null, positions, HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA, HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA, true, maxKeys, ref sortIndices);
       if (NrRowsNeuEintragNeueZeichenHinzufuegenAndAlreadyExists(texts, values.Length, positions, sortIndices))
       {
         return false;
       }
       UsedKeysPerDim = new List<HashSet<int>>();
-      for (int x = 0; x < DomainCount; x++)
+      for (int x = 0; x < HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA; x++)
       {
         UsedKeysPerDim.Add(new HashSet<int>());
       }
@@ -797,7 +797,7 @@ namespace GmsManager
       int position;
       int zeile;
       int spalte;
-      if (GmsManager.Base.ShowCombinationsHash.Contains(ShowHide))
+      if (GmsManager.Base.ShowCombinationsHash.Contains(NEAHIBEDJICKLINMBFKPDFKLLBIOAOBEODOJ))
       {
         rowLimit = RowLength;
       }
@@ -810,13 +810,13 @@ namespace GmsManager
         if (IsPasteTarget(gmslmupsongiven, j, temptextarraysvariantcontrol, counterRowNr, anzArraysCounter))
         {
           position = temptextarraysvariantcontrol ? counterRowNr : anzArraysCounter;
-          zeile = position / RecordKeys[0].Length;
+          zeile = position / DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI[0].Length;
           if (temptextarraysCRowIndices != null)
           {
             zeile = temptextarraysCRowIndices[zeile];
           }
-          spalte = position - zeile * RecordKeys[0].Length;
-          Values[zeile][spalte] = copiedValues[j - rstart];
+          spalte = position - zeile * DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI[0].Length;
+          PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO[zeile][spalte] = copiedValues[j - rstart];
           counterRowNr++;
         }
         else
@@ -831,42 +831,42 @@ namespace GmsManager
       ref List<double> neueHilfsArrayListOld, ref List<List<int>> ArrayAllerPositionenJeDim, ref List<int> AnzahlNeuEinzufuegenderWerteJeCol)
     {
       int countercolnextgreater = 0;
-      int[] arrayPositionentemp = new int[ColDims.Length];
-      if (GmsManager.Base.ShowCombinationsHash.Contains(ShowHide))
+      int[] arrayPositionentemp = new int[CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM.Length];
+      if (GmsManager.Base.ShowCombinationsHash.Contains(NEAHIBEDJICKLINMBFKPDFKLLBIOAOBEODOJ))
       {
         countercolnextgreater = indexWert0Erster;
       }
-      for (int counterMainColWhichAreAbove = 0; counterMainColWhichAreAbove < ColDims.Length; counterMainColWhichAreAbove++)
+      for (int counterMainColWhichAreAbove = 0; counterMainColWhichAreAbove < CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM.Length; counterMainColWhichAreAbove++)
       {
-        arrayPositionentemp[counterMainColWhichAreAbove] = GetHeaderPosition(GmsManager.ColumnRowsBoth.Col, ColHeader, ColDims,
+        arrayPositionentemp[counterMainColWhichAreAbove] = GetHeaderPosition(GmsManager.ColumnRowsBoth.Col, ColHeader, CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM,
           indexWert0Erster, counterMainColWhichAreAbove, ref countercolnextgreater, false);
       }
       for (int f = 0; f < NeuEinzufuegendeWerteRowNr.Count; f++)
       {
-        int[] positionen = new int[DomainCount + (Owner.HasAttributeDim ? 1 : 0)];
+        int[] positionen = new int[HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA + (ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.HasAttributeDim ? 1 : 0)];
         int rowNrTemp = NeuEinzufuegendeWerteRowNr[f];
         bool mymultiplikatorkontrollesum;
         countercolnextgreater = rowNrTemp;
         neueHilfsArrayListOld.Add(copiedValues[rowNrTemp - anzArraysCounter]);
-        for (int counterMainColWhichAreAbove = 0; counterMainColWhichAreAbove < ColDims.Length; counterMainColWhichAreAbove++)
+        for (int counterMainColWhichAreAbove = 0; counterMainColWhichAreAbove < CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM.Length; counterMainColWhichAreAbove++)
         {
-          positionen[ColDims[counterMainColWhichAreAbove]] = GetHeaderPosition(GmsManager.ColumnRowsBoth.Col, ColHeader, ColDims,
+          positionen[CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM[counterMainColWhichAreAbove]] = GetHeaderPosition(GmsManager.ColumnRowsBoth.Col, ColHeader, CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM,
             indexWert0Erster, counterMainColWhichAreAbove, ref countercolnextgreater, false);
-          ArrayAllerPositionenJeDim[ColDims[counterMainColWhichAreAbove]].Add(arrayPositionentemp[counterMainColWhichAreAbove]);
+          ArrayAllerPositionenJeDim[CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM[counterMainColWhichAreAbove]].Add(arrayPositionentemp[counterMainColWhichAreAbove]);
         }
-        if (GmsManager.Base.ShowCombinationsHash.Contains(ShowHide))
+        if (GmsManager.Base.ShowCombinationsHash.Contains(NEAHIBEDJICKLINMBFKPDFKLLBIOAOBEODOJ))
         {
           countercolnextgreater = rowNrTemp;
         }
-        for (int counterMainRow = 0; counterMainRow < RowDims.Length; counterMainRow++)
+        for (int counterMainRow = 0; counterMainRow < AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ.Length; counterMainRow++)
         {
-          positionen[RowDims[counterMainRow]] = GetHeaderPosition(GmsManager.ColumnRowsBoth.Row, RowHeader, RowDims,
+          positionen[AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ[counterMainRow]] = GetHeaderPosition(GmsManager.ColumnRowsBoth.Row, RowHeader, AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ,
             rowNrTemp, counterMainRow, ref countercolnextgreater, false);
-          ArrayAllerPositionenJeDim[RowDims[counterMainRow]].Add(positionen[RowDims[counterMainRow]]);
+          ArrayAllerPositionenJeDim[AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ[counterMainRow]].Add(positionen[AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ[counterMainRow]]);
         }
         mymultiplikatorkontrollesum = false;
         AnzahlNeuEinzufuegenderWerteJeCol.Add(
-          GmsManager.MyForm.FindRecordIndex(RecordKeys, positionen, 0, RecordKeys[0].Length - 1, ref mymultiplikatorkontrollesum, DomainCount));
+          GmsManager.MyForm.FindRecordIndex(DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI, positionen, 0, DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI[0].Length - 1, ref mymultiplikatorkontrollesum, HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA));
       }
     }
 
@@ -901,36 +901,36 @@ namespace GmsManager
       int[] NeueExperimenteIndicesTableSortOriSort, int[] NeueExperimenteTableSortIndices)
     {
       var NeueExperimenteIndices = new List<int>();
-      int[] antemp = new int[DomainCount];
-      int[] TableSortOriSortExperimenteIndices = new int[DomainCount];
+      int[] antemp = new int[HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA];
+      int[] TableSortOriSortExperimenteIndices = new int[HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA];
       double[][] XTTempRecetdVars;
-      for (int j = 0; j < DomainCount; j++)
+      for (int j = 0; j < HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA; j++)
       {
         antemp[j] = -1;
       }
       for (int j = 0; j < NeueExperimenteIndicesTableSortOriSort.Length; j++)
       {
-        for (int k = 0; k < DomainCount; k++)
+        for (int k = 0; k < HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA; k++)
         {
           TableSortOriSortExperimenteIndices[k] =
             ArrayAllerPositionenJeDim[k][NeueExperimenteIndicesTableSortOriSort[j]];
         }
-        if (!SameKeys(TableSortOriSortExperimenteIndices, antemp))
+        if (!ECKDKIHDIELCMCBLHAPHHHACHNJOLCNIHDKG(TableSortOriSortExperimenteIndices, antemp))
         {
           NeueExperimenteIndices.Add(j);
         }
         antemp = TableSortOriSortExperimenteIndices.ToArray();
       }
-      for (int k = 0; k < DomainCount; k++)
+      for (int k = 0; k < HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA; k++)
       {
-        var tempterms = RecordKeys[k].ToList();
+        var tempterms = DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI[k].ToList();
         for (int j = NeueExperimenteIndices.Count - 1; j >= 0; j--)
         {
           int tcsi = NeueExperimenteIndices[j];
           int Int1 = NeueExperimenteIndicesTableSortOriSort[tcsi];
           tempterms.Insert(NeueExperimenteTableSortIndices[tcsi], ArrayAllerPositionenJeDim[k][Int1]);
         }
-        RecordKeys[k] = tempterms.ToArray();
+        DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI[k] = tempterms.ToArray();
       }
       XTTempRecetdVars = new double[ValueRowCount][];
       for (int i = 0; i < ValueRowCount; i++)
@@ -942,20 +942,20 @@ namespace GmsManager
         int i = NeueExperimenteIndices[j];
         while (i < ((j < NeueExperimenteIndices.Count - 1) ? NeueExperimenteIndices[j + 1] : NeueExperimenteIndicesTableSortOriSort.Length))
         {
-          XTTempRecetdVars[ArrayAllerPositionenJeDim[DomainCount][NeueExperimenteIndicesTableSortOriSort[i]]][j]
+          XTTempRecetdVars[ArrayAllerPositionenJeDim[HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA][NeueExperimenteIndicesTableSortOriSort[i]]][j]
             = NeuEinzufuegendeWerte[NeueExperimenteIndicesTableSortOriSort[i]];
           i = i + 1;
         }
       }
       for (int i = 0; i < ValueRowCount; i++)
       {
-        var tempterms = Values[i].ToList();
+        var tempterms = PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO[i].ToList();
         for (int j = NeueExperimenteIndices.Count - 1; j >= 0; j--)
         {
           var kcountersnowsinked = NeueExperimenteIndices[j];
           tempterms.Insert(NeueExperimenteTableSortIndices[kcountersnowsinked], XTTempRecetdVars[i][j]);
         }
-        Values[i] = tempterms.ToArray();
+        PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO[i] = tempterms.ToArray();
       }
     }
 
@@ -980,32 +980,32 @@ namespace GmsManager
         tktksortindtemppar2[tksortInd[i]] = i;
       }
       tksortInd = null;
-      if (Owner.HasAttributeDim)
+      if (ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.HasAttributeDim)
       {
         InsertNewRecordsWithAttribute(NeuEinzufuegendeWerte, ArrayAllerPositionenJeDim, tktksortindtemppar2, NeuEinzufuegendeWerteRowNr);
         return;
       }
-      for (int j = 0; j < DomainCount; j++)
+      for (int j = 0; j < HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA; j++)
       {
         List<int> NeueExperimenteTableSortIndicespre;
-        NeueExperimenteTableSortIndicespre = RecordKeys[j].ToList();
+        NeueExperimenteTableSortIndicespre = DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI[j].ToList();
         for (int k = tktksortindtemppar2.Length - 1; k >= 0; k--)
         {
           int TableSortOriSortExperimenteIndices = tktksortindtemppar2[k];
           NeueExperimenteTableSortIndicespre.Insert(NeuEinzufuegendeWerteRowNr[k], ArrayAllerPositionenJeDim[j][TableSortOriSortExperimenteIndices]);
         }
-        RecordKeys[j] = NeueExperimenteTableSortIndicespre.ToArray();
+        DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI[j] = NeueExperimenteTableSortIndicespre.ToArray();
       }
-      var variableTableheaderList = Values[0].ToList();
+      var variableTableheaderList = PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO[0].ToList();
       for (int k = tktksortindtemppar2.Length - 1; k >= 0; k--)
       {
         int TableSortOriSortExperimenteIndices = tktksortindtemppar2[k];
         variableTableheaderList.Insert(NeuEinzufuegendeWerteRowNr[k], NeuEinzufuegendeWerte[TableSortOriSortExperimenteIndices]);
       }
-      Values[0] = variableTableheaderList.ToArray();
+      PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO[0] = variableTableheaderList.ToArray();
     }
 
-    internal double[][] UpdateGmsmupToCell(ref int[][] domainPositioningDict2, ref int[][] domainPositioningIndicesDictirect,
+    internal double[][] GetValueArray(ref int[][] domainPositioningDict2, ref int[][] domainPositioningIndicesDictirect,
       ref double[] extentedSel, bool addKeyValues, bool MouseMult)
     {
       int bereichAnzahl, bereichSchritt, bereichStart, bereichAnfang, bereichEnde;
@@ -1022,54 +1022,54 @@ namespace GmsManager
       int gespeicherteErsteZeile;
       int bisZeile;
 
-      domainPositioningDict2 = BuildHeaderPositions(GmsManager.ColumnRowsBoth.Row, HeaderRowOffset, HeaderRowCount, RowLength, RowDims, RowHeader, RowSortState);
+      domainPositioningDict2 = BuildHeaderPositions(GmsManager.ColumnRowsBoth.Row, HeaderRowOffset, HeaderRowCount, RowLength, AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ, RowHeader, RowSortState);
       bereichEnde = HeaderRowOffset + HeaderRowCount;
-      if (Values == null && ShowHide != GmsManager.ShowHideEnum.ShowCombinationOfAllInDomain)
+      if (PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO == null && NEAHIBEDJICKLINMBFKPDFKLLBIOAOBEODOJ != GmsManager.ShowHideEnum.ShowCombinationOfAllInDomain)
       {
         return null;
       }
       kombinationsIndizes = new int[HeaderRowCount];
       kombinationGefunden = false;
       kombinationsStart = 0;
-      ohneKombination = !GmsManager.Base.ShowCombinationsHash.Contains(ShowHide);
+      ohneKombination = !GmsManager.Base.ShowCombinationsHash.Contains(NEAHIBEDJICKLINMBFKPDFKLLBIOAOBEODOJ);
       neuerBereich = false;
       vergleichsWerte = new List<double[]>();
       vergleichsKeys = new List<int[]>();
-      if (Owner.ComparisonRow > -1)
+      if (ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.KDMBNOBMCCGGFJJENAOLOCCEJHOGGDDMBLOG > -1)
       {
-        gespeicherteErsteZeile = FirstVisibleRow;
-        FirstVisibleRow = Owner.ComparisonRow;
-        GetDefinedRange(GmsManager.DefinierterBereichEnum.DefinierterBereich, out bereichAnzahl, out bereichSchritt, out bereichStart, out bereichAnfang, ref bereichEnde, out bereichPositionen);
-        if (GmsManager.Base.ShowCombinationsHash.Contains(ShowHide))
+        gespeicherteErsteZeile = EENCFBGGJCMKPBAADGKKODNPBPDPGKAKIPAL;
+        EENCFBGGJCMKPBAADGKKODNPBPDPGKAKIPAL = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.KDMBNOBMCCGGFJJENAOLOCCEJHOGGDDMBLOG;
+        NAINCLBNNFAGKJEBAJDCLPHNDOGABGEJNLIB(GmsManager.DefinierterBereichEnum.DefinierterBereich, out bereichAnzahl, out bereichSchritt, out bereichStart, out bereichAnfang, ref bereichEnde, out bereichPositionen);
+        if (GmsManager.Base.ShowCombinationsHash.Contains(NEAHIBEDJICKLINMBFKPDFKLLBIOAOBEODOJ))
         {
-          kombinationsStart = FindCombinationStart(Owner.ComparisonRow, bereichPositionen, ref kombinationsIndizes, ref kombinationGefunden);
+          kombinationsStart = FindCombinationStart(ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.KDMBNOBMCCGGFJJENAOLOCCEJHOGGDDMBLOG, bereichPositionen, ref kombinationsIndizes, ref kombinationGefunden);
         }
         DisplayChanged = false;
-        CollectRowValues(ref bereichPositionen, Owner.ComparisonRow, bereichStart, bereichAnzahl, bereichAnfang, bereichEnde, true, null, bereichSchritt,
+        CCHIMCPAGKNMBCHJBCIFEPAOMGLCKCMCFDPM(ref bereichPositionen, ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.KDMBNOBMCCGGFJJENAOLOCCEJHOGGDDMBLOG, bereichStart, bereichAnzahl, bereichAnfang, bereichEnde, true, null, bereichSchritt,
           ref kombinationsStart, ref ohneKombination, ref neuerBereich, ref kombinationGefunden, ref kombinationsIndizes, ref vergleichsKeys, ref vergleichsWerte);
-        if (!Owner.ComparisonFixed && Owner.Model.GetSettings().CompareColumns == GmsManager.CompareColumnsEnum.CompareWithSpecified)
+        if (!ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.ComparisonFixed && ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().CompareColumns == GmsManager.CompareColumnsEnum.CompareWithSpecified)
         {
           extentedSel = vergleichsWerte[0];
         }
-        FirstVisibleRow = gespeicherteErsteZeile;
+        EENCFBGGJCMKPBAADGKKODNPBPDPGKAKIPAL = gespeicherteErsteZeile;
       }
-      GetDefinedRange(GmsManager.DefinierterBereichEnum.DefinierterBereich, out bereichAnzahl, out bereichSchritt, out bereichStart, out bereichAnfang, ref bereichEnde, out bereichPositionen);
+      NAINCLBNNFAGKJEBAJDCLPHNDOGABGEJNLIB(GmsManager.DefinierterBereichEnum.DefinierterBereich, out bereichAnzahl, out bereichSchritt, out bereichStart, out bereichAnfang, ref bereichEnde, out bereichPositionen);
       werte = new List<double[]>();
       keys = new List<int[]>();
-      bisZeile = FirstVisibleRow + VisibleRowCount < TotalRowCount ? FirstVisibleRow + VisibleRowCount : TotalRowCount;
+      bisZeile = EENCFBGGJCMKPBAADGKKODNPBPDPGKAKIPAL + VisibleRowCount < TotalRowCount ? EENCFBGGJCMKPBAADGKKODNPBPDPGKAKIPAL + VisibleRowCount : TotalRowCount;
       neuerBereich = false;
-      ohneKombination = !GmsManager.Base.ShowCombinationsHash.Contains(ShowHide);
-      kombinationGefunden = GmsManager.Base.ShowCombinationsHash.Contains(ShowHide);
+      ohneKombination = !GmsManager.Base.ShowCombinationsHash.Contains(NEAHIBEDJICKLINMBFKPDFKLLBIOAOBEODOJ);
+      kombinationGefunden = GmsManager.Base.ShowCombinationsHash.Contains(NEAHIBEDJICKLINMBFKPDFKLLBIOAOBEODOJ);
       kombinationsIndizes = null;
-      kombinationsStart = FirstVisibleRow;
-      if (GmsManager.Base.ShowCombinationsHash.Contains(ShowHide))
+      kombinationsStart = EENCFBGGJCMKPBAADGKKODNPBPDPGKAKIPAL;
+      if (GmsManager.Base.ShowCombinationsHash.Contains(NEAHIBEDJICKLINMBFKPDFKLLBIOAOBEODOJ))
       {
-        kombinationsStart = FindCombinationStart(FirstVisibleRow, bereichPositionen, ref kombinationsIndizes, ref kombinationGefunden);
+        kombinationsStart = FindCombinationStart(EENCFBGGJCMKPBAADGKKODNPBPDPGKAKIPAL, bereichPositionen, ref kombinationsIndizes, ref kombinationGefunden);
       }
       DisplayChanged = false;
-      for (int zeile = FirstVisibleRow; zeile < bisZeile; zeile++)
+      for (int zeile = EENCFBGGJCMKPBAADGKKODNPBPDPGKAKIPAL; zeile < bisZeile; zeile++)
       {
-        CollectRowValues(ref bereichPositionen, zeile, bereichStart, bereichAnzahl, bereichAnfang, bereichEnde, true, new double[bereichEnde - bereichAnfang], bereichSchritt,
+        CCHIMCPAGKNMBCHJBCIFEPAOMGLCKCMCFDPM(ref bereichPositionen, zeile, bereichStart, bereichAnzahl, bereichAnfang, bereichEnde, true, new double[bereichEnde - bereichAnfang], bereichSchritt,
           ref kombinationsStart, ref ohneKombination, ref neuerBereich, ref kombinationGefunden, ref kombinationsIndizes, ref keys, ref werte);
       }
       if (MouseMult || !addKeyValues)
@@ -1087,8 +1087,8 @@ namespace GmsManager
       bool added = false;
       for (int g = 0; g < keyIndices.Length; g++)
       {
-        var view = Owner.Model.DomainPanel.Views[g];
-        HashSet<int> members = new HashSet<int>(Owner.DomainKeys[g]);
+        var view = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.DomainPanel.Views[g];
+        HashSet<int> members = new HashSet<int>(ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG[g]);
         int count;
         List<bool> checkedStates;
         bool sizeDiffers;
@@ -1114,22 +1114,22 @@ namespace GmsManager
         {
           view.List.Refresh();
         }
-        if (ShowHide != GmsManager.ShowHideEnum.ShowCombinationOfAllInDomain)
+        if (NEAHIBEDJICKLINMBFKPDFKLLBIOAOBEODOJ != GmsManager.ShowHideEnum.ShowCombinationOfAllInDomain)
         {
-          Owner.MaxDomainKeys[g] = Owner.AllDomainKeys[g].Length == 0 ? 0 : Owner.AllDomainKeys[g].Max();
+          ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.MaxDomainKeys[g] = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.AllDomainKeys[g].Length == 0 ? 0 : ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.AllDomainKeys[g].Max();
         }
         else
         {
-          Owner.MaxDomainKeys[g] = Owner.DomainKeys[g].Length == 0 ? 0 : Owner.DomainKeys[g].Max();
+          ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.MaxDomainKeys[g] = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG[g].Length == 0 ? 0 : ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG[g].Max();
         }
       }
-      if (RecordKeys.Length != 0)
+      if (DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI.Length != 0)
       {
-        Owner.RecordCount = RecordKeys[0].Length;
-        Owner.Symbol.NrRecs = RecordKeys[0].Length;
-        Owner.Model.SymbolTable.Symbols[Owner.Symbol.SymbolNameNoUpper].NrRecs = RecordKeys[0].Length;
+        ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.RecordCount = DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI[0].Length;
+        ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK.NrRecs = DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI[0].Length;
+        ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.SymbolTable.Symbols[ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK.SymbolNameNoUpper].NrRecs = DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI[0].Length;
       }
-      Owner.Model.DomainPanel.UpdateLayout(Owner.Model.Grid.HorizontalScroll.Value, Owner.Model.Grid.VerticalScroll.Value, false, true, true);
+      ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.DomainPanel.UpdateLayout(ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.Grid.HorizontalScroll.Value, ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.Grid.VerticalScroll.Value, false, true, true);
     }
 
     private void RestoreLayout(bool restore, ref int[] columnOrder)
@@ -1139,22 +1139,22 @@ namespace GmsManager
       if (restore)
       {
         snapshot = new LayoutState.Snapshot();
-        if (Owner.PendingLayout != null)
+        if (ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.PendingLayout != null)
         {
-          columnOrder = Owner.Model.ColumnOrder.ToArray();
-          snapshot.Capture(Owner);
-          Owner.ColumnLayout = snapshot.ColumnLayout;
+          columnOrder = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.ColumnOrder.ToArray();
+          snapshot.Capture(ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD);
+          ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.ColumnLayout = snapshot.ColumnLayout;
           RowHeader = snapshot.RowHeader;
-          Owner.PendingColumnOrder = null;
-          Owner.PendingRowOrder = null;
+          ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.PendingColumnOrder = null;
+          ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.PendingRowOrder = null;
         }
       }
-      if (Owner.Model.SortElements != GmsManager.SortElementsEnum.Unsorted)
+      if (ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.CIDBCLFONGOOKLLBDEMJEPJHNFGNMMEONMPD != GmsManager.SortElementsEnum.Unsorted)
       {
         sorter = new GmsTools.RecordSorter();
-        sorter.ApplySortOrder(ref RecordKeys, Owner.SortOrder);
-        Owner.RecordKeys = RecordKeys;
-        Owner.SortOrder = null;
+        sorter.ApplySortOrder(ref DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI, ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.SortOrder);
+        ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI = DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI;
+        ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.SortOrder = null;
       }
     }
 
@@ -1167,41 +1167,41 @@ namespace GmsManager
       GmsManager.SortElementsEnum sortElements;
       if (NewKeyNames.Count > 0)
       {
-        Owner.Model.KeyNamenChanged = true;
+        ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.KeyNamenChanged = true;
       }
       foreach (string keyName in NewKeyNames)
       {
-        Owner.Model.KeyNamenDict.Add(keyName, Owner.Model.KeyNamenDict.Count + 1);
+        ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.KeyNamenDict.Add(keyName, ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.KeyNamenDict.Count + 1);
       }
-      Owner.Model.KeyNamen.AddRange(NewKeyNames);
-      Owner.BaseKeyCount = Owner.Model.KeyNamen.Count;
-      sortElements = Owner.Model.SortElements;
+      ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ.AddRange(NewKeyNames);
+      ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.BaseKeyCount = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ.Count;
+      sortElements = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.CIDBCLFONGOOKLLBDEMJEPJHNFGNMMEONMPD;
       if (sortElements == GmsManager.SortElementsEnum.Unsorted)
       {
         GmsTools.KeySorter keySorter = new GmsTools.KeySorter();
-        Owner.SortOrder = keySorter.CreateSortOrder(DomainKeys, out Owner.SortedKeys);
+        ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.SortOrder = keySorter.CreateSortOrder(LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG, out ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.SortedKeys);
       }
       else
       {
         GmsTools.RecordSorter recordSorter = new GmsTools.RecordSorter();
-        Owner.SortOrder = recordSorter.CreateSortOrder(Owner.Model.KeyNamen, NewKeyNames, DomainKeys, RecordKeys,
-          sortElements == GmsManager.SortElementsEnum.SortKeysAscending, out Owner.SortedKeys);
+        ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.SortOrder = recordSorter.CreateSortOrder(ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ, NewKeyNames, LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG, DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI,
+          sortElements == GmsManager.SortElementsEnum.SortKeysAscending, out ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.SortedKeys);
       }
-      Owner.DomainKeys = DomainKeys;
-      Owner.AllDomainKeys = AllDomainKeys;
-      Owner.RecordKeys = RecordKeys;
-      Owner.RecordCount = Values[0].Length;
-      Owner.Symbol.NrRecs = Owner.RecordCount;
-      Owner.Values = Values;
-      Owner.RefreshRecordView();
+      ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG = LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG;
+      ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.AllDomainKeys = AllDomainKeys;
+      ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI = DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI;
+      ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.RecordCount = PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO[0].Length;
+      ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK.NrRecs = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.RecordCount;
+      ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO = PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO;
+      ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.RefreshRecordView();
       if (GmsManager.BaseUni.SteuerungsDateiInformationen.ShowHide == GmsManager.ShowHideEnum.ShowCombinationOfAllInDomain)
       {
-        Owner.RefreshCombinations();
+        ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.RefreshCombinations();
       }
       // Events are enabled only for this redraw and then suppressed again.
-      Owner.Model.Workbench.Table.SuppressEvents = false;
-      Owner.Model.Workbench.Table.Redraw(false);
-      Owner.Model.Workbench.Table.SuppressEvents = true;
+      ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.Workbench.Table.SuppressEvents = false;
+      ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.Workbench.Table.Redraw(false);
+      ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.Workbench.Table.SuppressEvents = true;
     }
 
     /// <summary>
@@ -1212,21 +1212,21 @@ namespace GmsManager
     {
       HashSet<int> domainMembers;
       HashSet<string> checkedNames;
-      for (int e = 0; e < DomainCount; e++)
+      for (int e = 0; e < HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA; e++)
       {
-        if (Owner.Symbol.Domains[e] == "*")
+        if (ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK.Domains[e] == "*")
         {
           continue;
         }
-        domainMembers = new HashSet<int>(Owner.DomainMembers[e]);
+        domainMembers = new HashSet<int>(ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.DomainMembers[e]);
         checkedNames = new HashSet<string>(StringComparer.InvariantCultureIgnoreCase);
         for (int h = 0; h < texts[e].Length; h++)
         {
           string name = texts[e][h];
           if (!checkedNames.Contains(name)
-            && (!Owner.Model.KeyNamenDict.ContainsKey(name) || !domainMembers.Contains(Owner.Model.KeyNamenDict[name])))
+            && (!ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.KeyNamenDict.ContainsKey(name) || !domainMembers.Contains(ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.KeyNamenDict[name])))
           {
-            domain = Owner.Symbol.Domains[e];
+            domain = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK.Domains[e];
             element = name;
             return false;
           }
@@ -1239,7 +1239,7 @@ namespace GmsManager
     }
 
     /// <summary>
-    /// Turns key indices into names; a dimension equal to DomainCount is the attribute dimension
+    /// Turns key indices into names; a dimension equal to HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA is the attribute dimension
     /// and uses the attribute names.
     /// </summary>
     internal string[][] KeyTexts(int[][] keys, int[] dims)
@@ -1250,44 +1250,44 @@ namespace GmsManager
         texts[e] = new string[keys[e].Length];
         for (int f = 0; f < keys[0].Length; f++)
         {
-          if (e < dims.Length && dims[e] == DomainCount)
+          if (e < dims.Length && dims[e] == HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA)
           {
             texts[e][f] = GmsManager.Base.bratezaLMUpLoArray[keys[e][f]];
           }
           else
           {
-            texts[e][f] = KeyNamen[keys[e][f]];
+            texts[e][f] = MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ[keys[e][f]];
           }
         }
       }
       return texts;
     }
 
-    internal void PasteRecords(int[][] colKeys, int[][] rowKeys, double[][] pastedValues, out int errorCode, bool isUndoRedo, bool keepDefaultValues)
+    internal void NBBJCNNOIIHKGKHPNGBONDEBJCMMCMKNDECI(int[][] colKeys, int[][] rowKeys, double[][] pastedValues, out int errorCode, bool isUndoRedo, bool keepDefaultValues)
     {
-      string[][] colDomainTexts = KeyTexts(colKeys, ColDims);
-      string[][] rowDomainTexts = KeyTexts(rowKeys, RowDims);
-      PasteRecords(colDomainTexts, rowDomainTexts, pastedValues, out errorCode, isUndoRedo, keepDefaultValues);
+      string[][] colDomainTexts = KeyTexts(colKeys, CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM);
+      string[][] rowDomainTexts = KeyTexts(rowKeys, AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ);
+      NBBJCNNOIIHKGKHPNGBONDEBJCMMCMKNDECI(colDomainTexts, rowDomainTexts, pastedValues, out errorCode, isUndoRedo, keepDefaultValues);
     }
 
-    internal void PasteRecords(string[][] colDomainTexts, int[][] rowKeys, double[][] pastedValues, out int errorCode, bool isUndoRedo)
+    internal void NBBJCNNOIIHKGKHPNGBONDEBJCMMCMKNDECI(string[][] colDomainTexts, int[][] rowKeys, double[][] pastedValues, out int errorCode, bool isUndoRedo)
     {
-      string[][] rowDomainTexts = KeyTexts(rowKeys, RowDims);
-      PasteRecords(colDomainTexts, rowDomainTexts, pastedValues, out errorCode, isUndoRedo, false);
+      string[][] rowDomainTexts = KeyTexts(rowKeys, AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ);
+      NBBJCNNOIIHKGKHPNGBONDEBJCMMCMKNDECI(colDomainTexts, rowDomainTexts, pastedValues, out errorCode, isUndoRedo, false);
     }
 
-    internal void PasteRecords(int[][] colKeys, string[][] rowDomainTexts, double[][] pastedValues, out int errorCode, bool isUndoRedo)
+    internal void NBBJCNNOIIHKGKHPNGBONDEBJCMMCMKNDECI(int[][] colKeys, string[][] rowDomainTexts, double[][] pastedValues, out int errorCode, bool isUndoRedo)
     {
-      string[][] colDomainTexts = KeyTexts(colKeys, ColDims);
-      PasteRecords(colDomainTexts, rowDomainTexts, pastedValues, out errorCode, isUndoRedo, false);
+      string[][] colDomainTexts = KeyTexts(colKeys, CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM);
+      NBBJCNNOIIHKGKHPNGBONDEBJCMMCMKNDECI(colDomainTexts, rowDomainTexts, pastedValues, out errorCode, isUndoRedo, false);
     }
 
     /// <summary>
     /// Main paste entry. Order matters: texts are flattened first, checked against the domains,
-    /// then applied; PublishChanges runs before UpdateDomainViews so Owner.DomainKeys already holds
+    /// then applied; PublishChanges runs before UpdateDomainViews so ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG already holds
     /// the merged keys when views are resized.
     /// </summary>
-    internal void PasteRecords(string[][] colDomainTexts, string[][] rowDomainTexts, double[][] pastedValues, out int errorCode, bool isUndoRedo, bool keepDefaultValues)
+    internal void NBBJCNNOIIHKGKHPNGBONDEBJCMMCMKNDECI(string[][] colDomainTexts, string[][] rowDomainTexts, double[][] pastedValues, out int errorCode, bool isUndoRedo, bool keepDefaultValues)
     {
       int[][] keyIndices;
       bool keepOrder;
@@ -1300,13 +1300,13 @@ namespace GmsManager
       // captured and whether an undo entry is pushed.
       applyingUndoRedo = isUndoRedo;
       // Each symbol gets its own undo history, created lazily on its first paste.
-      if (!Owner.Model.UndoHistories.ContainsKey(Owner.Symbol))
+      if (!ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.FPGFLGCAFPEDEJPPPAHBILPFAEJDLJGHHBHF.ContainsKey(ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK))
       {
-        Owner.Model.UndoHistories.Add(Owner.Symbol, new GmsTools.UndoHistory<GmsData.SymbolRecords.RecordSet>(UndoDepth, Owner.Model.CurrentPage));
+        ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.FPGFLGCAFPEDEJPPPAHBILPFAEJDLJGHHBHF.Add(ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK, new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.BPHCDOOBMGNCIHCCKJHIPILNMNKEJLIGPFHF<VALDAREN.LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM>(ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC));
       }
-      undoHistory = Owner.Model.UndoHistories[Owner.Symbol];
+      undoHistory = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.FPGFLGCAFPEDEJPPPAHBILPFAEJDLJGHHBHF[ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK];
       errorCode = 0;
-      keepOrder = Owner.KeepOrder;
+      keepOrder = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.KeepOrder;
       columnOrder = null;
       NrRowsCopyFreshSetup(colDomainTexts, rowDomainTexts, pastedValues, out values, out texts);
       // Nothing has been changed yet, so returning here leaves the data untouched; errorCode stays
@@ -1323,31 +1323,31 @@ namespace GmsManager
       pastedValues = null;
       // The result of ApplyRecords is ignored, so a rejected attribute or a duplicate key still
       // falls through to publishing.
-      ApplyRecords(Owner.Model.KeyNamenDict, texts, values, out keyIndices, keepDefaultValues);
+      ApplyRecords(ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.KeyNamenDict, texts, values, out keyIndices, keepDefaultValues);
       // These counts are read after ApplyRecords has already replaced the domain keys, so they
       // hold the post-merge lengths.
       oldCounts = new int[keyIndices.Length];
       for (int w = 0; w < keyIndices.Length; w++)
       {
-        oldCounts[w] = Owner.DomainKeys[w].Length;
+        oldCounts[w] = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG[w].Length;
       }
       PublishChanges(keepOrder, columnOrder);
-      Owner.Model.FirstRecordKeys = new int[texts.Length];
+      ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.FirstRecordKeys = new int[texts.Length];
       for (int x = 0; x < keyIndices.Length; x++)
       {
         // Takes the first pasted element per dimension; this assumes at least one pasted value.
-        Owner.Model.FirstRecordKeys[x] = keyIndices[x][0];
+        ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.FirstRecordKeys[x] = keyIndices[x][0];
       }
       UpdateDomainViews(keyIndices, keepOrder, oldCounts);
-      Owner.DataChanged = true;
-      Owner.Model.Workbench.Tabs.Pages[Owner.Model.CurrentPage].Title = Owner.Model.GetPageTitle();
+      ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.DataChanged = true;
+      ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.Workbench.Tabs.Pages[ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC].Title = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.GetPageTitle();
     }
 
     /// <summary>
     /// Replays a stored change set. Undo writes each record's OldValue back and redo writes its
     /// NewValue; applyingUndoRedo stops the replay from pushing a new history entry.
     /// </summary>
-    internal void ApplyUndoRedo(GmsData.SymbolRecords.RecordSet changes, GmsManager.UndoRedoEnum direction)
+    internal void ANBGLLFGHEJJFNKCFEJCLIFGKDGBAMJHLNKF(VALDAREN.LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM changes, GmsManager.UndoRedoEnum direction)
     {
       double[] values;
       string[][] texts;
@@ -1356,16 +1356,16 @@ namespace GmsManager
       int[] columnOrder;
       int[] oldCounts;
       applyingUndoRedo = true;
-      keepOrder = Owner.KeepOrder;
+      keepOrder = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.KeepOrder;
       columnOrder = null;
       ExtractRecords(changes.Records, out values, out texts, direction == GmsManager.UndoRedoEnum.Undo);
       // keepDefaultValues is false, so records that return to all-default values are removed
       // again.
-      ApplyRecords(Owner.Model.KeyNamenDict, texts, values, out keyIndices, false);
+      ApplyRecords(ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.KeyNamenDict, texts, values, out keyIndices, false);
       oldCounts = new int[keyIndices.Length];
       for (int o = 0; o < keyIndices.Length; o++)
       {
-        oldCounts[o] = Owner.DomainKeys[o].Length;
+        oldCounts[o] = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG[o].Length;
       }
       PublishChanges(keepOrder, columnOrder);
       UpdateDomainViews(keyIndices, keepOrder, oldCounts);

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using Eto.Forms;
 using GmsManager;
+using NewFileDialog = Eto.Forms.SaveFileDialog;
 
 namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {

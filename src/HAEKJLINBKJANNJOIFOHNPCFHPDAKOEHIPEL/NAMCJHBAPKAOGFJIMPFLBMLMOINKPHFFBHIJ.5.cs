@@ -44,13 +44,12 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                     }
                     else
                     {
-                        ai dataPrompt = new ai();
-                        dataPrompt.mbSave = new GmsManager.MessageBoxRootNT(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, fileName, false);
+                        GmsManager.MessageBoxRootNT dataPrompt = new GmsManager.MessageBoxRootNT(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, fileName, false);
                         // The dialog is shown through SyncWithUI so the prompt runs against the UI
                         // control even when CloseFile is called from another thread. The answer is
                         // read back from the dialog object afterwards.
-                        GmsManager.ThreadingExtensions.SyncWithUI(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, new Action(dataPrompt.og));
-                        GmsManager.YesNoAllCancel dataAnswer = dataPrompt.mbSave.YesNoAllCanceled;
+                        GmsManager.ThreadingExtensions.SyncWithUI(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, new Action(() => dataPrompt.ShowModal(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA)));
+                        GmsManager.YesNoAllCancel dataAnswer = dataPrompt.YesNoAllCanceled;
                         if (dataAnswer == GmsManager.YesNoAllCancel.Yes)
                         {
                             // The file is saved before it is closed, so the close never discards
@@ -109,10 +108,9 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             if (LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(fileName)
                 && LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[fileName].LMJCPOKPPIEGOLFEKCFKLCHNAMCMJACHHGIK.GNEBJOEJMNLKKGOAFIKHBIHIHGBFPDHAMOFP)
             {
-                aj textPrompt = new aj();
-                textPrompt.mbSave = new GmsManager.MessageBoxRootNT(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, fileName, false);
-                GmsManager.ThreadingExtensions.SyncWithUI(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, new Action(textPrompt.oh));
-                GmsManager.YesNoAllCancel textAnswer = textPrompt.mbSave.YesNoAllCanceled;
+                GmsManager.MessageBoxRootNT textPrompt = new GmsManager.MessageBoxRootNT(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, fileName, false);
+                GmsManager.ThreadingExtensions.SyncWithUI(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, new Action(() => textPrompt.ShowModal(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA)));
+                GmsManager.YesNoAllCancel textAnswer = textPrompt.YesNoAllCanceled;
                 if (textAnswer == GmsManager.YesNoAllCancel.Yes)
                 {
                     CIALKOEIDDCHBCGHDPHKPCENPKENLJOCFIDP(fileName, GmsManager.GdxSpeicherArt.SaveOhneSaveAs);

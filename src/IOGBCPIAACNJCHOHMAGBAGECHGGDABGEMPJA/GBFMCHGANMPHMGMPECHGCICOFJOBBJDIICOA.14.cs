@@ -9,7 +9,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
 
     internal partial class GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal void AktualisiereFehlerZeilen(bool modus, int zeilenNummer, int wert1, int wert2, int wert3, int wert4, int wert5, string[] alteZeilen, string[] neueZeilen, int versatz) {
+        internal void ENACKKFNIHNHBJMGNDJNMFFKMHGADOIPHEEL(bool modus, int zeilenNummer, int wert1, int wert2, int wert3, int wert4, int wert5, string[] alteZeilen, string[] neueZeilen, int versatz) {
             List<LstFileFehlerStartEndeZeileNummerKlasse> fehlerListe, aktuelleListe, dateiListe, rundungsListe;
             int bereich1, bereich2, bereich3, bereich4, untereGrenze, index;
             // Each guard leaves without changes when the analysis data or this key's error list is

@@ -27,7 +27,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
     
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal void CreateLineBuffers(
+    internal void MAPCJAIFHCIGPANBJPHJJFBMFALKDKMEBHDI(
                     ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF lines, 
                     int[] lineIndices, 
                     out StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] primaryMarks, 

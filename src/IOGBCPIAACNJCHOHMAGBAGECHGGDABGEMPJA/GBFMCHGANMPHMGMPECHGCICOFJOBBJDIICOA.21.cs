@@ -14,7 +14,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         /// Setzt den Cursor auf die gemerkte Zeile und Spalte zurück
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void RestoreCursorPosition() {
+        private void IHFIHNKNGKDAPECJBBLCGPBFHDBGKMHKEHFO() {
             // The remembered column is copied first so the shown column is set from it in the same
             // step.
             EFOKIFIECLPEIKLEGBHGLBFFNNKFNOEKHHGC = MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM;

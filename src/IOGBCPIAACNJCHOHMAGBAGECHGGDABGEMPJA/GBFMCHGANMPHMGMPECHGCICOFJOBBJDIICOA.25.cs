@@ -8,7 +8,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
     internal partial class GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ
     {
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        private void PrepareSearchResultPaint(BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ options, int[] lineNumbers, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] paintTypes)
+        private void JIOJOJFOJDPOBGNKAMNEHPODHFLLJNIEIEIJ(BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ options, int[] lineNumbers, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] paintTypes)
         {
             // The value checked here is passed to the context lookup further down.
             if (LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.NNIBHDJEGOLPBHONJBODNNCDBGHCGEGNPGMG().LLNLJPFPMENKKBBCMPFEAEPPPCKBHEAJHAEB == null)
@@ -109,7 +109,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         }
 
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        internal void PrepareErrorMarkers(BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ options, int[] lineNumbers, int lineCount, ref StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorTypes)
+        internal void GNDPOBJOKNNPIBJHCKCEEOAOOHEFOPNHACPE(BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ options, int[] lineNumbers, int lineCount, ref StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorTypes)
         {
             // The null checks must precede the Contains and ContainsKey calls. The current file
             // must appear in the list and also have an entry in the error table.
@@ -160,7 +160,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         }
 
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        internal void PrepareWordHighlightPaint(int[] lineNumbers, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] paintTypes)
+        internal void BINAKDJPFMCEPOLJKGHCOCKOFDFIKHHIHAJI(int[] lineNumbers, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] paintTypes)
         {
             // Both row fields are reset on every pass. They stay -1 when no visible row has a hit;
             // otherwise they hold the first and last row with a hit.
@@ -191,7 +191,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         }
 
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        private void PrepareCursorUnderline(BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ options, int[] lineNumbers, ref StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorTypes)
+        private void GGNJFBAIBOGCKMLFCBFNFKPCFGCCLKCJIIIM(BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ options, int[] lineNumbers, ref StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorTypes)
         {
             // NPFBNIBIJBHLAJNJKCKKECFOCJGDDKNOJBGB is only ever set here, never cleared. It
             // becomes true when the previous pass flagged a line change or this pass finds one.
@@ -230,7 +230,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         /// any try block.
         /// </summary>
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        private void PrepareReservedWordPaint(int[] lineNumbers, int lineIndex, int wordIndex, List<Tuple<int, string>> ReservierteWoerterDerAktuellenZeile, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] paintTypes, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] markerTypes, ref StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorTypes)
+        private void JOMDCGNBHBKLDKLADBPLNFCOAJFIGOADDBOJ(int[] lineNumbers, int lineIndex, int wordIndex, List<Tuple<int, string>> ReservierteWoerterDerAktuellenZeile, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] paintTypes, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] markerTypes, ref StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorTypes)
         {
             Tuple<int, string> Wort = ReservierteWoerterDerAktuellenZeile[wordIndex];
             // Reserved words take precedence over the symbol table.
@@ -266,7 +266,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         }
 
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        private void PrepareCodeFoldingPaint(BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ options, int[] lineNumbers, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] paintTypes, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] markerTypes)
+        private void BIFLFKDLEJBGPEOFGLEELEKKGPINILHBICIL(BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ options, int[] lineNumbers, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] paintTypes, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] markerTypes)
         {
 
             // The first list wins whenever it is non-empty. It is read without a null check, so it

@@ -16,7 +16,7 @@ internal partial class GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA : DNFPBDADIJBCBDMIGO
 
 
 [MethodImpl(MethodImplOptions.NoInlining)]
-internal void ParserElementeFuerZeilenVorbereiten(
+internal void NLIACHJADCCMEEHNDMPLNHPMHNLCFGFNDPAK(
 int[] LinienNr,
 int Page,
 List<string> AlleZeilenFuerPaintVorbereitung,
@@ -46,7 +46,7 @@ ref StaticCpForProGui.RangeList<FixedNormalErrorType>[] FehlerTypen
 					}}}}
 	}}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-private List<DeklarationsInformationenStruct> DeklarationsInformationenImBereich(int[] AktuellerWiederholungsBereich) {
+private List<DeklarationsInformationenStruct> ACNHFPBHGEBFAPBCNNIOPONMLHHLBNLAAEOL(int[] AktuellerWiederholungsBereich) {
 	// An empty range yields an empty list without any lookup.
 	if (AktuellerWiederholungsBereich.Length == 0) {
 		return new List<DeklarationsInformationenStruct>();
@@ -94,7 +94,7 @@ private List<DeklarationsInformationenStruct> DeklarationsInformationenImBereich
 }
 
 [MethodImpl(MethodImplOptions.NoInlining)]
-	private void FoldingsFuerZeilenEinfuegen(
+	private void KHPOPFBAFKAKKCJPEKOHFBBMDGGDMHDKOHKG(
 int[] AfterInsertLines,
 List<string> AlleZeilenFuerPaintVorbereitung,
 ref StaticCpForProGui.RangeList<ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] PaintPositionen,

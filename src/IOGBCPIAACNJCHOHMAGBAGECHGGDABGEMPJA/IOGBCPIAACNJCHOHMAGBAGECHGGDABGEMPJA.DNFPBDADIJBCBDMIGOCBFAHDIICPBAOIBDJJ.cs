@@ -155,7 +155,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 		/// one found for the first visible line, and commentIndex only grows.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal void HighlightCommentsAndDirectives(int[] lineNumbers, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] primaryFormats, ref StaticCpForProGui.RangeList<ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] secondaryFormats, ref StaticCpForProGui.RangeList<FixedNormalErrorType>[] errorFormats)
+		internal void ILNJONAMPFPFDJBJOMGCFAOCFOINLBEEJJBL(int[] lineNumbers, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] primaryFormats, ref StaticCpForProGui.RangeList<ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] secondaryFormats, ref StaticCpForProGui.RangeList<FixedNormalErrorType>[] errorFormats)
 		{
 			if (lineNumbers.Length == 0 || AlleZeilenFuerPaintVorbereitung.Count == 0)
 			{
@@ -342,7 +342,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 		/// are offsets from symbolLine.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal void HighlightDeclaration(BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ view, DeklarationsInformationenStruct declaration, int baseLine, int[] lineNumbers, int index, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] primaryFormats, ref StaticCpForProGui.RangeList<ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] secondaryFormats, ref StaticCpForProGui.RangeList<FixedNormalErrorType>[] errorFormats)
+		internal void PKHPCNJPLCBMEELIJADLAEALKPEPICNJBMKK(BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ view, DeklarationsInformationenStruct declaration, int baseLine, int[] lineNumbers, int index, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] primaryFormats, ref StaticCpForProGui.RangeList<ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] secondaryFormats, ref StaticCpForProGui.RangeList<FixedNormalErrorType>[] errorFormats)
 		{
 			if (lineNumbers.Length == 0)
 			{
@@ -443,7 +443,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 		/// are coloured.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void HighlightBrackets(int[] lineNumbers, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] primaryFormats, ref StaticCpForProGui.RangeList<ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] secondaryFormats, ref StaticCpForProGui.RangeList<FixedNormalErrorType>[] errorFormats)
+		private void BEOGHAEFABFJDEBKNFHGFONJJKANCCHLJJMO(int[] lineNumbers, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] primaryFormats, ref StaticCpForProGui.RangeList<ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] secondaryFormats, ref StaticCpForProGui.RangeList<FixedNormalErrorType>[] errorFormats)
 		{
 			if (lineNumbers.Length == 0)
 			{

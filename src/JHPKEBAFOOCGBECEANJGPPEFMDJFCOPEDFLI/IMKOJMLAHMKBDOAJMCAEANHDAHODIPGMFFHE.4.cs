@@ -8,7 +8,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 	internal partial class IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void GoToFoldingStart()
+		internal void OHLMHNOEHGMFNLDABGCINIGLDIIHKFNBIHIE()
 		{
 			try
 			{
@@ -51,7 +51,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void GoToFoldingEnd()
+		internal void GKFECPELEILIBAPCPLLNNOIKBHIJNKHDOBAD()
 		{
 			try
 			{

@@ -138,7 +138,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void RefreshViews(object sender, EventArgs e)
+		private void EOAJCINDMFBGFOJBMEHFFELFAJJHMPCDNALP(object sender, EventArgs e)
 		{
 			try
 			{

@@ -31,7 +31,7 @@ internal partial class FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI
     internal Drawable FEFAKFFAPMEGGBCIKJBNMNIMKBLNACPFOMPK;
     Point ACFPNHMJICCJDENNPLDDBJGHIFAAJCPKHEKL;
     internal static Font HDCMGGFPIKIBJGAPLBLJNKPAEHAPFOOCIPFB;
-    internal static Font BoldFont;
+    internal static Font DEIONIFKICLAOJGDPDIFOIFFDCAIECOPAENN;
     internal GmsManager.ErrorType KCOLLBINJEOJFABMJLDONCLFKHGEFNLAGOCE;
     bool isDragging;
     int LOCPAHJILLDKHBJPPBAOOIMLHCELFBADIPGC, LODKJCMAKAPMIGFMJAMJOKEJGGBDCJDNBJAM;
@@ -89,7 +89,7 @@ internal partial class FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI
         // IconSize is 24 and BorderWidth is 1.
         float factor = Fonts.ScreenResolutionFactor;
         HDCMGGFPIKIBJGAPLBLJNKPAEHAPFOOCIPFB = new Font(GmsManager.Base.StandardFontName, 9f, FontStyle.None, FontDecoration.None);
-        BoldFont = new Font(GmsManager.Base.StandardFontName, 9f, FontStyle.Bold, FontDecoration.None);
+        DEIONIFKICLAOJGDPDIFOIFFDCAIECOPAENN = new Font(GmsManager.Base.StandardFontName, 9f, FontStyle.Bold, FontDecoration.None);
         int fontHeight = (int)HDCMGGFPIKIBJGAPLBLJNKPAEHAPFOOCIPFB.Height;
         GMLFIENFAIDAMIKIJDIDEKMFKNDJKMABENHK = (int)(4f * factor);
         OJIBOHFEDAAAHCEBKAAKOGPGDDHKFMPJMDHB = (int)(16f * factor);

@@ -160,7 +160,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
                 }
             }
 
-            [MethodImpl(MethodImplOptions.NoInlining)] private void RaiseFolderSelected()
+            [MethodImpl(MethodImplOptions.NoInlining)] private void FOGJLJJPNHCKNNEBGENHCEAIJPGEGAINHMHO()
         {
             // With no current entry, the first folder becomes the selection. For an empty list the
             // previous index stays.
@@ -215,7 +215,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
             if (NEEDCOGBPIKLIEFPBCFKBFJJFLBNIEHONLCK.MBOCNLIMJCIKEONBNJOPHBDBDNGJBCCLOGEN())
             {
                 NEEDCOGBPIKLIEFPBCFKBFJJFLBNIEHONLCK.IGCEGGBMKKGBNDKBBMPNEHGFABBOMPJMMLCE();
-                RaiseFolderSelected();
+                FOGJLJJPNHCKNNEBGENHCEAIJPGEGAINHMHO();
             }
 
             return;
@@ -226,7 +226,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
             if (NEEDCOGBPIKLIEFPBCFKBFJJFLBNIEHONLCK.LFAOGKCLEKMBLCOFFOEOFCONKBKHNMLNHANC())
             {
                 NEEDCOGBPIKLIEFPBCFKBFJJFLBNIEHONLCK.PCKHHHOKFMAHJAMDBHLJBGLCPNGCDMEDDCIC();
-                RaiseFolderSelected();
+                FOGJLJJPNHCKNNEBGENHCEAIJPGEGAINHMHO();
             }
 
             return;

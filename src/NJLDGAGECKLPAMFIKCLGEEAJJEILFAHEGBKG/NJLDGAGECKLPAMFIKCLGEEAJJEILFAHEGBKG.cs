@@ -116,7 +116,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
     {
         internal List<FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB> Items;
         internal Dictionary<string, FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB> ItemsByKey;
-        internal EventHandler<ItemChangedEventArgs> Changed;
+        internal EventHandler<BPIAANOBLBPAGHFDPCPEFNLMEFONPMGOPAKM> LGAJIFODEFMMHBNILIJGLAACPOGNANMBDPNI;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal virtual void Add(FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB a)
@@ -129,9 +129,9 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
                 this.ItemsByKey.Add(a.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD, a);
             }
             this.Items.Add(a);
-            if (this.Changed != null)
+            if (this.LGAJIFODEFMMHBNILIJGLAACPOGNANMBDPNI != null)
             {
-                this.Changed(this, new ItemChangedEventArgs { Change = GmsManager.AddedOderRemoved.Added, Item = a });
+                this.LGAJIFODEFMMHBNILIJGLAACPOGNANMBDPNI(this, new BPIAANOBLBPAGHFDPCPEFNLMEFONPMGOPAKM { JJHAHNKDOJPGPOHGGBOOHHFOGMIDANLEHKNF = GmsManager.AddedOderRemoved.Added, GMCAFFKNAPNAOACNNPHCMEPDFNIMLMMLGNJF = a });
             }
         }
 
@@ -143,9 +143,9 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
                 this.ItemsByKey.Add(b.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD, b);
             }
             this.Items.Insert(a, b);
-            if (this.Changed != null)
+            if (this.LGAJIFODEFMMHBNILIJGLAACPOGNANMBDPNI != null)
             {
-                this.Changed(this, new ItemChangedEventArgs { Change = GmsManager.AddedOderRemoved.Added, Item = b });
+                this.LGAJIFODEFMMHBNILIJGLAACPOGNANMBDPNI(this, new BPIAANOBLBPAGHFDPCPEFNLMEFONPMGOPAKM { JJHAHNKDOJPGPOHGGBOOHHFOGMIDANLEHKNF = GmsManager.AddedOderRemoved.Added, GMCAFFKNAPNAOACNNPHCMEPDFNIMLMMLGNJF = b });
             }
         }
 
@@ -155,11 +155,11 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
             // The key map is emptied before listeners hear about each removal, so a handler that
             // looks an item up by key will no longer find it.
             this.ItemsByKey.Clear();
-            if (this.Changed != null)
+            if (this.LGAJIFODEFMMHBNILIJGLAACPOGNANMBDPNI != null)
             {
                 foreach (FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB current in this.Items)
                 {
-                    this.Changed(this, new ItemChangedEventArgs { Change = GmsManager.AddedOderRemoved.Removed, Item = current });
+                    this.LGAJIFODEFMMHBNILIJGLAACPOGNANMBDPNI(this, new BPIAANOBLBPAGHFDPCPEFNLMEFONPMGOPAKM { JJHAHNKDOJPGPOHGGBOOHHFOGMIDANLEHKNF = GmsManager.AddedOderRemoved.Removed, GMCAFFKNAPNAOACNNPHCMEPDFNIMLMMLGNJF = current });
                 }
             }
             this.Items.Clear();
@@ -176,9 +176,9 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
             }
             // Listeners are notified even when the item was not in Items.
             this.Items.Remove(a);
-            if (this.Changed != null)
+            if (this.LGAJIFODEFMMHBNILIJGLAACPOGNANMBDPNI != null)
             {
-                this.Changed(this, new ItemChangedEventArgs { Change = GmsManager.AddedOderRemoved.Removed, Item = a });
+                this.LGAJIFODEFMMHBNILIJGLAACPOGNANMBDPNI(this, new BPIAANOBLBPAGHFDPCPEFNLMEFONPMGOPAKM { JJHAHNKDOJPGPOHGGBOOHHFOGMIDANLEHKNF = GmsManager.AddedOderRemoved.Removed, GMCAFFKNAPNAOACNNPHCMEPDFNIMLMMLGNJF = a });
             }
         }
 
@@ -261,9 +261,9 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
         }
     }
 
-    internal class ItemChangedEventArgs : EventArgs
+    internal class BPIAANOBLBPAGHFDPCPEFNLMEFONPMGOPAKM : EventArgs
     {
-        public GmsManager.AddedOderRemoved Change;
-        public FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB Item;
+        public GmsManager.AddedOderRemoved JJHAHNKDOJPGPOHGGBOOHHFOGMIDANLEHKNF;
+        public FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB GMCAFFKNAPNAOACNNPHCMEPDFNIMLMMLGNJF;
     }
 }

@@ -396,7 +396,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
                     mutterDatei.DBMMJNOKDLGACMICKOCELMBPOBJILMJLGLPK.Enabled = true;
                     mutterDatei.BGIMFNNDLGDLJIMONLHJNENFIEMIKBDONIMO = false;
                     ownerForm.BGMEKCEFEGACMEFNNNIJMDJMCLICALOBEGFM.Enabled = false;
-                    if (Base.FileSystem == MonoAKAssemblly.EAKHCIIEALIEIFJEOPLFEDOCANNPLKNAANJ.KonfigCodIndex.off)
+                    if (Base.FileSystem == FileSystemEnum.Windows)
                     {
                         ownerForm.BDLDNHEMCDMLHIDLNLKOKOOLCGMIKEGJKBBE.Enabled = false;
                     }

@@ -30,7 +30,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
             int lastLine;
             bool found;
 
-            file.IOCIPIJHKKFOCPOPDCEGJCBHPJJFKHPMLDFM(line, positions[0], currentLine - 1, file.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count - 1, out blockStart, out blockEnd, out firstLine, out lastLine, out found);
+            file.SigleParseLine(line, positions[0], currentLine - 1, file.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count - 1, out blockStart, out blockEnd, out firstLine, out lastLine, out found);
             if (found && blockStart != blockEnd)
             {
                 blockStart--;

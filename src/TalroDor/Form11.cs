@@ -41,7 +41,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 
                 if (GmsManager.BaseUni.SteuerungsDateiInformationen.ShowRowNumberGMSTrue)
                 {
-                    RefreshLayout();
+                    GLPDNHGJJOOKLJIFGEBNANPOCINJCMMFDIAI();
                 }
             }
             catch (Exception ex)
@@ -168,7 +168,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
                 // search panel are still updated.
                 if (!KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
                 {
-                    RefreshLayout();
+                    GLPDNHGJJOOKLJIFGEBNANPOCINJCMMFDIAI();
                 }
             }
             catch (Exception ex)

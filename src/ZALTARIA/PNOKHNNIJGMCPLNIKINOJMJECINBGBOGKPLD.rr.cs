@@ -17,5 +17,14 @@ namespace ZALTARIA
         {
             return HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().JBFNACCJGLFPCDAFIFGGONOHHEPBIDOIAKGC;
         }
+
+        /// <summary>
+        /// The sorting toolbox of the tool panel.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE.JHKBBGLAIMGGKOJDGJDAKCPMEOEKJEFNDBAK GPJPJIAAEJPELKMGNKDBHDDNPIKJJHKLBGMM()
+        {
+            return HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().IMEBKOADNMPMCMCAMMONOADOIPKLCFHAJLLC;
+        }
     }
 }

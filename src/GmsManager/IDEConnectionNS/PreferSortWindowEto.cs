@@ -1,23 +1,23 @@
 using System;
 using System.Collections.Generic;
 
-namespace GmsManager.IDEConnectionNS
+namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
 {
-	internal class PreferSortWindowEto : GmsManager.IDEConnectionNS.PreferSortWindow
+	internal class JHKBBGLAIMGGKOJDGJDAKCPMEOEKJEFNDBAK : DLNPCLEAPKPAKKJCOHCKMDFBMBKCLNNIOHEA
 	{
-		internal Eto.Forms.Panel sortColumnsPanel;
+		internal Eto.Forms.Panel EDBBOEMIMLLDFHDHFAMIMKADFEFFCHLMBAMK;
 		internal Eto.Forms.UITimer applyTimer;
 		internal GmsManager.Controls.ContentHost contentHost;
-		internal Eto.Forms.DropDown[] columnDropDowns;
-		internal Eto.Forms.DropDown[] directionDropDowns;
-		internal Eto.Forms.RadioButton defaultRadio;
-		internal Eto.Forms.RadioButton ascendingRadio;
-		internal Eto.Forms.RadioButton descendingRadio;
-		internal Eto.Forms.CheckBox sortSelectedCheckBox;
+		internal Eto.Forms.DropDown[] GHNDMBAIBGACICJIDAIMHHADNKNOKBOIHLMD;
+		internal Eto.Forms.DropDown[] AHCCDIPNNKHOBDIBDCGDOFKEKEEGKDNEFGNA;
+		internal Eto.Forms.RadioButton GMIGOOBLECLHLJIEJGDPBJLLPFLMMEKPHHPH;
+		internal Eto.Forms.RadioButton BMIKKMGFKAPOJKJCEOAFGKDJHEAEHNEEFHFM;
+		internal Eto.Forms.RadioButton OOHGBJPOGAJJGEBEBGKNHBMGOGHHNAJBPKIE;
+		internal Eto.Forms.CheckBox JKMFFLMAHCEFNKNIOABOMBACDDMHEDKABFAE;
 		private System.Collections.Generic.Dictionary<string, int> dimensionIndexByName;
 		internal bool applyPending;
 		private bool disposed;
-		private bool dropDownsFilled;
+		internal bool BLODBPFENJCDCBCOEAPAPOHMDMEDPKAJLLNJ;
 		private bool layoutCreated;
 		private bool refreshRequested;
 		internal bool hasApplied;
@@ -27,11 +27,11 @@ namespace GmsManager.IDEConnectionNS
 		private int sortLevelCount;
 		internal System.Collections.Generic.List<int> selectedColumns;
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		~PreferSortWindowEto() {
+		~JHKBBGLAIMGGKOJDGJDAKCPMEOEKJEFNDBAK() {
 			Dispose(true);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public void Dispose() {
+		public override void Dispose() {
 			Dispose(true);
 			System.GC.SuppressFinalize(this);
 		}
@@ -42,27 +42,27 @@ namespace GmsManager.IDEConnectionNS
 				return;
 			}
 			if (disposing) {
-				if (defaultRadio != null) {
-					defaultRadio.Click -= new System.EventHandler<System.EventArgs>(OnSortTypeClick);
+				if (GMIGOOBLECLHLJIEJGDPBJLLPFLMMEKPHHPH != null) {
+					GMIGOOBLECLHLJIEJGDPBJLLPFLMMEKPHHPH.Click -= new System.EventHandler<System.EventArgs>(CHMIBGNJBMAKCMAHJCGFGDPNDCIJHCBFCCGD);
 				}
-				if (ascendingRadio != null) {
-					ascendingRadio.Click -= new System.EventHandler<System.EventArgs>(OnSortTypeClick);
+				if (BMIKKMGFKAPOJKJCEOAFGKDJHEAEHNEEFHFM != null) {
+					BMIKKMGFKAPOJKJCEOAFGKDJHEAEHNEEFHFM.Click -= new System.EventHandler<System.EventArgs>(CHMIBGNJBMAKCMAHJCGFGDPNDCIJHCBFCCGD);
 				}
-				if (descendingRadio != null) {
-					descendingRadio.Click -= new System.EventHandler<System.EventArgs>(OnSortTypeClick);
+				if (OOHGBJPOGAJJGEBEBGKNHBMGOGHHNAJBPKIE != null) {
+					OOHGBJPOGAJJGEBEBGKNHBMGOGHHNAJBPKIE.Click -= new System.EventHandler<System.EventArgs>(CHMIBGNJBMAKCMAHJCGFGDPNDCIJHCBFCCGD);
 				}
-				if (sortSelectedCheckBox != null) {
-					sortSelectedCheckBox.CheckedChanged -= new System.EventHandler<System.EventArgs>(OnSortSelectedChanged);
+				if (JKMFFLMAHCEFNKNIOABOMBACDDMHEDKABFAE != null) {
+					JKMFFLMAHCEFNKNIOABOMBACDDMHEDKABFAE.CheckedChanged -= new System.EventHandler<System.EventArgs>(OnSortSelectedChanged);
 				}
 				// These loops expect both dropdown arrays to be at least sortLevelCount long.
 				for (int s = 0; s < sortLevelCount; s++) {
-					if (columnDropDowns[s] != null) {
-						columnDropDowns[s].SelectedIndexChanged -= new System.EventHandler<System.EventArgs>(OnSelectionChanged);
+					if (GHNDMBAIBGACICJIDAIMHHADNKNOKBOIHLMD[s] != null) {
+						GHNDMBAIBGACICJIDAIMHHADNKNOKBOIHLMD[s].SelectedIndexChanged -= new System.EventHandler<System.EventArgs>(OnSelectionChanged);
 					}
 				}
 				for (int x = 0; x < sortLevelCount; x++) {
-					if (directionDropDowns[x] != null) {
-						directionDropDowns[x].SelectedIndexChanged -= new System.EventHandler<System.EventArgs>(OnSelectionChanged);
+					if (AHCCDIPNNKHOBDIBDCGDOFKEKEEGKDNEFGNA[x] != null) {
+						AHCCDIPNNKHOBDIBDCGDOFKEKEEGKDNEFGNA[x].SelectedIndexChanged -= new System.EventHandler<System.EventArgs>(OnSelectionChanged);
 					}
 				}
 				if (applyTimer != null) {
@@ -74,31 +74,31 @@ namespace GmsManager.IDEConnectionNS
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal void ApplySortSelection() {
 			hasApplied = true;
-			if (!dropDownsFilled) {
+			if (!BLODBPFENJCDCBCOEAPAPOHMDMEDPKAJLLNJ) {
 				return;
 			}
 			if (!GmsManager.ApplicationState.IsReady) {
 				return;
 			}
-			if (!GetDocument().SortSelectedActive) {
+			if (!MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().CGJFNOJIJEGJPOONDLIOKBEDJJHJNKLOELJJ) {
 				return;
 			}
 			// Nothing is applied while the first level has no selected value. A "none" entry does
 			// count as selected here and is only skipped inside the loop.
-			if (columnDropDowns[0].SelectedValue == null) {
+			if (GHNDMBAIBGACICJIDAIMHHADNKNOKBOIHLMD[0].SelectedValue == null) {
 				return;
 			}
 			new GmsManager.BusyCursor();
 			selectedColumns = new System.Collections.Generic.List<int>();
 			ascendingFlags = new System.Collections.Generic.List<bool>();
 			// These arrays are recreated on every apply, so levels not set in this pass read as 0.
-			GetDocument().SortColumnIndices = new int[sortLevelCount];
-			GetDocument().SortDirections = new int[sortLevelCount];
+			MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().BAFHCEAFDBOJLELKLHNCPGNEJLLAJKHAHFDG = new int[sortLevelCount];
+			MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().DMBLIOPINKHPEOGBACFFLPMFBCPGANDBNMIB = new int[sortLevelCount];
 			for (int r = 0; r < sortLevelCount; r++) {
-				if (columnDropDowns[r].SelectedValue == null) {
+				if (GHNDMBAIBGACICJIDAIMHHADNKNOKBOIHLMD[r].SelectedValue == null) {
 					continue;
 				}
-				string value = columnDropDowns[r].SelectedValue.ToString();
+				string value = GHNDMBAIBGACICJIDAIMHHADNKNOKBOIHLMD[r].SelectedValue.ToString();
 				// A skipped level leaves its slot in SortColumnIndices and SortDirections at 0, so
 				// those arrays keep one entry per level. selectedColumns and ascendingFlags hold
 				// only the levels that were used, so their positions can differ from the level
@@ -109,28 +109,28 @@ namespace GmsManager.IDEConnectionNS
 				// Item 0 of each column list is the "none" entry, so subtracting 1 gives the
 				// zero-based column. For example, "Column 3" sits at index 3 and becomes column 2.
 				// The document keeps the raw list index instead.
-				selectedColumns.Add(columnDropDowns[r].SelectedIndex - 1);
-				GetDocument().SortColumnIndices[r] = columnDropDowns[r].SelectedIndex;
+				selectedColumns.Add(GHNDMBAIBGACICJIDAIMHHADNKNOKBOIHLMD[r].SelectedIndex - 1);
+				MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().BAFHCEAFDBOJLELKLHNCPGNEJLLAJKHAHFDG[r] = GHNDMBAIBGACICJIDAIMHHADNKNOKBOIHLMD[r].SelectedIndex;
 				// Direction index 0 is "Ascending", as filled in CreateSortColumnsSection.
-				ascendingFlags.Add(directionDropDowns[r].SelectedIndex == 0);
-				GetDocument().SortDirections[r] = directionDropDowns[r].SelectedIndex;
+				ascendingFlags.Add(AHCCDIPNNKHOBDIBDCGDOFKEKEEGKDNEFGNA[r].SelectedIndex == 0);
+				MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().DMBLIOPINKHPEOGBACFFLPMFBCPGANDBNMIB[r] = AHCCDIPNNKHOBDIBDCGDOFKEKEEGKDNEFGNA[r].SelectedIndex;
 			}
-			GetDocument().Symbol.SortAscending = ascendingFlags.ToArray();
-			GetDocument().Symbol.SortColumns = selectedColumns.ToArray();
-			GetDocument().Grid.Refresh(0, 0, false);
+			MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.BJCDPFFBDFLFAJNCIMNNKLNOPHJIAAHOPEPO = ascendingFlags.ToArray();
+			MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.KCKKJBNBEFGINNNBJGEBEJFJKBAGIFOACBKE = selectedColumns.ToArray();
+			MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Refresh(0, 0, false);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void OnApplyTimerElapsed(object sender, System.EventArgs e) {
 			try {
 				// The timer is stopped first so that it fires once per burst of changes.
 				applyTimer.Enabled = false;
-				if (GetDocument() == null) {
+				if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ() == null) {
 					return;
 				}
 				applyPending = false;
 				// While the symbol's worker is busy, the pending flag is still cleared and nothing
 				// is applied until the next change restarts the timer.
-				if (GetDocument().Symbol != null && !GetDocument().Symbol.Worker.IsBusy) {
+				if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD != null && !MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.JIOAADJAPNLMPIFICLNDGCBOGHOCCEOMMEMP.IsBusy) {
 					ApplySortSelection();
 				}
 			} catch (System.Exception ex) {
@@ -138,53 +138,53 @@ namespace GmsManager.IDEConnectionNS
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal void RequestRefresh() {
+		internal void AHGPMFAKPNBNFLOIGCEOCGDHONNJBGJDKLKA() {
 			refreshRequested = true;
 			// Refresh requests reuse the same delayed path as a user change.
 			OnSelectionChanged(null, null);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal void ResetSort() {
-			if (GetDocument() == null || GetDocument().Symbol == null || GetDocument().Symbol.ViewCache == null || sortColumnsPanel == null) {
+		internal void OKEDPOCBNBANAAHEPLFGPPMNFKKIIPMNAHJL() {
+			if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ() == null || MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD == null || MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.ViewCache == null || EDBBOEMIMLLDFHDHFAMIMKADFEFFCHLMBAMK == null) {
 				return;
 			}
 			GmsManager.BaseUni.SteuerungsDateiInformationen.SortSelected = false;
-			sortColumnsPanel.Visible = false;
-			GetDocument().Symbol.SelectionSorted = false;
-			GetDocument().Symbol.SortedRowIndex = null;
-			GetDocument().Symbol.ViewCache.Reset();
-			GetDocument().Symbol.SortedKeys = null;
-			GetDocument().Symbol.SortValid = false;
-			GetDocument().Symbol.SortedColumnIndex = null;
-			GetDocument().Symbol.SortColumns = null;
-			GetDocument().SortSelectedActive = false;
+			EDBBOEMIMLLDFHDHFAMIMKADFEFFCHLMBAMK.Visible = false;
+			MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.SelectionSorted = false;
+			MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.SortedRowIndex = null;
+			MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.ViewCache.Reset();
+			MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.SortedKeys = null;
+			MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.SortValid = false;
+			MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.SortedColumnIndex = null;
+			MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.KCKKJBNBEFGINNNBJGEBEJFJKBAGIFOACBKE = null;
+			MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().CGJFNOJIJEGJPOONDLIOKBEDJJHJNKLOELJJ = false;
 			// The per-level arrays are zeroed rather than set to null, keeping one slot per level.
-			GetDocument().SortColumnIndices = new int[sortLevelCount];
-			GetDocument().SortDirections = new int[sortLevelCount];
+			MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().BAFHCEAFDBOJLELKLHNCPGNEJLLAJKHAHFDG = new int[sortLevelCount];
+			MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().DMBLIOPINKHPEOGBACFFLPMFBCPGANDBNMIB = new int[sortLevelCount];
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal void OnSortSelectedChanged(object sender, System.EventArgs e) {
 			try {
 				Eto.Forms.CheckBox c = (Eto.Forms.CheckBox)sender;
-				if (GetDocument().Symbol == null) {
+				if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD == null) {
 					return;
 				}
 				if (c.Checked) {
 					GmsManager.BaseUni.SteuerungsDateiInformationen.SortSelected = true;
-					sortColumnsPanel.Enabled = true;
-					GetDocument().Symbol.SelectionSorted = false;
+					EDBBOEMIMLLDFHDHFAMIMKADFEFFCHLMBAMK.Enabled = true;
+					MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.SelectionSorted = false;
 					// A new selection sort starts, so the earlier refresh request and row index
 					// are dropped.
 					refreshRequested = false;
-					GetDocument().Symbol.SortedRowIndex = null;
-					sortColumnsPanel.Visible = true;
-					GetDocument().SortSelectedActive = true;
-					UpdateColumnDropDowns();
+					MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.SortedRowIndex = null;
+					EDBBOEMIMLLDFHDHFAMIMKADFEFFCHLMBAMK.Visible = true;
+					MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().CGJFNOJIJEGJPOONDLIOKBEDJJHJNKLOELJJ = true;
+					PDOIBKCPEMAGPLHHCPBJAOMHFBPBNDHBHOOO();
 				} else {
 					// Unchecking clears every stored sort state, and then the grid is rebuilt
 					// rather than merely refreshed.
-					ResetSort();
-					GetDocument().Grid.Rebuild(0, 0, false, false, false);
+					OKEDPOCBNBANAAHEPLFGPPMNFKKIIPMNAHJL();
+					MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.NAOFJAEBHGFIPCFJLFAMNAHOEIBDJLGPNAPF(0, 0, false, false, false);
 				}
 				SetModified(true);
 			} catch (System.Exception ex) {
@@ -192,91 +192,91 @@ namespace GmsManager.IDEConnectionNS
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal void OnSortTypeClick(object sender, System.EventArgs e) {
+		internal void CHMIBGNJBMAKCMAHJCGFGDPNDCIJHCBFCCGD(object sender, System.EventArgs e) {
 			try {
-				if (GetDocument() == null) {
+				if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ() == null) {
 					return;
 				}
 				Eto.Forms.RadioButton c = (Eto.Forms.RadioButton)sender;
-				GmsManager.SortElementsEnum previous = GetDocument().LastSortElements;
+				GmsManager.SortElementsEnum previous = MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().CIDBCLFONGOOKLLBDEMJEPJHNFGNMMEONMPD;
 				GmsManager.Common.ElementSorter sorter = new GmsManager.Common.ElementSorter();
-				if (GetDocument() != null && GetDocument().Symbol != null) {
-					GetDocument().Symbol.SortValid = false;
+				if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ() != null && MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD != null) {
+					MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.SortValid = false;
 				}
-				if ((object)c == (object)defaultRadio) {
-					defaultRadio.Checked = true;
-					ascendingRadio.Checked = false;
-					descendingRadio.Checked = false;
+				if ((object)c == (object)GMIGOOBLECLHLJIEJGDPBJLLPFLMMEKPHHPH) {
+					GMIGOOBLECLHLJIEJGDPBJLLPFLMMEKPHHPH.Checked = true;
+					BMIKKMGFKAPOJKJCEOAFGKDJHEAEHNEEFHFM.Checked = false;
+					OOHGBJPOGAJJGEBEBGKNHBMGOGHHNAJBPKIE.Checked = false;
 					GmsManager.BaseUni.SteuerungsDateiInformationen.SortElements = GmsManager.SortElementsEnum.NoSort;
-					if (GetDocument() == null || GetDocument().Symbol == null) {
+					if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ() == null || MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD == null) {
 						return;
 					}
 					// When the last applied mode equals the control-file setting, the radio states
 					// change but ElementOrder is left as it is and no refresh follows.
-					if (previous == GetDocument().GetControlFileInfo().SortElements) {
+					if (previous == FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().SortElements) {
 						return;
 					}
 					// Default mode puts back the appearance order and then drops ElementOrder, so
 					// the headers below receive null.
-					sorter.RestoreDimensionOrder(ref GetDocument().Symbol.DimensionOrder, GetDocument().Symbol.ElementOrder);
-					GetDocument().Symbol.ElementOrder = null;
-				} else if ((object)c == (object)ascendingRadio) {
-					defaultRadio.Checked = false;
-					ascendingRadio.Checked = true;
-					descendingRadio.Checked = false;
+					sorter.RestoreDimensionOrder(ref MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.DimensionOrder, MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.ElementOrder);
+					MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.ElementOrder = null;
+				} else if ((object)c == (object)BMIKKMGFKAPOJKJCEOAFGKDJHEAEHNEEFHFM) {
+					GMIGOOBLECLHLJIEJGDPBJLLPFLMMEKPHHPH.Checked = false;
+					BMIKKMGFKAPOJKJCEOAFGKDJHEAEHNEEFHFM.Checked = true;
+					OOHGBJPOGAJJGEBEBGKNHBMGOGHHNAJBPKIE.Checked = false;
 					GmsManager.BaseUni.SteuerungsDateiInformationen.SortElements = GmsManager.SortElementsEnum.SortKeysAscending;
-					if (GetDocument().Symbol == null) {
+					if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD == null) {
 						return;
 					}
-					if (previous == GetDocument().GetControlFileInfo().SortElements) {
+					if (previous == FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().SortElements) {
 						return;
 					}
 					// When switching straight from descending, the original dimension order is
 					// restored first so that the new sort starts from appearance order.
-					if (previous == GmsManager.SortElementsEnum.SortKeysDescending && GetDocument().Symbol.ElementOrder != null) {
-						sorter.RestoreDimensionOrder(ref GetDocument().Symbol.DimensionOrder, GetDocument().Symbol.ElementOrder);
+					if (previous == GmsManager.SortElementsEnum.SortKeysDescending && MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.ElementOrder != null) {
+						sorter.RestoreDimensionOrder(ref MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.DimensionOrder, MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.ElementOrder);
 					}
-					GetDocument().Symbol.ElementOrder = sorter.SortElementNames(GetDocument().Elements, GetDocument().Symbol.Keys, GetDocument().Symbol.Records, GetDocument().Symbol.DimensionOrder, true, out GetDocument().Symbol.SortStatus);
-				} else if ((object)c == (object)descendingRadio) {
-					defaultRadio.Checked = false;
-					ascendingRadio.Checked = false;
-					descendingRadio.Checked = true;
+					MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.ElementOrder = sorter.SortElementNames(MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().Elements, MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.Keys, MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.Records, MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.DimensionOrder, true, out MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.SortStatus);
+				} else if ((object)c == (object)OOHGBJPOGAJJGEBEBGKNHBMGOGHHNAJBPKIE) {
+					GMIGOOBLECLHLJIEJGDPBJLLPFLMMEKPHHPH.Checked = false;
+					BMIKKMGFKAPOJKJCEOAFGKDJHEAEHNEEFHFM.Checked = false;
+					OOHGBJPOGAJJGEBEBGKNHBMGOGHHNAJBPKIE.Checked = true;
 					GmsManager.BaseUni.SteuerungsDateiInformationen.SortElements = GmsManager.SortElementsEnum.SortKeysDescending;
-					if (GetDocument().Symbol == null) {
+					if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD == null) {
 						return;
 					}
-					if (previous == GetDocument().GetControlFileInfo().SortElements) {
+					if (previous == FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().SortElements) {
 						return;
 					}
 					// Same as the ascending case: coming from ascending, the appearance order is
 					// restored before sorting descending.
-					if (previous == GmsManager.SortElementsEnum.SortKeysAscending && GetDocument().Symbol.ElementOrder != null) {
-						sorter.RestoreDimensionOrder(ref GetDocument().Symbol.DimensionOrder, GetDocument().Symbol.ElementOrder);
+					if (previous == GmsManager.SortElementsEnum.SortKeysAscending && MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.ElementOrder != null) {
+						sorter.RestoreDimensionOrder(ref MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.DimensionOrder, MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.ElementOrder);
 					}
-					GetDocument().Symbol.ElementOrder = sorter.SortElementNames(GetDocument().Elements, GetDocument().Symbol.Keys, GetDocument().Symbol.Records, GetDocument().Symbol.DimensionOrder, false, out GetDocument().Symbol.SortStatus);
+					MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.ElementOrder = sorter.SortElementNames(MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().Elements, MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.Keys, MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.Records, MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.DimensionOrder, false, out MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.SortStatus);
 				}
 				// The mode is recorded only after a successful switch, so it serves as "previous"
 				// on the next click.
-				GetDocument().LastSortElements = GmsManager.BaseUni.SteuerungsDateiInformationen.SortElements;
-				ResetColumnElementOrder();
+				MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().CIDBCLFONGOOKLLBDEMJEPJHNFGNMMEONMPD = GmsManager.BaseUni.SteuerungsDateiInformationen.SortElements;
+				JIKJEMKKFBIPEFGHEPFEHBKHHJKPPHBOAENG();
 				if (GmsManager.BaseUni.SteuerungsDateiInformationen.ShowHide == GmsManager.ShowHideEnum.ShowCombinationOfAllInDomain) {
 					GmsManager.Views.DomainCombination.Refresh();
 				}
-				GetDocument().Grid.Refresh(0, 0, false);
+				MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Refresh(0, 0, false);
 			} catch (System.Exception ex) {
 				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11602", GmsManager.Severity.Normal, true);
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal void ResetColumnElementOrder() {
-			for (int s = 0; s < GetDocument().Symbol.DimensionCount; s++) {
+		internal void JIKJEMKKFBIPEFGHEPFEHBKHHJKPPHBOAENG() {
+			for (int s = 0; s < MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK.Domains.Length; s++) {
 				// Each header scrolls back to its start because the element positions change with
 				// the new order.
-				GetDocument().Grid.Columns[s].Header.ScrollTo(0);
+				MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Columns[s].Header.ScrollTo(0);
 				// A null ElementOrder gives every header a null order. Otherwise dimension s takes
 				// entry s, so ElementOrder must have at least DimensionCount entries.
-				GetDocument().Grid.Columns[s].Header.ElementOrder = GetDocument().Symbol.ElementOrder == null ? null : GetDocument().Symbol.ElementOrder[s];
-				GetDocument().Grid.Columns[s].Header.ApplyElementOrder();
+				MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Columns[s].Header.ElementOrder = MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.ElementOrder == null ? null : MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.ElementOrder[s];
+				MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Columns[s].Header.ApplyElementOrder();
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -298,8 +298,8 @@ namespace GmsManager.IDEConnectionNS
 			}
 			// Filling starts a new choice, so any column sort stored on the symbol is cleared
 			// first.
-			GetDocument().Symbol.SortAscending = null;
-			GetDocument().Symbol.SortColumns = null;
+			MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.BJCDPFFBDFLFAJNCIMNNKLNOPHJIAAHOPEPO = null;
+			MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.KCKKJBNBEFGINNNBJGEBEJFJKBAGIFOACBKE = null;
 			// Only the first 30 columns can be chosen. For example, 45 columns give 30 "Column n"
 			// items plus the none entry, 31 in all.
 			int g = GmsManager.MathBase.Min(count, 30);
@@ -313,7 +313,7 @@ namespace GmsManager.IDEConnectionNS
 			}
 			// While this is false, ApplySortSelection returns at once, so the lists are never read
 			// half-filled.
-			dropDownsFilled = false;
+			BLODBPFENJCDCBCOEAPAPOHMDMEDPKAJLLNJ = false;
 			for (int s = 0; s < sortLevelCount; s++) {
 				if (dropDowns[s] != null) {
 					// The handler is detached before clearing and reattached after SelectedIndex
@@ -332,20 +332,20 @@ namespace GmsManager.IDEConnectionNS
 				// direction list.
 				if (items.Length - 1 > s) {
 					dropDowns[s].Enabled = true;
-					directionDropDowns[s].Enabled = true;
+					AHCCDIPNNKHOBDIBDCGDOFKEKEEGKDNEFGNA[s].Enabled = true;
 				} else {
 					dropDowns[s].Enabled = false;
-					directionDropDowns[s].Enabled = false;
+					AHCCDIPNNKHOBDIBDCGDOFKEKEEGKDNEFGNA[s].Enabled = false;
 				}
 			}
-			dropDownsFilled = true;
+			BLODBPFENJCDCBCOEAPAPOHMDMEDPKAJLLNJ = true;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private bool[] GetSelectedDimensions() {
 			bool[] a = new bool[dimensionCount];
 			// The prefix length, 7, is skipped before parsing the number. For example, "Column 12"
 			// yields 12.
-			MarkSelectedDimensions(ref a, columnDropDowns, "Column ".Length);
+			MarkSelectedDimensions(ref a, GHNDMBAIBGACICJIDAIMHHADNKNOKBOIHLMD, "Column ".Length);
 			return a;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -384,33 +384,33 @@ namespace GmsManager.IDEConnectionNS
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private System.Collections.Generic.Dictionary<string, int> BuildDimensionIndex() {
 			System.Collections.Generic.Dictionary<string, int> a = new System.Collections.Generic.Dictionary<string, int>();
-			dimensionCount = GetDocument().Symbol.DimensionCount;
+			dimensionCount = MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK.Domains.Length;
 			for (int s = 0; s < dimensionCount; s++) {
 				// Dictionary.Add throws if two columns share a name.
-				a.Add(GetDocument().Grid.Columns[s].Name, s);
+				a.Add(MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK.Domains[s], s);
 			}
 			return a;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void CreateSortTypeSection(Eto.Drawing.Graphics a, int s, Eto.Drawing.Font c, int e) {
-			Eto.Forms.Panel h = CreateSectionPanel(s);
+			Eto.Forms.Panel h = JMAPELPCJJKGJAAKNJBMOKMGAKFGJBDIOEBK(s);
 			Eto.Forms.TableLayout dt = new Eto.Forms.TableLayout(1, 6);
 			dt.Spacing = new Eto.Drawing.Size(0, 2);
 			dt.Padding = new Eto.Drawing.Padding(2, 2);
 			int f = 0;
-			AddHeaderLabel(dt, 0, f++, e, "Sort Type", c);
+			DMCNHMKALOKHIENMHFJAHKPJDDEOJEDMJGAP(dt, 0, f++, e, "Sort Type", c);
 			c = new Eto.Drawing.Font(GmsManager.Base.StandardFontName, 9f, Eto.Drawing.FontStyle.None, Eto.Drawing.FontDecoration.None);
-			defaultRadio = AddRadioButton(null, dt, 0, f++, e, "Default", "Default (keys by appearance)", new System.EventHandler<System.EventArgs>(OnSortTypeClick));
+			GMIGOOBLECLHLJIEJGDPBJLLPFLMMEKPHHPH = NBNALOJANAJBIMCGDFAIMALILAEDILDBAFOH(null, dt, 0, f++, e, "Default", "Default (keys by appearance)", new System.EventHandler<System.EventArgs>(CHMIBGNJBMAKCMAHJCGFGDPNDCIJHCBFCCGD));
 			// The initial radio states come from the control file. Exactly one is checked only
 			// when SortElements is one of these three values.
-			defaultRadio.Checked = GetControlFileInfo().SortElements == GmsManager.SortElementsEnum.NoSort;
-			ascendingRadio = AddRadioButton(defaultRadio, dt, 0, f++, e, "AllAscending", "Sort element names ascending", new System.EventHandler<System.EventArgs>(OnSortTypeClick));
-			ascendingRadio.Checked = GetControlFileInfo().SortElements == GmsManager.SortElementsEnum.SortKeysAscending;
-			descendingRadio = AddRadioButton(defaultRadio, dt, 0, f++, e, "Alldescending", "Sort element names descending", new System.EventHandler<System.EventArgs>(OnSortTypeClick));
-			descendingRadio.Checked = GetControlFileInfo().SortElements == GmsManager.SortElementsEnum.SortKeysDescending;
-			sortSelectedCheckBox = AddCheckBox(dt, 0, f++, e, "Selected", "Sort selected Columns", new System.EventHandler<System.EventArgs>(OnSortSelectedChanged));
-			if (GetControlFileInfo().SortSelected) {
-				sortSelectedCheckBox.Checked = true;
+			GMIGOOBLECLHLJIEJGDPBJLLPFLMMEKPHHPH.Checked = FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().SortElements == GmsManager.SortElementsEnum.NoSort;
+			BMIKKMGFKAPOJKJCEOAFGKDJHEAEHNEEFHFM = NBNALOJANAJBIMCGDFAIMALILAEDILDBAFOH(GMIGOOBLECLHLJIEJGDPBJLLPFLMMEKPHHPH, dt, 0, f++, e, "AllAscending", "Sort element names ascending", new System.EventHandler<System.EventArgs>(CHMIBGNJBMAKCMAHJCGFGDPNDCIJHCBFCCGD));
+			BMIKKMGFKAPOJKJCEOAFGKDJHEAEHNEEFHFM.Checked = FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().SortElements == GmsManager.SortElementsEnum.SortKeysAscending;
+			OOHGBJPOGAJJGEBEBGKNHBMGOGHHNAJBPKIE = NBNALOJANAJBIMCGDFAIMALILAEDILDBAFOH(GMIGOOBLECLHLJIEJGDPBJLLPFLMMEKPHHPH, dt, 0, f++, e, "Alldescending", "Sort element names descending", new System.EventHandler<System.EventArgs>(CHMIBGNJBMAKCMAHJCGFGDPNDCIJHCBFCCGD));
+			OOHGBJPOGAJJGEBEBGKNHBMGOGHHNAJBPKIE.Checked = FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().SortElements == GmsManager.SortElementsEnum.SortKeysDescending;
+			JKMFFLMAHCEFNKNIOABOMBACDDMHEDKABFAE = IECADHJPFOIMNKLODMDKIJOJFOLMCIMACJHH(dt, 0, f++, e, "Selected", "Sort selected Columns", new System.EventHandler<System.EventArgs>(OnSortSelectedChanged));
+			if (FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().SortSelected) {
+				JKMFFLMAHCEFNKNIOABOMBACDDMHEDKABFAE.Checked = true;
 			}
 			GmsManager.ThreadingExtensions.AddControlSync(h, dt);
 		}
@@ -419,16 +419,16 @@ namespace GmsManager.IDEConnectionNS
 			Eto.Forms.TableLayout s = new Eto.Forms.TableLayout(2, sortLevelCount + 1);
 			s.Spacing = new Eto.Drawing.Size(2, 2);
 			s.Padding = new Eto.Drawing.Padding(2, 2);
-			a = CreateSectionPanel(f);
+			a = JMAPELPCJJKGJAAKNJBMOKMGAKFGJBDIOEBK(f);
 			// The column panel starts enabled only when sorting of selected columns was saved as
 			// on.
-			a.Enabled = GetControlFileInfo().SortSelected;
-			GmsManager.Common.HeaderLabel r = AddHeaderLabel(s, 0, 0, h, b == GmsManager.ColumnRowsBoth.Col ? "Sorting Columns" : "Sorting Rows", g);
+			a.Enabled = FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().SortSelected;
+			HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ r = DMCNHMKALOKHIENMHFJAHKPJDDEOJEDMJGAP(s, 0, 0, h, b == GmsManager.ColumnRowsBoth.Col ? "Sorting Columns" : "Sorting Rows", g);
 			c = new Eto.Forms.DropDown[sortLevelCount];
 			for (int v = 0; v < sortLevelCount; v++) {
 				c[v] = AddDropDown(s, 0, v + 1, h, new System.EventHandler<System.EventArgs>(OnSelectionChanged));
 			}
-			AddHeaderLabel(s, 1, 0, h, "Direction", g);
+			DMCNHMKALOKHIENMHFJAHKPJDDEOJEDMJGAP(s, 1, 0, h, "Direction", g);
 			Eto.Forms.ListItem[] q = new Eto.Forms.ListItem[] { "Ascending", "Descending" };
 			for (int w = 0; w < sortLevelCount; w++) {
 				e[w] = AddDropDown(s, 1, w + 1, h, new System.EventHandler<System.EventArgs>(OnSelectionChanged));
@@ -444,9 +444,9 @@ namespace GmsManager.IDEConnectionNS
 			GmsManager.ThreadingExtensions.AddControlSync(a, s);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal void UpdateColumnDropDowns() {
-			if (GetDocument() != null && GetDocument().Symbol != null) {
-				dimensionCount = GetDocument().Symbol.DimensionCount;
+		internal void PDOIBKCPEMAGPLHHCPBJAOMHFBPBNDHBHOOO() {
+			if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ() != null && MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD != null) {
+				dimensionCount = MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK.Domains.Length;
 			} else {
 				dimensionCount = 0;
 			}
@@ -454,11 +454,11 @@ namespace GmsManager.IDEConnectionNS
 				return;
 			}
 			bool[] a = new bool[dimensionCount];
-			int b = GetDocument().Symbol.ColumnCount;
-			FillColumnDropDowns(ref columnDropDowns, GmsManager.ColumnRowsBoth.Col, b, GetDocument().Symbol.ColumnHeaders, a);
+			int b = MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA;
+			FillColumnDropDowns(ref GHNDMBAIBGACICJIDAIMHHADNKNOKBOIHLMD, GmsManager.ColumnRowsBoth.Col, b, MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ, a);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal override void CreateControls() {
+		internal override void OHJEBKOHHFMEPMJGEPKIPAKAHGLNMCPKDMLH() {
 			layoutCreated = false;
 			// The bitmap exists only so the header text can be measured. It is disposed in the
 			// finally block even if layout fails.
@@ -470,16 +470,16 @@ namespace GmsManager.IDEConnectionNS
 				// Section width is the measured bold title plus five margins.
 				int b = (int)e.Width + GmsManager.LayoutSettings.Current.Margin * 5;
 				int s = 0;
-				mainLayout = new Eto.Forms.TableLayout(3, 1);
-				mainLayout.BackgroundColor = Eto.Drawing.SystemColors.ControlDarkDark;
-				mainLayout.Spacing = new Eto.Drawing.Size(5, 0);
-				mainLayout.Padding = new Eto.Drawing.Padding(5, 0);
+				KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG = new Eto.Forms.TableLayout(3, 1);
+				KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG.BackgroundColor = Eto.Drawing.SystemColors.ControlDarkDark;
+				KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG.Spacing = new Eto.Drawing.Size(5, 0);
+				KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG.Padding = new Eto.Drawing.Padding(5, 0);
 				CreateSortTypeSection(a, s++, h, b);
 				bool[] c = new bool[dimensionCount];
-				CreateSortColumnsSection(ref sortColumnsPanel, GmsManager.ColumnRowsBoth.Col, ref columnDropDowns, ref directionDropDowns, s++, h, b, c);
+				CreateSortColumnsSection(ref EDBBOEMIMLLDFHDHFAMIMKADFEFFCHLMBAMK, GmsManager.ColumnRowsBoth.Col, ref GHNDMBAIBGACICJIDAIMHHADNKNOKBOIHLMD, ref AHCCDIPNNKHOBDIBDCGDOFKEKEEGKDNEFGNA, s++, h, b, c);
 				// The column panel stays hidden until "Sort selected" is checked.
-				sortColumnsPanel.Visible = false;
-				// Cleared so the first UpdateColumnDropDowns after building the layout fills the
+				EDBBOEMIMLLDFHDHFAMIMKADFEFFCHLMBAMK.Visible = false;
+				// Cleared so the first PDOIBKCPEMAGPLHHCPBJAOMHFBPBNDHBHOOO after building the layout fills the
 				// lists.
 				hasApplied = false;
 			} finally {
@@ -488,11 +488,11 @@ namespace GmsManager.IDEConnectionNS
 				}
 			}
 			layoutCreated = true;
-			GmsManager.ThreadingExtensions.AddControlSync(rootPanel, mainLayout);
+			GmsManager.ThreadingExtensions.AddControlSync(EPLPOOOIEMIICDMHKGEMOEMDHHPAFDHEKAPA, KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void AttachContent() {
-			contentHost.Content = rootPanel;
+			contentHost.Content = EPLPOOOIEMIICDMHKGEMOEMDHHPAFDHEKAPA;
 		}
 	}
 }

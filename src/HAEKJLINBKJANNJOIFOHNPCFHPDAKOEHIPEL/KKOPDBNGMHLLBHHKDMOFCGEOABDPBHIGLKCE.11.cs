@@ -1,0 +1,17 @@
+namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
+{
+    using GmsManager;
+    using NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG;
+
+    internal partial class KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE : MainFormKlasse
+    {
+        /// <summary>
+        /// Adds item to the tabs of tabStrip (a page handed over from another strip or newly
+        /// opened); the strip's collection tells its listeners.
+        /// </summary>
+        internal void EDNMGFOEGOANECNDJBKKHMFDDJKIFDBNKOOF(FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI tabStrip, FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB item)
+        {
+            tabStrip.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.Add(item);
+        }
+    }
+}

@@ -1,0 +1,83 @@
+using System;
+using Eto.Drawing;
+using Eto.Forms;
+
+namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
+{
+    /// <summary>
+    /// Event data of FolderSelected; the tab itself is the sender.
+    /// </summary>
+    internal class KFBDCNLMFIGBKJAPOJAOPGOLOEGDKIDDJMHG : EventArgs
+    {
+    }
+
+    /// <summary>
+    /// The control a tab strip is placed on.
+    /// </summary>
+    internal class BCOIEGCFPHAHHPANCIAPDKCNFNLEKGNLNOIJ : Panel
+    {
+    }
+
+    /// <summary>
+    /// Shows the control of the selected tab in the content panel of the strip.
+    /// </summary>
+    internal class HOBELCKLKGIGIKMNPPKKEMKFEEDDPJANFOHN
+    {
+        readonly Panel contentPanel;
+
+        internal HOBELCKLKGIGIKMNPPKKEMKFEEDDPJANFOHN(Panel a)
+        {
+            contentPanel = a;
+        }
+
+        internal void BDCLLHJJANBCIDKFHGPDLBIJHICDCGOPKMEK(FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB a)
+        {
+            if (a != null && a.EILLHFIFNEEENJCBLHNCLDNLAIIAGAPJOFHE != null)
+            {
+                contentPanel.Content = a.EILLHFIFNEEENJCBLHNCLDNLAIIAGAPJOFHE;
+            }
+        }
+    }
+}
+
+namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
+{
+    /// <summary>
+    /// A small borderless window with a text, shown next to a control (hint below the cursor).
+    /// </summary>
+    internal class COFMFMMPMIIFKNEFLEBEJKELEOPAFKDLFJPC
+    {
+        Form window;
+
+        /// <summary>
+        /// Shows text at (x, y) relative to control.
+        /// </summary>
+        internal void BDODNGNACDPOBOEBBPLBEOFJCEBHBEFLNIHC(Window owner, string text, Control control, int x, int y)
+        {
+            KNBLJJIKILNACCEEGOAONHCPCHKAMOKIKDLM();
+            PointF origin = control.PointToScreen(new PointF(x, y));
+            window = new Form
+            {
+                WindowStyle = WindowStyle.None,
+                Topmost = true,
+                ShowInTaskbar = false,
+                Owner = owner,
+                Content = new Label { Text = text, BackgroundColor = SystemColors.ControlBackground },
+                Location = new Point((int)origin.X, (int)origin.Y)
+            };
+            window.Show();
+        }
+
+        /// <summary>
+        /// Hides the shown text, if any.
+        /// </summary>
+        internal void KNBLJJIKILNACCEEGOAONHCPCHKAMOKIKDLM()
+        {
+            if (window != null)
+            {
+                window.Close();
+                window = null;
+            }
+        }
+    }
+}
