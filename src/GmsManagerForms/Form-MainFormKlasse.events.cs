@@ -41,7 +41,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 
         //Control
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void PrgFlowListGmsOutput_DragOver ( object a, DragEventArgs b )
+        internal void KDBIJKMNOADBFFEKOJLNJLEHHHJOPNHLFLLL ( object a, DragEventArgs b )
         {
             try
             {
@@ -62,7 +62,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void PrgFlowListGmsOutput_DragDrop ( object a, DragEventArgs b )
+        internal void BHJELLELEKLKPCBBABGDCMIKMJGADGIEAIIH ( object a, DragEventArgs b )
         {
             try
             {
@@ -348,7 +348,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void CommandPrompt_Click ( object a, System.EventArgs b )
+        void GHJBKECGOPKKMPDHNEOMPMFONOKKGAGEIMAE ( object a, System.EventArgs b )
         {
             try
             {

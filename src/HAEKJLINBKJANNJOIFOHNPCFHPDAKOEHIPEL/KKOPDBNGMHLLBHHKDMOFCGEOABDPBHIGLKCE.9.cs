@@ -18,7 +18,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         /// the files to open.
         /// </summary>
         internal string[] KommandozeilenArgumente;
-        internal TableLayout HauptLayout;
+        internal TableLayout OFFOAMFPJGKAFFIOFIFBBPDOCDEDIEOBMPNM;
         // runs and compiles of the base files
         internal RunController JIBABEOALDJOBAFCHLKGDNLGAPCBPKIFNDAI;
         UITimer startupTimer, projectLoadTimer;
@@ -54,7 +54,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         /// </summary>
         void InitializeComponent()
         {
-            HauptLayout = new TableLayout(1, 4);
+            OFFOAMFPJGKAFFIOFIFBBPDOCDEDIEOBMPNM = new TableLayout(1, 4);
             HBFIPAOIPALOHABGBCCMJCHILEIGJIGPLHAE = new Panel { ID = "TabsPanel" };
             PMNAGAODIMFLBNJPHHGKFIEAFGOIBPICKADE = new GmsPrepare.StatusPanel { BackgroundColor = SystemColors.ControlLightLight };
             JFHLOMIKCCOMHCNNIMNIKBKDAGFJIMFBEION = new OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ(this) { ID = "splitLinksVsFiles" };
@@ -63,8 +63,8 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             LDFDDJAOJGBJGPIKOJCCBDGIMNLJCLMGNOOO = new UITimer();
             LDFDDJAOJGBJGPIKOJCCBDGIMNLJCLMGNOOO.Elapsed += LayoutTimer_Tick;
 
-            HauptLayout.SetRowScale(2, true);
-            HauptLayout.Add(HBFIPAOIPALOHABGBCCMJCHILEIGJIGPLHAE, 0, 1);
+            OFFOAMFPJGKAFFIOFIFBBPDOCDEDIEOBMPNM.SetRowScale(2, true);
+            OFFOAMFPJGKAFFIOFIFBBPDOCDEDIEOBMPNM.Add(HBFIPAOIPALOHABGBCCMJCHILEIGJIGPLHAE, 0, 1);
             SymbolBarPanel = new Panel();
             SymbolLeistenLayout = new TableLayout(2, 1);
             TableLayout menuUndSymbolLayout = new TableLayout(1, 2);
@@ -72,11 +72,11 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             SymbolLeistenLayout.Add(menuUndSymbolLayout, 0, 0);
             if (Base.FileSystem != FileSystemEnum.Linux)
             {
-                HauptLayout.Add(SymbolLeistenLayout, 0, 0);
+                OFFOAMFPJGKAFFIOFIFBBPDOCDEDIEOBMPNM.Add(SymbolLeistenLayout, 0, 0);
             }
-            HauptLayout.Add(JFHLOMIKCCOMHCNNIMNIKBKDAGFJIMFBEION, 0, 2);
-            HauptLayout.Add(PMNAGAODIMFLBNJPHHGKFIEAFGOIBPICKADE, 0, 3);
-            ThreadingExtensions.AddControlSync(this, HauptLayout);
+            OFFOAMFPJGKAFFIOFIFBBPDOCDEDIEOBMPNM.Add(JFHLOMIKCCOMHCNNIMNIKBKDAGFJIMFBEION, 0, 2);
+            OFFOAMFPJGKAFFIOFIFBBPDOCDEDIEOBMPNM.Add(PMNAGAODIMFLBNJPHHGKFIEAFGOIBPICKADE, 0, 3);
+            ThreadingExtensions.AddControlSync(this, OFFOAMFPJGKAFFIOFIFBBPDOCDEDIEOBMPNM);
 
             JFHLOMIKCCOMHCNNIMNIKBKDAGFJIMFBEION.OJCIIDODHHMJLEHHGHGBBLPDPENFHJMKDCLL(FixedPanel.Panel1);
             JFHLOMIKCCOMHCNNIMNIKBKDAGFJIMFBEION.OJCIIDODHHMJLEHHGHGBBLPDPENFHJMKDCLL(FixedPanel.Panel2);
@@ -189,8 +189,8 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 // Drag and drop is wired only after a normal start; the restart path returns
                 // before this.
                 AllowDrop = true;
-                DragOver += PrgFlowListGmsOutput_DragOver;
-                DragDrop += PrgFlowListGmsOutput_DragDrop;
+                DragOver += KDBIJKMNOADBFFEKOJLNJLEHHHJOPNHLFLLL;
+                DragDrop += BHJELLELEKLKPCBBABGDCMIKMJGADGIEAIIH;
                 // SystemEvents is static: the closing handler detaches this again.
                 Microsoft.Win32.SystemEvents.DisplaySettingsChanged += OnDisplaySettingsChanged;
             }

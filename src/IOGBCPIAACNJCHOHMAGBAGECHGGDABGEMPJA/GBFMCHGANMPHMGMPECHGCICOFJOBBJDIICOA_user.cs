@@ -17,7 +17,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 	internal partial class GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void CutBlockColumns(int startLine, int endLine, int startColumn, int endColumn, KeyEventRelEnum key, bool silent, ReplaceType replaceType, bool insertMode, bool combine)
+		private void DIAMODBDICKNEAHDGNPODIGAIEECKJKBGHPG(int startLine, int endLine, int startColumn, int endColumn, KeyEventRelEnum key, bool silent, ReplaceType replaceType, bool insertMode, bool combine)
 		{
 			// With ReplaceTab the cut width shrinks to the smallest leading-whitespace run across
 			// the block, so only indentation is removed; if any line has none, nothing is cut.
@@ -153,7 +153,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 			endLine = startLine + lines.Length - 1;
 			if (startColumn != endColumn)
 			{
-				this.CutBlockColumns(startLine, endLine, startColumn, endColumn, KeyEventRelEnum.BackSpace, true, replaceType, insertMode, combine);
+				this.DIAMODBDICKNEAHDGNPODIGAIEECKJKBGHPG(startLine, endLine, startColumn, endColumn, KeyEventRelEnum.BackSpace, true, replaceType, insertMode, combine);
 			}
 			if (asLines)
 			{
@@ -218,7 +218,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 		{
 			if (startColumn != endColumn)
 			{
-				this.CutBlockColumns(startLine, endLine, startColumn, endColumn, KeyEventRelEnum.None, true, replaceType, insertMode, combine);
+				this.DIAMODBDICKNEAHDGNPODIGAIEECKJKBGHPG(startLine, endLine, startColumn, endColumn, KeyEventRelEnum.None, true, replaceType, insertMode, combine);
 			}
 			// A lone carriage return splits only the last block line, and a lone backspace does
 			// nothing further, since the cut above already removed the selection.

@@ -13,12 +13,13 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void BBFPILKKKHFNNIOHANEGLLEIGLBDIEBGPHDF(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF file, ref CommentsStruct commentSigns, List<CommentsStruct> existing)
 		{
-			char cfirstplace = ProjectPropertiesPages.ProjectPropertiesTabPageSix.DefaultFirstPlaceChar;
-			string ceol = ProjectPropertiesPages.ProjectPropertiesTabPageSix.DefaultEndOfLineString;
-			string cilS = ProjectPropertiesPages.ProjectPropertiesTabPageSix.DefaultInLineStartString;
-			string cilE = ProjectPropertiesPages.ProjectPropertiesTabPageSix.DefaultInLineEndString;
-			string crs = ProjectPropertiesPages.ProjectPropertiesTabPageSix.RegionString;
-			string cre = ProjectPropertiesPages.ProjectPropertiesTabPageSix.EndRegionString;
+			// The defaults the project properties offer for a new base file.
+			char cfirstplace = '*';
+			string ceol = "!!";
+			string cilS = "/*";
+			string cilE = "*/";
+			string crs = "Region";
+			string cre = "EndRegion";
 
 			if (commentSigns == null)
 			{

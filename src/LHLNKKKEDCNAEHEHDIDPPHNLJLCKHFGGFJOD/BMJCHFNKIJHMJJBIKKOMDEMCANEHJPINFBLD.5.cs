@@ -23,7 +23,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
         location.X -= 2 * MEGOKAJHHIDJFMJFNIOEJALDJBBOEBHEJHFA + OGDMNNHGAIPFIHMJKOJBEKKMOIFMKBIKBKNC + EJPJIMJJODGKJNIIOMPHBGIAJDLBFEIFLOLJ;
         var clickbox = new Eto.Drawing.Rectangle((int)location.X, (int)location.Y, OGDMNNHGAIPFIHMJKOJBEKKMOIFMKBIKBKNC, EFLFJJFFDOEBMJDPGKBADKDOCMEKHNNPICKO);
 
-        return clickbox.Contains(mouseArgs.Location);
+        return clickbox.Contains((Eto.Drawing.Point)mouseArgs.Location);
       }
     }
 
@@ -41,7 +41,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
       {
         return new Eto.Drawing.Rectangle(0, 0, 0, 0);
       }
-      var textwidth = (int)graphics.MeasureString(node.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN, Font).Width;
+      var textwidth = (int)graphics.MeasureString(node.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN, this.Font).Width;
       // Row Y is relative to the first visible row: with a first visible row of 10 and a row
       // height of 16, row 12 starts at y = 32. The width covers the margins plus the measured text
       // and 5 extra pixels.
@@ -71,7 +71,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
       {
         return false;
       }
-      return LADMCJPBIDMFMAIEMDIMIGCLKBINBPKLDDJM(graphics, index).Contains(mouseArgs.Location);
+      return LADMCJPBIDMFMAIEMDIMIGCLKBINBPKLDDJM(graphics, index).Contains((Eto.Drawing.Point)mouseArgs.Location);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]

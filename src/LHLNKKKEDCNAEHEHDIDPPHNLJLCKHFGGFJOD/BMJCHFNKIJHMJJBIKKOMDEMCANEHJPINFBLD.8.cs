@@ -19,7 +19,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 			// Every row has this fixed height; each item's text is centred vertically inside its
 			// row using the height of a measured "A".
 			float rowHeight = EFLFJJFFDOEBMJDPGKBADKDOCMEKHNNPICKO;
-			SizeF textSize = graphics.MeasureString("A", Font);
+			SizeF textSize = graphics.MeasureString("A", this.Font);
 			// Worked example: a 20-pixel row with text 14 high gives an offset of (20 - 14) / 2 =
 			// 3.
 			float textOffset = (rowHeight - textSize.Height) / 2f;
@@ -43,7 +43,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 				// control's normal text colour.
 				Color textColor = item.FAIHMHMILGPEAAPJMJMHFIMMOILBNADIDKEL ? highlightColor : this.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.DOLILIDECNGIEFEGABFCENMLGGOMEOICAFCN;
 				SolidBrush brush = new SolidBrush(textColor);
-				graphics.DrawText(item.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN, Font, brush, position);
+				graphics.DrawText(item.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN, this.Font, brush, position);
 			}
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]

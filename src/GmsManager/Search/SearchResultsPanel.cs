@@ -4,25 +4,25 @@ using System.Linq;
 using Eto.Forms;
 using Eto.Drawing;
 using GmsManager;
-using GmsManager.Controls;
-using GmsManager.Layout;
-using GmsManager.Main;
-using GmsManager.Tools;
+using EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME;
+using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+using ZALTARIA;
+using System.Runtime.CompilerServices;
 
 namespace GmsManager.Search
 {
     /// <summary>
     /// Result list of a search in GMS Manager
     /// </summary>
-    internal class SearchResultsPanel : GridPanelBase
+    internal class SearchResultsPanel : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.NGBMEPMLOBDNNKFMELAEENGPPLPGECDIJGDB
     {
         internal MainBase mainBase;
-        private CaptionBar statusBar;
+        private NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB statusBar;
         internal Panel contentPanel;
         internal SymbolDataView symbolView;
-        internal List<GDXColRowLstSuchWortStartEndeZeileNummerKlasse> colRowResults;
-        internal List<GDXValueLstSuchWortStartEndeZeileNummerKlasse> valueResults;
-        internal List<GDXSymbolLstSuchWortStartEndeZeileNummerKlasse> symbolResults;
+        internal List<GDXColRowLstSuchWortStartEndeZeileNummerKlasse> MDLIFNIJKMCELEILBOHLKIADDPCEFAMCPLIO;
+        internal List<GDXValueLstSuchWortStartEndeZeileNummerKlasse> CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC;
+        internal List<GDXSymbolLstSuchWortStartEndeZeileNummerKlasse> JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO;
         /// <summary>
         /// Selects which of the three result lists is shown.
         /// </summary>
@@ -102,7 +102,7 @@ namespace GmsManager.Search
             return -1;
         }
 
-        internal void JumpToResult(GDXSymbolLstSuchWortStartEndeZeileNummerKlasse Results)
+        internal void AHPHDGMOCOBIKEHBGHELKDGDHMCGBKNKDPBB(GDXSymbolLstSuchWortStartEndeZeileNummerKlasse Results)
         {
             // Open the right GMS File
 
@@ -136,16 +136,16 @@ namespace GmsManager.Search
                     return;
                 }
 
-                if (MyViewer.ElementGrid.GetTopRow() < Row ||
-                    MyViewer.ElementGrid.GetTopRow() + MyViewer.ElementGrid.GetVisibleRowCount() - 2 > Row)
+                if (MyViewer.ElementGrid.FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA() < Row ||
+                    MyViewer.ElementGrid.FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA() + MyViewer.ElementGrid.EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK() - 2 > Row)
                 {
                     // Puts the hit about half a page below the top, never above row 0.
-                    MyViewer.ElementGrid.SetTopRow(MathBase.Max(Row - MyViewer.ElementGrid.GetVisibleRowCount() / 2, 0));
+                    MyViewer.ElementGrid.NBEBIGHMNBGELLFAENAOCLCAANEFGGIAMOAL(MathBase.Max(Row - MyViewer.ElementGrid.EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK() / 2, 0));
                     // Marking rows include the header row, so list index Row is marked at Row + 1,
                     // in column 1 only.
-                    MyViewer.ElementGrid.Markings = new List<GDXZeilenUndSpaltenMarkierungsStruct> { new GDXZeilenUndSpaltenMarkierungsStruct(Row + 1, 1, Row + 1, 1) };
-                    MyViewer.ElementGrid.RefreshCells();
-                    MyViewer.ElementGrid.RedrawTimer.Enabled = true;
+                    MyViewer.ElementGrid.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new List<GDXZeilenUndSpaltenMarkierungsStruct> { new GDXZeilenUndSpaltenMarkierungsStruct(Row + 1, 1, Row + 1, 1) };
+                    MyViewer.ElementGrid.PAOGJGGBPNFHIPKJIGOCEHOFEJHDFFINHHDN();
+                    MyViewer.ElementGrid.CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Enabled = true;
                 }
             }
             else
@@ -164,14 +164,14 @@ namespace GmsManager.Search
                     return;
                 }
 
-                if (mainBase.SymbolList.Grid.GetTopRow() < Index ||
-                    mainBase.SymbolList.Grid.GetTopRow() + mainBase.SymbolList.Grid.GetVisibleRowCount() - 2 > Index)
+                if (mainBase.SymbolList.Grid.FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA() < Index ||
+                    mainBase.SymbolList.Grid.FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA() + mainBase.SymbolList.Grid.EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK() - 2 > Index)
                 {
-                    mainBase.SymbolList.Grid.SetTopRow(MathBase.Max(Index - mainBase.SymbolList.Grid.GetVisibleRowCount() / 2, 0));
+                    mainBase.SymbolList.Grid.NBEBIGHMNBGELLFAENAOCLCAANEFGGIAMOAL(MathBase.Max(Index - mainBase.SymbolList.Grid.EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK() / 2, 0));
                     // Marks the whole symbol row, from column 0 to the last column that has an
                     // alignment.
-                    mainBase.SymbolList.Grid.Markings = new List<GDXZeilenUndSpaltenMarkierungsStruct> { new GDXZeilenUndSpaltenMarkierungsStruct(Index + 1, 0, Index + 1, mainBase.SymbolList.Grid.ColumnAlignments.Length - 1) };
-                    mainBase.SymbolList.Grid.RefreshCells();
+                    mainBase.SymbolList.Grid.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new List<GDXZeilenUndSpaltenMarkierungsStruct> { new GDXZeilenUndSpaltenMarkierungsStruct(Index + 1, 0, Index + 1, mainBase.SymbolList.Grid.GJEHNAINBCHGLCIFBEOHMECCOPOMIPPLBLMB.Length - 1) };
+                    mainBase.SymbolList.Grid.PAOGJGGBPNFHIPKJIGOCEHOFEJHDFFINHHDN();
                 }
 
                 mainBase.SymbolList.Grid.FocusRow(Index);
@@ -181,16 +181,16 @@ namespace GmsManager.Search
             // column and markings, so it shows the same position.
             MyViewer.GetSearchForm().ResultsPanel.ColumnOffset = ColumnOffset;
             MyViewer.GetSearchForm().ResultsPanel.RowOffset = RowOffset;
-            MyViewer.GetSearchForm().ResultsPanel.SetTopRow(GetTopRow());
-            MyViewer.GetSearchForm().ResultsPanel.SetLeftColumn(GetLeftColumn());
+            MyViewer.GetSearchForm().ResultsPanel.NBEBIGHMNBGELLFAENAOCLCAANEFGGIAMOAL(FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA());
+            MyViewer.GetSearchForm().ResultsPanel.PAOIIMANBCCEAIOAHJDDGDGBBINGBLPADLCJ(BGOOMJBEKGMNACKJONEDKNOKAOOMKJFPGJNC());
             // ToList gives the other panel its own marking list; later changes to either list do
             // not affect the other.
-            MyViewer.GetSearchForm().ResultsPanel.Markings = Markings.ToList();
+            MyViewer.GetSearchForm().ResultsPanel.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI.ToList();
 
-            RedrawTimer.Enabled = true;
+            CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Enabled = true;
         }
 
-        internal void JumpToResult(GDXValueLstSuchWortStartEndeZeileNummerKlasse Results)
+        internal void AHPHDGMOCOBIKEHBGHELKDGDHMCGBKNKDPBB(GDXValueLstSuchWortStartEndeZeileNummerKlasse Results)
         {
             GdxViewer MyViewer = symbolView.Viewer;
 
@@ -204,28 +204,28 @@ namespace GmsManager.Search
 
             // Hit coordinates are zero-based within the data, so the header rows and columns are
             // added to address the grid cell. With 2 header rows, data row 5 becomes grid row 7.
-            MyViewer.DataGrid.Markings = new List<GDXZeilenUndSpaltenMarkierungsStruct>
+            MyViewer.DataGrid.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new List<GDXZeilenUndSpaltenMarkierungsStruct>
             {
                 new GDXZeilenUndSpaltenMarkierungsStruct(Row + MyViewer.DataGrid.HeaderRowCount, Col + MyViewer.DataGrid.HeaderColumnCount, Row + MyViewer.DataGrid.HeaderRowCount, Col + MyViewer.DataGrid.HeaderColumnCount)
             };
 
             // Centres the hit vertically: the top row is the hit row minus half the visible rows,
             // clamped at 0. Row 50 with 20 visible rows gives top row 40, and row 3 gives 0.
-            MyViewer.DataGrid.VScrollBar.Value = MathBase.Max(Row - symbolView.VisibleRows / 2, 0);
+            MyViewer.DataGrid.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value = MathBase.Max(Row - symbolView.VisibleRows / 2, 0);
             // The data grid takes its top row from the scroll bar value so that the bar and the
             // grid stay in step.
-            MyViewer.DataGrid.SetTopRow(MyViewer.DataGrid.VScrollBar.Value);
+            MyViewer.DataGrid.NBEBIGHMNBGELLFAENAOCLCAANEFGGIAMOAL(MyViewer.DataGrid.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value);
 
             MyViewer.HScrollBar.Value = MathBase.Max(Col - symbolView.VisibleColumns / 2, 0);
-            MyViewer.DataGrid.SetLeftColumn(MyViewer.HScrollBar.Value);
+            MyViewer.DataGrid.PAOIIMANBCCEAIOAHJDDGDGBBINGBLPADLCJ(MyViewer.HScrollBar.Value);
             // The header grid gets the same left column as the data grid so that the column
             // headers stay over their columns.
-            MyViewer.HeaderGrid.SetLeftColumn(MyViewer.HScrollBar.Value);
+            MyViewer.HeaderGrid.PAOIIMANBCCEAIOAHJDDGDGBBINGBLPADLCJ(MyViewer.HScrollBar.Value);
 
-            symbolView.ScrollTo(MyViewer.HScrollBar.Value, MyViewer.DataGrid.VScrollBar.Value, symbolView.Viewer.ViewState);
+            symbolView.ScrollTo(MyViewer.HScrollBar.Value, MyViewer.DataGrid.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value, symbolView.Viewer.ViewState);
         }
 
-        internal void JumpToResult(GDXColRowLstSuchWortStartEndeZeileNummerKlasse Results)
+        internal void AHPHDGMOCOBIKEHBGHELKDGDHMCGBKNKDPBB(GDXColRowLstSuchWortStartEndeZeileNummerKlasse Results)
         {
             GdxViewer MyViewer = symbolView.Viewer;
 
@@ -240,17 +240,17 @@ namespace GmsManager.Search
 
                 // Marks the whole hit row, from column 0 across the header columns and all data
                 // columns.
-                MyViewer.DataGrid.Markings = new List<GDXZeilenUndSpaltenMarkierungsStruct>
+                MyViewer.DataGrid.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new List<GDXZeilenUndSpaltenMarkierungsStruct>
                 {
                     new GDXZeilenUndSpaltenMarkierungsStruct(Row + MyViewer.DataGrid.HeaderRowCount, 0, Row + MyViewer.DataGrid.HeaderRowCount, MyViewer.DataGrid.HeaderColumnCount + symbolView.ColumnCount + 1)
                 };
 
                 // Scroll down, if something is not visible
 
-                if (Row < MyViewer.DataGrid.GetTopRow() || Row > MyViewer.DataGrid.GetTopRow() + MyViewer.DataGrid.GetVisibleRowCount() - 2)
+                if (Row < MyViewer.DataGrid.FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA() || Row > MyViewer.DataGrid.FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA() + MyViewer.DataGrid.EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK() - 2)
                 {
-                    MyViewer.DataGrid.SetTopRow(MathBase.Max(Row - symbolView.VisibleRows / 2, 0));
-                    symbolView.ScrollTo(GetLeftColumn(), MathBase.Max(MyViewer.DataGrid.GetTopRow(), 0), MyViewer.ViewState);
+                    MyViewer.DataGrid.NBEBIGHMNBGELLFAENAOCLCAANEFGGIAMOAL(MathBase.Max(Row - symbolView.VisibleRows / 2, 0));
+                    symbolView.ScrollTo(BGOOMJBEKGMNACKJONEDKNOKAOOMKJFPGJNC(), MathBase.Max(MyViewer.DataGrid.FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA(), 0), MyViewer.ViewState);
                 }
             }
             else
@@ -259,7 +259,7 @@ namespace GmsManager.Search
 
                 // Marks the whole hit column, from row 0 down across the header rows and all data
                 // rows.
-                symbolView.Viewer.DataGrid.Markings = new List<GDXZeilenUndSpaltenMarkierungsStruct>
+                symbolView.Viewer.DataGrid.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new List<GDXZeilenUndSpaltenMarkierungsStruct>
                 {
                     new GDXZeilenUndSpaltenMarkierungsStruct(0, Col + MyViewer.DataGrid.HeaderColumnCount, MyViewer.DataGrid.HeaderRowCount + symbolView.RowCount + 1, Col + MyViewer.DataGrid.HeaderColumnCount)
                 };
@@ -271,47 +271,47 @@ namespace GmsManager.Search
                 // if the assignment runs later.
                 ThreadingExtensions.SyncWithUI(MyViewer.OwnerForm, () => MyViewer.HScrollBar.Value = hScrollBarValue);
 
-                MyViewer.DataGrid.SetLeftColumn(hScrollBarValue);
-                MyViewer.HeaderGrid.SetLeftColumn(hScrollBarValue);
+                MyViewer.DataGrid.PAOIIMANBCCEAIOAHJDDGDGBBINGBLPADLCJ(hScrollBarValue);
+                MyViewer.HeaderGrid.PAOIIMANBCCEAIOAHJDDGDGBBINGBLPADLCJ(hScrollBarValue);
 
                 symbolView.ScrollToColumn(MathBase.Max(Col - symbolView.VisibleColumns / 2, 0), symbolView.CurrentRow, symbolView.Viewer.ViewState);
             }
 
-            symbolView.Viewer.DataGrid.RedrawTimer.Enabled = true;
+            symbolView.Viewer.DataGrid.CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Enabled = true;
         }
 
-        public override void OnTextInput(TextInputEventArgs e)
+        protected override void OnTextInput(TextInputEventArgs e)
         {
             try
             {
                 // '\r' is the Enter key. Nothing jumps when several rows are marked or nothing is
                 // marked, and the key is still passed on to the base class afterwards.
-                if (e.KeyChar == '\r' && Markings != null && Markings.Count == 1 && Markings[0].Oben == Markings[0].Unten)
+                if (e.KeyChar == '\r' && KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI != null && KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI.Count == 1 && KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI[0].Oben == KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI[0].Unten)
                 {
                     switch (searchType)
                     {
                         case SearchType.Symbols:
                         case SearchType.AllFiles:
                         case SearchType.Directory:
-                            if (symbolResults != null)
+                            if (JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO != null)
                             {
                                 // Marking rows count the header as row 0, so marking row 1 is list
                                 // entry 0. Only a single-row marking triggers the jump.
-                                JumpToResult(symbolResults[Markings[0].Oben - 1]);
+                                AHPHDGMOCOBIKEHBGHELKDGDHMCGBKNKDPBB(JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO[KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI[0].Oben - 1]);
                             }
                             break;
 
                         case SearchType.ColRows:
-                            if (colRowResults != null)
+                            if (MDLIFNIJKMCELEILBOHLKIADDPCEFAMCPLIO != null)
                             {
-                                JumpToResult(colRowResults[Markings[0].Oben - 1]);
+                                AHPHDGMOCOBIKEHBGHELKDGDHMCGBKNKDPBB(MDLIFNIJKMCELEILBOHLKIADDPCEFAMCPLIO[KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI[0].Oben - 1]);
                             }
                             break;
 
                         case SearchType.Values:
-                            if (valueResults != null)
+                            if (CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC != null)
                             {
-                                JumpToResult(valueResults[Markings[0].Oben - 1]);
+                                AHPHDGMOCOBIKEHBGHELKDGDHMCGBKNKDPBB(CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC[KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI[0].Oben - 1]);
                             }
                             break;
 
@@ -336,7 +336,7 @@ namespace GmsManager.Search
                 int Row = -1;
                 int Col = -1;
 
-                if (ColumnStarts != null)
+                if (OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM != null)
                 {
                     GetCellAt(e.X, e.Y, out Col, out Row);
                 }
@@ -345,14 +345,14 @@ namespace GmsManager.Search
                 // by the scroll position. With top row 20, clicking grid row 3 gives list index
                 // 22. A miss leaves Row at -1, which gives a negative index at the top of the list
                 // and ends here.
-                int Index = GetTopRow() + Row - 1;
+                int Index = FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA() + Row - 1;
 
                 if (Index < 0)
                 {
                     return;
                 }
 
-                if (!SortAscending)
+                if (!KDNABPKJENABNFJPMNLLMMHJOJKPNHCDBPJJ)
                 {
                     // Rows are always sorted ascending in the lists, so a descending display is
                     // produced by reading backwards. With 10 results, display index 0 maps to list
@@ -365,23 +365,23 @@ namespace GmsManager.Search
                     case SearchType.Symbols:
                     case SearchType.AllFiles:
                     case SearchType.Directory:
-                        if (symbolResults != null && Index < symbolResults.Count)
+                        if (JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO != null && Index < JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO.Count)
                         {
-                            JumpToResult(symbolResults[Index]);
+                            AHPHDGMOCOBIKEHBGHELKDGDHMCGBKNKDPBB(JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO[Index]);
                         }
                         break;
 
                     case SearchType.ColRows:
-                        if (colRowResults != null && Index < colRowResults.Count)
+                        if (MDLIFNIJKMCELEILBOHLKIADDPCEFAMCPLIO != null && Index < MDLIFNIJKMCELEILBOHLKIADDPCEFAMCPLIO.Count)
                         {
-                            JumpToResult(colRowResults[Index]);
+                            AHPHDGMOCOBIKEHBGHELKDGDHMCGBKNKDPBB(MDLIFNIJKMCELEILBOHLKIADDPCEFAMCPLIO[Index]);
                         }
                         break;
 
                     case SearchType.Values:
-                        if (valueResults != null && Index < valueResults.Count)
+                        if (CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC != null && Index < CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC.Count)
                         {
-                            JumpToResult(valueResults[Index]);
+                            AHPHDGMOCOBIKEHBGHELKDGDHMCGBKNKDPBB(CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC[Index]);
                         }
                         break;
                 }
@@ -396,8 +396,8 @@ namespace GmsManager.Search
         }
 
         /// <summary>
-        /// Symbols, AllFiles and Directory share symbolResults, and a null list counts as 0.
-        /// ColRows and all other types use colRowResults.
+        /// Symbols, AllFiles and Directory share the symbol results, and a null list counts as 0.
+        /// ColRows and all other types use the row/column results.
         /// </summary>
         private int GetResultCount()
         {
@@ -406,13 +406,13 @@ namespace GmsManager.Search
                 case SearchType.Symbols:
                 case SearchType.AllFiles:
                 case SearchType.Directory:
-                    return symbolResults == null ? 0 : symbolResults.Count;
+                    return JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO == null ? 0 : JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO.Count;
 
                 case SearchType.Values:
-                    return valueResults == null ? 0 : valueResults.Count;
+                    return CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC == null ? 0 : CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC.Count;
 
                 default:
-                    return colRowResults.Count;
+                    return MDLIFNIJKMCELEILBOHLKIADDPCEFAMCPLIO.Count;
             }
         }
 
@@ -420,7 +420,7 @@ namespace GmsManager.Search
         /// Columns 0 to 5 match the HeaderTitles set in RefreshCells. Stored numbers are zero-based
         /// and are shown plus one. An unknown column, OneFile or an error returns null.
         /// </summary>
-        internal override string GetCellText(int column, int row)
+        internal override string JHJJHOODBANDDBAMMHFGEJGOAKGLNOIKHGOE(int column, int row)
         {
             try
             {
@@ -428,7 +428,7 @@ namespace GmsManager.Search
                 GDXSymbolLstSuchWortStartEndeZeileNummerKlasse GDXssewz;
                 GDXValueLstSuchWortStartEndeZeileNummerKlasse value;
 
-                if (!SortAscending)
+                if (!KDNABPKJENABNFJPMNLLMMHJOJKPNHCDBPJJ)
                 {
                     // Same reversed mapping as the double-click handler: with SortAscending false
                     // and 10 results, display row 2 reads list entry 7. The sort methods never
@@ -441,7 +441,7 @@ namespace GmsManager.Search
                     case SearchType.Symbols:
                     case SearchType.AllFiles:
                     case SearchType.Directory:
-                        GDXssewz = symbolResults[row];
+                        GDXssewz = JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO[row];
 
                         switch (column)
                         {
@@ -467,7 +467,7 @@ namespace GmsManager.Search
                         break;
 
                     case SearchType.ColRows:
-                        GDXCrsewz = colRowResults[row];
+                        GDXCrsewz = MDLIFNIJKMCELEILBOHLKIADDPCEFAMCPLIO[row];
 
                         switch (column)
                         {
@@ -493,7 +493,7 @@ namespace GmsManager.Search
                         break;
 
                     case SearchType.Values:
-                        value = valueResults[row];
+                        value = CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC[row];
 
                         switch (column)
                         {
@@ -530,20 +530,20 @@ namespace GmsManager.Search
             return null;
         }
 
-        internal override void RefreshCells()
+        internal override void PAOGJGGBPNFHIPKJIGOCEHOFEJHDFFINHHDN()
         {
             // Eto can not cope with empty rows or columns in the cell array
 
-            Cells = new string[6][];
+            NGKCAHDPNGDLFEEAICKGOBBLEPLFMABKDABL = new string[6][];
 
             for (int i = 0; i < 6; i++)
             {
-                Cells[i] = new string[0];
+                NGKCAHDPNGDLFEEAICKGOBBLEPLFMABKDABL[i] = new string[0];
             }
 
             // RowCount stays 1 even with no results, together with the six empty column arrays
             // above.
-            RowCount = 1;
+            JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA = 1;
 
             if (symbolView == null)
             {
@@ -555,7 +555,7 @@ namespace GmsManager.Search
             searchType = symbolView.Viewer.GetSearchResultsPanel().searchType;
 
             // A negative visible row count means no layout yet; the empty cells stay as they are.
-            if (GetVisibleRowCount() < 0)
+            if (EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK() < 0)
             {
                 return;
             }
@@ -568,29 +568,29 @@ namespace GmsManager.Search
                 case SearchType.AllFiles:
                 case SearchType.Directory:
 
-                    HeaderTitles = new string[6] { "Nr", "File", "Symbol Nr", "Symbol Name", "Symbol / Domain / Element", "Details" };
-                    ColumnAlignments = new HorizontalAlignment[] { HorizontalAlignment.Right, HorizontalAlignment.Left, HorizontalAlignment.Left, HorizontalAlignment.Left, HorizontalAlignment.Left, HorizontalAlignment.Left };
+                    DBKEAEKNGPPNIHINIBONCEGMJAIIKJFILGCI = new string[6] { "Nr", "File", "Symbol Nr", "Symbol Name", "Symbol / Domain / Element", "Details" };
+                    GJEHNAINBCHGLCIFBEOHMECCOPOMIPPLBLMB = new HorizontalAlignment[] { HorizontalAlignment.Right, HorizontalAlignment.Left, HorizontalAlignment.Left, HorizontalAlignment.Left, HorizontalAlignment.Left, HorizontalAlignment.Left };
 
-                    if (symbolResults == null)
+                    if (JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO == null)
                     {
                         return;
                     }
 
-                    RowCount = symbolResults.Count;
+                    JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA = JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO.Count;
 
                     for (int j = 0; j < 6; j++)
                     {
                         // Only the visible window is stored. Cell index 0 is the current top row.
                         // With top row 100, 25 visible rows and 110 results, the arrays have
                         // length 25 and only indexes 0 to 9 are filled.
-                        Cells[j] = new string[MathBase.Min(GetVisibleRowCount(), RowCount)];
+                        NGKCAHDPNGDLFEEAICKGOBBLEPLFMABKDABL[j] = new string[MathBase.Min(EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK(), JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA)];
 
-                        iB = MathBase.Min(GetTopRow() + GetVisibleRowCount(), symbolResults.Count);
-                        for (int i = GetTopRow(); i < iB; i++)
+                        iB = MathBase.Min(FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA() + EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK(), JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO.Count);
+                        for (int i = FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA(); i < iB; i++)
                         {
                             try
                             {
-                                Cells[j][i - GetTopRow()] = GetCellText(j, i);
+                                NGKCAHDPNGDLFEEAICKGOBBLEPLFMABKDABL[j][i - FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA()] = JHJJHOODBANDDBAMMHFGEJGOAKGLNOIKHGOE(j, i);
                             }
                             catch (Exception ex)
                             {
@@ -612,26 +612,26 @@ namespace GmsManager.Search
 
                 case SearchType.ColRows:
 
-                    HeaderTitles = new string[6] { "Nr", "File", "Symbol", "Row / Column", "Location", "Keys" };
-                    ColumnAlignments = new HorizontalAlignment[] { HorizontalAlignment.Right, HorizontalAlignment.Left, HorizontalAlignment.Left, HorizontalAlignment.Left, HorizontalAlignment.Right, HorizontalAlignment.Left };
+                    DBKEAEKNGPPNIHINIBONCEGMJAIIKJFILGCI = new string[6] { "Nr", "File", "Symbol", "Row / Column", "Location", "Keys" };
+                    GJEHNAINBCHGLCIFBEOHMECCOPOMIPPLBLMB = new HorizontalAlignment[] { HorizontalAlignment.Right, HorizontalAlignment.Left, HorizontalAlignment.Left, HorizontalAlignment.Left, HorizontalAlignment.Right, HorizontalAlignment.Left };
 
-                    if (colRowResults == null)
+                    if (MDLIFNIJKMCELEILBOHLKIADDPCEFAMCPLIO == null)
                     {
                         return;
                     }
 
-                    RowCount = colRowResults.Count;
+                    JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA = MDLIFNIJKMCELEILBOHLKIADDPCEFAMCPLIO.Count;
 
                     for (int j = 0; j < 6; j++)
                     {
-                        Cells[j] = new string[MathBase.Min(GetVisibleRowCount(), RowCount)];
+                        NGKCAHDPNGDLFEEAICKGOBBLEPLFMABKDABL[j] = new string[MathBase.Min(EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK(), JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA)];
 
-                        iB = MathBase.Min(GetTopRow() + GetVisibleRowCount(), colRowResults.Count);
-                        for (int i = GetTopRow(); i < iB; i++)
+                        iB = MathBase.Min(FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA() + EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK(), MDLIFNIJKMCELEILBOHLKIADDPCEFAMCPLIO.Count);
+                        for (int i = FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA(); i < iB; i++)
                         {
                             try
                             {
-                                Cells[j][i - GetTopRow()] = GetCellText(j, i);
+                                NGKCAHDPNGDLFEEAICKGOBBLEPLFMABKDABL[j][i - FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA()] = JHJJHOODBANDDBAMMHFGEJGOAKGLNOIKHGOE(j, i);
                             }
                             catch (Exception ex)
                             {
@@ -645,26 +645,26 @@ namespace GmsManager.Search
 
                 case SearchType.Values:
 
-                    HeaderTitles = new string[6] { "Nr", "File", "Symbol", "Column", "Row", "Value" };
-                    ColumnAlignments = new HorizontalAlignment[] { HorizontalAlignment.Right, HorizontalAlignment.Left, HorizontalAlignment.Left, HorizontalAlignment.Right, HorizontalAlignment.Right, HorizontalAlignment.Left };
+                    DBKEAEKNGPPNIHINIBONCEGMJAIIKJFILGCI = new string[6] { "Nr", "File", "Symbol", "Column", "Row", "Value" };
+                    GJEHNAINBCHGLCIFBEOHMECCOPOMIPPLBLMB = new HorizontalAlignment[] { HorizontalAlignment.Right, HorizontalAlignment.Left, HorizontalAlignment.Left, HorizontalAlignment.Right, HorizontalAlignment.Right, HorizontalAlignment.Left };
 
-                    if (valueResults == null)
+                    if (CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC == null)
                     {
                         return;
                     }
 
-                    RowCount = valueResults.Count;
+                    JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA = CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC.Count;
 
                     for (int j = 0; j < 6; j++)
                     {
-                        Cells[j] = new string[MathBase.Min(GetVisibleRowCount(), RowCount)];
+                        NGKCAHDPNGDLFEEAICKGOBBLEPLFMABKDABL[j] = new string[MathBase.Min(EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK(), JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA)];
 
-                        iB = MathBase.Min(GetTopRow() + GetVisibleRowCount(), valueResults.Count);
-                        for (int i = GetTopRow(); i < iB; i++)
+                        iB = MathBase.Min(FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA() + EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK(), CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC.Count);
+                        for (int i = FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA(); i < iB; i++)
                         {
                             try
                             {
-                                Cells[j][i - GetTopRow()] = GetCellText(j, i);
+                                NGKCAHDPNGDLFEEAICKGOBBLEPLFMABKDABL[j][i - FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA()] = JHJJHOODBANDDBAMMHFGEJGOAKGLNOIKHGOE(j, i);
                             }
                             catch (Exception ex)
                             {
@@ -686,168 +686,168 @@ namespace GmsManager.Search
             searchForm.ResultsPanel.searchType = searchType;
             // ToArray copies only the outer array. The inner per-column string arrays are shared
             // with this panel.
-            searchForm.ResultsPanel.Cells = Cells.ToArray();
-            searchForm.ResultsPanel.ColumnWidths = ColumnWidths.ToArray();
-            searchForm.ResultsPanel.ColumnStarts = ColumnStarts.ToArray();
+            searchForm.ResultsPanel.NGKCAHDPNGDLFEEAICKGOBBLEPLFMABKDABL = NGKCAHDPNGDLFEEAICKGOBBLEPLFMABKDABL.ToArray();
+            searchForm.ResultsPanel.CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC = CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC.ToArray();
+            searchForm.ResultsPanel.OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM = OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM.ToArray();
             searchForm.ResultsPanel.ColumnTextWidths = ColumnTextWidths.ToArray();
             searchForm.ResultsPanel.ColumnMinWidths = ColumnMinWidths.ToArray();
             searchForm.ResultsPanel.RowOffset = RowOffset;
             searchForm.ResultsPanel.ColumnOffset = ColumnOffset;
-            searchForm.ResultsPanel.VScrollBar.Maximum = VScrollBar.Maximum;
-            searchForm.ResultsPanel.VScrollBar.SetLargeChange(VScrollBar.GetLargeChange());
+            searchForm.ResultsPanel.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Maximum = ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Maximum;
+            searchForm.ResultsPanel.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.EAGANLCNJHAFOEOIEAKBNIEHCKKELEMBAJDB(ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.FJLCNOCDIKHAGEPNELLOPLKNBBHNBCCNIFIE());
             // The mirrored panel's top row comes from this panel's scroll bar value.
-            searchForm.ResultsPanel.SetTopRow(VScrollBar.Value);
-            searchForm.ResultsPanel.symbolResults = symbolResults;
+            searchForm.ResultsPanel.NBEBIGHMNBGELLFAENAOCLCAANEFGGIAMOAL(ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value);
+            searchForm.ResultsPanel.JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO = JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO;
         }
 
-        internal List<GDXColRowLstSuchWortStartEndeZeileNummerKlasse> ShowColRowResults(List<GDXColRowLstSuchWortStartEndeZeileNummerKlasse> GDXLstSuchWortStartEndeZeileNummernListeIn, bool GDXLstSuchWortStartEndeZeileNummernListeInSortedUponInput, SearchReplaceNoneEnum enReplace)
+        internal List<GDXColRowLstSuchWortStartEndeZeileNummerKlasse> HEOHOLHBPFFHHOFOCLJEHJPIHMPGANAELCIC(List<GDXColRowLstSuchWortStartEndeZeileNummerKlasse> GDXLstSuchWortStartEndeZeileNummernListeIn, bool GDXLstSuchWortStartEndeZeileNummernListeInSortedUponInput, SearchReplaceNoneEnum enReplace)
         {
-            colRowResults = GDXLstSuchWortStartEndeZeileNummernListeIn;
+            MDLIFNIJKMCELEILBOHLKIADDPCEFAMCPLIO = GDXLstSuchWortStartEndeZeileNummernListeIn;
 
             // Before the first layout there are no visible rows. One forced size update is tried;
             // if there are still no rows, the list is stored and returned without drawing.
-            if (GetVisibleRowCount() <= 0)
+            if (EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK() <= 0)
             {
-                HandleSizeChanged(this, null);
+                MCGDDEEKLEBBLMHHEONHPEBEJPGNAIOLNEOB(this, null);
 
-                if (GetVisibleRowCount() <= 0)
+                if (EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK() <= 0)
                 {
-                    return colRowResults;
+                    return MDLIFNIJKMCELEILBOHLKIADDPCEFAMCPLIO;
                 }
             }
 
             // The maximum equals the result count. The large change is one row less than a page,
             // so paging keeps one row of overlap.
-            VScrollBar.Maximum = colRowResults.Count;
-            if (colRowResults.Count > 0)
+            ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Maximum = MDLIFNIJKMCELEILBOHLKIADDPCEFAMCPLIO.Count;
+            if (MDLIFNIJKMCELEILBOHLKIADDPCEFAMCPLIO.Count > 0)
             {
-                VScrollBar.SetLargeChange(GetMaxVisibleRows() - 1);
+                ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.EAGANLCNJHAFOEOIEAKBNIEHCKKELEMBAJDB(PFBAPPDGPPGPKFFNPACMEIICNGLDCGEHBBFB() - 1);
             }
 
             // The new list is sorted in place by the current sort column before the first refresh,
             // so the table opens in the existing order.
             if (GDXLstSuchWortStartEndeZeileNummernListeInSortedUponInput)
             {
-                SortColRowResults(ref colRowResults, sortColumn, true);
+                SortColRowResults(ref MDLIFNIJKMCELEILBOHLKIADDPCEFAMCPLIO, sortColumn, true);
             }
 
             // On the OS file system the bar is always shown. Otherwise it appears only when the
             // count is above the visible rows minus 2; with 20 visible rows, 19 results show it.
-            ShowVerticalScrollBar(
+            BJOAOIAMOBKAHBNCKBCJEGBJMNIMFHCJGAJB(
                 Base.FileSystem == FileSystemEnum.OS ||
-                (colRowResults != null && GetVisibleRowCount() - 2 < colRowResults.Count)
+                (MDLIFNIJKMCELEILBOHLKIADDPCEFAMCPLIO != null && EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK() - 2 < MDLIFNIJKMCELEILBOHLKIADDPCEFAMCPLIO.Count)
             );
 
-            RefreshCells();
+            PAOGJGGBPNFHIPKJIGOCEHOFEJHDFFINHHDN();
 
-            statusBar.Caption = $@"Search Results: {colRowResults.Count}";
+            statusBar.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN = $@"Search Results: {MDLIFNIJKMCELEILBOHLKIADDPCEFAMCPLIO.Count}";
 
             // HandleSizeChanged does its work only when the canvas size differs from lastSize.
-            HandleSizeChanged(this, null);
+            MCGDDEEKLEBBLMHHEONHPEBEJPGNAIOLNEOB(this, null);
 
-            statusBar.SetCaption(statusBar.Caption, false);
-            GridLineColor = SystemColors.ControlDarkDark;
-            UpdateScrollBars();
+            statusBar.KCHNAFEBDEHJOLODHDDBOBBIAFJGFPOOHIHG(statusBar.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN, false);
+            GMIJCOLAENOPEODFFDNMJLGLDGMMNEPOCMIM = SystemColors.ControlDarkDark;
+            GICEGJBNAOCCBIINEGPMMPFEACLPGGOPKKLM();
 
-            statusBar.Header.Drawable.Invalidate();
+            statusBar.OFFBOLEEKGLEMMDMEMJFMNNFHNIIKINPHOKB.FEFAKFFAPMEGGBCIKJBNMNIMKBLNACPFOMPK.Invalidate();
 
-            RedrawTimer.Enabled = true;
+            CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Enabled = true;
 
             // The same list instance is returned, sorted in place when sorting was requested.
-            return colRowResults;
+            return MDLIFNIJKMCELEILBOHLKIADDPCEFAMCPLIO;
         }
 
-        internal List<GDXValueLstSuchWortStartEndeZeileNummerKlasse> ShowValueResults(List<GDXValueLstSuchWortStartEndeZeileNummerKlasse> GDXValueLstSuchWortStartEndeZeileNummerListeIn, bool GDXValueLstSuchWortStartEndeZeileNummerInSortedUponInput, SearchReplaceNoneEnum enReplace)
+        internal List<GDXValueLstSuchWortStartEndeZeileNummerKlasse> EGIFOIKOOOPJLHHDOABNEPGGPMJKMJBMKOHC(List<GDXValueLstSuchWortStartEndeZeileNummerKlasse> GDXValueLstSuchWortStartEndeZeileNummerListeIn, bool GDXValueLstSuchWortStartEndeZeileNummerInSortedUponInput, SearchReplaceNoneEnum enReplace)
         {
-            valueResults = GDXValueLstSuchWortStartEndeZeileNummerListeIn;
+            CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC = GDXValueLstSuchWortStartEndeZeileNummerListeIn;
 
-            if (GetVisibleRowCount() <= 0)
+            if (EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK() <= 0)
             {
-                HandleSizeChanged(this, null);
+                MCGDDEEKLEBBLMHHEONHPEBEJPGNAIOLNEOB(this, null);
 
-                if (GetVisibleRowCount() <= 0)
+                if (EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK() <= 0)
                 {
-                    return valueResults;
+                    return CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC;
                 }
             }
 
-            VScrollBar.Maximum = valueResults.Count;
-            if (valueResults.Count > 0)
+            ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Maximum = CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC.Count;
+            if (CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC.Count > 0)
             {
-                VScrollBar.SetLargeChange(GetMaxVisibleRows() - 1);
+                ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.EAGANLCNJHAFOEOIEAKBNIEHCKKELEMBAJDB(PFBAPPDGPPGPKFFNPACMEIICNGLDCGEHBBFB() - 1);
             }
 
             if (GDXValueLstSuchWortStartEndeZeileNummerInSortedUponInput)
             {
-                SortValueResults(ref valueResults, sortColumn, true);
+                SortValueResults(ref CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC, sortColumn, true);
             }
 
-            ShowVerticalScrollBar(
+            BJOAOIAMOBKAHBNCKBCJEGBJMNIMFHCJGAJB(
                 Base.FileSystem == FileSystemEnum.OS ||
-                (valueResults != null && GetVisibleRowCount() - 2 < valueResults.Count)
+                (CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC != null && EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK() - 2 < CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC.Count)
             );
 
-            RefreshCells();
+            PAOGJGGBPNFHIPKJIGOCEHOFEJHDFFINHHDN();
 
-            statusBar.Caption = $@"Search Results: {valueResults.Count}";
+            statusBar.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN = $@"Search Results: {CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC.Count}";
 
-            HandleSizeChanged(this, null);
+            MCGDDEEKLEBBLMHHEONHPEBEJPGNAIOLNEOB(this, null);
 
-            statusBar.SetCaption(statusBar.Caption, false);
-            GridLineColor = SystemColors.ControlDarkDark;
-            UpdateScrollBars();
+            statusBar.KCHNAFEBDEHJOLODHDDBOBBIAFJGFPOOHIHG(statusBar.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN, false);
+            GMIJCOLAENOPEODFFDNMJLGLDGMMNEPOCMIM = SystemColors.ControlDarkDark;
+            GICEGJBNAOCCBIINEGPMMPFEACLPGGOPKKLM();
 
-            statusBar.Header.Drawable.Invalidate();
+            statusBar.OFFBOLEEKGLEMMDMEMJFMNNFHNIIKINPHOKB.FEFAKFFAPMEGGBCIKJBNMNIMKBLNACPFOMPK.Invalidate();
 
-            RedrawTimer.Enabled = true;
+            CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Enabled = true;
 
-            return valueResults;
+            return CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC;
         }
 
-        internal List<GDXSymbolLstSuchWortStartEndeZeileNummerKlasse> ShowSymbolResults(List<GDXSymbolLstSuchWortStartEndeZeileNummerKlasse> GDXSymbolLstSuchWortStartEndeZeileNummerListeIn, bool GDXSymbolLstSuchWortStartEndeZeileNummerListeInSortedUponInput, SearchReplaceNoneEnum enReplace)
+        internal List<GDXSymbolLstSuchWortStartEndeZeileNummerKlasse> ECPEHEJIOCNGLHLNEPENLCJNBLPKFLPBBNNK(List<GDXSymbolLstSuchWortStartEndeZeileNummerKlasse> GDXSymbolLstSuchWortStartEndeZeileNummerListeIn, bool GDXSymbolLstSuchWortStartEndeZeileNummerListeInSortedUponInput, SearchReplaceNoneEnum enReplace)
         {
-            symbolResults = GDXSymbolLstSuchWortStartEndeZeileNummerListeIn;
+            JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO = GDXSymbolLstSuchWortStartEndeZeileNummerListeIn;
 
-            if (GetVisibleRowCount() <= 0)
+            if (EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK() <= 0)
             {
-                HandleSizeChanged(this, null);
-                if (GetVisibleRowCount() <= 0)
+                MCGDDEEKLEBBLMHHEONHPEBEJPGNAIOLNEOB(this, null);
+                if (EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK() <= 0)
                 {
-                    return symbolResults;
+                    return JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO;
                 }
             }
 
-            VScrollBar.Maximum = symbolResults.Count;
-            if (symbolResults.Count > 0)
+            ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Maximum = JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO.Count;
+            if (JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO.Count > 0)
             {
-                VScrollBar.SetLargeChange(GetMaxVisibleRows() - 1);
+                ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.EAGANLCNJHAFOEOIEAKBNIEHCKKELEMBAJDB(PFBAPPDGPPGPKFFNPACMEIICNGLDCGEHBBFB() - 1);
             }
 
             if (GDXSymbolLstSuchWortStartEndeZeileNummerListeInSortedUponInput)
             {
-                SortSymbolResults(ref symbolResults, sortColumn, true);
+                SortSymbolResults(ref JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO, sortColumn, true);
             }
 
-            ShowVerticalScrollBar(
+            BJOAOIAMOBKAHBNCKBCJEGBJMNIMFHCJGAJB(
                 Base.FileSystem == FileSystemEnum.OS ||
-                (symbolResults != null && GetVisibleRowCount() - 2 < symbolResults.Count)
+                (JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO != null && EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK() - 2 < JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO.Count)
             );
 
-            RefreshCells();
+            PAOGJGGBPNFHIPKJIGOCEHOFEJHDFFINHHDN();
 
-            statusBar.Caption = $@"Search Results: {symbolResults.Count}";
+            statusBar.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN = $@"Search Results: {JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO.Count}";
 
-            HandleSizeChanged(this, null);
+            MCGDDEEKLEBBLMHHEONHPEBEJPGNAIOLNEOB(this, null);
 
-            statusBar.SetCaption(statusBar.Caption, false);
-            GridLineColor = SystemColors.ControlDarkDark;
-            UpdateScrollBars();
+            statusBar.KCHNAFEBDEHJOLODHDDBOBBIAFJGFPOOHIHG(statusBar.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN, false);
+            GMIJCOLAENOPEODFFDNMJLGLDGMMNEPOCMIM = SystemColors.ControlDarkDark;
+            GICEGJBNAOCCBIINEGPMMPFEACLPGGOPKKLM();
 
-            statusBar.Header.Drawable.Invalidate();
+            statusBar.OFFBOLEEKGLEMMDMEMJFMNNFHNIIKINPHOKB.FEFAKFFAPMEGGBCIKJBNMNIMKBLNACPFOMPK.Invalidate();
 
-            RedrawTimer.Enabled = true;
+            CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Enabled = true;
 
-            return symbolResults;
+            return JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO;
         }
 
         /// <summary>
@@ -916,7 +916,7 @@ namespace GmsManager.Search
                     // non-negative, and the work grows with the largest key, not only with the
                     // count. Keys {3,0,3} give iMax 3 and a range of 4. For an empty list iMax
                     // stays 0 and the range is 1.
-                    iPointer = CountingSorter.SortIndex(iNummern, iMax + 1);
+                    iPointer = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.BHDDACFGAOEANHHMHCOBCPPHNCIBMJNLKKND(iNummern, iMax + 1);
                     ApplyOrder(ref results, iPointer);
                     break;
 
@@ -962,10 +962,10 @@ namespace GmsManager.Search
 
             if (refresh)
             {
-                RefreshCells();
+                PAOGJGGBPNFHIPKJIGOCEHOFEJHDFFINHHDN();
             }
 
-            RedrawTimer.Enabled = true;
+            CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Enabled = true;
         }
 
         private void ApplyOrder(ref List<GDXValueLstSuchWortStartEndeZeileNummerKlasse> results, int[] order)
@@ -1011,7 +1011,7 @@ namespace GmsManager.Search
                         iSpalten[m] = results[m].SuchWortCol;
                         iMax = MathBase.Max(iMax, iSpalten[m]);
                     }
-                    iPointer = CountingSorter.SortIndex(iSpalten, iMax + 1);
+                    iPointer = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.BHDDACFGAOEANHHMHCOBCPPHNCIBMJNLKKND(iSpalten, iMax + 1);
                     ApplyOrder(ref results, iPointer);
                     break;
 
@@ -1023,7 +1023,7 @@ namespace GmsManager.Search
                         iZeilen[p] = results[p].SuchWortRow;
                         iMax = MathBase.Max(iMax, iZeilen[p]);
                     }
-                    iPointer = CountingSorter.SortIndex(iZeilen, iMax + 1);
+                    iPointer = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.BHDDACFGAOEANHHMHCOBCPPHNCIBMJNLKKND(iZeilen, iMax + 1);
                     ApplyOrder(ref results, iPointer);
                     break;
 
@@ -1043,10 +1043,10 @@ namespace GmsManager.Search
 
             if (refresh)
             {
-                RefreshCells();
+                PAOGJGGBPNFHIPKJIGOCEHOFEJHDFFINHHDN();
             }
 
-            RedrawTimer.Enabled = true;
+            CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Enabled = true;
         }
 
         private void ApplyOrder(ref List<GDXColRowLstSuchWortStartEndeZeileNummerKlasse> results, int[] order)
@@ -1105,7 +1105,7 @@ namespace GmsManager.Search
                         iLocation[o] = results[o].SuchWortZeileOderSpalte;
                         iMax = MathBase.Max(iMax, iLocation[o]);
                     }
-                    iPointer = CountingSorter.SortIndex(iLocation, iMax + 1);
+                    iPointer = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.BHDDACFGAOEANHHMHCOBCPPHNCIBMJNLKKND(iLocation, iMax + 1);
                     ApplyOrder(ref results, iPointer);
                     break;
 
@@ -1125,10 +1125,10 @@ namespace GmsManager.Search
 
             if (refresh)
             {
-                RefreshCells();
+                PAOGJGGBPNFHIPKJIGOCEHOFEJHDFFINHHDN();
             }
 
-            RedrawTimer.Enabled = true;
+            CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Enabled = true;
         }
 
         private void BuildContextMenu(MouseEventArgs e)
@@ -1136,16 +1136,16 @@ namespace GmsManager.Search
             int Col = -1;
             int Row = -1;
 
-            if (ColumnStarts != null)
+            if (OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM != null)
             {
                 GetCellAt(e.X, e.Y, out Col, out Row);
             }
 
-            SelectCell(Col, Row);
+            LMDGCFPNHKLCIPECIJJJICKCHBKIBHMGLLEB(Col, Row);
 
             // No menu for the header row at the top of the list or for a miss (Row -1). The cell
             // is still selected before this check.
-            if (Row + GetTopRow() - 1 <= -1)
+            if (Row + FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA() - 1 <= -1)
             {
                 contextMenu = null;
                 return;
@@ -1153,12 +1153,12 @@ namespace GmsManager.Search
 
             contextMenu = new ContextMenu();
 
-            contextMenu.Items.Add("Jump to result (Enter)", null, OnJumpToResultClicked);
+            contextMenu.Items.Add("Jump to result (Enter)", null, DNPEEMFMAOLFCBAECENBMPFPMLDGMOBLAOPF);
 
-            contextMenu.Items.Add("Copy", ImageAndFontBase.ToolTipImages["Copy"], OnCopyClicked);
+            contextMenu.Items.Add("Copy", ImageAndFontBase.ToolTipImages["Copy"], BDCANNFKMLDBDGFIDHCMHNIGJCIBNCHECLBP);
         }
 
-        internal override void HandleMouseDown(object sender, MouseEventArgs e)
+        internal override void FELAGMNEPKEEELDOPOCKOJGJPAACCFHEGKEE(object sender, MouseEventArgs e)
         {
             try
             {
@@ -1178,7 +1178,7 @@ namespace GmsManager.Search
                     }
                 }
 
-                base.HandleMouseDown(sender, e);
+                base.FELAGMNEPKEEELDOPOCKOJGJPAACCFHEGKEE(sender, e);
             }
             catch (Exception ex)
             {
@@ -1186,12 +1186,12 @@ namespace GmsManager.Search
             }
         }
 
-        internal override void HandleMouseUp(object sender, MouseEventArgs e)
+        internal override void KGHBKMJFDIOBFHIMKOLLLMFACHBOHPAIAEEK(object sender, MouseEventArgs e)
         {
             try
             {
                 int Row, Col;
-                HitTest(e, false, out Row, out Col);
+                FLHOAMMMHLIKAAENCIFMHMOFLECMJKMOECDA(e, false, out Row, out Col);
 
                 // Only header row clicks that hit a column sort.
                 if (Row != 0 || Col <= -1)
@@ -1203,23 +1203,23 @@ namespace GmsManager.Search
 
                 // Sorting happens only when the mouse did not move between down and up, so a drag
                 // on the header does not re-sort.
-                if (mouseDownLocation.X != location.X || mouseDownLocation.Y != location.Y)
+                if (MPFLLONANIAACCHAAHILIFMAOFFKNBMFKAFI.X != location.X || MPFLLONANIAACCHAAHILIFMAOFFKNBMFKAFI.Y != location.Y)
                 {
                     return;
                 }
 
                 // After a re-sort the view goes back to the first row.
-                SetTopRow(0);
+                NBEBIGHMNBGELLFAENAOCLCAANEFGGIAMOAL(0);
 
                 // Clicking the sorted column again flips the direction; a new column always starts
                 // ascending.
                 if (sortColumn == Col)
                 {
-                    SortAscending = !SortAscending;
+                    KDNABPKJENABNFJPMNLLMMHJOJKPNHCDBPJJ = !KDNABPKJENABNFJPMNLLMMHJOJKPNHCDBPJJ;
                 }
                 else
                 {
-                    SortAscending = true;
+                    KDNABPKJENABNFJPMNLLMMHJOJKPNHCDBPJJ = true;
                 }
 
                 // The sort column is stored before the null check, so the header state changes
@@ -1235,15 +1235,15 @@ namespace GmsManager.Search
 
                 if (sType == SearchType.ColRows)
                 {
-                    SortColRowResults(ref colRowResults, sortColumn, true);
+                    SortColRowResults(ref MDLIFNIJKMCELEILBOHLKIADDPCEFAMCPLIO, sortColumn, true);
                 }
                 else if (sType == SearchType.Values)
                 {
-                    SortValueResults(ref valueResults, sortColumn, true);
+                    SortValueResults(ref CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC, sortColumn, true);
                 }
                 else
                 {
-                    SortSymbolResults(ref symbolResults, sortColumn, true);
+                    SortSymbolResults(ref JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO, sortColumn, true);
                 }
             }
             catch (Exception ex)
@@ -1252,84 +1252,84 @@ namespace GmsManager.Search
             }
         }
 
-        internal override void HandleSizeChanged(object sender, EventArgs e)
+        internal override void MCGDDEEKLEBBLMHHEONHPEBEJPGNAIOLNEOB(object sender, EventArgs e)
         {
             try
             {
                 // An unchanged canvas size skips the whole relayout.
-                if (lastSize.Width == Canvas.Width && lastSize.Height == Canvas.Height)
+                if (lastSize.Width == DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP.Width && lastSize.Height == DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP.Height)
                 {
                     return;
                 }
 
-                base.HandleSizeChanged(sender, e);
+                base.MCGDDEEKLEBBLMHHEONHPEBEJPGNAIOLNEOB(sender, e);
 
                 // The columns are fitted to the width left after a visible vertical scroll bar.
-                ColumnFitter.Fit(Canvas.Width - (IsVerticalScrollBarVisible() ? GridMetrics.ScrollBarWidth : 0), out ColumnLayout);
+                OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.OAFBPPIGMJOLGCFGDHOAMPHADBDOCNKJNLMD.ECKLNLIPKFFHKNBPLBDHOABBGBAKBENLIDAF(DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP.Width - (HJIMDAOIIFLEELFDDMMNHHOPGMPICOGHLFKA() ? HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFHOPGDEMFEOAEMKBDOKPIEEAIICHGELFPEK.OJABAGLPLNLDBHCMJDBPBEADKDDIOFFKKGBD : 0), out CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC);
 
-                UpdateScrollBars();
+                GICEGJBNAOCCBIINEGPMMPFEACLPGGOPKKLM();
 
-                VScrollBar.SetLargeChange(GetMaxVisibleRows() - 1);
+                ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.EAGANLCNJHAFOEOIEAKBNIEHCKKELEMBAJDB(PFBAPPDGPPGPKFFNPACMEIICNGLDCGEHBBFB() - 1);
 
                 switch (searchType)
                 {
                     case SearchType.Symbols:
-                        ShowVerticalScrollBar(
+                        BJOAOIAMOBKAHBNCKBCJEGBJMNIMFHCJGAJB(
                             Base.FileSystem == FileSystemEnum.OS ||
-                            (symbolResults != null && GetVisibleRowCount() - 2 < symbolResults.Count)
+                            (JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO != null && EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK() - 2 < JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO.Count)
                         );
 
                         break;
 
                     case SearchType.ColRows:
-                        ShowVerticalScrollBar(
+                        BJOAOIAMOBKAHBNCKBCJEGBJMNIMFHCJGAJB(
                             Base.FileSystem == FileSystemEnum.OS ||
-                            (colRowResults != null && GetVisibleRowCount() - 2 < colRowResults.Count)
+                            (MDLIFNIJKMCELEILBOHLKIADDPCEFAMCPLIO != null && EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK() - 2 < MDLIFNIJKMCELEILBOHLKIADDPCEFAMCPLIO.Count)
                         );
 
                         break;
 
                     case SearchType.Values:
-                        ShowVerticalScrollBar(
+                        BJOAOIAMOBKAHBNCKBCJEGBJMNIMFHCJGAJB(
                             Base.FileSystem == FileSystemEnum.OS ||
-                            (valueResults != null && GetVisibleRowCount() - 2 < valueResults.Count)
+                            (CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC != null && EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK() - 2 < CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC.Count)
                         );
 
                         break;
                 }
 
-                RedrawTimer.Enabled = true;
+                CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Enabled = true;
 
-                ResizeErrorState = ErrorType.none;
+                NADKLNCBLADIMOIJOFMOIOFKAMFEKFNMFDHK = ErrorType.none;
 
                 // lastSize is stored only after a successful pass, so a failed resize is tried
                 // again on the next event.
-                lastSize = Canvas.Size;
+                lastSize = DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP.Size;
             }
             catch (Exception ex)
             {
                 // An error is reported only while no resize error state is set.
-                if (ResizeErrorState == ErrorType.none)
+                if (NADKLNCBLADIMOIJOFMOIOFKAMFEKFNMFDHK == ErrorType.none)
                 {
                     HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error g1519", Severity.Normal, false);
                 }
             }
         }
 
-        internal override void HandleScroll(object sender, ScrollEventArgs e)
+        internal override void LDEFLNDOEPDBFPDJGHICPDPGPGMILJPDHGDG(object sender, ScrollEventArgs e)
         {
             try
             {
-                base.HandleScroll(sender, e);
-                RedrawTimer.Enabled = true;
+                base.LDEFLNDOEPDBFPDJGHICPDPGPGMILJPDHGDG(sender, e);
+                CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Enabled = true;
             }
             catch (Exception ex)
             {
                 // Only the first scroll failure is reported. The state is set here and not reset
                 // in this method, so later failures are silent.
-                if (ScrollErrorState == ErrorType.none)
+                if (PFHJMFLHLKHDMHJHKHNIKIEGENNDKAHMJPKI == ErrorType.none)
                 {
-                    ScrollErrorState = ErrorType.EventError;
+                    PFHJMFLHLKHDMHJHKHNIKIEGENNDKAHMJPKI = ErrorType.EventError;
                     HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error g1520", Severity.Normal, false);
                 }
             }
