@@ -93,15 +93,15 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 				// When the without-call mode is unavailable, the reset default is overridden with
 				// the with-call mode. This keeps the stored mode from pointing at a disabled
 				// button. The check reads the old button's Enabled state, so it must run before
-				// BuildContent replaces the controls.
+				// OHJEBKOHHFMEPMJGEPKIPAKAHGLNMCPKDMLH replaces the controls.
 				if (!compileOhneCallRadioButton.Enabled)
 				{
 					GmsManager.BaseUni.SteuerungsDateiInformationen.instantCompileMode = GmsManager.InstantCompileMode.CompileMitCall;
 				}
-				// The old layout is cleared before BuildContent adds a new one. The new controls
+				// The old layout is cleared before OHJEBKOHHFMEPMJGEPKIPAKAHGLNMCPKDMLH adds a new one. The new controls
 				// then read the reset values.
 				EPLPOOOIEMIICDMHKGEMOEMDHHPAFDHEKAPA.Content = null;
-				BuildContent();
+				OHJEBKOHHFMEPMJGEPKIPAKAHGLNMCPKDMLH();
 				DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO = tabController;
 				return;
 			}
@@ -113,7 +113,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void InitializeScaling()
+		internal void OMKGOILIFCOIPONIMJNAAKEKHAHHIEFOOOFO()
 		{
 			float a = Eto.Drawing.Fonts.ScreenResolutionFactor;
 			// Example with a resolution factor of 1.5: labelWidth is 180, lineWidth is 1 (1.5
@@ -364,7 +364,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void BuildContent()
+		internal void OHJEBKOHHFMEPMJGEPKIPAKAHGLNMCPKDMLH()
 		{
 			// This bitmap exists only to get a Graphics for measuring text. It is disposed in the
 			// finally block even if building fails.

@@ -170,8 +170,8 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
                         IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.CurrentSymbol = null;
                         IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Grid.DataSource = null;
                     }
-                    IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.SymbolsOfFile = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.Dictionary<string, GmsManager.BratezaSymbolVereinfachtStruct>>((System.Collections.Generic.IEqualityComparer<string>)GmsManager.Base.stringComparer);
-                    IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.SymbolInfos = new System.Collections.Generic.Dictionary<string, SymbolModel.SymbolInfo>((System.Collections.Generic.IEqualityComparer<string>)GmsManager.Base.stringComparer);
+                    IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.ALBLAJJDOMLPBCHOANKAOJOIKNHPBOIAMLEE = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.Dictionary<string, GmsManager.BratezaSymbolVereinfachtStruct>>((System.Collections.Generic.IEqualityComparer<string>)GmsManager.Base.stringComparer);
+                    IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.KGMNNAJPOCGLIBHGNILILGDHLPLJIOEBNGFH = new System.Collections.Generic.Dictionary<string, PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA>((System.Collections.Generic.IEqualityComparer<string>)GmsManager.Base.stringComparer);
                     IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE = new System.Collections.Generic.Dictionary<string, ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD>((System.Collections.Generic.IEqualityComparer<string>)GmsManager.Base.stringComparer);
                 } else if (IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK != null) {
                     IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.RefreshEnabled = false;

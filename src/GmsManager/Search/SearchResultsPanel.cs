@@ -19,7 +19,7 @@ namespace GmsManager.Search
         internal MainBase mainBase;
         private NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB statusBar;
         internal Panel contentPanel;
-        internal SymbolDataView symbolView;
+        internal CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD;
         internal List<GDXColRowLstSuchWortStartEndeZeileNummerKlasse> MDLIFNIJKMCELEILBOHLKIADDPCEFAMCPLIO;
         internal List<GDXValueLstSuchWortStartEndeZeileNummerKlasse> CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC;
         internal List<GDXSymbolLstSuchWortStartEndeZeileNummerKlasse> JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO;
@@ -110,7 +110,7 @@ namespace GmsManager.Search
 
             // The viewer is looked up by the same FolderFile key that was passed to OpenFile just
             // above.
-            GdxViewer MyViewer = mainBase.Viewers[Results.FolderFile];
+            ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD MyViewer = mainBase.Viewers[Results.FolderFile];
 
             // Hits of kind "Element" go to the viewer's element grid; all other kinds go to the
             // main symbol list.
@@ -192,7 +192,7 @@ namespace GmsManager.Search
 
         internal void AHPHDGMOCOBIKEHBGHELKDGDHMCGBKNKDPBB(GDXValueLstSuchWortStartEndeZeileNummerKlasse Results)
         {
-            GdxViewer MyViewer = symbolView.Viewer;
+            ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD MyViewer = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK;
 
             if (!MyViewer.IsLoaded)
             {
@@ -204,30 +204,30 @@ namespace GmsManager.Search
 
             // Hit coordinates are zero-based within the data, so the header rows and columns are
             // added to address the grid cell. With 2 header rows, data row 5 becomes grid row 7.
-            MyViewer.DataGrid.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new List<GDXZeilenUndSpaltenMarkierungsStruct>
+            MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new List<GDXZeilenUndSpaltenMarkierungsStruct>
             {
-                new GDXZeilenUndSpaltenMarkierungsStruct(Row + MyViewer.DataGrid.HeaderRowCount, Col + MyViewer.DataGrid.HeaderColumnCount, Row + MyViewer.DataGrid.HeaderRowCount, Col + MyViewer.DataGrid.HeaderColumnCount)
+                new GDXZeilenUndSpaltenMarkierungsStruct(Row + MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP, Col + MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE, Row + MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP, Col + MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE)
             };
 
             // Centres the hit vertically: the top row is the hit row minus half the visible rows,
             // clamped at 0. Row 50 with 20 visible rows gives top row 40, and row 3 gives 0.
-            MyViewer.DataGrid.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value = MathBase.Max(Row - symbolView.VisibleRows / 2, 0);
+            MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value = MathBase.Max(Row - ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.VisibleRows / 2, 0);
             // The data grid takes its top row from the scroll bar value so that the bar and the
             // grid stay in step.
-            MyViewer.DataGrid.NBEBIGHMNBGELLFAENAOCLCAANEFGGIAMOAL(MyViewer.DataGrid.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value);
+            MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.NBEBIGHMNBGELLFAENAOCLCAANEFGGIAMOAL(MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value);
 
-            MyViewer.HScrollBar.Value = MathBase.Max(Col - symbolView.VisibleColumns / 2, 0);
-            MyViewer.DataGrid.PAOIIMANBCCEAIOAHJDDGDGBBINGBLPADLCJ(MyViewer.HScrollBar.Value);
+            MyViewer.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Value = MathBase.Max(Col - ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.VisibleColumns / 2, 0);
+            MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.PAOIIMANBCCEAIOAHJDDGDGBBINGBLPADLCJ(MyViewer.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Value);
             // The header grid gets the same left column as the data grid so that the column
             // headers stay over their columns.
-            MyViewer.HeaderGrid.PAOIIMANBCCEAIOAHJDDGDGBBINGBLPADLCJ(MyViewer.HScrollBar.Value);
+            MyViewer.HeaderGrid.PAOIIMANBCCEAIOAHJDDGDGBBINGBLPADLCJ(MyViewer.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Value);
 
-            symbolView.ScrollTo(MyViewer.HScrollBar.Value, MyViewer.DataGrid.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value, symbolView.Viewer.ViewState);
+            ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.ScrollTo(MyViewer.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Value, MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value, ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.ViewState);
         }
 
         internal void AHPHDGMOCOBIKEHBGHELKDGDHMCGBKNKDPBB(GDXColRowLstSuchWortStartEndeZeileNummerKlasse Results)
         {
-            GdxViewer MyViewer = symbolView.Viewer;
+            ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD MyViewer = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK;
 
             if (!MyViewer.IsLoaded)
             {
@@ -240,17 +240,17 @@ namespace GmsManager.Search
 
                 // Marks the whole hit row, from column 0 across the header columns and all data
                 // columns.
-                MyViewer.DataGrid.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new List<GDXZeilenUndSpaltenMarkierungsStruct>
+                MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new List<GDXZeilenUndSpaltenMarkierungsStruct>
                 {
-                    new GDXZeilenUndSpaltenMarkierungsStruct(Row + MyViewer.DataGrid.HeaderRowCount, 0, Row + MyViewer.DataGrid.HeaderRowCount, MyViewer.DataGrid.HeaderColumnCount + symbolView.ColumnCount + 1)
+                    new GDXZeilenUndSpaltenMarkierungsStruct(Row + MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP, 0, Row + MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP, MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE + ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO + 1)
                 };
 
                 // Scroll down, if something is not visible
 
-                if (Row < MyViewer.DataGrid.FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA() || Row > MyViewer.DataGrid.FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA() + MyViewer.DataGrid.EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK() - 2)
+                if (Row < MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA() || Row > MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA() + MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK() - 2)
                 {
-                    MyViewer.DataGrid.NBEBIGHMNBGELLFAENAOCLCAANEFGGIAMOAL(MathBase.Max(Row - symbolView.VisibleRows / 2, 0));
-                    symbolView.ScrollTo(BGOOMJBEKGMNACKJONEDKNOKAOOMKJFPGJNC(), MathBase.Max(MyViewer.DataGrid.FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA(), 0), MyViewer.ViewState);
+                    MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.NBEBIGHMNBGELLFAENAOCLCAANEFGGIAMOAL(MathBase.Max(Row - ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.VisibleRows / 2, 0));
+                    ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.ScrollTo(BGOOMJBEKGMNACKJONEDKNOKAOOMKJFPGJNC(), MathBase.Max(MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA(), 0), MyViewer.ViewState);
                 }
             }
             else
@@ -259,25 +259,25 @@ namespace GmsManager.Search
 
                 // Marks the whole hit column, from row 0 down across the header rows and all data
                 // rows.
-                symbolView.Viewer.DataGrid.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new List<GDXZeilenUndSpaltenMarkierungsStruct>
+                ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new List<GDXZeilenUndSpaltenMarkierungsStruct>
                 {
-                    new GDXZeilenUndSpaltenMarkierungsStruct(0, Col + MyViewer.DataGrid.HeaderColumnCount, MyViewer.DataGrid.HeaderRowCount + symbolView.RowCount + 1, Col + MyViewer.DataGrid.HeaderColumnCount)
+                    new GDXZeilenUndSpaltenMarkierungsStruct(0, Col + MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE, MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP + ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA + 1, Col + MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE)
                 };
 
-                int hScrollBarValue = MathBase.Max(Col - symbolView.VisibleColumns / 2, 0);
+                int hScrollBarValue = MathBase.Max(Col - ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.VisibleColumns / 2, 0);
 
                 // The scroll bar value is computed first into a local and then set on the owner
                 // form's UI thread. The grids below use that same local, so all three agree even
                 // if the assignment runs later.
-                ThreadingExtensions.SyncWithUI(MyViewer.OwnerForm, () => MyViewer.HScrollBar.Value = hScrollBarValue);
+                ThreadingExtensions.SyncWithUI(MyViewer.OwnerForm, () => MyViewer.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Value = hScrollBarValue);
 
-                MyViewer.DataGrid.PAOIIMANBCCEAIOAHJDDGDGBBINGBLPADLCJ(hScrollBarValue);
+                MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.PAOIIMANBCCEAIOAHJDDGDGBBINGBLPADLCJ(hScrollBarValue);
                 MyViewer.HeaderGrid.PAOIIMANBCCEAIOAHJDDGDGBBINGBLPADLCJ(hScrollBarValue);
 
-                symbolView.ScrollToColumn(MathBase.Max(Col - symbolView.VisibleColumns / 2, 0), symbolView.CurrentRow, symbolView.Viewer.ViewState);
+                ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.ScrollToColumn(MathBase.Max(Col - ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.VisibleColumns / 2, 0), ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.CurrentRow, ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.ViewState);
             }
 
-            symbolView.Viewer.DataGrid.CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Enabled = true;
+            ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Enabled = true;
         }
 
         protected override void OnTextInput(TextInputEventArgs e)
@@ -475,10 +475,10 @@ namespace GmsManager.Search
                                 return (GDXCrsewz.SuchWortNummer + 1).ToString();
 
                             case 1:
-                                return symbolView.Viewer.FileName;
+                                return ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC;
 
                             case 2:
-                                return symbolView.Symbol.SymbolNameNoUpper;
+                                return ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK.SymbolNameNoUpper;
 
                             case 3:
                                 return GDXCrsewz.ColOderRow;
@@ -501,10 +501,10 @@ namespace GmsManager.Search
                                 return (value.SuchWortNummer + 1).ToString();
 
                             case 1:
-                                return symbolView.Viewer.FileName;
+                                return ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC;
 
                             case 2:
-                                return symbolView.Symbol.SymbolNameNoUpper;
+                                return ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK.SymbolNameNoUpper;
 
                             case 3:
                                 return (value.SuchWortCol + 1).ToString();
@@ -545,14 +545,14 @@ namespace GmsManager.Search
             // above.
             JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA = 1;
 
-            if (symbolView == null)
+            if (ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD == null)
             {
                 return;
             }
 
             // The search type is taken from the viewer's own results panel, so this panel follows
             // the panel it mirrors.
-            searchType = symbolView.Viewer.GetSearchResultsPanel().searchType;
+            searchType = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().OAMOLJLJPEMAODJGMELNLDFLLILMHBJLOMBH.searchType;
 
             // A negative visible row count means no layout yet; the empty cells stay as they are.
             if (EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK() < 0)
@@ -681,7 +681,7 @@ namespace GmsManager.Search
                     return;
             }
 
-            SearchResultsForm searchForm = symbolView.Viewer.OwnerForm.Workspace.MainBase.SearchForm;
+            SearchResultsForm searchForm = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.OwnerForm.Workspace.MainBase.SearchForm;
 
             searchForm.ResultsPanel.searchType = searchType;
             // ToArray copies only the outer array. The inner per-column string arrays are shared
@@ -1226,12 +1226,12 @@ namespace GmsManager.Search
                 // even without a symbol view.
                 sortColumn = Col;
 
-                if (symbolView == null)
+                if (ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD == null)
                 {
                     return;
                 }
 
-                SearchType sType = symbolView.Viewer.GetSearchResultsPanel().searchType;
+                SearchType sType = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().OAMOLJLJPEMAODJGMELNLDFLLILMHBJLOMBH.searchType;
 
                 if (sType == SearchType.ColRows)
                 {
