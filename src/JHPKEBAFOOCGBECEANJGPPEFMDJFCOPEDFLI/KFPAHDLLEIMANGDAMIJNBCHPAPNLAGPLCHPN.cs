@@ -1,0 +1,35 @@
+using Eto.Forms;
+
+namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
+{
+	/// <summary>
+	/// The symbol pane of the workspace: the symbol list of the selected file with its slider
+	/// and refresh timer, the list of its tabs and the layout that holds both.
+	/// </summary>
+	internal class KFPAHDLLEIMANGDAMIJNBCHPAPNLAGPLCHPN
+	{
+		// Symbol list of the file shown (entries, slider, refresh timer, colours).
+		internal EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.INGJPOLCJJGAEBIFBGGHDACDHBAJBHBGBACK NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB;
+
+		// Tab list above the symbol list; its selected index is stored per file.
+		internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN;
+
+		// Layout of the pane: the header control in row 0, the symbol list in row 1.
+		internal TableLayout MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL;
+
+		// Header control placed in row 0 of the layout.
+		internal Control PMDJMJHONCOOLKDKMKDMONBIKDLCLLIGGECN;
+
+		// Off while the tab index and slider are set from the stored values of a file.
+		internal bool MMGOGIIGJAPAKDOBFBHCIFNFBEFKEKJOFJDO;
+
+		// Reference data of the file shown; cleared by that file's compile data when it is disposed.
+		internal NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.NPJGBOJFGALNDDEJIMMALANGMEEBFFOAFMEC AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM;
+
+		// Name of the file shown; null when no file is selected.
+		internal string CHGJLFCBJPMALICBBDMGGOBAJLCPHHAOFMIB;
+
+		// Symbol selected in the list.
+		internal string CurrentSymbol;
+	}
+}

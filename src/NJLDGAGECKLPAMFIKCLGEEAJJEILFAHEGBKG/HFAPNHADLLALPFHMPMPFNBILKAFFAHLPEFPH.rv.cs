@@ -1,0 +1,17 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+
+namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
+{
+    internal partial class HFAPNHADLLALPFHMPMPFNBILKAFFAHLPEFPH
+    {
+        // The comparer decides how tab keys (file paths) are matched in ItemsByKey.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal HFAPNHADLLALPFHMPMPFNBILKAFFAHLPEFPH(StringComparer comparer)
+        {
+            Items = new List<FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB>();
+            ItemsByKey = new Dictionary<string, FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB>(comparer);
+        }
+    }
+}
