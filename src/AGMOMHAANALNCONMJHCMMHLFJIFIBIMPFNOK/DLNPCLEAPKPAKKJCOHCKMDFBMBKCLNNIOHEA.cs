@@ -15,6 +15,11 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
         internal JPFDCFJIKOIKIFNCGGGGEBMIKPIDIBFKENAE DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN;
 
         /// <summary>
+        /// The tab page the toolbox is shown on: the toolbox is itself the tab page of the strip.
+        /// </summary>
+        internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB JKLAKENLMNDNAAFCHKJLPJMMLJHEAOGBOGPG => this;
+
+        /// <summary>
         /// The view of the GDX file selected in the file tabs; the toolbox works on it.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -5,9 +5,9 @@ using Eto.Forms;
 using Eto.Drawing;
 
 namespace SolverGrids {
-	class SolverSelectionGrid : Grids.GridControl {
-		internal Shared.ModelContext Context;
-		internal SolverSelection Selection;
+	partial class SolverSelectionGrid : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.NGBMEPMLOBDNNKFMELAEENGPPLPGECDIJGDB {
+		internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE Context;
+		internal GmsManager.Dialogs.StandardSolverDialog Selection;
 
 		Panel hostPanel;
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -31,34 +31,34 @@ namespace SolverGrids {
 			ShowColumnHeaders = true;
 			ShowRowHeaders = true;
 			hostPanel = new Panel();
-			Selection.Layout.Add(hostPanel, 0, 0);
+			Selection.MainLayout.Add(hostPanel, 0, 0);
 			BindContext(Context, hostPanel, false);
 			RegisterContext(Context, hostPanel);
 			hostPanel.SizeChanged += new EventHandler<EventArgs>(HostPanelSizeChanged);
 			FixedColumns = 1;
-			ColumnScrollBar.Width = Shared.Settings.ScrollBarWidth;
+			ColumnScrollBar.Width = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFHOPGDEMFEOAEMKBDOKPIEEAIICHGELFPEK.OJABAGLPLNLDBHCMJDBPBEADKDDIOFFKKGBD;
 			SetReadOnly(true);
-			RowScrollBar.Width = Shared.Settings.ScrollBarWidth;
+			RowScrollBar.Width = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFHOPGDEMFEOAEMKBDOKPIEEAIICHGELFPEK.OJABAGLPLNLDBHCMJDBPBEADKDDIOFFKKGBD;
 			RowScrollBar.Visible = true;
 			RowScrollBar.Scroll += new EventHandler<ScrollEventArgs>(ScrollBarScroll);
 			GmsManager.ThreadingExtensions.AddControlSync(hostPanel, ContainerControl);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal override string GetCellText(int row, int column) {
+		internal string GetCellText(int row, int column) {
 			try {
-				if (!Selection.Available[row][column]) { return ""; }
-				var solver = Selection.ColumnNames[column];
-				if (Selection.FullSolvers.Contains(solver)) {
+				if (!Selection.SolverModelTypeMatrix[row][column]) { return ""; }
+				var solver = Selection.Solvers[column];
+				if (Selection.licensedSubSystems.Contains(solver)) {
 					return "Full"; }
-				if (Selection.DemoSolvers.Contains(solver)) { 
+				if (Selection.freeSolvers.Contains(solver)) { 
 					return "Demo";
 				}
 			} catch (Exception ex) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12400", GmsManager.Severity.Normal, true); }
 			return "";
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal override void OnCellMouseDown(object sender, Eto.Forms.MouseEventArgs args) {
+		internal void OnCellMouseDown(object sender, Eto.Forms.MouseEventArgs args) {
 			try {
 				int column = -1;
 				int row = -1;
@@ -77,11 +77,11 @@ namespace SolverGrids {
 				modelType = RowHeaders[row + FirstVisibleRow() - 1];
 				// Only cells marked available may be chosen; a click on an empty cell leaves the
 				// assignment unchanged.
-				if (!Selection.Available[row + FirstVisibleRow() - 1][column + FirstVisibleColumn() - 1]) { return; }
+				if (!Selection.SolverModelTypeMatrix[row + FirstVisibleRow() - 1][column + FirstVisibleColumn() - 1]) { return; }
 				// Each problem type holds at most one solver; a second click on the same row
 				// replaces the earlier choice instead of adding a duplicate key.
-				if (Selection.Assignments.ContainsKey(modelType)) { Selection.Assignments[modelType] = solver; } else { Selection.Assignments.Add(modelType, solver); }
-				Selection.IsModified = true;
+				if (Selection.SelectedSolvers.ContainsKey(modelType)) { Selection.SelectedSolvers[modelType] = solver; } else { Selection.SelectedSolvers.Add(modelType, solver); }
+				Selection.HasChanges = true;
 				// The repaint is deferred to the timer rather than drawn here, so the new choice
 				// appears on the next tick.
 				RedrawTimer.Enabled = true;
@@ -90,12 +90,12 @@ namespace SolverGrids {
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal void LoadData() {
-			RowHeaders = Selection.RowNames;
-			ColumnHeaders = Selection.ColumnNames;
+			RowHeaders = Selection.ModelTypes;
+			ColumnHeaders = Selection.Solvers;
 			// These arrays are sized from the row count plus one, and OnPaint only draws when the
 			// alignment length equals Cells.Length + 1, so the two sizes must stay in step.
-			ColumnWidths = new int[Selection.RowNames.Length + 1];
-			ColumnAlignments = new HorizontalAlignment[Selection.RowNames.Length + 1];
+			ColumnWidths = new int[Selection.ModelTypes.Length + 1];
+			ColumnAlignments = new HorizontalAlignment[Selection.ModelTypes.Length + 1];
 			for (int index = 1; index < ColumnWidths.Length; index++) {
 				ColumnWidths[index] = 80;
 				ColumnAlignments[index] = HorizontalAlignment.Center; }
@@ -107,14 +107,14 @@ namespace SolverGrids {
 			// A negative visible count means the layout has no size yet, so the scroll bars are
 			// left as they are.
 			if (VisibleColumnCount() < 0) { return; }
-			ColumnScrollBar.Maximum = Selection.ColumnNames.Length;
-			ColumnScrollBar.SetLargeChange(VisibleColumnCount() - 1);
-			RowScrollBar.Maximum = Selection.RowNames.Length - 1 ;
-			RowScrollBar.SetLargeChange(9);
+			ColumnScrollBar.Maximum = Selection.Solvers.Length;
+			ColumnScrollBar.LargeChange = VisibleColumnCount() - 1;
+			RowScrollBar.Maximum = Selection.ModelTypes.Length - 1 ;
+			RowScrollBar.LargeChange = 9;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal override void UpdateLayout() {
+		internal void UpdateLayout() {
 			if (RowHeaders == null) { return; }
 			int rowCount = GmsManager.MathBase.Max(RowHeaders.Length, 1);
 			RowHeights = new int[rowCount];
@@ -136,7 +136,7 @@ namespace SolverGrids {
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal override void ScrollBarScroll(Object sender, ScrollEventArgs args) {
+		internal void ScrollBarScroll(Object sender, ScrollEventArgs args) {
 			try {
 				SetScrollOffset(args.ScrollPosition.X);
 				RefreshCells();
@@ -145,21 +145,21 @@ namespace SolverGrids {
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal override void RefreshCells() {
-			if (Selection.RowNames == null) { return; }
+		internal void RefreshCells() {
+			if (Selection.ModelTypes == null) { return; }
 			if (VisibleColumnCount() < 0) { return; }
-			Cells = new string[Selection.RowNames.Length][];
+			Cells = new string[Selection.ModelTypes.Length][];
 			// Every row first gets an empty array, so the painter sees rows even when availability
 			// is not loaded yet.
-			for (int row = 0; row < Selection.RowNames.Length; row++) { Cells[row] = new string[0]; }
+			for (int row = 0; row < Selection.ModelTypes.Length; row++) { Cells[row] = new string[0]; }
 			ColumnCount = 1;
-			if (Selection.Available == null) { return; }
-			ColumnCount = Selection.ColumnNames.Length;
-			for (int row = 0; row < Selection.RowNames.Length; row++) {
+			if (Selection.SolverModelTypeMatrix == null) { return; }
+			ColumnCount = Selection.Solvers.Length;
+			for (int row = 0; row < Selection.ModelTypes.Length; row++) {
 				// Each row holds only the visible window: with 30 columns, 8 visible and the first
 				// at 25, only 5 cells are filled and the rest stay null.
 				Cells[row] = new string[GmsManager.MathBase.Min(VisibleColumnCount(), ColumnCount)];
-				int lastColumn = GmsManager.MathBase.Min(FirstVisibleColumn() + VisibleColumnCount(), Selection.ColumnNames.Length);
+				int lastColumn = GmsManager.MathBase.Min(FirstVisibleColumn() + VisibleColumnCount(), Selection.Solvers.Length);
 				for (int column = FirstVisibleColumn(); column < lastColumn; column++) {
 					// One failing cell stops the whole refresh, and UpdateLayout is skipped for
 					// that pass.
@@ -175,8 +175,8 @@ namespace SolverGrids {
 				if (Cells == null) { return; }
 				if (ColumnAlignments.Length != Cells.Length + 1) { return; }
 				IsPainting = true;
-				Grids.GridPainter painter = new Grids.GridPainter();
-				PaintResult = painter.Paint(this, args, -1);
+				EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.GLOMEKBKJGKIMECGCIHFICKGGGPLLDIDAHLM painter = new EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.GLOMEKBKJGKIMECGCIHFICKGGGPLLDIDAHLM();
+				PaintResult = painter.OCJBLDFJBGIDOGMBCICONGEMEHGKIBHGDOKJ(this, args, -1);
 				IsPainting = false;
 			} catch (Exception ex) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12403", GmsManager.Severity.harmless, false); }
 		}

@@ -13,7 +13,7 @@ namespace GmsManager.Dialogs
         internal TableLayout MainLayout;
         private Button okButton, cancelButton;
         private System.Diagnostics.Process bratezaProcess;
-        private SolverOptions solverOptions;
+        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ solverOptions;
         private SolverGrids.SolverSelectionGrid solverGrid;
         private Dictionary<string, int> uelIndex, solverIndex, modelTypeIndex;
         private ErrorType lastError;
@@ -24,7 +24,8 @@ namespace GmsManager.Dialogs
         internal bool[][] SolverModelTypeMatrix;
         private string gdxFileName;
         private List<string> uelList = new List<string>();
-        private HashSet<string> solverSet, modelTypes, licensedSubSystems, freeSolvers;
+        private HashSet<string> solverSet, modelTypes;
+        internal HashSet<string> licensedSubSystems, freeSolvers;
         internal string[] Solvers;
         internal string[] ModelTypes;
 

@@ -1,0 +1,11 @@
+namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
+{
+    internal partial class FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI
+    {
+        internal partial class CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB
+        {
+            // The working copy of the tab's file in the GDX side's working folder.
+            internal string TempPath;
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace ZALTARIA
+{
+    internal partial class PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD
+    {
+        // The name of the symbol shown, the key it has among the reader's symbols.
+        internal string CurrentSymbol => HHMNMPEJOGLKIPPACBBOKHMCLCKHCMDBGKOO?.SymbolNameNoUpper;
+    }
+}
