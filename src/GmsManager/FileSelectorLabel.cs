@@ -15,7 +15,7 @@ namespace GmsManager {
 			using (var TestImage = new Bitmap(200,50, PixelFormat.Format24bppRgb)){
 				using (var TInh = new Graphics(TestImage)) {
 					Font = new Font(GmsManager.Base.StandardFontName, 9f, FontStyle.None, FontDecoration.None);
-					Height=Font.Height*2;
+					this.Height=Font.Height*2;
 					var Breite=TInh.MeasureString(".gms",Font);
 					// The padding is scaled by the screen factor so the spacing holds on high-DPI
 					// displays.

@@ -135,7 +135,7 @@ namespace GmsManagerPrepare
             button.ToolTip = toolTip;
             // Left grows by each button's width, so it tracks the running horizontal offset across
             // successive toolbar buttons.
-            Left = Left + width;
+            this.Left = this.Left + width;
             // Setting Content replaces whatever the panel held, so each panel carries at most one
             // button.
             panel.Content = button;
@@ -153,7 +153,7 @@ namespace GmsManagerPrepare
             button.Width = width;
             button.Clicked += clickEventHandler;
             button.ToolTip = toolTip;
-            Left = Left + width;
+            this.Left = this.Left + width;
             // Column is advanced after placement, so consecutive calls fill one row left to right;
             // for example three calls starting at column 0 use columns 0, 1 and 2 and leave column
             // at 3.

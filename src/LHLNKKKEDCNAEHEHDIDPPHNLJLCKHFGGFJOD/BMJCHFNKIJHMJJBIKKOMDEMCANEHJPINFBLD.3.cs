@@ -204,7 +204,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 			{HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 15704",GmsManager.Severity.Normal, true);}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void OpenListFile(object sender,System.EventArgs e)
+		private void PNAPMIMDFNONJHELJCLKOJEGHHNMGMKPGKEL(object sender,System.EventArgs e)
 		{
 			try
 			{
@@ -214,7 +214,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 			{HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error opening list file",GmsManager.Severity.critical, true);}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void OpenLogFile(object sender,System.EventArgs e)
+		private void OOCFNNECAJLMLALEDCKEHOGNLANILAPODLKN(object sender,System.EventArgs e)
 		{
 			try
 			{
@@ -224,7 +224,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 			{HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error opening log file",GmsManager.Severity.critical, true);}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void OpenGckFile(object sender,System.EventArgs e)
+		private void LEIOBFJMAEKMFICGJEJHDNMDAPGBFIMHOJEG(object sender,System.EventArgs e)
 		{
 			try
 			{

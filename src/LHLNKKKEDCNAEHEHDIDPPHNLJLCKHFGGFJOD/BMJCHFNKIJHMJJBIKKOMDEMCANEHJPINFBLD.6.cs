@@ -184,10 +184,10 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 			}
 
 			EPGPCLPGHIPAKGAFIAEHDGCLKKKLGDIBIMDI.Items.Add((MenuItem)new SeparatorMenuItem());
-			EPGPCLPGHIPAKGAFIAEHDGCLKKKLGDIBIMDI.Items.Add("Show tree view documentation", (Image)null, ShowTreeViewDocumentation);
+			EPGPCLPGHIPAKGAFIAEHDGCLKKKLGDIBIMDI.Items.Add("Show tree view documentation", (Image)null, JKCMFKINBFPFPIENICMPPMEBHLIKMOMBGBKO);
 		}
 
-		private void ShowTreeViewDocumentation(object sender, EventArgs e)
+		private void JKCMFKINBFPFPIENICMPPMEBHLIKMOMBGBKO(object sender, EventArgs e)
 		{
 			try
 			{

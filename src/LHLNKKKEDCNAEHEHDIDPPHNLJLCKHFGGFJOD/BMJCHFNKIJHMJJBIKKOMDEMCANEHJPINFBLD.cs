@@ -155,7 +155,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
         /// Same search as POIDCLCKNLANIAEMAANKOOEBHNEHGFBACNCJ without the extra field check, so it returns the first row
         /// whose name and first parent's name match.
         /// </summary>
-        internal int FindNodeIndex(MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD target)
+        internal int HMHBHBNFKPELLBCNACOIDBAGNBBBCEAJKLJJ(MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD target)
         {
             int index = 0;
             MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD node = null;

@@ -219,7 +219,7 @@ namespace TalroDor
             SetSliderVisible(sb);
             // The grid narrows by the slider's width while the slider is visible. The width never
             // drops below 1.
-            Width = GmsManager.MathBase.Max(BaseForm.MenuNeu.Width - (sb ? Slider.Width : 0), 1);
+            this.Width = GmsManager.MathBase.Max(BaseForm.MenuNeu.Width - (sb ? Slider.Width : 0), 1);
         }
         internal override void MenuNeu_SizeChanged(object Sender, EventArgs Args)
         {

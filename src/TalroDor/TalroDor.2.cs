@@ -71,7 +71,7 @@ namespace TalroDor
                               (GmsManager.Base.FileSystem == FileSystemEnum.OS ? (height - SumRowHeight) / 2 : 0);
                     // A top below the control's height means the cell is scrolled out of view, so
                     // the editor is hidden rather than placed outside the grid.
-                    if (top <= Height)
+                    if (top <= this.Height)
                         location.Y = top;
                     else
                         visible = false;
@@ -82,7 +82,7 @@ namespace TalroDor
                     height = MathBase.Max(height, RowHeight[rowIndex]);
                     int top = RowTop[rowIndex] -
                               (GmsManager.Base.FileSystem == FileSystemEnum.OS ? (height - RowHeight[rowIndex]) / 2 : 0);
-                    if (top <= Height)
+                    if (top <= this.Height)
                         location.Y = top;
                     else
                         visible = false;

@@ -93,10 +93,10 @@ namespace GmsManagerPrepare.Controls
                 {
                     var shadow = new[]
                     {
-                        new Eto.Drawing.PointF(1f, Height - 2),
+                        new Eto.Drawing.PointF(1f, this.Height - 2),
                         new Eto.Drawing.PointF(1f, 2f),
                         new Eto.Drawing.PointF(2f, 1f),
-                        new Eto.Drawing.PointF(Width - 2, 1f)
+                        new Eto.Drawing.PointF(this.Width - 2, 1f)
                     };
 
                     // A wide dark line is drawn first and a thin lighter line on top of it, giving
@@ -112,10 +112,10 @@ namespace GmsManagerPrepare.Controls
                 {
                     var highlight = new[]
                     {
-                        new Eto.Drawing.PointF(2f, Height - 2),
-                        new Eto.Drawing.PointF(Width - 3, Height - 2),
-                        new Eto.Drawing.PointF(Width - 2, Height - 3),
-                        new Eto.Drawing.PointF(Width - 2, 1f)
+                        new Eto.Drawing.PointF(2f, this.Height - 2),
+                        new Eto.Drawing.PointF(this.Width - 3, this.Height - 2),
+                        new Eto.Drawing.PointF(this.Width - 2, this.Height - 3),
+                        new Eto.Drawing.PointF(this.Width - 2, 1f)
                     };
 
                     // When not pressed, the bright edge runs along the bottom and right sides,
@@ -147,8 +147,8 @@ namespace GmsManagerPrepare.Controls
             );
 
             if (Image != null)
-                e.Graphics.DrawImage(Image, Width / 2 - Image.Width / 2,
-                    Height / 2 - Image.Height / 2
+                e.Graphics.DrawImage(Image, this.Width / 2 - Image.Width / 2,
+                    this.Height / 2 - Image.Height / 2
                 );
 
             if (!string.IsNullOrEmpty(Caption))
@@ -416,7 +416,7 @@ namespace GmsManagerPrepare.Controls
 
             // The border uses the darkest shade of the background color, so changing
             // BackgroundColor also changes the border.
-            if (BorderType != Eto.Forms.BorderType.None)
+            if (this.BorderType != Eto.Forms.BorderType.None)
                 e.Graphics.DrawRectangle(GmsManager.PaintLight.DarkDark(BackgroundColor),
                     new Eto.Drawing.RectangleF((Eto.Drawing.SizeF) Size)
                 );

@@ -1,0 +1,8 @@
+namespace CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH
+{
+    internal partial class HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP
+    {
+        // Level, marginal, lower, upper or scale for each value column; the values grid takes it over.
+        internal GmsManager.bratezaLMUpLoEnum[] ALGJFNKBDEDOGAADJKMDHEBDKGLHKCLKCJIN;
+    }
+}
