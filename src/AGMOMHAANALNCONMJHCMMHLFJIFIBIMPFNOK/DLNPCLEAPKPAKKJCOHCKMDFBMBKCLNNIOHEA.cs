@@ -7,7 +7,7 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
     /// Base of the option toolboxes: a settings page that builds its content from the current
     /// settings.
     /// </summary>
-    internal abstract class DLNPCLEAPKPAKKJCOHCKMDFBMBKCLNNIOHEA : AGMOMHAANALNCONMJHCMMHLFJIFIBIMPFNOK.CHMHGLPNEEIHLIAMIIDJKDFJGIDAKFEBEJAN
+    internal abstract partial class DLNPCLEAPKPAKKJCOHCKMDFBMBKCLNNIOHEA : AGMOMHAANALNCONMJHCMMHLFJIFIBIMPFNOK.CHMHGLPNEEIHLIAMIIDJKDFJGIDAKFEBEJAN
     {
         /// <summary>
         /// The option tabs of the GDX side this toolbox sits on.

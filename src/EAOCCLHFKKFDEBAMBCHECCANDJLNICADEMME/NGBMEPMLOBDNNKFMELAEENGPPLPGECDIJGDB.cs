@@ -59,6 +59,15 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
                 EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP, 0);
         }
 
+        // After a font or width change: the row height from the font, then the layout refit.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void NHKMFBPMKMGOJJDFAKFCKJMIKLLFMCEOJEEN()
+        {
+            MDPFMENMADKEIIOFLGHOOELDILECAIFOAGAD = IMMKLOAJPKKPGIDCDOMBCABPLOAFBGADCKDP.Height + 6;
+            MCGDDEEKLEBBLMHHEONHPEBEJPGNAIOLNEOB(this, EventArgs.Empty);
+            GICEGJBNAOCCBIINEGPMMPFEACLPGGOPKKLM();
+        }
+
         // Text of a cell, by column and list row; here read back from the rows on screen.
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal virtual string JHJJHOODBANDDBAMMHFGEJGOAKGLNOIKHGOE(int column, int row)

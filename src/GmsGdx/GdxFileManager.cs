@@ -13,12 +13,12 @@ namespace GmsGdx
         internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE Owner;
         internal ZALTARIA.JPFDCFJIKOIKIFNCGGGGEBMIKPIDIBFKENAE DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN;
         internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
-        internal Button PivotButton;
-        internal Button EditorButton;
+        internal Button BMOANLPANKHIOPKGDJLJFCGBEKHMAEDINMHK;
+        internal Button PCGHDAKIGFKKNPEMBOMNPIODPBLPIOHMCEPH;
         internal TableLayout GridLayout;
         private TableLayout HeaderLayout;
         internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK;
-        internal GdxSymbolPane FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP;
+        internal JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.KFPAHDLLEIMANGDAMIJNBCHPAPNLAGPLCHPN FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP;
         internal Dictionary<string, ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD> JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE;
         internal Dictionary<string, PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA> KGMNNAJPOCGLIBHGNILILGDHLPLJIOEBNGFH;
         internal Dictionary<string, Dictionary<string, BratezaSymbolVereinfachtStruct>> ALBLAJJDOMLPBCHOANKAOJOIKNHPBOIAMLEE;
@@ -64,13 +64,13 @@ namespace GmsGdx
                 {
                     this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.SelectionChanged -= new EventHandler<FileListControl.SelectionEventArgs>(this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.OnSelectionChanged);
                 }
-                if (this.EditorButton != null)
+                if (this.PCGHDAKIGFKKNPEMBOMNPIODPBLPIOHMCEPH != null)
                 {
-                    this.EditorButton.Click -= new EventHandler<EventArgs>(this.EditorButton_Click);
+                    this.PCGHDAKIGFKKNPEMBOMNPIODPBLPIOHMCEPH.Click -= new EventHandler<EventArgs>(this.EditorButton_Click);
                 }
-                if (this.PivotButton != null)
+                if (this.BMOANLPANKHIOPKGDJLJFCGBEKHMAEDINMHK != null)
                 {
-                    this.PivotButton.Click -= new EventHandler<EventArgs>(this.PivotButton_Click);
+                    this.BMOANLPANKHIOPKGDJLJFCGBEKHMAEDINMHK.Click -= new EventHandler<EventArgs>(this.PivotButton_Click);
                 }
                 if (this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP != null)
                 {
@@ -107,7 +107,7 @@ namespace GmsGdx
                     text = this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD;
                     if (this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.ContainsKey(text))
                     {
-                        this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[text].HeaderGrid.Height = this.HeaderLayout.Height;
+                        this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[text].JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB.Height = this.HeaderLayout.Height;
                     }
                 }
             }
@@ -142,10 +142,10 @@ namespace GmsGdx
                 }
                 page.Dispose();
                 this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.Remove(oldpath);
-                // Clears the pane's page so it does not keep the disposed one. LoadSymbols then
+                // Clears the pane's file so it does not keep the removed one. LoadSymbols then
                 // fills the list for whatever is selected now, or empties it when nothing is.
-                this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Page = null;
-                this.LoadSymbols(false);
+                this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.CHGJLFCBJPMALICBBDMGGOBAJLCPHHAOFMIB = null;
+                this.PKIOFAAMJLIPLEKCJGLEACEFAIEMPOEMIPIK(false);
             }
         }
 
@@ -162,7 +162,7 @@ namespace GmsGdx
             ErrorType readError;
             // The symbol pane stays hidden while the file is read and is shown again after
             // loading.
-            this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Layout.Visible = false;
+            this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL.Visible = false;
             HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.OOAKLBEOKKAMMPJAILJEBCOJFNCOHGLKOFCA(directory, filepath);
             ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD page = new ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD(this, filepath, errorType, refresh);
             PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA reader = new PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA(this.Owner, filepath, false, true, out readError);
@@ -181,24 +181,24 @@ namespace GmsGdx
                 this.KGMNNAJPOCGLIBHGNILILGDHLPLJIOEBNGFH.Add(filepath, reader);
                 this.ALBLAJJDOMLPBCHOANKAOJOIKNHPBOIAMLEE.Add(filepath, reader.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN);
                 page.Initialize(this.Owner, directory, reader);
-                this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Page = page;
+                this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.CHGJLFCBJPMALICBBDMGGOBAJLCPHHAOFMIB = filepath;
                 this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.Add(filepath, page);
                 // Clearing the list makes the following LoadSymbols fill it from this file's
                 // symbols.
-                this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.Symbols = null;
+                this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.MGKEMPDOACLLMALLAHLIPOBPNMDGCHGIBCMI = null;
                 this.Owner.JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Visible = true;
             }
             if (refresh)
             {
-                this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.SetFile(filepath);
+                this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK = this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.ContainsKey(filepath) ? this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[filepath] : null;
             }
-            this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Layout.Visible = true;
-            this.LoadSymbols(false);
+            this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL.Visible = true;
+            this.PKIOFAAMJLIPLEKCJGLEACEFAIEMPOEMIPIK(false);
             if (this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() != null && this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD == filepath)
             {
-                if (this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.Symbols != null && this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.Symbols.Length != 0)
+                if (this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.MGKEMPDOACLLMALLAHLIPOBPNMDGCHGIBCMI != null && this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.MGKEMPDOACLLMALLAHLIPOBPNMDGCHGIBCMI.Length != 0)
                 {
-                    this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.SelectIndex(0);
+                    this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(0);
                 }
             }
             else if (page.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN != null && page.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN.Count > 0)
@@ -213,7 +213,7 @@ namespace GmsGdx
                 page.ShowSymbol(TupleReader.Read(this.Owner, this.Owner.GetGdxHandle(), filepath, Base.TupleEinlesenEndungGDX), symbol.Value, symbol.Key);
             }
             // Resets the markings to a single zero entry for the newly loaded file.
-            this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.Markings = new List<GDXZeilenUndSpaltenMarkierungsStruct>
+            this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new List<GDXZeilenUndSpaltenMarkierungsStruct>
             {
                 new GDXZeilenUndSpaltenMarkierungsStruct(0, 0, 0, 0)
             };
@@ -256,20 +256,24 @@ namespace GmsGdx
             }
         }
 
-        internal void LoadSymbols(bool refresh)
+        /// <summary>
+        /// Loading the symbols: shows the symbols of the selected GDX file in the symbol pane, or
+        /// empties the list when no file is selected.
+        /// </summary>
+        internal void PKIOFAAMJLIPLEKCJGLEACEFAIEMPOEMIPIK(bool refresh)
         {
             if (this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == null)
             {
-                this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.Symbols = null;
+                this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.MGKEMPDOACLLMALLAHLIPOBPNMDGCHGIBCMI = null;
                 // The filter array keeps its number of slots, because Length is read before the
                 // new array is assigned. Every slot becomes an empty array rather than null.
-                this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.Filters = new string[this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.Filters.Length][];
-                for (int i = 0; i < this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.Filters.Length; i++)
+                this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.NGKCAHDPNGDLFEEAICKGOBBLEPLFMABKDABL = new string[this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.NGKCAHDPNGDLFEEAICKGOBBLEPLFMABKDABL.Length][];
+                for (int i = 0; i < this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.NGKCAHDPNGDLFEEAICKGOBBLEPLFMABKDABL.Length; i++)
                 {
-                    this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.Filters[i] = new string[0];
+                    this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.NGKCAHDPNGDLFEEAICKGOBBLEPLFMABKDABL[i] = new string[0];
                 }
-                this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.Reset();
-                this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.FilterButton.Enabled = true;
+                this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.Reset();
+                this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.FilterButton.Enabled = true;
                 return;
             }
             string filepath = this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD;
@@ -284,14 +288,14 @@ namespace GmsGdx
             this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Load(this.KGMNNAJPOCGLIBHGNILILGDHLPLJIOEBNGFH[filepath], refresh);
             // Suspended follows refresh while loading and selecting, and is always true when this
             // returns.
-            this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Suspended = refresh;
+            this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.MMGOGIIGJAPAKDOBFBHCIFNFBEFKEKJOFJDO = refresh;
             if (this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Symbols.Count > 1)
             {
                 // Keeps the current symbol selected. When there is no selection, index -1 becomes
                 // 0.
-                this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.SelectIndex(MathBase.Max(this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.GetSelectedIndex(), 0));
+                this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(MathBase.Max(this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.PACHLHBBBLKJBIMDFBAJLAJKCCNMPJBFPMPN(), 0));
             }
-            this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Suspended = true;
+            this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.MMGOGIIGJAPAKDOBFBHCIFNFBEFKEKJOFJDO = true;
         }
 
         internal void HideBottomBar()
@@ -341,7 +345,7 @@ namespace GmsGdx
             }
         }
 
-        internal void SetParVarItem_Click(object sender, EventArgs e)
+        internal void MNIJGCDFMGEIBEMHNANCJGDNIFCICANOFNCE(object sender, EventArgs e)
         {
             try
             {
@@ -471,7 +475,7 @@ namespace GmsGdx
             }
         }
 
-        internal void FileList_SelectionChanged(object sender, EventArgs e)
+        internal void HLKAILPPEFGOPAIBBHFLAEPAKHPBPMCFKPGA(object sender, EventArgs e)
         {
             try
             {
@@ -480,27 +484,27 @@ namespace GmsGdx
                     && this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.ContainsKey(this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD))
                 {
                     ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD page = this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD];
-                    this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.SetFile(this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD);
-                    this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Suspended = false;
-                    this.LoadSymbols(false);
-                    this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Suspended = false;
-                    page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Reset();
+                    this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK = page;
+                    this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.MMGOGIIGJAPAKDOBFBHCIFNFBEFKEKJOFJDO = false;
+                    this.PKIOFAAMJLIPLEKCJGLEACEFAIEMPOEMIPIK(false);
+                    this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.MMGOGIIGJAPAKDOBFBHCIFNFBEFKEKJOFJDO = false;
+                    page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.HKAKDMMBAMDBNDADPBPEGMMCEOCMPFFAAJEF();
                     bool found = false;
                     string symbolName = page.CurrentSymbol;
                     // The loop stops at the first symbol whose name matches the page's current
                     // symbol. If none matches, the list keeps the selection made by LoadSymbols.
-                    for (int i = 0; i < this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.Symbols.Length && !found; i++)
+                    for (int i = 0; i < this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.MGKEMPDOACLLMALLAHLIPOBPNMDGCHGIBCMI.Length && !found; i++)
                     {
-                        if (this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.Symbols[i].SymbolName != symbolName)
+                        if (this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.MGKEMPDOACLLMALLAHLIPOBPNMDGCHGIBCMI[i].SymbolName != symbolName)
                         {
                             continue;
                         }
-                        this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.SelectIndex(i);
-                        this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.MarkedRow = page.SelectedRow;
-                        this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.MarkedColumn = page.SelectedColumn;
-                        this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.Markings = new List<GDXZeilenUndSpaltenMarkierungsStruct>
+                        this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(i);
+                        this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.JBDFHLNNOMBNONCICMIANDJPDHICOBOEHEEH = page.BHPAAJEMKJILPDPJFDLMDDMGBDDJDNCDJIKE;
+                        this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.PIHKGKDECMMLLEKOFEELDIBEECBGPDMBDFDJ = page.LNNKIOMFPDCABNMAFBCOMAAGNECBIEEDBDBL;
+                        this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new List<GDXZeilenUndSpaltenMarkierungsStruct>
                         {
-                            new GDXZeilenUndSpaltenMarkierungsStruct(page.SelectedRow + 1, page.SelectedColumn, page.SelectedRow + 1, page.SelectedColumn)
+                            new GDXZeilenUndSpaltenMarkierungsStruct(page.BHPAAJEMKJILPDPJFDLMDDMGBDDJDNCDJIKE + 1, page.LNNKIOMFPDCABNMAFBCOMAAGNECBIEEDBDBL, page.BHPAAJEMKJILPDPJFDLMDDMGBDDJDNCDJIKE + 1, page.LNNKIOMFPDCABNMAFBCOMAAGNECBIEEDBDBL)
                         };
                         found = true;
                         if (page.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN.ContainsKey(symbolName))
@@ -523,9 +527,9 @@ namespace GmsGdx
                             this.Owner.DiagramItem.Enabled = false;
                         }
                     }
-                    this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Suspended = true;
-                    this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD].AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Refresh(sender, e);
-                    ThreadingExtensions.AddControlSync(this.Owner.JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB, this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.TabView);
+                    this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.MMGOGIIGJAPAKDOBFBHCIFNFBEFKEKJOFJDO = true;
+                    this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD].AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.MCGDDEEKLEBBLMHHEONHPEBEJPGNAIOLNEOB(sender, e);
+                    ThreadingExtensions.AddControlSync(this.Owner.JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB, this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.IGEKBKNBANNEKDAGEBDCJLDPLDBKFNBEBHAM.FEFAKFFAPMEGGBCIKJBNMNIMKBLNACPFOMPK);
                 }
                 // Runs for every selection, including non-GDX files and an empty selection, so the
                 // layout always matches the list.
@@ -579,7 +583,7 @@ namespace GmsGdx
             }
         }
 
-        internal void SaveImage_Click(object sender, EventArgs e)
+        internal void EBADCCINMECAAHOADIBIDKEILNJNAMPPPGAP(object sender, EventArgs e)
         {
             try
             {
@@ -600,7 +604,7 @@ namespace GmsGdx
             }
         }
 
-        internal void TreeViewItem_Click(object sender, EventArgs e)
+        internal void MMKLNPKMCCCAEPBCLGCHEKDDKNPKFBDPADFK(object sender, EventArgs e)
         {
             try
             {
@@ -697,13 +701,13 @@ namespace GmsGdx
             this.Owner.JFHLOMIKCCOMHCNNIMNIKBKDAGFJIMFBEION.JPGIEHBALMFPBJNBJMOJEKGPONABJLLGOFPD(!BaseUni.SteuerungsDateiInformationen.ShowTreeViewFileListGDXTrue);
             if (this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() != null)
             {
-                if (this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.ContainsKey(this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD) && this.Owner.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Content != this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.MainView)
+                if (this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.ContainsKey(this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD) && this.Owner.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Content != this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.JBFNACCJGLFPCDAFIFGGONOHHEPBIDOIAKGC)
                 {
-                    ThreadingExtensions.AddControlSync(this.Owner.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB, this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.MainView);
+                    ThreadingExtensions.AddControlSync(this.Owner.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB, this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.JBFNACCJGLFPCDAFIFGGONOHHEPBIDOIAKGC);
                 }
-                this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.MainView.Invalidate();
+                this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.JBFNACCJGLFPCDAFIFGGONOHHEPBIDOIAKGC.Invalidate();
             }
-            this.Owner.NCDMCFFNHBGEHOHEIIBEMKGFOFHFHKFHAFMOC();
+            this.Owner.NCDMCFFNHBGEHOHEIIBEMKGFOOOHBMNIFOPN();
             BaseNative.BeginControlUpdate(this.Owner.JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ);
             BaseNative.BeginControlUpdate(this.Owner.JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB);
             if (this.Owner.SymbolLeistenLayout.Rows[0].Cells[1].Control != this.Owner.GAGHJBHPGBLHLOBMILNGNFHHCEEDKEGCNEGH)
@@ -719,14 +723,14 @@ namespace GmsGdx
             {
                 this.Owner.ReloadTimer.Tick(this, null);
             }
-            if (this.Owner.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.FFENGFICPBFLKJIFAEKJOINFIFMHMFJLJAPF.Content != this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Layout)
+            if (this.Owner.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.FFENGFICPBFLKJIFAEKJOINFIFMHMFJLJAPF.Content != this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL)
             {
-                ThreadingExtensions.AddControlSync(this.Owner.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.FFENGFICPBFLKJIFAEKJOINFIFMHMFJLJAPF, this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Layout);
+                ThreadingExtensions.AddControlSync(this.Owner.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.FFENGFICPBFLKJIFAEKJOINFIFMHMFJLJAPF, this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL);
             }
             this.UpdateSymbolPane();
-            if (this.Owner.JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Content != this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.TabView)
+            if (this.Owner.JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Content != this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.IGEKBKNBANNEKDAGEBDCJLDPLDBKFNBEBHAM.FEFAKFFAPMEGGBCIKJBNMNIMKBLNACPFOMPK)
             {
-                ThreadingExtensions.AddControlSync(this.Owner.JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB, this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.TabView);
+                ThreadingExtensions.AddControlSync(this.Owner.JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB, this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.IGEKBKNBANNEKDAGEBDCJLDPLDBKFNBEBHAM.FEFAKFFAPMEGGBCIKJBNMNIMKBLNACPFOMPK);
             }
             // Selects the first file when none is selected, so a loaded document always shows a
             // page.
@@ -739,7 +743,7 @@ namespace GmsGdx
                 filepath = this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD;
                 if (this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.GetCurrentFile() != filepath)
                 {
-                    this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.SetFile(filepath);
+                    this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK = this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.ContainsKey(filepath) ? this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[filepath] : null;
                 }
                 if (this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.ContainsKey(filepath))
                 {
@@ -755,21 +759,21 @@ namespace GmsGdx
                         this.OMNOGGIMJLPILHDHLNNEOCKABMJNBKBFEFJG(true);
                     }
                     column = 0;
-                    if (this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.ColumnHeaderLayout.Rows[1].Cells[0].Control != page.ColumnHeader)
+                    if (this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.ColumnHeaderLayout.Rows[1].Cells[0].Control != page.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE)
                     {
-                        this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.ColumnHeaderLayout.Add(page.ColumnHeader, 0, 1);
+                        this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.ColumnHeaderLayout.Add(page.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE, 0, 1);
                     }
-                    if (page.ColumnHeader.Width <= 1)
+                    if (page.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Width <= 1)
                     {
-                        page.ColumnHeader.Visible = true;
+                        page.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Visible = true;
                         // Setting the width to one less and then to the full width makes sure the
                         // value changes at least once, even when it already equals the layout
                         // width. For example, with a layout 800 wide the header goes to 799 and
                         // then to 800.
-                        page.ColumnHeader.Width = this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.ColumnHeaderLayout.Width - 1;
-                        page.ColumnHeader.Width = this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.ColumnHeaderLayout.Width;
-                        this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.ColumnHeaderLayout.Add(page.ColumnHeader, 0, 1);
-                        page.ColumnHeader.Invalidate();
+                        page.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Width = this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.ColumnHeaderLayout.Width - 1;
+                        page.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Width = this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.ColumnHeaderLayout.Width;
+                        this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.ColumnHeaderLayout.Add(page.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE, 0, 1);
+                        page.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Invalidate();
                     }
                     if (this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.RowHeaderLayout.Rows[0].Cells[0].Control != page.RowHeader)
                     {
@@ -783,13 +787,13 @@ namespace GmsGdx
                     {
                         ThreadingExtensions.AddControlSync(this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.DMBLKIGBBOCAOCOOOKCJGNPJMLIAFCBOJFFC.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB, this.HeaderLayout);
                     }
-                    if (this.HeaderLayout.Rows[0].Cells[0].Control != page.HeaderGrid)
+                    if (this.HeaderLayout.Rows[0].Cells[0].Control != page.JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB)
                     {
-                        this.HeaderLayout.Add(page.HeaderGrid, 0, 0);
+                        this.HeaderLayout.Add(page.JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB, 0, 0);
                     }
-                    if (this.HeaderLayout.Rows[0].Cells[1].Control != page.HeaderGrid.ScrollBar)
+                    if (this.HeaderLayout.Rows[0].Cells[1].Control != page.JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA)
                     {
-                        this.HeaderLayout.Add(page.HeaderGrid.ScrollBar, 1, 0);
+                        this.HeaderLayout.Add(page.JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA, 1, 0);
                     }
                     if (this.GridLayout.Rows[0].Cells[0].Control != page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF)
                     {
@@ -800,9 +804,9 @@ namespace GmsGdx
                         this.GridLayout.Add(page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA, 1, 0);
                     }
                     page.RowHeader.UpdateLayout();
-                    // The column counter starts at 0 for each call and is passed by reference to
-                    // the sizer.
-                    page.GetSizer().AdjustColumns(ref column);
+                    // The position starts at 0 for each call and is passed by reference to the
+                    // statistics toolbox, which lays its lists and buttons out anew.
+                    page.ECIHKGGLJNEIDHANCPBIAPCOJKFLAOJBJIHO().NGFCFODNIEBEJEBOPLHENMCLDMFAHFMNLIHE(ref column);
                 }
             }
             this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.NOFIINAGDGEPNNJFAKKELBLHLFKDIGJOKKPO();
@@ -824,14 +828,14 @@ namespace GmsGdx
             if (this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() != null && this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.ContainsKey(this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD))
             {
                 current = this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD];
-                if (this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Layout.Rows[0].Cells[0].Control != null)
+                if (this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL.Rows[0].Cells[0].Control != null)
                 {
                     // Suspended is lifted only while the page's tab and scroll position are
                     // restored, then set back.
-                    this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Suspended = false;
-                    this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Tabs.SelectIndex(current.SelectedTab);
-                    this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.ScrollBar.Value = current.ScrollPosition;
-                    this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Suspended = true;
+                    this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.MMGOGIIGJAPAKDOBFBHCIFNFBEFKEKJOFJDO = false;
+                    this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(current.SelectedTab);
+                    this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value = current.ScrollPosition;
+                    this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.MMGOGIIGJAPAKDOBFBHCIFNFBEFKEKJOFJDO = true;
                 }
                 if (current.ShowsPivot && this.Owner.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Content != current.Pivot.View)
                 {
@@ -859,24 +863,24 @@ namespace GmsGdx
                 // grid background color.
                 this.Owner.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Content = new Panel { BackgroundColor = SystemColors.GridViewBack };
             }
-            if (this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Layout.Rows[0].Cells[0].Control != this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Header)
+            if (this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL.Rows[0].Cells[0].Control != this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.PMDJMJHONCOOLKDKMKDMONBIKDLCLLIGGECN)
             {
-                this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Layout.Add(this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Header, 0, 0);
+                this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL.Add(this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.PMDJMJHONCOOLKDKMKDMONBIKDLCLLIGGECN, 0, 0);
             }
-            if (this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Layout.Rows[1].Cells[0].Control != this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.Layout)
+            if (this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL.Rows[1].Cells[0].Control != this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.Layout)
             {
-                this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Layout.Add(this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.Layout, 0, 1);
+                this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL.Add(this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.Layout, 0, 1);
             }
-            if (this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.Layout.Rows[0].Cells[0].Control != this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList)
+            if (this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.Layout.Rows[0].Cells[0].Control != this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB)
             {
-                this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.Layout.Add(this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList, 0, 0);
+                this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.Layout.Add(this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB, 0, 0);
             }
-            if (this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList != null)
+            if (this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB != null)
             {
-                this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.SymbolList.Refresh(this, null);
+                this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.MCGDDEEKLEBBLMHHEONHPEBEJPGNAIOLNEOB(this, null);
             }
-            this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Layout.Invalidate();
-            this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.Tabs.PageContainer.Enabled = true;
+            this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL.Invalidate();
+            this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN.EFCLKLDEFLPHIKGKPDFKBPHBJAKJJGPEFMEP.Enabled = true;
             if (this.Owner.DLBFPEMALEMBFMONDAKAJOGPHJJGJFFLKMMO != null)
             {
                 this.Owner.HAEMLKGNEEGKPCLCKFOHJHOHIIHDJHHGJHGO.Enabled = false;

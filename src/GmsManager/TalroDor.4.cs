@@ -55,7 +55,7 @@ namespace GmsManager
       string fixedName;
       copiedValuestemp = new double[inputgedehntArray.Length * inputgedehntArray[0].Length];
       // An extra text column holds the attribute name when the symbol has an attribute dimension.
-      anzDims = HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA + (ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.HasAttributeDim ? 1 : 0);
+      anzDims = HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA + (ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.DGFDEIBHEAIKOPHHMIEOEEGHPOOOHDBCAAMO ? 1 : 0);
       gedehntesdomainsArraytemp = new string[anzDims][];
       for (int o = 0; o < anzDims; o++)
       {
@@ -397,7 +397,7 @@ namespace GmsManager
       {
         keyLists.Add(DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI[d].ToList());
       }
-      hasAttributeDim = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.HasAttributeDim;
+      hasAttributeDim = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.DGFDEIBHEAIKOPHHMIEOEEGHPOOOHDBCAAMO;
       removable = new List<int>();
       changes = new List<VALDAREN.LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM.Record>();
       for (int ce = 0; ce < anzahl; ce++)
@@ -701,7 +701,7 @@ namespace GmsManager
       bool hasAttributeDim;
       int anzDims;
       values = new double[records.Length];
-      hasAttributeDim = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.HasAttributeDim;
+      hasAttributeDim = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.DGFDEIBHEAIKOPHHMIEOEEGHPOOOHDBCAAMO;
       anzDims = HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA + (hasAttributeDim ? 1 : 0);
       texts = new string[anzDims][];
       for (int h = 0; h < anzDims; h++)
@@ -723,21 +723,21 @@ namespace GmsManager
     }
 
     /// <summary>
-    /// Preloads names added earlier but not yet published, numbered from BaseKeyCount + 1, so a
+    /// Preloads names added earlier but not yet published, numbered from KLMHEBBJDLFAMIELDIFLOBFABOAMLIHKAGDA + 1, so a
     /// repeated paste reuses their indices.
     /// </summary>
     private void CreateNewKeyNames(int keyCount, out int keyCountWithNew, out int keyBase, out Dictionary<string, int> newKeyNames)
     {
       newKeyNames = new Dictionary<string, int>(StringComparer.InvariantCultureIgnoreCase);
-      if (NewKeyNames != null)
+      if (KAPPGJGJPLABAIPAPDEECFGNGNIGIBMIHFAD != null)
       {
-        for (int f = 0; f < NewKeyNames.Count; f++)
+        for (int f = 0; f < KAPPGJGJPLABAIPAPDEECFGNGNIGIBMIHFAD.Count; f++)
         {
-          newKeyNames.Add(NewKeyNames[f], BaseKeyCount + 1 + f);
+          newKeyNames.Add(KAPPGJGJPLABAIPAPDEECFGNGNIGIBMIHFAD[f], KLMHEBBJDLFAMIELDIFLOBFABOAMLIHKAGDA + 1 + f);
         }
       }
       keyBase = keyCount;
-      keyCountWithNew = keyCount + (NewKeyNames == null ? 0 : NewKeyNames.Count);
+      keyCountWithNew = keyCount + (KAPPGJGJPLABAIPAPDEECFGNGNIGIBMIHFAD == null ? 0 : KAPPGJGJPLABAIPAPDEECFGNGNIGIBMIHFAD.Count);
     }
 
     /// <summary>
@@ -777,10 +777,10 @@ namespace GmsManager
       }
       MergeRecords(anzahl, texts, values, positions, sortIndices, addedKeys, allKeys, keepDefaultValues);
       // The pending new names replace the list so PublishChanges can add them to the model.
-      NewKeyNames = new List<string>();
+      KAPPGJGJPLABAIPAPDEECFGNGNIGIBMIHFAD = new List<string>();
       foreach (KeyValuePair<string, int> entry in newKeyNames)
       {
-        NewKeyNames.Add(entry.Key);
+        KAPPGJGJPLABAIPAPDEECFGNGNIGIBMIHFAD.Add(entry.Key);
       }
       return true;
     }
@@ -799,7 +799,7 @@ namespace GmsManager
       int spalte;
       if (GmsManager.Base.ShowCombinationsHash.Contains(NEAHIBEDJICKLINMBFKPDFKLLBIOAOBEODOJ))
       {
-        rowLimit = RowLength;
+        rowLimit = JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA;
       }
       else
       {
@@ -807,7 +807,7 @@ namespace GmsManager
       }
       for (int j = rstart; j < rend && counterRowNr < rowLimit; j++)
       {
-        if (IsPasteTarget(gmslmupsongiven, j, temptextarraysvariantcontrol, counterRowNr, anzArraysCounter))
+        if (IMKGAJHCNPLICMOGAANOFBCONIDACCIAIIND(gmslmupsongiven, j, temptextarraysvariantcontrol, counterRowNr, anzArraysCounter))
         {
           position = temptextarraysvariantcontrol ? counterRowNr : anzArraysCounter;
           zeile = position / DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI[0].Length;
@@ -838,19 +838,19 @@ namespace GmsManager
       }
       for (int counterMainColWhichAreAbove = 0; counterMainColWhichAreAbove < CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM.Length; counterMainColWhichAreAbove++)
       {
-        arrayPositionentemp[counterMainColWhichAreAbove] = GetHeaderPosition(GmsManager.ColumnRowsBoth.Col, ColHeader, CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM,
+        arrayPositionentemp[counterMainColWhichAreAbove] = BNMJNBELCKEGPDFBAMGGIHMNHFMPJLOPELDM(GmsManager.ColumnRowsBoth.Col, HHLIAODBKGLACMIJDABHCHFGDMKMOLPEOPJF, CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM,
           indexWert0Erster, counterMainColWhichAreAbove, ref countercolnextgreater, false);
       }
       for (int f = 0; f < NeuEinzufuegendeWerteRowNr.Count; f++)
       {
-        int[] positionen = new int[HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA + (ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.HasAttributeDim ? 1 : 0)];
+        int[] positionen = new int[HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA + (ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.DGFDEIBHEAIKOPHHMIEOEEGHPOOOHDBCAAMO ? 1 : 0)];
         int rowNrTemp = NeuEinzufuegendeWerteRowNr[f];
         bool mymultiplikatorkontrollesum;
         countercolnextgreater = rowNrTemp;
         neueHilfsArrayListOld.Add(copiedValues[rowNrTemp - anzArraysCounter]);
         for (int counterMainColWhichAreAbove = 0; counterMainColWhichAreAbove < CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM.Length; counterMainColWhichAreAbove++)
         {
-          positionen[CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM[counterMainColWhichAreAbove]] = GetHeaderPosition(GmsManager.ColumnRowsBoth.Col, ColHeader, CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM,
+          positionen[CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM[counterMainColWhichAreAbove]] = BNMJNBELCKEGPDFBAMGGIHMNHFMPJLOPELDM(GmsManager.ColumnRowsBoth.Col, HHLIAODBKGLACMIJDABHCHFGDMKMOLPEOPJF, CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM,
             indexWert0Erster, counterMainColWhichAreAbove, ref countercolnextgreater, false);
           ArrayAllerPositionenJeDim[CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM[counterMainColWhichAreAbove]].Add(arrayPositionentemp[counterMainColWhichAreAbove]);
         }
@@ -860,13 +860,13 @@ namespace GmsManager
         }
         for (int counterMainRow = 0; counterMainRow < AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ.Length; counterMainRow++)
         {
-          positionen[AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ[counterMainRow]] = GetHeaderPosition(GmsManager.ColumnRowsBoth.Row, RowHeader, AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ,
+          positionen[AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ[counterMainRow]] = BNMJNBELCKEGPDFBAMGGIHMNHFMPJLOPELDM(GmsManager.ColumnRowsBoth.Row, BMJLLGEAACIPBLCCGDBHMHFHMJMNGNNCJFCA, AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ,
             rowNrTemp, counterMainRow, ref countercolnextgreater, false);
           ArrayAllerPositionenJeDim[AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ[counterMainRow]].Add(positionen[AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ[counterMainRow]]);
         }
         mymultiplikatorkontrollesum = false;
         AnzahlNeuEinzufuegenderWerteJeCol.Add(
-          GmsManager.MyForm.FindRecordIndex(DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI, positionen, 0, DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI[0].Length - 1, ref mymultiplikatorkontrollesum, HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA));
+          KJDNDNNJAMNNJBBMNKEEEKEKKKOOFEMFEEBJ(DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI, positionen, 0, DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI[0].Length - 1, ref mymultiplikatorkontrollesum, HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA));
       }
     }
 
@@ -880,7 +880,7 @@ namespace GmsManager
       int rangeStart, rangeEnd, rangeCount;
       bool rangeFound;
       List<int> NeuEinzufuegendeWerteTableNr;
-      PreparePasteRange(OriginalNrRowOfTKey, indexWert0Erster, indexWert0Zweiter, ersteZeile, anzArraysCounter,
+      DLGANDFCNMEICCPJNDMNLCHGBANBCOCPINNP(OriginalNrRowOfTKey, indexWert0Erster, indexWert0Zweiter, ersteZeile, anzArraysCounter,
         out rangeStart, out rangeEnd, out rangeCount, ref rowIndices, out rangeFound, ref rangeChanged);
       NeuEinzufuegendeWerteTableNr = new List<int>();
       CollectNewRowNumbers(OriginalNrRowOfTKey, indexWert0Erster, indexWert0Zweiter, ersteZeile, anzArraysCounter, NormierungWertKeynamen,
@@ -980,7 +980,7 @@ namespace GmsManager
         tktksortindtemppar2[tksortInd[i]] = i;
       }
       tksortInd = null;
-      if (ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.HasAttributeDim)
+      if (ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.DGFDEIBHEAIKOPHHMIEOEEGHPOOOHDBCAAMO)
       {
         InsertNewRecordsWithAttribute(NeuEinzufuegendeWerte, ArrayAllerPositionenJeDim, tktksortindtemppar2, NeuEinzufuegendeWerteRowNr);
         return;
@@ -1022,13 +1022,13 @@ namespace GmsManager
       int gespeicherteErsteZeile;
       int bisZeile;
 
-      domainPositioningDict2 = BuildHeaderPositions(GmsManager.ColumnRowsBoth.Row, HeaderRowOffset, HeaderRowCount, RowLength, AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ, RowHeader, RowSortState);
-      bereichEnde = HeaderRowOffset + HeaderRowCount;
+      domainPositioningDict2 = IBDADGJLMLEAAJMIDOKEOLBEFGAEHPDEIEHN(GmsManager.ColumnRowsBoth.Row, NKKLLMHMJDFALHBCAECAGELGGBJCOAHDJCOJ, HEDKHKBGAJHABGBMIMJDLODPLKJKNMHANIOE, JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA, AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ, BMJLLGEAACIPBLCCGDBHMHFHMJMNGNNCJFCA, IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC);
+      bereichEnde = NKKLLMHMJDFALHBCAECAGELGGBJCOAHDJCOJ + HEDKHKBGAJHABGBMIMJDLODPLKJKNMHANIOE;
       if (PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO == null && NEAHIBEDJICKLINMBFKPDFKLLBIOAOBEODOJ != GmsManager.ShowHideEnum.ShowCombinationOfAllInDomain)
       {
         return null;
       }
-      kombinationsIndizes = new int[HeaderRowCount];
+      kombinationsIndizes = new int[HEDKHKBGAJHABGBMIMJDLODPLKJKNMHANIOE];
       kombinationGefunden = false;
       kombinationsStart = 0;
       ohneKombination = !GmsManager.Base.ShowCombinationsHash.Contains(NEAHIBEDJICKLINMBFKPDFKLLBIOAOBEODOJ);
@@ -1042,7 +1042,7 @@ namespace GmsManager
         NAINCLBNNFAGKJEBAJDCLPHNDOGABGEJNLIB(GmsManager.DefinierterBereichEnum.DefinierterBereich, out bereichAnzahl, out bereichSchritt, out bereichStart, out bereichAnfang, ref bereichEnde, out bereichPositionen);
         if (GmsManager.Base.ShowCombinationsHash.Contains(NEAHIBEDJICKLINMBFKPDFKLLBIOAOBEODOJ))
         {
-          kombinationsStart = FindCombinationStart(ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.KDMBNOBMCCGGFJJENAOLOCCEJHOGGDDMBLOG, bereichPositionen, ref kombinationsIndizes, ref kombinationGefunden);
+          kombinationsStart = MKNMMBJIIDEBBLCANKHHGOOIDLBMHBKKJCLJ(ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.KDMBNOBMCCGGFJJENAOLOCCEJHOGGDDMBLOG, bereichPositionen, ref kombinationsIndizes, ref kombinationGefunden);
         }
         DisplayChanged = false;
         CCHIMCPAGKNMBCHJBCIFEPAOMGLCKCMCFDPM(ref bereichPositionen, ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.KDMBNOBMCCGGFJJENAOLOCCEJHOGGDDMBLOG, bereichStart, bereichAnzahl, bereichAnfang, bereichEnde, true, null, bereichSchritt,
@@ -1056,7 +1056,7 @@ namespace GmsManager
       NAINCLBNNFAGKJEBAJDCLPHNDOGABGEJNLIB(GmsManager.DefinierterBereichEnum.DefinierterBereich, out bereichAnzahl, out bereichSchritt, out bereichStart, out bereichAnfang, ref bereichEnde, out bereichPositionen);
       werte = new List<double[]>();
       keys = new List<int[]>();
-      bisZeile = EENCFBGGJCMKPBAADGKKODNPBPDPGKAKIPAL + VisibleRowCount < TotalRowCount ? EENCFBGGJCMKPBAADGKKODNPBPDPGKAKIPAL + VisibleRowCount : TotalRowCount;
+      bisZeile = EENCFBGGJCMKPBAADGKKODNPBPDPGKAKIPAL + ONBOEJECCDHKBAFNJDKPMEFBKCCJNMAFIBDP < JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA ? EENCFBGGJCMKPBAADGKKODNPBPDPGKAKIPAL + ONBOEJECCDHKBAFNJDKPMEFBKCCJNMAFIBDP : JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA;
       neuerBereich = false;
       ohneKombination = !GmsManager.Base.ShowCombinationsHash.Contains(NEAHIBEDJICKLINMBFKPDFKLLBIOAOBEODOJ);
       kombinationGefunden = GmsManager.Base.ShowCombinationsHash.Contains(NEAHIBEDJICKLINMBFKPDFKLLBIOAOBEODOJ);
@@ -1064,7 +1064,7 @@ namespace GmsManager
       kombinationsStart = EENCFBGGJCMKPBAADGKKODNPBPDPGKAKIPAL;
       if (GmsManager.Base.ShowCombinationsHash.Contains(NEAHIBEDJICKLINMBFKPDFKLLBIOAOBEODOJ))
       {
-        kombinationsStart = FindCombinationStart(EENCFBGGJCMKPBAADGKKODNPBPDPGKAKIPAL, bereichPositionen, ref kombinationsIndizes, ref kombinationGefunden);
+        kombinationsStart = MKNMMBJIIDEBBLCANKHHGOOIDLBMHBKKJCLJ(EENCFBGGJCMKPBAADGKKODNPBPDPGKAKIPAL, bereichPositionen, ref kombinationsIndizes, ref kombinationGefunden);
       }
       DisplayChanged = false;
       for (int zeile = EENCFBGGJCMKPBAADGKKODNPBPDPGKAKIPAL; zeile < bisZeile; zeile++)
@@ -1125,11 +1125,11 @@ namespace GmsManager
       }
       if (DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI.Length != 0)
       {
-        ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.RecordCount = DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI[0].Length;
+        ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.JKOJHDEHNLLDAELNENCEJAEAJHEBDJGGOCLC = DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI[0].Length;
         ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK.NrRecs = DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI[0].Length;
         ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.SymbolTable.Symbols[ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK.SymbolNameNoUpper].NrRecs = DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI[0].Length;
       }
-      ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.DomainPanel.UpdateLayout(ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.Grid.HorizontalScroll.Value, ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.Grid.VerticalScroll.Value, false, true, true);
+      ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.CHJHPCPMAELFOAHIBJCJNGDHBLCCHKMFNCEJ(ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Value, ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value, false, true, true);
     }
 
     private void RestoreLayout(bool restore, ref int[] columnOrder)
@@ -1144,7 +1144,7 @@ namespace GmsManager
           columnOrder = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.ColumnOrder.ToArray();
           snapshot.Capture(ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD);
           ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.ColumnLayout = snapshot.ColumnLayout;
-          RowHeader = snapshot.RowHeader;
+          BMJLLGEAACIPBLCCGDBHMHFHMJMNGNNCJFCA = snapshot.RowHeader;
           ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.PendingColumnOrder = null;
           ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.PendingRowOrder = null;
         }
@@ -1165,16 +1165,16 @@ namespace GmsManager
     private void PublishChanges(bool keepOrder, int[] columnOrder)
     {
       GmsManager.SortElementsEnum sortElements;
-      if (NewKeyNames.Count > 0)
+      if (KAPPGJGJPLABAIPAPDEECFGNGNIGIBMIHFAD.Count > 0)
       {
         ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.KeyNamenChanged = true;
       }
-      foreach (string keyName in NewKeyNames)
+      foreach (string keyName in KAPPGJGJPLABAIPAPDEECFGNGNIGIBMIHFAD)
       {
         ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.KeyNamenDict.Add(keyName, ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.KeyNamenDict.Count + 1);
       }
-      ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ.AddRange(NewKeyNames);
-      ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.BaseKeyCount = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ.Count;
+      ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ.AddRange(KAPPGJGJPLABAIPAPDEECFGNGNIGIBMIHFAD);
+      ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.KLMHEBBJDLFAMIELDIFLOBFABOAMLIHKAGDA = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ.Count;
       sortElements = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.CIDBCLFONGOOKLLBDEMJEPJHNFGNMMEONMPD;
       if (sortElements == GmsManager.SortElementsEnum.Unsorted)
       {
@@ -1184,14 +1184,14 @@ namespace GmsManager
       else
       {
         GmsTools.RecordSorter recordSorter = new GmsTools.RecordSorter();
-        ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.SortOrder = recordSorter.CreateSortOrder(ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ, NewKeyNames, LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG, DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI,
+        ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.SortOrder = recordSorter.CreateSortOrder(ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ, KAPPGJGJPLABAIPAPDEECFGNGNIGIBMIHFAD, LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG, DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI,
           sortElements == GmsManager.SortElementsEnum.SortKeysAscending, out ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.SortedKeys);
       }
       ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG = LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG;
       ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.AllDomainKeys = AllDomainKeys;
       ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI = DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI;
-      ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.RecordCount = PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO[0].Length;
-      ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK.NrRecs = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.RecordCount;
+      ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.JKOJHDEHNLLDAELNENCEJAEAJHEBDJGGOCLC = PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO[0].Length;
+      ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK.NrRecs = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.JKOJHDEHNLLDAELNENCEJAEAJHEBDJGGOCLC;
       ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO = PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO;
       ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.RefreshRecordView();
       if (GmsManager.BaseUni.SteuerungsDateiInformationen.ShowHide == GmsManager.ShowHideEnum.ShowCombinationOfAllInDomain)

@@ -483,9 +483,9 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             {
                 if(KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
                 {
-                    // The form gets the first chance at the command; the gdx editor only runs it
-                    // when EditorCommandHandled returns false.
-                    if(!EditorCommandHandled())
+                    // The form gets the first chance at the command: while a cell editor of the
+                    // active gdx file holds the input, the gdx editor does not run it.
+                    if(!DFPLLCCKHOBOCBANJBCLLAEKLIHONALAJPOH())
                     {
                         KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.EditorCommand();
                     }

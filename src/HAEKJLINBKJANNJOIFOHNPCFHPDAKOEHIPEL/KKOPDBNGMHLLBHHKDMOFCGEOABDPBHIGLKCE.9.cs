@@ -68,6 +68,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             SymbolBarPanel = new Panel();
             SymbolLeistenLayout = new TableLayout(2, 1);
             TableLayout menuUndSymbolLayout = new TableLayout(1, 2);
+            menuUndSymbolLayout.Add(SearchToolBarLayout, 0, 0);
             menuUndSymbolLayout.Add(SymbolBarPanel, 0, 1);
             SymbolLeistenLayout.Add(menuUndSymbolLayout, 0, 0);
             if (Base.FileSystem != FileSystemEnum.Linux)
@@ -99,7 +100,10 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             Size = new Size(1669, 669);
             ID = "GMS-Manager";
             Title = "GMS-Manager";
+            // IsClosing holds while the closing handler runs and stays set unless it cancels.
+            Closing += (sender, e) => Status.IsClosing = true;
             Closing += OnMainFormClosing;
+            Closing += (sender, e) => Status.IsClosing = !e.Cancel;
             SizeChanged += MainForm_SizeChanged;
         }
 

@@ -244,8 +244,9 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 mergeLayout.Add(LOGLFJMCBOBJKKDGEPNABCBDMMLOILPKGJDJ, 0, 0);
                 GAGHJBHPGBLHLOBMILNGNFHHCEEDKEGCNEGH.Add(mergeLayout, 2, 0);
 
-                // Runs only after every control above has been created and placed.
-                EHHBMGAHDDFIFEBDKINCNJDMAFDAPBIDMEID();
+                // The menus exist by now (they are built before the symbol bar), so their texts
+                // get the key-binding suffixes here.
+                UpdateKeyBindingTexts();
             }
             catch (Exception ex)
             {

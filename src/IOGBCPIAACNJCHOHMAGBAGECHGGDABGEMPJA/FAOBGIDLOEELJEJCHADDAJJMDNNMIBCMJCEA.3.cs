@@ -125,7 +125,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             // no view update happens and the buffers are not reset.
             if (isMultiLine)
                 return;
-            BHPJEGMGIMMLLDMACJJALACIGCFKOHMANFDA(key, ref line, ref column, ref endLine, ref endColumn, keepSelection);
+            ExpandSelection(key, ref line, ref column, ref endLine, ref endColumn, keepSelection);
             if (lineCountBefore < MGHMMMKIHFLHGDFKFNICEBOMKLMHOBLDLJIM)
             {
                 // When no text was removed, "\b" is stored as the removed text so that the undo

@@ -61,6 +61,9 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                     case KeyEventRelEnum.BlockViewStartEnd:
                         ECFMMDFDKDPHIDCOOAFFHJOKPFFMNLNKPKBO = !ECFMMDFDKDPHIDCOOAFFHJOKPFFMNLNKPKBO;
                         break;
+                    case KeyEventRelEnum.TabKey:
+                        IndentSelection(select, ref changed, ref fullRedraw, ref redrawFrom, ref redrawTo, recordUndo);
+                        break;
                     case KeyEventRelEnum.DeclSelected | KeyEventRelEnum.Right:
                     case KeyEventRelEnum.DeleteWordRightOfCursor:
                     case KeyEventRelEnum.DeleteUntilBeginningOfLine:
@@ -155,7 +158,16 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                         CutCurrentParagraph(ref changed, ref fullRedraw, ref redrawFrom, ref redrawTo, recordUndo);
                         break;
                     default:
-                        moveKey = true;
+                        // Shift+Tab is a combined flag value, so it is tested here after the
+                        // single-value cases.
+                        if (key == (KeyEventRelEnum.Shift | KeyEventRelEnum.TabKey))
+                        {
+                            UnindentSelection(select, ref changed, ref fullRedraw, ref redrawFrom, ref redrawTo, recordUndo);
+                        }
+                        else
+                        {
+                            moveKey = true;
+                        }
                         break;
                 }
             }

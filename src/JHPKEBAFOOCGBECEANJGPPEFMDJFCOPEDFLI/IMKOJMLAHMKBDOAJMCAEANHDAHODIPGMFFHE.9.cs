@@ -4,7 +4,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 	{
 		/// <summary>
 		/// The file maps and the compile queue start empty, keyed by path with the comparer of the
-		/// file system; the refresh timer runs RefreshTimer_Tick once each time ShowSelectedFile arms it.
+		/// file system; the refresh timer runs RefreshTimer_Tick once each time the tab activation handler NKDNJIHBCJFHFJKMKFMKBDHAHHKPJDPDNGJJ arms it.
 		/// </summary>
 		internal IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE()
 		{
@@ -14,9 +14,6 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 			HIPLIHCOOCEOMCJFMOEODMAINBOEMPOADPOK = new Eto.Forms.UITimer();
 			HIPLIHCOOCEOMCJFMOEODMAINBOEMPOADPOK.Elapsed += RefreshTimer_Tick;
 		}
-
-		/// <summary>The compile-options page: its tab item, its menu item and its radio buttons.</summary>
-		internal OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.CompileOptionsTab MEAHFEJJIKAGOJFFHGCLKABMLELMCLEOLCEA;
 
 		/// <summary>
 		/// The main-file entry that owns path in the workspace workspace (its own entry, or the main

@@ -34,7 +34,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 				// drawing before the text.
 				if (this.GGPAHNBEBINEMFGIIHOLFNHCGDHHBMGGFGHL == TreeViewTyp.Jobs && item.GKLDPKPFNPEJEEMBAMOBPGDCDFFPDHJAEGIC != FileImageKeys.OpenedFolder)
 				{
-					BFFNJFBINAHGGDPJJPJEDIMFLHGECPIIFFLP(graphics, item, position);
+					DrawNodeMarker(graphics, item, position);
 				}
 				// The offset is added after that drawing, so it receives the unshifted row
 				// position.
@@ -115,11 +115,11 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 						// The steps are painted in order, each over the previous one. If a step
 						// throws, it is reported under its own number and the rest of the frame is
 						// skipped.
-						DODDEFLNOALDIAGCFCFPMGLENLJBOLLMHGCJ(graphics);
+						DrawBackground(graphics);
 					}
 					catch (Exception Ausnahme)
 					{
-						JNLIBPPBFGDAGJDNLAOKEFFEBALCJPHFPHKD(Ausnahme, 6001);
+						ReportError(Ausnahme, 6001);
 						return;
 					}
 					try
@@ -127,31 +127,31 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 						int index = DFFJPDKLEJLONMNJJNKCPEMCMIAOEBOOHBPA;
 						// The loop body is empty: the call advances the index by ref and returns
 						// false when there is nothing left to draw.
-						while (LDEHEAELCHJGNJHFKAPJKCLOMDPDANBAMPDL(graphics, DFFJPDKLEJLONMNJJNKCPEMCMIAOEBOOHBPA, ref index))
+						while (DrawGroupFrame(graphics, DFFJPDKLEJLONMNJJNKCPEMCMIAOEBOOHBPA, ref index))
 						{
 						}
 					}
 					catch (Exception Ausnahme)
 					{
-						JNLIBPPBFGDAGJDNLAOKEFFEBALCJPHFPHKD(Ausnahme, 6002);
+						ReportError(Ausnahme, 6002);
 						return;
 					}
 					try
 					{
-						LBPMMIAFCJANDOFNFPONNAOACNGPCHBDFPKH(graphics);
+						ClearFileImageBackgrounds(graphics);
 					}
 					catch (Exception Ausnahme)
 					{
-						JNLIBPPBFGDAGJDNLAOKEFFEBALCJPHFPHKD(Ausnahme, 60021);
+						ReportError(Ausnahme, 60021);
 						return;
 					}
 					try
 					{
-						FFLLDACFABFMFKEPAEPCCNPFBLODBEHKEHKB(graphics, descriptionColor);
+						DrawSelection(graphics, descriptionColor);
 					}
 					catch (Exception Ausnahme)
 					{
-						JNLIBPPBFGDAGJDNLAOKEFFEBALCJPHFPHKD(Ausnahme, 6003);
+						ReportError(Ausnahme, 6003);
 						return;
 					}
 					try
@@ -160,16 +160,16 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 					}
 					catch (Exception Ausnahme)
 					{
-						JNLIBPPBFGDAGJDNLAOKEFFEBALCJPHFPHKD(Ausnahme, 6004);
+						ReportError(Ausnahme, 6004);
 						return;
 					}
 					try
 					{
-						BKMAHDFOFDOEMGHHENPDOJAFBEFAIIJMCCHI(graphics);
+						DrawFileImages(graphics);
 					}
 					catch (Exception Ausnahme)
 					{
-						JNLIBPPBFGDAGJDNLAOKEFFEBALCJPHFPHKD(Ausnahme, 6005);
+						ReportError(Ausnahme, 6005);
 						return;
 					}
 					try
@@ -178,14 +178,14 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 					}
 					catch (Exception Ausnahme)
 					{
-						JNLIBPPBFGDAGJDNLAOKEFFEBALCJPHFPHKD(Ausnahme, 6006);
+						ReportError(Ausnahme, 6006);
 						return;
 					}
 				}
 			}
 			catch (Exception Ausnahme2)
 			{
-				JNLIBPPBFGDAGJDNLAOKEFFEBALCJPHFPHKD(Ausnahme2, 6007);
+				ReportError(Ausnahme2, 6007);
 				return;
 			}
 			// This is reached only when every step has finished without an exception.
@@ -214,7 +214,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 		{
 			return false;
 		}
-		internal class MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD
+		internal partial class MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD
 		{
 			public ContextMenu FDPMOPIKIJFGEJLHAGFFHDHIDLADHHBOGNBG;
 			public MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD[] MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB;

@@ -8,6 +8,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
     using System.IO;
     using Eto.Drawing;
     using Eto.Forms;
+    using CIFGIBFEEIOBAADAEPAKPCINHLPBEJALPLBC;
 
     internal partial class BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD : Drawable
     {

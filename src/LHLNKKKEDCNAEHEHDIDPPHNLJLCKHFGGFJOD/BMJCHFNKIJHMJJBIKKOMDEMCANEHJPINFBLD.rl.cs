@@ -4,7 +4,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 {
     internal partial class BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD
     {
-        // Code of the first paint error since the last complete paint; 0 when there is none.
+        // Code of the first paint error since the last complete paint (see ReportError); 0 when there is none.
         internal int CPJPCFOFFIOMIDDCJFHMBAGNDOOAJKIJGEPM;
         // Count kept by a paint pass; set back to 0 when a paint starts.
         internal int AEIEGDAMJEPEDHGFCILIIFDONDJBMDNOBIIC;
@@ -16,17 +16,6 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
         // The horizontal scroll bar leaves room for the vertical one.
         internal int CNEFCIIPPOMCELJPODMONMEPABAHLNFLFCED => ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Width;
 
-        /// <summary>
-        /// Reports a paint error under its step's code; only the first one until a paint
-        /// completes, so a failing step does not report again on every repaint.
-        /// </summary>
-        internal void JNLIBPPBFGDAGJDNLAOKEFFEBALCJPHFPHKD(Exception exception, int errorCode)
-        {
-            if (CPJPCFOFFIOMIDDCJFHMBAGNDOOAJKIJGEPM != 0)
-                return;
-            CPJPCFOFFIOMIDDCJFHMBAGNDOOAJKIJGEPM = errorCode;
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error " + errorCode, GmsManager.Severity.Normal, false);
-        }
         /// <summary>
         /// Index of the last row drawn: the rows that fit below the first visible one, at most the
         /// last item (the painters loop up to and including it).

@@ -4,9 +4,9 @@ using System.Runtime.CompilerServices;
 using Eto.Drawing;
 using Eto.Forms;
 
-namespace PathSelector
+namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 {
-	internal partial class PathSelectorTreeView : Drawable
+	internal partial class BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD : Drawable
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private int ReportError(Exception a, int b)
@@ -249,7 +249,7 @@ namespace PathSelector
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void DrawNodeMarker(Graphics a, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD mnd, PointF ip)
 		{
-			NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG colors = JBLKHGCCDNDEFGPCGIFBOCHOEEIFCOBGKMED(mnd);
+			NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG colors = GetAssociatedBaseFile(mnd);
 			// A node without colours gets no marker.
 			if (colors == null)
 			{

@@ -207,7 +207,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
                     if (GetCheckCoordinate())
                     {
                         // When GetCheckCoordinate holds, an unknown tab path ends the handler
-                        // before any button is enabled.
+                        // before the editor's canvas timer is switched on.
                         if (!HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD))
                         {
                             return;
@@ -218,7 +218,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 
                     CLLMOAMAJLGNAPIAAIBEEIEECNMNCNKPDGAJ = false;
 
-                    HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD].ButtonHost.Button.Enabled = true;
+                    HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD].DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.PCLNCAPNCBDAPDEKMAAGNFKLBECEGEDEBJNG.Enabled = true;
                 }
             }
             catch (Exception ex)

@@ -8,7 +8,7 @@ using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
 namespace VALDAREN
 {
     
-    internal class GEHKFJJOPCNNHLJBINCDENPKJMMFIDHJMBCD : JCBDEJINNDNHFAIBGAEGDPPFAKPLJJHADKMF
+    internal partial class GEHKFJJOPCNNHLJBINCDENPKJMMFIDHJMBCD : JCBDEJINNDNHFAIBGAEGDPPFAKPLJJHADKMF
     {
         
         private MKNBABHKNCPOBBKGDBCKOIJPLCFAHOIGFLCC headerView;
@@ -32,7 +32,7 @@ namespace VALDAREN
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal void UpdateRowHeights()
+        internal void NLGMLJICMDODEJLKBDJGODHKBCPNDHFOPPPA()
         {
             using (Graphics graphics = new Graphics(new Bitmap(60, 60, PixelFormat.Format24bppRgb)))
             {
@@ -55,7 +55,7 @@ namespace VALDAREN
             this.KGBJMHHIICPDCHEGCKHDFMONDBFCHACPEGJK = 0;
             this.GHMKLFADFFLCEHPCAEEOGLAGHMJEIJCIPFLE = GridViewWertSumUelEnum.Werte;
             this.JIPKDDMKPFFPHHBIOJDPMNKCMENKNPKJFOJD(panel, 0);
-            this.UpdateRowHeights();
+            this.NLGMLJICMDODEJLKBDJGODHKBCPNDHFOPPPA();
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

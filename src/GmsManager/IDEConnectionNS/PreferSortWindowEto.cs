@@ -79,7 +79,7 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
 			if (!BLODBPFENJCDCBCOEAPAPOHMDMEDPKAJLLNJ) {
 				return;
 			}
-			if (!GmsManager.ApplicationState.IsReady) {
+			if (!DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO) {
 				return;
 			}
 			if (!MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().CGJFNOJIJEGJPOONDLIOKBEDJJHJNKLOELJJ) {
@@ -90,7 +90,7 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
 			if (GHNDMBAIBGACICJIDAIMHHADNKNOKBOIHLMD[0].SelectedValue == null) {
 				return;
 			}
-			new GmsManager.BusyCursor();
+			// Eto has no busy cursor; the sort below runs at once on the UI thread.
 			selectedColumns = new System.Collections.Generic.List<int>();
 			ascendingFlags = new System.Collections.Generic.List<bool>();
 			// These arrays are recreated on every apply, so levels not set in this pass read as 0.
@@ -262,7 +262,7 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
 				MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().CIDBCLFONGOOKLLBDEMJEPJHNFGNMMEONMPD = GmsManager.BaseUni.SteuerungsDateiInformationen.SortElements;
 				JIKJEMKKFBIPEFGHEPFEHBKHHJKPPHBOAENG();
 				if (GmsManager.BaseUni.SteuerungsDateiInformationen.ShowHide == GmsManager.ShowHideEnum.ShowCombinationOfAllInDomain) {
-					GmsManager.Views.DomainCombination.Refresh();
+					MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.JCBFBBELJKCMDJDKADJHAGGDDCFGBFBJMHNO();
 				}
 				MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Refresh(0, 0, false);
 			} catch (System.Exception ex) {
@@ -272,13 +272,13 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal void JIKJEMKKFBIPEFGHEPFEHBKHHJKPPHBOAENG() {
 			for (int s = 0; s < MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK.Domains.Length; s++) {
-				// Each header scrolls back to its start because the element positions change with
-				// the new order.
-				MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Columns[s].Header.ScrollTo(0);
-				// A null ElementOrder gives every header a null order. Otherwise dimension s takes
-				// entry s, so ElementOrder must have at least DimensionCount entries.
-				MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Columns[s].Header.ElementOrder = MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.HNDLFBALOKBCEGNBKFPIJJPOGFKONEENHHOC == null ? null : MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.HNDLFBALOKBCEGNBKFPIJJPOGFKONEENHHOC[s];
-				MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Columns[s].Header.ApplyElementOrder();
+				// Each element list scrolls back to its start because the element positions change
+				// with the new order.
+				MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC[s].FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.CONFNNOJKKOCDNCIIIJMLPMCOPPOJENKHLMM();
+				// List s reads its order as entry s of the element orders (none while they are
+				// null), so the orders must have at least one entry per dimension.
+				MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC[s].sortIndex = s;
+				MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC[s].MOKNIBCFDHJOBEHOLPIOBBIEHFELOJDBPOOC();
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -16,7 +16,7 @@ namespace GmsManager.Search
     /// </summary>
     internal class SearchResultsPanel : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.NGBMEPMLOBDNNKFMELAEENGPPLPGECDIJGDB
     {
-        internal MainBase mainBase;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ mainBase;
         private NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB statusBar;
         internal Panel contentPanel;
         internal CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD;
@@ -36,6 +36,25 @@ namespace GmsManager.Search
         private int selectedRow;
         private string searchText;
         private bool disposed;
+
+        /// <summary>
+        /// The list fills contentPanel, the content of the search results tab, with its vertical
+        /// scroll bar beside it; the tab's title tells the number of results.
+        /// </summary>
+        internal SearchResultsPanel(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ mainBase, NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB statusBar, Panel contentPanel)
+        {
+            this.mainBase = mainBase;
+            this.statusBar = statusBar;
+            this.contentPanel = contentPanel;
+            DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP = contentPanel;
+            TableLayout layout = new TableLayout(2, 1);
+            layout.SetColumnScale(0, true);
+            layout.SetRowScale(0, true);
+            layout.Add(this, 0, 0);
+            layout.Add(ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA, 1, 0);
+            contentPanel.Content = layout;
+            MouseDoubleClick += HandleMouseDoubleClick;
+        }
 
         /// <summary>
         /// The finalizer passes false, so no managed objects are touched here.
@@ -106,86 +125,87 @@ namespace GmsManager.Search
         {
             // Open the right GMS File
 
-            mainBase.Workspace.OpenFile(Results.FolderFile, null, Colors.White, null, true, true, false, false, ErrorType.none, true);
+            mainBase.OEBLEBGNAGNPJKDBFALGELFAAKAIEPGPMNIJ(Results.FolderFile, null, Colors.White, null, true, true, false, false, ErrorType.none, true);
 
             // The viewer is looked up by the same FolderFile key that was passed to OpenFile just
             // above.
-            ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD MyViewer = mainBase.Viewers[Results.FolderFile];
+            ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD MyViewer = mainBase.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[Results.FolderFile];
 
             // Hits of kind "Element" go to the viewer's element grid; all other kinds go to the
             // main symbol list.
             if (Results.ColOderRow == "Element")
             {
-                if (!MyViewer.ElementListBuilt)
+                if (MyViewer.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL == null || MyViewer.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC == null)
                 {
                     // When the element grid is suppressed there is nothing to scroll to, so the
                     // jump stops here.
-                    if (MyViewer.ElementGridSuppressed)
+                    if (MyViewer.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL == null)
                     {
                         return;
                     }
 
                     // The element grid is built on demand when it does not exist yet.
-                    MyViewer.ElementGrid = new ElementGrid(MyViewer, MyViewer.OwnerForm.Options.ElementViewMode);
+                    MyViewer.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.HNFBGDHDECFKAOKHMKHHBLMNDIGNILMJGHNF(MyViewer.HHMNMPEJOGLKIPPACBBOKHMCLCKHCMDBGKOO);
+                    MyViewer.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.JCBFBBELJKCMDJDKADJHAGGDDCFGBFBJMHNO();
                 }
 
-                int Row = FindUelIndex(MyViewer.ElementGrid.ElementIndexes[0], MyViewer.ElementGrid.Uels, Results.SymbolName);
+                int Row = FindUelIndex(MyViewer.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC[0].itemIndices, MyViewer.MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ, Results.SymbolName);
 
                 if (Row == -1)
                 {
                     return;
                 }
 
-                if (MyViewer.ElementGrid.FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA() < Row ||
-                    MyViewer.ElementGrid.FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA() + MyViewer.ElementGrid.EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK() - 2 > Row)
+                if (MyViewer.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC[0].FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA() < Row ||
+                    MyViewer.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC[0].FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA() + MyViewer.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC[0].FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK() - 2 > Row)
                 {
                     // Puts the hit about half a page below the top, never above row 0.
-                    MyViewer.ElementGrid.NBEBIGHMNBGELLFAENAOCLCAANEFGGIAMOAL(MathBase.Max(Row - MyViewer.ElementGrid.EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK() / 2, 0));
+                    MyViewer.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC[0].FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.NBEBIGHMNBGELLFAENAOCLCAANEFGGIAMOAL(MathBase.Max(Row - MyViewer.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC[0].FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK() / 2, 0));
                     // Marking rows include the header row, so list index Row is marked at Row + 1,
                     // in column 1 only.
-                    MyViewer.ElementGrid.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new List<GDXZeilenUndSpaltenMarkierungsStruct> { new GDXZeilenUndSpaltenMarkierungsStruct(Row + 1, 1, Row + 1, 1) };
-                    MyViewer.ElementGrid.PAOGJGGBPNFHIPKJIGOCEHOFEJHDFFINHHDN();
-                    MyViewer.ElementGrid.CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Enabled = true;
+                    MyViewer.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC[0].FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new List<GDXZeilenUndSpaltenMarkierungsStruct> { new GDXZeilenUndSpaltenMarkierungsStruct(Row + 1, 1, Row + 1, 1) };
+                    MyViewer.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC[0].FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.PAOGJGGBPNFHIPKJIGOCEHOFEJHDFFINHHDN();
+                    MyViewer.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC[0].FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Enabled = true;
                 }
             }
             else
             {
                 // The symbol list jump is done only while the viewer shows neither an element grid
                 // nor a symbol table view.
-                if (MyViewer.ElementGrid != null || MyViewer.SymbolTableView != null)
+                if (MyViewer.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL != null && MyViewer.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC != null || MyViewer.KKCPMDFLNLNKCENDEGCKABHOKMGEPCLEOKGG)
                 {
                     return;
                 }
 
-                int Index = FindSymbolIndex(mainBase.SymbolList.Grid.Entries, Results.SymbolName);
+                int Index = FindSymbolIndex(mainBase.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.MGKEMPDOACLLMALLAHLIPOBPNMDGCHGIBCMI, Results.SymbolName);
 
                 if (Index == -1)
                 {
                     return;
                 }
 
-                if (mainBase.SymbolList.Grid.FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA() < Index ||
-                    mainBase.SymbolList.Grid.FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA() + mainBase.SymbolList.Grid.EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK() - 2 > Index)
+                if (mainBase.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA() < Index ||
+                    mainBase.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA() + mainBase.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK() - 2 > Index)
                 {
-                    mainBase.SymbolList.Grid.NBEBIGHMNBGELLFAENAOCLCAANEFGGIAMOAL(MathBase.Max(Index - mainBase.SymbolList.Grid.EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK() / 2, 0));
+                    mainBase.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.NBEBIGHMNBGELLFAENAOCLCAANEFGGIAMOAL(MathBase.Max(Index - mainBase.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK() / 2, 0));
                     // Marks the whole symbol row, from column 0 to the last column that has an
                     // alignment.
-                    mainBase.SymbolList.Grid.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new List<GDXZeilenUndSpaltenMarkierungsStruct> { new GDXZeilenUndSpaltenMarkierungsStruct(Index + 1, 0, Index + 1, mainBase.SymbolList.Grid.GJEHNAINBCHGLCIFBEOHMECCOPOMIPPLBLMB.Length - 1) };
-                    mainBase.SymbolList.Grid.PAOGJGGBPNFHIPKJIGOCEHOFEJHDFFINHHDN();
+                    mainBase.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new List<GDXZeilenUndSpaltenMarkierungsStruct> { new GDXZeilenUndSpaltenMarkierungsStruct(Index + 1, 0, Index + 1, mainBase.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.GJEHNAINBCHGLCIFBEOHMECCOPOMIPPLBLMB.Length - 1) };
+                    mainBase.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.PAOGJGGBPNFHIPKJIGOCEHOFEJHDFFINHHDN();
                 }
 
-                mainBase.SymbolList.Grid.FocusRow(Index);
+                mainBase.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(Index);
             }
 
             // The search form's results panel gets this panel's scroll offsets, top row, left
             // column and markings, so it shows the same position.
-            MyViewer.GetSearchForm().ResultsPanel.ColumnOffset = ColumnOffset;
-            MyViewer.GetSearchForm().ResultsPanel.RowOffset = RowOffset;
-            MyViewer.GetSearchForm().ResultsPanel.NBEBIGHMNBGELLFAENAOCLCAANEFGGIAMOAL(FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA());
-            MyViewer.GetSearchForm().ResultsPanel.PAOIIMANBCCEAIOAHJDDGDGBBINGBLPADLCJ(BGOOMJBEKGMNACKJONEDKNOKAOOMKJFPGJNC());
+            MyViewer.HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().OAMOLJLJPEMAODJGMELNLDFLLILMHBJLOMBH.OABKMDGCNMEAPBNODCBLDBBMGFLAFEJHDNJF = OABKMDGCNMEAPBNODCBLDBBMGFLAFEJHDNJF;
+            MyViewer.HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().OAMOLJLJPEMAODJGMELNLDFLLILMHBJLOMBH.KFEHBPJMLPIACBCFPOLMLFEMJHALMJAFFLEI = KFEHBPJMLPIACBCFPOLMLFEMJHALMJAFFLEI;
+            MyViewer.HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().OAMOLJLJPEMAODJGMELNLDFLLILMHBJLOMBH.NBEBIGHMNBGELLFAENAOCLCAANEFGGIAMOAL(FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA());
+            MyViewer.HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().OAMOLJLJPEMAODJGMELNLDFLLILMHBJLOMBH.PAOIIMANBCCEAIOAHJDDGDGBBINGBLPADLCJ(BGOOMJBEKGMNACKJONEDKNOKAOOMKJFPGJNC());
             // ToList gives the other panel its own marking list; later changes to either list do
             // not affect the other.
-            MyViewer.GetSearchForm().ResultsPanel.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI.ToList();
+            MyViewer.HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().OAMOLJLJPEMAODJGMELNLDFLLILMHBJLOMBH.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI.ToList();
 
             CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Enabled = true;
         }
@@ -194,7 +214,7 @@ namespace GmsManager.Search
         {
             ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD MyViewer = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK;
 
-            if (!MyViewer.IsLoaded)
+            if (!MyViewer.KKCPMDFLNLNKCENDEGCKABHOKMGEPCLEOKGG)
             {
                 return;
             }
@@ -211,25 +231,25 @@ namespace GmsManager.Search
 
             // Centres the hit vertically: the top row is the hit row minus half the visible rows,
             // clamped at 0. Row 50 with 20 visible rows gives top row 40, and row 3 gives 0.
-            MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value = MathBase.Max(Row - ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.VisibleRows / 2, 0);
+            MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value = MathBase.Max(Row - MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK() / 2, 0);
             // The data grid takes its top row from the scroll bar value so that the bar and the
             // grid stay in step.
             MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.NBEBIGHMNBGELLFAENAOCLCAANEFGGIAMOAL(MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value);
 
-            MyViewer.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Value = MathBase.Max(Col - ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.VisibleColumns / 2, 0);
+            MyViewer.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Value = MathBase.Max(Col - MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.JOCNLJMKKBELODCNHDKGBHJBFJGOJKJDLAIL / 2, 0);
             MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.PAOIIMANBCCEAIOAHJDDGDGBBINGBLPADLCJ(MyViewer.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Value);
             // The header grid gets the same left column as the data grid so that the column
             // headers stay over their columns.
-            MyViewer.HeaderGrid.PAOIIMANBCCEAIOAHJDDGDGBBINGBLPADLCJ(MyViewer.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Value);
+            MyViewer.JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB.PAOIIMANBCCEAIOAHJDDGDGBBINGBLPADLCJ(MyViewer.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Value);
 
-            ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.ScrollTo(MyViewer.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Value, MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value, ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.ViewState);
+            ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.JNDNFBOIAAEKINKDPFKGBFGLFIDCELJCGNKL(MyViewer.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Value, MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value, ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC);
         }
 
         internal void AHPHDGMOCOBIKEHBGHELKDGDHMCGBKNKDPBB(GDXColRowLstSuchWortStartEndeZeileNummerKlasse Results)
         {
             ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD MyViewer = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK;
 
-            if (!MyViewer.IsLoaded)
+            if (!MyViewer.KKCPMDFLNLNKCENDEGCKABHOKMGEPCLEOKGG)
             {
                 return;
             }
@@ -249,8 +269,8 @@ namespace GmsManager.Search
 
                 if (Row < MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA() || Row > MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA() + MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK() - 2)
                 {
-                    MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.NBEBIGHMNBGELLFAENAOCLCAANEFGGIAMOAL(MathBase.Max(Row - ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.VisibleRows / 2, 0));
-                    ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.ScrollTo(BGOOMJBEKGMNACKJONEDKNOKAOOMKJFPGJNC(), MathBase.Max(MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA(), 0), MyViewer.ViewState);
+                    MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.NBEBIGHMNBGELLFAENAOCLCAANEFGGIAMOAL(MathBase.Max(Row - MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK() / 2, 0));
+                    ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.JNDNFBOIAAEKINKDPFKGBFGLFIDCELJCGNKL(BGOOMJBEKGMNACKJONEDKNOKAOOMKJFPGJNC(), MathBase.Max(MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA(), 0), MyViewer.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC);
                 }
             }
             else
@@ -264,17 +284,17 @@ namespace GmsManager.Search
                     new GDXZeilenUndSpaltenMarkierungsStruct(0, Col + MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE, MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP + ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA + 1, Col + MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE)
                 };
 
-                int hScrollBarValue = MathBase.Max(Col - ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.VisibleColumns / 2, 0);
+                int hScrollBarValue = MathBase.Max(Col - MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.JOCNLJMKKBELODCNHDKGBHJBFJGOJKJDLAIL / 2, 0);
 
                 // The scroll bar value is computed first into a local and then set on the owner
                 // form's UI thread. The grids below use that same local, so all three agree even
                 // if the assignment runs later.
-                ThreadingExtensions.SyncWithUI(MyViewer.OwnerForm, () => MyViewer.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Value = hScrollBarValue);
+                ThreadingExtensions.SyncWithUI(MyViewer.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, () => MyViewer.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Value = hScrollBarValue);
 
                 MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.PAOIIMANBCCEAIOAHJDDGDGBBINGBLPADLCJ(hScrollBarValue);
-                MyViewer.HeaderGrid.PAOIIMANBCCEAIOAHJDDGDGBBINGBLPADLCJ(hScrollBarValue);
+                MyViewer.JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB.PAOIIMANBCCEAIOAHJDDGDGBBINGBLPADLCJ(hScrollBarValue);
 
-                ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.ScrollToColumn(MathBase.Max(Col - ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.VisibleColumns / 2, 0), ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.CurrentRow, ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.ViewState);
+                ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.BBAECNEGMNGFABHANHMNJNCEACEHFIGKOKDM(MathBase.Max(Col - MyViewer.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.JOCNLJMKKBELODCNHDKGBHJBFJGOJKJDLAIL / 2, 0), ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OAKIHONIIPCPGPCHILCFLIOADOEMCFLNNNPD, ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC);
             }
 
             ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Enabled = true;
@@ -338,7 +358,7 @@ namespace GmsManager.Search
 
                 if (OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM != null)
                 {
-                    GetCellAt(e.X, e.Y, out Col, out Row);
+                    LBKJHOCKMFNHNBPHJFNLHFGAEMNLNHLENCMA(e.X, e.Y, out Col, out Row);
                 }
 
                 // Grid row 0 is the header, so the clicked grid row is shifted by one and offset
@@ -681,28 +701,30 @@ namespace GmsManager.Search
                     return;
             }
 
-            SearchResultsForm searchForm = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.OwnerForm.Workspace.MainBase.SearchForm;
+            ZALTARIA.JPFDCFJIKOIKIFNCGGGGEBMIKPIDIBFKENAE searchForm = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK();
 
-            searchForm.ResultsPanel.searchType = searchType;
+            searchForm.OAMOLJLJPEMAODJGMELNLDFLLILMHBJLOMBH.searchType = searchType;
             // ToArray copies only the outer array. The inner per-column string arrays are shared
             // with this panel.
-            searchForm.ResultsPanel.NGKCAHDPNGDLFEEAICKGOBBLEPLFMABKDABL = NGKCAHDPNGDLFEEAICKGOBBLEPLFMABKDABL.ToArray();
-            searchForm.ResultsPanel.CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC = CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC.ToArray();
-            searchForm.ResultsPanel.OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM = OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM.ToArray();
-            searchForm.ResultsPanel.ColumnTextWidths = ColumnTextWidths.ToArray();
-            searchForm.ResultsPanel.ColumnMinWidths = ColumnMinWidths.ToArray();
-            searchForm.ResultsPanel.RowOffset = RowOffset;
-            searchForm.ResultsPanel.ColumnOffset = ColumnOffset;
-            searchForm.ResultsPanel.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Maximum = ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Maximum;
-            searchForm.ResultsPanel.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.EAGANLCNJHAFOEOIEAKBNIEHCKKELEMBAJDB(ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.FJLCNOCDIKHAGEPNELLOPLKNBBHNBCCNIFIE());
+            searchForm.OAMOLJLJPEMAODJGMELNLDFLLILMHBJLOMBH.NGKCAHDPNGDLFEEAICKGOBBLEPLFMABKDABL = NGKCAHDPNGDLFEEAICKGOBBLEPLFMABKDABL.ToArray();
+            searchForm.OAMOLJLJPEMAODJGMELNLDFLLILMHBJLOMBH.CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC = CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC.ToArray();
+            searchForm.OAMOLJLJPEMAODJGMELNLDFLLILMHBJLOMBH.OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM = OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM.ToArray();
+            searchForm.OAMOLJLJPEMAODJGMELNLDFLLILMHBJLOMBH.BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE = BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE.ToArray();
+            searchForm.OAMOLJLJPEMAODJGMELNLDFLLILMHBJLOMBH.ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ = ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ.ToArray();
+            searchForm.OAMOLJLJPEMAODJGMELNLDFLLILMHBJLOMBH.KFEHBPJMLPIACBCFPOLMLFEMJHALMJAFFLEI = KFEHBPJMLPIACBCFPOLMLFEMJHALMJAFFLEI;
+            searchForm.OAMOLJLJPEMAODJGMELNLDFLLILMHBJLOMBH.OABKMDGCNMEAPBNODCBLDBBMGFLAFEJHDNJF = OABKMDGCNMEAPBNODCBLDBBMGFLAFEJHDNJF;
+            searchForm.OAMOLJLJPEMAODJGMELNLDFLLILMHBJLOMBH.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Maximum = ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Maximum;
+            searchForm.OAMOLJLJPEMAODJGMELNLDFLLILMHBJLOMBH.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.EAGANLCNJHAFOEOIEAKBNIEHCKKELEMBAJDB(ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.FJLCNOCDIKHAGEPNELLOPLKNBBHNBCCNIFIE());
             // The mirrored panel's top row comes from this panel's scroll bar value.
-            searchForm.ResultsPanel.NBEBIGHMNBGELLFAENAOCLCAANEFGGIAMOAL(ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value);
-            searchForm.ResultsPanel.JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO = JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO;
+            searchForm.OAMOLJLJPEMAODJGMELNLDFLLILMHBJLOMBH.NBEBIGHMNBGELLFAENAOCLCAANEFGGIAMOAL(ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value);
+            searchForm.OAMOLJLJPEMAODJGMELNLDFLLILMHBJLOMBH.JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO = JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO;
         }
 
         internal List<GDXColRowLstSuchWortStartEndeZeileNummerKlasse> HEOHOLHBPFFHHOFOCLJEHJPIHMPGANAELCIC(List<GDXColRowLstSuchWortStartEndeZeileNummerKlasse> GDXLstSuchWortStartEndeZeileNummernListeIn, bool GDXLstSuchWortStartEndeZeileNummernListeInSortedUponInput, SearchReplaceNoneEnum enReplace)
         {
             MDLIFNIJKMCELEILBOHLKIADDPCEFAMCPLIO = GDXLstSuchWortStartEndeZeileNummernListeIn;
+            // The list given last is the one shown.
+            searchType = SearchType.ColRows;
 
             // Before the first layout there are no visible rows. One forced size update is tried;
             // if there are still no rows, the list is stored and returned without drawing.
@@ -760,6 +782,8 @@ namespace GmsManager.Search
         internal List<GDXValueLstSuchWortStartEndeZeileNummerKlasse> EGIFOIKOOOPJLHHDOABNEPGGPMJKMJBMKOHC(List<GDXValueLstSuchWortStartEndeZeileNummerKlasse> GDXValueLstSuchWortStartEndeZeileNummerListeIn, bool GDXValueLstSuchWortStartEndeZeileNummerInSortedUponInput, SearchReplaceNoneEnum enReplace)
         {
             CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC = GDXValueLstSuchWortStartEndeZeileNummerListeIn;
+            // The list given last is the one shown.
+            searchType = SearchType.Values;
 
             if (EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK() <= 0)
             {
@@ -807,6 +831,8 @@ namespace GmsManager.Search
         internal List<GDXSymbolLstSuchWortStartEndeZeileNummerKlasse> ECPEHEJIOCNGLHLNEPENLCJNBLPKFLPBBNNK(List<GDXSymbolLstSuchWortStartEndeZeileNummerKlasse> GDXSymbolLstSuchWortStartEndeZeileNummerListeIn, bool GDXSymbolLstSuchWortStartEndeZeileNummerListeInSortedUponInput, SearchReplaceNoneEnum enReplace)
         {
             JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO = GDXSymbolLstSuchWortStartEndeZeileNummerListeIn;
+            // The list given last is the one shown.
+            searchType = SearchType.Symbols;
 
             if (EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK() <= 0)
             {
@@ -1131,6 +1157,21 @@ namespace GmsManager.Search
             CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Enabled = true;
         }
 
+        /// <summary>
+        /// Empties the results: no entries in any of the three lists, no marks, first row at the
+        /// top.
+        /// </summary>
+        internal void PHGJNIDBLGBIKIBDFLBJHFMCLJILFHFCNGAO()
+        {
+            MDLIFNIJKMCELEILBOHLKIADDPCEFAMCPLIO = new List<GDXColRowLstSuchWortStartEndeZeileNummerKlasse>();
+            CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC = new List<GDXValueLstSuchWortStartEndeZeileNummerKlasse>();
+            JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO = new List<GDXSymbolLstSuchWortStartEndeZeileNummerKlasse>();
+            KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new List<GDXZeilenUndSpaltenMarkierungsStruct>();
+            NBEBIGHMNBGELLFAENAOCLCAANEFGGIAMOAL(0);
+            PAOGJGGBPNFHIPKJIGOCEHOFEJHDFFINHHDN();
+            CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Enabled = true;
+        }
+
         private void BuildContextMenu(MouseEventArgs e)
         {
             int Col = -1;
@@ -1138,7 +1179,7 @@ namespace GmsManager.Search
 
             if (OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM != null)
             {
-                GetCellAt(e.X, e.Y, out Col, out Row);
+                LBKJHOCKMFNHNBPHJFNLHFGAEMNLNHLENCMA(e.X, e.Y, out Col, out Row);
             }
 
             LMDGCFPNHKLCIPECIJJJICKCHBKIBHMGLLEB(Col, Row);

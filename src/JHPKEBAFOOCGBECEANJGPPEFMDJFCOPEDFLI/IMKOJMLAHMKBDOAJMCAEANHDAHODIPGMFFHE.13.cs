@@ -1,0 +1,125 @@
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+
+namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
+{
+	internal partial class IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE
+	{
+		/// <summary>
+		/// Closes the base file baseFile: its entry and node go, its files lose the association
+		/// (with closeFiles their tabs close too); the file currentPath is left as it is.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal void CAHFCCNPAALMIGGBFGCCMDIAKEKFNCFIAGJD(NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG baseFile, bool closeFiles, string currentPath)
+		{
+			ENJHOHEFOIPIHKIHDCAAPGMHPLGKBJHAJNBE(baseFile, closeFiles, currentPath, true, true);
+		}
+
+		/// <summary>
+		/// Detaches every file of baseFile but currentPath from it, closing its tab with closeFiles.
+		/// removeEntries also drops the map entries that point at baseFile, removeNode its node in
+		/// the project tree; a rename keeps both and only re-reads the files.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal void ENJHOHEFOIPIHKIHDCAAPGMHPLGKBJHAJNBE(NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG baseFile, bool closeFiles, string currentPath, bool removeEntries, bool removeNode)
+		{
+			if (baseFile == null)
+				return;
+			string baseKey = baseFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD;
+			List<string> files = new List<string>(baseFile.FKDGJLGJGACPABHJACIOKIDAHEJCIBHHHPIO);
+			if (!files.Contains(baseKey))
+				files.Add(baseKey);
+			foreach (string file in files)
+			{
+				if (file == currentPath)
+					continue;
+				if (closeFiles)
+					AEEOMFPIPBJPJPNLBKBKAPKNLBNFKLAMIDHG(file, baseFile, false);
+				else if (JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.HLNMHMBCEDILDPBLCOBBJDOEKNNJKHEKCMPL(file)
+					&& ReferenceEquals(JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[file].LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP, baseFile))
+					JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[file].LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP = null;
+				if (removeEntries && ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(file) && ReferenceEquals(ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[file], baseFile))
+					ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.Remove(file);
+			}
+			MDLOGDBLKDKGPOPJIIKDFJLDLODKPMNCMAIM.Remove(baseFile);
+			if (removeNode && HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF.Remove(baseKey))
+				HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC.CPGGHPANGNDJFFIMKNIIBBABGBLDKHHJKMDL();
+			HIPLIHCOOCEOMCJFMOEODMAINBOEMPOADPOK.Enabled = true;
+		}
+
+		/// <summary>
+		/// Opens filePath in a new tab of the file tab strip (or the tab already there) and loads
+		/// its editor; a file of no other base file (isChild) becomes its own base file.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB OHMGCALJOKKLJFKFLJMDHLOPIONODEMPEBHN(string filePath, string ownerPath, Eto.Drawing.Color color, string displayName, string basePath, string relativeName, bool readOnly, IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA existingTab, GmsManager.ErrorType errorType, bool isChild)
+		{
+			// A file belonging to no other base file is its own base file.
+			bool isBase = isChild && (ownerPath == null || ownerPath == filePath);
+			// The entry of the owning base file; a base file opened again keeps its own entry.
+			NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG owner = null;
+			if (ownerPath != null && ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(ownerPath))
+				owner = ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[ownerPath];
+			else if (isBase && ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(filePath) && ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[filePath].KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD == filePath)
+				owner = ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[filePath];
+			NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB item;
+			if (JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.HLNMHMBCEDILDPBLCOBBJDOEKNNJKHEKCMPL(filePath))
+				item = JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[filePath];
+			else
+			{
+				item = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB(JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL, filePath, displayName, owner);
+				DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.EDNMGFOEGOANECNDJBKKHMFDDJKIFDBNKOOF(JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL, item);
+			}
+			PADBHOOEACEDGIKDIMFPMNPDACGCINEGDCLJ(filePath, basePath, relativeName, "", owner, color, false, item, existingTab, errorType, isBase);
+			// A base file is found under its own path from now on.
+			if (isBase && item.LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP != null)
+				ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[filePath] = item.LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP;
+			return item;
+		}
+
+		/// <summary>
+		/// OK of the command line: its text becomes the command line of the shown file's base file,
+		/// which is compiled again so that its errors and include structure are updated.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal void KDKNBJDINOMIKDEGGFBIGIMIAPGJPHBMOIBJ(object sender, System.EventArgs e)
+		{
+			NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB tab = JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO();
+			if (tab == null || !ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(tab.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD))
+				return;
+			NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG baseFile = ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[tab.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD];
+			baseFile.MGFFPNKJOKMPGBKKIONCKHBGFFHDEFOAOODB = PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.Text;
+			baseFile.EIPIHOKEGHNOKBLGDMJIHILGKDFOLCIBJDBF = Eto.Drawing.Colors.Black;
+			baseFile.compileWorker.JJGOKINIDFPCKFDBMNKMHEPAPEPJHDLOLOKI(new GmsManager.FolderFileUndCommandoZeileInStruct(baseFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, baseFile.MGFFPNKJOKMPGBKKIONCKHBGFFHDEFOAOODB, false));
+		}
+
+		/// <summary>After the main form's splitters moved, the comment panel keeps the height of the symbol bar.</summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal void HDJOJPOFIIDIMLCOLEINPJDGAOKBNPLPEPBN()
+		{
+			PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.DGNEOFFGAAOIPFDBJLCAFMFFHJIHFMKJIDEL.Height = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.SymbolLeistenLayout.Height;
+		}
+
+		/// <summary>State of one file shown by the layout pass: the pass and the shown file.</summary>
+		private sealed class bc
+		{
+			internal bb pl;
+
+			internal IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA DateiInhalt;
+
+			/// <summary>The shown file's editor does not redraw while its controls are placed.</summary>
+			internal void pm()
+			{
+				DateiInhalt.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.EIEFLAMKCEDGJPKGDFFNFPAGJEMONLAEFKHI.Enabled = false;
+			}
+
+			/// <summary>Once placed, the editor is enabled again, takes the focus and redraws.</summary>
+			internal void pn()
+			{
+				DateiInhalt.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Enabled = true;
+				DateiInhalt.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Focus();
+				DateiInhalt.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.EIEFLAMKCEDGJPKGDFFNFPAGJEMONLAEFKHI.Enabled = true;
+			}
+		}
+	}
+}

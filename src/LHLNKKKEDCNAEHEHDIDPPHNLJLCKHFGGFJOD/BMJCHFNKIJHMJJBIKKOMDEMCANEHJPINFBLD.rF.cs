@@ -1,0 +1,26 @@
+using System.Collections.Generic;
+using GmsManager;
+
+namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
+{
+    internal partial class BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD
+    {
+        internal partial class MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD
+        {
+            /// <summary>
+            /// The top node of the base file path, shown with text, expanded and without children
+            /// yet; the owner's rows take it when they are rebuilt.
+            /// </summary>
+            internal MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD(BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD owner, string path, string text)
+            {
+                DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD = path;
+                KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN = text;
+                AJLLKNCFHMJMLEFBONNEMJECDPAJNMDPGCBO = path;
+                JCAABIIPCJMDPCMDONFMBOEHHFELBJBJLPOB = true;
+                IDMBHPKIPMKBPGFIGAHNOJCIPCAEDKCBLJOC = new Dictionary<string, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD>(Base.stringComparer);
+                OKMIGOPIOJPIIJJHEPGDMBLILKIKIFLHKBEA = new Dictionary<string, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD>(Base.stringComparer);
+                GKLDPKPFNPEJEEMBAMOBPGDCDFFPDHJAEGIC = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.EDEILDPLLMPOAEHOGPAMAAIGKIGDODENONLC(owner.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, path);
+            }
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using Eto.Forms;
+
+namespace CIFGIBFEEIOBAADAEPAKPCINHLPBEJALPLBC
+{
+    /// <summary>
+    /// Header strip of the project tree; one tree row high at the screen's resolution.
+    /// </summary>
+    internal class PLHNKEMBEFFLANLKODHGMNOFKNCEJAKECABM : Panel
+    {
+        internal void OMKGOILIFCOIPONIMJNAAKEKHAHHIEFOOOFO()
+        {
+            Height = (int)(20f * Eto.Drawing.Fonts.ScreenResolutionFactor);
+        }
+    }
+
+    /// <summary>
+    /// Details panel below the project tree; released together with the tree.
+    /// </summary>
+    internal class HDGEMLOCBNBEBHMABDNMCHNEGKGANHCCFKMC : Panel
+    {
+        internal void PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB() => Dispose();
+    }
+}

@@ -1,0 +1,22 @@
+namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
+{
+    internal partial class FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI
+    {
+        internal partial class CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB
+        {
+            /// <summary>
+            /// A tab of strip for the file path (its key and its full path), captioned with text
+            /// and associated with baseFile (null when the file has none); its page is a new panel.
+            /// </summary>
+            internal CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB(FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI strip, string path, string text, NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG baseFile)
+            {
+                OFFBOLEEKGLEMMDMEMJFMNNFHNIIKINPHOKB = strip;
+                EILLHFIFNEEENJCBLHNCLDNLAIIAGAPJOFHE = new Eto.Forms.Panel();
+                GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD = path;
+                JAFFBDHLCONNIIPKJGCDFDOBBFLJIHMCFOJG = path;
+                KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN = text;
+                LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP = baseFile;
+            }
+        }
+    }
+}

@@ -1,0 +1,38 @@
+namespace VALDAREN
+{
+    internal partial class GEHKFJJOPCNNHLJBINCDENPKJMMFIDHJMBCD
+    {
+        /// <summary> For a newly shown symbol: nothing marked, back to the first row and column. </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal void HKAKDMMBAMDBNDADPBPEGMMCEOCMPFFAAJEF()
+        {
+            KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = null;
+            NBEBIGHMNBGELLFAENAOCLCAANEFGGIAMOAL(0);
+            PAOIIMANBCCEAIOAHJDDGDGBBINGBLPADLCJ(0);
+        }
+
+        /// <summary> After changed settings: fonts, alignment and row height taken from them. </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal void CEFFJFKCADFGJEPICGCDBGIEHONAJJDADJFH()
+        {
+            CPDIHBOGNNHJCILJJDHKBEPONIEBGIAOCEAK();
+        }
+
+        /// <summary>
+        /// Shows the symbol's values anew after a new order (sorting); unless the position is
+        /// kept, the grid starts at the given column and row.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal void Refresh(int column, int row, bool keepPosition)
+        {
+            if (OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK == null) return;
+            OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.UpdateView(false, keepPosition);
+            if (!keepPosition)
+            {
+                PAOIIMANBCCEAIOAHJDDGDGBBINGBLPADLCJ(column);
+                NBEBIGHMNBGELLFAENAOCLCAANEFGGIAMOAL(row);
+                PAOGJGGBPNFHIPKJIGOCEHOFEJHDFFINHHDN();
+            }
+        }
+    }
+}
