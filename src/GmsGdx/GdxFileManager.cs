@@ -210,7 +210,8 @@ namespace GmsGdx
                     domains[i] = i;
                 }
                 page.AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ = domains;
-                page.ShowSymbol(TupleReader.Read(this.Owner, this.Owner.GetGdxHandle(), filepath, Base.TupleEinlesenEndungGDX), symbol.Value, symbol.Key);
+                // The page shows the first symbol from the records its own reader of the file holds.
+                page.ShowSymbol(symbol.Value);
             }
             // Resets the markings to a single zero entry for the newly loaded file.
             this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new List<GDXZeilenUndSpaltenMarkierungsStruct>
@@ -240,19 +241,20 @@ namespace GmsGdx
                 this.NBAMENFABKDDANBBHGEFKJFOGAGGEEOFMPMJ(this.Owner.JLHNKAHJOCOFLCOLDMGKEJIANKODDMNEDOLG, null);
             }
             ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD page = this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD];
-            // The replace flag picks exactly one panel: true shows the replace panel, and false
-            // shows the search panel.
-            page.GetSearch().ReplacePanel.SetVisible(replace);
-            page.GetSearch().SearchPanel.SetVisible(!replace);
-            if (page.GetSearch() == null || page.GetSearch().Results == null)
+            // The replace flag shows the replace column of the GDX search bar beside its search
+            // column, or hides it.
+            PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI search = this.Owner.MGMEDDEGDIGIPGGKIFAJIGGDCDILMACJPFOF;
+            search.showReplaceButton.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(replace);
+            search.searchReplaceLayout.Add(replace ? search.replaceLayout : null, 1, 0);
+            if (search.Results == null)
             {
                 return;
             }
             // Runs the search again only when there are earlier results, so the open panel shows
             // current hits.
-            if (page.GetSearch().Results.Count != 0)
+            if (search.Results.Count != 0)
             {
-                page.GetSearch().Find(false, ReplaceType.none);
+                search.LHEIKCABABMDECEDBJLHLIOKMKIFHBLFIDFM(false, ReplaceType.none);
             }
         }
 
@@ -272,8 +274,8 @@ namespace GmsGdx
                 {
                     this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.NGKCAHDPNGDLFEEAICKGOBBLEPLFMABKDABL[i] = new string[0];
                 }
-                this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.Reset();
-                this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.FilterButton.Enabled = true;
+                this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.GICEGJBNAOCCBIINEGPMMPFEACLPGGOPKKLM();
+                this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Enabled = true;
                 return;
             }
             string filepath = this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD;
@@ -298,7 +300,10 @@ namespace GmsGdx
             this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.MMGOGIIGJAPAKDOBFBHCIFNFBEFKEKJOFJDO = true;
         }
 
-        internal void HideBottomBar()
+        /// <summary>
+        /// Before another GDX file is opened: the bottom bar of a loaded GDX view is hidden.
+        /// </summary>
+        internal void PECMCGKLICDPCPOPMJCGAMKPIAJPIGCHPKLK()
         {
             if (this.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
             {
@@ -314,7 +319,10 @@ namespace GmsGdx
             }
         }
 
-        internal void FocusGrid()
+        /// <summary>
+        /// The editor command of the menu: the keyboard goes to the grid of the selected file.
+        /// </summary>
+        internal void EditorCommand()
         {
             if (this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == null)
             {
@@ -510,11 +518,11 @@ namespace GmsGdx
                         if (page.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN.ContainsKey(symbolName))
                         {
                             BratezaSymbolVereinfachtStruct symbol = page.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN[symbolName];
-                            if (page.SymbolViews.ContainsKey(symbol))
+                            if (page.FPGFLGCAFPEDEJPPPAHBILPFAEJDLJGHHBHF.ContainsKey(symbol))
                             {
-                                // Restores the saved view state of that symbol when the page has
-                                // one.
-                                page.SymbolViews[symbol].Restore();
+                                // Refreshes the undo and redo state of that symbol when the page
+                                // has changes kept for it.
+                                page.FPGFLGCAFPEDEJPPPAHBILPFAEJDLJGHHBHF[symbol].JMMGKAPCCEFFOIGCLAIAHNGJJEFILMLAILKI();
                             }
                         }
                         else
@@ -550,11 +558,11 @@ namespace GmsGdx
                     return;
                 }
                 ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD page = this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD];
-                // Only one of the pivot and the editor is open on a page at a time. A new one is
-                // not created while either is shown.
-                if (!page.ShowsEditor && !page.ShowsPivot)
+                // Only one of the add-symbol view and the UEL editor is open on a page at a time. A
+                // new one is not created while either is shown.
+                if (!page.NBMNCEFBOODNLDIIIAEAAMPAEHGCDHGLEFJM && !page.EKPFINHNGAOGDIGKHGMLMPFKDDHJNKHDIBON)
                 {
-                    page.Pivot = new PivotPanel(page, this.Owner.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB);
+                    page.LFGNMEPKEIHDNAGOIBKGHPGMIAFEGHCJBHOL = new ZALTARIA.AddSymbolView(page, this.Owner.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB).layout;
                 }
             }
             catch (Exception ex)
@@ -572,9 +580,9 @@ namespace GmsGdx
                     return;
                 }
                 ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD page = this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD];
-                if (!page.ShowsEditor && !page.ShowsPivot)
+                if (!page.NBMNCEFBOODNLDIIIAEAAMPAEHGCDHGLEFJM && !page.EKPFINHNGAOGDIGKHGMLMPFKDDHJNKHDIBON)
                 {
-                    page.Editor = new EditorPanel(page, this.Owner.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB);
+                    page.LFGNMEPKEIHDNAGOIBKGHPGMIAFEGHCJBHOL = new PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO.FEFLEOJIJNGHKDJNIEFOPODGNJGGCMNBPLLO(page, this.Owner.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB).IFBBAMAGEMENIOGKOCPMFJDPAILLJJJBJBPL;
                 }
             }
             catch (Exception ex)
@@ -664,8 +672,8 @@ namespace GmsGdx
             }
             this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.Remove(oldpath);
             this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[newpath].LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC = newpath;
-            this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[newpath].Info.Path = Path.GetDirectoryName(newpath);
-            this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[newpath].Info.SetFileName(Path.GetFileName(newpath));
+            this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[newpath].CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC = newpath;
+            this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[newpath].CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM = newpath;
             this.KGMNNAJPOCGLIBHGNILILGDHLPLJIOEBNGFH.Remove(oldpath);
             this.ALBLAJJDOMLPBCHOANKAOJOIKNHPBOIAMLEE.Remove(oldpath);
             this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[newpath].KCHNAFEBDEHJOLODHDDBOBBIAFJGFPOOHIHG(Path.GetFileName(newpath), true);
@@ -718,10 +726,12 @@ namespace GmsGdx
             {
                 this.Owner.GAGHJBHPGBLHLOBMILNGNFHHCEEDKEGCNEGH.Width = this.Owner.Width;
             }
-            // A pending reload is run now so the rebuilt view shows current file contents.
-            if (this.Owner.ReloadTimer.Pending)
+            // A pending reload of the selected file is run now so the rebuilt view shows current
+            // file contents.
+            if (this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() != null && this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.ContainsKey(this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD)
+                && this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD].OOCHGABCBGJJKIGFFEHFNPEIPJNGLJPKPHIA.Enabled)
             {
-                this.Owner.ReloadTimer.Tick(this, null);
+                this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD].OOCHGABCBGJJKIGFFEHFNPEIPJNGLJPKPHIA.HandleTick(EventArgs.Empty);
             }
             if (this.Owner.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.FFENGFICPBFLKJIFAEKJOINFIFMHMFJLJAPF.Content != this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL)
             {
@@ -816,9 +826,9 @@ namespace GmsGdx
             }
             if (BaseUni.SteuerungsDateiInformationen.ShowTreeViewFileListGDXTrue)
             {
-                if (!this.Owner.JFHLOMIKCCOMHCNNIMNIKBKDAGFJIMFBEION.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Controls.Contains<Control>(this.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.FileBrowser.TreeView))
+                if (!this.Owner.JFHLOMIKCCOMHCNNIMNIKBKDAGFJIMFBEION.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Controls.Contains<Control>(this.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.BBNIDBLDIPOLGLNNHKGBGFCBFFKOGGHBPBBI))
                 {
-                    ThreadingExtensions.AddControlSync(this.Owner.JFHLOMIKCCOMHCNNIMNIKBKDAGFJIMFBEION.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB, this.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.FileBrowser.TreeView);
+                    ThreadingExtensions.AddControlSync(this.Owner.JFHLOMIKCCOMHCNNIMNIKBKDAGFJIMFBEION.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB, this.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.BBNIDBLDIPOLGLNNHKGBGFCBFFKOGGHBPBBI);
                 }
             }
             else
@@ -833,17 +843,17 @@ namespace GmsGdx
                     // Suspended is lifted only while the page's tab and scroll position are
                     // restored, then set back.
                     this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.MMGOGIIGJAPAKDOBFBHCIFNFBEFKEKJOFJDO = false;
-                    this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(current.SelectedTab);
-                    this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value = current.ScrollPosition;
+                    this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(current.NNDIPDHFMFNINNNAMLELNPLHCICGBPDDJECI);
+                    this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value = current.LBDCLBLBCMFCJGINFFGDOOFCOFHPHGMAIAMN;
                     this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.MMGOGIIGJAPAKDOBFBHCIFNFBEFKEKJOFJDO = true;
                 }
-                if (current.ShowsPivot && this.Owner.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Content != current.Pivot.View)
+                if (current.EKPFINHNGAOGDIGKHGMLMPFKDDHJNKHDIBON && this.Owner.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Content != current.LFGNMEPKEIHDNAGOIBKGHPGMIAFEGHCJBHOL)
                 {
-                    ThreadingExtensions.AddControlSync(this.Owner.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB, current.Pivot.View);
+                    ThreadingExtensions.AddControlSync(this.Owner.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB, current.LFGNMEPKEIHDNAGOIBKGHPGMIAFEGHCJBHOL);
                 }
-                if (current.ShowsEditor && this.Owner.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Content != current.Editor.View)
+                if (current.NBMNCEFBOODNLDIIIAEAAMPAEHGCDHGLEFJM && this.Owner.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Content != current.LFGNMEPKEIHDNAGOIBKGHPGMIAFEGHCJBHOL)
                 {
-                    ThreadingExtensions.AddControlSync(this.Owner.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB, current.Editor.View);
+                    ThreadingExtensions.AddControlSync(this.Owner.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB, current.LFGNMEPKEIHDNAGOIBKGHPGMIAFEGHCJBHOL);
                 }
                 if (current.ECMKOKFNMNJIGJKAPHPNOFHAKAHGDPPHBBHJ)
                 {
@@ -867,13 +877,13 @@ namespace GmsGdx
             {
                 this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL.Add(this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.PMDJMJHONCOOLKDKMKDMONBIKDLCLLIGGECN, 0, 0);
             }
-            if (this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL.Rows[1].Cells[0].Control != this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.Layout)
+            if (this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL.Rows[1].Cells[0].Control != this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.FBNIJIOGICAKKLPDHEAHADKPPPJIKPJFOMLG)
             {
-                this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL.Add(this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.Layout, 0, 1);
+                this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL.Add(this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.FBNIJIOGICAKKLPDHEAHADKPPPJIKPJFOMLG, 0, 1);
             }
-            if (this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.Layout.Rows[0].Cells[0].Control != this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB)
+            if (this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.FBNIJIOGICAKKLPDHEAHADKPPPJIKPJFOMLG.Rows[0].Cells[0].Control != this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB)
             {
-                this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.Layout.Add(this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB, 0, 0);
+                this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.FBNIJIOGICAKKLPDHEAHADKPPPJIKPJFOMLG.Add(this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB, 0, 0);
             }
             if (this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB != null)
             {

@@ -9,7 +9,7 @@ namespace GmsManagerPrepare
 
   internal class SyntaxHighlightingDialog : Dialog
   {
-    internal MainForm OwnerForm;
+    internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE OwnerForm;
     private Button okButton;
     private Button cancelButton;
     private TextArea extensionsTextArea;

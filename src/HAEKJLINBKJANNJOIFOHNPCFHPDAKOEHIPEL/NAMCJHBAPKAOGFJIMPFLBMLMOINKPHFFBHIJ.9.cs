@@ -6,12 +6,17 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         internal bool closeCancelled;
 
         /// <summary>
-        /// The file and project controller of mainForm, with the workspace it opens the files in.
+        /// The file and project controller of mainForm, with the workspace it opens the files in and
+        /// the workspace's views, and the GDX side.
         /// </summary>
         internal NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm)
         {
             DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = mainForm;
+            // The recovery folders of the projects lie in the settings folder.
+            MCENEEPEAMDGJEAEKDLAKMJCMIKDDOOMMDBN = mainForm.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ControlFolder;
             LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL = new JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE { DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = mainForm, KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH = this };
+            LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.BuildViews();
+            IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP = new ZALTARIA.DAPJFMNGIEOBGAPENPIBNJMMCEFEIMKKAPGF(mainForm, this);
         }
 
         private bool OCIIHHAAKIBCKMHELMHLLJMOKIHBBPDJGCAB()

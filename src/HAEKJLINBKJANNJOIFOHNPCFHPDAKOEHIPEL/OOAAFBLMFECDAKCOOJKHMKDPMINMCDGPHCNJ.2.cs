@@ -13,10 +13,13 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         {
             OwnerForm = ownerForm;
             InitializeLayout();
+            // The first layout puts the panels side by side.
+            orientation = Orientation.Vertical;
         }
 
-        internal Panel MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB => Panel1;
-        internal Panel FFENGFICPBFLKJIFAEKJOINFIFMHMFJLJAPF => Panel2;
+        // The second panel holds the main content (editors, bottom bar, file tree), the first the side beside it.
+        internal Panel MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB => Panel2;
+        internal Panel FFENGFICPBFLKJIFAEKJOINFIFMHMFJLJAPF => Panel1;
 
         internal EventHandler<GmsManager.SplitterEventArgs> BLMODOKFIPKFMCGJGAKCBLBCPECEHINMJIAJ { get => SplitterMoved; set => SplitterMoved = value; }
         internal EventHandler<GmsManager.SplitterCancelEventArgs> ILGBEFHONCAIDCHPIJHODBHNCHALIONCGPOA { get => SplitterMoving; set => SplitterMoving = value; }

@@ -102,8 +102,9 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         }
 
         /// <summary>
-        /// Runs or compiles the base file in front in its working folder, with log and listing
-        /// next to it; with no valid licence nothing is run.
+        /// Runs or compiles the base file in front with the command line of its project options,
+        /// its log followed on its run page in the bottom bar; with no valid licence nothing is
+        /// run.
         /// </summary>
         void Start(bool compileOnly)
         {
@@ -121,16 +122,31 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 {
                     return;
                 }
-                Process process = new Process { EnableRaisingEvents = true };
-                if (ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN.ContainsKey(baseFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD))
+                // The command line and the result files come from the project options of the
+                // base file; a compile stops after the compilation (action c).
+                string key = baseFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD;
+                JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE workspace = mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+                string commandLine;
+                if (workspace.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.GPFANFDMDOCPKACHNJHMJJBJHFMIALLPGONC(baseFile, out baseFile.AOHMPLLEBADJICDEMLJAABBNKODBFPOKLGGG, out commandLine) != ErrorType.none)
                 {
-                    process.Exited += ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN[baseFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD].ProcessExited;
+                    return;
                 }
-                if (GmsManager.BaseStatic.LibFunctions.RunBrateza(mainForm, ref process, baseFile.WorkDirectory, baseFile.PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), baseFile.KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN,
-                        baseFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, compileOnly, true, false, true, true, "", "", ".gdx", true) == ErrorType.none)
+                if (compileOnly)
                 {
-                    baseFile.FLDBPDFOAHBMDGDACHJOCPEPPDFMOCNCHOCA = process;
+                    commandLine += " a=c";
                 }
+                // Each base file has one run page in the bottom bar; the first run adds it.
+                NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI strip = workspace.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP;
+                if (!ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN.ContainsKey(key))
+                {
+                    NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB tab = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB(strip, key, System.IO.Path.GetFileName(key), baseFile);
+                    mainForm.EDNMGFOEGOANECNDJBKKHMFDDJKIFDBNKOOF(strip, tab);
+                    ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN.Add(key, new OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.NCGLMAEEAKHBPFAAEHLPGABEHHJNABCJLJPA(mainForm, key, tab));
+                }
+                strip.ADCDGPBFCGHLANBLEJJAHJNGLHLNJINJMNNL(strip.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.ItemsByKey[key]);
+                Process process = null;
+                ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN[key].StartProcessRun(ref process, commandLine, baseFile.AOHMPLLEBADJICDEMLJAABBNKODBFPOKLGGG);
+                baseFile.FLDBPDFOAHBMDGDACHJOCPEPPDFMOCNCHOCA = process;
             }
             catch (Exception ex)
             {

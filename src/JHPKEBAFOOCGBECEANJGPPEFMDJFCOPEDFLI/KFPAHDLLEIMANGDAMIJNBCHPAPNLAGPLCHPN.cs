@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Eto.Forms;
 
 namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
@@ -31,5 +32,35 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 
 		// Symbol selected in the list.
 		internal string CurrentSymbol;
+
+		// Symbols and reader of the GDX file whose symbols the list shows.
+		internal Dictionary<string, GmsManager.BratezaSymbolVereinfachtStruct> Symbols;
+		internal PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA Reader;
+
+		/// <summary>
+		/// Fills the symbol list with one entry per symbol of the reader, numbered as in the file;
+		/// refresh also redraws the list at once.
+		/// </summary>
+		internal void Load(PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA reader, bool refresh)
+		{
+			List<GmsManager.GdxSetParVarEntryStruct> entries = new List<GmsManager.GdxSetParVarEntryStruct>();
+			foreach (GmsManager.BratezaSymbolVereinfachtStruct symbol in reader.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN.Values)
+			{
+				entries.Add(new GmsManager.GdxSetParVarEntryStruct(symbol.SymbolNr, symbol.SymbolNameNoUpper, symbol.SymbolNameNoUpper, symbol.SymbolTyp, symbol.NrRecs, symbol.SymbolDescription ?? ""));
+			}
+			NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.MGKEMPDOACLLMALLAHLIPOBPNMDGCHGIBCMI = entries.ToArray();
+			NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.PAOGJGGBPNFHIPKJIGOCEHOFEJHDFFINHHDN();
+			if (refresh)
+			{
+				NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.Invalidate();
+			}
+		}
+
+		/// <summary>Releases the symbol list and the layout of the pane.</summary>
+		internal void Dispose()
+		{
+			NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB?.Dispose();
+			MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL?.Dispose();
+		}
 	}
 }

@@ -52,6 +52,89 @@ namespace ZALTARIA
         internal static int ColumnSpacing;
 
         /// <summary>
+        /// Builds the form in hostPanel: the title above a split panel with name, description,
+        /// type, dimension and the buttons on the left, the domain rows on the right. The view
+        /// counts as adding a symbol until Add or Cancel.
+        /// </summary>
+        internal AddSymbolView(PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD parentView, Eto.Forms.Panel hostPanel)
+        {
+            this.parentView = parentView;
+            this.hostPanel = hostPanel;
+            owner = parentView.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
+            var font = new Eto.Drawing.Font(Base.StandardFontName, 8);
+            var top = RowSpacing;
+            titleLabel = CreateLabel(hostPanel, 0, 0, 400, ControlHeight + RowSpacing, "Add Symbol", font);
+            symbolPanel = new OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ(owner);
+            nameTextBox = CreateTextBox(top, 0, 200);
+            descriptionTextBox = CreateTextBox(top += ControlHeight + RowSpacing, 0, 200);
+            top += ControlHeight + RowSpacing;
+            typeDropDown = CreateDropDown(ref top, 0, 200);
+            // The order is the type number the file stores, 0 set to 4 alias.
+            foreach (var type in new[] { "Set", "Parameter", "Variable", "Equation", "Alias" })
+            {
+                typeDropDown.Items.Add(type);
+            }
+
+            typeDropDown.SelectedIndex = 0;
+            dimensionDropDown = CreateDropDown(ref top, 0, 200);
+            for (var d = 0; d <= 20; d++)
+            {
+                dimensionDropDown.Items.Add(d.ToString());
+            }
+
+            dimensionDropDown.SelectedIndex = 0;
+            addButton = CreateButton(symbolPanel, top, 0, 80, ControlHeight, font, "addButton", "Add", AddButtonClick);
+            cancelButton = CreateButton(symbolPanel, top, 80 + ColumnSpacing, 80, ControlHeight, font, "cancelButton", "Cancel", CancelButtonClick);
+            var fieldLayout = new Eto.Forms.TableLayout(2, 5) { Spacing = new Eto.Drawing.Size(ColumnSpacing, RowSpacing) };
+            fieldLayout.Add(CreateLabel(symbolPanel, 0, 0, 80, ControlHeight, "Name", font), 0, 0);
+            fieldLayout.Add(nameTextBox, 1, 0);
+            fieldLayout.Add(CreateLabel(symbolPanel, 0, 0, 80, ControlHeight, "Description", font), 0, 1);
+            fieldLayout.Add(descriptionTextBox, 1, 1);
+            fieldLayout.Add(CreateLabel(symbolPanel, 0, 0, 80, ControlHeight, "Type", font), 0, 2);
+            fieldLayout.Add(typeDropDown, 1, 2);
+            fieldLayout.Add(CreateLabel(symbolPanel, 0, 0, 80, ControlHeight, "Dimension", font), 0, 3);
+            fieldLayout.Add(dimensionDropDown, 1, 3);
+            fieldLayout.Add(new Eto.Forms.StackLayout { Orientation = Eto.Forms.Orientation.Horizontal, Spacing = ColumnSpacing, Items = { addButton, cancelButton } }, 1, 4);
+            CreatePanel(owner, symbolPanel.FFENGFICPBFLKJIFAEKJOINFIFMHMFJLJAPF, 0, 0).Content = fieldLayout;
+            // One domain row per possible dimension below the header row; each offers "*" and
+            // the sets of the open file, in upper case like the name check in AddButtonClick.
+            domainLayout = new Eto.Forms.TableLayout(2, dimensionDropDown.Items.Count) { Spacing = new Eto.Drawing.Size(ColumnSpacing, RowSpacing) };
+            domainLayout.Add(CreateLabel(symbolPanel, 0, 0, 80, ControlHeight, "Domains", font), 0, 0);
+            domainLabels = new OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ[dimensionDropDown.Items.Count - 1];
+            domainDropDowns = new Eto.Forms.DropDown[domainLabels.Length];
+            top = RowSpacing;
+            for (var i = 0; i < domainLabels.Length; i++)
+            {
+                domainLabels[i] = CreateLabel(symbolPanel, 0, top, 80, ControlHeight, "Domain " + (i + 1), font);
+                domainDropDowns[i] = CreateDropDown(ref top, 80 + ColumnSpacing, 200);
+                domainDropDowns[i].Items.Add("*");
+                if (parentView.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE != null)
+                {
+                    foreach (var symbol in parentView.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN.Values)
+                    {
+                        if (symbol.SymbolTyp == SymbolTypen.BRATEZASet || symbol.SymbolTyp == SymbolTypen.BRATEZAAlias)
+                        {
+                            domainDropDowns[i].Items.Add(symbol.SymbolNameNoUpper.ToUpper());
+                        }
+                    }
+                }
+
+                domainDropDowns[i].SelectedIndex = 0;
+            }
+
+            CreatePanel(owner, symbolPanel.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB, 0, 0).Content = domainLayout;
+            DimensionDropDownSelectedIndexChanged(dimensionDropDown, EventArgs.Empty);
+            dimensionDropDown.SelectedIndexChanged += DimensionDropDownSelectedIndexChanged;
+            symbolPanel.SizeChanged += SymbolPanelSizeChanged;
+            layout = new Eto.Forms.TableLayout(1, 2);
+            layout.SetRowScale(1, true);
+            layout.Add(titleLabel, 0, 0);
+            layout.Add(symbolPanel, 0, 1);
+            parentView.EKPFINHNGAOGDIGKHGMLMPFKDDHJNKHDIBON = true;
+            ThreadingExtensions.AddControlSync(hostPanel, layout);
+        }
+
+        /// <summary>
         /// The finalizer passes true, so it also detaches the button and dropdown handlers, not
         /// only unmanaged state.
         /// </summary>

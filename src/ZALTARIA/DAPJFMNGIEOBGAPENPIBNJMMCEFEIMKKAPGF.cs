@@ -7,5 +7,12 @@ namespace ZALTARIA
     /// </summary>
     internal class DAPJFMNGIEOBGAPENPIBNJMMCEFEIMKKAPGF : GmsGdx.GdxFileManager
     {
+        internal DAPJFMNGIEOBGAPENPIBNJMMCEFEIMKKAPGF(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE owner, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ controller)
+            : base(owner, controller)
+        {
+        }
+
+        // The tool panel, which works on the page of the selected file.
+        internal JPFDCFJIKOIKIFNCGGGGEBMIKPIDIBFKENAE Viewer => DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN;
     }
 }

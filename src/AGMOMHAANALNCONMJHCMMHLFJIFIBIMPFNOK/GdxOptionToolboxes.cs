@@ -1,0 +1,104 @@
+namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
+{
+    using System.Runtime.CompilerServices;
+    using Eto.Drawing;
+    using Eto.Forms;
+
+    /// <summary>
+    /// Chart toolbox of the GDX side: the text boxes of the chart's title and axis titles.
+    /// </summary>
+    internal sealed class ChartOptionsToolbox : DLNPCLEAPKPAKKJCOHCKMDFBMBKCLNNIOHEA
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal override void OHJEBKOHHFMEPMJGEPKIPAKAHGLNMCPKDMLH()
+        {
+            TableLayout layout = NewPage("Chart texts", 3);
+            AddRow(layout, 1, "Title", HIPJCKNLGFONDPLNJOEEPFFKDLEOKHOMHAFM);
+            AddRow(layout, 2, "Title of the x axis", NIJCGECFOFOPADAELPCMLINJLBGKLGANHDFD);
+            AddRow(layout, 3, "Title of the y axis", KGHHKFLCNNDONEHPJAMHBNKPLKBHLMDBDKME);
+        }
+    }
+
+    /// <summary>
+    /// Show/hide toolbox of the GDX side: hide the default values, or show only the values
+    /// above, below or between the bounds typed beside the choices.
+    /// </summary>
+    internal sealed class ShowHideOptionsToolbox : DLNPCLEAPKPAKKJCOHCKMDFBMBKCLNNIOHEA
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal override void OHJEBKOHHFMEPMJGEPKIPAKAHGLNMCPKDMLH()
+        {
+            TableLayout layout = NewPage("Show/hide values", 4);
+            LDAIJLOJGMPCDOOOIBMHKIAIKNEGLBMHBLCK.Text = "Hide default values";
+            PNGACAOGIMBEGEGGHANMMCBCLDAFCKJNAOMK.Text = "Show only values above";
+            COFCMNDIGOGOBIDILJNPBOIFMIGOLHBIAJEP.Text = "Show only values below";
+            GINBMAFBJDBMAAKHNDGCAIMKKHMAHHCJLJBM.Text = "Show only values between";
+            layout.Add(LDAIJLOJGMPCDOOOIBMHKIAIKNEGLBMHBLCK, 0, 1);
+            AddRow(layout, 2, PNGACAOGIMBEGEGGHANMMCBCLDAFCKJNAOMK, GEENGJEJNDKEKMLDNAJMEPNKFGDOGMIONKAI);
+            AddRow(layout, 3, COFCMNDIGOGOBIDILJNPBOIFMIGOLHBIAJEP, FHIFDIHMGMDJPMKNPGPCMFKDCACJLBJGGADP);
+            AddRow(layout, 4, GINBMAFBJDBMAAKHNDGCAIMKKHMAHHCJLJBM, GNBPNGFEMFJBDLDKKELKNKHIDDENLCHCKPML);
+            layout.Add(DOIIICJBNCOJEMPLKOAANCBBNFKACEDBMPCF, 2, 4);
+        }
+    }
+
+    /// <summary>
+    /// Formatting toolbox of the GDX side: the fonts the grids show values, column headers and
+    /// row labels with.
+    /// </summary>
+    internal sealed class FormattingOptionsToolbox : DLNPCLEAPKPAKKJCOHCKMDFBMBKCLNNIOHEA
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal override void OHJEBKOHHFMEPMJGEPKIPAKAHGLNMCPKDMLH()
+        {
+            TableLayout layout = NewPage("Fonts of the tables", 3);
+            GmsManager.SteuerungsDateiInformationenStruct settings = FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN();
+            AddRow(layout, 1, "Values", FontLabel(settings.GDXFontInformationenRegular));
+            AddRow(layout, 2, "Column headers", FontLabel(settings.GDXFontInformationenCols));
+            AddRow(layout, 3, "Row labels", FontLabel(settings.GDXFontInformationenRows));
+        }
+
+        private static Label FontLabel(GmsManager.GDXFontInformationenStruct font)
+        {
+            return new Label { Text = font.font + " " + font.TextSize + (font.Bold ? " bold" : "") + (font.Italic ? " italic" : "") + (font.Underline ? " underlined" : "") };
+        }
+    }
+
+    internal abstract partial class DLNPCLEAPKPAKKJCOHCKMDFBMBKCLNNIOHEA
+    {
+        /// <summary>
+        /// Starts a one-panel page as the option pages do: the page layout in the content panel,
+        /// a framed panel in its first column holding a layout of rows below the headline, which
+        /// is returned.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal TableLayout NewPage(string headline, int rows)
+        {
+            Font headlineFont = new Font(GmsManager.Base.StandardFontName, 10f, FontStyle.Bold, FontDecoration.None);
+            KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG = new TableLayout(2, 1);
+            KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG.SetColumnScale(1, true);
+            KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG.BackgroundColor = SystemColors.ControlDarkDark;
+            KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG.Spacing = new Size(5, 0);
+            KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG.Padding = new Padding(5, 0);
+            Panel panel = JMAPELPCJJKGJAAKNJBMOKMGAKFGJBDIOEBK(0);
+            TableLayout layout = new TableLayout(3, rows + 1);
+            layout.Spacing = new Size(2, 2);
+            layout.Padding = new Padding(2, 2);
+            DMCNHMKALOKHIENMHFJAHKPJDDEOJEDMJGAP(layout, 0, 0, JOEBPAFIJONHECIGLFJMGKGGLMMBPOKKDFJF * 2, headline, headlineFont);
+            GmsManager.ThreadingExtensions.AddControlSync(panel, layout);
+            GmsManager.ThreadingExtensions.AddControlSync(EPLPOOOIEMIICDMHKGEMOEMDHHPAFDHEKAPA, KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG);
+            return layout;
+        }
+
+        // A row of a page: the caption and the control beside it.
+        internal void AddRow(TableLayout layout, int row, string caption, Control control)
+        {
+            AddRow(layout, row, new Label { Text = caption }, control);
+        }
+
+        internal void AddRow(TableLayout layout, int row, Control caption, Control control)
+        {
+            layout.Add(caption, 0, row);
+            layout.Add(control, 1, row);
+        }
+    }
+}

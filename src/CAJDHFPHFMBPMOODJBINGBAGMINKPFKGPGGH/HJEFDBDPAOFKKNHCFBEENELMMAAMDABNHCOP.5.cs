@@ -1,0 +1,109 @@
+namespace CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH
+{
+    using System.ComponentModel;
+    using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+
+    internal partial class HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP
+    {
+        /// <summary>
+        /// Work of the whole-view worker: the records of the symbol are read by the reader of the
+        /// file (once), the record index with the row and column groups is prepared, then the
+        /// shown range is calculated.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal void PrepareView(object sender, DoWorkEventArgs e)
+        {
+            if (DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI == null)
+            {
+                PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJAReader reader = OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE;
+                if (reader.ReadSymbol(IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK.SymbolNameNoUpper, JIOAADJAPNLMPIFICLNDGCBOGHOCCEOMMEMP) != GmsManager.ErrorType.none || JIOAADJAPNLMPIFICLNDGCBOGHOCCEOMMEMP.CancellationPending)
+                {
+                    e.Cancel = true;
+                    return;
+                }
+                DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI = reader.DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI;
+                PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO = reader.PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO;
+                LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG = reader.LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG;
+                FGBLNNIANNAGGCFLEJCIEGFHMBBEMDGGHHHL = reader.FGBLNNIANNAGGCFLEJCIEGFHMBBEMDGGHHHL;
+                AJNBMBBEDKFOBKHMPKCFNPJDJOECIPPNPGAG = reader.FGBLNNIANNAGGCFLEJCIEGFHMBBEMDGGHHHL;
+                // One value row per level/marginal/lower/upper/scale (one for parameters), each
+                // holding a value per record.
+                JKOJHDEHNLLDAELNENCEJAEAJHEBDJGGOCLC = PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO.Length;
+                FFPPCFGBLAKIJJCHBBENBCFDNMOLJOJIHODK = PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO[0].Length;
+                HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA = IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK.Domains.Length;
+                FGJENCNPBAAHJNGJNIJMKCHEGHKCAMOHGLEJ = new bool[HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA];
+                // The domains on rows and columns as the view and its domain lists hold them.
+                AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ = OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ;
+                CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM = OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM ?? new int[0];
+            }
+            BELLEMEX.GmsManagerPrepare prepare = new BELLEMEX.GmsManagerPrepare();
+            if (prepare.Prepare(OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, this) != GmsManager.ErrorType.none)
+            {
+                e.Cancel = true;
+                return;
+            }
+            // The record index ordered by columns with the column starts (positions in it), the
+            // row starts (record numbers) and the index in row order.
+            PKGBFKMBNAMONDBLJCPDPLLMGMNDJLPGPJHG = prepare.RecordIndex;
+            HHLIAODBKGLACMIJDABHCHFGDMKMOLPEOPJF = prepare.ColumnGroupStarts;
+            BMJLLGEAACIPBLCCGDBHMHFHMJMNGNNCJFCA = KFGCOPIAIKDGNIKCMJILBANPJOGJNACAOELA = prepare.RowGroupStarts;
+            AGFJJDJNMNBOOJOPOOCLLCJFHLJOPLNIDKHA = prepare.RecordIndexCopy;
+            PCKKIGECLBLJKMDOJMFDJGLPKFNONCAOMMOH = prepare.AuxiliaryIndex;
+            if (prepare.ColumnOrder != null)
+            {
+                FOAGJIJHAJCHKJCNFPPBADOLNICDIIELPJGA = prepare.ColumnOrder;
+                BMOBDBEHGHNPGNKFHKINDFIIAHLEBDFLCMMN = prepare.ColumnPositions;
+            }
+            // Without column groups every record is its own column.
+            KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO = HHLIAODBKGLACMIJDABHCHFGDMKMOLPEOPJF == null ? PKGBFKMBNAMONDBLJCPDPLLMGMNDJLPGPJHG.Length : HHLIAODBKGLACMIJDABHCHFGDMKMOLPEOPJF.Length;
+            JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA = BMJLLGEAACIPBLCCGDBHMHFHMJMNGNNCJFCA.Length;
+            if (CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC == null || CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC.Length != KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO)
+                CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC = new int[KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO];
+            PrepareRows(sender, e);
+        }
+
+        /// <summary>
+        /// Work of the row worker (and the end of the whole-view work): the values of the columns
+        /// from the first shown one over the shown rows, their widths, and the keys of the shown
+        /// columns and rows.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal void PrepareRows(object sender, DoWorkEventArgs e)
+        {
+            if (PKGBFKMBNAMONDBLJCPDPLLMGMNDJLPGPJHG == null)
+                return;
+            GmsManager.bratezaLMUpLoStruct upLo = OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC;
+            // The rows the grid shows; before the grid has told its height all rows are taken.
+            int rows = ONBOEJECCDHKBAFNJDKPMEFBKCCJNMAFIBDP > 0 ? ONBOEJECCDHKBAFNJDKPMEFBKCCJNMAFIBDP : JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA;
+            using (var values = new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO())
+            {
+                values.OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(this, EENCFBGGJCMKPBAADGKKODNPBPDPGKAKIPAL, OAKIHONIIPCPGPCHILCFLIOADOEMCFLNNNPD, upLo, KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO - EENCFBGGJCMKPBAADGKKODNPBPDPGKAKIPAL, rows, true, HKFJLNCLOOGIOAPBMADBEEACFMHHFIAODGON);
+                double[][] columns = null;
+                int[][] keys = null;
+                int count = 0;
+                values.LIEEAFOBAOPLJDEGCEIHELDIKNBGJAOEFGPG(ref columns, ref keys, ref CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC, ref count);
+                JOCNLJMKKBELODCNHDKGBHJBFJGOJKJDLAIL = count;
+                OGCJCFBCKDJGEFEGBFGHDPPOAJGEECAGECDM = values.IBDADGJLMLEAAJMIDOKEOLBEFGAEHPDEIEHN(GmsManager.ColumnRowsBoth.Col, EENCFBGGJCMKPBAADGKKODNPBPDPGKAKIPAL, columns.Length, KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO, CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM, HHLIAODBKGLACMIJDABHCHFGDMKMOLPEOPJF, upLo);
+                GDNALKPIMGIKECBGLKIHEOKECEHGAPMACAAJ = values.IBDADGJLMLEAAJMIDOKEOLBEFGAEHPDEIEHN(GmsManager.ColumnRowsBoth.Row, OAKIHONIIPCPGPCHILCFLIOADOEMCFLNNNPD, rows, JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA, AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ, BMJLLGEAACIPBLCCGDBHMHFHMJMNGNNCJFCA, upLo);
+                EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE = columns;
+            }
+        }
+
+        /// <summary>
+        /// End of either worker: unless cancelled, the view and its values grid take over the
+        /// prepared data on the UI thread; a failure goes to the error log.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal void ShowPrepared(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bds(e.Error, "Error preparing " + IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK.SymbolNameNoUpper, OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, GmsManager.Severity.Normal);
+            else if (!e.Cancelled && !LABNJJILCIPFGEJOPPINHNMDCJNLGCDFOFLA)
+                GmsManager.ThreadingExtensions.SyncWithUI(OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, () =>
+                {
+                    OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.UpdateView(false, true);
+                    OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.PAOGJGGBPNFHIPKJIGOCEHOFEJHDFFINHHDN();
+                });
+        }
+    }
+}

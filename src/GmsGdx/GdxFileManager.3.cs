@@ -1,0 +1,48 @@
+using System.Collections.Generic;
+using Eto.Forms;
+using GmsManager;
+
+namespace GmsGdx
+{
+    internal partial class GdxFileManager
+    {
+        /// <summary>
+        /// The GDX side of owner's workspace, kept by the file controller: the pages, readers and
+        /// symbols of the open GDX files (by path), the tab strip of the files, the symbol pane,
+        /// the tool panel and the layouts the grids of the selected page are placed in.
+        /// </summary>
+        internal GdxFileManager(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE owner, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ controller)
+        {
+            this.Owner = owner;
+            this.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH = controller;
+            this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE = new Dictionary<string, ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD>();
+            this.KGMNNAJPOCGLIBHGNILILGDHLPLJIOEBNGFH = new Dictionary<string, PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA>();
+            this.ALBLAJJDOMLPBCHOANKAOJOIKNHPBOIAMLEE = new Dictionary<string, Dictionary<string, BratezaSymbolVereinfachtStruct>>();
+            // The working copies go to the folder a loaded project sets as well.
+            this.HMDLIAMAOAAKGFFHGGFDHEOJDLOHDLNHNLPP = "GDX_Save";
+            // The files are tabs of a multi-select strip; its selection handler is
+            // HLKAILPPEFGOPAIBBHFLAEPAKHPBPMCFKPGA.
+            this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI(owner, TabControlTyp.Multiselect);
+            this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.SelectionChanged += this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.OnSelectionChanged;
+            // The symbol pane: its tab list in row 0, the symbol list of the GDX side in row 1.
+            JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.KFPAHDLLEIMANGDAMIJNBCHPAPNLAGPLCHPN pane = new JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.KFPAHDLLEIMANGDAMIJNBCHPAPNLAGPLCHPN();
+            pane.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB = new EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.INGJPOLCJJGAEBIFBGGHDACDHBAJBHBGBACK { DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = owner, KMOJADEFEJJCCBJBFJLPEKFMIBKNFOLEGAEF = true };
+            // The list starts empty, with the cells of its five columns.
+            pane.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.PAOGJGGBPNFHIPKJIGOCEHOFEJHDFFINHHDN();
+            pane.DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI(owner, TabControlTyp.OhneKreuz);
+            pane.PMDJMJHONCOOLKDKMKDMONBIKDLCLLIGGECN = pane.DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN.FEFAKFFAPMEGGBCIKJBNMNIMKBLNACPFOMPK;
+            pane.MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL = new TableLayout(1, 2);
+            pane.MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL.SetRowScale(1, true);
+            pane.MMGOGIIGJAPAKDOBFBHCIFNFBEFKEKJOFJDO = true;
+            this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP = pane;
+            // The grid of the selected page with its scroll bar, and its header grid with its own.
+            this.GridLayout = new TableLayout(2, 1);
+            this.GridLayout.SetColumnScale(0, true);
+            this.GridLayout.SetRowScale(0, true);
+            this.HeaderLayout = new TableLayout(2, 1);
+            this.HeaderLayout.SetColumnScale(0, true);
+            this.HeaderLayout.SizeChanged += this.HeaderLayout_SizeChanged;
+            this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN = new ZALTARIA.JPFDCFJIKOIKIFNCGGGGEBMIKPIDIBFKENAE(this);
+        }
+    }
+}

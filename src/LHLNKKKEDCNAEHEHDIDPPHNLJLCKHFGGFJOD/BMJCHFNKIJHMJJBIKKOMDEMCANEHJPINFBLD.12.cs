@@ -1,0 +1,58 @@
+using System.Collections.Generic;
+using Eto.Forms;
+using GmsManager;
+
+namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
+{
+    internal partial class BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD
+    {
+        /// <summary>
+        /// The tree of the workspace of mainForm, of the given kind: empty rows and lists, the
+        /// header above it and the scroll bars beside and below it in mainLayout, and the timers
+        /// its handlers switch on. A drop on the tree opens the files as a drop on the main form
+        /// does.
+        /// </summary>
+        internal BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE workspace, TreeViewTyp type)
+        {
+            DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = mainForm;
+            LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL = workspace;
+            GGPAHNBEBINEMFGIIHOLFNHCGDHHBMGGFGHL = type;
+            HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB = new List<MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD>();
+            IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF = new Dictionary<string, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD>(Base.stringComparer);
+            secondaryNodesByName = new Dictionary<string, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD>(Base.stringComparer);
+            POCPEFJJLAAJAOIHPPNFIGAMOMKPKAKJKBMN = new List<string>();
+            MGMBAOMBAJDKFFOGMDOGMLAIEEACHGLNNOAP = new List<string>();
+            GFJBJLPCONKBEMIFHFNAAKDCJPMOKLAGACIB = new List<string>();
+            NHGPMCFKFIBOOKDFKILHPADOFLPNCKENPDLN = new List<string>();
+            hoverIndex = -1;
+            lastClickedIndex = -1;
+            dragImage = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.COFMFMMPMIIFKNEFLEBEJKELEOPAFKDLFJPC();
+            KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PCHDEMNCCHFHCFANGFGNACCIENCKIPBNOEEF(this) { ScrollOrientation = Orientation.Horizontal };
+            KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Scroll += PPKIHGEBCFMHIAGICGPBLCIOGKAIPBPFMIMM;
+            ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GOCEIEOHCJHMOHGEHDPNLGPEKGINPEOLBHIJ(this);
+            ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Scroll += JFGCJBEAMABADILDEMNHCMDEKLAAGKKAJDGN;
+            FMFEHDPKKLOMHGJJIHNGBCPEEMFLBBPGOPDF = new UITimer();
+            FMFEHDPKKLOMHGJJIHNGBCPEEMFLBBPGOPDF.Elapsed += DAOPBGJKLAJGGNMKFIJOFAJADGKFAMMBCOOG;
+            KHMOFFOCFGMPBMJKIIFPKDGPJEIAJIKLLDDO = new UITimer();
+            KHMOFFOCFGMPBMJKIIFPKDGPJEIAJIKLLDDO.Elapsed += BGFPIMIHFEPACJDMLOODLKMOMIKPJLCMMANB;
+            hoverTimer = new UITimer();
+            hoverTimer.Elapsed += MKIGEKACHMHLKBAHIGLAGLJCGPEPFCEKKFGM;
+            dragTimer = new UITimer();
+            dragTimer.Elapsed += BIHIPMLJAONKAJPOCLNPIOOAPMNDNCPIEOPL;
+            MouseDoubleClick += IFPDGGNNILCLIDLMPBIMHOHIAKFEBPOMBKIG;
+            AllowDrop = true;
+            DragEnter += mainForm.KDBIJKMNOADBFFEKOJLNJLEHHHJOPNHLFLLL;
+            DragDrop += mainForm.BHJELLELEKLKPCBBABGDCMIKMJGADGIEAIIH;
+            // The header strip on top; the tree fills the cell beside the vertical bar, above
+            // the horizontal one.
+            header = new CIFGIBFEEIOBAADAEPAKPCINHLPBEJALPLBC.PLHNKEMBEFFLANLKODHGMNOFKNCEJAKECABM();
+            mainLayout = new TableLayout(2, 3);
+            mainLayout.SetColumnScale(0, true);
+            mainLayout.SetRowScale(1, true);
+            mainLayout.Add(header, 0, 0);
+            mainLayout.Add(this, 0, 1);
+            mainLayout.Add(ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA, 1, 1);
+            mainLayout.Add(KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE, 0, 2);
+        }
+    }
+}

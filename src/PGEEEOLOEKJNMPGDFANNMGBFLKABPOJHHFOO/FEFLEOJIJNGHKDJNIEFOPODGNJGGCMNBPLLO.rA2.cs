@@ -1,0 +1,38 @@
+using System.Linq;
+using Eto.Forms;
+
+namespace PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO
+{
+    internal partial class FEFLEOJIJNGHKDJNIEFOPODGNJGGCMNBPLLO
+    {
+        /// <summary>
+        /// The UEL editor of view, shown in host in place of the grids: the element names of the
+        /// file, one per row, with its scroll bar, and Save and Close below. The view counts as
+        /// being edited until Close.
+        /// </summary>
+        internal FEFLEOJIJNGHKDJNIEFOPODGNJGGCMNBPLLO(ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD view, Panel host)
+        {
+            OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK = view;
+            IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP = view.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP as ZALTARIA.DAPJFMNGIEOBGAPENPIBNJMMCEFEIMKKAPGF;
+            containerPanel = host;
+            // The names of the view without the value name that stands first; Save puts it back.
+            DOAGEGBDPBNGOCJLOMNEFHEHEAKFOLHPNKNG = view.MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ == null
+                ? new System.Collections.Generic.List<string>()
+                : view.MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ.Skip(1).ToList();
+            FCDJLLICGOHACMKEFPMKFFEGIEFHJDKPNBFE = LDLOFLKDKNIHMIOJECKPAFAGKFAFMDBAJJJG.Kein;
+            saveButton = new Button { Text = "Save" };
+            saveButton.Click += OnSaveClick;
+            closeButton = new Button { Text = "Close" };
+            closeButton.Click += OnCloseClick;
+            IFBBAMAGEMENIOGKOCPMFJDPAILLJJJBJBPL = new TableLayout(2, 2);
+            IFBBAMAGEMENIOGKOCPMFJDPAILLJJJBJBPL.SetColumnScale(0, true);
+            IFBBAMAGEMENIOGKOCPMFJDPAILLJJJBJBPL.SetRowScale(0, true);
+            IFBBAMAGEMENIOGKOCPMFJDPAILLJJJBJBPL.Add(this, 0, 0);
+            IFBBAMAGEMENIOGKOCPMFJDPAILLJJJBJBPL.Add(ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA, 1, 0);
+            IFBBAMAGEMENIOGKOCPMFJDPAILLJJJBJBPL.Add(new StackLayout { Orientation = Orientation.Horizontal, Items = { saveButton, closeButton } }, 0, 1);
+            DBABKCKIFHJKHALLHELFKDDKKELGNKFFHENP(host);
+            view.NBMNCEFBOODNLDIIIAEAAMPAEHGCDHGLEFJM = true;
+            host.Content = IFBBAMAGEMENIOGKOCPMFJDPAILLJJJBJBPL;
+        }
+    }
+}

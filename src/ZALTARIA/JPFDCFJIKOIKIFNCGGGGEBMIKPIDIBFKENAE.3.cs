@@ -1,0 +1,88 @@
+namespace ZALTARIA
+{
+    using Eto.Forms;
+    using FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE;
+    using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+    using NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG;
+
+    internal partial class JPFDCFJIKOIKIFNCGGGGEBMIKPIDIBFKENAE
+    {
+        // The GDX side the panel belongs to.
+        internal GmsGdx.GdxFileManager IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP;
+
+        /// <summary>
+        /// The search box of the GDX search bar of the main form.
+        /// </summary>
+        internal ComboBox SearchBox => IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.Owner.MGMEDDEGDIGIPGGKIFAJIGGDCDILMACJPFOF.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN;
+
+        /// <summary>
+        /// The tool panel of the GDX side owner: its tab strip with the search results tab and the
+        /// option toolboxes (each built at once), the splitters the tables and the chart are shown
+        /// in, and the layouts of the column scroll bar and the row header. The tabs the settings
+        /// show are put on the strip.
+        /// </summary>
+        internal JPFDCFJIKOIKIFNCGGGGEBMIKPIDIBFKENAE(GmsGdx.GdxFileManager owner)
+        {
+            IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP = owner;
+            KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form = owner.Owner;
+            IGEKBKNBANNEKDAGEBDCJLDPLDBKFNBEBHAM = new FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI(form, GmsManager.TabControlTyp.OhneKreuz);
+            BANLDAFODGMGHGBKBCEKCDKFDOHECFFFJLJE = new FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB(IGEKBKNBANNEKDAGEBDCJLDPLDBKFNBEBHAM, "Search Results", "Search Results", null);
+            OAMOLJLJPEMAODJGMELNLDFLLILMHBJLOMBH = new GmsManager.Search.SearchResultsPanel(owner.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH, BANLDAFODGMGHGBKBCEKCDKFDOHECFFFJLJE, BANLDAFODGMGHGBKBCEKCDKFDOHECFFFJLJE.EILLHFIFNEEENJCBLHNCLDNLAIIAGAPJOFHE);
+            HDEPKGDIMIBFLGFBPOJECLPLLLHMGLLPJJNO = AddToolbox(new CIDBGMLJENNPLILIPHMEANEBNHPLHIJLPOJO(), "Statistics");
+            HDEPKGDIMIBFLGFBPOJECLPLLLHMGLLPJJNO.HDEPKGDIMIBFLGFBPOJECLPLLLHMGLLPJJNO = HDEPKGDIMIBFLGFBPOJECLPLLLHMGLLPJJNO;
+            GBLFAAAILODDGPKONOHDOGIICKLMGAKMGHME = AddToolbox(new ChartOptionsToolbox(), "Charts");
+            CHKMGHAPNLPLJDBIBCPFDMBFMDHMLPAJMNOK = AddToolbox(new GmsManagerPrepare.CopyOptionsToolbox(), "Copy/Paste");
+            FLHBIFDPNAOOEAFJPJAFJIMDIPNKGNACBNLE = AddToolbox(new FormattingOptionsToolbox(), "Formatting");
+            KDJGEFIPCIIILNMAAFFEEMCCGLBGJDAEKIFH = AddToolbox(new ShowHideOptionsToolbox(), "Show/Hide");
+            IMEBKOADNMPMCMCAMMONOADOIPKLCFHAJLLC = AddToolbox(new JHKBBGLAIMGGKOJDGJDAKCPMEOEKJEFNDBAK(), "Sorting");
+            // The outer splitter parts the tables (or the chart) above from the Sum/Min/Max grid
+            // below; the chart splitter shows the chart or the table splitter, which holds the
+            // grids and the header.
+            PCKFPBGMECDKJDJGBMHCJJHPPCEKKLBNBBJJ = new OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ(form) { ID = "splitChartVsTable" };
+            DMBLKIGBBOCAOCOOOKCJGNPJMLIAFCBOJFFC = new OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ(form) { ID = "splitHeaderVsGrid" };
+            JBFNACCJGLFPCDAFIFGGONOHHEPBIDOIAKGC = new OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ(form) { ID = "splitTableVsMinMax" };
+            JBFNACCJGLFPCDAFIFGGONOHHEPBIDOIAKGC.AFMPJGBMCOEDDFLBKFOBBAHPBBCDLKNDGDAH(Orientation.Horizontal);
+            JBFNACCJGLFPCDAFIFGGONOHHEPBIDOIAKGC.FFENGFICPBFLKJIFAEKJOINFIFMHMFJLJAPF.Content = PCKFPBGMECDKJDJGBMHCJJHPPCEKKLBNBBJJ;
+            PCKFPBGMECDKJDJGBMHCJJHPPCEKKLBNBBJJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Content = DMBLKIGBBOCAOCOOOKCJGNPJMLIAFCBOJFFC;
+            HPGFOPCNMNCBNEFOHFKLHOLHOHCHPGDFKIKH = new TableLayout(1, 1);
+            ColumnHeaderLayout = new TableLayout(1, 2);
+            RowHeaderLayout = new TableLayout(1, 1);
+            GmsManager.SteuerungsDateiInformationenStruct settings = GmsManager.BaseUni.SteuerungsDateiInformationen;
+            ShowTab(BANLDAFODGMGHGBKBCEKCDKFDOHECFFFJLJE, settings.ShowSearchGDXTrue);
+            ShowTab(FLHBIFDPNAOOEAFJPJAFJIMDIPNKGNACBNLE, settings.ShowFormattingGDXTrue);
+            ShowTab(HDEPKGDIMIBFLGFBPOJECLPLLLHMGLLPJJNO, settings.ShowStatisticsGDXTrue);
+            ShowTab(IMEBKOADNMPMCMCAMMONOADOIPKLCFHAJLLC, settings.ShowSortGDXTrue);
+            ShowTab(KDJGEFIPCIIILNMAAFFEEMCCGLBGJDAEKIFH, settings.ShowShowHideGDXTrue);
+            ShowTab(CHKMGHAPNLPLJDBIBCPFDMBFMDHMLPAJMNOK, settings.ShowCopyPasteGDXTrue);
+            ShowTab(GBLFAAAILODDGPKONOHDOGIICKLMGAKMGHME, settings.ShowChartsGDXTrue);
+        }
+
+        /// <summary>
+        /// A toolbox as a tab of the strip, captioned text: it knows the main form, this panel and
+        /// the strip; its page is its content panel, which it is built into.
+        /// </summary>
+        private T AddToolbox<T>(T toolbox, string text) where T : DLNPCLEAPKPAKKJCOHCKMDFBMBKCLNNIOHEA
+        {
+            toolbox.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.Owner;
+            toolbox.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN = this;
+            toolbox.IGEKBKNBANNEKDAGEBDCJLDPLDBKFNBEBHAM = IGEKBKNBANNEKDAGEBDCJLDPLDBKFNBEBHAM;
+            toolbox.OFFBOLEEKGLEMMDMEMJFMNNFHNIIKINPHOKB = IGEKBKNBANNEKDAGEBDCJLDPLDBKFNBEBHAM;
+            toolbox.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD = text;
+            toolbox.JAFFBDHLCONNIIPKJGCDFDOBBFLJIHMCFOJG = text;
+            toolbox.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN = text;
+            toolbox.EPLPOOOIEMIICDMHKGEMOEMDHHPAFDHEKAPA = new Panel();
+            toolbox.EILLHFIFNEEENJCBLHNCLDNLAIIAGAPJOFHE = toolbox.EPLPOOOIEMIICDMHKGEMOEMDHHPAFDHEKAPA;
+            toolbox.OHJEBKOHHFMEPMJGEPKIPAKAHGLNMCPKDMLH();
+            return toolbox;
+        }
+
+        // Puts the tab on the strip when its setting shows it.
+        private void ShowTab(FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB tab, bool shown)
+        {
+            if (shown)
+            {
+                IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.Owner.AddTab(IGEKBKNBANNEKDAGEBDCJLDPLDBKFNBEBHAM, tab);
+            }
+        }
+    }
+}
