@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Eto.Forms;
 using GmsManager;
 
@@ -29,6 +30,21 @@ namespace GmsGdx
             pane.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB = new EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.INGJPOLCJJGAEBIFBGGHDACDHBAJBHBGBACK { DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = owner, KMOJADEFEJJCCBJBFJLPEKFMIBKNFOLEGAEF = true };
             // The list starts empty, with the cells of its five columns.
             pane.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.PAOGJGGBPNFHIPKJIGOCEHOFEJHDFFINHHDN();
+            // A symbol picked in the list is shown in the page of the selected file, with all its
+            // domains on the rows; not while the pane restores a file's stored selection.
+            pane.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.JBGCLEJNKDMPNGPGBHMEACHGFDKCIPCFBFLA += (sender, e) =>
+            {
+                var tab = this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO();
+                if (!pane.MMGOGIIGJAPAKDOBFBHCIFNFBEFKEKJOFJDO || tab == null || !this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.ContainsKey(tab.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD))
+                {
+                    return;
+                }
+                ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD page = this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[tab.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD];
+                BratezaSymbolVereinfachtStruct symbol = page.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN[((GdxSetParVarEntryStruct)sender).SymbolName];
+                pane.CurrentSymbol = symbol.SymbolNameNoUpper;
+                page.AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ = Enumerable.Range(0, symbol.Domains.Length).ToArray();
+                page.ShowSymbol(symbol);
+            };
             pane.DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI(owner, TabControlTyp.OhneKreuz);
             pane.PMDJMJHONCOOLKDKMKDMONBIKDLCLLIGGECN = pane.DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN.FEFAKFFAPMEGGBCIKJBNMNIMKBLNACPFOMPK;
             pane.MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL = new TableLayout(1, 2);

@@ -33,6 +33,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                     GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, fehlerText, Severity.Normal, true);
                     return;
                 }
+                anbfMitBilderUndSchriften.ProgrammIconsInitialisieren();
                 anbfMitBilderUndSchriften.SymbolLeistenImagesInitialisieren();
                 anbfMitBilderUndSchriften.GdxViewerImagesInitialisieren();
                 anbfMitBilderUndSchriften.TooltipImagesInitialisieren();

@@ -317,18 +317,10 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         {
             try
             {
-                // File-system events arrive off the UI thread, so the flag updates are pushed
-                // through SyncWithUI. The null check runs inside the delegate because the object
-                // may be gone by the time it executes.
-                this.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.SyncWithUI(delegate ()
-                {
-                    if (this.LMJCPOKPPIEGOLFEKCFKLCHNAMCMJACHHGIK != null)
-                    {
-                        this.LMJCPOKPPIEGOLFEKCFKLCHNAMCMJACHHGIK.ALBCMPODONKHJBFIBONFLPMBGMJGEPJKABBP = true;
-                        this.LMJCPOKPPIEGOLFEKCFKLCHNAMCMJACHHGIK.GNEBJOEJMNLKKGOAFIKHBIHIHGBFPDHAMOFP = true;
-                        this.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.FNBIBOJGPIMICKGJNMHOFAEOBNFPGJKMGFBN.Enabled = true;
-                    }
-                });
+                // File-system events arrive off the UI thread: the watch timer, which asks the
+                // user, is (re)started on the UI thread, once per burst of events.
+                bp change = new bp { e = e, qi = this };
+                this.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.SyncWithUI(change.qj);
             }
             catch (Exception ex)
             {

@@ -38,6 +38,15 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                     TrimEndLines(ref zeilen);
             }
             HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC = zeilen;
+            // The document, its key processor and both views, made before the file was known,
+            // are known by its path.
+            Name = LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC = NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC = DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC = BGOOOGMIHKALJLBDINMAOLJCMILPGGKLLNFG.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC = Path.GetFullPath(datei);
+            // The edit history of the file, kept under its path.
+            LMJCPOKPPIEGOLFEKCFKLCHNAMCMJACHHGIK = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.BPHCDOOBMGNCIHCCKJHIPILNMNKEJLIGPFHF<System.Collections.Generic.List<HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD>>(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC);
+            // The file on disk is watched from the next tick of the watch timer on, so a change by
+            // another program offers a reload.
+            MJJGFAJKLHMNEBFINLFBOHBMCPCEIIFDINAN.Enabled = true;
+            PIOJNILNLOMKPKAEMPPJGBPNHPLMIPFCEALM = true;
             // Typed changes are reported to the document under its file path.
             DPNLNLAKEGPJAPFOHFEGPIODLCCPOGCHIDFL.DokumentSchluessel = Path.GetFullPath(datei);
 

@@ -24,6 +24,9 @@ namespace KeyBindingSettings
         {
             this.owner = owner;
             DBKEAEKNGPPNIHINIBONCEGMJAIIKJFILGCI = new string[] { "Key combination", "Command" };
+            // left edges and widths of the two columns on screen, and their source widths
+            OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM = new int[2];
+            BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE = new int[2];
             CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC = new int[] { 0, 0 };
         }
 

@@ -88,6 +88,10 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
             KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD = file;
             KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN = System.IO.Path.GetFileNameWithoutExtension(file);
             restartMainFile = file;
+            // The instant compile compiles the copy of the file under compareString (motherUnit)
+            // and names its outputs apart from those of a run of the file.
+            gdxDiffOutputFileName = motherUnit;
+            pfadCompileGdxRefBefehlName = "_" + KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN;
             JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM = motherUnit;
             CIJPFGNCFEKCGGKIKIJFCMPOOCJKHEHOJHEN = compareString;
             MGFFPNKJOKMPGBKKIONCKHBGFFHDEFOAOODB = motherText;

@@ -9,9 +9,10 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM {
 			LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL = workspace;
 			GLBMAKEJCCCKEFJFENCMLEAPHMIBPJJBMIKH = GmsManager.GridTyp.ErrorGrid;
 			DBKEAEKNGPPNIHINIBONCEGMJAIIKJFILGCI = new string[6] { "Nr", "File", "Line", "Column", "Error", "Description" };
-			// Left edges and widths of the six columns on screen.
+			// Left edges and widths of the six columns on screen, and their source widths.
 			OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM = new int[6];
 			BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE = new int[6];
+			CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC = new int[6];
 			sortOrder = new int[0];
 			ACLJDFIDJMOONICIKGAGOHECNNMHMBMKCMJN = new int[0];
 			jumpTimer = new Eto.Forms.UITimer();

@@ -13,9 +13,10 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 			tabSearchResults = workspace.BANLDAFODGMGHGBKBCEKCDKFDOHECFFFJLJE;
 			GLBMAKEJCCCKEFJFENCMLEAPHMIBPJJBMIKH = GmsManager.GridTyp.ErrorGrid;
 			DBKEAEKNGPPNIHINIBONCEGMJAIIKJFILGCI = new string[COLUMNCOUNT] { "Nr", "File", "Line", "Position", "Information", "Text" };
-			// Left edges and widths of the six columns on screen.
+			// Left edges and widths of the six columns on screen, and their source widths.
 			OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM = new int[COLUMNCOUNT];
 			BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE = new int[COLUMNCOUNT];
+			CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC = new int[COLUMNCOUNT];
 			sortOrder = new int[0];
 			ACLJDFIDJMOONICIKGAGOHECNNMHMBMKCMJN = new int[0];
 			searchTimer = new Eto.Forms.UITimer();

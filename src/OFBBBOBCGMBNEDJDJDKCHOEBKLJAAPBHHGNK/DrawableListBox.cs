@@ -542,7 +542,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
                 // A part that is not a number leaves TryParse's result at 0, so line or column
                 // becomes 0 rather than staying -1.
                 int.TryParse(part.Substring(num4 + 1, num5 - num4 - 1), out line);
-                int.TryParse(part.Substring(num5 + 1, part.Length - num5 - 1), out column);
+                int.TryParse(part.Substring(num5 + 1, part.Length - num5 - 2), out column);
                 // The displayed text drops the bracketed location, so the row shows only the
                 // message.
                 text = text.Substring(0, num);

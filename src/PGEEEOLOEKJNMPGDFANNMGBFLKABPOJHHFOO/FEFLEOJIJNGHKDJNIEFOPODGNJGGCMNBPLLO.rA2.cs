@@ -19,6 +19,8 @@ namespace PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO
             DOAGEGBDPBNGOCJLOMNEFHEHEAKFOLHPNKNG = view.MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ == null
                 ? new System.Collections.Generic.List<string>()
                 : view.MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ.Skip(1).ToList();
+            // Each name keeps its position in the file, so sorting can go back to the file's order.
+            InitializeRowOrder();
             FCDJLLICGOHACMKEFPMKFFEGIEFHJDKPNBFE = LDLOFLKDKNIHMIOJECKPAFAGKFAFMDBAJJJG.Kein;
             saveButton = new Button { Text = "Save" };
             saveButton.Click += OnSaveClick;

@@ -194,6 +194,9 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
             // type was given.
             if (!closeCancelled && closeType != default(GmsManager.CloseProjectType)) {
                 if (System.IO.Directory.Exists(CHIIPFBDIOPMBKNKEKJDJPNMPGNKHBDJJHAJ)) {
+                    // The folder is the current directory since the project was loaded; its
+                    // parent takes that place before it goes.
+                    System.IO.Directory.SetCurrentDirectory(MCENEEPEAMDGJEAEKDLAKMJCMIKDDOOMMDBN);
                     FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.DeleteDirectory(MCENEEPEAMDGJEAEKDLAKMJCMIKDDOOMMDBN, CHIIPFBDIOPMBKNKEKJDJPNMPGNKHBDJJHAJ);
                 }
                 // Cleared even when the directory no longer exists, so later code does not keep

@@ -15,12 +15,13 @@ namespace ZALTARIA
         internal Eto.Forms.Panel RowHeader = new Eto.Forms.Panel();
 
         /// <summary>
-        /// Shows symbol of this file: it becomes the symbol shown, its data source is made, and
+        /// Shows symbol of this file: it becomes the symbol shown with an element list per domain, its data source is made, and
         /// the whole view is prepared for it.
         /// </summary>
         internal void ShowSymbol(GmsManager.BratezaSymbolVereinfachtStruct symbol)
         {
             HHMNMPEJOGLKIPPACBBOKHMCLCKHCMDBGKOO = symbol;
+            ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.HNFBGDHDECFKAOKHMKHHBLMNDIGNILMJGHNF(symbol);
             ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD = new CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP(this, symbol);
             ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FBHFFKFBBNMHOEILPHPPELEJNLLMLBNLDPLJ(this, System.EventArgs.Empty);
         }

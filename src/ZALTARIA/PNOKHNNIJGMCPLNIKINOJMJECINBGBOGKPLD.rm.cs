@@ -11,7 +11,8 @@ namespace ZALTARIA {
         /// <summary>
         /// A view of one GDX file of the GDX side: the file, its working copy in the GDX side's
         /// working folder, and the two timers of the file watch (the reload wait after a change on
-        /// disk, and the restart of the watcher), set up as in the editor's file watch, and the host
+        /// disk, and the restart of the watcher), set up as in the editor's file watch, the chart, the values grid
+        /// with its Sum/Min/Max grid and their column scroll bar, and the host
         /// of the element lists of the domains of the symbol shown.
         /// </summary>
         internal PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD(GmsGdx.GdxFileManager owner, string filepath, ErrorType errorType, bool refresh) {
@@ -27,15 +28,34 @@ namespace ZALTARIA {
             MJJGFAJKLHMNEBFINLFBOHBMCPCEIIFDINAN.Interval = 2000d;
             MJJGFAJKLHMNEBFINLFBOHBMCPCEIIFDINAN.Elapsed += new EventHandler<EventArgs>(HLCMKHHMKBIPCCOKCOGDHBEJHMKEKFPDEOCH);
             ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL = new HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH.GLIOBEJBPOFAODMJKBDJOCOGCBJCPAJFKAIH { view = this };
+            // The chart of the symbol shown.
+            FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK = new ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.OBBDADLDKAGGCJDJEKKICJFCHPJECOPMCKIK { OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK = this, DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = owner.Owner };
+            // The Sum/Min/Max functions shown start as the settings keep them.
+            EPCPJIPJNMGHIJJJMILNFNHLKKHIMLJPFEIL = BaseUni.SteuerungsDateiInformationen.MinMaxMeanWerte;
+            // The relayout after a change of the view, and the refresh after the view was updated.
+            NEAMGDPPGMPPINHDDGPLFKMMAEKENGGMJADB = new UITimer { Interval = 0.1 };
+            NEAMGDPPGMPPINHDDGPLFKMMAEKENGGMJADB.Elapsed += HBCCMEFGHLOMFCCMEOLJAPIAMEJBIMNFIICI;
+            KMIDNHBOLMAKLPPPELMLHEPOKHHCFCNNHBAB = new UITimer { Interval = 0.1 };
+            // The column scroll bar the grids share, the Sum/Min/Max grid and the values grid,
+            // each in its side of the tool panel's header/grid splitter.
+            KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE = new PCHDEMNCCHFHCFANGFGNACCIENCKIPBNOEEF(null) { ScrollOrientation = Orientation.Horizontal };
+            JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB = new VALDAREN.MKNBABHKNCPOBBKGDBCKOIJPLCFAHOIGFLCC();
+            AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF = new VALDAREN.GEHKFJJOPCNNHLJBINCDENPKJMMFIDHJMBCD();
+            OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ split = owner.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.DMBLKIGBBOCAOCOOOKCJGNPJMLIAFCBOJFFC;
+            AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Initialize((DAPJFMNGIEOBGAPENPIBNJMMCEFEIMKKAPGF)owner, owner.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN, this, split.FFENGFICPBFLKJIFAEKJOINFIFMHMFJLJAPF, JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB);
+            JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB.DFNNMPGJLJPFMHDDNAAFMKJANMCBPIHCGDEH((DAPJFMNGIEOBGAPENPIBNJMMCEFEIMKKAPGF)owner, owner.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN, this, split.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB, AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF);
         }
 
         /// <summary>
         /// Takes the main form and the reader of the file (whose elements the domain lists show),
-        /// then starts watching the file on disk so a change by another program offers a reload.
+        /// takes its symbols and element labels, then starts watching the file on disk so a change by another program offers a reload.
         /// </summary>
         internal void Initialize(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE owner, string directory, PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA reader) {
             DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = owner;
             CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE = reader;
+            // The symbols and element labels of the file, as a reload takes them anew.
+            JEMLLEKKKLDOGEGGPACKMEMCBDBCNMCIOMMB = reader.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN;
+            MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ = reader.MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ;
             ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK = reader;
             HLCMKHHMKBIPCCOKCOGDHBEJHMKEKFPDEOCH(this, EventArgs.Empty);
         }

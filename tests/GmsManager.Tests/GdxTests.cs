@@ -55,6 +55,7 @@ namespace GmsManager.Tests
         [Fact]
         public void ReadSymbolSortsTheKeysOfEachDomain()
         {
+            TestPlatform.Ensure();
             string path = Write(false);
             var r = new Gdx(null);
             r.FBJGCINLMJKOONOPEEEBNGDBBJLFAEIHLNBD(path, path, false);

@@ -57,9 +57,9 @@ namespace GmsManager.Tests
             Base.FileSystem = FileSystemEnum.Linux;
             Process process = Process.Start(new ProcessStartInfo("sleep", "30") { UseShellExecute = false });
             Assert.Equal(ErrorType.none, BaseNative.SuspendProcess(process.Id));
-            Assert.Equal("T", State(process.Id));
+            Assert.True(WaitForState(process.Id, "T"));
             Assert.Equal(ErrorType.none, BaseNative.ResumeProcess(process.Id));
-            Assert.NotEqual("T", State(process.Id));
+            Assert.True(WaitForState(process.Id, "S"));
             BaseNative.KillProcessAndChildrens(process.Id);
             Assert.True(process.WaitForExit(5000));
             Assert.Equal(ErrorType.bratezaError, BaseNative.SuspendProcess(process.Id));
@@ -92,6 +92,14 @@ namespace GmsManager.Tests
             Assert.Equal(DeklarationOderLoopTyp.Deklaration, Lib.GetDeklarationOderLoopTyp("SCALARS"));
             Assert.Equal(DeklarationOderLoopTyp.none, Lib.GetDeklarationOderLoopTyp("ALIAS"));
             Assert.Equal(DeklarationOderLoopTyp.Loop, Lib.GetDeklarationOderLoopTyp("LOOP"));
+        }
+
+        // A signal is taken up by the process a little after kill() returns.
+        internal static bool WaitForState(int pid, string state)
+        {
+            for (int i = 0; i < 50 && State(pid) != state; i++)
+                System.Threading.Thread.Sleep(20);
+            return State(pid) == state;
         }
 
         private static string State(int pid)

@@ -2,17 +2,24 @@ using Xunit;
 
 namespace GmsManager.Tests
 {
+    [Collection("Main form")]
     public class StartTests
     {
         [Fact]
-        public void MainShowsTheMainFormAndEndsWhenItCloses()
+        public void MainShowsTheMainFormWithItsMenusPanelsAndControllers()
         {
             TestPlatform.Ensure();
             Assert.Null(TestPlatform.Error);
-            var application = TestPlatform.Application;
-            Assert.True(application.MainForm.Visible);
-            application.Invoke(() => application.MainForm.Close());
-            Assert.True(TestPlatform.Program.Join(10000));
+            var form = MainFormUi.Form;
+            Assert.True(form.Visible);
+            Assert.Equal(new[] { "File", "Edit", "Project", "View" }, System.Linq.Enumerable.Select(form.Menu.Items, item => item.Text));
+            foreach (string entry in new[] { "New Project...", "Recent Projects", "Show Welcome Window", "Key bindings...", "About" })
+                Assert.NotNull(MainFormUi.Item(form.Menu.Items, entry));
+            Assert.NotNull(form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL);
+            Assert.NotNull(form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP);
+            Assert.NotNull(form.JIBABEOALDJOBAFCHLKGDNLGAPCBPKIFNDAI);
+            Assert.Same(form.PMNAGAODIMFLBNJPHHGKFIEAFGOIBPICKADE, form.OFFOAMFPJGKAFFIOFIFBBPDOCDEDIEOBMPNM.Rows[3].Cells[0].Control);
+            Assert.Equal("GMS-Manager", form.ID);
         }
 
         [Fact]

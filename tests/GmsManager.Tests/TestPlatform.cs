@@ -3,6 +3,9 @@ using System.Threading;
 using Eto;
 using Eto.Forms;
 
+// The tests share one running program and the stand-in platform's hooks, so they run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace GmsManager.Tests
 {
     /// <summary>

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace GmsManager
@@ -116,6 +117,71 @@ namespace GmsManager
                 { "EQUATION", SymbolTypen.BRATEZAEquation }, { "EQUATIONS", SymbolTypen.BRATEZAEquation },
                 { "MODEL", SymbolTypen.Model }, { "MODELS", SymbolTypen.Model }
             };
+
+            // Names of files, symbols and elements are compared without regard to case, as the
+            // other name lookups of the program do.
+            stringComparer = StringComparer.InvariantCultureIgnoreCase;
+
+            // '+' '-' '*' '/': the arithmetic operators that may stand alone between words.
+            Rechenoperanden = new char[] { '+', '-', '*', '/' };
+
+            // Attributes of variables and equations, in the order of bratezaLMUpLoEnum; the words are
+            // the ones the grid asks for in the last dimension.
+            bratezaLMUpLoEnumArray = new bratezaLMUpLoEnum[] { bratezaLMUpLoEnum.Level, bratezaLMUpLoEnum.Margin, bratezaLMUpLoEnum.Lower, bratezaLMUpLoEnum.Upper, bratezaLMUpLoEnum.Scale };
+            bratezaLMUpLoArray = new string[bratezaLMUpLoEnumArray.Length];
+            bratezaLMUpLoDict = new Dictionary<string, int>();
+            bratezaLMUpLoEnumDict = new Dictionary<string, bratezaLMUpLoEnum>();
+            for (int i = 0; i < bratezaLMUpLoEnumArray.Length; i++)
+            {
+                bratezaLMUpLoArray[i] = bratezaLMUpLoEnumArray[i].ToString();
+                bratezaLMUpLoDict.Add(bratezaLMUpLoArray[i], i);
+                bratezaLMUpLoEnumDict.Add(bratezaLMUpLoArray[i], bratezaLMUpLoEnumArray[i]);
+            }
+
+            // Name of the attribute dimension (chosen; in brackets so that it never equals a set name).
+            BratezaLMLoUpName = "(Attribute)";
+            // Slot 0 of the element names, as the gdx readers name it.
+            ValueName = "Value";
+            // Shown in place of an empty element name (chosen).
+            EmptyName = "(empty)";
+            // Folder prefix for files from another drive, followed by the drive letter (chosen).
+            ReplacementForOtherDirectory = "_Drive_";
+
+            // The statistics the evaluation computes, in the order of its cases; percentiles
+            // ("P" and a number) are added apart from this list.
+            MinMaxMeanFunktionen = new string[] { "Mean", "Minimum", "Maximum", "Sum", "Count", "Count (not 0)", "Mode", "Geometric Mean", "Harmonic mean",
+                "Mean Difference", "Sum of Squared Differences", "Median", "Median Absolute Deviation", "Variance", "Standard Deviation", "Kurtosis", "Skewness" };
+
+            FileImageKeyJeExtension = new Dictionary<string, FileImageKeys>
+            {
+                { ".txt", FileImageKeys.txt }, { ".gms", FileImageKeys.gms }, { ".gdx", FileImageKeys.gdx },
+                { ".log", FileImageKeys.log }, { ".lst", FileImageKeys.lst }, { ".csv", FileImageKeys.csv }
+            };
+
+            // Names used in messages and lists for each symbol type.
+            SymbolNameJeTypDict = new Dictionary<SymbolTypen, string>
+            {
+                { SymbolTypen.All, "All" }, { SymbolTypen.BRATEZASet, "Set" }, { SymbolTypen.BRATEZAParameter, "Parameter" },
+                { SymbolTypen.BRATEZAVariable, "Variable" }, { SymbolTypen.BRATEZAEquation, "Equation" }, { SymbolTypen.BRATEZAAlias, "Alias" },
+                { SymbolTypen.Table, "Table" }, { SymbolTypen.Function, "Function" }, { SymbolTypen.Macro, "Macro" }, { SymbolTypen.Model, "Model" }
+            };
+
+            // Names of the font kinds in the formatting list (chosen), and back.
+            FontInformationStringJeType = new Dictionary<FontInformationType, string>
+            {
+                { FontInformationType.FontGeneral, "General" }, { FontInformationType.SystemWords, "System Words" }, { FontInformationType.Set, "Sets" },
+                { FontInformationType.Par, "Parameters" }, { FontInformationType.Var, "Variables" }, { FontInformationType.Equ, "Equations" },
+                { FontInformationType.Macro, "Macros" }, { FontInformationType.Elements, "Elements" }, { FontInformationType.Dollar, "Dollar Commands" },
+                { FontInformationType.Quote, "Quotes" }, { FontInformationType.FirstPlaceComment, "First Place Comment" },
+                { FontInformationType.EOLComment, "End of Line Comment" }, { FontInformationType.InlineComment, "Inline Comment" },
+                { FontInformationType.Ontext, "Ontext" }, { FontInformationType.SymbolDescription, "Symbol Description" },
+                { FontInformationType.ElementDescription, "Element Description" }
+            };
+            FontInformationTypeJeString = new Dictionary<string, FontInformationType>();
+            foreach (KeyValuePair<FontInformationType, string> fontInformation in FontInformationStringJeType)
+            {
+                FontInformationTypeJeString.Add(fontInformation.Value, fontInformation.Key);
+            }
         }
     }
 }

@@ -40,8 +40,10 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 			}
 			StringPerFontStyle = new Dictionary<FontStyle, string>();
 			FontStylePerString = new Dictionary<string, FontStyle>();
-			foreach (FontStyle style in Enum.GetValues(typeof(FontStyle)))
+			// every combination of the style flags, so "Bold, Italic" has its name as well
+			for (int flags = 0; flags <= (int)(FontStyle.Bold | FontStyle.Italic); flags++)
 			{
+				FontStyle style = (FontStyle)flags;
 				StringPerFontStyle[style] = style.ToString();
 				FontStylePerString[style.ToString()] = style;
 			}

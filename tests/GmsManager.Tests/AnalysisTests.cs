@@ -1,0 +1,31 @@
+using Xunit;
+using Scanner = FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.CPDDPGJMKNNNJNPJPLDFCLBFMJJMLOENODMC;
+
+namespace GmsManager.Tests
+{
+    // Comes into the test build (renamed to .cs) once the analysis files are in the program's build.
+    public class AnalysisTests
+    {
+        [Fact]
+        public void FirstCharOutsideQuotesIsFoundElseLengthPlusOne()
+        {
+            // The '=' inside the quotes is skipped; the completion popup tests ">= Length" for "none".
+            Assert.Equal(6, Scanner.PALNDHIKIJODCEAGLBLFFMAPKDNLCNGFJCMM("a '=' = b", '='));
+            Assert.Equal(8, Scanner.PALNDHIKIJODCEAGLBLFFMAPKDNLCNGFJCMM("a '=' b", '='));
+        }
+
+        [Fact]
+        public void LoopIndexListIsReadBetweenTheBracketsSplitAtCommasAndBrackets()
+        {
+            // The loop builder (NBGLPHFA...) reads its loop variables this way from the bracket it found.
+            var scanner = new Scanner
+            {
+                HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC = new IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF(false, new System.Collections.Generic.List<string> { "x", "loop((i, j)," }),
+                NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO = new System.Collections.Generic.List<CommentPositionenStruct>(),
+                DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO = new CommentsStruct(),
+            };
+            scanner.ReadSetElements(1, System.Tuple.Create(0, 4), System.Tuple.Create(0, 11));
+            Assert.Equal(new[] { "i", "j" }, scanner.SetElements);
+        }
+    }
+}

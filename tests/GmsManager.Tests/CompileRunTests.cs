@@ -1,0 +1,225 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using Eto.StandIn;
+using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+using Xunit;
+
+namespace GmsManager.Tests
+{
+    public class CompileRunTests
+    {
+        static KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE Form()
+        {
+            TestPlatform.Ensure();
+            return (KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+        }
+
+        static void Ui(Action a) => TestPlatform.Application.Invoke(a);
+
+        static string StandIn()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (dir != null && !File.Exists(Path.Combine(dir, "stubs", "brateza", "brateza")))
+                dir = Path.GetDirectoryName(dir);
+            return Path.Combine(dir, "stubs", "brateza");
+        }
+
+        // Opens a new model as the program opens a file named on its command line: a project of
+        // its own with the model as base file.
+        static string OpenModel(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form, string text)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "compiletests" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string file = Path.Combine(dir, "m.gms");
+            File.WriteAllText(file, text);
+            Base.sysDir = StandIn();
+            Base.bratezaSystemPfad = Path.Combine(Base.sysDir, "brateza");
+            // The project the start-up loads comes first.
+            string loaded = null;
+            for (int i = 0; i < 50 && loaded == null; i++)
+            {
+                System.Threading.Thread.Sleep(100);
+                Ui(() => loaded = form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.OBAMEEKHLLHKCCNIIBLHPDFMBKBOFCPAKIJF);
+            }
+            Ui(() =>
+            {
+                form.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.CreateProjectFromArguments(new[] { "GmsManager.exe", file });
+                string project = form.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE;
+                form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LBCAEDHOMBKOCDNEGHKKJMPODNOFIOLPEBBC(ref project);
+                // The model's tab is brought to the front, as by a click on it.
+                var strip = form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL;
+                strip.ADCDGPBFCGHLANBLEJJAHJNGLHLNJINJMNNL(strip.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[file]);
+            });
+            System.Threading.Thread.Sleep(300);
+            Ui(() => { });
+            return file;
+        }
+
+        // Waits until the instant compile that opening the base file started is over.
+        static void Compiled(NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG baseFile)
+        {
+            bool busy = true;
+            for (int i = 0; i < 100 && busy; i++)
+            {
+                System.Threading.Thread.Sleep(100);
+                Ui(() => busy = baseFile.compileWorker.IsBusy || baseFile.EEIEENFGHJKFPDCMAPFHDEIBLMBDFAMANLGL.Enabled || baseFile.DBMMJNOKDLGACMICKOCELMBPOBJILMJLGLPK.Enabled);
+            }
+        }
+
+        // Opens the model with instant compile on (the default mode) and waits for its errors:
+        // they are taken up from the second compile on, which the first one schedules.
+        static JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE Compile(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form, string text, int count, out string file)
+        {
+            InstantCompileMode mode = BaseUni.SteuerungsDateiInformationen.instantCompileMode;
+            BaseUni.SteuerungsDateiInformationen.instantCompileMode = InstantCompileMode.CompileOhneCall;
+            try
+            {
+                file = OpenModel(form, text);
+                var baseFile = form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[file];
+                for (int i = 0; i < 100 && (baseFile.AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL?.Count ?? 0) < count; i++)
+                    System.Threading.Thread.Sleep(100);
+                Ui(() => { });
+            }
+            finally { BaseUni.SteuerungsDateiInformationen.instantCompileMode = mode; }
+            return form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+        }
+
+        [Fact]
+        public void NextAndPreviousErrorAndTheErrorListJumpToTheFaultyLines()
+        {
+            var form = Form();
+            var ws = Compile(form, "set i / a /;\nparameter p(i);\nq(i) = 1;\np(i) = 2;\nr(i) = 3;\n", 2, out string file);
+            var doc = ws.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[file];
+            var lines = new System.Collections.Generic.List<int>();
+            Ui(() =>
+            {
+                doc.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK = 0;
+                doc.DMFLNJOAAGJBJJCEAHPMOJIMHNPNFNADKHMF(false);
+                lines.Add(doc.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK);
+                doc.DMFLNJOAAGJBJJCEAHPMOJIMHNPNFNADKHMF(false);
+                lines.Add(doc.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK);
+                doc.DMFLNJOAAGJBJJCEAHPMOJIMHNPNFNADKHMF(true);
+                lines.Add(doc.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK);
+                // Enter on the second row of the error list.
+                var grid = ws.BKBELHNCPMKDEGHINHJLLMGMIMIMBJMELHCG;
+                grid.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new System.Collections.Generic.List<GDXZeilenUndSpaltenMarkierungsStruct> { new GDXZeilenUndSpaltenMarkierungsStruct(2, 0, 2, 0) };
+                HandlerProxy.Of(grid.Handler).Raise("OnTextInput", new Eto.Forms.TextInputEventArgs("\r"));
+                lines.Add(doc.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK);
+            });
+            Assert.Equal(new[] { 2, 4, 2, 4 }, lines);
+        }
+
+        [Fact]
+        public void InstantCompileMarksTheErrorsOfTheBaseFile()
+        {
+            var form = Form();
+            var ws = Compile(form, "set i / a /;\nparameter p(i);\nq(i) = 1;\np(i) = 2;\n", 1, out string file);
+            var error = Assert.Single(ws.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[file].AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL);
+            Assert.Equal(140, error.BratezaFehlerNummer);
+            Assert.Equal(2, error.FehlerZeile); // lines count from 0
+            Assert.Equal(file, error.VerzeichnisDateiName);
+        }
+
+        [Fact]
+        public void RunIsRefusedWithoutLicenceAndTheCommandLineComesFromTheProjectOptions()
+        {
+            var form = Form();
+            string file = OpenModel(form, "set i / a /;\nparameter p(i);\np(i) = 1;\n");
+            var ws = form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+            Assert.True(ws.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(file));
+            var baseFile = ws.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[file];
+            int n = StandInPlatform.Messages.Count;
+            Ui(() => form.JIBABEOALDJOBAFCHLKGDNLGAPCBPKIFNDAI.LPOIAHODIMGCJPNOMMLCKHFIKOAKIKMJEFLP(null, EventArgs.Empty));
+            Assert.StartsWith("No valid license file.", StandInPlatform.Messages[n]);
+            Assert.Empty(form.JIBABEOALDJOBAFCHLKGDNLGAPCBPKIFNDAI.ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN);
+            baseFile.MGFFPNKJOKMPGBKKIONCKHBGFFHDEFOAOODB = "o=x.lst lo=3 --flag=1";
+            Assert.Equal(ErrorType.none, ws.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.GPFANFDMDOCPKACHNJHMJJBJHFMIALLPGONC(baseFile, out LogListErrStruct les, out string commandLine));
+            string dir = Path.GetDirectoryName(file);
+            Assert.StartsWith("\"" + file + "\" lo=3 --flag=1 ", commandLine);
+            Assert.Contains(" o=\"x.lst\"", commandLine);
+            Assert.Contains(" FERR=\"" + Path.Combine(dir, "m.err") + "\"", commandLine);
+            Assert.Contains(" LogFile = \"" + Path.Combine(dir, "m.log") + "\"", commandLine);
+            Assert.Equal(Path.Combine(dir, "m.log"), les.LogFolderFile);
+        }
+
+        [Fact]
+        public void RunPageFollowsTheLogOpensTheListingAndLeadsBackToTheSource()
+        {
+            var form = Form();
+            string file = OpenModel(form, "set i / a /;\nparameter p(i);\nq(i) = 1;\n");
+            var ws = form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+            var baseFile = ws.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[file];
+            string lst = Path.ChangeExtension(file, ".lst");
+            OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.NCGLMAEEAKHBPFAAEHLPGABEHHJNABCJLJPA page = null;
+            Process process = null;
+            // The part of a run behind the licence gate, as the run controller does it.
+            Ui(() =>
+            {
+                Assert.Equal(ErrorType.none, ws.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.GPFANFDMDOCPKACHNJHMJJBJHFMIALLPGONC(baseFile, out baseFile.AOHMPLLEBADJICDEMLJAABBNKODBFPOKLGGG, out string commandLine));
+                var strip = ws.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP;
+                var tab = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB(strip, file, "m.gms", baseFile);
+                form.EDNMGFOEGOANECNDJBKKHMFDDJKIFDBNKOOF(strip, tab);
+                page = new OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.NCGLMAEEAKHBPFAAEHLPGABEHHJNABCJLJPA(form, file, tab);
+                page.StartProcessRun(ref process, commandLine + " a=c", baseFile.AOHMPLLEBADJICDEMLJAABBNKODBFPOKLGGG);
+            });
+            Assert.True(process.WaitForExit(20000));
+            bool opened = false;
+            bool show = BaseUni.SteuerungsDateiInformationen.ShowListFileAfterRunGMSTrue;
+            BaseUni.SteuerungsDateiInformationen.ShowListFileAfterRunGMSTrue = true;
+            try
+            {
+                for (int i = 0; i < 50 && !opened; i++)
+                {
+                    System.Threading.Thread.Sleep(200);
+                    Ui(() => opened = ws.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.HLNMHMBCEDILDPBLCOBBJDOEKNNJKHEKCMPL(lst));
+                }
+            }
+            finally { BaseUni.SteuerungsDateiInformationen.ShowListFileAfterRunGMSTrue = show; }
+            var shown = page.ILDFMAKBFIFNHHBPNKDDIIHNDADLBBGFGCHN.JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE();
+            Assert.Equal(File.ReadAllLines(Path.Combine(Path.GetDirectoryName(file), "m.log")), shown);
+            Assert.True(opened);
+            var listing = ws.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[lst];
+            var source = ws.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[file];
+            var lines = new System.Collections.Generic.List<int>();
+            string[] sections = null;
+            Ui(() =>
+            {
+                // The listing tree from the .lxi: a click on an entry shows its line.
+                var root = (Eto.Forms.TreeItem)listing.IOFKMDAIBDHKKELOEFFLEANNFKAHGOBHFKEH.DataStore;
+                sections = System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(root.Children, c => ((Eto.Forms.TreeItem)c).Text.Trim()));
+                var error = (Eto.Forms.TreeItem)((Eto.Forms.TreeItem)root.Children[0]).Children[0];
+                HandlerProxy.Of(listing.IOFKMDAIBDHKKELOEFFLEANNFKAHGOBHFKEH.Handler).Raise("OnNodeMouseClick", new Eto.Forms.TreeViewItemEventArgs(error));
+                lines.Add(listing.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK);
+                // A double click on the log line of the error shows it in the source.
+                var view = page.ILDFMAKBFIFNHHBPNKDDIIHNDADLBBGFGCHN.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM;
+                view.FNMKKBMOLNLGMBIFNDMBNPMGNHIMFKCBENBC(0);
+                HandlerProxy.Of(view.Handler).Raise("OnMouseDoubleClick", new Eto.Forms.MouseEventArgs(Eto.Forms.MouseButtons.Primary, Eto.Forms.Keys.None, new Eto.Drawing.PointF(1, view.Font.Height * 4 + 1)));
+                lines.Add(source.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK);
+                lines.Add(source.MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM);
+            });
+            Assert.Equal(new[] { "Compilation", "Error Messages", "Include File Summary" }, sections);
+            Assert.Equal(new[] { 6, 2, 1 }, lines);
+        }
+
+        [Fact]
+        public void PauseStopsTheRunOfTheBaseFileInFrontAndStopKillsIt()
+        {
+            var form = Form();
+            string file = OpenModel(form, "set i / a /;\n");
+            var ws = form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+            Compiled(ws.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[file]);
+            Base.FileSystem = FileSystemEnum.Linux;
+            Process process = Process.Start(new ProcessStartInfo("sleep", "30") { UseShellExecute = false });
+            ws.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[file].FLDBPDFOAHBMDGDACHJOCPEPPDFMOCNCHOCA = process;
+            var run = form.JIBABEOALDJOBAFCHLKGDNLGAPCBPKIFNDAI;
+            Ui(() => run.ICKKIIOPFOHFCGAIAILFDLPNNIJIHCEJMBEB(null, EventArgs.Empty));
+            Assert.True(RunTests.WaitForState(process.Id, "T"));
+            Ui(() => run.ICKKIIOPFOHFCGAIAILFDLPNNIJIHCEJMBEB(null, EventArgs.Empty));
+            Assert.True(RunTests.WaitForState(process.Id, "S"));
+            Ui(() => run.ICKKIIOPFOHFCGAIAILFDLPNNIJIHCEJMBEB(null, EventArgs.Empty));
+            Ui(() => run.KLGGFDHEEHJIEEPHPLIMCPBDHGAIAODDAJDP(null, EventArgs.Empty));
+            Assert.True(process.WaitForExit(5000));
+        }
+    }
+}

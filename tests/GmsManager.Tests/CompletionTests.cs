@@ -1,0 +1,45 @@
+using System.Collections.Generic;
+using Xunit;
+
+namespace GmsManager.Tests
+{
+    public class CompletionTests
+    {
+        static HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE MainForm()
+        {
+            TestPlatform.Ensure();
+            return (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+        }
+
+        [Fact]
+        public void PopupWithoutAUserChoiceClosesWithoutInserting()
+        {
+            var popup = new HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ.HNADAICAFNLJACOBFKHPGNNMBEDBIMMNGNPL(MainForm(), "model.gms");
+            popup.BHPDCMJDICGIECJKLMHMKDKNFPMOFHFIEPOG(new List<string> { "alpha", "beta" });
+            Assert.Equal(2, popup.MOHEAOOODMDMECHKIFDNNMFPLKNFKBBKHAFB.Length);
+            // No entry was chosen in the list, so the key is handled by closing the pop-up.
+            Assert.True(popup.JOPHCBBOGCEFNCJDADMLABPMLINEHBNDNINB(""));
+            Assert.Null(popup.JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE());
+            Assert.False(popup.JFJPCJGHJKIFBHEFGOJJAMEIEKANOFCGBDHF);
+        }
+
+        [Fact]
+        public void WordSuggestionsTakeTheIndexUnclampedOtherListsClamp()
+        {
+            var words = new OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK.DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP(MainForm(), false, ListBoxTyp.WortVorschlag);
+            words.BHPDCMJDICGIECJKLMHMKDKNFPMOFHFIEPOG(new List<string> { "a", "b", "c" });
+            words.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(1);
+            Assert.Equal("b", words.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.FLGGICAPDEFMALCINJAIBIJDBAKGCCMINDIF());
+            words.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(-1);
+            Assert.Equal(-1, words.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.PACHLHBBBLKJBIMDFBAJLAJKCCNMPJBFPMPN());
+
+            var plain = new OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK.DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP(MainForm(), true, ListBoxTyp.Default);
+            plain.BHPDCMJDICGIECJKLMHMKDKNFPMOFHFIEPOG(new List<string> { "a", "b" });
+            string chosen = null;
+            plain.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.JBGCLEJNKDMPNGPGBHMEACHGFDKCIPCFBFLA += (s, e) => chosen = (string)s;
+            plain.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(-1);
+            Assert.Equal(0, plain.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.PACHLHBBBLKJBIMDFBAJLAJKCCNMPJBFPMPN());
+            Assert.Equal("a", chosen);
+        }
+    }
+}

@@ -1,0 +1,147 @@
+using System;
+using System.IO;
+using System.Reflection;
+using Eto.Forms;
+using Eto.StandIn;
+using GmsManagerPrepare;
+using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+using KeyBindingSettings;
+using AboutDialog = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.AboutDialog;
+using Xunit;
+
+namespace GmsManager.Tests
+{
+    [Collection("Main form")]
+    public class DialogTests : IDisposable
+    {
+        public DialogTests()
+        {
+            TestPlatform.Ensure();
+        }
+
+        public void Dispose()
+        {
+            StandInPlatform.MessageBoxAnswer = null;
+            StandInPlatform.DialogShown = null;
+            StandInPlatform.CommonDialogAnswer = null;
+            KeyBindingTables.StandardSetzen();
+        }
+
+        static void Click(object form, string button) =>
+            ((Button)form.GetType().GetField(button, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).PerformClick();
+
+        static KeyEventRelEnum Press(Keys keys) => new KeyEventArgs(keys, KeyEventType.KeyDown).KeyEventRel;
+
+        [Fact]
+        public void WelcomeWindowFromTheMenuTakesTheSystemFolderAndANewProject()
+        {
+            string folder = MainFormUi.Start(), system = MainFormUi.StandInSystem(), project = Path.Combine(folder, "Welcome.gmp");
+            Base.sysDir = null;
+            MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PDNNPAPLLBECIHKDEOBALKJNIBNMAJMHKELI = folder;
+            StandInPlatform.CommonDialogAnswer = dialog =>
+            {
+                if (dialog is SelectFolderDialog chooser) chooser.Directory = system;
+                else if (dialog is FileDialog file && file.Title.Contains("Project")) file.FileName = project;
+                else return DialogResult.Cancel;
+                return DialogResult.Ok;
+            };
+            StandInPlatform.DialogShown = dialog =>
+            {
+                if (!(dialog is WelcomeDialog welcome)) return;
+                Click(welcome, "changeBratezaFolderButton");
+                Click(welcome, "newProjectButton");
+                Click(welcome, "okButton");
+            };
+            MainFormUi.Click("Show Welcome Window");
+            Assert.Equal(system, Base.sysDir);
+            Assert.Equal(Path.Combine(system, "brateza"), Base.bratezaSystemPfad);
+            Assert.Equal(project, MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.OBAMEEKHLLHKCCNIIBLHPDFMBKBOFCPAKIJF);
+            Assert.Equal(project, BaseUni.SteuerungsDateiInformationen.LetzteProjektDateien[0]);
+        }
+
+        [Fact]
+        public void WelcomeWindowRefusesAFolderWithoutTheSystemAndKeepsItOpen()
+        {
+            string folder = MainFormUi.Start();
+            Base.sysDir = folder;
+            StandInPlatform.Messages.Clear();
+            var welcome = new WelcomeDialog(MainFormUi.Form, null);
+            TestPlatform.Application.Invoke(() => Click(welcome, "okButton"));
+            Assert.Contains(StandInPlatform.Messages, m => m.Contains("A valid BRATEZA installation is required"));
+            Assert.Equal(DialogResult.Cancel, welcome.Result);
+            Base.sysDir = MainFormUi.StandInSystem();
+        }
+
+        [Fact]
+        public void SystemFolderNeedsTheSystemAndTheGdxLibraryOfTheProgramsBitness()
+        {
+            string folder = MainFormUi.Start();
+            Assert.Equal(ResultTrueFalseError.ResultError, WelcomeDialog.CheckBratezaFolder(""));
+            Assert.Equal(ResultTrueFalseError.ResultError, WelcomeDialog.CheckBratezaFolder(folder));
+            File.Copy(Path.Combine(MainFormUi.StandInSystem(), "brateza"), Path.Combine(folder, "brateza"));
+            Assert.Equal(ResultTrueFalseError.ResultFalse, WelcomeDialog.CheckBratezaFolder(folder));
+            Assert.Equal(ResultTrueFalseError.ResultTrue, WelcomeDialog.CheckBratezaFolder(MainFormUi.StandInSystem()));
+        }
+
+        [Fact]
+        public void AboutFromTheMenuShowsTheVersion()
+        {
+            AboutDialog shown = null;
+            StandInPlatform.DialogShown = dialog => shown = dialog as AboutDialog ?? shown;
+            MainFormUi.Click("About");
+            Assert.NotNull(shown);
+            var version = (OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ)typeof(AboutDialog).GetField("versionValueLabel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(shown);
+            Assert.Equal("1.3.90", version.MHHPMHJNDIMHIALAKGOHPLGHNDFDFPMFHPBK());
+        }
+
+        [Fact]
+        public void KeywordHelpWithoutTheHelpFileOfTheSystemSaysSo()
+        {
+            MainFormUi.Start();
+            StandInPlatform.Messages.Clear();
+            MainFormUi.Click("BRATEZA User Guide (McCarl)");
+            Assert.Contains(StandInPlatform.Messages, m => m.Contains("The help file could not be found"));
+        }
+
+        [Fact]
+        public void KeyBindingsEditorRebindsAKeyInTheBindingsInForce()
+        {
+            KeyBindingTables.StandardSetzen();
+            var form = new KeyBindingsForm(null);
+            StandInPlatform.MessageBoxAnswer = (text, caption) => caption == "Key combination found" ? DialogResult.Yes : (DialogResult?)null;
+            form.KeyCombinationBox.Text = "Ctrl + S";
+            form.CommandDropDown.SelectedValue = KeyEventRelEnum.SaveAllFiles.ToString();
+            Click(form, "addButton");
+            Assert.Equal(KeyEventRelEnum.SaveAllFiles, Press(Keys.Control | Keys.S));
+            Assert.Contains("Ctrl + S", form.KeyNameToCommand.Keys);
+        }
+
+        [Fact]
+        public void KeyBindingsEditorRefusesACombinationTheDefaultsDoNotHave()
+        {
+            KeyBindingTables.StandardSetzen();
+            var form = new KeyBindingsForm(null);
+            StandInPlatform.Messages.Clear();
+            form.KeyCombinationBox.Text = "Ctrl + Alt + Shift + F9";
+            form.CommandDropDown.SelectedValue = KeyEventRelEnum.SaveAllFiles.ToString();
+            Click(form, "addButton");
+            Assert.Contains(StandInPlatform.Messages, m => m.Contains("reserved for the GMS-Manager"));
+            Assert.DoesNotContain("Ctrl + Alt + Shift + F9", form.KeyNameToCommand.Keys);
+        }
+
+        [Fact]
+        public void DontAskAgainBoxKeepsTheButtonAndTheRememberChoice()
+        {
+            StandInPlatform.DialogShown = dialog =>
+            {
+                var box = (DontAskAgainMessageBox)dialog;
+                box.RememberDecisionCheckBox.Checked = true;
+                box.NoButton.PerformClick();
+            };
+            var asked = new DontAskAgainMessageBox(null, "Fix it?", "Abort-Error");
+            asked.ShowModal();
+            Assert.Equal(YesNoAllCancel.No, asked.Answer);
+            Assert.True(asked.RememberDecisionCheckBox.Checked);
+        }
+    }
+}

@@ -1,0 +1,111 @@
+using System.Linq;
+using Eto.Drawing;
+using Eto.Forms;
+using Xunit;
+using Grid = EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN;
+using InfoGrid = EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.InfoGridControl;
+
+namespace GmsManager.Tests
+{
+    public class GdxGridTests
+    {
+        static InfoGrid NewGrid()
+        {
+            TestPlatform.Ensure();
+            return new InfoGrid { Size = new Size(300, 200) };
+        }
+
+        // Job 15: a Ctrl click adds a cell to the marking, a second one on the same cell takes it out.
+        [Fact]
+        public void CtrlClickMarksAndUnmarksCell()
+        {
+            var grid = NewGrid();
+            var ctrl = new MouseEventArgs(MouseButtons.Primary, Keys.Control, new PointF(0, 0));
+            grid.UpdateSelection(ctrl, 2, 3, true);
+            Assert.Contains(grid.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI, m => m.Oben == 2 && m.Links == 3 && m.Unten == 2 && m.Rechts == 3);
+            grid.UpdateSelection(ctrl, 2, 3, true);
+            Assert.DoesNotContain(grid.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI, m => m.Oben == 2 && m.Links == 3);
+        }
+
+        // The cells on screen follow the column widths, and a point is found in its cell.
+        [Fact]
+        public void LayoutAndHitTest()
+        {
+            var grid = NewGrid();
+            grid.CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC = new[] { 50, 60 };
+            grid.OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM = new int[2];
+            grid.BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE = new int[2];
+            grid.LECBHKFKFLHDKGKBLEGPLDCMPLFNFALFPGDP(2, 5, 1, 0);
+            Assert.Equal(new[] { 0, 50 }, grid.OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM);
+            grid.LBKJHOCKMFNHNBPHJFNLHFGAEMNLNHLENCMA(70, 30, out int column, out int row);
+            Assert.Equal(1, column);
+            Assert.Equal(1, row);
+            grid.LBKJHOCKMFNHNBPHJFNLHFGAEMNLNHLENCMA(200, 30, out column, out row);
+            Assert.Equal(-1, column);
+        }
+
+        // Page right: the first column to show is the one after the column that no longer fits.
+        [Fact]
+        public void FirstColumnToShow()
+        {
+            Assert.Equal(1, Grid.NCNBGJACFFIAAALJCLNBFPEHJFBGADGOLKNJ(new[] { 20 }, new[] { 30, 30, 30 }, 100, 2));
+            Assert.Equal(0, Grid.NCNBGJACFFIAAALJCLNBFPEHJFBGADGOLKNJ(new[] { 20 }, new[] { 30, 30, 30 }, 200, 2));
+        }
+
+        // Sorting the grid's records: by keys, the first key deciding, keys mapped to their
+        // element position; and by a value column, equal values keeping their order.
+        [Fact]
+        public void SortRecordsByKeysAndValues()
+        {
+            int[][] keys = { new[] { 1, 0, 1, 0 }, new[] { 0, 1, 1, 0 } };
+            int[] order = new int[4];
+            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.LCGKIIFIFLILMDEPPNLPOPCFGJEMDHGKJOFP(null, keys, 2, 2, true, new[] { 2, 2 }, ref order);
+            Assert.Equal(new[] { 3, 1, 0, 2 }, order);
+            int[][] mapping = { new[] { 1, 0 }, new[] { 0, 1 } };
+            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.LCGKIIFIFLILMDEPPNLPOPCFGJEMDHGKJOFP(null, keys, mapping, new[] { 0, 1 }, 2, 2, true, new[] { 2, 2 }, ref order);
+            Assert.Equal(new[] { 0, 2, 3, 1 }, order);
+            int[] rows = { 0, 1, 2, 3 };
+            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.NGAOCOMDIKMLGPLDFJBBKHNCKPEJKPMADINL(new[] { 1d, 5d, 1d, 7d }, ref rows);
+            Assert.Equal(new[] { 3, 1, 0, 2 }, rows);
+        }
+
+        // The list grid on the grid base: Copy puts the marked rows on the clipboard, one line a
+        // row, cells separated by tabs.
+        [Fact]
+        public void ListGridCopiesMarkedRows()
+        {
+            var grid = NewGrid();
+            grid.NGKCAHDPNGDLFEEAICKGOBBLEPLFMABKDABL = new[] { new[] { "a", "b", "c" }, new[] { "1", "2", "3" } };
+            grid.JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA = 3;
+            grid.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new System.Collections.Generic.List<GDXZeilenUndSpaltenMarkierungsStruct> { new GDXZeilenUndSpaltenMarkierungsStruct(2, 0, 3, 1) };
+            grid.BDCANNFKMLDBDGFIDHCMHNIGJCIBNCHECLBP(null, System.EventArgs.Empty);
+            Assert.Equal("b\t2" + System.Environment.NewLine + "c\t3" + System.Environment.NewLine, new Clipboard().Text);
+        }
+
+        // Job 16: the header editor's field is pick-only exactly when the drop-down list style is set.
+        [Fact]
+        public void HeaderComboStyleFollowsField()
+        {
+            TestPlatform.Ensure();
+            var combo = new CNGHFCKELHEHGCLNEIEBNHDHAGEPFMKPCBLA.BIBPAIPAAKHAMPGOELJDOBKPHCODEKPNLNGH();
+            combo.DEOBDCEAOBLBCFGOJAKCNFOOBFLDKKNBOMJL(GmsManager.ComboBoxStyle.DropDownList);
+            Assert.True(combo.NNFENCKDKOIBIMMIHLAPOIILHGGDMMONJMOG.ReadOnly);
+            combo.DEOBDCEAOBLBCFGOJAKCNFOOBFLDKKNBOMJL(GmsManager.ComboBoxStyle.DropDown);
+            Assert.Equal(GmsManager.ComboBoxStyle.DropDown, combo.IIDBKMCBGIMIMCMKLFKIIJHEDBEADFLBEDJI());
+        }
+
+        // The key search over the stored label positions: found at its entry, or the insertion
+        // point with found cleared; the value dimension takes no part.
+        [Fact]
+        public void KeySearchAmongStoredPositions()
+        {
+            var values = new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO();
+            int[][] table = { new[] { 0, 0, 1, 1 }, new[] { 0, 1, 0, 1 }, new[] { 9, 9, 9, 9 } };
+            bool found = false;
+            Assert.Equal(2, values.KJDNDNNJAMNNJBBMNKEEEKEKKKOOFEMFEEBJ(table, new[] { 1, 0, 3 }, 0, 3, ref found, 2));
+            Assert.True(found);
+            Assert.Equal(4, values.KJDNDNNJAMNNJBBMNKEEEKEKKKOOFEMFEEBJ(table, new[] { 1, 2, 9 }, 0, 3, ref found, 2));
+            Assert.False(found);
+        }
+    }
+}

@@ -1,0 +1,120 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using Eto.Forms;
+using Eto.StandIn;
+using Xunit;
+
+namespace GmsManager.Tests
+{
+    public class MergeTests
+    {
+        // A file with the labels given and parameter (or variable) p(i) = 1, 2, … over them, written by the program's writer.
+        internal static string Write(SymbolTypen type, params string[] labels)
+        {
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".gdx");
+            var w = new GdxFiles.GdxFile(null);
+            Assert.Equal(ErrorType.none, w.CreateFile(path, path, "", Ionic.Zlib.CompressionLevel.None));
+            int n = labels.Length, valueRows = type == SymbolTypen.BRATEZAVariable ? 5 : 1;
+            var keys = new int[n];
+            var values = new double[valueRows][];
+            for (int v = 0; v < valueRows; v++) values[v] = new double[n];
+            for (int k = 0; k < n; k++) { keys[k] = k + 1; values[0][k] = k + 1; }
+            using (var fs = new FileStream(path, FileMode.Open, FileAccess.ReadWrite))
+            {
+                Assert.Equal(ErrorType.none, w.UpdateUels(fs, new List<string>(labels), false, true));
+                Assert.Equal(ErrorType.none, w.AddSymbolData(fs, "i", "", SymbolTypen.BRATEZASet, SymbolTypenSpezifizierungen.none, new[] { "*" }, new[] { keys }, null, new[] { new double[n] }, true, true));
+                Assert.Equal(ErrorType.none, w.AddSymbolData(fs, "p", "", type, SymbolTypenSpezifizierungen.none, new[] { "i" }, new[] { keys }, null, values, true, true));
+            }
+            return path;
+        }
+
+        static ErrorType Merge(string output, params string[] inputs)
+        {
+            TestPlatform.Ensure();
+            var dialog = new ZALTARIA.MergeForm(null);
+            var labels = new[] { "first", "second" };
+            return new TalroDor.MergeStatusForm(null, dialog, inputs, labels, output).ErstelleMischFile();
+        }
+
+        // Job 20: the window the main form's "Merge gdx files" button opens: two files added through
+        // its file dialog, the .mdx list saved, then merged into the file the save dialog names.
+        [Fact]
+        public void MergeWindowSavesTheListAndMergesTheAddedFiles()
+        {
+            TestPlatform.Ensure();
+            string a = Write(SymbolTypen.BRATEZAParameter, "a"), b = Write(SymbolTypen.BRATEZAParameter, "b");
+            string list = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".mdx");
+            string output = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".gdx");
+            ZALTARIA.MergeForm form = null;
+            StandInPlatform.CommonDialogAnswer = d =>
+            {
+                if (d is OpenFileDialog open && open.Title == "Open gdx files for merging") ((List<string>)open.FileNames).AddRange(new[] { a, b });
+                else if (d is SaveFileDialog save) save.FileName = save.Title.Contains("merge file") ? list : output;
+                else return DialogResult.Cancel;
+                return DialogResult.Ok;
+            };
+            try
+            {
+                TestPlatform.Application.Invoke(() =>
+                {
+                    form = new ZALTARIA.MergeForm((HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm);
+                    form.Show();
+                    form.FindChild<Button>("AddFilesButton").PerformClick();
+                    ((Button)typeof(ZALTARIA.MergeForm).GetField("saveListButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
+                    form.FindChild<Button>("OKButton").PerformClick();
+                });
+                for (int i = 0; i < 100 && TestPlatform.Application.Invoke(() => form.Visible); i++) Thread.Sleep(100);
+            }
+            finally
+            {
+                StandInPlatform.CommonDialogAnswer = null;
+            }
+            Assert.Equal(new[] { a + " \\\t\\ " + Path.GetFileNameWithoutExtension(a), b + " \\\t\\ " + Path.GetFileNameWithoutExtension(b) }, File.ReadAllLines(list));
+            Assert.False(form.keepFormOpen);
+            var r = new GdxFiles.GdxFile(null);
+            Assert.Equal(ErrorType.none, r.ReadFile(output, output, false));
+            Assert.Equal(ErrorType.none, r.ReadSymbolValues("p", out int[][] keys, out double[][] values));
+            Assert.Equal(new[] { "a", "b" }, new[] { r.UelList[keys[0][0]], r.UelList[keys[0][1]] });
+            Assert.Equal(new[] { Path.GetFileNameWithoutExtension(a), Path.GetFileNameWithoutExtension(b) }, new[] { r.UelList[keys[1][0]], r.UelList[keys[1][1]] });
+        }
+
+        [Fact]
+        public void MergedFileHoldsEveryRecordWithItsFileLabel()
+        {
+            string output = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".gdx");
+            Assert.Equal(ErrorType.none, Merge(output, Write(SymbolTypen.BRATEZAParameter, "a", "b"), Write(SymbolTypen.BRATEZAParameter, "b", "c")));
+            var r = new GdxFiles.GdxFile(null);
+            Assert.Equal(ErrorType.none, r.ReadFile(output, output, false));
+            Assert.Equal(new[] { "i", "*" }, r.SymbolDict["p"].Domains);
+            Assert.Equal(ErrorType.none, r.ReadSymbolValues("p", out int[][] keys, out double[][] values));
+            var records = new List<string>();
+            for (int k = 0; k < values[0].Length; k++)
+                records.Add(r.UelList[keys[0][k]] + "." + r.UelList[keys[1][k]] + "=" + values[0][k]);
+            Assert.Equal(new[] { "a.first=1", "b.first=2", "b.second=1", "c.second=2" }, records);
+        }
+
+        [Fact]
+        public void SymbolWithDifferentTypesInTheFilesStopsTheMerge()
+        {
+            string output = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".gdx");
+            Assert.Equal(ErrorType.FileError, Merge(output, Write(SymbolTypen.BRATEZAParameter, "a"), Write(SymbolTypen.BRATEZAVariable, "a")));
+        }
+
+        [Fact]
+        public void UelWriterWritesTheEditedNamesThenTheAddedOnes()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".gdx"), message = "";
+            int errNr = 0;
+            var gdx = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD(null, "", ref message);
+            Assert.Equal(0, gdx.BEFNDDMJFFEMOFBFCNPKHFABINNJGCOANPLN(path, "GMS Manager", ref errNr));
+            var writer = new ZALTARIA.KEOMOLDHNIEIPBBIAOPGKMMGCCFFNBNILDHE { HCHDFEBDFBNKDPONBAFNCICEMNNMBCOFBFAL = gdx };
+            Assert.Equal(ErrorType.none, writer.ADDAFJJALKOCBKAEPIAEOGFEBPDEBGDLNBIA(new List<string> { "b", "a" }, new List<string> { "new" }));
+            gdx.PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB();
+            var r = new GdxFiles.GdxFile(null);
+            Assert.Equal(ErrorType.none, r.ReadFile(path, path, false));
+            Assert.Equal(new[] { "b", "a", "new" }, r.UelList.GetRange(1, 3));
+        }
+    }
+}

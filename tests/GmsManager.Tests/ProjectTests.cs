@@ -1,0 +1,165 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Eto.Forms;
+using Eto.StandIn;
+using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+using Xunit;
+
+namespace GmsManager.Tests
+{
+    /// <summary>The running main form, its menu entries and a scratch folder with the stand-in system set.</summary>
+    static class MainFormUi
+    {
+        internal static KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE Form => (KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+
+        internal static ButtonMenuItem Item(IEnumerable<MenuItem> items, string text)
+        {
+            foreach (ButtonMenuItem item in items.OfType<ButtonMenuItem>())
+                if ((item.Text == text ? item : Item(item.Items, text)) is ButtonMenuItem found) return found;
+            return null;
+        }
+
+        internal static void Click(string text) => TestPlatform.Application.Invoke(() => Item(Form.Menu.Items, text).PerformClick());
+
+        internal static string StandInSystem()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "stubs", "brateza", "brateza"))) dir = Path.GetDirectoryName(dir);
+            return Path.Combine(dir, "stubs", "brateza");
+        }
+
+        internal static string Start()
+        {
+            TestPlatform.Ensure();
+            Base.sysDir = StandInSystem();
+            Base.bratezaSystemPfad = Path.Combine(Base.sysDir, "brateza");
+            string folder = Path.Combine(Path.GetTempPath(), "gmsproject" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+
+        /// <summary>File dialogs whose title names a project answer the given file; the others are cancelled.</summary>
+        internal static void AnswerProjectDialogs(string file) => StandInPlatform.CommonDialogAnswer = dialog =>
+        {
+            if (!(dialog is FileDialog fileDialog) || !fileDialog.Title.Contains("roject")) return DialogResult.Cancel;
+            fileDialog.FileName = file;
+            return DialogResult.Ok;
+        };
+    }
+
+    [Collection("Main form")]
+    public class ProjectTests
+    {
+        [Fact]
+        public void NewProjectFromTheMenuIsSavedOnCloseAndReopenedFromRecentProjects()
+        {
+            string project = Path.Combine(MainFormUi.Start(), "New.gmp");
+            NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ files = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
+            // the create dialog starts in the folder of the last project, which other tests remove
+            files.PDNNPAPLLBECIHKDEOBALKJNIBNMAJMHKELI = Path.GetDirectoryName(project);
+            MainFormUi.AnswerProjectDialogs(project);
+            try
+            {
+                MainFormUi.Click("New Project...");
+                Assert.True(File.Exists(project));
+                Assert.Equal(project, files.OBAMEEKHLLHKCCNIIBLHPDFMBKBOFCPAKIJF);
+                Assert.Equal(project, BaseUni.SteuerungsDateiInformationen.LetzteProjektDateien[0]);
+                Assert.Contains(project, MainFormUi.Form.Title);
+
+                MainFormUi.Click("Close Project");
+                string settings = Path.Combine(MainFormUi.Form.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ControlFolder, "ProjectControl.ini");
+                Assert.Contains("LastCalledProjectFiles " + project, File.ReadAllLines(settings));
+
+                string other = Path.Combine(Path.GetDirectoryName(project), "Other.gmp");
+                MainFormUi.AnswerProjectDialogs(other);
+                MainFormUi.Click("Open Project...");
+                Assert.Equal(other, files.OBAMEEKHLLHKCCNIIBLHPDFMBKBOFCPAKIJF);
+
+                MainFormUi.Click(project);
+                Assert.Equal(project, files.OBAMEEKHLLHKCCNIIBLHPDFMBKBOFCPAKIJF);
+            }
+            finally
+            {
+                StandInPlatform.CommonDialogAnswer = null;
+            }
+        }
+
+        [Fact]
+        public void CommandLineFilesMakeAProjectThatIsReadBackAndKeepsAnAddedFile()
+        {
+            string folder = MainFormUi.Start();
+            string model = Path.Combine(folder, "m.gms"), added = Path.Combine(folder, "n.gms"), data = Path.Combine(folder, "d.gdx");
+            foreach (string file in new[] { model, added, data }) File.WriteAllText(file, "");
+            var manager = new BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP(MainFormUi.Form);
+
+            manager.CreateProjectFromArguments(new[] { "GmsManager.exe", model, Path.Combine(folder, "missing.gms"), data });
+            string project = manager.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE;
+            Assert.Equal(Path.Combine(folder, "Project.gmp"), project);
+            Assert.Equal(ErrorType.none, manager.KEODFCIJPBDLPAOBLFAMIAGPPBOLMEOBFDOK(project));
+            Assert.Equal(new[] { model }, manager.CFBNEOFAABKJGIEBBPKEJAOJHCGFHDPEHMMH.Keys);
+            Assert.Equal(Eto.Drawing.Colors.Red, manager.OGELGFAFFBAODMHNJKANOPMLBLICABKDJBOM[model]);
+            Assert.Equal(new[] { data }, manager.CAGKEBCLPILAPHJEIHECDNFBAELBENDCAMNP.Where(line => line != ""));
+
+            var motherFiles = new HashSet<MutterdateiNameUndCommandLineOptionsStruct>
+            {
+                new MutterdateiNameUndCommandLineOptionsStruct(model, "Red", ""),
+                new MutterdateiNameUndCommandLineOptionsStruct(added, "Blue", "lo=3"),
+            };
+            manager.ONCDCBBEJJIMGNDHNCCADOIPAKEGFPALEJEM(motherFiles, new List<MutterdateiNameUndSubdateiNameStruct>(), new List<MutterdateiNameUndSubdateiNameStruct>(), new List<string> { data });
+            Assert.Equal(ErrorType.none, manager.KEODFCIJPBDLPAOBLFAMIAGPPBOLMEOBFDOK(project));
+            Assert.Equal("lo=3", manager.CFBNEOFAABKJGIEBBPKEJAOJHCGFHDPEHMMH[added]);
+            Assert.Equal(Eto.Drawing.Colors.Blue, manager.OGELGFAFFBAODMHNJKANOPMLBLICABKDJBOM[added]);
+        }
+
+        [Fact]
+        public void AProjectFileHeldOpenIsRefused()
+        {
+            string project = Path.Combine(MainFormUi.Start(), "Held.gmp");
+            var manager = new BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP(MainFormUi.Form);
+            Assert.Equal(ErrorType.none, manager.KEODFCIJPBDLPAOBLFAMIAGPPBOLMEOBFDOK(project));
+            var other = new BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP(MainFormUi.Form);
+            Assert.True(other.IsProjectFileLocked(project));
+            Assert.Equal(ErrorType.FileError, other.KEODFCIJPBDLPAOBLFAMIAGPPBOLMEOBFDOK(project));
+        }
+
+        [Fact]
+        public void SettingsAreWrittenToProjectControlIniAndReadBackAtTheNextStart()
+        {
+            string folder = MainFormUi.Start(), project = Path.Combine(folder, "p.gmp");
+            File.WriteAllText(project, "");
+            var saved = BaseUni.SteuerungsDateiInformationen;
+            int fontSizePlus = Eto.Drawing.Fonts.FontSizePlus;
+            try
+            {
+                var manager = new BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP(MainFormUi.Form) { ControlFolder = Path.Combine(folder, "settings") };
+                Assert.Equal(ErrorType.none, manager.LoadControlFile());
+                var settings = BaseUni.SteuerungsDateiInformationen;
+                settings.GMSFontReserved = new GMSFontInformationenStruct(Eto.Drawing.FontStyle.Bold | Eto.Drawing.FontStyle.Italic, Eto.Drawing.Colors.Blue, Eto.Drawing.Colors.White);
+                settings.ShowStatisticsGDXTrue = true;
+                settings.CompileWaitMillisecs = 777;
+                settings.LetzteProjektDateien.Add(Path.Combine(folder, "gone.gmp"));
+                BaseUni.SteuerungsDateiInformationen = settings;
+                Eto.Drawing.Fonts.FontSizePlus = 2;
+                manager.DBHFMHFCADGBJBHDDDNKGDMGBDIJMBPGGHJC(project);
+
+                Eto.Drawing.Fonts.FontSizePlus = 0;
+                BaseUni.SteuerungsDateiInformationen = default;
+                Assert.Equal(ErrorType.none, manager.LoadControlFile());
+                var read = BaseUni.SteuerungsDateiInformationen;
+                Assert.Equal(Eto.Drawing.FontStyle.Bold | Eto.Drawing.FontStyle.Italic, read.GMSFontReserved.fontStyle);
+                Assert.Equal(Eto.Drawing.Colors.Blue, read.GMSFontReserved.ForegroundColor);
+                Assert.True(read.ShowStatisticsGDXTrue);
+                Assert.Equal(777, read.CompileWaitMillisecs);
+                Assert.Equal(2, Eto.Drawing.Fonts.FontSizePlus);
+                Assert.Equal(new[] { project }, read.LetzteProjektDateien);
+            }
+            finally
+            {
+                BaseUni.SteuerungsDateiInformationen = saved;
+                Eto.Drawing.Fonts.FontSizePlus = fontSizePlus;
+            }
+        }
+    }
+}

@@ -1,0 +1,78 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Eto.Forms;
+using Eto.StandIn;
+using Xunit;
+
+namespace GmsManager.Tests
+{
+    public class ProjectTreeTests
+    {
+        internal static MenuItem FindMenuItem(System.Collections.Generic.IEnumerable<MenuItem> items, string text)
+        {
+            foreach (MenuItem item in items)
+            {
+                if (item.Text == text) return item;
+                if (item is ButtonMenuItem sub && FindMenuItem(sub.Items, text) is MenuItem found) return found;
+            }
+            return null;
+        }
+
+        [Fact]
+        public void OpenedProjectShowsItsBaseFileAndTheIncludeItsFilLists()
+        {
+            TestPlatform.Ensure();
+            string system = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(system, "stubs", "brateza", "brateza"))) system = Path.GetDirectoryName(system);
+            Base.bratezaSystemPfad = Path.Combine(system, "stubs", "brateza", "brateza");
+            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            var files = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
+            var tree = files.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC;
+            string dir = Path.Combine(Path.GetTempPath(), "treetests" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string model = Path.Combine(dir, "m.gms"), include = Path.Combine(dir, "inc.gms"), project = Path.Combine(dir, "p.gmp");
+            File.WriteAllText(model, "set i / a /;\n$include inc.gms\n");
+            File.WriteAllText(include, "parameter p(i);\n");
+            File.WriteAllLines(project, new[] { model + " \\\t\\ " + Base.MutterDateiFarbNamenJeFarbeDict.Values.First() + " \\\t\\ " + " \\\t\\ ", "ControlFileNames...", model + " \\\t\\ " + model + " \\\t\\ ", "GDXFileNames..." });
+            StandInPlatform.CommonDialogAnswer = d =>
+            {
+                if (!(d is OpenFileDialog open) || !open.Title.StartsWith("Open project file")) return DialogResult.Cancel;
+                open.FileName = project;
+                return DialogResult.Ok;
+            };
+            // No compile on opening, so the summary below is the one the tree reads.
+            InstantCompileMode compileMode = BaseUni.SteuerungsDateiInformationen.instantCompileMode;
+            BaseUni.SteuerungsDateiInformationen.instantCompileMode = InstantCompileMode.NoInstantCompile;
+            try
+            {
+                TestPlatform.Application.Invoke(() =>
+                {
+                    FindMenuItem(main.Menu.Items, "Open Project...").PerformClick();
+                    // The include summary of the base file's run (file name from column 55), where
+                    // the tree reads it, and the tree told of it as after a run.
+                    var baseFile = files.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[model];
+                    string fil = Path.Combine(files.CHIIPFBDIOPMBKNKEKJDJPNMPGNKHBDJJHAJ, baseFile.PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), baseFile.KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN + ".fil");
+                    Directory.CreateDirectory(Path.GetDirectoryName(fil));
+                    File.WriteAllText(fil, string.Format("{0,6} {1,-14}{2,6}{3,9}{4,9}{5,9} {6}\n{7,6} {8,-14}{9,6}{10,9}{11,9}{12,9} {13}\n",
+                        1, "INPUT", 0, 0, 1, 3, model, 2, "INCLUDE", 1, 2, 3, 3, include));
+                    tree.IJNALFJBJMOGFAPCFMLJAPILALNMJHDOLNJO(files.CHIIPFBDIOPMBKNKEKJDJPNMPGNKHBDJJHAJ, baseFile.PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), model, baseFile.KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN + ".fil");
+                });
+                string[] rows = null;
+                for (int i = 0; i < 50 && (rows == null || !rows.Contains(include)); i++)
+                {
+                    Thread.Sleep(100);
+                    TestPlatform.Application.Invoke(() => rows = tree.HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB.Where(n => n != null).Select(n => n.DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD).ToArray());
+                }
+                Assert.Equal(new[] { model, include }, rows);
+                Assert.Equal("inc.gms", tree.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF[model].IDMBHPKIPMKBPGFIGAHNOJCIPCAEDKCBLJOC[include].KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN);
+            }
+            finally
+            {
+                StandInPlatform.CommonDialogAnswer = null;
+                BaseUni.SteuerungsDateiInformationen.instantCompileMode = compileMode;
+            }
+        }
+    }
+}

@@ -1,0 +1,143 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Eto.Forms;
+using Eto.StandIn;
+using Xunit;
+using Escaper = PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.CLJJPLFPBAFOMAOMCFEJKAAFCEHEGJLGMDLJ;
+
+namespace GmsManager.Tests
+{
+    public class SearchTests
+    {
+
+        /// <summary> Opens a project holding the model and the model in a tab, as a user does. </summary>
+        internal static string OpenModel(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE main, string text)
+        {
+            string stand = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(stand, "stubs", "brateza", "brateza"))) stand = Path.GetDirectoryName(stand);
+            Base.sysDir = Path.Combine(stand, "stubs", "brateza");
+            Base.bratezaSystemPfad = Path.Combine(Base.sysDir, "brateza");
+            string dir = Path.Combine(Path.GetTempPath(), "searchtests" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string model = Path.Combine(dir, "m.gms"), project = Path.Combine(dir, "p.gmp");
+            File.WriteAllText(model, text);
+            string colour = Base.MutterDateiFarbNamenJeFarbeDict.Values.First();
+            File.WriteAllLines(project, new[] { model + " \\\t\\ " + colour + " \\\t\\ " + " \\\t\\ ", "ControlFileNames...", model + " \\\t\\ " + model + " \\\t\\ ", "GDXFileNames..." });
+            // A file changed by an earlier test is not saved when the project is switched.
+            StandInPlatform.DialogShown = d => { if (d is MessageBoxRootNT) d.Children.OfType<Button>().First(b => b.Text == "No").PerformClick(); };
+            StandInPlatform.CommonDialogAnswer = d => { if (!(d is OpenFileDialog open) || !open.Title.StartsWith("Open project file")) return DialogResult.Cancel; open.FileName = project; return DialogResult.Ok; };
+            try
+            {
+                var files = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
+                TestPlatform.Application.Invoke(() => files.LLPOKBOIFMEKECHGNIJNHFBKDLIGGPGNCNEP(null, EventArgs.Empty));
+                for (int i = 0; i < 100 && TestPlatform.Application.Invoke(() => files.OBAMEEKHLLHKCCNIIBLHPDFMBKBOFCPAKIJF) != project; i++) Thread.Sleep(100);
+                TestPlatform.Application.Invoke(() => files.PPBFKKNNKPFMCHLHEKNPGJCBMLFBBHPLMDNP(new[] { model }, false));
+            }
+            finally
+            {
+                StandInPlatform.CommonDialogAnswer = null;
+                StandInPlatform.DialogShown = null;
+            }
+            return model;
+        }
+
+        static void PressEnter(ComboBox box) => ((Control.ICallback)((Eto.ICallbackSource)box).Callback).OnKeyDown(box, new KeyEventArgs(Keys.Enter, KeyEventType.KeyDown));
+
+        static string[] Lines(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA doc)
+            => Enumerable.Range(0, doc.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count).Select(k => doc.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[k]).ToArray();
+
+        [Fact]
+        public void SearchBarFindsEveryHitListsThemAndReplacesNextAndAll()
+        {
+            TestPlatform.Ensure();
+            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            string model = OpenModel(main, "set i / a, b /;\nparameter p(i);\np(i) = 1;\n* p is set\ndisplay p;\n");
+            var bar = main.OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB;
+            var workspace = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+            var doc = TestPlatform.Application.Invoke(() => workspace.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[model]);
+            TestPlatform.Application.Invoke(() => { bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Text = "p"; PressEnter(bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN); });
+            for (int i = 0; i < 50 && TestPlatform.Application.Invoke(() => bar.GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.IsBusy || workspace.IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL?.Count != 4); i++) Thread.Sleep(100);
+            TestPlatform.Application.Invoke(() =>
+            {
+                // Each hit line with the columns of its hits, in the bar and in the results panel;
+                // the text goes into the search history and the first hit is selected.
+                Assert.Equal(new[] { "1:0,10", "2:0", "3:2", "4:3,8" }, bar.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.Select(h => h.SuchWortZeile + ":" + string.Join(",", h.SuchWortPositionenStart)));
+                Assert.Equal(4, workspace.IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.Count);
+                Assert.Equal("p", bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Items.Single().Text);
+                Assert.Equal(1, doc.GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA);
+                // Enter again goes on to the next hit; Replace Next replaces the selected one.
+                PressEnter(bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN);
+                bar.ALFGGOKKEJPPCGDFIEEKOLOBNEPKLBDEHJLP.Text = "q";
+                bar.ReplaceNextRegExOrPlainText(null, EventArgs.Empty);
+                Assert.Equal("parameter q(i);", Lines(doc)[1]);
+                bar.ODHLGDINILBHOIPDFAJPBLNHLGJPLFJEGJMN(null, EventArgs.Empty);
+            });
+            for (int i = 0; i < 50 && TestPlatform.Application.Invoke(() => Lines(doc)[4]) != "disqlay q;"; i++) Thread.Sleep(100);
+            Assert.Equal(new[] { "set i / a, b /;", "qarameter q(i);", "q(i) = 1;", "* q is set", "disqlay q;" }, TestPlatform.Application.Invoke(() => Lines(doc)).Take(5));
+        }
+
+        [Fact]
+        public void ProjectFolderSearchFindsEveryFileAndSearchFoldingHidesTheRest()
+        {
+            TestPlatform.Ensure();
+            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            string model = OpenModel(main, "set i / a, b /;\nparameter p(i);\n\np(i) = 1;\n\n\n\ndisplay i;\n");
+            string other = Path.Combine(Path.GetDirectoryName(model), "other.gms");
+            File.WriteAllText(other, "scalar x;\nx = 2;\np(i) = x;\n");
+            var bar = main.OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB;
+            var doc = TestPlatform.Application.Invoke(() => main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[model]);
+            try
+            {
+                TestPlatform.Application.Invoke(() =>
+                {
+                    if (!bar.searchFoldingButton.AIBACHBKONGGJNJGLLLMCAGFDPDIDMPIMDBP()) bar.searchFoldingButton.KDBFPPBHLJHKPDDALICDHCEOCJHBPPCLPODE();
+                    bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Text = "p(i)";
+                    PressEnter(bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN);
+                });
+                for (int i = 0; i < 50 && TestPlatform.Application.Invoke(() => bar.GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.IsBusy || bar.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.Count < 2); i++) Thread.Sleep(100);
+                // With search folding on, the lines after the last hit are folded away.
+                TestPlatform.Application.Invoke(() => bar.CFJFBOOBOIFNIBIAGKHBMLOKBLOAFBKFFMMK(model, true));
+                var fold = TestPlatform.Application.Invoke(() => doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD.Single());
+                Assert.Equal((CodeFoldingType.SearchShrink, 4, 7), (fold.CodeFoldingType, fold.ZeilenNrStart, fold.ZeilenNrEnde));
+                // The project folder scope searches every file of the folder, open or not.
+                TestPlatform.Application.Invoke(() =>
+                {
+                    bar.ANKCMEPLHPIMHBDOIEBCABEBFFJHEGJHLEIF.KDBFPPBHLJHKPDDALICDHCEOCJHBPPCLPODE();
+                    bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Text = "x";
+                    PressEnter(bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN);
+                });
+                for (int i = 0; i < 50 && TestPlatform.Application.Invoke(() => bar.GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.IsBusy || !bar.LAKGEIKPHFMFMAJBFOBDPMMICCMGHPOADNAM.ContainsKey(other)); i++) Thread.Sleep(100);
+                var byFile = TestPlatform.Application.Invoke(() => bar.LAKGEIKPHFMFMAJBFOBDPMMICCMGHPOADNAM.Where(f => f.Value.Count > 0).ToDictionary(f => Path.GetFileName(f.Key), f => string.Join(",", f.Value.Select(h => h.SuchWortZeile))));
+                Assert.Equal(SearchType.Directory, bar.GJAHBDAGHOKIPNELOOBAFMHLDOMFEJCAKMIC);
+                Assert.Equal("0,1,2", byFile["other.gms"]);
+                Assert.False(byFile.ContainsKey("m.gms"), string.Join(";", byFile));
+            }
+            finally
+            {
+                TestPlatform.Application.Invoke(() => bar.EIGNINPDPPPGAGBMBGKDOFAHMBBKDBHFMOBH.KDBFPPBHLJHKPDDALICDHCEOCJHBPPCLPODE());
+            }
+        }
+
+        [Fact]
+        public void PlainSearchFindsHitsWithoutOverlapAndHonoursCase()
+        {
+            // The search behind the search bar: every hit of the word, resumed after each hit.
+            Assert.Equal(new List<int> { 0, 4 }, Escaper.CKAJLALFHPEOIFOBGLBEBHNFKKNHKHEOAGJE(null, "ABAXABA aba", "ABA", 0, 11, true));
+            Assert.Equal(new List<int> { 0, 4, 8 }, Escaper.CKAJLALFHPEOIFOBGLBEBHNFKKNHKHEOAGJE(null, "ABAXABA aba", "aba", 0, 11, false));
+            Assert.Equal(new List<int> { 0 }, Escaper.CKAJLALFHPEOIFOBGLBEBHNFKKNHKHEOAGJE(null, "ABABA", "ABA", 0, 5, true));
+            Assert.Empty(Escaper.CKAJLALFHPEOIFOBGLBEBHNFKKNHKHEOAGJE(null, "ABAB", "ABA", 1, 4, true));
+        }
+
+        [Fact]
+        public void EscapingPutsABackslashBeforeEachTarget()
+        {
+            string text = "a.b.c";
+            List<char> chars = new List<char>(text);
+            Escaper.EscapeCharacter(null, ref text, ref chars, '.');
+            Assert.Equal("a\\.b\\.c", text);
+        }
+    }
+}

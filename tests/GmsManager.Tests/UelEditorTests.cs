@@ -1,0 +1,53 @@
+using System;
+using System.IO;
+using System.Threading;
+using Eto.Forms;
+using Xunit;
+using UelEditor = PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO.FEFLEOJIJNGHKDJNIEFOPODGNJGGCMNBPLLO;
+
+namespace GmsManager.Tests
+{
+    public class UelEditorTests
+    {
+        // Job 21: the UEL editor of a file opened from the command line: names sorted, one renamed,
+        // Save writes the names in the file's order, the renamed one included, to the UEL gdx.
+        [Fact]
+        public void UelEditorSortsRenamesAndWritesTheUelGdx()
+        {
+            TestPlatform.Ensure();
+            string path = MergeTests.Write(SymbolTypen.BRATEZAParameter, "b", "a", "c");
+            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD view = null;
+            TestPlatform.Application.Invoke(() =>
+            {
+                main.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.CreateProjectFromArguments(new[] { "GmsManager.exe", path });
+                string project = main.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE;
+                main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LBCAEDHOMBKOCDNEGHKKJMPODNOFIOLPEBBC(ref project);
+            });
+            var gdx = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP;
+            for (int i = 0; i < 50 && view == null; i++)
+            {
+                Thread.Sleep(100);
+                TestPlatform.Application.Invoke(() => gdx.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.TryGetValue(path, out view));
+            }
+            string uel = ZALTARIA.KEOMOLDHNIEIPBBIAOPGKMMGCCFFNBNILDHE.bdy(view, "UEL") + ".gdx";
+            TestPlatform.Application.Invoke(() =>
+            {
+                view.ShowSymbol(view.JEMLLEKKKLDOGEGGPACKMEMCBDBCNMCIOMMB["p"]);
+                gdx.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.ADCDGPBFCGHLANBLEJJAHJNGLHLNJINJMNNL(gdx.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[path]);
+                gdx.EditorButton_Click(null, EventArgs.Empty);
+                var layout = (TableLayout)view.LFGNMEPKEIHDNAGOIBKGHPGMIAFEGHCJBHOL;
+                var editor = (UelEditor)layout.Rows[0].Cells[0].Control;
+                editor.ALOLODJIBGNOPLNPMNEBBFKEDPEDFPIFOJGB(PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO.LDLOFLKDKNIHMIOJECKPAFAGKFAFMDBAJJJG.AufsteigendNachName);
+                Assert.Equal(new[] { "a", "b", "c" }, editor.DOAGEGBDPBNGOCJLOMNEFHEHEAKFOLHPNKNG);
+                editor.JBDFHLNNOMBNONCICMIANDJPDHICOBOEHEEH = 0;
+                editor.NPAOFHIALHLPGLCOCGGONMCFIFBNDOAJNIAC("x");
+                ((Button)((StackLayout)layout.Rows[1].Cells[0].Control).Items[0].Control).PerformClick();
+            });
+            var r = new GdxFiles.GdxFile(null);
+            Assert.Equal(ErrorType.none, r.ReadFile(uel, uel, false));
+            Assert.Equal(new[] { "b", "x", "c" }, r.UelList.GetRange(1, 3));
+            Directory.Delete(Path.GetDirectoryName(uel), true);
+        }
+    }
+}
