@@ -349,7 +349,7 @@ namespace GmsManager
 
     public enum EditType
     {
-        Inserted,
+        Inserted = 1,
         Deleted,
         Replace,
         InsertedBlock,

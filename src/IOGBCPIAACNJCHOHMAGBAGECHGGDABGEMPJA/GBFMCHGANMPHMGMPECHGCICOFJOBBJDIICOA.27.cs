@@ -168,7 +168,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void KCONKCOEDLBLHBOBFEHCHIIGKCFNNEIIFDJL(bool noRecord, GmsManager.ReplaceType UseReplaceType, GmsManager.EditType editType, int startIndex, int caretIndex, string inserted, string deleted, bool mergeUndo)
+		private void KCONKCOEDLBLHBOBFEHCHIIGKCFNNEIIFDJL(bool noRecord, GmsManager.ReplaceType UseReplaceType, GmsManager.EditType editType, int startIndex, int caretIndex, string deleted, string inserted, bool mergeUndo)
 		{
 			if (noRecord)
 				return;

@@ -123,6 +123,8 @@ namespace VALDAREN
                 && valueRow >= 0 && valueRow < EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE[valueColumn].Length
                 ? EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE[valueColumn][valueRow].ToString(KAILJCKAIDIJEEJCJBFJIEGJJHCKEEJMJAIP)
                 : "";
+            // The cell the value is written back to when the editor closes.
+            KLJAPLAIOEJNPCLEJPICKCKADCIFBBKIHPPP = Tuple.Create(FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML.Links, FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML.Oben);
             KHFJGOFBIMDLJNDCOODOIFLELFDEPENDAKAA(ComboboxOderTextBoxType.TextBox, ColumnRowsBoth.None, -1, null, -1);
         }
 

@@ -3,7 +3,6 @@ using Scanner = FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.CPDDPGJMKNNNJNPJPLDFCLBFMJJ
 
 namespace GmsManager.Tests
 {
-    // Comes into the test build (renamed to .cs) once the analysis files are in the program's build.
     public class AnalysisTests
     {
         [Fact]

@@ -104,6 +104,38 @@ namespace GmsManager.Tests
         }
 
         [Fact]
+        public void LicenceInformationFromTheMenuShowsNoLicenseeWithoutAValidLicence()
+        {
+            JEIAJIPFDCDEKOAPPFPHKIAKGEALFBNLBHGI shown = null;
+            StandInPlatform.DialogShown = dialog => shown = dialog as JEIAJIPFDCDEKOAPPFPHKIAKGEALFBNLBHGI ?? shown;
+            MainFormUi.Click("GMS-Manager license");
+            Assert.NotNull(shown);
+            var name = (OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ)shown.GetType().GetField("licenseeNameLabel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(shown);
+            Assert.Equal("Name: <none>", name.MHHPMHJNDIMHIALAKGOHPLGHNDFDFPMFHPBK());
+        }
+
+        [Fact]
+        public void ResetAllOptionsFromTheMenuRestoresTheDefaultsAndSavesThem()
+        {
+            MainFormUi.Start();
+            var saved = BaseUni.SteuerungsDateiInformationen;
+            try
+            {
+                var changed = saved;
+                changed.CompileWaitMillisecs = 5;
+                BaseUni.SteuerungsDateiInformationen = changed;
+                MainFormUi.Click("Reset all GMS-Manager options");
+                Assert.Equal(700, BaseUni.SteuerungsDateiInformationen.CompileWaitMillisecs);
+                string settings = Path.Combine(MainFormUi.Form.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ControlFolder, "ProjectControl.ini");
+                Assert.Contains("GMS.CompileMillisec 700", File.ReadAllLines(settings));
+            }
+            finally
+            {
+                BaseUni.SteuerungsDateiInformationen = saved;
+            }
+        }
+
+        [Fact]
         public void KeyBindingsEditorRebindsAKeyInTheBindingsInForce()
         {
             KeyBindingTables.StandardSetzen();

@@ -114,6 +114,20 @@ namespace GmsManager.Tests
         }
 
         [Fact]
+        public void FilesLeftInTheRecoveryFolderBringTheCrashRecoveryPrompt()
+        {
+            string folder = MainFormUi.Start(), project = Path.Combine(folder, "Crash.gmp"), root = Path.Combine(folder, "recovery");
+            var manager = new BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP(MainFormUi.Form);
+            Assert.Equal(ErrorType.none, manager.FDAEJBFFGJOBBMODOPKFKCDPALMFKNLKIOHF(root, project, out string recovery));
+            Assert.True(Directory.Exists(recovery));
+            File.WriteAllText(Path.Combine(recovery, "m.gms"), "x");
+            StandInPlatform.Messages.Clear();
+            Assert.Equal(ErrorType.FileError, manager.FDAEJBFFGJOBBMODOPKFKCDPALMFKNLKIOHF(root, project, out recovery));
+            Assert.Contains(StandInPlatform.Messages, m => m.Contains("a crash has occured in the last session"));
+            Assert.True(File.Exists(Path.Combine(recovery, "m.gms")));
+        }
+
+        [Fact]
         public void AProjectFileHeldOpenIsRefused()
         {
             string project = Path.Combine(MainFormUi.Start(), "Held.gmp");

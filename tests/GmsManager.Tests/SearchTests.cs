@@ -60,21 +60,21 @@ namespace GmsManager.Tests
             var doc = TestPlatform.Application.Invoke(() => workspace.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[model]);
             TestPlatform.Application.Invoke(() => { bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Text = "p"; PressEnter(bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN); });
             for (int i = 0; i < 50 && TestPlatform.Application.Invoke(() => bar.GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.IsBusy || workspace.IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL?.Count != 4); i++) Thread.Sleep(100);
-            TestPlatform.Application.Invoke(() =>
+            // Each hit line with the columns of its hits, in the bar and in the results panel; the
+            // text goes into the search history and the first hit is selected.
+            var found = TestPlatform.Application.Invoke(() => string.Join(" ", bar.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.Select(h => h.SuchWortZeile + ":" + string.Join(",", h.SuchWortPositionenStart)))
+                + " panel " + workspace.IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.Count + " history " + string.Join(",", bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Items.Select(x => x.Text)) + " line " + doc.GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA);
+            Assert.Equal("1:0,10 2:0 3:2 4:3,8 panel 4 history p line 1", found);
+            // Enter again goes on to the next hit; Replace Next replaces the selected one.
+            var replaced = TestPlatform.Application.Invoke(() =>
             {
-                // Each hit line with the columns of its hits, in the bar and in the results panel;
-                // the text goes into the search history and the first hit is selected.
-                Assert.Equal(new[] { "1:0,10", "2:0", "3:2", "4:3,8" }, bar.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.Select(h => h.SuchWortZeile + ":" + string.Join(",", h.SuchWortPositionenStart)));
-                Assert.Equal(4, workspace.IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.Count);
-                Assert.Equal("p", bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Items.Single().Text);
-                Assert.Equal(1, doc.GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA);
-                // Enter again goes on to the next hit; Replace Next replaces the selected one.
                 PressEnter(bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN);
                 bar.ALFGGOKKEJPPCGDFIEEKOLOBNEPKLBDEHJLP.Text = "q";
                 bar.ReplaceNextRegExOrPlainText(null, EventArgs.Empty);
-                Assert.Equal("parameter q(i);", Lines(doc)[1]);
-                bar.ODHLGDINILBHOIPDFAJPBLNHLGJPLFJEGJMN(null, EventArgs.Empty);
+                return Lines(doc)[1];
             });
+            Assert.Equal("parameter q(i);", replaced);
+            TestPlatform.Application.Invoke(() => bar.ODHLGDINILBHOIPDFAJPBLNHLGJPLFJEGJMN(null, EventArgs.Empty));
             for (int i = 0; i < 50 && TestPlatform.Application.Invoke(() => Lines(doc)[4]) != "disqlay q;"; i++) Thread.Sleep(100);
             Assert.Equal(new[] { "set i / a, b /;", "qarameter q(i);", "q(i) = 1;", "* q is set", "disqlay q;" }, TestPlatform.Application.Invoke(() => Lines(doc)).Take(5));
         }
@@ -97,11 +97,25 @@ namespace GmsManager.Tests
                     bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Text = "p(i)";
                     PressEnter(bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN);
                 });
-                for (int i = 0; i < 50 && TestPlatform.Application.Invoke(() => bar.GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.IsBusy || bar.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.Count < 2); i++) Thread.Sleep(100);
+                for (int i = 0; i < 50 && TestPlatform.Application.Invoke(() => bar.GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.IsBusy || main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL?.Count != 2); i++) Thread.Sleep(100);
                 // With search folding on, the lines after the last hit are folded away.
                 TestPlatform.Application.Invoke(() => bar.CFJFBOOBOIFNIBIAGKHBMLOKBLOAFBKFFMMK(model, true));
                 var fold = TestPlatform.Application.Invoke(() => doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD.Single());
                 Assert.Equal((CodeFoldingType.SearchShrink, 4, 7), (fold.CodeFoldingType, fold.ZeilenNrStart, fold.ZeilenNrEnde));
+                // Enter on a row of the results panel selects that hit in the file.
+                var panel = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG;
+                var jumped = TestPlatform.Application.Invoke(() =>
+                {
+                    var rows = new List<int>();
+                    foreach (int row in new[] { 1, 2 })
+                    {
+                        panel.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new List<GDXZeilenUndSpaltenMarkierungsStruct> { new GDXZeilenUndSpaltenMarkierungsStruct(row, 0, row, 5) };
+                        ((Control.ICallback)((Eto.ICallbackSource)panel).Callback).OnTextInput(panel, new TextInputEventArgs("\r"));
+                        rows.Add(doc.GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA);
+                    }
+                    return rows;
+                });
+                Assert.Equal(new[] { 1, 3 }, jumped);
                 // The project folder scope searches every file of the folder, open or not.
                 TestPlatform.Application.Invoke(() =>
                 {
@@ -118,6 +132,59 @@ namespace GmsManager.Tests
             finally
             {
                 TestPlatform.Application.Invoke(() => bar.EIGNINPDPPPGAGBMBGKDOFAHMBBKDBHFMOBH.KDBFPPBHLJHKPDDALICDHCEOCJHBPPCLPODE());
+            }
+        }
+
+        [Fact]
+        public void GdxSearchFindsRowsAndSymbolsAcrossTheOpenGdxFiles()
+        {
+            TestPlatform.Ensure();
+            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            string dir = Path.GetDirectoryName(OpenModel(main, "set i / alpha /;\n"));
+            string first = Path.Combine(dir, "d.gdx"), second = Path.Combine(dir, "e.gdx");
+            var w = new KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM.MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD(null);
+            Assert.Equal(ErrorType.none, w.CreateFile(first, first, "", Ionic.Zlib.CompressionLevel.None));
+            using (FileStream fs = new FileStream(first, FileMode.Open, FileAccess.ReadWrite))
+            {
+                Assert.Equal(ErrorType.none, w.UpdateUels(fs, new List<string> { "alpha", "beta", "gamma" }, true, true));
+                Assert.Equal(ErrorType.none, w.AddSymbolData(fs, "i", "", SymbolTypen.BRATEZASet, SymbolTypenSpezifizierungen.none, new[] { "*" }, new[] { new[] { 1, 2, 3 } }, null, new[] { new double[3] }, true, true));
+                Assert.Equal(ErrorType.none, w.AddSymbolData(fs, "price", "", SymbolTypen.BRATEZAParameter, SymbolTypenSpezifizierungen.none, new[] { "i" }, new[] { new[] { 2, 3 } }, null, new[] { new[] { 2.5, 7.0 } }, true, true));
+            }
+            File.Copy(first, second);
+            var bar = main.MGMEDDEGDIGIPGGKIFAJIGGDCDILMACJPFOF;
+            // The search runs in the background; its hits are read once the expected number came in.
+            Action<string, Func<int>, int> search = (text, count, expected) =>
+            {
+                TestPlatform.Application.Invoke(() => { bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Text = text; PressEnter(bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN); });
+                for (int i = 0; i < 50 && TestPlatform.Application.Invoke(() => bar.JANKPEGDMEGFCDJHAFMDHNLKEAODCDKOCGDB.IsBusy || count() < expected); i++) Thread.Sleep(100);
+            };
+            var views = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE;
+            Action<string> open = file =>
+            {
+                TestPlatform.Application.Invoke(() => main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PPBFKKNNKPFMCHLHEKNPGJCBMLFBBHPLMDNP(new[] { file }, false));
+                for (int i = 0; i < 50 && !TestPlatform.Application.Invoke(() => views.ContainsKey(file) && views[file].ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD != null); i++) Thread.Sleep(100);
+                // The grid of the first symbol is filled after the view shows up.
+                Thread.Sleep(2000);
+            };
+            try
+            {
+                open(first);
+                // Rows and columns of the symbol shown: beta is the second row of the set.
+                search("beta", () => bar.HPOOHNIKMPGCLCIOHNIHEKCJEMANADBGPCHM.Count, 1);
+                Assert.Equal(new[] { "Row/1/beta" }, TestPlatform.Application.Invoke(() => bar.HPOOHNIKMPGCLCIOHNIHEKCJEMANADBGPCHM.Select(h => h.ColOderRow + "/" + h.SuchWortZeileOderSpalte + "/" + h.Zeile).ToArray()));
+                // Symbols of the file shown, then of every open GDX file.
+                TestPlatform.Application.Invoke(() => bar.searchSymbolsButton.KDBFPPBHLJHKPDDALICDHCEOCJHBPPCLPODE());
+                search("pri", () => bar.JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO.Count, 1);
+                Assert.Equal(new[] { "d.gdx/price" }, TestPlatform.Application.Invoke(() => bar.JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO.Select(h => Path.GetFileName(h.FolderFile) + "/" + h.SymbolName).ToArray()));
+                open(second);
+                TestPlatform.Application.Invoke(() => bar.IBOEINBBOLKACLIBJMIOBOJCJNDJEGGGCOPM.KDBFPPBHLJHKPDDALICDHCEOCJHBPPCLPODE());
+                search("pri", () => bar.JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO.Count, 2);
+                Assert.Equal(SearchType.AllFiles, bar.GJAHBDAGHOKIPNELOOBAFMHLDOMFEJCAKMIC);
+                Assert.Equal(new[] { "d.gdx/price", "e.gdx/price" }, TestPlatform.Application.Invoke(() => bar.JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO.Select(h => Path.GetFileName(h.FolderFile) + "/" + h.SymbolName).OrderBy(x => x).ToArray()));
+            }
+            finally
+            {
+                TestPlatform.Application.Invoke(() => bar.searchColRowsButton.KDBFPPBHLJHKPDDALICDHCEOCJHBPPCLPODE());
             }
         }
 

@@ -42,7 +42,11 @@ namespace GmsManager.Tests
                 Assert.Equal(new[] { "a", "b", "c" }, editor.DOAGEGBDPBNGOCJLOMNEFHEHEAKFOLHPNKNG);
                 editor.JBDFHLNNOMBNONCICMIANDJPDHICOBOEHEEH = 0;
                 editor.NPAOFHIALHLPGLCOCGGONMCFIFBNDOAJNIAC("x");
-                ((Button)((StackLayout)layout.Rows[1].Cells[0].Control).Items[0].Control).PerformClick();
+                var buttons = (StackLayout)layout.Rows[1].Cells[0].Control;
+                ((Button)buttons.Items[0].Control).PerformClick();
+                // Save closes the editor after writing; where it stopped short, Close does it, so
+                // the main form leaves the editing state for the tests after this one.
+                if (view.NBMNCEFBOODNLDIIIAEAAMPAEHGCDHGLEFJM) ((Button)buttons.Items[1].Control).PerformClick();
             });
             var r = new GdxFiles.GdxFile(null);
             Assert.Equal(ErrorType.none, r.ReadFile(uel, uel, false));

@@ -1,0 +1,203 @@
+using System;
+using System.IO;
+using System.Threading;
+using Eto.Forms;
+using Eto.StandIn;
+using Xunit;
+using Doc = IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA;
+using Views = System.Collections.Generic.Dictionary<string, IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA>;
+
+namespace GmsManager.Tests
+{
+    public class EditorTests
+    {
+        static HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE MainForm()
+        {
+            TestPlatform.Ensure();
+            return (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+        }
+
+        static T Ui<T>(Func<T> f) { T r = default; TestPlatform.Application.Invoke(() => r = f()); return r; }
+        static void Ui(Action a) => TestPlatform.Application.Invoke(a);
+        static void Settle() { Thread.Sleep(300); Ui(() => { }); }
+
+        static string NewFile(string ext, string text)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "edtests" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string path = Path.Combine(dir, "model" + ext);
+            File.WriteAllText(path, text);
+            return path;
+        }
+
+        static string StandIn()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (dir != null && !File.Exists(Path.Combine(dir, "stubs", "brateza", "brateza")))
+                dir = Path.GetDirectoryName(dir);
+            return Path.Combine(dir, "stubs", "brateza");
+        }
+
+        // As the program opens the files named on its command line: a project of its own, loaded.
+        static Doc Open(string path)
+        {
+            var form = MainForm();
+            Base.sysDir = StandIn();
+            Base.bratezaSystemPfad = Path.Combine(Base.sysDir, "brateza");
+            Ui(() =>
+            {
+                form.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.CreateProjectFromArguments(new[] { "GmsManager.exe", path });
+                string project = form.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE;
+                form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LBCAEDHOMBKOCDNEGHKKJMPODNOFIOLPEBBC(ref project);
+                // Opening it again brings its tab to the front.
+                form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PPBFKKNNKPFMCHLHEKNPGJCBMLFBBHPLMDNP(new[] { path }, false);
+            });
+            Settle();
+            return Ui(() => form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[path]);
+        }
+
+        static void Press(Doc doc, Keys keys)
+        {
+            Ui(() =>
+            {
+                var b = HandlerProxy.Of(doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Handler);
+                b.Raise("OnKeyDown", new KeyEventArgs(keys, KeyEventType.KeyDown));
+                b.Raise("OnKeyUp", new KeyEventArgs(keys, KeyEventType.KeyUp));
+            });
+        }
+
+        static void Type(Doc doc, string text)
+        {
+            foreach (char c in text)
+                Ui(() => HandlerProxy.Of(doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Handler).Raise("OnTextInput", new TextInputEventArgs(c.ToString())));
+        }
+
+        static string Text(Doc doc) => Ui(() => doc.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.FPENLHMNEKCDEPILIMLINICNLBGGIFDEKKDO("\n"));
+
+        static void WaitIdle(Doc doc)
+        {
+            var keys = doc.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE;
+            for (int i = 0; i < 100 && Ui(() => keys.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Count > 0 || keys.Worker.IsBusy); i++) Thread.Sleep(50);
+            Thread.Sleep(100);
+        }
+
+        static Views ViewsOf(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form) => form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ;
+
+        // Syntax highlighting is switched on for .gms as the tab menu does it.
+        static Doc OpenModel(string text)
+        {
+            BaseUni.SteuerungsDateiInformationen.SyntaxHighlightingFiles.Add(".gms");
+            return Open(NewFile(".gms", text));
+        }
+
+        [Fact]
+        public void EachExtensionOpensInItsOwnView()
+        {
+            var form = MainForm();
+            Doc doc = OpenModel("Set i /a,b/;\n");
+            string dir = Path.GetDirectoryName(doc.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC);
+            File.WriteAllText(Path.Combine(dir, "notes.txt"), "n");
+            File.WriteAllText(Path.Combine(dir, "model.log"), "l");
+            Ui(() => form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PPBFKKNNKPFMCHLHEKNPGJCBMLFBBHPLMDNP(new[] { Path.Combine(dir, "notes.txt"), Path.Combine(dir, "model.log") }, false));
+            Settle();
+            Assert.IsType<IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA>(doc);
+            Assert.Equal(typeof(Doc), Ui(() => ViewsOf(form)[Path.Combine(dir, "notes.txt")].GetType()));
+            Assert.IsType<IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FLGIFNPPBILJLKDBHFJJJLBCOGAIHFLGMKGM>(Ui(() => ViewsOf(form)[Path.Combine(dir, "model.log")]));
+            Assert.Equal("n", Text(Ui(() => ViewsOf(form)[Path.Combine(dir, "notes.txt")])));
+        }
+
+        [Fact]
+        public void TypedTextAndKeysEditTheLinesAndUndoTakesTheEditBack()
+        {
+            var form = MainForm();
+            Doc doc = OpenModel("Set i /a,b/;\nParameter p(i);\n");
+            Type(doc, "xy");
+            Press(doc, Keys.End);
+            Press(doc, Keys.Enter);
+            Type(doc, "abc");
+            Press(doc, Keys.Backspace);
+            WaitIdle(doc);
+            Assert.Equal("xySet i /a,b/;\nab\nParameter p(i);", Text(doc));
+            Assert.True(Ui(() => doc.LMJCPOKPPIEGOLFEKCFKLCHNAMCMJACHHGIK.GNEBJOEJMNLKKGOAFIKHBIHIHGBFPDHAMOFP));
+            // Undo of the view in front (the workspace's undo) takes the last edit back.
+            Ui(() => form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.MCJGGFMBBPDGPDBINGNDJBCKLDDGFGEIHFFD());
+            WaitIdle(doc);
+            Assert.Equal("xySet i /a,b/;\nParameter p(i);", Text(doc));
+        }
+
+        [Fact]
+        public void SaveIsRefusedWithoutLicenceAndClosingAModifiedFileAsksFirst()
+        {
+            var form = MainForm();
+            Doc doc = OpenModel("p = 1;\n");
+            string path = doc.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC;
+            Type(doc, "q");
+            WaitIdle(doc);
+            StandInPlatform.Messages.Clear();
+            Ui(() => form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PCAAEJGIGMDBMBCIEBBDEMICECAMADHOCKGN(null, EventArgs.Empty));
+            Assert.Contains(StandInPlatform.Messages, m => m.Contains("No valid license file"));
+            Assert.Equal("p = 1;\n", File.ReadAllText(path));
+            Assert.True(Ui(() => doc.LMJCPOKPPIEGOLFEKCFKLCHNAMCMJACHHGIK.GNEBJOEJMNLKKGOAFIKHBIHIHGBFPDHAMOFP));
+            Dialog prompt = null;
+            StandInPlatform.DialogShown = d => { prompt = d; ((MessageBoxRootNT)d).YesNoAllCanceled = YesNoAllCancel.No; };
+            try
+            {
+                // Closing the tab of the base file, as its close button does.
+                Ui(() =>
+                {
+                    var files = form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
+                    files.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.TryGetValue(path, out var baseFile);
+                    files.KCPONGMDEGCOOAMLFIMIPAHCBBHOIFFPAENC(path, baseFile, true, true, false);
+                });
+            }
+            finally
+            {
+                StandInPlatform.DialogShown = null;
+            }
+            Assert.IsType<MessageBoxRootNT>(prompt);
+            Assert.False(Ui(() => ViewsOf(form).ContainsKey(path)));
+            Assert.Equal("p = 1;\n", File.ReadAllText(path));
+        }
+
+        [Fact]
+        public void FileChangedOnDiskIsReloadedAfterThePrompt()
+        {
+            var form = MainForm();
+            Doc doc = OpenModel("p = 1;\n");
+            string path = doc.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC;
+            // The tick of the watch timer starts watching the file.
+            Ui(() => doc.MJJGFAJKLHMNEBFINLFBOHBMCPCEIIFDINAN.HandleTick(EventArgs.Empty));
+            File.WriteAllText(path, "p = 2;\n");
+            File.SetLastWriteTime(path, DateTime.Now.AddMinutes(1));
+            for (int i = 0; i < 50 && !Ui(() => doc.OOCHGABCBGJJKIGFFEHFNPEIPJNGLJPKPHIA.Enabled); i++) Thread.Sleep(100);
+            string asked = null;
+            StandInPlatform.MessageBoxAnswer = (text, caption) => { asked = caption; return DialogResult.Yes; };
+            try
+            {
+                // The tick of the prompt timer asks and reloads.
+                Ui(() => doc.OOCHGABCBGJJKIGFFEHFNPEIPJNGLJPKPHIA.HandleTick(EventArgs.Empty));
+            }
+            finally
+            {
+                StandInPlatform.MessageBoxAnswer = null;
+            }
+            Assert.NotNull(asked);
+            Assert.Equal("p = 2;", Ui(() => Text(ViewsOf(form)[path])));
+        }
+
+        [Fact]
+        public void ScrollBarValueStopsWhereTheLastPageFits()
+        {
+            TestPlatform.Ensure();
+            var bar = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PCHDEMNCCHFHCFANGFGNACCIENCKIPBNOEEF(null);
+            bar.Maximum = 100;
+            bar.EAGANLCNJHAFOEOIEAKBNIEHCKKELEMBAJDB(10);
+            int gemeldet = -1;
+            bar.Scroll += (s, e) => gemeldet = (int)e.ScrollPosition.Y;
+            bar.Value = 95;
+            Assert.Equal(90, bar.Value);
+            Assert.Equal(90, gemeldet);
+            Assert.Equal(10, bar.FJLCNOCDIKHAGEPNELLOPLKNBBHNBCCNIFIE());
+        }
+    }
+}
