@@ -51,6 +51,12 @@ namespace GmsGdx
             pane.MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL.SetRowScale(1, true);
             pane.MMGOGIIGJAPAKDOBFBHCIFNFBEFKEKJOFJDO = true;
             this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP = pane;
+            // The buttons that open the add-symbol view and the UEL editor on the selected page;
+            // Dispose unhooks their handlers.
+            this.BMOANLPANKHIOPKGDJLJFCGBEKHMAEDINMHK = new Button { Text = "Add Symbol" };
+            this.BMOANLPANKHIOPKGDJLJFCGBEKHMAEDINMHK.Click += this.PivotButton_Click;
+            this.PCGHDAKIGFKKNPEMBOMNPIODPBLPIOHMCEPH = new Button { Text = "UEL Editor" };
+            this.PCGHDAKIGFKKNPEMBOMNPIODPBLPIOHMCEPH.Click += this.EditorButton_Click;
             // The grid of the selected page with its scroll bar, and its header grid with its own.
             this.GridLayout = new TableLayout(2, 1);
             this.GridLayout.SetColumnScale(0, true);

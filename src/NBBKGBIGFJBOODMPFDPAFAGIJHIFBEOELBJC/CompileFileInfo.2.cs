@@ -106,7 +106,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
             referenceWorker = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH { WorkerSupportsCancellation = true };
             referenceWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(ReferenceWorkerDoWork);
             referenceWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(ReferenceWorkerCompleted);
-            EEIEENFGHJKFPDCMAPFHDEIBLMBDFAMANLGL = new Eto.Forms.UITimer();
+            EEIEENFGHJKFPDCMAPFHDEIBLMBDFAMANLGL = new Eto.Forms.UITimer { Interval = GmsManager.BaseUni.SteuerungsDateiInformationen.CompileWaitMillisecs };
             EEIEENFGHJKFPDCMAPFHDEIBLMBDFAMANLGL.Elapsed += new System.EventHandler<System.EventArgs>(RestartTimerElapsed);
             DBMMJNOKDLGACMICKOCELMBPOBJILMJLGLPK = new Eto.Forms.UITimer();
             DBMMJNOKDLGACMICKOCELMBPOBJILMJLGLPK.Elapsed += new System.EventHandler<System.EventArgs>(CompileTimerElapsed);

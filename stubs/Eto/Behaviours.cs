@@ -56,14 +56,17 @@ namespace Eto.StandIn
 		}
 	}
 
-	/// <summary>Serves Eto's UITimer and the program's own; Interval is in seconds.</summary>
+	/// <summary>Serves Eto's UITimer, whose Interval is in seconds, and the program's own, which counts
+	/// it in milliseconds as the WinForms timer it stands for does (cursor 500, file watch 2000).</summary>
 	class TimerBehaviour : Behaviour
 	{
 		public DateTime Due;
 
+		double Seconds => Get<double>("Interval") / (Widget?.GetType().Assembly == typeof(Application).Assembly ? 1 : 1000);
+
 		public void Start()
 		{
-			Due = DateTime.UtcNow.AddSeconds(Get<double>("Interval"));
+			Due = DateTime.UtcNow.AddSeconds(Seconds);
 			Loop.Schedule(this, true);
 		}
 
@@ -71,7 +74,7 @@ namespace Eto.StandIn
 
 		public void Tick()
 		{
-			Due = DateTime.UtcNow.AddSeconds(Get<double>("Interval"));
+			Due = DateTime.UtcNow.AddSeconds(Seconds);
 			Raise("OnElapsed", EventArgs.Empty);
 		}
 	}

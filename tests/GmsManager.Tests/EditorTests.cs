@@ -119,8 +119,8 @@ namespace GmsManager.Tests
             WaitIdle(doc);
             Assert.Equal("xySet i /a,b/;\nab\nParameter p(i);", Text(doc));
             Assert.True(Ui(() => doc.LMJCPOKPPIEGOLFEKCFKLCHNAMCMJACHHGIK.GNEBJOEJMNLKKGOAFIKHBIHIHGBFPDHAMOFP));
-            // Undo of the view in front (the workspace's undo) takes the last edit back.
-            Ui(() => form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.MCJGGFMBBPDGPDBINGNDJBCKLDDGFGEIHFFD());
+            // Undo of the Edit menu takes the last edit back.
+            Ui(() => ProjectTreeTests.FindMenuItem(form.Menu.Items, "Undo").PerformClick());
             WaitIdle(doc);
             Assert.Equal("xySet i /a,b/;\nParameter p(i);", Text(doc));
         }

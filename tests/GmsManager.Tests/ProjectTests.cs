@@ -99,6 +99,7 @@ namespace GmsManager.Tests
             Assert.Equal(Path.Combine(folder, "Project.gmp"), project);
             Assert.Equal(ErrorType.none, manager.KEODFCIJPBDLPAOBLFAMIAGPPBOLMEOBFDOK(project));
             Assert.Equal(new[] { model }, manager.CFBNEOFAABKJGIEBBPKEJAOJHCGFHDPEHMMH.Keys);
+            Assert.Equal(model, manager.LBBFOBFOICGJGHOGEGIBNLBAIPEIMHIPJDNA);
             Assert.Equal(Eto.Drawing.Colors.Red, manager.OGELGFAFFBAODMHNJKANOPMLBLICABKDJBOM[model]);
             Assert.Equal(new[] { data }, manager.CAGKEBCLPILAPHJEIHECDNFBAELBENDCAMNP.Where(line => line != ""));
 

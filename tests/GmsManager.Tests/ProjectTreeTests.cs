@@ -14,7 +14,8 @@ namespace GmsManager.Tests
         {
             foreach (MenuItem item in items)
             {
-                if (item.Text == text) return item;
+                // The key text beside an entry follows the key bindings in force, so it may be left off.
+                if (item.Text == text || item.Text?.StartsWith(text + " (") == true) return item;
                 if (item is ButtonMenuItem sub && FindMenuItem(sub.Items, text) is MenuItem found) return found;
             }
             return null;

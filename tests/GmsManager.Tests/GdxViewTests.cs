@@ -1,0 +1,245 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Xunit;
+using DataSource = CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP;
+using Gdx = KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM.MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD;
+using MainForm = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE;
+using Page = ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD;
+using Watcher = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.NHNNICEJCNFEFFFPBLLLFOGLKEJIAMBOEEHO;
+
+namespace GmsManager.Tests
+{
+    public class GdxViewTests
+    {
+        static void Ui(Action a) => TestPlatform.Application.Invoke(a);
+
+        // Writes set i(*) and parameter p(i,i) = (a.b 1.5, a.c 0, c.a 7) with the program's writer.
+        static string WriteGdx(string dir, string name)
+        {
+            string path = Path.Combine(dir, name);
+            var w = new Gdx(null);
+            w.CreateFile(path, path, "", Ionic.Zlib.CompressionLevel.None);
+            using (var fs = new FileStream(path, FileMode.Open, FileAccess.ReadWrite))
+            {
+                w.UpdateUels(fs, new System.Collections.Generic.List<string> { "a", "b", "c" }, true, true);
+                w.AddSymbolData(fs, "i", "", SymbolTypen.BRATEZASet, SymbolTypenSpezifizierungen.none, new[] { "*" }, new[] { new[] { 1, 2, 3 } }, null, new[] { new double[3] }, true, true);
+                w.AddSymbolData(fs, "p", "", SymbolTypen.BRATEZAParameter, SymbolTypenSpezifizierungen.none, new[] { "i", "i" }, new[] { new[] { 1, 1, 3 }, new[] { 2, 3, 1 } }, null, new[] { new[] { 1.5, 0, 7 } }, true, true);
+            }
+            return path;
+        }
+
+        // Opens path through the file controller as the File menu does; the project the GDX side
+        // takes its folder from is stood in for when none is loaded.
+        static Page Open(MainForm main, string path)
+        {
+            Page page = null;
+            Ui(() =>
+            {
+                var files = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
+                if (files.OBAMEEKHLLHKCCNIIBLHPDFMBKBOFCPAKIJF == null)
+                    files.OBAMEEKHLLHKCCNIIBLHPDFMBKBOFCPAKIJF = Path.Combine(Path.GetDirectoryName(path), "p.gmp");
+                files.OEBLEBGNAGNPJKDBFALGELFAAKAIEPGPMNIJ(path, null, Eto.Drawing.Colors.White, null, false, false, false, true, ErrorType.none, true);
+                page = files.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[path];
+            });
+            return page;
+        }
+
+        // Job 15: an opened .gdx lists its symbols; the symbol picked in the list is shown in the
+        // values grid, each record a row; pivoted, its first domain is on the rows and its second
+        // on the columns.
+        [Fact]
+        public void OpenedGdxListsSymbolsShowsPickedOneAndPivotsIt()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            Page page = Open(main, WriteGdx(dir, "pivot.gdx"));
+            Ui(() =>
+            {
+                var list = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB;
+                Assert.Equal(new[] { "i", "p" }, list.MGKEMPDOACLLMALLAHLIPOBPNMDGCHGIBCMI.Select(e => e.SymbolName));
+                Assert.Equal(new[] { "a", "b", "c" }, page.MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ.Skip(1));
+                list.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(1);
+                Assert.Equal("p", page.CurrentSymbol);
+            });
+            double[][] shown = null;
+            for (int i = 0; i < 100 && shown == null; i++)
+            {
+                System.Threading.Thread.Sleep(100);
+                Ui(() => shown = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE);
+            }
+            Assert.Equal(new[] { new[] { 1.5, 0, 7 } }, shown);
+            Ui(() =>
+            {
+                Assert.Equal(new[] { new[] { 1, 1, 3 }, new[] { 2, 3, 1 } }, page.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.GDNALKPIMGIKECBGLKIHEOKECEHGAPMACAAJ);
+                BratezaSymbolVereinfachtStruct p = page.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN["p"];
+                page.AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ = new[] { 0 };
+                page.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM = new[] { 1 };
+                var pivot = new DataSource(page, p);
+                var work = new DoWorkEventArgs(null);
+                pivot.PrepareView(null, work);
+                Assert.False(work.Cancel);
+                Assert.Equal(new[] { 1, 3 }, pivot.GDNALKPIMGIKECBGLKIHEOKECEHGAPMACAAJ[0]);
+                Assert.Equal(new[] { 1, 2, 3 }, pivot.OGCJCFBCKDJGEFEGBFGHDPPOAJGEECAGECDM[0]);
+                Assert.Equal(new[] { new[] { 0, 7.0 }, new[] { 1.5, 0 }, new[] { 0, 0.0 } }, pivot.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE);
+            });
+        }
+
+        static double[][] Shown(Page page)
+        {
+            double[][] shown = null;
+            for (int i = 0; i < 100 && shown == null; i++)
+            {
+                System.Threading.Thread.Sleep(100);
+                Ui(() => shown = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE);
+            }
+            return shown;
+        }
+
+        // Job 15: a set and a variable are shown too; the variable's level, marginal, lower and
+        // upper bound each make a value column.
+        [Fact]
+        public void SetAndVariableAreShown()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            string path = Path.Combine(dir, "var.gdx");
+            var w = new Gdx(null);
+            w.CreateFile(path, path, "", Ionic.Zlib.CompressionLevel.None);
+            using (var fs = new FileStream(path, FileMode.Open, FileAccess.ReadWrite))
+            {
+                w.UpdateUels(fs, new System.Collections.Generic.List<string> { "a", "b", "c" }, true, true);
+                w.AddSymbolData(fs, "i", "", SymbolTypen.BRATEZASet, SymbolTypenSpezifizierungen.none, new[] { "*" }, new[] { new[] { 1, 2, 3 } }, null, new[] { new double[3] }, true, true);
+                w.AddSymbolData(fs, "x", "", SymbolTypen.BRATEZAVariable, SymbolTypenSpezifizierungen.positive, new[] { "i" }, new[] { new[] { 1, 3 } }, null,
+                    new[] { new[] { 1.0, 2 }, new[] { 0, 0.5 }, new[] { 0.0, 0 }, new[] { 8.0, 9 }, new[] { 1.0, 1 } }, true, true);
+            }
+            Page page = Open(main, path);
+            var list = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB;
+            var shown = new System.Collections.Generic.Dictionary<string, double[][]>();
+            foreach (int k in new[] { 0, 1 })
+            {
+                Ui(() => { page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE = null; list.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(k); });
+                shown[page.CurrentSymbol] = Shown(page);
+            }
+            Assert.Equal(new[] { new[] { 1.0, 1, 1 } }, shown["i"]);
+            Assert.Equal(new[] { new[] { 1.0, 2 }, new[] { 0, 0.5 }, new[] { 0.0, 0 }, new[] { 8.0, 9 }, new[] { 1.0, 1 } }, shown["x"]);
+            Ui(() => Assert.Equal(5, page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.OGCJCFBCKDJGEFEGBFGHDPPOAJGEECAGECDM[0].Length));
+        }
+
+        // Job 17: Copy in the values grid's menu puts the marked block on the clipboard, one line
+        // a row, with the row keys in front when the copy options ask for headers.
+        [Fact]
+        public void ValuesGridCopiesMarkedBlockAsText()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            Page page = Open(main, WriteGdx(dir, "copy.gdx"));
+            var list = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB;
+            Ui(() => { page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE = null; list.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(1); });
+            Assert.NotNull(Shown(page));
+            var headers = GmsManager.BaseUni.SteuerungsDateiInformationen.GdxCopyHeaders;
+            try
+            {
+                string[] copied = new string[2];
+                Ui(() =>
+                {
+                    var grid = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
+                    int top = grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP, left = grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE;
+                    grid.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new System.Collections.Generic.List<GDXZeilenUndSpaltenMarkierungsStruct> { new GDXZeilenUndSpaltenMarkierungsStruct(top, left, top + 2, left) };
+                    foreach (int k in new[] { 0, 1 })
+                    {
+                        GmsManager.BaseUni.SteuerungsDateiInformationen.GdxCopyHeaders = k == 0 ? CopyHeaderEnum.CopyWithoutHeaders : CopyHeaderEnum.CopyWithHeaders;
+                        grid.BPFFHBGLJPHDHKHGHOJJHGJBJNBKODHDGBOH(null, EventArgs.Empty);
+                        copied[k] = new Eto.Forms.Clipboard().Text;
+                    }
+                });
+                string nl = System.Environment.NewLine;
+                Assert.Equal("1.500" + nl + nl + "7.000" + nl, copied[0]);
+                Assert.Equal("a\tb\t1.500" + nl + "a\tc\t" + nl + "c\ta\t7.000" + nl, copied[1]);
+            }
+            finally { GmsManager.BaseUni.SteuerungsDateiInformationen.GdxCopyHeaders = headers; }
+        }
+
+        // Job 16: a value typed into the cell editor is written back to the symbol when the
+        // editor closes; the grid then shows (and copies) the new value.
+        [Fact]
+        public void EditedCellValueIsWrittenBack()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            Page page = Open(main, WriteGdx(dir, "edit.gdx"));
+            var list = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB;
+            Ui(() => { page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE = null; list.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(1); });
+            Assert.NotNull(Shown(page));
+            string copied = null;
+            Ui(() =>
+            {
+                var grid = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
+                var cell = new GDXZeilenUndSpaltenMarkierungsStruct(grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP + 2, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE, grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP + 2, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE);
+                grid.FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML = cell;
+                grid.KHELKMFEEMPCMMKLLHJGINLNHCOKBIKNJCDF();
+                grid.FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.Text = "2.5";
+                grid.JCKNNLNJPNLINNPLENEIKCEJBCGLFCDJEJGB(ZelleEingabeSchliessTyp.Normal, new Eto.Forms.KeyEventArgs(Eto.Forms.Keys.Enter, Eto.Forms.KeyEventType.KeyDown));
+                var headers = GmsManager.BaseUni.SteuerungsDateiInformationen.GdxCopyHeaders;
+                GmsManager.BaseUni.SteuerungsDateiInformationen.GdxCopyHeaders = CopyHeaderEnum.CopyWithoutHeaders;
+                grid.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new System.Collections.Generic.List<GDXZeilenUndSpaltenMarkierungsStruct> { cell };
+                grid.BPFFHBGLJPHDHKHGHOJJHGJBJNBKODHDGBOH(null, EventArgs.Empty);
+                GmsManager.BaseUni.SteuerungsDateiInformationen.GdxCopyHeaders = headers;
+                copied = new Eto.Forms.Clipboard().Text;
+            });
+            Assert.Equal("2.500" + System.Environment.NewLine, copied);
+            Assert.True(page.KLKAIEEDPKBIBCEABNHLGGONMJNOBIPOHPLM);
+        }
+
+        // Job 16: saving a GDX file is licence-gated; without a licence the file on disk stays
+        // as it was.
+        [Fact]
+        public void GdxSaveIsRefusedWithoutLicence()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            string path = WriteGdx(dir, "refused.gdx");
+            Open(main, path);
+            byte[] before = File.ReadAllBytes(path);
+            DateTime written = File.GetLastWriteTimeUtc(path);
+            Ui(() => main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.CIALKOEIDDCHBCGHDPHKPCENPKENLJOCFIDP(path, GdxSpeicherArt.SaveOhneSaveAs));
+            Assert.False(Page.KLBJLIDJEOODBEJBNANLBLDJLAAFHLAPNLNO);
+            Assert.Equal(before, File.ReadAllBytes(path));
+            Assert.Equal(written, File.GetLastWriteTimeUtc(path));
+        }
+
+        // Jobs 16 and 9: the watcher, set up as the GDX view and the editor set it up (size,
+        // last write and creation time, a poll of 10), reports a file another program changed.
+        [Fact]
+        public void WatcherReportsFileChangedOnDisk()
+        {
+            TestPlatform.Ensure();
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            string file = Path.Combine(dir, "run.gdx");
+            File.WriteAllText(file, "a");
+            var watcher = new Watcher(out ErrorType error);
+            Assert.Equal(ErrorType.KeinFehler, error);
+            watcher.ALOJEABIJDDAJOMILFLHKCHIPJMJLEKEKAAI(NotifyFilters.Size | NotifyFilters.LastWrite | NotifyFilters.CreationTime);
+            watcher.Path = dir;
+            watcher.FKGBDDGOHFJADFGJCCHECFNAAJELJLPHPHDJ(10);
+            watcher.JMNCDANONDBBPEPHDLADIMEOFNINEGPGBLFF("run.gdx");
+            FileSystemEventArgs seen = null;
+            watcher.ALAKJLLGKLOJHFCKOHIEBIBDEAMECEBLFNPJ += (s, e) => seen = e;
+            File.SetLastWriteTime(file, DateTime.Now.AddMinutes(5));
+            var timer = (TimerKlasse)typeof(Watcher).GetField("timer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(watcher);
+            for (int i = 0; i <= timer.MaximumCounter && seen == null; i++)
+                timer.Tick_Ausfuehren(timer, EventArgs.Empty);
+            Assert.NotNull(seen);
+            Assert.Equal(WatcherChangeTypes.Changed, seen.ChangeType);
+            Directory.Delete(dir, true);
+        }
+    }
+}
