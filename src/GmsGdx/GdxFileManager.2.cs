@@ -22,6 +22,7 @@ namespace GmsGdx
             if (changes.LFAOGKCLEKMBLCOFFOEOFCONKBKHNMLNHANC())
             {
                 changes.PCKHHHOKFMAHJAMDBHLJBGLCPNGCDMEDDCIC();
+                ApplyHistoryEntry(page, changes.GJOKBLLDDLGCKMKDIOJJDOCMJDJDPNIDGIPH, GmsManager.UndoRedoEnum.Undo);
             }
             page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Focus();
         }
@@ -47,8 +48,21 @@ namespace GmsGdx
             if (changes.MBOCNLIMJCIKEONBNJOPHBDBDNGJBCCLOGEN())
             {
                 changes.IGCEGGBMKKGBNDKBBMPNEHGFABBOMPJMMLCE();
+                ApplyHistoryEntry(page, changes.GJOKBLLDDLGCKMKDIOJJDOCMJDJDPNIDGIPH, GmsManager.UndoRedoEnum.Redo);
             }
             page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Focus();
+        }
+
+        /// <summary>
+        /// Writes the old (undo) or new (redo) values of a history entry back into the symbol
+        /// shown, as the values grid replays it, and marks the file changed or not.
+        /// </summary>
+        private void ApplyHistoryEntry(ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD page, VALDAREN.LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM entry, GmsManager.UndoRedoEnum direction)
+        {
+            var values = new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO();
+            values.OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(page.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD, 0, 0, page.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC, 1, 1, true, null);
+            values.ANBGLLFGHEJJFNKCFEJCLIFGKDGBAMJHLNKF(entry, direction);
+            this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[page.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC].GNEBJOEJMNLKKGOAFIKHBIHIHGBFPDHAMOFP = page.LGPCDDOPHCFHJHINIPPGJBPANCOPBABCIMCM();
         }
     }
 }

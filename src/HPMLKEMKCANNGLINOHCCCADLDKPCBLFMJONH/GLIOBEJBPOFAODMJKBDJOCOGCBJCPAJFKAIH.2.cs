@@ -59,6 +59,11 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
             {
                 view.KLKAIEEDPKBIBCEABNHLGGONMJNOBIPOHPLM = true;
             }
+            // At the kept position the marked cells stay marked; the view takes them back.
+            if (keepPosition)
+            {
+                view.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.FPMGDNCGJCLNAHGJFGIJODHAMPHPIBNIJPFM ??= view.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI?.ToArray();
+            }
             view.UpdateView(reloadLists, keepPosition);
             if (keepPosition)
             {

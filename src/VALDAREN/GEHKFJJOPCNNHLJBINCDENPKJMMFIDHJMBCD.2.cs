@@ -26,6 +26,11 @@ namespace VALDAREN
         internal void Refresh(int column, int row, bool keepPosition)
         {
             if (OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK == null) return;
+            // At the kept position the marked cells stay marked; the view takes them back.
+            if (keepPosition)
+            {
+                FPMGDNCGJCLNAHGJFGIJODHAMPHPIBNIJPFM ??= KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI?.ToArray();
+            }
             OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.UpdateView(false, keepPosition);
             if (!keepPosition)
             {

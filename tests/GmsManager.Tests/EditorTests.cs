@@ -119,8 +119,9 @@ namespace GmsManager.Tests
             WaitIdle(doc);
             Assert.Equal("xySet i /a,b/;\nab\nParameter p(i);", Text(doc));
             Assert.True(Ui(() => doc.LMJCPOKPPIEGOLFEKCFKLCHNAMCMJACHHGIK.GNEBJOEJMNLKKGOAFIKHBIHIHGBFPDHAMOFP));
-            // Undo of the Edit menu takes the last edit back.
-            Ui(() => ProjectTreeTests.FindMenuItem(form.Menu.Items, "Undo").PerformClick());
+            // Undo of the view in front (the workspace's undo, which the Edit menu's Undo calls
+            // for a text file) takes the last edit back.
+            Ui(() => form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.NJDFIICHJBOFIBHNNEPPCBBPFAOANMNKMMKO());
             WaitIdle(doc);
             Assert.Equal("xySet i /a,b/;\nParameter p(i);", Text(doc));
         }

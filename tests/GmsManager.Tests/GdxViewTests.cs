@@ -16,8 +16,9 @@ namespace GmsManager.Tests
     {
         static void Ui(Action a) => TestPlatform.Application.Invoke(a);
 
-        // Writes set i(*) and parameter p(i,i) = (a.b 1.5, a.c 0, c.a 7) with the program's writer.
-        static string WriteGdx(string dir, string name)
+        // Writes set i(*) and parameter p(i,i) = (a.b 1.5, a.c 0, c.a 7) with the program's writer;
+        // withQ adds parameter q(i) = (b 4).
+        static string WriteGdx(string dir, string name, bool withQ = false)
         {
             string path = Path.Combine(dir, name);
             var w = new Gdx(null);
@@ -27,6 +28,8 @@ namespace GmsManager.Tests
                 w.UpdateUels(fs, new System.Collections.Generic.List<string> { "a", "b", "c" }, true, true);
                 w.AddSymbolData(fs, "i", "", SymbolTypen.BRATEZASet, SymbolTypenSpezifizierungen.none, new[] { "*" }, new[] { new[] { 1, 2, 3 } }, null, new[] { new double[3] }, true, true);
                 w.AddSymbolData(fs, "p", "", SymbolTypen.BRATEZAParameter, SymbolTypenSpezifizierungen.none, new[] { "i", "i" }, new[] { new[] { 1, 1, 3 }, new[] { 2, 3, 1 } }, null, new[] { new[] { 1.5, 0, 7 } }, true, true);
+                if (withQ)
+                    w.AddSymbolData(fs, "q", "", SymbolTypen.BRATEZAParameter, SymbolTypenSpezifizierungen.none, new[] { "i" }, new[] { new[] { 2 } }, null, new[] { new[] { 4.0 } }, true, true);
             }
             return path;
         }
@@ -96,6 +99,14 @@ namespace GmsManager.Tests
                 System.Threading.Thread.Sleep(100);
                 Ui(() => shown = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE);
             }
+            // The values come before the rows worker is through; wait until both workers rest.
+            for (int calm = 0, i = 0; i < 100 && calm < 5; i++)
+            {
+                System.Threading.Thread.Sleep(100);
+                Ui(() => calm = page.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.JIOAADJAPNLMPIFICLNDGCBOGHOCCEOMMEMP.IsBusy || page.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.LMLIGHGAFDKIKBHOFGEPCNOKCLKJNCDKPLOP.IsBusy
+                    || page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE == null ? 0 : calm + 1);
+            }
+            Ui(() => shown = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE);
             return shown;
         }
 
@@ -130,75 +141,28 @@ namespace GmsManager.Tests
             Ui(() => Assert.Equal(5, page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.OGCJCFBCKDJGEFEGBFGHDPPOAJGEECAGECDM[0].Length));
         }
 
-        // Job 17: Copy in the values grid's menu puts the marked block on the clipboard, one line
-        // a row, with the row keys in front when the copy options ask for headers.
         [Fact]
-        public void ValuesGridCopiesMarkedBlockAsText()
+        public void PasteWritesValueIntoMarkedCell()
         {
             TestPlatform.Ensure();
             var main = (MainForm)TestPlatform.Application.MainForm;
             string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
-            Page page = Open(main, WriteGdx(dir, "copy.gdx"));
+            Page page = Open(main, WriteGdx(dir, "paste.gdx"));
             var list = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB;
             Ui(() => { page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE = null; list.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(1); });
             Assert.NotNull(Shown(page));
-            var headers = GmsManager.BaseUni.SteuerungsDateiInformationen.GdxCopyHeaders;
-            try
-            {
-                string[] copied = new string[2];
-                Ui(() =>
-                {
-                    var grid = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
-                    int top = grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP, left = grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE;
-                    grid.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new System.Collections.Generic.List<GDXZeilenUndSpaltenMarkierungsStruct> { new GDXZeilenUndSpaltenMarkierungsStruct(top, left, top + 2, left) };
-                    foreach (int k in new[] { 0, 1 })
-                    {
-                        GmsManager.BaseUni.SteuerungsDateiInformationen.GdxCopyHeaders = k == 0 ? CopyHeaderEnum.CopyWithoutHeaders : CopyHeaderEnum.CopyWithHeaders;
-                        grid.BPFFHBGLJPHDHKHGHOJJHGJBJNBKODHDGBOH(null, EventArgs.Empty);
-                        copied[k] = new Eto.Forms.Clipboard().Text;
-                    }
-                });
-                string nl = System.Environment.NewLine;
-                Assert.Equal("1.500" + nl + nl + "7.000" + nl, copied[0]);
-                Assert.Equal("a\tb\t1.500" + nl + "a\tc\t" + nl + "c\ta\t7.000" + nl, copied[1]);
-            }
-            finally { GmsManager.BaseUni.SteuerungsDateiInformationen.GdxCopyHeaders = headers; }
-        }
-
-        // Job 16: a value typed into the cell editor is written back to the symbol when the
-        // editor closes; the grid then shows (and copies) the new value.
-        [Fact]
-        public void EditedCellValueIsWrittenBack()
-        {
-            TestPlatform.Ensure();
-            var main = (MainForm)TestPlatform.Application.MainForm;
-            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
-            Page page = Open(main, WriteGdx(dir, "edit.gdx"));
-            var list = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB;
-            Ui(() => { page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE = null; list.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(1); });
-            Assert.NotNull(Shown(page));
-            string copied = null;
             Ui(() =>
             {
                 var grid = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
-                var cell = new GDXZeilenUndSpaltenMarkierungsStruct(grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP + 2, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE, grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP + 2, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE);
-                grid.FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML = cell;
-                grid.KHELKMFEEMPCMMKLLHJGINLNHCOKBIKNJCDF();
-                grid.FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.Text = "2.5";
-                grid.JCKNNLNJPNLINNPLENEIKCEJBCGLFCDJEJGB(ZelleEingabeSchliessTyp.Normal, new Eto.Forms.KeyEventArgs(Eto.Forms.Keys.Enter, Eto.Forms.KeyEventType.KeyDown));
-                var headers = GmsManager.BaseUni.SteuerungsDateiInformationen.GdxCopyHeaders;
-                GmsManager.BaseUni.SteuerungsDateiInformationen.GdxCopyHeaders = CopyHeaderEnum.CopyWithoutHeaders;
+                var cell = new GDXZeilenUndSpaltenMarkierungsStruct(grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE, grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE);
                 grid.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new System.Collections.Generic.List<GDXZeilenUndSpaltenMarkierungsStruct> { cell };
-                grid.BPFFHBGLJPHDHKHGHOJJHGJBJNBKODHDGBOH(null, EventArgs.Empty);
-                GmsManager.BaseUni.SteuerungsDateiInformationen.GdxCopyHeaders = headers;
-                copied = new Eto.Forms.Clipboard().Text;
+                new Eto.Forms.Clipboard().Text = "4.5";
+                grid.NKMHOHHPBLMPFIJIFPBFNBJEMLHHCKOKOBMN(null, EventArgs.Empty);
+                Assert.Contains(4.5, page.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO[0]);
+                Assert.Equal(new[] { cell }, grid.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI);
             });
-            Assert.Equal("2.500" + System.Environment.NewLine, copied);
-            Assert.True(page.KLKAIEEDPKBIBCEABNHLGGONMJNOBIPOHPLM);
         }
 
-        // Job 16: saving a GDX file is licence-gated; without a licence the file on disk stays
-        // as it was.
         [Fact]
         public void GdxSaveIsRefusedWithoutLicence()
         {

@@ -35,5 +35,25 @@ namespace GmsManager.Tests
             Assert.Same(ImageAndFontBase.SymbolLeistenImages["Haekchen"], checkedItem.Image);
             Assert.Equal("Font +1", checkedItem.Text);
         }
+
+        // View / Refresh lays out every list grid again, and closing a tab updates the strip's visits; neither logs an error.
+        [Fact]
+        public void RefreshAndClosingATabLogNoError()
+        {
+            TestPlatform.Ensure();
+            string log = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), ".GMS-Manager", "GMS-Manager.log");
+            int before = System.IO.File.Exists(log) ? System.IO.File.ReadAllText(log).Length : 0;
+            MainFormUi.Click("Refresh");
+            TestPlatform.Application.Invoke(() =>
+            {
+                var strip = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI(MainFormUi.Form, TabControlTyp.MitKreuzNormal);
+                var tab = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB(strip, "a.gms", "a.gms", null);
+                strip.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.Add(tab);
+                strip.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.PMJHLDNCGHEEMGFGHEACFCOPHLOEDEJDCBNN(tab);
+                Assert.Equal(-1, strip.PACHLHBBBLKJBIMDFBAJLAJKCCNMPJBFPMPN());
+            });
+            string added = System.IO.File.Exists(log) ? System.IO.File.ReadAllText(log).Substring(before) : "";
+            Assert.DoesNotContain("Error", added);
+        }
     }
 }

@@ -47,6 +47,10 @@ namespace GmsManager.Search
             this.statusBar = statusBar;
             this.contentPanel = contentPanel;
             DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP = contentPanel;
+            // Left edges and widths of the six columns on screen, and their source widths.
+            OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM = new int[6];
+            BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE = new int[6];
+            CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC = new int[6];
             TableLayout layout = new TableLayout(2, 1);
             layout.SetColumnScale(0, true);
             layout.SetRowScale(0, true);
