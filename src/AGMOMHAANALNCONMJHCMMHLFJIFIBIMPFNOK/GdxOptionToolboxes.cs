@@ -5,7 +5,8 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
     using Eto.Forms;
 
     /// <summary>
-    /// Chart toolbox of the GDX side: the text boxes of the chart's title and axis titles.
+    /// Chart toolbox of the GDX side: the text boxes of the chart's title and axis titles, and
+    /// the chart options beside them.
     /// </summary>
     internal sealed class ChartOptionsToolbox : DLNPCLEAPKPAKKJCOHCKMDFBMBKCLNNIOHEA
     {
@@ -16,6 +17,7 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
             AddRow(layout, 1, "Title", HIPJCKNLGFONDPLNJOEEPFFKDLEOKHOMHAFM);
             AddRow(layout, 2, "Title of the x axis", NIJCGECFOFOPADAELPCMLINJLBGKLGANHDFD);
             AddRow(layout, 3, "Title of the y axis", KGHHKFLCNNDONEHPJAMHBNKPLKBHLMDBDKME);
+            AddChartOptions(1, new Font(GmsManager.Base.StandardFontName, 10f, FontStyle.Bold, FontDecoration.None), JOEBPAFIJONHECIGLFJMGKGGLMMBPOKKDFJF);
         }
     }
 

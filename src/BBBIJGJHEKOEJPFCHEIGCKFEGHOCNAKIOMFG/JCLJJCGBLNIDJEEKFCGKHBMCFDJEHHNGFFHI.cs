@@ -80,12 +80,14 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
             }
             DIBGCFJMAHJLHDHNKMENEILOJJGJFOBOFMOK = fonts;
 
-            // Dollar signs and directive names, quoted strings, '!' comments, full-line comments,
-            // the rest of a directive line, inline comments, block comments, element descriptions,
-            // symbol descriptions and element definitions, as the highlighter marks them, and the
-            // names of sets, parameters, variables, equations and macros.
+            // Plain text (format 0, which every shown line starts with), dollar signs and directive
+            // names, quoted strings, '!' comments, full-line comments, the rest of a directive line,
+            // inline comments, block comments, element descriptions, symbol descriptions and element
+            // definitions, reserved words, as the highlighter marks them, and the names of sets,
+            // parameters, variables, equations and macros.
             GmsManager.SteuerungsDateiInformationenStruct settings = GmsManager.BaseUni.SteuerungsDateiInformationen;
             var formats = new Dictionary<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN, GmsManager.GMSFontInformationenStruct>();
+            formats.Add(0, settings.GMSFontGeneral);
             formats.Add(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN.JKONNPLFFFAAHJNOIEHLEIFNLCFDGBAJGECP, settings.GMSFontDollar);
             formats.Add(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN.CBKIKFNALELACBBOEIPCPCNHFJGDEMGHEHG, settings.GMSFontQuote);
             formats.Add(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN.LJPNOILEHLABHKPHEJDHHPMLMEPNALIIIAFI, settings.GMSFontEOLComment);
@@ -96,6 +98,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
             formats.Add(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN.BLAOPEMECMDDEJNHOIOPHGAIKFIAGDAJOHHN, settings.GMSFontSetElementKommentar);
             formats.Add(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN.JDIACJPGIHJEJMHOPOHGDMFJLMMOKGCLMHGL, settings.GMSFontSetHeadKommentar);
             formats.Add(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN.BFPLNGFMBIFNMBCLGJANCPELDGLOBOEAPOEFC, settings.GMSFontSetElemente);
+            formats.Add(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN.anlagenZugriff, settings.GMSFontReserved);
             formats.Add(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN.SymbolSet, settings.GMSFontSymbolSet);
             formats.Add(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN.SymbolParameter, settings.GMSFontSymbolParameter);
             formats.Add(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN.SymbolVariable, settings.GMSFontSymbolVariable);

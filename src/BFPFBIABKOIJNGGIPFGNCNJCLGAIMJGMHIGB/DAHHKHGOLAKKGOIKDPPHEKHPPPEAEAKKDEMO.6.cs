@@ -224,6 +224,10 @@ namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
             {
                 maxPossibleCombination = MKNMMBJIIDEBBLCANKHHGOOIDLBMHBKKJCLJ(EENCFBGGJCMKPBAADGKKODNPBPDPGKAKIPAL, namesPositions, ref fitting, ref massfound);
             }
+            else
+            {
+                massfound = true;
+            }
             // An empty array means no weighted match was found, as opposed to null for missing
             // data.
             if (!massfound)

@@ -51,13 +51,13 @@ namespace CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH
             JIOAADJAPNLMPIFICLNDGCBOGHOCCEOMMEMP.RunWorkerCompleted += ShowPrepared;
             LMLIGHGAFDKIKBHOFGEPCNOKCLKJNCDKPLOP.DoWork += PrepareRows;
             LMLIGHGAFDKIKBHOFGEPCNOKCLKJNCDKPLOP.RunWorkerCompleted += ShowPrepared;
-            LIINNGMMPBAIFFINFLFHMPOHCEBPFHLGGEPD = new UITimer { Interval = 0.2 };
+            LIINNGMMPBAIFFINFLFHMPOHCEBPFHLGGEPD = new UITimer { Interval = 200d };
             LIINNGMMPBAIFFINFLFHMPOHCEBPFHLGGEPD.Elapsed += (sender, e) =>
             {
                 LIINNGMMPBAIFFINFLFHMPOHCEBPFHLGGEPD.Enabled = false;
                 BOBAGIIGNMKOOBFBKOGOFFNENHBBANBCGKKH(sender, e);
             };
-            GNHENPGFDJCEHFNCBLBIOLPNKPELNLJCMBHB = new UITimer { Interval = 0.2 };
+            GNHENPGFDJCEHFNCBLBIOLPNKPELNLJCMBHB = new UITimer { Interval = 200d };
             GNHENPGFDJCEHFNCBLBIOLPNKPELNLJCMBHB.Elapsed += (sender, e) =>
             {
                 GNHENPGFDJCEHFNCBLBIOLPNKPELNLJCMBHB.Enabled = false;

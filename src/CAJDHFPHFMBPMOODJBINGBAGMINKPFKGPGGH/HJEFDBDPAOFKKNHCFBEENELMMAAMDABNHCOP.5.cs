@@ -16,6 +16,9 @@ namespace CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal void PrepareView(object sender, DoWorkEventArgs e)
         {
+            // The reader of the file is the view's one: the data source of a symbol picked before
+            // may still be reading with it, so the read and the taking of its tables go one at a time.
+            lock (OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE)
             if (DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI == null)
             {
                 PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA reader = OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE;

@@ -88,12 +88,19 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
             ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GOCEIEOHCJHMOHGEHDPNLGPEKGINPEOLBHIJ(this);
             ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Scroll += LDEFLNDOEPDBFPDJGHICPDPGPGMILJPDHGDG;
             CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI = new UITimer();
-            CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Interval = 0.05;
+            CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Interval = 50d;
             CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Elapsed += MPDBMFNCHAMPCLFNDIEINHKLFGMEHBFIMPEO;
             MouseDown += FELAGMNEPKEEELDOPOCKOJGJPAACCFHEGKEE;
             MouseUp += KGHBKMJFDIOBFHIMKOLLLMFACHBOHPAIAEEK;
             MouseMove += BGELLBDBMMNKHMAKAHEOJOLGCMJAMLLGCNLH;
             SizeChanged += MCGDDEEKLEBBLMHHEONHPEBEJPGNAIOLNEOB;
+        }
+
+        // The redraw timer stops with the grid, so a tick due later does not repaint a disposed grid.
+        protected override void Dispose(bool disposing)
+        {
+            CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Enabled = false;
+            base.Dispose(disposing);
         }
 
         // First row and first column shown after the fixed ones.

@@ -25,7 +25,8 @@ namespace GmsGdx
             // HLKAILPPEFGOPAIBBHFLAEPAKHPBPMCFKPGA.
             this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI(owner, TabControlTyp.Multiselect);
             this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.SelectionChanged += this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.OnSelectionChanged;
-            // The symbol pane: its tab list in row 0, the symbol list of the GDX side in row 1.
+            // The symbol pane: its tab list in row 0, the symbol list of the GDX side in row 1,
+            // the Add Symbol and UEL Editor buttons in row 2.
             JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.KFPAHDLLEIMANGDAMIJNBCHPAPNLAGPLCHPN pane = new JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.KFPAHDLLEIMANGDAMIJNBCHPAPNLAGPLCHPN();
             pane.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB = new EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.INGJPOLCJJGAEBIFBGGHDACDHBAJBHBGBACK { DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = owner, KMOJADEFEJJCCBJBFJLPEKFMIBKNFOLEGAEF = true };
             // The list starts empty, with the cells of its five columns.
@@ -47,16 +48,17 @@ namespace GmsGdx
             };
             pane.DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI(owner, TabControlTyp.OhneKreuz);
             pane.PMDJMJHONCOOLKDKMKDMONBIKDLCLLIGGECN = pane.DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN.FEFAKFFAPMEGGBCIKJBNMNIMKBLNACPFOMPK;
-            pane.MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL = new TableLayout(1, 2);
+            pane.MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL = new TableLayout(1, 3);
             pane.MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL.SetRowScale(1, true);
             pane.MMGOGIIGJAPAKDOBFBHCIFNFBEFKEKJOFJDO = true;
             this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP = pane;
-            // The buttons that open the add-symbol view and the UEL editor on the selected page;
-            // Dispose unhooks their handlers.
+            // The buttons that open the add-symbol view and the UEL editor on the selected page,
+            // beside the symbol list; Dispose unhooks their handlers.
             this.BMOANLPANKHIOPKGDJLJFCGBEKHMAEDINMHK = new Button { Text = "Add Symbol" };
             this.BMOANLPANKHIOPKGDJLJFCGBEKHMAEDINMHK.Click += this.PivotButton_Click;
             this.PCGHDAKIGFKKNPEMBOMNPIODPBLPIOHMCEPH = new Button { Text = "UEL Editor" };
             this.PCGHDAKIGFKKNPEMBOMNPIODPBLPIOHMCEPH.Click += this.EditorButton_Click;
+            pane.MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL.Add(new StackLayout { Orientation = Orientation.Horizontal, Items = { this.BMOANLPANKHIOPKGDJLJFCGBEKHMAEDINMHK, this.PCGHDAKIGFKKNPEMBOMNPIODPBLPIOHMCEPH } }, 0, 2);
             // The grid of the selected page with its scroll bar, and its header grid with its own.
             this.GridLayout = new TableLayout(2, 1);
             this.GridLayout.SetColumnScale(0, true);

@@ -28,6 +28,7 @@ namespace GmsManager
 
     /// <summary>
     /// Diagrammarten; die Linienarten LineChart bis LinePointChart stehen beieinander, Vergleiche mit &gt;= und &lt;= beruhen darauf.
+    /// Die deutschen Namen sind die der Balkenarten: Saeule, Balken (waagrecht), Kreis (Zylinder), Torte (waagrechter Zylinder).
     /// </summary>
     public enum ChartTypenEnum
     {
@@ -39,10 +40,10 @@ namespace GmsManager
         LineChart,
         CurvePointChart,
         LinePointChart,
-        BalkenChart,
-        SaeuleChart,
-        KreisChart,
-        TorteChart
+        SaeuleChart = BarChart,
+        BalkenChart = HorizontalBarChart,
+        KreisChart = CylinderBarChart,
+        TorteChart = HorizontalCylinderBarChart
     }
 
     /// <summary>

@@ -14,8 +14,9 @@ namespace GmsManager
         CancelError,
         bratezaError,
         PaintError,
-        IndexOutOfBoundsExceptionUpdateValue,
         MainForm,
+        // The highlighting preparation goes on only on this value after a successful search.
+        IndexOutOfBoundsExceptionUpdateValue = none,
         None = none,
         no = none,
         NoError = none,

@@ -46,9 +46,9 @@ namespace GmsManager
             get { return intervall; }
             set
             {
-                // UITimer.Interval is in seconds, so a value in milliseconds becomes a tenth of it
-                // per tick, e.g. 5000 gives 0.5.
-                this.timer.Interval = value / 10000d;
+                // The program's UITimer counts milliseconds: each tick is a tenth of the interval,
+                // e.g. 5000 gives 500.
+                this.timer.Interval = value / 10d;
                 intervall = MathBase.Ceiling(value / 10d);
                 // For 5000, intervall is 500 and MaximumCounter is 10.
                 MaximumCounter = (int)value / intervall;

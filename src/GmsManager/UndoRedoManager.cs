@@ -128,10 +128,10 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void PCKHHHOKFMAHJAMDBHLJBGLCPNGCDMEDDCIC()
         {
-            // Undo takes the newest undo entry as current and pushes the old current onto the redo
-            // stack. Pop throws when the undo stack is empty, so callers must check CanUndo first.
-            AKAHGOLOAGKFGOHCCMDOJBMLHNBEKGNCOBLB.Push(GJOKBLLDDLGCKMKDIOJJDOCMJDJDPNIDGIPH);
+            // Undo takes the newest undo entry as current and moves it onto the redo stack. Pop
+            // throws when the undo stack is empty, so callers must check CanUndo first.
             GJOKBLLDDLGCKMKDIOJJDOCMJDJDPNIDGIPH = GHFNOPAGCEJPBGAMNHKOFACAIFHADEHMEIBI.Pop();
+            AKAHGOLOAGKFGOHCCMDOJBMLHNBEKGNCOBLB.Push(GJOKBLLDDLGCKMKDIOJJDOCMJDJDPNIDGIPH);
             if (undoHappened != null)
             {
                 undoHappened(this, new IOLAIHMHNGCJPBFIDDCHEMKNEEKLLBGBAKJN(GJOKBLLDDLGCKMKDIOJJDOCMJDJDPNIDGIPH));
@@ -149,14 +149,15 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void IGCEGGBMKKGBNDKBBMPNEHGFABBOMPJMMLCE()
         {
-            // Redo pushes the current item before checking the redo stack. With an empty redo
-            // stack, the current item stays as it is but the undo stack still grows by one, so
-            // callers should check CanRedo first.
-            GHFNOPAGCEJPBGAMNHKOFACAIFHADEHMEIBI.Push(GJOKBLLDDLGCKMKDIOJJDOCMJDJDPNIDGIPH);
+            // Redo takes the newest redo entry as current and moves it back onto the undo stack.
+            // With an empty redo stack, the current item stays as it is but the undo stack still
+            // grows by one, so callers should check CanRedo first.
             if (AKAHGOLOAGKFGOHCCMDOJBMLHNBEKGNCOBLB.Count > 0)
             {
                 GJOKBLLDDLGCKMKDIOJJDOCMJDJDPNIDGIPH = AKAHGOLOAGKFGOHCCMDOJBMLHNBEKGNCOBLB.Pop();
             }
+
+            GHFNOPAGCEJPBGAMNHKOFACAIFHADEHMEIBI.Push(GJOKBLLDDLGCKMKDIOJJDOCMJDJDPNIDGIPH);
 
             if (redoHappened != null)
             {

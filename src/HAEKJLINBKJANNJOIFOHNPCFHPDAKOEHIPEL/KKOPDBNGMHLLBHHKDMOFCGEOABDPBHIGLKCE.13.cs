@@ -35,7 +35,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         {
             if (popupFocusTimer == null)
             {
-                popupFocusTimer = new UITimer { Interval = 1 };
+                popupFocusTimer = new UITimer { Interval = 1000 };
                 popupFocusTimer.Elapsed += FPAJKAABMNDFEEIPIPMDDPMHKMJIAGJJIKMK;
             }
             popupFocusTimer.Enabled = true;

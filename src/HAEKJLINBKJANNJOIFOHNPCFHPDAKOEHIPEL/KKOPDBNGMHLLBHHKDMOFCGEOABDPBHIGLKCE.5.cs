@@ -34,6 +34,11 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 
             CKELFBMFMHHHKEFAMIEFLLHADNGHLAILEDKK = new ButtonMenuItem(Stop_Click) { Text = "Stop (Shift + F9)", Image = (Image) ImageAndFontBase.SymbolLeistenImages[ "Stop"] };
             EGEDGGJEOGFDHFPKIMCDCLHEHMAMEGMEPLLE.Items.Add(CKELFBMFMHHHKEFAMIEFLLHADNGHLAILEDKK);
+
+            // The runs started so far and a console in the system folder, beside the run entries.
+            EGEDGGJEOGFDHFPKIMCDCLHEHMAMEGMEPLLE.Items.Add(new SeparatorMenuItem());
+            EGEDGGJEOGFDHFPKIMCDCLHEHMAMEGMEPLLE.Items.Add(new ButtonMenuItem(ProcessOverview_Click) { Text = "Process overview" });
+            EGEDGGJEOGFDHFPKIMCDCLHEHMAMEGMEPLLE.Items.Add(new ButtonMenuItem(GHJBKECGOPKKMPDHNEOMPMFONOKKGAGEIMAE) { Text = "Open Console" });
         }
 
         /// <summary>
@@ -146,6 +151,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                     JLHNKAHJOCOFLCOLDMGKEJIANKODDMNEDOLG,
                     AKLGCGHNKGCGEBNKAHLDGLOHGDHMGKHMHDOD
             });
+            KMGDCKNOCGCGPCAEGMMIKHLCDEKFAEJNDINJ.Items.Add(DiagramItem = new ButtonMenuItem(DiagramItem_Click) { Text = "Diagram" });
 
             FHFLJAJJGCOLJDGENFHEPFOOFMOODMECONGP.Items.Add(KMGDCKNOCGCGPCAEGMMIKHLCDEKFAEJNDINJ);
             FHFLJAJJGCOLJDGENFHEPFOOFMOODMECONGP.Items.Add(new SeparatorMenuItem());

@@ -114,12 +114,13 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 
         /// <summary>
         /// The controllers the form works through: files and projects (with its workspace) and
-        /// runs.
+        /// runs; the tree of the local folders beside the project's.
         /// </summary>
         void FLDBFGAAHHGDPDGNMLJJICONEHKEFPEFNGNF()
         {
             KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH = new NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ(this);
             JIBABEOALDJOBAFCHLKGDNLGAPCBPKIFNDAI = new RunController(this);
+            AddFolderStructure();
         }
 
         /// <summary>
@@ -193,6 +194,8 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 {
                     projectLoadTimer.Enabled = true;
                 }
+                // The "Folder Structure" tab comes to the front.
+                KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.LFIPLDJGBOGOGHKGNPJFMPFPOMEIONDEMLEF.ADCDGPBFCGHLANBLEJJAHJNGLHLNJINJMNNL(KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.LFIPLDJGBOGOGHKGNPJFMPFPOMEIONDEMLEF.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.ItemsByKey["Folder Structure"]);
                 ENHEOFCPFNDHBFPOKNMCEHFOMHDKJIONMDBG = true;
                 HHCCIJFGNGIMCGBIMKFFGABEDJBKOMMHGNDP();
                 // Drag and drop is wired only after a normal start; the restart path returns

@@ -38,6 +38,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 anbfMitBilderUndSchriften.GdxViewerImagesInitialisieren();
                 anbfMitBilderUndSchriften.TooltipImagesInitialisieren();
                 anbfMitBilderUndSchriften.BigImagesInitialisieren();
+                anbfMitBilderUndSchriften.ColorBitmapsInitialisieren();
 
                 PMNAGAODIMFLBNJPHHGKFIEAFGOIBPICKADE.OMKGOILIFCOIPONIMJNAAKEKHAHHIEFOOOFO();
 

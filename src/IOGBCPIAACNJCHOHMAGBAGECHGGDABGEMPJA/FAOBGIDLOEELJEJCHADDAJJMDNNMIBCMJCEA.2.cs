@@ -150,7 +150,9 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 // Because the call runs only after the lists above are reset, it starts from empty
                 // loop and declaration data. It receives the line array and a value from the
                 // argument.
-                if (FCFPPNHDCDNFOPOGKBFJPHMCOMCIFCLAKIEC && OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF() != null)
+                // The entry is the one handed in: the workspace registers this tab under its path
+                // only after this call.
+                if (FCFPPNHDCDNFOPOGKBFJPHMCOMCIFCLAKIEC && AE != null)
                     FELINLCJIPNLJAHACIGMDFHBJDLFJONELAAG.JJGOKINIDFPCKFDBMNKMHEPAPEPJHDLOLOKI(new object[] { HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC, AE.DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO });
 
             }

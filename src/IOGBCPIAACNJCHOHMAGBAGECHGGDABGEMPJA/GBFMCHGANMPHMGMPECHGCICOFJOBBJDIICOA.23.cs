@@ -12,6 +12,11 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         {
             const int lastSimpleMove = 109;
             KeyEventRelEnum move = keyArgs.MoveContent;
+            // Select with Home (Ctrl+Home) is the Home move with Control held, handled with it below.
+            if (move == (KeyEventRelEnum.Select | KeyEventRelEnum.Home))
+            {
+                move = KeyEventRelEnum.Home;
+            }
             bool moveToEnd = false;
             int startLine, startColumn, endLine, endColumn;
 

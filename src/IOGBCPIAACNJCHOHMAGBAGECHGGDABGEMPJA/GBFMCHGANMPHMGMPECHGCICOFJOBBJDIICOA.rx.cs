@@ -45,7 +45,8 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             bool moveKey = false;
 
             // Enum values above 60 are the editor commands; anything unmatched falls through to caret movement.
-            if ((int)key > 60)
+            // Delete and BackSpace, numbered among the keys here, are edit keys handled below.
+            if ((int)key > 60 && key != KeyEventRelEnum.Delete && key != KeyEventRelEnum.BackSpace)
             {
                 switch (key)
                 {
@@ -259,8 +260,8 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                     }
                     else
                     {
-                        // Up and Down are left to the completion list while it is open.
-                        if (view.BIHNFDBPCKFCLLFLPBGBBDJHOPHGLEBNMBPN != null && view.BIHNFDBPCKFCLLFLPBGBBDJHOPHGLEBNMBPN.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.Visible && GmsManager.BaseUni.MoveUpDown.Contains(keyArgs.KeyEventRel))
+                        // Up and Down are left to the completion list while its pop-up is open.
+                        if (view.BIHNFDBPCKFCLLFLPBGBBDJHOPHGLEBNMBPN != null && view.BIHNFDBPCKFCLLFLPBGBBDJHOPHGLEBNMBPN.GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE.Visible && GmsManager.BaseUni.MoveUpDown.Contains(keyArgs.KeyEventRel))
                         {
                             return;
                         }

@@ -45,10 +45,11 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             VollstaendigNeuTrue = vollstaendigNeu;
             MinZeile = AnfangsZeile;
             MaxZeile = GmsManager.MathBase.Max(EndZeile, zeilenEnde);
-            // Without stored lists (first evaluation) one empty entry per line is made.
-            QuotesPaareJeZeile = quotesPaare ?? NeueZeilenListe<Tuple<int, int>>();
-            QuotePositionenJeZeile = quotePositionen ?? NeueZeilenListe<int>();
-            KommentarMarkerJeZeile = kommentarMarker;
+            // Without stored lists (first evaluation: missing, or still empty as the document
+            // hands them over before its first analysis) one empty entry per line is made.
+            QuotesPaareJeZeile = quotesPaare?.Count > 0 ? quotesPaare : NeueZeilenListe<Tuple<int, int>>();
+            QuotePositionenJeZeile = quotePositionen?.Count > 0 ? quotePositionen : NeueZeilenListe<int>();
+            KommentarMarkerJeZeile = kommentarMarker?.Count > 0 ? kommentarMarker : null;
             CommentPositionenListe = kommentare ?? new List<GmsManager.CommentPositionenStruct>();
             CodeFoldingPositionenListe = codeFoldings ?? new List<GmsManager.CodeFoldingPositionStruct>();
             // The second folding list belongs to a second view; it is only kept when there is one.

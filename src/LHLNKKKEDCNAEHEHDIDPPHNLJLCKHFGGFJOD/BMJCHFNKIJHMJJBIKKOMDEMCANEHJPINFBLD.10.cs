@@ -31,12 +31,8 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
         private int BJBHNMEKCLJOBKNMHJOLBOADFAGPAJKDBALA(int index)
         {
             MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD node = HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB[index];
-            int depth = 0;
-            while (node != null && node.MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB != null && node.MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB.Length > 0 && node.MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB[0] != node)
-            {
-                node = node.MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB[0];
-                depth++;
-            }
+            // A node holds every node above it, so their count is its level.
+            int depth = node == null || node.MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB == null ? 0 : node.MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB.Length;
             return depth * GHKGOIOFMEPDEAAKINNKPMDFMONCLGGEDJGO;
         }
 
@@ -84,6 +80,15 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
             item = IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF[baseKey];
             if (LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(baseKey))
                 item.HIBJJPKCEECKGIIAHGCCLKFCJPLAALLJOHHH = new HashSet<string>(LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[baseKey].FKDGJLGJGACPABHJACIOKIDAHEJCIBHHHPIO, Base.stringComparer);
+            // The calling structure linked to this tree takes the same include list under its own
+            // node of the base file; its rows follow once the queue is drained.
+            if (FEKILHAMMLGEEKMCNGDMDGJBIFDGJBBFHEAA != null)
+            {
+                if (!FEKILHAMMLGEEKMCNGDMDGJBIFDGJBBFHEAA.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF.ContainsKey(baseKey))
+                    FEKILHAMMLGEEKMCNGDMDGJBIFDGJBBFHEAA.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF.Add(baseKey, new MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD(FEKILHAMMLGEEKMCNGDMDGJBIFDGJBBFHEAA, baseKey, item.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN));
+                FEKILHAMMLGEEKMCNGDMDGJBIFDGJBBFHEAA.ReloadNode(name, directory, baseKey);
+                FEKILHAMMLGEEKMCNGDMDGJBIFDGJBBFHEAA.FMFEHDPKKLOMHGJJIHNGBCPEEMFLBBPGOPDF.Enabled = true;
+            }
         }
 
         /// <summary>
@@ -229,7 +234,8 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
             /// <summary>
             /// A file node below parent, keyed by the file's path, shown with text and belonging to
             /// the base file baseKey: it goes into the owner's rows after the parent's row and its
-            /// children (at the end for -1) and among the parent's children.
+            /// children (at the end for -1), among the parent's children and among the nodes known
+            /// below each node above it. Without a parent it is a top node.
             /// </summary>
             internal MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD(BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD owner, ref MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD parent, string path, string text, string baseKey, int index, bool expanded)
             {
@@ -239,10 +245,15 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
                 JCAABIIPCJMDPCMDONFMBOEHHFELBJBJLPOB = expanded;
                 IDMBHPKIPMKBPGFIGAHNOJCIPCAEDKCBLJOC = new Dictionary<string, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD>(Base.stringComparer);
                 OKMIGOPIOJPIIJJHEPGDMBLILKIKIFLHKBEA = new Dictionary<string, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD>(Base.stringComparer);
-                MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB = new[] { parent };
+                // The nodes above it, the top node first: those above the parent, then the parent.
+                MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB = parent == null ? null : (parent.MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB ?? new MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD[0]).Concat(new[] { parent }).ToArray();
                 GKLDPKPFNPEJEEMBAMOBPGDCDFFPDHJAEGIC = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.EDEILDPLLMPOAEHOGPAMAAIGKIGDODENONLC(owner.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, path);
                 HKJCCAALMHOEPINDJPLEAGDCNPIEGDEAFPGB(owner, index, parent);
+                if (parent == null)
+                    return;
                 parent.IDMBHPKIPMKBPGFIGAHNOJCIPCAEDKCBLJOC[path] = this;
+                foreach (MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD above in MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB)
+                    above.OKMIGOPIOJPIIJJHEPGDMBLILKIKIFLHKBEA[path] = this;
             }
         }
     }

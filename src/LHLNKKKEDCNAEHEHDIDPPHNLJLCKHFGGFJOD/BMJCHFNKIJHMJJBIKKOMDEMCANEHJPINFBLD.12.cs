@@ -40,6 +40,8 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
             dragTimer = new UITimer();
             dragTimer.Elapsed += BIHIPMLJAONKAJPOCLNPIOOAPMNDNCPIEOPL;
             MouseDoubleClick += IFPDGGNNILCLIDLMPBIMHOHIAKFEBPOMBKIG;
+            MouseDown += HandleMouseDown;
+            SizeChanged += HandleSizeChanged;
             AllowDrop = true;
             DragEnter += mainForm.KDBIJKMNOADBFFEKOJLNJLEHHHJOPNHLFLLL;
             DragDrop += mainForm.BHJELLELEKLKPCBBABGDCMIKMJGADGIEAIIH;

@@ -39,11 +39,11 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
             layout.Add(BottomPanel, 0, 0);
             listState.EILLHFIFNEEENJCBLHNCLDNLAIIAGAPJOFHE.Content = layout;
 
-            ListTimer = new UITimer { Interval = 1d };
+            ListTimer = new UITimer { Interval = 1000d };
             ListTimer.Elapsed += ListTimerElapsed;
-            ResultTimer = new UITimer { Interval = 0.5d };
+            ResultTimer = new UITimer { Interval = 500d };
             ResultTimer.Elapsed += ResultTimerElapsed;
-            HPOFLDPNCNCAJIEADNNIGBMGPFACOLJELANA = new UITimer { Interval = 1d };
+            HPOFLDPNCNCAJIEADNNIGBMGPFACOLJELANA = new UITimer { Interval = 1000d };
             HPOFLDPNCNCAJIEADNNIGBMGPFACOLJELANA.Elapsed += TimerPanelBottomFunktion;
         }
     }

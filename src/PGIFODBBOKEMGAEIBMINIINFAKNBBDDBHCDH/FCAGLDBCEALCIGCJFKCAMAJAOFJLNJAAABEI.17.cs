@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Eto.Forms;
 using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
 using GmsManager;
@@ -65,7 +66,8 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         /// <summary>
         /// A clicked toggle: one of the scope buttons or of the direction pair becomes the only
         /// marked one of its group, any other toggle flips; the folding toggle is kept in the
-        /// settings. Every change makes the next search run anew.
+        /// settings and folds each open file to its hits, or unfolds it. Every
+        /// change makes the next search run anew.
         /// </summary>
         private void OnSearchOptionChanged(object sender, EventArgs e)
         {
@@ -85,7 +87,11 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
             {
                 button.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(!button.AIBACHBKONGGJNJGLLLMCAGFDPDIDMPIMDBP());
                 if (button == searchFoldingButton)
+                {
                     GmsManager.BaseUni.SteuerungsDateiInformationen.SearchFoldingAktivTrue = button.AIBACHBKONGGJNJGLLLMCAGFDPDIDMPIMDBP();
+                    foreach (string file in new List<string>(LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.Keys))
+                        CFJFBOOBOIFNIBIAGKHBMLOKBLOAFBKFFMMK(file, true);
+                }
             }
             CMPFNIOKNHLDKKCACMKMHJEBNIAIOCNNHBLH = true;
         }

@@ -127,9 +127,9 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                     case GmsManager.SearchType.Symbols:
                     case GmsManager.SearchType.AllFiles:
                     case GmsManager.SearchType.Directory:
-                        if (this.PNOOEHGGLFHMIAHJIEKFDOHAOFFMBBGNKOLJ != null)
+                        if (this.JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO != null)
                         {
-                            HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().BANLDAFODGMGHGBKBCEKCDKFDOHECFFFJLJE.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN += this.PNOOEHGGLFHMIAHJIEKFDOHAOFFMBBGNKOLJ.Count;
+                            HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().BANLDAFODGMGHGBKBCEKCDKFDOHECFFFJLJE.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN += this.JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO.Count;
                         }
                         break;
                     case GmsManager.SearchType.ColRows:
@@ -139,9 +139,9 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                         }
                         break;
                     case GmsManager.SearchType.Values:
-                        if (this.PNOOEHGGLFHMIAHJIEKFDOHAOFFMBBGNKOLJ != null)
+                        if (this.CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC != null)
                         {
-                            HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().BANLDAFODGMGHGBKBCEKCDKFDOHECFFFJLJE.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN += this.HPOOHNIKMPGCLCIOHNIHEKCJEMANADBGPCHM.Count;
+                            HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().BANLDAFODGMGHGBKBCEKCDKFDOHECFFFJLJE.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN += this.CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC.Count;
                         }
                         break;
                     default:

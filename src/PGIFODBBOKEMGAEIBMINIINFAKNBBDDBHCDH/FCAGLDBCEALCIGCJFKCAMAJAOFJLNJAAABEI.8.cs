@@ -234,6 +234,9 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         if (this.GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.CancellationPending)
           return;
         this.OKEOPIOMILCGKAICLDBADCCOPEPNCFCGAKIO();
+        // With search folding on, each open file searched is folded to its hits.
+        foreach (string file in new List<string>(this.LAKGEIKPHFMFMAJBFOBDPMMICCMGHPOADNAM.Keys))
+          this.CFJFBOOBOIFNIBIAGKHBMLOKBLOAFBKFFMMK(file, true);
         // Hands over to the second timer, which clears the status text.
         this.NINJALOFILEBPBPKHGEMPEKJGAMJEPJBMONA.Enabled = true;
       }

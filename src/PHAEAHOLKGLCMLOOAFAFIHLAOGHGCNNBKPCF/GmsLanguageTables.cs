@@ -3004,6 +3004,7 @@ namespace PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF
             dictionary.Add("gdxConvert", new string[] { "v5", "v6", "v7" });
             dictionary.Add("gdxUels", new string[] { "Squeezed", "Full" });
             CommandOptionValues = dictionary;
+            InitializeLookupSets();
         }
 
         internal static bool AlwaysTrue()

@@ -7,7 +7,7 @@ namespace StaticCpForProGui {
     /// depend on that order.
     /// </summary>
     internal class RangeList<T> {
-        private System.Collections.Generic.List<MinMax<T>> ranges;
+        private System.Collections.Generic.List<MinMax<T>> ranges = new System.Collections.Generic.List<MinMax<T>>();
         /// <summary>
         /// Returns the index of the range holding position. If no range holds it, returns the last
         /// range ending before it, or -1 if it lies before all of them. With 0-4 and 10-14,

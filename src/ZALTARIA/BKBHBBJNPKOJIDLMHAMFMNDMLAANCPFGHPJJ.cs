@@ -162,9 +162,7 @@ namespace ZALTARIA
                 return;
             }
 
-            // Position insertPosition + insertedCount is not caught here, so with defaults present
-            // it falls through and reads as 0.
-            if (index > insertPosition + insertedCount)
+            if (index >= insertPosition + insertedCount)
             {
                 value = array[index - insertedCount];
                 return;
@@ -926,11 +924,12 @@ namespace ZALTARIA
 
                 var mean = Mean(sample, defaultCount, defaultValue, withDefaults);
                 // The defaults go after all values unless the largest value is positive. In that
-                // case they go at the slot of 0 among the sorted values.
+                // case they go at the slot of 0 among the sorted values, after the last value at
+                // or below 0.
                 var insertPosition = valueCount;
                 if (valueCount > 0 && sample[valueCount - 1] > 0)
                 {
-                    insertPosition = FindInsertPosition(sample, 0d, 0, valueCount);
+                    insertPosition = FindInsertPosition(sample, 0d, 0, valueCount) + 1;
                 }
 
                 // Infinity sentinels mean that a sample made of defaults only takes its minimum
@@ -1207,7 +1206,7 @@ namespace ZALTARIA
             view = new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO();
             view.OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(data, firstColumn, 0, data.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC,
                 lastColumn - firstColumn + 1, data.JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA, true, null);
-            var indices = new int[data.HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA + (data.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC == null ? 0 : 1)];
+            var indices = new int[data.HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA + (data.DGFDEIBHEAIKOPHHMIEOEEGHPOOOHDBCAAMO ? 1 : 0)];
             int[] combination = null;
             if (data.LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG == null || data.AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ == null)
             {

@@ -37,9 +37,9 @@ namespace ZALTARIA {
             // The Sum/Min/Max functions shown start as the settings keep them.
             EPCPJIPJNMGHIJJJMILNFNHLKKHIMLJPFEIL = BaseUni.SteuerungsDateiInformationen.MinMaxMeanWerte;
             // The relayout after a change of the view, and the refresh after the view was updated.
-            NEAMGDPPGMPPINHDDGPLFKMMAEKENGGMJADB = new UITimer { Interval = 0.1 };
+            NEAMGDPPGMPPINHDDGPLFKMMAEKENGGMJADB = new UITimer { Interval = 100d };
             NEAMGDPPGMPPINHDDGPLFKMMAEKENGGMJADB.Elapsed += HBCCMEFGHLOMFCCMEOLJAPIAMEJBIMNFIICI;
-            KMIDNHBOLMAKLPPPELMLHEPOKHHCFCNNHBAB = new UITimer { Interval = 0.1 };
+            KMIDNHBOLMAKLPPPELMLHEPOKHHCFCNNHBAB = new UITimer { Interval = 100d };
             // The column scroll bar the grids share, the Sum/Min/Max grid and the values grid,
             // each in its side of the tool panel's header/grid splitter.
             KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE = new PCHDEMNCCHFHCFANGFGNACCIENCKIPBNOEEF(null) { ScrollOrientation = Orientation.Horizontal };

@@ -74,6 +74,13 @@ namespace Eto.StandIn
 		}
 	}
 
+	/// <summary>The loop thread's context, as each platform installs one: posted calls (a BackgroundWorker's progress and completion) run on the loop.</summary>
+	sealed class LoopContext : SynchronizationContext
+	{
+		public override void Post(SendOrPostCallback d, object state) => Loop.Post(() => d(state));
+		public override SynchronizationContext CreateCopy() => this;
+	}
+
 	/// <summary>The application loop: queued calls and due timer ticks run on the thread that called Run, until Quit.</summary>
 	static class Loop
 	{
@@ -87,6 +94,7 @@ namespace Eto.StandIn
 		public static void Run()
 		{
 			thread = Thread.CurrentThread;
+			SynchronizationContext.SetSynchronizationContext(new LoopContext());
 			running = true;
 			while (running)
 			{

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using Eto.Drawing;
 using Eto.Forms;
 using Eto.StandIn;
@@ -88,29 +89,81 @@ namespace GmsManager.Tests
             Assert.Equal(112.5f, bars[1].Height, 2);
         }
 
+        // Job 19: the parameter p of an opened .gdx, shown by the Diagram item as flat bars (3D
+        // unchecked in the chart toolbox), is laid out as columns from its values; Save Image As...
+        // of the File menu writes it as an image; the chart type Lines lays it out as points.
         [Fact]
-        public void SaveImageWritesTheChosenFormat()
+        public void DiagramShowsTheSymbolAsChartAndSavesItAsImage()
         {
-            var chart = NewChart();
-            var renderer = new Renderer(null);
-            renderer.CFDNMBGCHEILJMDKFBNGMNOHEEDGFCAFPNEI(chart);
-            chart.NDBGNDEBNICJHFMOEONLFCKAOKPIDANIDKGE = renderer.NDBGNDEBNICJHFMOEONLFCKAOKPIDANIDKGE;
-            string file = Path.Combine(Path.GetTempPath(), "chart-" + Guid.NewGuid().ToString("N") + ".bmp");
-            var system = Base.FileSystem;
-            Base.FileSystem = FileSystemEnum.Windows;
+            TestPlatform.Ensure();
+            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            var page = GdxViewTests.Open(main, GdxViewTests.WriteGdx(dir, "chart.gdx"));
+            var gdx = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP;
+            GdxViewTests.Ui(() => gdx.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(1));
+            GdxViewTests.Shown(page);
+            // The GDX side comes to the front once the file is open; the user chooses Diagram there.
+            for (int i = 0; i < 50 && !TestPlatform.Application.Invoke(() => main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO); i++) System.Threading.Thread.Sleep(100);
+            var chart = page.FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK;
+            var panel = page.HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().PCKFPBGMECDKJDJGBMHCJJHPPCEKKLBNBBJJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB;
+            var toolbox = gdx.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.GBLFAAAILODDGPKONOHDOGIICKLMGAKMGHME;
+            var menus = main.Menu.Items.OfType<ButtonMenuItem>().SelectMany(m => m.Items.OfType<ButtonMenuItem>());
+            string file = Path.Combine(dir, "chart.png");
             StandInPlatform.CommonDialogAnswer = dialog => { ((SaveFileDialog)dialog).FileName = file; return DialogResult.Ok; };
             try
             {
-                chart.FFPHGOJOBAJOMJPFMADPJBGJFMBFCBILJENC(null, EventArgs.Empty);
+                // The panel the chart is shown in, as a window laid out at 400 x 300 gives it.
+                GdxViewTests.Ui(() =>
+                {
+                    panel.Size = new Size(400, 300);
+                    toolbox.threeDCheckBox.Checked = false;
+                    menus.SelectMany(m => m.Items).OfType<ButtonMenuItem>().Single(m => m.Text == "Diagram").PerformClick();
+                });
+                bool shown = false;
+                for (int i = 0; i < 100 && !shown; i++)
+                {
+                    System.Threading.Thread.Sleep(100);
+                    GdxViewTests.Ui(() => shown = chart.MONBHHEIPCADJAJAJBILOCOKIABHDENCAJMA);
+                }
+                Assert.True(shown);
+                GdxViewTests.Ui(() =>
+                {
+                    Assert.Same(chart.OBBBBOHMNBNGFNAHOIANBFJBCIIONBMLKJDB, panel.Content);
+                    // One group of the three records of p, side by side on a picture 260 wide:
+                    // a bar is 260 / 3.5 wide, the 0 gets none, the heights go with the values
+                    // from one zero line.
+                    Assert.Equal(new[] { new[] { 1.5, 0, 7 } }, chart.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE);
+                    RectangleF[] bars = chart.FPJACHHBBEPPBAMPJAJGDAALDFGDODDGFINK.HKJAEHHGCOINDBNJHOODIECLNOIBKMBCEOCE.Single();
+                    Assert.Equal(2, bars.Length);
+                    Assert.Equal(260f / 3.5f, bars[0].Width, 2);
+                    Assert.Equal(bars[0].X + 2 * bars[0].Width, bars[1].X, 2);
+                    Assert.Equal(7 / 1.5, bars[1].Height / bars[0].Height, 3);
+                    Assert.Equal(bars[0].Bottom, bars[1].Bottom, 2);
+                    menus.Single(m => m.Text == "Save Image As...").PerformClick();
+                });
                 byte[] bytes = File.ReadAllBytes(file);
-                Assert.Equal((byte)'B', bytes[0]);
-                Assert.Equal((byte)'M', bytes[1]);
+                Assert.Equal(new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G' }, bytes.Take(4).ToArray());
+                var renderer = chart.FPJACHHBBEPPBAMPJAJGDAALDFGDODDGFINK;
+                GdxViewTests.Ui(() => toolbox.chartTypeDropDown.SelectedIndex = 5); // Lines
+                for (int i = 0; i < 100 && TestPlatform.Application.Invoke(() => renderer.HKJAEHHGCOINDBNJHOODIECLNOIBKMBCEOCE != null || renderer.PBPAMIAAEMENMCCBELCNEOMCPEJOMPDCEBIB == null); i++) System.Threading.Thread.Sleep(100);
+                GdxViewTests.Ui(() =>
+                {
+                    // Equally ranked, one point per record, the 7 above the 1.5.
+                    Assert.Equal(ChartAnordnungEnum.Gleichwertig, chart.NIEMJKLEDLMGGGPGOMGPFGJHMJKDMLICOHDL);
+                    PointF[][] points = renderer.PBPAMIAAEMENMCCBELCNEOMCPEJOMPDCEBIB;
+                    Assert.Equal(3, points.Length);
+                    Assert.True(points[2][0].Y < points[0][0].Y);
+                });
             }
             finally
             {
                 StandInPlatform.CommonDialogAnswer = null;
-                Base.FileSystem = system;
-                File.Delete(file);
+                GdxViewTests.Ui(() =>
+                {
+                    page.SwitchChartTable();
+                    toolbox.chartTypeDropDown.SelectedIndex = 0;
+                    toolbox.threeDCheckBox.Checked = true;
+                });
             }
         }
     }

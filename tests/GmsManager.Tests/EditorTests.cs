@@ -106,6 +106,66 @@ namespace GmsManager.Tests
             Assert.Equal("n", Text(Ui(() => ViewsOf(form)[Path.Combine(dir, "notes.txt")])));
         }
 
+        // Laid out as the tab page sizes it, the upper view prepares its shown lines and paints.
+        static BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ SizeAndPaint(Doc doc)
+        {
+            // A highlighted file is first analysed in the background.
+            var analysis = (doc as IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA)?.FELINLCJIPNLJAHACIGMDFHBJDLFJONELAAG;
+            for (int i = 0; i < 50 && analysis != null && Ui(() => analysis.IsBusy || doc.BJOMEHJPKNCLGDHLPHDPFEGPDGIIHCGJNHON.Count == 0); i++) Thread.Sleep(100);
+            var canvas = doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM;
+            Ui(() =>
+            {
+                canvas.Size = new Eto.Drawing.Size(400, 200);
+                HandlerProxy.Of(canvas.Handler).Raise("OnSizeChanged", EventArgs.Empty);
+                canvas.GIAIGFJINIDGELOLMLGOGJOJFJLLAIOHDJGK();
+                StandInPlatform.Paint(canvas, new Eto.Drawing.Graphics(new Eto.Drawing.Bitmap(400, 200, Eto.Drawing.PixelFormat.Format32bppRgba)));
+            });
+            return canvas;
+        }
+
+        [Fact]
+        public void PaintedModelShowsKeywordsAndFullLineCommentsInTheirFormats()
+        {
+            MainForm();
+            Doc doc = OpenModel("Set i / a, b /;\n* a comment\nParameter p(i);\n");
+            var canvas = SizeAndPaint(doc);
+            // The text formats of the shown lines, as the view paints them.
+            var formats = Ui(() => canvas.DLFPEGAMAJJKMGKCKCKANGMOHHLBABFONBOL);
+            var keyword = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN.anlagenZugriff;
+            // "Set" (0-2) and "Parameter" (0-8) take the reserved-word format, the "*" line the comment one.
+            Assert.Equal((0, 2, keyword), (formats[0][0].Min, formats[0][0].Max, formats[0][0].Information));
+            Assert.Equal((0, 8, keyword), (formats[2][0].Min, formats[2][0].Max, formats[2][0].Information));
+            Assert.Equal((0, 10, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN.IINDOPBABFEJHACHEAEMLBOOMOCDOFIEOBDE),
+                (formats[1][0].Min, formats[1][0].Max, formats[1][0].Information));
+        }
+
+        [Fact]
+        public void FreshSettingsOpenAModelInTheHighlightedEditorWhoseViewPreparesItsLines()
+        {
+            var form = MainForm();
+            var files = form.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO;
+            var saved = BaseUni.SteuerungsDateiInformationen;
+            string folder = files.ControlFolder;
+            try
+            {
+                // A control folder without ProjectControl.ini, as on a fresh machine.
+                files.ControlFolder = Path.GetDirectoryName(NewFile(".txt", ""));
+                Ui(() => files.LoadControlFile());
+                Doc doc = Open(NewFile(".gms", "Set i / a, b /;\n* note\nParameter p(i);\n"));
+                Assert.IsType<IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA>(doc);
+                // Laid out as the tab page sizes it, the upper view prepares its shown lines and
+                // paints.
+                var canvas = SizeAndPaint(doc);
+                Assert.True(Ui(() => canvas.CPIMIIKINNPJMCFJCPHMNKMNNCHEIMHPCEPE));
+                Assert.Equal(new[] { "Set i / a, b /;", "* note", "Parameter p(i);" }, Ui(() => canvas.INLKKJEFBPMNKHMFFOFDGAIHOFAIIPCJINNO));
+            }
+            finally
+            {
+                files.ControlFolder = folder;
+                BaseUni.SteuerungsDateiInformationen = saved;
+            }
+        }
+
         [Fact]
         public void TypedTextAndKeysEditTheLinesAndUndoTakesTheEditBack()
         {
@@ -121,9 +181,24 @@ namespace GmsManager.Tests
             Assert.True(Ui(() => doc.LMJCPOKPPIEGOLFEKCFKLCHNAMCMJACHHGIK.GNEBJOEJMNLKKGOAFIKHBIHIHGBFPDHAMOFP));
             // Undo of the view in front (the workspace's undo, which the Edit menu's Undo calls
             // for a text file) takes the last edit back.
-            Ui(() => form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.NJDFIICHJBOFIBHNNEPPCBBPFAOANMNKMMKO());
+            var files = form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+            Ui(() => files.NJDFIICHJBOFIBHNNEPPCBBPFAOANMNKMMKO());
             WaitIdle(doc);
             Assert.Equal("xySet i /a,b/;\nParameter p(i);", Text(doc));
+            // Each further undo steps one edit back, redo steps forward again.
+            Ui(() => files.NJDFIICHJBOFIBHNNEPPCBBPFAOANMNKMMKO());
+            WaitIdle(doc);
+            Assert.Equal("Set i /a,b/;\nParameter p(i);", Text(doc));
+            Ui(() => files.MCJGGFMBBPDGPDBINGNDJBCKLDDGFGEIHFFD());
+            WaitIdle(doc);
+            Assert.Equal("xySet i /a,b/;\nParameter p(i);", Text(doc));
+            // Ctrl+Home goes to the start, Down one line on, Shift+Right selects, Delete removes it.
+            foreach (Keys key in new[] { Keys.Control | Keys.Home, Keys.Down, Keys.Shift | Keys.Right, Keys.Shift | Keys.Right, Keys.Delete })
+            {
+                Press(doc, key);
+                WaitIdle(doc);
+            }
+            Assert.Equal("xySet i /a,b/;\nrameter p(i);", Text(doc));
         }
 
         [Fact]

@@ -14,11 +14,11 @@ namespace GmsManager.Tests
 {
     public class GdxViewTests
     {
-        static void Ui(Action a) => TestPlatform.Application.Invoke(a);
+        internal static void Ui(Action a) => TestPlatform.Application.Invoke(a);
 
         // Writes set i(*) and parameter p(i,i) = (a.b 1.5, a.c 0, c.a 7) with the program's writer;
         // withQ adds parameter q(i) = (b 4).
-        static string WriteGdx(string dir, string name, bool withQ = false)
+        internal static string WriteGdx(string dir, string name, bool withQ = false)
         {
             string path = Path.Combine(dir, name);
             var w = new Gdx(null);
@@ -36,7 +36,7 @@ namespace GmsManager.Tests
 
         // Opens path through the file controller as the File menu does; the project the GDX side
         // takes its folder from is stood in for when none is loaded.
-        static Page Open(MainForm main, string path)
+        internal static Page Open(MainForm main, string path)
         {
             Page page = null;
             Ui(() =>
@@ -91,7 +91,7 @@ namespace GmsManager.Tests
             });
         }
 
-        static double[][] Shown(Page page)
+        internal static double[][] Shown(Page page)
         {
             double[][] shown = null;
             for (int i = 0; i < 100 && shown == null; i++)

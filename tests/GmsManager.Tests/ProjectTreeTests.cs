@@ -68,6 +68,26 @@ namespace GmsManager.Tests
                 }
                 Assert.Equal(new[] { model, include }, rows);
                 Assert.Equal("inc.gms", tree.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF[model].IDMBHPKIPMKBPGFIGAHNOJCIPCAEDKCBLJOC[include].KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN);
+                // The calling structure under its tab shows the same include list.
+                var calling = tree.FEKILHAMMLGEEKMCNGDMDGJBIFDGJBBFHEAA;
+                TestPlatform.Application.Invoke(() => rows = calling.HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB.Where(n => n != null).Select(n => n.DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD).ToArray());
+                Assert.Equal(new[] { model, include }, rows);
+                // A click with the other button on the base file's row (below the first, empty one)
+                // gives its context menu; a free colour from it becomes the base file's colour.
+                string colour = null;
+                TestPlatform.Application.Invoke(() =>
+                {
+                    HandlerProxy.Of(tree.Handler).Raise("OnMouseDown", new MouseEventArgs(MouseButtons.Alternate, Keys.None, new Eto.Drawing.PointF(30, 25)));
+                    var change = (ButtonMenuItem)FindMenuItem(tree.ContextMenu.Items, "Change color of this base file...");
+                    colour = change.Items[0].Text;
+                    change.Items[0].PerformClick();
+                });
+                Assert.Equal(Base.MutterDateiFarbenDict[colour], files.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[model].HPFGDIDKMIAAEAJMHJKGELGABGOFCOABKJAA);
+                // "Remove Base file" from the same menu takes it out of the project and both trees.
+                TestPlatform.Application.Invoke(() => FindMenuItem(tree.ContextMenu.Items, "Remove Base file").PerformClick());
+                Assert.False(files.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(model));
+                Assert.False(tree.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF.ContainsKey(model));
+                Assert.False(calling.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF.ContainsKey(model));
             }
             finally
             {

@@ -98,10 +98,16 @@ namespace GmsManager.Tests
                     PressEnter(bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN);
                 });
                 for (int i = 0; i < 50 && TestPlatform.Application.Invoke(() => bar.GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.IsBusy || main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL?.Count != 2); i++) Thread.Sleep(100);
-                // With search folding on, the lines after the last hit are folded away.
-                TestPlatform.Application.Invoke(() => bar.CFJFBOOBOIFNIBIAGKHBMLOKBLOAFBKFFMMK(model, true));
-                var fold = TestPlatform.Application.Invoke(() => doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD.Single());
+                // With search folding on, the finished search folds away the lines after the last
+                // hit; the folding toggle turned off unfolds them.
+                var folds = doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM;
+                for (int i = 0; i < 50 && TestPlatform.Application.Invoke(() => folds.GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD.Count) == 0; i++) Thread.Sleep(100);
+                var fold = TestPlatform.Application.Invoke(() => folds.GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD.Single());
                 Assert.Equal((CodeFoldingType.SearchShrink, 4, 7), (fold.CodeFoldingType, fold.ZeilenNrStart, fold.ZeilenNrEnde));
+                TestPlatform.Application.Invoke(() => bar.searchFoldingButton.KDBFPPBHLJHKPDDALICDHCEOCJHBPPCLPODE());
+                Assert.Empty(TestPlatform.Application.Invoke(() => folds.GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD));
+                TestPlatform.Application.Invoke(() => bar.searchFoldingButton.KDBFPPBHLJHKPDDALICDHCEOCJHBPPCLPODE());
+                Assert.Single(TestPlatform.Application.Invoke(() => folds.GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD));
                 // Enter on a row of the results panel selects that hit in the file.
                 var panel = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG;
                 var jumped = TestPlatform.Application.Invoke(() =>
@@ -181,6 +187,41 @@ namespace GmsManager.Tests
                 search("pri", () => bar.JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO.Count, 2);
                 Assert.Equal(SearchType.AllFiles, bar.GJAHBDAGHOKIPNELOOBAFMHLDOMFEJCAKMIC);
                 Assert.Equal(new[] { "d.gdx/price", "e.gdx/price" }, TestPlatform.Application.Invoke(() => bar.JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO.Select(h => Path.GetFileName(h.FolderFile) + "/" + h.SymbolName).OrderBy(x => x).ToArray()));
+                Assert.Equal("Search Results: 2", TestPlatform.Application.Invoke(() => main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.BANLDAFODGMGHGBKBCEKCDKFDOHECFFFJLJE.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN));
+            }
+            finally
+            {
+                TestPlatform.Application.Invoke(() => bar.searchColRowsButton.KDBFPPBHLJHKPDDALICDHCEOCJHBPPCLPODE());
+            }
+        }
+
+        [Fact]
+        public void GdxValueSearchFindsTheCellsOfTheShownSymbol()
+        {
+            TestPlatform.Ensure();
+            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            string dir = Path.GetDirectoryName(OpenModel(main, "set i / alpha /;\n"));
+            string file = Path.Combine(dir, "v.gdx");
+            var w = new KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM.MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD(null);
+            w.CreateFile(file, file, "", Ionic.Zlib.CompressionLevel.None);
+            using (FileStream fs = new FileStream(file, FileMode.Open, FileAccess.ReadWrite))
+            {
+                w.UpdateUels(fs, new List<string> { "alpha", "beta", "gamma" }, true, true);
+                w.AddSymbolData(fs, "price", "", SymbolTypen.BRATEZAParameter, SymbolTypenSpezifizierungen.none, new[] { "*" }, new[] { new[] { 1, 2, 3 } }, null, new[] { new[] { 2.5, 7.0, 17.0 } }, true, true);
+            }
+            var bar = main.MGMEDDEGDIGIPGGKIFAJIGGDCDILMACJPFOF;
+            var views = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE;
+            TestPlatform.Application.Invoke(() => main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PPBFKKNNKPFMCHLHEKNPGJCBMLFBBHPLMDNP(new[] { file }, false));
+            for (int i = 0; i < 50 && !TestPlatform.Application.Invoke(() => views.ContainsKey(file) && views[file].AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE != null); i++) Thread.Sleep(100);
+            try
+            {
+                TestPlatform.Application.Invoke(() => { bar.searchValuesButton.KDBFPPBHLJHKPDDALICDHCEOCJHBPPCLPODE(); bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Text = "7"; PressEnter(bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN); });
+                // Each value cell of the symbol shown that holds the text is a hit, counted in the
+                // title of the results page.
+                for (int i = 0; i < 50 && TestPlatform.Application.Invoke(() => bar.JANKPEGDMEGFCDJHAFMDHNLKEAODCDKOCGDB.IsBusy || bar.CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC.Count < 2); i++) Thread.Sleep(100);
+                Assert.Equal(SearchType.Values, bar.GJAHBDAGHOKIPNELOOBAFMHLDOMFEJCAKMIC);
+                Assert.Equal("Search Results: 2", TestPlatform.Application.Invoke(() => main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.BANLDAFODGMGHGBKBCEKCDKFDOHECFFFJLJE.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN));
+                Assert.Equal(new[] { "0/1/7.000", "0/2/17.000" }, TestPlatform.Application.Invoke(() => bar.CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC.Select(h => h.SuchWortCol + "/" + h.SuchWortRow + "/" + h.Zeile).ToArray()));
             }
             finally
             {

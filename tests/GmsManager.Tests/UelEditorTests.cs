@@ -15,6 +15,9 @@ namespace GmsManager.Tests
         public void UelEditorSortsRenamesAndWritesTheUelGdx()
         {
             TestPlatform.Ensure();
+            // Projects open only with a system folder set.
+            Base.sysDir = MainFormUi.StandInSystem();
+            Base.bratezaSystemPfad = Path.Combine(Base.sysDir, "brateza");
             string path = MergeTests.Write(SymbolTypen.BRATEZAParameter, "b", "a", "c");
             var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
             ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD view = null;
@@ -31,9 +34,15 @@ namespace GmsManager.Tests
                 TestPlatform.Application.Invoke(() => gdx.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.TryGetValue(path, out view));
             }
             string uel = ZALTARIA.KEOMOLDHNIEIPBBIAOPGKMMGCCFFNBNILDHE.bdy(view, "UEL") + ".gdx";
+            TestPlatform.Application.Invoke(() => view.ShowSymbol(view.JEMLLEKKKLDOGEGGPACKMEMCBDBCNMCIOMMB["p"]));
+            double[][] shown = null;
+            for (int i = 0; i < 100 && shown == null; i++)
+            {
+                Thread.Sleep(100);
+                TestPlatform.Application.Invoke(() => shown = view.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC == null ? null : view.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE);
+            }
             TestPlatform.Application.Invoke(() =>
             {
-                view.ShowSymbol(view.JEMLLEKKKLDOGEGGPACKMEMCBDBCNMCIOMMB["p"]);
                 gdx.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.ADCDGPBFCGHLANBLEJJAHJNGLHLNJINJMNNL(gdx.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[path]);
                 gdx.EditorButton_Click(null, EventArgs.Empty);
                 var layout = (TableLayout)view.LFGNMEPKEIHDNAGOIBKGHPGMIAFEGHCJBHOL;
@@ -44,9 +53,8 @@ namespace GmsManager.Tests
                 editor.NPAOFHIALHLPGLCOCGGONMCFIFBNDOAJNIAC("x");
                 var buttons = (StackLayout)layout.Rows[1].Cells[0].Control;
                 ((Button)buttons.Items[0].Control).PerformClick();
-                // Save closes the editor after writing; where it stopped short, Close does it, so
-                // the main form leaves the editing state for the tests after this one.
-                if (view.NBMNCEFBOODNLDIIIAEAAMPAEHGCDHGLEFJM) ((Button)buttons.Items[1].Control).PerformClick();
+                // Save closes the editor after writing, and the main form leaves the editing state.
+                Assert.False(view.NBMNCEFBOODNLDIIIAEAAMPAEHGCDHGLEFJM);
             });
             var r = new GdxFiles.GdxFile(null);
             Assert.Equal(ErrorType.none, r.ReadFile(uel, uel, false));

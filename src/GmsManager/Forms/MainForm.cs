@@ -202,7 +202,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             // this point rather than on click.
             ButtonMenuItem closeApplicationMenuItem = new ButtonMenuItem(new EventHandler<EventArgs>(CloseGMSManager.Invoke)) { Text = "Close GMS-Manager", Image = null };
             KOCPJCCOPIMLMCJOKHILHNMNLLFIDDEHGKPL.Items.Clear();
-            KOCPJCCOPIMLMCJOKHILHNMNLLFIDDEHGKPL.Items.AddRange(new MenuItem[] { newFileMenuItem, openFileMenuItem, saveFileMenuItem, saveFileAsMenuItem, saveAllFilesMenuItem,
+            KOCPJCCOPIMLMCJOKHILHNMNLLFIDDEHGKPL.Items.AddRange(new MenuItem[] { newFileMenuItem, openFileMenuItem, saveFileMenuItem, saveFileAsMenuItem, saveAllFilesMenuItem, new ButtonMenuItem(SaveImage) { Text = "Save Image As..." },
             new SeparatorMenuItem(), closeFileMenuItem, closeAllMenuItem, optionsMenuItem, new SeparatorMenuItem(), newProjectMenuItem, openProjectMenuItem, recentProjectsMenuItem, closeProjectMenuItem, new SeparatorMenuItem(), closeApplicationMenuItem });
             // Must run after recentProjectsMenuItem is assigned above, since it clears and fills
             // that field.

@@ -73,6 +73,18 @@ namespace GmsManager.Optimisation
 
         #region Methoden
 
+        /// <summary>
+        /// The scale renderer of a chart of the main window: its worker draws the scale picture.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal SkalaRenderer(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm)
+        {
+            chartHelper = mainForm;
+            worker = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH { WorkerSupportsCancellation = true };
+            worker.DoWork += Worker_DoWork;
+            worker.RunWorkerCompleted += Worker_RunWorkerCompleted;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         ~SkalaRenderer()
         {

@@ -12,7 +12,8 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 	{
 		/// <summary>
 		/// Reads ProjectControl.ini in ControlFolder, the counterpart of SaveControlFile: every
-		/// setting starts from the defaults of ResetSettings (lists empty), then each key line the
+		/// setting starts from the defaults of ResetSettings (lists empty, but for .gms, which the
+		/// syntax-highlighting dialog always keeps on its list), then each key line the
 		/// file holds overrides its setting. Lines SaveControlFile leaves out when empty, false or
 		/// zero keep these defaults. A missing file leaves the defaults only. The first LicenseFile
 		/// line is the current licence file; the first LastCalledProjectFiles line the last
@@ -25,7 +26,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 			settings.LicenceFiles = new List<string>();
 			settings.LetzteProjektDateien = new List<string>();
 			settings.SelectedSubSystemPerComponent = new Dictionary<string, string>();
-			settings.SyntaxHighlightingFiles = new HashSet<string>(StringComparer.InvariantCultureIgnoreCase);
+			settings.SyntaxHighlightingFiles = new HashSet<string>(StringComparer.InvariantCultureIgnoreCase) { ".gms" };
 			settings.SelectedExtensions = new HashSet<string>(GmsManager.Base.stringComparer);
 			settings.MinMaxMeanWerte = new string[0];
 			BLJAKFGLGOFPAPBOPKKEPOELANCJBGPLIJHM = null;

@@ -28,9 +28,9 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 				? Path.Combine(Environment.GetEnvironmentVariable("USERPROFILE"), "AppData", "Local", "GMS-Manager")
 				: Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".GMS-Manager");
 			BuildColorDictionaries(out ColorPerNameDict, out NamePerColorDict);
-			// the base-file palette: plain named colours, each offered once, in the order new base files take them
-			MutterDateiFarben = new Color[] { Colors.Red, Colors.Green, Colors.Blue, Colors.Orange, Colors.Purple, Colors.Brown, Colors.Magenta, Colors.Teal, Colors.Olive, Colors.Navy };
-			string[] motherColorNames = { "Red", "Green", "Blue", "Orange", "Purple", "Brown", "Magenta", "Teal", "Olive", "Navy" };
+			// the base-file palette: the colours that have a base-file icon (ImageAndFontBase.ColorBitmapsInitialisieren), each offered once, in the order new base files take them
+			MutterDateiFarben = new Color[] { Colors.Red, Colors.Green, Colors.Blue, Colors.Orange, Colors.Purple, Colors.DarkBlue, Colors.Chocolate, Colors.YellowGreen, Colors.Silver, Colors.Black, Colors.DeepPink, Colors.Gold, Colors.Lavender, Colors.LightBlue, Colors.LightGreen, Colors.Beige };
+			string[] motherColorNames = { "Red", "Green", "Blue", "Orange", "Purple", "DarkBlue", "Chocolate", "YellowGreen", "Silver", "Black", "DeepPink", "Gold", "Lavender", "LightBlue", "LightGreen", "Beige" };
 			MutterDateiFarbenDict = new Dictionary<string, Color>();
 			MutterDateiFarbNamenJeFarbeDict = new Dictionary<Color, string>();
 			for (int index = 0; index < MutterDateiFarben.Length; index++)

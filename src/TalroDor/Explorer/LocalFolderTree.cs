@@ -5,12 +5,15 @@ using System.IO;
 using System.Linq;
 using System.Management;
 using System.Windows.Forms;
+using FolderTreeBase = LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD.BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD;
+using FolderNode = LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD.BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD.MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD;
+using FolderWatcher = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.NHNNICEJCNFEFFFPBLLLFOGLKEJIAMBOEEHO;
 namespace TalroDor.Explorer
 
 {
     internal partial class LocalFolderTree : FolderTreeBase
     {
-        private Dictionary<string, Platform.FolderWatcher> folderWatchers;
+        private Dictionary<string, FolderWatcher> folderWatchers;
 
 		private Eto.Forms.UITimer refreshTimer;
 
@@ -38,7 +41,7 @@ namespace TalroDor.Explorer
 		{
 			// The watchers and the pending-change set start empty here, so this runs before any
 			// folder is opened or watched.
-			this.folderWatchers = new Dictionary<string, Platform.FolderWatcher>(GmsManager.Base.stringComparer);
+			this.folderWatchers = new Dictionary<string, FolderWatcher>(GmsManager.Base.stringComparer);
 			this.changedFolders = new HashSet<string>(GmsManager.Base.stringComparer);
 			// On Windows "C:\a\b.txt" splits to ["C:","a","b.txt"]. A rooted Unix path like
 			// "/home/u/b.txt" splits to ["","home","u","b.txt"], so the root is "/" plus the
@@ -61,7 +64,7 @@ namespace TalroDor.Explorer
 			FolderNode rootNode = this.rootNodes[text];
 			string rootPath = text;
 			FolderNode parentNode = rootNode;
-			this.OpenFolder(text, parentNode);
+			this.LHAGPGLAEAGLHGCNPBFJNGDLDCHNPOGNHBDN(text, parentNode);
 			int num = this.IndexOfNode(rootNode);
 			int i;
 			// Starts after the root segment(s) and stops before the last segment, which is the
@@ -92,7 +95,7 @@ namespace TalroDor.Explorer
 				{
 					node = new FolderNode(this, ref parentNode, text, array[i], rootPath, num, true);
 				}
-				this.OpenFolder(text, parentNode);
+				this.LHAGPGLAEAGLHGCNPBFJNGDLDCHNPOGNHBDN(text, parentNode);
 				node.ImageKey = FileImageKeys.OpenedFolder;
 				node.IsExpanded = true;
 				parentNode = node;
@@ -203,7 +206,8 @@ namespace TalroDor.Explorer
         internal void RefreshFolder(string a)
 		{
 			FolderNode folderNode = this.FindVisibleNode(a);
-			if (folderNode == null)
+			// A closed folder shows no entries; it is read again when it is opened.
+			if (folderNode == null || !folderNode.IsExpanded)
 			{
 				return;
 			}
@@ -283,10 +287,11 @@ namespace TalroDor.Explorer
 						text2 = text;
 					}
 					string text3 = text2;
-					// Dot-named folders get no node.
+					// Dot-named folders get no node; a folder found here is not read yet, so it is
+					// closed until it is opened.
 					if (!text3.StartsWith("."))
 					{
-						childNode = new FolderNode(this, ref folderNode, text, text3, folderNode.RootPath, num, true);
+						childNode = new FolderNode(this, ref folderNode, text, text3, folderNode.RootPath, num, false);
 					}
 				}
 				// A folder shows as opened only while it already has loaded children. An access
@@ -337,7 +342,7 @@ namespace TalroDor.Explorer
 			{
 				if (!folderNode.Children.ContainsKey(keyValuePair3.Key))
 				{
-					this.CloseFolder(keyValuePair3.Key, keyValuePair3.Value);
+					this.EJCLOBLGHKCDEEFCPNHFGODFPGPNKNHLBIDP(keyValuePair3.Key, keyValuePair3.Value);
 				}
 			}
 			this.redrawTimer.Enabled = true;
@@ -410,7 +415,7 @@ namespace TalroDor.Explorer
 			}
 		}
 
-		internal override void OnChangeTimerTick(object a, EventArgs b)
+		internal void OnChangeTimerTick(object a, EventArgs b)
 		{
 			try
 			{
@@ -428,7 +433,7 @@ namespace TalroDor.Explorer
 			}
 		}
 
-		internal override void OnFolderChanged(object a, GmsManager.FileSystemEventArgs b)
+		internal void OnFolderChanged(object a, GmsManager.FileSystemEventArgs b)
 		{
 			try
 			{
@@ -454,7 +459,7 @@ namespace TalroDor.Explorer
 			}
 		}
 
-		internal override ErrorType CloseFolder(string a, FolderNode b)
+		internal override ErrorType EJCLOBLGHKCDEEFCPNHFGODFPGPNKNHLBIDP(string a, FolderNode b)
 		{
 			try
 			{
@@ -500,7 +505,7 @@ namespace TalroDor.Explorer
 			return ErrorType.none;
 		}
 
-		internal override ErrorType OpenFolder(string a, FolderNode b)
+		internal override ErrorType LHAGPGLAEAGLHGCNPBFJNGDLDCHNPOGNHBDN(string a, FolderNode b)
 		{
 			try
 			{
@@ -514,16 +519,18 @@ namespace TalroDor.Explorer
 				this.RefreshFolder(a);
 				int count = node.Children.Count;
 				ErrorType errorType;
-				Platform.FolderWatcher folderWatcher = new Platform.FolderWatcher(a, out errorType);
+				FolderWatcher folderWatcher = new FolderWatcher(a, out errorType);
 				// A watcher is attached only for a path that has none yet.
 				if (errorType == ErrorType.none && !this.folderWatchers.ContainsKey(a))
 				{
 					folderWatcher.Error += this.OnWatcherError;
-					folderWatcher.SetNotifyFilter(GmsManager.NotifyFilters.FileName | GmsManager.NotifyFilters.DirectoryName | GmsManager.NotifyFilters.CreationTime);
-					folderWatcher.Renamed += this.OnFolderChanged;
+					folderWatcher.NotifyFilter = GmsManager.NotifyFilters.FileName | GmsManager.NotifyFilters.DirectoryName | GmsManager.NotifyFilters.CreationTime;
+					// Poll interval in milliseconds: the code gives none, 2000 is chosen.
+					folderWatcher.Interval = 2000;
+					folderWatcher.Changed += this.OnFolderChanged;
 					folderWatcher.Created += this.OnFolderChanged;
 					folderWatcher.Deleted += this.OnFolderChanged;
-					folderWatcher.SetEnabled(true);
+					folderWatcher.Enabled = true;
 					this.folderWatchers.Add(a, folderWatcher);
 				}
 				this.redrawTimer.Enabled = true;
@@ -622,16 +629,18 @@ namespace TalroDor.Explorer
 				this.SortRootNodes();
 			}
 			ErrorType errorType;
-			Platform.FolderWatcher folderWatcher = new Platform.FolderWatcher(out errorType);
+			FolderWatcher folderWatcher = new FolderWatcher(out errorType);
 			// The "" key holds the single disk-level watcher, which is added once.
 			if (errorType == ErrorType.none && !this.folderWatchers.ContainsKey(""))
 			{
 				folderWatcher.Error += this.OnWatcherError;
-				folderWatcher.SetNotifyFilter(GmsManager.NotifyFilters.DiskName);
-				folderWatcher.Renamed += this.OnFolderChanged;
+				folderWatcher.NotifyFilter = GmsManager.NotifyFilters.DiskName;
+				// Poll interval in milliseconds: the code gives none, 2000 is chosen.
+				folderWatcher.Interval = 2000;
+				folderWatcher.Changed += this.OnFolderChanged;
 				folderWatcher.Created += this.OnFolderChanged;
 				folderWatcher.Deleted += this.OnFolderChanged;
-				folderWatcher.SetEnabled(true);
+				folderWatcher.Enabled = true;
 				this.folderWatchers.Add("", folderWatcher);
 			}
 			this.redrawTimer.Enabled = true;

@@ -1,0 +1,26 @@
+namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
+{
+    using System;
+
+    internal partial class KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE
+    {
+        /// <summary>
+        /// Diagram: the GDX view shown switches between the chart of its symbol and its table.
+        /// </summary>
+        internal void DiagramItem_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                GmsGdx.GdxFileManager gdx = KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP;
+                if (gdx.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() != null)
+                {
+                    gdx.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[gdx.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD].SwitchChartTable();
+                }
+            }
+            catch (Exception ex)
+            {
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12200", GmsManager.Severity.Normal, true);
+            }
+        }
+    }
+}

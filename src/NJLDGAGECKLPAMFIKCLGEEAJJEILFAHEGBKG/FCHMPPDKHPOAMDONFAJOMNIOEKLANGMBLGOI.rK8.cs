@@ -1,0 +1,11 @@
+namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
+{
+    internal partial class FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI
+    {
+        internal partial class CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB
+        {
+            // The full path of the tab's file, as the local folder tree reads it.
+            internal string FullPath => JAFFBDHLCONNIIPKJGCDFDOBBFLJIHMCFOJG;
+        }
+    }
+}

@@ -1,0 +1,75 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Eto.Forms;
+using Eto.StandIn;
+using Xunit;
+
+namespace GmsManager.Tests
+{
+    public class ExplorerTests
+    {
+        static void OpenFromMenu(TalroDor.Explorer.LocalFolderTree tree, LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD.BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD.MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD node)
+        {
+            tree.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(tree.visibleNodes.IndexOf(node));
+            // The first entry toggles the folder: "Open", or "Close" while the row shows an opened
+            // folder, as the roots of "/" do at first.
+            tree.ContextMenu.Items.OfType<ButtonMenuItem>().First(i => i.Text == "Open" || i.Text == "Close").PerformClick();
+        }
+
+        [Fact]
+        public void FolderOpenedInTheExplorerListsItsFilesAndOneOpensByDoubleClick()
+        {
+            TestPlatform.Ensure();
+            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            var workspace = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+            // The start-up puts the tree under the side's "Folder Structure" tab.
+            for (int i = 0; i < 100 && TestPlatform.Application.Invoke(() => main.FolderTree == null); i++) System.Threading.Thread.Sleep(100);
+            var tree = main.FolderTree;
+            Assert.True(TestPlatform.Application.Invoke(() => workspace.LFIPLDJGBOGOGHKGNPJFMPFPOMEIONDEMLEF.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.ItemsByKey["Folder Structure"].EILLHFIFNEEENJCBLHNCLDNLAIIAGAPJOFHE.Content == tree.mainLayout));
+            string dir = Path.Combine(Path.GetTempPath(), "explorer" + Guid.NewGuid().ToString("N"));
+            string model = Path.Combine(dir, "m.gms"), root = "/" + dir.Split('/')[1];
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(model, "set i / a /;\n");
+            File.WriteAllText(Path.Combine(dir, "notes.txt"), "");
+            // The explorer lists the files of the extensions chosen.
+            HashSet<string> extensions = BaseUni.SteuerungsDateiInformationen.SelectedExtensions;
+            BaseUni.SteuerungsDateiInformationen.SelectedExtensions = new HashSet<string>(Base.stringComparer) { ".gms" };
+            LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD.BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD.MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD folder = null;
+            try
+            {
+                string[] files = TestPlatform.Application.Invoke(() =>
+                {
+                    // A project of its own, as for a file named on the command line.
+                    main.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.CreateProjectFromArguments(new[] { "GmsManager.exe", Path.Combine(dir, "notes.txt") });
+                    string project = main.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE;
+                    main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LBCAEDHOMBKOCDNEGHKKJMPODNOFIOLPEBBC(ref project);
+                    // The folder is opened from its closed root down, from each row's context menu.
+                    OpenFromMenu(tree, tree.rootNodes[root]);
+                    folder = tree.rootNodes[root].Children[dir];
+                    OpenFromMenu(tree, folder);
+                    return folder.Children.Keys.ToArray();
+                });
+                Assert.Equal(new[] { model }, files);
+                // A double click on the file's row opens it in the workspace.
+                TestPlatform.Application.Invoke(() =>
+                {
+                    tree.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(tree.visibleNodes.IndexOf(folder.Children[model]));
+                    HandlerProxy.Of(tree.Handler).Raise("OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Primary, Keys.None, Eto.Drawing.PointF.Empty));
+                });
+                Assert.True(TestPlatform.Application.Invoke(() => workspace.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(model)));
+            }
+            finally
+            {
+                TestPlatform.Application.Invoke(() =>
+                {
+                    if (folder != null)
+                        tree.EJCLOBLGHKCDEEFCPNHFGODFPGPNKNHLBIDP(dir, folder);
+                    tree.EJCLOBLGHKCDEEFCPNHFGODFPGPNKNHLBIDP(root, tree.rootNodes[root]);
+                });
+                BaseUni.SteuerungsDateiInformationen.SelectedExtensions = extensions;
+            }
+        }
+    }
+}

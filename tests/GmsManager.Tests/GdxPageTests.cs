@@ -1,0 +1,38 @@
+using System;
+using System.Linq;
+using System.Threading;
+using Eto.Forms;
+using Xunit;
+
+namespace GmsManager.Tests
+{
+    public class GdxPageTests
+    {
+        // The Add Symbol and UEL Editor buttons sit in the GDX side's symbol pane of the main form;
+        // a click opens the add-symbol view, then the UEL editor, on the page shown.
+        [Fact]
+        public void AddSymbolAndUelEditorButtonsOpenTheirViews()
+        {
+            TestPlatform.Ensure();
+            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            string path = MergeTests.Write(SymbolTypen.BRATEZAParameter, "a", "b");
+            var views = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE;
+            TestPlatform.Application.Invoke(() => main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PPBFKKNNKPFMCHLHEKNPGJCBMLFBBHPLMDNP(new[] { path }, false));
+            for (int i = 0; i < 50 && !TestPlatform.Application.Invoke(() => views.ContainsKey(path) && views[path].ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD != null); i++) Thread.Sleep(100);
+            TestPlatform.Application.Invoke(() =>
+            {
+                var page = views[path];
+                Func<string, Button> button = text => main.Children.OfType<Button>().First(b => b.Text == text);
+                button("Add Symbol").PerformClick();
+                Assert.True(page.EKPFINHNGAOGDIGKHGMLMPFKDDHJNKHDIBON);
+                ((Container)page.LFGNMEPKEIHDNAGOIBKGHPGMIAFEGHCJBHOL).Children.OfType<Button>().First(b => b.Text == "Cancel").PerformClick();
+                Assert.False(page.EKPFINHNGAOGDIGKHGMLMPFKDDHJNKHDIBON);
+                button("UEL Editor").PerformClick();
+                Assert.True(page.NBMNCEFBOODNLDIIIAEAAMPAEHGCDHGLEFJM);
+                Assert.IsType<PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO.FEFLEOJIJNGHKDJNIEFOPODGNJGGCMNBPLLO>(((TableLayout)page.LFGNMEPKEIHDNAGOIBKGHPGMIAFEGHCJBHOL).Rows[0].Cells[0].Control);
+                ((Container)page.LFGNMEPKEIHDNAGOIBKGHPGMIAFEGHCJBHOL).Children.OfType<Button>().First(b => b.Text == "Close").PerformClick();
+                Assert.False(page.NBMNCEFBOODNLDIIIAEAAMPAEHGCDHGLEFJM);
+            });
+        }
+    }
+}

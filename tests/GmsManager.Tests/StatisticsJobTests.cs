@@ -1,0 +1,143 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using Eto.Forms;
+using Xunit;
+using Toolbox = FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE.CIDBGMLJENNPLILIPHMEANEBNHPLHIJLPOJO;
+using MainForm = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE;
+using Page = ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD;
+
+namespace GmsManager.Tests
+{
+    public class StatisticsJobTests
+    {
+        // p(i,j) over rows a..d and columns j1, j2: j1 holds -1, 2, 3 (d has no value), j2 holds 1, 2, 3, 4.
+        static string WriteP()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".gdx");
+            var w = new GdxFiles.GdxFile(null);
+            Assert.Equal(ErrorType.none, w.CreateFile(path, path, "", Ionic.Zlib.CompressionLevel.None));
+            int[] i = { 1, 1, 2, 2, 3, 3, 4 }, j = { 5, 6, 5, 6, 5, 6, 6 };
+            double[] p = { -1, 1, 2, 2, 3, 3, 4 };
+            using (var fs = new FileStream(path, FileMode.Open, FileAccess.ReadWrite))
+            {
+                Assert.Equal(ErrorType.none, w.UpdateUels(fs, new List<string> { "a", "b", "c", "d", "j1", "j2" }, false, true));
+                Assert.Equal(ErrorType.none, w.AddSymbolData(fs, "i", "", SymbolTypen.BRATEZASet, SymbolTypenSpezifizierungen.none, new[] { "*" }, new[] { new[] { 1, 2, 3, 4 } }, null, new[] { new double[4] }, true, true));
+                Assert.Equal(ErrorType.none, w.AddSymbolData(fs, "j", "", SymbolTypen.BRATEZASet, SymbolTypenSpezifizierungen.none, new[] { "*" }, new[] { new[] { 5, 6 } }, null, new[] { new double[2] }, true, true));
+                Assert.Equal(ErrorType.none, w.AddSymbolData(fs, "p", "", SymbolTypen.BRATEZAParameter, SymbolTypenSpezifizierungen.none, new[] { "i", "j" }, new[] { i, j }, null, new[] { p }, true, true));
+            }
+            return path;
+        }
+
+        static T Field<T>(Toolbox toolbox, string name) => (T)typeof(Toolbox).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(toolbox);
+
+        // The statistics rows computed last for the shown symbol, once the row named wanted is there.
+        static ZeilenNamenUndValues Rows(Page page, string wanted, int columns = 2)
+        {
+            ZeilenNamenUndValues? rows = null;
+            for (int n = 0; n < 100 && rows == null; n++)
+            {
+                Thread.Sleep(100);
+                TestPlatform.Application.Invoke(() =>
+                {
+                    var r = page.POCOKPOFEBIIGJAKKBDGLCHJBELPLFJAJLAH;
+                    if (r.ZeilenNamen != null && r.ValuesMinMaxMean != null && System.Array.IndexOf(r.ZeilenNamen, wanted) >= 0 && r.ValuesMinMaxMean.Length == r.ZeilenNamen.Length && r.ValuesMinMaxMean[0].Length == columns) rows = r;
+                });
+            }
+            Assert.NotNull(rows);
+            return rows.Value;
+        }
+
+        static double[] Row(ZeilenNamenUndValues rows, string name) => new[] { rows.ValuesMinMaxMean[System.Array.IndexOf(rows.ZeilenNamen, name)][0], rows.ValuesMinMaxMean[System.Array.IndexOf(rows.ZeilenNamen, name)][1] };
+
+        // Job 18: p opened through the file controller and picked in the symbol list; the 25th
+        // percentile added in the statistics toolbox is computed with the functions kept, per
+        // column: the median of an odd count is its middle value, of an even count the mean of
+        // the two middle ones, and percentiles interpolate between ranks. Counting the empty
+        // cell of j1 as a default 0 puts it among the sorted values. "Compare with Previous" goes
+        // to the settings the grid paints its differences from and enables the difference boxes.
+        [Fact]
+        public void StatisticsOfTheShownSymbolFollowTheToolbox()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            string path = WriteP();
+            Page page = null;
+            Toolbox toolbox = null;
+            string[] savedFunctions = BaseUni.SteuerungsDateiInformationen.MinMaxMeanWerte;
+            CompareColumnsEnum savedCompare = BaseUni.SteuerungsDateiInformationen.CompareColumns;
+            try
+            {
+                TestPlatform.Application.Invoke(() =>
+                {
+                    var files = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
+                    if (files.OBAMEEKHLLHKCCNIIBLHPDFMBKBOFCPAKIJF == null)
+                        files.OBAMEEKHLLHKCCNIIBLHPDFMBKBOFCPAKIJF = Path.Combine(Path.GetDirectoryName(path), "p.gmp");
+                    files.OEBLEBGNAGNPJKDBFALGELFAAKAIEPGPMNIJ(path, null, Eto.Drawing.Colors.White, null, false, false, false, true, ErrorType.none, true);
+                    page = files.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[path];
+                    page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Width = 800;
+                    page.EPCPJIPJNMGHIJJJMILNFNHLKKHIMLJPFEIL = new[] { "Minimum", "Mean", "Median" };
+                    files.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(2);
+                    toolbox = files.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.HDEPKGDIMIBFLGFBPOJECLPLLLHMGLLPJJNO;
+                });
+                Rows(page, "Median", 1);
+                // Pivoted: i on the rows, j on the columns.
+                TestPlatform.Application.Invoke(() =>
+                {
+                    page.AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ = new[] { 0 };
+                    page.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM = new[] { 1 };
+                    page.ShowSymbol(page.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN["p"]);
+                });
+                Rows(page, "Median", 2);
+                TestPlatform.Application.Invoke(() =>
+                {
+                    Field<TextBox>(toolbox, "percentileTextBox").Text = "25";
+                    Field<Button>(toolbox, "addPercentileButton").PerformClick();
+                });
+                Assert.Equal(new[] { "Minimum", "Mean", "Median", "P25" }, TestPlatform.Application.Invoke(() => page.EPCPJIPJNMGHIJJJMILNFNHLKKHIMLJPFEIL));
+                var rows = Rows(page, "Percentile 25");
+                Assert.Equal(new[] { -1d, 1 }, Row(rows, "Minimum"));
+                Assert.Equal(new[] { 4 / 3d, 2.5 }, Row(rows, "Mean"));
+                Assert.Equal(new[] { 2d, 2.5 }, Row(rows, "Median"));
+                Assert.Equal(new[] { 0.5, 1.75 }, Row(rows, "Percentile 25"));
+
+                // The empty cell counted as a default 0: j1 is -1, 0, 2, 3.
+                TestPlatform.Application.Invoke(() =>
+                {
+                    page.POCOKPOFEBIIGJAKKBDGLCHJBELPLFJAJLAH = default;
+                    page.OCJBJEFCKKABDJEBLOOBFBAKNOBNCFPIDIFC = true;
+                    page.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FBHFFKFBBNMHOEILPHPPELEJNLLMLBNLDPLJ(toolbox, null);
+                });
+                rows = Rows(page, "Percentile 25");
+                Assert.Equal(new[] { 1d, 2.5 }, Row(rows, "Mean"));
+                Assert.Equal(new[] { 1d, 2.5 }, Row(rows, "Median"));
+                Assert.Equal(new[] { -0.25, 1.75 }, Row(rows, "Percentile 25"));
+
+                TestPlatform.Application.Invoke(() =>
+                {
+                    Field<RadioButton>(toolbox, "comparePreviousRadioButton").PerformClick();
+                    Assert.Equal(CompareColumnsEnum.CompareWithPrevious, BaseUni.SteuerungsDateiInformationen.CompareColumns);
+                    Assert.True(Field<CheckBox>(toolbox, "showAbsoluteDifferenceCheckBox").Enabled);
+                });
+            }
+            finally
+            {
+                TestPlatform.Application.Invoke(() =>
+                {
+                    if (page != null)
+                    {
+                        page.OCJBJEFCKKABDJEBLOOBFBAKNOBNCFPIDIFC = false;
+                        page.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM = new int[0];
+                    }
+                    if (toolbox != null)
+                    {
+                        Field<RadioButton>(toolbox, savedCompare == CompareColumnsEnum.CompareWithPrevious ? "comparePreviousRadioButton" : savedCompare == CompareColumnsEnum.CompareWithSpecified ? "compareSpecifiedRadioButton" : "compareNoRadioButton").PerformClick();
+                        Field<List<string>>(toolbox, "selectedFunctions").Remove("Percentile 25");
+                    }
+                    BaseUni.SteuerungsDateiInformationen.MinMaxMeanWerte = savedFunctions;
+                });
+            }
+        }
+    }
+}
