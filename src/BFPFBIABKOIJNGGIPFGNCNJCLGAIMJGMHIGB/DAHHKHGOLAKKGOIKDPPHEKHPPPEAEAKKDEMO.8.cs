@@ -41,7 +41,7 @@ namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
 
         /// <summary>
         /// Measures the value columns from the first one on, as far as the grid of the view has
-        /// room, into a copy of the view's value widths; the widths of the Sum/Min/Max grid count
+        /// room, into widths, the caller's copy of the view's value widths; the widths of the Sum/Min/Max grid count
         /// where they are larger.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -50,8 +50,6 @@ namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
             ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD = view;
             OHEBENHADIMLMEBCCABBONGNFFKFPMNKHBJN = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OEMIJGNKHBBAPMJKFGKEJBLBBJFLBBMPEMEI();
             double[][] values = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE;
-            // A copy is filled in, so the view's own widths are not written here.
-            widths = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC.ToArray();
             IAPJCGKBDOLCMFOJGOACFGACNBANHPMAOBDP = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.IAPJCGKBDOLCMFOJGOACFGACNBANHPMAOBDP;
             // At least 1, even when the view has no key columns.
             JOCNLJMKKBELODCNHDKGBHJBFJGOJKJDLAIL = Math.Max(ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ.Length, 1);
@@ -62,8 +60,9 @@ namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
                 out JOKGLBMEOCAFLJBKIGHNJAOMNFDGNBJLCNHB, out EJALPJBGELGPJFBNKOHBCGJOLDAFBKFJPCFE, out DKFEBMFELFIAAALAOPKIJHDHCALHHIMHIMKC);
             // Bounding by widths.Length keeps the loop inside the copied widths.
             int last = Math.Min(KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO, widths.Length);
-            // A width of -1 skips measuring, and widths keeps the view's values.
-            if (OHEBENHADIMLMEBCCABBONGNFFKFPMNKHBJN <= -1)
+            // A width of -1 skips measuring, as does a view not prepared yet (no value columns), and
+            // widths keeps the view's values.
+            if (OHEBENHADIMLMEBCCABBONGNFFKFPMNKHBJN <= -1 || last == 0)
                 return;
             using (var graphics = new Eto.Drawing.Graphics(new Eto.Drawing.Bitmap(OHEBENHADIMLMEBCCABBONGNFFKFPMNKHBJN + 100, 22, Eto.Drawing.PixelFormat.Format24bppRgb)))
             {

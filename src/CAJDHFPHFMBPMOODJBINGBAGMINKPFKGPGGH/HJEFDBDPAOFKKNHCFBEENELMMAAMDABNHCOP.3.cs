@@ -62,7 +62,7 @@ namespace CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal void PGKLGPGKEGFMFIJCDNLBNGMONBCLAEFOGLGP()
         {
-            int[] widths = null;
+            int[] widths = CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC == null ? new int[0] : System.Linq.Enumerable.ToArray(CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC);
             using (var values = new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO())
                 values.OGPPIGLFBFNMDNDFKOEEAGMIDDDMHKDIKFCC(this, null, ref widths);
             CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC = widths;

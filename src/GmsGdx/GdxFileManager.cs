@@ -180,6 +180,8 @@ namespace GmsGdx
                 this.Owner.JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Visible = false;
                 this.KGMNNAJPOCGLIBHGNILILGDHLPLJIOEBNGFH.Add(filepath, reader);
                 this.ALBLAJJDOMLPBCHOANKAOJOIKNHPBOIAMLEE.Add(filepath, reader.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN);
+                // The working copy, which added symbols and the UEL editor write to, starts as the file read.
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(this.Owner, filepath, page.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM);
                 page.Initialize(this.Owner, directory, reader);
                 this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.CHGJLFCBJPMALICBBDMGGOBAJLCPHHAOFMIB = filepath;
                 this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.Add(filepath, page);

@@ -24,6 +24,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
             MGMBAOMBAJDKFFOGMDOGMLAIEEACHGLNNOAP = new List<string>();
             GFJBJLPCONKBEMIFHFNAAKDCJPMOKLAGACIB = new List<string>();
             NHGPMCFKFIBOOKDFKILHPADOFLPNCKENPDLN = new List<string>();
+            EKCELPFJIIHHEEGCMAAEFOGDOEFGLFNLCDGO = new List<string>();
             hoverIndex = -1;
             lastClickedIndex = -1;
             dragImage = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.COFMFMMPMIIFKNEFLEBEJKELEOPAFKDLFJPC();
@@ -40,7 +41,6 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
             dragTimer = new UITimer();
             dragTimer.Elapsed += BIHIPMLJAONKAJPOCLNPIOOAPMNDNCPIEOPL;
             MouseDoubleClick += IFPDGGNNILCLIDLMPBIMHOHIAKFEBPOMBKIG;
-            MouseDown += HandleMouseDown;
             SizeChanged += HandleSizeChanged;
             AllowDrop = true;
             DragEnter += mainForm.KDBIJKMNOADBFFEKOJLNJLEHHHJOPNHLFLLL;

@@ -19,6 +19,52 @@ namespace GmsManager.Tests
         }
 
         [Fact]
+        public void ClicksOnAFoldersArrowOpenAndCloseIt()
+        {
+            TestPlatform.Ensure();
+            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            for (int i = 0; i < 100 && TestPlatform.Application.Invoke(() => main.FolderTree == null); i++) System.Threading.Thread.Sleep(100);
+            var tree = main.FolderTree;
+            string dir = Path.Combine(Path.GetTempPath(), "explorer" + Guid.NewGuid().ToString("N"));
+            string root = "/" + dir.Split('/')[1], added = dir + "b";
+            Directory.CreateDirectory(dir);
+            Eto.Drawing.Size size = tree.Size;
+            try
+            {
+                string[] states = TestPlatform.Application.Invoke(() =>
+                {
+                    // The tree laid out as on the side's tab; the closed root of the temporary
+                    // folders, near the end of the roots.
+                    tree.Size = new Eto.Drawing.Size(300, 400);
+                    var folder = tree.rootNodes[root];
+                    var shown = new List<string>();
+                    for (int click = 0; click < 3; click++)
+                    {
+                        // A folder made while it is closed is there when it is opened again.
+                        if (click == 2)
+                            Directory.CreateDirectory(added);
+                        ProjectTreeTests.ClickArrow(tree, tree.visibleNodes.IndexOf(folder));
+                        shown.Add(folder.IsExpanded + " " + tree.visibleNodes.Any(n => n?.DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD == (click < 2 ? dir : added)));
+                    }
+                    return shown.ToArray();
+                });
+                // Opened, closed, and opened again with its entries read anew.
+                Assert.Equal(new[] { "True True", "False False", "True True" }, states);
+            }
+            finally
+            {
+                TestPlatform.Application.Invoke(() =>
+                {
+                    tree.Size = size;
+                    tree.EJCLOBLGHKCDEEFCPNHFGODFPGPNKNHLBIDP(root, tree.rootNodes[root]);
+                });
+                Directory.Delete(dir);
+                if (Directory.Exists(added))
+                    Directory.Delete(added);
+            }
+        }
+
+        [Fact]
         public void FolderOpenedInTheExplorerListsItsFilesAndOneOpensByDoubleClick()
         {
             TestPlatform.Ensure();

@@ -21,6 +21,18 @@ namespace GmsManager.Tests
             return null;
         }
 
+        /// <summary>A press and release of the first button on the arrow of the tree's row, scrolled to the top for it.</summary>
+        internal static void ClickArrow(LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD.BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD tree, int index)
+        {
+            int offset = tree.DFFJPDKLEJLONMNJJNKCPEMCMIAOEBOOHBPA;
+            tree.DFFJPDKLEJLONMNJJNKCPEMCMIAOEBOOHBPA = index;
+            var args = Enumerable.Range(0, tree.Width).Select(x => new MouseEventArgs(MouseButtons.Primary, Keys.None, new Eto.Drawing.PointF(x, 5)))
+                .First(a => tree.KALLHCNOOHMJKBPCLGGPMIMLEGNEELMLDIEA(a) == index && tree.IJLDNFBLMGJLPLEBDOFHPJPACHJOJLOHEBPG(a, index));
+            HandlerProxy.Of(tree.Handler).Raise("OnMouseDown", args);
+            HandlerProxy.Of(tree.Handler).Raise("OnMouseUp", args);
+            tree.DFFJPDKLEJLONMNJJNKCPEMCMIAOEBOOHBPA = offset;
+        }
+
         [Fact]
         public void OpenedProjectShowsItsBaseFileAndTheIncludeItsFilLists()
         {
@@ -46,6 +58,7 @@ namespace GmsManager.Tests
             // No compile on opening, so the summary below is the one the tree reads.
             InstantCompileMode compileMode = BaseUni.SteuerungsDateiInformationen.instantCompileMode;
             BaseUni.SteuerungsDateiInformationen.instantCompileMode = InstantCompileMode.NoInstantCompile;
+            Eto.Drawing.Size size = tree.Size;
             try
             {
                 TestPlatform.Application.Invoke(() =>
@@ -68,16 +81,27 @@ namespace GmsManager.Tests
                 }
                 Assert.Equal(new[] { model, include }, rows);
                 Assert.Equal("inc.gms", tree.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF[model].IDMBHPKIPMKBPGFIGAHNOJCIPCAEDKCBLJOC[include].KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN);
+                // A click on the base file's arrow hides its include, a second one shows it again.
+                int[] counts = TestPlatform.Application.Invoke(() =>
+                {
+                    tree.Size = new Eto.Drawing.Size(300, 400);
+                    int index = tree.HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB.IndexOf(tree.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF[model]);
+                    ClickArrow(tree, index);
+                    int closed = tree.HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB.Count(n => n != null);
+                    ClickArrow(tree, index);
+                    return new[] { closed, tree.HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB.Count(n => n != null) };
+                });
+                Assert.Equal(new[] { 1, 2 }, counts);
                 // The calling structure under its tab shows the same include list.
                 var calling = tree.FEKILHAMMLGEEKMCNGDMDGJBIFDGJBBFHEAA;
                 TestPlatform.Application.Invoke(() => rows = calling.HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB.Where(n => n != null).Select(n => n.DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD).ToArray());
                 Assert.Equal(new[] { model, include }, rows);
-                // A click with the other button on the base file's row (below the first, empty one)
-                // gives its context menu; a free colour from it becomes the base file's colour.
+                // A click on the base file's name (the row below the first, empty one) selects it
+                // and gives its context menu; a free colour from it becomes the base file's colour.
                 string colour = null;
                 TestPlatform.Application.Invoke(() =>
                 {
-                    HandlerProxy.Of(tree.Handler).Raise("OnMouseDown", new MouseEventArgs(MouseButtons.Alternate, Keys.None, new Eto.Drawing.PointF(30, 25)));
+                    HandlerProxy.Of(tree.Handler).Raise("OnMouseUp", new MouseEventArgs(MouseButtons.Primary, Keys.None, new Eto.Drawing.PointF(30, 25)));
                     var change = (ButtonMenuItem)FindMenuItem(tree.ContextMenu.Items, "Change color of this base file...");
                     colour = change.Items[0].Text;
                     change.Items[0].PerformClick();
@@ -93,6 +117,7 @@ namespace GmsManager.Tests
             {
                 StandInPlatform.CommonDialogAnswer = null;
                 BaseUni.SteuerungsDateiInformationen.instantCompileMode = compileMode;
+                TestPlatform.Application.Invoke(() => tree.Size = size);
             }
         }
     }

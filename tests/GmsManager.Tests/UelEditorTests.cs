@@ -14,25 +14,8 @@ namespace GmsManager.Tests
         [Fact]
         public void UelEditorSortsRenamesAndWritesTheUelGdx()
         {
-            TestPlatform.Ensure();
-            // Projects open only with a system folder set.
-            Base.sysDir = MainFormUi.StandInSystem();
-            Base.bratezaSystemPfad = Path.Combine(Base.sysDir, "brateza");
             string path = MergeTests.Write(SymbolTypen.BRATEZAParameter, "b", "a", "c");
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
-            ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD view = null;
-            TestPlatform.Application.Invoke(() =>
-            {
-                main.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.CreateProjectFromArguments(new[] { "GmsManager.exe", path });
-                string project = main.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE;
-                main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LBCAEDHOMBKOCDNEGHKKJMPODNOFIOLPEBBC(ref project);
-            });
-            var gdx = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP;
-            for (int i = 0; i < 50 && view == null; i++)
-            {
-                Thread.Sleep(100);
-                TestPlatform.Application.Invoke(() => gdx.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.TryGetValue(path, out view));
-            }
+            var gdx = Open(path, out var view);
             string uel = ZALTARIA.KEOMOLDHNIEIPBBIAOPGKMMGCCFFNBNILDHE.bdy(view, "UEL") + ".gdx";
             TestPlatform.Application.Invoke(() => view.ShowSymbol(view.JEMLLEKKKLDOGEGGPACKMEMCBDBCNMCIOMMB["p"]));
             double[][] shown = null;
@@ -60,6 +43,56 @@ namespace GmsManager.Tests
             Assert.Equal(ErrorType.none, r.ReadFile(uel, uel, false));
             Assert.Equal(new[] { "b", "x", "c" }, r.UelList.GetRange(1, 3));
             Directory.Delete(Path.GetDirectoryName(uel), true);
+        }
+
+        // Job 21 before the shown symbol is prepared: Save right after the symbol is picked still
+        // writes the UEL gdx and closes the editor.
+        [Fact]
+        public void UelEditorSavesBeforeTheViewIsPrepared()
+        {
+            string path = MergeTests.Write(SymbolTypen.BRATEZAParameter, "b", "a");
+            var gdx = Open(path, out var view);
+            // The opened file has its working copy, beside which the UEL gdx is written.
+            Assert.True(File.Exists(view.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM));
+            string uel = ZALTARIA.KEOMOLDHNIEIPBBIAOPGKMMGCCFFNBNILDHE.bdy(view, "UEL") + ".gdx";
+            TestPlatform.Application.Invoke(() =>
+            {
+                view.ShowSymbol(view.JEMLLEKKKLDOGEGGPACKMEMCBDBCNMCIOMMB["p"]);
+                gdx.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.ADCDGPBFCGHLANBLEJJAHJNGLHLNJINJMNNL(gdx.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[path]);
+                gdx.EditorButton_Click(null, EventArgs.Empty);
+                var layout = (TableLayout)view.LFGNMEPKEIHDNAGOIBKGHPGMIAFEGHCJBHOL;
+                ((Button)((StackLayout)layout.Rows[1].Cells[0].Control).Items[0].Control).PerformClick();
+                Assert.False(view.NBMNCEFBOODNLDIIIAEAAMPAEHGCDHGLEFJM);
+            });
+            var r = new GdxFiles.GdxFile(null);
+            Assert.Equal(ErrorType.none, r.ReadFile(uel, uel, false));
+            Assert.Equal(new[] { "b", "a" }, r.UelList.GetRange(1, 2));
+            Directory.Delete(Path.GetDirectoryName(uel), true);
+        }
+
+        // Opens the file from the command line as a project and waits for its GDX view.
+        static GmsGdx.GdxFileManager Open(string path, out ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD view)
+        {
+            TestPlatform.Ensure();
+            // Projects open only with a system folder set.
+            Base.sysDir = MainFormUi.StandInSystem();
+            Base.bratezaSystemPfad = Path.Combine(Base.sysDir, "brateza");
+            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            TestPlatform.Application.Invoke(() =>
+            {
+                main.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.CreateProjectFromArguments(new[] { "GmsManager.exe", path });
+                string project = main.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE;
+                main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LBCAEDHOMBKOCDNEGHKKJMPODNOFIOLPEBBC(ref project);
+            });
+            var gdx = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP;
+            ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD found = null;
+            for (int i = 0; i < 50 && found == null; i++)
+            {
+                Thread.Sleep(100);
+                TestPlatform.Application.Invoke(() => gdx.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.TryGetValue(path, out found));
+            }
+            view = found;
+            return gdx;
         }
     }
 }

@@ -491,6 +491,8 @@ namespace TalroDor.Explorer
 						ownerNode.Descendants.Remove(keyValuePair.Key);
 					}
 				}
+				// A closed folder keeps no entries; opening it reads them again.
+				b.Children = new Dictionary<string, FolderNode>(GmsManager.Base.stringComparer);
 				if (this.folderWatchers.ContainsKey(a))
 				{
 					this.folderWatchers[a].Stop();
