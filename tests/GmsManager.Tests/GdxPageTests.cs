@@ -27,6 +27,12 @@ namespace GmsManager.Tests
                 Assert.True(page.EKPFINHNGAOGDIGKHGMLMPFKDDHJNKHDIBON);
                 ((Container)page.LFGNMEPKEIHDNAGOIBKGHPGMIAFEGHCJBHOL).Children.OfType<Button>().First(b => b.Text == "Cancel").PerformClick();
                 Assert.False(page.EKPFINHNGAOGDIGKHGMLMPFKDDHJNKHDIBON);
+                // Add writes the named symbol to the file, closes the view and lists the symbol.
+                button("Add Symbol").PerformClick();
+                ((Container)page.LFGNMEPKEIHDNAGOIBKGHPGMIAFEGHCJBHOL).Children.OfType<TextBox>().First().Text = "z";
+                ((Container)page.LFGNMEPKEIHDNAGOIBKGHPGMIAFEGHCJBHOL).Children.OfType<Button>().First(b => b.Text == "Add").PerformClick();
+                Assert.False(page.EKPFINHNGAOGDIGKHGMLMPFKDDHJNKHDIBON);
+                Assert.Contains(main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.MGKEMPDOACLLMALLAHLIPOBPNMDGCHGIBCMI, e => e.SymbolNameOhneKlammern == "z");
                 button("UEL Editor").PerformClick();
                 Assert.True(page.NBMNCEFBOODNLDIIIAEAAMPAEHGCDHGLEFJM);
                 Assert.IsType<PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO.FEFLEOJIJNGHKDJNIEFOPODGNJGGCMNBPLLO>(((TableLayout)page.LFGNMEPKEIHDNAGOIBKGHPGMIAFEGHCJBHOL).Rows[0].Cells[0].Control);
