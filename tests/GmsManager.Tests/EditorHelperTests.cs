@@ -62,5 +62,28 @@ namespace GmsManager.Tests
             Assert.Equal("drei", zeilen[2]);
             System.IO.File.Delete(datei);
         }
+
+        // Bringing a model's tab to the front selects its symbol type filter in the workspace's symbol pane.
+        [Fact]
+        public void ModelTabShowsItsSymbolTypeFilter()
+        {
+            TestPlatform.Ensure();
+            var form = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            string model = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "symbolpane" + System.Guid.NewGuid().ToString("N") + ".gms");
+            System.IO.File.WriteAllText(model, "Set i / a /;\n");
+            string shown = null;
+            TestPlatform.Application.Invoke(() =>
+            {
+                // As the program opens a file named on its command line: a project of its own, loaded.
+                var files = form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
+                form.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.CreateProjectFromArguments(new[] { "GmsManager.exe", model });
+                string project = form.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE;
+                files.LBCAEDHOMBKOCDNEGHKKJMPODNOFIOLPEBBC(ref project);
+                files.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.NKDNJIHBCJFHFJKMKFMKBDHAHHKPJDPDNGJJ(null, System.EventArgs.Empty);
+                var strip = files.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN;
+                shown = strip.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[strip.PACHLHBBBLKJBIMDFBAJLAJKCCNMPJBFPMPN()].KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN;
+            });
+            Assert.Equal("All", shown);
+        }
     }
 }
