@@ -28,7 +28,8 @@ namespace CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH
                     return;
                 }
                 DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI = reader.DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI;
-                PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO = reader.PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO;
+                // A symbol without records is read without values: an empty value row per kind.
+                PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO = reader.PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO ?? System.Array.ConvertAll(new int[DGFDEIBHEAIKOPHHMIEOEEGHPOOOHDBCAAMO ? 5 : 1], kind => new double[0]);
                 LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG = reader.LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG;
                 // The keys each domain holds start as those its records use; edits add to them.
                 NFJHDFHKOMGHCMBJKAHKDAEIIACFPOCKKOGH = reader.LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG;

@@ -7,7 +7,7 @@ namespace GmsManagerPrepare
   using Eto.Forms;
   using GmsManager;
 
-  internal class SyntaxHighlightingDialog : Dialog
+  internal partial class SyntaxHighlightingDialog : Dialog
   {
     internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE OwnerForm;
     private Button okButton;

@@ -114,11 +114,18 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 
         /// <summary>
         /// The controllers the form works through: files and projects (with its workspace) and
-        /// runs; the tree of the local folders beside the project's.
+        /// runs; the tree of the local folders beside the project's. Made once: a new font size
+        /// or View / Refresh lays the view out again around them, the open project and files kept.
         /// </summary>
         void FLDBFGAAHHGDPDGNMLJJICONEHKEFPEFNGNF()
         {
+            if (KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH != null)
+            {
+                return;
+            }
             KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH = new NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ(this);
+            // The program's name heads the title the project's name is added to.
+            KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.KMNBEJBFLGNLDKNABGFHAHIDHDJINOMBJAJP = "GMS-Manager";
             JIBABEOALDJOBAFCHLKGDNLGAPCBPKIFNDAI = new RunController(this);
             AddFolderStructure();
         }

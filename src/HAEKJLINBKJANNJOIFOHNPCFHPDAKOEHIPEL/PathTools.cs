@@ -319,7 +319,9 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string HBGGNFEKJJLBGGLPCEPLMLOMJJHHDCMNEBJI(object owner, object path)
         {
-            return Path.GetFileName((string) path);
+            // The path of the file relative to the folder owner; the editor key is built back
+            // from the two, so a file below or beside that folder keeps its own full path.
+            return OOAKLBEOKKAMMPJAILJEBCOJFNCOHGLKOFCA(owner, path);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -147,6 +147,12 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 Process process = null;
                 ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN[key].StartProcessRun(ref process, commandLine, baseFile.AOHMPLLEBADJICDEMLJAABBNKODBFPOKLGGG);
                 baseFile.FLDBPDFOAHBMDGDACHJOCPEPPDFMOCNCHOCA = process;
+                // Stop (and Pause, where the symbol bar has it) serve the run until it ends.
+                mainForm.BGMEKCEFEGACMEFNNNIJMDJMCLICALOBEGFM.Enabled = true;
+                if (Base.FileSystem == FileSystemEnum.OS)
+                {
+                    mainForm.BDLDNHEMCDMLHIDLNLKOKOOLCGMIKEGJKBBE.Enabled = true;
+                }
             }
             catch (Exception ex)
             {

@@ -59,13 +59,13 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
             return VorbereitenUndInitialisieren(quelle);
         }
 
-        /// <summary>Ends the pass: both timers stop and an open list is closed.</summary>
+        /// <summary>
+        /// Continues the pass after a further keystroke: the editor's new state is taken over and
+        /// the check timer restarted, so the list follows the text typed since.
+        /// </summary>
         internal void CCMCHNPHFKOGGECGPONEPOJEMKAJKICLAMKC(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA quelle)
         {
-            HHAGOEIJHIONHOPFHGMALPAJOKCKKNBPOCEM.Enabled = false;
-            FHKOHLCNEINKDNEEOFPHEFOPJDJCHPLMNMNA.Enabled = false;
-            if (quelle.BOOKKLDNNILEGIPBPABOLOIGHMNAJLDJCGPB() != null)
-                quelle.BOOKKLDNNILEGIPBPABOLOIGHMNAJLDJCGPB().BODHFPKHIIHGNCKPBAONICPJFECKOGEAIMKL();
+            VorbereitenUndInitialisieren(quelle);
         }
 
         /// <summary>Takes over the editor, its lines, the typed text and the cursor position.</summary>

@@ -146,8 +146,8 @@ namespace KeyBindingSettings
                     // of the new, possibly shorter, list.
                     keyList.ScrollToRow(0);
                     keyList.VerticalScrollBar.Value = 0;
-                    KeyNameToCommand = new Dictionary<string, KeyEventRelEnum>();
-                    KeyToCommand = new Dictionary<Keys, KeyEventRelEnum>();
+                    KeyNameToCommand.Clear();
+                    KeyToCommand.Clear();
                     EmacsSpecifics.NormalDictErzeugen(ref KeyNameToCommand, ref KeyToCommand, ref CommandToKeyName);
                     keyList.ReloadEntries();
                     MessageBox.Show(this, "Changed to default GMS-Manager key bindings.", MessageBoxType.Information);
@@ -156,7 +156,7 @@ namespace KeyBindingSettings
                 {
                     keyList.ScrollToRow(0);
                     keyList.VerticalScrollBar.Value = 0;
-                    SequenceKeyToCommand = new Dictionary<Keys, KeyEventRelEnum>();
+                    SequenceKeyToCommand.Clear();
                     EmacsSpecifics.EmacsDictErzeugen(ref KeyNameToCommand, ref KeyToCommand, ref SequenceKeyToCommand, ref CommandToKeyName);
                     keyList.ReloadEntries();
                     MessageBox.Show(this, "Changed to selected emacs key bindings.", MessageBoxType.Information);

@@ -396,7 +396,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
                     mutterDatei.DBMMJNOKDLGACMICKOCELMBPOBJILMJLGLPK.Enabled = true;
                     mutterDatei.BGIMFNNDLGDLJIMONLHJNENFIEMIKBDONIMO = false;
                     ownerForm.BGMEKCEFEGACMEFNNNIJMDJMCLICALOBEGFM.Enabled = false;
-                    if (Base.FileSystem == FileSystemEnum.Windows)
+                    if (Base.FileSystem == FileSystemEnum.OS)
                     {
                         ownerForm.BDLDNHEMCDMLHIDLNLKOKOOLCGMIKEGJKBBE.Enabled = false;
                     }

@@ -33,6 +33,22 @@ namespace PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO
             IFBBAMAGEMENIOGKOCPMFJDPAILLJJJBJBPL.Add(ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA, 1, 0);
             IFBBAMAGEMENIOGKOCPMFJDPAILLJJJBJBPL.Add(new StackLayout { Orientation = Orientation.Horizontal, Items = { saveButton, closeButton } }, 0, 1);
             DBABKCKIFHJKHALLHELFKDDKKELGNKFFHENP(host);
+            // The fonts of the view's values grid; the names are laid out once here, later size
+            // changes of the grid lay them out anew.
+            var grid = view.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
+            IMMKLOAJPKKPGIDCDOMBCABPLOAFBGADCKDP = grid.IMMKLOAJPKKPGIDCDOMBCABPLOAFBGADCKDP;
+            BGMGIDCEKPHBBDNGHEAMCHJPNFNMCFMCIDED = grid.BGMGIDCEKPHBBDNGHEAMCHJPNFNMCFMCIDED;
+            EPEPPAMJEONHKIHLIFBOFPGMLAKKBGHKNHCP = grid.EPEPPAMJEONHKIHLIFBOFPGMLAKKBGHKNHCP;
+            GAJAECKOIACKMHGPLCKNLFNBPOLBJPEMEBLH = grid.GAJAECKOIACKMHGPLCKNLFNBPOLBJPEMEBLH;
+            // Two columns: the positions, as wide as the largest, and the names under their title,
+            // as wide as the longest.
+            using (var graphics = new Eto.Drawing.Graphics(new Eto.Drawing.Bitmap(1, 1, Eto.Drawing.PixelFormat.Format32bppRgba)))
+            {
+                KOMNJFKAJMFACFCLHMCHAJBCLCDDOMOLEKBF = new[] { (int)graphics.MeasureString(IMMKLOAJPKKPGIDCDOMBCABPLOAFBGADCKDP, (DOAGEGBDPBNGOCJLOMNEFHEHEAKFOLHPNKNG.Count + 1).ToString()).Width + 10 };
+                CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC = new[] { (int)DOAGEGBDPBNGOCJLOMNEFHEHEAKFOLHPNKNG.Select(name => graphics.MeasureString(GAJAECKOIACKMHGPLCKNLFNBPOLBJPEMEBLH, name).Width).Append(graphics.MeasureString(BGMGIDCEKPHBBDNGHEAMCHJPNFNMCFMCIDED, "Element Names (UELs)").Width).Max() + 10 };
+            }
+            PAOGJGGBPNFHIPKJIGOCEHOFEJHDFFINHHDN();
+            JLLHJJIBJPCDMOFCOOKEIHENCFKPEINKKEKH();
             view.NBMNCEFBOODNLDIIIAEAAMPAEHGCDHGLEFJM = true;
             host.Content = IFBBAMAGEMENIOGKOCPMFJDPAILLJJJBJBPL;
         }

@@ -83,16 +83,18 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 
         /// <summary>
         /// The hits of one block of a file, reported by the text search worker: kept with all
-        /// hits and with the hits of that file; the refresh timer then shows them.
+        /// hits and with the hits of that file, which gets its entry with its first hits (a
+        /// replace-all opens the file of each entry); the refresh timer then shows them.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnTextSearchProgress(object sender, System.ComponentModel.ProgressChangedEventArgs e)
         {
             CCCDAPLPDJMFLBMMGGNLOLAJGKAAJDCBIBOK block = (CCCDAPLPDJMFLBMMGGNLOLAJGKAAJDCBIBOK)e.UserState;
             FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.AddRange(block.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL);
-            if (!LAKGEIKPHFMFMAJBFOBDPMMICCMGHPOADNAM.ContainsKey(block.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC))
+            if (block.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.Count > 0 && !LAKGEIKPHFMFMAJBFOBDPMMICCMGHPOADNAM.ContainsKey(block.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC))
                 LAKGEIKPHFMFMAJBFOBDPMMICCMGHPOADNAM[block.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC] = new List<LstFileSuchWortStartEndeZeileNummerKlasse>();
-            LAKGEIKPHFMFMAJBFOBDPMMICCMGHPOADNAM[block.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC].AddRange(block.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL);
+            if (LAKGEIKPHFMFMAJBFOBDPMMICCMGHPOADNAM.ContainsKey(block.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC))
+                LAKGEIKPHFMFMAJBFOBDPMMICCMGHPOADNAM[block.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC].AddRange(block.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL);
             LNOMMBEKPGEPMPAKHGJIKCMEIJHDOGMCHKMP.Enabled = true;
         }
 

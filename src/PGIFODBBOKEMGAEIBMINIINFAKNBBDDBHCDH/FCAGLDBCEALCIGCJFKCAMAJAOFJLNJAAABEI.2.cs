@@ -229,11 +229,10 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                     }
                     symbolColumn = new string[reader.GGGELPMBDELEGBJHGLLPMKDIEAOHHBFANEJO.Count];
                     domainColumn = new string[reader.GGGELPMBDELEGBJHGLLPMKDIEAOHHBFANEJO.Count];
-                    // In this branch symbolColumn is sized but never filled, so its cells stay
-                    // null when they are reported below.
                     for (int row = 0; row < reader.GGGELPMBDELEGBJHGLLPMKDIEAOHHBFANEJO.Count; row++)
                     {
                         GmsManager.BratezaSymbolVereinfachtStruct symbol = reader.GGGELPMBDELEGBJHGLLPMKDIEAOHHBFANEJO[row];
+                        symbolColumn[row] = symbol.SymbolNameNoUpper;
                         domainColumn[row] = symbol.Domains == null ? "" : string.Join(",", symbol.Domains);
                         if (worker.CancellationPending)
                         {

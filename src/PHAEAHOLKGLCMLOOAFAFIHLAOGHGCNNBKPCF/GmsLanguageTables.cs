@@ -75,6 +75,7 @@ namespace PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF
             Dictionary<GmsManager.ReservedSuchTyp, HashSet<string>> reservedBySearchType = new Dictionary<GmsManager.ReservedSuchTyp, HashSet<string>>();
             reservedBySearchType.Add(GmsManager.ReservedSuchTyp.CommentSuche, new HashSet<string>());
             reservedBySearchType.Add(GmsManager.ReservedSuchTyp.OnlyLoopDefinitionInit, BPMBLGOBKGMLBCGMGJBGBBPLMAFLAAJDGOEL);
+            reservedBySearchType.Add(GmsManager.ReservedSuchTyp.LoopDefinitionNeuSuchenInZeilen, BPMBLGOBKGMLBCGMGJBGBBPLMAFLAAJDGOEL);
             reservedBySearchType.Add(GmsManager.ReservedSuchTyp.KeywordSuche, new HashSet<string>(StringComparer.InvariantCultureIgnoreCase)
             {
                 "ABORT",

@@ -19,8 +19,9 @@ namespace VALDAREN
         }
 
         /// <summary>
-        /// Shows the symbol's values anew after a new order (sorting); unless the position is
-        /// kept, the grid starts at the given column and row.
+        /// Shows the symbol's values anew after a new order (sorting): the whole view is prepared
+        /// again in that order; unless the position is kept, the grid starts at the given column
+        /// and row.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal void Refresh(int column, int row, bool keepPosition)
@@ -31,7 +32,7 @@ namespace VALDAREN
             {
                 FPMGDNCGJCLNAHGJFGIJODHAMPHPIBNIJPFM ??= KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI?.ToArray();
             }
-            OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.UpdateView(false, keepPosition);
+            OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FBHFFKFBBNMHOEILPHPPELEJNLLMLBNLDPLJ(this, System.EventArgs.Empty);
             if (!keepPosition)
             {
                 PAOIIMANBCCEAIOAHJDDGDGBBINGBLPADLCJ(column);

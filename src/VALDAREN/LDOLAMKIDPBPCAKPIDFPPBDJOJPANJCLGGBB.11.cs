@@ -26,11 +26,14 @@ namespace VALDAREN
         {
             // The first flag wins when both are set. The row index comes from Item2 less the
             // offset, and one more if ENBDLGFEAANKGLAOPHPAKEFCPBFECBBCAHBL is set. With neither
-            // flag nothing is written. Only column 0 of the row changes.
+            // flag the pending rename of a row or column header is written. Only column 0 of the
+            // row changes.
             if (OGMCGONFMMCGHMFCGNLABFLDGNGEKMAFDGEK)
                 OGNLNCFCPFMFNNCKIILHCFBKNLJALIHDFEDH[KLJAPLAIOEJNPCLEJPICKCKADCIFBBKIHPPP.Item2 - FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA() - (ENBDLGFEAANKGLAOPHPAKEFCPBFECBBCAHBL ? 1 : 0)][0] = newText;
             else if (KFDEPOFPCCGPDDOBCDKOIIOKJDEDLJCNEEEB)
                 OGNLNCFCPFMFNNCKIILHCFBKNLJALIHDFEDH[KLJAPLAIOEJNPCLEJPICKCKADCIFBBKIHPPP.Item1 - BGOOMJBEKGMNACKJONEDKNOKAOOMKJFPGJNC()][0] = newText;
+            else if (FDMNCAEEEBMPCHNLMBAHGOKLJIEIJECPGGFP != null)
+                FindKraftVorhanden();
         }
         #endregion
         #region SetKraftEigenwert

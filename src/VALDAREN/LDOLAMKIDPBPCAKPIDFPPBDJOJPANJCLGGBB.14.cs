@@ -103,16 +103,22 @@ namespace VALDAREN
         {
             int row = FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML.Oben - FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA();
             int column = FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML.Links - BGOOMJBEKGMNACKJONEDKNOKAOOMKJFPGJNC();
+            // The cell the value or key name is written back to when the editor closes.
+            KLJAPLAIOEJNPCLEJPICKCKADCIFBBKIHPPP = Tuple.Create(FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML.Links, FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML.Oben);
+            // A header of the row or column being added has no old keys to keep for a rename.
+            bool adding = OGMCGONFMMCGHMFCGNLABFLDGNGEKMAFDGEK || KFDEPOFPCCGPDDOBCDKOIIOKJDEDLJCNEEEB;
             switch (OAIGAJPHIOADNGDEJNONMFFAEKPMCDNLECAL())
             {
                 case PIKLJDMBGKBKFEOHJJHIAELPPCDBHJICFABN.Ecke:
                     return;
                 case PIKLJDMBGKBKFEOHJJHIAELPPCDBHJICFABN.SpaltenKopf:
-                    IOLHFOIPNFCKDGNGHMDKFAOPNFHDKBKCBBJN(FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML.Links - IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE, ColumnRowsBoth.Col);
+                    if (!adding)
+                        IOLHFOIPNFCKDGNGHMDKFAOPNFHDKBKCBBJN(FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML.Links - IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE, ColumnRowsBoth.Col);
                     ELEPOOGALHCPIBBBGKLBIHKLLPOGECJHNIPB(ColumnRowsBoth.Col, row, column);
                     return;
                 case PIKLJDMBGKBKFEOHJJHIAELPPCDBHJICFABN.ZeilenKopf:
-                    IOLHFOIPNFCKDGNGHMDKFAOPNFHDKBKCBBJN(FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML.Oben - EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP, ColumnRowsBoth.Row);
+                    if (!adding)
+                        IOLHFOIPNFCKDGNGHMDKFAOPNFHDKBKCBBJN(FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML.Oben - EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP, ColumnRowsBoth.Row);
                     ELEPOOGALHCPIBBBGKLBIHKLLPOGECJHNIPB(ColumnRowsBoth.Row, column, row);
                     return;
             }
@@ -123,19 +129,18 @@ namespace VALDAREN
                 && valueRow >= 0 && valueRow < EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE[valueColumn].Length
                 ? EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE[valueColumn][valueRow].ToString(KAILJCKAIDIJEEJCJBFJIEGJJHCKEEJMJAIP)
                 : "";
-            // The cell the value is written back to when the editor closes.
-            KLJAPLAIOEJNPCLEJPICKCKADCIFBBKIHPPP = Tuple.Create(FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML.Links, FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML.Oben);
             KHFJGOFBIMDLJNDCOODOIFLELFDEPENDAKAA(ComboboxOderTextBoxType.TextBox, ColumnRowsBoth.None, -1, null, -1);
         }
 
         /// <summary>
-        /// Creates the editor of the given kind over the selected cell. The text box starts with
-        /// the cell's text; the combo box is filled by the caller.
+        /// Creates the editor of the given kind over the selected cell. A value cell gets the text
+        /// box, which starts with the cell's text; a row or column header always gets the combo
+        /// box, which the caller fills.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void KHFJGOFBIMDLJNDCOODOIFLELFDEPENDAKAA(ComboboxOderTextBoxType type, ColumnRowsBoth rowOrColumn, int index, int[] indices, int position)
         {
-            if (type == ComboboxOderTextBoxType.TextBox)
+            if (type == ComboboxOderTextBoxType.TextBox && rowOrColumn == ColumnRowsBoth.None)
             {
                 FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA = new OPEBJFHIOJADPCKDPGDLLPPNJBMNOAHBDODP();
                 FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.Dialog = OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;

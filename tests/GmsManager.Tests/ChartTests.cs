@@ -91,7 +91,8 @@ namespace GmsManager.Tests
 
         // Job 19: the parameter p of an opened .gdx, shown by the Diagram item as flat bars (3D
         // unchecked in the chart toolbox), is laid out as columns from its values; Save Image As...
-        // of the File menu writes it as an image; the chart type Lines lays it out as points.
+        // of the File menu writes it as an image; the chart type Lines lays it out as points, and
+        // 3D bars of 100 % as one tower.
         [Fact]
         public void DiagramShowsTheSymbolAsChartAndSavesItAsImage()
         {
@@ -153,6 +154,20 @@ namespace GmsManager.Tests
                     PointF[][] points = renderer.PBPAMIAAEMENMCCBELCNEOMCPEJOMPDCEBIB;
                     Assert.Equal(3, points.Length);
                     Assert.True(points[2][0].Y < points[0][0].Y);
+                    // Back to bars in 3D, as one tower of 100 %.
+                    toolbox.chartTypeDropDown.SelectedIndex = 0;
+                    toolbox.threeDCheckBox.Checked = true;
+                    toolbox.arrangementDropDown.SelectedIndex = toolbox.arrangementDropDown.Items.Count - 1;
+                });
+                for (int i = 0; i < 100 && TestPlatform.Application.Invoke(() => renderer.NIEMJKLEDLMGGGPGOMGPFGJHMJKDMLICOHDL != ChartAnordnungEnum.ZuHundertProzentSummiertChart || renderer.HKJAEHHGCOINDBNJHOODIECLNOIBKMBCEOCE == null); i++) System.Threading.Thread.Sleep(100);
+                GdxViewTests.Ui(() =>
+                {
+                    // The shares of 1.5 and 7 in one tower, and the legend as wide as a colour box
+                    // and the longest of its labels (at least 20 of the 400 pixels).
+                    Assert.Equal(ChartAnordnungEnum.ZuHundertProzentSummiertChart, chart.NIEMJKLEDLMGGGPGOMGPFGJHMJKDMLICOHDL);
+                    RectangleF[] tower = renderer.HKJAEHHGCOINDBNJHOODIECLNOIBKMBCEOCE.Single();
+                    Assert.Equal(7 / 1.5, tower.Max(r => r.Height) / tower.Where(r => r.Height > 0).Min(r => r.Height), 3);
+                    Assert.True(chart.NODIBKJHOCJAPDIKNCEDOOIMEDDOBONBCODI.Width * 400 > 20);
                 });
             }
             finally
@@ -163,6 +178,7 @@ namespace GmsManager.Tests
                     page.SwitchChartTable();
                     toolbox.chartTypeDropDown.SelectedIndex = 0;
                     toolbox.threeDCheckBox.Checked = true;
+                    toolbox.arrangementDropDown.SelectedIndex = 0;
                 });
             }
         }

@@ -111,6 +111,34 @@ namespace GmsManager.Tests
         }
 
         [Fact]
+        public void TheErrorListLeadsToAnErrorInAnIncludeFileOfAnotherFolder()
+        {
+            var form = Form();
+            string folder = Path.Combine(Path.GetTempPath(), "compiletests" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string include = Path.Combine(folder, "inc.gms");
+            File.WriteAllText(include, "parameter z;\nw = 1;\n");
+            // The error list takes up the errors only with rows in view, as on a shown window.
+            var grid = form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.BKBELHNCPMKDEGHINHJLLMGMIMIMBJMELHCG;
+            Eto.Drawing.Size size = grid.Size;
+            int line = -1;
+            try
+            {
+                Ui(() => grid.Size = new Eto.Drawing.Size(800, 200));
+                var ws = Compile(form, "set i / a /;\n$include " + include + "\nq(i) = 1;\n", 2, out string file);
+                Ui(() =>
+                {
+                    // Enter on the first row of the error list, the error in the include file.
+                    grid.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new System.Collections.Generic.List<GDXZeilenUndSpaltenMarkierungsStruct> { new GDXZeilenUndSpaltenMarkierungsStruct(1, 0, 1, 0) };
+                    HandlerProxy.Of(grid.Handler).Raise("OnTextInput", new Eto.Forms.TextInputEventArgs("\r"));
+                    line = ws.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[include].POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK;
+                });
+            }
+            finally { Ui(() => grid.Size = size); }
+            Assert.Equal(1, line);
+        }
+
+        [Fact]
         public void InstantCompileMarksTheErrorsOfTheBaseFile()
         {
             var form = Form();

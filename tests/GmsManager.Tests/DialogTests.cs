@@ -162,6 +162,43 @@ namespace GmsManager.Tests
         }
 
         [Fact]
+        public void KeyBindingsEditorSwitchesTheBindingsInForceToEmacsAndBack()
+        {
+            KeyBindingTables.StandardSetzen();
+            var form = new KeyBindingsForm(null);
+            var sets = (DropDown)typeof(KeyBindingsForm).GetField("bindingSetDropDown", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            sets.SelectedIndex = 2;
+            Assert.Equal(KeyEventRelEnum.SearchOne, Press(Keys.Control | Keys.S));
+            sets.SelectedIndex = 1;
+            Assert.Equal(KeyEventRelEnum.SaveFile, Press(Keys.Control | Keys.S));
+        }
+
+        [Fact]
+        public void SyntaxHighlightingFromTheMenuShowsAndTakesTheExtensions()
+        {
+            var saved = BaseUni.SteuerungsDateiInformationen.SyntaxHighlightingFiles;
+            string shown = null;
+            StandInPlatform.DialogShown = dialog =>
+            {
+                var area = (TextArea)dialog.GetType().GetField("extensionsTextArea", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+                shown = area.Text;
+                area.Text = "*.inc;txt";
+                Click(dialog, "okButton");
+            };
+            try
+            {
+                BaseUni.SteuerungsDateiInformationen.SyntaxHighlightingFiles = new System.Collections.Generic.HashSet<string> { ".gms" };
+                MainFormUi.Click("Choose files for syntax highlighting...");
+                Assert.Equal(".gms", shown);
+                Assert.Equal(new[] { ".gms", ".inc", ".txt" }, System.Linq.Enumerable.OrderBy(BaseUni.SteuerungsDateiInformationen.SyntaxHighlightingFiles, x => x));
+            }
+            finally
+            {
+                BaseUni.SteuerungsDateiInformationen.SyntaxHighlightingFiles = saved;
+            }
+        }
+
+        [Fact]
         public void DontAskAgainBoxKeepsTheButtonAndTheRememberChoice()
         {
             StandInPlatform.DialogShown = dialog =>

@@ -261,6 +261,39 @@ namespace GmsManager.Tests
             Assert.Equal("p = 2;", Ui(() => Text(ViewsOf(form)[path])));
         }
 
+        // Each key typed while a completion pass runs carries the pass on to the word typed so far.
+        [Fact]
+        public void CompletionListFollowsEachTypedKey()
+        {
+            MainForm();
+            var doc = (IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA)OpenModel("\nSet i / a /;\n");
+            bool saved = BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue;
+            BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = true;
+            try
+            {
+                // Suggestions need the analysed text and the symbols of the base file's background compile.
+                for (int i = 0; i < 100 && !(doc.FCFPPNHDCDNFOPOGKBFJPHMCOMCIFCLAKIEC && doc.OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF().OMDLAFEIKDGBNHOIOFFHLCGGEOEDOKJMJOON != null); i++) Thread.Sleep(100);
+                // "Par" on the empty first line, one key at a time, each handled before the next.
+                foreach (string key in new[] { "P", "a", "r" })
+                {
+                    Type(doc, key);
+                    WaitIdle(doc);
+                }
+                System.Collections.Generic.List<string> offered = null;
+                for (int i = 0; i < 30 && (offered == null || !offered.Contains("Parameter")); i++)
+                {
+                    Thread.Sleep(100);
+                    offered = Ui(() => doc.BOOKKLDNNILEGIPBPABOLOIGHMNAJLDJCGPB().JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE());
+                }
+                Assert.Contains("Parameter", offered);
+                Assert.DoesNotContain("Positive", offered);
+            }
+            finally
+            {
+                BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = saved;
+            }
+        }
+
         [Fact]
         public void ScrollBarValueStopsWhereTheLastPageFits()
         {

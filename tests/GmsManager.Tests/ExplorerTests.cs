@@ -81,6 +81,9 @@ namespace GmsManager.Tests
             File.WriteAllText(Path.Combine(dir, "notes.txt"), "");
             // The explorer lists the files of the extensions chosen.
             HashSet<string> extensions = BaseUni.SteuerungsDateiInformationen.SelectedExtensions;
+            // A project opens only with the system folder set.
+            Base.sysDir = MainFormUi.StandInSystem();
+            Base.bratezaSystemPfad = Path.Combine(Base.sysDir, "brateza");
             BaseUni.SteuerungsDateiInformationen.SelectedExtensions = new HashSet<string>(Base.stringComparer) { ".gms" };
             LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD.BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD.MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD folder = null;
             try

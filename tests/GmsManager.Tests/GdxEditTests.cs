@@ -51,6 +51,98 @@ namespace GmsManager.Tests
             Assert.True(page.KLKAIEEDPKBIBCEABNHLGGONMJNOBIPOHPLM);
         }
 
+        // Job 16: a row header renamed in its key editor (c to b) is written to the records when
+        // the editor closes; Undo of the Edit menu brings the old name back, Redo the new one.
+        [Fact]
+        public void RowHeaderRenameIsWrittenWhenItsEditorClosesAndUndone()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            Page page = ShowP(main, "rename.gdx");
+            var names = new System.Collections.Generic.List<string>();
+            Ui(() =>
+            {
+                var grid = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
+                int row = grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP + 2;
+                grid.FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML = new GDXZeilenUndSpaltenMarkierungsStruct(row, 0, row, 0);
+                grid.KHELKMFEEMPCMMKLLHJGINLNHCOKBIKNJCDF();
+                grid.KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.NNFENCKDKOIBIMMIHLAPOIILHGGDMMONJMOG.Text = "b";
+                grid.JCKNNLNJPNLINNPLENEIKCEJBCGLFCDJEJGB(ZelleEingabeSchliessTyp.Normal, new Eto.Forms.KeyEventArgs(Eto.Forms.Keys.Enter, Eto.Forms.KeyEventType.KeyDown));
+                names.Add(FirstKeyOfRecord(page, 2));
+                foreach (string menu in new[] { "NJDFIICHJBOFIBHNNEPPCBBPFAOANMNKMMKO", "MCJGGFMBBPDGPDBINGNDJBCKLDDGFGEIHFFD" })
+                {
+                    typeof(MainForm).GetMethod(menu, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object), typeof(EventArgs) }, null).Invoke(main, new object[] { null, EventArgs.Empty });
+                    names.Add(FirstKeyOfRecord(page, 2));
+                }
+            });
+            Assert.Equal(new[] { "b", "c", "b" }, names);
+        }
+
+        static string FirstKeyOfRecord(Page page, int record)
+        {
+            var data = page.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD;
+            return page.MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ[data.NFJHDFHKOMGHCMBJKAHKDAEIIACFPOCKKOGH[0][data.DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI[0][record]]];
+        }
+
+        static void Paint(VALDAREN.LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB grid) =>
+            Eto.StandIn.StandInPlatform.Paint(grid, new Eto.Drawing.Graphics(new Eto.Drawing.Bitmap(600, 400, Eto.Drawing.PixelFormat.Format32bppRgba)));
+
+        static void Click(VALDAREN.LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB grid, Eto.Drawing.Rectangle button)
+        {
+            var at = new Eto.Forms.MouseEventArgs(Eto.Forms.MouseButtons.Primary, Eto.Forms.Keys.None, new Eto.Drawing.PointF(button.X + 5, button.Y + 5));
+            grid.FELAGMNEPKEEELDOPOCKOJGJPAACCFHEGKEE(grid, at);
+            grid.JIBKGJLMGOOIEEPMAPMPGGALEAMAAEGDBKKM(grid, at);
+        }
+
+        // Job 16: a parameter z(*) added with Add Symbol is shown without records; Add Rows, the
+        // key b picked in the new row's key editor and Accept give it the record b; Undo takes it away.
+        [Fact]
+        public void AddedSymbolGetsKeyThroughAddRowsAndAccept()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            Page page = Open(main, WriteGdx(dir, "addkey.gdx"));
+            Assert.NotNull(Shown(page));
+            Ui(() =>
+            {
+                main.Children.OfType<Eto.Forms.Button>().First(b => b.Text == "Add Symbol").PerformClick();
+                var view = (Eto.Forms.Container)page.LFGNMEPKEIHDNAGOIBKGHPGMIAFEGHCJBHOL;
+                view.Children.OfType<Eto.Forms.TextBox>().First().Text = "z";
+                var lists = view.Children.OfType<Eto.Forms.DropDown>().ToArray();
+                lists[0].SelectedIndex = 1;
+                lists[1].SelectedIndex = 1;
+                page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE = null;
+                view.Children.OfType<Eto.Forms.Button>().First(b => b.Text == "Add").PerformClick();
+            });
+            Assert.NotNull(Shown(page));
+            string key = null;
+            int records = -1;
+            Ui(() =>
+            {
+                Assert.Equal("z", page.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK.SymbolNameNoUpper);
+                var grid = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
+                Assert.Equal(0, grid.JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA);
+                // Sized as the page lays it out, the grid paints its Add Rows button.
+                grid.Size = grid.DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP.Size = new Eto.Drawing.Size(600, 400);
+                Paint(grid);
+                Click(grid, grid.PGPAILPOAEIFHFJLEHGLEBMIEOCOIKEJEKGN);
+                Paint(grid);
+                int row = grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP;
+                grid.FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML = new GDXZeilenUndSpaltenMarkierungsStruct(row, 0, row, 0);
+                grid.KHELKMFEEMPCMMKLLHJGINLNHCOKBIKNJCDF();
+                grid.KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.NNFENCKDKOIBIMMIHLAPOIILHGGDMMONJMOG.Text = "b";
+                grid.JCKNNLNJPNLINNPLENEIKCEJBCGLFCDJEJGB(ZelleEingabeSchliessTyp.Normal, new Eto.Forms.KeyEventArgs(Eto.Forms.Keys.Enter, Eto.Forms.KeyEventType.KeyDown));
+                Paint(grid);
+                Click(grid, grid.PNGIHCKGMMBGGOLFMICNCJNHJNGIKKIPKCGN);
+                key = FirstKeyOfRecord(page, 0);
+                typeof(MainForm).GetMethod("NJDFIICHJBOFIBHNNEPPCBBPFAOANMNKMMKO", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object), typeof(EventArgs) }, null).Invoke(main, new object[] { null, EventArgs.Empty });
+                records = page.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI[0].Length;
+            });
+            Assert.Equal("b", key);
+            Assert.Equal(0, records);
+        }
+
         // Job 17: Copy in the values grid's menu puts the marked block on the clipboard, one line
         // a row, with each row's keys in front when the copy options ask for headers.
         [Fact]

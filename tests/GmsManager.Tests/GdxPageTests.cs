@@ -17,6 +17,8 @@ namespace GmsManager.Tests
             var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
             string path = MergeTests.Write(SymbolTypen.BRATEZAParameter, "a", "b");
             var views = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE;
+            // The project the GDX side takes its folder from is stood in for when none is loaded.
+            TestPlatform.Application.Invoke(() => main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.OBAMEEKHLLHKCCNIIBLHPDFMBKBOFCPAKIJF ??= System.IO.Path.Combine(System.IO.Path.GetDirectoryName(path), "p.gmp"));
             TestPlatform.Application.Invoke(() => main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PPBFKKNNKPFMCHLHEKNPGJCBMLFBBHPLMDNP(new[] { path }, false));
             for (int i = 0; i < 50 && !TestPlatform.Application.Invoke(() => views.ContainsKey(path) && views[path].ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD != null); i++) Thread.Sleep(100);
             TestPlatform.Application.Invoke(() =>

@@ -141,6 +141,30 @@ namespace GmsManager.Tests
             Ui(() => Assert.Equal(5, page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.OGCJCFBCKDJGEFEGBFGHDPPOAJGEECAGECDM[0].Length));
         }
 
+        // Job 15: "Sort element names descending" of the Sorting tab shows p's rows in that
+        // order (c.a, a.c, a.b); "Default" brings the order of the file back.
+        [Fact]
+        public void SortingTabOrdersRowsByElementNames()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            Page page = Open(main, WriteGdx(dir, "sort.gdx"));
+            var gdx = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP;
+            var sorting = gdx.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.IMEBKOADNMPMCMCAMMONOADOIPKLCFHAJLLC;
+            var rows = new System.Collections.Generic.List<int[][]>();
+            Ui(() => { page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE = null; gdx.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(1); });
+            Shown(page);
+            foreach (var choice in new[] { sorting.OOHGBJPOGAJJGEBEBGKNHBMGOGHHNAJBPKIE, sorting.GMIGOOBLECLHLJIEJGDPBJLLPFLMMEKPHHPH })
+            {
+                Ui(() => { page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE = null; sorting.CHMIBGNJBMAKCMAHJCGFGDPNDCIJHCBFCCGD(choice, EventArgs.Empty); });
+                Shown(page);
+                Ui(() => rows.Add(page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.GDNALKPIMGIKECBGLKIHEOKECEHGAPMACAAJ));
+            }
+            Assert.Equal(new[] { new[] { 3, 1, 1 }, new[] { 1, 3, 2 } }, rows[0]);
+            Assert.Equal(new[] { new[] { 1, 1, 3 }, new[] { 2, 3, 1 } }, rows[1]);
+        }
+
         [Fact]
         public void PasteWritesValueIntoMarkedCell()
         {

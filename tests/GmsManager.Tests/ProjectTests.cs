@@ -66,7 +66,7 @@ namespace GmsManager.Tests
                 Assert.True(File.Exists(project));
                 Assert.Equal(project, files.OBAMEEKHLLHKCCNIIBLHPDFMBKBOFCPAKIJF);
                 Assert.Equal(project, BaseUni.SteuerungsDateiInformationen.LetzteProjektDateien[0]);
-                Assert.Contains(project, MainFormUi.Form.Title);
+                Assert.StartsWith("GMS-Manager - Project File: " + project, MainFormUi.Form.Title);
 
                 MainFormUi.Click("Close Project");
                 string settings = Path.Combine(MainFormUi.Form.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ControlFolder, "ProjectControl.ini");

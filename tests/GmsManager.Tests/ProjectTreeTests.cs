@@ -96,6 +96,19 @@ namespace GmsManager.Tests
                 var calling = tree.FEKILHAMMLGEEKMCNGDMDGJBIFDGJBBFHEAA;
                 TestPlatform.Application.Invoke(() => rows = calling.HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB.Where(n => n != null).Select(n => n.DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD).ToArray());
                 Assert.Equal(new[] { model, include }, rows);
+                // "Open" on the include's row opens it as a file of its base file, not as a new base
+                // file; the calling structure's "Remember ..." keeps it among the base file's files.
+                var workspace = files.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+                TestPlatform.Application.Invoke(() =>
+                {
+                    tree.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(tree.HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB.IndexOf(tree.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF[model].IDMBHPKIPMKBPGFIGAHNOJCIPCAEDKCBLJOC[include]));
+                    FindMenuItem(tree.ContextMenu.Items, "Open").PerformClick();
+                    calling.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(calling.HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB.IndexOf(calling.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF[model]));
+                    FindMenuItem(calling.ContextMenu.Items, "Remember current association for all sub nodes").PerformClick();
+                });
+                Assert.Equal(model, workspace.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[include].KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD);
+                Assert.False(tree.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF.ContainsKey(include));
+                Assert.Contains(include, workspace.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[model].FKDGJLGJGACPABHJACIOKIDAHEJCIBHHHPIO);
                 // A click on the base file's name (the row below the first, empty one) selects it
                 // and gives its context menu; a free colour from it becomes the base file's colour.
                 string colour = null;
@@ -118,6 +131,60 @@ namespace GmsManager.Tests
                 StandInPlatform.CommonDialogAnswer = null;
                 BaseUni.SteuerungsDateiInformationen.instantCompileMode = compileMode;
                 TestPlatform.Application.Invoke(() => tree.Size = size);
+            }
+        }
+
+        [Fact]
+        public void IncludeAssociatedWithABaseFileNotRunYetGivesNoError()
+        {
+            TestPlatform.Ensure();
+            Base.sysDir = MainFormUi.StandInSystem();
+            Base.bratezaSystemPfad = Path.Combine(Base.sysDir, "brateza");
+            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            var files = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
+            var workspace = files.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+            var tree = workspace.HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC;
+            string dir = Path.Combine(Path.GetTempPath(), "treetests" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string model = Path.Combine(dir, "m.gms"), include = Path.Combine(dir, "inc.gms"), other = Path.Combine(dir, "n.gms"), project = Path.Combine(dir, "p.gmp");
+            File.WriteAllText(model, "set i / a /;\n$include inc.gms\n");
+            File.WriteAllText(include, "parameter p(i);\n");
+            File.WriteAllText(other, "set j / b /;\n");
+            string[] colours = Base.MutterDateiFarbNamenJeFarbeDict.Values.ToArray();
+            File.WriteAllLines(project, new[] { model + " \\\t\\ " + colours[0] + " \\\t\\  \\\t\\ ", other + " \\\t\\ " + colours[1] + " \\\t\\  \\\t\\ ", "ControlFileNames...", model + " \\\t\\ " + model + " \\\t\\ ", "GDXFileNames..." });
+            MainFormUi.AnswerProjectDialogs(project);
+            InstantCompileMode compileMode = BaseUni.SteuerungsDateiInformationen.instantCompileMode;
+            BaseUni.SteuerungsDateiInformationen.instantCompileMode = InstantCompileMode.NoInstantCompile;
+            try
+            {
+                TestPlatform.Application.Invoke(() =>
+                {
+                    FindMenuItem(main.Menu.Items, "Open Project...").PerformClick();
+                    var baseFile = workspace.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[model];
+                    string fil = Path.Combine(baseFile.PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), baseFile.KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN + ".fil");
+                    Directory.CreateDirectory(Path.GetDirectoryName(fil));
+                    File.WriteAllText(fil, string.Format("{0,6} {1,-14}{2,6}{3,9}{4,9}{5,9} {6}\n{7,6} {8,-14}{9,6}{10,9}{11,9}{12,9} {13}\n",
+                        1, "INPUT", 0, 0, 1, 3, model, 2, "INCLUDE", 1, 2, 3, 3, include));
+                    tree.IJNALFJBJMOGFAPCFMLJAPILALNMJHDOLNJO(files.CHIIPFBDIOPMBKNKEKJDJPNMPGNKHBDJJHAJ, baseFile.PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), model, baseFile.KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN + ".fil");
+                });
+                for (int i = 0; i < 50 && !TestPlatform.Application.Invoke(() => tree.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF[model].IDMBHPKIPMKBPGFIGAHNOJCIPCAEDKCBLJOC.ContainsKey(include)); i++)
+                    Thread.Sleep(100);
+                // The include is associated with the other base file, which has no include summary
+                // yet: its node stays as it is, with no error.
+                TestPlatform.Application.Invoke(() =>
+                {
+                    StandInPlatform.Messages.Clear();
+                    tree.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(tree.HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB.IndexOf(tree.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF[model].IDMBHPKIPMKBPGFIGAHNOJCIPCAEDKCBLJOC[include]));
+                    FindMenuItem(tree.ContextMenu.Items, other).PerformClick();
+                });
+                Thread.Sleep(500);
+                Assert.Equal(other, workspace.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[include].KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD);
+                Assert.DoesNotContain(StandInPlatform.Messages, m => m.Contains("n.fil"));
+            }
+            finally
+            {
+                StandInPlatform.CommonDialogAnswer = null;
+                BaseUni.SteuerungsDateiInformationen.instantCompileMode = compileMode;
             }
         }
     }

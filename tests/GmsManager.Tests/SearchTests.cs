@@ -130,7 +130,8 @@ namespace GmsManager.Tests
                     PressEnter(bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN);
                 });
                 for (int i = 0; i < 50 && TestPlatform.Application.Invoke(() => bar.GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.IsBusy || !bar.LAKGEIKPHFMFMAJBFOBDPMMICCMGHPOADNAM.ContainsKey(other)); i++) Thread.Sleep(100);
-                var byFile = TestPlatform.Application.Invoke(() => bar.LAKGEIKPHFMFMAJBFOBDPMMICCMGHPOADNAM.Where(f => f.Value.Count > 0).ToDictionary(f => Path.GetFileName(f.Key), f => string.Join(",", f.Value.Select(h => h.SuchWortZeile))));
+                // Only files with hits are kept, the ones a replace-all opens.
+                var byFile = TestPlatform.Application.Invoke(() => bar.LAKGEIKPHFMFMAJBFOBDPMMICCMGHPOADNAM.ToDictionary(f => Path.GetFileName(f.Key), f => string.Join(",", f.Value.Select(h => h.SuchWortZeile))));
                 Assert.Equal(SearchType.Directory, bar.GJAHBDAGHOKIPNELOOBAFMHLDOMFEJCAKMIC);
                 Assert.Equal("0,1,2", byFile["other.gms"]);
                 Assert.False(byFile.ContainsKey("m.gms"), string.Join(";", byFile));
@@ -157,6 +158,7 @@ namespace GmsManager.Tests
                 Assert.Equal(ErrorType.none, w.AddSymbolData(fs, "price", "", SymbolTypen.BRATEZAParameter, SymbolTypenSpezifizierungen.none, new[] { "i" }, new[] { new[] { 2, 3 } }, null, new[] { new[] { 2.5, 7.0 } }, true, true));
             }
             File.Copy(first, second);
+            File.Copy(first, Path.Combine(dir, "f.gdx"));
             var bar = main.MGMEDDEGDIGIPGGKIFAJIGGDCDILMACJPFOF;
             // The search runs in the background; its hits are read once the expected number came in.
             Action<string, Func<int>, int> search = (text, count, expected) =>
@@ -188,6 +190,10 @@ namespace GmsManager.Tests
                 Assert.Equal(SearchType.AllFiles, bar.GJAHBDAGHOKIPNELOOBAFMHLDOMFEJCAKMIC);
                 Assert.Equal(new[] { "d.gdx/price", "e.gdx/price" }, TestPlatform.Application.Invoke(() => bar.JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO.Select(h => Path.GetFileName(h.FolderFile) + "/" + h.SymbolName).OrderBy(x => x).ToArray()));
                 Assert.Equal("Search Results: 2", TestPlatform.Application.Invoke(() => main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.BANLDAFODGMGHGBKBCEKCDKFDOHECFFFJLJE.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN));
+                // The project directory scope reads the GDX files that are not open as well.
+                TestPlatform.Application.Invoke(() => bar.ANKCMEPLHPIMHBDOIEBCABEBFFJHEGJHLEIF.KDBFPPBHLJHKPDDALICDHCEOCJHBPPCLPODE());
+                search("pri", () => bar.JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO.Count, 3);
+                Assert.Equal(new[] { "d.gdx/price", "e.gdx/price", "f.gdx/price" }, TestPlatform.Application.Invoke(() => bar.JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO.Select(h => Path.GetFileName(h.FolderFile) + "/" + h.SymbolName).OrderBy(x => x).ToArray()));
             }
             finally
             {
@@ -222,6 +228,10 @@ namespace GmsManager.Tests
                 Assert.Equal(SearchType.Values, bar.GJAHBDAGHOKIPNELOOBAFMHLDOMFEJCAKMIC);
                 Assert.Equal("Search Results: 2", TestPlatform.Application.Invoke(() => main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.BANLDAFODGMGHGBKBCEKCDKFDOHECFFFJLJE.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN));
                 Assert.Equal(new[] { "0/1/7.000", "0/2/17.000" }, TestPlatform.Application.Invoke(() => bar.CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC.Select(h => h.SuchWortCol + "/" + h.SuchWortRow + "/" + h.Zeile).ToArray()));
+                // Enter with the same text steps from the first hit on to the next one.
+                var panel = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.OAMOLJLJPEMAODJGMELNLDFLLILMHBJLOMBH;
+                Assert.Equal(0, TestPlatform.Application.Invoke(() => panel.JBDFHLNNOMBNONCICMIANDJPDHICOBOEHEEH));
+                Assert.Equal(1, TestPlatform.Application.Invoke(() => { PressEnter(bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN); return panel.JBDFHLNNOMBNONCICMIANDJPDHICOBOEHEEH; }));
             }
             finally
             {

@@ -13,7 +13,7 @@ namespace GmsManager.Tests
             var form = MainFormUi.Form;
             Assert.True(form.Visible);
             Assert.Equal(new[] { "File", "Edit", "Project", "View" }, System.Linq.Enumerable.Select(form.Menu.Items, item => item.Text));
-            foreach (string entry in new[] { "New Project...", "Recent Projects", "Show Welcome Window", "Key bindings...", "About" })
+            foreach (string entry in new[] { "New Project...", "Recent Projects", "Show Welcome Window", "Key bindings...", "About", "Add license file..." })
                 Assert.NotNull(MainFormUi.Item(form.Menu.Items, entry));
             Assert.NotNull(form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL);
             Assert.NotNull(form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP);
@@ -36,14 +36,16 @@ namespace GmsManager.Tests
             Assert.Equal("Font +1", checkedItem.Text);
         }
 
-        // View / Refresh lays out every list grid again, and closing a tab updates the strip's visits; neither logs an error.
+        // View / Refresh lays out every list grid again around the controllers it has, and closing a tab updates the strip's visits; neither logs an error.
         [Fact]
         public void RefreshAndClosingATabLogNoError()
         {
             TestPlatform.Ensure();
             string log = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), ".GMS-Manager", "GMS-Manager.log");
             int before = System.IO.File.Exists(log) ? System.IO.File.ReadAllText(log).Length : 0;
+            var files = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
             MainFormUi.Click("Refresh");
+            Assert.Same(files, MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH);
             TestPlatform.Application.Invoke(() =>
             {
                 var strip = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI(MainFormUi.Form, TabControlTyp.MitKreuzNormal);

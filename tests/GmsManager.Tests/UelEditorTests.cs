@@ -27,9 +27,16 @@ namespace GmsManager.Tests
             TestPlatform.Application.Invoke(() =>
             {
                 gdx.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.ADCDGPBFCGHLANBLEJJAHJNGLHLNJINJMNNL(gdx.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[path]);
+                // The panel the editor is shown in, as a window gives it its size.
+                var host = gdx.Owner.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB;
+                var size = host.Size;
+                host.Size = new Eto.Drawing.Size(300, 200);
                 gdx.EditorButton_Click(null, EventArgs.Empty);
+                host.Size = size;
                 var layout = (TableLayout)view.LFGNMEPKEIHDNAGOIBKGHPGMIAFEGHCJBHOL;
                 var editor = (UelEditor)layout.Rows[0].Cells[0].Control;
+                // The names are laid out at once, one row each below the title row.
+                Assert.Equal(4, editor.ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ.Length);
                 editor.ALOLODJIBGNOPLNPMNEBBFKEDPEDFPIFOJGB(PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO.LDLOFLKDKNIHMIOJECKPAFAGKFAFMDBAJJJG.AufsteigendNachName);
                 Assert.Equal(new[] { "a", "b", "c" }, editor.DOAGEGBDPBNGOCJLOMNEFHEHEAKFOLHPNKNG);
                 editor.JBDFHLNNOMBNONCICMIANDJPDHICOBOEHEEH = 0;

@@ -230,7 +230,7 @@ namespace GmsManager.Optimisation
                 {
                     int count = items[0].Length;
 
-                    if (currentMode != GmsManager.ChartSkalaCreateMoveUpEnum.none)
+                    if (currentMode == GmsManager.ChartSkalaCreateMoveUpEnum.none)
                     {
                         result = MeasureEntryWidths(items, ref count, out columnWidth);
 
