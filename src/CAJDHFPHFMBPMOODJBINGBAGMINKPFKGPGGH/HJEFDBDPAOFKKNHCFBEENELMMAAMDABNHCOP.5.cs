@@ -1,6 +1,7 @@
 namespace CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH
 {
     using System.ComponentModel;
+    using System.Linq;
     using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
 
     internal partial class HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP
@@ -33,6 +34,10 @@ namespace CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH
                 LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG = reader.LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG;
                 // The keys each domain holds start as those its records use; edits add to them.
                 NFJHDFHKOMGHCMBJKAHKDAEIIACFPOCKKOGH = reader.LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG;
+                // While the view sorts the element names, the elements of the symbol come in that order.
+                if (OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.CIDBCLFONGOOKLLBDEMJEPJHNFGNMMEONMPD != GmsManager.SortElementsEnum.NoSort)
+                    HNDLFBALOKBCEGNBKFPIJJPOGFKONEENHHOC = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KeySorter().Sort(OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ, KAPPGJGJPLABAIPAPDEECFGNGNIGIBMIHFAD, LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG, DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI,
+                        OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.CIDBCLFONGOOKLLBDEMJEPJHNFGNMMEONMPD == GmsManager.SortElementsEnum.SortKeysAscending, out JMOEAOHNNJMJCFOGLBNAOPFJCHOHHILNPBJF);
                 // and the highest key of each domain, which edits raise.
                 BPOGPBCODLANOCIIOOIJHEEPPHFMJJGNDJMK = System.Array.ConvertAll(NFJHDFHKOMGHCMBJKAHKDAEIIACFPOCKKOGH, keys => keys.Length == 0 ? 0 : System.Linq.Enumerable.Max(keys));
                 FGBLNNIANNAGGCFLEJCIEGFHMBBEMDGGHHHL = reader.FGBLNNIANNAGGCFLEJCIEGFHMBBEMDGGHHHL;
@@ -116,7 +121,13 @@ namespace CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH
             else if (!e.Cancelled && !LABNJJILCIPFGEJOPPINHNMDCJNLGCDFOFLA)
                 GmsManager.ThreadingExtensions.SyncWithUI(OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, () =>
                 {
-                    OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.UpdateView(false, true);
+                    // The first view of the symbol (no statistics taken yet) starts at its first
+                    // column and row and fills the lists of its columns; later ones keep the
+                    // position, and the marked cells stay marked (the view takes them back).
+                    bool keepPosition = MHKMDFGFDICHACCJGGKBBHPBCNMILOCMOKOH != null;
+                    if (keepPosition)
+                        OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.FPMGDNCGJCLNAHGJFGIJODHAMPHPIBNIJPFM ??= OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI?.ToArray();
+                    OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.UpdateView(false, keepPosition);
                     OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.PAOGJGGBPNFHIPKJIGOCEHOFEJHDFFINHHDN();
                 });
         }

@@ -239,12 +239,12 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
                             os.NeueMutterDatei.FKDGJLGJGACPABHJACIOKIDAHEJCIBHHHPIO.Add( file );
                 }
 
-                // Set only for syntax-highlighted files with an owning entry, which makes the cast
-                // below safe only while such files always get that tab type.
+                // Set only for syntax-highlighted files with an owning entry.
                 tabPage_at_history_at_Tag.FCFPPNHDCDNFOPOGKBFJPHMCOMCIFCLAKIEC = GmsManager.BaseUni.SteuerungsDateiInformationen.SyntaxHighlightingFiles.Contains( extension1 ) && os.NeueMutterDatei != null;
 
-                // Currently only used by syntax colouring files.
-                if ( tabPage_at_history_at_Tag.FCFPPNHDCDNFOPOGKBFJPHMCOMCIFCLAKIEC )
+                // Currently only used by syntax colouring files. A file without an owning entry
+                // gets its (empty) comment list here too; the analysis itself stays off for it.
+                if ( tabPage_at_history_at_Tag is FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA )
                   ( ( FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA )tabPage_at_history_at_Tag ).LNCGMAFIAALLNPGHOANCFDACKJMJHHOHFAFH( os.NeueMutterDatei );
 
                 tabPage_at_history_at_Tag.JAFFBDHLCONNIIPKJGCDFDOBBFLJIHMCFOJG = commentText;

@@ -2,9 +2,9 @@ using System;
 using System.IO;
 using Eto.Forms;
 
-namespace TalroDor
+namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-    internal partial class MainFormPrepare : GmsManager.MainFormKlasse
+    internal partial class KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE : GmsManager.MainFormKlasse
     {
         #region OnKeyDown
         /// <summary>
@@ -19,7 +19,7 @@ namespace TalroDor
             {
                 // No command runs while key handling is turned off or before Manager exists. The
                 // early return also skips the prefix timer restart.
-                if (!KeyHandlingEnabled)
+                if (!ENHEOFCPFNDHBFPOKNMCEHFOMHDKJIONMDBG)
                     return;
                 if (Manager == null)
                     return;
@@ -46,71 +46,66 @@ namespace TalroDor
                 switch (e.KeyEventRel)
                 {
                     case KeyEventRelEnum.Help:
-                        HelpClick(this, null);
+                        AEIBDEKNCMFBBGPEFNJCIKECODFJHMGIBNFP(this, null);
                         break;
 
                     case KeyEventRelEnum.NewFile:
-                        Manager.NewFileClick(this, null);
+                        Manager.KKKOOADNBDMAJEDLLIPAIJDPGCOJBEOHDFEA(this, null);
                         break;
 
                     case KeyEventRelEnum.OpenFile:
-                        Manager.OpenFileClick(this, null);
+                        Manager.NPHBDFOMDOCONHLAOAEBBGEGFOKONBEJKKAF(this, null);
                         break;
 
                     case KeyEventRelEnum.SaveFile:
-                        Manager.SaveFileClick(this, null);
+                        Manager.PCAAEJGIGMDBMBCIEBBDEMICECAMADHOCKGN(this, null);
                         break;
 
                     case KeyEventRelEnum.SaveFileAs:
-                        Manager.SaveFileAsClick(this, null);
+                        Manager.DPHPOPHOAAJMFKLIJDKKKOLJGJCDCAFPPMDL(this, null);
                         break;
 
                     case KeyEventRelEnum.SaveAllFiles:
-                        Manager.SaveAllFilesClick(this, null);
+                        Manager.CGKBPAHNIOJKCMGGGAADMHMNDBHPNPCPDOLO(this, null);
                         break;
 
                     case KeyEventRelEnum.SelectAll:
-                        Manager.SelectAllClick(this, null);
                         break;
 
                     case KeyEventRelEnum.SearchNext:
-                        if (Manager.GdxActive)
-                            Manager.GdxPart.SearchNextOrPrevious(true);
-                        else
-                            Manager.GmsPart.SearchNextOrPrevious(true);
+                        if (!Manager.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
+                            Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.CALDDMOGKJFMCOJCBBKLHAHJCGPFEFEEIJBO(true);
                         break;
 
                     case KeyEventRelEnum.SearchPrevious:
-                        if (Manager.GdxActive)
-                            Manager.GdxPart.SearchNextOrPrevious(false);
-                        else
-                            Manager.GmsPart.SearchNextOrPrevious(false);
+                        if (!Manager.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
+                            Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.CALDDMOGKJFMCOJCBBKLHAHJCGPFEFEEIJBO(false);
                         break;
 
                     case KeyEventRelEnum.CloseTab:
                         {
-                            if (Manager.GdxActive)
+                            if (Manager.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
                             {
-                                if (Manager.GdxPart.FileTabs.GetSelectedTab() != null)
+                                if (Manager.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() != null)
                                 {
-                                    Manager.CloseTab(Manager.GdxPart.FileTabs.GetSelectedTab().Key, null, false, true, false);
+                                    Manager.KCPONGMDEGCOOAMLFIMIPAHCBBHOIFFPAENC(Manager.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD, null, false, true, false);
                                 }
                                 break;
                             }
-                            if (Manager.GmsPart.FileTabs.GetSelectedTab() == null)
+                            if (Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == null)
                             {
                                 break;
                             }
-                            key = Manager.GmsPart.FileTabs.GetSelectedTab().Key;
+                            key = Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD;
                             // A GMS tab without a FileInfos entry is still closed, but with null
                             // file info. GDX tabs are always closed with null.
-                            if (Manager.GmsPart.FileInfos.ContainsKey(key))
+                            if (Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(key))
                             {
-                                Manager.CloseTab(key, Manager.GmsPart.FileInfos[key], false, true, false);
+                                Manager.KCPONGMDEGCOOAMLFIMIPAHCBBHOIFFPAENC(key, Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[key], false, true, false);
                             }
                             else
                             {
-                                Manager.CloseTab(key, null, false, true, false);
+                                Manager.KCPONGMDEGCOOAMLFIMIPAHCBBHOIFFPAENC(key, null, false, true, false);
                             }
                             break;
                         }
@@ -119,42 +114,42 @@ namespace TalroDor
                         // The two flags are exclusive, so only the tabs of the part that is
                         // currently shown are closed. CloseProjectType.DontClose keeps the project
                         // open.
-                        Manager.CloseAllTabs(!Manager.GdxActive, Manager.GdxActive, GmsManager.CloseProjectType.DontClose, false, null);
+                        Manager.NNPANNOMBAJFPMDIADPOAEEEADFDJOKICKPH(!Manager.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO, Manager.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO, GmsManager.CloseProjectType.DontClose, false, null);
                         break;
 
                     case KeyEventRelEnum.Refresh:
-                        RefreshClick(this, null);
+                        CJFNJLPLPPFACHHHOFNGGCOCDBIACPHLKIIM(this, null);
                         break;
 
                     case KeyEventRelEnum.Gms_Button:
-                        GmsButtonClick(this, null);
+                        DNKCJPLDACFFABLOGEHKFFGKILNBMMJLHJFC(this, null);
                         break;
 
                     case KeyEventRelEnum.Gdx_Button:
-                        GdxButtonClick(this, null);
+                        BBBAILLCBIPLENCJLEPBLBCHHLCHNIIFAAIK(this, null);
                         break;
 
                     case KeyEventRelEnum.RunProject:
-                        ProjectRunner.RunProjectClick(this, null);
+                        JIBABEOALDJOBAFCHLKGDNLGAPCBPKIFNDAI.LPOIAHODIMGCJPNOMMLCKHFIKOAKIKMJEFLP(this, null);
                         break;
 
                     case KeyEventRelEnum.StopProjectRun:
-                        ProjectRunner.StopProjectRunClick(this, null);
+                        JIBABEOALDJOBAFCHLKGDNLGAPCBPKIFNDAI.KLGGFDHEEHJIEEPHPLIMCPBDHGAIAODDAJDP(this, null);
                         break;
 
                     case KeyEventRelEnum.Compile:
-                        ProjectRunner.CompileClick(this, null);
+                        JIBABEOALDJOBAFCHLKGDNLGAPCBPKIFNDAI.LKDBDOLLFGABGBIOFENKLIBCFPBOCHACPJLC(this, null);
                         // This is the only command that marks the event as handled, so every other
                         // command leaves the key free for further processing.
                         e.Handled = true;
                         break;
 
                     case KeyEventRelEnum.Undo:
-                        UndoClick(this, null);
+                        NJDFIICHJBOFIBHNNEPPCBBPFAOANMNKMMKO(this, null);
                         break;
 
                     case KeyEventRelEnum.Redo:
-                        RedoClick(this, null);
+                        MCJGGFMBBPDGPDBINGNDJBCKLDDGFGEIHFFD(this, null);
                         break;
 
                     case KeyEventRelEnum.InsertKey:
@@ -164,22 +159,22 @@ namespace TalroDor
 
                     case KeyEventRelEnum.DeclSelected:
                         {
-                            if (Manager.GdxActive)
+                            if (Manager.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
                             {
                                 break;
                             }
-                            if (Manager.GmsPart.FileTabs.GetSelectedTab() == null)
+                            if (Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == null)
                             {
                                 break;
                             }
-                            key = Manager.GmsPart.FileTabs.GetSelectedTab().Key;
+                            key = Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD;
                             // The selected tab may have no editor entry, so the lookup is checked
                             // before indexing to avoid a KeyNotFoundException.
-                            if (!Manager.GmsPart.Editors.ContainsKey(key))
+                            if (!Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(key))
                             {
                                 break;
                             }
-                            Manager.GmsPart.Editors[key].GotoDeclaration();
+                            Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[key].AAMJANHLMJKOCDNHFFDBKOEFLEILBIALOKJK();
                             break;
                         }
 
@@ -187,19 +182,19 @@ namespace TalroDor
                         {
                             // Search in the current file
                             GmsManager.Base.CtrlFOderRPressed = true;
-                            if (Manager.GdxActive)
+                            if (Manager.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
                             {
                                 // AllFilesOption is checked for null before the GDX scope options
                                 // are changed. When it is null, only the focus step runs.
-                                if (GdxSearchBar.AllFilesOption != null)
+                                if (MGMEDDEGDIGIPGGKIFAJIGGDCDILMACJPFOF.IBOEINBBOLKACLIBJMIOBOJCJNDJEGGGCOPM != null)
                                 {
-                                    GdxSearchBar.AllFilesOption.SetSelected(false);
-                                    GdxSearchBar.SymbolsOption.SetSelected(false);
-                                    GdxSearchBar.CurrentFileOption.SetSelected(true);
-                                    GdxSearchBar.RecordsOption.SetSelected(false);
-                                    GdxSearchBar.DirectoryOption.SetSelected(false);
+                                    MGMEDDEGDIGIPGGKIFAJIGGDCDILMACJPFOF.IBOEINBBOLKACLIBJMIOBOJCJNDJEGGGCOPM.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(false);
+                                    MGMEDDEGDIGIPGGKIFAJIGGDCDILMACJPFOF.searchSymbolsButton.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(false);
+                                    MGMEDDEGDIGIPGGKIFAJIGGDCDILMACJPFOF.searchColRowsButton.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(true);
+                                    MGMEDDEGDIGIPGGKIFAJIGGDCDILMACJPFOF.searchValuesButton.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(false);
+                                    MGMEDDEGDIGIPGGKIFAJIGGDCDILMACJPFOF.ANKCMEPLHPIMHBDOIEBCABEBFFJHEGJHLEIF.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(false);
                                 }
-                                GdxSearchBar.SearchTextBox.Focus();
+                                MGMEDDEGDIGIPGGKIFAJIGGDCDILMACJPFOF.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Focus();
                             }
                             else
                             {
@@ -208,21 +203,21 @@ namespace TalroDor
                                 // ShowHideClick before the scope is set.
                                 if (!GmsManager.BaseUni.SteuerungsDateiInformationen.ShowSearchOnTopGMSTrue)
                                 {
-                                    Manager.GmsPart.ToggleSearchBarOnTop(this, null);
+                                    Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HNINLFPAEPGINIBDCFBKANMOOKBLAGEMBGKK(this, null);
                                 }
-                                if (GmsSearchBar.IsOpen)
+                                if (OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.showReplaceButton.AIBACHBKONGGJNJGLLLMCAGFDPDIDMPIMDBP())
                                 {
-                                    GmsSearchBar.ShowHideClick(this, null);
+                                    OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.showReplaceButton.KDBFPPBHLJHKPDDALICDHCEOCJHBPPCLPODE();
                                 }
                                 // The scope options are set one by one, and UpdateState runs
                                 // before ScopeOptionClick, so the bar's state reflects the new
                                 // selection when the scope handler reads it.
-                                GmsSearchBar.AllFilesOption.SetSelected(false);
-                                GmsSearchBar.DirectoryOption.SetSelected(false);
-                                GmsSearchBar.CurrentFileOption.SetSelected(true);
-                                GmsSearchBar.UpdateState();
-                                GmsSearchBar.ScopeOptionClick(GmsSearchBar.CurrentFileOption, null);
-                                GmsSearchBar.SearchTextBox.Focus();
+                                OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.IBOEINBBOLKACLIBJMIOBOJCJNDJEGGGCOPM.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(false);
+                                OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.ANKCMEPLHPIMHBDOIEBCABEBFFJHEGJHLEIF.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(false);
+                                OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.EIGNINPDPPPGAGBMBGKDOFAHMBBKDBHFMOBH.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(true);
+                                OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.CMPFNIOKNHLDKKCACMKMHJEBNIAIOCNNHBLH = true;
+                                OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.EIGNINPDPPPGAGBMBGKDOFAHMBBKDBHFMOBH.KDBFPPBHLJHKPDDALICDHCEOCJHBPPCLPODE();
+                                OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Focus();
                             }
                             break;
                         }
@@ -231,36 +226,36 @@ namespace TalroDor
                         {
                             // Search in all files
                             GmsManager.Base.CtrlFOderRPressed = true;
-                            if (Manager.GdxActive)
+                            if (Manager.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
                             {
                                 // This uses the same null guard on AllFilesOption as the
                                 // current-file search. Only the all-files option is selected here.
-                                if (GdxSearchBar.AllFilesOption != null)
+                                if (MGMEDDEGDIGIPGGKIFAJIGGDCDILMACJPFOF.IBOEINBBOLKACLIBJMIOBOJCJNDJEGGGCOPM != null)
                                 {
-                                    GdxSearchBar.AllFilesOption.SetSelected(true);
-                                    GdxSearchBar.SymbolsOption.SetSelected(false);
-                                    GdxSearchBar.CurrentFileOption.SetSelected(false);
-                                    GdxSearchBar.RecordsOption.SetSelected(false);
-                                    GdxSearchBar.DirectoryOption.SetSelected(false);
+                                    MGMEDDEGDIGIPGGKIFAJIGGDCDILMACJPFOF.IBOEINBBOLKACLIBJMIOBOJCJNDJEGGGCOPM.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(true);
+                                    MGMEDDEGDIGIPGGKIFAJIGGDCDILMACJPFOF.searchSymbolsButton.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(false);
+                                    MGMEDDEGDIGIPGGKIFAJIGGDCDILMACJPFOF.searchColRowsButton.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(false);
+                                    MGMEDDEGDIGIPGGKIFAJIGGDCDILMACJPFOF.searchValuesButton.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(false);
+                                    MGMEDDEGDIGIPGGKIFAJIGGDCDILMACJPFOF.ANKCMEPLHPIMHBDOIEBCABEBFFJHEGJHLEIF.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(false);
                                 }
-                                GdxSearchBar.SearchTextBox.Focus();
+                                MGMEDDEGDIGIPGGKIFAJIGGDCDILMACJPFOF.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Focus();
                             }
                             else
                             {
                                 if (!GmsManager.BaseUni.SteuerungsDateiInformationen.ShowSearchOnTopGMSTrue)
                                 {
-                                    Manager.GmsPart.ToggleSearchBarOnTop(this, null);
+                                    Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HNINLFPAEPGINIBDCFBKANMOOKBLAGEMBGKK(this, null);
                                 }
-                                if (GmsSearchBar.IsOpen)
+                                if (OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.showReplaceButton.AIBACHBKONGGJNJGLLLMCAGFDPDIDMPIMDBP())
                                 {
-                                    GmsSearchBar.ShowHideClick(this, null);
+                                    OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.showReplaceButton.KDBFPPBHLJHKPDDALICDHCEOCJHBPPCLPODE();
                                 }
-                                GmsSearchBar.AllFilesOption.SetSelected(true);
-                                GmsSearchBar.DirectoryOption.SetSelected(false);
-                                GmsSearchBar.CurrentFileOption.SetSelected(false);
-                                GmsSearchBar.UpdateState();
-                                GmsSearchBar.ScopeOptionClick(GmsSearchBar.AllFilesOption, null);
-                                GmsSearchBar.SearchTextBox.Focus();
+                                OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.IBOEINBBOLKACLIBJMIOBOJCJNDJEGGGCOPM.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(true);
+                                OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.ANKCMEPLHPIMHBDOIEBCABEBFFJHEGJHLEIF.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(false);
+                                OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.EIGNINPDPPPGAGBMBGKDOFAHMBBKDBHFMOBH.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(false);
+                                OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.CMPFNIOKNHLDKKCACMKMHJEBNIAIOCNNHBLH = true;
+                                OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.IBOEINBBOLKACLIBJMIOBOJCJNDJEGGGCOPM.KDBFPPBHLJHKPDDALICDHCEOCJHBPPCLPODE();
+                                OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Focus();
                             }
                             break;
                         }
@@ -269,33 +264,33 @@ namespace TalroDor
                         {
                             // Search in the directory
                             GmsManager.Base.CtrlFOderRPressed = true;
-                            if (Manager.GdxActive)
+                            if (Manager.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
                             {
                                 // Unlike the other two search scopes, this GDX branch has no null
                                 // guard on AllFilesOption.
-                                GdxSearchBar.AllFilesOption.SetSelected(false);
-                                GdxSearchBar.SymbolsOption.SetSelected(false);
-                                GdxSearchBar.CurrentFileOption.SetSelected(false);
-                                GdxSearchBar.RecordsOption.SetSelected(false);
-                                GdxSearchBar.DirectoryOption.SetSelected(true);
-                                GdxSearchBar.SearchTextBox.Focus();
+                                MGMEDDEGDIGIPGGKIFAJIGGDCDILMACJPFOF.IBOEINBBOLKACLIBJMIOBOJCJNDJEGGGCOPM.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(false);
+                                MGMEDDEGDIGIPGGKIFAJIGGDCDILMACJPFOF.searchSymbolsButton.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(false);
+                                MGMEDDEGDIGIPGGKIFAJIGGDCDILMACJPFOF.searchColRowsButton.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(false);
+                                MGMEDDEGDIGIPGGKIFAJIGGDCDILMACJPFOF.searchValuesButton.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(false);
+                                MGMEDDEGDIGIPGGKIFAJIGGDCDILMACJPFOF.ANKCMEPLHPIMHBDOIEBCABEBFFJHEGJHLEIF.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(true);
+                                MGMEDDEGDIGIPGGKIFAJIGGDCDILMACJPFOF.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Focus();
                             }
                             else
                             {
                                 if (!GmsManager.BaseUni.SteuerungsDateiInformationen.ShowSearchOnTopGMSTrue)
                                 {
-                                    Manager.GmsPart.ToggleSearchBarOnTop(this, null);
+                                    Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HNINLFPAEPGINIBDCFBKANMOOKBLAGEMBGKK(this, null);
                                 }
-                                if (GmsSearchBar.IsOpen)
+                                if (OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.showReplaceButton.AIBACHBKONGGJNJGLLLMCAGFDPDIDMPIMDBP())
                                 {
-                                    GmsSearchBar.ShowHideClick(this, null);
+                                    OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.showReplaceButton.KDBFPPBHLJHKPDDALICDHCEOCJHBPPCLPODE();
                                 }
-                                GmsSearchBar.AllFilesOption.SetSelected(false);
-                                GmsSearchBar.DirectoryOption.SetSelected(true);
-                                GmsSearchBar.CurrentFileOption.SetSelected(false);
-                                GmsSearchBar.UpdateState();
-                                GmsSearchBar.ScopeOptionClick(GmsSearchBar.DirectoryOption, null);
-                                GmsSearchBar.SearchTextBox.Focus();
+                                OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.IBOEINBBOLKACLIBJMIOBOJCJNDJEGGGCOPM.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(false);
+                                OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.ANKCMEPLHPIMHBDOIEBCABEBFFJHEGJHLEIF.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(true);
+                                OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.EIGNINPDPPPGAGBMBGKDOFAHMBBKDBHFMOBH.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(false);
+                                OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.CMPFNIOKNHLDKKCACMKMHJEBNIAIOCNNHBLH = true;
+                                OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.ANKCMEPLHPIMHBDOIEBCABEBFFJHEGJHLEIF.KDBFPPBHLJHKPDDALICDHCEOCJHBPPCLPODE();
+                                OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Focus();
                             }
                             break;
                         }
@@ -306,36 +301,36 @@ namespace TalroDor
                             // CtrlFOderRPressed stays false for this key. The check runs before
                             // the GdxActive test, so it reads the GMS search bar even while the
                             // GDX part is shown.
-                            if (!GmsSearchBar.ReplaceNextButton.Enabled)
+                            if (!OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.LLMKLMHFEDKCHJECIHOMIIHFJMBHPJEKHKPI.Enabled)
                             {
                                 return;
                             }
                             GmsManager.Base.CtrlFOderRPressed = true;
-                            if (Manager.GdxActive)
+                            if (Manager.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
                             {
                                 break;
                             }
                             if (!GmsManager.BaseUni.SteuerungsDateiInformationen.ShowSearchOnTopGMSTrue)
                             {
-                                Manager.GmsPart.ToggleSearchBarOnTop(this, null);
+                                Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HNINLFPAEPGINIBDCFBKANMOOKBLAGEMBGKK(this, null);
                             }
-                            if (GmsSearchBar.IsOpen)
+                            if (OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.showReplaceButton.AIBACHBKONGGJNJGLLLMCAGFDPDIDMPIMDBP())
                             {
                                 // An open bar walks the user through the missing inputs first: an
                                 // empty search text gets focus, then an empty replace text. Only
                                 // when both are filled in does the key perform a replacement.
-                                if (GmsSearchBar.SearchTextBox.Text == "")
+                                if (OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Text == "")
                                 {
-                                    GmsSearchBar.UpdateState();
-                                    GmsSearchBar.SearchTextBox.Focus();
+                                    OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.CMPFNIOKNHLDKKCACMKMHJEBNIAIOCNNHBLH = true;
+                                    OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Focus();
                                 }
-                                else if (GmsSearchBar.ReplaceTextBox.Text == "")
+                                else if (OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.ALFGGOKKEJPPCGDFIEEKOLOBNEPKLBDEHJLP.Text == "")
                                 {
-                                    GmsSearchBar.ReplaceTextBox.Focus();
+                                    OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.ALFGGOKKEJPPCGDFIEEKOLOBNEPKLBDEHJLP.Focus();
                                 }
                                 else
                                 {
-                                    GmsSearchBar.ReplaceNextClick(this, null);
+                                    OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.ReplaceNextRegExOrPlainText(this, null);
                                 }
                             }
                             else
@@ -344,13 +339,13 @@ namespace TalroDor
                                 // replace field, and focus goes to that field. No replacement
                                 // happens on this key press, so the first press only prepares the
                                 // bar.
-                                GmsSearchBar.ShowHideClick(this, null);
-                                GmsSearchBar.AllFilesOption.SetSelected(false);
-                                GmsSearchBar.CurrentFileOption.SetSelected(true);
-                                GmsSearchBar.UpdateState();
-                                GmsSearchBar.ScopeOptionClick(GmsSearchBar.CurrentFileOption, null);
-                                GmsSearchBar.ReplaceTextBox.Text = "";
-                                GmsSearchBar.ReplaceTextBox.Focus();
+                                OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.showReplaceButton.KDBFPPBHLJHKPDDALICDHCEOCJHBPPCLPODE();
+                                OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.IBOEINBBOLKACLIBJMIOBOJCJNDJEGGGCOPM.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(false);
+                                OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.EIGNINPDPPPGAGBMBGKDOFAHMBBKDBHFMOBH.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(true);
+                                OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.CMPFNIOKNHLDKKCACMKMHJEBNIAIOCNNHBLH = true;
+                                OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.EIGNINPDPPPGAGBMBGKDOFAHMBBKDBHFMOBH.KDBFPPBHLJHKPDDALICDHCEOCJHBPPCLPODE();
+                                OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.ALFGGOKKEJPPCGDFIEEKOLOBNEPKLBDEHJLP.Text = "";
+                                OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.ALFGGOKKEJPPCGDFIEEKOLOBNEPKLBDEHJLP.Focus();
                             }
                             break;
                         }
@@ -361,49 +356,49 @@ namespace TalroDor
                             // CtrlFOderRPressed stays false for this key. The check runs before
                             // the GdxActive test, so it reads the GMS search bar even while the
                             // GDX part is shown.
-                            if (!GmsSearchBar.ReplaceAllButton.Enabled)
+                            if (!OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.INLMDPAKPEMPHCKOCJADCOKIIONLCCOBKFEK.Enabled)
                             {
                                 return;
                             }
                             GmsManager.Base.CtrlFOderRPressed = true;
-                            if (Manager.GdxActive)
+                            if (Manager.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
                             {
                                 break;
                             }
                             if (!GmsManager.BaseUni.SteuerungsDateiInformationen.ShowSearchOnTopGMSTrue)
                             {
-                                Manager.GmsPart.ToggleSearchBarOnTop(this, null);
+                                Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HNINLFPAEPGINIBDCFBKANMOOKBLAGEMBGKK(this, null);
                             }
-                            if (GmsSearchBar.IsOpen)
+                            if (OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.showReplaceButton.AIBACHBKONGGJNJGLLLMCAGFDPDIDMPIMDBP())
                             {
                                 // The same staged order as ReplaceNext applies here: the search
                                 // text comes first, then the replace text, and only then Replace
                                 // All runs.
-                                if (GmsSearchBar.SearchTextBox.Text == "")
+                                if (OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Text == "")
                                 {
-                                    GmsSearchBar.UpdateState();
-                                    GmsSearchBar.SearchTextBox.Focus();
+                                    OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.CMPFNIOKNHLDKKCACMKMHJEBNIAIOCNNHBLH = true;
+                                    OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Focus();
                                 }
-                                else if (GmsSearchBar.ReplaceTextBox.Text == "")
+                                else if (OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.ALFGGOKKEJPPCGDFIEEKOLOBNEPKLBDEHJLP.Text == "")
                                 {
-                                    GmsSearchBar.ReplaceTextBox.Focus();
+                                    OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.ALFGGOKKEJPPCGDFIEEKOLOBNEPKLBDEHJLP.Focus();
                                 }
                                 else
                                 {
-                                    GmsSearchBar.ReplaceAllClick(this, null);
+                                    OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.ODHLGDINILBHOIPDFAJPBLNHLGJPLFJEGJMN(this, null);
                                 }
                             }
                             else
                             {
                                 // A closed bar is only prepared here, with current-file scope and
                                 // an empty replace field. Replace All runs on a later press.
-                                GmsSearchBar.ShowHideClick(this, null);
-                                GmsSearchBar.AllFilesOption.SetSelected(false);
-                                GmsSearchBar.CurrentFileOption.SetSelected(true);
-                                GmsSearchBar.UpdateState();
-                                GmsSearchBar.ScopeOptionClick(GmsSearchBar.CurrentFileOption, null);
-                                GmsSearchBar.ReplaceTextBox.Text = "";
-                                GmsSearchBar.ReplaceTextBox.Focus();
+                                OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.showReplaceButton.KDBFPPBHLJHKPDDALICDHCEOCJHBPPCLPODE();
+                                OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.IBOEINBBOLKACLIBJMIOBOJCJNDJEGGGCOPM.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(false);
+                                OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.EIGNINPDPPPGAGBMBGKDOFAHMBBKDBHFMOBH.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(true);
+                                OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.CMPFNIOKNHLDKKCACMKMHJEBNIAIOCNNHBLH = true;
+                                OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.EIGNINPDPPPGAGBMBGKDOFAHMBBKDBHFMOBH.KDBFPPBHLJHKPDDALICDHCEOCJHBPPCLPODE();
+                                OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.ALFGGOKKEJPPCGDFIEEKOLOBNEPKLBDEHJLP.Text = "";
+                                OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.ALFGGOKKEJPPCGDFIEEKOLOBNEPKLBDEHJLP.Focus();
                             }
                             break;
                         }
@@ -412,27 +407,26 @@ namespace TalroDor
                     case KeyEventRelEnum.ZoomSmall:
                         {
                             // Zoom +/-
-                            if (Manager.GdxActive)
+                            if (Manager.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
                             {
                                 break;
                             }
-                            if (Manager.GmsPart.FileTabs.GetSelectedTab() == null)
+                            if (Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == null)
                             {
                                 break;
                             }
-                            key = Manager.GmsPart.FileTabs.GetSelectedTab().Key;
-                            if (!Manager.GmsPart.Editors.ContainsKey(key))
+                            key = Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD;
+                            if (!Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(key))
                             {
                                 break;
                             }
                             // A single case serves both zoom keys. True means zoom in and false
                             // means zoom out.
-                            Manager.GmsPart.Editors[key].Editor.Zoom(e.KeyEventRel == KeyEventRelEnum.ZoomLarge);
+                            Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[key].DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.CNBLNPAPFLECHCBGEHFDNGJFKEDLJBLOPBJJ(e.KeyEventRel == KeyEventRelEnum.ZoomLarge);
                             break;
                         }
 
                     case KeyEventRelEnum.CreateDumpFileOfBase:
-                        Manager.GmsPart.CreateDumpFile();
                         break;
 
                     case KeyEventRelEnum.OpenDumpFile:
@@ -440,211 +434,211 @@ namespace TalroDor
                             // The companion file is chosen by the extension passed along with the
                             // selected tab's key. These file commands use the GMS tabs even while
                             // GDX is active.
-                            if (Manager.GmsPart.FileTabs.GetSelectedTab() == null)
+                            if (Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == null)
                             {
                                 break;
                             }
-                            Manager.GmsPart.OpenCompanionFile(Manager.GmsPart.FileTabs.GetSelectedTab().Key, ".dmp");
+                            Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HAMIHJLJOJCFLNLCPFLJJGIDADMFHEDLGDPN(Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD, ".dmp");
                             break;
                         }
 
                     case KeyEventRelEnum.OpenOrCreateGckFile:
                         {
-                            if (Manager.GmsPart.FileTabs.GetSelectedTab() == null)
+                            if (Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == null)
                             {
                                 break;
                             }
-                            key = Manager.GmsPart.FileTabs.GetSelectedTab().Key;
+                            key = Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD;
                             // A tab with no FileInfos entry has no file path, so it opens nothing
                             // and creates nothing.
-                            if (!Manager.GmsPart.FileInfos.ContainsKey(key))
+                            if (!Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(key))
                             {
                                 break;
                             }
-                            if (File.Exists(Path.Combine(Path.GetFileNameWithoutExtension(Manager.GmsPart.FileInfos[key].FilePath), ".gck")))
+                            if (File.Exists(Path.Combine(Path.GetFileNameWithoutExtension(Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[key].KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD), ".gck")))
                             {
-                                Manager.GmsPart.OpenCompanionFile(key, ".gck");
+                                Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HAMIHJLJOJCFLNLCPFLJJGIDADMFHEDLGDPN(key, ".gck");
                             }
                             else
                             {
-                                Manager.GmsPart.CreateGckFile(key);
+                                Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.GGHHJHDAIMBBCMCGGGNFPIJMALAMOIFJBPBC(key);
                             }
                             break;
                         }
 
                     case KeyEventRelEnum.OpenListFile:
                         {
-                            if (Manager.GmsPart.FileTabs.GetSelectedTab() == null)
+                            if (Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == null)
                             {
                                 break;
                             }
-                            Manager.GmsPart.OpenCompanionFile(Manager.GmsPart.FileTabs.GetSelectedTab().Key, ".lst");
+                            Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HAMIHJLJOJCFLNLCPFLJJGIDADMFHEDLGDPN(Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD, ".lst");
                             break;
                         }
 
                     case KeyEventRelEnum.OpenLogFile:
                         {
-                            if (Manager.GmsPart.FileTabs.GetSelectedTab() == null)
+                            if (Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == null)
                             {
                                 break;
                             }
-                            Manager.GmsPart.OpenCompanionFile(Manager.GmsPart.FileTabs.GetSelectedTab().Key, ".log");
+                            Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HAMIHJLJOJCFLNLCPFLJJGIDADMFHEDLGDPN(Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD, ".log");
                             break;
                         }
 
                     case KeyEventRelEnum.ShowHideTreeView:
-                        if (Manager.GdxActive)
-                            Manager.GdxPart.ToggleTreeView(this, null);
+                        if (Manager.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
+                            Manager.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.MMKLNPKMCCCAEPBCLGCHEKDDKNPKFBDPADFK(this, null);
                         else
-                            Manager.GmsPart.ToggleTreeView(this, null);
+                            Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.MMKLNPKMCCCAEPBCLGCHEKDDKNPKFBDPADFK(this, null);
                         break;
 
                     case KeyEventRelEnum.ShowHideSetParVar:
-                        if (Manager.GdxActive)
-                            Manager.GdxPart.ToggleSetParVar(this, null);
+                        if (Manager.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
+                            Manager.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.MNIJGCDFMGEIBEMHNANCJGDNIFCICANOFNCE(this, null);
                         else
-                            Manager.GmsPart.ToggleSetParVar(this, null);
+                            Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.MNIJGCDFMGEIBEMHNANCJGDNIFCICANOFNCE(this, null);
                         break;
 
                     case KeyEventRelEnum.ShowHideFormatting:
-                        if (Manager.GdxActive)
-                            Manager.GdxPart.ViewButtonClick(GdxFormattingButton, null);
+                        if (Manager.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
+                            Manager.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.NBAMENFABKDDANBBHGEFKJFOGAGGEEOFMPMJ(JIHOOMKKAOEEIPFFJLDJACDEDBMNPEPIPHFG, null);
                         else
-                            Manager.GmsPart.ToggleFormatting(this, null);
+                            Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.UpdateFormatting(this, null);
                         break;
 
                     case KeyEventRelEnum.ShowHideSearchResults:
-                        if (Manager.GdxActive)
-                            Manager.GdxPart.ViewButtonClick(GdxSearchResultsButton, null);
+                        if (Manager.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
+                            Manager.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.NBAMENFABKDDANBBHGEFKJFOGAGGEEOFMPMJ(JLHNKAHJOCOFLCOLDMGKEJIANKODDMNEDOLG, null);
                         else
-                            Manager.GmsPart.ToggleSearchResults(this, null);
+                            Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.FNNECFOKAHMKPKODGKABJOKOIIGCKCKIOHDA(this, null);
                         break;
 
                     case KeyEventRelEnum.ShowHideBottomTab:
-                        if (Manager.GdxActive)
-                            Manager.GdxPart.ToggleBottomTab(this, null);
+                        if (Manager.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
+                            Manager.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JAHKPEOLKBEFELCKFEMCMMNADKIPLHOPGCOD(this, null);
                         else
-                            Manager.GmsPart.ToggleBottomTab(this, null);
+                            Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JAHKPEOLKBEFELCKFEMCMMNADKIPLHOPGCOD(this, null);
                         break;
 
                     case KeyEventRelEnum.ShowHideGMSSearchBarOnTop:
-                        Manager.GmsPart.ToggleSearchBarOnTop(this, null);
+                        Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HNINLFPAEPGINIBDCFBKANMOOKBLAGEMBGKK(this, null);
                         break;
 
                     case KeyEventRelEnum.ShowHideGMSErrors:
-                        Manager.GmsPart.ToggleErrors(this, null);
+                        Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HBGFBDHJPAONBMBCCCAIKHFPBGHKKEHCHMDG(this, null);
                         break;
 
                     case KeyEventRelEnum.ShowHideGDXStatistics:
                         // The GDX view panels are toggled through the same handler as their
                         // buttons, so the button state and the panel stay in step.
-                        Manager.GdxPart.ViewButtonClick(GdxStatisticsButton, null);
+                        Manager.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.NBAMENFABKDDANBBHGEFKJFOGAGGEEOFMPMJ(NMGIANGBINPBDINAOHILBJFEBLICBGIJIFJH, null);
                         break;
 
                     case KeyEventRelEnum.ShowHideGDXSorting:
-                        Manager.GdxPart.ViewButtonClick(GdxSortingButton, null);
+                        Manager.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.NBAMENFABKDDANBBHGEFKJFOGAGGEEOFMPMJ(JPGJCIMJCEGDGEPFHJOLGBCPBMMGJGAFNHCO, null);
                         break;
 
                     case KeyEventRelEnum.ShowHideGDXCopyPaste:
-                        Manager.GdxPart.ViewButtonClick(GdxCopyPasteButton, null);
+                        Manager.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.NBAMENFABKDDANBBHGEFKJFOGAGGEEOFMPMJ(KPGGMLBGOJAPALMHOGGHFMEKGFMOIJOCDPLE, null);
                         break;
 
                     case KeyEventRelEnum.ShowHideGDXShowHide:
-                        Manager.GdxPart.ViewButtonClick(GdxShowHideButton, null);
+                        Manager.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.NBAMENFABKDDANBBHGEFKJFOGAGGEEOFMPMJ(HACBLFMOELKLBGFBJDPMDDFFLLLLLDJKDLHJ, null);
                         break;
 
                     case KeyEventRelEnum.ShowHideGDXCharts:
-                        Manager.GdxPart.ViewButtonClick(GdxChartsButton, null);
+                        Manager.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.NBAMENFABKDDANBBHGEFKJFOGAGGEEOFMPMJ(JGAOOCAAKJMLMHBNNCPBJFMLDLCNLCNCAPHE, null);
                         break;
 
                     case KeyEventRelEnum.OpenCloseCurrentCodeFolding:
-                        Manager.GmsPart.OpenCloseCurrentCodeFolding();
+                        Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ENNELJPMKGOIPFCMAKNCALAEOGPMFDCFHJEG(this, null);
                         break;
 
                     case KeyEventRelEnum.JumpToNextError:
                     case KeyEventRelEnum.JumpToPreviousError:
                         {
-                            if (Manager.GdxActive)
+                            if (Manager.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
                             {
                                 break;
                             }
-                            if (Manager.GmsPart.FileTabs.GetSelectedTab() == null)
+                            if (Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == null)
                             {
                                 break;
                             }
-                            key = Manager.GmsPart.FileTabs.GetSelectedTab().Key;
-                            if (!Manager.GmsPart.Editors.ContainsKey(key))
+                            key = Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD;
+                            if (!Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(key))
                             {
                                 break;
                             }
                             // A single case serves both directions. The argument is true when
                             // jumping backwards.
-                            Manager.GmsPart.Editors[key].JumpToError(e.KeyEventRel == KeyEventRelEnum.JumpToPreviousError);
+                            Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[key].DMFLNJOAAGJBJJCEAHPMOJIMHNPNFNADKHMF(e.KeyEventRel == KeyEventRelEnum.JumpToPreviousError);
                             break;
                         }
 
                     case KeyEventRelEnum.HideCurrentBlock:
                         {
-                            if (Manager.GdxActive)
+                            if (Manager.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
                             {
                                 break;
                             }
-                            if (Manager.GmsPart.FileTabs.GetSelectedTab() == null)
+                            if (Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == null)
                             {
                                 break;
                             }
-                            key = Manager.GmsPart.FileTabs.GetSelectedTab().Key;
-                            if (!Manager.GmsPart.Editors.ContainsKey(key))
+                            key = Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD;
+                            if (!Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(key))
                             {
                                 break;
                             }
-                            Manager.GmsPart.Editors[key].HideCurrentBlock();
+                            Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[key].MarkCurrentParagraph();
                             break;
                         }
 
                     case KeyEventRelEnum.HideSelectedLines:
                         {
-                            if (Manager.GdxActive)
+                            if (Manager.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
                             {
                                 break;
                             }
-                            if (Manager.GmsPart.FileTabs.GetSelectedTab() == null)
+                            if (Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == null)
                             {
                                 break;
                             }
-                            key = Manager.GmsPart.FileTabs.GetSelectedTab().Key;
-                            if (!Manager.GmsPart.Editors.ContainsKey(key))
+                            key = Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD;
+                            if (!Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(key))
                             {
                                 break;
                             }
-                            Manager.GmsPart.Editors[key].HideSelectedLines();
+                            Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[key].CGPKOEJOAAFPFEDBJGLDKIHBFJPFKDONAKEP();
                             break;
                         }
 
                     case KeyEventRelEnum.HideCurrentStatement:
                         {
-                            if (Manager.GdxActive)
+                            if (Manager.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
                             {
                                 break;
                             }
-                            if (Manager.GmsPart.FileTabs.GetSelectedTab() == null)
+                            if (Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == null)
                             {
                                 break;
                             }
-                            key = Manager.GmsPart.FileTabs.GetSelectedTab().Key;
-                            if (!Manager.GmsPart.Editors.ContainsKey(key))
+                            key = Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD;
+                            if (!Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(key))
                             {
                                 break;
                             }
-                            Manager.GmsPart.Editors[key].HideCurrentStatement();
+                            Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[key].NDLGMHFPHAIHNNIBKFHBJEEBKBEJBMFGBIGO();
                             break;
                         }
 
                     case KeyEventRelEnum.QuitSearchOperation:
-                        if (Manager.GdxActive)
-                            GdxSearchBar.CancelSearchClick(this, null);
+                        if (Manager.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
+                            MGMEDDEGDIGIPGGKIFAJIGGDCDILMACJPFOF.cancelButton.PerformClick();
                         else
-                            GmsSearchBar.CancelSearchClick(this, null);
+                            OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.cancelButton.PerformClick();
                         break;
 
                     case KeyEventRelEnum.CloseGmsManager:
@@ -652,40 +646,40 @@ namespace TalroDor
                         break;
 
                     case KeyEventRelEnum.CloseAllTabsButCurrent:
-                        Manager.CloseAllTabsButCurrentClick(this, null);
+                        Manager.HBCGOALPMMGDPFAMCMDMFDIAAILBMLJLJJBP(this, null);
                         break;
 
                     case KeyEventRelEnum.SelectTreeView:
                         {
                             // Focus the file tree
-                            if (Manager.GdxActive)
+                            if (Manager.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
                             {
                                 // The tree is switched on only when the setting says it is hidden.
                                 // The toggle is not used as a plain switch, so a visible tree
                                 // stays visible.
                                 if (!GmsManager.BaseUni.SteuerungsDateiInformationen.ShowTreeViewFileListGDXTrue)
                                 {
-                                    Manager.GdxPart.ToggleTreeView(this, null);
+                                    Manager.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.MMKLNPKMCCCAEPBCLGCHEKDDKNPKFBDPADFK(this, null);
                                 }
                             }
                             else
                             {
                                 if (!GmsManager.BaseUni.SteuerungsDateiInformationen.ShowTreeViewFileListGMSTrue)
                                 {
-                                    Manager.GmsPart.ToggleTreeView(this, null);
+                                    Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.MMKLNPKMCCCAEPBCLGCHEKDDKNPKFBDPADFK(this, null);
                                 }
                             }
                             // On GMS state the tree panel gets focus when another left tab is
                             // selected. When the file list page is already showing, focus goes
                             // straight to its tree view. This check always reads the GMS part,
                             // even when the GDX part is active.
-                            if (!ReferenceEquals(Manager.GmsPart.LeftTabs.GetSelectedTab(), Manager.GmsPart.FileListPage))
+                            if (!ReferenceEquals(Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.LFIPLDJGBOGOGHKGNPJFMPFPOMEIONDEMLEF.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO(), Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.CPJJJFEFGIGIPAHDFAFOOIGBMBDNKKMBKFLI))
                             {
-                                Manager.GmsPart.FileTreePanel.Focus();
+                                Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC.mainLayout.Focus();
                             }
                             else
                             {
-                                Manager.GmsPart.FileTreePanel.TreeView.Focus();
+                                Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC.Focus();
                             }
                             break;
                         }
@@ -693,23 +687,23 @@ namespace TalroDor
                     case KeyEventRelEnum.SelectSetParVar:
                         {
                             // Focus the SetParVar list
-                            if (Manager.GdxActive)
+                            if (Manager.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
                             {
                                 // As with the tree view, the panel is shown only if it is hidden.
                                 // Focus then goes to its list.
                                 if (!GmsManager.BaseUni.SteuerungsDateiInformationen.ShowSetParVarGDXTrue)
                                 {
-                                    Manager.GdxPart.ToggleSetParVar(this, null);
+                                    Manager.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.MNIJGCDFMGEIBEMHNANCJGDNIFCICANOFNCE(this, null);
                                 }
-                                Manager.GdxPart.SetParVarPanel.List.Focus();
+                                Manager.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.Focus();
                             }
                             else
                             {
                                 if (!GmsManager.BaseUni.SteuerungsDateiInformationen.ShowSetParVarGMSTrue)
                                 {
-                                    Manager.GmsPart.ToggleSetParVar(this, null);
+                                    Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.MNIJGCDFMGEIBEMHNANCJGDNIFCICANOFNCE(this, null);
                                 }
-                                Manager.GmsPart.SetParVarPanel.List.Focus();
+                                Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.Focus();
                             }
                             break;
                         }
@@ -717,11 +711,11 @@ namespace TalroDor
                     case KeyEventRelEnum.SelectSearchResults:
                         {
                             // Focus the search results
-                            if (Manager.GdxActive)
+                            if (Manager.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
                             {
                                 // The GDX part handles this through its own method. It ignores the
                                 // GMS visibility settings.
-                                Manager.GdxPart.FocusSearchResults();
+                                Manager.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FocusSearch();
                                 break;
                             }
                             // The bottom bar and then the search results page are switched on if
@@ -730,21 +724,21 @@ namespace TalroDor
                             // control.
                             if (!GmsManager.BaseUni.SteuerungsDateiInformationen.ShowBottomBarGMSTrue)
                             {
-                                Manager.GmsPart.ToggleBottomTab(this, null);
+                                Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JAHKPEOLKBEFELCKFEMCMMNADKIPLHOPGCOD(this, null);
                             }
                             if (!GmsManager.BaseUni.SteuerungsDateiInformationen.ShowSearchGMSTrue)
                             {
-                                Manager.GmsPart.ToggleSearchResults(this, null);
+                                Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.FNNECFOKAHMKPKODGKABJOKOIIGCKCKIOHDA(this, null);
                             }
-                            Manager.GmsPart.BottomTabControl.SelectTab(Manager.GmsPart.SearchResultsPage);
-                            Manager.GmsPart.SearchResultsList.Focus();
+                            Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP.ADCDGPBFCGHLANBLEJJAHJNGLHLNJINJMNNL(Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.BANLDAFODGMGHGBKBCEKCDKFDOHECFFFJLJE);
+                            Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG.Focus();
                             break;
                         }
 
                     case KeyEventRelEnum.SelectErrors:
                         {
                             // Focus the error list
-                            if (Manager.GdxActive)
+                            if (Manager.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
                             {
                                 break;
                             }
@@ -752,157 +746,154 @@ namespace TalroDor
                             // hidden, before the page is selected and the list is focused.
                             if (!GmsManager.BaseUni.SteuerungsDateiInformationen.ShowBottomBarGMSTrue)
                             {
-                                Manager.GmsPart.ToggleBottomTab(this, null);
+                                Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JAHKPEOLKBEFELCKFEMCMMNADKIPLHOPGCOD(this, null);
                             }
                             if (!GmsManager.BaseUni.SteuerungsDateiInformationen.ShowErrorsGMSTrue)
                             {
-                                Manager.GmsPart.ToggleErrors(this, null);
+                                Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HBGFBDHJPAONBMBCCCAIKHFPBGHKKEHCHMDG(this, null);
                             }
-                            Manager.GmsPart.BottomTabControl.SelectTab(Manager.GmsPart.ErrorsPage);
-                            Manager.GmsPart.ErrorsList.Focus();
+                            Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP.ADCDGPBFCGHLANBLEJJAHJNGLHLNJINJMNNL(Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.DDHBFACPNFBPFONGDNFOFOBNGCCPJMGLAFNM);
+                            Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.BKBELHNCPMKDEGHINHJLLMGMIMIMBJMELHCG.Focus();
                             break;
                         }
 
                     case KeyEventRelEnum.SelectWorkingArea:
-                        if (Manager.GdxActive)
-                            Manager.GdxPart.FocusWorkingArea();
+                        if (Manager.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
+                            Manager.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.EditorCommand();
                         else
-                            Manager.GmsPart.FocusWorkingArea();
+                            Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.EditorCommand();
                         break;
 
                     case KeyEventRelEnum.JumpToPreviousTab:
-                        if (Manager.GdxActive)
-                            Manager.GdxPart.FileTabs.SelectPreviousTab();
+                        if (Manager.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
+                            Manager.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.NavigateBack();
                         else
-                            Manager.GmsPart.FileTabs.SelectPreviousTab();
+                            Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.NavigateBack();
                         break;
 
                     case KeyEventRelEnum.JumpToNextTab:
-                        if (Manager.GdxActive)
-                            Manager.GdxPart.FileTabs.SelectNextTab();
+                        if (Manager.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
+                            Manager.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.NavigateForward();
                         else
-                            Manager.GmsPart.FileTabs.SelectNextTab();
+                            Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.NavigateForward();
                         break;
 
                     case KeyEventRelEnum.SplitScreen:
                         {
-                            if (Manager.GdxActive)
+                            if (Manager.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
                             {
                                 break;
                             }
-                            if (Manager.GmsPart.FileTabs.GetSelectedTab() == null)
+                            if (Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == null)
                             {
                                 break;
                             }
-                            key = Manager.GmsPart.FileTabs.GetSelectedTab().Key;
-                            if (!Manager.GmsPart.Editors.ContainsKey(key))
+                            key = Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD;
+                            if (!Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(key))
                             {
                                 break;
                             }
-                            var splitTab = Manager.GmsPart.Editors[key];
-                            if (splitTab.SplitHorizontal || splitTab.SplitVertical)
+                            var splitTab = Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[key];
+                            if (splitTab.KLEIFLLDGJMOGFFMLPAPJGHNJDOIDDGFIFHK())
                             {
-                                splitTab.UnsplitClick(this, null);
+                                splitTab.JONEPNCJBDKOCAKNIBEAKKMMACMHJKPPBBEI(this, null);
                             }
                             break;
                         }
 
                     case KeyEventRelEnum.ChangePrimaryScreen:
                         {
-                            if (Manager.GdxActive)
+                            if (Manager.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
                             {
                                 break;
                             }
-                            if (Manager.GmsPart.FileTabs.GetSelectedTab() == null)
+                            if (Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == null)
                             {
                                 break;
                             }
-                            key = Manager.GmsPart.FileTabs.GetSelectedTab().Key;
-                            if (!Manager.GmsPart.Editors.ContainsKey(key))
+                            key = Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD;
+                            if (!Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(key))
                             {
                                 break;
                             }
-                            Manager.GmsPart.Editors[key].ChangePrimaryScreenClick(this, null);
+                            Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[key].GIIFDJCDGHOJHLHPBKKBBPDLMKDCOHHJBHMF(this, null);
                             break;
                         }
 
                     case KeyEventRelEnum.SecondaryPageDown:
                         {
-                            if (Manager.GdxActive)
+                            if (Manager.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
                             {
                                 break;
                             }
-                            if (Manager.GmsPart.FileTabs.GetSelectedTab() == null)
+                            if (Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == null)
                             {
                                 break;
                             }
-                            key = Manager.GmsPart.FileTabs.GetSelectedTab().Key;
-                            if (!Manager.GmsPart.Editors.ContainsKey(key))
+                            key = Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD;
+                            if (!Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(key))
                             {
                                 break;
                             }
-                            var pageTab = Manager.GmsPart.Editors[key];
-                            var scrollBar = pageTab.SecondaryView.VerticalScrollBar;
+                            var pageTab = Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[key];
+                            var scrollBar = pageTab.BGOOOGMIHKALJLBDINMAOLJCMILPGGKLLNFG.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA;
                             // The new scroll value is clamped to Maximum, so paging at the end of
                             // the file stays on the last page. For example, with Value 900, a page
                             // size of 200 and Maximum 1000, the result is 1000, not 1100.
-                            scrollBar.Value = GmsManager.MathBase.Min(scrollBar.Value + scrollBar.GetPageSize(), scrollBar.Maximum);
-                            // The position is stored on the tab after the clamp, so the value kept
-                            // is the one the scroll bar actually accepted.
-                            pageTab.SecondaryScrollPosition = scrollBar.Value;
+                            scrollBar.Value = GmsManager.MathBase.Min(scrollBar.Value + scrollBar.LargeChange, scrollBar.Maximum);
                             // The secondary view is redrawn by the refresh timer, not right away,
                             // so the timer is switched on to pick up the new position.
-                            pageTab.Editor.RefreshTimer.Enabled = true;
+                            pageTab.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.PCLNCAPNCBDAPDEKMAAGNFKLBECEGEDEBJNG.Enabled = true;
                             break;
                         }
 
                     case KeyEventRelEnum.UnsplitScreen:
                         {
-                            if (Manager.GdxActive)
+                            if (Manager.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
                             {
                                 break;
                             }
-                            if (Manager.GmsPart.FileTabs.GetSelectedTab() == null)
+                            if (Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == null)
                             {
                                 break;
                             }
-                            key = Manager.GmsPart.FileTabs.GetSelectedTab().Key;
-                            if (!Manager.GmsPart.Editors.ContainsKey(key))
+                            key = Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD;
+                            if (!Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(key))
                             {
                                 break;
                             }
-                            var unsplitTab = Manager.GmsPart.Editors[key];
-                            if (unsplitTab.SplitHorizontal || unsplitTab.SplitVertical)
+                            var unsplitTab = Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[key];
+                            if (unsplitTab.KLEIFLLDGJMOGFFMLPAPJGHNJDOIDDGFIFHK())
                             {
                                 return;
                             }
-                            unsplitTab.SplitClick(this, null);
+                            unsplitTab.JHJNFOCCFLMJLKMINHOBLJPPKDOACBKOBKAG(this, null);
                             break;
                         }
 
                     case KeyEventRelEnum.SplitAndUnsplitScreen:
                         {
-                            if (Manager.GdxActive)
+                            if (Manager.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
                             {
                                 break;
                             }
-                            if (Manager.GmsPart.FileTabs.GetSelectedTab() == null)
+                            if (Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == null)
                             {
                                 break;
                             }
-                            key = Manager.GmsPart.FileTabs.GetSelectedTab().Key;
-                            if (!Manager.GmsPart.Editors.ContainsKey(key))
+                            key = Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD;
+                            if (!Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(key))
                             {
                                 break;
                             }
-                            var toggleTab = Manager.GmsPart.Editors[key];
-                            if (toggleTab.SplitHorizontal || toggleTab.SplitVertical)
+                            var toggleTab = Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[key];
+                            if (toggleTab.KLEIFLLDGJMOGFFMLPAPJGHNJDOIDDGFIFHK())
                             {
-                                toggleTab.UnsplitClick(this, null);
+                                toggleTab.JONEPNCJBDKOCAKNIBEAKKMMACMHJKPPBBEI(this, null);
                             }
                             else
                             {
-                                toggleTab.SplitClick(this, null);
+                                toggleTab.JHJNFOCCFLMJLKMINHOBLJPPKDOACBKOBKAG(this, null);
                             }
                             break;
                         }

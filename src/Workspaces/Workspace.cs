@@ -202,6 +202,9 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
                 // Cleared even when the directory no longer exists, so later code does not keep
                 // using the stale path.
                 CHIIPFBDIOPMBKNKEKJDJPNMPGNKHBDJJHAJ = "";
+                // No project is loaded now: the project file is saved to again only after the next
+                // load, so a save on quit or before that load leaves the closed project's file alone.
+                DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE = null;
 
                 if (LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.Navigation != null && LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.Navigation.BackButton != null) {
                     LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.Navigation.BackButton.Enabled = false;

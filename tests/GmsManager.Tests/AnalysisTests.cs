@@ -14,6 +14,15 @@ namespace GmsManager.Tests
         }
 
         [Fact]
+        public void LastCommentUpToALineAboveEveryCommentIsNone()
+        {
+            // The view's line preparation asks for the last comment up to the end of its last shown
+            // line; with the only comment further down the answer is none (-1).
+            var comments = new System.Collections.Generic.List<CommentPositionenStruct> { new CommentPositionenStruct { ZeilenNrStart = 5, ZeilenNrEnde = 7, commentTypStart = CommentTyp.Ontext } };
+            Assert.Equal(-1, GmsManager.BaseStatic.LibFunctions.FindCommentIndex(comments, new CommentsStruct(), "Set i;", 0, 6, 0, 0, true));
+        }
+
+        [Fact]
         public void LoopIndexListIsReadBetweenTheBracketsSplitAtCommasAndBrackets()
         {
             // The loop builder (NBGLPHFA...) reads its loop variables this way from the bracket it found.

@@ -142,7 +142,8 @@ namespace GmsManager.Tests
         }
 
         // Job 15: "Sort element names descending" of the Sorting tab shows p's rows in that
-        // order (c.a, a.c, a.b); "Default" brings the order of the file back.
+        // order (c.a, a.c, a.b), also when p is picked again; "Default" brings the order of the
+        // file back.
         [Fact]
         public void SortingTabOrdersRowsByElementNames()
         {
@@ -155,14 +156,45 @@ namespace GmsManager.Tests
             var rows = new System.Collections.Generic.List<int[][]>();
             Ui(() => { page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE = null; gdx.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(1); });
             Shown(page);
-            foreach (var choice in new[] { sorting.OOHGBJPOGAJJGEBEBGKNHBMGOGHHNAJBPKIE, sorting.GMIGOOBLECLHLJIEJGDPBJLLPFLMMEKPHHPH })
+            foreach (var choice in new[] { sorting.OOHGBJPOGAJJGEBEBGKNHBMGOGHHNAJBPKIE, null, sorting.GMIGOOBLECLHLJIEJGDPBJLLPFLMMEKPHHPH })
             {
-                Ui(() => { page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE = null; sorting.CHMIBGNJBMAKCMAHJCGFGDPNDCIJHCBFCCGD(choice, EventArgs.Empty); });
+                Ui(() =>
+                {
+                    page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE = null;
+                    if (choice == null) gdx.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(1);
+                    else sorting.CHMIBGNJBMAKCMAHJCGFGDPNDCIJHCBFCCGD(choice, EventArgs.Empty);
+                });
                 Shown(page);
                 Ui(() => rows.Add(page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.GDNALKPIMGIKECBGLKIHEOKECEHGAPMACAAJ));
             }
             Assert.Equal(new[] { new[] { 3, 1, 1 }, new[] { 1, 3, 2 } }, rows[0]);
-            Assert.Equal(new[] { new[] { 1, 1, 3 }, new[] { 2, 3, 1 } }, rows[1]);
+            Assert.Equal(rows[0], rows[1]);
+            Assert.Equal(new[] { new[] { 1, 1, 3 }, new[] { 2, 3, 1 } }, rows[2]);
+        }
+
+        // Job 22: a marked cell (as a search hit marks it) stays marked when the grid scrolls and
+        // its rows are prepared again.
+        [Fact]
+        public void MarkedCellStaysMarkedWhenGridScrolls()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            Page page = Open(main, WriteGdx(dir, "mark.gdx"));
+            var list = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB;
+            Ui(() => { page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE = null; list.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(1); });
+            Assert.NotNull(Shown(page));
+            var grid = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
+            var cell = new GDXZeilenUndSpaltenMarkierungsStruct(0, 0, 0, 0);
+            Ui(() =>
+            {
+                cell = new GDXZeilenUndSpaltenMarkierungsStruct(grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP + 1, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE, grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP + 1, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE);
+                grid.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new System.Collections.Generic.List<GDXZeilenUndSpaltenMarkierungsStruct> { cell };
+                grid.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE = null;
+                grid.LDEFLNDOEPDBFPDJGHICPDPGPGMILJPDHGDG(grid, new Eto.Forms.ScrollEventArgs(new Eto.Drawing.Point(0, 1)));
+            });
+            Assert.NotNull(Shown(page));
+            Ui(() => Assert.Equal(new[] { cell }, grid.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI));
         }
 
         [Fact]

@@ -140,6 +140,27 @@ namespace GmsManager.Tests
         }
 
         [Fact]
+        public void AClosedProjectKeepsItsFilesWhenReopenedFromRecentProjects()
+        {
+            string folder = MainFormUi.Start(), project = Path.Combine(folder, "Kept.gmp"), model = Path.Combine(folder, "k.gms");
+            File.WriteAllText(model, "x = 1;");
+            File.WriteAllLines(project, new[] { model + " \\\t\\ Red \\\t\\ ", "ControlFileNames...", model + " \\\t\\ " + model + " \\\t\\ " });
+            NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ files = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
+            MainFormUi.AnswerProjectDialogs(project);
+            try
+            {
+                MainFormUi.Click("Open Project...");
+                MainFormUi.Click("Close Project");
+                MainFormUi.Click(project);
+                Assert.True(files.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(model));
+            }
+            finally
+            {
+                StandInPlatform.CommonDialogAnswer = null;
+            }
+        }
+
+        [Fact]
         public void SettingsAreWrittenToProjectControlIniAndReadBackAtTheNextStart()
         {
             string folder = MainFormUi.Start(), project = Path.Combine(folder, "p.gmp");

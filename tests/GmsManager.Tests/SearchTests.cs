@@ -79,6 +79,25 @@ namespace GmsManager.Tests
             Assert.Equal(new[] { "set i / a, b /;", "qarameter q(i);", "q(i) = 1;", "* q is set", "disqlay q;" }, TestPlatform.Application.Invoke(() => Lines(doc)).Take(5));
         }
 
+        // Replace All in an open file that no base file owns updates that file's (empty) analysis lists without an error.
+        [Fact]
+        public void ReplaceAllInAFileWithoutBaseFileLogsNoError()
+        {
+            TestPlatform.Ensure();
+            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            string other = Path.Combine(Path.GetDirectoryName(OpenModel(main, "set i / a, b /;\n")), "other.gms");
+            File.WriteAllText(other, "parameter p;\np = 1;\n");
+            string log = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".GMS-Manager", "GMS-Manager.log");
+            int before = File.Exists(log) ? File.ReadAllText(log).Length : 0;
+            TestPlatform.Application.Invoke(() => main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PPBFKKNNKPFMCHLHEKNPGJCBMLFBBHPLMDNP(new[] { other }, false));
+            var bar = main.OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB;
+            var doc = TestPlatform.Application.Invoke(() => main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[other]);
+            TestPlatform.Application.Invoke(() => { bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Text = "p"; bar.ALFGGOKKEJPPCGDFIEEKOLOBNEPKLBDEHJLP.Text = "q"; bar.ODHLGDINILBHOIPDFAJPBLNHLGJPLFJEGJMN(null, EventArgs.Empty); });
+            for (int i = 0; i < 50 && TestPlatform.Application.Invoke(() => Lines(doc)[1]) != "q = 1;"; i++) Thread.Sleep(100);
+            Assert.Equal(new[] { "qarameter q;", "q = 1;" }, TestPlatform.Application.Invoke(() => Lines(doc)).Take(2));
+            Assert.DoesNotContain("Error 1013c", File.Exists(log) ? File.ReadAllText(log).Substring(before) : "");
+        }
+
         [Fact]
         public void ProjectFolderSearchFindsEveryFileAndSearchFoldingHidesTheRest()
         {

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using Eto.Forms;
@@ -90,6 +91,8 @@ namespace GmsManager.Tests
                     page.ShowSymbol(page.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN["p"]);
                 });
                 Rows(page, "Median", 2);
+                // "Compare with Column…" offers the two columns of the pivoted symbol.
+                Assert.Equal(new[] { "Column 0", "Column 1" }, TestPlatform.Application.Invoke(() => Field<ComboBox>(toolbox, "compareColumnComboBox").Items.Select(i => i.Text).ToArray()));
                 TestPlatform.Application.Invoke(() =>
                 {
                     Field<TextBox>(toolbox, "percentileTextBox").Text = "25";

@@ -19,12 +19,13 @@ namespace GmsManager.BaseStatic
         /// <summary>
         /// Index of the first comment that reaches the column start of line zeilenNr or lies
         /// after it: the line's own search, then comments on that line which close before start
-        /// are passed over.
+        /// are passed over. With returnHigh the search answers -1 when every comment starts below
+        /// the line; that answer is returned as it is.
         /// </summary>
         internal static int FindCommentIndex(List<CommentPositionenStruct> CommentPositionenListe, CommentsStruct comments, string zeile, int zeilenNr, int start, int low, int high, bool returnHigh)
         {
             int index = PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE.FindCommentIndex(CommentPositionenListe, zeilenNr, low, high, returnHigh);
-            while (index < CommentPositionenListe.Count && CommentPositionenListe[index].ZeilenNrEnde == zeilenNr
+            while (index >= 0 && index < CommentPositionenListe.Count && CommentPositionenListe[index].ZeilenNrEnde == zeilenNr
                 && CommentPositionenListe[index].PositionInZeileEnde + GetCommentStartLength(CommentPositionenListe[index], comments, zeile, zeilenNr) - 1 <= start)
                 index++;
             return index;
