@@ -12,7 +12,7 @@ namespace GmsManager.Tests
     public class GdxEditTests
     {
         // Opens a fresh p(i,i) = (a.b 1.5, a.c 0, c.a 7) and shows p, one record a row.
-        static Page ShowP(MainForm main, string name)
+        internal static Page ShowP(MainForm main, string name)
         {
             string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
             Page page = Open(main, WriteGdx(dir, name));

@@ -179,11 +179,7 @@ namespace GmsManager.Tests
         {
             TestPlatform.Ensure();
             var main = (MainForm)TestPlatform.Application.MainForm;
-            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
-            Page page = Open(main, WriteGdx(dir, "mark.gdx"));
-            var list = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB;
-            Ui(() => { page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE = null; list.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(1); });
-            Assert.NotNull(Shown(page));
+            Page page = GdxEditTests.ShowP(main, "mark.gdx");
             var grid = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
             var cell = new GDXZeilenUndSpaltenMarkierungsStruct(0, 0, 0, 0);
             Ui(() =>
@@ -202,11 +198,7 @@ namespace GmsManager.Tests
         {
             TestPlatform.Ensure();
             var main = (MainForm)TestPlatform.Application.MainForm;
-            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
-            Page page = Open(main, WriteGdx(dir, "paste.gdx"));
-            var list = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB;
-            Ui(() => { page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE = null; list.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(1); });
-            Assert.NotNull(Shown(page));
+            Page page = GdxEditTests.ShowP(main, "paste.gdx");
             Ui(() =>
             {
                 var grid = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
