@@ -5,17 +5,13 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
 
     internal abstract partial class DLNPCLEAPKPAKKJCOHCKMDFBMBKCLNNIOHEA
     {
-        // Chart toolbox: the fonts of the chart texts (title, axis titles, axis labels, legend)
-        // and the text boxes of the title and the two axis titles.
+        // Chart toolbox: the fonts of the chart texts (title, axis titles, axis labels, scale).
         internal GmsManager.GDXFontInformationenStruct LNAACBPEBMFLMGBGGCCJGFLOHNNJDJABIBIL;
         internal GmsManager.GDXFontInformationenStruct GCMDDCCGIAPIJFEMPODCOFOIHGBFFNBKNAIH;
         internal GmsManager.GDXFontInformationenStruct MKNOOGEEGOAMIKGJMNIDPHKLKGDKOGFFNPHH;
         internal GmsManager.GDXFontInformationenStruct PBGGPBFILBLKMIBBIMHOIKHCMOHKAGBJADKA;
         internal GmsManager.GDXFontInformationenStruct HMMKALJIADPDEDLEHDOKBHIBGNLPAKPPLNPH;
         internal GmsManager.GDXFontInformationenStruct BNOBANIAOFEOKDMPCDMGGGPGCEDHFGMENBIH;
-        internal Eto.Forms.TextBox HIPJCKNLGFONDPLNJOEEPFFKDLEOKHOMHAFM = new Eto.Forms.TextBox();
-        internal Eto.Forms.TextBox NIJCGECFOFOPADAELPCMLINJLBGKLGANHDFD = new Eto.Forms.TextBox();
-        internal Eto.Forms.TextBox KGHHKFLCNNDONEHPJAMHBNKPLKBHLMDBDKME = new Eto.Forms.TextBox();
 
         // Show/hide toolbox: hide default values, show only values above, below, between the
         // bounds, and the text boxes of the bounds (above, below, lower and upper of between).

@@ -5,23 +5,6 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
     using Eto.Forms;
 
     /// <summary>
-    /// Chart toolbox of the GDX side: the text boxes of the chart's title and axis titles, and
-    /// the chart options beside them.
-    /// </summary>
-    internal sealed class ChartOptionsToolbox : DLNPCLEAPKPAKKJCOHCKMDFBMBKCLNNIOHEA
-    {
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal override void OHJEBKOHHFMEPMJGEPKIPAKAHGLNMCPKDMLH()
-        {
-            TableLayout layout = NewPage("Chart texts", 3);
-            AddRow(layout, 1, "Title", HIPJCKNLGFONDPLNJOEEPFFKDLEOKHOMHAFM);
-            AddRow(layout, 2, "Title of the x axis", NIJCGECFOFOPADAELPCMLINJLBGKLGANHDFD);
-            AddRow(layout, 3, "Title of the y axis", KGHHKFLCNNDONEHPJAMHBNKPLKBHLMDBDKME);
-            AddChartOptions(1, new Font(GmsManager.Base.StandardFontName, 10f, FontStyle.Bold, FontDecoration.None), JOEBPAFIJONHECIGLFJMGKGGLMMBPOKKDFJF);
-        }
-    }
-
-    /// <summary>
     /// Show/hide toolbox of the GDX side: hide the default values, or show only the values
     /// above, below or between the bounds typed beside the choices.
     /// </summary>

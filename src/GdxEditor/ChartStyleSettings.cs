@@ -8,7 +8,7 @@ using System.Linq;
 
 namespace GdxEditor
 {
-    class ChartStyleSettings : SettingsPageBase
+    partial class ChartStyleSettings : FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE.DLNPCLEAPKPAKKJCOHCKMDFBMBKCLNNIOHEA
     {
         #region declarations
         internal DropDown chartTypeDropDown;
@@ -18,22 +18,22 @@ namespace GdxEditor
         internal DropDown decimalCountDropDown;
         internal DropDown decimalSignDropDown;
         internal float[] lineStrengths;
-        private UiTools.Caption threeDLabel;
-        private UiTools.Caption orderLabel;
-        private UiTools.Caption lineStrengthLabel;
-        internal TextBox titleTextBox;
+        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ threeDLabel;
+        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ orderLabel;
+        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ lineStrengthLabel;
+        internal TextBox HIPJCKNLGFONDPLNJOEEPFFKDLEOKHOMHAFM;
         internal TextBox secondaryTextBox;
-        internal TextBox captionXTextBox;
-        internal TextBox captionYTextBox;
+        internal TextBox NIJCGECFOFOPADAELPCMLINJLBGKLGANHDFD;
+        internal TextBox KGHHKFLCNNDONEHPJAMHBNKPLKBHLMDBDKME;
         private ContextMenu contextMenu;
         internal UITimer refreshTimer;
-        internal FontSettingsControl titleFont;
-        internal FontSettingsControl scaleFont;
-        internal FontSettingsControl captionXFont;
-        internal FontSettingsControl captionYFont;
-        internal FontSettingsControl labelsXFont;
-        internal FontSettingsControl labelsYFont;
-        internal Charting.ChartView.Host contentHost;
+        internal TalroDor.Class.FontToolbar titleFont;
+        internal TalroDor.Class.FontToolbar scaleFont;
+        internal TalroDor.Class.FontToolbar captionXFont;
+        internal TalroDor.Class.FontToolbar captionYFont;
+        internal TalroDor.Class.FontToolbar labelsXFont;
+        internal TalroDor.Class.FontToolbar labelsYFont;
+        internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB contentHost;
         private bool disposed;
         private bool initialized;
         internal Dictionary<string, ChartTypenEnum> chartTypes;
@@ -87,21 +87,21 @@ namespace GdxEditor
                 {
                     refreshTimer.Elapsed -= RefreshTimer_Elapsed;
                 }
-                if (titleTextBox != null)
+                if (HIPJCKNLGFONDPLNJOEEPFFKDLEOKHOMHAFM != null)
                 {
-                    titleTextBox.TextChanged -= TitleTextBox_TextChanged;
+                    HIPJCKNLGFONDPLNJOEEPFFKDLEOKHOMHAFM.TextChanged -= TitleTextBox_TextChanged;
                 }
                 if (secondaryTextBox != null)
                 {
                     secondaryTextBox.TextChanged -= SecondaryTextBox_TextChanged;
                 }
-                if (captionXTextBox != null)
+                if (NIJCGECFOFOPADAELPCMLINJLBGKLGANHDFD != null)
                 {
-                    captionXTextBox.TextChanged -= CaptionXTextBox_TextChanged;
+                    NIJCGECFOFOPADAELPCMLINJLBGKLGANHDFD.TextChanged -= CaptionXTextBox_TextChanged;
                 }
-                if (captionYTextBox != null)
+                if (KGHHKFLCNNDONEHPJAMHBNKPLKBHLMDBDKME != null)
                 {
-                    captionYTextBox.TextChanged -= CaptionYTextBox_TextChanged;
+                    KGHHKFLCNNDONEHPJAMHBNKPLKBHLMDBDKME.TextChanged -= CaptionYTextBox_TextChanged;
                 }
                 if (titleFont != null)
                 {
@@ -129,7 +129,7 @@ namespace GdxEditor
                 }
                 contextMenu = null;
                 // Drops the window reference so the page no longer holds the main window alive.
-                MainWindow = null;
+                DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = null;
             }
             disposed = true;
         }
@@ -178,17 +178,17 @@ namespace GdxEditor
                 {
                     return;
                 }
-                if (GetActiveEditor() == null)
+                if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ() == null)
                 {
                     return;
                 }
-                if (!MainWindow.Workspace.ChartArea.Controls
-                    .Contains(GetActiveEditor().Chart.ChartPanel))
+                if (!DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.PCKFPBGMECDKJDJGBMHCJJHPPCEKKLBNBBJJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Controls
+                    .Contains(MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.OBBBBOHMNBNGFNAHOIANBFJBCIIONBMLKJDB))
                 {
                     return;
                 }
-                GetActiveEditor().Chart.Rebuild(
-                    ChartSkalaCreateMoveUpEnum.create, MainWindow.Workspace.ChartArea.Size);
+                MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.IKMMIBMGLAGBGIMGCOFPKCBFKPOHFFGCENED(
+                    ChartSkalaCreateMoveUpEnum.create, DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.PCKFPBGMECDKJDJGBMHCJJHPPCEKKLBNBBJJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Size);
             }
             catch (Exception exception)
             {
@@ -226,7 +226,7 @@ namespace GdxEditor
                     // "Clustered" is only offered with 3D on, so toggling 3D changes the list and
                     // may drop the previous selection, in which case index 0 ("One Row") stays
                     // selected.
-                    if (threeDCheckBox.Checked)
+                    if (threeDCheckBox.Checked == true)
                     {
                         arrangements.Add("Clustered", ChartAnordnungEnum.Hintereinander);
                     }
@@ -251,7 +251,7 @@ namespace GdxEditor
                     {
                         if (arrangementDropDown.Items.Contains(selectedArrangement))
                         {
-                            arrangementDropDown.SelectedValue = selectedArrangement;
+                            arrangementDropDown.SelectedKey = selectedArrangement;
                         }
                     }
                     break;
@@ -278,17 +278,17 @@ namespace GdxEditor
             {
                 if (initialized)
                 {
-                    if (GetActiveEditor() == null)
+                    if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ() == null)
                     {
                         return;
                     }
-                    if (!MainWindow.Workspace.ChartArea.Controls
-                        .Contains(GetActiveEditor().Chart.ChartPanel))
+                    if (!DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.PCKFPBGMECDKJDJGBMHCJJHPPCEKKLBNBBJJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Controls
+                        .Contains(MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.OBBBBOHMNBNGFNAHOIANBFJBCIIONBMLKJDB))
                     {
                         return;
                     }
-                    GetActiveEditor().Chart.Rebuild(
-                        ChartSkalaCreateMoveUpEnum.create, MainWindow.Workspace.ChartArea.Size);
+                    MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.IKMMIBMGLAGBGIMGCOFPKCBFKPOHFFGCENED(
+                        ChartSkalaCreateMoveUpEnum.create, DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.PCKFPBGMECDKJDJGBMHCJJHPPCEKKLBNBBJJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Size);
                 }
             }
             catch (Exception exception)
@@ -327,17 +327,17 @@ namespace GdxEditor
             {
                 return;
             }
-            if (GetActiveEditor() == null)
+            if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ() == null)
             {
                 return;
             }
-            if (!MainWindow.Workspace.ChartArea.Controls
-                .Contains(GetActiveEditor().Chart.ChartPanel))
+            if (!DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.PCKFPBGMECDKJDJGBMHCJJHPPCEKKLBNBBJJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Controls
+                .Contains(MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.OBBBBOHMNBNGFNAHOIANBFJBCIIONBMLKJDB))
             {
                 return;
             }
-            GetActiveEditor().Chart.Rebuild(
-                ChartSkalaCreateMoveUpEnum.create, MainWindow.Workspace.ChartArea.Size);
+            MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.IKMMIBMGLAGBGIMGCOFPKCBFKPOHFFGCENED(
+                ChartSkalaCreateMoveUpEnum.create, DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.PCKFPBGMECDKJDJGBMHCJJHPPCEKKLBNBBJJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Size);
         }
 
 
@@ -351,22 +351,22 @@ namespace GdxEditor
                 }
                 // The arrangement choice follows the 3D flag directly here, independent of chart
                 // type.
-                arrangementDropDown.Enabled = threeDCheckBox.Checked;
-                orderLabel.Enabled = threeDCheckBox.Checked;
+                arrangementDropDown.Enabled = threeDCheckBox.Checked == true;
+                orderLabel.Enabled = threeDCheckBox.Checked == true;
                 if (!initialized)
                 {
                     return;
                 }
-                if (GetActiveEditor() == null)
+                if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ() == null)
                 {
                     return;
                 }
-                if (MainWindow.Workspace.ChartArea.Controls
-                    .Contains(GetActiveEditor().Chart.ChartPanel))
+                if (DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.PCKFPBGMECDKJDJGBMHCJJHPPCEKKLBNBBJJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Controls
+                    .Contains(MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.OBBBBOHMNBNGFNAHOIANBFJBCIIONBMLKJDB))
                 {
-                    GetActiveEditor().Chart.Rebuild(
+                    MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.IKMMIBMGLAGBGIMGCOFPKCBFKPOHFFGCENED(
                         ChartSkalaCreateMoveUpEnum.create,
-                        MainWindow.Workspace.ChartArea.Size);
+                        DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.PCKFPBGMECDKJDJGBMHCJJHPPCEKKLBNBBJJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Size);
                 }
             }
             catch (Exception exception)
@@ -382,19 +382,19 @@ namespace GdxEditor
             {
                 if (initialized)
                 {
-                    if (GetActiveEditor() == null)
+                    if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ() == null)
                     {
                         return;
                     }
-                    if (!MainWindow.Workspace.ChartArea.Controls
-                        .Contains(GetActiveEditor().Chart.ChartPanel))
+                    if (!DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.PCKFPBGMECDKJDJGBMHCJJHPPCEKKLBNBBJJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Controls
+                        .Contains(MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.OBBBBOHMNBNGFNAHOIANBFJBCIIONBMLKJDB))
                     {
                         return;
                     }
                     // Line strength changes rebuild with the none mode rather than create, unlike
                     // the type, 3D and arrangement handlers.
-                    GetActiveEditor().Chart.Rebuild(
-                        ChartSkalaCreateMoveUpEnum.none, MainWindow.Workspace.ChartArea.Size);
+                    MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.IKMMIBMGLAGBGIMGCOFPKCBFKPOHFFGCENED(
+                        ChartSkalaCreateMoveUpEnum.none, DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.PCKFPBGMECDKJDJGBMHCJJHPPCEKKLBNBBJJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Size);
                 }
             }
             catch (Exception exception)
@@ -427,17 +427,17 @@ namespace GdxEditor
                 if (refreshTimer.Enabled)
                 {
                     refreshTimer.Enabled = false;
-                    if (GetActiveEditor() == null)
+                    if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ() == null)
                     {
                         return;
                     }
-                    if (GetActiveEditor().Grid == null)
+                    if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF == null)
                     {
                         return;
                     }
                     // The redraw is deferred again to the chart's own timer instead of being drawn
                     // here.
-                    GetActiveEditor().Chart.RedrawTimer.Enabled = true;
+                    MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.FNBIBOJGPIMICKGJNMHOFAEOBNFPGJKMGFBN.Enabled = true;
                 }
             }
             catch (Exception exception)
@@ -451,21 +451,21 @@ namespace GdxEditor
         {
             try
             {
-                if (GetActiveEditor() == null)
+                if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ() == null)
                 {
                     return;
                 }
-                if (GetActiveEditor().Chart == null)
+                if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK == null)
                 {
                     return;
                 }
                 var textBox = (TextBox)sender;
-                GetActiveEditor().Chart.Title = textBox.Text;
+                MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.JOKBNOFPNIDIIHLHGGNAJCJCFEDDPMKINLOP = textBox.Text;
                 // The title is pushed into the chart at once, but only refreshed when a grid is
                 // attached.
-                if (GetActiveEditor().Grid != null)
+                if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF != null)
                 {
-                    GetActiveEditor().Chart.RefreshTitle();
+                    MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.CINAADLHNHKMFKMHCPFPBDBEKIEBPONLPDLL();
                 }
                 refreshTimer.Enabled = true;
             }
@@ -480,9 +480,9 @@ namespace GdxEditor
         {
             try
             {
-                if (GetActiveEditor() != null)
+                if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ() != null)
                 {
-                    if (GetActiveEditor().Chart != null)
+                    if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK != null)
                     {
                         var textBox = (TextBox)sender;
                         refreshTimer.Enabled = true;
@@ -501,14 +501,14 @@ namespace GdxEditor
         {
             try
             {
-                if (GetActiveEditor() != null)
+                if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ() != null)
                 {
-                    if (GetActiveEditor().Chart == null)
+                    if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK == null)
                     {
                         return;
                     }
                     var textBox = (TextBox)sender;
-                    GetActiveEditor().Chart.CaptionX = textBox.Text;
+                    MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.JBGBHHIOAOJNPEEHOLDHECACGOEBJOFLEKHN = textBox.Text;
                     refreshTimer.Enabled = true;
                 }
             }
@@ -523,16 +523,16 @@ namespace GdxEditor
         {
             try
             {
-                if (GetActiveEditor() == null)
+                if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ() == null)
                 {
                     return;
                 }
-                if (GetActiveEditor().Chart == null)
+                if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK == null)
                 {
                     return;
                 }
                 var textBox = (TextBox)sender;
-                GetActiveEditor().Chart.CaptionY = textBox.Text;
+                MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.MGCKJIJGIIOEOBBFKEPAMFHGFFDAOFDDMNNE = textBox.Text;
                 refreshTimer.Enabled = true;
             }
             catch (Exception exception)
@@ -546,16 +546,16 @@ namespace GdxEditor
         /// Returns the first series whose bounds contain the mouse location, checked in series
         /// order, or -1 when none does or the chart has no series.
         /// </summary>
-        private int FindSeriesAt(Charting.ChartView chart, MouseEventArgs e)
+        private int FindSeriesAt(NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI chart, MouseEventArgs e)
         {
             int index = 0;
             while (true)
             {
-                if (index > chart.Series.Count - 1)
+                if (index > chart.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.Count - 1)
                 {
                     return -1;
                 }
-                RectangleF bounds = chart.GetSeriesBounds(index);
+                RectangleF bounds = chart.OMANHBFNDNMONIBCJHNGGHOOLMAMMCAPOBNE(index);
                 if (bounds.Contains(e.Location))
                 {
                     return index;
@@ -573,10 +573,10 @@ namespace GdxEditor
                 // parse as an integer, otherwise the exception is logged and the grid keeps its
                 // old count.
                 GmsManager.BaseUni.SteuerungsDateiInformationen.DecimalCount = ((ComboBox)sender).SelectedValue.ToString();
-                GetActiveEditor().Grid.DecimalCount = GetControlFileInfo().DecimalCount == "Max"
+                MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.DecimalCount = FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().DecimalCount == "Max"
                     ? -1
-                    : int.Parse(GetControlFileInfo().DecimalCount);
-                RefreshGrid(true);
+                    : int.Parse(FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().DecimalCount);
+                FGIHONKLDKGDOIDHGOOMPLLGOIKJGDJKOAGO(true);
             }
             catch (Exception exception)
             {
@@ -592,7 +592,7 @@ namespace GdxEditor
                 // Takes the second character of the selected text as the separator, so each item
                 // must be at least two characters long with the separator at index 1.
                 GmsManager.BaseUni.SteuerungsDateiInformationen.DecimalSign = ((string)((ComboBox)sender).SelectedValue)[1];
-                RefreshGrid(false);
+                FGIHONKLDKGDOIDHGOOMPLLGOIKJGDJKOAGO(false);
             }
             catch (Exception exception)
             {
@@ -606,8 +606,8 @@ namespace GdxEditor
             try
             {
                 var checkBox = (CheckBox)sender;
-                GmsManager.BaseUni.SteuerungsDateiInformationen.ThousandSeparator = checkBox.Checked;
-                RefreshGrid(true);
+                GmsManager.BaseUni.SteuerungsDateiInformationen.ThousandSeparator = checkBox.Checked == true;
+                FGIHONKLDKGDOIDHGOOMPLLGOIKJGDJKOAGO(true);
             }
             catch (Exception exception)
             {
@@ -621,38 +621,38 @@ namespace GdxEditor
         /// the given handler. The height grows by two label widths plus two pixels per call, on top
         /// of what Create adds.
         /// </summary>
-        private void AddFontSettingsWithText(out FontSettingsControl fontControl, TableLayout layout, Graphics graphics, int row,
+        private void AddFontSettingsWithText(out TalroDor.Class.FontToolbar fontControl, TableLayout layout, Graphics graphics, int row,
                                              string caption, Font font, int labelWidth, GmsManager.GDXFontInformationenStruct fontInfo, ref int height,
                                              EventHandler<EventArgs> TextBoxChangedEvent)
         {
-            var group = new SettingsPageBase.SettingsGroup(Owner) {ID = caption};
+            var group = new TalroDor.Class.FontToolbar.FontPanel {ID = caption};
             layout.Add(group, 0, row);
-            fontControl = new FontSettingsControl();
+            fontControl = new TalroDor.Class.FontToolbar();
             var groupLayout = new TableLayout(6, 1);
             groupLayout.SetColumnScale(4, true);
-            fontControl.Create(Owner, MainWindow, group, groupLayout,
-                               LayoutConstants.Sizes.FontLabelWidth, caption,
-                               font, labelWidth, fontInfo, ref height, simpleBorder: false, canHaveFontFamily: true);
+            fontControl.Setup(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, group, groupLayout,
+                               ECCCGELFHFBOCAHMGNLBOGPOCKAMOEGDAOJK, caption,
+                               font, labelWidth, fontInfo, ref height, withAlignment: false, withTextBox: true);
             group.AddControlSync(groupLayout);
-            fontControl.TextBox.TextChanged += TextBoxChangedEvent;
+            fontControl.InputTextBox.TextChanged += TextBoxChangedEvent;
             height += labelWidth * 2;
             height += 2;
         }
 
 
-        private void AddFontSettings(out FontSettingsControl fontControl, TableLayout layout, Graphics graphics, int row, string caption,
+        private void AddFontSettings(out TalroDor.Class.FontToolbar fontControl, TableLayout layout, Graphics graphics, int row, string caption,
                                      Font font, int labelWidth, GmsManager.GDXFontInformationenStruct fontInfo, ref int height)
         {
-            var group = new SettingsPageBase.SettingsGroup(Owner);
+            var group = new TalroDor.Class.FontToolbar.FontPanel();
             TableLayout groupLayout;
             group.ID = caption;
             layout.Add(group, 0, row);
-            fontControl = new FontSettingsControl();
+            fontControl = new TalroDor.Class.FontToolbar();
             groupLayout = new TableLayout(6, 1);
             groupLayout.SetColumnScale(4, true);
-            fontControl.Create(Owner, MainWindow, group, groupLayout,
-                               LayoutConstants.Sizes.FontLabelWidth, caption,
-                               font, labelWidth, fontInfo, ref height, simpleBorder: false, canHaveFontFamily: false);
+            fontControl.Setup(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, group, groupLayout,
+                               ECCCGELFHFBOCAHMGNLBOGPOCKAMOEGDAOJK, caption,
+                               font, labelWidth, fontInfo, ref height, withAlignment: false, withTextBox: false);
             group.AddControlSync(groupLayout);
         }
 
@@ -669,11 +669,11 @@ namespace GdxEditor
             float[] strengths;
             var i = 0;
             float strength;
-            groupPanel = GetGroupPanel(groupIndex);
+            groupPanel = JMAPELPCJJKGJAAKNJBMOKMGAKFGJBDIOEBK(groupIndex);
             layout = new TableLayout(2, 4);
             layout.Spacing = new Size(2, 2);
             layout.Padding = new Padding(2, 2);
-            AddCaption(layout, 0, row, labelWidth, "Chart Type", font);
+            DMCNHMKALOKHIENMHFJAHKPJDDEOJEDMJGAP(layout, 0, row, labelWidth, "Chart Type", font);
             initialized = false;
             chartTypeDropDown = AddDropDown(layout, 1, row++, labelWidth * 2, ChartTypeDropDown_SelectedIndexChanged);
             FillChartTypes();
@@ -682,21 +682,21 @@ namespace GdxEditor
             {
                 chartTypeDropDown.Height = chartTypeDropDown.Font.Height * 2;
             }
-            threeDLabel = AddCaption(layout, 0, row, labelWidth, "3D", font);
-            threeDCheckBox = AddCheckBox(layout, 1, row++, labelWidth * 2, "3D", "3D Chart",
+            threeDLabel = DMCNHMKALOKHIENMHFJAHKPJDDEOJEDMJGAP(layout, 0, row, labelWidth, "3D", font);
+            threeDCheckBox = IECADHJPFOIMNKLODMDKIJOJFOLMCIMACJHH(layout, 1, row++, labelWidth * 2, "3D", "3D Chart",
                                          ThreeDCheckBox_CheckedChanged);
             // Checked is set before UpdateArrangements so that the first arrangement list includes
             // "Clustered".
             threeDCheckBox.Checked = true;
             UpdateThreeDOption();
-            orderLabel = AddCaption(layout, 0, row, labelWidth, "Order", font);
+            orderLabel = DMCNHMKALOKHIENMHFJAHKPJDDEOJEDMJGAP(layout, 0, row, labelWidth, "Order", font);
             arrangementDropDown = AddDropDown(layout, 1, row++, labelWidth * 2, ArrangementDropDown_SelectedIndexChanged);
             UpdateArrangements();
             if (GmsManager.Base.FileSystem == GmsManager.FileSystemEnum.Linux)
             {
                 arrangementDropDown.Height = arrangementDropDown.Font.Height * 2;
             }
-            lineStrengthLabel = AddCaption(layout, 0, row, labelWidth, "Line Strength", font);
+            lineStrengthLabel = DMCNHMKALOKHIENMHFJAHKPJDDEOJEDMJGAP(layout, 0, row, labelWidth, "Line Strength", font);
             lineStrengthDropDown = AddDropDown(layout, 1, row++, labelWidth * 2, LineStrengthDropDown_SelectedIndexChanged);
             lineStrengthDropDown.Enabled = false;
             lineStrengthLabel.Enabled = false;
@@ -745,7 +745,7 @@ namespace GdxEditor
         }
 
 
-        internal override void CreateControls()
+        internal override void OHJEBKOHHFMEPMJGEPKIPAKAHGLNMCPKDMLH()
         {
             int labelWidth;
             int height;
@@ -765,47 +765,44 @@ namespace GdxEditor
                 labelWidth = (int) textSize.Width + 20;
                 height = 0;
                 row = 0;
-                MainLayout = new TableLayout(3, 1);
-                MainLayout.BackgroundColor = SystemColors.ControlDarkDark;
-                MainLayout.Spacing = new Size(5, 0);
-                MainLayout.Padding = new Padding(5, 0);
+                KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG = new TableLayout(3, 1);
+                KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG.BackgroundColor = SystemColors.ControlDarkDark;
+                KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG.Spacing = new Size(5, 0);
+                KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG.Padding = new Padding(5, 0);
                 fontLayout = new TableLayout(1, 7);
                 fontPanel = new Panel();
                 fontPanel.BackgroundColor = SystemColors.ControlDarkDark;
                 fontLayout.Padding = new Padding(2, 0);
                 fontLayout.Spacing = new Size(0, 2);
-                MainLayout.Add(fontPanel, 0, 0);
+                KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG.Add(fontPanel, 0, 0);
                 AddFontSettingsWithText(out titleFont, fontLayout, graphics, row++, "Diagram Title", font, labelWidth,
-                                        GetControlFileInfo().GridSystemChartStyleTitle, ref height,
+                                        FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().GridSystemChartStyleTitle, ref height,
                                         TitleTextBox_TextChanged);
-                titleTextBox = titleFont.TextBox;
+                HIPJCKNLGFONDPLNJOEEPFFKDLEOKHOMHAFM = titleFont.InputTextBox;
                 AddFontSettingsWithText(out captionXFont, fontLayout, graphics, row++, "Caption X Axis", font, labelWidth,
-                                        GetControlFileInfo().GridSystemChartStyleCaptionX, ref height,
+                                        FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().GridSystemChartStyleCaptionX, ref height,
                                         CaptionXTextBox_TextChanged);
-                // This takes the title control's text box rather than captionXFont's, so
-                // captionXTextBox and titleTextBox refer to the same box.
-                captionXTextBox = titleFont.TextBox;
+                NIJCGECFOFOPADAELPCMLINJLBGKLGANHDFD = captionXFont.InputTextBox;
                 AddFontSettingsWithText(out captionYFont, fontLayout, graphics, row++, "Caption Y Axis", font, labelWidth,
-                                        GetControlFileInfo().GridSystemChartStyleCaptionY, ref height,
+                                        FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().GridSystemChartStyleCaptionY, ref height,
                                         CaptionYTextBox_TextChanged);
-                // Likewise points at the title text box, not captionYFont's.
-                captionYTextBox = titleFont.TextBox;
+                KGHHKFLCNNDONEHPJAMHBNKPLKBHLMDBDKME = captionYFont.InputTextBox;
                 AddFontSettings(out labelsXFont, fontLayout, graphics, row++, "Labels X Axis", font, labelWidth,
-                                GetControlFileInfo().GridSystemChartStyleLabelsX, ref height);
+                                FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().GridSystemChartStyleLabelsX, ref height);
                 AddFontSettings(out labelsYFont, fontLayout, graphics, row++, "Labels Y Axis", font, labelWidth,
-                                GetControlFileInfo().GridSystemChartStyleLabelsY, ref height);
+                                FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().GridSystemChartStyleLabelsY, ref height);
                 AddFontSettings(out scaleFont, fontLayout, graphics, row++, "Scale Labels", font, labelWidth,
-                                GetControlFileInfo().GridSystemChartScale, ref height);
+                                FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().GridSystemChartScale, ref height);
                 GmsManager.ThreadingExtensions.AddControlSync(fontPanel, fontLayout);
                 AddChartOptions(1, font, labelWidth);
             }
-            ContentPanel.AddControlSync(MainLayout);
+            EPLPOOOIEMIICDMHKGEMOEMDHHPAFDHEKAPA.AddControlSync(KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG);
         }
 
 
         private void ShowContent()
         {
-            contentHost.Content = ContentPanel;
+            contentHost.Content = EPLPOOOIEMIICDMHKGEMOEMDHHPAFDHEKAPA;
         }
     }
 }

@@ -23,7 +23,7 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
 			// Chart type, 3D and order as the chart toolbox sets them: points and lines are flat and
 			// equally ranked, cylinders always 3D. The order comes first, because the values gathered
 			// next follow it (their count, and the sums of a 100 % tower).
-			FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE.DLNPCLEAPKPAKKJCOHCKMDFBMBKCLNNIOHEA settings = OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().GBLFAAAILODDGPKONOHDOGIICKLMGAKMGHME;
+			GdxEditor.ChartStyleSettings settings = OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().GBLFAAAILODDGPKONOHDOGIICKLMGAKMGHME;
 			FKBBOMLEBFCOFAPMIKKEGAIGCKPDMNMCDION = settings.chartTypes[settings.chartTypeDropDown.SelectedValue.ToString()];
 			bool bars = FKBBOMLEBFCOFAPMIKKEGAIGCKPDMNMCDION <= ChartTypenEnum.HorizontalCylinderBarChart;
 			FDJHJIKIMKBIPNDFIPOJMGGOJLAHJIJCJLLJ = bars && (FKBBOMLEBFCOFAPMIKKEGAIGCKPDMNMCDION >= ChartTypenEnum.CylinderBarChart || settings.threeDCheckBox.Checked == true);

@@ -5,18 +5,18 @@ using Eto.Forms;
 
 namespace TalroDor.Class
 {
-    internal class FontToolbar : ToolbarBase
+    internal partial class FontToolbar : AGMOMHAANALNCONMJHCMMHLFJIFIBIMPFNOK.CHMHGLPNEEIHLIAMIIDJKDFJGIDAKFEBEJAN
     {
         internal DropDown FontFamilyDropDown;
         internal ComboBox FontSizeComboBox;
-        internal EtoTools.ToggleImageButton BoldButton;
-        internal EtoTools.ToggleImageButton ItalicButton;
-        internal EtoTools.ToggleImageButton UnderlineButton;
-        internal EtoTools.ToggleImageButton AlignLeftButton;
-        internal EtoTools.ToggleImageButton AlignCenterButton;
-        internal EtoTools.ToggleImageButton AlignRightButton;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE BoldButton;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE ItalicButton;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE UnderlineButton;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE AlignLeftButton;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE AlignCenterButton;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE AlignRightButton;
         internal TextBox InputTextBox;
-        private ToolbarBase.FontPanel TargetPanel;
+        private FontPanel TargetPanel;
         private bool _disposed;
         private bool _reserved;
         internal Dictionary<string, GmsManager.ChartTypenEnum> ChartTypes;
@@ -65,27 +65,27 @@ namespace TalroDor.Class
                 }
                 if (BoldButton != null)
                 {
-                    BoldButton.Click -= StyleButtonClicked;
+                    BoldButton.KBIONDEFNLELNNMAEKOLFFMHCBLNJCDIHFPL -= StyleButtonClicked;
                 }
                 if (ItalicButton != null)
                 {
-                    ItalicButton.Click -= StyleButtonClicked;
+                    ItalicButton.KBIONDEFNLELNNMAEKOLFFMHCBLNJCDIHFPL -= StyleButtonClicked;
                 }
                 if (UnderlineButton != null)
                 {
-                    UnderlineButton.Click -= StyleButtonClicked;
+                    UnderlineButton.KBIONDEFNLELNNMAEKOLFFMHCBLNJCDIHFPL -= StyleButtonClicked;
                 }
                 if (AlignLeftButton != null)
                 {
-                    AlignLeftButton.Click -= AlignmentButtonClicked;
+                    AlignLeftButton.KBIONDEFNLELNNMAEKOLFFMHCBLNJCDIHFPL -= AlignmentButtonClicked;
                 }
                 if (AlignLeftButton != null)
                 {
-                    AlignCenterButton.Click -= AlignmentButtonClicked;
+                    AlignCenterButton.KBIONDEFNLELNNMAEKOLFFMHCBLNJCDIHFPL -= AlignmentButtonClicked;
                 }
                 if (AlignLeftButton != null)
                 {
-                    AlignRightButton.Click -= AlignmentButtonClicked;
+                    AlignRightButton.KBIONDEFNLELNNMAEKOLFFMHCBLNJCDIHFPL -= AlignmentButtonClicked;
                 }
                 Grid = null;
             }
@@ -99,11 +99,11 @@ namespace TalroDor.Class
         /// which is reset to 0 first. Any exception is logged, not thrown, so the row may be left
         /// half built.
         /// </summary>
-        internal void Setup(EtoTools.MainForm owner, GridSystem.GridControl grid, ToolbarBase.FontPanel panel, TableLayout layout, int buttonSize, string caption, Font captionFont, int labelWidth, GmsManager.GDXFontInformationenStruct fontInfo, ref int width, bool withAlignment, bool withTextBox)
+        internal void Setup(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE owner, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE grid, FontPanel panel, TableLayout layout, int buttonSize, string caption, Font captionFont, int labelWidth, GmsManager.GDXFontInformationenStruct fontInfo, ref int width, bool withAlignment, bool withTextBox)
         {
             try
             {
-                OwnerForm = owner;
+                DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = owner;
                 Grid = grid;
                 // Width is counted from zero; the caller's incoming value is discarded.
                 width = 0;
@@ -117,7 +117,7 @@ namespace TalroDor.Class
 
                 int column = 0;
                 int row = 0;
-                EtoTools.CaptionLabel label = AddCaption(layout, column++, row, labelWidth, caption, captionFont);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ label = DMCNHMKALOKHIENMHFJAHKPJDDEOJEDMJGAP(layout, column++, row, labelWidth, caption, captionFont);
                 width = width + (label.Width + layout.Padding.Horizontal);
 
                 FontFamilyDropDown = new DropDown();
@@ -125,7 +125,7 @@ namespace TalroDor.Class
                 // FontDropDownWidth to the width total.
                 if (GmsManager.Base.FileSystem != GmsManager.FileSystemEnum.Linux)
                 {
-                    FontFamilyDropDown.Width = Toolkit.ToolbarControls.FontDropDownWidth;
+                    FontFamilyDropDown.Width = JOEBPAFIJONHECIGLFJMGKGGLMMBPOKKDFJF;
                 }
                 List<ListItem> familyItems = new List<ListItem>();
                 foreach (FontFamily family in Fonts.AvailableFontFamilies)
@@ -145,22 +145,22 @@ namespace TalroDor.Class
                 // does not write the settings back.
                 FontFamilyDropDown.SelectedValueChanged += FontFamilyChanged;
                 FontFamilyDropDown.Font = new Font(GmsManager.Base.StandardFontName, 8f, FontStyle.Italic, FontDecoration.None);
-                width = width + (Toolkit.ToolbarControls.FontDropDownWidth + layout.Spacing.Width);
+                width = width + (JOEBPAFIJONHECIGLFJMGKGGLMMBPOKKDFJF + layout.Spacing.Width);
 
                 FontSizeComboBox = new ComboBox();
                 // These are the preset sizes only. Any other number typed into the combo box is
                 // accepted by FontSizeChanged.
                 ListItem[] sizes = new ListItem[]
                 {
-                    (ListItem)4f, (ListItem)4.5f, (ListItem)5f, (ListItem)6f, (ListItem)7f,
-                    (ListItem)8f, (ListItem)9f, (ListItem)10f, (ListItem)11f, (ListItem)12f,
-                    (ListItem)13f, (ListItem)15f, (ListItem)18f, (ListItem)20f, (ListItem)22f,
-                    (ListItem)25f, (ListItem)28f, (ListItem)30f, (ListItem)35f, (ListItem)40f
+                    (ListItem)"4", (ListItem)"4.5", (ListItem)"5", (ListItem)"6", (ListItem)"7",
+                    (ListItem)"8", (ListItem)"9", (ListItem)"10", (ListItem)"11", (ListItem)"12",
+                    (ListItem)"13", (ListItem)"15", (ListItem)"18", (ListItem)"20", (ListItem)"22",
+                    (ListItem)"25", (ListItem)"28", (ListItem)"30", (ListItem)"35", (ListItem)"40"
                 };
                 FontSizeComboBox.Left = width;
                 FontSizeComboBox.Top = row;
                 FontSizeComboBox.Items.AddRange(sizes);
-                FontSizeComboBox.SelectedValue = fontInfo.TextSize;
+                FontSizeComboBox.SelectedKey = fontInfo.TextSize.ToString();
                 FontSizeComboBox.Font = new Font(GmsManager.Base.StandardFontName, 8f, FontStyle.Italic, FontDecoration.None);
                 // The size box width is scaled to the screen resolution. For example, with a
                 // factor of 1.5 it is 90 px.
@@ -175,11 +175,11 @@ namespace TalroDor.Class
                 styleLayout.SetRowScale(0, true);
                 styleLayout.SetRowScale(2, true);
                 int styleColumn = 0;
-                BoldButton = Toolkit.ToolbarControls.CreateTextToggle(styleLayout, styleColumn++, 1, buttonSize + 2, buttonSize + 2, "B", "Bold", fontInfo.Bold, StyleButtonClicked);
+                BoldButton = CreateTextToggle(styleLayout, styleColumn++, 1, buttonSize + 2, buttonSize + 2, "B", "Bold", fontInfo.Bold, StyleButtonClicked);
                 BoldButton.Font = new Font(GmsManager.Base.StandardFontName, 9f, FontStyle.Bold, FontDecoration.None);
-                ItalicButton = Toolkit.ToolbarControls.CreateTextToggle(styleLayout, styleColumn++, 1, buttonSize + 2, buttonSize + 2, "I", "Italic", fontInfo.Italic, StyleButtonClicked);
+                ItalicButton = CreateTextToggle(styleLayout, styleColumn++, 1, buttonSize + 2, buttonSize + 2, "I", "Italic", fontInfo.Italic, StyleButtonClicked);
                 ItalicButton.Font = new Font(GmsManager.Base.StandardFontName, 9f, FontStyle.Italic, FontDecoration.None);
-                UnderlineButton = Toolkit.ToolbarControls.CreateTextToggle(styleLayout, styleColumn++, 1, buttonSize + 2, buttonSize + 2, "U", "Underline", fontInfo.Underline, StyleButtonClicked);
+                UnderlineButton = CreateTextToggle(styleLayout, styleColumn++, 1, buttonSize + 2, buttonSize + 2, "U", "Underline", fontInfo.Underline, StyleButtonClicked);
                 UnderlineButton.Font = new Font(GmsManager.Base.StandardFontName, 9f, FontStyle.None, FontDecoration.None);
                 layout.Add(styleLayout, column++, 0);
                 // Each style button is buttonSize + 2 wide. For example, with buttonSize 20 this
@@ -192,11 +192,11 @@ namespace TalroDor.Class
                     alignLayout.SetRowScale(0, true);
                     alignLayout.SetRowScale(2, true);
                     int alignColumn = 0;
-                    AlignLeftButton = Toolkit.ToolbarControls.CreateImageToggle(alignLayout, alignColumn++, 1, buttonSize, buttonSize, "AlignLeft", "Align Left", fontInfo.align == GmsManager.Align.Left, AlignmentButtonClicked);
+                    AlignLeftButton = CreateImageToggle(alignLayout, alignColumn++, 1, buttonSize, buttonSize, "AlignLeft", "Align Left", fontInfo.align == GmsManager.Align.Left, AlignmentButtonClicked);
                     AlignLeftButton.ID = "AlignLeftButton";
-                    AlignCenterButton = Toolkit.ToolbarControls.CreateImageToggle(alignLayout, alignColumn++, 1, buttonSize, buttonSize, "AlignCenter", "Align Center", fontInfo.align == GmsManager.Align.Center, AlignmentButtonClicked);
+                    AlignCenterButton = CreateImageToggle(alignLayout, alignColumn++, 1, buttonSize, buttonSize, "AlignCenter", "Align Center", fontInfo.align == GmsManager.Align.Center, AlignmentButtonClicked);
                     AlignCenterButton.ID = "AlignCenterButton";
-                    AlignRightButton = Toolkit.ToolbarControls.CreateImageToggle(alignLayout, alignColumn++, 1, buttonSize, buttonSize, "AlignRight", "Align Right", fontInfo.align == GmsManager.Align.Right, AlignmentButtonClicked);
+                    AlignRightButton = CreateImageToggle(alignLayout, alignColumn++, 1, buttonSize, buttonSize, "AlignRight", "Align Right", fontInfo.align == GmsManager.Align.Right, AlignmentButtonClicked);
                     AlignRightButton.ID = "AlignRightButton";
                     width = width + (AlignLeftButton.Width * 3 + layout.Spacing.Width);
                     layout.Add(alignLayout, column++, 0);
@@ -223,7 +223,7 @@ namespace TalroDor.Class
         {
             try
             {
-                EtoTools.ToggleImageButton button = (EtoTools.ToggleImageButton)sender;
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE button = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE)sender;
                 // Focus moves to the target panel before the style is applied.
                 TargetPanel.Focus();
 
@@ -248,27 +248,27 @@ namespace TalroDor.Class
                             // once to the live font on the grid host, so the open chart picks up
                             // the change without reloading.
                             ApplyStyleButton(button, ref GmsManager.BaseUni.SteuerungsDateiInformationen.GridSystemChartScale);
-                            ApplyStyleButton(button, ref GetGridHost().ScaleLabelFont);
+                            ApplyStyleButton(button, ref GetGridHost().KEGOHDCCGAKHECKFCCGILCCJIEJIHEHLLKIJ);
                             break;
                         case "Diagram Title":
                             ApplyStyleButton(button, ref GmsManager.BaseUni.SteuerungsDateiInformationen.GridSystemChartStyleTitle);
-                            ApplyStyleButton(button, ref GetGridHost().TitleFont);
+                            ApplyStyleButton(button, ref GetGridHost().PJNMOIEGONOCHGEDAKHJJMLJECFDLACHFANB);
                             break;
                         case "Caption X Axis":
                             ApplyStyleButton(button, ref GmsManager.BaseUni.SteuerungsDateiInformationen.GridSystemChartStyleCaptionX);
-                            ApplyStyleButton(button, ref GetGridHost().CaptionXFont);
+                            ApplyStyleButton(button, ref GetGridHost().PIDFNEOKCAJHJBICPGOIMEKKCMCNPCOGPEKF);
                             break;
                         case "Labels X Axis":
                             ApplyStyleButton(button, ref GmsManager.BaseUni.SteuerungsDateiInformationen.GridSystemChartStyleLabelsX);
-                            ApplyStyleButton(button, ref GetGridHost().LabelsXFont);
+                            ApplyStyleButton(button, ref GetGridHost().PILGAOJNIPOEDONLGCOAHHGFEPOENEIJGALI);
                             break;
                         case "Caption Y Axis":
                             ApplyStyleButton(button, ref GmsManager.BaseUni.SteuerungsDateiInformationen.GridSystemChartStyleCaptionY);
-                            ApplyStyleButton(button, ref GetGridHost().CaptionYFont);
+                            ApplyStyleButton(button, ref GetGridHost().LAMPAKDHKNEPFEMMFOEMHKOFPKBIPIKNHFFH);
                             break;
                         case "Labels Y Axis":
                             ApplyStyleButton(button, ref GmsManager.BaseUni.SteuerungsDateiInformationen.GridSystemChartStyleLabelsY);
-                            ApplyStyleButton(button, ref GetGridHost().LabelsYFont);
+                            ApplyStyleButton(button, ref GetGridHost().DFAALLOKKIFILMFHEPHBGPDHFKGINPBDLEEI);
                             break;
                     }
                 }
@@ -281,24 +281,24 @@ namespace TalroDor.Class
                         // Only the table targets return early without a grid host or row cache.
                         // Because of that return, OnSettingsChanged is skipped for them in that
                         // case.
-                        if (GetGridHost() == null || GetGridHost().RowCache == null)
+                        if (GetGridHost() == null || GetGridHost().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD == null)
                         {
                             return;
                         }
                         // A new all-false array of the same length marks every row as unmeasured,
                         // so row heights are measured again with the new font. This must happen
                         // before ResetSizes and Invalidate.
-                        GetGridHost().RowCache.Measured = new bool[GetGridHost().RowCache.Measured.Length];
-                        GetGridHost().Cells.ResetSizes();
-                        GetGridHost().Headers.ResetSizes();
-                        GetGridHost().Cells.Invalidate();
+                        GetGridHost().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN = new bool[GetGridHost().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN.Length];
+                        GetGridHost().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.CEFFJFKCADFGJEPICGCDBGIEHONAJJDADJFH();
+                        GetGridHost().JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB.CEFFJFKCADFGJEPICGCDBGIEHONAJJDADJFH();
+                        GetGridHost().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Invalidate();
                         break;
                     case "Diagram Title":
-                        if (GetGridHost().Chart != null)
+                        if (GetGridHost().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK != null)
                         {
-                            GetGridHost()?.Chart?.Rebuild();
-                            GetGridHost().Chart.Redraw();
-                            GetGridHost().Chart.UpdateButton.Enabled = true;
+                            GetGridHost()?.FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK?.Rebuild();
+                            GetGridHost().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.Redraw();
+                            GetGridHost().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.FNBIBOJGPIMICKGJNMHOFAEOBNFPGJKMGFBN.Enabled = true;
                         }
                         break;
                     case "Scale Labels":
@@ -306,10 +306,10 @@ namespace TalroDor.Class
                     case "Labels X Axis":
                     case "Caption Y Axis":
                     case "Labels Y Axis":
-                        if (GetGridHost().Chart != null)
+                        if (GetGridHost().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK != null)
                         {
-                            GetGridHost()?.Chart?.Rebuild();
-                            GetGridHost().Chart.UpdateButton.Enabled = true;
+                            GetGridHost()?.FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK?.Rebuild();
+                            GetGridHost().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.FNBIBOJGPIMICKGJNMHOFAEOBNFPGJKMGFBN.Enabled = true;
                         }
                         break;
                 }
@@ -326,10 +326,10 @@ namespace TalroDor.Class
         {
             try
             {
-                EtoTools.ToggleImageButton button = (EtoTools.ToggleImageButton)sender;
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE button = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE)sender;
                 // A click that unchecks a button is ignored, so one alignment always stays
                 // selected. The handler runs only for the button that became checked.
-                if (!button.IsChecked())
+                if (!button.AIBACHBKONGGJNJGLLLMCAGFDPDIDMPIMDBP())
                 {
                     return;
                 }
@@ -338,28 +338,28 @@ namespace TalroDor.Class
                 string id = button.ID;
                 if (id == "AlignLeftButton")
                 {
-                    AlignCenterButton.SetChecked(false);
-                    AlignRightButton.SetChecked(false);
+                    AlignCenterButton.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(false);
+                    AlignRightButton.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(false);
                     align = GmsManager.Align.Left;
                 }
                 else if (id == "AlignCenterButton")
                 {
-                    AlignLeftButton.SetChecked(false);
-                    AlignRightButton.SetChecked(false);
+                    AlignLeftButton.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(false);
+                    AlignRightButton.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(false);
                     align = GmsManager.Align.Center;
                 }
                 else if (id == "AlignRightButton")
                 {
-                    AlignLeftButton.SetChecked(false);
-                    AlignCenterButton.SetChecked(false);
+                    AlignLeftButton.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(false);
+                    AlignCenterButton.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(false);
                     align = GmsManager.Align.Right;
                 }
 
                 // Re-checks the clicked button in case clearing its siblings or the toggle itself
                 // changed its state.
-                if (!button.IsChecked())
+                if (!button.AIBACHBKONGGJNJGLLLMCAGFDPDIDMPIMDBP())
                 {
-                    button.SetChecked(true);
+                    button.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(true);
                 }
 
                 // Only the three table targets store alignment. For any other panel ID the buttons
@@ -409,53 +409,53 @@ namespace TalroDor.Class
                     case "Regular Cells":
                         // The measured flags are cleared before the new size is stored. Both must
                         // be done before ResetSizes and Invalidate repaint with the new size.
-                        GetGridHost().RowCache.Measured = new bool[GetGridHost().RowCache.Measured.Length];
+                        GetGridHost().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN = new bool[GetGridHost().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN.Length];
                         GmsManager.BaseUni.SteuerungsDateiInformationen.GDXFontInformationenRegular.TextSize = size;
-                        GetGridHost().Cells.ResetSizes();
-                        GetGridHost().Headers.ResetSizes();
-                        GetGridHost().Cells.Invalidate();
+                        GetGridHost().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.CEFFJFKCADFGJEPICGCDBGIEHONAJJDADJFH();
+                        GetGridHost().JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB.CEFFJFKCADFGJEPICGCDBGIEHONAJJDADJFH();
+                        GetGridHost().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Invalidate();
                         break;
                     case "Row Headers":
-                        GetGridHost().RowCache.Measured = new bool[GetGridHost().RowCache.Measured.Length];
+                        GetGridHost().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN = new bool[GetGridHost().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN.Length];
                         GmsManager.BaseUni.SteuerungsDateiInformationen.GDXFontInformationenRows.TextSize = size;
-                        GetGridHost().Cells.ResetSizes();
-                        GetGridHost().Headers.ResetSizes();
-                        GetGridHost().Cells.Invalidate();
+                        GetGridHost().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.CEFFJFKCADFGJEPICGCDBGIEHONAJJDADJFH();
+                        GetGridHost().JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB.CEFFJFKCADFGJEPICGCDBGIEHONAJJDADJFH();
+                        GetGridHost().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Invalidate();
                         break;
                     case "Column Headers":
-                        GetGridHost().RowCache.Measured = new bool[GetGridHost().RowCache.Measured.Length];
+                        GetGridHost().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN = new bool[GetGridHost().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN.Length];
                         GmsManager.BaseUni.SteuerungsDateiInformationen.GDXFontInformationenCols.TextSize = size;
-                        GetGridHost().Cells.ResetSizes();
-                        GetGridHost().Headers.ResetSizes();
-                        GetGridHost().Cells.Invalidate();
+                        GetGridHost().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.CEFFJFKCADFGJEPICGCDBGIEHONAJJDADJFH();
+                        GetGridHost().JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB.CEFFJFKCADFGJEPICGCDBGIEHONAJJDADJFH();
+                        GetGridHost().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Invalidate();
                         break;
                     case "Scale Labels":
                         GmsManager.BaseUni.SteuerungsDateiInformationen.GridSystemChartScale.TextSize = size;
-                        GetGridHost().ScaleLabelFont.TextSize = size;
+                        GetGridHost().KEGOHDCCGAKHECKFCCGILCCJIEJIHEHLLKIJ.TextSize = size;
                         break;
                     case "Diagram Title":
                         GmsManager.BaseUni.SteuerungsDateiInformationen.GridSystemChartStyleTitle.TextSize = size;
-                        GetGridHost().TitleFont.TextSize = size;
+                        GetGridHost().PJNMOIEGONOCHGEDAKHJJMLJECFDLACHFANB.TextSize = size;
                         // Of the chart targets, only the title is rebuilt and redrawn here. The
                         // other chart elements only get the new size stored.
-                        GetGridHost().Chart.Rebuild();
-                        GetGridHost().Chart.Redraw();
+                        GetGridHost().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.Rebuild();
+                        GetGridHost().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.Redraw();
                         break;
                     case "Caption X Axis":
                         GmsManager.BaseUni.SteuerungsDateiInformationen.GridSystemChartStyleCaptionX.TextSize = size;
-                        GetGridHost().CaptionXFont.TextSize = size;
+                        GetGridHost().PIDFNEOKCAJHJBICPGOIMEKKCMCNPCOGPEKF.TextSize = size;
                         break;
                     case "Labels X Axis":
                         GmsManager.BaseUni.SteuerungsDateiInformationen.GridSystemChartStyleLabelsX.TextSize = size;
-                        GetGridHost().LabelsXFont.TextSize = size;
+                        GetGridHost().PILGAOJNIPOEDONLGCOAHHGFEPOENEIJGALI.TextSize = size;
                         break;
                     case "Caption Y Axis":
                         GmsManager.BaseUni.SteuerungsDateiInformationen.GridSystemChartStyleCaptionY.TextSize = size;
-                        GetGridHost().CaptionYFont.TextSize = size;
+                        GetGridHost().LAMPAKDHKNEPFEMMFOEMHKOFPKBIPIKNHFFH.TextSize = size;
                         break;
                     case "Labels Y Axis":
                         GmsManager.BaseUni.SteuerungsDateiInformationen.GridSystemChartStyleLabelsY.TextSize = size;
-                        GetGridHost().LabelsYFont.TextSize = size;
+                        GetGridHost().DFAALLOKKIFILMFHEPHBGPDHFKGINPBDLEEI.TextSize = size;
                         break;
                 }
 
@@ -473,9 +473,9 @@ namespace TalroDor.Class
         /// </summary>
         private void ApplyFontFamily(ref GmsManager.GDXFontInformationenStruct fontInfo, string family)
         {
-            fontInfo.Bold = BoldButton.IsChecked();
-            fontInfo.Italic = ItalicButton.IsChecked();
-            fontInfo.Underline = UnderlineButton.IsChecked();
+            fontInfo.Bold = BoldButton.AIBACHBKONGGJNJGLLLMCAGFDPDIDMPIMDBP();
+            fontInfo.Italic = ItalicButton.AIBACHBKONGGJNJGLLLMCAGFDPDIDMPIMDBP();
+            fontInfo.Underline = UnderlineButton.AIBACHBKONGGJNJGLLLMCAGFDPDIDMPIMDBP();
             fontInfo.font = family;
         }
 
@@ -494,31 +494,31 @@ namespace TalroDor.Class
                         // SelectedValue must be non-null. Setup ensures this by falling back to
                         // index 0 when the stored family is not in the list.
                         ApplyFontFamily(ref GmsManager.BaseUni.SteuerungsDateiInformationen.GDXFontInformationenRegular, dropDown.SelectedValue.ToString());
-                        GetGridHost().RowCache.Measured = new bool[GetGridHost().RowCache.Measured.Length];
-                        GetGridHost().Cells.ResetSizes();
-                        GetGridHost().Headers.ResetSizes();
-                        GetGridHost().Cells.Invalidate();
+                        GetGridHost().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN = new bool[GetGridHost().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN.Length];
+                        GetGridHost().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.CEFFJFKCADFGJEPICGCDBGIEHONAJJDADJFH();
+                        GetGridHost().JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB.CEFFJFKCADFGJEPICGCDBGIEHONAJJDADJFH();
+                        GetGridHost().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Invalidate();
                         break;
                     case "Row Headers":
                         ApplyFontFamily(ref GmsManager.BaseUni.SteuerungsDateiInformationen.GDXFontInformationenRows, dropDown.SelectedValue.ToString());
-                        GetGridHost().RowCache.Measured = new bool[GetGridHost().RowCache.Measured.Length];
-                        GetGridHost().Cells.ResetSizes();
-                        GetGridHost().Headers.ResetSizes();
-                        GetGridHost().Cells.Invalidate();
+                        GetGridHost().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN = new bool[GetGridHost().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN.Length];
+                        GetGridHost().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.CEFFJFKCADFGJEPICGCDBGIEHONAJJDADJFH();
+                        GetGridHost().JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB.CEFFJFKCADFGJEPICGCDBGIEHONAJJDADJFH();
+                        GetGridHost().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Invalidate();
                         break;
                     case "Column Headers":
                         ApplyFontFamily(ref GmsManager.BaseUni.SteuerungsDateiInformationen.GDXFontInformationenCols, dropDown.SelectedValue.ToString());
-                        GetGridHost().RowCache.Measured = new bool[GetGridHost().RowCache.Measured.Length];
-                        GetGridHost().Cells.ResetSizes();
-                        GetGridHost().Headers.ResetSizes();
-                        GetGridHost().Cells.Invalidate();
+                        GetGridHost().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN = new bool[GetGridHost().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN.Length];
+                        GetGridHost().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.CEFFJFKCADFGJEPICGCDBGIEHONAJJDADJFH();
+                        GetGridHost().JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB.CEFFJFKCADFGJEPICGCDBGIEHONAJJDADJFH();
+                        GetGridHost().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Invalidate();
                         break;
                     case "Scale Labels":
                         ApplyFontFamily(ref GmsManager.BaseUni.SteuerungsDateiInformationen.GridSystemChartScale, dropDown.SelectedValue.ToString());
                         break;
                     case "Diagram Title":
                         ApplyFontFamily(ref GmsManager.BaseUni.SteuerungsDateiInformationen.GridSystemChartStyleTitle, dropDown.SelectedValue.ToString());
-                        GetGridHost().Chart.Redraw();
+                        GetGridHost().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.Redraw();
                         break;
                     case "Caption X Axis":
                         ApplyFontFamily(ref GmsManager.BaseUni.SteuerungsDateiInformationen.GridSystemChartStyleCaptionX, dropDown.SelectedValue.ToString());
@@ -547,23 +547,23 @@ namespace TalroDor.Class
         /// for fontInfo.font. The family key must exist in FamilyStyles, or the indexer throws and
         /// the caller's catch logs the error.
         /// </summary>
-        private void ApplyStyleButton(EtoTools.ToggleImageButton button, ref GmsManager.GDXFontInformationenStruct fontInfo)
+        private void ApplyStyleButton(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE button, ref GmsManager.GDXFontInformationenStruct fontInfo)
         {
             // Turning a style off is accepted only when the family has a regular face. A family
             // without one keeps the flag set, so it is never left with no style it can render.
-            if (!button.IsChecked() && EtoTools.FontCatalog.FamilyStyles[fontInfo.font].RegularAvailable)
+            if (!button.AIBACHBKONGGJNJGLLLMCAGFDPDIDMPIMDBP() && GmsManagerPrepare.FontManager.AvailableFonts[fontInfo.font].RegularAvailable)
             {
                 if (button == BoldButton)
                 {
-                    fontInfo.Bold = button.IsChecked();
+                    fontInfo.Bold = button.AIBACHBKONGGJNJGLLLMCAGFDPDIDMPIMDBP();
                 }
                 else if (button == ItalicButton)
                 {
-                    fontInfo.Italic = button.IsChecked();
+                    fontInfo.Italic = button.AIBACHBKONGGJNJGLLLMCAGFDPDIDMPIMDBP();
                 }
                 else if (button == UnderlineButton)
                 {
-                    fontInfo.Underline = button.IsChecked();
+                    fontInfo.Underline = button.AIBACHBKONGGJNJGLLLMCAGFDPDIDMPIMDBP();
                 }
             }
 
@@ -571,31 +571,31 @@ namespace TalroDor.Class
             // is handled by the regular-face check above.
             if (button == BoldButton)
             {
-                if (button.IsChecked() && EtoTools.FontCatalog.FamilyStyles[fontInfo.font].BoldAvailable)
+                if (button.AIBACHBKONGGJNJGLLLMCAGFDPDIDMPIMDBP() && GmsManagerPrepare.FontManager.AvailableFonts[fontInfo.font].BoldAvailable)
                 {
-                    fontInfo.Bold = button.IsChecked();
+                    fontInfo.Bold = button.AIBACHBKONGGJNJGLLLMCAGFDPDIDMPIMDBP();
                 }
             }
             else if (button == ItalicButton)
             {
-                if (EtoTools.FontCatalog.FamilyStyles[fontInfo.font].ItalicAvailable)
+                if (GmsManagerPrepare.FontManager.AvailableFonts[fontInfo.font].ItalicAvailable)
                 {
-                    fontInfo.Italic = button.IsChecked();
+                    fontInfo.Italic = button.AIBACHBKONGGJNJGLLLMCAGFDPDIDMPIMDBP();
                 }
-                else if (button.IsChecked() && EtoTools.FontCatalog.FamilyStyles[fontInfo.font].BoldAvailable)
+                else if (button.AIBACHBKONGGJNJGLLLMCAGFDPDIDMPIMDBP() && GmsManagerPrepare.FontManager.AvailableFonts[fontInfo.font].BoldAvailable)
                 {
-                    fontInfo.Bold = button.IsChecked();
+                    fontInfo.Bold = button.AIBACHBKONGGJNJGLLLMCAGFDPDIDMPIMDBP();
                 }
             }
             else if (button == UnderlineButton)
             {
-                if (EtoTools.FontCatalog.FamilyStyles[fontInfo.font].UnderlineAvailable)
+                if (GmsManagerPrepare.FontManager.AvailableFonts[fontInfo.font].UnderlineAvailable)
                 {
-                    fontInfo.Underline = button.IsChecked();
+                    fontInfo.Underline = button.AIBACHBKONGGJNJGLLLMCAGFDPDIDMPIMDBP();
                 }
-                else if (button.IsChecked() && EtoTools.FontCatalog.FamilyStyles[fontInfo.font].BoldAvailable)
+                else if (button.AIBACHBKONGGJNJGLLLMCAGFDPDIDMPIMDBP() && GmsManagerPrepare.FontManager.AvailableFonts[fontInfo.font].BoldAvailable)
                 {
-                    fontInfo.Bold = button.IsChecked();
+                    fontInfo.Bold = button.AIBACHBKONGGJNJGLLLMCAGFDPDIDMPIMDBP();
                 }
             }
         }
@@ -605,9 +605,9 @@ namespace TalroDor.Class
         /// a regular face gets its first available style, in the order bold, italic, underline,
         /// forced on and locked, so the text always maps to a real face.
         /// </summary>
-        private void UpdateStyleButtons(DropDown dropDown, ref EtoTools.ToggleImageButton bold, ref EtoTools.ToggleImageButton italic, ref EtoTools.ToggleImageButton underline)
+        private void UpdateStyleButtons(DropDown dropDown, ref HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE bold, ref HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE italic, ref HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE underline)
         {
-            GmsManager.FontInformationenJeFamilyVorhandenStruct styles = EtoTools.FontCatalog.FamilyStyles[dropDown.SelectedValue.ToString()];
+            GmsManager.FontInformationenJeFamilyVorhandenStruct styles = GmsManagerPrepare.FontManager.AvailableFonts[dropDown.SelectedValue.ToString()];
             bold.Enabled = styles.BoldAvailable;
             italic.Enabled = styles.ItalicAvailable;
             underline.Enabled = styles.UnderlineAvailable;
@@ -621,17 +621,17 @@ namespace TalroDor.Class
 
             if (styles.BoldAvailable)
             {
-                bold.SetChecked(true);
+                bold.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(true);
                 bold.Enabled = false;
             }
             else if (styles.ItalicAvailable)
             {
-                italic.SetChecked(true);
+                italic.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(true);
                 italic.Enabled = false;
             }
             else if (styles.UnderlineAvailable)
             {
-                underline.SetChecked(true);
+                underline.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(true);
                 underline.Enabled = false;
             }
         }
