@@ -26,28 +26,6 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
         }
     }
 
-    /// <summary>
-    /// Formatting toolbox of the GDX side: the fonts the grids show values, column headers and
-    /// row labels with.
-    /// </summary>
-    internal sealed class FormattingOptionsToolbox : DLNPCLEAPKPAKKJCOHCKMDFBMBKCLNNIOHEA
-    {
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal override void OHJEBKOHHFMEPMJGEPKIPAKAHGLNMCPKDMLH()
-        {
-            TableLayout layout = NewPage("Fonts of the tables", 3);
-            GmsManager.SteuerungsDateiInformationenStruct settings = FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN();
-            AddRow(layout, 1, "Values", FontLabel(settings.GDXFontInformationenRegular));
-            AddRow(layout, 2, "Column headers", FontLabel(settings.GDXFontInformationenCols));
-            AddRow(layout, 3, "Row labels", FontLabel(settings.GDXFontInformationenRows));
-        }
-
-        private static Label FontLabel(GmsManager.GDXFontInformationenStruct font)
-        {
-            return new Label { Text = font.font + " " + font.TextSize + (font.Bold ? " bold" : "") + (font.Italic ? " italic" : "") + (font.Underline ? " underlined" : "") };
-        }
-    }
-
     internal abstract partial class DLNPCLEAPKPAKKJCOHCKMDFBMBKCLNNIOHEA
     {
         /// <summary>

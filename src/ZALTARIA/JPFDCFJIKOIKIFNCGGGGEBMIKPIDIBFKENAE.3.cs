@@ -32,7 +32,7 @@ namespace ZALTARIA
             HDEPKGDIMIBFLGFBPOJECLPLLLHMGLLPJJNO.HDEPKGDIMIBFLGFBPOJECLPLLLHMGLLPJJNO = HDEPKGDIMIBFLGFBPOJECLPLLLHMGLLPJJNO;
             GBLFAAAILODDGPKONOHDOGIICKLMGAKMGHME = AddToolbox(new GdxEditor.ChartStyleSettings(), "Charts");
             CHKMGHAPNLPLJDBIBCPFDMBFMDHMLPAJMNOK = AddToolbox(new GmsManagerPrepare.CopyOptionsToolbox(), "Copy/Paste");
-            FLHBIFDPNAOOEAFJPJAFJIMDIPNKGNACBNLE = AddToolbox(new FormattingOptionsToolbox(), "Formatting");
+            FLHBIFDPNAOOEAFJPJAFJIMDIPNKGNACBNLE = AddToolbox(new GmsManager.CopySettings.CopyOptionsPage(), "Formatting");
             KDJGEFIPCIIILNMAAFFEEMCCGLBGJDAEKIFH = AddToolbox(new ShowHideOptionsToolbox(), "Show/Hide");
             IMEBKOADNMPMCMCAMMONOADOIPKLCFHAJLLC = AddToolbox(new JHKBBGLAIMGGKOJDGJDAKCPMEOEKJEFNDBAK(), "Sorting");
             // The outer splitter parts the tables (or the chart) above from the Sum/Min/Max grid

@@ -3,9 +3,6 @@ using System.ComponentModel;
 using Eto.Drawing;
 using Eto.Forms;
 using GmsManager;
-using GmsManager.Controls.Tabs;
-using GmsManager.Helpers;
-using GmsManager.Layout;
 
 namespace GmsManager.CopySettings
 {
@@ -14,17 +11,17 @@ namespace GmsManager.CopySettings
     /// cells, plus a decimals section. Every control change writes straight into
     /// BaseUni.SteuerungsDateiInformationen and then refreshes the preview.
     /// </summary>
-    internal class CopyOptionsPage : OptionsPageBase
+    internal class CopyOptionsPage : FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE.DLNPCLEAPKPAKKJCOHCKMDFBMBKCLNNIOHEA
     {
         private DropDown decimalsDropDown;
         private DropDown relativeDecimalsDropDown;
         private DropDown decimalSignDropDown;
         private CheckBox thousandSeparatorCheckBox;
-        internal CustomTabControl.CustomTabPage tabPage;
+        internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB tabPage;
         private ContextMenu contextMenu;
-        private FontSettingsRow columnHeaderRow;
-        private FontSettingsRow rowHeaderRow;
-        private FontSettingsRow regularCellRow;
+        private TalroDor.Class.FontToolbar columnHeaderRow;
+        private TalroDor.Class.FontToolbar rowHeaderRow;
+        private TalroDor.Class.FontToolbar regularCellRow;
         private bool disposed;
         private IContainer components;
 
@@ -80,7 +77,7 @@ namespace GmsManager.CopySettings
                 {
                     regularCellRow.Dispose();
                 }
-                PreviewWindow = null;
+                DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = null;
             }
 
             disposed = true;
@@ -90,11 +87,11 @@ namespace GmsManager.CopySettings
         /// Returns the first tab whose rectangle contains the mouse location, or -1 when the point
         /// hits no tab or there are no pages.
         /// </summary>
-        private int GetTabIndexAt(CustomTabControl tabControl, MouseEventArgs e)
+        private int GetTabIndexAt(NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI tabControl, MouseEventArgs e)
         {
-            for (int index = 0; index <= tabControl.Pages.Count - 1; index++)
+            for (int index = 0; index <= tabControl.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.Count - 1; index++)
             {
-                Rectangle tabRectangle = tabControl.GetTabRectangle(index);
+                Rectangle tabRectangle = tabControl.OMANHBFNDNMONIBCJHNGGHOOLMAMMCAPOBNE(index);
                 if (tabRectangle.Contains((Point)e.Location))
                 {
                     return index;
@@ -122,20 +119,20 @@ namespace GmsManager.CopySettings
 
                 // The setting is stored before this check, so the choice is kept even when the
                 // preview has no table yet.
-                if (PreviewWindow.Grid.Table == null)
+                if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ()?.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD == null)
                 {
                     return;
                 }
 
                 // "Max" becomes -1; any other item is an integer from 0 to 17 and is parsed as is.
-                PreviewWindow.Grid.Table.DecimalCount = GetSettings().DecimalCount == "Max" ? -1 : int.Parse(GetSettings().DecimalCount);
-                PreviewWindow.Grid.Table.RelativeDecimalCount = GetSettings().RelativeDecimalCount == "Max" ? -1 : int.Parse(GetSettings().RelativeDecimalCount);
+                MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.DecimalCount = FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().DecimalCount == "Max" ? -1 : int.Parse(FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().DecimalCount);
+                MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.RelativeDecimalCount = FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().RelativeDecimalCount == "Max" ? -1 : int.Parse(FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().RelativeDecimalCount);
                 // New arrays of the same length are all false and all zero. That marks every cell
                 // as unformatted and drops the cached column widths, so cells are formatted and
                 // measured again with the new digit count.
-                PreviewWindow.Grid.Table.FormattedCells = new bool[PreviewWindow.Grid.Table.FormattedCells.Length];
-                PreviewWindow.Grid.Table.CachedWidths = new int[PreviewWindow.Grid.Table.CachedWidths.Length];
-                RefreshPreview(true);
+                MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.MOJEGMAOAHDKFOLJFCDJKEIEGGNEEPHBCLDH = new bool[MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.MOJEGMAOAHDKFOLJFCDJKEIEGGNEEPHBCLDH.Length];
+                MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC = new int[MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC.Length];
+                FGIHONKLDKGDOIDHGOOMPLLGOIKJGDJKOAGO(true);
             }
             catch (Exception ex)
             {
@@ -153,7 +150,7 @@ namespace GmsManager.CopySettings
                 BaseUni.SteuerungsDateiInformationen.DecimalSign = ((DropDown)sender).SelectedValue.ToString()[1];
                 // Unlike the other handlers, this one does not reset the formatted-cell or width
                 // caches and passes false to RefreshPreview.
-                RefreshPreview(false);
+                FGIHONKLDKGDOIDHGOOMPLLGOIKJGDJKOAGO(false);
             }
             catch (Exception ex)
             {
@@ -166,19 +163,19 @@ namespace GmsManager.CopySettings
             try
             {
                 CheckBox checkBox = (CheckBox)sender;
-                BaseUni.SteuerungsDateiInformationen.ThousandSeparator = checkBox.Checked;
+                BaseUni.SteuerungsDateiInformationen.ThousandSeparator = checkBox.Checked == true;
 
                 // The checkbox state is stored first, so it persists even without a preview table.
-                if (PreviewWindow.Grid.Table == null)
+                if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ()?.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD == null)
                 {
                     return;
                 }
 
                 // Separators change the cell text and width, so the format flags and cached widths
                 // are reset as for the decimal counts.
-                PreviewWindow.Grid.Table.FormattedCells = new bool[PreviewWindow.Grid.Table.FormattedCells.Length];
-                PreviewWindow.Grid.Table.CachedWidths = new int[PreviewWindow.Grid.Table.CachedWidths.Length];
-                RefreshPreview(true);
+                MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.MOJEGMAOAHDKFOLJFCDJKEIEGGNEEPHBCLDH = new bool[MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.MOJEGMAOAHDKFOLJFCDJKEIEGGNEEPHBCLDH.Length];
+                MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC = new int[MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC.Length];
+                FGIHONKLDKGDOIDHGOOMPLLGOIKJGDJKOAGO(true);
             }
             catch (Exception ex)
             {
@@ -188,7 +185,7 @@ namespace GmsManager.CopySettings
 
         private void BuildDecimalsSection(Graphics graphics, int sectionIndex, Font headerFont, int headerWidth, string headerText)
         {
-            Panel sectionPanel = CreateSectionPanel(sectionIndex);
+            Panel sectionPanel = JMAPELPCJJKGJAAKNJBMOKMGAKFGJBDIOEBK(sectionIndex);
             TableLayout sectionLayout = new TableLayout(1, 4);
             TableLayout valuesLayout = new TableLayout(2, 3);
             sectionLayout.Add(valuesLayout, 0, 1);
@@ -199,19 +196,19 @@ namespace GmsManager.CopySettings
             int top = 0;
             // The header takes row 0, the absolute/relative/decimal-point grid row 1 and the
             // thousands checkbox row 2.
-            AddSectionHeader(sectionLayout, 0, top, headerWidth, headerText, headerFont);
+            DMCNHMKALOKHIENMHFJAHKPJDDEOJEDMJGAP(sectionLayout, 0, top, headerWidth, headerText, headerFont);
 
             float scale = Fonts.ScreenResolutionFactor;
 
             decimalsDropDown = new DropDown();
-            CaptionLabel absoluteLabel = new CaptionLabel();
+            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ absoluteLabel = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ();
             absoluteLabel.Font = new Font(Base.StandardFontName, 10f, FontStyle.None, FontDecoration.None);
             SizeF absoluteSize = graphics.MeasureString("Absolute values", absoluteLabel.Font);
             // Measured text plus 20 px scaled to the screen. For example, 90 px of text at factor
             // 1.5 gives 90 + 30 = 120.
             int labelWidth = (int)absoluteSize.Width + (int)(20f * scale);
             absoluteLabel.Width = labelWidth;
-            absoluteLabel.SetText("Absolute values");
+            absoluteLabel.IOLJIFLLCDEMFOEIDEBPGKCPLPIHNAOAKHLJ("Absolute values");
             valuesLayout.Add(absoluteLabel, 0, 0);
 
             // 45 px scaled; at factor 1.25 this is 56 after truncation.
@@ -231,17 +228,17 @@ namespace GmsManager.CopySettings
             decimalsDropDown.Items.Add("Max");
             // The stored value is selected before the handler is attached, so filling the control
             // does not write the setting back or refresh the preview.
-            decimalsDropDown.SelectedValue = GetSettings().DecimalCount;
+            decimalsDropDown.SelectedValue = FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().DecimalCount;
             valuesLayout.Add(decimalsDropDown, 1, 0);
             decimalsDropDown.SelectedValueChanged += DecimalsDropDown_SelectedValueChanged;
 
             relativeDecimalsDropDown = new DropDown();
-            CaptionLabel relativeLabel = new CaptionLabel();
+            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ relativeLabel = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ();
             relativeLabel.Font = absoluteLabel.Font;
             relativeLabel.Width = controlWidth;
             relativeLabel.Left = absoluteLabel.Left;
             relativeLabel.Top = top;
-            relativeLabel.SetText("Relative values");
+            relativeLabel.IOLJIFLLCDEMFOEIDEBPGKCPLPIHNAOAKHLJ("Relative values");
             valuesLayout.Add(relativeLabel, 0, 1);
 
             relativeDecimalsDropDown.Left = decimalsDropDown.Left;
@@ -257,16 +254,16 @@ namespace GmsManager.CopySettings
                 relativeDecimalsDropDown.Items.Add(count.ToString());
             }
             relativeDecimalsDropDown.Items.Add("Max");
-            relativeDecimalsDropDown.SelectedValue = GetSettings().RelativeDecimalCount;
+            relativeDecimalsDropDown.SelectedValue = FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().RelativeDecimalCount;
             valuesLayout.Add(relativeDecimalsDropDown, 1, 1);
             relativeDecimalsDropDown.SelectedValueChanged += DecimalsDropDown_SelectedValueChanged;
 
-            CaptionLabel decimalSignLabel = new CaptionLabel();
+            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ decimalSignLabel = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ();
             decimalSignLabel.Font = absoluteLabel.Font;
             decimalSignLabel.Width = controlWidth;
             decimalSignLabel.Left = absoluteLabel.Left;
             decimalSignLabel.Top = top;
-            decimalSignLabel.SetText("Decimal point");
+            decimalSignLabel.IOLJIFLLCDEMFOEIDEBPGKCPLPIHNAOAKHLJ("Decimal point");
             valuesLayout.Add(decimalSignLabel, 0, 2);
 
             ListItem[] decimalSigns = new ListItem[] { " .", " ," };
@@ -279,7 +276,7 @@ namespace GmsManager.CopySettings
                 decimalSignDropDown.Height = decimalsDropDown.DefaultSize.Height;
             }
             decimalSignDropDown.Items.AddRange(decimalSigns);
-            SteuerungsDateiInformationenStruct settings = GetSettings();
+            SteuerungsDateiInformationenStruct settings = FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN();
             // Rebuilds the item text (leading space plus sign) so the stored char selects the
             // matching item.
             decimalSignDropDown.SelectedValue = string.Concat(" ", settings.DecimalSign.ToString());
@@ -291,7 +288,7 @@ namespace GmsManager.CopySettings
             thousandSeparatorCheckBox.Text = "1000 Separator";
             thousandSeparatorCheckBox.Font = relativeLabel.Font;
             // Set before CheckedChanged is attached, for the same reason as the drop-downs.
-            if (GetSettings().ThousandSeparator)
+            if (FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().ThousandSeparator)
             {
                 thousandSeparatorCheckBox.Checked = true;
             }
@@ -301,20 +298,20 @@ namespace GmsManager.CopySettings
             ThreadingExtensions.AddControlSync(sectionPanel, sectionLayout);
         }
 
-        private void AddFontRow(ref FontSettingsRow row, TableLayout layout, int rowIndex, string caption, Font font, int captionWidth, GDXFontInformationenStruct fontInformation, ref int height)
+        private void AddFontRow(ref TalroDor.Class.FontToolbar row, TableLayout layout, int rowIndex, string caption, Font font, int captionWidth, GDXFontInformationenStruct fontInformation, ref int height)
         {
-            SettingTag tag = new SettingTag(Owner);
+            TalroDor.Class.FontToolbar.FontPanel tag = new TalroDor.Class.FontToolbar.FontPanel();
             tag.ID = caption;
-            row = new FontSettingsRow();
+            row = new TalroDor.Class.FontToolbar();
             TableLayout rowLayout = new TableLayout(5, 1);
             rowLayout.BackgroundColor = SystemColors.Control;
-            row.Build(Owner, PreviewWindow, tag, rowLayout, LayoutDefinitions.RowKind.FontSetting, caption, font, captionWidth, fontInformation, ref height, true, false);
+            row.Setup(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, tag, rowLayout, ECCCGELFHFBOCAHMGNLBOGPOCKAMOEGDAOJK, caption, font, captionWidth, fontInformation, ref height, true, false);
             layout.Add(rowLayout, 0, rowIndex);
             // Adds 1 plus twice RowKind.Margin to the running height for each font row.
-            height = height + (1 + (int)LayoutDefinitions.RowKind.Margin * 2);
+            height = height + (1 + KAKELFNOACLBBFJHFJCIPFKAFJJGNADBJKFO * 2);
         }
 
-        internal override void BuildPage()
+        internal override void OHJEBKOHHFMEPMJGEPKIPAKAHGLNMCPKDMLH()
         {
             // The bitmap exists only to get a Graphics object for measuring text. The graphics
             // object is disposed when the block ends.
@@ -333,10 +330,10 @@ namespace GmsManager.CopySettings
                 regularCellRow = null;
                 int rowIndex = 0;
 
-                MainLayout = new TableLayout(3, 1);
-                MainLayout.BackgroundColor = SystemColors.ControlDarkDark;
-                MainLayout.Spacing = new Size(5, 0);
-                MainLayout.Padding = new Padding(5, 0);
+                KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG = new TableLayout(3, 1);
+                KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG.BackgroundColor = SystemColors.ControlDarkDark;
+                KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG.Spacing = new Size(5, 0);
+                KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG.Padding = new Padding(5, 0);
 
                 Panel fontPanel = new Panel();
                 TableLayout fontLayout = new TableLayout(1, 4);
@@ -345,12 +342,12 @@ namespace GmsManager.CopySettings
                 fontLayout.SetRowScale(3, true);
                 fontLayout.Padding = new Padding(2, 0);
                 fontLayout.Spacing = new Size(0, 2);
-                MainLayout.Add(fontPanel, 0, 0);
+                KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG.Add(fontPanel, 0, 0);
                 ThreadingExtensions.AddControlSync(fontPanel, fontLayout);
 
-                AddFontRow(ref columnHeaderRow, fontLayout, rowIndex++, "Column Headers", captionFont, captionWidth, GetSettings().GDXFontInformationenCols, ref height);
-                AddFontRow(ref rowHeaderRow, fontLayout, rowIndex++, "Row Headers", captionFont, captionWidth, GetSettings().GDXFontInformationenRows, ref height);
-                AddFontRow(ref regularCellRow, fontLayout, rowIndex++, "Regular Cells", captionFont, captionWidth, GetSettings().GDXFontInformationenRegular, ref height);
+                AddFontRow(ref columnHeaderRow, fontLayout, rowIndex++, "Column Headers", captionFont, captionWidth, FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().GDXFontInformationenCols, ref height);
+                AddFontRow(ref rowHeaderRow, fontLayout, rowIndex++, "Row Headers", captionFont, captionWidth, FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().GDXFontInformationenRows, ref height);
+                AddFontRow(ref regularCellRow, fontLayout, rowIndex++, "Regular Cells", captionFont, captionWidth, FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().GDXFontInformationenRegular, ref height);
 
                 // The header width for the decimals section is the measured width of this text
                 // with no padding added.
@@ -360,17 +357,17 @@ namespace GmsManager.CopySettings
                 BuildDecimalsSection(graphics, 1, captionFont, captionWidth, "Decimals");
             }
 
-            ThreadingExtensions.AddControlSync(ContentPanel, MainLayout);
+            ThreadingExtensions.AddControlSync(EPLPOOOIEMIICDMHKGEMOEMDHHPAFDHEKAPA, KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG);
         }
 
         private void InitializeComponent()
         {
-            components = new Container();
+            components = new System.ComponentModel.Container();
         }
 
         private void AttachContent()
         {
-            tabPage.Content = ContentPanel;
+            tabPage.Content = EPLPOOOIEMIICDMHKGEMOEMDHHPAFDHEKAPA;
         }
     }
 }
