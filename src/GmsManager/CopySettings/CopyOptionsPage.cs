@@ -228,7 +228,7 @@ namespace GmsManager.CopySettings
             decimalsDropDown.Items.Add("Max");
             // The stored value is selected before the handler is attached, so filling the control
             // does not write the setting back or refresh the preview.
-            decimalsDropDown.SelectedValue = FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().DecimalCount;
+            decimalsDropDown.SelectedKey = FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().DecimalCount;
             valuesLayout.Add(decimalsDropDown, 1, 0);
             decimalsDropDown.SelectedValueChanged += DecimalsDropDown_SelectedValueChanged;
 
@@ -254,7 +254,7 @@ namespace GmsManager.CopySettings
                 relativeDecimalsDropDown.Items.Add(count.ToString());
             }
             relativeDecimalsDropDown.Items.Add("Max");
-            relativeDecimalsDropDown.SelectedValue = FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().RelativeDecimalCount;
+            relativeDecimalsDropDown.SelectedKey = FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().RelativeDecimalCount;
             valuesLayout.Add(relativeDecimalsDropDown, 1, 1);
             relativeDecimalsDropDown.SelectedValueChanged += DecimalsDropDown_SelectedValueChanged;
 
@@ -279,7 +279,7 @@ namespace GmsManager.CopySettings
             SteuerungsDateiInformationenStruct settings = FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN();
             // Rebuilds the item text (leading space plus sign) so the stored char selects the
             // matching item.
-            decimalSignDropDown.SelectedValue = string.Concat(" ", settings.DecimalSign.ToString());
+            decimalSignDropDown.SelectedKey = string.Concat(" ", settings.DecimalSign.ToString());
             valuesLayout.Add(decimalSignDropDown, 1, 2);
             decimalSignDropDown.SelectedValueChanged += DecimalSignDropDown_SelectedValueChanged;
 

@@ -136,7 +136,7 @@ namespace TalroDor.Class
                 FontFamilyDropDown.Items.AddRange(familyItems.ToArray());
                 // If the stored family is not among the installed fonts, SelectedValue stays null
                 // and the first family is picked instead.
-                FontFamilyDropDown.SelectedValue = fontInfo.font;
+                FontFamilyDropDown.SelectedKey = fontInfo.font;
                 if (FontFamilyDropDown.SelectedValue == null)
                 {
                     FontFamilyDropDown.SelectedIndex = 0;

@@ -1,0 +1,88 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Xunit;
+using MainForm = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE;
+using Settings = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP;
+
+namespace GmsManager.Tests
+{
+    public class GdxOptionPageTests
+    {
+        // The settings saved to ProjectControl.ini of a fresh control folder, as lines.
+        static string[] SavedLines(MainForm main, string dir)
+        {
+            string project = Path.Combine(dir, "p.gmp");
+            File.WriteAllText(project, "");
+            var manager = new Settings(main) { ControlFolder = Path.Combine(dir, "settings") };
+            manager.DBHFMHFCADGBJBHDDDNKGDMGBDIJMBPGGHJC(project);
+            return File.ReadAllLines(Path.Combine(manager.ControlFolder, "ProjectControl.ini"));
+        }
+
+        // Jobs 19 and 23: on the Charts page of the GDX side the title typed reaches the chart of
+        // the opened file, and the size chosen in the title's font row is that chart's title size
+        // and the setting kept in ProjectControl.ini.
+        [Fact]
+        public void ChartPageTitleAndTitleSizeReachTheChartAndTheSettings()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            var page = GdxViewTests.Open(main, GdxViewTests.WriteGdx(dir, "style.gdx"));
+            var chartPage = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.GBLFAAAILODDGPKONOHDOGIICKLMGAKMGHME;
+            var saved = BaseUni.SteuerungsDateiInformationen;
+            try
+            {
+                GdxViewTests.Ui(() =>
+                {
+                    chartPage.HIPJCKNLGFONDPLNJOEEPFFKDLEOKHOMHAFM.Text = "Prices";
+                    chartPage.titleFont.FontSizeComboBox.Text = "18";
+                    Assert.Equal("Prices", page.FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.JOKBNOFPNIDIIHLHGGNAJCJCFEDDPMKINLOP);
+                    Assert.Equal(18f, page.PJNMOIEGONOCHGEDAKHJJMLJECFDLACHFANB.TextSize);
+                    Assert.Equal(18f, BaseUni.SteuerungsDateiInformationen.GridSystemChartStyleTitle.TextSize);
+                });
+                Assert.Contains("GridSystem.ChartStyle.Title Size,18", SavedLines(main, dir));
+            }
+            finally
+            {
+                BaseUni.SteuerungsDateiInformationen = saved;
+            }
+        }
+
+        // Job 23: on the Formatting page of the GDX side, B in the row of the regular cells makes
+        // their font bold and the decimals chosen are those of the values; both are kept in
+        // ProjectControl.ini.
+        [Fact]
+        public void FormattingPageBoldCellsAndDecimalsAreKeptInTheSettings()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            var page = GdxViewTests.Open(main, GdxViewTests.WriteGdx(dir, "format.gdx"));
+            GdxViewTests.Shown(page);
+            var formatting = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.FLHBIFDPNAOOEAFJPJAFJIMDIPNKGNACBNLE;
+            T Field<T>(string name) => (T)formatting.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(formatting);
+            var saved = BaseUni.SteuerungsDateiInformationen;
+            try
+            {
+                GdxViewTests.Ui(() =>
+                {
+                    var bold = BaseUni.SteuerungsDateiInformationen.GDXFontInformationenRegular.Bold;
+                    Field<TalroDor.Class.FontToolbar>("regularCellRow").BoldButton.KDBFPPBHLJHKPDDALICDHCEOCJHBPPCLPODE();
+                    Assert.Equal(!bold, BaseUni.SteuerungsDateiInformationen.GDXFontInformationenRegular.Bold);
+                    Field<Eto.Forms.DropDown>("decimalsDropDown").SelectedKey = "5";
+                    Assert.Equal("5", BaseUni.SteuerungsDateiInformationen.DecimalCount);
+                    Assert.Equal(5, page.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.DecimalCount);
+                });
+                string[] lines = SavedLines(main, dir);
+                Assert.Contains("GridSystem.DecimalCnt 5", lines);
+                Assert.Contains("GridSystem.StyleControl.Regular Bold," + BaseUni.SteuerungsDateiInformationen.GDXFontInformationenRegular.Bold, lines);
+            }
+            finally
+            {
+                BaseUni.SteuerungsDateiInformationen = saved;
+            }
+        }
+    }
+}
