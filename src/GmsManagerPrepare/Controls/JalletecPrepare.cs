@@ -3,7 +3,7 @@ namespace GmsManagerPrepare.Controls
     /// <summary>
     ///     A button that toggles its pressed state when clicked
     /// </summary>
-    internal class ToggleButton : DrawnButtonBase
+    internal class ToggleButton : FlatButton
     {
         /// <summary>
         ///     The fill color when pressed
@@ -87,7 +87,7 @@ namespace GmsManagerPrepare.Controls
                 else fill = PressedColor;
 
                 // Hovering lightens whatever fill was chosen, including the pressed fill.
-                e.Graphics.FillPolygon(IsMouseOver ? GmsManager.PaintLight.Light(fill) : fill, outline);
+                e.Graphics.FillPolygon(isMouseOver ? GmsManager.PaintLight.Light(fill) : fill, outline);
 
                 if (IsPressed)
                 {
@@ -152,7 +152,7 @@ namespace GmsManagerPrepare.Controls
                 );
 
             if (!string.IsNullOrEmpty(Caption))
-                e.Graphics.DrawText(Caption, Font,
+                e.Graphics.DrawText(Caption, this.Font,
                     Eto.Drawing.Colors.Black,
                     new Eto.Drawing.RectangleF((Eto.Drawing.SizeF) Size),
                     Eto.Forms.HorizontalAlignment.Center
@@ -220,12 +220,12 @@ namespace GmsManagerPrepare.Controls
             }
         }
 
-        public override Eto.Drawing.Font Font
+        internal Eto.Drawing.Font Font
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions
                 .NoInlining)
             ]
-            get => base.Font;
+            get => ((Eto.Forms.Control)this).Font;
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions
                 .NoInlining)
@@ -256,7 +256,7 @@ namespace GmsManagerPrepare.Controls
                     }
                 }
 
-                base.Font = value;
+                ((Eto.Forms.Control)this).Font = value;
             }
         }
 
@@ -427,27 +427,25 @@ namespace GmsManagerPrepare.Controls
     ///     A label
     /// </summary>
     internal class DrawnLabel
-        : DrawnPanel
+        : Eto.Forms.Drawable
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions
             .NoInlining)
         ]
         internal DrawnLabel() =>
-            AppEnvironment.Instance
-                .EnsureReady();
+            IEBOKFAHKNFPLENCOLNAGAOKOMKHCGNCGCLH.HJMGNBHJIPEDBEMKCIKHKNOIADCBLHJNPHCJ.GEOIOOOGDNEAMNBLBNFCLBBMECFOMAEDJONP();
     }
 
     /// <summary>
     ///     A group box
     /// </summary>
     internal class DrawnGroupBox
-        : DrawnPanel
+        : Eto.Forms.Drawable
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions
             .NoInlining)
         ]
         internal DrawnGroupBox() =>
-            AppEnvironment.Instance
-                .EnsureReady();
+            IEBOKFAHKNFPLENCOLNAGAOKOMKHCGNCGCLH.HJMGNBHJIPEDBEMKCIKHKNOIADCBLHJNPHCJ.GEOIOOOGDNEAMNBLBNFCLBBMECFOMAEDJONP();
     }
 }
