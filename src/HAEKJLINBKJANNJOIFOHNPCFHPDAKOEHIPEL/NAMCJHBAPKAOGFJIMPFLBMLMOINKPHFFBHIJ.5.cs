@@ -55,6 +55,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                             // The file is saved before it is closed, so the close never discards
                             // what the user chose to keep.
                             CIALKOEIDDCHBCGHDPHKPCENPKENLJOCFIDP(fileName, GmsManager.GdxSpeicherArt.SaveOhneSaveAs);
+                            if (IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.ContainsKey(fileName) && IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[fileName].LGPCDDOPHCFHJHINIPPGJBPANCOPBABCIMCM()) return true;
                             IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.AEEOMFPIPBJPJPNLBKBKAPKNLBNFKLAMIDHG(fileName);
                             if (collectGarbage)
                             {
@@ -114,6 +115,8 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 if (textAnswer == GmsManager.YesNoAllCancel.Yes)
                 {
                     CIALKOEIDDCHBCGHDPHKPCENPKENLJOCFIDP(fileName, GmsManager.GdxSpeicherArt.SaveOhneSaveAs);
+                    // A refused save keeps the file changed: it stays open, as after Cancel.
+                    if (LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[fileName].LMJCPOKPPIEGOLFEKCFKLCHNAMCMJACHHGIK.GNEBJOEJMNLKKGOAFIKHBIHIHGBFPDHAMOFP) return true;
                     LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.AEEOMFPIPBJPJPNLBKBKAPKNLBNFKLAMIDHG(fileName, owner, false);
                     if (collectGarbage)
                     {

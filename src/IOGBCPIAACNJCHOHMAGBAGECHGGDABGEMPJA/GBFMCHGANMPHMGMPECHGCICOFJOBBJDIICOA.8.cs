@@ -215,7 +215,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 				// The clipboard is written through the UI thread.
 				GmsManager.ThreadingExtensions.SyncWithUI(
 					this.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA,
-					() => blockClipboard.Text = TextFuerZwischenAblage.ToString());
+					() => blockClipboard.Text = TextFuerZwischenAblage.ToString().Replace("\r", Environment.NewLine));
 				return "";
 			}//End If
 			//
@@ -322,7 +322,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 			}//End If
 			GmsManager.ThreadingExtensions.SyncWithUI(
 				this.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA,
-				() => clipboard.Text = TextFuerZwischenAblage.ToString());
+				() => clipboard.Text = TextFuerZwischenAblage.ToString().Replace("\r", Environment.NewLine));
 			return "";
 		}//End Function
 

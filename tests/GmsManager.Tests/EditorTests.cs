@@ -215,16 +215,22 @@ namespace GmsManager.Tests
             Assert.Equal("p = 1;\n", File.ReadAllText(path));
             Assert.True(Ui(() => doc.LMJCPOKPPIEGOLFEKCFKLCHNAMCMJACHHGIK.GNEBJOEJMNLKKGOAFIKHBIHIHGBFPDHAMOFP));
             Dialog prompt = null;
-            StandInPlatform.DialogShown = d => { prompt = d; ((MessageBoxRootNT)d).YesNoAllCanceled = YesNoAllCancel.No; };
+            var answer = YesNoAllCancel.Yes;
+            StandInPlatform.DialogShown = d => { prompt = d; ((MessageBoxRootNT)d).YesNoAllCanceled = answer; };
+            // Closing the tab of the base file, as its close button does.
+            Action close = () => Ui(() =>
+            {
+                var files = form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
+                files.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.TryGetValue(path, out var baseFile);
+                files.KCPONGMDEGCOOAMLFIMIPAHCBBHOIFFPAENC(path, baseFile, true, true, false);
+            });
             try
             {
-                // Closing the tab of the base file, as its close button does.
-                Ui(() =>
-                {
-                    var files = form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
-                    files.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.TryGetValue(path, out var baseFile);
-                    files.KCPONGMDEGCOOAMLFIMIPAHCBBHOIFFPAENC(path, baseFile, true, true, false);
-                });
+                // Yes saves first; the save is refused, so the tab and its edits stay.
+                close();
+                Assert.True(Ui(() => ViewsOf(form).ContainsKey(path)));
+                answer = YesNoAllCancel.No;
+                close();
             }
             finally
             {
@@ -233,6 +239,36 @@ namespace GmsManager.Tests
             Assert.IsType<MessageBoxRootNT>(prompt);
             Assert.False(Ui(() => ViewsOf(form).ContainsKey(path)));
             Assert.Equal("p = 1;\n", File.ReadAllText(path));
+        }
+
+        [Fact]
+        public void CloseAllFilesAsksForEveryChangedFile()
+        {
+            var form = MainForm();
+            Doc first = OpenModel("a = 1;\n");
+            string second = Path.Combine(Path.GetDirectoryName(first.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC), "second.gms");
+            File.WriteAllText(second, "b = 1;\n");
+            Ui(() => form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PPBFKKNNKPFMCHLHEKNPGJCBMLFBBHPLMDNP(new[] { second }, false));
+            Settle();
+            Doc other = Ui(() => ViewsOf(form)[second]);
+            Type(first, "x");
+            Type(other, "y");
+            WaitIdle(first);
+            WaitIdle(other);
+            int changed = Ui(() => System.Linq.Enumerable.Count(ViewsOf(form).Values, d => d.LMJCPOKPPIEGOLFEKCFKLCHNAMCMJACHHGIK.GNEBJOEJMNLKKGOAFIKHBIHIHGBFPDHAMOFP));
+            int asked = 0;
+            StandInPlatform.DialogShown = d => { asked++; ((MessageBoxRootNT)d).YesNoAllCanceled = YesNoAllCancel.No; };
+            try
+            {
+                // File > Close All Files.
+                Ui(() => form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LNDLJMMCONGIMBIAICCEJABFGBMLOEHDEABJ(null, EventArgs.Empty));
+            }
+            finally
+            {
+                StandInPlatform.DialogShown = null;
+            }
+            Assert.True(changed >= 2);
+            Assert.Equal(changed, asked);
         }
 
         [Fact]
