@@ -161,6 +161,9 @@ namespace KeyBindingSettings
                     keyList.ReloadEntries();
                     MessageBox.Show(this, "Changed to selected emacs key bindings.", MessageBoxType.Information);
                 }
+                // The menus show the keys of the set in force.
+                KeyBindingTables.StringJeKeyBindingDict = CommandToKeyName;
+                ParentMainForm.UpdateKeyBindingTexts();
             }
             catch (Exception ex)
             {

@@ -26,6 +26,29 @@ namespace GmsManager.Tests
         }
 
         [Fact]
+        public void ChoosingTheEmacsSetInTheEditorShowsItsKeysInTheMenus()
+        {
+            TestPlatform.Ensure();
+            var form = (gms::HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            try
+            {
+                TestPlatform.Application.Invoke(() =>
+                {
+                    var editor = new gms::KeyBindingSettings.KeyBindingsForm(form);
+                    var sets = (DropDown)typeof(gms::KeyBindingSettings.KeyBindingsForm).GetField("bindingSetDropDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(editor);
+                    sets.SelectedIndex = 2;
+                });
+                Assert.Equal(KeyEventRelEnum.SearchOne, Press(Keys.Control | Keys.S));
+                Assert.DoesNotContain("Ctrl + C", form.copyMenuItem.Text);
+            }
+            finally
+            {
+                KeyBindingTables.StandardSetzen();
+                TestPlatform.Application.Invoke(() => form.UpdateKeyBindingTexts());
+            }
+        }
+
+        [Fact]
         public void EmacsChordTakesTheSecondKeyFromTheChordTable()
         {
             try
