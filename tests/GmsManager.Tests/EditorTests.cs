@@ -260,8 +260,7 @@ namespace GmsManager.Tests
             StandInPlatform.DialogShown = d => { asked++; ((MessageBoxRootNT)d).YesNoAllCanceled = YesNoAllCancel.No; };
             try
             {
-                // File > Close All Files.
-                Ui(() => form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LNDLJMMCONGIMBIAICCEJABFGBMLOEHDEABJ(null, EventArgs.Empty));
+                MainFormUi.Click("Close All Files in GMS-Manager");
             }
             finally
             {

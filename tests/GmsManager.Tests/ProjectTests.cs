@@ -41,12 +41,19 @@ namespace GmsManager.Tests
         }
 
         /// <summary>File dialogs whose title names a project answer the given file; the others are cancelled.</summary>
-        internal static void AnswerProjectDialogs(string file) => StandInPlatform.CommonDialogAnswer = dialog =>
+        internal static void AnswerProjectDialogs(string file)
         {
-            if (!(dialog is FileDialog fileDialog) || !fileDialog.Title.Contains("roject")) return DialogResult.Cancel;
-            fileDialog.FileName = file;
-            return DialogResult.Ok;
-        };
+            StandInPlatform.CommonDialogAnswer = dialog =>
+            {
+                if (!(dialog is FileDialog fileDialog) || !fileDialog.Title.Contains("roject")) return DialogResult.Cancel;
+                fileDialog.FileName = file;
+                return DialogResult.Ok;
+            };
+            DiscardChanges();
+        }
+
+        /// <summary>Save prompts for files that other tries left changed are answered No, as a user discarding them.</summary>
+        internal static void DiscardChanges() => StandInPlatform.DialogShown = d => { if (d is MessageBoxRootNT prompt) prompt.YesNoAllCanceled = YesNoAllCancel.No; };
     }
 
     [Collection("Main form")]
@@ -83,6 +90,7 @@ namespace GmsManager.Tests
             finally
             {
                 StandInPlatform.CommonDialogAnswer = null;
+                StandInPlatform.DialogShown = null;
             }
         }
 
@@ -157,6 +165,7 @@ namespace GmsManager.Tests
             finally
             {
                 StandInPlatform.CommonDialogAnswer = null;
+                StandInPlatform.DialogShown = null;
             }
         }
 

@@ -49,6 +49,7 @@ namespace GmsManager.Tests
             File.WriteAllText(model, "set i / a /;\n$include inc.gms\n");
             File.WriteAllText(include, "parameter p(i);\n");
             File.WriteAllLines(project, new[] { model + " \\\t\\ " + Base.MutterDateiFarbNamenJeFarbeDict.Values.First() + " \\\t\\ " + " \\\t\\ ", "ControlFileNames...", model + " \\\t\\ " + model + " \\\t\\ ", "GDXFileNames..." });
+            MainFormUi.DiscardChanges();
             StandInPlatform.CommonDialogAnswer = d =>
             {
                 if (!(d is OpenFileDialog open) || !open.Title.StartsWith("Open project file")) return DialogResult.Cancel;
@@ -129,6 +130,7 @@ namespace GmsManager.Tests
             finally
             {
                 StandInPlatform.CommonDialogAnswer = null;
+                StandInPlatform.DialogShown = null;
                 BaseUni.SteuerungsDateiInformationen.instantCompileMode = compileMode;
                 TestPlatform.Application.Invoke(() => tree.Size = size);
             }
@@ -184,6 +186,7 @@ namespace GmsManager.Tests
             finally
             {
                 StandInPlatform.CommonDialogAnswer = null;
+                StandInPlatform.DialogShown = null;
                 BaseUni.SteuerungsDateiInformationen.instantCompileMode = compileMode;
             }
         }
