@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
@@ -63,6 +64,9 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             {
                 KommentareNeuAuswerten(quelle, kommentarIndex, ref ausgeschnitten);
             }
+            // The separators of the evaluated lines that lie outside quotes and comments: the
+            // scanner looks among them for brackets and the other characters it searches.
+            ZeichenPositionenSammeln(GmsManager.Base.TrennzeichenOhneQuotesHash.Where(c => c != ' ' && c != '\t').ToArray(), kommentarIndex, QuotePositionenJeZeile, true, AnfangsZeile, false);
 
             quotesPaare = QuotesPaareJeZeile;
             quotePositionen = QuotePositionenJeZeile;

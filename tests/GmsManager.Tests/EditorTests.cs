@@ -140,6 +140,24 @@ namespace GmsManager.Tests
         }
 
         [Fact]
+        public void CaretOnAnOpeningBracketMatchesItsClosingBracket()
+        {
+            MainForm();
+            Doc doc = OpenModel("Parameter p(i);\np(i) = 1;\n");
+            SizeAndPaint(doc);
+            var editor = (IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA)doc;
+            var brackets = Ui(() =>
+            {
+                // The caret on the "(" of the second line.
+                editor.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK = editor.GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA = 1;
+                editor.MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM = editor.EFOKIFIECLPEIKLEGBHGLBFFNNKFNOEKHHGC = editor.KDJJMPMOHMBBNGDAIHCDBFAIEFMEKKPHCFJD = 1;
+                editor.KDHKDEBHHMHFHPOHAMIHDDOPEMEPFEILAPPI();
+                return editor.MAMPNADBPLLPIAEPLCLMMCCOGPBKNHIECDNJ;
+            });
+            Assert.Equal(new[] { 1, 3 }, System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(brackets[0], b => b.KlammerPositionInZeile)));
+        }
+
+        [Fact]
         public void FreshSettingsOpenAModelInTheHighlightedEditorWhoseViewPreparesItsLines()
         {
             var form = MainForm();
