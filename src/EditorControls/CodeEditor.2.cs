@@ -1,9 +1,9 @@
-namespace EditorControls
+namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
     using System;
     
     
-    internal partial class CodeEditor : EditorCore.EditorControlBase
+    internal partial class GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ
     {
         /// <summary>
         /// Single key dispatcher for the editor. Out params accumulate the effect: changed marks an
@@ -22,9 +22,9 @@ namespace EditorControls
 
             // Assume the caret stays put and reset scroll and blink state; the check at the end
             // clears CursorPositionKept again if the caret moved.
-            View.CursorPositionKept = true;
-            View.PendingScroll = 0;
-            View.CaretBlinkPhase = 1;
+            DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.OBAMFAEIIAIOBANCEMMPOHKLGMCCHCKPEJKD = true;
+            DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.KHNBLKEDBMAABOLKLNECKOEOMCCKHHFAKOEC = 0;
+            DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.CDHIAHEKCGIHKACJGIBDJEAMCCEOMNIBCIOK = 1;
             bool shift = keyArgs.Shift;
             bool alt = keyArgs.Alt;
             bool control = keyArgs.Control;
@@ -32,38 +32,39 @@ namespace EditorControls
 
             // With a selection or block mode active, the key is claimed up front so the host does
             // not also act on it; Alt combinations are left unclaimed.
-            if ((HasSelection() || BlockSelectionMode) && !alt)
+            if ((FCDHFEOJMBADPKNNEOEMAKEDOKBNNDIPNCFJ() || ECFMMDFDKDPHIDCOOAFFHJOKPFFMNLNKPKBO) && !alt)
             {
                 keyArgs.Handled = true;
             }
             if (alt)
             {
-                View.SelectionDragActive = false;
+                DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.AIDJHMIIFKHDOACALLDCODCDLAGKDLLGCHGE = false;
             }
 
             // Alt or Escape drops an existing selection. Otherwise Alt with a move key starts one
             // from the caret, so Alt+arrow extends a selection rather than moving a bare caret.
-            if (HasSelection() && (keyArgs.KeyEventRel == Eto.Forms.KeyEventRelEnum.Alt || keyArgs.KeyEventRel == Eto.Forms.KeyEventRelEnum.Escape))
+            if (FCDHFEOJMBADPKNNEOEMAKEDOKBNNDIPNCFJ() && (keyArgs.KeyEventRel == Eto.Forms.KeyEventRelEnum.Alt || keyArgs.KeyEventRel == Eto.Forms.KeyEventRelEnum.Escape))
             {
-                EndSelection(false);
+                KGHELKCNLNHDGPPGJBGPIIHGCPGJGGOBOLIN(false);
             }
-            else if ((!HasSelection() & alt) && GmsManager.BaseUni.MoveKeysOhneTab.Contains(keyArgs.MoveContent))
+            else if ((!FCDHFEOJMBADPKNNEOEMAKEDOKBNNDIPNCFJ() & alt) && GmsManager.BaseUni.MoveKeysOhneTab.Contains(keyArgs.MoveContent))
             {
-                EndSelection(true);
-                View.SelectionDragActive = false;
+                KGHELKCNLNHDGPPGJBGPIIHGCPGJGGOBOLIN(true);
+                DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.AIDJHMIIFKHDOACALLDCODCDLAGKDLLGCHGE = false;
             }
 
             // Captured after the selection may have been ended or started above, so later branches
             // see the updated state.
-            bool select = HasSelection() || BlockSelectionMode;
-            CodeEditor.ClipboardReader reader = new CodeEditor.ClipboardReader();
-            reader.Owner = this;
+            bool select = FCDHFEOJMBADPKNNEOEMAKEDOKBNNDIPNCFJ() || ECFMMDFDKDPHIDCOOAFFHJOKPFFMNLNKPKBO;
+            bn reader = new bn();
+            reader.qe = this;
             Eto.Forms.KeyEventRelEnum key = keyArgs.KeyEventRel;
             bool moveKey = false;
 
             // Enum values above 60 are the editor commands; SelectAll and the basic edit keys are
-            // handled below, and anything unmatched falls through to caret movement.
-            if ((int)key > 60)
+            // handled below, and anything unmatched falls through to caret movement. Delete and
+            // BackSpace are numbered among the keys above 60 but are edit keys handled below.
+            if ((int)key > 60 && key != Eto.Forms.KeyEventRelEnum.Delete && key != Eto.Forms.KeyEventRelEnum.BackSpace)
             {
                 switch (key)
                 {
@@ -71,8 +72,8 @@ namespace EditorControls
                         // Centres the caret line, clamped at 0 so a caret near the top does not
                         // ask for a negative top line. Example: caret on line 10 with 30 visible
                         // lines gives top line 0, not -5.
-                        SetTopLine(GmsManager.MathBase.Max(CaretLine - VisibleLineCount() / 2, 0), ref changed, ref redrawFrom, recordUndo);
-                        UpdateCaret(select, ref redrawTo, recordUndo);
+                        GGGNNDCGMMCCHMEHONCCDLJFMDDFAEFHGEFN(GmsManager.MathBase.Max(GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA - OCHCKEHKPBMKEMEJIACMNMJIEMIBIHGMNFNO() / 2, 0), ref changed, ref redrawFrom, recordUndo);
+                        KCNNNEODNPGEMHHJHEPBKGIACNDIPFMJIJPG(select, ref redrawTo, recordUndo);
                         break;
 
                     // These keys change nothing here; they go on to caret movement below.
@@ -82,7 +83,7 @@ namespace EditorControls
                         break;
 
                     case Eto.Forms.KeyEventRelEnum.BlockViewStartEnd:
-                        BlockSelectionMode = !BlockSelectionMode;
+                        ECFMMDFDKDPHIDCOOAFFHJOKPFFMNLNKPKBO = !ECFMMDFDKDPHIDCOOAFFHJOKPFFMNLNKPKBO;
                         break;
 
                     case Eto.Forms.KeyEventRelEnum.TabKey:
@@ -109,101 +110,101 @@ namespace EditorControls
 
                             case Eto.Forms.KeyEventRelEnum.MoveCurrentBlockUp:
                                 // Every editing command returns before touching text when the
-                                // control is read-only; ReadOnly is not checked for the keys whose
+                                // control is read-only; DFFDAMHFGJLHEJPBOEJNKCAGHFJAJMKJPPEP is not checked for the keys whose
                                 // command methods are called without it.
-                                if (ReadOnly)
+                                if (DFFDAMHFGJLHEJPBOEJNKCAGHFJAJMKJPPEP)
                                 {
                                     return;
                                 }
-                                MoveBlockUp(AnchorLine, ref changed, ref fullRedraw, ref redrawFrom, ref redrawTo, recordUndo);
+                                BOGHKHFBCBLNJLDOEKHOBGHIMOKONHMMKJBC(POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK, ref changed, ref fullRedraw, ref redrawFrom, ref redrawTo, recordUndo);
                                 break;
 
                             case Eto.Forms.KeyEventRelEnum.DeleteUntilEndOfLine:
-                                DeleteToLineEnd(select, ref changed, ref fullRedraw, ref redrawFrom, ref redrawTo, recordUndo);
+                                MAADAPBNEMICMAMHMBFJCJBDKMDMAFLHHIGG(select, ref changed, ref fullRedraw, ref redrawFrom, ref redrawTo, recordUndo);
                                 break;
 
                             case Eto.Forms.KeyEventRelEnum.DeleteCurrentBlock:
-                                if (ReadOnly)
+                                if (DFFDAMHFGJLHEJPBOEJNKCAGHFJAJMKJPPEP)
                                 {
                                     return;
                                 }
-                                DeleteBlock(ref changed, ref fullRedraw, ref redrawFrom, ref redrawTo, recordUndo);
+                                DeleteCurrentParagraph(ref changed, ref fullRedraw, ref redrawFrom, ref redrawTo, recordUndo);
                                 break;
 
                             case Eto.Forms.KeyEventRelEnum.CutLine:
-                                if (ReadOnly)
+                                if (DFFDAMHFGJLHEJPBOEJNKCAGHFJAJMKJPPEP)
                                 {
                                     return;
                                 }
-                                GetSelection(select, out startLine, out endLine, out startColumn, out endColumn);
+                                OIONAHDHNBFICAOPCKABMFGAJHNDMMFOCLLF(select, out startLine, out endLine, out startColumn, out endColumn);
                                 // Cuts whole lines. Below the last line the range runs to column 0
                                 // of the next line so the line break goes too; on the last line
                                 // there is no next line, so it ends at the line's length instead.
-                                if (endLine >= Lines.Count - 1)
+                                if (endLine >= HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count - 1)
                                 {
-                                    CaretColumn = Lines[endLine].Length;
+                                    EFOKIFIECLPEIKLEGBHGLBFFNNKFNOEKHHGC = HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[endLine].Length;
                                 }
                                 else
                                 {
                                     endLine++;
-                                    CaretColumn = 0;
+                                    EFOKIFIECLPEIKLEGBHGLBFFNNKFNOEKHHGC = 0;
                                 }
                                 // Anchor and caret are set to the full-line range first, because
                                 // CopyToClipboard works from that range and must run before
                                 // RemoveText deletes it.
-                                AnchorLine = startLine;
-                                CaretLine = endLine;
-                                AnchorColumn = 0;
-                                CopyToClipboard(select, true, true);
-                                endColumn = CaretColumn;
-                                RemoveText(startLine, ref endLine, 0, ref endColumn, Eto.Forms.KeyEventRelEnum.Delete, false, false, GmsManager.ReplaceType.none, false, out inserted, ref changed, ref fullRedraw, ref redrawFrom, ref redrawTo, recordUndo);
+                                POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK = startLine;
+                                GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA = endLine;
+                                MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM = 0;
+                                JIGKFAKCPEMJFFMMEEIBMEMAPEDAIFKGBBIN(select, true, true);
+                                endColumn = EFOKIFIECLPEIKLEGBHGLBFFNNKFNOEKHHGC;
+                                JLLPOEKEMKNPPEKHKEHBDHPHPNNFCNPBEIGL(startLine, ref endLine, 0, ref endColumn, Eto.Forms.KeyEventRelEnum.Delete, false, false, GmsManager.ReplaceType.none, false, out inserted, ref changed, ref fullRedraw, ref redrawFrom, ref redrawTo, recordUndo);
                                 break;
 
                             case Eto.Forms.KeyEventRelEnum.UnCommentLines:
-                                UncommentSelectedLines(ref changed, ref fullRedraw, ref redrawFrom, ref redrawTo, recordUndo);
+                                CBFEHHKKIODDIIDHKMIFNOALBIGENGLKJEBJ(ref changed, ref fullRedraw, ref redrawFrom, ref redrawTo, recordUndo);
                                 break;
 
                             case Eto.Forms.KeyEventRelEnum.CopyCurrentBlock:
-                                CopyBlock(ref changed, ref fullRedraw, ref redrawFrom, ref redrawTo, recordUndo);
+                                CopyCurrentParagraph(ref changed, ref fullRedraw, ref redrawFrom, ref redrawTo, recordUndo);
                                 break;
 
                             case Eto.Forms.KeyEventRelEnum.DeleteWordLeftOfCursor:
-                                DeleteWordLeft(select, ref changed, ref fullRedraw, ref redrawFrom, ref redrawTo, recordUndo);
+                                KFLBPOLEDNIAPPPELLAPDFCELAOFJOMOAEEA(select, ref changed, ref fullRedraw, ref redrawFrom, ref redrawTo, recordUndo);
                                 break;
 
                             case Eto.Forms.KeyEventRelEnum.CommentLines:
-                                CommentSelectedLines(ref changed, ref fullRedraw, ref redrawFrom, ref redrawTo, recordUndo);
+                                GOFJGLDOGGMLMJMNCCBMAIHBNHJFLIOPACBC(ref changed, ref fullRedraw, ref redrawFrom, ref redrawTo, recordUndo);
                                 break;
 
                             case Eto.Forms.KeyEventRelEnum.AllUpperCase:
                             case Eto.Forms.KeyEventRelEnum.FirstUpperCase:
                             case Eto.Forms.KeyEventRelEnum.AllLowerCase:
-                                if (ReadOnly)
+                                if (DFFDAMHFGJLHEJPBOEJNKCAGHFJAJMKJPPEP)
                                 {
                                     return;
                                 }
-                                ChangeCase(keyArgs.KeyEventRel, ref changed, ref fullRedraw, ref redrawFrom, ref redrawTo, recordUndo);
+                                LPNJLAKPHJHHCLAPLNHCDOEGOELDDHLIJBMD(keyArgs.KeyEventRel, ref changed, ref fullRedraw, ref redrawFrom, ref redrawTo, recordUndo);
                                 break;
 
                             case Eto.Forms.KeyEventRelEnum.SelectCurrentWord:
                                 // The word bounds are written straight into the anchor and caret
                                 // columns; the anchor line and desired column are then aligned to
                                 // the caret so vertical moves keep this column.
-                                View.SelectWordAt(select, CaretLine, ref AnchorColumn, ref CaretColumn, GmsManager.Base.Trennzeichen);
-                                DesiredColumn = CaretColumn;
-                                AnchorLine = CaretLine;
+                                DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.APEFFOMLEJDLDKMDKINOMADNGMPLKOPPOBDL(select, GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA, ref MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM, ref EFOKIFIECLPEIKLEGBHGLBFFNNKFNOEKHHGC, GmsManager.Base.Trennzeichen);
+                                KDJJMPMOHMBBNGDAIHCDBFAIEFMEKKPHCFJD = EFOKIFIECLPEIKLEGBHGLBFFNNKFNOEKHHGC;
+                                POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK = GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA;
                                 break;
 
                             case Eto.Forms.KeyEventRelEnum.MoveCurrentBlockDown:
-                                if (ReadOnly)
+                                if (DFFDAMHFGJLHEJPBOEJNKCAGHFJAJMKJPPEP)
                                 {
                                     return;
                                 }
-                                MoveBlockDown(ref changed, ref fullRedraw, ref redrawFrom, ref redrawTo, recordUndo);
+                                JMIPOLKMKADHHJDIKGBMFBMIONAHMIDLFKHP(ref changed, ref fullRedraw, ref redrawFrom, ref redrawTo, recordUndo);
                                 break;
 
                             case Eto.Forms.KeyEventRelEnum.CutCurrentBlock:
-                                CutBlock(ref changed, ref fullRedraw, ref redrawFrom, ref redrawTo, recordUndo);
+                                CutCurrentParagraph(ref changed, ref fullRedraw, ref redrawFrom, ref redrawTo, recordUndo);
                                 break;
 
                             default:
@@ -224,14 +225,14 @@ namespace EditorControls
             }
             else if (key == Eto.Forms.KeyEventRelEnum.SelectAll)
             {
-                AnchorLine = 0;
-                AnchorColumn = 0;
+                POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK = 0;
+                MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM = 0;
                 // Selects from the start of the first line to the end of the last and scrolls so
                 // the end stays in view.
-                CaretLine = Lines.Count - 1;
-                DesiredColumn = Lines[Lines.Count - 1].Length;
-                CaretColumn = DesiredColumn;
-                SetTopLine(DisplayLineCount - VisibleLineCount() + 2, ref changed, ref redrawFrom, recordUndo);
+                GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA = HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count - 1;
+                KDJJMPMOHMBBNGDAIHCDBFAIEFMEKKPHCFJD = HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count - 1].Length;
+                EFOKIFIECLPEIKLEGBHGLBFFNNKFNOEKHHGC = KDJJMPMOHMBBNGDAIHCDBFAIEFMEKKPHCFJD;
+                GGGNNDCGMMCCHMEHONCCDLJFMDDFAEFHGEFN(EIOALJMGFNNKCJAPAAAAGPFALNEGOJFABJNI - OCHCKEHKPBMKEMEJIACMNMJIEMIBIHGMNFNO() + 2, ref changed, ref redrawFrom, recordUndo);
             }
             else
             {
@@ -239,33 +240,33 @@ namespace EditorControls
                 {
                     case Eto.Forms.KeyEventRelEnum.Delete:
                     case Eto.Forms.KeyEventRelEnum.BackSpace:
-                        if (ReadOnly)
+                        if (DFFDAMHFGJLHEJPBOEJNKCAGHFJAJMKJPPEP)
                         {
                             return;
                         }
-                        GetSelection(select, out startLine, out endLine, out startColumn, out endColumn);
-                        RemoveText(startLine, ref endLine, startColumn, ref endColumn, keyArgs.KeyEventRel, select, false, GmsManager.ReplaceType.none, false, out inserted, ref changed, ref fullRedraw, ref redrawFrom, ref redrawTo, recordUndo);
-                        // Deleting clears ClipboardText so a later paste does not reuse text left
+                        OIONAHDHNBFICAOPCKABMFGAJHNDMMFOCLLF(select, out startLine, out endLine, out startColumn, out endColumn);
+                        JLLPOEKEMKNPPEKHKEHBDHPHPNNFCNPBEIGL(startLine, ref endLine, startColumn, ref endColumn, keyArgs.KeyEventRel, select, false, GmsManager.ReplaceType.none, false, out inserted, ref changed, ref fullRedraw, ref redrawFrom, ref redrawTo, recordUndo);
+                        // Deleting clears OIOOCKAFCLAGBHDFHJKKEMJBNNPIDFIEGFBA so a later paste does not reuse text left
                         // from an earlier copy.
-                        ClipboardText = "";
+                        OIOOCKAFCLAGBHDFHJKKEMJBNNPIDFIEGFBA = "";
                         keyArgs.Handled = true;
                         break;
 
                     case Eto.Forms.KeyEventRelEnum.CopyContent:
-                        CopyToClipboard(select, false, true);
+                        JIGKFAKCPEMJFFMMEEIBMEMAPEDAIFKGBBIN(select, false, true);
                         keyArgs.Handled = true;
                         break;
 
                     case Eto.Forms.KeyEventRelEnum.InsertContent:
-                        if (ReadOnly)
+                        if (DFFDAMHFGJLHEJPBOEJNKCAGHFJAJMKJPPEP)
                         {
                             return;
                         }
-                        reader.Clipboard = new Eto.Forms.Clipboard();
-                        // The clipboard is read on the UI context; ClipboardText is only checked
+                        reader.clipboard = new Eto.Forms.Clipboard();
+                        // The clipboard is read on the UI context; OIOOCKAFCLAGBHDFHJKKEMJBNNPIDFIEGFBA is only checked
                         // after this synchronous call returns.
-                        GmsManager.ThreadingExtensions.SyncWithUI(UiContext, new System.Action(reader.Read));
-                        if (string.IsNullOrEmpty(ClipboardText))
+                        GmsManager.ThreadingExtensions.SyncWithUI(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, new System.Action(reader.qf));
+                        if (string.IsNullOrEmpty(OIOOCKAFCLAGBHDFHJKKEMJBNNPIDFIEGFBA))
                         {
                             return;
                         }
@@ -273,28 +274,28 @@ namespace EditorControls
                         // Turns every CRLF into a single LF by keeping the CR's position and
                         // dropping the next character, working from the end. Example: "a\r\nb"
                         // becomes "a\nb".
-                        while ((lineBreak = ClipboardText.LastIndexOf("\r\n")) > -1)
+                        while ((lineBreak = OIOOCKAFCLAGBHDFHJKKEMJBNNPIDFIEGFBA.LastIndexOf("\r\n")) > -1)
                         {
-                            ClipboardText = string.Concat(ClipboardText.Substring(0, lineBreak + 1), ClipboardText.Substring(lineBreak + 2));
+                            OIOOCKAFCLAGBHDFHJKKEMJBNNPIDFIEGFBA = string.Concat(OIOOCKAFCLAGBHDFHJKKEMJBNNPIDFIEGFBA.Substring(0, lineBreak + 1), OIOOCKAFCLAGBHDFHJKKEMJBNNPIDFIEGFBA.Substring(lineBreak + 2));
                         }
-                        GetSelection(select, out startLine, out endLine, out startColumn, out endColumn);
-                        InsertText(ClipboardText, startLine, endLine, startColumn, endColumn, true, select, GmsManager.ReplaceType.none, false, out inserted, false, ref changed, ref fullRedraw, ref redrawFrom, ref redrawTo, recordUndo);
+                        OIONAHDHNBFICAOPCKABMFGAJHNDMMFOCLLF(select, out startLine, out endLine, out startColumn, out endColumn);
+                        MNBKKJCFPADAKEHKBGCPKGNDGOCDHPKMNMCB(OIOOCKAFCLAGBHDFHJKKEMJBNNPIDFIEGFBA, startLine, endLine, startColumn, endColumn, true, select, GmsManager.ReplaceType.none, false, out inserted, false, ref changed, ref fullRedraw, ref redrawFrom, ref redrawTo, recordUndo);
                         keyArgs.Handled = true;
                         break;
 
                     case Eto.Forms.KeyEventRelEnum.CutContent:
-                        // Copies before the ReadOnly check, so in a read-only editor Cut still
+                        // Copies before the DFFDAMHFGJLHEJPBOEJNKCAGHFJAJMKJPPEP check, so in a read-only editor Cut still
                         // fills the clipboard but removes nothing.
-                        CopyToClipboard(select, true, true);
-                        if (ReadOnly)
+                        JIGKFAKCPEMJFFMMEEIBMEMAPEDAIFKGBBIN(select, true, true);
+                        if (DFFDAMHFGJLHEJPBOEJNKCAGHFJAJMKJPPEP)
                         {
                             return;
                         }
-                        GetSelection(select, out startLine, out endLine, out startColumn, out endColumn);
-                        RemoveText(startLine, ref endLine, startColumn, ref endColumn, keyArgs.KeyEventRel, select, false, GmsManager.ReplaceType.none, false, out inserted, ref changed, ref fullRedraw, ref redrawFrom, ref redrawTo, recordUndo);
+                        OIONAHDHNBFICAOPCKABMFGAJHNDMMFOCLLF(select, out startLine, out endLine, out startColumn, out endColumn);
+                        JLLPOEKEMKNPPEKHKEHBDHPHPNNFCNPBEIGL(startLine, ref endLine, startColumn, ref endColumn, keyArgs.KeyEventRel, select, false, GmsManager.ReplaceType.none, false, out inserted, ref changed, ref fullRedraw, ref redrawFrom, ref redrawTo, recordUndo);
                         // After the removal the caret sits at the old anchor, so vertical moves
                         // should aim for that column.
-                        DesiredColumn = AnchorColumn;
+                        KDJJMPMOHMBBNGDAIHCDBFAIEFMEKKPHCFJD = MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM;
                         keyArgs.Handled = true;
                         break;
 
@@ -310,65 +311,64 @@ namespace EditorControls
                 // remains.
                 if ((int)keyArgs.MoveContent != 0)
                 {
-                    _ = CurrentKeyState;
                     if (shift)
                     {
                         // Tab is excluded so tabbing over a selection does not end it.
                         if (!alt && keyArgs.MoveContent != Eto.Forms.KeyEventRelEnum.TabKey)
                         {
-                            EndSelection(false);
+                            KGHELKCNLNHDGPPGJBGPIIHGCPGJGGOBOLIN(false);
                         }
                         // With Shift, movement extends the selection, so the caret line is
                         // scrolled into view before moving.
-                        select = (HasSelection() || BlockSelectionMode) & shift;
-                        EnsureLineVisible(CaretLine, ref changed, ref redrawFrom, recordUndo);
+                        select = (FCDHFEOJMBADPKNNEOEMAKEDOKBNNDIPNCFJ() || ECFMMDFDKDPHIDCOOAFFHJOKPFFMNLNKPKBO) & shift;
+                        FMGENEJDPEBGPEHIKKECIDOKPGNCBDNFCILE(GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA, ref changed, ref redrawFrom, recordUndo);
                         keyArgs.Handled = true;
-                        MoveCaret(keyArgs, select, ref changed, ref redrawFrom, ref redrawTo, recordUndo);
+                        LGDHENOHPMGOMFMMHPOILPOCHLLLHMCCIAMN(keyArgs, select, ref changed, ref redrawFrom, ref redrawTo, recordUndo);
                     }
                     else
                     {
                         // Up and Down are left to the completion list while it is open.
-                        if (View.CompletionPopup != null && View.CompletionPopup.ListBox.Visible && GmsManager.BaseUni.MoveUpDown.Contains(keyArgs.KeyEventRel))
+                        if (DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.BIHNFDBPCKFCLLFLPBGBBDJHOPHGLEBNMBPN != null && DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.BIHNFDBPCKFCLLFLPBGBBDJHOPHGLEBNMBPN.GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE.Visible && GmsManager.BaseUni.MoveUpDown.Contains(keyArgs.KeyEventRel))
                         {
                             return;
                         }
-                        EnsureLineVisible(AnchorLine, ref changed, ref redrawFrom, recordUndo);
+                        FMGENEJDPEBGPEHIKKECIDOKPGNCBDNFCILE(POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK, ref changed, ref redrawFrom, recordUndo);
                         if (!alt && keyArgs.MoveContent != Eto.Forms.KeyEventRelEnum.TabKey)
                         {
-                            EndSelection(false);
+                            KGHELKCNLNHDGPPGJBGPIIHGCPGJGGOBOLIN(false);
                         }
-                        select = (HasSelection() & shift) || BlockSelectionMode;
-                        MoveCaret(keyArgs, select, ref changed, ref redrawFrom, ref redrawTo, recordUndo);
+                        select = (FCDHFEOJMBADPKNNEOEMAKEDOKBNNDIPNCFJ() & shift) || ECFMMDFDKDPHIDCOOAFFHJOKPFFMNLNKPKBO;
+                        LGDHENOHPMGOMFMMHPOILPOCHLLLHMCCIAMN(keyArgs, select, ref changed, ref redrawFrom, ref redrawTo, recordUndo);
                         // In block mode an unshifted move keeps the anchor column at the desired
                         // column so the column block follows the caret.
-                        if (BlockSelectionMode && !shift)
+                        if (ECFMMDFDKDPHIDCOOAFFHJOKPFFMNLNKPKBO && !shift)
                         {
-                            AnchorColumn = DesiredColumn;
+                            MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM = KDJJMPMOHMBBNGDAIHCDBFAIEFMEKKPHCFJD;
                         }
                         else if (!select && keyArgs.MoveContent != Eto.Forms.KeyEventRelEnum.TabKey)
                         {
                             // Without a selection the anchor follows the caret, leaving an empty
                             // range at the new position.
-                            AnchorLine = CaretLine;
-                            AnchorColumn = CaretColumn;
-                            CaretColumn = AnchorColumn;
+                            POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK = GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA;
+                            MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM = EFOKIFIECLPEIKLEGBHGLBFFNNKFNOEKHHGC;
+                            EFOKIFIECLPEIKLEGBHGLBFFNNKFNOEKHHGC = MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM;
                         }
                         keyArgs.Handled = true;
                     }
                 }
-                else if (keyArgs.KeyEventRel == Eto.Forms.KeyEventRelEnum.Shift || alt || control || HasSelection())
+                else if (keyArgs.KeyEventRel == Eto.Forms.KeyEventRelEnum.Shift || alt || control || FCDHFEOJMBADPKNNEOEMAKEDOKBNNDIPNCFJ())
                 {
                     // A selection whose ends meet is collapsed so it no longer counts as one.
-                    if (AnchorLine == CaretLine && AnchorColumn == CaretColumn)
+                    if (POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK == GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA && MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM == EFOKIFIECLPEIKLEGBHGLBFFNNKFNOEKHHGC)
                     {
-                        CollapseSelection();
+                        KGHELKCNLNHDGPPGJBGPIIHGCPGJGGOBOLIN(false);
                     }
                 }
             }
 
-            if (!(PreviousCaretLine == CaretLine && PreviousCaretColumn == CaretColumn))
+            if (!(COHOFKDHHLKKGAPGEBCEJLLPJEBEGHKEPIFP == GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA && HPDBOHFKBLJGDGOALBFGODLBDMOCNJOLLKIG == EFOKIFIECLPEIKLEGBHGLBFFNNKFNOEKHHGC))
             {
-                View.CursorPositionKept = false;
+                DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.OBAMFAEIIAIOBANCEMMPOHKLGMCCHCKPEJKD = false;
             }
             // Enter, Backspace and Delete always report a change, even if nothing was removed.
             if (keyArgs.KeyEventRel == Eto.Forms.KeyEventRelEnum.Enter || keyArgs.KeyEventRel == Eto.Forms.KeyEventRelEnum.BackSpace || keyArgs.KeyEventRel == Eto.Forms.KeyEventRelEnum.Delete)

@@ -251,7 +251,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 isInputKey = true;
             }
 
-            this.CEGMIEMEAOGEJBJANONMFJDPNJBFDDKKFCDF(ref keyArgs, ref suppressFlag, ref handledFlag, ref line, ref column, modifierFlag);
+            this.HandleEditorKey(ref keyArgs, ref suppressFlag, ref handledFlag, ref line, ref column, modifierFlag);
 
             // This check runs after the call above, because that call may change these fields. If
             // either pair differs afterwards, the flag is cleared.
