@@ -78,7 +78,6 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 
                     // These keys change nothing here; they go on to caret movement below.
                     case Eto.Forms.KeyEventRelEnum.Home | Eto.Forms.KeyEventRelEnum.End:
-                    case Eto.Forms.KeyEventRelEnum.SwapLetters:
                         moveKey = true;
                         break;
 
@@ -94,18 +93,22 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                         switch (key)
                         {
                             case Eto.Forms.KeyEventRelEnum.DeclSelected | Eto.Forms.KeyEventRelEnum.Right:
-                            case Eto.Forms.KeyEventRelEnum.DeleteWordRightOfCursor:
-                            case Eto.Forms.KeyEventRelEnum.DeleteUntilBeginningOfLine:
                             case Eto.Forms.KeyEventRelEnum.JumpToBeginOfWord:
                             case Eto.Forms.KeyEventRelEnum.JumpToEndOfWord:
                             case Eto.Forms.KeyEventRelEnum.JumpToBeginOfStatement:
                             case Eto.Forms.KeyEventRelEnum.JumpToEndOfStatement:
                             case Eto.Forms.KeyEventRelEnum.HideCurrentBlock:
                             case Eto.Forms.KeyEventRelEnum.HideSelectedLines:
+                                moveKey = true;
+                                break;
+
+                            case Eto.Forms.KeyEventRelEnum.SwapLetters:
                             case Eto.Forms.KeyEventRelEnum.TransposeChars:
                             case Eto.Forms.KeyEventRelEnum.TransposeWords:
                             case Eto.Forms.KeyEventRelEnum.TransposeLines:
-                                moveKey = true;
+                            case Eto.Forms.KeyEventRelEnum.DeleteWordRightOfCursor:
+                            case Eto.Forms.KeyEventRelEnum.DeleteUntilBeginningOfLine:
+                                TransposeOrDelete(key, ref changed, ref fullRedraw, ref redrawFrom, ref redrawTo, recordUndo);
                                 break;
 
                             case Eto.Forms.KeyEventRelEnum.MoveCurrentBlockUp:
