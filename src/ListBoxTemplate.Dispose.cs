@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
-using GaldalorManager;
+using GmsManager;
 
 using Action = System.Action;
 
@@ -8,13 +8,15 @@ using Eto.Forms;
 using Eto.Drawing;
 using Eto;
 
-partial class ListBoxTemplate
+namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK;
+
+partial class DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP
 {
-	internal TableLayout _canvasTL;
-	internal GaldalorManager.ListBoxTyp _type;
-	internal OwnListBox _ownListBox;
-	internal ScrollerMitContainer _scroller;
-	internal VScrollBarControl _vScrollBar;
+	internal TableLayout JDAHLEHFCLIFPNFCEIJLODFNCLEBAJHKDJIF;
+	internal GaldalorManager.ListBoxTyp MJLHLEGNBEMNAAJAGPADMCGHICAFENGJBHGO;
+	internal CJHBMDECGFDNIOEEBLBJHJHNMIIJCEBODFBH AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM;
+	internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
+	internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GOCEIEOHCJHMOHGEHDPNLGPEKGINPEOLBHIJ ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA;
 
 	private bool _disposed = false;
 
@@ -22,7 +24,7 @@ partial class ListBoxTemplate
 	/// The finalizer passes false, so it never touches the scrollbar or timer, which may already be
 	/// collected.
 	/// </summary>
-	~ListBoxTemplate() { Dispose(false); }
+	~DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP() { Dispose(false); }
 	public virtual void Dispose()
 	{
 		Dispose(true);
@@ -39,13 +41,14 @@ partial class ListBoxTemplate
 			{
 				// Handler removal matches by target and method, so a new delegate instance
 				// detaches the one added in Initialize.
-				_vScrollBar.Scroll -= new System.EventHandler<ScrollEventArgs>(_vScrollBar_Scroll);
-				_vScrollBar.TextInput -= new System.EventHandler<TextInputEventArgs>(_vScrollBar_TextInput);
+				ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Scroll -= new System.EventHandler<ScrollEventArgs>(_vScrollBar_Scroll);
+				ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.TextInput -= new System.EventHandler<TextInputEventArgs>(_vScrollBar_TextInput);
+				ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.KeyDown -= new System.EventHandler<KeyEventArgs>(_vScrollBar_KeyDown);
 				// The list box or its timer may be absent, so the timer hook is removed only when
 				// both exist.
-				if (_ownListBox != null && _ownListBox._animationTimer != null)
+				if (AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM != null && AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.timer != null)
 				{
-					_ownListBox._animationTimer.Elapsed -= new System.EventHandler<System.EventArgs>(_ownListBox._animationTimer_Elapsed);
+					AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.timer.Elapsed -= new System.EventHandler<System.EventArgs>(AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.OnTimerElapsed);
 				}
 			}
 			_disposed = true;

@@ -1,18 +1,20 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using GaldalorManager;
+using GmsManager;
 
 using Eto;
 using Eto.Forms;
 using Eto.Drawing;
 
-partial class ListBoxTemplate
-{
-	internal bool[] _selectedFlags;
-	internal bool[] _markedFlags;
+namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK;
 
-	internal int _scrollBarWidth;
+partial class DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP
+{
+	internal bool[] MOHEAOOODMDMECHKIFDNNMFPLKNFKBBKHAFB = new bool[0];
+	internal bool[] DPFDEOBBGICGAJOPIGKKFAEMNGEKFGMGCIIO = new bool[0];
+
+	internal int _scrollBarWidth = 15;
 
 	internal List<string> _allItems;
 	private List<string> _items;
@@ -24,24 +26,25 @@ partial class ListBoxTemplate
 	internal int SelectedIndex
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		get { return _ownListBox.SelectedIndex; }
+		get { return AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.GetSelectedIndex(); }
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal void Initialize(ScrollerMitContainer scroller, bool isPopup, GaldalorManager.ListBoxTyp type)
+	internal void Initialize(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE scroller, bool isPopup, GaldalorManager.ListBoxTyp type)
 	{
-		_scroller = scroller;
-		_type = type;
+		DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = scroller;
+		MJLHLEGNBEMNAAJAGPADMCGHICAFENGJBHGO = type;
 		// The list box must exist before the scrollbar, which is built around it.
-		_ownListBox = new OwnListBox(scroller, this, isPopup);
-		_vScrollBar = new VScrollBarControl(_ownListBox);
-		_vScrollBar.Width = _scrollBarWidth;
-		_vScrollBar.Scroll += new System.EventHandler<ScrollEventArgs>(_vScrollBar_Scroll);
-		_vScrollBar.TextInput += new System.EventHandler<TextInputEventArgs>(_vScrollBar_TextInput);
-		// Setting Items runs the setter, which sizes _selectedFlags to zero and returns early for
+		AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM = new CJHBMDECGFDNIOEEBLBJHJHNMIIJCEBODFBH(scroller, this, isPopup);
+		ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GOCEIEOHCJHMOHGEHDPNLGPEKGINPEOLBHIJ(AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM);
+		ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Width = _scrollBarWidth;
+		ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Scroll += new System.EventHandler<ScrollEventArgs>(_vScrollBar_Scroll);
+		ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.TextInput += new System.EventHandler<TextInputEventArgs>(_vScrollBar_TextInput);
+		ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.KeyDown += new System.EventHandler<KeyEventArgs>(_vScrollBar_KeyDown);
+		// Setting Items runs the setter, which sizes MOHEAOOODMDMECHKIFDNNMFPLKNFKBBKHAFB to zero and returns early for
 		// the empty list.
 		Items = new List<string>();
-		_ownListBox.SetSelectedIndex(-1);
+		AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.SetSelectedIndex(-1);
 		BuildLayout();
 	}
 
@@ -49,10 +52,10 @@ partial class ListBoxTemplate
 	internal void BuildLayout()
 	{
 		// Two columns: column 0 takes the spare width for the list, column 1 holds the scrollbar.
-		_canvasTL = new TableLayout(2, 1);
-		_canvasTL.SetColumnScale(0, true);
-		_canvasTL.Add(_ownListBox, 0, 0);
-		_canvasTL.Add(_vScrollBar, 1, 0);
+		JDAHLEHFCLIFPNFCEIJLODFNCLEBAJHKDJIF = new TableLayout(2, 1);
+		JDAHLEHFCLIFPNFCEIJLODFNCLEBAJHKDJIF.SetColumnScale(0, true);
+		JDAHLEHFCLIFPNFCEIJLODFNCLEBAJHKDJIF.Add(AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM, 0, 0);
+		JDAHLEHFCLIFPNFCEIJLODFNCLEBAJHKDJIF.Add(ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA, 1, 0);
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
@@ -61,10 +64,10 @@ partial class ListBoxTemplate
 		try
 		{
 			// Any scroll or key input resets the idle count before the list reacts.
-			_ownListBox.IdleCounter = 0;
-			_ownListBox.ScrollTo(e.ScrollPosition.Y);
+			AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.IdleCounter = 0;
+			AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.SetFirstVisibleIndex((int)e.ScrollPosition.Y);
 			// Enabling the timer is marshalled to the UI thread of the list box.
-			ThreadingExtensions.SyncWithUI(_ownListBox, new Action(EnableAnimationTimer));
+			ThreadingExtensions.SyncWithUI(AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM, new Action(EnableAnimationTimer));
 		}
 		catch (Exception ex)
 		{
@@ -79,9 +82,9 @@ partial class ListBoxTemplate
 	{
 		try
 		{
-			_ownListBox.IdleCounter = 0;
+			AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.IdleCounter = 0;
 			// Focus moves back to the list so later keys reach it rather than the scrollbar.
-			_ownListBox.Focus();
+			AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.Focus();
 			OnKeyDown(e);
 		}
 		catch (Exception ex)
@@ -95,8 +98,8 @@ partial class ListBoxTemplate
 	{
 		try
 		{
-			_ownListBox.IdleCounter = 0;
-			_ownListBox.Focus();
+			AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.IdleCounter = 0;
+			AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.Focus();
 			OnTextInput(e);
 		}
 		catch (Exception ex)
@@ -109,9 +112,9 @@ partial class ListBoxTemplate
 	internal virtual void OnTextInput(TextInputEventArgs e)
 	{
 		// A handler left unset means the input is dropped.
-		if (_textInputHandler != null)
+		if (textInputHandler != null)
 		{
-			_textInputHandler.Invoke(this, e);
+			textInputHandler.Invoke(this, e);
 		}
 	}
 
@@ -145,6 +148,6 @@ partial class ListBoxTemplate
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	private void EnableAnimationTimer()
 	{
-		_ownListBox._animationTimer.Enabled = true;
+		AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.timer.Enabled = true;
 	}
 }
