@@ -5,37 +5,33 @@ using System.Windows.Forms;
 using GmsManager;
 using System.Runtime.CompilerServices;
 
-namespace TalroDor.Lib
+namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
-    internal partial class ParseCode : CodeParser.ParserBase
+    internal partial class MGOGBJOKIMLGEIBHCOIDJCNNICELGKAGEPCO : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ
     {
-        private Editor.EditorSettings editorSettings;
+        private List<DeklarationsSystemNameUndDeklarationenStruct> HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF;
 
-        private SyntaxHighlighter highlighter;
+        private List<DeklarationsSystemNameUndDeklarationenStruct> LEDLJADIOHIKEDCGDOFGGCIKCDJDALCNNPHI;
 
-        private List<DeklarationsSystemNameUndDeklarationenStruct> declarations;
-
-        private List<DeklarationsSystemNameUndDeklarationenStruct> skippedDeclarations;
-
-        internal List<RowPosStartEndeStruct> rowPositions;
+        internal List<RowPosStartEndeStruct> EDNMHHKOHOGFKLAANACCDFIENMBANEMPLMNB;
 
         private ErneutUeberpruefEnum recheckFrom;
 
         private bool fullParseRequired;
 
-        private bool recheckRequired;
+        private bool MGBOHNIFHIKJPNMGLEOGKMILPEMEKKPNPBEB;
 
         private bool parseCancelled;
 
         internal bool parseCompleted;
 
-        internal bool declarationsChanged;
+        internal bool CDHAIPMCGPLACIHKMDBPKEPNMEBHMMHDPPAB;
 
         private bool inComment;
 
         private bool inString;
 
-        private bool includeBoundary;
+        private bool JIOLAIEMJCNAANANFFCJDODNNKHNELMBDCCD;
 
         private bool isDeleting;
 
@@ -47,46 +43,46 @@ namespace TalroDor.Lib
 
         private int textLength;
 
-        private int editRow;
+        private int DHHBBKDPDLBAEJCGHKPPFLEKNHDPIHNFKOCC;
 
-        private int editRowEnd;
+        private int NHELGLCAEDKIFPMHKHECJFOLGBEADCGLMEPG;
 
-        private int editRowOld;
+        private int ICDFPMAGJMDLHDEGODAKGMKPPABNHKIEDODL;
 
         private int scanPosition;
 
-        private int addedRows;
+        private int GPLMIIHLPCOPOCOFIEMGCMBFENNHLBIFJIEL;
 
-        private int removedRows;
+        private int GLFLLDHFNIDNGKHMJIDCPHIHBHIJFENMKAKI;
 
         private int tokenStart;
 
-        private int editColumn;
+        private int CHEDABAMPFIJKKFFGBIDOAIBFGCIPLECLNEC;
 
-        private int editColumnEnd;
+        private int MLEBPJMHCLCFBMNFFKNOBHHPGKPAFCBMENFG;
 
-        private int editColumnOld;
+        private int PNAEFHBGAOLJGOKFOIGIMLBBHLOHNMGMJEHP;
 
         internal int firstChangedRow;
 
         internal int lastChangedRow;
 
-        private int removedChars;
+        private int ODJBCGJGPEEOKLLBJBOOONNLPOOFFKDMLMBI;
 
-        private int oldLineLength;
+        private int AGFMBNIEBKLCOCFFFMLDIHJNFMJLEJIKIMDG;
 
-        private int addedChars;
+        private int PHEJOPEBBFAJENMAILPPCJEDIAIDMFNFLHNO;
 
-        private int newLineLength;
+        private int LPADCAHFEMFFKGJJDMJLBHFMAHBNPJMGMEGJ;
 
         private char[] separators;
 
-        private string removedText;
+        private string FLHAIPKFDNGDDBHJAEBKNANFKKAAIAICFNDJ;
 
-        private string insertedText;
+        private string GICHPHLNLEPEMAKICNPEAFMBDJIMFEEOKCGE;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void CheckDeclarationPositions(DeklarationsSystemNameUndDeklarationenStruct declaration, DeklarationsInformationenStruct information, Tuple<int, int> tupleStart, Tuple<int, int> tupleEnde, ErneutUeberpruefEnum checkType, out ErhoehenLoeschenEnum startResult, out ErhoehenLoeschenEnum endResult, out int startRowShift, out int startColumnShift, out int endRowShift, out int endColumnShift)
+        private void JKMHHAAKLMCKJNCFAAIJAECGNCIIBFBMJKPI(DeklarationsSystemNameUndDeklarationenStruct declaration, DeklarationsInformationenStruct information, Tuple<int, int> tupleStart, Tuple<int, int> tupleEnde, ErneutUeberpruefEnum checkType, out ErhoehenLoeschenEnum startResult, out ErhoehenLoeschenEnum endResult, out int startRowShift, out int startColumnShift, out int endRowShift, out int endColumnShift)
         {
             endRowShift = 0;
             endColumnShift = 0;
@@ -100,7 +96,7 @@ namespace TalroDor.Lib
             }
             // The start position is a single point, so its column is passed as both its start and
             // end column.
-            startResult = CheckPosition(editRow, editRowEnd, editRowOld, editColumn, editColumnEnd, editColumnOld, addedRows, removedRows, addedChars, removedChars, newLineLength, oldLineLength, includeBoundary, true, startRow, tupleStart.Item2, tupleStart.Item2, out startRowShift, out startColumnShift);
+            startResult = FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO(DHHBBKDPDLBAEJCGHKPPFLEKNHDPIHNFKOCC, NHELGLCAEDKIFPMHKHECJFOLGBEADCGLMEPG, ICDFPMAGJMDLHDEGODAKGMKPPABNHKIEDODL, CHEDABAMPFIJKKFFGBIDOAIBFGCIPLECLNEC, MLEBPJMHCLCFBMNFFKNOBHHPGKPAFCBMENFG, PNAEFHBGAOLJGOKFOIGIMLBBHLOHNMGMJEHP, GPLMIIHLPCOPOCOFIEMGCMBFENNHLBIFJIEL, GLFLLDHFNIDNGKHMJIDCPHIHBHIJFENMKAKI, PHEJOPEBBFAJENMAILPPCJEDIAIDMFNFLHNO, ODJBCGJGPEEOKLLBJBOOONNLPOOFFKDMLMBI, LPADCAHFEMFFKGJJDMJLBHFMAHBNPJMGMEGJ, AGFMBNIEBKLCOCFFFMLDIHJNFMJLEJIKIMDG, JIOLAIEMJCNAANANFFCJDODNNKHNELMBDCCD, true, startRow, tupleStart.Item2, tupleStart.Item2, out startRowShift, out startColumnShift);
             endResult = ErhoehenLoeschenEnum.none;
             // The end is checked only when one is given and its row is not -1. Otherwise endResult
             // stays none and the end shifts stay 0.
@@ -111,12 +107,12 @@ namespace TalroDor.Lib
                 {
                     endRow += ((checkType == ErneutUeberpruefEnum.DeklarationsSymbol) ? 0 : information.ZeileDeklarationsSymbolRel);
                 }
-                endResult = CheckPosition(editRow, editRowEnd, editRowOld, editColumn, editColumnEnd, editColumnOld, addedRows, removedRows, addedChars, removedChars, newLineLength, oldLineLength, includeBoundary, true, endRow, tupleEnde.Item2, tupleEnde.Item2, out endRowShift, out endColumnShift);
+                endResult = FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO(DHHBBKDPDLBAEJCGHKPPFLEKNHDPIHNFKOCC, NHELGLCAEDKIFPMHKHECJFOLGBEADCGLMEPG, ICDFPMAGJMDLHDEGODAKGMKPPABNHKIEDODL, CHEDABAMPFIJKKFFGBIDOAIBFGCIPLECLNEC, MLEBPJMHCLCFBMNFFKNOBHHPGKPAFCBMENFG, PNAEFHBGAOLJGOKFOIGIMLBBHLOHNMGMJEHP, GPLMIIHLPCOPOCOFIEMGCMBFENNHLBIFJIEL, GLFLLDHFNIDNGKHMJIDCPHIHBHIJFENMKAKI, PHEJOPEBBFAJENMAILPPCJEDIAIDMFNFLHNO, ODJBCGJGPEEOKLLBJBOOONNLPOOFFKDMLMBI, LPADCAHFEMFFKGJJDMJLBHFMAHBNPJMGMEGJ, AGFMBNIEBKLCOCFFFMLDIHJNFMJLEJIKIMDG, JIOLAIEMJCNAANANFFCJDODNNKHNELMBDCCD, true, endRow, tupleEnde.Item2, tupleEnde.Item2, out endRowShift, out endColumnShift);
                 // With no rows removed and the end untouched, an edit that lies strictly between
                 // start and end (or on the start row but to the right of the start column) still
                 // falls inside the span, so the end is marked as shifted and the caller treats the
                 // span as overlapped.
-                if (endResult == ErhoehenLoeschenEnum.none && removedRows == 0 && ((endRow > editRow && startRow < editRow) || (endRow > editRow && startRow == editRow && editColumn > tupleStart.Item2)))
+                if (endResult == ErhoehenLoeschenEnum.none && GLFLLDHFNIDNGKHMJIDCPHIHBHIJFENMKAKI == 0 && ((endRow > DHHBBKDPDLBAEJCGHKPPFLEKNHDPIHNFKOCC && startRow < DHHBBKDPDLBAEJCGHKPPFLEKNHDPIHNFKOCC) || (endRow > DHHBBKDPDLBAEJCGHKPPFLEKNHDPIHNFKOCC && startRow == DHHBBKDPDLBAEJCGHKPPFLEKNHDPIHNFKOCC && CHEDABAMPFIJKKFFGBIDOAIBFGCIPLECLNEC > tupleStart.Item2)))
                 {
                     endResult = ErhoehenLoeschenEnum.ErhoeheZeileSpalte;
                 }
@@ -126,10 +122,10 @@ namespace TalroDor.Lib
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void AdjustColumnKeepRow(ErneutUeberpruefEnum checkType, DeklarationsInformationenStruct information, ref Tuple<int, int> position)
         {
-            // Only the column produced by AdjustPosition is kept. The original row is put back,
+            // Only the column produced by FEAPBLCFFNJJBCDDIOLEOHOPCIBJOLCJGIPO is kept. The original row is put back,
             // because these positions stay on the symbol's row.
             int row = position.Item1;
-            AdjustPosition(checkType, information, ref position);
+            FEAPBLCFFNJJBCDDIOLEOHOPCIBJOLCJGIPO(checkType, information, ref position);
             position = new Tuple<int, int>(row, position.Item2);
         }
 
@@ -137,7 +133,7 @@ namespace TalroDor.Lib
         private void AdjustColumnKeepRow(ErneutUeberpruefEnum checkType, DeklarationsInformationenStruct information, ref Tuple<int, int, int> position)
         {
             int row = position.Item1;
-            AdjustPosition(checkType, information, ref position);
+            FEAPBLCFFNJJBCDDIOLEOHOPCIBJOLCJGIPO(checkType, information, ref position);
             position = new Tuple<int, int, int>(row, position.Item2, position.Item3);
         }
 
@@ -145,7 +141,7 @@ namespace TalroDor.Lib
         private void AdjustColumnKeepRow(ref Tuple<int, int, int> position)
         {
             int row = position.Item1;
-            AdjustPosition(ref position);
+            FEAPBLCFFNJJBCDDIOLEOHOPCIBJOLCJGIPO(ref position);
             position = new Tuple<int, int, int>(row, position.Item2, position.Item3);
         }
 
@@ -179,31 +175,31 @@ namespace TalroDor.Lib
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void AdjustPositionsAfter(ref DeklarationsInformationenStruct information, ErneutUeberpruefEnum checkedUpTo)
+        private void LDHNJHFHMNMNCPKPHKIENGAFHBPPBAPEIDDO(ref DeklarationsInformationenStruct information, ErneutUeberpruefEnum checkedUpTo)
         {
             // This relies on the enum's declared order. Only positions that come after the part
             // already checked are adjusted, so no position is moved twice.
             if (checkedUpTo < ErneutUeberpruefEnum.SetDefinitionEnde)
             {
-                AdjustPosition(ErneutUeberpruefEnum.SetDefinitionEnde, information, ref information.PositionSetDefinitionsEnde);
+                FEAPBLCFFNJJBCDDIOLEOHOPCIBJOLCJGIPO(ErneutUeberpruefEnum.SetDefinitionEnde, information, ref information.PositionSetDefinitionsEnde);
             }
             if (checkedUpTo < ErneutUeberpruefEnum.Description)
             {
-                AdjustPosition(ref information.PositionDescriptionStartEndeInSymbolZeile);
+                FEAPBLCFFNJJBCDDIOLEOHOPCIBJOLCJGIPO(ref information.PositionDescriptionStartEndeInSymbolZeile);
             }
             if (checkedUpTo < ErneutUeberpruefEnum.ElementeDefinitionStart)
             {
-                AdjustPosition(ErneutUeberpruefEnum.ElementeDefinitionStart, information, ref information.PositionElementeDefinitionsStart);
+                FEAPBLCFFNJJBCDDIOLEOHOPCIBJOLCJGIPO(ErneutUeberpruefEnum.ElementeDefinitionStart, information, ref information.PositionElementeDefinitionsStart);
             }
             if (checkedUpTo < ErneutUeberpruefEnum.ElementeDefinitionEnde)
             {
-                AdjustPosition(ErneutUeberpruefEnum.ElementeDefinitionEnde, information, ref information.PositionElementeDefinitionsEnde);
+                FEAPBLCFFNJJBCDDIOLEOHOPCIBJOLCJGIPO(ErneutUeberpruefEnum.ElementeDefinitionEnde, information, ref information.PositionElementeDefinitionsEnde);
             }
             // The declaration end is moved here only when it lies on the symbol's row (relative
             // row 0).
             if (information.PositionEndeDeklaration.Item1 == 0)
             {
-                AdjustPosition(ErneutUeberpruefEnum.SystemNameDeklarationsEnde, information, ref information.PositionEndeDeklaration);
+                FEAPBLCFFNJJBCDDIOLEOHOPCIBJOLCJGIPO(ErneutUeberpruefEnum.SystemNameDeklarationsEnde, information, ref information.PositionEndeDeklaration);
             }
         }
 
@@ -213,7 +209,7 @@ namespace TalroDor.Lib
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private ErhoeheAllesEndeNichts CheckDeclarationAfterEdit(ref DeklarationsSystemNameUndDeklarationenStruct declaration, ref int declarationIndex, ref int informationIndex, ref int declarationCount, bool skipCheck)
+        private ErhoeheAllesEndeNichts KIFNJKCCDBNCHCBJHLAOOFAIINADGBDECODE(ref DeklarationsSystemNameUndDeklarationenStruct declaration, ref int declarationIndex, ref int informationIndex, ref int declarationCount, bool skipCheck)
         {
             ErhoehenLoeschenEnum startResult;
             ErhoehenLoeschenEnum endResult;
@@ -221,9 +217,9 @@ namespace TalroDor.Lib
             int startColumnShift;
             int endRowShift;
             int endColumnShift;
-            // Declarations in the skipped list, or all declarations when skipCheck is set, are
+            // Declarations in the skipped list, or all HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF when skipCheck is set, are
             // left as they are and report no change.
-            if (skipCheck || skippedDeclarations.Contains(declaration))
+            if (skipCheck || LEDLJADIOHIKEDCGDOFGGCIKCDJDALCNNPHI.Contains(declaration))
             {
                 return ErhoeheAllesEndeNichts.none;
             }
@@ -239,7 +235,7 @@ namespace TalroDor.Lib
             // start row checked is 10 + (-2) = 8 and the end row is 10 + 2 = 12.
             Tuple<int, int> tupleStart = new Tuple<int, int>(-information.PositionDeklarationsSymbol.Item1, declaration.PositionSystemName.Item2);
             Tuple<int, int> tupleEnde = new Tuple<int, int>(information.PositionDeklarationsSymbol.Item1, information.PositionDeklarationsSymbol.Item2);
-            CheckDeclarationPositions(declaration, information, tupleStart, tupleEnde, ErneutUeberpruefEnum.DeklarationsSymbol, out startResult, out endResult, out startRowShift, out startColumnShift, out endRowShift, out endColumnShift);
+            JKMHHAAKLMCKJNCFAAIJAECGNCIIBFBMJKPI(declaration, information, tupleStart, tupleEnde, ErneutUeberpruefEnum.DeklarationsSymbol, out startResult, out endResult, out startRowShift, out startColumnShift, out endRowShift, out endColumnShift);
             bool remove;
             switch (startResult)
             {
@@ -247,14 +243,14 @@ namespace TalroDor.Lib
                     // When the start moves, the declaration is dropped only if the removed or
                     // inserted text has something other than trailing whitespace. A
                     // whitespace-only edit keeps it.
-                    remove = removedText.TrimEnd().Length != 0 || insertedText.TrimEnd().Length != 0;
+                    remove = FLHAIPKFDNGDDBHJAEBKNANFKKAAIAICFNDJ.TrimEnd().Length != 0 || GICHPHLNLEPEMAKICNPEAFMBDJIMFEEOKCGE.TrimEnd().Length != 0;
                     break;
                 case ErhoehenLoeschenEnum.none:
                     // If the start is untouched and the end was neither shifted nor deleted, the
                     // declaration is kept. A later recheck is requested instead of dropping it.
                     if (endResult != ErhoehenLoeschenEnum.ErhoeheZeileSpalte && endResult != ErhoehenLoeschenEnum.Loeschen && endResult != ErhoehenLoeschenEnum.LoeschenBeiDirektAngrenzend)
                     {
-                        recheckRequired = true;
+                        MGBOHNIFHIKJPNMGLEOGKMILPEMEKKPNPBEB = true;
                         return ErhoeheAllesEndeNichts.none;
                     }
                     remove = true;
@@ -276,12 +272,12 @@ namespace TalroDor.Lib
             // caller's next increment land on the element that moved into this slot.
             // declarationCount is decreased to keep the loop bound in step with the shortened
             // list.
-            declarations.RemoveAt(declarationIndex);
+            HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF.RemoveAt(declarationIndex);
             declarationIndex--;
             declarationCount--;
-            // This flag tells callers that the list changed and the dropped declarations must be
+            // This flag tells callers that the list changed and the dropped HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF must be
             // parsed again.
-            declarationsChanged = true;
+            CDHAIPMCGPLACIHKMDBPKEPNMEBHMMHDPPAB = true;
             return ErhoeheAllesEndeNichts.DeklarationenRemoved;
         }
     }
