@@ -11,24 +11,14 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
     /// </summary>
     internal partial class MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ : Drawable
     {
-        /// <summary>The document tab the canvas draws.</summary>
-        private IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA dokument;
 
         internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
         internal JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
         /// <summary>Path of the file shown.</summary>
         internal string LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC;
 
-        /// <summary>Folds of the first kind; when it has entries they are the ones drawn.</summary>
-        internal List<CodeFoldingPositionStruct> GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD;
-        /// <summary>Folds of the text (regions, $ontext blocks).</summary>
-        internal List<CodeFoldingPositionStruct> MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC;
 
-        /// <summary>Redraw timer.</summary>
-        internal UITimer PCLNCAPNCBDAPDEKMAAGNFKLBECEGEDEBJNG;
         internal UITimer DKALLCDPCLILCIIIAOCGBMEKODMPGCELEFEK;
-        /// <summary>Caret blink timer.</summary>
-        internal UITimer EIEFLAMKCEDGJPKGDFFNFPAGJEMONLAEFKHI;
         internal UITimer ELKKCGPLHMBCNEIELEOGMAPDGIICAEKEJPHO;
         /// <summary>Click counting timers (double and triple click).</summary>
         internal UITimer IHBAFGNGFDJPPAILMOGEDPFHLAAEJKDHOPJO;
@@ -52,9 +42,6 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
         /// <summary>Set for the second view of a split document.</summary>
         internal bool LKBBAKOMPJBGNJIFCBJDHPIHELAEOCBAPLGB;
         internal bool PBENNHHMDDMGMOANNAGGBAKMNNHLBFNLMCBC => LKBBAKOMPJBGNJIFCBJDHPIHELAEOCBAPLGB;
-        /// <summary>Vertical and horizontal scrollbar of the canvas.</summary>
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PCHDEMNCCHFHCFANGFGNACCIENCKIPBNOEEF ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA;
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PCHDEMNCCHFHCFANGFGNACCIENCKIPBNOEEF KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE;
         internal bool JIOLAIEMJCNAANANFFCJDODNNKHNELMBDCCD;
         /// <summary>Control (Application on macOS) held during the last key event.</summary>
         internal bool CJBHPPNGCCAHAMHEOBFNKODJJNMEOMPPECAP;

@@ -31,8 +31,6 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
             InputWithReg
         }
 
-        /// <summary>Completion popup of the canvas.</summary>
-        internal HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ.HNADAICAFNLJACOBFKHPGNNMBEDBIMMNGNPL BIHNFDBPCKFCLLFLPBGBBDJHOPHGLEBNMBPN;
         /// <summary>Code folding margin beside the canvas.</summary>
         internal IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.LHOKBKCGEEOACNMIAJHOJCAEBCHKGHJBMKBI KNECLHJOMMEDNABOCLMIKDCACLKNEOKMAHIA;
         /// <summary>Line number panel beside the canvas.</summary>
@@ -47,8 +45,6 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
         /// <summary>Horizontal and vertical pixel offset of the drawn text.</summary>
         internal int GHDLLNPIEGMPAJHHOONLAJNDFOOKGLKFJPCI;
         internal int OHCLFCMFNPABCBCIKOPGJNMLPENDMAKLNLBF;
-        /// <summary>Word under the pointer while Ctrl is held: line, first and end column.</summary>
-        internal Tuple<int, int, int> JNLFIBDPJMPDNMKCDIFFDKEAOCIKBMIILICP;
         /// <summary>Paint modes whose selection is filled with the background colour (none shown when printing).</summary>
         internal static readonly OPIONNPNFFKMCHFCJACBJCFANEDCGDPLEDMF[] AJBFHPMLKKJOOOJEMNICAFHKBOFJEDFLFJOO = { OPIONNPNFFKMCHFCJACBJCFANEDCGDPLEDMF.DirektPrint };
         /// <summary>Code of the first paint error reported; 0 while none is.</summary>
@@ -93,22 +89,6 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
         internal int PCEPAFMEHCADACNPACCGKLHMNHACBDNOODKK()
         {
             return dokument.EFOKIFIECLPEIKLEGBHGLBFFNNKFNOEKHHGC;
-        }
-
-        /// <summary>Screen row at the height y; y above the text counts as row 0, e.g. y 40 at a line height of 16 gives row 2.</summary>
-        internal int IPFDMGNIHAMOFKLHKGPIPMFKDJENAPPMJNCC(int y)
-        {
-            return (int)(MathBase.Max(y, 0d) / GetMainFont().Height);
-        }
-
-        /// <summary>
-        /// Text column at x. Half a character width is added, so a click on the right half of a
-        /// character places the caret after it; e.g. width 8 and x 13 give (13 + 4) / 8 = 2 before
-        /// the first visible column is added.
-        /// </summary>
-        internal int BHBJCHNOECIODHBKIGDBIAALILDJPNJDHMBJ(int x)
-        {
-            return (int)((x + GetCharWidth() / 2f) / GetCharWidth()) + GetStartColumn();
         }
 
         /// <summary>
@@ -159,91 +139,6 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
                 KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Value = column;
             }
             Invalidate();
-        }
-
-        /// <summary>
-        /// Zoom: the size index is stepped first and clamped afterwards, so repeated zooming at
-        /// either end stays within the sizes there are; then every font is rebuilt.
-        /// </summary>
-        internal void CNBLNPAPFLECHCBGEHFDNGJFKEDLJBLOPBJJ(bool larger)
-        {
-            // Without a document there is nothing to zoom, and the size stays unchanged.
-            if (MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA() == null)
-            {
-                return;
-            }
-            JCLJJCGBLNIDJEEKFCGKHBMCFDJEHHNGFFHI.PLKMMKKKECGGCOFPDKLOPMMMMGKDLKPLMIOE += larger ? 1 : -1;
-            try
-            {
-                JCLJJCGBLNIDJEEKFCGKHBMCFDJEHHNGFFHI.PLKMMKKKECGGCOFPDKLOPMMMMGKDLKPLMIOE = MathBase.Max(MathBase.Min(JCLJJCGBLNIDJEEKFCGKHBMCFDJEHHNGFFHI.PLKMMKKKECGGCOFPDKLOPMMMMGKDLKPLMIOE, JCLJJCGBLNIDJEEKFCGKHBMCFDJEHHNGFFHI.FontSizes.Length - 1), 0);
-                // A failure while applying the zoom leaves the editor as it is.
-                EMNGDOOJJOJDOABGGGLGOINPAMNFJBDFKPBF();
-            }
-            catch (Exception)
-            {
-            }
-        }
-
-        /// <summary>
-        /// The word around the column <paramref name="end"/> of a line, bounded by the separators;
-        /// <paramref name="start"/> and <paramref name="end"/> come back as its bounds. A single
-        /// separator and a number are no word (""); with <paramref name="skip"/> nothing is looked
-        /// up (null).
-        /// </summary>
-        internal string APEFFOMLEJDLDKMDKINOMADNGMPLKOPPOBDL(bool skip, int lineIndex, ref int start, ref int end, char[] separators)
-        {
-            // The line is read before the skip check, so lineIndex must be valid even with skip.
-            string line = KBBAHHGCGKBPPLLKPEALBAKLEKAHNGMKECLO()[lineIndex];
-            if (skip)
-            {
-                return null;
-            }
-            // A stale caret past the end of a shortened line lands on its last position.
-            end = KBBAHHGCGKBPPLLKPEALBAKLEKAHNGMKECLO().Count == 0 ? 0 : MathBase.Max(0, MathBase.Min(end, line.Length));
-            // On a space right after a word the word to its left is taken: "foo bar" with end 3 gives "foo".
-            if (end < line.Length && end > 0 && line[end] == ' ' && line[end - 1] != ' ')
-            {
-                end = end - 1;
-            }
-            if (end == 0)
-            {
-                start = 0;
-                int first = line.IndexOfAny(separators);
-                end = first == -1 ? line.Length : first;
-            }
-            else
-            {
-                int before = end < line.Length ? line.Substring(0, end).LastIndexOfAny(separators) : line.LastIndexOfAny(separators);
-                start = before == -1 ? 0 : before == end ? before : before + 1;
-                int after = line.IndexOfAny(separators, end);
-                end = after == -1 ? line.Length : after;
-            }
-            if (line.Length == 0)
-            {
-                return "";
-            }
-            string word;
-            if (end > line.Length - 1)
-            {
-                word = line.Substring(start);
-            }
-            else if (start == end)
-            {
-                word = "";
-            }
-            else
-            {
-                word = line.Substring(start, end - start);
-            }
-            if (word.Length == 1 && Base.TrennzeichenHash.Contains(word[0]))
-            {
-                return "";
-            }
-            if (double.TryParse(word, out _))
-            {
-                return "";
-            }
-            return word;
         }
 
         /// <summary>Clears the Ctrl-pointer word mark; a redraw is asked for only when one was shown.</summary>

@@ -6,29 +6,25 @@ using Eto.Drawing;
 using Eto.Forms;
 using System.Runtime.CompilerServices;
 
-namespace EditorControls
+namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
 {
-    internal partial class CodeEditor : Drawable
+    internal partial class MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ : Drawable
     {
-        internal EditorPopups.CompletionPopup completionPopup;
+        internal HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ.HNADAICAFNLJACOBFKHPGNNMBEDBIMMNGNPL BIHNFDBPCKFCLLFLPBGBBDJHOPHGLEBNMBPN;
 
-        internal EditorCore.EditorState editorState;
+        private IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA dokument;
         internal bool isReadOnly;
         internal bool isModified;
         internal bool isDragging;
 
-        internal EditorSearch.SearchBar searchBar;
-        internal EditorScrolling.LineScroller lineScroller;
 
-        internal EditorScrolling.VerticalScrollBar verticalScrollBar;
-        internal EditorScrolling.HorizontalScrollBar horizontalScrollBar;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PCHDEMNCCHFHCFANGFGNACCIENCKIPBNOEEF ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PCHDEMNCCHFHCFANGFGNACCIENCKIPBNOEEF KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE;
 
-        internal EditorMinimap.Minimap minimap;
-        internal EditorPopups.InfoPopup infoPopup;
 
-        internal UITimer caretBlinkTimer;
+        internal UITimer EIEFLAMKCEDGJPKGDFFNFPAGJEMONLAEFKHI;
         internal UITimer scrollTimer;
-        internal UITimer repaintTimer;
+        internal UITimer PCLNCAPNCBDAPDEKMAAGNFKLBECEGEDEBJNG;
         internal UITimer tooltipTimer;
         private UITimer autoScrollTimer;
         private UITimer hoverTimer;
@@ -39,10 +35,10 @@ namespace EditorControls
 
         internal Dictionary<string, GmsManager.GMSFontInformationenStruct> fontInformation;
 
-        internal StaticCpForProGui.RangeList<EditorCore.Highlighter.Token>[] tokenRanges;
-        internal StaticCpForProGui.RangeList<EditorCore.Highlighter.Token>[] previousTokenRanges;
-        internal StaticCpForProGui.RangeList<EditorCore.Highlighter.Token>[] commentRanges;
-        internal StaticCpForProGui.RangeList<EditorCore.Highlighter.Token>[] stringRanges;
+        internal StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] tokenRanges;
+        internal StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] previousTokenRanges;
+        internal StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] commentRanges;
+        internal StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] stringRanges;
         
         internal StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorRanges;
         internal StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] previousErrorRanges;
@@ -52,8 +48,8 @@ namespace EditorControls
         internal Point lastMouseLocation;
         internal PointF scrollOffset;
 
-        internal List<GmsManager.CodeFoldingPositionStruct> foldPositions;
-        internal List<GmsManager.CodeFoldingPositionStruct> collapsedFolds;
+        internal List<GmsManager.CodeFoldingPositionStruct> MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC;
+        internal List<GmsManager.CodeFoldingPositionStruct> GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD;
 
         internal bool showLineNumbers;
         internal bool showWhitespace;
@@ -104,7 +100,6 @@ namespace EditorControls
         private Color backgroundColor, lineNumberColor;
         internal Color selectionColor;
 
-        private LineCache[] lineCache;
 
         internal bool scrollPending;
         internal bool needsRedraw;
@@ -142,7 +137,7 @@ namespace EditorControls
         internal int matchBracketLine;
         internal int matchBracketColumn;
 
-        internal Tuple<int, int, int> wordHighlight;
+        internal Tuple<int, int, int> JNLFIBDPJMPDNMKCDIFFDKEAOCIKBMIILICP;
 
         private string lastSearchText;
 
@@ -151,7 +146,7 @@ namespace EditorControls
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void ScrollToLine(int line)
         {
-            int scrollValue = lineScroller.Value;
+            int scrollValue = ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value;
             // Passes the scroller's current value by ref so the overload can overwrite it with the
             // target line.
             ScrollToLine(line, ref scrollValue, true);
@@ -164,7 +159,7 @@ namespace EditorControls
             // display line within range.
             line = GmsManager.MathBase.Max(line, 0);
             scrollValue = line;
-            GetView().FirstVisibleLine = line;
+            dokument.IMBPKGPEOIOBMEIBLPBHCHHLOHGFECFFDEPM = line;
             // With updateScroller false only the view and the ref value move; the scroller,
             // pending flag and repaint timer stay untouched.
             if (!updateScroller)
@@ -174,8 +169,8 @@ namespace EditorControls
             // Setting scrollPending before the scroller value tells handlers reacting to the
             // change that the scroll came from code.
             scrollPending = true;
-            lineScroller.Value = line;
-            repaintTimer.Enabled = true;
+            ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value = line;
+            PCLNCAPNCBDAPDEKMAAGNFKLBECEGEDEBJNG.Enabled = true;
         }
 
         [MethodImpl(methodImplOptions : MethodImplOptions.NoInlining)]
@@ -184,7 +179,7 @@ namespace EditorControls
         {
             // Maps a document line to its display line, skipping lines hidden inside collapsed
             // folds.
-            return EditorCore.Folding.DocumentToDisplayLine(collapsedFolds, foldPositions, GetLines().Count, line);
+            return JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.OEFBAHIACAIDODNFHHCOODENPIBAHPMCJALD(GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD, MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC, KBBAHHGCGKBPPLLKPEALBAKLEKAHNGMKECLO().Count, line);
         }
 
         [MethodImpl(methodImplOptions : MethodImplOptions.NoInlining)]
@@ -193,14 +188,14 @@ namespace EditorControls
         {
             // foldIndex reports which fold the display line falls on, as returned by
             // Folding.DisplayToDocumentLine.
-            return EditorCore.Folding.DisplayToDocumentLine(collapsedFolds, foldPositions, GetLines().Count, displayLine, out foldIndex);
+            return JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.FCDJLIGBDBIHCNPGBBCIFEAEELFCICAPNKEN(GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD, MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC, KBBAHHGCGKBPPLLKPEALBAKLEKAHNGMKECLO().Count, displayLine, out foldIndex);
         }
 
         [MethodImpl(methodImplOptions : MethodImplOptions.NoInlining)]
 
         internal int DisplayToDocumentLine(int displayLine)
         {
-            return EditorCore.Folding.DisplayToDocumentLine(collapsedFolds, foldPositions, GetLines().Count, displayLine, out int foldIndex);
+            return JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.FCDJLIGBDBIHCNPGBBCIFEAEELFCICAPNKEN(GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD, MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC, KBBAHHGCGKBPPLLKPEALBAKLEKAHNGMKECLO().Count, displayLine, out int foldIndex);
         }
 
         [MethodImpl(methodImplOptions: MethodImplOptions.NoInlining)]
@@ -211,7 +206,7 @@ namespace EditorControls
             {
                 dragStart = location;
                 isDragging = true;
-                GetView().RedrawTimer.Enabled = true;
+                PCLNCAPNCBDAPDEKMAAGNFKLBECEGEDEBJNG.Enabled = true;
             }
         }
 
@@ -223,7 +218,7 @@ namespace EditorControls
             // cleared from the screen.
             if (dragSelection != null)
             {
-                GetView().RedrawTimer.Enabled = true;
+                PCLNCAPNCBDAPDEKMAAGNFKLBECEGEDEBJNG.Enabled = true;
             }
             dragSelection = null;
             isDragging = false;
@@ -235,18 +230,18 @@ namespace EditorControls
         {
             // The maximum counts display lines after folding, so collapsed regions do not leave
             // empty scroll range.
-            verticalScrollBar.Maximum = EditorCore.Folding.GetDisplayLineCount(collapsedFolds, foldPositions, GetLines().Count);
-            GetView().MaxFirstVisibleLine = verticalScrollBar.Maximum;
-            verticalScrollBar.UpdateTimer.Enabled = true;
+            ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Maximum = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.HOBCFLNAPCEMKJBPEKLELFGKDFPJDNHHPDFN(GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD, MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC, KBBAHHGCGKBPPLLKPEALBAKLEKAHNGMKECLO().Count);
+            dokument.EIOALJMGFNNKCJAPAAAAGPFALNEGOJFABJNI = ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Maximum;
+            ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.RepaintTimer.Enabled = true;
         }
 
         [MethodImpl(methodImplOptions: MethodImplOptions.NoInlining)]
 
-        internal string GetWordAt(bool skip, int lineIndex, ref int start, ref int end, char[] separators)
+        internal string APEFFOMLEJDLDKMDKINOMADNGMPLKOPPOBDL(bool skip, int lineIndex, ref int start, ref int end, char[] separators)
         {
             // The line is read before the skip check, so lineIndex must be a valid index even when
             // skip is true.
-            string line = GetLines()[lineIndex];
+            string line = KBBAHHGCGKBPPLLKPEALBAKLEKAHNGMKECLO()[lineIndex];
             if (skip)
             {
                 return null;
@@ -254,7 +249,7 @@ namespace EditorControls
 
             // Clamps the caret position into 0..line.Length so the indexing below stays in range;
             // a stale caret past the end of a shortened line lands on its last position.
-            end = GetLines().Count == 0 ? 0 : GmsManager.MathBase.Max(0, GmsManager.MathBase.Min(end, line.Length));
+            end = KBBAHHGCGKBPPLLKPEALBAKLEKAHNGMKECLO().Count == 0 ? 0 : GmsManager.MathBase.Max(0, GmsManager.MathBase.Min(end, line.Length));
             // When the caret sits on a space directly after a word, step back one so the word to
             // its left is picked, e.g. "foo bar" with end 3 yields "foo", not an empty word.
             if (end < line.Length && end > 0 && line[end] == ' ' && line[end - 1] != ' ')
@@ -319,42 +314,42 @@ namespace EditorControls
 
         [MethodImpl(methodImplOptions: MethodImplOptions.NoInlining)]
 
-        internal int ColumnFromX(float x)
+        internal int BHBJCHNOECIODHBKIGDBIAALILDJPNJDHMBJ(float x)
         {
             // Adding half a character width rounds to the nearest column boundary, so a click on
             // the right half of a character places the caret after it; e.g. with width 8, x = 13
             // gives (13 + 4) / 8 = 2 before the horizontal offset is added.
-            return (int)((x + GetCharWidth() / 2f) / GetCharWidth()) + GetHorizontalOffset();
+            return (int)((x + GetCharWidth() / 2f) / GetCharWidth()) + GetStartColumn();
         }
 
         [MethodImpl(methodImplOptions: MethodImplOptions.NoInlining)]
 
-        internal int RowFromY(float y)
+        internal int IPFDMGNIHAMOFKLHKGPIPMFKDJENAPPMJNCC(float y)
         {
             // Negative y is clamped to 0 so positions above the text map to row 0 instead of a
             // negative row.
-            return (int)(GmsManager.MathBase.Max(y, 0d) / GetCellMetrics().Height);
+            return (int)(GmsManager.MathBase.Max(y, 0d) / GetMainFont().Height);
         }
 
         [MethodImpl(methodImplOptions: MethodImplOptions.NoInlining)]
 
-        internal void ChangeZoom(bool zoomIn)
+        internal void CNBLNPAPFLECHCBGEHFDNGJFKEDLJBLOPBJJ(bool zoomIn)
         {
             // Without a view there is nothing to zoom, and the setting stays unchanged.
-            if (GetView() == null)
+            if (MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA() == null)
             {
                 return;
             }
-            _ = GetCellMetrics().Size;
+            _ = GetMainFont().Size;
             // The index is stepped first and clamped afterwards against GetZoomIndex, so repeated
             // zooming at either end stays within 0..ZoomLevels.Length - 1.
-            EditorSettings.ZoomIndex += (zoomIn ? 1 : -1);
+            JCLJJCGBLNIDJEEKFCGKHBMCFDJEHHNGFFHI.PLKMMKKKECGGCOFPDKLOPMMMMGKDLKPLMIOE += (zoomIn ? 1 : -1);
             try
             {
-                EditorSettings.ZoomIndex = GmsManager.MathBase.Max(GmsManager.MathBase.Min(GetZoomIndex(), EditorSettings.ZoomLevels.Length - 1), 0);
+                JCLJJCGBLNIDJEEKFCGKHBMCFDJEHHNGFFHI.PLKMMKKKECGGCOFPDKLOPMMMMGKDLKPLMIOE = GmsManager.MathBase.Max(GmsManager.MathBase.Min(JCLJJCGBLNIDJEEKFCGKHBMCFDJEHHNGFFHI.PLKMMKKKECGGCOFPDKLOPMMMMGKDLKPLMIOE, JCLJJCGBLNIDJEEKFCGKHBMCFDJEHHNGFFHI.FontSizes.Length - 1), 0);
                 // Any exception while clamping or applying the zoom is swallowed, leaving the
                 // editor in its current state.
-                ApplyZoom();
+                EMNGDOOJJOJDOABGGGLGOINPAMNFJBDFKPBF();
             }
             catch (Exception)
             {
