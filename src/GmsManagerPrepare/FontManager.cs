@@ -83,7 +83,7 @@ namespace GmsManagerPrepare
     [MethodImpl(MethodImplOptions.NoInlining)]
     public FontManager()
     {
-      AppInitializer.Instance.Initialize();
+      IEBOKFAHKNFPLENCOLNAGAOKOMKHCGNCGCLH.HJMGNBHJIPEDBEMKCIKHKNOIADCBLHJNPHCJ.GEOIOOOGDNEAMNBLBNFCLBBMECFOMAEDJONP();
     }
   }
 }

@@ -1,6 +1,6 @@
 namespace GMSManagerPrepare
 {
-    internal class PrepareComponent: PrepareComponentBase
+    internal class PrepareComponent
     {
         /// <summary>
         /// The JIT never inlines this constructor into callers.
@@ -9,7 +9,7 @@ namespace GMSManagerPrepare
         public PrepareComponent()
         {
             // Runs shared setup on every construction.
-            PrepareContext.Current.Initialize();
+            IEBOKFAHKNFPLENCOLNAGAOKOMKHCGNCGCLH.HJMGNBHJIPEDBEMKCIKHKNOIADCBLHJNPHCJ.GEOIOOOGDNEAMNBLBNFCLBBMECFOMAEDJONP();
         }
 
         internal static bool IsEnabled()

@@ -1,5 +1,5 @@
 namespace GmsManagerPrepare {
-    internal partial class TalroDor : GmsManagerUi.EditorFormBase {
+    internal partial class TalroDor {
         /// <summary>
         /// Value type, so assignment copies it; a default instance has null texts and zeros.
         /// </summary>

@@ -8,8 +8,6 @@ using System.Xml.Linq;
 
 using Eto.Drawing;
 using Eto.Forms;
-using Eto.Serialization.Xaml;
-using Eto.Serialization.Xml;
 
 using GmsManager;
 

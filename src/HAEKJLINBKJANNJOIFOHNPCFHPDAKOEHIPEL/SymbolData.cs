@@ -39,7 +39,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         internal KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE Owner;
 
         internal string Name;
-        internal AlraVo.BratezaSymbolVereinfachtStruct Symbol;
+        internal GmsManager.BratezaSymbolVereinfachtStruct Symbol;
 
         internal List<string> Labels;
 
