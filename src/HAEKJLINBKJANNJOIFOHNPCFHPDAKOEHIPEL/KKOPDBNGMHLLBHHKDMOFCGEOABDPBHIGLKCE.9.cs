@@ -37,6 +37,8 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             Base.FileSystem = Eto.EtoEnvironment.Platform.IsWindows ? FileSystemEnum.Windows : Eto.EtoEnvironment.Platform.IsMac ? FileSystemEnum.OS : FileSystemEnum.Linux;
             Base.LinuxType = Base.FileSystem;
             AHGGCLELMDNJKIDNDOEGCLCBCKIADLAFOLDJ();
+            // The font families and their styles, which the fonts of the settings are made from.
+            new GmsManagerPrepare.FontManager().LoadAvailableFonts();
             FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO = new BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP(this);
             FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.LoadControlFile();
             if (Base.bratezaSystemPfad != null)

@@ -197,12 +197,12 @@ namespace GmsManager.Grafik
         {
             try
             {
-                captionXFont = OMNJEPAMCBKLBKNACEOALFIHELCLIOIOLPKI.LIEBLGIEGBOJKGCEKPMIHKALBGCFHEEKEBBK(project.FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().GridSystemChartStyleCaptionX);
-                titleFont = OMNJEPAMCBKLBKNACEOALFIHELCLIOIOLPKI.LIEBLGIEGBOJKGCEKPMIHKALBGCFHEEKEBBK(project.FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().GridSystemChartStyleTitle);
-                captionYFont = OMNJEPAMCBKLBKNACEOALFIHELCLIOIOLPKI.LIEBLGIEGBOJKGCEKPMIHKALBGCFHEEKEBBK(project.FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().GridSystemChartStyleCaptionY);
-                labelsYFont = OMNJEPAMCBKLBKNACEOALFIHELCLIOIOLPKI.LIEBLGIEGBOJKGCEKPMIHKALBGCFHEEKEBBK(project.FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().GridSystemChartStyleLabelsY);
-                scaleFont = OMNJEPAMCBKLBKNACEOALFIHELCLIOIOLPKI.LIEBLGIEGBOJKGCEKPMIHKALBGCFHEEKEBBK(project.FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().GridSystemChartScale);
-                labelsXFont = OMNJEPAMCBKLBKNACEOALFIHELCLIOIOLPKI.LIEBLGIEGBOJKGCEKPMIHKALBGCFHEEKEBBK(project.FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().GridSystemChartStyleLabelsX);
+                captionXFont = GmsManagerPrepare.FontManager.CreateFont(project.FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().GridSystemChartStyleCaptionX);
+                titleFont = GmsManagerPrepare.FontManager.CreateFont(project.FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().GridSystemChartStyleTitle);
+                captionYFont = GmsManagerPrepare.FontManager.CreateFont(project.FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().GridSystemChartStyleCaptionY);
+                labelsYFont = GmsManagerPrepare.FontManager.CreateFont(project.FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().GridSystemChartStyleLabelsY);
+                scaleFont = GmsManagerPrepare.FontManager.CreateFont(project.FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().GridSystemChartScale);
+                labelsXFont = GmsManagerPrepare.FontManager.CreateFont(project.FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().GridSystemChartStyleLabelsX);
             }
             catch (Exception) { }
         }

@@ -366,7 +366,7 @@ namespace GmsManager.Optimisation
             float available = chartSize.Height * (1f - skalaRectangle.Y);
 
             rowCount = valueCount;
-            font = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OMNJEPAMCBKLBKNACEOALFIHELCLIOIOLPKI.LIEBLGIEGBOJKGCEKPMIHKALBGCFHEEKEBBK(gridSystem.FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().GridSystemChartScale);
+            font = GmsManagerPrepare.FontManager.CreateFont(gridSystem.FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().GridSystemChartScale);
             // The rows are limited to those that fit below the top of the legend, minus one row as
             // a margin. For example, a height of 600 at Y of 0.5 with a font height of 10 gives
             // 300 / 11 - 1, which is about 26.
@@ -722,7 +722,7 @@ namespace GmsManager.Optimisation
             // still missing, because DoWork reads it from the arguments.
             if (font == null)
             {
-                font = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OMNJEPAMCBKLBKNACEOALFIHELCLIOIOLPKI.LIEBLGIEGBOJKGCEKPMIHKALBGCFHEEKEBBK(gridSystem.FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().GridSystemChartScale);
+                font = GmsManagerPrepare.FontManager.CreateFont(gridSystem.FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().GridSystemChartScale);
             }
 
             worker.JJGOKINIDFPCKFDBMNKMHEPAPEPJHDLOLOKI(new object[] { chart, chart.NODIBKJHOCJAPDIKNCEDOOIMEDDOBONBCODI, mode, font });
