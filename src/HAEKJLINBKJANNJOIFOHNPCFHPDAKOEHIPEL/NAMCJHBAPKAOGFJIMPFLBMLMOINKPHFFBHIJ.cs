@@ -103,7 +103,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                     if (OCIIHHAAKIBCKMHELMHLLJMOKIHBBPDJGCAB()) break;
                 }
             }
-            if (JCDCFDCFDOAMDGLEMGBOIPEBHOMEKIJIIEOE(entry, workingPath, path, saveKind))
+            if (LoadGdx(entry, workingPath, path, saveKind))
             {
                 entry.KLKAIEEDPKBIBCEABNHLGGONMJNOBIPOHPLM = false;
                 entry.BABANGODBNODHAJPGDGEPBBFDBKJKHCCMGAP.FCCHBFGHDGFNMDJJCHJAFBMKIDCLADKLDGFF();

@@ -132,7 +132,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 
                 // Resolves the main unit and path warning; errorType may be changed by this call
                 // and the changed value is passed to any new tab created below.
-                KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.NNKHFNDEMNLLHCHJIHIJMMALCCJFCLDDIGAL( shortDir, file, ref errorType, out motherUnit, out pathWarning );
+                KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PrepareFileCopy( shortDir, file, ref errorType, out motherUnit, out pathWarning );
 
                 // A new tab object is built only when none is passed; its type depends on the
                 // extension, syntax-highlighted files first, then ".LOG" in any case.
