@@ -28,59 +28,10 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
         internal Eto.Forms.TextBox GNBPNGFEMFJBDLDKKELKNKHIDDENLCHCKPML = new Eto.Forms.TextBox();
         internal Eto.Forms.TextBox DOIIICJBNCOJEMPLKOAANCBBNFKACEDBMPCF = new Eto.Forms.TextBox();
 
-        /// <summary>
-        /// After a change of the statistic functions: the per-column arrays of the data source
-        /// are sized anew for the columns of the symbol and the functions now chosen.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void JNJJMNEBMIMEMMBCPKFBHOAHLODALLJOFOCC()
-        {
-            PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD view = MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ();
-            CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP data = view.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD;
-            if (data == null)
-            {
-                return;
-            }
-            data.MOJEGMAOAHDKFOLJFCDJKEIEGGNEEPHBCLDH = new bool[data.KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO];
-            data.CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC = new int[data.KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO];
-            data.IAPJCGKBDOLCMFOJGOACFGACNBANHPMAOBDP = new int[data.KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO];
-            data.MHKMDFGFDICHACCJGGKBBHPBCNMILOCMOKOH = new double[view.EPCPJIPJNMGHIJJJMILNFNHLKKHIMLJPFEIL.Length][];
-            for (int i = 0; i < view.EPCPJIPJNMGHIJJJMILNFNHLKKHIMLJPFEIL.Length; i++)
-            {
-                data.MHKMDFGFDICHACCJGGKBBHPBCNMILOCMOKOH[i] = new double[data.KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO];
-            }
-            data.FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN = new bool[data.FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN.Length];
-        }
+        // The per-column arrays of the data source sized anew for the statistic functions chosen.
+        internal void JNJJMNEBMIMEMMBCPKFBHOAHLODALLJOFOCC() => InitializeChartArrays();
 
-        /// <summary>
-        /// After a changed option: the grids of the view take the settings (fonts, row heights)
-        /// and are redrawn; with applyChanges the data source also takes the grid fonts.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void FGIHONKLDKGDOIDHGOOMPLLGOIKJGDJKOAGO(bool applyChanges)
-        {
-            PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD view = MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ();
-            if (view == null || view.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF == null)
-            {
-                return;
-            }
-            view.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.CEFFJFKCADFGJEPICGCDBGIEHONAJJDADJFH();
-            if (view.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD == null)
-            {
-                return;
-            }
-            if (applyChanges)
-            {
-                view.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.ALPBEBCPJDKNICLMDAOEHLDLHLFCBBONJBAP = view.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.IMMKLOAJPKKPGIDCDOMBCABPLOAFBGADCKDP;
-                view.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.INNMEGGGMMHGFGEIPKGIDDPIHANMBDPMEPHD = view.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.BGMGIDCEKPHBBDNGHEAMCHJPNFNMCFMCIDED;
-                view.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OMMBKIHGNHMACLMDOMPHBJNPACPKGCGCFCKD = view.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.GAJAECKOIACKMHGPLCKNLFNBPOLBJPEMEBLH;
-            }
-            view.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.JLLHJJIBJPCDMOFCOOKEIHENCFKPEINKKEKH();
-            view.JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB.CEFFJFKCADFGJEPICGCDBGIEHONAJJDADJFH();
-            view.JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB.JLLHJJIBJPCDMOFCOOKEIHENCFKPEINKKEKH();
-            view.NHPNGHEKPHJOFOHCKNLPACNNOFADDPKCBGAE();
-            view.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Enabled = true;
-            view.JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB.CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Enabled = true;
-        }
+        // After a changed option: the grids of the view take the settings and are redrawn.
+        internal void FGIHONKLDKGDOIDHGOOMPLLGOIKJGDJKOAGO(bool applyChanges) => RefreshOptions(applyChanges);
     }
 }

@@ -7,12 +7,12 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
     /// Base of the option toolboxes: a settings page that builds its content from the current
     /// settings.
     /// </summary>
-    internal abstract partial class DLNPCLEAPKPAKKJCOHCKMDFBMBKCLNNIOHEA : AGMOMHAANALNCONMJHCMMHLFJIFIBIMPFNOK.CHMHGLPNEEIHLIAMIIDJKDFJGIDAKFEBEJAN
+    internal abstract partial class DLNPCLEAPKPAKKJCOHCKMDFBMBKCLNNIOHEA : GmsManagerPrepare.GmsManagerElementAccess
     {
         /// <summary>
         /// The option tabs of the GDX side this toolbox sits on.
         /// </summary>
-        internal JPFDCFJIKOIKIFNCGGGGEBMIKPIDIBFKENAE DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN;
+        internal JPFDCFJIKOIKIFNCGGGGEBMIKPIDIBFKENAE DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN { get => OptionsHost; set => OptionsHost = value; }
 
         /// <summary>
         /// The tab page the toolbox is shown on: the toolbox is itself the tab page of the strip.
@@ -23,26 +23,18 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
         /// The view of the GDX file selected in the file tabs of the GDX side this toolbox sits on;
         /// null while no GDX file is selected (the toolboxes are built before any is opened).
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ()
-        {
-            GmsGdx.GdxFileManager gdx = DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP;
-            NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB tab = gdx.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO();
-            return tab == null ? null : gdx.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[tab.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD];
-        }
+        internal PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ() => GetCurrentFileVariables();
 
         /// <summary>
         /// The settings the controls start from.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal GmsManager.SteuerungsDateiInformationenStruct FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN()
-        {
-            return GmsManager.BaseUni.SteuerungsDateiInformationen;
-        }
+        internal GmsManager.SteuerungsDateiInformationenStruct FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN() => GetControlFileInformation();
 
         /// <summary>
         /// Builds the toolbox's panels into its content layout and panel.
         /// </summary>
         internal abstract void OHJEBKOHHFMEPMJGEPKIPAKAHGLNMCPKDMLH();
+
+        internal override void RebuildContent() => OHJEBKOHHFMEPMJGEPKIPAKAHGLNMCPKDMLH();
     }
 }
