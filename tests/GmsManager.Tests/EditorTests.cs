@@ -158,6 +158,18 @@ namespace GmsManager.Tests
         }
 
         [Fact]
+        public void ALineWithQuotedStringsPaintsWithoutError()
+        {
+            MainForm();
+            string log = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".GMS-Manager", "GMS-Manager.log");
+            int before = File.Exists(log) ? File.ReadAllText(log).Length : 0;
+            Doc doc = OpenModel("Set j / 'new york', \"la\" /;\nParameter p(j);\n");
+            SizeAndPaint(doc);
+            string added = File.Exists(log) ? File.ReadAllText(log).Substring(before) : "";
+            Assert.DoesNotContain("Error", added);
+        }
+
+        [Fact]
         public void FreshSettingsOpenAModelInTheHighlightedEditorWhoseViewPreparesItsLines()
         {
             var form = MainForm();
