@@ -71,7 +71,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ButtonOk_Click(object sender, EventArgs e)
+        internal void ButtonOk_Click(object sender, EventArgs e)
         {
             try
             {

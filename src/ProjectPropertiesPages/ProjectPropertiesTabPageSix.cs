@@ -6,23 +6,23 @@ using System.Text;
 using Eto.Drawing;
 using Eto.Forms;
 
-namespace ProjectPropertiesPages
+namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
 {
-    internal partial class ProjectPropertiesTabPageSix : IDisposable
+    internal partial class AONKMOKDEDOMJIFAKCJBIJCBLFDDLOECPIBG : IDisposable
     {
         #region Private Fields
 
-        private Gui.MainForm mainForm;
-        private Projects.Project project;
+        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm;
+        private JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE project;
         internal Panel commandLinePanel;
-        internal ComboBox commandLineComboBox;
+        internal ComboBox BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP;
         private bool disposed;
         /// <summary>
         /// When true, text changes only reset the colours and are not written into the selected
         /// project file's options, so code can fill the box without storing it back.
         /// </summary>
         internal bool ignoreTextChanges;
-        internal Panel commentsPanel;
+        internal Panel DGNEOFFGAAOIPFDBJLCAFMFFHJIHFMKJIDEL;
         internal CommentPage.Frame commentsFrame;
         internal CommentPage firstPlacePage;
         internal CommentPage endOfLinePage;
@@ -31,10 +31,10 @@ namespace ProjectPropertiesPages
         internal CommentPage regionEndPage;
         internal Dictionary<string, CommentPage> commentPages;
         internal UITimer refreshTimer;
-        private Gui.CommentSymbol firstPlaceSymbol;
-        private Gui.CommentSymbol endOfLineSymbol;
-        private Gui.CommentSymbol inLineStartSymbol;
-        private Gui.CommentSymbol inLineEndSymbol;
+        private CommentSymbol firstPlaceSymbol;
+        private CommentSymbol endOfLineSymbol;
+        private CommentSymbol inLineStartSymbol;
+        private CommentSymbol inLineEndSymbol;
         /// <summary>
         /// Set by any edit outside the region boxes and by the check icons. It gates the dialog,
         /// the defaults and the header rewrite in ApplyCommentSettings. Only
@@ -85,7 +85,7 @@ namespace ProjectPropertiesPages
         /// The four two-character prefixes all mark a double-dash option. They are stripped when
         /// parsing and always written back as "--".
         /// </summary>
-        static ProjectPropertiesTabPageSix()
+        static AONKMOKDEDOMJIFAKCJBIJCBLFDDLOECPIBG()
         {
             HashSet<string> prefixes = new HashSet<string>();
             prefixes.Add("--");
@@ -109,7 +109,7 @@ namespace ProjectPropertiesPages
         /// With disposing false, Dispose only sets the flag. Handlers are detached from Dispose()
         /// alone, because during finalization the combo box may already be gone.
         /// </summary>
-        ~ProjectPropertiesTabPageSix()
+        ~AONKMOKDEDOMJIFAKCJBIJCBLFDDLOECPIBG()
         {
             // do not change this code. Put cleanup code in 'Dispose(bool disposing)' method
             Dispose(false);
@@ -135,11 +135,11 @@ namespace ProjectPropertiesPages
             if (disposed)
                 return;
 
-            if (disposing && commandLineComboBox != null)
+            if (disposing && BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP != null)
             {
-                commandLineComboBox.TextChanged -= CommandLineComboBox_TextChanged;
-                commandLineComboBox.TextInput -= CommandLineComboBox_TextInput;
-                commandLineComboBox.LostFocus -= CommandLineComboBox_LostFocus;
+                BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.TextChanged -= CommandLineComboBox_TextChanged;
+                BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.TextInput -= CommandLineComboBox_TextInput;
+                BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.LostFocus -= CommandLineComboBox_LostFocus;
             }
 
             disposed = true;
@@ -153,15 +153,15 @@ namespace ProjectPropertiesPages
         {
             try
             {
-                if (commandLineComboBox.Text != "")
+                if (BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.Text != "")
                 {
-                    if (commandLineComboBox.Items.Count != 0)
+                    if (BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.Items.Count != 0)
                     {
-                        if (!commandLineComboBox.Items.Contains(commandLineComboBox.Text))
-                            commandLineComboBox.Items.Insert(0, commandLineComboBox.Text);
+                        if (!BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.Items.Contains(BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.Text))
+                            BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.Items.Insert(0, BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.Text);
                     }
                     else
-                        commandLineComboBox.Items.Add(commandLineComboBox.Text);
+                        BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.Items.Add(BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.Text);
                 }
             }
             catch (Exception ex)
@@ -176,7 +176,7 @@ namespace ProjectPropertiesPages
             {
                 // Enter starts a structure update right away, without waiting for focus loss.
                 if (e.KeyChar == '\r')
-                    mainForm.StructureUpdater.Update_Click(this, null);
+                    mainForm.ButtonOk_Click(this, null);
             }
             catch (Exception ex)
             {
@@ -188,20 +188,20 @@ namespace ProjectPropertiesPages
         {
             try
             {
-                // Every edit resets the text to black, which re-arms ShowCommandLineError for the
+                // Every edit resets the text to black, which re-arms MHHMMLMMELOPPBOGEHPBJAKOPODDBIIJFNGI for the
                 // next failed update.
-                commandLineComboBox.BackgroundColor = Colors.White;
-                commandLineComboBox.TextColor = Colors.Black;
+                BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.BackgroundColor = Colors.White;
+                BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.TextColor = Colors.Black;
 
                 if (!ignoreTextChanges)
                 {
                     // The text is stored only when the selected tree node maps to a file of the
                     // project. Otherwise the edit stays in the box alone.
-                    if (project.Tree.SelectedNodes.Count > 0
-                        && project.Files.ContainsKey(project.Tree.GetSelectedItem().FileName))
+                    if (project.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.Count > 0
+                        && project.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(project.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD))
                     {
-                        project.Files[project.Tree.GetSelectedItem().FileName].TextColor = Colors.Black;
-                        project.Files[project.Tree.GetSelectedItem().FileName].CommandLineOptions = commandLineComboBox.Text;
+                        project.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[project.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD].EIPIHOKEGHNOKBLGDMJIHILGKDFOLCIBJDBF = Colors.Black;
+                        project.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[project.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD].MGFFPNKJOKMPGBKKIONCKHBGFFHDEFOAOODB = BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.Text;
                     }
                 }
             }
@@ -215,20 +215,20 @@ namespace ProjectPropertiesPages
         /// Red text marks an error that has already been reported. Because TextChanged resets it to
         /// black, each edit produces at most one message.
         /// </summary>
-        internal void ShowCommandLineError()
+        internal void MHHMMLMMELOPPBOGEHPBJAKOPODDBIIJFNGI()
         {
-            if (commandLineComboBox.TextColor != Colors.Black)
+            if (BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.TextColor != Colors.Black)
                 return;
 
-            commandLineComboBox.TextColor = Colors.Red;
+            BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.TextColor = Colors.Red;
 
-            // The specific message from CheckCommandLine wins. If the options pass the check, a
+            // The specific message from FDBNECPMENEPGKCOHMDCLCPLAJICCMEMCCPK wins. If the options pass the check, a
             // generic message is shown, and it includes the text when there is one.
-            string sFehler = CheckCommandLine(commandLineComboBox.Text);
+            string sFehler = FDBNECPMENEPGKCOHMDCLCPLAJICCMEMCCPK(BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.Text);
             if (sFehler != null)
                 HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, sFehler, GmsManager.Severity.critical, true);
-            else if (commandLineComboBox.Text != "")
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error updating errors and include file structure." + "\n" + "Maybe there is a problem in the command line options:" + "\n" + commandLineComboBox.Text, GmsManager.Severity.critical, true);
+            else if (BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.Text != "")
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error updating errors and include file structure." + "\n" + "Maybe there is a problem in the command line options:" + "\n" + BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.Text, GmsManager.Severity.critical, true);
             else
                 HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error updating errors and include file structure.", GmsManager.Severity.critical, true);
         }
@@ -355,7 +355,7 @@ namespace ProjectPropertiesPages
         /// Returns null when every option is known and its value fits its type. Otherwise it
         /// returns the message for the first bad option.
         /// </summary>
-        internal static string CheckCommandLine(object commandLine)
+        internal static string FDBNECPMENEPGKCOHMDCLCPLAJICCMEMCCPK(object commandLine)
         {
             bool finished = false;
             int consumed = -1;
@@ -374,10 +374,10 @@ namespace ProjectPropertiesPages
                 // as "----x" becoming "--x", are not checked.
                 if (sKey.Length != 0 && !(sKey.Length >= 2 && DoubleDashPrefixes.Contains(sKey.Substring(0, 2))))
                 {
-                    if (!Brateza.OptionTables.OptionTypes.ContainsKey(sKey))
+                    if (!PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.FLLGAFEDNMLNPIMIFFHBJEJEOCLAIFKKFCDK.CommandOptionTypes.ContainsKey(sKey))
                         return "Error: The command line contains the symbol \"" + sKey + "\". This is not a known command line symbol.\r\nPlease change the command line options so that the BRATEZA error list and the include file structure can be updated.";
 
-                    switch (Brateza.OptionTables.OptionTypes[sKey])
+                    switch (PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.FLLGAFEDNMLNPIMIFFHBJEJEOCLAIFKKFCDK.CommandOptionTypes[sKey])
                     {
                         case GmsManager.CommandOptionVarType.VarTypeInt:
                             {
@@ -399,16 +399,16 @@ namespace ProjectPropertiesPages
                             }
 
                         case GmsManager.CommandOptionVarType.VarTypeString:
-                            if (Brateza.OptionTables.DirectoryOptions.Contains(sKey))
+                            if (PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.FLLGAFEDNMLNPIMIFFHBJEJEOCLAIFKKFCDK.EIMKJAAFPBEKJIEBFONIAAOFBMEHEENBFBGI.Contains(sKey))
                             {
-                                if (!Editor.SourceFile.IsValidPath(sValue))
+                                if (!IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.CKHIAILAPHGNNJEHLBDMGFMLOOHAHJKEIIIE(sValue))
                                     return "Error: The command line contains the symbol \"" + sKey + "\", which must be an existing directory.\r\nThe directory " + sValue + " contains wrong characters.\r\nPlease change the command line options so that the BRATEZA error list and the include file structure can be updated.";
                                 if (!Directory.Exists(sValue))
                                     return "Error: The command line contains the symbol \"" + sKey + "\", which must be an existing directory.\r\nThe directory " + sValue + " does not exist.\r\nPlease change the command line options so that the BRATEZA error list and the include file structure can be updated.";
                             }
-                            else if (Brateza.OptionTables.FileOptions.Contains(sKey))
+                            else if (PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.FLLGAFEDNMLNPIMIFFHBJEJEOCLAIFKKFCDK.LOKCGHPEDAAMIBGBPAFJPHLGALAGHMHJDPLD.Contains(sKey))
                             {
-                                if (!Editor.SourceFile.IsValidPath(sValue))
+                                if (!IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.CKHIAILAPHGNNJEHLBDMGFMLOOHAHJKEIIIE(sValue))
                                     return "Error: The command line contains the symbol \"" + sKey + "\", which must be a valid file name.\r\nThe file name " + sValue + " contains wrong characters.\r\nPlease change the command line options so that the BRATEZA error list and the include file structure can be updated.";
 
                                 // For a bare file name, GetDirectoryName returns "", so no folder
@@ -420,7 +420,7 @@ namespace ProjectPropertiesPages
 
                                 // Only input-file options must already exist. Output files need
                                 // only an existing folder.
-                                if (Brateza.OptionTables.InputFileOptions.Contains(sKey) && !File.Exists(sValue))
+                                if (PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.FLLGAFEDNMLNPIMIFFHBJEJEOCLAIFKKFCDK.ICLGDMIAGJHDOLLIDMBANFHNMJCKJEIJJDEL.Contains(sKey) && !File.Exists(sValue))
                                     return "Error: The command line contains the symbol \"" + sKey + "\", which must be an existing file name.\r\nThe file name " + sValue + " does not exist.\r\nPlease change the command line options so that the BRATEZA error list and the include file structure can be updated.";
                             }
                             break;
@@ -450,7 +450,7 @@ namespace ProjectPropertiesPages
         /// are dropped, include and restart paths are made absolute, the sub-system assignments and
         /// the project directory are appended at the end.
         /// </summary>
-        internal string BuildCommandLine(string options, string sourceFile, ProjectModel.ProjectFile projectFile)
+        internal string NAGABBKAKDKJJDNIIPOKONECBKJFANLKBAHO(string options, string sourceFile, NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG projectFile)
         {
             StringBuilder remaining = new StringBuilder(options);
             StringBuilder sb = new StringBuilder("\"" + sourceFile + "\"");
@@ -509,7 +509,7 @@ namespace ProjectPropertiesPages
                         // The relative path is joined by plain concatenation, so no separator is
                         // inserted between the directory and the value.
                         if (!Path.IsPathRooted(sValue))
-                            sValue = projectFile.GetDirectory() + sValue;
+                            sValue = projectFile.PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM() + sValue;
                     }
                     else if (upperKey == "R" || upperKey == "RESTART")
                     {
@@ -517,7 +517,7 @@ namespace ProjectPropertiesPages
                         // without checking that the file exists.
                         if (!Path.IsPathRooted(sValue))
                         {
-                            sValue = Path.Combine(projectFile.GetDirectory(), sValue);
+                            sValue = Path.Combine(projectFile.PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), sValue);
                             // A name with no extension gets ".g00", so "base" becomes "<project
                             // dir>\base.g00".
                             if (Path.GetExtension(sValue).ToUpper() == "")
@@ -551,7 +551,7 @@ namespace ProjectPropertiesPages
             }
 
             // The project directory is always appended as a quoted IDIR, after all user options.
-            sb.Append(" IDIR=\"" + projectFile.GetDirectory() + "\"");
+            sb.Append(" IDIR=\"" + projectFile.PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM() + "\"");
             AppendAssignments(ZuweisungJeSymbolDict, ref sb);
             return sb.ToString();
         }
@@ -566,10 +566,10 @@ namespace ProjectPropertiesPages
         /// An empty fileName yields the project file's path with the given extension, and workDir
         /// is not used. A non-empty name is joined to workDir unless it is rooted.
         /// </summary>
-        internal static string GetOutputFileName(object projectFile, object workDir, object fileName, object extension)
+        internal static string AEMPBOMGJMNBLCJHGGGBIOFFNNMGJOIEMPBF(object projectFile, object workDir, object fileName, object extension)
         {
             if ((string)fileName == "")
-                return Gui.FileNames.WithExtension(((ProjectModel.ProjectFile)projectFile).FilePath, extension);
+                return HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.ChangeExtension(((NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG)projectFile).KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, extension);
             return CombinePath(workDir, fileName);
         }
 
@@ -579,10 +579,10 @@ namespace ProjectPropertiesPages
         /// chosen file names are returned in lesTemp. When it fails, lesTemp stays default and
         /// CommandLineOptions stays null.
         /// </summary>
-        internal GmsManager.ErrorType BuildCompileCommandLine(ProjectModel.ProjectFile projectFile, out GmsManager.LogListErrStruct lesTemp, out string CommandLineOptions)
+        internal GmsManager.ErrorType GPFANFDMDOCPKACHNJHMJJBJHFMIALLPGONC(NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG projectFile, out GmsManager.LogListErrStruct lesTemp, out string CommandLineOptions)
         {
-            StringBuilder remaining = new StringBuilder(projectFile.CommandLineOptions);
-            StringBuilder sb = new StringBuilder("\"" + projectFile.FilePath + "\"");
+            StringBuilder remaining = new StringBuilder(projectFile.MGFFPNKJOKMPGBKKIONCKHBGFFHDEFOAOODB);
+            StringBuilder sb = new StringBuilder("\"" + projectFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD + "\"");
             string logstring = "";
             bool logOptionSet = false;
             bool otherLogOption = false;
@@ -687,32 +687,32 @@ namespace ProjectPropertiesPages
             }
 
             if (wdirstring == "")
-                wdirstring = projectFile.GetDirectory();
+                wdirstring = projectFile.PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM();
 
             // These defaults come from the project file path, not from wdirstring, because
-            // GetOutputFileName gets an empty name here. For example "…\m\model.gms" gives a
+            // AEMPBOMGJMNBLCJHGGGBIOFFNNMGJOIEMPBF gets an empty name here. For example "…\m\model.gms" gives a
             // ".gdx" beside the model.
             if (datenstring == "" && GmsManager.BaseUni.SteuerungsDateiInformationen.CompileCreateGdxTrue)
-                datenstring = GetOutputFileName(projectFile, wdirstring, datenstring, ".gdx");
+                datenstring = AEMPBOMGJMNBLCJHGGGBIOFFNNMGJOIEMPBF(projectFile, wdirstring, datenstring, ".gdx");
 
             if (expandstring == "" && GmsManager.BaseUni.SteuerungsDateiInformationen.CompileCreateFilTrue)
-                expandstring = GetOutputFileName(projectFile, wdirstring, expandstring, ".fil");
+                expandstring = AEMPBOMGJMNBLCJHGGGBIOFFNNMGJOIEMPBF(projectFile, wdirstring, expandstring, ".fil");
 
             // The license from the settings is used only when the user gave none and the file
             // exists.
-            if (licensestring == "" && mainForm.Settings.LicenseFile != null && File.Exists(mainForm.Settings.LicenseFile))
-                licensestring = mainForm.Settings.LicenseFile;
+            if (licensestring == "" && mainForm.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.BLJAKFGLGOFPAPBOPKKEPOELANCJBGPLIJHM != null && File.Exists(mainForm.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.BLJAKFGLGOFPAPBOPKKEPOELANCJBGPLIJHM))
+                licensestring = mainForm.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.BLJAKFGLGOFPAPBOPKKEPOELANCJBGPLIJHM;
 
             // The listing always gets a name, so " o=" is always written. The error, data, expand
             // and reference files are optional and depend on their flags.
             if (lststring == "")
-                lststring = GetOutputFileName(projectFile, wdirstring, lststring, ".lst");
+                lststring = AEMPBOMGJMNBLCJHGGGBIOFFNNMGJOIEMPBF(projectFile, wdirstring, lststring, ".lst");
 
             if (errstring == "" && GmsManager.BaseUni.SteuerungsDateiInformationen.CompileCreateErrTrue)
-                errstring = GetOutputFileName(projectFile, wdirstring, errstring, ".err");
+                errstring = AEMPBOMGJMNBLCJHGGGBIOFFNNMGJOIEMPBF(projectFile, wdirstring, errstring, ".err");
 
             if (refstring == "" && GmsManager.BaseUni.SteuerungsDateiInformationen.CompileCreateRefTrue)
-                refstring = GetOutputFileName(projectFile, wdirstring, refstring, ".ref");
+                refstring = AEMPBOMGJMNBLCJHGGGBIOFFNNMGJOIEMPBF(projectFile, wdirstring, refstring, ".ref");
 
             // A license file that is missing ends the build with FileError, and no command line is
             // produced.
@@ -731,7 +731,7 @@ namespace ProjectPropertiesPages
             // When "lo" was given as 1 or 2 and there is no "LogFile", logstring stays "" and `
             // LogFile = ""` is written.
             if (!logOptionSet && logstring == "")
-                logstring = GetOutputFileName(projectFile, wdirstring, logstring, ".log");
+                logstring = AEMPBOMGJMNBLCJHGGGBIOFFNNMGJOIEMPBF(projectFile, wdirstring, logstring, ".log");
             sb.Append(" LogFile = \"" + logstring + "\"");
 
             if (!otherLogOption)
@@ -757,7 +757,7 @@ namespace ProjectPropertiesPages
             AppendAssignments(ZuweisungJeSymbolDict, ref sb);
 
             // The .lxi name always comes from the project file path. No option can change it.
-            string lxistring = Gui.FileNames.WithExtension(projectFile.FilePath, ".lxi");
+            string lxistring = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.ChangeExtension(projectFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, ".lxi");
             // The constructor takes log, lst, err, lxi, gdx, ref, expand in that order, which
             // differs from the order they are written in.
             lesTemp = new GmsManager.LogListErrStruct(logstring, lststring, errstring, lxistring, datenstring, refstring, expandstring);
@@ -897,14 +897,14 @@ namespace ProjectPropertiesPages
                 refreshTimer.Enabled = false;
                 if (commentsChanged || regionsChanged)
                 {
-                    if (project.Files != null
-                        && project.Tree.GetSelectedItem() != null)
+                    if (project.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC != null
+                        && project.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() != null)
                     {
                         // Result starts as Cancel. If only the regions changed, it stays Cancel,
                         // so the settings are stored but the header is not rewritten.
                         GmsManager.YesNoAllCancel result = GmsManager.YesNoAllCancel.Cancel;
-                        string sMo_brateza = project.Tree.GetSelectedItem().FileName;
-                        if (!project.Files.ContainsKey(sMo_brateza))
+                        string sMo_brateza = project.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD;
+                        if (!project.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(sMo_brateza))
                         {
                             HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error: Base file not found in project structure.", GmsManager.Severity.critical, true);
                             RestoreCommentSettings();
@@ -912,21 +912,21 @@ namespace ProjectPropertiesPages
                         }
 
                         char commentFirstPlaceChar, firstChar;
-                        ProjectModel.ProjectFile baseFile;
+                        NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG baseFile;
 
                         // dialog query for insertion
                         if (commentsChanged)
                         {
                             if (GmsManager.BaseUni.SteuerungsDateiInformationen.GMSCommentDecision == GmsManager.ResultTrueFalseError.ResultError)
                             {
-                                Gui.DecisionDialog MsgCommentDecision = new Gui.DecisionDialog("Do you want the selected comments to be activated " + (GmsManager.Base.FileSystem == GmsManager.FileSystemEnum.Windows ? "\r\n" : "\n") + "in the base file?", "Activate comments", false);
+                                GmsManagerPrepare.DontAskAgainMessageBox MsgCommentDecision = new GmsManagerPrepare.DontAskAgainMessageBox("Do you want the selected comments to be activated " + (GmsManager.Base.FileSystem == GmsManager.FileSystemEnum.Windows ? "\r\n" : "\n") + "in the base file?", "Activate comments", false, true);
                                 MsgCommentDecision.ShowModal(mainForm);
                                 // A choice is remembered only when the box is ticked and the user
                                 // did not cancel. Later applies then skip the dialog.
-                                if (MsgCommentDecision.RememberCheckBox.Checked && MsgCommentDecision.Result != GmsManager.YesNoAllCancel.Cancel)
+                                if (MsgCommentDecision.RememberDecisionCheckBox.Checked == true && MsgCommentDecision.Answer != GmsManager.YesNoAllCancel.Cancel)
                                     GmsManager.BaseUni.SteuerungsDateiInformationen.GMSCommentDecision =
-                                        MsgCommentDecision.Result == GmsManager.YesNoAllCancel.Yes ? GmsManager.ResultTrueFalseError.ResultTrue : GmsManager.ResultTrueFalseError.ResultFalse;
-                                result = MsgCommentDecision.Result;
+                                        MsgCommentDecision.Answer == GmsManager.YesNoAllCancel.Yes ? GmsManager.ResultTrueFalseError.ResultTrue : GmsManager.ResultTrueFalseError.ResultFalse;
+                                result = MsgCommentDecision.Answer;
                                 if (result == GmsManager.YesNoAllCancel.Cancel)
                                 {
                                     RestoreCommentSettings();
@@ -980,12 +980,12 @@ namespace ProjectPropertiesPages
                         inLineStartSymbol.SetChecked(inLinePage.Checked);
                         inLineEndSymbol.SetChecked(inLineStartSymbol.IsChecked());
 
-                        baseFile = project.Files[sMo_brateza];
-                        commentFirstPlaceChar = baseFile.Comments.CommentFirstPlaceChar;
+                        baseFile = project.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[sMo_brateza];
+                        commentFirstPlaceChar = baseFile.DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO.CommentFirstPlaceChar;
                         // Substring(1) removes exactly one leading character from the region
                         // texts, so "*Region" is stored as "Region". This relies on a first-place
                         // text of one character.
-                        baseFile.Comments = new GmsManager.CommentsStruct(firstPlacePage.StartTextBox.Text[0],
+                        baseFile.DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO = new GmsManager.CommentsStruct(firstPlacePage.StartTextBox.Text[0],
                             endOfLinePage.Checked,
                             endOfLinePage.StartTextBox.Text,
                             inLinePage.Checked,
@@ -1006,58 +1006,58 @@ namespace ProjectPropertiesPages
                         // Insert Comments in already open source files
                         try
                         {
-                            foreach (Editor.SourceFile source in project.OpenSources.Values)
+                            foreach (IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA source in project.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.Values)
                             {
                                 try
                                 {
-                                    if (baseFile != null && source.GetProjectFile() != null)
+                                    if (baseFile != null && source.OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF() != null)
                                     {
                                         // Only the base file's editors are refreshed, and only
                                         // when they are writable, their extension is highlighted
                                         // and they stay within the folding line limit.
-                                        if (source.GetProjectFile().FilePath == baseFile.FilePath
-                                            && !source.IsReadOnly
-                                            && GmsManager.BaseUni.SteuerungsDateiInformationen.SyntaxHighlightingFiles.Contains(Path.GetExtension(source.FilePath))
-                                            && source.Lines.Count <= source.MaxLinesForFolding)
+                                        if (source.OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF().KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD == baseFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD
+                                            && !source.DFFDAMHFGJLHEJPBOEJNKCAGHFJAJMKJPPEP
+                                            && GmsManager.BaseUni.SteuerungsDateiInformationen.SyntaxHighlightingFiles.Contains(Path.GetExtension(source.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC))
+                                            && source.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count <= source.MGHMMMKIHFLHGDFKFNICEBOMKLMHOBLDLJIM)
                                         {
                                             // The folding and marker lists are rebuilt with one
                                             // empty entry per line, so their indices match Lines
                                             // before CommentUpdater fills them.
-                                            source.FoldingRanges = new List<List<Tuple<int, int>>>();
-                                            source.LineMarkers = new List<List<int>>();
-                                            source.Declarations = new List<GmsManager.DeklarationsSystemNameUndDeklarationenStruct>();
-                                            source.FoldingStarts.Positions = new List<GmsManager.CodeFoldingPositionStruct>();
-                                            source.FoldingEnds.Positions = new List<GmsManager.CodeFoldingPositionStruct>();
+                                            source.AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG = new List<List<Tuple<int, int>>>();
+                                            source.FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI = new List<List<int>>();
+                                            source.HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF = new List<GmsManager.DeklarationsSystemNameUndDeklarationenStruct>();
+                                            source.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC = new List<GmsManager.CodeFoldingPositionStruct>();
+                                            source.BGOOOGMIHKALJLBDINMAOLJCMILPGGKLLNFG.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC = new List<GmsManager.CodeFoldingPositionStruct>();
 
-                                            for (int i = 0; i < source.Lines.Count; i++)
+                                            for (int i = 0; i < source.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count; i++)
                                             {
-                                                source.FoldingRanges.Add(new List<Tuple<int, int>>());
-                                                source.LineMarkers.Add(new List<int>());
+                                                source.AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG.Add(new List<Tuple<int, int>>());
+                                                source.FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI.Add(new List<int>());
                                             }
 
                                             // j is the last line index, so the update spans the
                                             // whole file.
-                                            int j = source.Lines.Count - 1;
+                                            int j = source.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count - 1;
                                             int replaced = 0;
                                             bool dummy;
-                                            new Editor.CommentUpdater(mainForm, baseFile.Comments, source,
-                                                source.Lines,
+                                            new IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.IOCCEPMOMDFCJODCOBGHOJCAFJCHBDNPHLCJ(mainForm, baseFile.DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, (IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA)source,
+                                                source.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC,
                                                 0, 0, ref replaced, j, j, out j, 0, 0, 0,
-                                                ref source.FoldingRanges, ref source.LineMarkers,
-                                                ref source.LineStates, ref source.LineFlags,
-                                                ref source.FoldingStarts.Positions,
-                                                ref source.FoldingEnds.Positions, out dummy, "", "", null, null, "", 0, false, false);
+                                                ref source.AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG, ref source.FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI,
+                                                ref source.BJOMEHJPKNCLGDHLPHDPFEGPDGIIHCGJNHON, ref source.NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO,
+                                                ref source.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC,
+                                                ref source.BGOOOGMIHKALJLBDINMAOLJCMILPGGKLLNFG.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC, out dummy, "", "", null, null, "", 0, false, false);
 
                                             // update line list for the comment check of the editors
-                                            if (source.HasLineIndex)
-                                                ((Editor.SourceDocument)(object)source).LineIndex.Rebuild(new object[] { source.Lines, baseFile.Comments });
+                                            if (source.FCFPPNHDCDNFOPOGKBFJPHMCOMCIFCLAKIEC)
+                                                ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA)(object)source).FELINLCJIPNLJAHACIGMDFHBJDLFJONELAAG.JJGOKINIDFPCKFDBMNKMHEPAPEPJHDLOLOKI(new object[] { source.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC, baseFile.DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO });
                                         }
                                     }
                                 }
                                 catch (Exception ex)
                                 {
                                     HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error activating comments", GmsManager.Severity.critical, true);
-                                    // At this point baseFile.Comments already holds the new
+                                    // At this point baseFile.DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO already holds the new
                                     // settings. Returning Cancel does not undo them.
                                     return GmsManager.YesNoAllCancel.Cancel;
                                 }
@@ -1208,7 +1208,7 @@ namespace ProjectPropertiesPages
         /// Only the first 50 lines are searched, and the begin line must match case-sensitively at
         /// the start of the line.
         /// </summary>
-        private bool FindHeaderStart(Editor.LineList lines, out int headerStart)
+        private bool FindHeaderStart(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF lines, out int headerStart)
         {
             headerStart = 0;
             int maxLines = Math.Min(lines.Count, 50);
@@ -1256,7 +1256,7 @@ namespace ProjectPropertiesPages
         /// taken into the header. headerEnd is -1 when no end marker is found. firstForeignLine is
         /// the first line that is not part of the header.
         /// </summary>
-        private void FindHeaderEnd(Editor.LineList lines, int headerStart, string frame, out bool endFound, out int headerEnd, out bool foreignFound, out int firstForeignLine)
+        private void FindHeaderEnd(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF lines, int headerStart, string frame, out bool endFound, out int headerEnd, out bool foreignFound, out int firstForeignLine)
         {
             endFound = false;
             foreignFound = false;
@@ -1294,12 +1294,12 @@ namespace ProjectPropertiesPages
         /// written now. From '*' to '#', the search looks for "****" end lines and the new header
         /// uses "####".
         /// </summary>
-        private void UpdateBaseFileHeader(ProjectModel.ProjectFile baseFile, char oldCommentChar, char newCommentChar)
+        private void UpdateBaseFileHeader(NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG baseFile, char oldCommentChar, char newCommentChar)
         {
-            project.Structure.Update(baseFile.FilePath, baseFile.FilePath, baseFile.IncludeFiles, baseFile.Comments, true, true, false, false, GmsManager.ErrorType.none, true);
+            mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.OEBLEBGNAGNPJKDBFALGELFAAKAIEPGPMNIJ(baseFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, baseFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, baseFile.HPFGDIDKMIAAEAJMHJKGELGABGOFCOABKJAA, baseFile.DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, true, true, false, false, GmsManager.ErrorType.none, true);
 
-            Editor.SourceFile source = project.OpenSources[baseFile.FilePath];
-            Editor.LineList lines = source.Lines;
+            IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA source = project.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[baseFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD];
+            IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF lines = source.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC;
             headerFrame = new string(newCommentChar, 4);
             string oldFrame = new string(oldCommentChar, 4);
             string header = BuildHeader();
@@ -1308,7 +1308,7 @@ namespace ProjectPropertiesPages
             int headerStart;
             if (!FindHeaderStart(lines, out headerStart))
             {
-                source.ReplaceHeader(header, 0, 0, 0, 0, false, false, GmsManager.ReplaceType.none, false, out dummy, false);
+                source.MNBKKJCFPADAKEHKBGCPKGNDGOCDHPKMNMCB(header, 0, 0, 0, 0, false, false, GmsManager.ReplaceType.none, false, out dummy, false);
                 return;
             }
 
@@ -1328,14 +1328,14 @@ namespace ProjectPropertiesPages
                 return;
 
             int lastLine = endFound ? headerEnd + (headerEnd == lines.Count - 1 ? 0 : 1) : firstForeignLine;
-            source.ReplaceHeader(header, headerStart, lastLine, 0, 0, false, false, GmsManager.ReplaceType.none, false, out dummy, false);
+            source.MNBKKJCFPADAKEHKBGCPKGNDGOCDHPKMNMCB(header, headerStart, lastLine, 0, 0, false, false, GmsManager.ReplaceType.none, false, out dummy, false);
         }
 
         /// <summary>
         /// The IDs are keys of commentPages. Both in-line symbols share "InLine", so clicking
         /// either one toggles the same page.
         /// </summary>
-        internal void SetCommentSymbols(GmsManager.CommentsStruct CStrukt)
+        internal void EMMGNEPEMLJLGFPNLMCHMPKJIKGKOIAJHLMN(GmsManager.CommentsStruct CStrukt)
         {
             firstPlaceSymbol.SymbolText = CStrukt.CommentFirstPlaceChar.ToString();
             endOfLineSymbol.SymbolText = CStrukt.CommentEOLString;
@@ -1399,7 +1399,7 @@ namespace ProjectPropertiesPages
                 // the whole edit.
                 SaveCommentSettings();
 
-                Gui.CommentSymbol mcCommentT = (Gui.CommentSymbol)sender;
+                CommentSymbol mcCommentT = (CommentSymbol)sender;
                 CommentPage NextPageInstance = commentPages[mcCommentT.ID];
                 bool tempOldBoolean = NextPageInstance.Checked;
                 NextPageInstance.Checked = !NextPageInstance.Checked;
@@ -1448,13 +1448,13 @@ namespace ProjectPropertiesPages
 
             fBasisFont = Fonts.ScreenResolutionFactor;
 
-            commentsPanel = new Panel
+            DGNEOFFGAAOIPFDBJLCAFMFFHJIHFMKJIDEL = new Panel
             {
                 Top = 0,
                 BackgroundColor = SystemColors.Control,
                 Padding = new Padding(2, 0, 2, 0)
             };
-            mainForm.ToolbarLayout.Add(commentsPanel, 2, 0);
+            mainForm.PCIKKAMHBOBHMLKBCHALGMNMMHGJDLMADGEH.Add(DGNEOFFGAAOIPFDBJLCAFMFFHJIHFMKJIDEL, 2, 0);
 
             commentsFrame = new CommentPage.Frame
                 ("Comments", new Font(GmsManager.Base.StandardFontName, 9f, FontStyle.None, FontDecoration.None), mainForm);
@@ -1463,7 +1463,7 @@ namespace ProjectPropertiesPages
             pageLayout = new TableLayout(1, 5);
             i = 0;
 
-            // The keys given here are the IDs that BuildHeader, SetCommentSymbols and the click
+            // The keys given here are the IDs that BuildHeader, EMMGNEPEMLJLGFPNLMCHMPKJIKGKOIAJHLMN and the click
             // handlers use to look up pages.
             firstPlacePage = new CommentPage(mainForm, pageLayout, i++,
                 "FirstPlace", "First Place Comments", DefaultFirstPlaceChar.ToString(), "", 1, 1, true);
@@ -1514,6 +1514,7 @@ namespace ProjectPropertiesPages
 
             firstPlacePage.StartTextBox.TextChanged += this.CommentTextBox_TextChanged;
             commentsFrame.ResetClicked += this.CommentsFrame_ResetClicked;
+            commentsFrame.ApplyClicked += this.ApplyButton_Click;
             endOfLinePage.StartTextBox.TextChanged += this.CommentTextBox_TextChanged;
             inLinePage.StartTextBox.TextChanged += this.CommentTextBox_TextChanged;
             inLinePage.EndTextBox.TextChanged += this.CommentTextBox_TextChanged;
@@ -1524,7 +1525,7 @@ namespace ProjectPropertiesPages
 
             // The first-place symbol is disabled and always checked, and it gets no MouseUp
             // handler.
-            firstPlaceSymbol = new Gui.CommentSymbol
+            firstPlaceSymbol = new CommentSymbol
             {
                 Left = (int)(2f * fBasisFont),
                 Font = nPFont,
@@ -1536,7 +1537,7 @@ namespace ProjectPropertiesPages
             };
             firstPlaceSymbol.SetChecked(true);
 
-            endOfLineSymbol = new Gui.CommentSymbol
+            endOfLineSymbol = new CommentSymbol
             {
                 Font = nPFont,
                 Left = firstPlaceSymbol.Left + firstPlaceSymbol.Width + (int)(2f * fBasisFont),
@@ -1544,7 +1545,7 @@ namespace ProjectPropertiesPages
                 SymbolText = DefaultEndOfLineString
             };
 
-            inLineStartSymbol = new Gui.CommentSymbol
+            inLineStartSymbol = new CommentSymbol
             {
                 Font = nPFont,
                 Left = endOfLineSymbol.Left + endOfLineSymbol.Width + (int)(2f * fBasisFont),
@@ -1552,7 +1553,7 @@ namespace ProjectPropertiesPages
                 SymbolText = DefaultInLineStartString
             };
 
-            inLineEndSymbol = new Gui.CommentSymbol
+            inLineEndSymbol = new CommentSymbol
             {
                 Left = inLineStartSymbol.Left + inLineStartSymbol.Width + (int)(2f * fBasisFont),
                 Width = firstPlaceSymbol.Width,
@@ -1574,7 +1575,7 @@ namespace ProjectPropertiesPages
             symbolLayout.Spacing = new Size(3, 0);
 
             panelLayout = new TableLayout(1, 2);
-            GmsManager.ThreadingExtensions.AddControlSync(commentsPanel, panelLayout);
+            GmsManager.ThreadingExtensions.AddControlSync(DGNEOFFGAAOIPFDBJLCAFMFFHJIHFMKJIDEL, panelLayout);
             panelLayout.Spacing = new Size(0, GmsManager.Base.FileSystem == GmsManager.FileSystemEnum.Linux ? 2 : 1);
             panelLayout.Padding = new Padding(2);
             panelLayout.BackgroundColor = SystemColors.ControlLight;
@@ -1589,17 +1590,17 @@ namespace ProjectPropertiesPages
             if (GmsManager.Base.FileSystem == GmsManager.FileSystemEnum.OS)
             {
                 if (mainForm.CommentsPanelSized)
-                    commentsPanel.Size = commentsPanel.Size + new Size(symbolLayout.Spacing.Width * 3 + panelLayout.Padding.Horizontal,
+                    DGNEOFFGAAOIPFDBJLCAFMFFHJIHFMKJIDEL.Size = DGNEOFFGAAOIPFDBJLCAFMFFHJIHFMKJIDEL.Size + new Size(symbolLayout.Spacing.Width * 3 + panelLayout.Padding.Horizontal,
                         mainForm.SymbolLeistenLayout.Height);
                 else
-                    commentsPanel.Size = commentsPanel.Size + new Size(firstPlaceSymbol.Width * 4 + symbolLayout.Spacing.Width * 3 + panelLayout.Padding.Horizontal,
+                    DGNEOFFGAAOIPFDBJLCAFMFFHJIHFMKJIDEL.Size = DGNEOFFGAAOIPFDBJLCAFMFFHJIHFMKJIDEL.Size + new Size(firstPlaceSymbol.Width * 4 + symbolLayout.Spacing.Width * 3 + panelLayout.Padding.Horizontal,
                         mainForm.SymbolLeistenLayout.Height);
             }
             else if (GmsManager.Base.FileSystem == GmsManager.FileSystemEnum.Windows)
             {
                 // On Windows, the size is set outright and the padding counts twice: 84 + 9 + 8 =
                 // 101 with a factor of 1.
-                commentsPanel.Size = new Size(firstPlaceSymbol.Width * 4 + symbolLayout.Spacing.Width * 3 + panelLayout.Padding.Horizontal * 2,
+                DGNEOFFGAAOIPFDBJLCAFMFFHJIHFMKJIDEL.Size = new Size(firstPlaceSymbol.Width * 4 + symbolLayout.Spacing.Width * 3 + panelLayout.Padding.Horizontal * 2,
                     mainForm.SymbolLeistenLayout.Height);
             }
 

@@ -1,0 +1,10 @@
+namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
+{
+    internal partial class HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG
+    {
+        /// <summary>
+        /// The base file's "Comments" entry: enabled once its comment header has been written.
+        /// </summary>
+        internal Eto.Forms.ButtonMenuItem CommentsMenuItem = new Eto.Forms.ButtonMenuItem { Text = "Comments", Enabled = false };
+    }
+}
