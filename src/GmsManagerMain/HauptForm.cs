@@ -2,90 +2,90 @@ using System;
 using System.Runtime.CompilerServices;
 using GmsManager;
 
-namespace GmsManagerMain
+namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-    internal partial class HauptForm : MainFormKlasse
+    internal partial class KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE : MainFormKlasse
     {
         [MethodImpl(MethodImplOptions.NoInlining)] private void InitializeComponent()
         {
 			components = new System.ComponentModel.Container();
-			new System.ComponentModel.ComponentResourceManager(typeof(HauptForm));
-			HauptLayout = new Eto.Forms.TableLayout(1,4);
+			new System.ComponentModel.ComponentResourceManager(typeof(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE));
+			OFFOAMFPJGKAFFIOFIFBBPDOCDEDIEOBMPNM = new Eto.Forms.TableLayout(1,4);
 			KontextMenu = new Eto.Forms.ContextMenu();
-			TabsPanel = new Eto.Forms.Panel();
-			StatusLeiste = new StatusLeistenPanel(this);
-			SplitLinksVsFiles = new SplitterPanel(this);
-			SplitObenVsFuss = new SplitterPanel(this);
-			SplitSetParVarVsTabControl = new SplitterPanel(this);
+			HBFIPAOIPALOHABGBCCMJCHILEIGJIGPLHAE = new Eto.Forms.Panel();
+			PMNAGAODIMFLBNJPHHGKFIEAFGOIBPICKADE = new GmsPrepare.StatusPanel();
+			JFHLOMIKCCOMHCNNIMNIKBKDAGFJIMFBEION = new OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ(this);
+			JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ = new OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ(this);
+			GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK = new OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ(this);
 			OrdnerDialog = new Eto.Forms.SelectFolderDialog();
-			AktualisierungsTimer = new Eto.Forms.UITimer();
+			LDFDDJAOJGBJGPIKOJCCBDGIMNLJCLMGNOOO = new Eto.Forms.UITimer();
 
-			TabsPanel.SuspendLayout();
-			HauptLayout.SuspendLayout();
-			SplitLinksVsFiles.Panel1.SuspendLayout();
-			SplitLinksVsFiles.Panel2.SuspendLayout();
-			SplitLinksVsFiles.SuspendLayout();
-			SplitObenVsFuss.Panel1.SuspendLayout();
-			SplitObenVsFuss.SuspendLayout();
-			SplitSetParVarVsTabControl.Panel1.SuspendLayout();
-			SplitSetParVarVsTabControl.Panel2.SuspendLayout();
-			SplitSetParVarVsTabControl.SuspendLayout();
+			HBFIPAOIPALOHABGBCCMJCHILEIGJIGPLHAE.SuspendLayout();
+			OFFOAMFPJGKAFFIOFIFBBPDOCDEDIEOBMPNM.SuspendLayout();
+			JFHLOMIKCCOMHCNNIMNIKBKDAGFJIMFBEION.FFENGFICPBFLKJIFAEKJOINFIFMHMFJLJAPF.SuspendLayout();
+			JFHLOMIKCCOMHCNNIMNIKBKDAGFJIMFBEION.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.SuspendLayout();
+			JFHLOMIKCCOMHCNNIMNIKBKDAGFJIMFBEION.SuspendLayout();
+			JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ.FFENGFICPBFLKJIFAEKJOINFIFMHMFJLJAPF.SuspendLayout();
+			JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ.SuspendLayout();
+			GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.FFENGFICPBFLKJIFAEKJOINFIFMHMFJLJAPF.SuspendLayout();
+			GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.SuspendLayout();
+			GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.SuspendLayout();
 			SuspendLayout();
 
-			StatusLeiste.BackgroundColor = Eto.Drawing.SystemColors.ControlLightLight;
-			HauptLayout.SetRowScale(2, true);
-			HauptLayout.Add(TabsPanel, 0, 1);
+			PMNAGAODIMFLBNJPHHGKFIEAFGOIBPICKADE.BackgroundColor = Eto.Drawing.SystemColors.ControlLightLight;
+			OFFOAMFPJGKAFFIOFIFBBPDOCDEDIEOBMPNM.SetRowScale(2, true);
+			OFFOAMFPJGKAFFIOFIFBBPDOCDEDIEOBMPNM.Add(HBFIPAOIPALOHABGBCCMJCHILEIGJIGPLHAE, 0, 1);
 			if (GmsManager.Base.FileSystem!=GmsManager.FileSystemEnum.Linux)
 			{
 			SymbolLeistenLayout = new Eto.Forms.TableLayout(2,1);
 			MenuUndSymbolLayout = new Eto.Forms.TableLayout(1,2);
-			MenuUndSymbolLayout.Add(MenuBarPanel, 0, 0);
+			MenuUndSymbolLayout.Add(SearchToolBarLayout, 0, 0);
 			MenuUndSymbolLayout.Add(SymbolBarPanel, 0, 1);
 			SymbolLeistenLayout.Add(MenuUndSymbolLayout, 0, 0);
-			HauptLayout.Add(SymbolLeistenLayout, 0, 0);
+			OFFOAMFPJGKAFFIOFIFBBPDOCDEDIEOBMPNM.Add(SymbolLeistenLayout, 0, 0);
 			}
-			HauptLayout.Add(SplitLinksVsFiles, 0, 2);
-			HauptLayout.Add(StatusLeiste, 0, 3);
-			GmsManager.ThreadingExtensions.AddControlSync(this, HauptLayout);
+			OFFOAMFPJGKAFFIOFIFBBPDOCDEDIEOBMPNM.Add(JFHLOMIKCCOMHCNNIMNIKBKDAGFJIMFBEION, 0, 2);
+			OFFOAMFPJGKAFFIOFIFBBPDOCDEDIEOBMPNM.Add(PMNAGAODIMFLBNJPHHGKFIEAFGOIBPICKADE, 0, 3);
+			GmsManager.ThreadingExtensions.AddControlSync(this, OFFOAMFPJGKAFFIOFIFBBPDOCDEDIEOBMPNM);
 
-			TabsPanel.ID = "TabsPanel";
+			HBFIPAOIPALOHABGBCCMJCHILEIGJIGPLHAE.ID = "TabsPanel";
 			TabsInitialisieren();
 
-			SplitLinksVsFiles.ID = "splitLinksVsFiles";
-			SplitLinksVsFiles.SetzeFixedPanel(GmsManager.FixedPanel.Panel1);
-			SplitLinksVsFiles.SetzeFixedPanel(GmsManager.FixedPanel.Panel2);
-			SplitLinksVsFiles.SplitterMoved += Splitter_SplitterMoved;
-			GmsManager.ThreadingExtensions.AddControlSync(SplitLinksVsFiles.Panel1, SplitObenVsFuss);
+			JFHLOMIKCCOMHCNNIMNIKBKDAGFJIMFBEION.ID = "splitLinksVsFiles";
+			JFHLOMIKCCOMHCNNIMNIKBKDAGFJIMFBEION.OJCIIDODHHMJLEHHGHGBBLPDPENFHJMKDCLL(GmsManager.FixedPanel.Panel1);
+			JFHLOMIKCCOMHCNNIMNIKBKDAGFJIMFBEION.OJCIIDODHHMJLEHHGHGBBLPDPENFHJMKDCLL(GmsManager.FixedPanel.Panel2);
+			JFHLOMIKCCOMHCNNIMNIKBKDAGFJIMFBEION.BLMODOKFIPKFMCGJGAKCBLBCPECEHINMJIAJ += Splitter_PositionChanged;
+			GmsManager.ThreadingExtensions.AddControlSync(JFHLOMIKCCOMHCNNIMNIKBKDAGFJIMFBEION.FFENGFICPBFLKJIFAEKJOINFIFMHMFJLJAPF, JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ);
 
-			SplitObenVsFuss.ID = "splitObenVsFuß";
-			SplitObenVsFuss.SetzeOrientierung(Eto.Forms.Orientation.Horizontal);
-			SplitObenVsFuss.SetzeFixedPanel(GmsManager.FixedPanel.Panel2);
-			SplitObenVsFuss.Panel2.BackgroundColor = Eto.Drawing.SystemColors.ControlDarkDark;
-			SplitObenVsFuss.SetzeSplitterAbstand(569);
-			SplitObenVsFuss.SplitterMoved += Splitter_SplitterMoved;
-			GmsManager.ThreadingExtensions.AddControlSync(SplitObenVsFuss.Panel1, SplitSetParVarVsTabControl);
+			JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ.ID = "splitObenVsFuß";
+			JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ.AFMPJGBMCOEDDFLBKFOBBAHPBBCDLKNDGDAH(Eto.Forms.Orientation.Horizontal);
+			JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ.OJCIIDODHHMJLEHHGHGBBLPDPENFHJMKDCLL(GmsManager.FixedPanel.Panel2);
+			JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.BackgroundColor = Eto.Drawing.SystemColors.ControlDarkDark;
+			JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ.AMDAJBIHJMKNEJDDDOINPILEPLEDAIPBCMMD(569);
+			JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ.BLMODOKFIPKFMCGJGAKCBLBCPECEHINMJIAJ += Splitter_PositionChanged;
+			GmsManager.ThreadingExtensions.AddControlSync(JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ.FFENGFICPBFLKJIFAEKJOINFIFMHMFJLJAPF, GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK);
 
-			SplitSetParVarVsTabControl.ID = "splitSetParVarVsTabControl";
-			SplitSetParVarVsTabControl.SetzeMindestGroesse(220);
-			SplitSetParVarVsTabControl.SplitterMoved += Splitter_SplitterMoved;
-			SplitSetParVarVsTabControl.SetzeFixedPanel(GmsManager.FixedPanel.Panel1);
+			GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.ID = "splitSetParVarVsTabControl";
+			GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.SetzeMindestGroesse(220);
+			GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.BLMODOKFIPKFMCGJGAKCBLBCPECEHINMJIAJ += Splitter_PositionChanged;
+			GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.OJCIIDODHHMJLEHHGHGBBLPDPENFHJMKDCLL(GmsManager.FixedPanel.Panel1);
 
 			Size = new Eto.Drawing.Size(1669, 669);
-			HauptLayout.ResumeLayout();
+			OFFOAMFPJGKAFFIOFIFBBPDOCDEDIEOBMPNM.ResumeLayout();
 			ID = "GMS-Manager";
 			Title = "GMS-Manager";
-			Closing += HauptForm_Closing;
-			SizeChanged += HauptForm_SizeChanged;
+			Closing += OnMainFormClosing;
+			SizeChanged += MainForm_SizeChanged;
 
-			TabsPanel.ResumeLayout();
-			SplitLinksVsFiles.Panel1.ResumeLayout();
-			SplitLinksVsFiles.Panel2.ResumeLayout();
-			SplitLinksVsFiles.ResumeLayout();
-			SplitObenVsFuss.Panel1.ResumeLayout();
-			SplitObenVsFuss.ResumeLayout();
-			SplitSetParVarVsTabControl.Panel1.ResumeLayout();
-			SplitSetParVarVsTabControl.Panel2.ResumeLayout();
-			SplitSetParVarVsTabControl.ResumeLayout();
+			HBFIPAOIPALOHABGBCCMJCHILEIGJIGPLHAE.ResumeLayout();
+			JFHLOMIKCCOMHCNNIMNIKBKDAGFJIMFBEION.FFENGFICPBFLKJIFAEKJOINFIFMHMFJLJAPF.ResumeLayout();
+			JFHLOMIKCCOMHCNNIMNIKBKDAGFJIMFBEION.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.ResumeLayout();
+			JFHLOMIKCCOMHCNNIMNIKBKDAGFJIMFBEION.ResumeLayout();
+			JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ.FFENGFICPBFLKJIFAEKJOINFIFMHMFJLJAPF.ResumeLayout();
+			JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ.ResumeLayout();
+			GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.FFENGFICPBFLKJIFAEKJOINFIFMHMFJLJAPF.ResumeLayout();
+			GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.ResumeLayout();
+			GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.ResumeLayout();
 			ResumeLayout();
 		}
 
@@ -95,7 +95,7 @@ namespace GmsManagerMain
 			// The item is disabled before the call, so it stays disabled even if initialisation
 			// throws.
 			ProjektInitialisierenMenuItem.Enabled = false;
-			ProjektVerwaltung.ProjektInitialisieren(ref Optionen.ProjektDaten);
+			KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LBCAEDHOMBKOCDNEGHKKJMPODNOFIOLPEBBC(ref FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE);
 			}
 			 catch (System.Exception g)
 			{	 HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(g, "Error initialising the project", GmsManager.Severity.critical, false);
@@ -107,7 +107,7 @@ namespace GmsManagerMain
 		/// unchecked image, and then only the clicked item is checked. A sender that matches none
 		/// of them leaves all five unchecked and FontSizePlus unchanged.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)] private void SchriftGroesse_Click(object a, System.EventArgs b)
+		[MethodImpl(MethodImplOptions.NoInlining)] private void FCLKGAMDPLPLAFBIFIAFGJDOCFENMILGDEOL(object a, System.EventArgs b)
 		{	Eto.Forms.MenuItem menuItem;
 		
 			try 
@@ -116,56 +116,56 @@ namespace GmsManagerMain
 					// On the OS file system the symbol bar layout is rebuilt before the view
 					// refresh. The menu-and-symbol layout is attached only after the refresh.
 					SymbolLeistenLayout = new Eto.Forms.TableLayout(2,1);
-					HauptLayout.Add(SymbolLeistenLayout, 0, 0);
+					OFFOAMFPJGKAFFIOFIFBBPDOCDEDIEOBMPNM.Add(SymbolLeistenLayout, 0, 0);
 					MenuUndSymbolLayout = new Eto.Forms.TableLayout(1,2);
 					MenuUndSymbolLayout.Add(SymbolBarPanel, 0, 1);
 				}
-				SchriftPlus0MenuItem.Image = GmsManager.ImageAndFontBase.SymbolLeistenImages[@"NoHaekchen"];
-				SchriftPlus1MenuItem.Image = GmsManager.ImageAndFontBase.SymbolLeistenImages[@"NoHaekchen"];
-				SchriftPlus2MenuItem.Image = GmsManager.ImageAndFontBase.SymbolLeistenImages[@"NoHaekchen"];
-				SchriftPlus3MenuItem.Image = GmsManager.ImageAndFontBase.SymbolLeistenImages[@"NoHaekchen"];
-				SchriftPlus4MenuItem.Image = GmsManager.ImageAndFontBase.SymbolLeistenImages[@"NoHaekchen"];
+				HNGAMGFKIBJCMMIECBCHAGKKHKGEJOEPGFGG.Image = GmsManager.ImageAndFontBase.SymbolLeistenImages[@"NoHaekchen"];
+				AJPCDMHIEGDHAMPBLJDEEBLEAKODODBGMGJD.Image = GmsManager.ImageAndFontBase.SymbolLeistenImages[@"NoHaekchen"];
+				JOBAOIJFEFNEMGFPGALEFPLHLJPCNKOGIECK.Image = GmsManager.ImageAndFontBase.SymbolLeistenImages[@"NoHaekchen"];
+				BGNHKKFINEMACMENMDKLNDDJKDDIPADNDKPL.Image = GmsManager.ImageAndFontBase.SymbolLeistenImages[@"NoHaekchen"];
+				LPGFIKBALJOOKJAKCAFOKEMELKGKEDHJMPAH.Image = GmsManager.ImageAndFontBase.SymbolLeistenImages[@"NoHaekchen"];
 				// A sender that is not a MenuItem throws here, and the error is reported as
 				// MF1083.
 				menuItem = (Eto.Forms.MenuItem)a;
-				if (menuItem==SchriftPlus0MenuItem)
+				if (menuItem==HNGAMGFKIBJCMMIECBCHAGKKHKGEJOEPGFGG)
 				{
 				Eto.Drawing.Fonts.FontSizePlus = 0;
-				SchriftPlus0MenuItem.Image = GmsManager.ImageAndFontBase.SymbolLeistenImages[@"Haekchen"];
+				HNGAMGFKIBJCMMIECBCHAGKKHKGEJOEPGFGG.Image = GmsManager.ImageAndFontBase.SymbolLeistenImages[@"Haekchen"];
 				}
 				else
 				{
-				if (menuItem==SchriftPlus1MenuItem)
+				if (menuItem==AJPCDMHIEGDHAMPBLJDEEBLEAKODODBGMGJD)
 				{
 				Eto.Drawing.Fonts.FontSizePlus = 1;
-				SchriftPlus1MenuItem.Image = GmsManager.ImageAndFontBase.SymbolLeistenImages[@"Haekchen"];
+				AJPCDMHIEGDHAMPBLJDEEBLEAKODODBGMGJD.Image = GmsManager.ImageAndFontBase.SymbolLeistenImages[@"Haekchen"];
 				}
 				else
 				{
-				if (menuItem==SchriftPlus2MenuItem)
+				if (menuItem==JOBAOIJFEFNEMGFPGALEFPLHLJPCNKOGIECK)
 				{
 				Eto.Drawing.Fonts.FontSizePlus = 2;
-				SchriftPlus2MenuItem.Image = GmsManager.ImageAndFontBase.SymbolLeistenImages[@"Haekchen"];
+				JOBAOIJFEFNEMGFPGALEFPLHLJPCNKOGIECK.Image = GmsManager.ImageAndFontBase.SymbolLeistenImages[@"Haekchen"];
 				}
 				else
 				{
-				if (menuItem==SchriftPlus3MenuItem)
+				if (menuItem==BGNHKKFINEMACMENMDKLNDDJKDDIPADNDKPL)
 				{
 				Eto.Drawing.Fonts.FontSizePlus = 3;
-				SchriftPlus3MenuItem.Image = GmsManager.ImageAndFontBase.SymbolLeistenImages[@"Haekchen"];
+				BGNHKKFINEMACMENMDKLNDDJKDDIPADNDKPL.Image = GmsManager.ImageAndFontBase.SymbolLeistenImages[@"Haekchen"];
 				}
 				else
 				{
-				if (menuItem==SchriftPlus4MenuItem)
+				if (menuItem==LPGFIKBALJOOKJAKCAFOKEMELKGKEDHJMPAH)
 				{
 				Eto.Drawing.Fonts.FontSizePlus = 4;
-				SchriftPlus4MenuItem.Image = GmsManager.ImageAndFontBase.SymbolLeistenImages[@"Haekchen"];
+				LPGFIKBALJOOKJAKCAFOKEMELKGKEDHJMPAH.Image = GmsManager.ImageAndFontBase.SymbolLeistenImages[@"Haekchen"];
 				}
 				}
 				}
 				}
 				}
-				AnsichtAktualisieren();
+				PIGGBBAMFNJGMFCMJLGLDKMDDGCMKJGCGDMN();
 				if (GmsManager.Base.FileSystem==GmsManager.FileSystemEnum.OS)
 				{
 				SymbolLeistenLayout.Add(MenuUndSymbolLayout, 0, 0);
@@ -200,7 +200,7 @@ namespace GmsManagerMain
 				Eto.Drawing.Fonts.ScreenResolutionFactor = 1f;
 				// Fonts are already switched before this refresh. If the refresh throws, the
 				// choice is not written to the control file info.
-				AnsichtAktualisieren();
+				PIGGBBAMFNJGMFCMJLGLDKMDDGCMKJGCGDMN();
 				GmsManager.BaseUni.SteuerungsDateiInformationen.ScreenResolution = Eto.Drawing.Fonts.ScreenResolutionType;
 				GmsManager.BaseUni.SteuerungsDateiInformationen.UserSavedScreenResolutionTrue = true;
 			}
@@ -230,7 +230,7 @@ namespace GmsManagerMain
 		[MethodImpl(MethodImplOptions.NoInlining)] internal void OptionenSpeichern_Click(object a, System.EventArgs b)
 		{	try 
 			{	
-			Optionen.Speichern(ProjektVerwaltung.OptionenDateipfad);
+			FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.DBHFMHFCADGBJBHDDDNKGDMGBDIJMBPGGHJC(KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.OBAMEEKHLLHKCCNIIBLHPDFMBKBOFCPAKIJF);
 			}
 			 catch (System.Exception g)
 			{	 HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(g, "Error saving options", GmsManager.Severity.critical, true);
@@ -241,7 +241,7 @@ namespace GmsManagerMain
 		{	
 			// A single handed-over path is wrapped in a one-element array. Exceptions are not
 			// caught here.
-			ProjektVerwaltung.DateienOeffnen(new string[]{pm.FolderFileName}, true);
+			KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PPBFKKNNKPFMCHLHEKNPGJCBMLFBBHPLMDNP(new string[]{pm.FolderFileName}, true);
 		
 		}
 

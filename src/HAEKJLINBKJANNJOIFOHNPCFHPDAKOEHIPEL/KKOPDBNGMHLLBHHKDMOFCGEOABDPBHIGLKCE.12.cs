@@ -49,34 +49,6 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         }
 
         /// <summary>
-        /// View / font size: the clicked item alone is checked, FontSizePlus takes its offset
-        /// (0 to 4) and the view is laid out again.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private void FCLKGAMDPLPLAFBIFIAFGJDOCFENMILGDEOL(object a, EventArgs b)
-        {
-            try
-            {
-                ANFHOCGKJAIDPENDOMCFJCJMILBFEACGGALK[] items = { HNGAMGFKIBJCMMIECBCHAGKKHKGEJOEPGFGG, AJPCDMHIEGDHAMPBLJDEEBLEAKODODBGMGJD,
-                    JOBAOIJFEFNEMGFPGALEFPLHLJPCNKOGIECK, BGNHKKFINEMACMENMDKLNDDJKDDIPADNDKPL, LPGFIKBALJOOKJAKCAFOKEMELKGKEDHJMPAH };
-                foreach (ANFHOCGKJAIDPENDOMCFJCJMILBFEACGGALK item in items)
-                    item.Image = ImageAndFontBase.SymbolLeistenImages["NoHaekchen"];
-                MenuItem menuItem = (MenuItem)a;
-                int index = Array.IndexOf(items, menuItem);
-                if (index >= 0)
-                {
-                    Fonts.FontSizePlus = index;
-                    items[index].Image = ImageAndFontBase.SymbolLeistenImages["Haekchen"];
-                }
-                PIGGBBAMFNJGMFCMJLGLDKMDDGCMKJGCGDMN();
-            }
-            catch (Exception g)
-            {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(g, "MF1083", Severity.Normal);
-            }
-        }
-
-        /// <summary>
         /// View / Refresh: lays the whole view out again.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -43,7 +43,19 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             {
                 Base.sysDir = Path.GetDirectoryName(Base.bratezaSystemPfad);
             }
+            // The symbol bar stands ready before the layout (off Linux the layout makes it anew
+            // and places it).
+            SymbolBarPanel = new Panel();
+            SymbolLeistenLayout = new TableLayout(2, 1);
+            MenuUndSymbolLayout = new TableLayout(1, 2);
+            MenuUndSymbolLayout.Add(SearchToolBarLayout, 0, 0);
+            MenuUndSymbolLayout.Add(SymbolBarPanel, 0, 1);
+            SymbolLeistenLayout.Add(MenuUndSymbolLayout, 0, 0);
+            // IsClosing holds while the closing handler runs and stays set unless it cancels.
+            Closing += (sender, e) => Status.IsClosing = true;
             InitializeComponent();
+            Closing += (sender, e) => Status.IsClosing = !e.Cancel;
+            LDFDDJAOJGBJGPIKOJCCBDGIMNLJCLMGNOOO.Elapsed += LayoutTimer_Tick;
             PIGGBBAMFNJGMFCMJLGLDKMDDGCMKJGCGDMN();
 
             projectLoadTimer = new UITimer { Interval = 1 };
@@ -51,65 +63,6 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             startupTimer = new UITimer { Interval = 1 };
             startupTimer.Elapsed += StartupTimer_Tick;
             startupTimer.Enabled = true;
-        }
-
-        /// <summary>
-        /// Layout: symbol bar, tabs, the three splitters (tree beside the files, editors above the
-        /// bottom bar, symbol list beside the tabs) and the status bar, one row each.
-        /// </summary>
-        void InitializeComponent()
-        {
-            OFFOAMFPJGKAFFIOFIFBBPDOCDEDIEOBMPNM = new TableLayout(1, 4);
-            HBFIPAOIPALOHABGBCCMJCHILEIGJIGPLHAE = new Panel { ID = "TabsPanel" };
-            PMNAGAODIMFLBNJPHHGKFIEAFGOIBPICKADE = new GmsPrepare.StatusPanel { BackgroundColor = SystemColors.ControlLightLight };
-            JFHLOMIKCCOMHCNNIMNIKBKDAGFJIMFBEION = new OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ(this) { ID = "splitLinksVsFiles" };
-            JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ = new OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ(this) { ID = "splitObenVsFuß" };
-            GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK = new OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ(this) { ID = "splitSetParVarVsTabControl" };
-            LDFDDJAOJGBJGPIKOJCCBDGIMNLJCLMGNOOO = new UITimer();
-            LDFDDJAOJGBJGPIKOJCCBDGIMNLJCLMGNOOO.Elapsed += LayoutTimer_Tick;
-
-            OFFOAMFPJGKAFFIOFIFBBPDOCDEDIEOBMPNM.SetRowScale(2, true);
-            OFFOAMFPJGKAFFIOFIFBBPDOCDEDIEOBMPNM.Add(HBFIPAOIPALOHABGBCCMJCHILEIGJIGPLHAE, 0, 1);
-            SymbolBarPanel = new Panel();
-            SymbolLeistenLayout = new TableLayout(2, 1);
-            TableLayout menuUndSymbolLayout = new TableLayout(1, 2);
-            menuUndSymbolLayout.Add(SearchToolBarLayout, 0, 0);
-            menuUndSymbolLayout.Add(SymbolBarPanel, 0, 1);
-            SymbolLeistenLayout.Add(menuUndSymbolLayout, 0, 0);
-            if (Base.FileSystem != FileSystemEnum.Linux)
-            {
-                OFFOAMFPJGKAFFIOFIFBBPDOCDEDIEOBMPNM.Add(SymbolLeistenLayout, 0, 0);
-            }
-            OFFOAMFPJGKAFFIOFIFBBPDOCDEDIEOBMPNM.Add(JFHLOMIKCCOMHCNNIMNIKBKDAGFJIMFBEION, 0, 2);
-            OFFOAMFPJGKAFFIOFIFBBPDOCDEDIEOBMPNM.Add(PMNAGAODIMFLBNJPHHGKFIEAFGOIBPICKADE, 0, 3);
-            ThreadingExtensions.AddControlSync(this, OFFOAMFPJGKAFFIOFIFBBPDOCDEDIEOBMPNM);
-
-            JFHLOMIKCCOMHCNNIMNIKBKDAGFJIMFBEION.OJCIIDODHHMJLEHHGHGBBLPDPENFHJMKDCLL(FixedPanel.Panel1);
-            JFHLOMIKCCOMHCNNIMNIKBKDAGFJIMFBEION.OJCIIDODHHMJLEHHGHGBBLPDPENFHJMKDCLL(FixedPanel.Panel2);
-            ThreadingExtensions.AddControlSync(JFHLOMIKCCOMHCNNIMNIKBKDAGFJIMFBEION.FFENGFICPBFLKJIFAEKJOINFIFMHMFJLJAPF, JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ);
-
-            JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ.AFMPJGBMCOEDDFLBKFOBBAHPBBCDLKNDGDAH(Orientation.Horizontal);
-            JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ.OJCIIDODHHMJLEHHGHGBBLPDPENFHJMKDCLL(FixedPanel.Panel2);
-            JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.BackgroundColor = SystemColors.ControlDarkDark;
-            JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ.AMDAJBIHJMKNEJDDDOINPILEPLEDAIPBCMMD(569);
-            ThreadingExtensions.AddControlSync(JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ.FFENGFICPBFLKJIFAEKJOINFIFMHMFJLJAPF, GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK);
-
-            GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.Panel1MinSize = 220;
-            GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.OJCIIDODHHMJLEHHGHGBBLPDPENFHJMKDCLL(FixedPanel.Panel1);
-
-            foreach (OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ splitter in new[] { JFHLOMIKCCOMHCNNIMNIKBKDAGFJIMFBEION, JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ, GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK })
-            {
-                splitter.BLMODOKFIPKFMCGJGAKCBLBCPECEHINMJIAJ += Splitter_PositionChanged;
-            }
-
-            Size = new Size(1669, 669);
-            ID = "GMS-Manager";
-            Title = "GMS-Manager";
-            // IsClosing holds while the closing handler runs and stays set unless it cancels.
-            Closing += (sender, e) => Status.IsClosing = true;
-            Closing += OnMainFormClosing;
-            Closing += (sender, e) => Status.IsClosing = !e.Cancel;
-            SizeChanged += MainForm_SizeChanged;
         }
 
         /// <summary>

@@ -1,0 +1,8 @@
+namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
+{
+    internal partial class OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ
+    {
+        /// <summary>The least size of the first panel.</summary>
+        internal void SetzeMindestGroesse(int size) => Panel1MinSize = size;
+    }
+}
