@@ -1,14 +1,13 @@
-namespace BratezaLocation {
+namespace GmsManagerPrepare.Dialogs {
     using System;
     using Eto.Forms;
     using GmsManager;
-    using GmsManagerUi;
     using Microsoft.Win32;
     using System.Runtime.CompilerServices;
     using System.IO;
     
     
-    internal class BratezaDirectoryLocator {
+    internal partial class FolderChooser {
         
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private bool IsBratezaExecutable(string path) {
@@ -19,7 +18,7 @@ namespace BratezaLocation {
         }
         
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        private string SelectBratezaDirectory(MainForm form) {
+        private string SelectBratezaDirectory(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form) {
             if (Base.FileSystem == FileSystemEnum.Windows) {
                 OpenFileDialog fileDialog = new OpenFileDialog();
                 fileDialog.Filters.Add(new FileFilter("brateza.exe", new string[] {
@@ -48,7 +47,7 @@ namespace BratezaLocation {
         }
         
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        internal ErrorType DefineBratezaDirectory(MainForm form, ref string directory, bool checkVersion) {
+        internal ErrorType ChooseFolder(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form, ref string directory, bool checkVersion) {
             try {
                 string selected = SelectBratezaDirectory(form);
                 if (selected == null) {
@@ -66,7 +65,7 @@ namespace BratezaLocation {
                     EnableSkipCall(form, true);
                 }
                 else {
-                    if (HasCompileMenu(form) && form.MenuBar.Menus.CompileMenu.SkipCallItem.Checked) {
+                    if (HasCompileMenu(form) && form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.MEAHFEJJIKAGOJFFHGCLKABMLELMCLEOLCEA.compileOhneCallRadioButton.Checked) {
                         HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Info: The BRATEZA system you selected, is not the most recent.\r\nNewer versions (24.6.1 or above) can use multipass = 2.\r\nGMS-Manager can still be used perfectly.\r\nBut during it updates errors automatically,\r\nmultipass = 2 allows the GMS-Manager to ignore $call-statements.\r\nIf you like to use this advantage, please update your brateza system to 24.6.1 or higher.", Severity.critical, true);
                     }
                     DisableSkipCall(form);
@@ -83,51 +82,51 @@ namespace BratezaLocation {
         /// Each level can be null while the form is still being built. All menu access in this
         /// class goes through this guard.
         /// </summary>
-        private bool HasCompileMenu(MainForm form) {
-            return form.MenuBar != null
-                && form.MenuBar.Menus != null
-                && form.MenuBar.Menus.CompileMenu != null;
+        private bool HasCompileMenu(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form) {
+            return form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH != null
+                && form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL != null
+                && form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.MEAHFEJJIKAGOJFFHGCLKABMLELMCLEOLCEA != null;
         }
         
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        private void UpdateSkipCallToolItem(MainForm form) {
+        private void UpdateSkipCallToolItem(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form) {
             if (!HasCompileMenu(form)) {
                 return;
             }
-            // Refreshes the toolbar button so it reflects the item's enabled and checked state.
-            form.MenuBar.Menus.ToolBar.RefreshItem(form.MenuBar.Menus.CompileMenu.SkipCallToolItem);
+            // Redraws the option button so it reflects its enabled and checked state.
+            form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.MEAHFEJJIKAGOJFFHGCLKABMLELMCLEOLCEA.compileOhneCallRadioButton.Invalidate();
         }
         
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        private void DisableSkipCall(MainForm form) {
+        private void DisableSkipCall(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form) {
             UpdateSkipCallToolItem(form);
             // With no compile menu, or the option already greyed out, only the stored mode is
             // reset to compiling with calls; the menu is left alone.
-            if (!HasCompileMenu(form) || !form.MenuBar.Menus.CompileMenu.SkipCallItem.Enabled) {
+            if (!HasCompileMenu(form) || !form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.MEAHFEJJIKAGOJFFHGCLKABMLELMCLEOLCEA.compileOhneCallRadioButton.Enabled) {
                 GmsManager.BaseUni.SteuerungsDateiInformationen.instantCompileMode = InstantCompileMode.CompileMitCall;
                 return;
             }
             // If skipping calls was the checked choice, the compile-with-call item is clicked
             // first, so a checked option is never left disabled.
-            if (form.MenuBar.Menus.CompileMenu.SkipCallItem.Checked) {
-                form.MenuBar.Menus.CompileMenu.CompileWithCallItem.PerformClick();
+            if (form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.MEAHFEJJIKAGOJFFHGCLKABMLELMCLEOLCEA.compileOhneCallRadioButton.Checked) {
+                form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.MEAHFEJJIKAGOJFFHGCLKABMLELMCLEOLCEA.compileMitCallRadioButton.PerformClick();
             }
-            form.MenuBar.Menus.CompileMenu.SkipCallItem.Text = form.MenuBar.Menus.CompileMenu.SkipCallUnavailableText;
-            form.MenuBar.Menus.CompileMenu.SkipCallItem.Enabled = false;
+            form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.MEAHFEJJIKAGOJFFHGCLKABMLELMCLEOLCEA.compileOhneCallRadioButton.Text = form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.MEAHFEJJIKAGOJFFHGCLKABMLELMCLEOLCEA.ohneCallCaption;
+            form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.MEAHFEJJIKAGOJFFHGCLKABMLELMCLEOLCEA.compileOhneCallRadioButton.Enabled = false;
         }
         
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        private void EnableSkipCall(MainForm form, bool notify) {
+        private void EnableSkipCall(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form, bool notify) {
             UpdateSkipCallToolItem(form);
             // Captured before anything changes, so the notice below appears only when compiling
             // without calls was not already the mode.
             bool wasActive = GmsManager.BaseUni.SteuerungsDateiInformationen.instantCompileMode == InstantCompileMode.CompileOhneCall;
-            if (HasCompileMenu(form) && !form.MenuBar.Menus.CompileMenu.SkipCallItem.Enabled) {
-                form.MenuBar.Menus.CompileMenu.SkipCallItem.Enabled = true;
+            if (HasCompileMenu(form) && !form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.MEAHFEJJIKAGOJFFHGCLKABMLELMCLEOLCEA.compileOhneCallRadioButton.Enabled) {
+                form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.MEAHFEJJIKAGOJFFHGCLKABMLELMCLEOLCEA.compileOhneCallRadioButton.Enabled = true;
                 // Clicking the item, rather than setting the mode directly, lets its own click
                 // handler switch the compile mode, so menu state and mode stay in step.
-                form.MenuBar.Menus.CompileMenu.SkipCallItem.PerformClick();
-                form.MenuBar.Menus.CompileMenu.SkipCallItem.Text = form.MenuBar.Menus.CompileMenu.SkipCallAvailableText;
+                form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.MEAHFEJJIKAGOJFFHGCLKABMLELMCLEOLCEA.compileOhneCallRadioButton.PerformClick();
+                form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.MEAHFEJJIKAGOJFFHGCLKABMLELMCLEOLCEA.compileOhneCallRadioButton.Text = form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.MEAHFEJJIKAGOJFFHGCLKABMLELMCLEOLCEA.ohneCallCaptionSupported;
             }
             else {
                 GmsManager.BaseUni.SteuerungsDateiInformationen.instantCompileMode = InstantCompileMode.CompileOhneCall;
@@ -138,7 +137,7 @@ namespace BratezaLocation {
         }
         
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        private ErrorType FindBratezaDirectoryOnUnix(MainForm form, ref string directory) {
+        private ErrorType FindBratezaDirectoryOnUnix(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form, ref string directory) {
             string libraryDirectory = null;
             string[] directories = new string[0];
             if (Environment.GetEnvironmentVariable("PATH") != null) {
@@ -196,7 +195,7 @@ namespace BratezaLocation {
         }
         
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        private ErrorType FindBratezaDirectoryInRegistry(MainForm form, ref string directory) {
+        private ErrorType FindBratezaDirectoryInRegistry(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form, ref string directory) {
             // The current user's key takes precedence over the machine-wide class registration.
             RegistryKey key = Registry.CurrentUser.OpenSubKey("brateza.location");
             if (key == null) {
@@ -209,7 +208,7 @@ namespace BratezaLocation {
         }
         
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        internal ErrorType LocateBratezaDirectory(MainForm form, ref string directory) {
+        internal ErrorType LocateBratezaDirectory(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form, ref string directory) {
             try {
                 if ((Base.FileSystem == FileSystemEnum.Windows)) {
                     FindBratezaDirectoryInRegistry(form, ref directory);
@@ -231,7 +230,7 @@ namespace BratezaLocation {
                 return ErrorType.none;
             }
             string foundDirectory = directory;
-            if (HasCompileMenu(form) && form.MenuBar.Menus.CompileMenu.SkipCallItem.Checked) {
+            if (HasCompileMenu(form) && form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.MEAHFEJJIKAGOJFFHGCLKABMLELMCLEOLCEA.compileOhneCallRadioButton.Checked) {
                 HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, ("The BRATEZA system could be found automatically:\r\n(" + (foundDirectory + ")\r\n\r\nInfo: This version is not the most recent. Newer versions (24.6.1 or above) can use multipass = 2.\r\nGMS-Manager can still be used perfectly.\r\nBut during it updates errors automatically,\r\nmultipass = 2 allows the GMS-Manager to ignore $call-statements.\r\nIf you like to use this advantage, please update your brateza system to 24.6.1 or higher.")), Severity.critical, true);
             }
             DisableSkipCall(form);
@@ -239,7 +238,7 @@ namespace BratezaLocation {
         }
         
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        public BratezaDirectoryLocator() {
+        public FolderChooser() {
             IEBOKFAHKNFPLENCOLNAGAOKOMKHCGNCGCLH.HJMGNBHJIPEDBEMKCIKHKNOIADCBLHJNPHCJ.GEOIOOOGDNEAMNBLBNFCLBBMECFOMAEDJONP();
         }
     }
