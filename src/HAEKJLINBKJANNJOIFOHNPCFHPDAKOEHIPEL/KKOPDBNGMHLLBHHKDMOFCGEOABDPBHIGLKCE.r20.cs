@@ -15,10 +15,10 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         System.ComponentModel.IContainer components;
 
         /// <summary>Project / Initialise: disabled while the chosen project is loaded.</summary>
-        internal Eto.Forms.ButtonMenuItem ProjektInitialisierenMenuItem = new Eto.Forms.ButtonMenuItem { Text = "Initialise project" };
+        internal Eto.Forms.ButtonMenuItem ProjektInitialisierenMenuItem = new Eto.Forms.ButtonMenuItem();
 
         /// <summary>Leaves the Emacs prefix; enabled while the prefix is armed.</summary>
-        internal Eto.Forms.ButtonMenuItem EmacsModusMenuItem = new Eto.Forms.ButtonMenuItem { Text = "End Emacs prefix", Enabled = false };
+        internal Eto.Forms.ButtonMenuItem EmacsModusMenuItem = new Eto.Forms.ButtonMenuItem { Enabled = false };
 
         /// <summary>The tab row gets its height for the screen resolution before the first layout pass.</summary>
         void TabsInitialisieren()

@@ -5,6 +5,6 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         /// <summary>
         /// The base file's "Comments" entry: enabled once its comment header has been written.
         /// </summary>
-        internal Eto.Forms.ButtonMenuItem CommentsMenuItem = new Eto.Forms.ButtonMenuItem { Text = "Comments", Enabled = false };
+        internal Eto.Forms.ButtonMenuItem CommentsMenuItem = new Eto.Forms.ButtonMenuItem { Enabled = false };
     }
 }
