@@ -140,6 +140,36 @@ namespace GmsManager.Tests
         }
 
         [Fact]
+        public void CaretOnAnOpeningBracketMatchesItsClosingBracket()
+        {
+            MainForm();
+            Doc doc = OpenModel("Parameter p(i);\np(i) = 1;\n");
+            SizeAndPaint(doc);
+            var editor = (IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA)doc;
+            var brackets = Ui(() =>
+            {
+                // The caret on the "(" of the second line.
+                editor.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK = editor.GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA = 1;
+                editor.MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM = editor.EFOKIFIECLPEIKLEGBHGLBFFNNKFNOEKHHGC = editor.KDJJMPMOHMBBNGDAIHCDBFAIEFMEKKPHCFJD = 1;
+                editor.KDHKDEBHHMHFHPOHAMIHDDOPEMEPFEILAPPI();
+                return editor.MAMPNADBPLLPIAEPLCLMMCCOGPBKNHIECDNJ;
+            });
+            Assert.Equal(new[] { 1, 3 }, System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(brackets[0], b => b.KlammerPositionInZeile)));
+        }
+
+        [Fact]
+        public void ALineWithQuotedStringsPaintsWithoutError()
+        {
+            MainForm();
+            string log = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".GMS-Manager", "GMS-Manager.log");
+            int before = File.Exists(log) ? File.ReadAllText(log).Length : 0;
+            Doc doc = OpenModel("Set j / 'new york', \"la\" /;\nParameter p(j);\n");
+            SizeAndPaint(doc);
+            string added = File.Exists(log) ? File.ReadAllText(log).Substring(before) : "";
+            Assert.DoesNotContain("Error", added);
+        }
+
+        [Fact]
         public void FreshSettingsOpenAModelInTheHighlightedEditorWhoseViewPreparesItsLines()
         {
             var form = MainForm();
@@ -215,16 +245,22 @@ namespace GmsManager.Tests
             Assert.Equal("p = 1;\n", File.ReadAllText(path));
             Assert.True(Ui(() => doc.LMJCPOKPPIEGOLFEKCFKLCHNAMCMJACHHGIK.GNEBJOEJMNLKKGOAFIKHBIHIHGBFPDHAMOFP));
             Dialog prompt = null;
-            StandInPlatform.DialogShown = d => { prompt = d; ((MessageBoxRootNT)d).YesNoAllCanceled = YesNoAllCancel.No; };
+            var answer = YesNoAllCancel.Yes;
+            StandInPlatform.DialogShown = d => { prompt = d; ((MessageBoxRootNT)d).YesNoAllCanceled = answer; };
+            // Closing the tab of the base file, as its close button does.
+            Action close = () => Ui(() =>
+            {
+                var files = form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
+                files.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.TryGetValue(path, out var baseFile);
+                files.KCPONGMDEGCOOAMLFIMIPAHCBBHOIFFPAENC(path, baseFile, true, true, false);
+            });
             try
             {
-                // Closing the tab of the base file, as its close button does.
-                Ui(() =>
-                {
-                    var files = form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
-                    files.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.TryGetValue(path, out var baseFile);
-                    files.KCPONGMDEGCOOAMLFIMIPAHCBBHOIFFPAENC(path, baseFile, true, true, false);
-                });
+                // Yes saves first; the save is refused, so the tab and its edits stay.
+                close();
+                Assert.True(Ui(() => ViewsOf(form).ContainsKey(path)));
+                answer = YesNoAllCancel.No;
+                close();
             }
             finally
             {
@@ -233,6 +269,35 @@ namespace GmsManager.Tests
             Assert.IsType<MessageBoxRootNT>(prompt);
             Assert.False(Ui(() => ViewsOf(form).ContainsKey(path)));
             Assert.Equal("p = 1;\n", File.ReadAllText(path));
+        }
+
+        [Fact]
+        public void CloseAllFilesAsksForEveryChangedFile()
+        {
+            var form = MainForm();
+            Doc first = OpenModel("a = 1;\n");
+            string second = Path.Combine(Path.GetDirectoryName(first.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC), "second.gms");
+            File.WriteAllText(second, "b = 1;\n");
+            Ui(() => form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PPBFKKNNKPFMCHLHEKNPGJCBMLFBBHPLMDNP(new[] { second }, false));
+            Settle();
+            Doc other = Ui(() => ViewsOf(form)[second]);
+            Type(first, "x");
+            Type(other, "y");
+            WaitIdle(first);
+            WaitIdle(other);
+            int changed = Ui(() => System.Linq.Enumerable.Count(ViewsOf(form).Values, d => d.LMJCPOKPPIEGOLFEKCFKLCHNAMCMJACHHGIK.GNEBJOEJMNLKKGOAFIKHBIHIHGBFPDHAMOFP));
+            int asked = 0;
+            StandInPlatform.DialogShown = d => { asked++; ((MessageBoxRootNT)d).YesNoAllCanceled = YesNoAllCancel.No; };
+            try
+            {
+                MainFormUi.Click("Close All Files in GMS-Manager");
+            }
+            finally
+            {
+                StandInPlatform.DialogShown = null;
+            }
+            Assert.True(changed >= 2);
+            Assert.Equal(changed, asked);
         }
 
         [Fact]
