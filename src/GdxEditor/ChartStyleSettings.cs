@@ -178,16 +178,16 @@ namespace GdxEditor
                 {
                     return;
                 }
-                if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ() == null)
+                if (GetCurrentFileVariables() == null)
                 {
                     return;
                 }
                 if (!DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.PCKFPBGMECDKJDJGBMHCJJHPPCEKKLBNBBJJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Controls
-                    .Contains(MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.OBBBBOHMNBNGFNAHOIANBFJBCIIONBMLKJDB))
+                    .Contains(GetCurrentFileVariables().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.OBBBBOHMNBNGFNAHOIANBFJBCIIONBMLKJDB))
                 {
                     return;
                 }
-                MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.IKMMIBMGLAGBGIMGCOFPKCBFKPOHFFGCENED(
+                GetCurrentFileVariables().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.IKMMIBMGLAGBGIMGCOFPKCBFKPOHFFGCENED(
                     ChartSkalaCreateMoveUpEnum.create, DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.PCKFPBGMECDKJDJGBMHCJJHPPCEKKLBNBBJJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Size);
             }
             catch (Exception exception)
@@ -278,16 +278,16 @@ namespace GdxEditor
             {
                 if (initialized)
                 {
-                    if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ() == null)
+                    if (GetCurrentFileVariables() == null)
                     {
                         return;
                     }
                     if (!DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.PCKFPBGMECDKJDJGBMHCJJHPPCEKKLBNBBJJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Controls
-                        .Contains(MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.OBBBBOHMNBNGFNAHOIANBFJBCIIONBMLKJDB))
+                        .Contains(GetCurrentFileVariables().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.OBBBBOHMNBNGFNAHOIANBFJBCIIONBMLKJDB))
                     {
                         return;
                     }
-                    MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.IKMMIBMGLAGBGIMGCOFPKCBFKPOHFFGCENED(
+                    GetCurrentFileVariables().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.IKMMIBMGLAGBGIMGCOFPKCBFKPOHFFGCENED(
                         ChartSkalaCreateMoveUpEnum.create, DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.PCKFPBGMECDKJDJGBMHCJJHPPCEKKLBNBBJJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Size);
                 }
             }
@@ -327,16 +327,16 @@ namespace GdxEditor
             {
                 return;
             }
-            if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ() == null)
+            if (GetCurrentFileVariables() == null)
             {
                 return;
             }
             if (!DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.PCKFPBGMECDKJDJGBMHCJJHPPCEKKLBNBBJJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Controls
-                .Contains(MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.OBBBBOHMNBNGFNAHOIANBFJBCIIONBMLKJDB))
+                .Contains(GetCurrentFileVariables().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.OBBBBOHMNBNGFNAHOIANBFJBCIIONBMLKJDB))
             {
                 return;
             }
-            MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.IKMMIBMGLAGBGIMGCOFPKCBFKPOHFFGCENED(
+            GetCurrentFileVariables().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.IKMMIBMGLAGBGIMGCOFPKCBFKPOHFFGCENED(
                 ChartSkalaCreateMoveUpEnum.create, DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.PCKFPBGMECDKJDJGBMHCJJHPPCEKKLBNBBJJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Size);
         }
 
@@ -357,14 +357,14 @@ namespace GdxEditor
                 {
                     return;
                 }
-                if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ() == null)
+                if (GetCurrentFileVariables() == null)
                 {
                     return;
                 }
                 if (DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.PCKFPBGMECDKJDJGBMHCJJHPPCEKKLBNBBJJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Controls
-                    .Contains(MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.OBBBBOHMNBNGFNAHOIANBFJBCIIONBMLKJDB))
+                    .Contains(GetCurrentFileVariables().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.OBBBBOHMNBNGFNAHOIANBFJBCIIONBMLKJDB))
                 {
-                    MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.IKMMIBMGLAGBGIMGCOFPKCBFKPOHFFGCENED(
+                    GetCurrentFileVariables().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.IKMMIBMGLAGBGIMGCOFPKCBFKPOHFFGCENED(
                         ChartSkalaCreateMoveUpEnum.create,
                         DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.PCKFPBGMECDKJDJGBMHCJJHPPCEKKLBNBBJJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Size);
                 }
@@ -382,18 +382,18 @@ namespace GdxEditor
             {
                 if (initialized)
                 {
-                    if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ() == null)
+                    if (GetCurrentFileVariables() == null)
                     {
                         return;
                     }
                     if (!DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.PCKFPBGMECDKJDJGBMHCJJHPPCEKKLBNBBJJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Controls
-                        .Contains(MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.OBBBBOHMNBNGFNAHOIANBFJBCIIONBMLKJDB))
+                        .Contains(GetCurrentFileVariables().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.OBBBBOHMNBNGFNAHOIANBFJBCIIONBMLKJDB))
                     {
                         return;
                     }
                     // Line strength changes rebuild with the none mode rather than create, unlike
                     // the type, 3D and arrangement handlers.
-                    MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.IKMMIBMGLAGBGIMGCOFPKCBFKPOHFFGCENED(
+                    GetCurrentFileVariables().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.IKMMIBMGLAGBGIMGCOFPKCBFKPOHFFGCENED(
                         ChartSkalaCreateMoveUpEnum.none, DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.PCKFPBGMECDKJDJGBMHCJJHPPCEKKLBNBBJJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Size);
                 }
             }
@@ -427,17 +427,17 @@ namespace GdxEditor
                 if (refreshTimer.Enabled)
                 {
                     refreshTimer.Enabled = false;
-                    if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ() == null)
+                    if (GetCurrentFileVariables() == null)
                     {
                         return;
                     }
-                    if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF == null)
+                    if (GetCurrentFileVariables().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF == null)
                     {
                         return;
                     }
                     // The redraw is deferred again to the chart's own timer instead of being drawn
                     // here.
-                    MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.FNBIBOJGPIMICKGJNMHOFAEOBNFPGJKMGFBN.Enabled = true;
+                    GetCurrentFileVariables().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.FNBIBOJGPIMICKGJNMHOFAEOBNFPGJKMGFBN.Enabled = true;
                 }
             }
             catch (Exception exception)
@@ -451,21 +451,21 @@ namespace GdxEditor
         {
             try
             {
-                if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ() == null)
+                if (GetCurrentFileVariables() == null)
                 {
                     return;
                 }
-                if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK == null)
+                if (GetCurrentFileVariables().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK == null)
                 {
                     return;
                 }
                 var textBox = (TextBox)sender;
-                MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.JOKBNOFPNIDIIHLHGGNAJCJCFEDDPMKINLOP = textBox.Text;
+                GetCurrentFileVariables().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.JOKBNOFPNIDIIHLHGGNAJCJCFEDDPMKINLOP = textBox.Text;
                 // The title is pushed into the chart at once, but only refreshed when a grid is
                 // attached.
-                if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF != null)
+                if (GetCurrentFileVariables().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF != null)
                 {
-                    MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.CINAADLHNHKMFKMHCPFPBDBEKIEBPONLPDLL();
+                    GetCurrentFileVariables().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.CINAADLHNHKMFKMHCPFPBDBEKIEBPONLPDLL();
                 }
                 refreshTimer.Enabled = true;
             }
@@ -480,9 +480,9 @@ namespace GdxEditor
         {
             try
             {
-                if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ() != null)
+                if (GetCurrentFileVariables() != null)
                 {
-                    if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK != null)
+                    if (GetCurrentFileVariables().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK != null)
                     {
                         var textBox = (TextBox)sender;
                         refreshTimer.Enabled = true;
@@ -501,14 +501,14 @@ namespace GdxEditor
         {
             try
             {
-                if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ() != null)
+                if (GetCurrentFileVariables() != null)
                 {
-                    if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK == null)
+                    if (GetCurrentFileVariables().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK == null)
                     {
                         return;
                     }
                     var textBox = (TextBox)sender;
-                    MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.JBGBHHIOAOJNPEEHOLDHECACGOEBJOFLEKHN = textBox.Text;
+                    GetCurrentFileVariables().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.JBGBHHIOAOJNPEEHOLDHECACGOEBJOFLEKHN = textBox.Text;
                     refreshTimer.Enabled = true;
                 }
             }
@@ -523,16 +523,16 @@ namespace GdxEditor
         {
             try
             {
-                if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ() == null)
+                if (GetCurrentFileVariables() == null)
                 {
                     return;
                 }
-                if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK == null)
+                if (GetCurrentFileVariables().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK == null)
                 {
                     return;
                 }
                 var textBox = (TextBox)sender;
-                MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.MGCKJIJGIIOEOBBFKEPAMFHGFFDAOFDDMNNE = textBox.Text;
+                GetCurrentFileVariables().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.MGCKJIJGIIOEOBBFKEPAMFHGFFDAOFDDMNNE = textBox.Text;
                 refreshTimer.Enabled = true;
             }
             catch (Exception exception)
@@ -573,10 +573,10 @@ namespace GdxEditor
                 // parse as an integer, otherwise the exception is logged and the grid keeps its
                 // old count.
                 GmsManager.BaseUni.SteuerungsDateiInformationen.DecimalCount = ((ComboBox)sender).SelectedValue.ToString();
-                MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.DecimalCount = FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().DecimalCount == "Max"
+                GetCurrentFileVariables().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.DecimalCount = GetControlFileInformation().DecimalCount == "Max"
                     ? -1
-                    : int.Parse(FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().DecimalCount);
-                FGIHONKLDKGDOIDHGOOMPLLGOIKJGDJKOAGO(true);
+                    : int.Parse(GetControlFileInformation().DecimalCount);
+                RefreshOptions(true);
             }
             catch (Exception exception)
             {
@@ -592,7 +592,7 @@ namespace GdxEditor
                 // Takes the second character of the selected text as the separator, so each item
                 // must be at least two characters long with the separator at index 1.
                 GmsManager.BaseUni.SteuerungsDateiInformationen.DecimalSign = ((string)((ComboBox)sender).SelectedValue)[1];
-                FGIHONKLDKGDOIDHGOOMPLLGOIKJGDJKOAGO(false);
+                RefreshOptions(false);
             }
             catch (Exception exception)
             {
@@ -607,7 +607,7 @@ namespace GdxEditor
             {
                 var checkBox = (CheckBox)sender;
                 GmsManager.BaseUni.SteuerungsDateiInformationen.ThousandSeparator = checkBox.Checked == true;
-                FGIHONKLDKGDOIDHGOOMPLLGOIKJGDJKOAGO(true);
+                RefreshOptions(true);
             }
             catch (Exception exception)
             {
@@ -625,12 +625,12 @@ namespace GdxEditor
                                              string caption, Font font, int labelWidth, GmsManager.GDXFontInformationenStruct fontInfo, ref int height,
                                              EventHandler<EventArgs> TextBoxChangedEvent)
         {
-            var group = new TalroDor.Class.FontToolbar.FontPanel {ID = caption};
+            var group = new FontPanel(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA) {ID = caption};
             layout.Add(group, 0, row);
             fontControl = new TalroDor.Class.FontToolbar();
             var groupLayout = new TableLayout(6, 1);
             groupLayout.SetColumnScale(4, true);
-            fontControl.Setup(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, group, groupLayout,
+            fontControl.Setup(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN, group, groupLayout,
                                ECCCGELFHFBOCAHMGNLBOGPOCKAMOEGDAOJK, caption,
                                font, labelWidth, fontInfo, ref height, withAlignment: false, withTextBox: true);
             group.AddControlSync(groupLayout);
@@ -643,14 +643,14 @@ namespace GdxEditor
         private void AddFontSettings(out TalroDor.Class.FontToolbar fontControl, TableLayout layout, Graphics graphics, int row, string caption,
                                      Font font, int labelWidth, GmsManager.GDXFontInformationenStruct fontInfo, ref int height)
         {
-            var group = new TalroDor.Class.FontToolbar.FontPanel();
+            var group = new FontPanel(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA);
             TableLayout groupLayout;
             group.ID = caption;
             layout.Add(group, 0, row);
             fontControl = new TalroDor.Class.FontToolbar();
             groupLayout = new TableLayout(6, 1);
             groupLayout.SetColumnScale(4, true);
-            fontControl.Setup(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, group, groupLayout,
+            fontControl.Setup(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN, group, groupLayout,
                                ECCCGELFHFBOCAHMGNLBOGPOCKAMOEGDAOJK, caption,
                                font, labelWidth, fontInfo, ref height, withAlignment: false, withTextBox: false);
             group.AddControlSync(groupLayout);
@@ -776,23 +776,23 @@ namespace GdxEditor
                 fontLayout.Spacing = new Size(0, 2);
                 KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG.Add(fontPanel, 0, 0);
                 AddFontSettingsWithText(out titleFont, fontLayout, graphics, row++, "Diagram Title", font, labelWidth,
-                                        FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().GridSystemChartStyleTitle, ref height,
+                                        GetControlFileInformation().GridSystemChartStyleTitle, ref height,
                                         TitleTextBox_TextChanged);
                 HIPJCKNLGFONDPLNJOEEPFFKDLEOKHOMHAFM = titleFont.InputTextBox;
                 AddFontSettingsWithText(out captionXFont, fontLayout, graphics, row++, "Caption X Axis", font, labelWidth,
-                                        FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().GridSystemChartStyleCaptionX, ref height,
+                                        GetControlFileInformation().GridSystemChartStyleCaptionX, ref height,
                                         CaptionXTextBox_TextChanged);
                 NIJCGECFOFOPADAELPCMLINJLBGKLGANHDFD = captionXFont.InputTextBox;
                 AddFontSettingsWithText(out captionYFont, fontLayout, graphics, row++, "Caption Y Axis", font, labelWidth,
-                                        FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().GridSystemChartStyleCaptionY, ref height,
+                                        GetControlFileInformation().GridSystemChartStyleCaptionY, ref height,
                                         CaptionYTextBox_TextChanged);
                 KGHHKFLCNNDONEHPJAMHBNKPLKBHLMDBDKME = captionYFont.InputTextBox;
                 AddFontSettings(out labelsXFont, fontLayout, graphics, row++, "Labels X Axis", font, labelWidth,
-                                FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().GridSystemChartStyleLabelsX, ref height);
+                                GetControlFileInformation().GridSystemChartStyleLabelsX, ref height);
                 AddFontSettings(out labelsYFont, fontLayout, graphics, row++, "Labels Y Axis", font, labelWidth,
-                                FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().GridSystemChartStyleLabelsY, ref height);
+                                GetControlFileInformation().GridSystemChartStyleLabelsY, ref height);
                 AddFontSettings(out scaleFont, fontLayout, graphics, row++, "Scale Labels", font, labelWidth,
-                                FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().GridSystemChartScale, ref height);
+                                GetControlFileInformation().GridSystemChartScale, ref height);
                 GmsManager.ThreadingExtensions.AddControlSync(fontPanel, fontLayout);
                 AddChartOptions(1, font, labelWidth);
             }

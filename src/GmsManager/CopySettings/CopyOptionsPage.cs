@@ -119,20 +119,20 @@ namespace GmsManager.CopySettings
 
                 // The setting is stored before this check, so the choice is kept even when the
                 // preview has no table yet.
-                if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ()?.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD == null)
+                if (GetCurrentFileVariables()?.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD == null)
                 {
                     return;
                 }
 
                 // "Max" becomes -1; any other item is an integer from 0 to 17 and is parsed as is.
-                MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.DecimalCount = FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().DecimalCount == "Max" ? -1 : int.Parse(FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().DecimalCount);
-                MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.RelativeDecimalCount = FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().RelativeDecimalCount == "Max" ? -1 : int.Parse(FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().RelativeDecimalCount);
+                GetCurrentFileVariables().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.DecimalCount = GetControlFileInformation().DecimalCount == "Max" ? -1 : int.Parse(GetControlFileInformation().DecimalCount);
+                GetCurrentFileVariables().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.RelativeDecimalCount = GetControlFileInformation().RelativeDecimalCount == "Max" ? -1 : int.Parse(GetControlFileInformation().RelativeDecimalCount);
                 // New arrays of the same length are all false and all zero. That marks every cell
                 // as unformatted and drops the cached column widths, so cells are formatted and
                 // measured again with the new digit count.
-                MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.MOJEGMAOAHDKFOLJFCDJKEIEGGNEEPHBCLDH = new bool[MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.MOJEGMAOAHDKFOLJFCDJKEIEGGNEEPHBCLDH.Length];
-                MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC = new int[MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC.Length];
-                FGIHONKLDKGDOIDHGOOMPLLGOIKJGDJKOAGO(true);
+                GetCurrentFileVariables().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.MOJEGMAOAHDKFOLJFCDJKEIEGGNEEPHBCLDH = new bool[GetCurrentFileVariables().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.MOJEGMAOAHDKFOLJFCDJKEIEGGNEEPHBCLDH.Length];
+                GetCurrentFileVariables().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC = new int[GetCurrentFileVariables().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC.Length];
+                RefreshOptions(true);
             }
             catch (Exception ex)
             {
@@ -150,7 +150,7 @@ namespace GmsManager.CopySettings
                 BaseUni.SteuerungsDateiInformationen.DecimalSign = ((DropDown)sender).SelectedValue.ToString()[1];
                 // Unlike the other handlers, this one does not reset the formatted-cell or width
                 // caches and passes false to RefreshPreview.
-                FGIHONKLDKGDOIDHGOOMPLLGOIKJGDJKOAGO(false);
+                RefreshOptions(false);
             }
             catch (Exception ex)
             {
@@ -166,16 +166,16 @@ namespace GmsManager.CopySettings
                 BaseUni.SteuerungsDateiInformationen.ThousandSeparator = checkBox.Checked == true;
 
                 // The checkbox state is stored first, so it persists even without a preview table.
-                if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ()?.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD == null)
+                if (GetCurrentFileVariables()?.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD == null)
                 {
                     return;
                 }
 
                 // Separators change the cell text and width, so the format flags and cached widths
                 // are reset as for the decimal counts.
-                MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.MOJEGMAOAHDKFOLJFCDJKEIEGGNEEPHBCLDH = new bool[MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.MOJEGMAOAHDKFOLJFCDJKEIEGGNEEPHBCLDH.Length];
-                MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC = new int[MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC.Length];
-                FGIHONKLDKGDOIDHGOOMPLLGOIKJGDJKOAGO(true);
+                GetCurrentFileVariables().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.MOJEGMAOAHDKFOLJFCDJKEIEGGNEEPHBCLDH = new bool[GetCurrentFileVariables().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.MOJEGMAOAHDKFOLJFCDJKEIEGGNEEPHBCLDH.Length];
+                GetCurrentFileVariables().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC = new int[GetCurrentFileVariables().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC.Length];
+                RefreshOptions(true);
             }
             catch (Exception ex)
             {
@@ -228,7 +228,7 @@ namespace GmsManager.CopySettings
             decimalsDropDown.Items.Add("Max");
             // The stored value is selected before the handler is attached, so filling the control
             // does not write the setting back or refresh the preview.
-            decimalsDropDown.SelectedKey = FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().DecimalCount;
+            decimalsDropDown.SelectedKey = GetControlFileInformation().DecimalCount;
             valuesLayout.Add(decimalsDropDown, 1, 0);
             decimalsDropDown.SelectedValueChanged += DecimalsDropDown_SelectedValueChanged;
 
@@ -254,7 +254,7 @@ namespace GmsManager.CopySettings
                 relativeDecimalsDropDown.Items.Add(count.ToString());
             }
             relativeDecimalsDropDown.Items.Add("Max");
-            relativeDecimalsDropDown.SelectedKey = FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().RelativeDecimalCount;
+            relativeDecimalsDropDown.SelectedKey = GetControlFileInformation().RelativeDecimalCount;
             valuesLayout.Add(relativeDecimalsDropDown, 1, 1);
             relativeDecimalsDropDown.SelectedValueChanged += DecimalsDropDown_SelectedValueChanged;
 
@@ -276,7 +276,7 @@ namespace GmsManager.CopySettings
                 decimalSignDropDown.Height = decimalsDropDown.DefaultSize.Height;
             }
             decimalSignDropDown.Items.AddRange(decimalSigns);
-            SteuerungsDateiInformationenStruct settings = FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN();
+            SteuerungsDateiInformationenStruct settings = GetControlFileInformation();
             // Rebuilds the item text (leading space plus sign) so the stored char selects the
             // matching item.
             decimalSignDropDown.SelectedKey = string.Concat(" ", settings.DecimalSign.ToString());
@@ -288,7 +288,7 @@ namespace GmsManager.CopySettings
             thousandSeparatorCheckBox.Text = "1000 Separator";
             thousandSeparatorCheckBox.Font = relativeLabel.Font;
             // Set before CheckedChanged is attached, for the same reason as the drop-downs.
-            if (FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().ThousandSeparator)
+            if (GetControlFileInformation().ThousandSeparator)
             {
                 thousandSeparatorCheckBox.Checked = true;
             }
@@ -300,12 +300,12 @@ namespace GmsManager.CopySettings
 
         private void AddFontRow(ref TalroDor.Class.FontToolbar row, TableLayout layout, int rowIndex, string caption, Font font, int captionWidth, GDXFontInformationenStruct fontInformation, ref int height)
         {
-            TalroDor.Class.FontToolbar.FontPanel tag = new TalroDor.Class.FontToolbar.FontPanel();
+            FontPanel tag = new FontPanel(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA);
             tag.ID = caption;
             row = new TalroDor.Class.FontToolbar();
             TableLayout rowLayout = new TableLayout(5, 1);
             rowLayout.BackgroundColor = SystemColors.Control;
-            row.Setup(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, tag, rowLayout, ECCCGELFHFBOCAHMGNLBOGPOCKAMOEGDAOJK, caption, font, captionWidth, fontInformation, ref height, true, false);
+            row.Setup(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN, tag, rowLayout, ECCCGELFHFBOCAHMGNLBOGPOCKAMOEGDAOJK, caption, font, captionWidth, fontInformation, ref height, true, false);
             layout.Add(rowLayout, 0, rowIndex);
             // Adds 1 plus twice RowKind.Margin to the running height for each font row.
             height = height + (1 + KAKELFNOACLBBFJHFJCIPFKAFJJGNADBJKFO * 2);
@@ -345,9 +345,9 @@ namespace GmsManager.CopySettings
                 KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG.Add(fontPanel, 0, 0);
                 ThreadingExtensions.AddControlSync(fontPanel, fontLayout);
 
-                AddFontRow(ref columnHeaderRow, fontLayout, rowIndex++, "Column Headers", captionFont, captionWidth, FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().GDXFontInformationenCols, ref height);
-                AddFontRow(ref rowHeaderRow, fontLayout, rowIndex++, "Row Headers", captionFont, captionWidth, FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().GDXFontInformationenRows, ref height);
-                AddFontRow(ref regularCellRow, fontLayout, rowIndex++, "Regular Cells", captionFont, captionWidth, FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().GDXFontInformationenRegular, ref height);
+                AddFontRow(ref columnHeaderRow, fontLayout, rowIndex++, "Column Headers", captionFont, captionWidth, GetControlFileInformation().GDXFontInformationenCols, ref height);
+                AddFontRow(ref rowHeaderRow, fontLayout, rowIndex++, "Row Headers", captionFont, captionWidth, GetControlFileInformation().GDXFontInformationenRows, ref height);
+                AddFontRow(ref regularCellRow, fontLayout, rowIndex++, "Regular Cells", captionFont, captionWidth, GetControlFileInformation().GDXFontInformationenRegular, ref height);
 
                 // The header width for the decimals section is the measured width of this text
                 // with no padding added.

@@ -5,7 +5,7 @@ using Eto.Forms;
 
 namespace TalroDor.Class
 {
-    internal partial class FontToolbar : AGMOMHAANALNCONMJHCMMHLFJIFIBIMPFNOK.CHMHGLPNEEIHLIAMIIDJKDFJGIDAKFEBEJAN
+    internal partial class FontToolbar : GmsManagerPrepare.GmsManagerElementAccess
     {
         internal DropDown FontFamilyDropDown;
         internal ComboBox FontSizeComboBox;
@@ -99,7 +99,7 @@ namespace TalroDor.Class
         /// which is reset to 0 first. Any exception is logged, not thrown, so the row may be left
         /// half built.
         /// </summary>
-        internal void Setup(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE owner, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE grid, FontPanel panel, TableLayout layout, int buttonSize, string caption, Font captionFont, int labelWidth, GmsManager.GDXFontInformationenStruct fontInfo, ref int width, bool withAlignment, bool withTextBox)
+        internal void Setup(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE owner, ZALTARIA.JPFDCFJIKOIKIFNCGGGGEBMIKPIDIBFKENAE grid, FontPanel panel, TableLayout layout, int buttonSize, string caption, Font captionFont, int labelWidth, GmsManager.GDXFontInformationenStruct fontInfo, ref int width, bool withAlignment, bool withTextBox)
         {
             try
             {
@@ -248,27 +248,27 @@ namespace TalroDor.Class
                             // once to the live font on the grid host, so the open chart picks up
                             // the change without reloading.
                             ApplyStyleButton(button, ref GmsManager.BaseUni.SteuerungsDateiInformationen.GridSystemChartScale);
-                            ApplyStyleButton(button, ref GetGridHost().KEGOHDCCGAKHECKFCCGILCCJIEJIHEHLLKIJ);
+                            ApplyStyleButton(button, ref GetCurrentFileVariables().KEGOHDCCGAKHECKFCCGILCCJIEJIHEHLLKIJ);
                             break;
                         case "Diagram Title":
                             ApplyStyleButton(button, ref GmsManager.BaseUni.SteuerungsDateiInformationen.GridSystemChartStyleTitle);
-                            ApplyStyleButton(button, ref GetGridHost().PJNMOIEGONOCHGEDAKHJJMLJECFDLACHFANB);
+                            ApplyStyleButton(button, ref GetCurrentFileVariables().PJNMOIEGONOCHGEDAKHJJMLJECFDLACHFANB);
                             break;
                         case "Caption X Axis":
                             ApplyStyleButton(button, ref GmsManager.BaseUni.SteuerungsDateiInformationen.GridSystemChartStyleCaptionX);
-                            ApplyStyleButton(button, ref GetGridHost().PIDFNEOKCAJHJBICPGOIMEKKCMCNPCOGPEKF);
+                            ApplyStyleButton(button, ref GetCurrentFileVariables().PIDFNEOKCAJHJBICPGOIMEKKCMCNPCOGPEKF);
                             break;
                         case "Labels X Axis":
                             ApplyStyleButton(button, ref GmsManager.BaseUni.SteuerungsDateiInformationen.GridSystemChartStyleLabelsX);
-                            ApplyStyleButton(button, ref GetGridHost().PILGAOJNIPOEDONLGCOAHHGFEPOENEIJGALI);
+                            ApplyStyleButton(button, ref GetCurrentFileVariables().PILGAOJNIPOEDONLGCOAHHGFEPOENEIJGALI);
                             break;
                         case "Caption Y Axis":
                             ApplyStyleButton(button, ref GmsManager.BaseUni.SteuerungsDateiInformationen.GridSystemChartStyleCaptionY);
-                            ApplyStyleButton(button, ref GetGridHost().LAMPAKDHKNEPFEMMFOEMHKOFPKBIPIKNHFFH);
+                            ApplyStyleButton(button, ref GetCurrentFileVariables().LAMPAKDHKNEPFEMMFOEMHKOFPKBIPIKNHFFH);
                             break;
                         case "Labels Y Axis":
                             ApplyStyleButton(button, ref GmsManager.BaseUni.SteuerungsDateiInformationen.GridSystemChartStyleLabelsY);
-                            ApplyStyleButton(button, ref GetGridHost().DFAALLOKKIFILMFHEPHBGPDHFKGINPBDLEEI);
+                            ApplyStyleButton(button, ref GetCurrentFileVariables().DFAALLOKKIFILMFHEPHBGPDHFKGINPBDLEEI);
                             break;
                     }
                 }
@@ -281,24 +281,24 @@ namespace TalroDor.Class
                         // Only the table targets return early without a grid host or row cache.
                         // Because of that return, OnSettingsChanged is skipped for them in that
                         // case.
-                        if (GetGridHost() == null || GetGridHost().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD == null)
+                        if (GetCurrentFileVariables() == null || GetCurrentFileVariables().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD == null)
                         {
                             return;
                         }
                         // A new all-false array of the same length marks every row as unmeasured,
                         // so row heights are measured again with the new font. This must happen
                         // before ResetSizes and Invalidate.
-                        GetGridHost().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN = new bool[GetGridHost().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN.Length];
-                        GetGridHost().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.CEFFJFKCADFGJEPICGCDBGIEHONAJJDADJFH();
-                        GetGridHost().JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB.CEFFJFKCADFGJEPICGCDBGIEHONAJJDADJFH();
-                        GetGridHost().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Invalidate();
+                        GetCurrentFileVariables().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN = new bool[GetCurrentFileVariables().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN.Length];
+                        GetCurrentFileVariables().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.CEFFJFKCADFGJEPICGCDBGIEHONAJJDADJFH();
+                        GetCurrentFileVariables().JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB.CEFFJFKCADFGJEPICGCDBGIEHONAJJDADJFH();
+                        GetCurrentFileVariables().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Invalidate();
                         break;
                     case "Diagram Title":
-                        if (GetGridHost().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK != null)
+                        if (GetCurrentFileVariables().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK != null)
                         {
-                            GetGridHost()?.FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK?.Rebuild();
-                            GetGridHost().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.Redraw();
-                            GetGridHost().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.FNBIBOJGPIMICKGJNMHOFAEOBNFPGJKMGFBN.Enabled = true;
+                            GetCurrentFileVariables()?.FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK?.Rebuild();
+                            GetCurrentFileVariables().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.Redraw();
+                            GetCurrentFileVariables().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.FNBIBOJGPIMICKGJNMHOFAEOBNFPGJKMGFBN.Enabled = true;
                         }
                         break;
                     case "Scale Labels":
@@ -306,15 +306,15 @@ namespace TalroDor.Class
                     case "Labels X Axis":
                     case "Caption Y Axis":
                     case "Labels Y Axis":
-                        if (GetGridHost().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK != null)
+                        if (GetCurrentFileVariables().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK != null)
                         {
-                            GetGridHost()?.FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK?.Rebuild();
-                            GetGridHost().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.FNBIBOJGPIMICKGJNMHOFAEOBNFPGJKMGFBN.Enabled = true;
+                            GetCurrentFileVariables()?.FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK?.Rebuild();
+                            GetCurrentFileVariables().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.FNBIBOJGPIMICKGJNMHOFAEOBNFPGJKMGFBN.Enabled = true;
                         }
                         break;
                 }
 
-                OnSettingsChanged(true);
+                RefreshOptions(true);
             }
             catch (Exception ex)
             {
@@ -363,7 +363,7 @@ namespace TalroDor.Class
                 }
 
                 // Only the three table targets store alignment. For any other panel ID the buttons
-                // change, but only OnSettingsChanged(false) follows.
+                // change, but only RefreshOptions(false) follows.
                 id = TargetPanel.ID;
                 if (id == "Regular Cells")
                 {
@@ -378,7 +378,7 @@ namespace TalroDor.Class
                     GmsManager.BaseUni.SteuerungsDateiInformationen.GDXFontInformationenRows.align = align;
                 }
 
-                OnSettingsChanged(false);
+                RefreshOptions(false);
             }
             catch (Exception ex)
             {
@@ -409,57 +409,57 @@ namespace TalroDor.Class
                     case "Regular Cells":
                         // The measured flags are cleared before the new size is stored. Both must
                         // be done before ResetSizes and Invalidate repaint with the new size.
-                        GetGridHost().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN = new bool[GetGridHost().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN.Length];
+                        GetCurrentFileVariables().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN = new bool[GetCurrentFileVariables().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN.Length];
                         GmsManager.BaseUni.SteuerungsDateiInformationen.GDXFontInformationenRegular.TextSize = size;
-                        GetGridHost().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.CEFFJFKCADFGJEPICGCDBGIEHONAJJDADJFH();
-                        GetGridHost().JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB.CEFFJFKCADFGJEPICGCDBGIEHONAJJDADJFH();
-                        GetGridHost().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Invalidate();
+                        GetCurrentFileVariables().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.CEFFJFKCADFGJEPICGCDBGIEHONAJJDADJFH();
+                        GetCurrentFileVariables().JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB.CEFFJFKCADFGJEPICGCDBGIEHONAJJDADJFH();
+                        GetCurrentFileVariables().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Invalidate();
                         break;
                     case "Row Headers":
-                        GetGridHost().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN = new bool[GetGridHost().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN.Length];
+                        GetCurrentFileVariables().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN = new bool[GetCurrentFileVariables().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN.Length];
                         GmsManager.BaseUni.SteuerungsDateiInformationen.GDXFontInformationenRows.TextSize = size;
-                        GetGridHost().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.CEFFJFKCADFGJEPICGCDBGIEHONAJJDADJFH();
-                        GetGridHost().JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB.CEFFJFKCADFGJEPICGCDBGIEHONAJJDADJFH();
-                        GetGridHost().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Invalidate();
+                        GetCurrentFileVariables().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.CEFFJFKCADFGJEPICGCDBGIEHONAJJDADJFH();
+                        GetCurrentFileVariables().JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB.CEFFJFKCADFGJEPICGCDBGIEHONAJJDADJFH();
+                        GetCurrentFileVariables().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Invalidate();
                         break;
                     case "Column Headers":
-                        GetGridHost().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN = new bool[GetGridHost().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN.Length];
+                        GetCurrentFileVariables().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN = new bool[GetCurrentFileVariables().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN.Length];
                         GmsManager.BaseUni.SteuerungsDateiInformationen.GDXFontInformationenCols.TextSize = size;
-                        GetGridHost().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.CEFFJFKCADFGJEPICGCDBGIEHONAJJDADJFH();
-                        GetGridHost().JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB.CEFFJFKCADFGJEPICGCDBGIEHONAJJDADJFH();
-                        GetGridHost().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Invalidate();
+                        GetCurrentFileVariables().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.CEFFJFKCADFGJEPICGCDBGIEHONAJJDADJFH();
+                        GetCurrentFileVariables().JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB.CEFFJFKCADFGJEPICGCDBGIEHONAJJDADJFH();
+                        GetCurrentFileVariables().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Invalidate();
                         break;
                     case "Scale Labels":
                         GmsManager.BaseUni.SteuerungsDateiInformationen.GridSystemChartScale.TextSize = size;
-                        GetGridHost().KEGOHDCCGAKHECKFCCGILCCJIEJIHEHLLKIJ.TextSize = size;
+                        GetCurrentFileVariables().KEGOHDCCGAKHECKFCCGILCCJIEJIHEHLLKIJ.TextSize = size;
                         break;
                     case "Diagram Title":
                         GmsManager.BaseUni.SteuerungsDateiInformationen.GridSystemChartStyleTitle.TextSize = size;
-                        GetGridHost().PJNMOIEGONOCHGEDAKHJJMLJECFDLACHFANB.TextSize = size;
+                        GetCurrentFileVariables().PJNMOIEGONOCHGEDAKHJJMLJECFDLACHFANB.TextSize = size;
                         // Of the chart targets, only the title is rebuilt and redrawn here. The
                         // other chart elements only get the new size stored.
-                        GetGridHost().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.Rebuild();
-                        GetGridHost().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.Redraw();
+                        GetCurrentFileVariables().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.Rebuild();
+                        GetCurrentFileVariables().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.Redraw();
                         break;
                     case "Caption X Axis":
                         GmsManager.BaseUni.SteuerungsDateiInformationen.GridSystemChartStyleCaptionX.TextSize = size;
-                        GetGridHost().PIDFNEOKCAJHJBICPGOIMEKKCMCNPCOGPEKF.TextSize = size;
+                        GetCurrentFileVariables().PIDFNEOKCAJHJBICPGOIMEKKCMCNPCOGPEKF.TextSize = size;
                         break;
                     case "Labels X Axis":
                         GmsManager.BaseUni.SteuerungsDateiInformationen.GridSystemChartStyleLabelsX.TextSize = size;
-                        GetGridHost().PILGAOJNIPOEDONLGCOAHHGFEPOENEIJGALI.TextSize = size;
+                        GetCurrentFileVariables().PILGAOJNIPOEDONLGCOAHHGFEPOENEIJGALI.TextSize = size;
                         break;
                     case "Caption Y Axis":
                         GmsManager.BaseUni.SteuerungsDateiInformationen.GridSystemChartStyleCaptionY.TextSize = size;
-                        GetGridHost().LAMPAKDHKNEPFEMMFOEMHKOFPKBIPIKNHFFH.TextSize = size;
+                        GetCurrentFileVariables().LAMPAKDHKNEPFEMMFOEMHKOFPKBIPIKNHFFH.TextSize = size;
                         break;
                     case "Labels Y Axis":
                         GmsManager.BaseUni.SteuerungsDateiInformationen.GridSystemChartStyleLabelsY.TextSize = size;
-                        GetGridHost().DFAALLOKKIFILMFHEPHBGPDHFKGINPBDLEEI.TextSize = size;
+                        GetCurrentFileVariables().DFAALLOKKIFILMFHEPHBGPDHFKGINPBDLEEI.TextSize = size;
                         break;
                 }
 
-                OnSettingsChanged(true);
+                RefreshOptions(true);
             }
             catch (Exception ex)
             {
@@ -494,31 +494,31 @@ namespace TalroDor.Class
                         // SelectedValue must be non-null. Setup ensures this by falling back to
                         // index 0 when the stored family is not in the list.
                         ApplyFontFamily(ref GmsManager.BaseUni.SteuerungsDateiInformationen.GDXFontInformationenRegular, dropDown.SelectedValue.ToString());
-                        GetGridHost().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN = new bool[GetGridHost().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN.Length];
-                        GetGridHost().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.CEFFJFKCADFGJEPICGCDBGIEHONAJJDADJFH();
-                        GetGridHost().JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB.CEFFJFKCADFGJEPICGCDBGIEHONAJJDADJFH();
-                        GetGridHost().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Invalidate();
+                        GetCurrentFileVariables().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN = new bool[GetCurrentFileVariables().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN.Length];
+                        GetCurrentFileVariables().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.CEFFJFKCADFGJEPICGCDBGIEHONAJJDADJFH();
+                        GetCurrentFileVariables().JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB.CEFFJFKCADFGJEPICGCDBGIEHONAJJDADJFH();
+                        GetCurrentFileVariables().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Invalidate();
                         break;
                     case "Row Headers":
                         ApplyFontFamily(ref GmsManager.BaseUni.SteuerungsDateiInformationen.GDXFontInformationenRows, dropDown.SelectedValue.ToString());
-                        GetGridHost().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN = new bool[GetGridHost().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN.Length];
-                        GetGridHost().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.CEFFJFKCADFGJEPICGCDBGIEHONAJJDADJFH();
-                        GetGridHost().JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB.CEFFJFKCADFGJEPICGCDBGIEHONAJJDADJFH();
-                        GetGridHost().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Invalidate();
+                        GetCurrentFileVariables().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN = new bool[GetCurrentFileVariables().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN.Length];
+                        GetCurrentFileVariables().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.CEFFJFKCADFGJEPICGCDBGIEHONAJJDADJFH();
+                        GetCurrentFileVariables().JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB.CEFFJFKCADFGJEPICGCDBGIEHONAJJDADJFH();
+                        GetCurrentFileVariables().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Invalidate();
                         break;
                     case "Column Headers":
                         ApplyFontFamily(ref GmsManager.BaseUni.SteuerungsDateiInformationen.GDXFontInformationenCols, dropDown.SelectedValue.ToString());
-                        GetGridHost().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN = new bool[GetGridHost().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN.Length];
-                        GetGridHost().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.CEFFJFKCADFGJEPICGCDBGIEHONAJJDADJFH();
-                        GetGridHost().JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB.CEFFJFKCADFGJEPICGCDBGIEHONAJJDADJFH();
-                        GetGridHost().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Invalidate();
+                        GetCurrentFileVariables().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN = new bool[GetCurrentFileVariables().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN.Length];
+                        GetCurrentFileVariables().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.CEFFJFKCADFGJEPICGCDBGIEHONAJJDADJFH();
+                        GetCurrentFileVariables().JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB.CEFFJFKCADFGJEPICGCDBGIEHONAJJDADJFH();
+                        GetCurrentFileVariables().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Invalidate();
                         break;
                     case "Scale Labels":
                         ApplyFontFamily(ref GmsManager.BaseUni.SteuerungsDateiInformationen.GridSystemChartScale, dropDown.SelectedValue.ToString());
                         break;
                     case "Diagram Title":
                         ApplyFontFamily(ref GmsManager.BaseUni.SteuerungsDateiInformationen.GridSystemChartStyleTitle, dropDown.SelectedValue.ToString());
-                        GetGridHost().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.Redraw();
+                        GetCurrentFileVariables().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.Redraw();
                         break;
                     case "Caption X Axis":
                         ApplyFontFamily(ref GmsManager.BaseUni.SteuerungsDateiInformationen.GridSystemChartStyleCaptionX, dropDown.SelectedValue.ToString());
@@ -534,7 +534,7 @@ namespace TalroDor.Class
                         break;
                 }
 
-                OnSettingsChanged(true);
+                RefreshOptions(true);
             }
             catch (Exception ex)
             {
