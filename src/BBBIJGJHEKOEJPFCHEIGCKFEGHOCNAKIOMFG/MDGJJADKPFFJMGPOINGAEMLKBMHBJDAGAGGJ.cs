@@ -16,6 +16,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG {
             PCLNCAPNCBDAPDEKMAAGNFKLBECEGEDEBJNG.Enabled = false;
             // The fonts are reapplied first, so each GetMainFont call below returns the updated
             // main font.
+            JCLJJCGBLNIDJEEKFCGKHBMCFDJEHHNGFFHI.LoadStyles(BaseUni.SteuerungsDateiInformationen);
             JCLJJCGBLNIDJEEKFCGKHBMCFDJEHHNGFFHI.EMNGDOOJJOJDOABGGGLGOINPAMNFJBDFKPBF(LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL, BaseUni.SteuerungsDateiInformationen.GMSFontName);
             // The scroll position is only recalculated when this member is set. Otherwise only the
             // fonts are changed.

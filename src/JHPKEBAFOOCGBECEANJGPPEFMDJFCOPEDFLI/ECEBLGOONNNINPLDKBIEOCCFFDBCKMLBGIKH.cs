@@ -35,7 +35,9 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
             SymbolParameter,
             SymbolVariable,
             SymbolEquation,
-            SymbolMacro
+            SymbolMacro,
+            SetElementBright,
+            SetElementCommentBright
         }
 
         /// <summary>Paint types of the bracket levels, innermost first.</summary>

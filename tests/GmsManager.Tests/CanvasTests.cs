@@ -49,10 +49,10 @@ namespace GmsManager.Tests
         public void SymbolNamesArePaintedInTheFormatOfTheirKind()
         {
             TestPlatform.Ensure();
-            Fonts.EMNGDOOJJOJDOABGGGLGOINPAMNFJBDFKPBF(null, "Courier New");
+            Fonts.LoadStyles(BaseUni.SteuerungsDateiInformationen);
             var format = Fonts.MCEKJCFKEJKOBDIMNIGGKLJLLAGGPKFADLLK[SymbolTypen.BRATEZAVariable];
             Assert.Equal(BaseUni.SteuerungsDateiInformationen.GMSFontSymbolVariable, Fonts.PPPGFJLLHAFCLLIJDAKDDJMFOKKOAMBPCJHA[format]);
-            Assert.False(Fonts.MCEKJCFKEJKOBDIMNIGGKLJLLAGGPKFADLLK.ContainsKey(SymbolTypen.BRATEZAAlias));
+            Assert.Equal(Fonts.MCEKJCFKEJKOBDIMNIGGKLJLLAGGPKFADLLK[SymbolTypen.BRATEZASet], Fonts.MCEKJCFKEJKOBDIMNIGGKLJLLAGGPKFADLLK[SymbolTypen.BRATEZAAlias]);
         }
     }
 }
