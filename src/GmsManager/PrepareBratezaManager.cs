@@ -2,28 +2,29 @@ using Eto.Drawing;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using GmsManager;
 
-namespace GmsManager
+namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 {
-    internal partial class PrepareBratezaManager
+    internal partial class IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE
     {
-        internal TextList.Text EditFileInAuslagerungsmodus(string NameNeu, string Path, Color ColoriereFarbe, string ZeilenNr1, string ZeilenNr2, string ZeilenNr3, bool Loeschen, RunData RunEntry, ErrorType ErrorFilterTyp, bool DoReplacement)
+        internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB OHMGCALJOKKLJFKFLJMDHLOPIONODEMPEBHN(string NameNeu, string Path, Color ColoriereFarbe, string ZeilenNr1, string ZeilenNr2, string ZeilenNr3, bool Loeschen, IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA RunEntry, ErrorType ErrorFilterTyp, bool DoReplacement)
         {
-            TextList.Text NeuText;
-            EditorData Vorlage;
+            NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB NeuText;
+            NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG Vorlage;
 
-            if (JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.Texts.Contains(NameNeu))
+            if (JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.HLNMHMBCEDILDPBLCOBBJDOEKNNJKHEKCMPL(NameNeu))
             {
-                NeuText = JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.Texts[NameNeu];
+                NeuText = JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[NameNeu];
             }
             else
             {
-                NeuText = new TextList.Text(JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL, NameNeu, ZeilenNr1, null);
-                NeuefuegeTextEinInDoubleLinkedlistBzwLesedenTextAus(NeuText, Path);
+                NeuText = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB(JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL, NameNeu, ZeilenNr1, null);
+                DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.EDNMGFOEGOANECNDJBKKHMFDDJKIFDBNKOOF(JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL, NeuText);
             }
 
-            if (!ReferenceEquals(JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.GetCurrentText(), NeuText))
-                JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.SetCurrentText(NeuText);
+            if (!ReferenceEquals(JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO(), NeuText))
+                JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.ADCDGPBFCGHLANBLEJJAHJNGLHLNJINJMNNL(NeuText);
 
             // Vorlage stays null when Path is null, equals NameNeu, or has no stored settings
             // entry. The next check then overrides the Path == NameNeu exclusion, so a file that
@@ -32,12 +33,15 @@ namespace GmsManager
             if (Path != null && ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(Path))
                 Vorlage = ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[Path];
 
-            LoadText(NameNeu, ZeilenNr2, ZeilenNr1, ZeilenNr3, Vorlage, ColoriereFarbe, Loeschen, NeuText, RunEntry, ErrorFilterTyp, DoReplacement);
-            JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.SetCurrentText(NeuText);
+            PADBHOOEACEDGIKDIMFPMNPDACGCINEGDCLJ(NameNeu, ZeilenNr2, ZeilenNr1, ZeilenNr3, Vorlage, ColoriereFarbe, Loeschen, NeuText, RunEntry, ErrorFilterTyp, DoReplacement);
+            // A base file made here is found under its own path from now on.
+            if (DoReplacement && Vorlage == null && NeuText.LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP != null)
+                ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[NameNeu] = NeuText.LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP;
+            JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.ADCDGPBFCGHLANBLEJJAHJNGLHLNJINJMNNL(NeuText);
             return NeuText;
         }
 
-        private void ReadCommentFlags(BaseFile file, bool evaluate, ref CommentsStruct commentSigns)
+        private void ReadCommentFlags(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF file, bool evaluate, ref CommentsStruct commentSigns)
         {
             bool inText = false;
 
@@ -122,7 +126,7 @@ namespace GmsManager
         /// sign still unset falls back to a consensus of the already open files' settings, or to
         /// the global defaults in AGDLateCommentCharacter.
         /// </summary>
-        private void BeforUebersetzen1(BaseFile file, ref CommentsStruct commentSigns, List<CommentsStruct> VorhandeneComments)
+        private void BBFPILKKKHFNNIOHANEGLLEIGLBDIEBGPHDF(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF file, ref CommentsStruct commentSigns, List<CommentsStruct> VorhandeneComments)
         {
             char cfirstplace = AGDLateCommentCharacter.CommentFirstPlaceChar;
             string ceol = AGDLateCommentCharacter.CommentEOLString;
@@ -199,7 +203,7 @@ namespace GmsManager
                 commentSigns.RegionEndString = rre;
         }
 
-        internal void ShowSelectedLstFile(bool Visible, bool forceUpdate)
+        internal void PKIOFAAMJLIPLEKCJGLEACEFAIEMPOEMIPIK(bool Visible, bool forceUpdate)
         {
             string NameInDictionary;
 
@@ -207,20 +211,20 @@ namespace GmsManager
             // panel. The other paths leave its state to UpdateView or to whatever runs next.
             HIPLIHCOOCEOMCJFMOEODMAINBOEMPOADPOK.Enabled = false;
 
-            if (JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.GetCurrentText() == null)
+            if (JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == null)
             {
-                HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.SymbolPanel.Entries = new GdxSetParVarEntryStruct[0];
-                HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.SymbolPanel.EntrySlider.Maximum = 0;
-                HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.SymbolPanel.SelectedEntry = null;
-                HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.SymbolPanel.RefreshButton.Enabled = true;
+                HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.MGKEMPDOACLLMALLAHLIPOBPNMDGCHGIBCMI = new GdxSetParVarEntryStruct[0];
+                HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Maximum = 0;
+                HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.CurrentSymbol = null;
+                HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Enabled = true;
                 return;
             }
 
             // The earlier return guarantees a current text here, so the name is always set. The
             // empty default only covers a change in that order.
             NameInDictionary = "";
-            if (JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.GetCurrentText() != null)
-                NameInDictionary = JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.GetCurrentText().Name;
+            if (JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() != null)
+                NameInDictionary = JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD;
 
             if (HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ == null)
                 return;
@@ -233,22 +237,22 @@ namespace GmsManager
             // cleared instead of showing stale entries.
             if (!ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(NameInDictionary) || NameInDictionary.ToUpper().EndsWith(".LST"))
             {
-                HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.ZeilenNummerationsParameter = null;
-                HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.SymbolPanel.Entries = new GdxSetParVarEntryStruct[0];
+                HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM = null;
+                HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.MGKEMPDOACLLMALLAHLIPOBPNMDGCHGIBCMI = new GdxSetParVarEntryStruct[0];
                 HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.SchreibGeschuetzt = null;
-                HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.SymbolPanel.SelectedEntry = null;
+                HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.CurrentSymbol = null;
                 HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.Clear();
-                HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.SymbolPanel.RefreshButton.Enabled = true;
+                HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Enabled = true;
                 return;
             }
 
             // The reference comparison skips a redraw when the view already shows this file's line
             // numbering, unless forceUpdate is set.
-            if (!forceUpdate && HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.ZeilenNummerationsParameter == ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[NameInDictionary].ZeilenNummerationsParameter)
+            if (!forceUpdate && HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM == ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[NameInDictionary].AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM)
                 return;
 
-            HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.ZeilenNummerationsParameter = ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[NameInDictionary].ZeilenNummerationsParameter;
-            HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.FileName = HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.Texte.GetCurrentText().Name;
+            HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM = ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[NameInDictionary].AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM;
+            HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.CHGJLFCBJPMALICBBDMGGOBAJLCPHHAOFMIB = JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD;
             HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.SchreibGeschuetzt = ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[NameInDictionary].Settings.SchreibGeschuetzt;
             HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.CaseSensitive = ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[NameInDictionary].CaseSensitive;
             HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.UpdateView(true);
@@ -256,24 +260,24 @@ namespace GmsManager
 
         internal void TriggerRefreshOfCurrentText()
         {
-            TextList.Text currentText;
-            RunData runEntry;
+            NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB currentText;
+            IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA runEntry;
 
             if (JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL == null)
                 return;
 
-            currentText = JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.GetCurrentText();
+            currentText = JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO();
             if (currentText == null)
                 return;
 
-            if (!HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(currentText.Name))
+            if (!HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(currentText.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD))
                 return;
 
-            runEntry = HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[currentText.Name];
+            runEntry = HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[currentText.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD];
             // Setting Counter to its maximum makes the next timer tick refresh at once, rather
             // than waiting a full interval.
-            runEntry.Monitor.RefreshTimer.Counter = runEntry.Monitor.RefreshTimer.MaximumCounter;
-            runEntry.Monitor.RefreshTimer.Enabled = true;
+            runEntry.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.EIEFLAMKCEDGJPKGDFFNFPAGJEMONLAEFKHI.Counter = runEntry.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.EIEFLAMKCEDGJPKGDFFNFPAGJEMONLAEFKHI.MaximumCounter;
+            runEntry.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.EIEFLAMKCEDGJPKGDFFNFPAGJEMONLAEFKHI.Enabled = true;
         }
     }
 }

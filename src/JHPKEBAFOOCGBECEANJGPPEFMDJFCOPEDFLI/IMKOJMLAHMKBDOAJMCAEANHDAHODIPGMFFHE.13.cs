@@ -51,36 +51,6 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 		}
 
 		/// <summary>
-		/// Opens filePath in a new tab of the file tab strip (or the tab already there) and loads
-		/// its editor; a file of no other base file (isChild) becomes its own base file.
-		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB OHMGCALJOKKLJFKFLJMDHLOPIONODEMPEBHN(string filePath, string ownerPath, Eto.Drawing.Color color, string displayName, string basePath, string relativeName, bool readOnly, IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA existingTab, GmsManager.ErrorType errorType, bool isChild)
-		{
-			// A file belonging to no other base file is its own base file.
-			bool isBase = isChild && (ownerPath == null || ownerPath == filePath);
-			// The entry of the owning base file; a base file opened again keeps its own entry.
-			NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG owner = null;
-			if (ownerPath != null && ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(ownerPath))
-				owner = ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[ownerPath];
-			else if (isBase && ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(filePath) && ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[filePath].KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD == filePath)
-				owner = ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[filePath];
-			NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB item;
-			if (JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.HLNMHMBCEDILDPBLCOBBJDOEKNNJKHEKCMPL(filePath))
-				item = JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[filePath];
-			else
-			{
-				item = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB(JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL, filePath, displayName, owner);
-				DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.EDNMGFOEGOANECNDJBKKHMFDDJKIFDBNKOOF(JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL, item);
-			}
-			PADBHOOEACEDGIKDIMFPMNPDACGCINEGDCLJ(filePath, basePath, relativeName, displayName, owner, color, false, item, existingTab, errorType, isBase);
-			// A base file is found under its own path from now on.
-			if (isBase && item.LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP != null)
-				ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[filePath] = item.LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP;
-			return item;
-		}
-
-		/// <summary>
 		/// OK of the command line: its text becomes the command line of the shown file's base file,
 		/// which is compiled again so that its errors and include structure are updated.
 		/// </summary>
