@@ -27,7 +27,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             popup.EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM = this;
             popup.JFJPCJGHJKIFBHEFGOJJAMEIEKANOFCGBDHF = false;
-            popup.BHPDCMJDICGIECJKLMHMKDKNFPMOFHFIEPOG(new List<string>(words));
+            popup.BHPDCMJDICGIECJKLMHMKDKNFPMOFHFIEPOG(CompletionList = new List<string>(words));
             popup.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.SetSelectedIndex(0);
             if (!popup.BJLGFGMMHEIAFBEILHHICLPFNEJHCKAKLAAK.Visible)
             {

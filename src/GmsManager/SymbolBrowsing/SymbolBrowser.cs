@@ -1,33 +1,28 @@
 using System;
 using System.Collections.Generic;
 using Eto.Forms;
-using GmsManager.Controls;
-using GmsManager.Core;
-using GmsManager.Editing;
-using GmsManager.History;
-using GmsManager.Projects;
-using GmsManager.Utilities;
+using GmsManager;
 
-namespace GmsManager.SymbolBrowsing
+namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 {
     /// <summary>
     /// Pop-up completion list for a model-file editor: it tracks the typed prefix, inserts the
     /// chosen entry at the caret and hands every other key back to the editor's text area.
     /// </summary>
-    class SymbolBrowser : ListPopupBase
+    internal partial class HNADAICAFNLJACOBFKHPGNNMBEDBIMMNGNPL : OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK.DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP
     {
-        private MainWindow mainWindow;
-        internal Form dlg;
-        internal Form PopDlg;
+        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainWindow;
+        internal Form BJLGFGMMHEIAFBEILHHICLPFNEJHCKAKLAAK;
+        internal Form GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE;
         internal Drawable FilterContent;
-        internal EditorTab Editor;
+        internal IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM;
         private bool IsDisposed;
-        internal bool Inserting;
+        internal bool JFJPCJGHJKIFBHEFGOJJAMEIEKANOFCGBDHF;
         internal int SearchLimit;
         internal int DefaultSearchLimit;
         internal string Filter;
 
-        ~SymbolBrowser()
+        ~HNADAICAFNLJACOBFKHPGNNMBEDBIMMNGNPL()
         {
             Dispose(true);
         }
@@ -45,10 +40,10 @@ namespace GmsManager.SymbolBrowsing
 
             if (disposing)
             {
-                if (SymbolGrid != null)
+                if (AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM != null)
                 {
-                    SymbolGrid.MouseDoubleClick -= SymbolGrid_MouseDoubleClick;
-                    SymbolGrid.MouseUp -= SymbolGrid_MouseUp;
+                    AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.MouseDoubleClick -= SymbolGrid_MouseDoubleClick;
+                    AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.MouseUp -= SymbolGrid_MouseUp;
                 }
 
                 if (FilterContent != null)
@@ -69,12 +64,12 @@ namespace GmsManager.SymbolBrowsing
             {
                 if (e.Buttons == MouseButtons.Primary)
                 {
-                    PopDlg.Size = GetDynamicSymbolBrowserSize();
+                    GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE.Size = GetDynamicSymbolBrowserSize();
                 }
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt((object)ex, (object)"Error 15200", (object)Editor, Severity.Normal);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt((object)ex, (object)"Error 15200", (object)EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal);
             }
         }
 
@@ -83,7 +78,7 @@ namespace GmsManager.SymbolBrowsing
             // Matching ignores case on both sides; an empty filter only clears the highlight and
             // leaves the selection as it is.
             string FilterText = Filter.ToUpper();
-            SymbolGrid.HighlightedRow = -1;
+            AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.cursorIndex = -1;
 
             if (FilterText == "")
                 return;
@@ -94,71 +89,71 @@ namespace GmsManager.SymbolBrowsing
             else if (DefaultSearchLimit > 0)
                 lastIndex = DefaultSearchLimit - 1;
             else
-                lastIndex = GetItems().Count - 1;
+                lastIndex = JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE().Count - 1;
 
             // The search limit can exceed the list, so it is clamped to the last index; with an
             // empty list lastIndex becomes -1 and the loop does not run.
-            lastIndex = MathBase.Min(lastIndex, GetItems().Count - 1);
+            lastIndex = GmsManager.MathBase.Min(lastIndex, JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE().Count - 1);
 
             for (int i = 0; i <= lastIndex; i++)
             {
-                if (GetItems()[i].ToUpper() == FilterText || GetItems()[i].ToUpper().StartsWith(FilterText))
+                if (JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE()[i].ToUpper() == FilterText || JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE()[i].ToUpper().StartsWith(FilterText))
                 {
-                    if (SymbolGrid.UserSelected)
-                        SymbolGrid.SelectRow(i);
+                    if (AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.AAJNHNNNGAAFPDDDJIFKOAIEMJDFDDFOAMML)
+                        AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.SetSelectedIndex(i);
                     else
-                        SymbolGrid.SelectedIndex = i;
+                        AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.ACHOKKBLDDDNFCAICBINGKAHJEHMGBHBMFIB = i;
 
                     // Centres the match in the visible rows, for example row 40 with 10 visible
                     // rows scrolls to 35, clamped so it never scrolls past the end of the list or
                     // above row 0.
-                    SymbolGrid.ScrollToRow(MathBase.Max(MathBase.Min(i - SymbolGrid.VisibleRowCount() / 2, GetItems().Count - SymbolGrid.VisibleRowCount() + 1), 0));
-                    SymbolGrid.RefreshTimer.Enabled = true;
+                    AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.SetFirstVisibleIndex(GmsManager.MathBase.Max(GmsManager.MathBase.Min(i - AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.VisibleRowCount() / 2, JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE().Count - AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.VisibleRowCount() + 1), 0));
+                    AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.timer.Enabled = true;
                     return;
                 }
             }
 
             // With no prefix match the first row is selected, so the grid is never left without a
             // selection.
-            SymbolGrid.SelectedIndex = 0;
+            AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.ACHOKKBLDDDNFCAICBINGKAHJEHMGBHBMFIB = 0;
         }
 
-        internal bool InsertSelection(string trigger)
+        internal bool JOPHCBBOGCEFNCJDADMLABPMLINEHBNDNINB(string trigger)
         {
             // A quote key inserts only when it closes a string: an even count of that quote before
             // the caret means it would open a new one, so false is returned and the caller types
             // the quote itself.
             if (trigger == "'" || trigger == "\"")
             {
-                string currentLine = Editor.Lines[Editor.CaretLine];
-                string beforeCaret = Editor.SelectionColumn < currentLine.Length ? currentLine.Substring(0, Editor.SelectionColumn) : currentLine;
-                if (StringHelper.CountChar(beforeCaret, trigger[0]) % 2 == 0)
+                string currentLine = EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK];
+                string beforeCaret = EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.KDJJMPMOHMBBNGDAIHCDBFAIEFMEKKPHCFJD < currentLine.Length ? currentLine.Substring(0, EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.KDJJMPMOHMBBNGDAIHCDBFAIEFMEKKPHCFJD) : currentLine;
+                if (GmsManager.BaseStatic.LibFunctions.CountCharacter(beforeCaret, trigger[0]) % 2 == 0)
                     return false;
             }
 
             // Without items or an explicit user selection nothing is inserted; the pop-up closes
             // and true tells the caller the key was handled.
-            if (GetItems() == null || !SymbolGrid.UserSelected)
+            if (JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE() == null || !AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.AAJNHNNNGAAFPDDDJIFKOAIEMJDFDDFOAMML)
             {
-                Remove();
+                BODHFPKHIIHGNCKPBAONICPJFECKOGEAIMKL();
                 return true;
             }
 
-            if (GetItems().Count <= 0)
+            if (JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE().Count <= 0)
             {
-                Remove();
+                BODHFPKHIIHGNCKPBAONICPJFECKOGEAIMKL();
                 return true;
             }
 
-            int caretColumn = Editor.CaretColumn;
-            int lineIndex = Editor.CaretLine;
-            ProjectFile file = mainWindow.Session.Model.Files[Editor.FileIndex];
-            string lineText = Editor.Lines[lineIndex];
+            int caretColumn = EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM;
+            int lineIndex = EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK;
+            string file = EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC;
+            string lineText = EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[lineIndex];
             // Lines starting with '$' are not recorded in the change log before editing; all other
             // non-empty lines are.
             if (lineText.Length > 0 && lineText[0] != '$')
             {
-                ChangeLog.RecordLine((object)file.FileName, Editor.ChangeId, (object)Editor.Lines[lineIndex], lineIndex);
+                EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.HBIMADDPNPCKPPMLAHEJHOJMHIDFBEPCBNAD(EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[lineIndex], lineIndex);
             }
 
             int column = caretColumn;
@@ -166,13 +161,13 @@ namespace GmsManager.SymbolBrowsing
             int start = column;
             int end = column;
 
-            string item = GetItems()[GetSelectedIndex()];
+            string item = JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE()[LPOMOPFBGMONPCHKDNAKFJDCCEJOEMBKDFDO()];
             bool quoted = item[0] == '\'' || item[0] == '"';
             if (quoted)
                 item = item.Substring(1);
 
-            Editor.CompletionContext.Text = beforeText;
-            List<string> tokens = Editor.CompletionContext.GetTokens();
+            EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.OLBIFPPJDGKJFHCLCFGMHLNJOEHJCPJFLODN.JNDDFAMLOEKCHKNDFLJLEJADDILBJFOCJEOH = beforeText;
+            List<string> tokens = EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.OLBIFPPJDGKJFHCLCFGMHLNJOEHJCPJFLODN.HALKOIFFOMMMBPJMEPFHCLMEGKGDBCKBDCIK();
             string lastToken = tokens.Count > 0 ? tokens[tokens.Count - 1] : "";
 
             // The entry counts as following a quote when the last token starts with one or the
@@ -197,38 +192,38 @@ namespace GmsManager.SymbolBrowsing
             if (quoted && lineText.Length > beforeText.Length && (lineText[beforeText.Length] == '\'' || lineText[beforeText.Length] == '"'))
                 end++;
 
-            Editor.CaretColumn = start;
-            Editor.SelectionColumn = end;
+            EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM = start;
+            EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.KDJJMPMOHMBBNGDAIHCDBFAIEFMEKKPHCFJD = end;
 
             // The full entry, including its leading quote, is inserted, not the trimmed item used
             // for matching.
-            string replacement = GetItems()[GetSelectedIndex()];
+            string replacement = JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE()[LPOMOPFBGMONPCHKDNAKFJDCCEJOEMBKDFDO()];
             int startLine, startColumn, endLine, endColumn;
             bool replaced;
-            Editor.GetSelection(false, out startLine, out startColumn, out endLine, out endColumn);
-            Editor.Replace(replacement, startLine, startColumn, endLine, endColumn, false, false, ReplaceType.none, false, out replaced, false);
+            EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.OIONAHDHNBFICAOPCKABMFGAJHNDMMFOCLLF(false, out startLine, out startColumn, out endLine, out endColumn);
+            EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.MNBKKJCFPADAKEHKBGCPKGNDGOCDHPKMNMCB(replacement, startLine, startColumn, endLine, endColumn, false, false, ReplaceType.none, false, out replaced, false);
 
-            Editor.AnchorColumn = Editor.CaretColumn;
-            Editor.SelectionColumn = Editor.CaretColumn;
-            Editor.TextArea.UpdateTimer.Enabled = true;
-            Editor.GetSymbolBrowser().Remove();
-            Editor.TypedText = "";
+            EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.EFOKIFIECLPEIKLEGBHGLBFFNNKFNOEKHHGC = EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM;
+            EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.KDJJMPMOHMBBNGDAIHCDBFAIEFMEKKPHCFJD = EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM;
+            EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.EIEFLAMKCEDGJPKGDFFNFPAGJEMONLAEFKHI.Enabled = true;
+            EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.BIHNFDBPCKFCLLFLPBGBBDJHOPHGLEBNMBPN.BODHFPKHIIHGNCKPBAONICPJFECKOGEAIMKL();
+            EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.OIOOCKAFCLAGBHDFHJKKEMJBNNPIDFIEGFBA = "";
 
             // Set before the dialogs close so close handlers can tell an insertion from a plain
             // dismissal; callers reset it once the key is passed on.
-            Inserting = true;
-            dlg.Close();
-            PopDlg.Close();
+            JFJPCJGHJKIFBHEFGOJJAMEIEKANOFCGBDHF = true;
+            BJLGFGMMHEIAFBEILHHICLPFNEJHCKAKLAAK.Close();
+            GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE.Close();
 
-            if (mainWindow.OpenForms.Contains(dlg))
-                mainWindow.OpenForms.Remove(dlg);
+            if (mainWindow.BJMCFNBCBOPGNFMJLJBOGDJJCJENNBFGALGB.Contains(BJLGFGMMHEIAFBEILHHICLPFNEJHCKAKLAAK))
+                mainWindow.BJMCFNBCBOPGNFMJLJBOGDJJCJENNBFGALGB.Remove(BJLGFGMMHEIAFBEILHHICLPFNEJHCKAKLAAK);
 
-            if (mainWindow.OpenForms.Contains(PopDlg))
-                mainWindow.OpenForms.Remove(PopDlg);
+            if (mainWindow.BJMCFNBCBOPGNFMJLJBOGDJJCJENNBFGALGB.Contains(GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE))
+                mainWindow.BJMCFNBCBOPGNFMJLJBOGDJJCJENNBFGALGB.Remove(GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE);
 
             // The list is cleared so a later key cannot insert a stale entry.
-            SetItems(new List<string>());
-            Editor.TextArea.Focus();
+            BHPDCMJDICGIECJKLMHMKDKNFPMOFHFIEPOG(new List<string>());
+            EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Focus();
             return true;
         }
 
@@ -236,12 +231,12 @@ namespace GmsManager.SymbolBrowsing
         {
             try
             {
-                InsertSelection("");
+                JOPHCBBOGCEFNCJDADMLABPMLINEHBNDNINB("");
                 e.Handled = true;
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt((object)ex, (object)"Error 15201", (object)Editor, Severity.Normal);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt((object)ex, (object)"Error 15201", (object)EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal);
             }
         }
 
@@ -260,31 +255,31 @@ namespace GmsManager.SymbolBrowsing
                     case ' ':
                         // Space inserts only an explicitly selected entry, then the space itself
                         // is still typed into the editor.
-                        if (SymbolGrid.UserSelected)
-                            InsertSelection(key.ToString());
+                        if (AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.AAJNHNNNGAAFPDDDJIFKOAIEMJDFDDFOAMML)
+                            JOPHCBBOGCEFNCJDADMLABPMLINEHBNDNINB(key.ToString());
 
-                        Inserting = false;
-                        Editor.TextArea.Focus();
-                        Editor.TextArea.OnTextInput(e);
-                        Editor.TextArea.Focus();
+                        JFJPCJGHJKIFBHEFGOJJAMEIEKANOFCGBDHF = false;
+                        EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Focus();
+                        EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.OnTextInput(e);
+                        EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Focus();
                         break;
 
                     case '"':
                     case '\'':
                         // A caret past the last line has no text to examine, so the quote is
                         // dropped.
-                        if (Editor.CaretLine >= Editor.Lines.Count)
+                        if (EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK >= EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count)
                             return;
 
-                        bool inserted = InsertSelection(key.ToString());
-                        Inserting = false;
-                        Editor.TextArea.Focus();
+                        bool inserted = JOPHCBBOGCEFNCJDADMLABPMLINEHBNDNINB(key.ToString());
+                        JFJPCJGHJKIFBHEFGOJJAMEIEKANOFCGBDHF = false;
+                        EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Focus();
                         // When the quote was not used to close an entry it is typed as a normal
                         // character.
                         if (!inserted)
-                            Editor.TextArea.OnTextInput(e);
+                            EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.OnTextInput(e);
 
-                        Editor.TextArea.Focus();
+                        EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Focus();
                         break;
 
                     // These separators insert the selected entry and are then typed after it.
@@ -297,19 +292,19 @@ namespace GmsManager.SymbolBrowsing
                     case '-':
                     case '.':
                     case '/':
-                        InsertSelection(key.ToString());
-                        Inserting = false;
-                        Editor.TextArea.Focus();
-                        Editor.TextArea.OnTextInput(e);
-                        Editor.TextArea.Focus();
+                        JOPHCBBOGCEFNCJDADMLABPMLINEHBNDNINB(key.ToString());
+                        JFJPCJGHJKIFBHEFGOJJAMEIEKANOFCGBDHF = false;
+                        EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Focus();
+                        EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.OnTextInput(e);
+                        EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Focus();
                         break;
 
                     case '=':
-                        if (Editor.SelectionLine >= Editor.Lines.Count)
+                        if (EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA >= EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count)
                             return;
 
-                        string line = Editor.Lines[Editor.SelectionLine];
-                        int column = Editor.SelectionColumn;
+                        string line = EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA];
+                        int column = EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.KDJJMPMOHMBBNGDAIHCDBFAIEFMEKKPHCFJD;
                         HashSet<string> relations = new HashSet<string>(StringComparer.InvariantCultureIgnoreCase)
                         {
                             "=E",
@@ -328,35 +323,35 @@ namespace GmsManager.SymbolBrowsing
                         // an entry.
                         if (column >= 3 && relations.Contains(sub))
                         {
-                            SymbolGrid.SelectRow(-1);
+                            AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.SetSelectedIndex(-1);
                             e.Cancel = true;
-                            Editor.TextArea.Focus();
-                            Editor.TextArea.OnTextInput(e);
+                            EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Focus();
+                            EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.OnTextInput(e);
                         }
                         else
                         {
-                            InsertSelection(key.ToString());
-                            Inserting = false;
-                            Editor.TextArea.Focus();
-                            Editor.TextArea.OnTextInput(e);
-                            Editor.TextArea.Focus();
+                            JOPHCBBOGCEFNCJDADMLABPMLINEHBNDNINB(key.ToString());
+                            JFJPCJGHJKIFBHEFGOJJAMEIEKANOFCGBDHF = false;
+                            EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Focus();
+                            EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.OnTextInput(e);
+                            EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Focus();
                         }
                         break;
 
                     default:
-                        Editor.TextArea.Focus();
-                        Editor.TextArea.OnTextInput(e);
+                        EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Focus();
+                        EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.OnTextInput(e);
                         // Other characters go to the editor to extend the typed word; focus
                         // returns to the grid only while it still has entries.
                         e.Cancel = true;
-                        if (GetItems() != null && GetItems().Count > 0)
-                            SymbolGrid.Focus();
+                        if (JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE() != null && JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE().Count > 0)
+                            AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.Focus();
                         break;
                 }
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt((object)ex, (object)"Error 15202", (object)Editor, Severity.Normal);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt((object)ex, (object)"Error 15202", (object)EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal);
             }
         }
 
@@ -364,35 +359,35 @@ namespace GmsManager.SymbolBrowsing
         /// Closes the pop-up and drops the completion state; the editor part runs even when the
         /// dialog is already hidden.
         /// </summary>
-        internal void Remove()
+        internal void BODHFPKHIIHGNCKPBAONICPJFECKOGEAIMKL()
         {
-            SetItems(null);
+            BHPDCMJDICGIECJKLMHMKDKNFPMOFHFIEPOG(null);
 
-            if (Editor != null)
+            if (EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM != null)
             {
-                if (Editor.CompletionContext != null)
-                    Editor.CompletionContext.Dispose();
+                if (EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.OLBIFPPJDGKJFHCLCFGMHLNJOEHJCPJFLODN != null)
+                    EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.OLBIFPPJDGKJFHCLCFGMHLNJOEHJCPJFLODN.Dispose();
 
-                Editor.CompletionContext = null;
-                Editor.CompletionList = null;
-                SymbolGrid.SelectRow(-1);
+                EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.OLBIFPPJDGKJFHCLCFGMHLNJOEHJCPJFLODN = null;
+                EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.CompletionList = null;
+                AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.SetSelectedIndex(-1);
                 // The editor's own browser is cleared too, so both lists stay empty together.
-                Editor.GetSymbolBrowser().SetItems(new List<string>());
-                Editor.TextArea.Focus();
+                EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.BIHNFDBPCKFCLLFLPBGBBDJHOPHGLEBNMBPN.BHPDCMJDICGIECJKLMHMKDKNFPMOFHFIEPOG(new List<string>());
+                EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Focus();
             }
 
             // Closing and unregistering happen only for a visible dialog.
-            if (!dlg.Visible)
+            if (!BJLGFGMMHEIAFBEILHHICLPFNEJHCKAKLAAK.Visible)
                 return;
 
-            dlg.Close();
-            PopDlg.Close();
+            BJLGFGMMHEIAFBEILHHICLPFNEJHCKAKLAAK.Close();
+            GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE.Close();
 
-            if (mainWindow.OpenForms.Contains(dlg))
-                mainWindow.OpenForms.Remove(dlg);
+            if (mainWindow.BJMCFNBCBOPGNFMJLJBOGDJJCJENNBFGALGB.Contains(BJLGFGMMHEIAFBEILHHICLPFNEJHCKAKLAAK))
+                mainWindow.BJMCFNBCBOPGNFMJLJBOGDJJCJENNBFGALGB.Remove(BJLGFGMMHEIAFBEILHHICLPFNEJHCKAKLAAK);
 
-            if (mainWindow.OpenForms.Contains(PopDlg))
-                mainWindow.OpenForms.Remove(PopDlg);
+            if (mainWindow.BJMCFNBCBOPGNFMJLJBOGDJJCJENNBFGALGB.Contains(GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE))
+                mainWindow.BJMCFNBCBOPGNFMJLJBOGDJJCJENNBFGALGB.Remove(GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE);
         }
 
         internal override void OnKeyDown(KeyEventArgs e)
@@ -415,24 +410,24 @@ namespace GmsManager.SymbolBrowsing
                     case KeyEventRelEnum.Alt:
                         // Editing commands dismiss the pop-up and are passed to the text area of
                         // the editor tab for this file.
-                        Remove();
-                        mainWindow.Session.Model.EditorTabs[Editor.FileIndex].TextArea.Focus();
-                        Editor.TextArea.OnKeyDown(e);
+                        BODHFPKHIIHGNCKPBAONICPJFECKOGEAIMKL();
+                        EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC].DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Focus();
+                        EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.OnKeyDown(e);
                         return;
 
                     case KeyEventRelEnum.Enter:
-                        InsertSelection("");
-                        Editor.TextArea.Focus();
+                        JOPHCBBOGCEFNCJDADMLABPMLINEHBNDNINB("");
+                        EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Focus();
                         // Enter inserts the entry and then types a line break into the editor.
-                        Editor.TextArea.OnTextInput(new TextInputEventArgs("\r"));
+                        EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.OnTextInput(new TextInputEventArgs("\r"));
                         return;
                 }
 
                 // Keys that move nothing are handled by the editor as usual.
                 if (e.MoveContent == KeyEventRelEnum.None)
                 {
-                    Editor.TextArea.Focus();
-                    Editor.TextArea.OnKeyDown(e);
+                    EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Focus();
+                    EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.OnKeyDown(e);
                     return;
                 }
 
@@ -448,41 +443,41 @@ namespace GmsManager.SymbolBrowsing
                         // modifier closes the pop-up and goes to the editor.
                         if (e.KeyEventRel == e.MoveContent)
                         {
-                            Editor.TextArea.UpdateTimer.Enabled = true;
+                            EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.EIEFLAMKCEDGJPKGDFFNFPAGJEMONLAEFKHI.Enabled = true;
                             break;
                         }
 
-                        Remove();
-                        Editor.TextArea.Focus();
-                        Editor.TextArea.OnKeyDown(e);
+                        BODHFPKHIIHGNCKPBAONICPJFECKOGEAIMKL();
+                        EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Focus();
+                        EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.OnKeyDown(e);
                         return;
 
                     case KeyEventRelEnum.Left:
                     case KeyEventRelEnum.Right:
-                        Remove();
-                        Editor.TextArea.Focus();
-                        Editor.TextArea.OnKeyDown(e);
+                        BODHFPKHIIHGNCKPBAONICPJFECKOGEAIMKL();
+                        EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Focus();
+                        EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.OnKeyDown(e);
                         return;
                 }
 
                 // Word movement closes the pop-up only when no row is current.
-                if (SymbolGrid.CurrentRow() == -1 && (e.MoveContent == KeyEventRelEnum.WordLeft || e.MoveContent == KeyEventRelEnum.WordRight))
+                if (AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.cursorIndex == -1 && (e.MoveContent == KeyEventRelEnum.WordLeft || e.MoveContent == KeyEventRelEnum.WordRight))
                 {
-                    Remove();
-                    Editor.TextArea.Focus();
-                    Editor.TextArea.OnKeyDown(e);
+                    BODHFPKHIIHGNCKPBAONICPJFECKOGEAIMKL();
+                    EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Focus();
+                    EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.OnKeyDown(e);
                     return;
                 }
 
                 // Any other navigation marks the selection as chosen by the user, which
-                // InsertSelection requires before inserting.
-                SymbolGrid.UserSelected = true;
-                SymbolGrid.SelectRow(SymbolGrid.SelectedIndex);
-                PopDlg.Size = GetDynamicSymbolBrowserSize();
+                // JOPHCBBOGCEFNCJDADMLABPMLINEHBNDNINB requires before inserting.
+                AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.AAJNHNNNGAAFPDDDJIFKOAIEMJDFDDFOAMML = true;
+                AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.SetSelectedIndex(AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.ACHOKKBLDDDNFCAICBINGKAHJEHMGBHBMFIB);
+                GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE.Size = GetDynamicSymbolBrowserSize();
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt((object)ex, (object)"Error 15203", (object)Editor, Severity.Normal);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt((object)ex, (object)"Error 15203", (object)EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal);
             }
         }
 
@@ -491,20 +486,20 @@ namespace GmsManager.SymbolBrowsing
             try
             {
                 if (e.KeyEventRel == KeyEventRelEnum.Escape)
-                    Remove();
+                    BODHFPKHIIHGNCKPBAONICPJFECKOGEAIMKL();
 
                 if (e.MoveContent == KeyEventRelEnum.None)
                 {
                     // Stop then start restarts the parse timer, so parsing waits until typing
                     // pauses.
-                    Editor.GetParser().ParseTimer.Stop();
-                    Editor.GetParser().ParseTimer.Enabled = true;
-                    Editor.GetParser().ParseTimer.Start();
+                    EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF().IAHEPKIEBOPHEAEDDACKPKIBIDKNBOAJEFCN.Stop();
+                    EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF().IAHEPKIEBOPHEAEDDACKPKIBIDKNBOAJEFCN.Enabled = true;
+                    EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF().IAHEPKIEBOPHEAEDDACKPKIBIDKNBOAJEFCN.Start();
                 }
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt((object)ex, (object)"Error 15204", (object)Editor, Severity.Normal);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt((object)ex, (object)"Error 15204", (object)EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal);
             }
         }
 
@@ -515,7 +510,7 @@ namespace GmsManager.SymbolBrowsing
         /// </summary>
         internal void GetParameterRange(string text, ref int start, ref int end)
         {
-            if (Editor.TextArea.ParameterIndex == -1)
+            if (EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.ParameterIndex == -1)
             {
                 start = 0;
                 end = text.IndexOf('(');
@@ -527,7 +522,7 @@ namespace GmsManager.SymbolBrowsing
                 return;
 
             start = bracket + 1;
-            for (int n = 0; n < Editor.TextArea.ParameterIndex; n++)
+            for (int n = 0; n < EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.ParameterIndex; n++)
             {
                 // A comma search that found nothing gave 0, meaning fewer parameters than the
                 // index, so the range stays partial.
@@ -546,7 +541,7 @@ namespace GmsManager.SymbolBrowsing
 
         private void GetDynamicSizeText(out string SizeText, out int SelectedPart, out int Index)
         {
-            if (GetItems().Count == 0)
+            if (JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE().Count == 0)
             {
                 SizeText = "";
                 SelectedPart = 0;
@@ -555,24 +550,24 @@ namespace GmsManager.SymbolBrowsing
             }
 
             // A selected index past the end is clamped to the last row.
-            if (GetSelectedIndex() > GetItems().Count - 1)
-                SymbolGrid.SelectedIndex = GetItems().Count - 1;
+            if (LPOMOPFBGMONPCHKDNAKFJDCCEJOEMBKDFDO() > JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE().Count - 1)
+                AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.ACHOKKBLDDDNFCAICBINGKAHJEHMGBHBMFIB = JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE().Count - 1;
 
             string name;
             // The typed word is described unless it is empty or equals the first entry, in which
             // case the selected entry is described.
-            if (Editor.CurrentWord == null || Editor.CurrentWord == GetItems()[0].ToString())
-                name = GetItems()[GetSelectedIndex()];
+            if (EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.OIOOCKAFCLAGBHDFHJKKEMJBNNPIDFIEGFBA == null || EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.OIOOCKAFCLAGBHDFHJKKEMJBNNPIDFIEGFBA == JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE()[0].ToString())
+                name = JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE()[LPOMOPFBGMONPCHKDNAKFJDCCEJOEMBKDFDO()];
             else
-                name = Editor.CurrentWord;
+                name = EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.OIOOCKAFCLAGBHDFHJKKEMJBNNPIDFIEGFBA;
 
             SizeText = name;
             SelectedPart = -1;
             Index = -1;
 
-            if (Editor.GetParser() != null && Editor.GetParser().SyntaxTree.Symbols != null && Editor.GetParser().SyntaxTree.Symbols.ContainsKey(name))
+            if (EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF() != null && EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF().JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN != null && EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF().JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN.ContainsKey(name))
             {
-                Dictionary<string, BratezaSymbolVereinfachtStruct> symbols = Editor.GetParser().SyntaxTree.Symbols;
+                Dictionary<string, BratezaSymbolVereinfachtStruct> symbols = EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF().JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN;
                 SizeText = SymbolFormatter.Describe(symbols, symbols[name]);
                 GetParameterRange(SizeText, ref SelectedPart, ref Index);
 
@@ -608,7 +603,7 @@ namespace GmsManager.SymbolBrowsing
 
             // Width assumes fixed-width characters: 40 characters at 7 px gives 286 px, plus 6 px
             // of padding.
-            return new Eto.Drawing.Size((int)(newText.Length * Editor.TextArea.GetCharWidth() + 6f), Editor.TextArea.GetFont().Height + 2);
+            return new Eto.Drawing.Size((int)(newText.Length * EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.GetCharWidth() + 6f), EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.GetMainFont().Height + 2);
         }
 
         private void FilterContent_Paint(object sender, PaintEventArgs e)
@@ -617,10 +612,10 @@ namespace GmsManager.SymbolBrowsing
             {
                 Eto.Drawing.Graphics Gr = e.Graphics;
 
-                if (!dlg.Visible)
+                if (!BJLGFGMMHEIAFBEILHHICLPFNEJHCKAKLAAK.Visible)
                     return;
 
-                if (GetSelectedIndex() <= -1)
+                if (LPOMOPFBGMONPCHKDNAKFJDCCEJOEMBKDFDO() <= -1)
                     return;
 
                 string Text;
@@ -628,9 +623,9 @@ namespace GmsManager.SymbolBrowsing
                 int MatchingSegmentEndIndex;
                 GetDynamicSizeText(out Text, out matchingSegmentStartIndex, out MatchingSegmentEndIndex);
 
-                Gr.FillRectangle(new Eto.Drawing.SolidBrush(Editor.Model.BackColor == Eto.Drawing.Colors.White ? Eto.Drawing.SystemColors.ControlLight : Eto.Drawing.SystemColors.ControlDarkDark), e.ClipRectangle);
+                Gr.FillRectangle(new Eto.Drawing.SolidBrush(EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.CHJBKMPIFLGBCCBMMPFAAHEFPNMLHIIMLIPH == Eto.Drawing.Colors.White ? Eto.Drawing.SystemColors.ControlLight : Eto.Drawing.SystemColors.ControlDarkDark), e.ClipRectangle);
 
-                Eto.Drawing.RectangleF ContentArea = new Eto.Drawing.RectangleF(0f, 0f, PopDlg.Width - 1, PopDlg.Height - 1);
+                Eto.Drawing.RectangleF ContentArea = new Eto.Drawing.RectangleF(0f, 0f, GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE.Width - 1, GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE.Height - 1);
                 Gr.DrawRectangle(new Eto.Drawing.Pen(Eto.Drawing.SystemColors.ControlDarkDark, 1f), ContentArea);
                 ContentArea.X += 2f;
                 ContentArea.Y += 1.5f;
@@ -639,21 +634,21 @@ namespace GmsManager.SymbolBrowsing
                 if (matchingSegmentStartIndex >= 0 && MatchingSegmentEndIndex != -1)
                 {
                     string InText = Text.Substring(0, matchingSegmentStartIndex);
-                    Gr.DrawText(InText, Editor.TextArea.GetFont(), new Eto.Drawing.SolidBrush(Editor.Model.ForeColor), ContentArea);
+                    Gr.DrawText(InText, EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.GetMainFont(), new Eto.Drawing.SolidBrush(EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.DOLILIDECNGIEFEGABFCENMLGGOMEOICAFCN), ContentArea);
                     // Each run moves by its length times the fixed character width, so the bold
                     // middle run lines up with the plain runs.
-                    ContentArea.X += InText.Length * Editor.TextArea.GetCharWidth();
+                    ContentArea.X += InText.Length * EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.GetCharWidth();
 
                     string parameterText = Text.Substring(matchingSegmentStartIndex, MatchingSegmentEndIndex - matchingSegmentStartIndex);
-                    Gr.DrawText(parameterText, Editor.TextArea.GetBoldFont(), new Eto.Drawing.SolidBrush(Editor.Model.ForeColor), ContentArea);
-                    ContentArea.X += parameterText.Length * Editor.TextArea.GetCharWidth();
+                    Gr.DrawText(parameterText, EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.GetFontVariant5(), new Eto.Drawing.SolidBrush(EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.DOLILIDECNGIEFEGABFCENMLGGOMEOICAFCN), ContentArea);
+                    ContentArea.X += parameterText.Length * EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.GetCharWidth();
 
                     string Text2 = Text.Substring(MatchingSegmentEndIndex);
-                    Gr.DrawText(Text2, Editor.TextArea.GetFont(), new Eto.Drawing.SolidBrush(Editor.Model.ForeColor), ContentArea);
+                    Gr.DrawText(Text2, EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.GetMainFont(), new Eto.Drawing.SolidBrush(EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.DOLILIDECNGIEFEGABFCENMLGGOMEOICAFCN), ContentArea);
                 }
                 else
                 {
-                    Gr.DrawText(Text, Editor.TextArea.GetFont(), new Eto.Drawing.SolidBrush(Editor.Model.ForeColor), ContentArea);
+                    Gr.DrawText(Text, EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.GetMainFont(), new Eto.Drawing.SolidBrush(EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.DOLILIDECNGIEFEGABFCENMLGGOMEOICAFCN), ContentArea);
                 }
             }
             catch (Exception ex)

@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+
+namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
+{
+    internal partial class FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA
+    {
+        /// <summary>The words the completion popup shows; dropped when the popup closes.</summary>
+        internal List<string> CompletionList;
+    }
+}
