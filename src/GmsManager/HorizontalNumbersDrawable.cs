@@ -5,8 +5,8 @@ namespace GmsManager {
 
 		#region properties
 
-		ZombieForm form;
-		MainComponent component;
+		JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE form;
+		JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE component;
 		Eto.Drawing.Color gridColor, backColor;
 
 		internal int[] numbers;
@@ -29,11 +29,11 @@ namespace GmsManager {
 					return;
 				}
 
-				if (component.Editors.ContainsKey(editorName)) {
+				if (component.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(editorName)) {
 
 					numbers = correlationIsToOld ? oldValues : newValues;
 
-					var editor = component.Editors[editorName];
+					var editor = component.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[editorName];
 
 					// Stored numbers are zero-based and shown plus one, so the last entry plus one
 					// is the widest label; e.g. last entry 999 gives 1000, four digits.
@@ -46,12 +46,12 @@ namespace GmsManager {
 
 					// One extra character of padding beyond the widest label; four digits take
 					// five character widths, rounded up to whole pixels.
-					int width = GmsManager.MathBase.Ceiling((maximumLength + 1) * FontSettings.CharacterWidth);
+					int width = GmsManager.MathBase.Ceiling((maximumLength + 1) * BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.JCLJJCGBLNIDJEEKFCGKHBMCFDJEHHNGFFHI.CKJIKHFJHIFKHIEELHNBMPCHKDFCCPIOPMPC);
 					// The editor is invalidated only when the width really changes, so repeated
 					// calls with the same digit count cost no redraw.
 					if (width != Width) {
 						Width = width;
-						editor.component.Control.Invalidate();
+						editor.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Invalidate();
 					}
 				}
 			} catch (Exception error) {
@@ -64,8 +64,8 @@ namespace GmsManager {
 			try {
 				if (form.ActiveEditor != null) {
 
-					gridColor = form.ActiveEditor.component.gridColor;
-					backColor = form.ActiveEditor.component.backColor;
+					gridColor = form.ActiveEditor.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.DOLILIDECNGIEFEGABFCENMLGGOMEOICAFCN;
+					backColor = form.ActiveEditor.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.CHJBKMPIFLGBCCBMMPFAAHEFPNMLHIIMLIPH;
 				} else {
 					gridColor = Eto.Drawing.Colors.Black;
 					backColor = Eto.Drawing.Colors.White;
@@ -78,13 +78,13 @@ namespace GmsManager {
 				while (index < numbers.Length) {
 
 					a.Graphics.DrawText((numbers[index] + 1).ToString(),
-										FontSettings.Font,
+										BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.JCLJJCGBLNIDJEEKFCGKHBMCFDJEHHNGFFHI.MMAPCONDOKGHACLLEAEDDLLEGPEPPKPKHFNA,
 										gridColor,
 										new Eto.Drawing.RectangleF(
 											x: 0,
-											y: FontSettings.Font.Height * index,
+											y: BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.JCLJJCGBLNIDJEEKFCGKHBMCFDJEHHNGFFHI.MMAPCONDOKGHACLLEAEDDLLEGPEPPKPKHFNA.Height * index,
 											width: Width,
-											height: FontSettings.Font.Height),
+											height: BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.JCLJJCGBLNIDJEEKFCGKHBMCFDJEHHNGFFHI.MMAPCONDOKGHACLLEAEDDLLEGPEPPKPKHFNA.Height),
 										Eto.Forms.HorizontalAlignment.Right);
 					index++;
 				}

@@ -7,5 +7,17 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 		/// agree on one: the defaults the project properties offer.
 		/// </summary>
 		private static readonly GmsManager.CommentsStruct AGDLateCommentCharacter = new GmsManager.CommentsStruct('*', false, "!!", false, "/*", "*/", "Region", "EndRegion");
+
+		/// <summary>The file view of the tab selected in the file tab strip; null when none is.</summary>
+		internal IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA ActiveEditor
+		{
+			get
+			{
+				NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB tab = JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL?.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO();
+				if (tab == null || !HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(tab.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD))
+					return null;
+				return HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[tab.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD];
+			}
+		}
 	}
 }
