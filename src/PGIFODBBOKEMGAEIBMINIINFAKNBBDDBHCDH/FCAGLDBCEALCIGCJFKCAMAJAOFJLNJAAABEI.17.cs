@@ -124,13 +124,6 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                 ELGBECLANDBFCHMGKLHHHEAKIBMHIKNBIDNG(CurrentSearchFile(), ReplaceType.none, true);
         }
 
-        /// <summary> An emptied search box clears the hits, their marks and the results list. </summary>
-        private void OnSearchTextChanged(object sender, EventArgs e)
-        {
-            if (BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Text == "" && LLNLJPFPMENKKBBCMPFEAEPPPCKBHEAJHAEB != "")
-                ELGBECLANDBFCHMGKLHHHEAKIBMHIKNBIDNG(CurrentSearchFile(), ReplaceType.none, true);
-        }
-
         /// <summary> Typing a new search text stops a search still running for the old one. </summary>
         private void OnSearchTextInput(object sender, TextInputEventArgs e)
         {
@@ -155,12 +148,6 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
             e.Handled = true;
             AddReplaceTextToHistory(sender, e);
             ReplaceNextRegExOrPlainText(sender, e);
-        }
-
-        private void OnCancelClicked(object sender, EventArgs e)
-        {
-            GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.HKBJMDLJBLDCDFLCOOHOEJLBCNPBDACEMHII();
-            JANKPEGDMEGFCDJHAFMDHNLKEAODCDKOCGDB.HKBJMDLJBLDCDFLCOOHOEJLBCNPBDACEMHII();
         }
 
         /// <summary> "Replace >>" shows the replace column beside the search column, or hides it. </summary>

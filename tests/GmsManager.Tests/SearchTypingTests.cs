@@ -1,0 +1,28 @@
+using System;
+using System.Linq;
+using System.Threading;
+using Xunit;
+
+namespace GmsManager.Tests
+{
+    public class SearchTypingTests
+    {
+        // Typing in the search box searches the current file after a short wait, without Enter;
+        // the bar's Cancel button drops the hits again.
+        [Fact]
+        public void TypedSearchTextSearchesAfterTheWaitAndCancelClearsTheHits()
+        {
+            TestPlatform.Ensure();
+            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            SearchTests.OpenModel(main, "set i / a, b /;\nparameter w(i);\nw(i) = 1;\ndisplay w;\n");
+            var bar = main.OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB;
+            var results = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG;
+            TestPlatform.Application.Invoke(() => bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Text = "w");
+            for (int i = 0; i < 50 && TestPlatform.Application.Invoke(() => results.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL?.Count != 3); i++) Thread.Sleep(100);
+            Assert.Equal("1 2 3 history w", TestPlatform.Application.Invoke(() => string.Join(" ", bar.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.Select(h => h.SuchWortZeile))
+                + " history " + string.Join(",", bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Items.Select(x => x.Text))));
+            TestPlatform.Application.Invoke(() => bar.OnCancelClicked(null, EventArgs.Empty));
+            Assert.Equal(new[] { 0, 0 }, TestPlatform.Application.Invoke(() => new[] { bar.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.Count, results.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.Count }));
+        }
+    }
+}
