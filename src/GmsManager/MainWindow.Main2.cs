@@ -2,10 +2,11 @@ using Eto.Drawing;
 using Eto.Forms;
 using System;
 using System.IO;
+using GmsManager;
 
-namespace GmsManager
+namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-    internal partial class MainWindow
+    internal partial class NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ
     {
         #region Method
 
@@ -13,19 +14,19 @@ namespace GmsManager
         /// ChooseFiles
         /// </summary>
         /// 
-        internal void ChooseFilesButtonClick(Object Sender, EventArgs e)
+        internal void EKICFPNNGMLBECKJCNMHLNOEEHEEFEHFIKMG(Object Sender, EventArgs e)
         {
             try
             {
 
-                EtoNodeSelectorDialog dlgNew = new EtoNodeSelectorDialog(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA);
+                GmsManagerPrepare.SyntaxHighlightingDialog dlgNew = new GmsManagerPrepare.SyntaxHighlightingDialog(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA);
                 dlgNew.ShowModal(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA);
 
                 // The keys are copied into an array first so that the open-file collection is not
                 // enumerated directly while ApplySyntaxHighlighting runs on each file.
-                string[] Keys = new string[LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.GeoeffneteGdxDateien.Count];
+                string[] Keys = new string[LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.Count];
                 int KeysCounter = 0;
-                foreach (string Key in LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.GeoeffneteGdxDateien.Keys)
+                foreach (string Key in LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.Keys)
                 {
                     Keys[KeysCounter++] = Key;
                 }
@@ -35,7 +36,7 @@ namespace GmsManager
                 string Filename = null;
                 
                 // GdxHighlightingExtensions
-                foreach (string Extensions in dlgNew.GdxHighlightingExtensions)
+                foreach (string Extensions in dlgNew.AddedExtensions)
                 {
                     FilesCounter = 0;
                     Files = Keys;
@@ -55,7 +56,7 @@ namespace GmsManager
                         // matches.
                         if (Path.GetExtension(Filename).ToLower() == Extensions)
                         {
-                            ApplySyntaxHighlighting(Filename);
+                            ELMDMPIHPPGIJLEKKIILPDGABKMCMBGOBDPP(Filename);
                         }
 
 
@@ -67,7 +68,7 @@ namespace GmsManager
 
 
                 // GmsHighlightingExtensions
-                foreach (string Extensions in dlgNew.GmsHighlightingExtensions)
+                foreach (string Extensions in dlgNew.RemovedExtensions)
                 {
                     Files = Keys;
                     FilesCounter = 0;
@@ -80,7 +81,7 @@ namespace GmsManager
                         {
                             
 
-                            ApplySyntaxHighlighting(Filename);
+                            ELMDMPIHPPGIJLEKKIILPDGABKMCMBGOBDPP(Filename);
 
                         }
                         
@@ -93,11 +94,11 @@ namespace GmsManager
                 
                 // The view is refreshed only when at least one extension was chosen, so closing
                 // the dialog with nothing selected leaves the display untouched.
-                if (dlgNew.GdxHighlightingExtensions.Count > 0 || dlgNew.GmsHighlightingExtensions.Count > 0)
+                if (dlgNew.AddedExtensions.Count > 0 || dlgNew.RemovedExtensions.Count > 0)
                 {
                     // Trigger Collection. 
                     System.GC.Collect(); 
-                    DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.RefreshHighlighting();
+                    DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Invalidate();
                 }
             }
             catch (Exception aEx)
@@ -121,7 +122,7 @@ namespace GmsManager
             // modified flag, while a .gdx file is checked against its own change state.
             if (!aFilename.ToUpper().EndsWith(".GDX"))
             {
-                if (LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.GeoeffneteGdxDateien.ContainsKey(aFilename) && LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.GeoeffneteGdxDateien[aFilename].Editor.IsModified)
+                if (LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(aFilename) && LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[aFilename].LMJCPOKPPIEGOLFEKCFKLCHNAMCMJACHHGIK.GNEBJOEJMNLKKGOAFIKHBIHIHGBFPDHAMOFP)
                 {
                     // Once a previous call has set aSaveAll, the dialog is skipped and the file is
                     // saved as if "All" had been chosen again.
@@ -132,24 +133,24 @@ namespace GmsManager
                     else
                     {
                         // Show Dialog
-                        SaveChangesDialog NewdlgResult = new SaveChangesDialog(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, aFilename, true);
+                        GmsManager.MessageBoxRootNT NewdlgResult = new GmsManager.MessageBoxRootNT(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, aFilename, true);
                         // The dialog is shown through SyncWithUI so it runs on the UI thread even
                         // when this method is called from another thread, and its Result is read
                         // only after it closes.
                         ThreadingExtensions.SyncWithUI(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, () => NewdlgResult.ShowModal(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA));
-                        dlgResult = NewdlgResult.Result;
+                        dlgResult = NewdlgResult.YesNoAllCanceled;
                     }
 
                     switch (dlgResult)
                     {
                         case YesNoAllCancel.All:
-                            GdxFileSave(aFilename, GdxSpeicherArt.SaveOhneSaveAs);
+                            CIALKOEIDDCHBCGHDPHKPCENPKENLJOCFIDP(aFilename, GdxSpeicherArt.SaveOhneSaveAs);
                             // Setting the ref flag makes later calls within the same batch save
                             // without asking.
                             aSaveAll = true;
                             break;
                         case YesNoAllCancel.Yes:
-                            GdxFileSave(aFilename, GdxSpeicherArt.SaveOhneSaveAs);
+                            CIALKOEIDDCHBCGHDPHKPCENPKENLJOCFIDP(aFilename, GdxSpeicherArt.SaveOhneSaveAs);
                             break;
                         // Cancel saves nothing and only sets the flag, so stopping the surrounding
                         // operation depends on the caller; a No answer changes nothing at all.
@@ -159,7 +160,7 @@ namespace GmsManager
                     }
                 }
             }
-            else if (IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.GdxDateien.ContainsKey(aFilename) && IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.GdxDateien[aFilename].IsChanged())
+            else if (IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.ContainsKey(aFilename) && IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[aFilename].LGPCDDOPHCFHJHINIPPGJBPANCOPBABCIMCM())
             {
                 if (aSaveAll)
                 {
@@ -168,19 +169,19 @@ namespace GmsManager
                 else
                 {
                     // Show Dialog
-                    SaveChangesDialog NewdlgResult = new SaveChangesDialog(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, aFilename, true);
+                    GmsManager.MessageBoxRootNT NewdlgResult = new GmsManager.MessageBoxRootNT(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, aFilename, true);
                     ThreadingExtensions.SyncWithUI(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, () => NewdlgResult.ShowModal(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA));
-                    dlgResult = NewdlgResult.Result;
+                    dlgResult = NewdlgResult.YesNoAllCanceled;
                 }
 
                 switch (dlgResult)
                 {
                     case YesNoAllCancel.All:
-                        GdxFileSave(aFilename, GdxSpeicherArt.SaveOhneSaveAs);
+                        CIALKOEIDDCHBCGHDPHKPCENPKENLJOCFIDP(aFilename, GdxSpeicherArt.SaveOhneSaveAs);
                         aSaveAll = true;
                         break;
                     case YesNoAllCancel.Yes:
-                        GdxFileSave(aFilename, GdxSpeicherArt.SaveOhneSaveAs);
+                        CIALKOEIDDCHBCGHDPHKPCENPKENLJOCFIDP(aFilename, GdxSpeicherArt.SaveOhneSaveAs);
                         break;
                     case YesNoAllCancel.Cancel:
                         NOKBKOLNKAMBDIAHJPLLLLAAOADDIGKBGMGB = true;

@@ -79,30 +79,5 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, sourceFile, targetFile);
             error = GmsManager.ErrorType.none;
         }
-
-        /// <summary>
-        /// "Choose files for syntax highlighting...": the dialog edits the list of extensions; the
-        /// open files whose extension was added or removed are opened again with the new setting.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void EKICFPNNGMLBECKJCNMHLNOEEHEEFEHFIKMG(object sender, EventArgs e)
-        {
-            try
-            {
-                GmsManagerPrepare.SyntaxHighlightingDialog dialog = new GmsManagerPrepare.SyntaxHighlightingDialog { AddedExtensions = new List<string>(), RemovedExtensions = new List<string>() };
-                dialog.ShowModal(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA);
-                // The keys are copied first: opening a file again changes the dictionary.
-                foreach (string path in new List<string>(LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.Keys))
-                {
-                    string extension = System.IO.Path.GetExtension(path);
-                    if (dialog.AddedExtensions.Contains(extension) || dialog.RemovedExtensions.Contains(extension))
-                        ELMDMPIHPPGIJLEKKIILPDGABKMCMBGOBDPP(path);
-                }
-            }
-            catch (Exception ex)
-            {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error changing settings for syntax highlighting", GmsManager.Severity.critical, true);
-            }
-        }
     }
 }

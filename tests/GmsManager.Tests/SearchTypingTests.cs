@@ -18,9 +18,10 @@ namespace GmsManager.Tests
             var bar = main.OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB;
             var results = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG;
             TestPlatform.Application.Invoke(() => bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Text = "w");
-            for (int i = 0; i < 50 && TestPlatform.Application.Invoke(() => results.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL?.Count != 3); i++) Thread.Sleep(100);
-            Assert.Equal("1 2 3 history w", TestPlatform.Application.Invoke(() => string.Join(" ", bar.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.Select(h => h.SuchWortZeile))
-                + " history " + string.Join(",", bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Items.Select(x => x.Text))));
+            Func<string> hits = () => TestPlatform.Application.Invoke(() => string.Join(" ", bar.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.Select(h => h.SuchWortZeile))
+                + " panel " + results.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL?.Count + " history " + bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Items.First().Text);
+            for (int i = 0; i < 50 && hits() != "1 2 3 panel 3 history w"; i++) Thread.Sleep(100);
+            Assert.Equal("1 2 3 panel 3 history w", hits());
             TestPlatform.Application.Invoke(() => bar.OnCancelClicked(null, EventArgs.Empty));
             Assert.Equal(new[] { 0, 0 }, TestPlatform.Application.Invoke(() => new[] { bar.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.Count, results.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.Count }));
         }
