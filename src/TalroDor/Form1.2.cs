@@ -2,74 +2,74 @@ using System;
 using System.Collections.Generic;
 using GmsManager;
 
-namespace TalroDor
+namespace ZALTARIA
 {
-    internal partial class Form1 : IDisposable
+    internal partial class PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD : IDisposable
     {
         #region Deklarationen
 
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE Datenverwaltung;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
 
         internal PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO.FEFLEOJIJNGHKDJNIEFOPODGNJGGCMNBPLLO WarteFormular;
 
         internal OLCNBOPFPKNGBOBEBKGNBGFKNGPKGAHMJJOA MakroFormular;
 
-        internal HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH.GLIOBEJBPOFAODMJKBDJOCOGCBJCPAJFKAIH HilfsFormular;
+        internal HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH.GLIOBEJBPOFAODMJKBDJOCOGCBJCPAJFKAIH ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL;
 
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.NHNNICEJCNFEFFFPBLLLFOGLKEJIAMBOEEHO DateiUeberwachung;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.NHNNICEJCNFEFFFPBLLLFOGLKEJIAMBOEEHO BABANGODBNODHAJPGDGEPBBFDBKJKHCCMGAP;
 
-        private Eto.Forms.UITimer IntervallTimer;
+        private Eto.Forms.UITimer NEAMGDPPGMPPINHDDGPLFKMMAEKENGGMJADB;
 
-        private Eto.Forms.UITimer EinmalTimer;
+        private Eto.Forms.UITimer KMIDNHBOLMAKLPPPELMLHEPOKHHCFCNNHBAB;
 
-        internal Eto.Forms.UITimer AktualisierungsTimer;
+        internal Eto.Forms.UITimer MJJGFAJKLHMNEBFINLFBOHBMCPCEIIFDINAN;
 
-        internal Eto.Forms.UITimer VerzoegerungsTimer;
+        internal Eto.Forms.UITimer OOCHGABCBGJJKIGFFEHFNPEIPJNGLJPKPHIA;
 
-        internal DAPJFMNGIEOBGAPENPIBNJMMCEFEIMKKAPGF Ansicht;
+        internal DAPJFMNGIEOBGAPENPIBNJMMCEFEIMKKAPGF IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP;
 
-        internal BratezaSymbolVereinfachtStruct AktuellesSymbol;
+        internal BratezaSymbolVereinfachtStruct HHMNMPEJOGLKIPPACBBOKHMCLCKHCMDBGKOO;
 
-        internal CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP ZusatzDialog;
+        internal CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD;
 
-        internal ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.OBBDADLDKAGGCJDJEKKICJFCHPJECOPMCKIK GroessenDialog;
+        internal ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.OBBDADLDKAGGCJDJEKKICJFCHPJECOPMCKIK FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK;
 
-        internal BKBHBBJNPKOJIDLMHAMFMNDMLAANCPFGHPJJ EinstellungsFormular;
+        internal BKBHBBJNPKOJIDLMHAMFMNDMLAANCPFGHPJJ ALGBAIFJIMPIAFNLCNAPCGKBHHDDFDNMDFEJ;
 
-        internal bratezaLMUpLoStruct Grenzwerte;
+        internal bratezaLMUpLoStruct IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC;
 
         private List<SetInformationenImPanelSelektiertStruct> SelektierteInformationen;
 
         /// <summary>
         /// Backgroundworker
         /// </summary>
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH HintergrundArbeiter;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH AIDECKIPCPFPDKEAGOMJNCPLPJEFCCNKDELO;
 
-        internal Dictionary<BratezaSymbolVereinfachtStruct, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.BPHCDOOBMGNCIHCCKJHIPILNMNKEJLIGPFHF<VALDAREN.LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM>> SymbolZuordnungen;
+        internal Dictionary<BratezaSymbolVereinfachtStruct, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.BPHCDOOBMGNCIHCCKJHIPILNMNKEJLIGPFHF<VALDAREN.LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM>> FPGFLGCAFPEDEJPPPAHBILPFAEJDLJGHHBHF;
 
         internal Dictionary<string, int> NamensIndex;
 
-        internal VALDAREN.GEHKFJJOPCNNHLJBINCDENPKJMMFIDHJMBCD Balken;
+        internal VALDAREN.GEHKFJJOPCNNHLJBINCDENPKJMMFIDHJMBCD AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
 
-        internal VALDAREN.MKNBABHKNCPOBBKGDBCKOIJPLCFAHOIGFLCC LadeAnzeige;
+        internal VALDAREN.MKNBABHKNCPOBBKGDBCKOIJPLCFAHOIGFLCC JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB;
 
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PCHDEMNCCHFHCFANGFGNACCIENCKIPBNOEEF Auswerter;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PCHDEMNCCHFHCFANGFGNACCIENCKIPBNOEEF KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE;
 
-        internal ZeilenNamenUndValues ZeilenNamenUndWerte;
+        internal ZeilenNamenUndValues POCOKPOFEBIIGJAKKBDGLCHJBELPLFJAJLAH;
 
-        internal GDXFontInformationenStruct WelttextFont;
+        internal GDXFontInformationenStruct PJNMOIEGONOCHGEDAKHJJMLJECFDLACHFANB;
 
-        internal GDXFontInformationenStruct EffektnameFont;
+        internal GDXFontInformationenStruct PIDFNEOKCAJHJBICPGOIMEKKCMCNPCOGPEKF;
 
-        internal GDXFontInformationenStruct VerwendeteDateiFont;
+        internal GDXFontInformationenStruct LAMPAKDHKNEPFEMMFOEMHKOFPKBIPIKNHFFH;
 
-        internal GDXFontInformationenStruct ObjektNameFont;
+        internal GDXFontInformationenStruct PILGAOJNIPOEDONLGCOAHHGFEPOENEIJGALI;
 
-        internal GDXFontInformationenStruct EffektBezeichnerFont;
+        internal GDXFontInformationenStruct DFAALLOKKIFILMFHEPHBGPDHFKGINPBDLEEI;
 
-        internal GDXFontInformationenStruct SpielStiftungFont;
+        internal GDXFontInformationenStruct KEGOHDCCGAKHECKFCCGILCCJIEJIHEHLLKIJ;
 
-        internal SortElementsEnum Sortierung;
+        internal SortElementsEnum CIDBCLFONGOOKLLBDEMJEPJHNFGNMMEONMPD;
 
         /// <summary>
         /// The two position arrays are not touched by Dispose and keep their contents after
@@ -188,12 +188,12 @@ namespace TalroDor
         #region Eigenschaften
 
         /// <summary>
-        /// Every view property below goes through Ansicht and AnsichtInhalt. They throw
-        /// NullReferenceException while Ansicht is null.
+        /// Every view property below goes through IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP and AnsichtInhalt. They throw
+        /// NullReferenceException while IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP is null.
         /// </summary>
         internal JPFDCFJIKOIKIFNCGGGGEBMIKPIDIBFKENAE AnsichtInhalt
         {
-            get { return Ansicht.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN; }
+            get { return IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN; }
         }
 
         internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ AnsichtSteuerung
@@ -217,21 +217,21 @@ namespace TalroDor
         }
 
         /// <summary>
-        /// This reads through Datenverwaltung, which Dispose does not release or clear.
+        /// This reads through DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, which Dispose does not release or clear.
         /// </summary>
         internal PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI Datenquelle
         {
-            get { return Datenverwaltung.MGMEDDEGDIGIPGGKIFAJIGGDCDILMACJPFOF; }
+            get { return DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.MGMEDDEGDIGIPGGKIFAJIGGDCDILMACJPFOF; }
         }
 
         internal int EintragsAnzahl
         {
-            get { return Balken.EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK(); }
+            get { return AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK(); }
         }
 
         internal int BalkenWert
         {
-            get { return Balken.JOCNLJMKKBELODCNHDKGBHJBFJGOJKJDLAIL; }
+            get { return AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.JOCNLJMKKBELODCNHDKGBHJBFJGOJKJDLAIL; }
         }
 
         internal GmsManager.SteuerungsDateiInformationenStruct SteuerungsDateiInformationen { get; set; }
@@ -255,7 +255,7 @@ namespace TalroDor
         /// <summary>
         /// Form1-Disposable
         /// </summary>
-        ~Form1()
+        ~PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD()
         {
             // The IstFreigegeben guard turns this call into a no-op if Dispose has already run.
             Dispose(true);
@@ -277,76 +277,76 @@ namespace TalroDor
                 // alive.
                 WirdFreigegeben = true;
 
-                if (VerzoegerungsTimer != null)
+                if (OOCHGABCBGJJKIGFFEHFNPEIPJNGLJPKPHIA != null)
                 {
                     // The handler is removed before the timer is disposed, so the timer no longer
                     // holds a reference to this form's method. The same detach-then-release order
                     // is used for each timer below.
-                    VerzoegerungsTimer.Elapsed -= (BPOFNINFCNJBCKFMOGEDDMKOJEIDFAEKHKCE);
-                    VerzoegerungsTimer.Dispose();
+                    OOCHGABCBGJJKIGFFEHFNPEIPJNGLJPKPHIA.Elapsed -= (BPOFNINFCNJBCKFMOGEDDMKOJEIDFAEKHKCE);
+                    OOCHGABCBGJJKIGFFEHFNPEIPJNGLJPKPHIA.Dispose();
                 }
 
-                if (AktualisierungsTimer != null)
+                if (MJJGFAJKLHMNEBFINLFBOHBMCPCEIIFDINAN != null)
                 {
-                    AktualisierungsTimer.Elapsed -= (HLCMKHHMKBIPCCOKCOGDHBEJHMKEKFPDEOCH);
-                    AktualisierungsTimer.Dispose();
+                    MJJGFAJKLHMNEBFINLFBOHBMCPCEIIFDINAN.Elapsed -= (HLCMKHHMKBIPCCOKCOGDHBEJHMKEKFPDEOCH);
+                    MJJGFAJKLHMNEBFINLFBOHBMCPCEIIFDINAN.Dispose();
                 }
 
-                if (EinmalTimer != null)
+                if (KMIDNHBOLMAKLPPPELMLHEPOKHHCFCNNHBAB != null)
                 {
-                    EinmalTimer.Elapsed -= (FELOHDEBBPCBIKJGAHEDNPPLDLBAPFGKJHDM);
-                    EinmalTimer.Dispose();
+                    KMIDNHBOLMAKLPPPELMLHEPOKHHCFCNNHBAB.Elapsed -= (FELOHDEBBPCBIKJGAHEDNPPLDLBAPFGKJHDM);
+                    KMIDNHBOLMAKLPPPELMLHEPOKHHCFCNNHBAB.Dispose();
                 }
 
-                if (DateiUeberwachung != null)
+                if (BABANGODBNODHAJPGDGEPBBFDBKJKHCCMGAP != null)
                 {
                     // The same handler is attached to three separate events, so it has to be
                     // removed from each of them one by one.
-                    DateiUeberwachung.GCLGJEGPMCLIOMJOMPHDOMBFLNCCBJJHPCKK -= (FAOEMMNIMIHMCOCFBBPDDNNMCIMCINPIKBJA);
-                    DateiUeberwachung.FOODODPGEJGJMCAFKBJFNGLKJABLCDMBBCMJ -= (HNCMCPBMIGLFGEJKGCBGDPPHHECDHOIKCDAJ);
-                    DateiUeberwachung.GBBNOPFKGFDBHGKMBPGKHHHDHOPAMHKKOAKL -= (HNCMCPBMIGLFGEJKGCBGDPPHHECDHOIKCDAJ);
-                    DateiUeberwachung.ALAKJLLGKLOJHFCKOHIEBIBDEAMECEBLFNPJ -= (HNCMCPBMIGLFGEJKGCBGDPPHHECDHOIKCDAJ);
+                    BABANGODBNODHAJPGDGEPBBFDBKJKHCCMGAP.GCLGJEGPMCLIOMJOMPHDOMBFLNCCBJJHPCKK -= (FAOEMMNIMIHMCOCFBBPDDNNMCIMCINPIKBJA);
+                    BABANGODBNODHAJPGDGEPBBFDBKJKHCCMGAP.FOODODPGEJGJMCAFKBJFNGLKJABLCDMBBCMJ -= (HNCMCPBMIGLFGEJKGCBGDPPHHECDHOIKCDAJ);
+                    BABANGODBNODHAJPGDGEPBBFDBKJKHCCMGAP.GBBNOPFKGFDBHGKMBPGKHHHDHOPAMHKKOAKL -= (HNCMCPBMIGLFGEJKGCBGDPPHHECDHOIKCDAJ);
+                    BABANGODBNODHAJPGDGEPBBFDBKJKHCCMGAP.ALAKJLLGKLOJHFCKOHIEBIBDEAMECEBLFNPJ -= (HNCMCPBMIGLFGEJKGCBGDPPHHECDHOIKCDAJ);
                     // This is called with false before the object's final release call below.
-                    DateiUeberwachung.HBBODJFFAGPPEDKENFLJDFDJFMPAEJMMFMOB(false);
-                    DateiUeberwachung.PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB();
+                    BABANGODBNODHAJPGDGEPBBFDBKJKHCCMGAP.HBBODJFFAGPPEDKENFLJDFDJFMPAEJMMFMOB(false);
+                    BABANGODBNODHAJPGDGEPBBFDBKJKHCCMGAP.PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB();
                 }
 
-                if (EinstellungsFormular != null) EinstellungsFormular.PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB();
-                if (DateiUeberwachung != null) DateiUeberwachung.PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB();
-                if (HilfsFormular != null) HilfsFormular.PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB();
+                if (ALGBAIFJIMPIAFNLCNAPCGKBHHDDFDNMDFEJ != null) ALGBAIFJIMPIAFNLCNAPCGKBHHDDFDNMDFEJ.PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB();
+                if (BABANGODBNODHAJPGDGEPBBFDBKJKHCCMGAP != null) BABANGODBNODHAJPGDGEPBBFDBKJKHCCMGAP.PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB();
+                if (ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL != null) ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB();
 
-                if (IntervallTimer != null)
+                if (NEAMGDPPGMPPINHDDGPLFKMMAEKENGGMJADB != null)
                 {
-                    IntervallTimer.Elapsed -= (HBCCMEFGHLOMFCCMEOLJAPIAMEJBIMNFIICI);
-                    IntervallTimer.Dispose();
+                    NEAMGDPPGMPPINHDDGPLFKMMAEKENGGMJADB.Elapsed -= (HBCCMEFGHLOMFCCMEOLJAPIAMEJBIMNFIICI);
+                    NEAMGDPPGMPPINHDDGPLFKMMAEKENGGMJADB.Dispose();
                 }
 
-                if (ZusatzDialog != null) ZusatzDialog.Dispose();
-                if (GroessenDialog != null) GroessenDialog.Dispose();
+                if (ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD != null) ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.Dispose();
+                if (FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK != null) FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.Dispose();
 
                 // Both worker events are detached before the worker is released, so a completion
                 // that arrives later does not reach this form.
-                if (HintergrundArbeiter != null)
+                if (AIDECKIPCPFPDKEAGOMJNCPLPJEFCCNKDELO != null)
                 {
-                    HintergrundArbeiter.DoWork -= (APMPLMNLNGFPGLKFKAEMIEBOBKBFEDPNJJLJ);
-                    HintergrundArbeiter.RunWorkerCompleted -= (BOLIBGNBHJODNAPAFONBPHELGALMPLJFNBGK);
-                    HintergrundArbeiter.PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB();
+                    AIDECKIPCPFPDKEAGOMJNCPLPJEFCCNKDELO.DoWork -= (APMPLMNLNGFPGLKFKAEMIEBOBKBFEDPNJJLJ);
+                    AIDECKIPCPFPDKEAGOMJNCPLPJEFCCNKDELO.RunWorkerCompleted -= (BOLIBGNBHJODNAPAFONBPHELGALMPLJFNBGK);
+                    AIDECKIPCPFPDKEAGOMJNCPLPJEFCCNKDELO.PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB();
                 }
 
-                // Balken and LadeAnzeige are set to null after release. EintragsAnzahl and
-                // BalkenWert read Balken without a null check, so they throw
+                // AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF and JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB are set to null after release. EintragsAnzahl and
+                // BalkenWert read AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF without a null check, so they throw
                 // NullReferenceException once the form has been disposed.
-                if (Balken != null) Balken.Dispose();
-                Balken = null;
+                if (AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF != null) AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Dispose();
+                AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF = null;
 
-                if (LadeAnzeige != null) LadeAnzeige.Dispose();
-                LadeAnzeige = null;
+                if (JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB != null) JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB.Dispose();
+                JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB = null;
 
                 if (WarteFormular != null) WarteFormular.PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB();
 
                 if (MakroFormular != null) MakroFormular.Dispose();
 
-                // Only this collection is cleared here. SymbolZuordnungen and the other lists keep
+                // Only this collection is cleared here. FPGFLGCAFPEDEJPPPAHBILPFAEJDLJGHHBHF and the other lists keep
                 // their contents.
                 NamensIndex = null;
             }

@@ -13,25 +13,14 @@ namespace ZALTARIA {
 
         #region Felder
         // The main form the view belongs to.
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
         // Data of the symbol shown, the pivot grid and the Sum/Min/Max grid.
-        internal CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD;
-        internal VALDAREN.GEHKFJJOPCNNHLJBINCDENPKJMMFIDHJMBCD AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
-        internal VALDAREN.MKNBABHKNCPOBBKGDBCKOIJPLCFAHOIGFLCC JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB;
         // Statistics of the symbol.
-        internal BKBHBBJNPKOJIDLMHAMFMNDMLAANCPFGHPJJ ALGBAIFJIMPIAFNLCNAPCGKBHHDDFDNMDFEJ;
         // Horizontal scroll bar the grids share.
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PCHDEMNCCHFHCFANGFGNACCIENCKIPBNOEEF KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE;
         // Level, marginal, lower, upper, scale: which of them are shown.
-        internal bratezaLMUpLoStruct IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC;
         // The GDX file and the working copy that is shown.
         internal string LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC;
         internal string JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM;
         // Reload wait after a change of the file on disk, and the other timers of the view.
-        internal UITimer OOCHGABCBGJJKIGFFEHFNPEIPJNGLJPKPHIA;
-        internal UITimer MJJGFAJKLHMNEBFINLFBOHBMCPCEIIFDINAN;
-        internal UITimer NEAMGDPPGMPPINHDDGPLFKMMAEKENGGMJADB;
-        internal UITimer KMIDNHBOLMAKLPPPELMLHEPOKHHCFCNNHBAB;
         internal int KALOCDFBJMJPPELOFDIGKELMJFNCONKKNECA;
         internal int BHPAAJEMKJILPDPJFDLMDDMGBDDJDNCDJIKE;
         internal int LNNKIOMFPDCABNMAFBCOMAAGNECBIEEDBDBL;
@@ -40,10 +29,8 @@ namespace ZALTARIA {
         internal int[] OBMFFCKGMJMOACBNHOOPMFJNGEFDLFNAOBAE;
         internal int[] BAFHCEAFDBOJLELKLHNCPGNEJLLAJKHAHFDG;
         internal int[] DMBLIOPINKHPEOGBACFFLPMFBCPGANDBNMIB;
-        internal SortElementsEnum CIDBCLFONGOOKLLBDEMJEPJHNFGNMMEONMPD;
         internal bool CGJFNOJIJEGJPOONDLIOKBEDJJHJNKLOELJJ;
         // The symbol shown and the names of its header labels.
-        internal BratezaSymbolVereinfachtStruct HHMNMPEJOGLKIPPACBBOKHMCLCKHCMDBGKOO;
         internal string[] HKFJLNCLOOGIOAPBMADBEEACFMHHFIAODGON;
         internal bool OCJBJEFCKKABDJEBLOOBFBAKNOBNCFPIDIFC;
         internal bool DGCJCDGLECKAANOGIOGEBLDHGBNDDODACNDI;
@@ -57,7 +44,6 @@ namespace ZALTARIA {
         internal bool EKPFINHNGAOGDIGKHGMLMPFKDDHJNKHDIBON;
         internal bool KLKAIEEDPKBIBCEABNHLGGONMJNOBIPOHPLM;
         // Row names and values of the Sum/Min/Max grid, and the statistic functions shown in it.
-        internal ZeilenNamenUndValues POCOKPOFEBIIGJAKKBDGLCHJBELPLFJAJLAH;
         internal string[] EPCPJIPJNMGHIJJJMILNFNHLKKHIMLJPFEIL;
         // Domains on the rows, column widths and the visible row count taken from the data.
         internal int[] AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ;
@@ -70,24 +56,14 @@ namespace ZALTARIA {
         internal double GNBPNGFEMFJBDLDKKELKNKHIDDENLCHCKPML;
         internal double DOIIICJBNCOJEMPLKOAANCBBNFKACEDBMPCF;
         // Undo/redo history of every symbol edited in this file.
-        internal Dictionary<BratezaSymbolVereinfachtStruct, BPHCDOOBMGNCIHCCKJHIPILNMNKEJLIGPFHF<VALDAREN.LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM>> FPGFLGCAFPEDEJPPPAHBILPFAEJDLJGHHBHF;
         // Fonts of the chart texts kept with this view; the chart tab gets copies of them.
-        internal GDXFontInformationenStruct PJNMOIEGONOCHGEDAKHJJMLJECFDLACHFANB;
-        internal GDXFontInformationenStruct PIDFNEOKCAJHJBICPGOIMEKKCMCNPCOGPEKF;
-        internal GDXFontInformationenStruct LAMPAKDHKNEPFEMMFOEMHKOFPKBIPIKNHFFH;
-        internal GDXFontInformationenStruct PILGAOJNIPOEDONLGCOAHHGFEPOENEIJGALI;
-        internal GDXFontInformationenStruct DFAALLOKKIFILMFHEPHBGPDHFKGINPBDLEEI;
-        internal GDXFontInformationenStruct KEGOHDCCGAKHECKFCCGILCCJIEJIHEHLLKIJ;
         // Set while the chart is shown in place of the table.
         internal bool ECMKOKFNMNJIGJKAPHPNOFHAKAHGDPPHBBHJ;
         // The reader of the GDX file the view shows.
         internal PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE;
         // The domain headers above the grid, one control per domain.
-        internal GLIOBEJBPOFAODMJKBDJOCOGCBJCPAJFKAIH ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL;
         // The chart of the symbol shown.
-        internal OBBDADLDKAGGCJDJEKKICJFCHPJECOPMCKIK FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK;
         // Watches the GDX file on disk.
-        internal NHNNICEJCNFEFFFPBLLLFOGLKEJIAMBOEEHO BABANGODBNODHAJPGDGEPBBFDBKJKHCCMGAP;
         #endregion
 
         // The watcher's changed, created and deleted events; the reload wait is started on the
@@ -111,32 +87,15 @@ namespace ZALTARIA {
             return true;
         }
 
-        // Stops the timers and lets go of the symbol data.
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void Dispose() {
-            foreach (UITimer timer in new[] { OOCHGABCBGJJKIGFFEHFNPEIPJNGLJPKPHIA, MJJGFAJKLHMNEBFINLFBOHBMCPCEIIFDINAN, NEAMGDPPGMPPINHDDGPLFKMMAEKENGGMJADB, KMIDNHBOLMAKLPPPELMLHEPOKHHCFCNNHBAB }) {
-                if (timer != null) {
-                    timer.Dispose();
-                }
-            }
-            if (ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD != null) {
-                ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.Dispose();
-            }
-            ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD = null;
-        }
-
-        // The GDX side of the workspace this view belongs to.
-        internal GdxFileManager IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP;
-
         // The option tabs of the GDX side, and the sort, statistics and show/hide tabs on them.
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal JPFDCFJIKOIKIFNCGGGGEBMIKPIDIBFKENAE HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK() {
-            return IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN;
+            return AnsichtInhalt;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal CIDBGMLJENNPLILIPHMEANEBNHPLHIJLPOJO ECIHKGGLJNEIDHANCPBIAPCOJKFLAOJBJIHO() {
-            return HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().HDEPKGDIMIBFLGFBPOJECLPLLLHMGLLPJJNO;
+            return Ansichtsteil2;
         }
 
         // The settings the view shows its values with.

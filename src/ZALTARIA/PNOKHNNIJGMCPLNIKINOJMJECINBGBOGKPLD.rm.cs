@@ -16,7 +16,7 @@ namespace ZALTARIA {
         /// of the element lists of the domains of the symbol shown.
         /// </summary>
         internal PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD(GmsGdx.GdxFileManager owner, string filepath, ErrorType errorType, bool refresh) {
-            IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP = owner;
+            IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP = (DAPJFMNGIEOBGAPENPIBNJMMCEFEIMKKAPGF)owner;
             DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = owner.Owner;
             LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC = filepath;
             JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM = Path.Combine(owner.HMDLIAMAOAAKGFFHGGFDHEOJDLOHDLNHNLPP, FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.GIPMDIJJMPPGOLLGHKEBKILNJDGONIOCDFGD(filepath));
@@ -40,6 +40,9 @@ namespace ZALTARIA {
             NEAMGDPPGMPPINHDDGPLFKMMAEKENGGMJADB = new UITimer { Interval = 100d };
             NEAMGDPPGMPPINHDDGPLFKMMAEKENGGMJADB.Elapsed += HBCCMEFGHLOMFCCMEOLJAPIAMEJBIMNFIICI;
             KMIDNHBOLMAKLPPPELMLHEPOKHHCFCNNHBAB = new UITimer { Interval = 100d };
+            KMIDNHBOLMAKLPPPELMLHEPOKHHCFCNNHBAB.Elapsed += FELOHDEBBPCBIKJGAHEDNPPLDLBAPFGKJHDM;
+            // Worker of the save of the GDX file; its completion is BOLIBGNBHJODNAPAFONBPHELGALMPLJFNBGK.
+            AIDECKIPCPFPDKEAGOMJNCPLPJEFCCNKDELO = new IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH();
             // The column scroll bar the grids share, the Sum/Min/Max grid and the values grid,
             // each in its side of the tool panel's header/grid splitter.
             KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE = new PCHDEMNCCHFHCFANGFGNACCIENCKIPBNOEEF(null) { ScrollOrientation = Orientation.Horizontal };

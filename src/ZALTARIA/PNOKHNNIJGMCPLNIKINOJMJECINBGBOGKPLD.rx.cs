@@ -4,9 +4,6 @@ namespace ZALTARIA {
 
     internal partial class PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD {
 
-        // Worker of the save of the GDX file; its completion is BOLIBGNBHJODNAPAFONBPHELGALMPLJFNBGK.
-        internal IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH AIDECKIPCPFPDKEAGOMJNCPLPJEFCCNKDELO = new IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH();
-
         /// <summary>
         /// Work of the save: the argument holds the view, the target file, the "~" file and the
         /// kind of save. The view's working copy is copied to the "~" file; only when that works

@@ -1,0 +1,21 @@
+using System.Runtime.CompilerServices;
+
+namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
+{
+    internal partial class GLIOBEJBPOFAODMJKBDJOCOGCBJCPAJFKAIH
+    {
+        /// <summary> The view is released: its element lists go with it. </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB()
+        {
+            if (OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC != null)
+            {
+                foreach (BHAHEGPEBKNLBCFBJEAPGEPKLMLHIABCFCPK list in OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC)
+                {
+                    list.Dispose();
+                }
+            }
+            OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC = null;
+        }
+    }
+}
