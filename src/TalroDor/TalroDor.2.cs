@@ -2,27 +2,26 @@ using System.Runtime.CompilerServices;
 using Eto.Drawing;
 using Eto.Forms;
 using GmsManager;
-using GmsManagerForms;
 
 
-namespace TalroDor
+namespace VALDAREN
 {
-    internal partial class TalroDor : GmsManagerPage   
+    internal partial class LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void PositionEditor()
+        internal void AFLBJMCJLDECDEHONKFDLPMECGBJOEAMGNHE()
         {
             // The editor is not placed in min/max sum mode, with no current cell, without a
             // symbol, or for an alias symbol.
-            if (SumMode == GridViewWertSumUelEnum.SumMinMax)
+            if (GHMKLFADFFLCEHPCAEEOGLAGHMJEIJCIPFLE == GridViewWertSumUelEnum.SumMinMax)
                 return;
-            if (CurrentCell.Links == -1)
+            if (FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML.Links == -1)
                 return;
-            if (CurrentCell.Oben == -1)
+            if (FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML.Oben == -1)
                 return;
-            if (GetSymbol() == null)
+            if (NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO() == null)
                 return;
-            if (GetSymbol().SymbolInfo.SymbolTyp == SymbolTypen.BRATEZAAlias)
+            if (NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK.SymbolTyp == SymbolTypen.BRATEZAAlias)
                 return;
 
             bool visible = FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA != null || KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI != null;
@@ -30,8 +29,8 @@ namespace TalroDor
             int row = 0;
             int width = 1;
             int height = 1;
-            int columnIndex = CurrentCell.Links - GetFirstColumn();
-            int rowIndex = CurrentCell.Oben - GetFirstRow();
+            int columnIndex = FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML.Links - BGOOMJBEKGMNACKJONEDKNOKAOOMKJFPGJNC();
+            int rowIndex = FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML.Oben - FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA();
 
             if (FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA != null)
             {
@@ -40,35 +39,35 @@ namespace TalroDor
                 // system, 1.5 times otherwise. Example: a 15 pixel font gives 27 or 22.
                 height = (int) (FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.Font.Height *
                                 (GmsManager.Base.FileSystem == FileSystemEnum.OS ? 1.8 : 1.5));
-                width = FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.GetPreferredWidth();
+                width = FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.GetWidth();
 
                 // The sum column lies just past the last data column, so its cell index equals
-                // ColumnLeft.Length plus the first visible column. Its left edge is the right edge
+                // OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM.Length plus the first visible column. Its left edge is the right edge
                 // of the last column.
-                if (SumColumnWidth > 0 && CurrentCell.Links == ColumnLeft.Length + GetFirstColumn())
+                if (OABKMDGCNMEAPBNODCBLDBBMGFLAFEJHDNJF > 0 && FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML.Links == OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM.Length + BGOOMJBEKGMNACKJONEDKNOKAOOMKJFPGJNC())
                 {
-                    column = ColumnLeft.Length - 1;
-                    location.X = ColumnLeft[column] + ColumnWidth[column];
-                    width = SumColumnWidth;
+                    column = OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM.Length - 1;
+                    location.X = OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[column] + BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE[column];
+                    width = OABKMDGCNMEAPBNODCBLDBBMGFLAFEJHDNJF;
                 }
-                else if (columnIndex >= FirstDataColumn && columnIndex < ColumnLeft.Length)
+                else if (columnIndex >= IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE && columnIndex < OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM.Length)
                 {
                     column = columnIndex;
-                    location.X = ColumnLeft[columnIndex];
-                    width = ColumnWidth[columnIndex];
+                    location.X = OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[columnIndex];
+                    width = BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE[columnIndex];
                 }
                 else
                     visible = false;
 
-                if (SumRowHeight > 0 && CurrentCell.Oben == RowTop.Length + GetFirstRow())
+                if (KFEHBPJMLPIACBCFPOLMLFEMJHALMJAFFLEI > 0 && FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML.Oben == ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ.Length + FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA())
                 {
-                    row = RowTop.Length - 1;
-                    height = MathBase.Max(height, SumRowHeight);
+                    row = ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ.Length - 1;
+                    height = MathBase.Max(height, KFEHBPJMLPIACBCFPOLMLFEMJHALMJAFFLEI);
                     // On the OS file system the editor is taller than the row, so it is raised by
                     // half the difference to stay vertically centred. Example: height 27 over a
                     // row of 21 moves it up by 3.
-                    int top = RowTop[RowTop.Length - 1] + RowHeight[RowHeight.Length - 1] -
-                              (GmsManager.Base.FileSystem == FileSystemEnum.OS ? (height - SumRowHeight) / 2 : 0);
+                    int top = ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ[ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ.Length - 1] + FAACHGBGOBICKPHONCELBAAOPLPENMINFLII[FAACHGBGOBICKPHONCELBAAOPLPENMINFLII.Length - 1] -
+                              (GmsManager.Base.FileSystem == FileSystemEnum.OS ? (height - KFEHBPJMLPIACBCFPOLMLFEMJHALMJAFFLEI) / 2 : 0);
                     // A top below the control's height means the cell is scrolled out of view, so
                     // the editor is hidden rather than placed outside the grid.
                     if (top <= this.Height)
@@ -76,12 +75,12 @@ namespace TalroDor
                     else
                         visible = false;
                 }
-                else if (rowIndex >= FirstDataRow && rowIndex < RowTop.Length)
+                else if (rowIndex >= EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP && rowIndex < ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ.Length)
                 {
                     row = rowIndex;
-                    height = MathBase.Max(height, RowHeight[rowIndex]);
-                    int top = RowTop[rowIndex] -
-                              (GmsManager.Base.FileSystem == FileSystemEnum.OS ? (height - RowHeight[rowIndex]) / 2 : 0);
+                    height = MathBase.Max(height, FAACHGBGOBICKPHONCELBAAOPLPENMINFLII[rowIndex]);
+                    int top = ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ[rowIndex] -
+                              (GmsManager.Base.FileSystem == FileSystemEnum.OS ? (height - FAACHGBGOBICKPHONCELBAAOPLPENMINFLII[rowIndex]) / 2 : 0);
                     if (top <= this.Height)
                         location.Y = top;
                     else
@@ -90,119 +89,119 @@ namespace TalroDor
                 else
                     visible = false;
 
-                FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.SetActive(visible);
+                FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.DFIHOMGOPINLLMPLHDFCGOKBIJBFFCFMHDLI(visible);
                 // Location is in screen coordinates: the grid origin (or the detached panel's
                 // origin when detached) is added. On the OS file system the main panel origin is
                 // subtracted, making it relative to that panel.
-                FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.Location = location + (OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.IsDetached
-                    ? OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.DetachedPanel.PointToScreen(Point.Empty)
-                    : OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.GridPanel.PointToScreen(Point.Empty)) -
+                FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.Location = (Point)(location + (OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.NBMNCEFBOODNLDIIIAEAAMPAEHGCDHGLEFJM
+                    ? OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.NIEGEGEEIMACNOGAELBJBFGMDHFCECKKFLKN.PointToScreen(Point.Empty)
+                    : OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.PointToScreen(Point.Empty)) -
                                                                 (GmsManager.Base.FileSystem == FileSystemEnum.OS
-                                                                    ? OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.MainPanel.PointToScreen(Point.Empty)
-                                                                    : Point.Empty);
+                                                                    ? OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.PointToScreen(Point.Empty)
+                                                                    : Point.Empty));
             }
             else if (KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI != null)
             {
                 int left;
                 int top;
-                height = (int) (KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.Popup.Font.Height *
+                height = (int) (KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.NNFENCKDKOIBIMMIHLAPOIILHGGDMMONJMOG.Font.Height *
                                 (GmsManager.Base.FileSystem == FileSystemEnum.OS ? 1.8 : 1.5));
-                width = KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.GetPreferredWidth();
+                width = KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.MCEKFAEBMCNIFFLGJAFEJCJAFPLOFGAOFMFA();
 
-                if (SumColumnWidth > 0 && CurrentCell.Links == ColumnLeft.Length + GetFirstColumn())
+                if (OABKMDGCNMEAPBNODCBLDBBMGFLAFEJHDNJF > 0 && FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML.Links == OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM.Length + BGOOMJBEKGMNACKJONEDKNOKAOOMKJFPGJNC())
                 {
-                    column = ColumnLeft.Length - 1;
-                    left = ColumnLeft[ColumnLeft.Length - 1] + ColumnWidth[ColumnWidth.Length - 1];
-                    width = SumColumnWidth;
+                    column = OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM.Length - 1;
+                    left = OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM.Length - 1] + BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE[BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE.Length - 1];
+                    width = OABKMDGCNMEAPBNODCBLDBBMGFLAFEJHDNJF;
                 }
-                else if (columnIndex >= 0 && columnIndex < ColumnLeft.Length)
+                else if (columnIndex >= 0 && columnIndex < OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM.Length)
                 {
                     column = columnIndex;
-                    left = ColumnLeft[columnIndex];
+                    left = OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[columnIndex];
                     // Two extra pixels on top of the column width for this editor.
-                    width = ColumnWidth[columnIndex] + 2;
+                    width = BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE[columnIndex] + 2;
                     visible = true;
                 }
                 else
                 {
                     // A cell outside the visible columns hides the editor and leaves without
                     // resizing anything.
-                    KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.SetActive(false);
+                    KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.DFIHOMGOPINLLMPLHDFCGOKBIJBFFCFMHDLI(false);
                     return;
                 }
 
-                if (SumRowHeight > 0 && CurrentCell.Oben == RowTop.Length + GetFirstRow())
+                if (KFEHBPJMLPIACBCFPOLMLFEMJHALMJAFFLEI > 0 && FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML.Oben == ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ.Length + FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA())
                 {
-                    row = RowTop.Length - 1;
-                    height = MathBase.Max(SumRowHeight, height);
-                    top = RowTop[RowTop.Length - 1] + RowHeight[RowHeight.Length - 1];
+                    row = ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ.Length - 1;
+                    height = MathBase.Max(KFEHBPJMLPIACBCFPOLMLFEMJHALMJAFFLEI, height);
+                    top = ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ[ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ.Length - 1] + FAACHGBGOBICKPHONCELBAAOPLPENMINFLII[FAACHGBGOBICKPHONCELBAAOPLPENMINFLII.Length - 1];
                 }
                 else if (rowIndex >= 0)
                 {
                     // An index past the last row is clamped to the last row so the array reads
                     // stay in range.
-                    row = MathBase.Min(rowIndex, RowHeight.Length - 1);
-                    height = MathBase.Max(RowHeight[row], height);
-                    top = RowTop[row] -
-                          (GmsManager.Base.FileSystem == FileSystemEnum.OS ? (height - RowHeight[row]) / 2 : 0);
+                    row = MathBase.Min(rowIndex, FAACHGBGOBICKPHONCELBAAOPLPENMINFLII.Length - 1);
+                    height = MathBase.Max(FAACHGBGOBICKPHONCELBAAOPLPENMINFLII[row], height);
+                    top = ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ[row] -
+                          (GmsManager.Base.FileSystem == FileSystemEnum.OS ? (height - FAACHGBGOBICKPHONCELBAAOPLPENMINFLII[row]) / 2 : 0);
                 }
                 else
                 {
-                    KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.SetActive(false);
+                    KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.DFIHOMGOPINLLMPLHDFCGOKBIJBFFCFMHDLI(false);
                     return;
                 }
 
-                KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.MoveTo(new Point(left, top));
+                KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.HMGJPDEHICIKFNFNJFPCINFNKEPKLDHDHMKM(new Point(left, top));
             }
 
             if (visible)
             {
-                if (ColumnWidth[column] < NOGHLFEOOECJGMNFMEOGJFNEDBCFFNNKCGPD)
+                if (BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE[column] < NOGHLFEOOECJGMNFMEOGJFNEDBCFFNNKCGPD)
                 {
                     // Every column to the right of the widened one moves by the same amount, so
-                    // each ColumnLeft entry after it is shifted to keep the left edges contiguous.
+                    // each OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM entry after it is shifted to keep the left edges contiguous.
                     // Example: widening from 60 to 90 adds 30 to every later left edge.
-                    int widthShift = NOGHLFEOOECJGMNFMEOGJFNEDBCFFNNKCGPD - ColumnWidth[column];
-                    ColumnWidth[column] = NOGHLFEOOECJGMNFMEOGJFNEDBCFFNNKCGPD;
-                    for (int n = column + 1; n < ColumnWidth.Length; n++)
-                        ColumnLeft[n] += widthShift;
+                    int widthShift = NOGHLFEOOECJGMNFMEOGJFNEDBCFFNNKCGPD - BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE[column];
+                    BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE[column] = NOGHLFEOOECJGMNFMEOGJFNEDBCFFNNKCGPD;
+                    for (int n = column + 1; n < BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE.Length; n++)
+                        OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[n] += widthShift;
                     CENEGKKFPJFEIBDKFMFLKNDKNNGNOAKPOGIP += widthShift;
                     width = NOGHLFEOOECJGMNFMEOGJFNEDBCFFNNKCGPD;
                     // The timer triggers a later redraw, so the new column and row sizes are
                     // painted together rather than on each change.
-                    RefreshTimer.Enabled = true;
+                    CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Enabled = true;
                 }
 
-                // The sum row is skipped here because its height comes from SumRowHeight and has
-                // no own entry in RowHeight; growing it would enlarge the last data row instead.
-                if (RowHeight[row] < height &&
-                    (SumRowHeight == 0 || CurrentCell.Oben != RowTop.Length + GetFirstRow()))
+                // The sum row is skipped here because its height comes from KFEHBPJMLPIACBCFPOLMLFEMJHALMJAFFLEI and has
+                // no own entry in FAACHGBGOBICKPHONCELBAAOPLPENMINFLII; growing it would enlarge the last data row instead.
+                if (FAACHGBGOBICKPHONCELBAAOPLPENMINFLII[row] < height &&
+                    (KFEHBPJMLPIACBCFPOLMLFEMJHALMJAFFLEI == 0 || FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML.Oben != ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ.Length + FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA()))
                 {
-                    // Same shift for rows: every RowTop after the enlarged row moves down by the
+                    // Same shift for rows: every ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ after the enlarged row moves down by the
                     // added height, so later rows do not overlap.
-                    int heightShift = height - RowHeight[row];
-                    RowHeight[row] = height;
-                    for (int n = row + 1; n < RowHeight.Length; n++)
-                        RowTop[n] += heightShift;
+                    int heightShift = height - FAACHGBGOBICKPHONCELBAAOPLPENMINFLII[row];
+                    FAACHGBGOBICKPHONCELBAAOPLPENMINFLII[row] = height;
+                    for (int n = row + 1; n < FAACHGBGOBICKPHONCELBAAOPLPENMINFLII.Length; n++)
+                        ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ[n] += heightShift;
                     HMCBBJFMAKHPHOFAEAJOLGJCKEPFMMBGFFKL += heightShift;
-                    RefreshTimer.Enabled = true;
+                    CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Enabled = true;
                 }
             }
 
             Size size = new Size(width, height);
             if (KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI != null)
             {
-                KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.Popup.Editor.WindowStyle = WindowStyle.None;
-                KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.Popup.Editor.BorderType = BorderType.None;
-                KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.Popup.Size = size;
-                KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.ButtonPanel.Top =
-                    KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.Popup.Editor.Top +
-                    KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.Popup.Editor.Height;
-                KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.SetActive(visible);
-                KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.Popup.Size = size;
-                KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.ButtonPanel.Top =
-                    KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.Popup.Editor.Top +
-                    KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.Popup.Editor.Height;
+                KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.NNFENCKDKOIBIMMIHLAPOIILHGGDMMONJMOG.PHKEKAFDLLLLFPDBLHKEFGPCADDHPPONNNBG.WindowStyle = WindowStyle.None;
+                KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.NNFENCKDKOIBIMMIHLAPOIILHGGDMMONJMOG.PHKEKAFDLLLLFPDBLHKEFGPCADDHPPONNNBG.BorderType = BorderType.None;
+                KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.NNFENCKDKOIBIMMIHLAPOIILHGGDMMONJMOG.Size = size;
+                KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE.Top =
+                    KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.NNFENCKDKOIBIMMIHLAPOIILHGGDMMONJMOG.PHKEKAFDLLLLFPDBLHKEFGPCADDHPPONNNBG.Top +
+                    KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.NNFENCKDKOIBIMMIHLAPOIILHGGDMMONJMOG.PHKEKAFDLLLLFPDBLHKEFGPCADDHPPONNNBG.Height;
+                KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.DFIHOMGOPINLLMPLHDFCGOKBIJBFFCFMHDLI(visible);
+                KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.NNFENCKDKOIBIMMIHLAPOIILHGGDMMONJMOG.Size = size;
+                KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE.Top =
+                    KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.NNFENCKDKOIBIMMIHLAPOIILHGGDMMONJMOG.PHKEKAFDLLLLFPDBLHKEFGPCADDHPPONNNBG.Top +
+                    KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.NNFENCKDKOIBIMMIHLAPOIILHGGDMMONJMOG.PHKEKAFDLLLLFPDBLHKEFGPCADDHPPONNNBG.Height;
                 return;
             }
 

@@ -166,34 +166,6 @@ namespace VALDAREN
         }
 
         /// <summary>
-        /// Puts the open editor over the selected cell, in the cell's size.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void AFLBJMCJLDECDEHONKFDLPMECGBJOEAMGNHE()
-        {
-            int column = FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML.Links - BGOOMJBEKGMNACKJONEDKNOKAOOMKJFPGJNC();
-            int row = FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML.Oben - FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA();
-            if (OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM == null || ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ == null
-                || column < 0 || column >= OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM.Length
-                || row < 0 || row >= ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ.Length)
-            {
-                return;
-            }
-            Point location = new Point(OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[column], ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ[row]);
-            if (FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA != null)
-            {
-                FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.SetPosition(location);
-                FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.SetWidth(BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE[column]);
-                FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.SetHeight(FAACHGBGOBICKPHONCELBAAOPLPENMINFLII[row]);
-            }
-            if (KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI != null)
-            {
-                KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.HMGJPDEHICIKFNFNJFPCINFNKEPKLDHDHMKM(location);
-                KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.NFILOGOAADPACMPKOLCDICGJAPLDEHFBAEFC(BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE[column]);
-            }
-        }
-
-        /// <summary>
         /// The element names that occur in the key dimension showing this domain, for the key
         /// editor's list.
         /// </summary>
