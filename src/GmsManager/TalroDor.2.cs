@@ -1,19 +1,20 @@
 using System;
 using System.Collections.Generic;
 using System.Linq; // Benötigt!
+using GmsManager;
 
 
 
-namespace GmsManager
+namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 {
-    partial class TalroDor : GMSManagerPrepare
+    partial class KNEDEEJJKLFKLEICHCKCCNABDDFBHBJALGHH : FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.CPDDPGJMKNNNJNPJPLDFCLBFMJJMLOENODMC
     {
         /// <summary>
         /// NoInlining keeps this method, like the others here, as its own frame, so it shows up by
         /// name in the stack traces passed to the debug log.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private Tuple<BratezaSymbolVereinfachtStruct, BratezaSymbolVereinfachtStruct> SelectedBratezaSymbolAndVerticesReady(List<string> StringsBeforeSelection)
+        private Tuple<BratezaSymbolVereinfachtStruct, BratezaSymbolVereinfachtStruct> BEBDAEIELDGKEDHBADOANEECKDNFBPNIKHNC(List<string> StringsBeforeSelection)
         {
             BratezaSymbolVereinfachtStruct ausgewaehltesAktuellesBratezaSymbol = new BratezaSymbolVereinfachtStruct();
             try
@@ -21,16 +22,16 @@ namespace GmsManager
                 // Token 0 is the symbol typed before the bracket. It is looked up by its
                 // upper-case name. An unknown name or an empty token list is logged as Error 1801
                 // and gives null.
-                ausgewaehltesAktuellesBratezaSymbol = DerzeitbearbeiteteSymbole[StringsBeforeSelection[0].ToUpper()];
+                ausgewaehltesAktuellesBratezaSymbol = BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN[StringsBeforeSelection[0].ToUpper()];
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt(ex, "Error 1801", EigeneInstanz, Severity.Normal);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt(ex, "Error 1801", EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal);
                 return null;
             }
             // BratezaSymbolIST is set before the domain check, so it holds the symbol even when null
             // is returned because the symbol has no domains.
-            EigeneInstanz.BratezaSymbolIST = ausgewaehltesAktuellesBratezaSymbol;
+            EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.BratezaSymbolIST = ausgewaehltesAktuellesBratezaSymbol;
 
 
             if (ausgewaehltesAktuellesBratezaSymbol.Domains == null)
@@ -74,14 +75,14 @@ namespace GmsManager
                             // An unknown domain name gives no return here and ends in the null at
                             // the end of the method.
                             if (
-                                DerzeitbearbeiteteSymbole.ContainsKey(domains[NumberOfCommaFollowed].ToUpper())
+                                BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN.ContainsKey(domains[NumberOfCommaFollowed].ToUpper())
                                 )
                             {
                                 // The immediate-highlight mode is set only on this path.
-                                WortvorschlagsListeIndexMarkieren = WortvorschlagsListeIndexMarkierenTyp.SofortMarkieren;
+                                FHHHHHEKIAHEBGONJNJOMJMJBPCMACBACFAB = WortvorschlagsListeIndexMarkierenTyp.SofortMarkieren;
 
                                 // Sonderfall: Zeige sofort die nächste Domain
-                                BratezaSymbolVereinfachtStruct Domain1 = DerzeitbearbeiteteSymbole[domains[NumberOfCommaFollowed].ToUpper()];
+                                BratezaSymbolVereinfachtStruct Domain1 = BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN[domains[NumberOfCommaFollowed].ToUpper()];
                                 return new Tuple<BratezaSymbolVereinfachtStruct,
                                     BratezaSymbolVereinfachtStruct>(ausgewaehltesAktuellesBratezaSymbol, Domain1);
                             }
@@ -90,9 +91,9 @@ namespace GmsManager
                         {
                             // If no entry exists under the symbol's own name, the entry found for
                             // the typed token is kept.
-                            if (DerzeitbearbeiteteSymbole.ContainsKey(ausgewaehltesAktuellesBratezaSymbol.SymbolNameNoUpper.ToUpper()))
+                            if (BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN.ContainsKey(ausgewaehltesAktuellesBratezaSymbol.SymbolNameNoUpper.ToUpper()))
                             {
-                                ausgewaehltesAktuellesBratezaSymbol = DerzeitbearbeiteteSymbole[ausgewaehltesAktuellesBratezaSymbol.SymbolNameNoUpper.ToUpper()];
+                                ausgewaehltesAktuellesBratezaSymbol = BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN[ausgewaehltesAktuellesBratezaSymbol.SymbolNameNoUpper.ToUpper()];
                             }
 
                             // A set whose only domain is its own name is paired with itself. Any
@@ -102,7 +103,7 @@ namespace GmsManager
                             {
                                 return new Tuple<BratezaSymbolVereinfachtStruct,
                                     BratezaSymbolVereinfachtStruct>(ausgewaehltesAktuellesBratezaSymbol,
-                                    DerzeitbearbeiteteSymbole[ausgewaehltesAktuellesBratezaSymbol.Domains[0]]);
+                                    BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN[ausgewaehltesAktuellesBratezaSymbol.Domains[0]]);
                             }
                             else
                             {
@@ -131,9 +132,9 @@ namespace GmsManager
             {
                 // An exception ends the loop silently, and the names collected so far are
                 // returned.
-                foreach (string Subset in DGPa.HauptDomains.Keys)
+                foreach (string Subset in GDFIBCLEOIMFECOFHOJFIPIKCLKENMHNLIOM.LLKBGPGJMIHJHKFIHPOPALCCBKBAMDHHMIGO.Keys)
                 {
-                    Erg.Add(DerzeitbearbeiteteSymbole[Subset].SymbolNameNoUpper);
+                    Erg.Add(BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN[Subset].SymbolNameNoUpper);
                 }
             }
             catch (Exception)
@@ -202,7 +203,7 @@ namespace GmsManager
                 }
 
                 // The key is checked in the stored case but read in upper case.
-                SubSetsZurSuche[i] = DGPa.HauptDomains.ContainsKey(bratezaSymbol.Domains[i]) ? DGPa.HauptDomains[bratezaSymbol.Domains[i].ToUpper()].SubSets : new HashSet<string>();
+                SubSetsZurSuche[i] = GDFIBCLEOIMFECOFHOJFIPIKCLKENMHNLIOM.LLKBGPGJMIHJHKFIHPOPALCCBKBAMDHHMIGO.ContainsKey(bratezaSymbol.Domains[i]) ? GDFIBCLEOIMFECOFHOJFIPIKCLKENMHNLIOM.LLKBGPGJMIHJHKFIHPOPALCCBKBAMDHHMIGO[bratezaSymbol.Domains[i].ToUpper()].SubSets : new HashSet<string>();
                 // The domain itself is added to its search set, so a dimension also matches when
                 // the domain set itself is fixed. For example, domains (i, *) with subset i1 of i
                 // give [{i1, I}, null] and [false, true].
@@ -213,10 +214,10 @@ namespace GmsManager
 
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void WortvorschlagsListeItemsAnzeigenNachIndex(HashSet<string> SetOptionenFestgelegt, string SuchterminoLogProt, BratezaSymboleZuBeruecksichtigen letzteSymbolTypen)
+        private void LJKAFFPMDBOKPIBOLKJAIGKFIKIJMLKFMPHF(HashSet<string> SetOptionenFestgelegt, string SuchterminoLogProt, BratezaSymboleZuBeruecksichtigen letzteSymbolTypen)
         {
 
-            if (DGPa == null || DGPa.HauptDomains == null)
+            if (GDFIBCLEOIMFECOFHOJFIPIKCLKENMHNLIOM == null || GDFIBCLEOIMFECOFHOJFIPIKCLKENMHNLIOM.LLKBGPGJMIHJHKFIHPOPALCCBKBAMDHHMIGO == null)
                 return;
             // The mode is stored before any early return below.
             this.letzteSymbolTypen = letzteSymbolTypen;
@@ -238,12 +239,12 @@ namespace GmsManager
                     {
                         foreach (string value in oldvalues)
                         {
-                            if (DGPa.HauptDomains.ContainsKey(value))
+                            if (GDFIBCLEOIMFECOFHOJFIPIKCLKENMHNLIOM.LLKBGPGJMIHJHKFIHPOPALCCBKBAMDHHMIGO.ContainsKey(value))
                             {
                                 // Each fixed set also brings in its main domains, so symbols
                                 // declared over a parent set still pass the dimension check at
                                 // 313.
-                                foreach (var haupt in DGPa.HauptDomains[value].HauptDomains)
+                                foreach (var haupt in GDFIBCLEOIMFECOFHOJFIPIKCLKENMHNLIOM.LLKBGPGJMIHJHKFIHPOPALCCBKBAMDHHMIGO[value].HauptDomains)
                                 {
                                     SetOptionenFestgelegt.Add(haupt);
                                 }
@@ -265,7 +266,7 @@ namespace GmsManager
                 {
                     try
                     {
-                        foreach (string subset in DGPa.HauptDomains.Keys)
+                        foreach (string subset in GDFIBCLEOIMFECOFHOJFIPIKCLKENMHNLIOM.LLKBGPGJMIHJHKFIHPOPALCCBKBAMDHHMIGO.Keys)
                         {
                             SetOptionenFestgelegt.Add(subset);
                         }
@@ -289,7 +290,7 @@ namespace GmsManager
                 // Both sides are upper-cased, so the search ignores case.
                 string SuchterminoLogProtUpper = SuchterminoLogProt.ToUpper();
 
-                foreach (BratezaSymbolVereinfachtStruct Symbolvereinfacht in DerzeitbearbeiteteSymbole.Values)
+                foreach (BratezaSymbolVereinfachtStruct Symbolvereinfacht in BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN.Values)
                 {
                     try
                     {
@@ -329,7 +330,7 @@ namespace GmsManager
                                                 case BratezaSymboleZuBeruecksichtigen.allButSetsOnlyNotAssigned:
                                                     if (Symbolvereinfacht.SymbolTyp == SymbolTypen.Set && Symbolvereinfacht.Domains.Length == 1)
                                                     {
-                                                        if (!ArrayListaSetsmitFestdeklaration.Contains(stringIAAA))
+                                                        if (!EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF().CKFDBNNKJBNCBGALIHLDPFBMOAOFOLELDOIG.Contains(stringIAAA))
                                                             zeigeSymbol = true;
                                                         else
                                                         {
@@ -344,7 +345,7 @@ namespace GmsManager
                                                 case BratezaSymboleZuBeruecksichtigen.SetsOneDimNotAssigned:
                                                     if (Symbolvereinfacht.SymbolTyp == SymbolTypen.Set && Symbolvereinfacht.Domains.Length == 1)
                                                     {
-                                                        if (!ArrayListaSetsmitFestdeklaration.Contains(stringIAAA))
+                                                        if (!EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF().CKFDBNNKJBNCBGALIHLDPFBMOAOFOLELDOIG.Contains(stringIAAA))
                                                         {
                                                             if (!SetOptionenFestgelegt.Contains(stringIAAA))
                                                                 zeigeSymbol = true;
@@ -359,7 +360,7 @@ namespace GmsManager
                                                 // Only one-dimensional sets declared with fixed
                                                 // elements are shown.
                                                 case BratezaSymboleZuBeruecksichtigen.SetsOnlyAssigned:
-                                                    if (Symbolvereinfacht.SymbolTyp == SymbolTypen.Set && Symbolvereinfacht.Domains.Length == 1 && ArrayListaSetsmitFestdeklaration.Contains(stringIAAA))
+                                                    if (Symbolvereinfacht.SymbolTyp == SymbolTypen.Set && Symbolvereinfacht.Domains.Length == 1 && EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF().CKFDBNNKJBNCBGALIHLDPFBMOAOFOLELDOIG.Contains(stringIAAA))
                                                         zeigeSymbol = true;
                                                     else
                                                         faehrtWeiter = true;
@@ -449,11 +450,11 @@ namespace GmsManager
                                             // a function that way.
                                             if (zeigeSymbol)
                                             {
-                                                FinddomStellenUndGiveWordNachvollziehendesSelectKriterium(Symbolvereinfacht.SymbolNameNoUpper, Symbolvereinfacht.SymbolTyp, "");
+                                                SymbolVorschlagHinzufuegen(Symbolvereinfacht.SymbolNameNoUpper, Symbolvereinfacht.SymbolTyp, "");
                                             }
                                             else if (Symbolvereinfacht.SymbolTyp != SymbolTypen.Function && !faehrtWeiter)
                                             {
-                                                FuegeEinItemInDieListe(Symbolvereinfacht.SymbolNameNoUpper, Symbolvereinfacht.SymbolTyp, "");
+                                                JPFDIAGONPAKAMNMKABBCEFLIKACHFLNKIBN(Symbolvereinfacht.SymbolNameNoUpper, Symbolvereinfacht.SymbolTyp, "");
                                             }
                                         }
                                     }
@@ -465,7 +466,7 @@ namespace GmsManager
                     {
                         // One failing symbol ends the whole listing. Symbols handled before it
                         // stay in the list.
-                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt(esadasdg, "Error W1001", EigeneInstanz, Severity.Normal);
+                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt(esadasdg, "Error W1001", EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal);
                         return;
                     }
                 }
@@ -477,7 +478,7 @@ namespace GmsManager
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void WortvorschlagsListeNachBeitraegenUntersetsUndEigeneWortvergleicheSortieren(Tuple<BratezaSymbolVereinfachtStruct, BratezaSymbolVereinfachtStruct> BratezaSymbol,
+        private void CJJNCNIPBEPLLPLNLFIIOOHDMMFKODAFGNBN(Tuple<BratezaSymbolVereinfachtStruct, BratezaSymbolVereinfachtStruct> BratezaSymbol,
             HashSet<string> SubsetNamesDesBratezaSymbols, HashSet<string> SetOptionenFestgelegt, string WieKannFortgesetztWerden2)
         {
             bool beginntmitStringInKlammer = false;
@@ -494,18 +495,18 @@ namespace GmsManager
             // wenn die ersten Stellen mit " oder ' beginnen
             if (beginntmitStringInKlammer)
             {
-                if (DGPa.SetOrSubSetDerSets.ContainsKey(BratezaSymbol.Item2.SymbolNameNoUpper.ToUpper()))
+                if (GDFIBCLEOIMFECOFHOJFIPIKCLKENMHNLIOM.ONMIAFDEAAAJGGDIPFNJHNNCBOIPGHEAJKAD.ContainsKey(BratezaSymbol.Item2.SymbolNameNoUpper.ToUpper()))
                 {
                     // Nothing is listed when the domain is not in SetOrSubSetDerSets.
-                    DFSOfSubSetsbeginntmitStringInKlammerSoll(DGPa.SetOrSubSetDerSets[BratezaSymbol.Item2.SymbolNameNoUpper.ToUpper()], WieKannFortgesetztWerden2, true);
+                    AMJHLBBNKIAFJBKDBFODNILPLMFAEAFHMHIN(GDFIBCLEOIMFECOFHOJFIPIKCLKENMHNLIOM.ONMIAFDEAAAJGGDIPFNJHNNCBOIPGHEAJKAD[BratezaSymbol.Item2.SymbolNameNoUpper.ToUpper()], WieKannFortgesetztWerden2, true);
                 }
                 return;
             }
             else
             {
-                if (DGPa.HauptDomains.ContainsKey(BratezaSymbol.Item1.SymbolNameNoUpper))
+                if (GDFIBCLEOIMFECOFHOJFIPIKCLKENMHNLIOM.LLKBGPGJMIHJHKFIHPOPALCCBKBAMDHHMIGO.ContainsKey(BratezaSymbol.Item1.SymbolNameNoUpper))
                 {
-                    List<string> HauptdomainsVonAusgewaehltemSymbol = DGPa.HauptDomains[BratezaSymbol.Item1.SymbolNameNoUpper].HauptDomains;
+                    List<string> HauptdomainsVonAusgewaehltemSymbol = GDFIBCLEOIMFECOFHOJFIPIKCLKENMHNLIOM.LLKBGPGJMIHJHKFIHPOPALCCBKBAMDHHMIGO[BratezaSymbol.Item1.SymbolNameNoUpper].HauptDomains;
                     // A lone separator means no search text yet.
                     if (WieKannFortgesetztWerden2.Length == 1 && Base.TrennzeichenHash.Contains(WieKannFortgesetztWerden2[0]))
                         WieKannFortgesetztWerden2 = "";
@@ -516,16 +517,16 @@ namespace GmsManager
                         // subsets is offered, except the symbol itself.
                         if (SetOptionenFestgelegt == null)
                         {
-                            foreach (KeyValuePair<string, HauptDomainAndSubSetsStruct> SetsMitUntersetDictionary in DGPa.HauptDomains)
+                            foreach (KeyValuePair<string, HauptDomainAndSubSetsStruct> SetsMitUntersetDictionary in GDFIBCLEOIMFECOFHOJFIPIKCLKENMHNLIOM.LLKBGPGJMIHJHKFIHPOPALCCBKBAMDHHMIGO)
                             {
                                 if (SetsMitUntersetDictionary.Value.SubSets != null &&
                                     SetsMitUntersetDictionary.Value.SubSets.Count() > 0 &&
                                     SetsMitUntersetDictionary.Value.SubSets.Contains(BratezaSymbol.Item1.SymbolNameNoUpper))
                                 {
-                                    string SetDeweils = DerzeitbearbeiteteSymbole[SetsMitUntersetDictionary.Key].SymbolNameNoUpper;
+                                    string SetDeweils = BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN[SetsMitUntersetDictionary.Key].SymbolNameNoUpper;
                                     if (SetDeweils != BratezaSymbol.Item1.SymbolNameNoUpper && SetOptionenFestgelegt == null)
                                     {
-                                        FinddomStellenUndGiveWordNachvollziehendesSelectKriterium(SetDeweils, DerzeitbearbeiteteSymbole[SetsMitUntersetDictionary.Key].SymbolTyp, WieKannFortgesetztWerden2);
+                                        SymbolVorschlagHinzufuegen(SetDeweils, BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN[SetsMitUntersetDictionary.Key].SymbolTyp, WieKannFortgesetztWerden2);
                                     }
                                 }
                             }
@@ -535,7 +536,7 @@ namespace GmsManager
                             // With fixed sets, only fixed sets that share a main domain with the
                             // selected symbol are offered. A set sharing several main domains is
                             // passed on once for each shared domain.
-                            foreach (KeyValuePair<string, HauptDomainAndSubSetsStruct> SetsMitUntersetDictionary in DGPa.HauptDomains)
+                            foreach (KeyValuePair<string, HauptDomainAndSubSetsStruct> SetsMitUntersetDictionary in GDFIBCLEOIMFECOFHOJFIPIKCLKENMHNLIOM.LLKBGPGJMIHJHKFIHPOPALCCBKBAMDHHMIGO)
                             {
                                 if (SetsMitUntersetDictionary.Value.HauptDomains != null)
                                 {
@@ -543,10 +544,10 @@ namespace GmsManager
                                     {
                                         if (SetsMitUntersetDictionary.Value.HauptDomains.Contains(HauptdomainsVonAusgewaehltemSymbol[j]))
                                         {
-                                            string SetDeweils = DerzeitbearbeiteteSymbole[SetsMitUntersetDictionary.Key].SymbolNameNoUpper;
+                                            string SetDeweils = BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN[SetsMitUntersetDictionary.Key].SymbolNameNoUpper;
                                             if (SetDeweils != BratezaSymbol.Item1.SymbolNameNoUpper && SetOptionenFestgelegt.Contains(SetsMitUntersetDictionary.Key))
                                             {
-                                                FinddomStellenUndGiveWordNachvollziehendesSelectKriterium(SetDeweils, DerzeitbearbeiteteSymbole[SetsMitUntersetDictionary.Key].SymbolTyp, WieKannFortgesetztWerden2);
+                                                SymbolVorschlagHinzufuegen(SetDeweils, BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN[SetsMitUntersetDictionary.Key].SymbolTyp, WieKannFortgesetztWerden2);
                                             }
                                         }
                                     }
@@ -564,7 +565,7 @@ namespace GmsManager
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void DfsWortvorschlageAusBratezaSymboleDFSDerZugehoerigenSubsetbaum(Tuple<BratezaSymbolVereinfachtStruct, BratezaSymbolVereinfachtStruct> BratezaSymbol, string WieKannFortgesetztWerden2)
+        private void DMCGALHFMNKENKKGBOLJEAAMIHDMFEPCJMKJ(Tuple<BratezaSymbolVereinfachtStruct, BratezaSymbolVereinfachtStruct> BratezaSymbol, string WieKannFortgesetztWerden2)
         {
 
             // A lone separator means no search text yet.
@@ -573,16 +574,16 @@ namespace GmsManager
 
             // The expected domain is listed first, and then its direct subsets. Only the direct
             // subsets are visited here; there is no further descent.
-            FinddomStellenUndGiveWordNachvollziehendesSelectKriterium(BratezaSymbol.Item2.SymbolNameNoUpper, BratezaSymbol.Item2.SymbolTyp, WieKannFortgesetztWerden2);
+            SymbolVorschlagHinzufuegen(BratezaSymbol.Item2.SymbolNameNoUpper, BratezaSymbol.Item2.SymbolTyp, WieKannFortgesetztWerden2);
 
-            if (DGPa.HauptDomains.ContainsKey(BratezaSymbol.Item2.SymbolNameNoUpper))
+            if (GDFIBCLEOIMFECOFHOJFIPIKCLKENMHNLIOM.LLKBGPGJMIHJHKFIHPOPALCCBKBAMDHHMIGO.ContainsKey(BratezaSymbol.Item2.SymbolNameNoUpper))
             {
-                foreach (string subsetname in DGPa.HauptDomains[BratezaSymbol.Item2.SymbolNameNoUpper].SubSets)
+                foreach (string subsetname in GDFIBCLEOIMFECOFHOJFIPIKCLKENMHNLIOM.LLKBGPGJMIHJHKFIHPOPALCCBKBAMDHHMIGO[BratezaSymbol.Item2.SymbolNameNoUpper].SubSets)
                 {
                     // "*" entries, and subset names missing from the current symbols, are skipped.
-                    if (subsetname != "*" && DerzeitbearbeiteteSymbole.ContainsKey(subsetname))
+                    if (subsetname != "*" && BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN.ContainsKey(subsetname))
                     {
-                        FinddomStellenUndGiveWordNachvollziehendesSelectKriterium(DerzeitbearbeiteteSymbole[subsetname].SymbolNameNoUpper, DerzeitbearbeiteteSymbole[subsetname].SymbolTyp, WieKannFortgesetztWerden2);
+                        SymbolVorschlagHinzufuegen(BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN[subsetname].SymbolNameNoUpper, BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN[subsetname].SymbolTyp, WieKannFortgesetztWerden2);
                     }
                 }
             }

@@ -24,6 +24,8 @@ namespace GmsManager.Tests
             Assert.Equal("1 2 3 panel 3 history w", hits());
             TestPlatform.Application.Invoke(() => bar.OnCancelClicked(null, EventArgs.Empty));
             Assert.Equal(new[] { 0, 0 }, TestPlatform.Application.Invoke(() => new[] { bar.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.Count, results.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.Count }));
+            // The other search tests start from a history without this term.
+            TestPlatform.Application.Invoke(() => bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Items.RemoveAt(0));
         }
     }
 }
