@@ -55,9 +55,11 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
                     if (gdxFile.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC == currentPath) {
                         continue;
                     }
-                    // This blocks the calling thread, polling every 10 ms, until the loader stops.
-                    // A loader that is already cancelling is not waited for, so the document can
-                    // be disposed while it is still winding down.
+                    // A running statistics pass is cancelled first: it reports its end on this
+                    // thread, so waiting here for it to finish on its own would never end. A
+                    // cancelling pass is not waited for, so the document can be disposed while it
+                    // is still winding down.
+                    gdxFile.ALGBAIFJIMPIAFNLCNAPCGKBHHDDFDNMDFEJ?.BAEHLNCONLHIKKAMLNBNINCDKIINHCAFFMJG?.HKBJMDLJBLDCDFLCOOHOEJLBCNPBDACEMHII();
                     while (gdxFile.ALGBAIFJIMPIAFNLCNAPCGKBHHDDFDNMDFEJ?.BAEHLNCONLHIKKAMLNBNINCDKIINHCAFFMJG != null && !gdxFile.ALGBAIFJIMPIAFNLCNAPCGKBHHDDFDNMDFEJ.BAEHLNCONLHIKKAMLNBNINCDKIINHCAFFMJG.CancellationPending && gdxFile.ALGBAIFJIMPIAFNLCNAPCGKBHHDDFDNMDFEJ.BAEHLNCONLHIKKAMLNBNINCDKIINHCAFFMJG.IsBusy) {
                         System.Threading.Thread.Sleep(10);
                     }

@@ -16,7 +16,15 @@ namespace GmsManager.Tests
             var main = (MainForm)TestPlatform.Application.MainForm;
             string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
             var page = Open(main, WriteGdx(dir, "close.gdx"));
-            Ui(() => main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.ACMHIJAEPDLFAFOGJJOCODKGLPKODMEPOHHD(null, EventArgs.Empty));
+            MainFormUi.DiscardChanges();
+            try
+            {
+                Ui(() => main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.ACMHIJAEPDLFAFOGJJOCODKGLPKODMEPOHHD(null, EventArgs.Empty));
+            }
+            finally
+            {
+                Eto.StandIn.StandInPlatform.DialogShown = null;
+            }
             Ui(() => Assert.True(page.WirdFreigegeben && page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF == null));
         }
     }
