@@ -63,8 +63,10 @@ namespace CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH
         internal void PGKLGPGKEGFMFIJCDNLBNGMONBCLAEFOGLGP()
         {
             int[] widths = CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC == null ? new int[0] : System.Linq.Enumerable.ToArray(CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC);
-            using (var values = new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO())
-                values.OGPPIGLFBFNMDNDFKOEEAGMIDDDMHKDIKFCC(this, null, ref widths);
+            // A view not prepared yet has no value columns to measure.
+            if (CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC != null)
+                using (var values = new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO())
+                    values.OGPPIGLFBFNMDNDFKOEEAGMIDDDMHKDIKFCC(this, null, ref widths);
             CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC = widths;
             FBHFFKFBBNMHOEILPHPPELEJNLLMLBNLDPLJ(this, null);
         }

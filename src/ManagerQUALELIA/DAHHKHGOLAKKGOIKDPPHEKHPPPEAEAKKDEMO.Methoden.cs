@@ -1,9 +1,6 @@
-namespace ManagerQUALELIA
+namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
 {
-    using Formatting;
-    using SymbolData;
     using GmsManager;
-    using ErrorHandling;
     using Eto.Drawing;
     using System;
     using System.Collections.Generic;
@@ -15,20 +12,20 @@ namespace ManagerQUALELIA
 
 #pragma warning disable 1591 //
 
-    internal partial class ValuePreprocessor : IDisposable
+    internal partial class DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO : IDisposable
     {
-        internal ErrorReport errorReport;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
         internal List<string> messages;
-        internal SymbolView source;
-        private BratezaSymbolVereinfachtStruct symbol;
-        internal bratezaLMUpLoStruct levelBounds;
-        private Font valueFont;
-        private Font headerFont;
-        private Font boldFont;
+        internal CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD;
+        private BratezaSymbolVereinfachtStruct IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK;
+        internal bratezaLMUpLoStruct IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC;
+        private Font ALPBEBCPJDKNICLMDAOEHLDLHLFCBBONJBAP;
+        private Font INNMEGGGMMHGFGEIPKGIDDPIHANMBDPMEPHD;
+        private Font OMMBKIHGNHMACLMDOMPHBJNPACPKGCGCFCKD;
         private Stopwatch stopwatch;
-        internal ShowHideEnum showHide;
+        internal ShowHideEnum NEAHIBEDJICKLINMBFKPDFKLLBIOAOBEODOJ;
         internal bratezaLMUpLoEnum[] boundKinds;
-        internal Dictionary<bratezaLMUpLoEnum, double> boundDefaults;
+        internal Dictionary<bratezaLMUpLoEnum, double> LMEMIEEAHENFMFMBMKFEJDEPCFFBDKGCLIFP;
         private bool isLoaded;
         private bool isSorted;
         private bool isFiltered;
@@ -42,8 +39,8 @@ namespace ManagerQUALELIA
         private bool isResizing;
         private bool isScrolling;
         private bool isDisposed;
-        private int decimals;
-        internal int firstColumn;
+        private int IMLHOJOJIEKKKGKNEDOPFGEBGPCMCNLBIMDE;
+        internal int EENCFBGGJCMKPBAADGKKODNPBPDPGKAKIPAL;
         internal int firstRow;
         internal int lastRow;
         internal int rowCount;
@@ -51,25 +48,25 @@ namespace ManagerQUALELIA
         internal int selectedRow;
         internal int selectedColumn;
         internal int headerRows;
-        internal int maxColumns;
+        internal int KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO;
         internal int headerColumns;
         internal int scrollRow;
         private int scrollColumn;
         private int visibleRows;
-        private int usedWidth;
-        private int availableWidth;
+        private int KMMDKLDLOGDBIODDPANBLPHMDJEHFFCBIGBH;
+        private int OHEBENHADIMLMEBCCABBONGNFFKFPMNKHBJN;
         private int rowHeight;
-        internal int columnCounter;
+        internal int JOCNLJMKKBELODCNHDKGBHJBFJGOJKJDLAIL;
         internal int sortColumn;
         private int dragColumn;
         private int dragRow;
         private int dragOffset;
-        internal int[] rowOrder;
+        internal int[] HHLIAODBKGLACMIJDABHCHFGDMKMOLPEOPJF;
         internal int[] columnOrder;
-        internal int[] rowFilter;
-        internal int[] keyColumns;
-        internal int[] columnWidths;
-        internal int[] valueWidths;
+        internal int[] CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM;
+        internal int[] AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ;
+        internal int[] IAPJCGKBDOLCMFOJGOACFGACNBANHPMAOBDP;
+        internal int[] CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC;
         internal int[] keyWidths;
         internal int[] rowHeights;
         internal int[] groupStarts;
@@ -94,20 +91,20 @@ namespace ManagerQUALELIA
         internal double[] scales;
         internal int[] columnDecimals;
         private string[] captions;
-        private string formatSmall;
-        private string formatMedium;
-        private string formatLarge;
-        private string altFormatSmall;
-        private string altFormatMedium;
-        private string altFormatLarge;
+        private string JOKGLBMEOCAFLJBKIGHNJAOMNFDGNBJLCNHB;
+        private string EJALPJBGELGPJFBNKOHBCGJOLDAFBKFJPCFE;
+        private string DKFEBMFELFIAAALAOPKIJHDHCALHHIMHIMKC;
+        private string PFIOPFBGICMHMNGAPLMDLKLLMANLIFLBHIGK;
+        private string FFAHJCLLLFCNBDLKOBJKMMDBLJIBBFFKHMNM;
+        private string MJFOBHFANOEIECMBLJNDLIBAFJDOBFLMFADK;
         internal List<string> columnNames;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         void MeasureColumn(Graphics graphics, double[][] data, int column, ref int width)
         {
             int padding; float textWidth; double[] columnValues; int rows; string text; int newWidth;
-            this.maxColumns = MathBase.Max(this.maxColumns, 1);
-            padding = NumberFormat.CellPadding * 2;
+            this.KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO = MathBase.Max(this.KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO, 1);
+            padding = VALDAREN.LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.FLKOJFDIMJKFPBJCIEMJHKOBFJBHMMAGOMFN * 2;
             // The padding is removed before measuring and added back afterwards. With width 80 and
             // padding 6, a text of 90.2 gives 91 + 6 = 97.
             textWidth = width - padding;
@@ -119,56 +116,56 @@ namespace ManagerQUALELIA
             {
                 for (int p = 0; p <= rows - 1; p++) { columnValues[p] = data[p][column]; }
             }
-            text = FormatWidestValue(columnValues, false);
-            MeasureText(graphics, text, ref textWidth, valueFont);
+            text = GJHNGJDDJNCOEMHMBGIHFLEGEPGNDEFHDAHC(columnValues, false);
+            MFJIJDPOFHJHOCELNMPNLDCAEGPECEKJACEL(graphics, text, ref textWidth, ALPBEBCPJDKNICLMDAOEHLDLHLFCBBONJBAP);
             newWidth = MathBase.Ceiling(textWidth) + padding; width = newWidth;
             // Counts measured columns, starting from the key column count set in
-            // CalculateColumnWidths.
-            this.columnCounter++;
+            // OGPPIGLFBFNMDNDFKOEEAGMIDDDMHKDIKFCC.
+            this.JOCNLJMKKBELODCNHDKGBHJBFJGOJKJDLAIL++;
         }
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void CalculateColumnWidths(SymbolView view, List<int> neueSpalten, ref int[] widths)
+        internal void OGPPIGLFBFNMDNDFKOEEAGMIDDDMHKDIKFCC(CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP view, List<int> neueSpalten, ref int[] widths)
         {
             {
-                this.source = view;
+                this.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD = view;
 
-                this.availableWidth = this.source.GetAvailableWidth();
-                this.values = this.source.values;
-                            // A copy is filled in, so valueWidths in the view is not written by
+                this.OHEBENHADIMLMEBCCABBONGNFFKFPMNKHBJN = this.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OEMIJGNKHBBAPMJKFGKEJBLBBJFLBBMPEMEI();
+                this.values = this.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE;
+                            // A copy is filled in, so CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC in the view is not written by
                             // this method.
-                            widths = this.source.valueWidths.ToArray();
-                this.columnWidths = this.source.columnWidths;
+                            widths = this.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC.ToArray();
+                this.IAPJCGKBDOLCMFOJGOACFGACNBANHPMAOBDP = this.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.IAPJCGKBDOLCMFOJGOACFGACNBANHPMAOBDP;
                 // At least 1, even when the view has no key columns.
-                this.columnCounter = MathBase.Max(this.source.keyColumns.Length, 1);
-                this.decimals = this.source.decimals;
-                this.valueFont = this.source.valueFont;
-                this.headerFont = this.source.headerFont;
-                this.boldFont = this.source.boldFont;
+                this.JOCNLJMKKBELODCNHDKGBHJBFJGOJKJDLAIL = MathBase.Max(this.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ.Length, 1);
+                this.IMLHOJOJIEKKKGKNEDOPFGEBGPCMCNLBIMDE = this.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.decimals;
+                this.ALPBEBCPJDKNICLMDAOEHLDLHLFCBBONJBAP = this.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.ALPBEBCPJDKNICLMDAOEHLDLHLFCBBONJBAP;
+                this.INNMEGGGMMHGFGEIPKGIDDPIHANMBDPMEPHD = this.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.INNMEGGGMMHGFGEIPKGIDDPIHANMBDPMEPHD;
+                this.OMMBKIHGNHMACLMDOMPHBJNPACPKGCGCFCKD = this.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OMMBKIHGNHMACLMDOMPHBJNPACPKGCGCFCKD;
 
-                NumberFormat.GetFormats(source.FormatSettings.GetFormatKey(), false, out this.formatSmall, out this.formatMedium, out this.formatLarge);
+                VALDAREN.LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.CJMGJBLHNMBPCJEDCMHNNCHOFCJAFGPPMKOE(ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN(), false, out this.JOKGLBMEOCAFLJBKIGHNJAOMNFDGNBJLCNHB, out this.EJALPJBGELGPJFBNKOHBCGJOLDAFBKFJPCFE, out this.DKFEBMFELFIAAALAOPKIJHDHCALHHIMHIMKC);
 
                 // Bounding by widths.Length keeps the loop from indexing past the copied widths. A
-                // maxColumns of 0 measures nothing.
-                int tmp4 = MathBase.Min(this.maxColumns, widths.Length);
+                // KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO of 0 measures nothing.
+                int tmp4 = MathBase.Min(this.KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO, widths.Length);
 
                 // A width of -1 skips measuring, and widths keeps the view's values.
-                if (this.availableWidth > -1)
+                if (this.OHEBENHADIMLMEBCCABBONGNFFKFPMNKHBJN > -1)
                 {
 
                     // This bitmap only provides a Graphics for measuring text and is never shown.
-                    using (var gr = new Graphics(new Bitmap(this.availableWidth + 100, 22, PixelFormat.Format24bppRgb)))
+                    using (var gr = new Graphics(new Bitmap(this.OHEBENHADIMLMEBCCABBONGNFFKFPMNKHBJN + 100, 22, PixelFormat.Format24bppRgb)))
                     {
 
                         // Key columns always take their room before any value column is counted.
-                        this.usedWidth = this.source.keyWidths.Sum();
+                        this.KMMDKLDLOGDBIODDPANBLPHMDJEHFFCBIGBH = this.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.KOMNJFKAJMFACFCLHMCHAJBCLCDDOMOLEKBF.Sum();
 
-                        for (int column = this.firstColumn; column <= tmp4 - 1; column++)
+                        for (int column = this.EENCFBGGJCMKPBAADGKKODNPBPDPGKAKIPAL; column <= tmp4 - 1; column++)
                         {
                             // Columns past the point where the width is used up keep their earlier
                             // widths. If the key columns alone fill the width, none is measured.
-                            if (this.usedWidth >= this.availableWidth)
+                            if (this.KMMDKLDLOGDBIODDPANBLPHMDJEHFFCBIGBH >= this.OHEBENHADIMLMEBCCABBONGNFFKFPMNKHBJN)
                             {
                                 break;
                             }
@@ -176,7 +173,7 @@ namespace ManagerQUALELIA
                             MeasureColumn(gr, this.values, column, ref widths[column]);
                             // The larger of the stored and measured width is counted, so the total
                             // never understates a column.
-                            this.usedWidth += MathBase.Max(this.columnWidths[column], widths[column]);
+                            this.KMMDKLDLOGDBIODDPANBLPHMDJEHFFCBIGBH += MathBase.Max(this.IAPJCGKBDOLCMFOJGOACFGACNBANHPMAOBDP[column], widths[column]);
 
                         }
                     }
@@ -185,7 +182,7 @@ namespace ManagerQUALELIA
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void MeasureText(object graphics, object text, ref float width, object font)
+        internal static void MFJIJDPOFHJHOCELNMPNLDCAEGPECEKJACEL(object graphics, object text, ref float width, object font)
         {
             // The text is measured with " ." appended, and the result only ever raises width, so a
             // column never becomes narrower through this call.
@@ -203,20 +200,20 @@ namespace ManagerQUALELIA
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        string FormatWidestValue(double[] numbers, bool alternative)
+        string GJHNGJDDJNCOEMHMBGIHFLEGEPGNDEFHDAHC(double[] numbers, bool alternative)
         {
             int count = numbers.Length;
             string text;
 
             // Set symbols carry no numbers, so a one-letter text is measured instead.
-            if (this.symbol.SymbolTyp == SymbolTypen.Set)
+            if (this.IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK.SymbolTyp == SymbolTypen.Set)
             {
                 return "N";
             }
 
-            // With negative decimals each value is actually formatted and the longest text wins;
+            // With negative IMLHOJOJIEKKKGKNEDOPFGEBGPCMCNLBIMDE each value is actually formatted and the longest text wins;
             // on a tie the first one found is kept.
-            if (this.decimals < 0)
+            if (this.IMLHOJOJIEKKKGKNEDOPFGEBGPCMCNLBIMDE < 0)
             {
                 int longest = 0;
                 string widest = "";
@@ -228,30 +225,30 @@ namespace ManagerQUALELIA
                         // Every negative value is below 1000, so it always takes the small format.
                         if (w < 1000d)
                         {
-                            text = string.Format(CultureInfo.InvariantCulture, this.altFormatSmall, w);
+                            text = string.Format(CultureInfo.InvariantCulture, this.PFIOPFBGICMHMNGAPLMDLKLLMANLIFLBHIGK, w);
                         }
                         else if (w < 100000000000d)
                         {
-                            text = string.Format(CultureInfo.InvariantCulture, this.altFormatMedium, w);
+                            text = string.Format(CultureInfo.InvariantCulture, this.FFAHJCLLLFCNBDLKOBJKMMDBLJIBBFFKHMNM, w);
                         }
                         else
                         {
-                            text = string.Format(CultureInfo.InvariantCulture, this.altFormatLarge, w);
+                            text = string.Format(CultureInfo.InvariantCulture, this.MJFOBHFANOEIECMBLJNDLIBAFJDOBFLMFADK, w);
                         }
                     }
                     else
                     {
                         if (w < 1000d)
                         {
-                            text = string.Format(CultureInfo.InvariantCulture, this.formatSmall, w);
+                            text = string.Format(CultureInfo.InvariantCulture, this.JOKGLBMEOCAFLJBKIGHNJAOMNFDGNBJLCNHB, w);
                         }
                         else if (w < 100000000000d)
                         {
-                            text = string.Format(CultureInfo.InvariantCulture, this.formatMedium, w);
+                            text = string.Format(CultureInfo.InvariantCulture, this.EJALPJBGELGPJFBNKOHBCGJOLDAFBKFJPCFE, w);
                         }
                         else
                         {
-                            text = string.Format(CultureInfo.InvariantCulture, this.formatLarge, w);
+                            text = string.Format(CultureInfo.InvariantCulture, this.DKFEBMFELFIAAALAOPKIJHDHCALHHIMHIMKC, w);
                         }
                     }
                     if (text.Length > longest)
@@ -309,42 +306,42 @@ namespace ManagerQUALELIA
             {
                 if (sample < 1000d)
                 {
-                    return string.Format(CultureInfo.InvariantCulture, this.altFormatSmall, sample);
+                    return string.Format(CultureInfo.InvariantCulture, this.PFIOPFBGICMHMNGAPLMDLKLLMANLIFLBHIGK, sample);
                 }
                 if (sample < 100000000000d)
                 {
-                    return string.Format(CultureInfo.InvariantCulture, this.altFormatMedium, sample);
+                    return string.Format(CultureInfo.InvariantCulture, this.FFAHJCLLLFCNBDLKOBJKMMDBLJIBBFFKHMNM, sample);
                 }
-                return string.Format(CultureInfo.InvariantCulture, this.altFormatLarge, sample);
+                return string.Format(CultureInfo.InvariantCulture, this.MJFOBHFANOEIECMBLJNDLIBAFJDOBFLMFADK, sample);
             }
 
             if (sample < 1000d)
             {
-                return string.Format(CultureInfo.InvariantCulture, this.formatSmall, sample);
+                return string.Format(CultureInfo.InvariantCulture, this.JOKGLBMEOCAFLJBKIGHNJAOMNFDGNBJLCNHB, sample);
             }
             if (sample < 100000000000d)
             {
-                return string.Format(CultureInfo.InvariantCulture, this.formatMedium, sample);
+                return string.Format(CultureInfo.InvariantCulture, this.EJALPJBGELGPJFBNKOHBCGJOLDAFBKFJPCFE, sample);
             }
-            return string.Format(CultureInfo.InvariantCulture, this.formatLarge, sample);
+            return string.Format(CultureInfo.InvariantCulture, this.DKFEBMFELFIAAALAOPKIJHDHCALHHIMHIMKC, sample);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        int[] GetColumnStarts(int fromColumn)
+        int[] IPDIGABLFBAHJBPDMHABIECIIPMNHOEOAJCK(int fromColumn)
         {
             int[][] ranges = default;
             int[] starts = default;
             int index = default;
 
-            ranges = this.GetIndexRange(
+            ranges = this.IBDADGJLMLEAAJMIDOKEOLBEFGAEHPDEIEHN(
 
                                 GmsManager.ColumnRowsBoth.Col,
                                 fromColumn,
-                                this.columnCounter,
-                                this.maxColumns,
-                                this.rowFilter,
-                                this.rowOrder,
-                                this.levelBounds);
+                                this.JOCNLJMKKBELODCNHDKGBHJBFJGOJKJDLAIL,
+                                this.KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO,
+                                this.CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM,
+                                this.HHLIAODBKGLACMIJDABHCHFGDMKMOLPEOPJF,
+                                this.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC);
 
             starts = new int[ranges.Length];
 
@@ -359,7 +356,7 @@ namespace ManagerQUALELIA
                 {
                     // Entries before the failing range keep their starts. The rest stay 0 and the
                     // partly filled array is returned.
-                    ErrorLog.bdr(ex, "Error P0007", source, GmsManager.Severity.Normal);
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.LogForTarget(ex, "Error P0007", ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD, GmsManager.Severity.Normal);
                     return starts;
                 }
             }
