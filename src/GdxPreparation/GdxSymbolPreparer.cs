@@ -1,5 +1,4 @@
 using System;
-using System.Windows.Forms;
 using GmsManager;
 using System.Collections.Generic;
 using System.IO;
@@ -7,16 +6,16 @@ using System.Runtime.CompilerServices;
 
 using System.Xml.Serialization;
 
-namespace GdxPreparation
+namespace ZALTARIA
 {
-    class GdxSymbolPreparer
+    internal class KEOMOLDHNIEIPBBIAOPGKMMGCCFFNBNILDHE
     {
 
         #region Init-State-Block
-        private GdxAccess.GdxEnvironment environment;
-        internal GdxAccess.GdxFile SourceGdx;
+        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE environment;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD SourceGdx;
 
-        internal GdxAccess.GdxFile TargetGdx;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD HCHDFEBDFBNKDPONBAFNCICEMNNMBCOFBFAL;
         #endregion
 
         #region Methods
@@ -26,7 +25,7 @@ namespace GdxPreparation
         {
             // This produces WorkingDirectory\ModelName\SymbolName, without an extension. Example:
             // working dir C:\w and model m.gms give C:\w\m\sym.
-            String str = Path.Combine(((GmsProject)a).Options.WorkingDirectory, System.IO.Path.GetFileNameWithoutExtension(((GmsProject)a).ModelFile));
+            String str = Path.Combine(Path.GetDirectoryName(((PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD)a).JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM), System.IO.Path.GetFileNameWithoutExtension(((PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD)a).JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM));
             str = Path.Combine(Path.GetDirectoryName(str), Path.GetFileNameWithoutExtension(str), ((BratezaSymbolVereinfachtStruct)b).SymbolNameNoUpper);
             return str;
         }
@@ -34,20 +33,20 @@ namespace GdxPreparation
         [MethodImpl(MethodImplOptions.NoInlining)]
 		internal static string bdy(Object a, Object b)
         {
-            String str = Path.Combine(((GmsProject)a).Options.WorkingDirectory, System.IO.Path.GetFileNameWithoutExtension(((GmsProject)a).ModelFile));
+            String str = Path.Combine(Path.GetDirectoryName(((PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD)a).JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM), System.IO.Path.GetFileNameWithoutExtension(((PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD)a).JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM));
             str = Path.Combine(Path.GetDirectoryName(str), Path.GetFileNameWithoutExtension(str), (string)b);
             return str;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-		private string GetSymbolGdxPath(GmsProject a, BratezaSymbolVereinfachtStruct b)
+		private string GetSymbolGdxPath(PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD a, BratezaSymbolVereinfachtStruct b)
         {
             // "~2.gdx" is the per-symbol file that CopySymbol looks for and consumes.
             return GetSymbolBasePath(a, b) + "~2.gdx";
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-		private ErrorType CopySymbol(GmsProject project, int symbolNr)
+		private ErrorType CopySymbol(PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD project, int symbolNr)
         {
             String symbolName = "";
             Int32 dimension = 0;
@@ -64,7 +63,7 @@ namespace GdxPreparation
             }
 
             String basePath = bdy(project, symbolName);
-            GdxAccess.GdxFile reader = null;
+            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD reader = null;
             // A per-symbol "~2.gdx" beside the model file replaces the source data for that
             // symbol. If it is missing, its reader cannot be created, or it fails to open, the
             // source file is used instead.
@@ -73,7 +72,7 @@ namespace GdxPreparation
             if (!useSource)
             {
                 String message = "";
-                reader = new GdxAccess.GdxFile(environment, ref message);
+                reader = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD(environment, ref message);
                 if (message != "")
                 {
                     useSource = true;
@@ -81,7 +80,7 @@ namespace GdxPreparation
                 else
                 {
                     Int32 errorNr = 0;
-                    if (reader.OpenRead(basePath + "~2.gdx", ref errorNr) != ErrorType.none)
+                    if (reader.OpenRead(basePath + "~2.gdx", ref errorNr) != 0)
                     {
                         useSource = true;
                     }
@@ -106,18 +105,18 @@ namespace GdxPreparation
                 // -1 and the whole text is used.
                 Int32 blank = explanatoryText.LastIndexOf(' ');
                 String aliasedWith = explanatoryText.Substring(blank + 1);
-                if (TargetGdx.AddAlias(symbolName, aliasedWith) != ErrorType.none)
+                if (HCHDFEBDFBNKDPONBAFNCICEMNNMBCOFBFAL.AddAlias(symbolName, aliasedWith) != 0)
                 {
                     return ErrorType.FileError;
                 }
             }
             else
             {
-                if (reader.DataReadRawStart(readSymbolNr, ref recordCount) != ErrorType.none)
+                if (reader.DataReadRawStart(readSymbolNr, ref recordCount) != 0)
                 {
                     return ErrorType.FileError;
                 }
-                if (TargetGdx.DataWriteStart(symbolName, explanatoryText, dimension, symbolType, userInfo) != ErrorType.none)
+                if (HCHDFEBDFBNKDPONBAFNCICEMNNMBCOFBFAL.DataWriteStart(symbolName, explanatoryText, dimension, symbolType, userInfo) != 0)
                 {
                     return ErrorType.FileError;
                 }
@@ -133,7 +132,7 @@ namespace GdxPreparation
                     int[] readKeys = new int[dimension];
                     double[] values = new double[5];
                     int firstChanged = 0;
-                    if (reader.DataReadRaw(ref readKeys, ref values, ref firstChanged) != ErrorType.none)
+                    if (reader.DataReadRaw(ref readKeys, ref values, ref firstChanged) != 0)
                     {
                         return ErrorType.FileError;
                     }
@@ -147,13 +146,13 @@ namespace GdxPreparation
                     {
                         writeKeys[k] = readKeys[k];
                     }
-                    if (TargetGdx.DataWrite(writeKeys, values) != ErrorType.none)
+                    if (HCHDFEBDFBNKDPONBAFNCICEMNNMBCOFBFAL.DataWrite(writeKeys, values) != 0)
                     {
                         return ErrorType.FileError;
                     }
                 }
                 reader.DataReadDone();
-                TargetGdx.DataWriteDone();
+                HCHDFEBDFBNKDPONBAFNCICEMNNMBCOFBFAL.DataWriteDone();
             }
 
             String[] domains = new String[dimension];
@@ -162,7 +161,7 @@ namespace GdxPreparation
             // matches the source only because every lower-numbered symbol was written first.
             if (domains != null && symbolType != 4)
             {
-                if (TargetGdx.SymbolSetDomainX(symbolNr, domains) != ErrorType.none)
+                if (HCHDFEBDFBNKDPONBAFNCICEMNNMBCOFBFAL.SymbolSetDomainX(symbolNr, domains) != 0)
                 {
                     return ErrorType.FileError;
                 }
@@ -175,8 +174,8 @@ namespace GdxPreparation
             {
                 reader.Close();
                 reader.Free();
-                GdxAccess.GdxFileHelper.DeleteFile(environment, basePath + "~1.gdx");
-                GdxAccess.GdxFileHelper.DeleteFile(environment, basePath + "~2.gdx");
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.JLPIDHEIFAHIPGNFJBOKIGIOGCKMEEMDMJBK(environment, basePath + "~1.gdx");
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.JLPIDHEIFAHIPGNFJBOKIGIOGCKMEEMDMJBK(environment, basePath + "~2.gdx");
             }
             return ErrorType.none;
         }
@@ -187,18 +186,18 @@ namespace GdxPreparation
             String symbolName = "";
             Int32 dimension = 0;
             Int32 symbolType = 0;
-            if (SourceGdx.SymbolInfo(e, ref symbolName, ref dimension, ref symbolType, true) != ErrorType.none)
+            if (SourceGdx.SymbolInfo(e, ref symbolName, ref dimension, ref symbolType, true) != 0)
             {
                 return ErrorType.FileError;
             }
             Int32 recordCount = 0;
             Int32 userInfo = 0;
             String explanatoryText = "";
-            if (SourceGdx.SymbolInfoX(e, ref recordCount, ref userInfo, ref explanatoryText) != ErrorType.none)
+            if (SourceGdx.SymbolInfoX(e, ref recordCount, ref userInfo, ref explanatoryText) != 0)
             {
                 return ErrorType.FileError;
             }
-            if (TargetGdx.DataWriteStart(symbolName, explanatoryText, dimension, symbolType, userInfo) != ErrorType.none)
+            if (HCHDFEBDFBNKDPONBAFNCICEMNNMBCOFBFAL.DataWriteStart(symbolName, explanatoryText, dimension, symbolType, userInfo) != 0)
             {
                 return ErrorType.FileError;
             }
@@ -241,12 +240,12 @@ namespace GdxPreparation
                     }
                     values[0] = 0d;
                 }
-                if (TargetGdx.DataWrite(keys, values) != ErrorType.none)
+                if (HCHDFEBDFBNKDPONBAFNCICEMNNMBCOFBFAL.DataWrite(keys, values) != 0)
                 {
                     return ErrorType.FileError;
                 }
             }
-            TargetGdx.DataWriteDone();
+            HCHDFEBDFBNKDPONBAFNCICEMNNMBCOFBFAL.DataWriteDone();
 
             String[] domains = new String[dimension];
             SourceGdx.SymbolGetDomainX(e, ref domains, false);
@@ -256,7 +255,7 @@ namespace GdxPreparation
             }
             // When f is true the target holds only this symbol, so its number there is 1.
             // Otherwise the source number e also matches the target.
-            if (TargetGdx.SymbolSetDomainX(f ? 1 : e, domains) != ErrorType.none)
+            if (HCHDFEBDFBNKDPONBAFNCICEMNNMBCOFBFAL.SymbolSetDomainX(f ? 1 : e, domains) != 0)
             {
                 return ErrorType.FileError;
             }
@@ -273,11 +272,11 @@ namespace GdxPreparation
                 String name = "";
                 String text = "";
                 Int32 index = 0;
-                if (SourceGdx.AcronymGetInfo(nr, ref name, ref text, ref index) != ErrorType.none)
+                if (SourceGdx.AcronymGetInfo(nr, ref name, ref text, ref index) != 0)
                 {
                     return ErrorType.FileError;
                 }
-                if (TargetGdx.AcronymAdd(name, text, index) != ErrorType.none)
+                if (HCHDFEBDFBNKDPONBAFNCICEMNNMBCOFBFAL.AcronymAdd(name, text, index) != 0)
                 {
                     return ErrorType.FileError;
                 }
@@ -286,7 +285,7 @@ namespace GdxPreparation
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-		private ErrorType CopySymbols(GmsProject a, int[][] b, int[][] c, double[][] e, int f, int g)
+		private ErrorType CopySymbols(PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD a, int[][] b, int[][] c, double[][] e, int f, int g)
         {
             // g is inclusive. Symbol f receives the edited records, and every other symbol is
             // copied as stored. Ascending order keeps target numbering equal to source numbering.
@@ -308,9 +307,9 @@ namespace GdxPreparation
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-		internal ErrorType RegisterKeys(List<String> AlleStarKeysString, List<String> HinzugefuegteKeyNamen)
+		internal ErrorType ADDAFJJALKOCBKAEPIAEOGFEBPDEBGDLNBIA(List<String> AlleStarKeysString, List<String> HinzugefuegteKeyNamen)
         {
-            if (TargetGdx.UelRegisterMapStart() != ErrorType.none)
+            if (HCHDFEBDFBNKDPONBAFNCICEMNNMBCOFBFAL.UelRegisterMapStart() != 0)
             {
                 return ErrorType.FileError;
             }
@@ -319,7 +318,7 @@ namespace GdxPreparation
             // entries must use these numbers.
             for (int j = 1; j < AlleStarKeysString.Count; j++)
             {
-                if (TargetGdx.UelRegisterMap(j, AlleStarKeysString[j]) != ErrorType.none)
+                if (HCHDFEBDFBNKDPONBAFNCICEMNNMBCOFBFAL.UelRegisterMap(j, AlleStarKeysString[j]) != 0)
                 {
                     return ErrorType.FileError;
                 }
@@ -329,13 +328,13 @@ namespace GdxPreparation
             {
                 for (int j = 0; j < HinzugefuegteKeyNamen.Count; j++)
                 {
-                    if (TargetGdx.UelRegisterMap(AlleStarKeysString.Count + j, HinzugefuegteKeyNamen[j]) != ErrorType.none)
+                    if (HCHDFEBDFBNKDPONBAFNCICEMNNMBCOFBFAL.UelRegisterMap(AlleStarKeysString.Count + j, HinzugefuegteKeyNamen[j]) != 0)
                     {
                         return ErrorType.FileError;
                     }
                 }
             }
-            TargetGdx.UelRegisterDone();
+            HCHDFEBDFBNKDPONBAFNCICEMNNMBCOFBFAL.UelRegisterDone();
             return ErrorType.none;
         }
 
@@ -347,14 +346,14 @@ namespace GdxPreparation
             c = 0;
             // The chosen symbol's number is returned in b. The symbol count is returned in c, and
             // keys are registered before any data is written.
-            if (SourceGdx.FindSymbol(a.SymbolNameNoUpper, ref b, true) != ErrorType.none)
+            if (SourceGdx.FindSymbol(a.SymbolNameNoUpper, ref b, true) != 0)
             {
                 return ErrorType.FileError;
             }
             d = 0;
             // Only the symbol count is used; d is discarded.
             SourceGdx.SystemInfo(ref c, ref d);
-            if (RegisterKeys(AlleStarKeysString, HinzugefuegteKeyNamen) != ErrorType.none)
+            if (ADDAFJJALKOCBKAEPIAEOGFEBPDEBGDLNBIA(AlleStarKeysString, HinzugefuegteKeyNamen) != ErrorType.none)
             {
                 return ErrorType.FileError;
             }
@@ -365,9 +364,9 @@ namespace GdxPreparation
 		private void CloseFiles()
         {
             SourceGdx.Close();
-            TargetGdx.Close();
+            HCHDFEBDFBNKDPONBAFNCICEMNNMBCOFBFAL.Close();
             SourceGdx.Free();
-            TargetGdx.Free();
+            HCHDFEBDFBNKDPONBAFNCICEMNNMBCOFBFAL.Free();
         }
 
         /// <summary>
@@ -376,29 +375,29 @@ namespace GdxPreparation
         /// failure.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-		internal ErrorType WriteSymbol(GmsProject a, GdxAccess.GdxFile b, GdxAccess.GdxFile c)
+		internal ErrorType WriteSymbol(PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD a, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD b, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD c)
         {
-            SymbolModel.SymbolData symbolData;
+            CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP symbolData;
             BratezaSymbolVereinfachtStruct bratezaSymbolStruct;
             List<String> ls;
             List<String> ls2;
             int symbolNr;
             int symbolCount;
 
-            environment = a.Environment;
-            symbolData = a.SymbolData;
-            bratezaSymbolStruct = symbolData.Symbol;
-            ls = a.StarKeys;
-            ls2 = symbolData.AddedKeyNames;
+            environment = a.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
+            symbolData = a.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD;
+            bratezaSymbolStruct = symbolData.IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK;
+            ls = a.MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ;
+            ls2 = symbolData.KAPPGJGJPLABAIPAPDEECFGNGNIGIBMIHFAD;
             SourceGdx = b;
-            TargetGdx = c;
+            HCHDFEBDFBNKDPONBAFNCICEMNNMBCOFBFAL = c;
 
             if (PrepareKeys(bratezaSymbolStruct, ls, ls2, out symbolNr, out symbolCount) != ErrorType.none)
             {
                 CloseFiles();
                 return ErrorType.FileError;
             }
-            if (WriteSymbolData(symbolData.KeyMaps, symbolData.KeyIndices, symbolData.Values, symbolNr, true) != ErrorType.none)
+            if (WriteSymbolData(symbolData.NFJHDFHKOMGHCMBJKAHKDAEIIACFPOCKKOGH, symbolData.DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI, symbolData.PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO, symbolNr, true) != ErrorType.none)
             {
                 CloseFiles();
                 return ErrorType.FileError;
@@ -408,7 +407,7 @@ namespace GdxPreparation
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-		internal ErrorType Prepare(GdxAccess.PrepareRequest a, String b)
+		internal ErrorType Prepare(PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD a, String b)
         {
             List<String> ls;
             String s;
@@ -416,30 +415,30 @@ namespace GdxPreparation
             int symbolNr;
             int symbolCount;
 
-            environment = a.Environment;
-            ls = a.StarKeys;
+            environment = a.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
+            ls = a.MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ;
             s = "";
-            TargetGdx = new GdxAccess.GdxFile(environment, Base.sysDir, ref s);
+            HCHDFEBDFBNKDPONBAFNCICEMNNMBCOFBFAL = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD(environment, Base.sysDir, ref s);
             if (!string.IsNullOrEmpty(s))
             {
                 return ErrorType.FileError;
             }
-            SourceGdx = new GdxAccess.GdxFile(environment, Base.sysDir, ref s);
+            SourceGdx = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD(environment, Base.sysDir, ref s);
             if (!string.IsNullOrEmpty(s))
             {
                 return ErrorType.FileError;
             }
             errorNr = 0;
-            if (SourceGdx.OpenRead(a.SourceGdxPath, ref errorNr) != ErrorType.none)
+            if (SourceGdx.OpenRead(a.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM, ref errorNr) != 0)
             {
                 return ErrorType.FileError;
             }
             // errorNr is reused from the read open, so on failure it holds the write-open code.
-            if (TargetGdx.OpenWrite(b, environment.Settings.ProducerName, ref errorNr) != ErrorType.none)
+            if (HCHDFEBDFBNKDPONBAFNCICEMNNMBCOFBFAL.OpenWrite(b, environment.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.DBJFFLAFEPOCDPBFCOBNOEPDKIMIPBJEADID, ref errorNr) != 0)
             {
                 return ErrorType.FileError;
             }
-            if (PrepareKeys(a.Symbol, ls, a.AddedKeyNames, out symbolNr, out symbolCount) != ErrorType.none)
+            if (PrepareKeys(a.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK, ls, a.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.KAPPGJGJPLABAIPAPDEECFGNGNIGIBMIHFAD, out symbolNr, out symbolCount) != ErrorType.none)
             {
                 CloseFiles();
                 return ErrorType.FileError;
@@ -449,7 +448,7 @@ namespace GdxPreparation
                 CloseFiles();
                 return ErrorType.FileError;
             }
-            if (CopySymbols(a.Project, a.KeyMaps, a.KeyIndices, a.Values, symbolNr, symbolCount) != ErrorType.none)
+            if (CopySymbols(a, a.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.NFJHDFHKOMGHCMBJKAHKDAEIIACFPOCKKOGH, a.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI, a.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO, symbolNr, symbolCount) != ErrorType.none)
             {
                 CloseFiles();
                 return ErrorType.FileError;

@@ -10,7 +10,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
     /// close), carried out by the program's own reader/writer MFMHP…; no library is loaded, so
     /// the system folder is not needed. Every call answers 0 on success, nonzero on failure.
     /// </summary>
-    internal class KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD
+    internal partial class KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD
     {
         private readonly KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE owner;
         // The reader/writer of the open file, and its stream while it is open for writing.
@@ -168,6 +168,8 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 
         internal void KEIDMEJDGGHPAFDLDGODNBMNCELFAAHMGLEC()
         {
+            if (stream != null)
+                WriteDone();
             if (stream != null)
                 stream.Dispose();
             stream = null;

@@ -110,7 +110,7 @@ namespace GmsManager.Tests
             var gdx = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD(null, "", ref message);
             Assert.Equal(0, gdx.BEFNDDMJFFEMOFBFCNPKHFABINNJGCOANPLN(path, "GMS Manager", ref errNr));
             var writer = new ZALTARIA.KEOMOLDHNIEIPBBIAOPGKMMGCCFFNBNILDHE { HCHDFEBDFBNKDPONBAFNCICEMNNMBCOFBFAL = gdx };
-            Assert.Equal(ErrorType.none, writer.ADDAFJJALKOCBKAEPIAEOGFEBPDEBGDLNBIA(new List<string> { "b", "a" }, new List<string> { "new" }));
+            Assert.Equal(ErrorType.none, writer.ADDAFJJALKOCBKAEPIAEOGFEBPDEBGDLNBIA(new List<string> { Base.ValueName, "b", "a" }, new List<string> { "new" }));
             gdx.PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB();
             var r = new GdxFiles.GdxFile(null);
             Assert.Equal(ErrorType.none, r.ReadFile(path, path, false));

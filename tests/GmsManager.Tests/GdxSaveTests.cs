@@ -1,0 +1,46 @@
+using System;
+using System.IO;
+using System.Linq;
+using Xunit;
+using static GmsManager.Tests.GdxViewTests;
+using MainForm = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE;
+using Page = ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD;
+
+namespace GmsManager.Tests
+{
+    public class GdxSaveTests
+    {
+        // Job 16: a cell edited in p (c.a to 2.5) and a row key renamed (a.b to b.b) reach the file
+        // saved as another name; the save begins behind the licence check, where the file
+        // controller's save routine takes over.
+        [Fact]
+        public void SaveAsWritesEditedCellAndRenamedKey()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            Page page = GdxEditTests.ShowP(main, "save.gdx");
+            string target = Path.Combine(Path.GetDirectoryName(page.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC), "saved.gdx");
+            bool saved = false;
+            Ui(() =>
+            {
+                var grid = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
+                int row = grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP;
+                grid.FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML = new GDXZeilenUndSpaltenMarkierungsStruct(row + 2, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE, row + 2, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE);
+                grid.KHELKMFEEMPCMMKLLHJGINLNHCOKBIKNJCDF();
+                grid.FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.Text = "2.5";
+                grid.JCKNNLNJPNLINNPLENEIKCEJBCGLFCDJEJGB(ZelleEingabeSchliessTyp.Normal, new Eto.Forms.KeyEventArgs(Eto.Forms.Keys.Enter, Eto.Forms.KeyEventType.KeyDown));
+                grid.FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML = new GDXZeilenUndSpaltenMarkierungsStruct(row, 0, row, 0);
+                grid.KHELKMFEEMPCMMKLLHJGINLNHCOKBIKNJCDF();
+                grid.KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.NNFENCKDKOIBIMMIHLAPOIILHGGDMMONJMOG.Text = "b";
+                grid.JCKNNLNJPNLINNPLENEIKCEJBCGLFCDJEJGB(ZelleEingabeSchliessTyp.Normal, new Eto.Forms.KeyEventArgs(Eto.Forms.Keys.Enter, Eto.Forms.KeyEventType.KeyDown));
+                saved = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.JCDCFDCFDOAMDGLEMGBOIPEBHOMEKIJIIEOE(page, page.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM, target, GdxSpeicherArt.StandardSaveAs);
+            });
+            Assert.True(saved);
+            var r = new GdxFiles.GdxFile(null);
+            Assert.Equal(ErrorType.none, r.ReadFile(target, target, false));
+            Assert.Equal(ErrorType.none, r.ReadSymbolRecords("p", out int[][] keys, out double[][] values));
+            var records = Enumerable.Range(0, values[0].Length).Select(n => r.UelList[keys[0][n]] + "." + r.UelList[keys[1][n]] + "=" + values[0][n]);
+            Assert.Equal(new[] { "a.c=0", "b.b=1.5", "c.a=2.5" }, records);
+        }
+    }
+}
