@@ -337,7 +337,7 @@ namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
 
                                 GmsManager.ColumnRowsBoth.Col,
                                 fromColumn,
-                                this.JOCNLJMKKBELODCNHDKGBHJBFJGOJKJDLAIL,
+                                1,
                                 this.KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO,
                                 this.CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM,
                                 this.HHLIAODBKGLACMIJDABHCHFGDMKMOLPEOPJF,

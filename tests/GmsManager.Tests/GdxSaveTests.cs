@@ -42,5 +42,36 @@ namespace GmsManager.Tests
             var records = Enumerable.Range(0, values[0].Length).Select(n => r.UelList[keys[0][n]] + "." + r.UelList[keys[1][n]] + "=" + values[0][n]);
             Assert.Equal(new[] { "a.c=0", "b.b=1.5", "c.a=2.5" }, records);
         }
+
+        // Job 16: a plain Save writes the edited cell into the opened file itself; the other
+        // symbols read after it still show their records.
+        [Fact]
+        public void SaveWritesEditedCellIntoTheOpenedFile()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            string path = WriteGdx(dir, "plain.gdx", true);
+            Page page = Open(main, path);
+            var list = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB;
+            Ui(() => { page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE = null; list.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(1); });
+            Assert.NotNull(Shown(page));
+            Ui(() =>
+            {
+                var grid = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
+                grid.FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML = new GDXZeilenUndSpaltenMarkierungsStruct(grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP + 1, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE, grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP + 1, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE);
+                grid.KHELKMFEEMPCMMKLLHJGINLNHCOKBIKNJCDF();
+                grid.FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.Text = "2.5";
+                grid.JCKNNLNJPNLINNPLENEIKCEJBCGLFCDJEJGB(ZelleEingabeSchliessTyp.Normal, new Eto.Forms.KeyEventArgs(Eto.Forms.Keys.Enter, Eto.Forms.KeyEventType.KeyDown));
+                Assert.True(main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.JCDCFDCFDOAMDGLEMGBOIPEBHOMEKIJIIEOE(page, page.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM, path, GdxSpeicherArt.SaveOhneSaveAs));
+                page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE = null;
+                list.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(2);
+            });
+            Assert.Equal(new[] { 4.0 }, Shown(page).SelectMany(v => v).ToArray());
+            var r = new GdxFiles.GdxFile(null);
+            Assert.Equal(ErrorType.none, r.ReadFile(path, path, false));
+            Assert.Equal(ErrorType.none, r.ReadSymbolRecords("p", out int[][] keys, out double[][] values));
+            Assert.Equal(new[] { 1.5, 2.5, 7 }, values[0]);
+        }
     }
 }
