@@ -73,5 +73,30 @@ namespace GmsManager.Tests
             Assert.Equal(ErrorType.none, r.ReadSymbolRecords("p", out int[][] keys, out double[][] values));
             Assert.Equal(new[] { 1.5, 2.5, 7 }, values[0]);
         }
+
+        // Job 21: an element renamed in the UEL editor (a to x) and saved there reaches the GDX
+        // file written by Save As.
+        [Fact]
+        public void UelRenameReachesTheSavedFile()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            Page page = GdxEditTests.ShowP(main, "uel.gdx");
+            string target = Path.Combine(Path.GetDirectoryName(page.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC), "renamed.gdx");
+            var gdx = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP;
+            Ui(() =>
+            {
+                gdx.EditorButton_Click(null, EventArgs.Empty);
+                var layout = (Eto.Forms.TableLayout)page.LFGNMEPKEIHDNAGOIBKGHPGMIAFEGHCJBHOL;
+                var editor = (PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO.FEFLEOJIJNGHKDJNIEFOPODGNJGGCMNBPLLO)layout.Rows[0].Cells[0].Control;
+                editor.JBDFHLNNOMBNONCICMIANDJPDHICOBOEHEEH = 0;
+                editor.NPAOFHIALHLPGLCOCGGONMCFIFBNDOAJNIAC("x");
+                ((Eto.Forms.Button)((Eto.Forms.StackLayout)layout.Rows[1].Cells[0].Control).Items[0].Control).PerformClick();
+                Assert.True(main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.JCDCFDCFDOAMDGLEMGBOIPEBHOMEKIJIIEOE(page, page.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM, target, GdxSpeicherArt.StandardSaveAs));
+            });
+            var r = new GdxFiles.GdxFile(null);
+            Assert.Equal(ErrorType.none, r.ReadFile(target, target, false));
+            Assert.Equal(new[] { "x", "b", "c" }, r.UelList.GetRange(1, 3));
+        }
     }
 }
