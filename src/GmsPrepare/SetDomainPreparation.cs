@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.CompilerServices;
 
 namespace GmsPrepare
@@ -11,7 +12,7 @@ namespace GmsPrepare
         /// empty but non-null, so callers can read them without null checks.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public SetDomainPreparation(BratezaIo.BratezaConnection gmsIo, string fileName, bool readSetElements, bool checkFile, out GmsManager.ErrorType errorType)
+        public SetDomainPreparation(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE gmsIo, string fileName, bool readSetElements, bool checkFile, out GmsManager.ErrorType errorType)
         {
             // Keys here use the default comparer, so they are case-sensitive, unlike the other
             // tables, which ignore case.
@@ -21,16 +22,16 @@ namespace GmsPrepare
             SetNames = new string[0];
             SetElementIndices = new Dictionary<string, int[]>(StringComparer.InvariantCultureIgnoreCase);
 
-            GdxAccess.GdxReader reader = new GdxAccess.GdxReader(gmsIo);
+            GdxFiles.GdxFile reader = new GdxFiles.GdxFile(gmsIo);
             if (reader.ReadFile(fileName, fileName, checkFile) != GmsManager.ErrorType.none)
             {
                 errorType = GmsManager.ErrorType.FileError;
                 return;
             }
 
-            SymbolDictionary = reader.SymbolDictionary;
-            SetNames = reader.SetNames.ToArray();
-            List<GmsManager.BratezaSymbolVereinfachtStruct> symbolsVereinfacht = reader.SymbolsVereinfacht;
+            SymbolDictionary = reader.SymbolDict;
+            SetNames = reader.LLKBGPGJMIHJHKFIHPOPALCCBKBAMDHHMIGO.Keys.ToArray();
+            List<GmsManager.BratezaSymbolVereinfachtStruct> symbolsVereinfacht = reader.SymbolList;
 
             // Starts at 1, so the entry at index 0 is never examined.
             for (int i = 1; i < symbolsVereinfacht.Count; i++)
@@ -50,7 +51,7 @@ namespace GmsPrepare
                             {
                                 int[][] elementIndices;
                                 double[][] vector;
-                                reader.ReadSymbolData(symbol.SymbolNameNoUpper, out elementIndices, out vector);
+                                reader.ReadSymbolValues(symbol.SymbolNameNoUpper, out elementIndices, out vector);
                                 // Keeps only the first index column. For a one-dimensional set
                                 // that column is the element index of each record.
                                 SetElementIndices.Add(symbol.SymbolNameNoUpper, elementIndices[0]);
@@ -104,7 +105,7 @@ namespace GmsPrepare
         /// i and i over "*": j gets domains [i], i gets [*] and subsets {j}.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static GmsManager.ErrorType BuildDomainHierarchy(BratezaIo.BratezaConnection gmsIo, Dictionary<string, GmsManager.BratezaSymbolVereinfachtStruct> BratezaSymbolVereinfachtDict, Dictionary<string, List<string>> AliasesPerSet, ref Dictionary<string, GmsManager.HauptDomainAndSubSetsStruct> domainsAndSubSets)
+        private static GmsManager.ErrorType BuildDomainHierarchy(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE gmsIo, Dictionary<string, GmsManager.BratezaSymbolVereinfachtStruct> BratezaSymbolVereinfachtDict, Dictionary<string, List<string>> AliasesPerSet, ref Dictionary<string, GmsManager.HauptDomainAndSubSetsStruct> domainsAndSubSets)
         {
             List<string> main;
             Dictionary<string, HashSet<string>> TempDict = new Dictionary<string, HashSet<string>>(StringComparer.InvariantCultureIgnoreCase);
