@@ -10,7 +10,7 @@ namespace Eto
     /// Converts between Eto key data and shortcut text whose parts are joined by " + ", with
     /// modifiers first in the fixed order Ctrl, Shift, Cmd, Alt, then the key name.
     /// </summary>
-    public class KeyConverterKlasse
+    public partial class KeyConverterKlasse
     {
         #region TostIng
         /// <summary>

@@ -49,6 +49,8 @@ namespace KeyBindingSettings
 
             keyList = new EntryControl(this);
             EntryPanel = new Panel { Content = keyList };
+            // The list fills the panel it stands in.
+            keyList.DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP = EntryPanel;
             EntryPanel.SizeChanged += EntryPanel_SizeChanged;
             DeleteButton = new Button { Text = "Delete" };
             DeleteButton.Click += DeleteKey_Click;

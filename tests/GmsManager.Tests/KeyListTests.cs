@@ -1,0 +1,31 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using Eto.Forms;
+using KeyBindingSettings;
+using Xunit;
+
+namespace GmsManager.Tests
+{
+    [Collection("Main form")]
+    public class KeyListTests
+    {
+        // Job 23: the key bindings list shows the bound combinations with their commands; Enter on
+        // a marked row puts its combination and command into the fields below for editing.
+        [Fact]
+        public void EnterOnAMarkedRowTakesItsBindingIntoTheFields()
+        {
+            TestPlatform.Ensure();
+            KeyBindingTables.StandardSetzen();
+            var form = new KeyBindingsForm(null);
+            var list = (EntryControl)typeof(KeyBindingsForm).GetField("keyList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            list.ReloadEntries();
+            int row = Array.IndexOf(list.ColumnData[0], "Ctrl + S");
+            Assert.Equal(form.CommandToCommandName[form.KeyNameToCommand["Ctrl + S"]], list.ColumnData[1][row]);
+            list.Selections = new List<GDXZeilenUndSpaltenMarkierungsStruct> { new GDXZeilenUndSpaltenMarkierungsStruct(row + 1, 0, row + 1, 1) };
+            typeof(Control).GetMethod("OnTextInput", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { new TextInputEventArgs("\r") });
+            Assert.Equal("Ctrl + S", form.KeyCombinationBox.Text);
+            Assert.Equal(list.ColumnData[1][row], form.CommandDropDown.SelectedValue);
+        }
+    }
+}
