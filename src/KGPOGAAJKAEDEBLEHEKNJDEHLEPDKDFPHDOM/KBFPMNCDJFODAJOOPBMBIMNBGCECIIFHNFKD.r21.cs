@@ -165,7 +165,8 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 return x.CompareTo(y);
             });
             int valueCount = symbol.SymbolTyp == SymbolTypen.BRATEZAVariable || symbol.SymbolTyp == SymbolTypen.BRATEZAEquation ? 5 : 1;
-            int[][] keys = Enumerable.Range(0, dimension).Select(d => order.Select(r => writeKeys[r][d]).ToArray()).ToArray();
+            // A scalar keeps one key row, as the reader gives it.
+            int[][] keys = Enumerable.Range(0, System.Math.Max(dimension, 1)).Select(d => order.Select(r => writeKeys[r][d]).ToArray()).ToArray();
             double[][] values = Enumerable.Range(0, valueCount).Select(v => order.Select(r => writeValues[r][v]).ToArray()).ToArray();
             writeKeys = null;
             writeValues = null;

@@ -44,7 +44,7 @@ namespace GmsManager.Tests
         }
 
         // Job 16: a plain Save writes the edited cell into the opened file itself; the other
-        // symbols read after it still show their records.
+        // symbols, a scalar among them, keep their records and are read after it.
         [Fact]
         public void SaveWritesEditedCellIntoTheOpenedFile()
         {
@@ -52,6 +52,11 @@ namespace GmsManager.Tests
             var main = (MainForm)TestPlatform.Application.MainForm;
             string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
             string path = WriteGdx(dir, "plain.gdx", true);
+            // and a scalar s = 3.5 after them
+            var w = new GdxFiles.GdxFile(null);
+            Assert.Equal(ErrorType.none, w.ReadFile(path, path, false));
+            using (var fs = new FileStream(path, FileMode.Open, FileAccess.ReadWrite))
+                w.AddSymbolData(fs, "s", "", SymbolTypen.BRATEZAParameter, SymbolTypenSpezifizierungen.none, new string[0], new[] { new[] { 0 } }, null, new[] { new[] { 3.5 } }, true, true);
             Page page = Open(main, path);
             var list = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB;
             Ui(() => { page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE = null; list.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(1); });
@@ -72,6 +77,8 @@ namespace GmsManager.Tests
             Assert.Equal(ErrorType.none, r.ReadFile(path, path, false));
             Assert.Equal(ErrorType.none, r.ReadSymbolRecords("p", out int[][] keys, out double[][] values));
             Assert.Equal(new[] { 1.5, 2.5, 7 }, values[0]);
+            Assert.Equal(ErrorType.none, r.ReadSymbolRecords("s", out keys, out values));
+            Assert.Equal(new[] { 3.5 }, values[0]);
         }
 
         // Job 21: an element renamed in the UEL editor (a to x) and saved there reaches the GDX
