@@ -68,7 +68,12 @@ namespace GmsManager.Tests
                 grid.KHELKMFEEMPCMMKLLHJGINLNHCOKBIKNJCDF();
                 grid.FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.Text = "2.5";
                 grid.JCKNNLNJPNLINNPLENEIKCEJBCGLFCDJEJGB(ZelleEingabeSchliessTyp.Normal, new Eto.Forms.KeyEventArgs(Eto.Forms.Keys.Enter, Eto.Forms.KeyEventType.KeyDown));
+                // The watcher of the file rests while it is saved and takes the saved file as its
+                // new state, as the Save command has it around the save.
+                page.BABANGODBNODHAJPGDGEPBBFDBKJKHCCMGAP.HBBODJFFAGPPEDKENFLJDFDJFMPAEJMMFMOB(false);
                 Assert.True(main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.JCDCFDCFDOAMDGLEMGBOIPEBHOMEKIJIIEOE(page, page.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM, path, GdxSpeicherArt.SaveOhneSaveAs));
+                page.BABANGODBNODHAJPGDGEPBBFDBKJKHCCMGAP.FCCHBFGHDGFNMDJJCHJAFBMKIDCLADKLDGFF();
+                page.BABANGODBNODHAJPGDGEPBBFDBKJKHCCMGAP.HBBODJFFAGPPEDKENFLJDFDJFMPAEJMMFMOB(true);
                 page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE = null;
                 list.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(2);
             });
