@@ -1,0 +1,114 @@
+using System;
+using System.IO;
+using System.Linq;
+using Xunit;
+using static GmsManager.Tests.GdxViewTests;
+using MainForm = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE;
+using Page = ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD;
+
+namespace GmsManager.Tests
+{
+    public class GdxSaveTests
+    {
+        // Job 16: a cell edited in p (c.a to 2.5) and a row key renamed (a.b to b.b) reach the file
+        // saved as another name; the save begins behind the licence check, where the file
+        // controller's save routine takes over.
+        [Fact]
+        public void SaveAsWritesEditedCellAndRenamedKey()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            Page page = GdxEditTests.ShowP(main, "save.gdx");
+            string target = Path.Combine(Path.GetDirectoryName(page.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC), "saved.gdx");
+            bool saved = false;
+            Ui(() =>
+            {
+                var grid = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
+                int row = grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP;
+                grid.FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML = new GDXZeilenUndSpaltenMarkierungsStruct(row + 2, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE, row + 2, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE);
+                grid.KHELKMFEEMPCMMKLLHJGINLNHCOKBIKNJCDF();
+                grid.FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.Text = "2.5";
+                grid.JCKNNLNJPNLINNPLENEIKCEJBCGLFCDJEJGB(ZelleEingabeSchliessTyp.Normal, new Eto.Forms.KeyEventArgs(Eto.Forms.Keys.Enter, Eto.Forms.KeyEventType.KeyDown));
+                grid.FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML = new GDXZeilenUndSpaltenMarkierungsStruct(row, 0, row, 0);
+                grid.KHELKMFEEMPCMMKLLHJGINLNHCOKBIKNJCDF();
+                grid.KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.NNFENCKDKOIBIMMIHLAPOIILHGGDMMONJMOG.Text = "b";
+                grid.JCKNNLNJPNLINNPLENEIKCEJBCGLFCDJEJGB(ZelleEingabeSchliessTyp.Normal, new Eto.Forms.KeyEventArgs(Eto.Forms.Keys.Enter, Eto.Forms.KeyEventType.KeyDown));
+                saved = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.JCDCFDCFDOAMDGLEMGBOIPEBHOMEKIJIIEOE(page, page.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM, target, GdxSpeicherArt.StandardSaveAs);
+            });
+            Assert.True(saved);
+            var r = new GdxFiles.GdxFile(null);
+            Assert.Equal(ErrorType.none, r.ReadFile(target, target, false));
+            Assert.Equal(ErrorType.none, r.ReadSymbolRecords("p", out int[][] keys, out double[][] values));
+            var records = Enumerable.Range(0, values[0].Length).Select(n => r.UelList[keys[0][n]] + "." + r.UelList[keys[1][n]] + "=" + values[0][n]);
+            Assert.Equal(new[] { "a.c=0", "b.b=1.5", "c.a=2.5" }, records);
+        }
+
+        // Job 16: a plain Save writes the edited cell into the opened file itself; the other
+        // symbols, a scalar among them, keep their records and are read after it.
+        [Fact]
+        public void SaveWritesEditedCellIntoTheOpenedFile()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            string path = WriteGdx(dir, "plain.gdx", true);
+            // and a scalar s = 3.5 after them
+            var w = new GdxFiles.GdxFile(null);
+            Assert.Equal(ErrorType.none, w.ReadFile(path, path, false));
+            using (var fs = new FileStream(path, FileMode.Open, FileAccess.ReadWrite))
+                w.AddSymbolData(fs, "s", "", SymbolTypen.BRATEZAParameter, SymbolTypenSpezifizierungen.none, new string[0], new[] { new[] { 0 } }, null, new[] { new[] { 3.5 } }, true, true);
+            Page page = Open(main, path);
+            var list = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB;
+            Ui(() => { page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE = null; list.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(1); });
+            Assert.NotNull(Shown(page));
+            Ui(() =>
+            {
+                var grid = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
+                grid.FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML = new GDXZeilenUndSpaltenMarkierungsStruct(grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP + 1, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE, grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP + 1, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE);
+                grid.KHELKMFEEMPCMMKLLHJGINLNHCOKBIKNJCDF();
+                grid.FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.Text = "2.5";
+                grid.JCKNNLNJPNLINNPLENEIKCEJBCGLFCDJEJGB(ZelleEingabeSchliessTyp.Normal, new Eto.Forms.KeyEventArgs(Eto.Forms.Keys.Enter, Eto.Forms.KeyEventType.KeyDown));
+                // The watcher of the file rests while it is saved and takes the saved file as its
+                // new state, as the Save command has it around the save.
+                page.BABANGODBNODHAJPGDGEPBBFDBKJKHCCMGAP.HBBODJFFAGPPEDKENFLJDFDJFMPAEJMMFMOB(false);
+                Assert.True(main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.JCDCFDCFDOAMDGLEMGBOIPEBHOMEKIJIIEOE(page, page.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM, path, GdxSpeicherArt.SaveOhneSaveAs));
+                page.BABANGODBNODHAJPGDGEPBBFDBKJKHCCMGAP.FCCHBFGHDGFNMDJJCHJAFBMKIDCLADKLDGFF();
+                page.BABANGODBNODHAJPGDGEPBBFDBKJKHCCMGAP.HBBODJFFAGPPEDKENFLJDFDJFMPAEJMMFMOB(true);
+                page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE = null;
+                list.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(2);
+            });
+            Assert.Equal(new[] { 4.0 }, Shown(page).SelectMany(v => v).ToArray());
+            var r = new GdxFiles.GdxFile(null);
+            Assert.Equal(ErrorType.none, r.ReadFile(path, path, false));
+            Assert.Equal(ErrorType.none, r.ReadSymbolRecords("p", out int[][] keys, out double[][] values));
+            Assert.Equal(new[] { 1.5, 2.5, 7 }, values[0]);
+            Assert.Equal(ErrorType.none, r.ReadSymbolRecords("s", out keys, out values));
+            Assert.Equal(new[] { 3.5 }, values[0]);
+        }
+
+        // Job 21: an element renamed in the UEL editor (a to x) and saved there reaches the GDX
+        // file written by Save As.
+        [Fact]
+        public void UelRenameReachesTheSavedFile()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            Page page = GdxEditTests.ShowP(main, "uel.gdx");
+            string target = Path.Combine(Path.GetDirectoryName(page.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC), "renamed.gdx");
+            var gdx = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP;
+            Ui(() =>
+            {
+                gdx.EditorButton_Click(null, EventArgs.Empty);
+                var layout = (Eto.Forms.TableLayout)page.LFGNMEPKEIHDNAGOIBKGHPGMIAFEGHCJBHOL;
+                var editor = (PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO.FEFLEOJIJNGHKDJNIEFOPODGNJGGCMNBPLLO)layout.Rows[0].Cells[0].Control;
+                editor.JBDFHLNNOMBNONCICMIANDJPDHICOBOEHEEH = 0;
+                editor.NPAOFHIALHLPGLCOCGGONMCFIFBNDOAJNIAC("x");
+                ((Eto.Forms.Button)((Eto.Forms.StackLayout)layout.Rows[1].Cells[0].Control).Items[0].Control).PerformClick();
+                Assert.True(main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.JCDCFDCFDOAMDGLEMGBOIPEBHOMEKIJIIEOE(page, page.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM, target, GdxSpeicherArt.StandardSaveAs));
+            });
+            var r = new GdxFiles.GdxFile(null);
+            Assert.Equal(ErrorType.none, r.ReadFile(target, target, false));
+            Assert.Equal(new[] { "x", "b", "c" }, r.UelList.GetRange(1, 3));
+        }
+    }
+}
