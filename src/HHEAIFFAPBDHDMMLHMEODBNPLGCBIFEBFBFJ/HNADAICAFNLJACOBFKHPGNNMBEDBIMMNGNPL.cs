@@ -25,8 +25,8 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
             : base(form, false, GmsManager.ListBoxTyp.WortVorschlag)
         {
             LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC = fileName;
-            BJLGFGMMHEIAFBEILHHICLPFNEJHCKAKLAAK = new Form { Content = JDAHLEHFCLIFPNFCEIJLODFNCLEBAJHKDJIF, WindowStyle = WindowStyle.None, ShowInTaskbar = false };
-            GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE = new Form { WindowStyle = WindowStyle.None, ShowInTaskbar = false };
+            BJLGFGMMHEIAFBEILHHICLPFNEJHCKAKLAAK = new Form { WindowStyle = WindowStyle.None, ShowInTaskbar = false };
+            GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE = new Form { Content = JDAHLEHFCLIFPNFCEIJLODFNCLEBAJHKDJIF, WindowStyle = WindowStyle.None, ShowInTaskbar = false };
             AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.MouseDoubleClick += OnListMouseDoubleClick;
         }
 
@@ -152,7 +152,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
             }
 
             // Closing and unregistering happen only for a visible dialog.
-            if (!BJLGFGMMHEIAFBEILHHICLPFNEJHCKAKLAAK.Visible)
+            if (!GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE.Visible)
                 return;
             CloseDialogs();
         }

@@ -1,0 +1,99 @@
+using System;
+using System.IO;
+using System.Threading;
+using Eto.Forms;
+using Eto.StandIn;
+using Xunit;
+using Doc = IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA;
+
+namespace GmsManager.Tests
+{
+    public class EditorFaultTests
+    {
+        static T Ui<T>(Func<T> f) { T r = default; TestPlatform.Application.Invoke(() => r = f()); return r; }
+        static void Ui(Action a) => TestPlatform.Application.Invoke(a);
+
+        static Doc Open(string text)
+        {
+            TestPlatform.Ensure();
+            var form = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            string dir = Path.Combine(Path.GetTempPath(), "faults24" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string path = Path.Combine(dir, "model.gms");
+            File.WriteAllText(path, text);
+            for (string sys = AppDomain.CurrentDomain.BaseDirectory; sys != null; sys = Path.GetDirectoryName(sys))
+                if (File.Exists(Path.Combine(sys, "stubs", "brateza", "brateza")))
+                    Base.sysDir = Path.Combine(sys, "stubs", "brateza");
+            Base.bratezaSystemPfad = Path.Combine(Base.sysDir, "brateza");
+            BaseUni.SteuerungsDateiInformationen.SyntaxHighlightingFiles.Add(".gms");
+            BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = true;
+            Ui(() =>
+            {
+                form.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.CreateProjectFromArguments(new[] { "GmsManager.exe", path });
+                string project = form.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE;
+                form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LBCAEDHOMBKOCDNEGHKKJMPODNOFIOLPEBBC(ref project);
+                form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PPBFKKNNKPFMCHLHEKNPGJCBMLFBBHPLMDNP(new[] { path }, false);
+            });
+            Thread.Sleep(300);
+            return Ui(() => form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[path]);
+        }
+
+        static void Press(Doc doc, Keys keys) => Ui(() =>
+        {
+            var b = HandlerProxy.Of(doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Handler);
+            b.Raise("OnKeyDown", new KeyEventArgs(keys, KeyEventType.KeyDown));
+            b.Raise("OnKeyUp", new KeyEventArgs(keys, KeyEventType.KeyUp));
+        });
+
+        static void Type(Doc doc, string text)
+        {
+            foreach (char c in text)
+                Ui(() => HandlerProxy.Of(doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Handler).Raise("OnTextInput", new TextInputEventArgs(c.ToString())));
+        }
+
+        static string Text(Doc doc) => Ui(() => doc.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.FPENLHMNEKCDEPILIMLINICNLBGGIFDEKKDO("\n"));
+
+        static HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ.HNADAICAFNLJACOBFKHPGNNMBEDBIMMNGNPL Popup(Doc doc) => Ui(() => ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA)doc).BOOKKLDNNILEGIPBPABOLOIGHMNAJLDJCGPB());
+
+        // The instant compile's symbols visible at the caret, as completion reads them.
+        static bool Offered(Doc doc, string symbol)
+        {
+            for (int i = 0; i < 100; i++, Thread.Sleep(50))
+                if (Ui(() => doc.OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF()?.OMDLAFEIKDGBNHOIOFFHLCGGEOEDOKJMJOON?.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN?.ContainsKey(symbol) == true))
+                    return true;
+            return false;
+        }
+
+        static bool Shown(Doc doc)
+        {
+            for (int i = 0; i < 80; i++, Thread.Sleep(25))
+                if (Ui(() => Popup(doc).GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE.Visible))
+                    return true;
+            return false;
+        }
+
+        // Typed on a new line after the declarations, the completion list opens; the canvas's
+        // Down, Down on the focused list, Down again and Enter insert the second entry.
+        [Fact]
+        public void CompletionPopupAnswersTheEditorsKeys()
+        {
+            Doc doc = Open("Set alpha / a1 /;\nParameter p;\n");
+            Press(doc, Keys.Control | Keys.End);
+            Assert.True(Offered(doc, "ALPHA"));
+            Type(doc, "\nDisplay al");
+            Assert.True(Shown(doc));
+            Press(doc, Keys.Escape);
+            Assert.Empty(Ui(() => Popup(doc).JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE()));
+            Type(doc, ", a");
+            Assert.True(Shown(doc));
+            var list = Popup(doc).AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM;
+            Press(doc, Keys.Down);
+            Ui(() => HandlerProxy.Of(list.Handler).Raise("OnKeyDown", new KeyEventArgs(Keys.Down, KeyEventType.KeyDown)));
+            Press(doc, Keys.Down);
+            string chosen = Ui(() => list.FLGGICAPDEFMALCINJAIBIJDBAKGCCMINDIF());
+            Press(doc, Keys.Enter);
+            Thread.Sleep(300);
+            Assert.EndsWith("Display al, " + chosen, Text(doc).TrimEnd('\n'));
+        }
+    }
+}
