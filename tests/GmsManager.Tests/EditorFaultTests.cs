@@ -95,5 +95,21 @@ namespace GmsManager.Tests
             Thread.Sleep(300);
             Assert.EndsWith("Display al, " + chosen, Text(doc).TrimEnd('\n'));
         }
+
+        // A click on the folding margin beside the $onText line collapses that block.
+        [Fact]
+        public void ClickOnTheFoldingMarginCollapsesTheBlock()
+        {
+            Doc doc = Open("$onText\nfoo\n$offText\nSet i / a /;\n");
+            var canvas = doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM;
+            for (int i = 0; i < 50 && Ui(() => canvas.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC == null || canvas.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC.Count == 0); i++) Thread.Sleep(100);
+            var click = new MouseEventArgs(MouseButtons.Primary, Keys.None, new Eto.Drawing.PointF(5, 5));
+            Ui(() =>
+            {
+                HandlerProxy.Of(canvas.KNECLHJOMMEDNABOCLMIKDCACLKNEOKMAHIA.Handler).Raise("OnMouseDown", click);
+                HandlerProxy.Of(canvas.KNECLHJOMMEDNABOCLMIKDCACLKNEOKMAHIA.Handler).Raise("OnMouseUp", click);
+            });
+            Assert.False(Ui(() => canvas.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC[0].ExtendedTrue));
+        }
     }
 }

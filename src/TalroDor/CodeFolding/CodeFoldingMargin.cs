@@ -51,7 +51,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 
 
         private int BoxSize { get; set; }
-        private string FileName { get; set; }
+        internal string FileName { get; set; }
 
 
         /// <summary>
