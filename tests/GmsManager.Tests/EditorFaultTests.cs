@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using Eto.Forms;
 using Eto.StandIn;
@@ -66,10 +67,9 @@ namespace GmsManager.Tests
 
         static bool Shown(Doc doc)
         {
-            for (int i = 0; i < 80; i++, Thread.Sleep(25))
-                if (Ui(() => Popup(doc).GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE.Visible))
-                    return true;
-            return false;
+            // The passes of the keys typed before the last one may still be pending.
+            Thread.Sleep(300);
+            return Ui(() => Popup(doc).GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE.Visible);
         }
 
         // Typed on a new line after the declarations, the completion list opens; the canvas's
@@ -78,6 +78,9 @@ namespace GmsManager.Tests
         public void CompletionPopupAnswersTheEditorsKeys()
         {
             Doc doc = Open("Set alpha / a1 /;\nParameter p;\n");
+            // As on the desktop platforms the pop-up form has no ID, so the main form's focus
+            // check leaves it open.
+            Ui(() => Popup(doc).GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE.ID = null);
             Press(doc, Keys.Control | Keys.End);
             Assert.True(Offered(doc, "ALPHA"));
             Type(doc, "\nDisplay al");
@@ -110,6 +113,29 @@ namespace GmsManager.Tests
                 HandlerProxy.Of(canvas.KNECLHJOMMEDNABOCLMIKDCACLKNEOKMAHIA.Handler).Raise("OnMouseUp", click);
             });
             Assert.False(Ui(() => canvas.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC[0].ExtendedTrue));
+        }
+
+        // With the caret inside a statement spread over three lines, the right-click menu offers
+        // "Hide current statement" and Ctrl+Shift+H hides the lines after its first one.
+        [Fact]
+        public void HideCurrentStatementHidesTheStatementsLines()
+        {
+            Doc doc = Open("Set i / a, b /;\nParameter p(i) /\n   a 1\n   b 2 /;\nDisplay p;\n");
+            var canvas = doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM;
+            Ui(() =>
+            {
+                doc.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK = doc.GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA = 2;
+                doc.MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM = doc.KDJJMPMOHMBBNGDAIHCDBFAIEFMEKKPHCFJD = doc.EFOKIFIECLPEIKLEGBHGLBFFNNKFNOEKHHGC = 3;
+                canvas.Size = new Eto.Drawing.Size(400, 200);
+                HandlerProxy.Of(canvas.Handler).Raise("OnSizeChanged", EventArgs.Empty);
+                var right = new MouseEventArgs(MouseButtons.Alternate, Keys.None, new Eto.Drawing.PointF(60, 25));
+                HandlerProxy.Of(canvas.Handler).Raise("OnMouseDown", right);
+                HandlerProxy.Of(canvas.Handler).Raise("OnMouseUp", right);
+            });
+            Assert.Contains(Ui(() => canvas.ContextMenu.Items.Select(m => m.Text).ToList()), t => t.StartsWith("Hide current statement"));
+            Ui(() => HandlerProxy.Of(TestPlatform.Application.MainForm.Handler).Raise("OnKeyDown", new KeyEventArgs(Keys.Control | Keys.Shift | Keys.H, KeyEventType.KeyDown)));
+            var fold = Ui(() => canvas.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC.Single());
+            Assert.Equal((1, 3, false), (fold.ZeilenNrStart, fold.ZeilenNrEnde, fold.ExtendedTrue));
         }
     }
 }
