@@ -137,5 +137,20 @@ namespace GmsManager.Tests
             var fold = Ui(() => canvas.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC.Single());
             Assert.Equal((1, 3, false), (fold.ZeilenNrStart, fold.ZeilenNrEnde, fold.ExtendedTrue));
         }
+
+        // A declaration typed into the model is analysed and filed with its symbol.
+        [Fact]
+        public void TypedDeclarationIsAnalysedAndFiled()
+        {
+            Doc doc = Open("Set i / a, b /;\nDisplay i;\n");
+            var model = (IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA)doc;
+            Assert.True(Offered(doc, "*"));
+            Press(doc, Keys.Control | Keys.End);
+            Type(doc, "\nScalar s / 1 /;\n");
+            string filed = "";
+            for (int i = 0; i < 50 && filed == ""; i++, Thread.Sleep(100))
+                filed = Ui(() => string.Join(";", model.HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF.Select(d => d.SystemName + ":" + string.Join(",", d.DeklarationsInformationenListe.Select(x => x.DeklarationsSymbolName)))));
+            Assert.Equal("SCALAR:s", filed);
+        }
     }
 }

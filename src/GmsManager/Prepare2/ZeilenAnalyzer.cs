@@ -1276,6 +1276,8 @@ namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
             HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC = uebergabe.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC;
             FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI = uebergabe.FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI;
             AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG = uebergabe.AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG;
+            DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO = uebergabe.OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF()?.DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO ?? new CommentsStruct();
+            NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO = uebergabe.NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO;
             symbolTyp = information.DeklarationsSystemNameUndDeklarationen.symbolTyp;
             zeileSystemNameAbs = information.DeklarationsSystemNameUndDeklarationen.ZeileSystemNameAbs;
             deklarationsSymbolName = information.DeklarationsSymbolName;
@@ -1372,6 +1374,10 @@ namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
             FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI = uebergabe.FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI;
             AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG = uebergabe.AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG;
             kommentarPositionen = uebergabe.BJOMEHJPKNCLGDHLPHDPFEGPDGIIHCGJNHON;
+            // The comment settings and ranges of the analysed file, read by the comment checks of
+            // each line; a file without its own analysis entry has plain settings.
+            DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO = uebergabe.OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF()?.DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO ?? new CommentsStruct();
+            NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO = uebergabe.NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO;
             PositionLetzteDeklaration = null;
 
             bool symbolGueltig = true;
