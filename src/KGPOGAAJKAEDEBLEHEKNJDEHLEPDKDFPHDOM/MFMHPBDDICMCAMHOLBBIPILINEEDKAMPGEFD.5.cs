@@ -92,7 +92,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM {
                 case SymbolTypen.BRATEZASet:
                     // Sets get an empty entry keyed by name; Add throws on a duplicate name, and
                     // the catch in the caller reports it as a read error.
-                    if (symbolName != "*") { LLKBGPGJMIHJHKFIHPOPALCCBKBAMDHHMIGO.Add(symbolName, default(HauptDomainAndSubSetsStruct)); }
+                    if (symbolName != "*") { LLKBGPGJMIHJHKFIHPOPALCCBKBAMDHHMIGO.Add(symbolName, new HauptDomainAndSubSetsStruct(new List<string>(), new HashSet<string>(StringComparer.InvariantCultureIgnoreCase), new string[0])); }
                     break;
 
                 case SymbolTypen.BRATEZAVariable:

@@ -27,7 +27,6 @@ namespace GmsManager.Tests
                     Base.sysDir = Path.Combine(sys, "stubs", "brateza");
             Base.bratezaSystemPfad = Path.Combine(Base.sysDir, "brateza");
             BaseUni.SteuerungsDateiInformationen.SyntaxHighlightingFiles.Add(".gms");
-            BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = true;
             Ui(() =>
             {
                 form.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.CreateProjectFromArguments(new[] { "GmsManager.exe", path });
@@ -77,26 +76,34 @@ namespace GmsManager.Tests
         [Fact]
         public void CompletionPopupAnswersTheEditorsKeys()
         {
-            Doc doc = Open("Set alpha / a1 /;\nParameter p;\n");
-            // As on the desktop platforms the pop-up form has no ID, so the main form's focus
-            // check leaves it open.
-            Ui(() => Popup(doc).GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE.ID = null);
-            Press(doc, Keys.Control | Keys.End);
-            Assert.True(Offered(doc, "ALPHA"));
-            Type(doc, "\nDisplay al");
-            Assert.True(Shown(doc));
-            Press(doc, Keys.Escape);
-            Assert.Empty(Ui(() => Popup(doc).JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE()));
-            Type(doc, ", a");
-            Assert.True(Shown(doc));
-            var list = Popup(doc).AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM;
-            Press(doc, Keys.Down);
-            Ui(() => HandlerProxy.Of(list.Handler).Raise("OnKeyDown", new KeyEventArgs(Keys.Down, KeyEventType.KeyDown)));
-            Press(doc, Keys.Down);
-            string chosen = Ui(() => list.FLGGICAPDEFMALCINJAIBIJDBAKGCCMINDIF());
-            Press(doc, Keys.Enter);
-            Thread.Sleep(300);
-            Assert.EndsWith("Display al, " + chosen, Text(doc).TrimEnd('\n'));
+            BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = true;
+            try
+            {
+                Doc doc = Open("Set alpha / a1 /;\nParameter p;\n");
+                // As on the desktop platforms the pop-up form has no ID, so the main form's focus
+                // check leaves it open.
+                Ui(() => Popup(doc).GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE.ID = null);
+                Press(doc, Keys.Control | Keys.End);
+                Assert.True(Offered(doc, "ALPHA"));
+                Type(doc, "\nDisplay al");
+                Assert.True(Shown(doc));
+                Press(doc, Keys.Escape);
+                Assert.Empty(Ui(() => Popup(doc).JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE()));
+                Type(doc, ", a");
+                Assert.True(Shown(doc));
+                var list = Popup(doc).AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM;
+                Press(doc, Keys.Down);
+                Ui(() => HandlerProxy.Of(list.Handler).Raise("OnKeyDown", new KeyEventArgs(Keys.Down, KeyEventType.KeyDown)));
+                Press(doc, Keys.Down);
+                string chosen = Ui(() => list.FLGGICAPDEFMALCINJAIBIJDBAKGCCMINDIF());
+                Press(doc, Keys.Enter);
+                Thread.Sleep(300);
+                Assert.EndsWith("Display al, " + chosen, Text(doc).TrimEnd('\n'));
+            }
+            finally
+            {
+                BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = false;
+            }
         }
 
         // A click on the folding margin beside the $onText line collapses that block.
@@ -151,6 +158,31 @@ namespace GmsManager.Tests
             for (int i = 0; i < 50 && filed == ""; i++, Thread.Sleep(100))
                 filed = Ui(() => string.Join(";", model.HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF.Select(d => d.SystemName + ":" + string.Join(",", d.DeklarationsInformationenListe.Select(x => x.DeklarationsSymbolName)))));
             Assert.Equal("SCALAR:s", filed);
+        }
+
+        // The instant compile's symbols and set elements are offered: the domain set inside the
+        // brackets of p, the set's elements after a quote.
+        [Fact]
+        public void CompletionOffersTheModelsSetsAndElements()
+        {
+            BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = true;
+            try
+            {
+                Doc doc = Open("Set city / apple, banana /;\nParameter p(city);\n");
+                Ui(() => Popup(doc).GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE.ID = null);
+                Press(doc, Keys.Control | Keys.End);
+                Assert.True(Offered(doc, "CITY"));
+                Type(doc, "\np(");
+                Assert.True(Shown(doc));
+                Assert.Contains("city", Ui(() => Popup(doc).JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE()));
+                Type(doc, "'");
+                Assert.True(Shown(doc));
+                Assert.Equal(new[] { "'apple'", "'banana'" }, Ui(() => Popup(doc).JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE()));
+            }
+            finally
+            {
+                BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = false;
+            }
         }
     }
 }
