@@ -19,8 +19,8 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
             LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC = fileName;
             FilterContent = new Drawable();
             FilterContent.Paint += FilterContent_Paint;
-            BJLGFGMMHEIAFBEILHHICLPFNEJHCKAKLAAK = new Form { Content = JDAHLEHFCLIFPNFCEIJLODFNCLEBAJHKDJIF, WindowStyle = WindowStyle.None, ShowInTaskbar = false };
-            GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE = new Form { Content = FilterContent, WindowStyle = WindowStyle.None, ShowInTaskbar = false };
+            GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE = new Form { Content = JDAHLEHFCLIFPNFCEIJLODFNCLEBAJHKDJIF, WindowStyle = WindowStyle.None, ShowInTaskbar = false };
+            BJLGFGMMHEIAFBEILHHICLPFNEJHCKAKLAAK = new Form { Content = FilterContent, WindowStyle = WindowStyle.None, ShowInTaskbar = false };
             AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.MouseDoubleClick += SymbolGrid_MouseDoubleClick;
             AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.MouseUp += SymbolGrid_MouseUp;
         }

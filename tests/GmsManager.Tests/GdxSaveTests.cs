@@ -33,7 +33,7 @@ namespace GmsManager.Tests
                 grid.KHELKMFEEMPCMMKLLHJGINLNHCOKBIKNJCDF();
                 grid.KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.NNFENCKDKOIBIMMIHLAPOIILHGGDMMONJMOG.Text = "b";
                 grid.JCKNNLNJPNLINNPLENEIKCEJBCGLFCDJEJGB(ZelleEingabeSchliessTyp.Normal, new Eto.Forms.KeyEventArgs(Eto.Forms.Keys.Enter, Eto.Forms.KeyEventType.KeyDown));
-                saved = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.JCDCFDCFDOAMDGLEMGBOIPEBHOMEKIJIIEOE(page, page.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM, target, GdxSpeicherArt.StandardSaveAs);
+                saved = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LoadGdx(page, page.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM, target, GdxSpeicherArt.StandardSaveAs);
             });
             Assert.True(saved);
             var r = new GdxFiles.GdxFile(null);
@@ -71,7 +71,7 @@ namespace GmsManager.Tests
                 // The watcher of the file rests while it is saved and takes the saved file as its
                 // new state, as the Save command has it around the save.
                 page.BABANGODBNODHAJPGDGEPBBFDBKJKHCCMGAP.HBBODJFFAGPPEDKENFLJDFDJFMPAEJMMFMOB(false);
-                Assert.True(main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.JCDCFDCFDOAMDGLEMGBOIPEBHOMEKIJIIEOE(page, page.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM, path, GdxSpeicherArt.SaveOhneSaveAs));
+                Assert.True(main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LoadGdx(page, page.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM, path, GdxSpeicherArt.SaveOhneSaveAs));
                 page.BABANGODBNODHAJPGDGEPBBFDBKJKHCCMGAP.FCCHBFGHDGFNMDJJCHJAFBMKIDCLADKLDGFF();
                 page.BABANGODBNODHAJPGDGEPBBFDBKJKHCCMGAP.HBBODJFFAGPPEDKENFLJDFDJFMPAEJMMFMOB(true);
                 page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE = null;
@@ -104,7 +104,7 @@ namespace GmsManager.Tests
                 editor.JBDFHLNNOMBNONCICMIANDJPDHICOBOEHEEH = 0;
                 editor.NPAOFHIALHLPGLCOCGGONMCFIFBNDOAJNIAC("x");
                 ((Eto.Forms.Button)((Eto.Forms.StackLayout)layout.Rows[1].Cells[0].Control).Items[0].Control).PerformClick();
-                Assert.True(main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.JCDCFDCFDOAMDGLEMGBOIPEBHOMEKIJIIEOE(page, page.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM, target, GdxSpeicherArt.StandardSaveAs));
+                Assert.True(main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LoadGdx(page, page.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM, target, GdxSpeicherArt.StandardSaveAs));
             });
             var r = new GdxFiles.GdxFile(null);
             Assert.Equal(ErrorType.none, r.ReadFile(target, target, false));

@@ -1,0 +1,188 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Eto.Forms;
+using Eto.StandIn;
+using Xunit;
+using Doc = IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA;
+
+namespace GmsManager.Tests
+{
+    public class EditorFaultTests
+    {
+        static T Ui<T>(Func<T> f) { T r = default; TestPlatform.Application.Invoke(() => r = f()); return r; }
+        static void Ui(Action a) => TestPlatform.Application.Invoke(a);
+
+        static Doc Open(string text)
+        {
+            TestPlatform.Ensure();
+            var form = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            string dir = Path.Combine(Path.GetTempPath(), "faults24" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string path = Path.Combine(dir, "model.gms");
+            File.WriteAllText(path, text);
+            for (string sys = AppDomain.CurrentDomain.BaseDirectory; sys != null; sys = Path.GetDirectoryName(sys))
+                if (File.Exists(Path.Combine(sys, "stubs", "brateza", "brateza")))
+                    Base.sysDir = Path.Combine(sys, "stubs", "brateza");
+            Base.bratezaSystemPfad = Path.Combine(Base.sysDir, "brateza");
+            BaseUni.SteuerungsDateiInformationen.SyntaxHighlightingFiles.Add(".gms");
+            Ui(() =>
+            {
+                form.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.CreateProjectFromArguments(new[] { "GmsManager.exe", path });
+                string project = form.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE;
+                form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LBCAEDHOMBKOCDNEGHKKJMPODNOFIOLPEBBC(ref project);
+                form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PPBFKKNNKPFMCHLHEKNPGJCBMLFBBHPLMDNP(new[] { path }, false);
+            });
+            Thread.Sleep(300);
+            return Ui(() => form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[path]);
+        }
+
+        static void Press(Doc doc, Keys keys) => Ui(() =>
+        {
+            var b = HandlerProxy.Of(doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Handler);
+            b.Raise("OnKeyDown", new KeyEventArgs(keys, KeyEventType.KeyDown));
+            b.Raise("OnKeyUp", new KeyEventArgs(keys, KeyEventType.KeyUp));
+        });
+
+        static void Type(Doc doc, string text)
+        {
+            foreach (char c in text)
+                Ui(() => HandlerProxy.Of(doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Handler).Raise("OnTextInput", new TextInputEventArgs(c.ToString())));
+        }
+
+        static string Text(Doc doc) => Ui(() => doc.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.FPENLHMNEKCDEPILIMLINICNLBGGIFDEKKDO("\n"));
+
+        static HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ.HNADAICAFNLJACOBFKHPGNNMBEDBIMMNGNPL Popup(Doc doc) => Ui(() => ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA)doc).BOOKKLDNNILEGIPBPABOLOIGHMNAJLDJCGPB());
+
+        // The instant compile's symbols visible at the caret, as completion reads them.
+        static bool Offered(Doc doc, string symbol)
+        {
+            for (int i = 0; i < 100; i++, Thread.Sleep(50))
+                if (Ui(() => doc.OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF()?.OMDLAFEIKDGBNHOIOFFHLCGGEOEDOKJMJOON?.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN?.ContainsKey(symbol) == true))
+                    return true;
+            return false;
+        }
+
+        static bool Shown(Doc doc)
+        {
+            // The passes of the keys typed before the last one may still be pending.
+            Thread.Sleep(300);
+            return Ui(() => Popup(doc).GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE.Visible);
+        }
+
+        // Typed on a new line after the declarations, the completion list opens; the canvas's
+        // Down, Down on the focused list, Down again and Enter insert the second entry.
+        [Fact]
+        public void CompletionPopupAnswersTheEditorsKeys()
+        {
+            BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = true;
+            try
+            {
+                Doc doc = Open("Set alpha / a1 /;\nParameter p;\n");
+                // As on the desktop platforms the pop-up form has no ID, so the main form's focus
+                // check leaves it open.
+                Ui(() => Popup(doc).GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE.ID = null);
+                Press(doc, Keys.Control | Keys.End);
+                Assert.True(Offered(doc, "ALPHA"));
+                Type(doc, "\nDisplay al");
+                Assert.True(Shown(doc));
+                Press(doc, Keys.Escape);
+                Assert.Empty(Ui(() => Popup(doc).JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE()));
+                Type(doc, ", a");
+                Assert.True(Shown(doc));
+                var list = Popup(doc).AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM;
+                Press(doc, Keys.Down);
+                Ui(() => HandlerProxy.Of(list.Handler).Raise("OnKeyDown", new KeyEventArgs(Keys.Down, KeyEventType.KeyDown)));
+                Press(doc, Keys.Down);
+                string chosen = Ui(() => list.FLGGICAPDEFMALCINJAIBIJDBAKGCCMINDIF());
+                Press(doc, Keys.Enter);
+                Thread.Sleep(300);
+                Assert.EndsWith("Display al, " + chosen, Text(doc).TrimEnd('\n'));
+            }
+            finally
+            {
+                BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = false;
+            }
+        }
+
+        // A click on the folding margin beside the $onText line collapses that block.
+        [Fact]
+        public void ClickOnTheFoldingMarginCollapsesTheBlock()
+        {
+            Doc doc = Open("$onText\nfoo\n$offText\nSet i / a /;\n");
+            var canvas = doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM;
+            for (int i = 0; i < 50 && Ui(() => canvas.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC == null || canvas.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC.Count == 0); i++) Thread.Sleep(100);
+            var click = new MouseEventArgs(MouseButtons.Primary, Keys.None, new Eto.Drawing.PointF(5, 5));
+            Ui(() =>
+            {
+                HandlerProxy.Of(canvas.KNECLHJOMMEDNABOCLMIKDCACLKNEOKMAHIA.Handler).Raise("OnMouseDown", click);
+                HandlerProxy.Of(canvas.KNECLHJOMMEDNABOCLMIKDCACLKNEOKMAHIA.Handler).Raise("OnMouseUp", click);
+            });
+            Assert.False(Ui(() => canvas.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC[0].ExtendedTrue));
+        }
+
+        // With the caret inside a statement spread over three lines, the right-click menu offers
+        // "Hide current statement" and Ctrl+Shift+H hides the lines after its first one.
+        [Fact]
+        public void HideCurrentStatementHidesTheStatementsLines()
+        {
+            Doc doc = Open("Set i / a, b /;\nParameter p(i) /\n   a 1\n   b 2 /;\nDisplay p;\n");
+            var canvas = doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM;
+            Ui(() =>
+            {
+                doc.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK = doc.GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA = 2;
+                doc.MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM = doc.KDJJMPMOHMBBNGDAIHCDBFAIEFMEKKPHCFJD = doc.EFOKIFIECLPEIKLEGBHGLBFFNNKFNOEKHHGC = 3;
+                canvas.Size = new Eto.Drawing.Size(400, 200);
+                HandlerProxy.Of(canvas.Handler).Raise("OnSizeChanged", EventArgs.Empty);
+                var right = new MouseEventArgs(MouseButtons.Alternate, Keys.None, new Eto.Drawing.PointF(60, 25));
+                HandlerProxy.Of(canvas.Handler).Raise("OnMouseDown", right);
+                HandlerProxy.Of(canvas.Handler).Raise("OnMouseUp", right);
+            });
+            Assert.Contains(Ui(() => canvas.ContextMenu.Items.Select(m => m.Text).ToList()), t => t.StartsWith("Hide current statement"));
+            Ui(() => HandlerProxy.Of(TestPlatform.Application.MainForm.Handler).Raise("OnKeyDown", new KeyEventArgs(Keys.Control | Keys.Shift | Keys.H, KeyEventType.KeyDown)));
+            var fold = Ui(() => canvas.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC.Single());
+            Assert.Equal((1, 3, false), (fold.ZeilenNrStart, fold.ZeilenNrEnde, fold.ExtendedTrue));
+        }
+
+        // A declaration typed into the model is analysed and filed with its symbol.
+        [Fact]
+        public void TypedDeclarationIsAnalysedAndFiled()
+        {
+            Doc doc = Open("Set i / a, b /;\nDisplay i;\n");
+            var model = (IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA)doc;
+            Assert.True(Offered(doc, "*"));
+            Press(doc, Keys.Control | Keys.End);
+            Type(doc, "\nScalar s / 1 /;\n");
+            string filed = "";
+            for (int i = 0; i < 50 && filed == ""; i++, Thread.Sleep(100))
+                filed = Ui(() => string.Join(";", model.HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF.Select(d => d.SystemName + ":" + string.Join(",", d.DeklarationsInformationenListe.Select(x => x.DeklarationsSymbolName)))));
+            Assert.Equal("SCALAR:s", filed);
+        }
+
+        // The instant compile's symbols and set elements are offered: the domain set inside the
+        // brackets of p, the set's elements after a quote.
+        [Fact]
+        public void CompletionOffersTheModelsSetsAndElements()
+        {
+            BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = true;
+            try
+            {
+                Doc doc = Open("Set city / apple, banana /;\nParameter p(city);\n");
+                Ui(() => Popup(doc).GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE.ID = null);
+                Press(doc, Keys.Control | Keys.End);
+                Assert.True(Offered(doc, "CITY"));
+                Type(doc, "\np(");
+                Assert.True(Shown(doc));
+                Assert.Contains("city", Ui(() => Popup(doc).JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE()));
+                Type(doc, "'");
+                Assert.True(Shown(doc));
+                Assert.Equal(new[] { "'apple'", "'banana'" }, Ui(() => Popup(doc).JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE()));
+            }
+            finally
+            {
+                BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = false;
+            }
+        }
+    }
+}
