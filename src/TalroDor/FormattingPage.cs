@@ -6,10 +6,10 @@ using Eto.Drawing;
 
 namespace TalroDor
 {
-    internal class FormattingPage : SettingsPages.SettingsPageBase
+    internal class FormattingPage : AGMOMHAANALNCONMJHCMMHLFJIFIBIMPFNOK.CHMHGLPNEEIHLIAMIIDJKDFJGIDAKFEBEJAN
     {
         private int maxLenghtFormatting;
-        internal GmsTools.SettingsReset settingsReset;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP settingsReset;
         internal FontTypeSelector fontTypeSelector;
         private ColorSelector foreColorSelector;
         private ColorSelector backColorSelector;
@@ -51,12 +51,12 @@ namespace TalroDor
             {
                 // Order matters: the control file data is reset first, then settingsReset reloads
                 // from the control file, and only then is the page rebuilt from the reset values.
-                GmsTools.SettingsReset.ResetTab(ref GmsManager.BaseUni.SteuerungsDateiInformationen, GmsManager.ResetTabType.GMSFormatting);
-                settingsReset.Load(MainWindow.Editor.ControlFile);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP.LPNNBIHIMKNNMCJLLNLIELPPKPJBGOBMHBHK(ref GmsManager.BaseUni.SteuerungsDateiInformationen, GmsManager.ResetTabType.GMSFormatting);
+                settingsReset.DBHFMHFCADGBJBHDDDNKGDMGBDIJMBPGGHJC(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.OBAMEEKHLLHKCCNIIBLHPDFMBKBOFCPAKIJF);
                 // The old layout is removed before CreateFormattingPage builds and adds a new one.
-                contentPanel.Content = null;
+                EPLPOOOIEMIICDMHKGEMOEMDHHPAFDHEKAPA.Content = null;
                 CreateFormattingPage();
-                MainWindow.SettingsReset = settingsReset;
+                DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO = settingsReset;
             }
 
             catch (Exception e)
@@ -91,7 +91,7 @@ namespace TalroDor
             if (fontTypePanel.Width < 1)
                 return;
 
-            mainHeight = AppWindow.ClientSize.Height - indexAdd - minContentLenght * 3 - 1;
+            mainHeight = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.ClientSize.Height - indexAdd - minContentLenght * 3 - 1;
 
             if (fontTypePanel != null)
                 fontTypePanel.Height = mainHeight;
@@ -187,17 +187,17 @@ namespace TalroDor
                 {
                     CreateColorSchemePanel(1, headlineFont, maxLenghtFormatting);
                     CreateFontPanel(2, headlineFont, maxLenghtFormatting);
-                    formattingLayout.Add((Control)null, 3, 0);
-                    formattingLayout.Add((Control)null, 4, 0);
+                    KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG.Add((Control)null, 3, 0);
+                    KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG.Add((Control)null, 4, 0);
                     withColors = false;
                 }
 
                 else if ((int)fontInformationType >= 10 && (int)fontInformationType <= 14)
                 {
                     withColors = false;
-                    formattingLayout.Add((Control)null, 2, 0);
-                    formattingLayout.Add((Control)null, 3, 0);
-                    formattingLayout.Add((Control)null, 4, 0);
+                    KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG.Add((Control)null, 2, 0);
+                    KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG.Add((Control)null, 3, 0);
+                    KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG.Add((Control)null, 4, 0);
                 }
 
                 else
@@ -287,14 +287,14 @@ namespace TalroDor
                             SetStateGMSCaseState(GmsManager.BaseUni.SteuerungsDateiInformationen.GMSCaseDollar);
                             break;
                         default:
-                            formattingLayout.Add((Control)null, 4, 0);
+                            KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG.Add((Control)null, 4, 0);
                             break;
                     }
                 }
 
                 // Reassigning Content makes the changed grid cells visible. The resize then fits
                 // the new panels to the window height.
-                contentPanel.Content = formattingLayout;
+                EPLPOOOIEMIICDMHKGEMOEMDHHPAFDHEKAPA.Content = KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG;
                 ResizeFormattingPanels();
             }
 
@@ -309,18 +309,18 @@ namespace TalroDor
             int row;
             TableLayout selectorLayout;
 
-            fontTypePanel = CreateColumnPanel(a);
+            fontTypePanel = JMAPELPCJJKGJAAKNJBMOKMGAKFGJBDIOEBK(a);
             row = 0;
             selectorLayout = new TableLayout(1, 2);
             // Row 1 scales, so the element list takes all height below the headline.
             selectorLayout.SetRowScale(1, true);
             selectorLayout.Spacing = new Size(0, 2);
             selectorLayout.Padding = new Padding(2, 2);
-            AddHeadline(selectorLayout, 0, row++, c, fontTypeHeadline, b);
+            DMCNHMKALOKHIENMHFJAHKPJDDEOJEDMJGAP(selectorLayout, 0, row++, c, fontTypeHeadline, b);
 
-            fontTypeSelector = new FontTypeSelector(MainWindow, this);
+            fontTypeSelector = new FontTypeSelector(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, this);
             fontTypeSelector.ListBox.SelectionChanged += FontTypeSelectionChanged;
-            fontTypeSelector.ScrollBar.Width = GmsTools.LayoutConstants.ScrollBarWidth;
+            fontTypeSelector.ScrollBar.Width = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFHOPGDEMFEOAEMKBDOKPIEEAIICHGELFPEK.OJABAGLPLNLDBHCMJDBPBEADKDDIOFFKKGBD;
             fontTypeSelector.ListBox.Top = row;
             // Row 1 is the list row. row has been advanced past the headline, so ListBox.Top is 1
             // as well.
@@ -335,15 +335,15 @@ namespace TalroDor
             TableLayout selectorLayout;
             ColorSelector selector;
 
-            panel = CreateColumnPanel(a);
+            panel = JMAPELPCJJKGJAAKNJBMOKMGAKFGJBDIOEBK(a);
             row = 0;
             selectorLayout = new TableLayout(1, 2);
             selectorLayout.SetRowScale(1, true);
-            AddHeadline(selectorLayout, 0, row++, width, headline, b);
+            DMCNHMKALOKHIENMHFJAHKPJDDEOJEDMJGAP(selectorLayout, 0, row++, width, headline, b);
 
-            selector = new ColorSelector(MainWindow, this, backOrText, listBoxTyp);
+            selector = new ColorSelector(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, this, backOrText, listBoxTyp);
             selectorLayout.Add(selector.Container, 0, 1);
-            selector.ScrollBar.Width = GmsTools.LayoutConstants.ScrollBarWidth;
+            selector.ScrollBar.Width = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFHOPGDEMFEOAEMKBDOKPIEEAIICHGELFPEK.OJABAGLPLNLDBHCMJDBPBEADKDDIOFFKKGBD;
             // Width follows the element list. For example, with a 200 wide panel and a 17 wide
             // scroll bar: 200 - 17 - 5 = 178.
             selector.ListBox.Width = fontTypePanel.Width - fontTypeSelector.ScrollBar.Width - 5;
@@ -368,13 +368,13 @@ namespace TalroDor
 
                 if (cbxBold != null)
                 {
-                    if (cbxBold.Checked)
+                    if (cbxBold.Checked == true)
                         stylecontainer |= FontStyle.Bold;
 
-                    if (cbxItalic.Checked)
+                    if (cbxItalic.Checked == true)
                         stylecontainer |= FontStyle.Italic;
 
-                    if (cbxUnderline.Checked)
+                    if (cbxUnderline.Checked == true)
                         stylecontainer |= FontStyle.Underline;
                 }
 
@@ -496,7 +496,7 @@ namespace TalroDor
                     fontTypeSelector.ListBox.RefreshTimer.Enabled = true;
                 }
 
-                MainWindow.RefreshEditor();
+                DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.RefreshEditor();
             }
 
             catch (Exception e)
@@ -525,16 +525,16 @@ namespace TalroDor
                 ((RadioButton)a).Checked = true;
                 GmsManager.BaseUni.SteuerungsDateiInformationen.GMSFontName = ((RadioButton)a).Text;
 
-                if (MainWindow.Editor.TextArea.TabControl.GetSelectedTab() != null
-                    && MainWindow.Editor.TextArea.Documents.ContainsKey(MainWindow.Editor.TextArea.TabControl.GetSelectedTab().Key))
+                if (DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.TabControl.GetSelectedTab() != null
+                    && DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.Documents.ContainsKey(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.TabControl.GetSelectedTab().Key))
                 {
-                    MainWindow.Editor.TextArea.Documents[MainWindow.Editor.TextArea.TabControl.GetSelectedTab().Key].View.RefreshFont();
+                    DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.Documents[DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.TabControl.GetSelectedTab().Key].View.RefreshFont();
                 }
 
-                if (MainWindow.ToolWindows.Entries != null)
+                if (DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.ToolWindows.Entries != null)
                 {
                     // Tool window lists follow the editor font at a fixed 9 points.
-                    foreach (ToolWindowEntry entry in MainWindow.ToolWindows.Entries.Values)
+                    foreach (ToolWindowEntry entry in DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.ToolWindows.Entries.Values)
                         entry.Selector.ListBox.Font = EditorFonts.FontManager.CreateFont(FontStyle.None, 9f, GmsManager.BaseUni.SteuerungsDateiInformationen.GMSFontName);
                 }
 
@@ -665,20 +665,20 @@ namespace TalroDor
             int row;
             TableLayout styleLayout;
 
-            fontStylePanel = CreateColumnPanel(a);
+            fontStylePanel = JMAPELPCJJKGJAAKNJBMOKMGAKFGJBDIOEBK(a);
             row = 0;
             // Linux gets one extra row, and below its size is left to the layout. Elsewhere the
             // panel is sized by hand.
             styleLayout = new TableLayout(1, GmsManager.Base.FileSystem == GmsManager.FileSystemEnum.Linux ? 5 : 4);
             styleLayout.Spacing = new Size(0, 2);
             styleLayout.Padding = new Padding(2, 2);
-            AddHeadline(styleLayout, 0, row++, c, "Font style", b);
+            DMCNHMKALOKHIENMHFJAHKPJDDEOJEDMJGAP(styleLayout, 0, row++, c, "Font style", b);
 
-            cbxBold = AddCheckBox(styleLayout, 0, row++, c, "Bold", "Bold", FontAttributesChanged);
+            cbxBold = IECADHJPFOIMNKLODMDKIJOJFOLMCIMACJHH(styleLayout, 0, row++, c, "Bold", "Bold", FontAttributesChanged);
             cbxBold.Font = Fonts.Monospace(8f, FontStyle.Bold, FontDecoration.None);
-            cbxItalic = AddCheckBox(styleLayout, 0, row++, c, "Italic", "Italic", FontAttributesChanged);
+            cbxItalic = IECADHJPFOIMNKLODMDKIJOJFOLMCIMACJHH(styleLayout, 0, row++, c, "Italic", "Italic", FontAttributesChanged);
             cbxItalic.Font = Fonts.Monospace(8f, FontStyle.Italic, FontDecoration.None);
-            cbxUnderline = AddCheckBox(styleLayout, 0, row++, c, "Underline", "Underline", FontAttributesChanged);
+            cbxUnderline = IECADHJPFOIMNKLODMDKIJOJFOLMCIMACJHH(styleLayout, 0, row++, c, "Underline", "Underline", FontAttributesChanged);
             cbxUnderline.Font = Fonts.Monospace(8f, FontStyle.Underline, FontDecoration.Underline);
 
             GmsManager.ThreadingExtensions.AddControlSync(fontStylePanel, styleLayout);
@@ -734,12 +734,12 @@ namespace TalroDor
             int row;
             TableLayout caseLayout;
 
-            casePanel = CreateColumnPanel(a);
+            casePanel = JMAPELPCJJKGJAAKNJBMOKMGAKFGJBDIOEBK(a);
             row = 0;
             caseLayout = new TableLayout(1, 5);
             caseLayout.Spacing = new Size(0, 2);
             caseLayout.Padding = new Padding(2, 2);
-            AddHeadline(caseLayout, 0, row++, c, "Case (Auto complete)", b);
+            DMCNHMKALOKHIENMHFJAHKPJDDEOJEDMJGAP(caseLayout, 0, row++, c, "Case (Auto complete)", b);
 
             cbxDefaultCase = AddRadioButton(null, "Default", caseLayout, 0, row++, c, Fonts.Monospace(8f, FontStyle.None, FontDecoration.None), SetStateForActionInCasing);
             cbxAllLowerCase = AddRadioButton(cbxDefaultCase, "All lower case", caseLayout, 0, row++, c, Fonts.Monospace(8f, FontStyle.None, FontDecoration.None), SetStateForActionInCasing);
@@ -756,14 +756,14 @@ namespace TalroDor
             RadioButton group;
             TableLayout fontLayout;
 
-            fontPanel = CreateColumnPanel(a);
+            fontPanel = JMAPELPCJJKGJAAKNJBMOKMGAKFGJBDIOEBK(a);
             row = 0;
             // Sixteen rows leave room for the headline plus the longest list, which is nine fonts
             // on Linux.
             fontLayout = new TableLayout(1, 16);
             fontLayout.Spacing = new Size(0, 2);
             fontLayout.Padding = new Padding(2, 2);
-            AddHeadline(fontLayout, 0, row++, c, "Font", b);
+            DMCNHMKALOKHIENMHFJAHKPJDDEOJEDMJGAP(fontLayout, 0, row++, c, "Font", b);
 
             group = null;
 
@@ -867,7 +867,7 @@ namespace TalroDor
                 // Until the editor and its colour table exist, nothing is applied.
                 // tmrApplyColorScheme is left enabled and this call returns without changing any
                 // setting.
-                if (MainWindow.Editor == null || EditorPaint.PaintColorBase.ColorTable == null)
+                if (DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor == null || EditorPaint.PaintColorBase.ColorTable == null)
                 {
                     tmrApplyColorScheme.Enabled = true;
                     return;
@@ -895,18 +895,18 @@ namespace TalroDor
                         GmsManager.BaseUni.SteuerungsDateiInformationen.GMSFontDollar = new GmsManager.GMSFontInformationenStruct(FontStyle.None, Colors.Black, Colors.White);
                         GmsManager.BaseUni.SteuerungsDateiInformationen.GMSFontReserved = new GmsManager.GMSFontInformationenStruct(FontStyle.Bold, Colors.MediumBlue, Colors.White);
 
-                        if (MainWindow.Editor == null)
+                        if (DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor == null)
                             break;
 
                         EditorPaint.PaintColorBase.ColorTable[EditorPaint.PaintColorBase.ColorSlot.Background] = Colors.White;
-                        MainWindow.Editor.TextArea.BackColor = Colors.White;
-                        MainWindow.Editor.TextArea.ForeColor = Colors.Black;
-                        MainWindow.Editor.TextArea.LineNumberMargin.Bar.HighlightColor = SystemColors.ControlLightSelected;
-                        MainWindow.Editor.TextArea.FoldingMargin.HighlightColor = SystemColors.ControlLightSelected;
-                        MainWindow.Editor.TextArea.MarkerMargin.HighlightColor = SystemColors.ControlLightSelected;
-                        MainWindow.Editor.TextArea.LineNumberMargin.Bar.PanelColor = Colors.LightGray;
-                        MainWindow.Editor.TextArea.FoldingMargin.PanelColor = Colors.LightGray;
-                        MainWindow.Editor.TextArea.MarkerMargin.PanelColor = Colors.LightGray;
+                        DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.BackColor = Colors.White;
+                        DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.ForeColor = Colors.Black;
+                        DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.LineNumberMargin.Bar.HighlightColor = SystemColors.ControlLightSelected;
+                        DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.FoldingMargin.HighlightColor = SystemColors.ControlLightSelected;
+                        DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.MarkerMargin.HighlightColor = SystemColors.ControlLightSelected;
+                        DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.LineNumberMargin.Bar.PanelColor = Colors.LightGray;
+                        DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.FoldingMargin.PanelColor = Colors.LightGray;
+                        DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.MarkerMargin.PanelColor = Colors.LightGray;
                         EditorPaint.PaintColorBase.ColorTable[EditorPaint.PaintColorBase.ColorSlot.CurrentLine] = GmsManager.PaintLight.FromArgb(60, Colors.LightSalmon);
                         EditorPaint.PaintColorBase.ColorTable[EditorPaint.PaintColorBase.ColorSlot.Selection] = GmsManager.PaintLight.FromArgb(80, Colors.Orange);
                         // Derived from the Selection slot written on the line above, so these two
@@ -934,18 +934,18 @@ namespace TalroDor
                         GmsManager.BaseUni.SteuerungsDateiInformationen.GMSFontDollar = new GmsManager.GMSFontInformationenStruct(FontStyle.None, Colors.White, Colors.Black);
                         GmsManager.BaseUni.SteuerungsDateiInformationen.GMSFontReserved = new GmsManager.GMSFontInformationenStruct(FontStyle.Bold, Colors.Aqua, Colors.Black);
 
-                        if (MainWindow.Editor == null)
+                        if (DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor == null)
                             break;
 
                         EditorPaint.PaintColorBase.ColorTable[EditorPaint.PaintColorBase.ColorSlot.Background] = Colors.Black;
-                        MainWindow.Editor.TextArea.BackColor = Colors.Black;
-                        MainWindow.Editor.TextArea.ForeColor = Colors.White;
-                        MainWindow.Editor.TextArea.LineNumberMargin.Bar.HighlightColor = SystemColors.ControlLightSelectedDark;
-                        MainWindow.Editor.TextArea.FoldingMargin.HighlightColor = SystemColors.ControlLightSelectedDark;
-                        MainWindow.Editor.TextArea.MarkerMargin.HighlightColor = SystemColors.ControlLightSelectedDark;
-                        MainWindow.Editor.TextArea.LineNumberMargin.Bar.PanelColor = Colors.DarkGray;
-                        MainWindow.Editor.TextArea.FoldingMargin.PanelColor = Colors.DarkGray;
-                        MainWindow.Editor.TextArea.MarkerMargin.PanelColor = Colors.DarkGray;
+                        DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.BackColor = Colors.Black;
+                        DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.ForeColor = Colors.White;
+                        DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.LineNumberMargin.Bar.HighlightColor = SystemColors.ControlLightSelectedDark;
+                        DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.FoldingMargin.HighlightColor = SystemColors.ControlLightSelectedDark;
+                        DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.MarkerMargin.HighlightColor = SystemColors.ControlLightSelectedDark;
+                        DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.LineNumberMargin.Bar.PanelColor = Colors.DarkGray;
+                        DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.FoldingMargin.PanelColor = Colors.DarkGray;
+                        DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.MarkerMargin.PanelColor = Colors.DarkGray;
                         // The highlight slots for Dark are set inside ApplyDarkColors, not listed
                         // here as for Bright.
                         EditorPaint.PaintColorBase.ApplyDarkColors();
@@ -970,39 +970,39 @@ namespace TalroDor
                         GmsManager.BaseUni.SteuerungsDateiInformationen.GMSFontReserved = CopyFont(GmsManager.BaseUni.SteuerungsDateiInformationen.IndGMSFontReserved);
 
                         // Only the Individual scheme recolours the frame background.
-                        MainWindow.Frame.ContentBase.BackgroundColor = GmsManager.BaseUni.SteuerungsDateiInformationen.IndGMSFontGeneral.BackgroundColor;
+                        DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Frame.ContentBase.BackgroundColor = GmsManager.BaseUni.SteuerungsDateiInformationen.IndGMSFontGeneral.BackgroundColor;
 
-                        if (MainWindow.Editor != null)
+                        if (DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor != null)
                         {
                             EditorPaint.PaintColorBase.ColorTable[EditorPaint.PaintColorBase.ColorSlot.Background] = GmsManager.BaseUni.SteuerungsDateiInformationen.IndGMSFontGeneral.BackgroundColor;
-                            MainWindow.Editor.TextArea.BackColor = GmsManager.BaseUni.SteuerungsDateiInformationen.IndGMSFontGeneral.BackgroundColor;
-                            MainWindow.Editor.TextArea.ForeColor = GmsManager.BaseUni.SteuerungsDateiInformationen.IndGMSFontGeneral.ForegroundColor;
+                            DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.BackColor = GmsManager.BaseUni.SteuerungsDateiInformationen.IndGMSFontGeneral.BackgroundColor;
+                            DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.ForeColor = GmsManager.BaseUni.SteuerungsDateiInformationen.IndGMSFontGeneral.ForegroundColor;
                         }
                         break;
                 }
 
                 // The margins, search and output views copy the TextArea colours. Those colours
                 // are set by the switch above, so this block has to run after it.
-                if (MainWindow.Editor != null)
+                if (DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor != null)
                 {
-                    MainWindow.Editor.OutputArea.Margin.Bar.MarginBackColor = MainWindow.Editor.TextArea.BackColor;
-                    MainWindow.Editor.OutputArea.Margin.Bar.MarginForeColors = new Color[] { MainWindow.Editor.TextArea.ForeColor };
-                    MainWindow.Editor.OutputArea.Margin.Bar.UpdateTimer.Enabled = true;
-                    MainWindow.Editor.TextArea.LineNumberMargin.Bar.MarginBackColor = MainWindow.Editor.TextArea.BackColor;
-                    MainWindow.Editor.TextArea.LineNumberMargin.Bar.MarginForeColors = new Color[] { MainWindow.Editor.TextArea.ForeColor };
-                    MainWindow.Editor.TextArea.LineNumberMargin.Bar.UpdateTimer.Enabled = true;
-                    MainWindow.Editor.TextArea.MarkerMargin.MarginBackColor = MainWindow.Editor.TextArea.BackColor;
-                    MainWindow.Editor.TextArea.MarkerMargin.UpdateTimer.Enabled = true;
-                    MainWindow.Editor.TextArea.FoldingMargin.MarginBackColor = MainWindow.Editor.TextArea.BackColor;
-                    MainWindow.Editor.TextArea.FoldingMargin.MarginForeColors = new Color[] { MainWindow.Editor.TextArea.ForeColor };
-                    MainWindow.Editor.TextArea.FoldingMargin.UpdateTimer.Enabled = true;
+                    DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.OutputArea.Margin.Bar.MarginBackColor = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.BackColor;
+                    DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.OutputArea.Margin.Bar.MarginForeColors = new Color[] { DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.ForeColor };
+                    DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.OutputArea.Margin.Bar.UpdateTimer.Enabled = true;
+                    DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.LineNumberMargin.Bar.MarginBackColor = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.BackColor;
+                    DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.LineNumberMargin.Bar.MarginForeColors = new Color[] { DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.ForeColor };
+                    DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.LineNumberMargin.Bar.UpdateTimer.Enabled = true;
+                    DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.MarkerMargin.MarginBackColor = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.BackColor;
+                    DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.MarkerMargin.UpdateTimer.Enabled = true;
+                    DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.FoldingMargin.MarginBackColor = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.BackColor;
+                    DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.FoldingMargin.MarginForeColors = new Color[] { DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.ForeColor };
+                    DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.FoldingMargin.UpdateTimer.Enabled = true;
 
                     EditorFonts.FontManager.ApplyFonts(GmsManager.BaseUni.SteuerungsDateiInformationen);
                     // Built after ApplyFonts from the TextArea colours that the scheme has just
                     // set.
-                    EditorFonts.FontManager.LeftRightBackFont = new GmsManager.GMSFontInformationenStruct(FontStyle.None, MainWindow.Editor.TextArea.ForeColor, MainWindow.Editor.TextArea.BackColor);
+                    EditorFonts.FontManager.LeftRightBackFont = new GmsManager.GMSFontInformationenStruct(FontStyle.None, DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.ForeColor, DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.BackColor);
 
-                    foreach (EditorTabs.DocumentTab tab in MainWindow.Editor.TextArea.Documents.Values)
+                    foreach (EditorTabs.DocumentTab tab in DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.Documents.Values)
                     {
                         if (tab.HeaderLabel == null)
                             continue;
@@ -1022,19 +1022,19 @@ namespace TalroDor
                         }
                     }
 
-                    if (MainWindow.Editor.TextArea.TabControl.GetSelectedTab() != null
-                        && MainWindow.Editor.TextArea.Documents.ContainsKey(MainWindow.Editor.TextArea.TabControl.GetSelectedTab().Key))
+                    if (DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.TabControl.GetSelectedTab() != null
+                        && DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.Documents.ContainsKey(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.TabControl.GetSelectedTab().Key))
                     {
-                        MainWindow.Editor.TextArea.Documents[MainWindow.Editor.TextArea.TabControl.GetSelectedTab().Key].View.RedrawTimer.Enabled = true;
+                        DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.Documents[DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.TabControl.GetSelectedTab().Key].View.RedrawTimer.Enabled = true;
                     }
 
-                    if (MainWindow.ToolWindows.Entries != null)
+                    if (DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.ToolWindows.Entries != null)
                     {
                         // Each of these inner try blocks ends only its own loop on error. The
                         // remaining refresh steps still run.
                         try
                         {
-                            foreach (ToolWindowEntry entry in MainWindow.ToolWindows.Entries.Values)
+                            foreach (ToolWindowEntry entry in DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.ToolWindows.Entries.Values)
                             {
                                 entry.Selector.ListBox.Font = EditorFonts.FontManager.CreateFont(FontStyle.None, 9f, GmsManager.BaseUni.SteuerungsDateiInformationen.GMSFontName);
                                 entry.Selector.ListBox.RefreshTimer.Enabled = true;
@@ -1044,21 +1044,21 @@ namespace TalroDor
                         catch (Exception) { }
                     }
 
-                    MainWindow.Editor.TextArea.Search.RefreshTimer.Enabled = true;
+                    DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.Search.RefreshTimer.Enabled = true;
 
-                    if (MainWindow.Editor.TextArea.Search.ResultView != null)
+                    if (DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.Search.ResultView != null)
                     {
-                        MainWindow.Editor.TextArea.Search.ResultView.RefreshTimer.Enabled = true;
-                        MainWindow.Editor.TextArea.Search.ResultView.BackgroundPanel.BackgroundColor = MainWindow.Editor.TextArea.BackColor;
+                        DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.Search.ResultView.RefreshTimer.Enabled = true;
+                        DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.Search.ResultView.BackgroundPanel.BackgroundColor = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.BackColor;
                     }
 
                     try
                     {
-                        foreach (OutputViews.OutputView view in MainWindow.Editor.OutputArea.Views.Values)
+                        foreach (OutputViews.OutputView view in DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.OutputArea.Views.Values)
                         {
-                            view.GetSelectors().Left.ListBox.BackgroundColor = MainWindow.Editor.TextArea.BackColor;
+                            view.GetSelectors().Left.ListBox.BackgroundColor = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.BackColor;
                             view.GetSelectors().Left.ListBox.RefreshTimer.Enabled = true;
-                            view.GetSelectors().Right.ListBox.BackgroundColor = MainWindow.Editor.TextArea.BackColor;
+                            view.GetSelectors().Right.ListBox.BackgroundColor = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Editor.TextArea.BackColor;
                             view.GetSelectors().Right.ListBox.RefreshTimer.Enabled = true;
                         }
                     }
@@ -1083,15 +1083,15 @@ namespace TalroDor
         {
             int row;
             TableLayout schemeLayout;
-            GmsTools.HeadlineLabel headline;
+            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ headline;
             string colorScheme;
 
-            colorSchemePanel = CreateColumnPanel(a);
+            colorSchemePanel = JMAPELPCJJKGJAAKNJBMOKMGAKFGJBDIOEBK(a);
             row = 0;
             schemeLayout = new TableLayout(1, 5);
             schemeLayout.Spacing = new Size(0, 2);
             schemeLayout.Padding = new Padding(2, 2);
-            headline = AddHeadline(schemeLayout, 0, row++, c, "Color scheme", b);
+            headline = DMCNHMKALOKHIENMHFJAHKPJDDEOJEDMJGAP(schemeLayout, 0, row++, c, "Color scheme", b);
 
             cbxColorSchemeBright = AddRadioButton(null, "Bright", schemeLayout, 0, row++, c, new Font(GmsManager.Base.StandardFontName, 9f, FontStyle.None, FontDecoration.None), ColorSchemeClick);
             cbxColorSchemeDark = AddRadioButton(cbxColorSchemeBright, "Dark", schemeLayout, 0, row++, c, new Font(GmsManager.Base.StandardFontName, 9f, FontStyle.None, FontDecoration.None), ColorSchemeClick);
@@ -1164,12 +1164,12 @@ namespace TalroDor
                 column = 0;
                 // Six columns, with only the last one scaling. Columns 0 to 4 keep their panel
                 // widths and the spare width goes to column 5.
-                formattingLayout = new TableLayout(6, 1);
-                formattingLayout.SetColumnScale(5, true);
-                formattingLayout.BackgroundColor = SystemColors.ControlDarkDark;
-                formattingLayout.SizeChanged += FormattingLayout_SizeChanged;
-                formattingLayout.Spacing = new Size(5, 0);
-                formattingLayout.Padding = new Padding(5, 0);
+                KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG = new TableLayout(6, 1);
+                KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG.SetColumnScale(5, true);
+                KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG.BackgroundColor = SystemColors.ControlDarkDark;
+                KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG.SizeChanged += FormattingLayout_SizeChanged;
+                KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG.Spacing = new Size(5, 0);
+                KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG.Padding = new Padding(5, 0);
 
                 // The font type selector must be created first: CreateColorSelector sizes its list
                 // from fontTypePanel.Width and fontTypeSelector.ScrollBar.Width.
@@ -1182,7 +1182,7 @@ namespace TalroDor
                 fontTypeSelector.ListBox.SelectIndex(0);
             }
 
-            GmsManager.ThreadingExtensions.AddControlSync(contentPanel, formattingLayout);
+            GmsManager.ThreadingExtensions.AddControlSync(EPLPOOOIEMIICDMHKGEMOEMDHHPAFDHEKAPA, KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG);
         }
     }
 }
