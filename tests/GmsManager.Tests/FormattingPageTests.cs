@@ -1,0 +1,44 @@
+using System.IO;
+using System.Linq;
+using Eto.Forms;
+using Xunit;
+using MainForm = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE;
+using Settings = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP;
+
+namespace GmsManager.Tests
+{
+    public class FormattingPageTests
+    {
+        // Job 23: the colour scheme chosen on the editor's Formatting page of the bottom bar is
+        // kept in ProjectControl.ini and is the scheme read back at the next start.
+        [Fact]
+        public void ColourSchemeChosenOnTheFormattingPageIsKeptAndReadBack()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            var page = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.KNDFCEOHPIICCFMLPFLGGKFKKPMANPNMOKLL;
+            var saved = BaseUni.SteuerungsDateiInformationen;
+            try
+            {
+                GdxViewTests.Ui(() =>
+                {
+                    var dark = page.KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG.Children.OfType<RadioButton>().First(r => r.Text == "Dark");
+                    dark.PerformClick();
+                });
+                Assert.Equal("Dark", BaseUni.SteuerungsDateiInformationen.GMSColorScheme);
+                string project = Path.Combine(dir, "p.gmp");
+                File.WriteAllText(project, "");
+                var manager = new Settings(main) { ControlFolder = Path.Combine(dir, "settings") };
+                manager.DBHFMHFCADGBJBHDDDNKGDMGBDIJMBPGGHJC(project);
+                BaseUni.SteuerungsDateiInformationen = saved;
+                manager.LoadControlFile();
+                Assert.Equal("Dark", BaseUni.SteuerungsDateiInformationen.GMSColorScheme);
+            }
+            finally
+            {
+                BaseUni.SteuerungsDateiInformationen = saved;
+            }
+        }
+    }
+}
