@@ -53,9 +53,9 @@ namespace TalroDor
                 // from the control file, and only then is the page rebuilt from the reset values.
                 HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP.LPNNBIHIMKNNMCJLLNLIELPPKPJBGOBMHBHK(ref GmsManager.BaseUni.SteuerungsDateiInformationen, GmsManager.ResetTabType.GMSFormatting);
                 settingsReset.DBHFMHFCADGBJBHDDDNKGDMGBDIJMBPGGHJC(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.OBAMEEKHLLHKCCNIIBLHPDFMBKBOFCPAKIJF);
-                // The old layout is removed before CreateFormattingPage builds and adds a new one.
+                // The old layout is removed before OHJEBKOHHFMEPMJGEPKIPAKAHGLNMCPKDMLH builds and adds a new one.
                 EPLPOOOIEMIICDMHKGEMOEMDHHPAFDHEKAPA.Content = null;
-                CreateFormattingPage();
+                OHJEBKOHHFMEPMJGEPKIPAKAHGLNMCPKDMLH();
                 DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO = settingsReset;
             }
 
@@ -75,7 +75,7 @@ namespace TalroDor
             catch (Exception) { }
         }
 
-        internal void ResizeFormattingPanels()
+        internal void NGFCFODNIEBEJEBOPLHENMCLDMFAHFMNLIHE()
         {
             int indexAdd, mainHeight;
 
@@ -295,7 +295,7 @@ namespace TalroDor
                 // Reassigning Content makes the changed grid cells visible. The resize then fits
                 // the new panels to the window height.
                 EPLPOOOIEMIICDMHKGEMOEMDHHPAFDHEKAPA.Content = KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG;
-                ResizeFormattingPanels();
+                NGFCFODNIEBEJEBOPLHENMCLDMFAHFMNLIHE();
             }
 
             catch (Exception e)
@@ -1137,7 +1137,7 @@ namespace TalroDor
         {
             try
             {
-                ResizeFormattingPanels();
+                NGFCFODNIEBEJEBOPLHENMCLDMFAHFMNLIHE();
             }
 
             catch (Exception e)
@@ -1146,7 +1146,7 @@ namespace TalroDor
             }
         }
 
-        internal void CreateFormattingPage()
+        internal void OHJEBKOHHFMEPMJGEPKIPAKAHGLNMCPKDMLH()
         {
             int column;
             SizeF size;
