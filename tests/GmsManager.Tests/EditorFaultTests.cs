@@ -68,7 +68,10 @@ namespace GmsManager.Tests
         {
             // The passes of the keys typed before the last one may still be pending.
             Thread.Sleep(300);
-            return Ui(() => Popup(doc).GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE.Visible);
+            for (int i = 0; i < 30; i++, Thread.Sleep(100))
+                if (Ui(() => Popup(doc).GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE.Visible))
+                    return true;
+            return false;
         }
 
         // Typed on a new line after the declarations, the completion list opens; the canvas's
