@@ -63,11 +63,10 @@ namespace VALDAREN
                 return null;
             }
             string[] array3;
-            // Lines are split on a carriage return off Windows and on CR LF on Windows, so pasted
-            // text with the other line ending stays as a single line or keeps a stray character.
+            // Lines are split on a line feed (or CR LF) off Windows and on CR LF on Windows.
             if (global::GmsManager.Base.FileSystem != global::GmsManager.FileSystemEnum.Windows)
             {
-                array3 = new string[1] { "\r" };
+                array3 = new string[2] { "\r\n", "\n" };
             }
             else
             {

@@ -829,10 +829,9 @@ namespace ZALTARIA
             var columnCount = newColumns.Length;
             var owner = data.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK;
             int[] kindIndices = owner.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC == null ? null : owner.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC.bratezaLMUpLoValsArray;
-            // Defaults are filtered per value, not counted in, unless only the include flag is
-            // set.
-            var filterDefaults = !owner.OCJBJEFCKKABDJEBLOOBFBAKNOBNCFPIDIFC
-                                 || owner.DGCJCDGLECKAANOGIOGEBLDHGBNDDODACNDI
+            // Values are filtered per value only under a value filter; the values of present
+            // records, zeros included, are counted as the grid shows them.
+            var filterDefaults = owner.DGCJCDGLECKAANOGIOGEBLDHGBNDDODACNDI
                                  || owner.PPJFNFDOOOIHIFPLIBHACKJJLIOMJHJEOFKG
                                  || owner.MOAPFDJKNNILFLOEDKMFGIAIBDBHBPBCEAPF;
             var withDefaults = owner.OCJBJEFCKKABDJEBLOOBFBAKNOBNCFPIDIFC;
@@ -899,9 +898,9 @@ namespace ZALTARIA
                     sample = AAMLPDBKNILICGPNCGDCBFBMPHCIEEDIFAAH(kindIndices, columnValues, keyIndices, offsets, position, valueCount);
                 }
 
-                // Defaults are counted only for rows that carry no value. When values come from
-                // the view or are filtered, none are added.
-                var defaultCount = fromView || filterDefaults ? 0 : rowCount - valueCount;
+                // Defaults are counted only for rows that carry no value, when they are included.
+                // When values come from the view or are filtered, none are added.
+                var defaultCount = fromView || filterDefaults || !withDefaults ? 0 : rowCount - valueCount;
                 // The filtering overload can return fewer values than requested, so the count
                 // follows the real sample.
                 valueCount = GmsManager.MathBase.Min(valueCount, sample.Length);
