@@ -21,7 +21,8 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
 		private void BKNEKFFPLDMHGOBFNFBAEMJKBDHOGOPHEKNC(Eto.Forms.MouseEventArgs e)
 			{
 
-			FKPDJHIOKALKBHLFLJBMENEAOKGJENENNEFL = true;
+			// A press arms the next release to store where the part was dropped.
+			FKPDJHIOKALKBHLFLJBMENEAOKGJENENNEFL = false;
 
 			// Must run before CloseSelectionForm, which resets the selection to NoneSelected; this
 			// call still reads the previous selection to save its position.
@@ -123,20 +124,6 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
 
 			// Resets this field to its default on every press that hits a part.
 			CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK = default(LLMOOIAGJCDGJGNEAAHCNPNIPHFIAFNDHKEP);
-
-			if (EDBFBHGPMFCIEPBJFPDGHICNABGEEHPAIJNJ != GmsManager.ChartRectangleSelectedEnum.SkalaSelected)
-				return;
-
-			Size chartSize = PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP.Size;
-
-			// Turns the scale bounds into fractions of the chart size, but only after a scale hit.
-			// For example, Left 200 on an 800-wide chart becomes 0.25. The float division means a
-			// zero-sized chart gives infinity or NaN, not an exception.
-			NODIBKJHOCJAPDIKNCEDOOIMEDDOBONBCODI = new RectangleF(
-				NODIBKJHOCJAPDIKNCEDOOIMEDDOBONBCODI.Left / chartSize.Width,
-				NODIBKJHOCJAPDIKNCEDOOIMEDDOBONBCODI.Top / chartSize.Height,
-				NODIBKJHOCJAPDIKNCEDOOIMEDDOBONBCODI.Width / chartSize.Width,
-				NODIBKJHOCJAPDIKNCEDOOIMEDDOBONBCODI.Height / chartSize.Height);
 			}
 
 
@@ -251,9 +238,8 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
 
 			try
 				{
-				// Positions are stored only while this flag is false. Both this method and
-				// BKNEKFFPLDMHGOBFNFBAEMJKBDHOGOPHEKNC set it to true, so a release right after a press in this class
-				// stores nothing.
+				// Positions are stored only while this flag is false: a press clears it, this
+				// method sets it, so one release after a press stores the move.
 				if (!FKPDJHIOKALKBHLFLJBMENEAOKGJENENNEFL)
 					{
 					GmsManager.ChartRectangleSelectedEnum selected = EDBFBHGPMFCIEPBJFPDGHICNABGEEHPAIJNJ;
