@@ -206,7 +206,8 @@ namespace BELLEMEX
             if (rowCount > 0)
                 return PrepareAxis(data, domainElements, GmsManager.ColumnRowsBoth.Row, upLo, rowDimensions, rowCount, DomainSizes, out isIdentity, ref groupStarts, ref records, ref aux);
 
-            groupStarts = new int[0];
+            // Without row domains (a scalar, or all domains on the columns) the records make one row.
+            groupStarts = new int[recordCount > 0 ? 1 : 0];
             return GmsManager.ErrorType.none;
         }
 

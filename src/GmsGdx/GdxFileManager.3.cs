@@ -43,6 +43,9 @@ namespace GmsGdx
                 ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD page = this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[tab.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD];
                 BratezaSymbolVereinfachtStruct symbol = page.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN[((GdxSetParVarEntryStruct)sender).SymbolName];
                 pane.CurrentSymbol = symbol.SymbolNameNoUpper;
+                // An alias has no records of its own: the set it names is shown, as the reader reads it.
+                if (symbol.SymbolTyp == SymbolTypen.BRATEZAAlias)
+                    symbol = page.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN[symbol.Domains[0]];
                 page.AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ = Enumerable.Range(0, symbol.Domains.Length).ToArray();
                 page.ShowSymbol(symbol);
             };

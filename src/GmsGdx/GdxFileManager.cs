@@ -168,6 +168,10 @@ namespace GmsGdx
             PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA reader = new PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA(this.Owner, filepath, false, true, out readError);
             if (readError != ErrorType.none)
             {
+                // A refused file takes its tab with it and leaves the symbol pane answering.
+                this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL.Visible = true;
+                page.Dispose();
+                this.AEEOMFPIPBJPJPNLBKBKAPKNLBNFKLAMIDHG(filepath);
                 return;
             }
             // A path that already has a reader keeps its existing reader, symbols and page. The
