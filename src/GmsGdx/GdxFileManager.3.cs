@@ -25,6 +25,8 @@ namespace GmsGdx
             // HLKAILPPEFGOPAIBBHFLAEPAKHPBPMCFKPGA.
             this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI(owner, TabControlTyp.Multiselect);
             this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.SelectionChanged += this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.OnSelectionChanged;
+            // A file chosen in the strip becomes the one the symbol pane and the tool panel show.
+            this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.FolderSelected += this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.OnTabActivated;
             // The symbol pane: its tab list in row 0, the symbol list of the GDX side in row 1,
             // the Add Symbol and UEL Editor buttons in row 2.
             JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.KFPAHDLLEIMANGDAMIJNBCHPAPNLAGPLCHPN pane = new JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.KFPAHDLLEIMANGDAMIJNBCHPAPNLAGPLCHPN();
