@@ -104,6 +104,9 @@ namespace TalroDor
                 timer.Enabled = false;
                 timer.Elapsed -= Timer_Elapsed;
                 Fehlerhaft = ErstelleMischFile() != GmsManager.ErrorType.none;
+                // A refused merge leaves no half-written file behind.
+                if (Fehlerhaft && System.IO.File.Exists(outputFilePath))
+                    System.IO.File.Delete(outputFilePath);
                 Close();
             }
             catch (Exception)

@@ -1,0 +1,34 @@
+using System;
+using System.IO;
+using System.Reflection;
+using Xunit;
+
+namespace GmsManager.Tests
+{
+    public class RefusedMergeTests
+    {
+        // Job 20: a merge the files refuse (p a parameter in one, a variable in the other) leaves
+        // no output file once the status window has run it.
+        [Fact]
+        public void RefusedMergeLeavesNoOutputFile()
+        {
+            TestPlatform.Ensure();
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            string a = GdxViewTests.WriteGdx(dir, "a.gdx"), b = Path.Combine(dir, "b.gdx"), output = Path.Combine(dir, "merged.gdx");
+            var w = new KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM.MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD(null);
+            w.CreateFile(b, b, "", Ionic.Zlib.CompressionLevel.None);
+            using (var fs = new FileStream(b, FileMode.Open, FileAccess.ReadWrite))
+            {
+                w.UpdateUels(fs, new System.Collections.Generic.List<string> { "a" }, true, true);
+                w.AddSymbolData(fs, "p", "", SymbolTypen.BRATEZAVariable, SymbolTypenSpezifizierungen.none, new[] { "*" }, new[] { new[] { 1 } }, null, new[] { new[] { 1.0 }, new[] { 0.0 }, new[] { 0.0 }, new[] { 0.0 }, new[] { 1.0 } }, true, true);
+            }
+            GdxViewTests.Ui(() =>
+            {
+                var form = new TalroDor.MergeStatusForm(null, new ZALTARIA.MergeForm(null), new[] { a, b }, new[] { "first", "second" }, output);
+                foreach (string step in new[] { "FormReady", "Timer_Elapsed" })
+                    typeof(TalroDor.MergeStatusForm).GetMethod(step, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+            });
+            Assert.False(File.Exists(output));
+        }
+    }
+}
