@@ -57,6 +57,9 @@ namespace GmsGdx
             foreach (string[] type in new[] { new[] { "All", "All" }, new[] { "Sets", "Sets" }, new[] { "Parameters", "Pars" }, new[] { "Variables", "Vars" }, new[] { "Equations", "Equs" }, new[] { "Alias", "Alias" } })
                 owner.EDNMGFOEGOANECNDJBKKHMFDDJKIFDBNKOOF(pane.DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB(pane.DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, type[0], type[1], null));
             pane.DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(0);
+            // A type tab chosen fills the symbol list again with the symbols of its type.
+            pane.DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN.SelectionChanged += pane.DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN.OnSelectionChanged;
+            pane.DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN.FolderSelected += (sender, e) => this.PKIOFAAMJLIPLEKCJGLEACEFAIEMPOEMIPIK(false);
             pane.MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL = new TableLayout(1, 3);
             pane.MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL.SetRowScale(1, true);
             pane.MMGOGIIGJAPAKDOBFBHCIFNFBEFKEKJOFJDO = true;

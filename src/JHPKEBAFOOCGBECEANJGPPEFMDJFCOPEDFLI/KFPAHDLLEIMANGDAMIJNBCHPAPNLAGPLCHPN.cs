@@ -44,8 +44,13 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 		internal void Load(PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA reader, bool refresh)
 		{
 			List<GmsManager.GdxSetParVarEntryStruct> entries = new List<GmsManager.GdxSetParVarEntryStruct>();
+			// The type tab chosen (All, Sets, Parameters, Variables, Equations, Alias, in the order
+			// of the symbol types) lets only the symbols of its type into the list.
+			int type = System.Array.IndexOf(new[] { "All", "Sets", "Parameters", "Variables", "Equations", "Alias" }, DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN?.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO()?.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD);
 			foreach (GmsManager.BratezaSymbolVereinfachtStruct symbol in reader.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN.Values)
 			{
+				if (type > 0 && (int)symbol.SymbolTyp != type)
+					continue;
 				entries.Add(new GmsManager.GdxSetParVarEntryStruct(symbol.SymbolNr, symbol.SymbolNameNoUpper, symbol.SymbolNameNoUpper, symbol.SymbolTyp, symbol.NrRecs, symbol.SymbolDescription ?? ""));
 			}
 			NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.MGKEMPDOACLLMALLAHLIPOBPNMDGCHGIBCMI = entries.ToArray();
