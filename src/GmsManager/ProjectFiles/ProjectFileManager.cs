@@ -885,8 +885,10 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 				// parts, with empty options.
 				projectLines.Add(modelFile + " \\\t\\ " + GmsManager.Base.MutterDateiFarbNamenJeFarbeDict[color] + " \\\t\\ " + " \\\t\\ ");
 			}
-			// The last model file named comes to the front when the project is loaded.
+			// The last model file named comes to the front when the project is loaded; without one,
+			// the last .gdx named, on the GDX side.
 			if (modelFiles.Count > 0) { projectLines.Add("LastOpenedFileName"); projectLines.Add(modelFiles[modelFiles.Count - 1]); }
+			else if (gdxFiles.Count > 0) { projectLines.Add("LastOpenedFileName"); projectLines.Add(gdxFiles[gdxFiles.Count - 1]); }
 			projectLines.Add("ControlFileNames...");
 			// The loader skips these equal pairs since each mother line already added the file.
 			foreach (string modelFile in modelFiles) projectLines.Add(modelFile + " \\\t\\ " + modelFile + " \\\t\\ ");
