@@ -404,6 +404,7 @@ namespace ZALTARIA
             mainLayout.Add(headlineLabel, 0, 0);
             mainLayout.Add(checkBoxLayout, 0, mainLayout.Rows.Count - 2);
             buttonLayout.Add(addFilesButton, 0, 0);
+            buttonLayout.Add(saveListButton, 1, 0);
             buttonLayout.Add(mergeButton, 3, 0);
             buttonLayout.Add(cancelButton, 4, 0);
             mainLayout.Add(buttonLayout, 0, mainLayout.Rows.Count - 1);
