@@ -36,10 +36,57 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
             COFCMNDIGOGOBIDILJNPBOIFMIGOLHBIAJEP.Text = "Show only values below";
             GINBMAFBJDBMAAKHNDGCAIMKKHMAHHCJLJBM.Text = "Show only values between";
             layout.Add(LDAIJLOJGMPCDOOOIBMHKIAIKNEGLBMHBLCK, 0, 1);
-            AddRow(layout, 2, PNGACAOGIMBEGEGGHANMMCBCLDAFCKJNAOMK, GEENGJEJNDKEKMLDNAJMEPNKFGDOGMIONKAI);
-            AddRow(layout, 3, COFCMNDIGOGOBIDILJNPBOIFMIGOLHBIAJEP, FHIFDIHMGMDJPMKNPGPCMFKDCACJLBJGGADP);
+            // Each choice beside the bound the view tests it with: above the lower bound, below
+            // the upper bound.
+            AddRow(layout, 2, PNGACAOGIMBEGEGGHANMMCBCLDAFCKJNAOMK, FHIFDIHMGMDJPMKNPGPCMFKDCACJLBJGGADP);
+            AddRow(layout, 3, COFCMNDIGOGOBIDILJNPBOIFMIGOLHBIAJEP, GEENGJEJNDKEKMLDNAJMEPNKFGDOGMIONKAI);
             AddRow(layout, 4, GINBMAFBJDBMAAKHNDGCAIMKKHMAHHCJLJBM, GNBPNGFEMFJBDLDKKELKNKHIDDENLCHCKPML);
             layout.Add(DOIIICJBNCOJEMPLKOAANCBBNFKACEDBMPCF, 2, 4);
+            foreach (CheckBox box in new[] { LDAIJLOJGMPCDOOOIBMHKIAIKNEGLBMHBLCK, PNGACAOGIMBEGEGGHANMMCBCLDAFCKJNAOMK, COFCMNDIGOGOBIDILJNPBOIFMIGOLHBIAJEP, GINBMAFBJDBMAAKHNDGCAIMKKHMAHHCJLJBM })
+                box.CheckedChanged += ShowHideChanged;
+        }
+
+        /// <summary>
+        /// A choice changed by the user: the view of the selected file takes it with its bounds
+        /// and its values are prepared again. A choice the view already holds (the view hands its
+        /// own to this toolbox when it is shown) changes nothing.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ShowHideChanged(object sender, System.EventArgs e)
+        {
+            ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD view = MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ();
+            bool on = ((CheckBox)sender).Checked == true;
+            if (view == null)
+                return;
+            if (sender == LDAIJLOJGMPCDOOOIBMHKIAIKNEGLBMHBLCK)
+            {
+                if (view.OCJBJEFCKKABDJEBLOOBFBAKNOBNCFPIDIFC == !on)
+                    return;
+                view.OCJBJEFCKKABDJEBLOOBFBAKNOBNCFPIDIFC = !on;
+            }
+            else if (sender == PNGACAOGIMBEGEGGHANMMCBCLDAFCKJNAOMK)
+            {
+                if (view.DGCJCDGLECKAANOGIOGEBLDHGBNDDODACNDI == on)
+                    return;
+                view.DGCJCDGLECKAANOGIOGEBLDHGBNDDODACNDI = on;
+                double.TryParse(FHIFDIHMGMDJPMKNPGPCMFKDCACJLBJGGADP.Text, out view.HODNPOIGFBCOKHHMJLEGEPBGMHMPKDPAPPOJ);
+            }
+            else if (sender == COFCMNDIGOGOBIDILJNPBOIFMIGOLHBIAJEP)
+            {
+                if (view.PPJFNFDOOOIHIFPLIBHACKJJLIOMJHJEOFKG == on)
+                    return;
+                view.PPJFNFDOOOIHIFPLIBHACKJJLIOMJHJEOFKG = on;
+                double.TryParse(GEENGJEJNDKEKMLDNAJMEPNKFGDOGMIONKAI.Text, out view.KDMDONNJEKCBPEEDLKIIFLPABFKJKEOIKKJC);
+            }
+            else
+            {
+                if (view.MOAPFDJKNNILFLOEDKMFGIAIBDBHBPBCEAPF == on)
+                    return;
+                view.MOAPFDJKNNILFLOEDKMFGIAIBDBHBPBCEAPF = on;
+                double.TryParse(GNBPNGFEMFJBDLDKKELKNKHIDDENLCHCKPML.Text, out view.GNBPNGFEMFJBDLDKKELKNKHIDDENLCHCKPML);
+                double.TryParse(DOIIICJBNCOJEMPLKOAANCBBNFKACEDBMPCF.Text, out view.DOIIICJBNCOJEMPLKOAANCBBNFKACEDBMPCF);
+            }
+            view.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD?.FBHFFKFBBNMHOEILPHPPELEJNLLMLBNLDPLJ(this, null);
         }
     }
 
