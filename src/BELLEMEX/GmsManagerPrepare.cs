@@ -206,7 +206,8 @@ namespace BELLEMEX
             if (rowCount > 0)
                 return PrepareAxis(data, domainElements, GmsManager.ColumnRowsBoth.Row, upLo, rowDimensions, rowCount, DomainSizes, out isIdentity, ref groupStarts, ref records, ref aux);
 
-            groupStarts = new int[0];
+            // Without row domains (a scalar, or all domains on the columns) the records make one row.
+            groupStarts = new int[recordCount > 0 ? 1 : 0];
             return GmsManager.ErrorType.none;
         }
 
@@ -722,13 +723,13 @@ namespace BELLEMEX
                     if (isVariableOrEquation)
                     {
                         if (hasElementMapping)
-                            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.OMCANBPCCGDDGCNAPAELLHHILGHJADLNDHJF(worker, keys, elementMapping, dimensionList, count, valueDimension + (isVariableOrEquation ? 1 : 0), kind == GmsManager.ColumnRowsBoth.Col, keySizes, ref records, upLoInfo != null && upLoInfo.ColOderRow == kind ? -upLoInfo.bratezaLMUpPos - 1 : -1);
+                            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.OMCANBPCCGDDGCNAPAELLHHILGHJADLNDHJF(worker, keys, directionData, dimensionList, count, valueDimension + (isVariableOrEquation ? 1 : 0), kind == GmsManager.ColumnRowsBoth.Col, keySizes, ref records, upLoInfo != null && upLoInfo.ColOderRow == kind ? -upLoInfo.bratezaLMUpPos - 1 : -1);
                         else
                             HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.OMCANBPCCGDDGCNAPAELLHHILGHJADLNDHJF(worker, keys, count, valueDimension, kind == GmsManager.ColumnRowsBoth.Col, keySizes, ref records, upLoInfo != null && upLoInfo.ColOderRow == kind ? -upLoInfo.bratezaLMUpPos - 1 : -1);
                     }
                     else if (hasElementMapping)
                     {
-                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.LCGKIIFIFLILMDEPPNLPOPCFGJEMDHGKJOFP(worker, keys, elementMapping, dimensionList, count, valueDimension, kind == GmsManager.ColumnRowsBoth.Col, keySizes, ref records);
+                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.LCGKIIFIFLILMDEPPNLPOPCFGJEMDHGKJOFP(worker, keys, directionData, dimensionList, count, valueDimension, kind == GmsManager.ColumnRowsBoth.Col, keySizes, ref records);
                     }
                     else
                     {

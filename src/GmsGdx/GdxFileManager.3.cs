@@ -25,6 +25,8 @@ namespace GmsGdx
             // HLKAILPPEFGOPAIBBHFLAEPAKHPBPMCFKPGA.
             this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI(owner, TabControlTyp.Multiselect);
             this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.SelectionChanged += this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.OnSelectionChanged;
+            // A file chosen in the strip becomes the one the symbol pane and the tool panel show.
+            this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.FolderSelected += this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.OnTabActivated;
             // The symbol pane: its tab list in row 0, the symbol list of the GDX side in row 1,
             // the Add Symbol and UEL Editor buttons in row 2.
             JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.KFPAHDLLEIMANGDAMIJNBCHPAPNLAGPLCHPN pane = new JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.KFPAHDLLEIMANGDAMIJNBCHPAPNLAGPLCHPN();
@@ -43,6 +45,9 @@ namespace GmsGdx
                 ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD page = this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[tab.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD];
                 BratezaSymbolVereinfachtStruct symbol = page.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN[((GdxSetParVarEntryStruct)sender).SymbolName];
                 pane.CurrentSymbol = symbol.SymbolNameNoUpper;
+                // An alias has no records of its own: the set it names is shown, as the reader reads it.
+                if (symbol.SymbolTyp == SymbolTypen.BRATEZAAlias)
+                    symbol = page.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN[symbol.Domains[0]];
                 page.AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ = Enumerable.Range(0, symbol.Domains.Length).ToArray();
                 page.ShowSymbol(symbol);
             };
@@ -52,6 +57,9 @@ namespace GmsGdx
             foreach (string[] type in new[] { new[] { "All", "All" }, new[] { "Sets", "Sets" }, new[] { "Parameters", "Pars" }, new[] { "Variables", "Vars" }, new[] { "Equations", "Equs" }, new[] { "Alias", "Alias" } })
                 owner.EDNMGFOEGOANECNDJBKKHMFDDJKIFDBNKOOF(pane.DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB(pane.DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, type[0], type[1], null));
             pane.DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(0);
+            // A type tab chosen fills the symbol list again with the symbols of its type.
+            pane.DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN.SelectionChanged += pane.DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN.OnSelectionChanged;
+            pane.DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN.FolderSelected += (sender, e) => this.PKIOFAAMJLIPLEKCJGLEACEFAIEMPOEMIPIK(false);
             pane.MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL = new TableLayout(1, 3);
             pane.MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL.SetRowScale(1, true);
             pane.MMGOGIIGJAPAKDOBFBHCIFNFBEFKEKJOFJDO = true;
