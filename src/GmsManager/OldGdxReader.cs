@@ -10,7 +10,7 @@ namespace GmsManager
     /// the file into the mode it needs. The matching Finish step is always run before another
     /// operation begins.
     /// </summary>
-    internal class OldGdxReader
+    internal partial class OldGdxReader
     {
         private ManagerContext context;
         private gdxcs gdx;
