@@ -11,15 +11,10 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 	{
 		#region Fields
 
-		internal KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
-		// Error flag, set on every failed read or write.
-		internal bool LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI;
-		// Path shown in messages, and the path of the file actually read and written.
+		// Path shown in messages.
 		internal string LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC;
-		internal string JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM;
 		// Block size for file reads and writes.
 		internal int FPGDDBNCBADGEDDOONBAMDPFPACBPCCNHFIH = 4096;
-		internal Ionic.Zlib.CompressionLevel HGGCGIIIFHOIDJDEILKFOCDGNJLDOECCNCMH = Ionic.Zlib.CompressionLevel.None;
 		// Section pointers: symbols, UELs, set texts, acronyms, symbols (copy), domains.
 		internal long BIBHDBMDEMPHNPNJFICMOJLGJLOAPFOKAAPC;
 		internal long CAHFAJADCBEFGPCMOPLFJAIOMECJJPBJJKOL;
@@ -30,7 +25,6 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 		// File offset of the pointer block.
 		internal long CFAEDEEBNBJNKCFOHHEIMCBLKJBOMOJGNEPM;
 		internal Dictionary<string, BratezaSymbolVereinfachtStruct> BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN = new Dictionary<string, BratezaSymbolVereinfachtStruct>(StringComparer.InvariantCultureIgnoreCase);
-		internal List<BratezaSymbolVereinfachtStruct> GGGELPMBDELEGBJHGLLPMKDIEAOHHBFANEJO = new List<BratezaSymbolVereinfachtStruct>();
 		// Data pointer and symbol-record offset per symbol.
 		internal Dictionary<string, long> AGAOKEHOKCADLOAJHBOLGGNJHEJGAIDECHIN = new Dictionary<string, long>(StringComparer.InvariantCultureIgnoreCase);
 		internal Dictionary<string, long> BKJDPKIKEKKINBLIFOBCODEHIEENLGFOMADI = new Dictionary<string, long>(StringComparer.InvariantCultureIgnoreCase);
@@ -41,7 +35,6 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 		internal List<string> MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ = new List<string> { Base.ValueName };
 		internal string[] PMIMEPKOEPAPHDPHEALGFGOGMKGLILOLEMPJ;
 		internal bool DPBPJPDELHBHFKLCJNALPLNFFNBIGMDLDCJA;
-		internal IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH DEBCAFODNGCPOEDKLDPDKLGBMHLMIBKEGBCE;
 		private int HLOLMMOBKOEBNKACLKGLNAEBKBFKDJECMFHC;
 		// The symbol last read: record keys, values, set flags, sorted keys and sizes per domain.
 		internal int[][] DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI;
@@ -50,12 +43,6 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 		internal int[][] LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG;
 		internal int[] FGBLNNIANNAGGCFLEJCIEGFHMBBEMDGGHHHL;
 
-		internal static SymbolTypen[] EIMHAJKHBIIJKANKKCIJCGPKLFGFJNFKMMCI;
-		internal static Dictionary<SymbolTypen, int> PHKAOBAIJKCJDJMHOCLOCCGIOEOFOOGAMAPF;
-		internal static Dictionary<SymbolTypenSpezifizierungen, int> GJBLPEHFPNACELMBBBDPILHELGAKHIEEJKPC;
-		internal static Dictionary<int, SymbolTypenSpezifizierungen> LBFDEKCCAMCAGGMNDCGNAHLMMCOAIEDNGFEC;
-		internal static string BCEEBKABAMPFIGNIIFFEIJOOHDGJLBADJAAE, NBHILAKFNGLNKPAPAPOHJHIKJJFLJNMDJBNL, EOJGBGMBANIHPNDPJOLFGHDDOPDDLPECKPHA,
-			HLCBPJBJDHHGGIKALNBBIOMDKLOBPIHJBNOD, CCLFGHKGDFJMJECAPODCDDMLLHOKJJKKKCDM, OAIPBKMDHAHDDMNGFHKOOHONANLPGBFOGNGO, FPMNOPEJNKMFNNBEJIEIMMFMDMOPBKGMODBN;
 		// Values stored as a single code byte (code 10 is an inline double); the two tables are
 		// inverse to each other.
 		internal static readonly double[] CHAJEDNLCDANEBFKDBFIJLJFMAPOPKEAOFJO = { 0d, 0d, double.NaN, double.PositiveInfinity, double.NegativeInfinity, double.Epsilon };
@@ -95,13 +82,6 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 			{
 				return File.Exists(filePath);
 			}
-		}
-
-		// Three-letter month name as in the file header, as GmsFileWriter.MonthName: 5 gives "Mai",
-		// anything outside 1 to 11 gives "Dec".
-		private static string PILIGJEFPMLIMILJHIGHPFACHKAHEIHFONBM(int month)
-		{
-			return month >= 1 && month <= 11 ? "Jan Feb Mar Apr Mai Jun Jul Aug Sep Oct Nov".Split(' ')[month - 1] : "Dec";
 		}
 
 		// Drops what the symbol read before left, before a new symbol is set up.
@@ -191,45 +171,15 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 		}
 
 		/// <summary>
-		/// Writes a new, empty file as the reader expects it: header marker, compression flag, the
-		/// audit text up to byte 113, the producer (its length byte at 113), the pointer trailer,
-		/// the data marker and the empty sections. Labels and symbols are added afterwards on a
-		/// stream of the file (UpdateUels, AddSymbolData). The system folder is not needed, as no
-		/// library is loaded.
+		/// Writes a new, empty file as the reader expects it (WriteFile). Labels and symbols are
+		/// added afterwards on a stream of the file (UpdateUels, AddSymbolData). The system folder
+		/// is not needed, as no library is loaded.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal ErrorType CreateFile(string filePath, string label, string systemDirectory, Ionic.Zlib.CompressionLevel level, string producer = null)
 		{
-			try
-			{
-				LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC = label;
-				JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM = filePath;
-				HGGCGIIIFHOIDJDEILKFOCDGNJLDOECCNCMH = level;
-				using (FileStream stream = new FileStream(filePath, FileMode.Create, FileAccess.ReadWrite, FileShare.None, FPGDDBNCBADGEDDOONBAMDPFPACBPCCNHFIH))
-				{
-					List<byte> head = new List<byte>(HexStringToBytes(BCEEBKABAMPFIGNIIFFEIJOOHDGJLBADJAAE));
-					head.AddRange(IntToBytes(level == Ionic.Zlib.CompressionLevel.None ? 0 : 1));
-					string audit = (HLCBPJBJDHHGGIKALNBBIOMDKLOBPIHJBNOD + OAIPBKMDHAHDDMNGFHKOOHONANLPGBFOGNGO).PadRight(112 - head.Count).Substring(0, 112 - head.Count);
-					head.AddRange(ShortStringToBytes(audit));
-					head.AddRange(ShortStringToBytes(producer ?? CCLFGHKGDFJMJECAPODCDDMLLHOKJJKKKCDM));
-					head.AddRange(HexStringToBytes(FPMNOPEJNKMFNNBEJIEIMMFMDMOPBKGMODBN));
-					CFAEDEEBNBJNKCFOHHEIMCBLKJBOMOJGNEPM = head.Count;
-					head.AddRange(BuildHeaderBytes());
-					stream.Write(head.ToArray(), 0, head.Count);
-					WriteDataMarker(stream, head.Count);
-					BIBHDBMDEMPHNPNJFICMOJLGJLOAPFOKAAPC = IMILLKIJHFCGFMBGMNLFOMGMGMGFIOIEFOOJ = stream.Position;
-					List<byte> sections = new List<byte>();
-					BuildSectionMarkers(ref sections, stream.Position);
-					stream.Write(sections.ToArray(), 0, sections.Count);
-					return UpdatePointers(stream, PointerPositionEnum.DataPointer, 0L, true);
-				}
-			}
-			catch (Exception e)
-			{
-				LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
-				GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error creating file " + label + ".", Severity.critical, true);
-				return ErrorType.FileError;
-			}
+			LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC = label;
+			return WriteFile(filePath, producer ?? CCLFGHKGDFJMJECAPODCDDMLLHOKJJKKKCDM, HLCBPJBJDHHGGIKALNBBIOMDKLOBPIHJBNOD + OAIPBKMDHAHDDMNGFHKOOHONANLPGBFOGNGO, level);
 		}
 
 		/// <summary>

@@ -9,30 +9,30 @@ using System.Management;
 using System.Runtime.CompilerServices;
 using System.Text;
 
-namespace TalroDor
+namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 {
-    internal partial class GmsFileWriter
+    internal partial class MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD
     {
         #region [Props]
 
         #region [zum Speicher schreiben]
 
-        private KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE settings;
-        static internal SymbolTypen[] allSymbolTypes = (SymbolTypen[])Enum.GetValues(typeof(SymbolTypen));
-        internal static Dictionary<SymbolTypen, int> symbolTypeCodes = new Dictionary<SymbolTypen, int>();
-        internal static Dictionary<int, SymbolTypenSpezifizierungen> specificationsByCode = new Dictionary<int, SymbolTypenSpezifizierungen>();
-        internal static Dictionary<SymbolTypenSpezifizierungen, int> specificationCodes = new Dictionary<SymbolTypenSpezifizierungen, int>();
-        internal List<BratezaSymbolVereinfachtStruct> symbols = new List<BratezaSymbolVereinfachtStruct>();
+        internal KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
+        static internal SymbolTypen[] EIMHAJKHBIIJKANKKCIJCGPKLFGFJNFKMMCI = (SymbolTypen[])Enum.GetValues(typeof(SymbolTypen));
+        internal static Dictionary<SymbolTypen, int> PHKAOBAIJKCJDJMHOCLOCCGIOEOFOOGAMAPF = new Dictionary<SymbolTypen, int>();
+        internal static Dictionary<int, SymbolTypenSpezifizierungen> LBFDEKCCAMCAGGMNDCGNAHLMMCOAIEDNGFEC = new Dictionary<int, SymbolTypenSpezifizierungen>();
+        internal static Dictionary<SymbolTypenSpezifizierungen, int> GJBLPEHFPNACELMBBBDPILHELGAKHIEEJKPC = new Dictionary<SymbolTypenSpezifizierungen, int>();
+        internal List<BratezaSymbolVereinfachtStruct> GGGELPMBDELEGBJHGLLPMKDIEAOHHBFANEJO = new List<BratezaSymbolVereinfachtStruct>();
         internal Dictionary<string, BratezaSymbolVereinfachtStruct> symbolsByName = new Dictionary<string, BratezaSymbolVereinfachtStruct>();
         private Dictionary<string, long> symbolOffsets = new Dictionary<string, long>();
         internal Dictionary<string, long> symbolPositions = new Dictionary<string, long>();
         private Dictionary<double, int> valueIndex = new Dictionary<double, int>();
         private Dictionary<string, List<string>> elementLists = new Dictionary<string, List<string>>();
-        private IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH writer = null;
+        internal IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH DEBCAFODNGCPOEDKLDPDKLGBMHLMIBKEGBCE = null;
         internal Dictionary<bratezaLMUpLoEnum, double> defaultValues = null;
-        internal bool hasError = false;
+        internal bool LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = false;
         internal bool isDone = false;
-        internal Ionic.Zlib.CompressionLevel compressionLevel = Ionic.Zlib.CompressionLevel.None;
+        internal Ionic.Zlib.CompressionLevel HGGCGIIIFHOIDJDEILKFOCDGNJLDOECCNCMH = Ionic.Zlib.CompressionLevel.None;
         private int headerLength = 0;
         internal int symbolCount = 0;
         private int elementCount = 0;
@@ -49,14 +49,14 @@ namespace TalroDor
         private double[] specialValues = new double[5];
         internal double[][] values = new double[][] { new double[] { 0 } };
         internal string producer = "";
-        internal string fileName = "";
-        private static string headerSignature;
-        private static string versionPattern;
-        private static string optionPattern;
-        private static string systemPattern;
-        private static string nineFill;
-        private static string shortDash;
-        private static string longDash;
+        internal string JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM = "";
+        internal static string BCEEBKABAMPFIGNIIFFEIJOOHDGJLBADJAAE;
+        internal static string NBHILAKFNGLNKPAPAPOHJHIKJJFLJNMDJBNL;
+        internal static string EOJGBGMBANIHPNDPJOLFGHDDOPDDLPECKPHA;
+        internal static string HLCBPJBJDHHGGIKALNBBIOMDKLOBPIHJBNOD;
+        internal static string CCLFGHKGDFJMJECAPODCDDMLLHOKJJKKKCDM;
+        internal static string OAIPBKMDHAHDDMNGFHKOOHONANLPGBFOGNGO;
+        internal static string FPMNOPEJNKMFNNBEJIEIMMFMDMOPBKGMODBN;
         internal string[] headerLines = new string[7];
         internal List<string> messages = new List<string>();
         #endregion
@@ -171,9 +171,9 @@ namespace TalroDor
             try
             {
                 producer = producerName;
-                fileName = targetFileName;
-                compressionLevel = level;
-                List<byte> content = CMGCEBDPLJDGPJIEHLMJJNCHOLKJBPCNHFJD(headerText, compressionLevel != CompressionLevel.None);
+                JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM = targetFileName;
+                HGGCGIIIFHOIDJDEILKFOCDGNJLDOECCNCMH = level;
+                List<byte> content = CMGCEBDPLJDGPJIEHLMJJNCHOLKJBPCNHFJD(headerText, HGGCGIIIFHOIDJDEILKFOCDGNJLDOECCNCMH != CompressionLevel.None);
                 headerLength = content.Count;
                 // Reserves a 76-byte gap right after the header that is filled with the table
                 // later, once the data has been written; dataStart therefore equals headerLength +
@@ -203,7 +203,7 @@ namespace TalroDor
             }
             catch (Exception ex)
             {
-                hasError = true;
+                LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
                 GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error Creating File " + targetFileName, Severity.critical, true);
                 return ErrorType.FileError;
             }
@@ -227,21 +227,21 @@ namespace TalroDor
                         return false;
                     }
                     stream.Read(header, 0, header.Length);
-                    // headerSignature is held as a hex string, two characters per byte, so only
+                    // BCEEBKABAMPFIGNIIFFEIJOOHDGJLBADJAAE is held as a hex string, two characters per byte, so only
                     // half its length in bytes is compared.
-                    byte[] signature = new byte[headerSignature.Length / 2];
+                    byte[] signature = new byte[BCEEBKABAMPFIGNIIFFEIJOOHDGJLBADJAAE.Length / 2];
                     Array.Copy(header, signature, signature.Length);
-                    if (IGLMHOLJNMGICIFFLDIELAHNDMPPGCCFCBCK(signature, true) != headerSignature)
+                    if (BytesToString(signature, true) != BCEEBKABAMPFIGNIIFFEIJOOHDGJLBADJAAE)
                     {
                         //Keine gültiger scratch file oder andere Version
                         return false;
                     }
-                    long position = headerSignature.Length / 2;
-                    LNCJOPONGHEKKNDIGNFFLCOAMLHAGIOCKAOH(header, ref position);
+                    long position = BCEEBKABAMPFIGNIIFFEIJOOHDGJLBADJAAE.Length / 2;
+                    ReadInt32(header, ref position);
                     // The name length is read from the last byte of the 114-byte header, and the
                     // name itself follows directly after it in the stream.
                     position = header.Length - 1;
-                    int nameLength = DKCAIKPHIAKDKNKCDKMONGFLDFLNKIGHAGDN(header, ref position);
+                    int nameLength = ReadByte(header, ref position);
                     byte[] nameBytes = new byte[nameLength];
                     stream.Read(nameBytes, 0, nameLength);
                     string name = GmsManager.Base.TextFileFormatEncoding.GetString(nameBytes);
