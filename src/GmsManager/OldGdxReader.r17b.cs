@@ -41,12 +41,14 @@ namespace GmsManager
     internal class gdxcs
     {
         private readonly GdxFile file;
+        private readonly KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE owner;
         private int lastError;
         internal bool _disposed;
 
         internal gdxcs(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm)
         {
             string message = "";
+            owner = mainForm;
             file = new GdxFile(mainForm, ref message);
         }
 
@@ -76,7 +78,14 @@ namespace GmsManager
             return 1;
         }
 
-        internal int gdxOpenRead(string path, ref int errNr) => Done(file.OpenRead(path, ref errNr));
+        // The library reports nothing itself: a failed open is only answered, so that the caller
+        // may try again and report once.
+        internal int gdxOpenRead(string path, ref int errNr)
+        {
+            file.Gdx = new MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD(owner);
+            errNr = (int)file.Gdx.FBJGCINLMJKOONOPEEEBNGDBBJLFAEIHLNBD(path, path, false);
+            return Done(errNr);
+        }
 
         internal int gdxOpenWrite(string path, string producer, ref int errNr) => Done(file.OpenWrite(path, producer, ref errNr));
 

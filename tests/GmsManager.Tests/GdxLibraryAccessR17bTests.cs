@@ -48,5 +48,19 @@ namespace GmsManager.Tests
             Assert.Equal(ErrorType.FileError, r.ReadRaw(ref keys, ref values, ref dimFirst));
             r.Dispose();
         }
+
+        // A file that can't be read is answered as an error; the open reports it once, after its
+        // last attempt, not once per attempt.
+        [Fact]
+        public void OldGdxReaderReportsAFailedOpenOnce()
+        {
+            TestPlatform.Ensure();
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".gdx");
+            File.WriteAllText(path, "no gdx");
+            int err = 0;
+            Assert.Equal(ErrorType.FileError, new OldGdxReader(null).OpenRead(path, ref err));
+            string log = File.ReadAllText(Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), ".GMS-Manager", "GMS-Manager.log"));
+            Assert.Equal(1, log.Split(new[] { path }, System.StringSplitOptions.None).Length - 1);
+        }
     }
 }
