@@ -1,6 +1,7 @@
 using System;
 using Eto.Forms;
 using Eto.Drawing;
+using HelpNavigator = System.Windows.Forms.HelpNavigator;
 
 
 namespace GmsManager

@@ -253,7 +253,7 @@ namespace GmsManagerPrepare
                     // This branch is reached only when the executable exists but the
                     // bitness-matched library is missing, so the installed BRATEZA is taken to be the
                     // other bitness. The process bitness is taken from IntPtr.Size.
-                    message.AppendLine("You have installed the " + ((IntPtr.Size == 8) ? "32" : "64") + " bit version of GMS-Manager, but a " + ((IntPtr.Size == 8) ? "64" : "32") + " bit version of BRATEZA.\r\nIt is recommended to install the 64 bit vesion of both programs. \r\nAlternatively, you can also install a 32 bit version of both programs.");
+                    message.AppendLine("You have installed the " + ((IntPtr.Size == 8) ? "64" : "32") + " bit version of GMS-Manager, but a " + ((IntPtr.Size == 8) ? "32" : "64") + " bit version of BRATEZA.\r\nIt is recommended to install the 64 bit vesion of both programs. \r\nAlternatively, you can also install a 32 bit version of both programs.");
                     bratezaSystemFolderPanel.BackgroundColor = Colors.Red;
                 }
                 if (projectListBox.GetItems().Count == 0)

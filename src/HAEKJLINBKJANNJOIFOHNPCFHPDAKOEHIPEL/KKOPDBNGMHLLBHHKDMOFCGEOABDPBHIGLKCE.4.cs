@@ -1,6 +1,7 @@
 using GmsManager;
 using System;
 using System.IO;
+using HelpNavigator = System.Windows.Forms.HelpNavigator;
 using System.Runtime.CompilerServices;
 
 namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL

@@ -28,6 +28,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         project_directory = PDNNPAPLLBECIHKDEOBALKJNIBNMAJMHKELI;
       else
         project_directory = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "GMS-Manager");
+      Directory.CreateDirectory(project_directory);
 
       /* Remember the Current Directory */
       string original_directory = project_directory;

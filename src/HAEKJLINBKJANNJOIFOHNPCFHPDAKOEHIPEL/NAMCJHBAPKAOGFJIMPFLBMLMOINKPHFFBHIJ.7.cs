@@ -120,7 +120,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 OpenFileDialog openFileToAddToProject = new OpenFileDialog();
                 openFileToAddToProject.MultiSelect = true;
                 string projectPath = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE;
-                if (projectPath != null && Directory.Exists(projectPath))
+                if (projectPath != null && File.Exists(projectPath))
                 {
                     openFileToAddToProject.Directory = new Uri(Path.GetDirectoryName(projectPath));
                 }

@@ -119,7 +119,14 @@ namespace Eto.StandIn
 
 	class CommonDialogBehaviour : Behaviour
 	{
-		public DialogResult ShowDialog(Window parent) => StandInPlatform.CommonDialogAnswer?.Invoke((CommonDialog)Widget) ?? DialogResult.Cancel;
+		/// <summary>As a platform does, a chosen file is also the open dialog's whole selection (Filenames) when the answer chose no list.</summary>
+		public DialogResult ShowDialog(Window parent)
+		{
+			var result = StandInPlatform.CommonDialogAnswer?.Invoke((CommonDialog)Widget) ?? DialogResult.Cancel;
+			if (result == DialogResult.Ok && Widget is OpenFileDialog && Get<IEnumerable<string>>("Filenames") is List<string> names && names.Count == 0 && Get<string>("FileName").Length > 0)
+				names.Add(Get<string>("FileName"));
+			return result;
+		}
 	}
 
 	class MessageBoxBehaviour : Behaviour
