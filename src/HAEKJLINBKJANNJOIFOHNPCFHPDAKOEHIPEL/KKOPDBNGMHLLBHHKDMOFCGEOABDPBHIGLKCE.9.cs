@@ -140,19 +140,14 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             {
                 // Disabled first so this handler runs once only.
                 startupTimer.Enabled = false;
-                // Files named on the command line make a new project of their own, which is the
-                // one loaded.
-                if (KommandozeilenArgumente != null && KommandozeilenArgumente.Length > 1)
-                {
-                    FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.CreateProjectFromArguments(KommandozeilenArgumente);
-                }
-                else if (BaseUni.SteuerungsDateiInformationen.LetzteProjektDateien.Count > 0)
+                bool commandLineFiles = KommandozeilenArgumente != null && KommandozeilenArgumente.Length > 1;
+                if (!commandLineFiles && BaseUni.SteuerungsDateiInformationen.LetzteProjektDateien.Count > 0)
                 {
                     FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE = BaseUni.SteuerungsDateiInformationen.LetzteProjektDateien[0];
                 }
 
                 bool showWelcomeDialog = Base.sysDir == null || GmsManagerPrepare.WelcomeDialog.CheckBratezaFolder(Base.sysDir) != ResultTrueFalseError.ResultTrue
-                    || FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE == null;
+                    || (FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE == null && !commandLineFiles);
                 if (showWelcomeDialog)
                 {
                     DialogResult dialogResult = ShowStartDialog(this, EventArgs.Empty);
@@ -170,6 +165,14 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                     {
                         File.Create(FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE).Close();
                     }
+                }
+
+                // Files named on the command line make a new project of their own, which is the
+                // one loaded; it is made after the welcome dialog, which switches to the project
+                // chosen there.
+                if (commandLineFiles)
+                {
+                    FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.CreateProjectFromArguments(KommandozeilenArgumente);
                 }
 
                 // The licence is checked once at start; without a valid one, saving and runs

@@ -858,21 +858,21 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 
 			if (ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE == null) return;
 
-			List<string> modelFiles = new List<string>(), gdxFiles = new List<string>(), projectLines;
+			List<string> modelFiles = new List<string>(), gdxFiles = new List<string>(), otherFiles = new List<string>(), projectLines;
 			HashSet<Color> usedColors;
 
 			for (int index = 1; index < arguments.Length; index++)
 			{
 				if (!System.IO.File.Exists(arguments[index])) continue;
 
-				// The extension check ignores case; every other existing file is taken as a model
-				// file.
+				// The extension check ignores case; a file with a highlighted extension is taken as
+				// a model file, any other (.lst, .log) is opened without a base file.
 				if (arguments[index].ToUpper().EndsWith(".GDX"))
 				{
 					gdxFiles.Add(arguments[index]);
 					continue;
 				}
-				modelFiles.Add(arguments[index]);
+				(GmsManager.BaseUni.SteuerungsDateiInformationen.SyntaxHighlightingFiles.Contains(System.IO.Path.GetExtension(arguments[index])) ? modelFiles : otherFiles).Add(arguments[index]);
 			}
 
 			projectLines = new List<string>();
@@ -890,6 +890,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 			projectLines.Add("ControlFileNames...");
 			// The loader skips these equal pairs since each mother line already added the file.
 			foreach (string modelFile in modelFiles) projectLines.Add(modelFile + " \\\t\\ " + modelFile + " \\\t\\ ");
+			projectLines.AddRange(otherFiles);
 			projectLines.Add("GDXFileNames...");
 			foreach (string gdxFile in gdxFiles) projectLines.Add(gdxFile);
 
