@@ -64,7 +64,8 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         /// <summary>
         /// Splits the search text into key words, all of which a line must hold, and value words
         /// ("-word"), which exclude a line; terms are separated by blanks and a quoted phrase
-        /// stays one term. A text of one plain term gives that term as the only key word.
+        /// stays one term. A text without quotes or value words is one key word as it stands
+        /// ("x = 2"), the text that Replace puts its replacement for.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void IJJNALKFFLIBABPPIMFOEECFGKJKFHIBLCPK(string searchText)
@@ -79,6 +80,8 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                     continue;
                 (excluded ? JCAEIGPNBBAAFGOIDILECDKMIMNHFLHJNNEE : EMCANNJCPMBFLMKJGOHJNGCPIHADHHCIEFOO).Add(word);
             }
+            if (EMCANNJCPMBFLMKJGOHJNGCPIHADHHCIEFOO.Count > 1 && JCAEIGPNBBAAFGOIDILECDKMIMNHFLHJNNEE.Count == 0 && !searchText.Contains("\""))
+                EMCANNJCPMBFLMKJGOHJNGCPIHADHHCIEFOO = new List<string> { searchText };
         }
 
         /// <summary>

@@ -74,7 +74,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                 {
                     int row = match.SuchWortZeile;
                     int start = match.SuchWortPositionenStart[positionIndex];
-                    int end = start + LLNLJPFPMENKKBBCMPFEAEPPPCKBHEAJHAEB.Length;
+                    int end = start + match.SuchTextLaenge[GmsManager.MathBase.Min(positionIndex, match.SuchTextLaenge.Count - 1)];
 
                     IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD marker = default(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD);
                     // One empty marker is added per replaced occurrence, so the marker list count

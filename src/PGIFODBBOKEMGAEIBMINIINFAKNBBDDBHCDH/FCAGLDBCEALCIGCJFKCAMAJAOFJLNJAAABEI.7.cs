@@ -138,9 +138,9 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                         // costly whole-word regex count over the joined block text.
                         if (AlleZeilen[zeile].IndexOf(suchText, 0, StringComparison.InvariantCultureIgnoreCase) > -1)
                         {
-                            // The term is regex-escaped, and the lookarounds require word
-                            // boundaries on both sides.
-                            if (CGMHFFGFCDECDGPPINPAGDIPIBEFHEFAHCND.KAHEKKFNLLIAOACLJGCCGNKMMHCOGEHLGLIJ(System.Text.RegularExpressions.Regex.Matches(VerknuepfteZeilen, "(?<=\\b)" + System.Text.RegularExpressions.Regex.Escape(suchText) + "(?=\\b)", System.Text.RegularExpressions.RegexOptions.IgnorePatternWhitespace | System.Text.RegularExpressions.RegexOptions.IgnoreCase)) >= GEKDFHDKEMFJFNDCBICMPPBEPDLAMIFGFOHD)
+                            // The term is regex-escaped, and a word boundary is required where
+                            // it begins or ends with a word character.
+                            if (CGMHFFGFCDECDGPPINPAGDIPIBEFHEFAHCND.KAHEKKFNLLIAOACLJGCCGNKMMHCOGEHLGLIJ(System.Text.RegularExpressions.Regex.Matches(VerknuepfteZeilen, "(?(?=\\w)\\b)" + System.Text.RegularExpressions.Regex.Escape(suchText) + "(?(?<=\\w)\\b)", System.Text.RegularExpressions.RegexOptions.IgnorePatternWhitespace | System.Text.RegularExpressions.RegexOptions.IgnoreCase)) >= GEKDFHDKEMFJFNDCBICMPPBEPDLAMIFGFOHD)
                             {
                                 // The window covers the hit line plus
                                 // JOEKKBFPMKIKBEPEPALJFLENKDKCCFOGLOFD lines and one extra line on
