@@ -19,8 +19,8 @@ namespace GmsGdx
             this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE = new Dictionary<string, ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD>();
             this.KGMNNAJPOCGLIBHGNILILGDHLPLJIOEBNGFH = new Dictionary<string, PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA>();
             this.ALBLAJJDOMLPBCHOANKAOJOIKNHPBOIAMLEE = new Dictionary<string, Dictionary<string, BratezaSymbolVereinfachtStruct>>();
-            // The working copies go to the folder a loaded project sets as well.
-            this.HMDLIAMAOAAKGFFHGGFDHEOJDLOHDLNHNLPP = "GDX_Save";
+            // The working copies go to the settings folder until a loaded project sets its own.
+            this.HMDLIAMAOAAKGFFHGGFDHEOJDLOHDLNHNLPP = System.IO.Path.Combine(controller.MCENEEPEAMDGJEAEKDLAKMJCMIKDDOOMMDBN, "GDX_Save");
             // The files are tabs of a multi-select strip; its selection handler is
             // HLKAILPPEFGOPAIBBHFLAEPAKHPBPMCFKPGA.
             this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI(owner, TabControlTyp.Multiselect);
