@@ -205,6 +205,9 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
                 // No project is loaded now: the project file is saved to again only after the next
                 // load, so a save on quit or before that load leaves the closed project's file alone.
                 DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE = null;
+                // The title loses the closed project's name, and its file is let go for other readers.
+                DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Title = KMNBEJBFLGNLDKNABGFHAHIDHDJINOMBJAJP + IBIKHENGPKKMDFPNNKAPGHIAPKOBGDIMJBHO.DAIEGHMIADBCHLFNOGKCAIHKIEOEKKLMDLKN.ICIMPBKODCMACLMAHCEKGKDLEHCGEBOKCNNM();
+                DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.CloseProjectFile();
 
                 if (LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.Navigation != null && LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.Navigation.BackButton != null) {
                     LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.Navigation.BackButton.Enabled = false;

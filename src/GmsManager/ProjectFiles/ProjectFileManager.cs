@@ -32,6 +32,8 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 		/// first and reopen it afterwards.
 		/// </summary>
 		private StreamReader projectFileReader;
+		/// <summary> Lets the project file go when the project is closed. </summary>
+		internal void CloseProjectFile() => projectFileReader?.Close();
 		internal bool StatusFlag1;
 		internal bool StatusFlag2;
 		internal bool StatusFlag3;
