@@ -200,8 +200,10 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                     }
                     GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, message.ToString(), Severity.critical, true);
                 }
-                else
+                else if (KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.OBAMEEKHLLHKCCNIIBLHPDFMBKBOFCPAKIJF != FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE)
                 {
+                    // A project the welcome dialog has loaded already is not loaded a second time
+                    // (its recovery folder would then look like a crash's).
                     projectLoadTimer.Enabled = true;
                 }
                 // The "Folder Structure" tab comes to the front.
