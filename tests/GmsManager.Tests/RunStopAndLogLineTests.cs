@@ -37,7 +37,6 @@ namespace GmsManager.Tests
                 var tab = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB(ws.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP, model, "m.gms", baseFile);
                 form.EDNMGFOEGOANECNDJBKKHMFDDJKIFDBNKOOF(ws.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP, tab);
                 page = new OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.NCGLMAEEAKHBPFAAEHLPGABEHHJNABCJLJPA(form, model, tab);
-                form.JIBABEOALDJOBAFCHLKGDNLGAPCBPKIFNDAI.ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN[model] = page;
                 Base.bratezaSystemPfad = program;
                 page.StartProcessRun(ref started, commandLine, baseFile.AOHMPLLEBADJICDEMLJAABBNKODBFPOKLGGG);
                 Base.bratezaSystemPfad = saved;
@@ -54,11 +53,17 @@ namespace GmsManager.Tests
             string sleeper = Path.Combine(MainFormUi.Start(), "sleeper");
             File.WriteAllText(sleeper, "#!/bin/sh\nsleep 30\n");
             Process.Start("chmod", "+x " + sleeper).WaitForExit();
-            Run("set i / a /;\n", sleeper, out _, out Process process);
-            Ui(() => form.JIBABEOALDJOBAFCHLKGDNLGAPCBPKIFNDAI.KLGGFDHEEHJIEEPHPLIMCPBDHGAIAODDAJDP(null, EventArgs.Empty));
-            Assert.True(process.WaitForExit(5000));
+            var page = Run("set i / a /;\n", sleeper, out string file, out Process process);
             bool enabled = true;
-            for (int i = 0; i < 30 && enabled; i++) { System.Threading.Thread.Sleep(100); Ui(() => enabled = form.BGMEKCEFEGACMEFNNNIJMDJMCLICALOBEGFM.Enabled); }
+            try
+            {
+                // Stop finds the run page among the run controller's pages.
+                Ui(() => form.JIBABEOALDJOBAFCHLKGDNLGAPCBPKIFNDAI.ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN[file] = page);
+                Ui(() => form.JIBABEOALDJOBAFCHLKGDNLGAPCBPKIFNDAI.KLGGFDHEEHJIEEPHPLIMCPBDHGAIAODDAJDP(null, EventArgs.Empty));
+                Assert.True(process.WaitForExit(5000));
+                for (int i = 0; i < 30 && enabled; i++) { System.Threading.Thread.Sleep(100); Ui(() => enabled = form.BGMEKCEFEGACMEFNNNIJMDJMCLICALOBEGFM.Enabled); }
+            }
+            finally { Ui(() => form.JIBABEOALDJOBAFCHLKGDNLGAPCBPKIFNDAI.ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN.Remove(file)); }
             Assert.False(enabled);
         }
 
