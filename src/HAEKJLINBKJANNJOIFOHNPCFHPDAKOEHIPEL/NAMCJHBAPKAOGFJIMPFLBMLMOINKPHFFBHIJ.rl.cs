@@ -77,6 +77,12 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 // The settings are a struct: reset on a copy, then written back.
                 GmsManager.SteuerungsDateiInformationenStruct settings = GmsManager.BaseUni.SteuerungsDateiInformationen;
                 BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP.LPNNBIHIMKNNMCJLLNLIELPPKPJBGOBMHBHK(ref settings, GmsManager.ResetTabType.All);
+                // The View switches, the highlighted extensions and the font size go back to the
+                // values a first start has too.
+                settings.ShowRowNumberGMSTrue = false;
+                settings.ShowAutoCompleteGMSTrue = false;
+                settings.SyntaxHighlightingFiles = new System.Collections.Generic.HashSet<string>(System.StringComparer.InvariantCultureIgnoreCase) { ".gms" };
+                Eto.Drawing.Fonts.FontSizePlus = 0;
                 GmsManager.BaseUni.SteuerungsDateiInformationen = settings;
                 DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.DBHFMHFCADGBJBHDDDNKGDMGBDIJMBPGGHJC(OBAMEEKHLLHKCCNIIBLHPDFMBKBOFCPAKIJF);
             }
