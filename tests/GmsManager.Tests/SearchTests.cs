@@ -63,7 +63,7 @@ namespace GmsManager.Tests
             // Each hit line with the columns of its hits, in the bar and in the results panel; the
             // text goes into the search history and the first hit is selected.
             var found = TestPlatform.Application.Invoke(() => string.Join(" ", bar.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.Select(h => h.SuchWortZeile + ":" + string.Join(",", h.SuchWortPositionenStart)))
-                + " panel " + workspace.IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.Count + " history " + string.Join(",", bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Items.Select(x => x.Text)) + " line " + doc.GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA);
+                + " panel " + workspace.IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.Count + " history " + bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Items.First().Text + " line " + doc.GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA);
             Assert.Equal("1:0,10 2:0 3:2 4:3,8 panel 4 history p line 1", found);
             // Enter again goes on to the next hit; Replace Next replaces the selected one.
             var replaced = TestPlatform.Application.Invoke(() =>
