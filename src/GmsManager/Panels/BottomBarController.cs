@@ -4,69 +4,66 @@ using GmsManager;
 using System;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using GmsManager.MainView;
-using GmsManager.ErrorView;
-using GmsManager.Editing;
 
-namespace GmsManager.Panels
+namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 {
-	internal class BottomBarController
+	internal partial class OAFBPPIGMJOLGCFGDHOAMPHADBDOCNKJNLMD
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void SetTestMode(bool SetOnTest)
+		internal void OMNOGGIMJLPILHDHLNNEOCKABMJNBKBFEFJG(bool SetOnTest)
 		{
-			if (this.mainForm.Project == null || this.mainForm.Project.Workspace == null)
+			if (this.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH == null || this.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL == null)
 			{
 				return;
 			}
 			// Returns early only if the switch already shows the requested state. When switching
 			// off while ShowBottomBarGMSTrue is false, it still goes on so that the user is asked.
-			if (this.mainForm.TestModeSwitch.IsOn() == SetOnTest && (SetOnTest || GmsManager.BaseUni.SteuerungsDateiInformationen.ShowBottomBarGMSTrue))
+			if (this.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ.LLNNLBGCNMGIGKPPFOIEFOMHEDCEFPILJEPJ() == SetOnTest && (SetOnTest || GmsManager.BaseUni.SteuerungsDateiInformationen.ShowBottomBarGMSTrue))
 			{
 				return;
 			}
-			if (this.mainForm.Project.IsRunning)
+			if (this.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO)
 			{
 				return;
 			}
 			if (!SetOnTest && !GmsManager.BaseUni.SteuerungsDateiInformationen.ShowBottomBarGMSTrue)
 			{
 				// The answer is stored in the flag. The switch below is set either way.
-				GmsManager.BaseUni.SteuerungsDateiInformationen.ShowBottomBarGMSTrue = this.mainForm.AskQuestion(this.mainForm.TestModeQuestion);
+				GmsManager.BaseUni.SteuerungsDateiInformationen.ShowBottomBarGMSTrue = this.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.GCGJCGKPAONMPPOFMLNJGIPJEEPHEPNIMJHJ(this.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.IBJFGMANPMNCNCAONJCDPIKDPNMLGCLDKJEK);
 			}
 			string key = null;
-			if (this.mainForm.Project.Workspace.Explorer.GetSelectedNode() != null && this.mainForm.Project.Workspace.Documents.ContainsKey(this.mainForm.Project.Workspace.Explorer.GetSelectedNode().Path))
+			if (this.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() != null && this.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(this.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD))
 			{
-				key = this.mainForm.Project.Workspace.Explorer.GetSelectedNode().Path;
+				key = this.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD;
 			}
-			DocumentTab tab = (key != null) ? this.mainForm.Project.Workspace.Documents[key] : null;
-			if (tab != null && tab.IsLoaded)
+			IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA tab = (key != null) ? this.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[key] : null;
+			if (tab != null && tab.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC != null)
 			{
 				// Only a loaded tab marks the workspace for refresh, and this happens before the
 				// switch changes.
-				this.mainForm.Project.Workspace.NeedsRefresh = true;
+				this.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HIPLIHCOOCEOMCJFMOEODMAINBOEMPOADPOK.Enabled = true;
 			}
-			this.mainForm.TestModeSwitch.SetOn(SetOnTest);
+			this.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ.JPGIEHBALMFPBJNBJMOJEKGPONABJLLGOFPD(SetOnTest);
 			if (tab == null)
 			{
 				return;
 			}
-			if (!tab.IsLoaded)
+			if (tab.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC == null)
 			{
-				tab.SetReadOnly(false);
-				// An unloaded tab is made editable and re-parsed from its current editor text.
-				// Errors, warnings and markers go straight into the editor.
-				tab.Parse(tab.FileName, tab.Editor.Text, out tab.Editor.Errors, out tab.Editor.Warnings, out tab.Editor.Markers);
+				tab.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Enabled = true;
+				// An unloaded tab is made editable and its file read in again; the editor's line
+				// analysis then marks its errors.
+				tab.LadeDatei(key, null, GmsManager.ErrorType.none);
 			}
-			if (this.mainForm.Project.Workspace.Explorer.Items.Count <= 0)
+			if (this.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.Count <= 0)
 			{
 				return;
 			}
-			tab.Editor.RunButton.Enabled = true;
+			tab.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.EIEFLAMKCEDGJPKGDFFNFPAGJEMONLAEFKHI.Enabled = true;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void GetColumnWidths(int MaxWitdh, out int[] ptArr)
+		internal static void ECKLNLIPKFFHKNBPLBDHOABBGBAKBENLIDAF(int MaxWitdh, out int[] ptArr)
 		{
 			GmsManager.SteuerungsDateiInformationenStruct steuerungsDateiInformationen = GmsManager.BaseUni.SteuerungsDateiInformationen;
 			int num = steuerungsDateiInformationen.FehlerContainerPos.FehlerNrPos + steuerungsDateiInformationen.FehlerContainerPos.FilePos + steuerungsDateiInformationen.FehlerContainerPos.LinePos + steuerungsDateiInformationen.FehlerContainerPos.RowPos + steuerungsDateiInformationen.FehlerContainerPos.BratezaErrorPos + steuerungsDateiInformationen.FehlerContainerPos.BratezaErrorDescriptionPos;
@@ -92,7 +89,7 @@ namespace GmsManager.Panels
 			{
 				return;
 			}
-			if (!((MainForm)Owner).IsInitialized)
+			if (!((HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)Owner).ENHEOFCPFNDHBFPOKNMCEHFOMHDKJIONMDBG)
 			{
 				return;
 			}
@@ -104,16 +101,16 @@ namespace GmsManager.Panels
 			GmsManager.BaseUni.SteuerungsDateiInformationen = steuerungsDateiInformationen;
 		}
 
-		private MainForm mainForm;
+		internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
 
-		internal Eto.Forms.TableLayout Layout;
+		internal Eto.Forms.TableLayout BEPLLOGFFEHJLABGHJOPMEFIBAGECLNLOIAM;
 
 		internal Eto.Forms.Panel ContentPanel;
 
-		internal ErrorGrid Grid;
+		internal ICBPJDKJFGGNEACIKJBMBMHOCLAJPCKDIEDD Grid;
 
-		internal ErrorGrid.GridColumn FirstColumn;
+		internal int FirstColumn;
 
-		internal ErrorGrid.GridColumn SecondColumn;
+		internal int SecondColumn;
 	}
 }
