@@ -46,14 +46,9 @@ namespace GmsGdx
                 page.AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ = Enumerable.Range(0, symbol.Domains.Length).ToArray();
                 page.ShowSymbol(symbol);
             };
-            pane.DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI(owner, TabControlTyp.OhneKreuz);
+            // The type filters of the symbol list, "All" selected; three rows as the file strip is no MitKreuzGMS strip.
+            pane.IchBinDa(owner, this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK, true);
             pane.PMDJMJHONCOOLKDKMKDMONBIKDLCLLIGGECN = pane.DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN.FEFAKFFAPMEGGBCIKJBNMNIMKBLNACPFOMPK;
-            // The type filters of the symbol list (tab key, caption), "All" selected.
-            foreach (string[] type in new[] { new[] { "All", "All" }, new[] { "Sets", "Sets" }, new[] { "Parameters", "Pars" }, new[] { "Variables", "Vars" }, new[] { "Equations", "Equs" }, new[] { "Alias", "Alias" } })
-                owner.EDNMGFOEGOANECNDJBKKHMFDDJKIFDBNKOOF(pane.DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB(pane.DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, type[0], type[1], null));
-            pane.DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(0);
-            pane.MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL = new TableLayout(1, 3);
-            pane.MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL.SetRowScale(1, true);
             pane.MMGOGIIGJAPAKDOBFBHCIFNFBEFKEKJOFJDO = true;
             this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP = pane;
             // The buttons that open the add-symbol view and the UEL editor on the selected page,

@@ -7,16 +7,10 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 	/// The symbol pane of the workspace: the symbol list of the selected file with its slider
 	/// and refresh timer, the list of its tabs and the layout that holds both.
 	/// </summary>
-	internal class KFPAHDLLEIMANGDAMIJNBCHPAPNLAGPLCHPN
+	internal partial class KFPAHDLLEIMANGDAMIJNBCHPAPNLAGPLCHPN
 	{
 		// Symbol list of the file shown (entries, slider, refresh timer, colours).
 		internal EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.INGJPOLCJJGAEBIFBGGHDACDHBAJBHBGBACK NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB;
-
-		// Tab list above the symbol list; its selected index is stored per file.
-		internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN;
-
-		// Layout of the pane: the header control in row 0, the symbol list in row 1.
-		internal TableLayout MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL;
 
 		// Header control placed in row 0 of the layout.
 		internal Control PMDJMJHONCOOLKDKMKDMONBIKDLCLLIGGECN;
@@ -34,7 +28,6 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 		internal string CurrentSymbol;
 
 		// Symbols and reader of the GDX file whose symbols the list shows.
-		internal Dictionary<string, GmsManager.BratezaSymbolVereinfachtStruct> Symbols;
 		internal PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA Reader;
 
 		/// <summary>
@@ -54,13 +47,6 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 			{
 				NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.Invalidate();
 			}
-		}
-
-		/// <summary>Releases the symbol list and the layout of the pane.</summary>
-		internal void Dispose()
-		{
-			NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB?.Dispose();
-			MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL?.Dispose();
 		}
 	}
 }

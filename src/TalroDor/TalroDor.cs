@@ -5,29 +5,30 @@ using System.Text;
 using Eto.Drawing;
 using Eto.Forms;
 using GmsManager;
-using GmsSymbolAnsicht;
 using System.Linq;
 
-using GmsSymbolVereinfacht = GmsSymbolAnsicht.GmsSymbolKontrolle.GmsSymbolVereinfacht;
+using GmsSymbolVereinfacht = NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB;
+using GmsSymbolKontrolle = NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI;
+using GMSHauptKontrolle = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE;
 using Size = Eto.Drawing.Size;
 using Panel = Eto.Forms.Panel;
 
-namespace TalroDor
+namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 {
     /// <summary>
     /// Holds the category views of one symbol tab and the two filter timers for that tab, and lists
     /// symbols as display text with matching keys. Disposing detaches the timer and category-change
     /// handlers.
     /// </summary>
-    internal class TalroDor : IDisposable
+    internal partial class KFPAHDLLEIMANGDAMIJNBCHPAPNLAGPLCHPN : IDisposable
     {
         #region Felder
         internal GMSHauptKontrolle IMGmsHauptKontroller;
-        internal TableLayout TableLayout01;
+        internal TableLayout MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL;
         internal Panel PanelDatenbank1Kontroller;
         internal Panel PanelDatenbank2Kontroller;
         internal GmsSymbolKontrolle UebergeordneteSymbolKontrolle;
-        internal GmsSymbolKontrolle GmsSymbolsTabPageControl;
+        internal GmsSymbolKontrolle DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN;
         internal GmsSymbolVereinfacht AlleSymbole;
         internal GmsSymbolVereinfacht Sets;
         internal GmsSymbolVereinfacht Parameters;
@@ -37,9 +38,9 @@ namespace TalroDor
         internal GmsSymbolVereinfacht Macros;
         internal UITimer MitAuswahltimer;
         internal UITimer Mitfiltertimer;
-        internal Dictionary<string, GmsManager.BratezaSymbolVereinfachtStruct> SymbolDictionary;
-        internal BratezaManagerMultipleDocumentsTabPage.Dokument AktuellesDokument;
-        internal GmsEditor.EditorFenster AktuellerEditor;
+        internal Dictionary<string, GmsManager.BratezaSymbolVereinfachtStruct> Symbols;
+        internal IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA AktuellesDokument;
+        internal BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ AktuellerEditor;
         private bool IstClosed;
         internal bool jetfilternalleLabels;
         internal bool IstInitialisiert;
@@ -57,9 +58,9 @@ namespace TalroDor
         {
             get
             {
-                if (UebergeordneteSymbolKontrolle.GetAktuellesSymbol() != null)
+                if (UebergeordneteSymbolKontrolle.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() != null)
                 {
-                    return UebergeordneteSymbolKontrolle.GetAktuellesSymbol().Anzeigename;
+                    return UebergeordneteSymbolKontrolle.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN;
                 }
                 return "";
             }
@@ -68,7 +69,7 @@ namespace TalroDor
         #region internal 
 
         #region Closed/ dispose
-        ~TalroDor()
+        ~KFPAHDLLEIMANGDAMIJNBCHPAPNLAGPLCHPN()
         {
             Dispose(true);
         }
@@ -100,14 +101,17 @@ namespace TalroDor
                 {
                     Mitfiltertimer.Elapsed -= Mitfiltertimer_Elapsed;
                 }
-                if (GmsSymbolsTabPageControl != null)
+                if (DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN != null)
                 {
-                    GmsSymbolsTabPageControl.SymbolArtChanged -= Mitfiltertimer_Tick;
+                    DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN.FolderSelected -= Mitfiltertimer_Tick;
                 }
                 // Drops the document and editor references so this object no longer holds them
                 // after closing.
                 AktuellesDokument = null;
                 AktuellerEditor = null;
+                // The symbol list and the layout of the pane are released with it.
+                NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB?.Dispose();
+                MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL?.Dispose();
             }
             this.IstClosed = true;
         }
@@ -120,8 +124,8 @@ namespace TalroDor
             UebergeordneteSymbolKontrolle = uebergeordneteKontrolle;
 
             PanelDatenbank1Kontroller = new Panel();
-            GmsSymbolsTabPageControl = new GmsSymbolKontrolle(derChef, PanelDatenbank1Kontroller, null, TabControlTyp.OhneKreuzEinInhalt, SystemColors.GridViewBack);
-            GmsSymbolsTabPageControl.SymbolPanel.ContextMenu = new ContextMenu();
+            DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN = new GmsSymbolKontrolle(derChef, TabControlTyp.OhneKreuzEinInhalt);
+            DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN.FEFAKFFAPMEGGBCIKJBNMNIMKBLNACPFOMPK.ContextMenu = new ContextMenu();
 
             MitAuswahltimer = new UITimer();
             MitAuswahltimer.Interval = 1;
@@ -131,17 +135,17 @@ namespace TalroDor
             IstInitialisiert = true;
             Update();
 
-            AlleSymbole = new GmsSymbolVereinfacht(GmsSymbolsTabPageControl, "All", "All", (BratezaManagerMultipleDocumentsTabPage.TabControls)null);
-            Sets = new GmsSymbolVereinfacht(GmsSymbolsTabPageControl, "Sets", "Sets", (BratezaManagerMultipleDocumentsTabPage.TabControls)null);
-            Parameters = new GmsSymbolVereinfacht(GmsSymbolsTabPageControl, "Parameters", "Pars", (BratezaManagerMultipleDocumentsTabPage.TabControls)null);
-            Variables = new GmsSymbolVereinfacht(GmsSymbolsTabPageControl, "Variables", "Vars", (BratezaManagerMultipleDocumentsTabPage.TabControls)null);
-            Equations = new GmsSymbolVereinfacht(GmsSymbolsTabPageControl, "Equations", "Equs", (BratezaManagerMultipleDocumentsTabPage.TabControls)null);
-            Alias = new GmsSymbolVereinfacht(GmsSymbolsTabPageControl, "Alias", "Alias", (BratezaManagerMultipleDocumentsTabPage.TabControls)null);
+            AlleSymbole = new GmsSymbolVereinfacht(DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, "All", "All", (NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG)null);
+            Sets = new GmsSymbolVereinfacht(DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, "Sets", "Sets", (NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG)null);
+            Parameters = new GmsSymbolVereinfacht(DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, "Parameters", "Pars", (NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG)null);
+            Variables = new GmsSymbolVereinfacht(DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, "Variables", "Vars", (NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG)null);
+            Equations = new GmsSymbolVereinfacht(DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, "Equations", "Equs", (NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG)null);
+            Alias = new GmsSymbolVereinfacht(DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, "Alias", "Alias", (NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG)null);
             // Macros is only created for MitKreuzGMS tabs and stays null otherwise.
             // SymbolArtenAnmelden checks the same condition, so a null view is never registered.
-            if (uebergeordneteKontrolle.GetTabControlTyp() == TabControlTyp.MitKreuzGMS)
+            if (uebergeordneteKontrolle.NGPKELJFBMCDPMMMEJLIPPICLEBJMONICMBG() == TabControlTyp.MitKreuzGMS)
             {
-                Macros = new GmsSymbolVereinfacht(GmsSymbolsTabPageControl, "Macros", "Macr", (BratezaManagerMultipleDocumentsTabPage.TabControls)null);
+                Macros = new GmsSymbolVereinfacht(DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, "Macros", "Macr", (NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG)null);
             }
 
             // Must run after all views above exist, because it passes each field to the main
@@ -151,18 +155,18 @@ namespace TalroDor
             PanelDatenbank2Kontroller = new Panel();
             // The row count depends on the tab type: two rows for MitKreuzGMS, otherwise three.
             // Row 1 takes the spare height.
-            TableLayout01 = new TableLayout(1, uebergeordneteKontrolle.GetTabControlTyp() == TabControlTyp.MitKreuzGMS ? 2 : 3);
-            TableLayout01.SetRowScale(1, true);
-            TableLayout01.Spacing = new Size(0, 3);
+            MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL = new TableLayout(1, uebergeordneteKontrolle.NGPKELJFBMCDPMMMEJLIPPICLEBJMONICMBG() == TabControlTyp.MitKreuzGMS ? 2 : 3);
+            MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL.SetRowScale(1, true);
+            MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL.Spacing = new Size(0, 3);
 
-            GmsSymbolsTabPageControl.SetAktuellesSymbol(AlleSymbole);
-            GmsSymbolsTabPageControl.SetSelectedIndex(0);
+            DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN.ADCDGPBFCGHLANBLEJJAHJNGLHLNJINJMNNL(AlleSymbole);
+            DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(0);
 
             // Handlers are attached only after the initial selection, so selecting "All" during
             // setup cannot reach Mitfiltertimer_Tick through these subscriptions.
             MitAuswahltimer.Elapsed += MitAuswahlOption_Elapsed;
             Mitfiltertimer.Elapsed += Mitfiltertimer_Elapsed;
-            GmsSymbolsTabPageControl.SymbolArtChanged += Mitfiltertimer_Tick;
+            DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN.FolderSelected += Mitfiltertimer_Tick;
         }
 
         /// <summary>
@@ -202,15 +206,15 @@ namespace TalroDor
         #region Kontroler anzeigen
         internal void SymbolArtenAnmelden()
         {
-            IMGmsHauptKontroller.SymbolArtHinzufuegen(GmsSymbolsTabPageControl, AlleSymbole);
-            IMGmsHauptKontroller.SymbolArtHinzufuegen(GmsSymbolsTabPageControl, Sets);
-            IMGmsHauptKontroller.SymbolArtHinzufuegen(GmsSymbolsTabPageControl, Parameters);
-            IMGmsHauptKontroller.SymbolArtHinzufuegen(GmsSymbolsTabPageControl, Variables);
-            IMGmsHauptKontroller.SymbolArtHinzufuegen(GmsSymbolsTabPageControl, Equations);
-            IMGmsHauptKontroller.SymbolArtHinzufuegen(GmsSymbolsTabPageControl, Alias);
-            if (UebergeordneteSymbolKontrolle.GetTabControlTyp() == TabControlTyp.MitKreuzGMS)
+            IMGmsHauptKontroller.EDNMGFOEGOANECNDJBKKHMFDDJKIFDBNKOOF(DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, AlleSymbole);
+            IMGmsHauptKontroller.EDNMGFOEGOANECNDJBKKHMFDDJKIFDBNKOOF(DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, Sets);
+            IMGmsHauptKontroller.EDNMGFOEGOANECNDJBKKHMFDDJKIFDBNKOOF(DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, Parameters);
+            IMGmsHauptKontroller.EDNMGFOEGOANECNDJBKKHMFDDJKIFDBNKOOF(DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, Variables);
+            IMGmsHauptKontroller.EDNMGFOEGOANECNDJBKKHMFDDJKIFDBNKOOF(DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, Equations);
+            IMGmsHauptKontroller.EDNMGFOEGOANECNDJBKKHMFDDJKIFDBNKOOF(DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, Alias);
+            if (UebergeordneteSymbolKontrolle.NGPKELJFBMCDPMMMEJLIPPICLEBJMONICMBG() == TabControlTyp.MitKreuzGMS)
             {
-                IMGmsHauptKontroller.SymbolArtHinzufuegen(GmsSymbolsTabPageControl, Macros);
+                IMGmsHauptKontroller.EDNMGFOEGOANECNDJBKKHMFDDJKIFDBNKOOF(DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, Macros);
             }
         }
         #endregion
@@ -224,32 +228,32 @@ namespace TalroDor
         /// </summary>
         internal SymbolTypen GetSymbolfilterArt()
         {
-            if (GmsSymbolsTabPageControl.GetAktuellesSymbol() == AlleSymbole)
+            if (DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == AlleSymbole)
             {
                 return GmsManager.SymbolTypen.All;
             }
 
-            if (GmsSymbolsTabPageControl.GetAktuellesSymbol() == Sets)
+            if (DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == Sets)
             {
                 return GmsManager.SymbolTypen.BRATEZASet;
             }
 
-            if (GmsSymbolsTabPageControl.GetAktuellesSymbol() == Parameters)
+            if (DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == Parameters)
             {
                 return GmsManager.SymbolTypen.BRATEZAParameter;
             }
 
-            if (GmsSymbolsTabPageControl.GetAktuellesSymbol() == Variables)
+            if (DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == Variables)
             {
                 return GmsManager.SymbolTypen.BRATEZAVariable;
             }
 
-            if (GmsSymbolsTabPageControl.GetAktuellesSymbol() == Equations)
+            if (DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == Equations)
             {
                 return GmsManager.SymbolTypen.BRATEZAEquation;
             }
 
-            if (GmsSymbolsTabPageControl.GetAktuellesSymbol() == Alias)
+            if (DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == Alias)
             {
                 return GmsManager.SymbolTypen.BRATEZAAlias;
             }
