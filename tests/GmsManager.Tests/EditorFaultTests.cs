@@ -35,7 +35,19 @@ namespace GmsManager.Tests
                 form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PPBFKKNNKPFMCHLHEKNPGJCBMLFBBHPLMDNP(new[] { path }, false);
             });
             Thread.Sleep(300);
-            return Ui(() => form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[path]);
+            Doc doc = Ui(() => form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[path]);
+            // The tab's canvas is laid out and painted, as on screen, once the file is analysed.
+            var analysis = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA)doc).FELINLCJIPNLJAHACIGMDFHBJDLFJONELAAG;
+            for (int i = 0; i < 50 && Ui(() => analysis.IsBusy || doc.BJOMEHJPKNCLGDHLPHDPFEGPDGIIHCGJNHON.Count == 0); i++) Thread.Sleep(100);
+            var canvas = doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM;
+            Ui(() =>
+            {
+                canvas.Size = new Eto.Drawing.Size(400, 200);
+                HandlerProxy.Of(canvas.Handler).Raise("OnSizeChanged", EventArgs.Empty);
+                canvas.GIAIGFJINIDGELOLMLGOGJOJFJLLAIOHDJGK();
+                StandInPlatform.Paint(canvas, new Eto.Drawing.Graphics(new Eto.Drawing.Bitmap(400, 200, Eto.Drawing.PixelFormat.Format32bppRgba)));
+            });
+            return doc;
         }
 
         static void Press(Doc doc, Keys keys) => Ui(() =>
@@ -47,8 +59,13 @@ namespace GmsManager.Tests
 
         static void Type(Doc doc, string text)
         {
+            // Typed at a person's pace: each key is handled before the next one comes.
+            var keys = doc.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE;
             foreach (char c in text)
+            {
                 Ui(() => HandlerProxy.Of(doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Handler).Raise("OnTextInput", new TextInputEventArgs(c.ToString())));
+                for (int i = 0; i < 100 && Ui(() => keys.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Count > 0 || keys.Worker.IsBusy); i++) Thread.Sleep(10);
+            }
         }
 
         static string Text(Doc doc) => Ui(() => doc.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.FPENLHMNEKCDEPILIMLINICNLBGGIFDEKKDO("\n"));
@@ -79,6 +96,8 @@ namespace GmsManager.Tests
         [Fact]
         public void CompletionPopupAnswersTheEditorsKeys()
         {
+            // The program's start reads the settings anew, so the option is set after it.
+            TestPlatform.Ensure();
             BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = true;
             try
             {
@@ -168,6 +187,8 @@ namespace GmsManager.Tests
         [Fact]
         public void CompletionOffersTheModelsSetsAndElements()
         {
+            // The program's start reads the settings anew, so the option is set after it.
+            TestPlatform.Ensure();
             BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = true;
             try
             {
