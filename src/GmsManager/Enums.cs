@@ -626,19 +626,6 @@ namespace GmsManager
         AbsolutePathNamesInFile
     }
 
-    public enum ZiehrichtungEnum
-    {
-        Keine,
-        Links,
-        Rechts,
-        Oben,
-        Unten,
-        ObenLinks,
-        ObenRechts,
-        UntenLinks,
-        UntenRechts
-    }
-
     public enum ZeichenInZwischenAblageTyp
     {
         none,

@@ -3,10 +3,7 @@ using System.Linq;
 
 using System.Xml.Serialization;
 
-using GmsManager.PlugInUnterstuetzung;
 using GmsManager;
-using GmsManager.ChartRep;
-using GmsManager.ChartRep.UserControls;
 
 using Eto.Forms;
 using Eto.Drawing;
@@ -14,9 +11,9 @@ using Eto.Drawing;
 using System.Security;
 
 
-namespace TalroDor
+namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
 {
-    internal partial class ChartPalettenSteuerung : IDisposable
+    internal partial class OBBDADLDKAGGCJDJEKKICJFCHPJECOPMCKIK : IDisposable
     {
         #region "MouseMove"
 
@@ -32,7 +29,7 @@ namespace TalroDor
             {
                 if ((b.Buttons == MouseButtons.Alternate))
                 {
-                    PalettenFenster.Cursor = Cursors.Arrow;
+                    CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.Cursor = Cursors.Arrow;
                     MouseMoveFehlerGemeldet = false;
                     return;
                 }
@@ -42,18 +39,18 @@ namespace TalroDor
                     Keys s = b.Modifiers;
                     var g = b.Location;
                     // Offsets the point by the parent window's Left/Top so it is in the same space
-                    // as MausStartPosition from MouseDown. Drag distances are then computed in one
+                    // as APCDFHJHLFOKJACDGBGNDKGODJJLGLPMNMJB from MouseDown. Drag distances are then computed in one
                     // coordinate system.
-                    PalettenFensterZiehen(this, new MouseEventArgs(r, s, new Point(g.X + PalettenFenster.ParentWindow.Left, b.Y + PalettenFenster.ParentWindow.Top), b.Delta, 1f));
+                    PalettenFensterZiehen(this, new MouseEventArgs(r, s, new PointF(g.X + CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.ParentWindow.Left, b.Y + CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.ParentWindow.Top), b.Delta, 1f));
                     MouseMoveFehlerGemeldet = false;
-                    if ((AusgewaehltesRechteck == GmsManager.ChartRectangleSelectedEnum.ChartImageSelected))
+                    if ((EDBFBHGPMFCIEPBJFPDGHICNABGEEHPAIJNJ == GmsManager.ChartRectangleSelectedEnum.ChartImageSelected))
                     {
-                        ErstelltesChartBild = ChartBildErstellen();
-                        ChartBild.Invalidate();
+                        NDBGNDEBNICJHFMOEONLFCKAOKPIDANIDKGE = ChartBildErstellen();
+                        PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP.Invalidate();
                     }
                     return;
                 }
-                else if ((AusgewaehltesRechteck == GmsManager.ChartRectangleSelectedEnum.HeadlineSelected))
+                else if ((EDBFBHGPMFCIEPBJFPDGHICNABGEEHPAIJNJ == GmsManager.ChartRectangleSelectedEnum.HeadlineSelected))
                 {
                     return;
                 }
@@ -62,13 +59,13 @@ namespace TalroDor
                     var g = b.Location;
                     bool c = (g.X < RandBreite);
                     g = b.Location;
-                    bool d = (g.X > (PalettenFenster.Width - RandBreite));
+                    bool d = (g.X > (CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.Width - RandBreite));
                     g = b.Location;
                     bool e = (g.Y < RandBreite);
                     g = b.Location;
-                    bool f = (g.Y > (PalettenFenster.Height - RandBreite));
+                    bool f = (g.Y > (CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.Height - RandBreite));
                     // When the scale is selected no corner is offered, only the four sides.
-                    bool keineSkala = (AusgewaehltesRechteck != GmsManager.ChartRectangleSelectedEnum.SkalaSelected);
+                    bool keineSkala = (EDBFBHGPMFCIEPBJFPDGHICNABGEEHPAIJNJ != GmsManager.ChartRectangleSelectedEnum.SkalaSelected);
 
                     // Left is tested before right and top before bottom. A window narrower or
                     // shorter than twice RandBreite therefore resolves to left or top.
@@ -77,20 +74,20 @@ namespace TalroDor
                         if ((keineSkala && (e == true)))
                         {
                             // oben links
-                            PalettenFenster.Cursor = Cursors.SizeNW;
-                            Ziehrichtung = ZiehrichtungEnum.ObenLinks;
+                            CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.Cursor = Cursors.SizeNW;
+                            CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK = LLMOOIAGJCDGJGNEAAHCNPNIPHFIAFNDHKEP.TopLeft;
                         }
                         else if ((keineSkala && (f == true)))
                         {
                             // unten links
-                            PalettenFenster.Cursor = Cursors.SizeSW;
-                            Ziehrichtung = ZiehrichtungEnum.UntenLinks;
+                            CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.Cursor = Cursors.SizeSW;
+                            CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK = LLMOOIAGJCDGJGNEAAHCNPNIPHFIAFNDHKEP.BottomLeft;
                         }
                         else
                         {
                             // links
-                            PalettenFenster.Cursor = Cursors.SizeW;
-                            Ziehrichtung = ZiehrichtungEnum.Links;
+                            CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.Cursor = Cursors.SizeW;
+                            CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK = LLMOOIAGJCDGJGNEAAHCNPNIPHFIAFNDHKEP.Left;
                         }
                     }
                     else if ((d == true))
@@ -98,38 +95,38 @@ namespace TalroDor
                         if ((keineSkala && (e == true)))
                         {
                             // Oben rechts
-                            PalettenFenster.Cursor = Cursors.SizeNO;
-                            Ziehrichtung = ZiehrichtungEnum.ObenRechts;
+                            CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.Cursor = Cursors.SizeNO;
+                            CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK = LLMOOIAGJCDGJGNEAAHCNPNIPHFIAFNDHKEP.TopRight;
                         }
                         else if ((keineSkala && (f == true)))
                         {
                             // unten rechts
-                            PalettenFenster.Cursor = Cursors.SizeSO;
-                            Ziehrichtung = ZiehrichtungEnum.UntenRechts;
+                            CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.Cursor = Cursors.SizeSO;
+                            CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK = LLMOOIAGJCDGJGNEAAHCNPNIPHFIAFNDHKEP.BottomRight;
                         }
                         else
                         {
                             // rechts
-                            PalettenFenster.Cursor = Cursors.SizeO;
-                            Ziehrichtung = ZiehrichtungEnum.Rechts;
+                            CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.Cursor = Cursors.SizeO;
+                            CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK = LLMOOIAGJCDGJGNEAAHCNPNIPHFIAFNDHKEP.Right;
                         }
                     }
                     else if ((e == true))
                     {
                         // oben mitte
-                        PalettenFenster.Cursor = Cursors.SizeN;
-                        Ziehrichtung = ZiehrichtungEnum.Oben;
+                        CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.Cursor = Cursors.SizeN;
+                        CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK = LLMOOIAGJCDGJGNEAAHCNPNIPHFIAFNDHKEP.Top;
                     }
                     else if ((f == true))
                     {
                         // unten mitte
-                        PalettenFenster.Cursor = Cursors.SizeS;
-                        Ziehrichtung = ZiehrichtungEnum.Unten;
+                        CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.Cursor = Cursors.SizeS;
+                        CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK = LLMOOIAGJCDGJGNEAAHCNPNIPHFIAFNDHKEP.Bottom;
                     }
                     else
                     {
-                        PalettenFenster.Cursor = Cursors.Move;
-                        Ziehrichtung = ZiehrichtungEnum.Keine;
+                        CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.Cursor = Cursors.Move;
+                        CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK = LLMOOIAGJCDGJGNEAAHCNPNIPHFIAFNDHKEP.None;
                     }
                 }
 
@@ -152,21 +149,21 @@ namespace TalroDor
             {
                 // Must use the same parent-window offset as the Primary branch of MouseMove, which
                 // is the point compared against this start position.
-                MausStartPosition = new Eto.Drawing.Point(b.X + PalettenFenster.ParentWindow.Left, b.Y + PalettenFenster.ParentWindow.Top);
+                APCDFHJHLFOKJACDGBGNDKGODJJLGLPMNMJB = new Eto.Drawing.Point(b.X + CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.ParentWindow.Left, b.Y + CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.ParentWindow.Top);
                 ZiehenBeendet = false;
                 KeineBewegung = true;
-                int x = PalettenFenster.ParentWindow.Left;
-                int y = PalettenFenster.ParentWindow.Top;
-                int w = PalettenFenster.ParentWindow.Width;
-                int h = PalettenFenster.ParentWindow.Height;
+                int x = CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.ParentWindow.Left;
+                int y = CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.ParentWindow.Top;
+                int w = CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.ParentWindow.Width;
+                int h = CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.ParentWindow.Height;
                 // Saves the parent bounds at drag start as fractions of the chart image size, for
                 // example Left 100 on an 800 px wide image gives 0.125. A zero image size yields
                 // infinity or NaN rather than an exception.
                 StartRechteckRelativ = new RectangleF(
-                    ((float)(x) / (float)(ChartBild.Size.Width)), 
-                    ((float)(y) / (float)(ChartBild.Size.Height)), 
-                    ((float)(w) / (float)(ChartBild.Size.Width)), 
-                    ((float)(h) / (float)(ChartBild.Size.Height)));
+                    ((float)(x) / (float)(PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP.Size.Width)), 
+                    ((float)(y) / (float)(PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP.Size.Height)), 
+                    ((float)(w) / (float)(PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP.Size.Width)), 
+                    ((float)(h) / (float)(PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP.Size.Height)));
             }
             catch (System.Exception ex)
             {
@@ -187,10 +184,10 @@ namespace TalroDor
 
                 // For enum value 0 nothing is moved. The report flag is cleared only when the
                 // point lies outside the scale rectangle.
-                if ((AusgewaehltesRechteck == 0))
+                if ((EDBFBHGPMFCIEPBJFPDGHICNABGEEHPAIJNJ == 0))
                 {
                     Rectangle R = Rectangle.Empty;
-                    R = RelativZuPixel(SkalaRechteck);
+                    R = IKFLJDMBGJMDGLDCOIONMHPPDDFPGBFLPGIF(NODIBKJHOCJAPDIKNCEDOOIMEDDOBONBCODI);
 
                     if ((R.Contains((Point)b.Location) == false))
                     {
@@ -200,15 +197,15 @@ namespace TalroDor
                 }
 
                 var g = b.Location;
-                // X is compared with the drag start, Y with BezugsPunkt.
-                if ((g.X != MausStartPosition.X))
+                // X is compared with the drag start, Y with GGCLABGLBAKOGENJDDHOLLCFKKPOEEKLBLHB.
+                if ((g.X != APCDFHJHLFOKJACDGBGNDKGODJJLGLPMNMJB.X))
                 {
                     KeineBewegung = false;
                 }
                 else
                 {
                     g = b.Location;
-                    if ((g.Y != BezugsPunkt.Y))
+                    if ((g.Y != GGCLABGLBAKOGENJDDHOLLCFKKPOEEKLBLHB.Y))
                     {
                         KeineBewegung = false;
                     }
@@ -216,76 +213,76 @@ namespace TalroDor
 
                 if ((b.Buttons == MouseButtons.Primary))
                 {
-                    if ((Ziehrichtung == ZiehrichtungEnum.Keine))
+                    if ((CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK == LLMOOIAGJCDGJGNEAAHCNPNIPHFIAFNDHKEP.None))
                     {
                         // gesamtes Fenster wird verschoben
-                        PalettenFenster.ParentWindow.Location = CursorKlasse.Position - MausStartPosition + (GmsManager.Base.FileSystem == 0 ? -HauptAnsicht.PointToScreen(Point.Empty) : Point.Empty);
-                        if ((AusgewaehltesRechteck == GmsManager.ChartRectangleSelectedEnum.ChartImageSelected))
+                        CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.ParentWindow.Location = (Point)(CursorKlasse.Position - APCDFHJHLFOKJACDGBGNDKGODJJLGLPMNMJB + (GmsManager.Base.FileSystem == 0 ? -DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.PointToScreen(Point.Empty) : Point.Empty));
+                        if ((EDBFBHGPMFCIEPBJFPDGHICNABGEEHPAIJNJ == GmsManager.ChartRectangleSelectedEnum.ChartImageSelected))
                         {
-                            ErstelltesChartBild = ChartBildErstellen();
-                            ChartBild.Invalidate();
+                            NDBGNDEBNICJHFMOEONLFCKAOKPIDANIDKGE = ChartBildErstellen();
+                            PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP.Invalidate();
                         }
                     }
                     else
                     {
-                        OldPalLeft = PalettenFenster.ParentWindow.Left;
-                        OldPalTop = PalettenFenster.ParentWindow.Top;
+                        OldPalLeft = CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.ParentWindow.Left;
+                        OldPalTop = CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.ParentWindow.Top;
 
-                        OldPalWidth = PalettenFenster.ParentWindow.Width;
-                        OldPalHeight = PalettenFenster.ParentWindow.Height;
+                        OldPalWidth = CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.ParentWindow.Width;
+                        OldPalHeight = CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.ParentWindow.Height;
 
                         // Computes the new bounds into the four ref variables; the window is not
                         // touched yet.
-                        PositionUndGroesseBerechnen(BezugsPunkt, PalettenFenster.ParentWindow.Left, PalettenFenster.ParentWindow.Top, ref OldPalLeft, ref OldPalTop, ref OldPalWidth, ref OldPalHeight, b);
+                        MHKKHLGAPIIMDJFIMFAGIMGNLIIMAJIBPKAA(GGCLABGLBAKOGENJDDHOLLCFKKPOEEKLBLHB, CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.ParentWindow.Left, CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.ParentWindow.Top, ref OldPalLeft, ref OldPalTop, ref OldPalWidth, ref OldPalHeight, b);
 
-                        if ((AusgewaehltesRechteck == GmsManager.ChartRectangleSelectedEnum.HeadlineSelected))
+                        if ((EDBFBHGPMFCIEPBJFPDGHICNABGEEHPAIJNJ == GmsManager.ChartRectangleSelectedEnum.HeadlineSelected))
                         {
-                            // Must run before the new size is applied, while PalettenFenster still
+                            // Must run before the new size is applied, while CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN still
                             // has its old size. The smaller of the two ratios is used so the text
                             // fits both ways. For example, 200x50 resized to 300x60 gives min(1.5,
                             // 1.2) = 1.2, so size 10 becomes 12. The factor multiplies the stored
                             // size on every drag step, so it compounds.
                             double fak = MathBase.Min(
-                                                    ((double)OldPalWidth / (double)PalettenFenster.Width),
-                                                     ((double)OldPalHeight / (double)PalettenFenster.Height));
+                                                    ((double)OldPalWidth / (double)CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.Width),
+                                                     ((double)OldPalHeight / (double)CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.Height));
 
                             BaseUni.SteuerungsDateiInformationen.GridSystemChartStyleTitle.TextSize *= ((float)(fak));
                             // The font is rebuilt from the scaled style so the new size takes
                             // effect.
-                            TitelSchrift = Programm.Schriften.ErzeugeSchrift(SteuerungsDatei.Informationen().GridSystemChartStyleTitle);
+                            NNNKEGPACCOMMKCFDFPKHJOGKBHLEJFBBBLD = GmsManagerPrepare.FontManager.CreateFont(OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().GridSystemChartStyleTitle);
                         }
 
-                        PalettenFenster.ParentWindow.Left = OldPalLeft;
-                        PalettenFenster.ParentWindow.Top = OldPalTop;
-                        PalettenFenster.ParentWindow.Width = OldPalWidth;
-                        PalettenFenster.ParentWindow.Height = OldPalHeight;
+                        CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.ParentWindow.Left = OldPalLeft;
+                        CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.ParentWindow.Top = OldPalTop;
+                        CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.ParentWindow.Width = OldPalWidth;
+                        CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.ParentWindow.Height = OldPalHeight;
 
-                        if ((AusgewaehltesRechteck == GmsManager.ChartRectangleSelectedEnum.HeadlineSelected))
+                        if ((EDBFBHGPMFCIEPBJFPDGHICNABGEEHPAIJNJ == GmsManager.ChartRectangleSelectedEnum.HeadlineSelected))
                         {
                             // Title redrawn only after the new bounds are applied.
-                            TitelAktualisieren();
-                            PalettenFenster.Image = TitelBild;
+                            CINAADLHNHKMFKMHCPFPBDBEKIEBPONLPDLL();
+                            CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.Image = BCKMAODEDLNGNFHIEFGGIJBJPONHCACNBAJC;
                         }
 
-                        if ((AusgewaehltesRechteck == GmsManager.ChartRectangleSelectedEnum.SkalaSelected))
+                        if ((EDBFBHGPMFCIEPBJFPDGHICNABGEEHPAIJNJ == GmsManager.ChartRectangleSelectedEnum.SkalaSelected))
                         {
                             // Stores the new scale bounds relative to the chart image so they
                             // follow later image resizes.
-                            SkalaRechteck = new RectangleF(
-                                    (float)OldPalLeft / (float)ChartBild.Size.Width,
-                                    (float)OldPalTop / (float)ChartBild.Size.Height,
-                                    (float)OldPalWidth / (float)ChartBild.Size.Width,
-                                    (float)OldPalHeight / (float)ChartBild.Size.Height);
+                            NODIBKJHOCJAPDIKNCEDOOIMEDDOBONBCODI = new RectangleF(
+                                    (float)OldPalLeft / (float)PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP.Size.Width,
+                                    (float)OldPalTop / (float)PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP.Size.Height,
+                                    (float)OldPalWidth / (float)PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP.Size.Width,
+                                    (float)OldPalHeight / (float)PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP.Size.Height);
 
                             // Restarts from the drag-start bounds, truncated to whole pixels, and
-                            // applies the drag again for RechteckSetzen.
-                            OldPalLeft = ((int)(StartRechteckRelativ.Left * ChartBild.Size.Width));
-                            OldPalTop = ((int)(StartRechteckRelativ.Top * ChartBild.Size.Height));
-                            OldPalWidth = ((int)(StartRechteckRelativ.Width * ChartBild.Size.Width));
-                            OldPalHeight = ((int)(StartRechteckRelativ.Height * ChartBild.Size.Height));
+                            // applies the drag again for MDFEDPMGHODMFAKBMCEELEHCKOMBIJGBEHHN.
+                            OldPalLeft = ((int)(StartRechteckRelativ.Left * PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP.Size.Width));
+                            OldPalTop = ((int)(StartRechteckRelativ.Top * PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP.Size.Height));
+                            OldPalWidth = ((int)(StartRechteckRelativ.Width * PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP.Size.Width));
+                            OldPalHeight = ((int)(StartRechteckRelativ.Height * PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP.Size.Height));
 
-                            PositionUndGroesseBerechnen(BezugsPunkt, OldPalLeft, OldPalTop, ref OldPalLeft, ref OldPalTop, ref OldPalWidth, ref OldPalHeight, b);
-                            RechteckSetzen(OldPalLeft, OldPalTop, OldPalWidth, OldPalHeight, AktuelleSkala);
+                            MHKKHLGAPIIMDJFIMFAGIMGNLIIMAJIBPKAA(GGCLABGLBAKOGENJDDHOLLCFKKPOEEKLBLHB, OldPalLeft, OldPalTop, ref OldPalLeft, ref OldPalTop, ref OldPalWidth, ref OldPalHeight, b);
+                            MDFEDPMGHODMFAKBMCEELEHCKOMBIJGBEHHN(OldPalLeft, OldPalTop, OldPalWidth, OldPalHeight, IJAEPJCDDCAALANEGANBHAIOLEALPGLGEBAM);
                         }
                     }
                 }
@@ -311,13 +308,13 @@ namespace TalroDor
                 // A resize re-arms MouseMove error reporting.
                 MouseMoveFehlerGemeldet = false;
 
-                if ((AusgewaehltesRechteck == GmsManager.ChartRectangleSelectedEnum.ChartImageSelected))
+                if ((EDBFBHGPMFCIEPBJFPDGHICNABGEEHPAIJNJ == GmsManager.ChartRectangleSelectedEnum.ChartImageSelected))
                 {
-                    ErstelltesChartBild = ChartBildErstellen();
+                    NDBGNDEBNICJHFMOEONLFCKAOKPIDANIDKGE = ChartBildErstellen();
                     // The scale is told the change came from a size change, after the chart image
                     // is rebuilt.
-                    GmsCharts1.ChartSkalaAktualisieren(this, ChartSkalaCreateMoveUpEnum.SizeChange);
-                    ChartBild.Invalidate();
+                    HOFJPAOMJLEAILLLFBOBCEAGNNJNEJEGBIGJ.HBAELGNBEPOGFMDCMJOFBIHHEFPDDEPGNPLI(this, ChartSkalaCreateMoveUpEnum.SizeChange);
+                    PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP.Invalidate();
                 }
             }
             catch (Exception ex)
