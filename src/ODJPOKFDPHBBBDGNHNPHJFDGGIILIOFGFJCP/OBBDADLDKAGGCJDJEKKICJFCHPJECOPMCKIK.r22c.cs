@@ -20,12 +20,14 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
 
 		/// <summary>
 		/// The chart picture drawn anew from the values and settings the chart holds, while its
-		/// frame is moved or sized; the picture shown stays when nothing has been drawn yet.
+		/// frame is moved or sized; the picture shown stays when nothing has been drawn yet or the
+		/// renderer is still drawing one.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private Bitmap ChartBildErstellen()
 		{
-			if (FPJACHHBBEPPBAMPJAJGDAALDFGDODDGFINK == null || EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE == null)
+			if (FPJACHHBBEPPBAMPJAJGDAALDFGDODDGFINK == null || EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE == null
+				|| FPJACHHBBEPPBAMPJAJGDAALDFGDODDGFINK.DIGJOJGEODHDFNLINOALPOINIGLNIFJGBKCA?.IsBusy == true)
 			{
 				return NDBGNDEBNICJHFMOEONLFCKAOKPIDANIDKGE;
 			}
