@@ -408,9 +408,9 @@ namespace GmsManager
     public enum TabSpaceMitOhnePunktEnum
     {
         NurTab,
-        TabOhnePunkt,
         SpaceOhnePunkt,
-        SpaceMitPunkt
+        SpaceMitPunkt,
+        TabOhnePunkt = NurTab
     }
 
     public enum ListBoxTyp

@@ -1,9 +1,9 @@
-namespace GmsManagerTasten
+namespace VALDAREN
 {
-    internal partial class GebAlleTabellenkopiTaste : GmsSteuerelemente.Buttn
+    internal partial class LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal override void ClickAction(bool showValue)
+        internal override void EGEFPFELHDCFMANPGLENNAGLOGKKBLGPLBPH(bool showValue)
         {
             GmsManager.GDXZeilenUndSpaltenMarkierungsStruct gridMarkierung;
             int anfangsspalteGDX, endspalteGDX, anfangszeileGDX, endzeileGDX;
@@ -12,7 +12,7 @@ namespace GmsManagerTasten
             int decimalCount, relativeDecimalCount, kopfzeilenOffset;
             GmsManager.TabSpaceMitOhnePunktEnum gdxCopyTabSpaceMitUndOhnePunkt;
             bool kopfzeilenEinfuegen;
-            GmsDaten.DataClass dataClass_;
+            BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO dataClass_;
             int[][] converterArray, indexArray;
             GmsManager.bratezaLMUpLoEnum[] lowerUpperArray;
             GmsManager.ColumnRowsBoth columnRow_;
@@ -27,27 +27,27 @@ namespace GmsManagerTasten
 
             // Nothing is copied unless the grid has a current selection and a current row; either
             // index below zero means there is nothing to read.
-            if (AktuellesGrid().AuswahlIndex < 0)
+            if (NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO < 0)
             {
                 return;
             }
 
-            if (AktuellesGrid().ZeilenIndex < 0)
+            if (NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA < 0)
             {
                 return;
             }
 
             // Only the first marked block is used. The plain copy path further down also insists
             // on exactly one block, but the sum/min/max path does not.
-            gridMarkierung = MarkierungsBloecke[0];
+            gridMarkierung = KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI[0];
             // Grid positions are shifted into data coordinates and clamped at 0. With
             // showValueAdjust = 2, a block from grid column 1 to 5 becomes data columns 0 to 3.
-            anfangsspalteGDX = System.Math.Max(gridMarkierung.Links - this.showValueAdjust, 0);
-            endspalteGDX = System.Math.Max(gridMarkierung.Rechts - this.showValueAdjust, 0);
+            anfangsspalteGDX = System.Math.Max(gridMarkierung.Links - this.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE, 0);
+            endspalteGDX = System.Math.Max(gridMarkierung.Rechts - this.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE, 0);
             // The symbol row offset is subtracted only while the column header field is unchecked.
             // When it is checked, the grid rows already line up with the data rows.
-            anfangszeileGDX = System.Math.Max(gridMarkierung.Oben - (this.gdxColumnHeaderFieldChecked ? 0 : this.symbolRowOffset), 0);
-            endzeileGDX = System.Math.Max(gridMarkierung.Unten - (this.gdxColumnHeaderFieldChecked ? 0 : this.symbolRowOffset), 0);
+            anfangszeileGDX = System.Math.Max(gridMarkierung.Oben - (this.gdxColumnHeaderFieldChecked ? 0 : this.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP), 0);
+            endzeileGDX = System.Math.Max(gridMarkierung.Unten - (this.gdxColumnHeaderFieldChecked ? 0 : this.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP), 0);
 
             valueArray_ = new double[endspalteGDX - anfangsspalteGDX + 1][];
 
@@ -61,15 +61,15 @@ namespace GmsManagerTasten
 
             // The header offset is one row smaller when that flag is set or sequenceCount exceeds
             // 1. With symbolRowOffset = 3, that gives 2 instead of 3.
-            kopfzeilenOffset = this.symbolRowOffset - ((!ENBDLGFEAANKGLAOPHPAKEFCPBFECBBCAHBL && this.sequenceCount <= 1) ? 0 : 1);
+            kopfzeilenOffset = this.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP - ((!ENBDLGFEAANKGLAOPHPAKEFCPBFECBBCAHBL && this.EDFEMAGFJMHMACOFAGMINGPLFHNHJPOEPKFD <= 1) ? 0 : 1);
 
             // The space-without-point option wins over space-with-point. If neither is checked,
             // the output is tab-separated only.
-            if (OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.Hauptfenster().GdxOptionen.CopySpaceOhnePunkt.Checked)
+            if (OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().CHKMGHAPNLPLJDBIBCPFDMBFMDHMLPAJMNOK.spaceWithoutPointRadio.Checked)
             {
                 gdxCopyTabSpaceMitUndOhnePunkt = GmsManager.TabSpaceMitOhnePunktEnum.SpaceOhnePunkt;
             }
-            else if (OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.Hauptfenster().GdxOptionen.CopySpaceMitPunkt.Checked)
+            else if (OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().CHKMGHAPNLPLJDBIBCPFDMBFMDHMLPAJMNOK.spaceWithPointRadio.Checked)
             {
                 gdxCopyTabSpaceMitUndOhnePunkt = GmsManager.TabSpaceMitOhnePunktEnum.SpaceMitPunkt;
             }
@@ -80,13 +80,13 @@ namespace GmsManagerTasten
 
             anzahlValues = 3;
 
-            kopfzeilenEinfuegen = OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.Hauptfenster().GdxOptionen.CopyKopfzeilen.Checked;
+            kopfzeilenEinfuegen = OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().CHKMGHAPNLPLJDBIBCPFDMBFMDHMLPAJMNOK.quotedNamesCheckBox.Checked == true;
 
             // Sum/min/max mode writes its own summary and returns early. It never reaches the
             // column-marking reset or the clipboard assignment below.
-            if (GridViewWertSumUel == GmsManager.GridViewWertSumUelEnum.SumMinMax)
+            if (GHMKLFADFFLCEHPCAEEOGLAGHMJEIJCIPFLE == GmsManager.GridViewWertSumUelEnum.SumMinMax)
             {
-                SummeMinMaxKopieren(
+                JBILPJCFAHEFNJIOCIEELPJOBFBNGNOAGDNM(
                         gridMarkierung,
                         anfangsspalteGDX,
                         endspalteGDX,
@@ -101,22 +101,22 @@ namespace GmsManagerTasten
             }
 
             // A plain copy needs exactly one marked block. Several blocks, or none, copy nothing.
-            if (MarkierungsBloecke == null || MarkierungsBloecke.Count != 1)
+            if (KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI == null || KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI.Count != 1)
             {
                 return;
             }
 
-            dataClass_ = new GmsDaten.DataClass();
-            dataClass_.Initialisieren(AktuellesGrid(), anfangsspalteGDX, anfangszeileGDX, OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC, endspalteGDX - anfangsspalteGDX + 1, endzeileGDX - anfangszeileGDX + 1, true, null);
+            dataClass_ = new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO();
+            dataClass_.OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO(), anfangsspalteGDX, anfangszeileGDX, OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC, endspalteGDX - anfangsspalteGDX + 1, endzeileGDX - anfangszeileGDX + 1, true, null);
             // The column count is at least 1, even when the grid has no column indices.
-            dataClass_.SpaltenAnzahl = System.Math.Max(AktuellesGrid().SpaltenIndizes.Length, 1);
+            dataClass_.KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO = System.Math.Max(NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM.Length, 1);
 
             converterArray = null;
             indexArray = null;
 
             // This replaces the array allocated above, so from here on its length comes from the
             // data class and not from the marked column range.
-            valueArray_ = dataClass_.GetValueArray(ref converterArray, ref indexArray, ref BGFMAAONGFEMFFKMICMCGNABKEBBBFOFPHBK, showValue, OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.Einstellungen().GdxCopyHeaders != GmsManager.CopyHeaderEnum.CopyWithoutHeaders);
+            valueArray_ = dataClass_.GetValueArray(ref converterArray, ref indexArray, ref BGFMAAONGFEMFFKMICMCGNABKEBBBFOFPHBK, showValue, OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().GdxCopyHeaders != GmsManager.CopyHeaderEnum.CopyWithoutHeaders);
 
             // For a plain copy, an undo history for the symbol is created on first use before the
             // symbol content is read.
@@ -131,19 +131,19 @@ namespace GmsManagerTasten
                     symbolContentArray[x] = new double[valueArray_[0].Length];
                 }
 
-                if (!AktuellesGrid().OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.UndoVerlaeufe.ContainsKey(AktuellesGrid().SymbolName))
+                if (!NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.FPGFLGCAFPEDEJPPPAHBILPFAEJDLJGHHBHF.ContainsKey(NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK))
                 {
-                    AktuellesGrid().OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.UndoVerlaeufe.Add(AktuellesGrid().SymbolName, new GmsAllgemein.UndoRedoVerlauf<GebAlleTabellenkopiTaste.UndoEintrag>(OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.UndoTiefe, AktuellesGrid().OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC));
+                    NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.FPGFLGCAFPEDEJPPPAHBILPFAEJDLJGHHBHF.Add(NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK, new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.BPHCDOOBMGNCIHCCKJHIPILNMNKEJLIGPFHF<LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM>(OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC));
                 }
 
-                _ = AktuellesGrid().OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.UndoVerlaeufe[AktuellesGrid().SymbolName];
-                _ = new GebAlleTabellenkopiTaste.ZellEintrag[valueArray_.Length * valueArray_[0].Length];
+                _ = NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.FPGFLGCAFPEDEJPPPAHBILPFAEJDLJGHHBHF[NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK];
+                _ = new LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM.Record[valueArray_.Length * valueArray_[0].Length];
 
                 // An empty index array is passed through unchanged. Otherwise it is transposed
                 // from [row][column] to [column][row] before the content is read.
                 if (indexArray.Length == 0)
                 {
-                    dataClass_.GetSymbolContentArray(indexArray, converterArray, symbolContentArray, out anzahlZeilen, false, false);
+                    dataClass_.NBBJCNNOIIHKGKHPNGBONDEBJCMMCMKNDECI(indexArray, converterArray, symbolContentArray, out anzahlZeilen, false, false);
                 }
                 else
                 {
@@ -157,20 +157,20 @@ namespace GmsManagerTasten
                         }
                     }
 
-                    dataClass_.GetSymbolContentArray(transponiertesIndexArray, converterArray, symbolContentArray, out anzahlZeilen, false, false);
+                    dataClass_.NBBJCNNOIIHKGKHPNGBONDEBJCMMCMKNDECI(transponiertesIndexArray, converterArray, symbolContentArray, out anzahlZeilen, false, false);
                 }
             }
 
-            lowerUpperArray = dataClass_.GetLowerUpperArray(indexArray, converterArray, true);
+            lowerUpperArray = dataClass_.NGMKMMEMMBCLNIMCLJEEBGCIOFDLJMNJCNKN(indexArray, converterArray, true);
 
             // The comparison layout follows where the comparison index appears. If it is among the
             // column indices, columns are compared; otherwise, if it is among the row indices,
             // rows are compared; if it is in neither, there is no comparison.
-            if (System.Linq.Enumerable.Contains(dataClass_.SpaltenIndizes, dataClass_.VergleichsIndex))
+            if (System.Linq.Enumerable.Contains(dataClass_.CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM, dataClass_.HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA))
             {
                 columnRow_ = GmsManager.ColumnRowsBoth.ColumnCompare;
             }
-            else if (System.Linq.Enumerable.Contains(dataClass_.ZeilenIndizes, dataClass_.VergleichsIndex))
+            else if (System.Linq.Enumerable.Contains(dataClass_.AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ, dataClass_.HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA))
             {
                 columnRow_ = GmsManager.ColumnRowsBoth.RowCompare;
             }
@@ -179,7 +179,7 @@ namespace GmsManagerTasten
                 columnRow_ = GmsManager.ColumnRowsBoth.NoCompare;
             }
 
-            precisionModelDict = dataClass_.PrecisionModelDict;
+            precisionModelDict = dataClass_.LMEMIEEAHENFMFMBMKFEJDEPCFFBDKGCLIFP;
 
             // Comparison cells are added only when the global flag is on and CompareColumns is not
             // zero.
@@ -216,7 +216,7 @@ namespace GmsManagerTasten
             // null.
             if (gdxCopyTabSpaceMitUndOhnePunkt != GmsManager.TabSpaceMitOhnePunktEnum.NurTab)
             {
-                SpaltenBreitenBerechnen(
+                MAKPIMLKFEJBMIGCKNMIJKLNBKIJMAJBBCFA(
                         dataClass_,
                         anfangszeileGDX,
                         indexArray,
@@ -231,18 +231,18 @@ namespace GmsManagerTasten
                         addRelativeChangeCells,
                         decimalCount,
                         relativeDecimalCount,
-                        OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.Einstellungen().GdxCopyHeaders,
+                        OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().GdxCopyHeaders,
                         gdxCopyTabSpaceMitUndOhnePunkt,
                         kopfzeilenEinfuegen,
                         out columnHeaderArray,
                         out spaltenBreitenArray);
             }
 
-            workCopyHeaderEnum = OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.Einstellungen().GdxCopyHeaders;
+            workCopyHeaderEnum = OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().GdxCopyHeaders;
 
             if (workCopyHeaderEnum != GmsManager.CopyHeaderEnum.CopyWithoutHeaders)
             {
-                AlleTabellenKopfzeilenEinfuegen(
+                DOONAGOOIGBMNDLILFABHPMNFIBDHMCNHAFL(
                         ref copyString_,
                         kopfzeilenOffset,
                         dataClass_,
@@ -262,7 +262,7 @@ namespace GmsManagerTasten
                         addRelativeChangeCells,
                         decimalCount,
                         relativeDecimalCount,
-                        OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.Einstellungen().GdxCopyHeaders == GmsManager.CopyHeaderEnum.CopyHidden,
+                        OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().GdxCopyHeaders == GmsManager.CopyHeaderEnum.CopyHidden,
                         gdxCopyTabSpaceMitUndOhnePunkt,
                         anzahlValues,
                         kopfzeilenEinfuegen,
@@ -278,19 +278,19 @@ namespace GmsManagerTasten
                 {
                     if (onlyValueCells)
                     {
-                        ZeileAnfuegen(ref copyString_, GmsManager.ShowValueType.Value, dataClass_, columnRow_, lowerUpperArray, precisionModelDict, valueArray_, anfangszeileGDX, tabellenzeile, decimalCount, relativeDecimalCount, onlyValueCells, gdxCopyTabSpaceMitUndOhnePunkt, spaltenBreitenArray, anzahlValues);
+                        GLOJEHFEIJMLMBHHHLFOOPDKCACHBNENFIBD(ref copyString_, GmsManager.ShowValueType.Value, dataClass_, columnRow_, lowerUpperArray, precisionModelDict, valueArray_, anfangszeileGDX, tabellenzeile, decimalCount, relativeDecimalCount, onlyValueCells, gdxCopyTabSpaceMitUndOhnePunkt, spaltenBreitenArray, anzahlValues);
                     }
                     else
                     {
                         if (addValueCells)
                         {
-                            ZeileAnfuegen(ref copyString_, GmsManager.ShowValueType.Value, dataClass_, columnRow_, lowerUpperArray, precisionModelDict, valueArray_, anfangszeileGDX, tabellenzeile, decimalCount, relativeDecimalCount, onlyValueCells, gdxCopyTabSpaceMitUndOhnePunkt, spaltenBreitenArray, anzahlValues);
+                            GLOJEHFEIJMLMBHHHLFOOPDKCACHBNENFIBD(ref copyString_, GmsManager.ShowValueType.Value, dataClass_, columnRow_, lowerUpperArray, precisionModelDict, valueArray_, anfangszeileGDX, tabellenzeile, decimalCount, relativeDecimalCount, onlyValueCells, gdxCopyTabSpaceMitUndOhnePunkt, spaltenBreitenArray, anzahlValues);
                             copyString_.AppendLine();
                         }
 
                         if (addAbsoluteCells)
                         {
-                            ZeileAnfuegen(ref copyString_, GmsManager.ShowValueType.AbsoluteDiff, dataClass_, columnRow_, lowerUpperArray, precisionModelDict, valueArray_, anfangszeileGDX, tabellenzeile, decimalCount, relativeDecimalCount, onlyValueCells, gdxCopyTabSpaceMitUndOhnePunkt, spaltenBreitenArray, anzahlValues);
+                            GLOJEHFEIJMLMBHHHLFOOPDKCACHBNENFIBD(ref copyString_, GmsManager.ShowValueType.AbsoluteDiff, dataClass_, columnRow_, lowerUpperArray, precisionModelDict, valueArray_, anfangszeileGDX, tabellenzeile, decimalCount, relativeDecimalCount, onlyValueCells, gdxCopyTabSpaceMitUndOhnePunkt, spaltenBreitenArray, anzahlValues);
 
                             if (addRelativeChangeCells)
                             {
@@ -300,7 +300,7 @@ namespace GmsManagerTasten
 
                         if (addRelativeChangeCells)
                         {
-                            ZeileAnfuegen(ref copyString_, GmsManager.ShowValueType.RelativeDiff, dataClass_, columnRow_, lowerUpperArray, precisionModelDict, valueArray_, anfangszeileGDX, tabellenzeile, decimalCount, relativeDecimalCount, onlyValueCells, gdxCopyTabSpaceMitUndOhnePunkt, spaltenBreitenArray, anzahlValues);
+                            GLOJEHFEIJMLMBHHHLFOOPDKCACHBNENFIBD(ref copyString_, GmsManager.ShowValueType.RelativeDiff, dataClass_, columnRow_, lowerUpperArray, precisionModelDict, valueArray_, anfangszeileGDX, tabellenzeile, decimalCount, relativeDecimalCount, onlyValueCells, gdxCopyTabSpaceMitUndOhnePunkt, spaltenBreitenArray, anzahlValues);
                         }
                     }
 
@@ -319,13 +319,13 @@ namespace GmsManagerTasten
             {
                 // The loop starts at showValueAdjust or later, so spalte - showValueAdjust is
                 // never negative.
-                for (spalte = System.Math.Max(anfangsspalteGDX, this.showValueAdjust); spalte <= endspalteGDX; spalte++)
+                for (spalte = System.Math.Max(anfangsspalteGDX, this.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE); spalte <= endspalteGDX; spalte++)
                 {
-                    AktuellesGrid().SpaltenMarkiert[spalte - this.showValueAdjust] = false;
-                    AktuellesGrid().SpaltenMarkierungsIndex[spalte - this.showValueAdjust] = 0;
+                    NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().MOJEGMAOAHDKFOLJFCDJKEIEGGNEEPHBCLDH[spalte - this.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE] = false;
+                    NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().IAPJCGKBDOLCMFOJGOACFGACNBANHPMAOBDP[spalte - this.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE] = 0;
                 }
 
-                GridScrollen(this, new Eto.Forms.ScrollEventArgs(new Eto.Drawing.Point(HorizontaleScrollPosition(), 0)));
+                AJDHBHEELMFLGCKPCBMPLIBINPGPKDOBELNA(this, new Eto.Forms.ScrollEventArgs(new Eto.Drawing.Point(BGOOMJBEKGMNACKJONEDKNOKAOOMKJFPGJNC(), 0)));
             }
 
             Eto.Forms.Clipboard clipboard_;
@@ -343,7 +343,7 @@ namespace GmsManagerTasten
             {
                 // Both buttons share ClickAction. False means a plain copy, which also clears the
                 // column markings; any exception is reported as a critical error.
-                ClickAction(false);
+                EGEFPFELHDCFMANPGLENNAGLOGKKBLGPLBPH(false);
             }
             catch (System.Exception created)
             { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(created, "Error copying cell content", GmsManager.Severity.critical, true); }
@@ -354,7 +354,7 @@ namespace GmsManagerTasten
         {
             try
             {
-                ClickAction(true);
+                EGEFPFELHDCFMANPGLENNAGLOGKKBLGPLBPH(true);
             }
             catch (System.Exception created)
             { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(created, "Error copying cell content", GmsManager.Severity.critical, true); }
@@ -363,35 +363,35 @@ namespace GmsManagerTasten
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal void TreeStructureMasksUndo_Click()
         {
-            GmsAllgemein.UndoRedoVerlauf<GebAlleTabellenkopiTaste.UndoEintrag> undoVerlauf;
-            GmsDaten.DataClass dataClass_;
+            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.BPHCDOOBMGNCIHCCKJHIPILNMNKEJLIGPFHF<LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM> undoVerlauf;
+            BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO dataClass_;
 
             // Undo needs an existing history for the current symbol with at least one step. If
             // either is missing, nothing happens.
-            if (!OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.UndoVerlaeufe.ContainsKey(AktuellesGrid().SymbolName))
+            if (!OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.FPGFLGCAFPEDEJPPPAHBILPFAEJDLJGHHBHF.ContainsKey(NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK))
             {
                 return;
             }
 
-            undoVerlauf = OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.UndoVerlaeufe[AktuellesGrid().SymbolName];
+            undoVerlauf = OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.FPGFLGCAFPEDEJPPPAHBILPFAEJDLJGHHBHF[NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK];
 
-            if (!undoVerlauf.KannRueckgaengig())
+            if (!undoVerlauf.LFAOGKCLEKMBLCOFFOEOFCONKBKHNMLNHANC())
             {
                 return;
             }
 
-            dataClass_ = new GmsDaten.DataClass();
+            dataClass_ = new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO();
             // A 1x1 data class at 0,0 is enough here, because only the stored undo entry is
             // applied.
-            dataClass_.Initialisieren(AktuellesGrid(), 0, 0, OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC, 1, 1, true, null);
+            dataClass_.OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO(), 0, 0, OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC, 1, 1, true, null);
             // The current entry is applied before the history steps back. Reversing the two lines
             // would undo the wrong entry.
-            dataClass_.UndoRedoAnwenden(undoVerlauf.AktuellerEintrag, GmsManager.UndoRedoEnum.Undo);
-            undoVerlauf.Zurueck();
+            dataClass_.ANBGLLFGHEJJFNKCFEJCLIFGKDGBAMJHLNKF(undoVerlauf.GJOKBLLDDLGCKMKDIOJJDOCMJDJDPNIDGIPH, GmsManager.UndoRedoEnum.Undo);
+            undoVerlauf.PCKHHHOKFMAHJAMDBHLJBGLCPNGCDMEDDCIC();
 
             // The file's changed flag is recomputed after undo, because the undo can bring back
             // the saved state.
-            OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.Konfiguration.Dateien[OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC].Geaendert = OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.AenderungsStatus();
+            OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC].GNEBJOEJMNLKKGOAFIKHBIHIHGBFPDHAMOFP = OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.LGPCDDOPHCFHJHINIPPGJBPANCOPBABCIMCM();
         }
     }
 }

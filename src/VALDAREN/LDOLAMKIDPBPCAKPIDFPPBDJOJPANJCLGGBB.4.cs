@@ -235,7 +235,9 @@ namespace VALDAREN
         {
             int[] rowDimensions = NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ;
             int[] columnDimensions = NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM;
-            for (int column = 0; column < columnCount; column++)
+            // One header line per column dimension: the grid keeps one header row even for a symbol
+            // with all its domains on the rows, which has no column keys to write.
+            for (int column = 0; column < columnCount && column < columnDimensions.Length; column++)
             {
                 // Without header entries, no header rows are written, although the loop still runs
                 // over every column.

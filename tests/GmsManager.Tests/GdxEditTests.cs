@@ -144,7 +144,8 @@ namespace GmsManager.Tests
         }
 
         // Job 17: Copy in the values grid's menu puts the marked block on the clipboard, one line
-        // a row, with each row's keys in front when the copy options ask for headers.
+        // a row (no line break after the last), with each row's keys in front when the copy
+        // options ask for headers.
         [Fact]
         public void ValuesGridCopiesMarkedBlockWithRowKeys()
         {
@@ -166,7 +167,7 @@ namespace GmsManager.Tests
             }
             finally { GmsManager.BaseUni.SteuerungsDateiInformationen.GdxCopyHeaders = headers; }
             string nl = Environment.NewLine;
-            Assert.EndsWith("a\tb\t1.500" + nl + "a\tc\t" + nl + "c\ta\t7.000" + nl, copied);
+            Assert.EndsWith("a\tb\t1.500" + nl + "a\tc\t" + nl + "c\ta\t7.000", copied);
         }
 
         // Job 16: a .gdx another program changed on disk is reloaded once the prompt is answered Yes.
