@@ -5,10 +5,11 @@ using System.Linq;
 
 using Eto.Forms;
 using Eto.Drawing;
+using GmsManager;
 
-namespace GmsManager
+namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 {
-    partial class SuchForm
+    internal partial class KNEDEEJJKLFKLEICHCKCCNABDDFBHBJALGHH
     {
         /// <summary>
         /// Decides what the suggestion list does for the text before the cursor: Neu rebuilds it
@@ -21,13 +22,13 @@ namespace GmsManager
             FHKOHLCNEINKDNEEOFPHEFOPJDJCHPLMNMNA.Enabled = false;
             // Without a previous match set there is nothing to update, so the list is never
             // rebuilt from here.
-            if (skriptTreffer == null)
+            if (HHIDNMCECAKOMBJOMNHJALMEGCAONENCJOKN == null)
             {
                 return WortVorschlagNeuUpdateFalse.False;
             }
             if (OIOOCKAFCLAGBHDFHJKKEMJBNNPIDFIEGFBA == null)
             {
-                WortvorschlaegeVorbereiten(EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM);
+                VorbereitenUndInitialisieren(EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM);
                 return WortVorschlagNeuUpdateFalse.Neu;
             }
             // A word that already ends in a separator has been completed, so no suggestions are
@@ -38,35 +39,35 @@ namespace GmsManager
                 return WortVorschlagNeuUpdateFalse.False;
             }
 
-            int zeile = EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.ZeilenIndex;
-            string zeilenText = EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.Zeilen[zeile];
+            int zeile = EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK;
+            string zeilenText = EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[zeile];
             // Column 0 clamps to position 0, so stelle is never negative. At column 5, stelle is 4
             // and the line is cut to its first 5 characters, the text up to the cursor.
-            int stelle = MathBase.Max(EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.SpaltenIndex - 1, 0);
+            int stelle = MathBase.Max(EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM - 1, 0);
             if (stelle < zeilenText.Length)
             {
                 zeilenText = zeilenText.Substring(0, stelle + 1);
             }
 
-            if (skriptWoerter == null)
+            if (GDNNNHHBGNNJJNMIMBJHDPKPJOEGGBBFOLBE == null)
             {
-                WortvorschlaegeVorbereiten(EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM);
+                VorbereitenUndInitialisieren(EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM);
                 return WortVorschlagNeuUpdateFalse.Neu;
             }
-            List<string> skriptWortListe = skriptWoerter.ToList();
-            List<string> vaterWortListe = vaterWoerter != null ? vaterWoerter.ToList() : new List<string>();
-            List<string> schreibWieVaterWortListe = schreibWieVaterWoerter != null ? schreibWieVaterWoerter.ToList() : new List<string>();
+            List<string> skriptWortListe = GDNNNHHBGNNJJNMIMBJHDPKPJOEGGBBFOLBE.ToList();
+            List<string> vaterWortListe = LJIPIGKHBFNLDCODNGFCNJIJEGHMKMKEFBPH != null ? LJIPIGKHBFNLDCODNGFCNJIJEGHMKMKEFBPH.ToList() : new List<string>();
+            List<string> schreibWieVaterWortListe = OGFJGDMIBOPKKEGKMJPOAFDDNOIKIEBDFFIN != null ? OGFJGDMIBOPKKEGKMJPOAFDDNOIKIEBDFFIN.ToList() : new List<string>();
             // The match sets are cleared before the early returns below, so a False result still
             // leaves them empty and not null.
-            skriptTreffer = new HashSet<string>(StringComparer.InvariantCultureIgnoreCase);
-            vaterTreffer = new HashSet<string>(StringComparer.InvariantCultureIgnoreCase);
-            schreibWieVaterTreffer = new HashSet<string>(StringComparer.InvariantCultureIgnoreCase);
+            HHIDNMCECAKOMBJOMNHJALMEGCAONENCJOKN = new HashSet<string>(StringComparer.InvariantCultureIgnoreCase);
+            NBNMKALFNCFLOKGMJKADEKBIKGCEMIBBOACD = new HashSet<string>(StringComparer.InvariantCultureIgnoreCase);
+            OBGINNIDLINNOKGBHGECPEBEPEPCJCEKCAMD = new HashSet<string>(StringComparer.InvariantCultureIgnoreCase);
 
             if (zeilenText.Length == 0)
             {
                 return WortVorschlagNeuUpdateFalse.False;
             }
-            if (EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.SpaltenIndex == 0)
+            if (EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM == 0)
             {
                 return WortVorschlagNeuUpdateFalse.False;
             }
@@ -78,7 +79,7 @@ namespace GmsManager
 
             // The result is discarded. With SpaltenIndex beyond the line length this indexer
             // throws, and the Tick handler logs the exception.
-            _ = EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.Zeilen[zeile][EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.SpaltenIndex - 1];
+            _ = EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[zeile][EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM - 1];
 
             // A rebuild is needed when the script text has hits for the selected text, when the
             // cursor left the remembered line, or when it moved before the remembered column.
@@ -86,7 +87,7 @@ namespace GmsManager
                 || HBFJKMANFFHKJELOIBOJHCCMDAAJPBKKMFCB != zeile
                 || stelle < GCFMAKFDAPGKJHHINEOEMEGIGNANPOHPPCKE - 1)
             {
-                WortvorschlaegeVorbereiten(EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM);
+                VorbereitenUndInitialisieren(EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM);
                 return WortVorschlagNeuUpdateFalse.Neu;
             }
 
@@ -97,21 +98,21 @@ namespace GmsManager
                 char zeichen = zeilenText[stelle];
                 if (zeichen == '\n' || zeichen == ';' || Base.KlammerZuHash.Contains(zeichen) || zeichen == '$')
                 {
-                    WortvorschlaegeVorbereiten(EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM);
+                    VorbereitenUndInitialisieren(EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM);
                     return WortVorschlagNeuUpdateFalse.Neu;
                 }
             }
 
-            if (zeilenText[0] == sprachdefinition.CommentFirstPlaceChar)
+            if (zeilenText[0] == DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO.CommentFirstPlaceChar)
             {
                 return WortVorschlagNeuUpdateFalse.False;
             }
 
             // Upper-cased so that EndsWith below compares the same way as the upper-cased word.
             JNDDFAMLOEKCHKNDFLJLEJADDILBJFOCJEOH = zeilenText.ToUpper();
-            List<string> woerter = WoerterVorCursorHolen();
+            List<string> woerter = HALKOIFFOMMMBPJMEPFHCLMEGKGDBCKBDCIK();
             OIOOCKAFCLAGBHDFHJKKEMJBNNPIDFIEGFBA = woerter.Count > 0 ? woerter[woerter.Count - 1].ToUpper() : "";
-            skriptTreffer = new HashSet<string>(StringComparer.InvariantCultureIgnoreCase);
+            HHIDNMCECAKOMBJOMNHJALMEGCAONENCJOKN = new HashSet<string>(StringComparer.InvariantCultureIgnoreCase);
 
             CultureInfo culture = CultureInfo.InvariantCulture;
             float zahl;
@@ -141,32 +142,32 @@ namespace GmsManager
                 // This is a substring match, not a prefix match, so "ELL" also finds "HELLO".
                 if (wort.ToUpper().Contains(OIOOCKAFCLAGBHDFHJKKEMJBNNPIDFIEGFBA))
                 {
-                    skriptTreffer.Add(wort);
+                    HHIDNMCECAKOMBJOMNHJALMEGCAONENCJOKN.Add(wort);
                 }
             }
             foreach (string wort in schreibWieVaterWortListe)
             {
                 if (wort.ToUpper().Contains(OIOOCKAFCLAGBHDFHJKKEMJBNNPIDFIEGFBA))
                 {
-                    schreibWieVaterTreffer.Add(wort);
+                    OBGINNIDLINNOKGBHGECPEBEPEPCJCEKCAMD.Add(wort);
                 }
             }
             foreach (string wort in vaterWortListe)
             {
                 if (wort.ToUpper().Contains(OIOOCKAFCLAGBHDFHJKKEMJBNNPIDFIEGFBA))
                 {
-                    vaterTreffer.Add(wort);
+                    NBNMKALFNCFLOKGMJKADEKBIKGCEMIBBOACD.Add(wort);
                 }
             }
 
             // Matches found only in the inherited list do not count here and fall through to a
             // rebuild.
-            if (skriptTreffer.Count != 0 || vaterTreffer.Count != 0)
+            if (HHIDNMCECAKOMBJOMNHJALMEGCAONENCJOKN.Count != 0 || NBNMKALFNCFLOKGMJKADEKBIKGCEMIBBOACD.Count != 0)
             {
                 return WortVorschlagNeuUpdateFalse.Update;
             }
 
-            WortvorschlaegeVorbereiten(EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM);
+            VorbereitenUndInitialisieren(EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM);
             return WortVorschlagNeuUpdateFalse.Neu;
         }
 
@@ -174,21 +175,21 @@ namespace GmsManager
         /// Timer step: it stops both timers once the editor is finished, and it only checks the
         /// text while the editor has focus and FHKOHLCNEINKDNEEOFPHEFOPJDJCHPLMNMNA is enabled.
         /// </summary>
-        private void WortvorschlageTimer_Tick(object sender, EventArgs e)
+        private void GKPDBAKMLOODOGOLCNLJLCCCFFOLDBLMEPFK(object sender, EventArgs e)
         {
             try
             {
-                if (EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.Beendet)
+                if (EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DMIMDLJDDNKEHMCOFGFPDLKNMCKBONALCOPI)
                 {
                     HHAGOEIJHIONHOPFHGMALPAJOKCKKNBPOCEM.Enabled = false;
                     FHKOHLCNEINKDNEEOFPHEFOPJDJCHPLMNMNA.Enabled = false;
                 }
-                else if (EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.HatFokus && FHKOHLCNEINKDNEEOFPHEFOPJDJCHPLMNMNA.Enabled)
+                else if (EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.NIKHMBCLFMPNDJJKOHLGFOJBABJAAHLKEPIC && FHKOHLCNEINKDNEEOFPHEFOPJDJCHPLMNMNA.Enabled)
                 {
                     WortVorschlagNeuUpdateFalse neu = CheckText();
                     if (neu == WortVorschlagNeuUpdateFalse.Neu)
                     {
-                        EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.WortvorschlagsListe().Anzeigen();
+                        EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.HMEIBCNBIFBJOPDEMKJEBPJMJPBDADGAAKJJ();
                     }
                     else if (neu == WortVorschlagNeuUpdateFalse.Update)
                     {
@@ -198,7 +199,7 @@ namespace GmsManager
                         {
                             FHHHHHEKIAHEBGONJNJOMJMJBPCMACBACFAB = WortvorschlagsListeIndexMarkierenTyp.SofortMarkieren;
                         }
-                        EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.WortvorschlaegeAktualisieren();
+                        EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.HMEIBCNBIFBJOPDEMKJEBPJMJPBDADGAAKJJ();
                     }
                 }
             }
@@ -212,21 +213,21 @@ namespace GmsManager
         /// Copies the editor's text, selection, cursor position, language data and lines into this
         /// form. It must run before CheckText, which reads them.
         /// </summary>
-        internal void AuswahlUebernehmen(SuchBase auswahl)
+        internal void OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA auswahl)
         {
             EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM = auswahl;
-            JPLBLMLEKHGOLLCDIOCLDMJIEEIHBNLGHPHJ = auswahl.SkriptText;
-            KLCJMEBLHJIIPEMBPIGEPBKEELODCDBOGIPM = auswahl.MarkierterText;
-            GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA = EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.ZeilenIndex;
-            OHHHLPNJLBPJJGLHNDANGJNJBNPDBLPEBFLA = EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.SpaltenIndex;
-            sprachdefinition = EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.SpracheHolen().Sprachdefinition;
-            schluesselwoerter = EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.SpracheHolen().Schluesselwoerter;
-            zeilen = EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.Zeilen;
+            JPLBLMLEKHGOLLCDIOCLDMJIEEIHBNLGHPHJ = auswahl.JPLBLMLEKHGOLLCDIOCLDMJIEEIHBNLGHPHJ;
+            KLCJMEBLHJIIPEMBPIGEPBKEELODCDBOGIPM = auswahl.KLCJMEBLHJIIPEMBPIGEPBKEELODCDBOGIPM;
+            GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA = EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK;
+            OHHHLPNJLBPJJGLHNDANGJNJBNPDBLPEBFLA = EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM;
+            DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO = EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF().DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO;
+            schluesselwoerter = PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.FLLGAFEDNMLNPIMIFFHBJEJEOCLAIFKKFCDK.JMHEDAHBAFAOOJAMFKDGDJHPFIOMHELCBHOF;
+            HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC = EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC;
         }
 
-        internal void WortVorschlageHolen(SuchBase auswahl)
+        internal void WortVorschlageHolen(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA auswahl)
         {
-            AuswahlUebernehmen(auswahl);
+            OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(auswahl);
             // Enabling this timer is what lets the next Tick call CheckText. CheckText disables it
             // again each time it runs.
             FHKOHLCNEINKDNEEOFPHEFOPJDJCHPLMNMNA.Enabled = true;

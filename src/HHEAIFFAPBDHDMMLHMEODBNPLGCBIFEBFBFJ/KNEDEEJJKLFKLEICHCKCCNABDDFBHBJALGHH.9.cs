@@ -68,23 +68,6 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
             VorbereitenUndInitialisieren(quelle);
         }
 
-        /// <summary>Takes over the editor, its lines, the typed text and the cursor position.</summary>
-        private void OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA quelle)
-        {
-            EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM = quelle;
-            HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC = quelle.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC;
-            JPLBLMLEKHGOLLCDIOCLDMJIEEIHBNLGHPHJ = quelle.JPLBLMLEKHGOLLCDIOCLDMJIEEIHBNLGHPHJ ?? "";
-            GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA = quelle.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK;
-            OHHHLPNJLBPJJGLHNDANGJNJBNPDBLPEBFLA = quelle.MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM;
-        }
-
-        /// <summary>The second timer limits a pass: when it runs out, no further check is made.</summary>
-        private void GKPDBAKMLOODOGOLCNLJLCCCFFOLDBLMEPFK(object sender, EventArgs e)
-        {
-            FHKOHLCNEINKDNEEOFPHEFOPJDJCHPLMNMNA.Enabled = false;
-            HHAGOEIJHIONHOPFHGMALPAJOKCKKNBPOCEM.Enabled = false;
-        }
-
         /// <summary>A search text must exist; an empty one matches every candidate.</summary>
         private bool KDEENCBGEJGKHNLHHOHOKNFNBILDNOJCNENM(string suchText)
         {
