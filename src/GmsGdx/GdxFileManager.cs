@@ -819,6 +819,11 @@ namespace GmsGdx
                     {
                         this.GridLayout.Add(page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA, 1, 0);
                     }
+                    // The element lists of the page's symbol stand above its results.
+                    if (page.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.SetListsLayout != null && this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.PCKFPBGMECDKJDJGBMHCJJHPPCEKKLBNBBJJ.FFENGFICPBFLKJIFAEKJOINFIFMHMFJLJAPF.Content != page.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.SetListsLayout)
+                    {
+                        ThreadingExtensions.AddControlSync(this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.PCKFPBGMECDKJDJGBMHCJJHPPCEKKLBNBBJJ.FFENGFICPBFLKJIFAEKJOINFIFMHMFJLJAPF, page.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.SetListsLayout);
+                    }
                     page.RowHeader.UpdateLayout();
                     // The position starts at 0 for each call and is passed by reference to the
                     // statistics toolbox, which lays its lists and buttons out anew.

@@ -31,6 +31,7 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
                 OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC[d] = new BHAHEGPEBKNLBCFBJEAPGEPKLMLHIABCFCPK(this, view, symbol.Domains[d]);
                 OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC[d].sortIndex = d;
             }
+            PlaceLists();
         }
 
         /// <summary> Fills every list with the elements of its domain in the data source. </summary>
