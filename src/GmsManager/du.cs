@@ -47,5 +47,22 @@ namespace GmsManager
         {
             control.ToolTip = text;
         }
+
+        private Eto.Forms.Control shownOn;
+
+        // Shows the title above the text on the control; Hide() clears it again.
+        public void Show(string title, string text, Eto.Forms.Control control, int x, int y)
+        {
+            shownOn = control;
+            Show(string.IsNullOrEmpty(title) ? text : title + "\n" + text, control, x, y);
+        }
+
+        public void Hide()
+        {
+            if (shownOn != null)
+            {
+                Hide(shownOn);
+            }
+        }
     }
 }
