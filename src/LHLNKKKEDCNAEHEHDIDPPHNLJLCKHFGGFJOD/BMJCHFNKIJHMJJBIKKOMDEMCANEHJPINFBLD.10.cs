@@ -71,32 +71,6 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
         }
 
         /// <summary>
-        /// Brings a queued base node up to date once its include list (.fil) is written: the node
-        /// is reset and takes the base file's associated files and the files of its include
-        /// structure as its list. Before the base file's first run has written it, the node stays
-        /// as it is.
-        /// </summary>
-        private void LFLGFBLIGFNCBHLIJGJNOOAKHHAMJAIPDFIE(ref MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD item, string name, string directory, string baseKey, string filFile)
-        {
-            if (!System.IO.File.Exists(System.IO.Path.Combine(LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[baseKey].PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), filFile)))
-                return;
-            ReloadNode(name, directory, baseKey);
-            item = IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF[baseKey];
-            if (LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(baseKey))
-                item.HIBJJPKCEECKGIIAHGCCLKFCJPLAALLJOHHH = new HashSet<string>(LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[baseKey].FKDGJLGJGACPABHJACIOKIDAHEJCIBHHHPIO.Concat(item.OKMIGOPIOJPIIJJHEPGDMBLILKIKIFLHKBEA.Keys), Base.stringComparer);
-            // The calling structure linked to this tree takes the same include list under its own
-            // node of the base file; its rows follow once the queue is drained.
-            if (FEKILHAMMLGEEKMCNGDMDGJBIFDGJBBFHEAA != null)
-            {
-                if (!FEKILHAMMLGEEKMCNGDMDGJBIFDGJBBFHEAA.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF.ContainsKey(baseKey))
-                    FEKILHAMMLGEEKMCNGDMDGJBIFDGJBBFHEAA.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF.Add(baseKey, new MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD(FEKILHAMMLGEEKMCNGDMDGJBIFDGJBBFHEAA, baseKey, item.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN));
-                FEKILHAMMLGEEKMCNGDMDGJBIFDGJBBFHEAA.ReloadNode(name, directory, baseKey);
-                FEKILHAMMLGEEKMCNGDMDGJBIFDGJBBFHEAA.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF[baseKey].HIBJJPKCEECKGIIAHGCCLKFCJPLAALLJOHHH = item.HIBJJPKCEECKGIIAHGCCLKFCJPLAALLJOHHH;
-                FEKILHAMMLGEEKMCNGDMDGJBIFDGJBBFHEAA.FMFEHDPKKLOMHGJJIHNGBCPEEMFLBBPGOPDF.Enabled = true;
-            }
-        }
-
-        /// <summary>
         /// The mouse rested on the tree: the hint cycle starts.
         /// </summary>
         private void MKIGEKACHMHLKBAHIGLAGLJCGPEPFCEKKFGM(object sender, EventArgs e)

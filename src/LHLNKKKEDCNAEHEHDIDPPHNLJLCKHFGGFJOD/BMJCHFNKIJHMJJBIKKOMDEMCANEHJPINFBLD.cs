@@ -105,10 +105,10 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 
         internal void ReloadNode(string first, string second, string key)
         {
-            // The include summary of the base file's last run; it throws if the key is absent
-            // from the project or the file cannot be read, so the node below is only reset once
-            // the file is readable.
-            string[] lines = File.ReadAllLines(Path.Combine(LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[key].PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[key].KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN + ".fil"), Base.TextFileFormatEncoding);
+            // The lines read here are not kept. The call still throws if the key is absent from
+            // the project or the file cannot be read, so the node below is only reset once the
+            // file is readable.
+            File.ReadAllLines(Path.Combine(LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[key].PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[key].KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN + ".fil"), Base.TextFileFormatEncoding);
             // A key that is not in nodesByName is not an error; nothing is reset.
             if (this.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF.ContainsKey(key))
             {
@@ -118,20 +118,6 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
                 node.OKMIGOPIOJPIIJJHEPGDMBLILKIKIFLHKBEA = new Dictionary<string, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD>(Base.stringComparer);
                 node.IDMBHPKIPMKBPGFIGAHNOJCIPCAEDKCBLJOC = new Dictionary<string, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD>(Base.stringComparer);
                 node.MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB = null;
-                // One line per file: sequence (columns 0-5), the including file's sequence (21-26)
-                // and the file name from column 55, a copy in the working folder named by its
-                // original. Each included file goes below the file that includes it; the base file
-                // itself (sequence 1) is the node.
-                NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG baseFile = LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[key];
-                Dictionary<int, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD> bySequence = new Dictionary<int, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD> { { 1, node } };
-                foreach (string line in lines)
-                {
-                    if (line.Length <= 55 || !bySequence.TryGetValue(int.Parse(line.Substring(21, 6)), out MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD parent))
-                        continue;
-                    string file = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.GEJFCAIKEIJCDKPOBOHOHFMFLJPCLGELNPJG(baseFile.CIJPFGNCFEKCGGKIKIJFCMPOOCJKHEHOJHEN, baseFile.PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), line.Substring(55));
-                    bySequence[int.Parse(line.Substring(0, 6))] = parent.IDMBHPKIPMKBPGFIGAHNOJCIPCAEDKCBLJOC.ContainsKey(file) ? parent.IDMBHPKIPMKBPGFIGAHNOJCIPCAEDKCBLJOC[file] : new MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD(this, ref parent, file, Path.GetFileName(file), key, -1, false);
-                }
-                CPGGHPANGNDJFFIMKNIIBBABGBLDKHHJKMDL();
             }
         }
 

@@ -14,16 +14,5 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
                 this.dragImage.KNBLJJIKILNACCEEGOAONHCPCHKAMOKIKDLM();
             }
         }
-
-        /// <summary>
-        /// Redraw timer: switched off first, so each Enabled = true after a change gives one
-        /// repaint.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void DAOPBGJKLAJGGNMKFIJOFAJADGKFAMMBCOOG(object sender, System.EventArgs e)
-        {
-            this.FMFEHDPKKLOMHGJJIHNGBCPEEMFLBBPGOPDF.Enabled = false;
-            this.Invalidate();
-        }
     }
 }

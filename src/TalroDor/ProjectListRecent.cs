@@ -2,42 +2,39 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using Eto.Forms;
-using GMSManagerProjectHandling;
-using GMSManagerProjects;
-using GMSManagerTabs;
 using GmsManager;
 
-namespace TalroDor
+namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 {
-    internal partial class ProjectListRecent : Drawable
+    internal partial class BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD : Drawable
     {
         /// <summary>
         /// Rebuilds the tree of p from the index file secondSubfile in the directory of the
         /// sub-project newSubFile, and returns early without changes if that file is missing.
         /// </summary>
-        internal void LoadSubProjectFiles(ref project p, string newFilename, string currentFilename, string newSubFile, string secondSubfile)
+        private void LFLGFBLIGFNCBHLIJGJNOOAKHHAMJAIPDFIE(ref MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD p, string newFilename, string currentFilename, string newSubFile, string secondSubfile)
         {
-            Dictionary<int, project> paths = new Dictionary<int, project>();
+            Dictionary<int, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD> paths = new Dictionary<int, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD>();
             try
             {
-                var P1 = parent.subProjects[newSubFile];
-                if (!File.Exists(Path.Combine(P1.GetDirectory(), secondSubfile)))
+                var P1 = LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[newSubFile];
+                if (!File.Exists(Path.Combine(P1.PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), secondSubfile)))
                 {
                     return;
                 }
-                string[] t1 = File.ReadAllLines(Path.Combine(P1.GetDirectory(), secondSubfile), GmsManager.Base.TextFileFormatEncoding);
+                string[] t1 = File.ReadAllLines(Path.Combine(P1.PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), secondSubfile), GmsManager.Base.TextFileFormatEncoding);
 
                 try
                 {
                     // Old entries are taken out of the shared list before the dictionaries are
                     // rebuilt, except the one keyed by the current platform.
-                    foreach (var v1 in p.openProject)
+                    foreach (var v1 in p.OKMIGOPIOJPIIJJHEPGDMBLILKIKIFLHKBEA)
                     {
-                        if (v1.Key == P1.newPlatform)
+                        if (v1.Key == P1.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD)
                         {
                             continue;
                         }
-                        projects.Remove(v1.Value);
+                        HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB.Remove(v1.Value);
                     }
                 }
                 catch (Exception)
@@ -45,12 +42,12 @@ namespace TalroDor
                 }
                 // The sort value is taken before openProject is replaced, and every entry built
                 // below shares it.
-                int maxSort = string2Project(p);
-                p.openProject = new Dictionary<string, project>(GmsManager.Base.stringComparer);
-                p.openProjectFiles = new Dictionary<string, project>(GmsManager.Base.stringComparer);
+                int maxSort = POIDCLCKNLANIAEMAANKOOEBHNEHGFBACNCJ(p);
+                p.OKMIGOPIOJPIIJJHEPGDMBLILKIKIFLHKBEA = new Dictionary<string, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD>(GmsManager.Base.stringComparer);
+                p.IDMBHPKIPMKBPGFIGAHNOJCIPCAEDKCBLJOC = new Dictionary<string, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD>(GmsManager.Base.stringComparer);
                 int maxTr = -5;
-                p.projectFilesFound = new HashSet<string>(GmsManager.Base.stringComparer);
-                p.projectFilesFound.Add(newSubFile);
+                p.HIBJJPKCEECKGIIAHGCCLKFCJPLAALLJOHHH = new HashSet<string>(GmsManager.Base.stringComparer);
+                p.HIBJJPKCEECKGIIAHGCCLKFCJPLAALLJOHHH.Add(newSubFile);
                 foreach (var a1 in t1)
                 {
                     // The first six characters are a 1-based line number; subtracting 1 makes it
@@ -76,7 +73,7 @@ namespace TalroDor
                     {
                         try
                         {
-                            paths.Add(l1, folders[newSubFile]);
+                            paths.Add(l1, IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF[newSubFile]);
                             continue;
                         }
                         catch (Exception ex)
@@ -85,8 +82,8 @@ namespace TalroDor
                             return;
                         }
                     }
-                    var gsl1 = PlatformFiles.CombinePath(P1.platformFolder, currentFilename, a1.Substring(55));
-                    var t2 = FileLocations.getFileLocationPlatform(parent.mainForm, P1.platformFolder, currentFilename, gsl1);
+                    var gsl1 = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.GEJFCAIKEIJCDKPOBOHOHFMFLJPCLGELNPJG(P1.CIJPFGNCFEKCGGKIKIJFCMPOOCJKHEHOJHEN, currentFilename, a1.Substring(55));
+                    var t2 = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.LLECCKFFJGPODBMDJBFJKMECNDMAIKDJGJDA(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, P1.CIJPFGNCFEKCGGKIKIJFCMPOOCJKHEHOJHEN, currentFilename, gsl1);
                     if (t2 == null)
                     {
                         continue;
@@ -94,8 +91,8 @@ namespace TalroDor
                     // Contains is checked before Add so that b5 records whether this file was
                     // already placed, either earlier in the file or as the sub-project file
                     // itself.
-                    var b5 = p.projectFilesFound.Contains(t2);
-                    p.projectFilesFound.Add(t2);
+                    var b5 = p.HIBJJPKCEECKGIIAHGCCLKFCJPLAALLJOHHH.Contains(t2);
+                    p.HIBJJPKCEECKGIIAHGCCLKFCJPLAALLJOHHH.Add(t2);
 
                     // A child is built only when its parent line was already accepted; entries
                     // whose parent is unknown are dropped, so file order matters.
@@ -105,15 +102,15 @@ namespace TalroDor
                         {
                             try
                             {
-                                string currentProjectSubFile = PlatformFiles.getFileLocationPlatform_make(currentFilename, t2);
-                                PlatformFiles.writeToPlatformFile(currentFilename, t2);
+                                string currentProjectSubFile = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.OOAKLBEOKKAMMPJAILJEBCOJFNCOHGLKOFCA(currentFilename, t2);
+                                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.HBGGNFEKJJLBGGLPCEPLMLOMJJHHDCMNEBJI(currentFilename, t2);
                                 var r3 = paths[tr];
                                 // The parent entry is passed by ref and written back afterwards,
                                 // since the constructor may replace the value held in the
                                 // dictionary.
-                                project pj3 = new project(this, ref r3, t2, currentProjectSubFile, newSubFile, maxSort, false);
+                                MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD pj3 = new MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD(this, ref r3, t2, currentProjectSubFile, newSubFile, maxSort, false);
                                 paths[tr] = r3;
-                                pj3.isProjectFile = PlatformFiles.writeToPlatformFile_1(mainForm, t2);
+                                pj3.GKLDPKPFNPEJEEMBAMOBPGDCDFFPDHJAEGIC = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.EDEILDPLLMPOAEHOGPAMAAIGKIGDODENONLC(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, t2);
                                 try
                                 {
                                     paths.Add(l1, pj3);
@@ -132,16 +129,16 @@ namespace TalroDor
                             }
                         }
 
-                        if (t2 != p.OldSubPlatform)
+                        if (t2 != p.DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD)
                         {
                             try
                             {
                                 // An already placed file is reused as a parent for later lines
                                 // only when it is in openProject; otherwise its children are
                                 // dropped.
-                                if (p.openProject.ContainsKey(t2))
+                                if (p.OKMIGOPIOJPIIJJHEPGDMBLILKIKIFLHKBEA.ContainsKey(t2))
                                 {
-                                    paths.Add(l1, p.openProject[t2]);
+                                    paths.Add(l1, p.OKMIGOPIOJPIIJJHEPGDMBLILKIKIFLHKBEA[t2]);
                                 }
                             }
                             catch (Exception ex)
@@ -156,9 +153,9 @@ namespace TalroDor
                 // Core files not listed in the index are added under key 0, the first line's
                 // entry; if no line mapped key 0 this indexer throws and the outer handler logs
                 // it.
-                foreach (var a2 in P1.coreProjectFiles)
+                foreach (var a2 in P1.FKDGJLGJGACPABHJACIOKIDAHEJCIBHHHPIO)
                 {
-                    if (p.projectFilesFound.Contains(a2))
+                    if (p.HIBJJPKCEECKGIIAHGCCLKFCJPLAALLJOHHH.Contains(a2))
                     {
                         continue;
                     }
@@ -166,20 +163,20 @@ namespace TalroDor
                     {
                         continue;
                     }
-                    p.projectFilesFound.Add(a2);
-                    string currentSubfile = PlatformFiles.getFileLocationPlatform_make(currentFilename, a2);
+                    p.HIBJJPKCEECKGIIAHGCCLKFCJPLAALLJOHHH.Add(a2);
+                    string currentSubfile = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.OOAKLBEOKKAMMPJAILJEBCOJFNCOHGLKOFCA(currentFilename, a2);
                     var pj5 = paths[0];
-                    project pj4 = new project(this, ref pj5, a2, currentSubfile, newSubFile, maxSort, false);
+                    MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD pj4 = new MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD(this, ref pj5, a2, currentSubfile, newSubFile, maxSort, false);
                     paths[0] = pj5;
-                    pj4.isProjectFile = PlatformFiles.writeToPlatformFile_1(mainForm, a2);
+                    pj4.GKLDPKPFNPEJEEMBAMOBPGDCDFFPDHJAEGIC = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.EDEILDPLLMPOAEHOGPAMAAIGKIGDODENONLC(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, a2);
                     // Core files added here are flagged as visited, unlike entries read from the
                     // index.
-                    pj4.visited = true;
+                    pj4.FAIHMHMILGPEAAPJMJMHFIMMOILBNADIDKEL = true;
                 }
             }
             catch (Exception ex)
             {
-                if (parent != null)
+                if (LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL != null)
                 {
                     HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 0505", Severity.Normal, false);
                 }
@@ -213,11 +210,11 @@ namespace TalroDor
         {
             try
             {
-                if (watchQueue == null)
+                if (GFJBJLPCONKBEMIFHFNAAKDCJPMOKLAGACIB == null)
                 {
-                    watchQueue = new List<string>();
+                    GFJBJLPCONKBEMIFHFNAAKDCJPMOKLAGACIB = new List<string>();
                 }
-                watchQueue.Add(e.FolderFile);
+                GFJBJLPCONKBEMIFHFNAAKDCJPMOKLAGACIB.Add(e.FolderFile);
                 changeTimer.Enabled = true;
             }
             catch (Exception ex)
@@ -226,16 +223,16 @@ namespace TalroDor
             }
         }
 
-        internal void Initialize(ProjectsTab parent, Panel tableLayoutPanel1)
+        internal void Initialize(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE parent, Panel tableLayoutPanel1)
         {
-            this.parent = parent;
-            mainForm = parent.mainForm;
-            folders = new Dictionary<string, project>(GmsManager.Base.stringComparer);
+            this.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL = parent;
+            DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = parent.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
+            IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF = new Dictionary<string, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD>(GmsManager.Base.stringComparer);
             // -1 means no selection; SelectedProject must not be read while the index is -1.
-            SetSelectedIndex(-1);
+            GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(-1);
 
-            DragEnter += mainForm.ProjectListRecent_DragEnter;
-            DragDrop += mainForm.ProjectListRecent_DragDrop;
+            DragEnter += DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KDBIJKMNOADBFFEKOJLNJLEHHHJOPNHLFLLL;
+            DragDrop += DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.BHJELLELEKLKPCBBABGDCMIKMJGADGIEAIIH;
             AllowDrop = true;
 
             cM.Items.Add("Open", ImageAndFontBase.SymbolLeistenImages["openfolder"], project_openProjectClick);
@@ -245,48 +242,48 @@ namespace TalroDor
             cMAddToProject = new ContextMenu();
             cMAddToProject.Items.Add(CM_AddToProject);
 
-            timer1 = new UITimer();
-            timer1.Elapsed += timer1_Tick;
+            FMFEHDPKKLOMHGJJIHNGBCPEEMFLBBPGOPDF = new UITimer();
+            FMFEHDPKKLOMHGJJIHNGBCPEEMFLBBPGOPDF.Elapsed += DAOPBGJKLAJGGNMKFIJOFAJADGKFAMMBCOOG;
             // timer1 fires on the next UI tick; timer1_Tick disables it again, so each enable
             // gives one redraw.
-            timer1.Interval = 1d;
+            FMFEHDPKKLOMHGJJIHNGBCPEEMFLBBPGOPDF.Interval = 1d;
 
-            pathQueue = new List<string>();
-            mPath = new List<string>();
-            watchQueue = new List<string>();
-            folderQueue = new List<string>();
+            POCPEFJJLAAJAOIHPPNFIGAMOMKPKAKJKBMN = new List<string>();
+            MGMBAOMBAJDKFFOGMDOGMLAIEEACHGLNNOAP = new List<string>();
+            GFJBJLPCONKBEMIFHFNAAKDCJPMOKLAGACIB = new List<string>();
+            NHGPMCFKFIBOOKDFKILHPADOFLPNCKENPDLN = new List<string>();
 
-            HorizontalScrollbar = new ProjectHScrollBar(this);
-            VerticalScrollbar = new ProjectVScrollBar(this);
+            KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PCHDEMNCCHFHCFANGFGNACCIENCKIPBNOEEF(this);
+            ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GOCEIEOHCJHMOHGEHDPNLGPEKGINPEOLBHIJ(this);
 
-            fs = new TableLayout(2, 1);
-            fs.SetColumnScale(0, true);
-            fs.Add(this, 0, 0);
-            fs.Add(VerticalScrollbar, 1, 0);
+            mainLayout = new TableLayout(2, 1);
+            mainLayout.SetColumnScale(0, true);
+            mainLayout.Add(this, 0, 0);
+            mainLayout.Add(ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA, 1, 0);
 
             var size = tableLayoutPanel1.Size;
             // The scrollbar widths are sized only when the panel reports a non-negative width.
             if (size.Width > -1)
             {
                 size = tableLayoutPanel1.Size;
-                HorizontalScrollbar.Width = size.Width - scrollBarWidth;
-                VerticalScrollbar.Width = scrollBarWidth;
+                KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Width = size.Width - scrollBarWidth;
+                ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Width = scrollBarWidth;
             }
 
-            HorizontalScrollbar.Scroll += HScrollBar1_Scroll;
-            VerticalScrollbar.Scroll += VScrollBar1_Scroll;
+            KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Scroll += PPKIHGEBCFMHIAGICGPBLCIOGKAIPBPFMIMM;
+            ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Scroll += JFGCJBEAMABADILDEMNHCMDEKLAAGKKAJDGN;
 
-            fileWatcher = new FileWatcher();
+            fileWatcher = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.NHNNICEJCNFEFFFPBLLLFOGLKEJIAMBOEEHO();
 
-            watchTimer1 = new UITimer();
+            KHMOFFOCFGMPBMJKIIFPKDGPJEIAJIKLLDDO = new UITimer();
             // On Linux the watch timer polls every tick, elsewhere every 100 units of Interval.
-            watchTimer1.Interval = GmsManager.Base.FileSystem == FileSystemEnum.Linux ? 1 : 100;
-            watchTimer1.Elapsed += WatchTimer_Tick;
+            KHMOFFOCFGMPBMJKIIFPKDGPJEIAJIKLLDDO.Interval = GmsManager.Base.FileSystem == FileSystemEnum.Linux ? 1 : 100;
+            KHMOFFOCFGMPBMJKIIFPKDGPJEIAJIKLLDDO.Elapsed += BGFPIMIHFEPACJDMLOODLKMOMIKPJLCMMANB;
 
-            projects = new List<project>();
+            HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB = new List<MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD>();
             pathDone = new HashSet<string>(GmsManager.Base.stringComparer);
 
-            MouseDoubleClick += Pz1_DoubleClick;
+            MouseDoubleClick += IFPDGGNNILCLIDLMPBIMHOHIAKFEBPOMBKIG;
         }
 
         private void FileWatcher_Error(object sender, GmsManager.ErrorEventArgs e)
@@ -294,23 +291,23 @@ namespace TalroDor
             HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e.Exception, "Error DW1001", Severity.Normal, false);
         }
 
-        internal project SelectedProject
+        internal MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD SelectedProject
         {
             get
             {
-                return projects[GetSelectedIndex()];
+                return HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB[PACHLHBBBLKJBIMDFBAJLAJKCCNMPJBFPMPN()];
             }
         }
 
-        private void timer1_Tick(object sender, EventArgs e)
+        private void DAOPBGJKLAJGGNMKFIJOFAJADGKFAMMBCOOG(object sender, EventArgs e)
         {
             try
             {
-                timer1.Enabled = false;
+                FMFEHDPKKLOMHGJJIHNGBCPEEMFLBBPGOPDF.Enabled = false;
 
-                if (projectsView != null)
+                if (FEKILHAMMLGEEKMCNGDMDGJBIFDGJBBFHEAA != null)
                 {
-                    projectsView.updateTimer.Enabled = true;
+                    FEKILHAMMLGEEKMCNGDMDGJBIFDGJBBFHEAA.FMFEHDPKKLOMHGJJIHNGBCPEEMFLBBPGOPDF.Enabled = true;
                 }
 
                 Invalidate();
