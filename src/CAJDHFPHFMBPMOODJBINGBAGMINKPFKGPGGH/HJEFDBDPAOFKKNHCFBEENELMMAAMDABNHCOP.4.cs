@@ -16,6 +16,8 @@ namespace CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH
         {
             OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK = view;
             IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK = symbol;
+            // The element names known so far (the file's); names added later are counted past them.
+            KLMHEBBJDLFAMIELDIFLOBFABOAMLIHKAGDA = view.MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ.Count;
             // Variables and equations carry level, marginal, lower, upper and scale as one more
             // dimension after their domains.
             DGFDEIBHEAIKOPHHMIEOEEGHPOOOHDBCAAMO = symbol.SymbolTyp == GmsManager.SymbolTypen.BRATEZAVariable || symbol.SymbolTyp == GmsManager.SymbolTypen.BRATEZAEquation;

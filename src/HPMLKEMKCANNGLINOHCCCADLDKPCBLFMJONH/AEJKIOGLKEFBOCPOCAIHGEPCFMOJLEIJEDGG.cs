@@ -80,6 +80,26 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
             return itemIndex < first.Count ? first[itemIndex] : owner.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.KAPPGJGJPLABAIPAPDEECFGNGNIGIBMIHFAD[itemIndex - first.Count];
         }
 
+        /// <summary> A click chooses the rows it selects; the view then shows only the records of the chosen elements. </summary>
+        internal override void KGHBKMJFDIOBFHIMKOLLLMFACHBOHPAIAEEK(object sender, MouseEventArgs args)
+        {
+            base.KGHBKMJFDIOBFHIMKOLLLMFACHBOHPAIAEEK(sender, args);
+            int[] rows = AEAGJBEDLIBMNLJOCAJHIDCFLAHMIBGJIOBM();
+            if (rows == null || args.Buttons != MouseButtons.Primary)
+            {
+                return;
+            }
+            AAKECLFCCKOKEKEOANBBBDIHCKMEKJKLPLEM = new bool[rows.Length];
+            foreach (GDXZeilenUndSpaltenMarkierungsStruct m in KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI)
+            {
+                for (int row = Math.Max(Math.Min(m.Oben, m.Unten), 0); row <= Math.Max(m.Oben, m.Unten) && row < rows.Length; row++)
+                {
+                    AAKECLFCCKOKEKEOANBBBDIHCKMEKJKLPLEM[row] = true;
+                }
+            }
+            OLAFICBOJPMHLGCEHPGPCHNJBGNBPJPONOBH.owner.ApplyChosenElements();
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             int[] rows = AEAGJBEDLIBMNLJOCAJHIDCFLAHMIBGJIOBM();

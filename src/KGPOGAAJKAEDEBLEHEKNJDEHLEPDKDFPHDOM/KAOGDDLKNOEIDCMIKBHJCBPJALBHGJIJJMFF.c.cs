@@ -59,10 +59,13 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         }
 
         // Least significant key first, each pass a stable counting sort, so the first key decides.
+        // The records sorted are those of the order (all, or those a filter kept); a record past
+        // the stored ones is a further value of the one at its position.
         private static void SortByKeys(IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH worker, int[][] keys, int[][] elementMapping, int[] dimensionList, int count, int[] sizes, ref int[] order)
         {
-            int records = count == 0 ? order.Length : keys[0].Length;
-            int[] result = Enumerable.Range(0, records).ToArray();
+            int size = count == 0 ? order.Length : keys[0].Length;
+            int[] result = order.ToArray();
+            int records = result.Length;
             for (int d = count - 1; d >= 0; d--)
             {
                 if (worker != null && worker.CancellationPending)
@@ -71,7 +74,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 int[] mapping = elementMapping != null && dimensionList[d] < elementMapping.Length ? elementMapping[dimensionList[d]] : null;
                 int[] current = new int[records];
                 for (int i = 0; i < records; i++)
-                    current[i] = mapping != null && dimensionKeys[result[i]] < mapping.Length ? mapping[dimensionKeys[result[i]]] : dimensionKeys[result[i]];
+                    current[i] = mapping != null && dimensionKeys[result[i] % size] < mapping.Length ? mapping[dimensionKeys[result[i] % size]] : dimensionKeys[result[i] % size];
                 int range = System.Math.Max(sizes[d], current.Length == 0 ? 0 : current.Max() + 1);
                 result = JKMBAMCCJBJDFOKKIHDAFAOCFKGCAMGJKGKI(current, range, result);
             }

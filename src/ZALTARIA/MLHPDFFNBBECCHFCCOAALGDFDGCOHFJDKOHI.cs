@@ -3,7 +3,7 @@ namespace ZALTARIA
     using System.Collections.Generic;
     using System.Runtime.CompilerServices;
 
-    internal class MLHPDFFNBBECCHFCCOAALGDFDGCOHFJDKOHI
+    internal partial class MLHPDFFNBBECCHFCCOAALGDFDGCOHFJDKOHI
     {
         private static int sortedDomainLimit;
 

@@ -58,10 +58,11 @@ namespace GmsManager.Tests
         public void SortRecordsByKeysAndValues()
         {
             int[][] keys = { new[] { 1, 0, 1, 0 }, new[] { 0, 1, 1, 0 } };
-            int[] order = new int[4];
+            int[] order = { 0, 1, 2, 3 };
             HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.LCGKIIFIFLILMDEPPNLPOPCFGJEMDHGKJOFP(null, keys, 2, 2, true, new[] { 2, 2 }, ref order);
             Assert.Equal(new[] { 3, 1, 0, 2 }, order);
             int[][] mapping = { new[] { 1, 0 }, new[] { 0, 1 } };
+            order = new[] { 0, 1, 2, 3 };
             HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.LCGKIIFIFLILMDEPPNLPOPCFGJEMDHGKJOFP(null, keys, mapping, new[] { 0, 1 }, 2, 2, true, new[] { 2, 2 }, ref order);
             Assert.Equal(new[] { 0, 2, 3, 1 }, order);
             int[] rows = { 0, 1, 2, 3 };

@@ -1,0 +1,34 @@
+using System.Collections.Generic;
+using System.Linq;
+
+namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
+{
+    internal partial class GLIOBEJBPOFAODMJKBDJOCOGCBJCPAJFKAIH
+    {
+        /// <summary>
+        /// The elements chosen in the lists become the filter of the data source (per domain, the
+        /// chosen keys); the values are then prepared again and show only the records of them.
+        /// </summary>
+        internal void ApplyChosenElements()
+        {
+            CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP data = view.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD;
+            GmsManager.BratezaSymbolVereinfachtStruct symbol = data.IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK;
+            var chosen = new List<GmsManager.SetInformationenImPanelSelektiertStruct>();
+            for (int d = 0; d < OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC.Length; d++)
+            {
+                BHAHEGPEBKNLBCFBJEAPGEPKLMLHIABCFCPK list = OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC[d];
+                bool[] marks = list.FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.AAKECLFCCKOKEKEOANBBBDIHCKMEKJKLPLEM;
+                int[] keys = marks == null ? new int[0] : Enumerable.Range(0, System.Math.Min(marks.Length, list.itemIndices.Length)).Where(r => marks[r]).Select(r => list.itemIndices[r]).ToArray();
+                // A list with nothing chosen leaves its domain unfiltered; "*" domains go by the
+                // name the selection gives them.
+                string name = symbol.Domains[d].ToString() == "*" ? VALDAREN.LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.IHIPONPNNBOFOLCCMPIMAMBNMNDINMOJFIOI(symbol.SymbolNameNoUpper, d) : symbol.Domains[d].ToString();
+                if (keys.Length > 0)
+                {
+                    chosen.Add(new GmsManager.SetInformationenImPanelSelektiertStruct(name, keys));
+                }
+            }
+            new ZALTARIA.MLHPDFFNBBECCHFCCOAALGDFDGCOHFJDKOHI(data).ApplyPanelSelection(symbol, chosen);
+            view.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Refresh(0, 0, false);
+        }
+    }
+}

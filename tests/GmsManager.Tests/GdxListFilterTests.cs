@@ -1,0 +1,47 @@
+using System.IO;
+using Eto.Forms;
+using GmsManager;
+using Xunit;
+using Gdx = KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM.MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD;
+using MainForm = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE;
+using Page = ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD;
+
+namespace GmsManager.Tests
+{
+    public class GdxListFilterTests
+    {
+        // Job 15: clicking an element in a domain's list shows only the records with that element.
+        [Fact]
+        public void ClickedElementFiltersTheRows()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            string path = Path.Combine(dir, "filter.gdx");
+            var w = new Gdx(null);
+            w.CreateFile(path, path, "", Ionic.Zlib.CompressionLevel.None);
+            using (var fs = new FileStream(path, FileMode.Open, FileAccess.ReadWrite))
+            {
+                w.UpdateUels(fs, new System.Collections.Generic.List<string> { "a", "b", "c" }, true, true);
+                foreach (string set in new[] { "i", "j" })
+                    w.AddSymbolData(fs, set, "", SymbolTypen.BRATEZASet, SymbolTypenSpezifizierungen.none, new[] { "*" }, new[] { new[] { 1, 2, 3 } }, null, new[] { new double[3] }, true, true);
+                w.AddSymbolData(fs, "r", "", SymbolTypen.BRATEZAParameter, SymbolTypenSpezifizierungen.none, new[] { "i", "j" }, new[] { new[] { 1, 1, 3 }, new[] { 2, 3, 1 } }, null, new[] { new[] { 1.5, 2, 7 } }, true, true);
+            }
+            Page page = GdxViewTests.Open(main, path);
+            var gdx = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP;
+            GdxViewTests.Ui(() => { page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE = null; gdx.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(2); });
+            GdxViewTests.Shown(page);
+            GdxViewTests.Ui(() =>
+            {
+                // Row 1 of the first list is element c.
+                var grid = page.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC[0].FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC;
+                var click = new MouseEventArgs(MouseButtons.Primary, Keys.None, new Eto.Drawing.PointF(2, grid.ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ[1] + 1));
+                page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE = null;
+                grid.FELAGMNEPKEEELDOPOCKOJGJPAACCFHEGKEE(grid, click);
+                grid.KGHBKMJFDIOBFHIMKOLLLMFACHBOHPAIAEEK(grid, click);
+            });
+            Assert.Equal(new[] { new[] { 7.0 } }, GdxViewTests.Shown(page));
+            GdxViewTests.Ui(() => Assert.Equal(new[] { new[] { 3 }, new[] { 1 } }, page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.GDNALKPIMGIKECBGLKIHEOKECEHGAPMACAAJ));
+        }
+    }
+}
