@@ -6,46 +6,43 @@ using System.IO;
 using Eto.Drawing;
 using Eto.Forms;
 
-using TalroDor.Common;
-using TalroDor.Parsing;
-using TalroDor.Tools;
 
-namespace TalroDor
+namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 {
-	partial class DrawableFilesStructure : Drawable 
+	partial class BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD : Drawable
 	{
-		void SetKonnektorForRootSelection(object sender, EventArgs e)
+		void CBACAIJABAILNOJCHIPBCMOEHKMFBOKKAFKB(object sender, EventArgs e)
 		{
 			try
 			{
-				string gogogo = GetParent(LiniestackFilenameUnclicked[PidxStart()]).P4M;
+				string gogogo = BJHIGIOPKNEAILCHIGBMFCFHPKNEGEPOGCLK(HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB[PACHLHBBBLKJBIMDFBAJLAJKCCNMPJBFPMPN()]).DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD;
 				
-				if (!Zeichner.ParserInstances.ContainsKey(gogogo))
+				if (!LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(gogogo))
 				{
 					HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error: The base file could not be found.", 
 						GmsManager.Severity.critical, true);
 					return;
 				}
 				
-				Orig parser = Zeichner.ParserInstances[gogogo];
-				string mainFile = parser.MainFile;
+				NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG parser = LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[gogogo];
+				string mainFile = parser.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD;
 				// Copy the roots into an array first, because the loop removes entries from
 				// KonnektorRootsUnclicked and cannot enumerate that collection while changing it.
-				string[] RootsAsStrings = parser.KonnektorRootsUnclicked.ToArray();
+				string[] RootsAsStrings = parser.FKDGJLGJGACPABHJACIOKIDAHEJCIBHHHPIO.ToArray();
 				
 				for (int zzz = 0; zzz < RootsAsStrings.Length; zzz++)
 				{
-					parser.KonnektorRootsUnclicked.Remove(RootsAsStrings[zzz]);
+					parser.FKDGJLGJGACPABHJACIOKIDAHEJCIBHHHPIO.Remove(RootsAsStrings[zzz]);
 					
-					if (Zeichner.FileList.NameToRow.HasEntry(RootsAsStrings[zzz]))
-						Zeichner.FileList.NameToRow[RootsAsStrings[zzz]].AssignedParser = null;
+					if (LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.HLNMHMBCEDILDPBLCOBBJDOEKNNJKHEKCMPL(RootsAsStrings[zzz]))
+						LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[RootsAsStrings[zzz]].LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP = null;
 					
-					if (Zeichner.ParserInstances.ContainsKey(RootsAsStrings[zzz]))
-						Zeichner.ParserInstances.Remove(RootsAsStrings[zzz]);
+					if (LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(RootsAsStrings[zzz]))
+						LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.Remove(RootsAsStrings[zzz]);
 				}
 				
-				BuildStructure(Zeichner.MainForm.CurrentMode, parser.GetRootDirectory(), mainFile, parser.ProjectName + ".fil");
-				Zeichner.UpdateAll();
+				IJNALFJBJMOGFAPCFMLJAPILALNMJHDOLNJO(LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.CHIIPFBDIOPMBKNKEKJDJPNMPGNKHBDJJHAJ, parser.PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), mainFile, parser.KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN + ".fil");
+				LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.IKMMIBMGLAGBGIMGCOFPKCBFKPOHFFGCENED();
  			}
 			catch(Exception ex)
 			{
@@ -54,61 +51,61 @@ namespace TalroDor
 			}
 		}
 		
-		internal void SetParserForKonnektor(object sender, EventArgs e)
+		internal void HEABDLAPJCODBFDHCMNECOPOHHCBIIGAFAON(object sender, EventArgs e)
 		{
 			try
 			{
-				DrawFileObject clicked = LiniestackFilenameUnclicked[PidxStart()];
-				string parentPath = GetParent(clicked).P4M;
-				Orig parser;
+				MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD clicked = HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB[PACHLHBBBLKJBIMDFBAJLAJKCCNMPJBFPMPN()];
+				string parentPath = BJHIGIOPKNEAILCHIGBMFCFHPKNEGEPOGCLK(clicked).DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD;
+				NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG parser;
 				
 				// Without a stack parent the parser is found from the clicked entry's main path;
 				// otherwise it must be registered under the parent's path.
 				if (StackentryParent == null)
 				{
-					parser = FindMainPath(clicked);
+					parser = GetAssociatedBaseFile(clicked);
 				}
 				else
 				{
-					if (!Zeichner.ParserInstances.ContainsKey(parentPath))
+					if (!LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(parentPath))
 					{
 						HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error: The base file could not be found.", 
 							GmsManager.Severity.critical, true);
 						return;
 					}
-					parser = Zeichner.ParserInstances[parentPath];
+					parser = LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[parentPath];
 				}
 				
 				if (parser == null)
 					return;
 				
-				string mainFile = parser.MainFile;
+				string mainFile = parser.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD;
 				
 				// Detaching the main file itself removes the whole project instead of a single
 				// linked sub-file.
-				if (clicked.P4M == mainFile)
+				if (clicked.DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD == mainFile)
 				{
-					Zeichner.RemoveProject(mainFile);
+					LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.CAHFCCNPAALMIGGBFGCCMDIAKEKFNCFIAGJD(LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[mainFile], true, null);
 					return;
 				}
 				
 				// The sub-file is dropped from the roots, its file-list row loses its parser and
 				// its own parser entry goes, so the rebuild below no longer links it.
-				parser.KonnektorRootsUnclicked.Remove(clicked.P4M);
+				parser.FKDGJLGJGACPABHJACIOKIDAHEJCIBHHHPIO.Remove(clicked.DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD);
 				
-				if (Zeichner.FileList.NameToRow.HasEntry(clicked.P4M))
-					Zeichner.FileList.NameToRow[clicked.P4M].AssignedParser = null;
+				if (LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.HLNMHMBCEDILDPBLCOBBJDOEKNNJKHEKCMPL(clicked.DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD))
+					LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[clicked.DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD].LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP = null;
 				
-				if (Zeichner.ParserInstances.ContainsKey(clicked.P4M))
-					Zeichner.ParserInstances.Remove(clicked.P4M);
+				if (LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(clicked.DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD))
+					LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.Remove(clicked.DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD);
 				
 				// An open tab of the detached file is closed so it is not left bound to the
 				// removed parser.
-				if (Zeichner.OpenFiles.ContainsKey(clicked.P4M))
-					FileManager.MainForm.CloseFileTab(clicked.P4M);
+				if (LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(clicked.DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD))
+					LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.KCPONGMDEGCOOAMLFIMIPAHCBBHOIFFPAENC(clicked.DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD, null, false, true, false);
 				
-				Zeichner.CallingTree.BuildStructure(Zeichner.MainForm.CurrentMode, parser.GetRootDirectory(), mainFile, parser.ProjectName + ".fil");
-				Zeichner.UpdateAll();
+				LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC.IJNALFJBJMOGFAPCFMLJAPILALNMJHDOLNJO(LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.CHIIPFBDIOPMBKNKEKJDJPNMPGNKHBDJJHAJ, parser.PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), mainFile, parser.KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN + ".fil");
+				LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.IKMMIBMGLAGBGIMGCOFPKCBFKPOHFFGCENED();
 			}
 			catch (Exception ex)
 			{
@@ -117,44 +114,44 @@ namespace TalroDor
 			}
 		}
 		
-		void AssignParsers(object sender, EventArgs e)
+		void IHFJJAJCPOAKGOBGKOKJMOBBPNACJKLANEMA(object sender, EventArgs e)
 		{
-			DrawFileObject parent = null;
+			MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD parent = null;
 			
 			try
 			{
-				string path = LiniestackFilenameUnclicked[PidxStart()].P4M;
+				string path = HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB[PACHLHBBBLKJBIMDFBAJLAJKCCNMPJBFPMPN()].DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD;
 				
 				// In the calling structure a linked entry is unhooked from its parent's children
 				// and targets before the tree is refreshed.
-				if (TreeViewProjectTyp == GmsManager.TreeViewTyp.CallingStructure)
+				if (GGPAHNBEBINEMFGIIHOLFNHCGDHHBMGGFGHL == GmsManager.TreeViewTyp.CallingStructure)
 				{
-					DrawFileObject clicked = LiniestackFilenameUnclicked[PidxStart()];
-					parent = GetParent(clicked);
+					MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD clicked = HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB[PACHLHBBBLKJBIMDFBAJLAJKCCNMPJBFPMPN()];
+					parent = BJHIGIOPKNEAILCHIGBMFCFHPKNEGEPOGCLK(clicked);
 					
-					if (clicked.IsKonnektor)
+					if (clicked.FAIHMHMILGPEAAPJMJMHFIMMOILBNADIDKEL)
 					{
-						parent.KonnektorChildren.Remove(clicked.P4M);
-						parent.KonnektorTargets.Remove(clicked.P4M);
+						parent.IDMBHPKIPMKBPGFIGAHNOJCIPCAEDKCBLJOC.Remove(clicked.DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD);
+						parent.OKMIGOPIOJPIIJJHEPGDMBLILKIKIFLHKBEA.Remove(clicked.DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD);
 					}
 				}
 				else
 				{
-					parent = GetParent(Zeichner.CallingTree.DicFilenameLineMapUnclicked, path);
+					parent = BJHIGIOPKNEAILCHIGBMFCFHPKNEGEPOGCLK(LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF, path);
 				}
 				
 				if (parent != null)
 					ScrollToEntry(parent);
 				
-				RefreshStructure();
-				Zeichner.FileList.Canvas.Invalidate();
+				CPGGHPANGNDJFFIMKNIIBBABGBLDKHHJKMDL();
+				LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.FEFAKFFAPMEGGBCIKJBNMNIMKBLNACPFOMPK.Invalidate();
 				
 				// Parsers are assigned only when the parent has a registered parser; otherwise the
 				// file is just opened in a tab.
-				if (parent != null && Zeichner.ParserInstances.ContainsKey(parent.P4M))
-					Zeichner.AssignParsers(path, Zeichner.ParserInstances[parent.P4M]);
+				if (parent != null && LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(parent.DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD))
+					LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HHGABOPIAEOGIIDFLBAAFHNEMMEIBBAJAJAH(path, LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[parent.DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD]);
 				else
-					FileManager.MainForm.OpenFileTab(path, null, Colors.White, null, 
+					LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.OEBLEBGNAGNPJKDBFALGELFAAKAIEPGPMNIJ(path, null, Colors.White, null, 
 						true, true, true, true, GmsManager.ErrorType.none, true);
 			}
 			catch (Exception ex)
@@ -164,14 +161,14 @@ namespace TalroDor
 			}
 		}
 		
-		void CopyName(object sender, EventArgs e)
+		void EKGKBFLJNPKKMJANOKPNCGNPMACDEDCMAOMG(object sender, EventArgs e)
 		{
 			try
 			{
-				if (FileToBeCopied() != null)
+				if (FLGGICAPDEFMALCINJAIBIJDBAKGCCMINDIF() != null)
 				{	
 					Clipboard ligne = new Clipboard();
-					ligne.Text = System.IO.Path.GetFileName(FileToBeCopied().P4M);
+					ligne.Text = System.IO.Path.GetFileName(FLGGICAPDEFMALCINJAIBIJDBAKGCCMINDIF().DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD);
 				}
 			}
 			catch (Exception ex)
@@ -179,14 +176,14 @@ namespace TalroDor
 				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "TV1082", GmsManager.Severity.Normal, false);
 			}
 		}
-		void CopyName2(object sender, EventArgs e)
+		void JENFEIHCMNPKPBGKDHAJDMHCODANPPNEIODM(object sender, EventArgs e)
 		{
 			try
 			{
-				if (FileToBeCopied() != null)
+				if (FLGGICAPDEFMALCINJAIBIJDBAKGCCMINDIF() != null)
 				{	
 					Clipboard ligne = new Clipboard();
-					ligne.Text = FileToBeCopied().P4M;
+					ligne.Text = FLGGICAPDEFMALCINJAIBIJDBAKGCCMINDIF().DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD;
 				}
 			}
 			catch (Exception ex)
@@ -203,12 +200,12 @@ namespace TalroDor
 				
 				string filenameFoundToBeShowed;
 				
-				// Menu item text has the form "path - Row: n", as built in AddCallingFilestoMenu;
+				// Menu item text has the form "path - Row: n", as built in GKLEEEKGNPAIEIAIDHLNNNIOPPIEDFKLEDHE;
 				// the path is everything before the separator.
 				int sepIdx = item.Text.IndexOf(" - Row: ");
 				filenameFoundToBeShowed = item.Text.Substring(0, sepIdx);
 				
-				if (!FileTools.FileExists(filenameFoundToBeShowed))
+				if (!File.Exists(filenameFoundToBeShowed))
 					return;
 				
 				int rowFoundIndex;
@@ -219,17 +216,17 @@ namespace TalroDor
 				rowFoundIndex--;
 				rowFoundIndex = Math.Max(rowFoundIndex, 0);
 				
-				FileManager.MainForm.Zeichner.FileList.UpdateView();
+				LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.NOFIINAGDGEPNNJFAKKELBLHLFKDIGJOKKPO();
 				
 				if (KonnektorForRootSelection != null)
 				{
-					if (FileManager.MainForm.Zeichner.ParserInstances.ContainsKey(KonnektorForRootSelection))
+					if (LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(KonnektorForRootSelection))
 					{
 						// The file must be opened for the parser before the line command runs,
 						// since OpenFiles is indexed by the same path right after.
-						FileManager.MainForm.OpenFileForParser(filenameFoundToBeShowed, KonnektorForRootSelection, 
+						LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.INKHJLHFMCMCEMGDKDDMGNNIOIODJPJMIPKA(filenameFoundToBeShowed, KonnektorForRootSelection, 
 							true, false, GmsManager.ErrorType.none);
-						FileManager.MainForm.Zeichner.OpenFiles[filenameFoundToBeShowed].PerformCommandPerLine(rowFoundIndex, 0, 0, "", true, false, true);
+						LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[filenameFoundToBeShowed].LNHJLNMPLOMCHPKAKLCPELMMAEINFMBPPNJL(rowFoundIndex, 0, 0, "", true, false, true);
 					}
 				}
 			}
@@ -240,36 +237,36 @@ namespace TalroDor
 			}
 		}
 		
-		void AddCallingFilestoMenu(DrawFileObject hov, ref ContextMenu cm)
+		void GKLEEEKGNPAIEIAIDHLNNNIOPPIEDFKLEDHE(MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD hov, ref ContextMenu cm)
 		{	
 			
 			try
 			{
-				string wi = hov.P4M;
+				string wi = hov.DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD;
 				
 				Dictionary<string, int> daba = new Dictionary<string, int>(GmsManager.Base.stringComparer);
 				
 				// The parser key is the project's main file at top level, else the parent's path,
-				// matching SetParserForKonnektor.
+				// matching HEABDLAPJCODBFDHCMNECOPOHHCBIIGAFAON.
 				string filenameK = StackentryParent == null
-					? FindMainPath(hov).MainFile
-					: GetParent(hov).P4M;
+					? GetAssociatedBaseFile(hov).KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD
+					: BJHIGIOPKNEAILCHIGBMFCFHPKNEGEPOGCLK(hov).DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD;
 				
-				if (!Zeichner.ParserInstances.ContainsKey(filenameK))
+				if (!LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(filenameK))
 					return;
 					
-				Orig derParser = Zeichner.ParserInstances[filenameK];
+				NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG derParser = LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[filenameK];
 				
-				if (!derParser.Aufgerufene.CalledFiles.ContainsKey(wi))
+				if (!derParser.CIMFGCCMFPMCEAIPEIBFHNGJOBGDAAENLLBB.EGFKCAGAKKPLPPKDOKNJNBOFKNKBENCKAJKG.ContainsKey(wi))
 					return;
 				
 				// Remembered for TriggerFirstClickedByIndex, which opens the chosen caller only
 				// while this main file still has a parser.
-				KonnektorForRootSelection = derParser.MainFile;
+				KonnektorForRootSelection = derParser.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD;
 				
-				derParser.Aufgerufene.CalledFileExecutesPerLine(Path.Combine(derParser.GetProjectDirectory(), derParser.ProjectName + ".fil"), 
-				                                              wi, derParser.SearchPaths, 
-				                                              derParser.GetRootDirectory(), out daba);
+				derParser.CIMFGCCMFPMCEAIPEIBFHNGJOBGDAAENLLBB.FindIncludingFiles(Path.Combine(derParser.PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), derParser.KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN + ".fil"), 
+				                                              wi, derParser.CIJPFGNCFEKCGGKIKIJFCMPOOCJKHEHOJHEN, 
+				                                              derParser.PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), out daba);
 				
 				// The submenu is added only when at least one calling file was found.
 				if (daba.Count > 0)

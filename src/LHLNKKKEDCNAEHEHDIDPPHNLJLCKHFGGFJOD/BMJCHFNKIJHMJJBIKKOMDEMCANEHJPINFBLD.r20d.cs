@@ -1,0 +1,35 @@
+using System.Linq;
+
+namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
+{
+    internal partial class BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD
+    {
+        // The base file whose "Called by files..." menu was built last; a click in that menu opens
+        // the calling file with it.
+        internal string KonnektorForRootSelection;
+
+        /// <summary>
+        /// The node directly above the selected row; null for a top node (a base file).
+        /// </summary>
+        internal MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD StackentryParent
+        {
+            get
+            {
+                MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD node = FLGGICAPDEFMALCINJAIBIJDBAKGCCMINDIF();
+                return node == null || node.MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB == null ? null : node.MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB.LastOrDefault();
+            }
+        }
+
+        /// <summary>
+        /// Scrolls the tree so that the node's row is the first one shown.
+        /// </summary>
+        internal void ScrollToEntry(MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD node)
+        {
+            int index = HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB.IndexOf(node);
+            if (index < 0)
+                return;
+            DFFJPDKLEJLONMNJJNKCPEMCMIAOEBOOHBPA = index;
+            FMFEHDPKKLOMHGJJIHNGBCPEEMFLBBPGOPDF.Enabled = true;
+        }
+    }
+}
