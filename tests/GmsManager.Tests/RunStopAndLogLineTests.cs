@@ -73,7 +73,7 @@ namespace GmsManager.Tests
             var page = Run("set i / a /;\nq(i) = 1;\nparameter p(i);\n", Path.Combine(MainFormUi.StandInSystem(), "brateza"), out string file, out Process process);
             Assert.True(process.WaitForExit(20000));
             var view = page.ILDFMAKBFIFNHHBPNKDDIIHNDADLBBGFGCHN.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM;
-            for (int i = 0; i < 50 && !System.Linq.Enumerable.Any(page.ILDFMAKBFIFNHHBPNKDDIIHNDADLBBGFGCHN.JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE(), l => l.Contains("[FIL:")); i++)
+            for (int i = 0; i < 50 && page.ILDFMAKBFIFNHHBPNKDDIIHNDADLBBGFGCHN.JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE()?.Exists(l => l.Contains("[FIL:")) != true; i++)
                 System.Threading.Thread.Sleep(100);
             int line = -1;
             Ui(() =>
