@@ -99,7 +99,7 @@ namespace GmsManager.Tests
             File.WriteAllText(Path.Combine(dir, "notes.txt"), "n");
             File.WriteAllText(Path.Combine(dir, "model.log"), "l");
             Ui(() => form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PPBFKKNNKPFMCHLHEKNPGJCBMLFBBHPLMDNP(new[] { Path.Combine(dir, "notes.txt"), Path.Combine(dir, "model.log") }, false));
-            Settle();
+            for (int i = 0; i < 50 && !Ui(() => ViewsOf(form).ContainsKey(Path.Combine(dir, "model.log"))); i++) Settle();
             Assert.IsType<IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA>(doc);
             Assert.Equal(typeof(Doc), Ui(() => ViewsOf(form)[Path.Combine(dir, "notes.txt")].GetType()));
             Assert.IsType<IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FLGIFNPPBILJLKDBHFJJJLBCOGAIHFLGMKGM>(Ui(() => ViewsOf(form)[Path.Combine(dir, "model.log")]));

@@ -42,7 +42,14 @@ namespace GmsManager.Tests
         {
             TestPlatform.Ensure();
             string log = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), ".GMS-Manager", "GMS-Manager.log");
-            int before = System.IO.File.Exists(log) ? System.IO.File.ReadAllText(log).Length : 0;
+            // Background work of the files opened before (compiles, analyses) may still log: the
+            // window starts once the log has stayed the same for a second.
+            int before = -1;
+            for (int i = 0; i < 20 && before != (System.IO.File.Exists(log) ? System.IO.File.ReadAllText(log).Length : 0); i++)
+            {
+                before = System.IO.File.Exists(log) ? System.IO.File.ReadAllText(log).Length : 0;
+                System.Threading.Thread.Sleep(1000);
+            }
             var files = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
             MainFormUi.Click("Refresh");
             Assert.Same(files, MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH);
