@@ -14,7 +14,7 @@ namespace GmsManager.Tests
         static T Ui<T>(Func<T> f) { T r = default; TestPlatform.Application.Invoke(() => r = f()); return r; }
         static void Ui(Action a) => TestPlatform.Application.Invoke(a);
 
-        static Doc Open(string text)
+        internal static Doc Open(string text)
         {
             TestPlatform.Ensure();
             var form = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;

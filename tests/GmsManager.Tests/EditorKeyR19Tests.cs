@@ -13,28 +13,8 @@ namespace GmsManager.Tests
         static T Ui<T>(Func<T> f) { T r = default; TestPlatform.Application.Invoke(() => r = f()); return r; }
         static void Ui(Action a) => TestPlatform.Application.Invoke(a);
 
-        static Doc Open(string text)
-        {
-            TestPlatform.Ensure();
-            var form = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
-            string dir = Path.Combine(Path.GetTempPath(), "keys19" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            string path = Path.Combine(dir, "model.gms");
-            File.WriteAllText(path, text);
-            for (string sys = AppDomain.CurrentDomain.BaseDirectory; sys != null; sys = Path.GetDirectoryName(sys))
-                if (File.Exists(Path.Combine(sys, "stubs", "brateza", "brateza")))
-                    Base.sysDir = Path.Combine(sys, "stubs", "brateza");
-            Base.bratezaSystemPfad = Path.Combine(Base.sysDir, "brateza");
-            Ui(() =>
-            {
-                form.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.CreateProjectFromArguments(new[] { "GmsManager.exe", path });
-                string project = form.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE;
-                form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LBCAEDHOMBKOCDNEGHKKJMPODNOFIOLPEBBC(ref project);
-                form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PPBFKKNNKPFMCHLHEKNPGJCBMLFBBHPLMDNP(new[] { path }, false);
-            });
-            Thread.Sleep(300);
-            return Ui(() => form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[path]);
-        }
+        // As the program opens a model named on its command line, laid out and painted.
+        static Doc Open(string text) => EditorFaultTests.Open(text);
 
         static string PressAndRead(Doc doc, Keys keys)
         {

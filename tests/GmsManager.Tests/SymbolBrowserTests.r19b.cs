@@ -13,30 +13,8 @@ namespace GmsManager.Tests
         static T Ui<T>(Func<T> f) { T r = default; TestPlatform.Application.Invoke(() => r = f()); return r; }
         static void Ui(Action a) => TestPlatform.Application.Invoke(a);
 
-        static Doc OpenModel(string text)
-        {
-            TestPlatform.Ensure();
-            var form = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
-            string dir = Path.Combine(Path.GetTempPath(), "sbtests" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            string path = Path.Combine(dir, "model.gms");
-            File.WriteAllText(path, text);
-            BaseUni.SteuerungsDateiInformationen.SyntaxHighlightingFiles.Add(".gms");
-            string sys = AppDomain.CurrentDomain.BaseDirectory;
-            while (sys != null && !File.Exists(Path.Combine(sys, "stubs", "brateza", "brateza")))
-                sys = Path.GetDirectoryName(sys);
-            Base.sysDir = Path.Combine(sys, "stubs", "brateza");
-            Base.bratezaSystemPfad = Path.Combine(Base.sysDir, "brateza");
-            Ui(() =>
-            {
-                form.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.CreateProjectFromArguments(new[] { "GmsManager.exe", path });
-                string project = form.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE;
-                form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LBCAEDHOMBKOCDNEGHKKJMPODNOFIOLPEBBC(ref project);
-                form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PPBFKKNNKPFMCHLHEKNPGJCBMLFBBHPLMDNP(new[] { path }, false);
-            });
-            Thread.Sleep(300);
-            return (Doc)Ui(() => form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[path]);
-        }
+        // As the program opens a model named on its command line, laid out and painted.
+        static Doc OpenModel(string text) => (Doc)EditorFaultTests.Open(text);
 
         [Fact]
         public void ChosenEntryReplacesTheTypedStartOfTheWord()
