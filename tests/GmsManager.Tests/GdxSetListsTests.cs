@@ -7,7 +7,7 @@ using Page = ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD;
 
 namespace GmsManager.Tests
 {
-    public class GdxSetListsR21bTests
+    public class GdxSetListsTests
     {
         // Job 15: the symbol picked in the list gets one element list per domain, filled with the
         // domain's elements, side by side above the results of the shown file.

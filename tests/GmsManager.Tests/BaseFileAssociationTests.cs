@@ -6,7 +6,7 @@ using Xunit;
 
 namespace GmsManager.Tests
 {
-    public class ProjectTreeR20dTests
+    public class BaseFileAssociationTests
     {
         [Fact]
         public void NoBaseFileTakesTheIncludeFromItsBaseFile()

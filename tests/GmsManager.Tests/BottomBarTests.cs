@@ -6,7 +6,7 @@ using Xunit;
 namespace GmsManager.Tests
 {
     [Collection("Main form")]
-    public class BottomBarR20bTests
+    public class BottomBarTests
     {
         [Fact]
         public void BottomBarEntryOfTheMenuHidesAndShowsTheBarOfAnOpenProject()

@@ -7,9 +7,9 @@ using Page = ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD;
 
 namespace GmsManager.Tests
 {
-    public class GdxCopyR18bTests
+    public class GdxCopyTests
     {
-        // Job 17 (G14): with "Copy including column comparison" checked and the columns compared,
+        // Job 17: with "Copy including column comparison" checked and the columns compared,
         // each copied row adds its absolute difference line; unchecked, only the values are copied.
         [Fact]
         public void CopyIncludingColumnComparisonAddsDifferenceLines()

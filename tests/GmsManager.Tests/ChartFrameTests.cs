@@ -8,7 +8,7 @@ using ChartView = ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.OBBDADLDKAGGCJDJEKKICJFCH
 
 namespace GmsManager.Tests
 {
-    public class ChartFrameR22cTests
+    public class ChartFrameTests
     {
         static void Raise(Control control, string name, MouseButtons buttons, PointF at) =>
             Eto.StandIn.HandlerProxy.Of(control.Handler).Raise(name, new MouseEventArgs(buttons, Keys.None, at));

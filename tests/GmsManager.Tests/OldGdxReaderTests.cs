@@ -3,7 +3,7 @@ using Xunit;
 
 namespace GmsManager.Tests
 {
-    public class GdxLibraryAccessR17bTests
+    public class OldGdxReaderTests
     {
         // A file written call by call through the library-shaped reader is read back the same way:
         // labels, symbol information and the records with their first changed key.

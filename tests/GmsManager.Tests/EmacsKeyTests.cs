@@ -8,7 +8,7 @@ using Doc = IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJD
 
 namespace GmsManager.Tests
 {
-    public class EditorKeyR19Tests
+    public class EmacsKeyTests
     {
         static T Ui<T>(Func<T> f) { T r = default; TestPlatform.Application.Invoke(() => r = f()); return r; }
         static void Ui(Action a) => TestPlatform.Application.Invoke(a);
