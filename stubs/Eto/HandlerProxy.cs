@@ -90,8 +90,9 @@ namespace Eto.StandIn
 				return value;
 			if (defaults.TryGetValue(name, out value) && type.IsInstanceOfType(value))
 				return value;
+			// An ID never set is null, as on Eto's platforms; other text starts empty.
 			if (type == typeof(string))
-				return "";
+				return name == "ID" ? null : "";
 			if (type.IsValueType)
 				return Activator.CreateInstance(type);
 			if (type == typeof(Font))

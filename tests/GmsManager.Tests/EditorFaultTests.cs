@@ -102,9 +102,6 @@ namespace GmsManager.Tests
             try
             {
                 Doc doc = Open("Set alpha / a1 /;\nParameter p;\n");
-                // As on the desktop platforms the pop-up form has no ID, so the main form's focus
-                // check leaves it open.
-                Ui(() => Popup(doc).GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE.ID = null);
                 Press(doc, Keys.Control | Keys.End);
                 Assert.True(Offered(doc, "ALPHA"));
                 Type(doc, "\nDisplay al");
@@ -193,7 +190,6 @@ namespace GmsManager.Tests
             try
             {
                 Doc doc = Open("Set city / apple, banana /;\nParameter p(city);\n");
-                Ui(() => Popup(doc).GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE.ID = null);
                 Press(doc, Keys.Control | Keys.End);
                 Assert.True(Offered(doc, "CITY"));
                 Type(doc, "\np(");
