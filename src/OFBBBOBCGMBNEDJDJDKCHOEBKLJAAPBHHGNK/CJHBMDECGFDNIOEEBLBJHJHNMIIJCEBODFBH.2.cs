@@ -22,8 +22,9 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
 
         internal int ACHOKKBLDDDNFCAICBINGKAHJEHMGBHBMFIB { get => selectedIndex; set => selectedIndex = value; }
 
-        /// <summary>Set once the user has moved in the list; arrow keys step the selection only then.</summary>
-        internal bool AAJNHNNNGAAFPDDDJIFKOAIEMJDFDDFOAMML { get => auxiliaryFlag; set => auxiliaryFlag = value; }
+        /// <summary>Set once the user has moved in the list or clicked a row (the list's select mode, which
+        /// its own Up/Down and mouse down read and set); arrow keys step the selection only then.</summary>
+        internal bool AAJNHNNNGAAFPDDDJIFKOAIEMJDFDDFOAMML { get => mouseSelectMode; set => mouseSelectMode = value; }
 
         internal int PACHLHBBBLKJBIMDFBAJLAJKCCNMPJBFPMPN() => GetSelectedIndex();
 

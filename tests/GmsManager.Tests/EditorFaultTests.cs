@@ -125,6 +125,90 @@ namespace GmsManager.Tests
             }
         }
 
+        // A key as the platform hands it to the focused completion list.
+        static void PressOnList(OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK.CJHBMDECGFDNIOEEBLBJHJHNMIIJCEBODFBH list, Keys keys) => Ui(() =>
+        {
+            var b = HandlerProxy.Of(list.Handler);
+            b.Raise("OnKeyDown", new KeyEventArgs(keys, KeyEventType.KeyDown));
+            b.Raise("OnKeyUp", new KeyEventArgs(keys, KeyEventType.KeyUp));
+        });
+
+        // "Display al" typed on a new line after two sets whose names begin with "al": the
+        // completion list opens with both.
+        static Doc TypeDisplayAl()
+        {
+            Doc doc = Open("Set alpha / a1 /;\nSet alps / a2 /;\nParameter p;\n");
+            Press(doc, Keys.Control | Keys.End);
+            Assert.True(Offered(doc, "ALPS"));
+            Type(doc, "\nDisplay al");
+            Assert.True(Shown(doc));
+            Assert.Equal(new[] { "alpha", "alps" }, Ui(() => Popup(doc).JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE()));
+            return doc;
+        }
+
+        // The list has closed and the entry ends the typed text.
+        static bool Inserted(Doc doc, string typed)
+        {
+            for (int i = 0; i < 30; i++, Thread.Sleep(100))
+                if (!Ui(() => Popup(doc).GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE.Visible) && Text(doc).TrimEnd('\n').EndsWith(typed))
+                    return true;
+            return false;
+        }
+
+        // The editor's Down gives the open list the keys: its first Down takes the highlighted
+        // entry as the user's choice, Down and Up then move the choice, and Enter inserts it.
+        [Fact]
+        public void CompletionListsArrowKeysMoveTheChoiceAndEnterInsertsIt()
+        {
+            TestPlatform.Ensure();
+            BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = true;
+            try
+            {
+                Doc doc = TypeDisplayAl();
+                var list = Popup(doc).AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM;
+                Press(doc, Keys.Down);
+                PressOnList(list, Keys.Down);
+                PressOnList(list, Keys.Down);
+                Assert.Equal("alps", Ui(() => list.FLGGICAPDEFMALCINJAIBIJDBAKGCCMINDIF()));
+                PressOnList(list, Keys.Up);
+                Assert.Equal("alpha", Ui(() => list.FLGGICAPDEFMALCINJAIBIJDBAKGCCMINDIF()));
+                PressOnList(list, Keys.Down);
+                PressOnList(list, Keys.Enter);
+                Assert.True(Inserted(doc, "Display alps"));
+            }
+            finally
+            {
+                BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = false;
+            }
+        }
+
+        // A click on a row of the open list chooses that entry and a double click inserts it.
+        [Fact]
+        public void DoubleClickOnACompletionRowInsertsIt()
+        {
+            TestPlatform.Ensure();
+            BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = true;
+            try
+            {
+                Doc doc = TypeDisplayAl();
+                var list = Popup(doc).AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM;
+                Ui(() =>
+                {
+                    // On the second row.
+                    var click = new MouseEventArgs(MouseButtons.Primary, Keys.None, new Eto.Drawing.PointF(5, list.Font.Height * 1.5f));
+                    var b = HandlerProxy.Of(list.Handler);
+                    b.Raise("OnMouseDown", click);
+                    b.Raise("OnMouseUp", click);
+                    b.Raise("OnMouseDoubleClick", click);
+                });
+                Assert.True(Inserted(doc, "Display alps"));
+            }
+            finally
+            {
+                BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = false;
+            }
+        }
+
         // A click on the folding margin beside the $onText line collapses that block.
         [Fact]
         public void ClickOnTheFoldingMarginCollapsesTheBlock()
