@@ -23,7 +23,8 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
         // Cell text of the rows on screen, per column.
         internal string[][] NGKCAHDPNGDLFEEAICKGOBBLEPLFMABKDABL;
         internal HorizontalAlignment[] GJEHNAINBCHGLCIFBEOHMECCOPOMIPPLBLMB;
-        internal Color[] MNINKKIHMIMMBJOMMIHHADPAILADNHNJKLDG;
+        // Text colours: one for every row, or one per row on screen.
+        internal Color[] MNINKKIHMIMMBJOMMIHHADPAILADNHNJKLDG = { SystemColors.ControlText };
         internal Color GMIJCOLAENOPEODFFDNMJLGLDGMMNEPOCMIM = SystemColors.ControlBackground;
         internal Color FIPOGCEEEDLEFPAIFGPKKMANEEKBADJJPPPM = SystemColors.Highlight;
         internal Color IMECPPNBAPADDBDKBDJNHEHGGNEOEBBGAMOF = SystemColors.ControlBackground;

@@ -24,9 +24,11 @@ namespace ZALTARIA
 		internal static string GetSymbolBasePath(Object a, Object b)
         {
             // This produces WorkingDirectory\ModelName\SymbolName, without an extension. Example:
-            // working dir C:\w and model m.gms give C:\w\m\sym.
+            // working dir C:\w and model m.gms give C:\w\m\sym. Only the extension is cut off; an
+            // earlier dot stays, also one of a folder in the working copy's flat name: m.v2.gms
+            // gives C:\w\m.v2\sym.
             String str = Path.Combine(Path.GetDirectoryName(((PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD)a).JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM), System.IO.Path.GetFileNameWithoutExtension(((PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD)a).JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM));
-            str = Path.Combine(Path.GetDirectoryName(str), Path.GetFileNameWithoutExtension(str), ((BratezaSymbolVereinfachtStruct)b).SymbolNameNoUpper);
+            str = Path.Combine(Path.GetDirectoryName(str), Path.GetFileName(str), ((BratezaSymbolVereinfachtStruct)b).SymbolNameNoUpper);
             return str;
         }
 
@@ -34,7 +36,7 @@ namespace ZALTARIA
 		internal static string bdy(Object a, Object b)
         {
             String str = Path.Combine(Path.GetDirectoryName(((PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD)a).JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM), System.IO.Path.GetFileNameWithoutExtension(((PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD)a).JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM));
-            str = Path.Combine(Path.GetDirectoryName(str), Path.GetFileNameWithoutExtension(str), (string)b);
+            str = Path.Combine(Path.GetDirectoryName(str), Path.GetFileName(str), (string)b);
             return str;
         }
 

@@ -103,9 +103,13 @@ namespace TalroDor
             {
                 timer.Enabled = false;
                 timer.Elapsed -= Timer_Elapsed;
+                // A refused merge takes back only what it wrote: a file that stood under the output
+                // name before gets its content back, a file the merge made goes.
+                byte[] earlierContent = System.IO.File.Exists(outputFilePath) ? System.IO.File.ReadAllBytes(outputFilePath) : null;
                 Fehlerhaft = ErstelleMischFile() != GmsManager.ErrorType.none;
-                // A refused merge leaves no half-written file behind.
-                if (Fehlerhaft && System.IO.File.Exists(outputFilePath))
+                if (Fehlerhaft && earlierContent != null)
+                    System.IO.File.WriteAllBytes(outputFilePath, earlierContent);
+                else if (Fehlerhaft && System.IO.File.Exists(outputFilePath))
                     System.IO.File.Delete(outputFilePath);
                 Close();
             }

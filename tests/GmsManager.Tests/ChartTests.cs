@@ -89,6 +89,26 @@ namespace GmsManager.Tests
             Assert.Equal(112.5f, bars[1].Height, 2);
         }
 
+        [Fact]
+        public void ClusteredDepthKeepsTheValueScaleOnThePicture()
+        {
+            var chart = NewChart();
+            chart.FDJHJIKIMKBIPNDFIPOJMGGOJLAHJIJCJLLJ = true;
+            chart.NIEMJKLEDLMGGGPGOMGPFGJHMJKDMLICOHDL = ChartAnordnungEnum.Hintereinander;
+            chart.AHAGJJDPHHMGILLAFAAGDMNBAAFIOLEGCBLP = 30f;
+            chart.KPGPKEGMHAOJJCGBOHCIDOCPDADJEKIENJEM = 30f;
+            chart.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE = new[] { new[] { 1d, 2d, 3d, 4d, 5d, 6d } };
+            chart.JELLHLNPGDBBALJAECIBDOHJDDHHCELJFOCN = new[] { Colors.Blue, Colors.Red, Colors.Green, Colors.Yellow, Colors.Gray, Colors.Black };
+            var renderer = new Renderer(null);
+            renderer.CFDNMBGCHEILJMDKFBNGMNOHEEDGFCAFPNEI(chart);
+
+            // Six series behind each other in 3-D take at most 70 % of the 150 px value side, so
+            // the scale and its zero line stay on the picture.
+            Assert.Equal(105f, renderer.FIDJKBMDJFGLEFNKJFFHPJHNNLODKBEAEBIL, 2);
+            Assert.Equal(45f, renderer.OFIJKPFKHADEFKILADHEKMMKFOGJIDFDDDMK, 2);
+            Assert.InRange(chart.DEOBHFAOHEOAHBFJHKFGIAPAKNHIBGCJGMBJ, 0, 150);
+        }
+
         // Job 19: the parameter p of an opened .gdx, shown by the Diagram item as flat bars (3D
         // unchecked in the chart toolbox), is laid out as columns from its values; Save Image As...
         // of the File menu writes it as an image; the chart type Lines lays it out as points, and

@@ -1,6 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using System.Threading;
+using Eto.Forms;
+using Eto.StandIn;
 using Xunit;
 
 namespace GmsManager.Tests
@@ -29,6 +33,44 @@ namespace GmsManager.Tests
                     typeof(TalroDor.MergeStatusForm).GetMethod(step, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
             });
             Assert.False(File.Exists(output));
+        }
+
+        // Job 20 through the merge window: a refused merge into a file that stood before leaves
+        // that file as it was.
+        [Fact]
+        public void RefusedMergeKeepsTheFileThatStoodUnderTheOutputName()
+        {
+            TestPlatform.Ensure();
+            string a = MergeTests.Write(SymbolTypen.BRATEZAParameter, "a"), b = MergeTests.Write(SymbolTypen.BRATEZAVariable, "a");
+            string output = MergeTests.Write(SymbolTypen.BRATEZAParameter, "earlier");
+            byte[] before = File.ReadAllBytes(output);
+            ZALTARIA.MergeForm form = null;
+            StandInPlatform.CommonDialogAnswer = d =>
+            {
+                if (d is OpenFileDialog open && open.Title == "Open gdx files for merging") ((List<string>)open.FileNames).AddRange(new[] { a, b });
+                else if (d is SaveFileDialog save) save.FileName = output;
+                else return DialogResult.Cancel;
+                return DialogResult.Ok;
+            };
+            try
+            {
+                TestPlatform.Application.Invoke(() =>
+                {
+                    form = new ZALTARIA.MergeForm((HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm);
+                    form.Show();
+                    form.FindChild<Button>("AddFilesButton").PerformClick();
+                    form.FindChild<Button>("OKButton").PerformClick();
+                });
+                // A refused merge keeps the merge window open once its status window has closed.
+                for (int i = 0; i < 100 && !TestPlatform.Application.Invoke(() => form.keepFormOpen); i++) Thread.Sleep(100);
+            }
+            finally
+            {
+                StandInPlatform.CommonDialogAnswer = null;
+                TestPlatform.Application.Invoke(() => form?.Close());
+            }
+            Assert.True(form.keepFormOpen);
+            Assert.Equal(before, File.ReadAllBytes(output));
         }
     }
 }

@@ -238,8 +238,11 @@ namespace GmsManager.Tests
             var views = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE;
             TestPlatform.Application.Invoke(() => main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PPBFKKNNKPFMCHLHEKNPGJCBMLFBBHPLMDNP(new[] { file }, false));
             for (int i = 0; i < 50 && !TestPlatform.Application.Invoke(() => views.ContainsKey(file) && views[file].AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE != null); i++) Thread.Sleep(100);
+            var panel = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.OAMOLJLJPEMAODJGMELNLDFLLILMHBJLOMBH;
             try
             {
+                // The results grid as a window lays it out.
+                TestPlatform.Application.Invoke(() => panel.Size = new Eto.Drawing.Size(600, 200));
                 TestPlatform.Application.Invoke(() => { bar.searchValuesButton.KDBFPPBHLJHKPDDALICDHCEOCJHBPPCLPODE(); bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Text = "7"; PressEnter(bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN); });
                 // Each value cell of the symbol shown that holds the text is a hit, counted in the
                 // title of the results page.
@@ -248,9 +251,17 @@ namespace GmsManager.Tests
                 Assert.Equal("Search Results: 2", TestPlatform.Application.Invoke(() => main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.BANLDAFODGMGHGBKBCEKCDKFDOHECFFFJLJE.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN));
                 Assert.Equal(new[] { "0/1/7.000", "0/2/17.000" }, TestPlatform.Application.Invoke(() => bar.CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC.Select(h => h.SuchWortCol + "/" + h.SuchWortRow + "/" + h.Zeile).ToArray()));
                 // Enter with the same text steps from the first hit on to the next one.
-                var panel = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.OAMOLJLJPEMAODJGMELNLDFLLILMHBJLOMBH;
                 Assert.Equal(0, TestPlatform.Application.Invoke(() => panel.JBDFHLNNOMBNONCICMIANDJPDHICOBOEHEEH));
                 Assert.Equal(1, TestPlatform.Application.Invoke(() => { PressEnter(bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN); return panel.JBDFHLNNOMBNONCICMIANDJPDHICOBOEHEEH; }));
+                // The grid paints the hits in its text colour without an error.
+                string log = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".GMS-Manager", "GMS-Manager.log");
+                int before = File.Exists(log) ? File.ReadAllText(log).Length : 0;
+                Assert.Equal(0, TestPlatform.Application.Invoke(() =>
+                {
+                    StandInPlatform.Paint(panel, new Eto.Drawing.Graphics(new Eto.Drawing.Bitmap(600, 200, Eto.Drawing.PixelFormat.Format32bppRgba)));
+                    return panel.CPJPCFOFFIOMIDDCJFHMBAGNDOOAJKIJGEPM;
+                }));
+                Assert.DoesNotContain("Error E2159", File.Exists(log) ? File.ReadAllText(log).Substring(before) : "");
             }
             finally
             {

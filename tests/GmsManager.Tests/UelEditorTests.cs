@@ -77,6 +77,27 @@ namespace GmsManager.Tests
             Directory.Delete(Path.GetDirectoryName(uel), true);
         }
 
+        // Job 21: two files of one project in a folder whose name holds a dot each get their own
+        // UEL gdx.
+        [Fact]
+        public void FilesInAFolderWithADotKeepTheirOwnUelGdx()
+        {
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), "run.1")).FullName;
+            string first = Path.Combine(dir, "m.gdx"), second = Path.Combine(dir, "n.gdx");
+            File.Move(MergeTests.Write(SymbolTypen.BRATEZAParameter, "a"), first);
+            File.Move(MergeTests.Write(SymbolTypen.BRATEZAParameter, "b"), second);
+            var gdx = Open(first, out var one);
+            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            TestPlatform.Application.Invoke(() => main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PPBFKKNNKPFMCHLHEKNPGJCBMLFBBHPLMDNP(new[] { second }, false));
+            ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD two = null;
+            for (int i = 0; i < 50 && two == null; i++)
+            {
+                Thread.Sleep(100);
+                TestPlatform.Application.Invoke(() => gdx.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.TryGetValue(second, out two));
+            }
+            Assert.NotEqual(ZALTARIA.KEOMOLDHNIEIPBBIAOPGKMMGCCFFNBNILDHE.bdy(one, "UEL"), ZALTARIA.KEOMOLDHNIEIPBBIAOPGKMMGCCFFNBNILDHE.bdy(two, "UEL"));
+        }
+
         // Opens the file from the command line as a project and waits for its GDX view.
         static GmsGdx.GdxFileManager Open(string path, out ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD view)
         {
