@@ -97,10 +97,12 @@ namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
 
         /// <summary>
         /// Reads the values of one grid column for the rows fromRow to toRow (exclusive) and adds
-        /// them to values, and with withKeys the source index of each (-1 where the cell is
-        /// empty) to keys. In the combination views the column's combination is looked up first:
-        /// dataColumn receives the data column, found whether it exists, and notCombined is set
-        /// when it does not. Otherwise found tells whether any cell held a value.
+        /// them to values, and with withKeys the column's keys to keys, one a column dimension as
+        /// the view labels the column (among the view's columns: the copy sets this object's
+        /// column count to its count of column dimensions). In the combination views the column's
+        /// combination is looked up first: dataColumn receives the data column, found whether it
+        /// exists, and notCombined is set when it does not. Otherwise found tells whether any
+        /// cell held a value.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void CCHIMCPAGKNMBCHJBCIFEPAOMGLCKCMCFDPM(ref int[] positions, int column, int rowCount, int filterCount, int fromRow, int toRow, bool withKeys, double[] buffer, int width,
@@ -143,7 +145,7 @@ namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
                 found = any;
             values.Add(rowValues);
             if (withKeys)
-                keys.Add(sources);
+                keys.Add(System.Array.ConvertAll(IBDADGJLMLEAAJMIDOKEOLBEFGAEHPDEIEHN(GmsManager.ColumnRowsBoth.Col, column, 1, ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO, CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM, HHLIAODBKGLACMIJDABHCHFGDMKMOLPEOPJF, IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC), key => key[0]));
         }
 
         /// <summary>

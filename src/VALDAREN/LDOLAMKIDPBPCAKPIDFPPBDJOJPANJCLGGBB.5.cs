@@ -47,7 +47,8 @@ namespace VALDAREN
 					// be at least as long as originalBrateza[0]. An empty originalBrateza throws here.
 					for (int irow = 0; irow < originalBrateza[0].Length; ++irow)
 					{
-						maxLenCol[icol] = MathBase.Max(maxLenCol[icol], AlleStarKeysString[cols[icol][irow]].Length);
+						// A level/bound dimension is measured by the names its labels are written with.
+						maxLenCol[icol] = MathBase.Max(maxLenCol[icol], (NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ[icol] == allOriginalBrateza.HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA ? Base.bratezaLMUpLoArray[cols[icol][irow]] : AlleStarKeysString[cols[icol][irow]]).Length);
 					}
 
 					if (quota)
@@ -68,7 +69,7 @@ namespace VALDAREN
 					// have the same length.
 					for (int icol = 0; icol < rows[0].Length; ++icol)
 					{
-						maxLenRow[irow] = MathBase.Max(maxLenRow[irow], AlleStarKeysString[rows[irow][icol]].Length);
+						maxLenRow[irow] = MathBase.Max(maxLenRow[irow], (NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM[icol] == allOriginalBrateza.HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA ? Base.bratezaLMUpLoArray[rows[irow][icol]] : AlleStarKeysString[rows[irow][icol]]).Length);
 					}
 
 					if (quota)
@@ -296,7 +297,9 @@ namespace VALDAREN
 						   Base.bratezaLMUpLoArray[rows[j][icol]] :
 						   AlleStarKeysString[rows[j][icol]];
 
-						if (quota)
+						// The names-in-quotes option comes in as copyHeadersFalse, the flag the header
+						// rows above are quoted by; quota carries the copy-hidden choice.
+						if (copyHeadersFalse)
 						{
 							starKey = "\"" + starKey + "\"";
 						}

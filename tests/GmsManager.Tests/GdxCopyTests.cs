@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using Eto.Forms;
 using Xunit;
 using static GmsManager.Tests.GdxViewTests;
 using MainForm = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE;
@@ -40,6 +42,75 @@ namespace GmsManager.Tests
             string nl = Environment.NewLine;
             Assert.Equal("1.500" + nl + nl + "7.000", copied[0]);
             Assert.Equal(6, copied[1].Split(new[] { nl }, StringSplitOptions.None).Length);
+        }
+
+        // Copies the block of the given rows and columns from the first data cell through the
+        // values grid's Copy and gives the clipboard text.
+        static string CopyBlock(Page page, int rows, int columns)
+        {
+            string copied = null;
+            Ui(() =>
+            {
+                var grid = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
+                int top = grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP, left = grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE;
+                grid.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new List<GDXZeilenUndSpaltenMarkierungsStruct> { new GDXZeilenUndSpaltenMarkierungsStruct(top, left, top + rows - 1, left + columns - 1) };
+                grid.BPFFHBGLJPHDHKHGHOJJHGJBJNBKODHDGBOH(null, EventArgs.Empty);
+                copied = new Clipboard().Text;
+            });
+            return copied;
+        }
+
+        // Job 17: a variable copied with headers in the table style of "Copy table using empty
+        // spaces instead of tabs": the level and bound names of the copied columns stand above
+        // them, each row's key in front, each column as wide as its widest entry (Margin, whose
+        // values are all hidden defaults) and three spaces.
+        [Fact]
+        public void VariableCopiedWithHeadersHasItsLevelAndBoundNamesAbove()
+        {
+            TestPlatform.Ensure();
+            Page page = GdxEditTests.ShowSecondSymbol((MainForm)TestPlatform.Application.MainForm, MergeTests.Write(SymbolTypen.BRATEZAVariable, "a", "b", "c"));
+            var options = page.HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().CHKMGHAPNLPLJDBIBCPFDMBFMDHMLPAJMNOK;
+            var saved = GmsManager.BaseUni.SteuerungsDateiInformationen;
+            string copied;
+            try
+            {
+                GmsManager.BaseUni.SteuerungsDateiInformationen.GdxCopyHeaders = CopyHeaderEnum.CopyWithHeaders;
+                GmsManager.BaseUni.SteuerungsDateiInformationen.GdxCopyCompareValuesTrue = false;
+                Ui(() => options.spaceWithoutPointRadio.Checked = true);
+                copied = CopyBlock(page, 2, 2);
+            }
+            finally
+            {
+                GmsManager.BaseUni.SteuerungsDateiInformationen = saved;
+                Ui(() => options.spaceWithoutPointRadio.Checked = false);
+            }
+            Assert.Equal(new[] { "       Level   Margin", "a      1.000         ", "b      2.000         " }, copied.Split(new[] { "\r\n", "\r", "\n" }, StringSplitOptions.None));
+        }
+
+        // Job 17: with "Copy column and row names in quotes" ticked, the row keys copied in front
+        // of the values stand in quotes.
+        [Fact]
+        public void QuotesOptionQuotesCopiedRowKeys()
+        {
+            TestPlatform.Ensure();
+            Page page = GdxEditTests.ShowP((MainForm)TestPlatform.Application.MainForm, "quotes.gdx");
+            var options = page.HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().CHKMGHAPNLPLJDBIBCPFDMBFMDHMLPAJMNOK;
+            var saved = GmsManager.BaseUni.SteuerungsDateiInformationen;
+            string copied;
+            try
+            {
+                GmsManager.BaseUni.SteuerungsDateiInformationen.GdxCopyHeaders = CopyHeaderEnum.CopyWithHeaders;
+                GmsManager.BaseUni.SteuerungsDateiInformationen.GdxCopyCompareValuesTrue = false;
+                Ui(() => options.quotedNamesCheckBox.Checked = true);
+                copied = CopyBlock(page, 3, 1);
+            }
+            finally
+            {
+                GmsManager.BaseUni.SteuerungsDateiInformationen = saved;
+                Ui(() => options.quotedNamesCheckBox.Checked = false);
+            }
+            string nl = Environment.NewLine;
+            Assert.EndsWith("\"a\"\t\"b\"\t1.500" + nl + "\"a\"\t\"c\"\t" + nl + "\"c\"\t\"a\"\t7.000", copied);
         }
     }
 }

@@ -15,7 +15,13 @@ namespace GmsManager.Tests
         internal static Page ShowP(MainForm main, string name)
         {
             string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
-            Page page = Open(main, WriteGdx(dir, name));
+            return ShowSecondSymbol(main, WriteGdx(dir, name));
+        }
+
+        // Opens the file and shows its second symbol as picked in the symbol list.
+        internal static Page ShowSecondSymbol(MainForm main, string path)
+        {
+            Page page = Open(main, path);
             var list = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB;
             Ui(() => { page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE = null; list.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(1); });
             Assert.NotNull(Shown(page));
