@@ -13,8 +13,9 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
         internal GmsManager.GDXFontInformationenStruct HMMKALJIADPDEDLEHDOKBHIBGNLPAKPPLNPH;
         internal GmsManager.GDXFontInformationenStruct BNOBANIAOFEOKDMPCDMGGGPGCEDHFGMENBIH;
 
-        // Show/hide toolbox: hide default values, show only values above, below, between the
-        // bounds, and the text boxes of the bounds (above, below, lower and upper of between).
+        // Show/hide toolbox: hide default values, show only values above or below, hide values
+        // between the bounds, and the text boxes of the bounds (above, below, lower and upper
+        // of between).
         internal Eto.Forms.CheckBox LDAIJLOJGMPCDOOOIBMHKIAIKNEGLBMHBLCK = new Eto.Forms.CheckBox();
         internal Eto.Forms.CheckBox PNGACAOGIMBEGEGGHANMMCBCLDAFCKJNAOMK = new Eto.Forms.CheckBox();
         internal Eto.Forms.CheckBox COFCMNDIGOGOBIDILJNPBOIFMIGOLHBIAJEP = new Eto.Forms.CheckBox();

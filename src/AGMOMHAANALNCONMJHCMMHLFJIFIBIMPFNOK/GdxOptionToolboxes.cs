@@ -5,8 +5,8 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
     using Eto.Forms;
 
     /// <summary>
-    /// Show/hide toolbox of the GDX side: hide the default values, or show only the values
-    /// above, below or between the bounds typed beside the choices.
+    /// Show/hide toolbox of the GDX side: hide the default values, show only the values above
+    /// or below the bounds typed beside the choices, or hide the values between two bounds.
     /// </summary>
     internal sealed class ShowHideOptionsToolbox : DLNPCLEAPKPAKKJCOHCKMDFBMBKCLNNIOHEA
     {
@@ -17,7 +17,7 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
             LDAIJLOJGMPCDOOOIBMHKIAIKNEGLBMHBLCK.Text = "Hide default values";
             PNGACAOGIMBEGEGGHANMMCBCLDAFCKJNAOMK.Text = "Show only values above";
             COFCMNDIGOGOBIDILJNPBOIFMIGOLHBIAJEP.Text = "Show only values below";
-            GINBMAFBJDBMAAKHNDGCAIMKKHMAHHCJLJBM.Text = "Show only values between";
+            GINBMAFBJDBMAAKHNDGCAIMKKHMAHHCJLJBM.Text = "Hide values between";
             layout.Add(LDAIJLOJGMPCDOOOIBMHKIAIKNEGLBMHBLCK, 0, 1);
             // Each choice beside the bound the view tests it with: above the lower bound, below
             // the upper bound.

@@ -112,5 +112,40 @@ namespace GmsManager.Tests
             string nl = Environment.NewLine;
             Assert.EndsWith("\"a\"\t\"b\"\t1.500" + nl + "\"a\"\t\"c\"\t" + nl + "\"c\"\t\"a\"\t7.000", copied);
         }
+
+        // Job 15: the Show/Hide choice "Hide values between", its bounds 1 and 5 typed beside it,
+        // leaves the value between them (1.5) out of the view and its copy; 7 stays.
+        [Fact]
+        public void HideValuesBetweenLeavesValuesBetweenItsBoundsOut()
+        {
+            TestPlatform.Ensure();
+            Page page = GdxEditTests.ShowP((MainForm)TestPlatform.Application.MainForm, "between.gdx");
+            var showHide = page.HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().KDJGEFIPCIIILNMAAFFEEMCCGLBGJDAEKIFH;
+            CheckBox between = null;
+            Ui(() => between = showHide.EPLPOOOIEMIICDMHKGEMOEMDHHPAFDHEKAPA.Children.OfType<CheckBox>().First(box => box.Text == "Hide values between"));
+            var saved = GmsManager.BaseUni.SteuerungsDateiInformationen;
+            string copied;
+            try
+            {
+                GmsManager.BaseUni.SteuerungsDateiInformationen.GdxCopyHeaders = CopyHeaderEnum.CopyWithoutHeaders;
+                GmsManager.BaseUni.SteuerungsDateiInformationen.GdxCopyCompareValuesTrue = false;
+                Ui(() =>
+                {
+                    showHide.GNBPNGFEMFJBDLDKKELKNKHIDDENLCHCKPML.Text = "1";
+                    showHide.DOIIICJBNCOJEMPLKOAANCBBNFKACEDBMPCF.Text = "5";
+                    page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE = null;
+                    between.Checked = true;
+                });
+                Assert.NotNull(Shown(page));
+                copied = CopyBlock(page, 3, 1);
+            }
+            finally
+            {
+                GmsManager.BaseUni.SteuerungsDateiInformationen = saved;
+                Ui(() => between.Checked = false);
+            }
+            string nl = Environment.NewLine;
+            Assert.Equal(nl + nl + "7.000", copied);
+        }
     }
 }
