@@ -986,10 +986,12 @@ namespace ZALTARIA
                             results[row][target] = Sum(sample, defaultCount, defaultValue, withDefaults);
                             break;
                         case "Count":
-                        case "Count (not 0)":
-                            // Both count rows show the sample size without defaults, so zero
-                            // values are not excluded for the second.
+                            // Both count rows leave the defaults out; the second counts only the
+                            // values that are not 0.
                             results[row][target] = valueCount;
+                            break;
+                        case "Count (not 0)":
+                            results[row][target] = sample.Take(valueCount).Count(value => value != 0);
                             break;
                         case "Mode":
                             results[row][target] = Mode(sample, defaultCount, defaultValue, withDefaults);

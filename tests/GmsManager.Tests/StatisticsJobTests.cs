@@ -52,6 +52,26 @@ namespace GmsManager.Tests
 
         static double[] Row(ZeilenNamenUndValues rows, string name) => new[] { rows.ValuesMinMaxMean[System.Array.IndexOf(rows.ZeilenNamen, name)][0], rows.ValuesMinMaxMean[System.Array.IndexOf(rows.ZeilenNamen, name)][1] };
 
+        // Job 18: "Count" counts every value of the column, "Count (not 0)" only those that are
+        // not 0: p's values 1.5, 0 and 7 give 3 and 2.
+        [Fact]
+        public void CountNotZeroLeavesOutTheZeroValues()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            Page page = GdxViewTests.Open(main, GdxViewTests.WriteGdx(dir, "count.gdx"));
+            TestPlatform.Application.Invoke(() =>
+            {
+                page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Width = 800;
+                page.EPCPJIPJNMGHIJJJMILNFNHLKKHIMLJPFEIL = new[] { "Count", "Count (not 0)" };
+                main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(1);
+            });
+            var rows = Rows(page, "Count (not 0)", 1);
+            Assert.Equal(3, rows.ValuesMinMaxMean[System.Array.IndexOf(rows.ZeilenNamen, "Count")][0]);
+            Assert.Equal(2, rows.ValuesMinMaxMean[System.Array.IndexOf(rows.ZeilenNamen, "Count (not 0)")][0]);
+        }
+
         // Job 18: p opened through the file controller and picked in the symbol list; the 25th
         // percentile added in the statistics toolbox is computed with the functions kept, per
         // column: the median of an odd count is its middle value, of an even count the mean of
