@@ -287,13 +287,26 @@ namespace ZALTARIA
         [MethodImpl(MethodImplOptions.NoInlining)]
 		private ErrorType CopySymbols(PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD a, int[][] b, int[][] c, double[][] e, int f, int g)
         {
-            // g is inclusive. Symbol f receives the edited records, and every other symbol is
-            // copied as stored. Ascending order keeps target numbering equal to source numbering.
+            // g is inclusive. Symbol f receives the edited records shown (when they are read), a
+            // symbol left with edits the records kept for it, and every other symbol is copied as
+            // stored. Ascending order keeps target numbering equal to source numbering.
             for (int h = 0; h <= g; h++)
             {
-                if (h == f)
+                String symbolName = "";
+                Int32 dimension = 0;
+                Int32 symbolType = 0;
+                SourceGdx.SymbolInfo(h, ref symbolName, ref dimension, ref symbolType, true);
+                CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP edited;
+                if (h == f && e != null)
                 {
                     if (WriteSymbolData(b, c, e, h, false) != ErrorType.none)
+                    {
+                        return ErrorType.FileError;
+                    }
+                }
+                else if (a.EditedSymbols.TryGetValue(symbolName, out edited))
+                {
+                    if (WriteSymbolData(edited.NFJHDFHKOMGHCMBJKAHKDAEIIACFPOCKKOGH, edited.DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI, edited.PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO, h, false) != ErrorType.none)
                     {
                         return ErrorType.FileError;
                     }

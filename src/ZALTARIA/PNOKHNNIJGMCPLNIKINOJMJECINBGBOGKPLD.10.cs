@@ -15,14 +15,28 @@ namespace ZALTARIA
         internal Eto.Forms.Panel RowHeader = new Eto.Forms.Panel();
 
         /// <summary>
-        /// Shows symbol of this file: it becomes the symbol shown with an element list per domain, its data source is made, and
-        /// the whole view is prepared for it.
+        /// The data of the symbols left with edits, by name: shown again when the symbol is picked
+        /// again, and written by the save in place of the records the file holds.
+        /// </summary>
+        internal System.Collections.Generic.Dictionary<string, CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP> EditedSymbols =
+            new System.Collections.Generic.Dictionary<string, CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP>(System.StringComparer.InvariantCultureIgnoreCase);
+
+        /// <summary>
+        /// Shows symbol of this file: it becomes the symbol shown with an element list per domain, its data source is made (or
+        /// the one kept with its edits taken), and the whole view is prepared for it. The data of the symbol left is kept when
+        /// it was edited.
         /// </summary>
         internal void ShowSymbol(GmsManager.BratezaSymbolVereinfachtStruct symbol)
         {
+            if (ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD != null && FPGFLGCAFPEDEJPPPAHBILPFAEJDLJGHHBHF.ContainsKey(ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK))
+                EditedSymbols[ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK.SymbolNameNoUpper] = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD;
             HHMNMPEJOGLKIPPACBBOKHMCLCKHCMDBGKOO = symbol;
             ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.HNFBGDHDECFKAOKHMKHHBLMNDIGNILMJGHNF(symbol);
-            ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD = new CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP(this, symbol);
+            // Kept data is shown as at a first view: from its first column and row, its lists filled.
+            if (EditedSymbols.TryGetValue(symbol.SymbolNameNoUpper, out ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD))
+                ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.MHKMDFGFDICHACCJGGKBBHPBCNMILOCMOKOH = null;
+            else
+                ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD = new CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP(this, symbol);
             ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FBHFFKFBBNMHOEILPHPPELEJNLLMLBNLDPLJ(this, System.EventArgs.Empty);
         }
     }

@@ -6,15 +6,15 @@ namespace ZALTARIA {
 
         /// <summary>
         /// Work of the save: the argument holds the view, the target file, the "~" file and the
-        /// kind of save. The working copy is written to the "~" file with the element names and
-        /// the records of the symbol shown as the view holds them now (a view whose symbol is
-        /// not read yet is copied as it is); only when that works the argument becomes the
-        /// result the completion takes over.
+        /// kind of save. The working copy is written to the "~" file with the element names, the
+        /// records of the symbol shown as the view holds them now and those of the symbols left
+        /// with edits (a view with neither is copied as it is); only when that works the argument
+        /// becomes the result the completion takes over.
         /// </summary>
         internal void APMPLMNLNGFPGLKFKAEMIEBOBKBFEDPNJJLJ(object sender, DoWorkEventArgs e) {
             object[] values = (object[])e.Argument;
             PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD instance = (PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD)values[0];
-            if (instance.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD != null && instance.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO != null
+            if (instance.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD != null && (instance.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO != null || instance.EditedSymbols.Count != 0)
                 ? new KEOMOLDHNIEIPBBIAOPGKMMGCCFFNBNILDHE().Prepare(instance, (string)values[2]) == GmsManager.ErrorType.none
                 : FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, instance.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM, (string)values[2]))
             {

@@ -148,11 +148,12 @@ namespace ZALTARIA {
                 if (c.result == DialogResult.Yes) {
                     // The old holder is disposed before the working copy is deleted and then
                     // overwritten, and the field is cleared so the disposed object is never used
-                    // again.
+                    // again; the edits kept for symbols left go with it.
                     if (ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD != null) {
                         ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.Dispose();
                     }
                     ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD = null;
+                    EditedSymbols.Clear();
                     FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.JLPIDHEIFAHIPGNFJBOKIGIOGCKMEEMDMJBK(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM);
                     // If the tilde file cannot be removed, the method stops before copying.
                     if (!FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.JLPIDHEIFAHIPGNFJBOKIGIOGCKMEEMDMJBK(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, tildeFile)) {

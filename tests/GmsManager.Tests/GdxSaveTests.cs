@@ -86,6 +86,50 @@ namespace GmsManager.Tests
             Assert.Equal(new[] { 3.5 }, values[0]);
         }
 
+        // Job 16: a cell edited in p (c.a to 2.5) stays when q is shown next: p picked again shows
+        // it, and the file saved as another name holds it beside q's edit (b to 5).
+        [Fact]
+        public void EditsOfASymbolLeftReachTheSavedFile()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            Page page = Open(main, WriteGdx(dir, "left.gdx", true));
+            var list = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB;
+            Func<int, double[]> pick = symbol =>
+            {
+                Ui(() => { page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE = null; list.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(symbol); });
+                return Shown(page).SelectMany(v => v).ToArray();
+            };
+            Action<int, string> edit = (record, text) =>
+            {
+                Ui(() =>
+                {
+                    var grid = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
+                    int row = grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP + record;
+                    grid.FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML = new GDXZeilenUndSpaltenMarkierungsStruct(row, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE, row, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE);
+                    grid.KHELKMFEEMPCMMKLLHJGINLNHCOKBIKNJCDF();
+                    grid.FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.Text = text;
+                    grid.JCKNNLNJPNLINNPLENEIKCEJBCGLFCDJEJGB(ZelleEingabeSchliessTyp.Normal, new Eto.Forms.KeyEventArgs(Eto.Forms.Keys.Enter, Eto.Forms.KeyEventType.KeyDown));
+                });
+                Shown(page);
+            };
+            pick(1);
+            edit(2, "2.5");
+            pick(2);
+            edit(0, "5");
+            Assert.Equal(new[] { 1.5, 0, 2.5 }, pick(1));
+            pick(2);
+            string target = Path.Combine(dir, "saved.gdx");
+            Ui(() => Assert.True(main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LoadGdx(page, page.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM, target, GdxSpeicherArt.StandardSaveAs)));
+            var r = new GdxFiles.GdxFile(null);
+            Assert.Equal(ErrorType.none, r.ReadFile(target, target, false));
+            Assert.Equal(ErrorType.none, r.ReadSymbolRecords("p", out int[][] keys, out double[][] values));
+            Assert.Equal(new[] { 1.5, 0, 2.5 }, values[0]);
+            Assert.Equal(ErrorType.none, r.ReadSymbolRecords("q", out keys, out values));
+            Assert.Equal(new[] { 5.0 }, values[0]);
+        }
+
         // Job 21: an element renamed in the UEL editor (a to x) and saved there reaches the GDX
         // file written by Save As.
         [Fact]
