@@ -7,6 +7,10 @@ namespace ZALTARIA
         internal Eto.Forms.TableLayout ColumnHeaderLayout;
         internal Eto.Forms.TableLayout RowHeaderLayout;
 
+        // The tabs of the strip above the page of the selected tab: what the GDX side shows in the
+        // bottom of the main form.
+        internal Eto.Forms.TableLayout TabView;
+
         /// <summary>
         /// The GDX file of the view the toolboxes work on; null while they work on none.
         /// </summary>

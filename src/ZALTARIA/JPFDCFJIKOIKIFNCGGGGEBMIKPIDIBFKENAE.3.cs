@@ -17,15 +17,20 @@ namespace ZALTARIA
 
         /// <summary>
         /// The tool panel of the GDX side owner: its tab strip with the search results tab and the
-        /// option toolboxes (each built at once), the splitters the tables and the chart are shown
-        /// in, and the layouts of the column scroll bar and the row header. The tabs the settings
-        /// show are put on the strip.
+        /// option toolboxes (each built at once), the view of the strip's tabs above the selected
+        /// tab's page, the splitters the tables and the chart are shown in, and the layouts of the
+        /// column scroll bar and the row header. The tabs the settings show are put on the strip.
         /// </summary>
         internal JPFDCFJIKOIKIFNCGGGGEBMIKPIDIBFKENAE(GmsGdx.GdxFileManager owner)
         {
             IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP = owner;
             KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form = owner.Owner;
             IGEKBKNBANNEKDAGEBDCJLDPLDBKFNBEBHAM = new FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI(form, GmsManager.TabControlTyp.OhneKreuz);
+            IGEKBKNBANNEKDAGEBDCJLDPLDBKFNBEBHAM.IHHPLPBMJKDAKEKHLBKOIEMKELAGAKBHCOIB.Content = IGEKBKNBANNEKDAGEBDCJLDPLDBKFNBEBHAM.FEFAKFFAPMEGGBCIKJBNMNIMKBLNACPFOMPK;
+            TabView = new TableLayout(1, 2);
+            TabView.SetRowScale(1, true);
+            TabView.Add(IGEKBKNBANNEKDAGEBDCJLDPLDBKFNBEBHAM.IHHPLPBMJKDAKEKHLBKOIEMKELAGAKBHCOIB, 0, 0);
+            TabView.Add(IGEKBKNBANNEKDAGEBDCJLDPLDBKFNBEBHAM.EFCLKLDEFLPHIKGKPDFKBPHBJAKJJGPEFMEP, 0, 1);
             BANLDAFODGMGHGBKBCEKCDKFDOHECFFFJLJE = new FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB(IGEKBKNBANNEKDAGEBDCJLDPLDBKFNBEBHAM, "Search Results", "Search Results", null);
             OAMOLJLJPEMAODJGMELNLDFLLILMHBJLOMBH = new GmsManager.Search.SearchResultsPanel(owner.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH, BANLDAFODGMGHGBKBCEKCDKFDOHECFFFJLJE, BANLDAFODGMGHGBKBCEKCDKFDOHECFFFJLJE.EILLHFIFNEEENJCBLHNCLDNLAIIAGAPJOFHE);
             HDEPKGDIMIBFLGFBPOJECLPLLLHMGLLPJJNO = AddToolbox(new CIDBGMLJENNPLILIPHMEANEBNHPLHIJLPOJO(), "Statistics");

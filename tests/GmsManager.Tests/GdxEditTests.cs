@@ -104,6 +104,8 @@ namespace GmsManager.Tests
             string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
             Page page = Open(main, WriteGdx(dir, "addkey.gdx"));
             Assert.NotNull(Shown(page));
+            // The Add Symbol button sits beside the list of symbols.
+            ShowSymbolList(true);
             Ui(() =>
             {
                 main.Children.OfType<Eto.Forms.Button>().First(b => b.Text == "Add Symbol").PerformClick();

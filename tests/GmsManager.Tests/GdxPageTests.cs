@@ -8,8 +8,9 @@ namespace GmsManager.Tests
 {
     public class GdxPageTests
     {
-        // The Add Symbol and UEL Editor buttons sit in the GDX side's symbol pane of the main form;
-        // a click opens the add-symbol view, then the UEL editor, on the page shown.
+        // The Add Symbol and UEL Editor buttons sit in the GDX side's symbol pane of the main form,
+        // shown with the list of symbols; a click opens the add-symbol view, then the UEL editor,
+        // on the page shown.
         [Fact]
         public void AddSymbolAndUelEditorButtonsOpenTheirViews()
         {
@@ -21,6 +22,7 @@ namespace GmsManager.Tests
             TestPlatform.Application.Invoke(() => main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.OBAMEEKHLLHKCCNIIBLHPDFMBKBOFCPAKIJF ??= System.IO.Path.Combine(System.IO.Path.GetDirectoryName(path), "p.gmp"));
             TestPlatform.Application.Invoke(() => main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PPBFKKNNKPFMCHLHEKNPGJCBMLFBBHPLMDNP(new[] { path }, false));
             for (int i = 0; i < 50 && !TestPlatform.Application.Invoke(() => views.ContainsKey(path) && views[path].ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD != null); i++) Thread.Sleep(100);
+            GdxViewTests.ShowSymbolList(true);
             TestPlatform.Application.Invoke(() =>
             {
                 var page = views[path];

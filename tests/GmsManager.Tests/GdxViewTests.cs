@@ -50,6 +50,17 @@ namespace GmsManager.Tests
             return page;
         }
 
+        // Clicks the entry of the View menu's "GDX Editor..." submenu captioned text.
+        internal static void ClickGdxEditorEntry(string text) =>
+            Ui(() => MainFormUi.Item(MainFormUi.Item(MainFormUi.Form.Menu.Items, "GDX Editor...").Items, text).PerformClick());
+
+        // The "List of symbols" entry of the GDX side, clicked when its list is not shown as wanted.
+        internal static void ShowSymbolList(bool shown)
+        {
+            if (BaseUni.SteuerungsDateiInformationen.ShowSetParVarGDXTrue != shown)
+                ClickGdxEditorEntry("List of symbols (Ctrl + 6)");
+        }
+
         // Job 15: an opened .gdx lists its symbols; the symbol picked in the list is shown in the
         // values grid, each record a row; pivoted, its first domain is on the rows and its second
         // on the columns.
@@ -209,6 +220,71 @@ namespace GmsManager.Tests
                 Assert.Contains(4.5, page.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO[0]);
                 Assert.Equal(new[] { cell }, grid.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI);
             });
+        }
+
+        // Job 15: a .gdx the reader refuses, opened while another GDX file is shown, leaves that
+        // file's tab selected and no error of the file strip in the log.
+        [Fact]
+        public void RefusedGdxLeavesTheShownFileSelectedWithoutError()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            string shown = WriteGdx(dir, "shown.gdx");
+            Open(main, shown);
+            string refused = Path.Combine(dir, "unread.gdx");
+            File.WriteAllText(refused, new string('x', 3000));
+            string log = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".GMS-Manager", "GMS-Manager.log");
+            int before = File.Exists(log) ? File.ReadAllText(log).Length : 0;
+            var files = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
+            Ui(() => files.OEBLEBGNAGNPJKDBFALGELFAAKAIEPGPMNIJ(refused, null, Eto.Drawing.Colors.White, null, false, false, false, true, ErrorType.none, true));
+            Assert.Equal(shown, TestPlatform.Application.Invoke(() => files.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD));
+            string logged = File.Exists(log) ? File.ReadAllText(log).Substring(before) : "";
+            Assert.Contains("GDX Header not recognized", logged);
+            Assert.DoesNotContain("Error 13502", logged);
+        }
+
+        // Job 15: with the list of symbols hidden, the values grid and the element lists of the
+        // shown symbol stay in the window, the list does not; the Statistics, Sort Options and
+        // Show & Hide Options entries of the View menu each bring their toolbox into the window.
+        [Fact]
+        public void ToolboxesAndElementListsOfTheShownFileAreInTheWindow()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            Page page = Open(main, WriteGdx(dir, "tools.gdx"));
+            Shown(page);
+            var gdx = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP;
+            var tools = gdx.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN;
+            Func<Eto.Forms.Control, bool> inWindow = control => TestPlatform.Application.Invoke(() => main.Children.Contains(control));
+            var settings = new Func<bool>[] { () => BaseUni.SteuerungsDateiInformationen.ShowStatisticsGDXTrue, () => BaseUni.SteuerungsDateiInformationen.ShowSortGDXTrue, () => BaseUni.SteuerungsDateiInformationen.ShowShowHideGDXTrue };
+            var items = new[] { "Statistics (Ctrl + Shift + 1)", "Sort Options (Ctrl + Shift + 5)", "Show & Hide Options (Ctrl + Shift + 4)" };
+            var toolboxes = new FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE.DLNPCLEAPKPAKKJCOHCKMDFBMBKCLNNIOHEA[] { tools.HDEPKGDIMIBFLGFBPOJECLPLLLHMGLLPJJNO, tools.IMEBKOADNMPMCMCAMMONOADOIPKLCFHAJLLC, tools.KDJGEFIPCIIILNMAAFFEEMCCGLBGJDAEKIFH };
+            bool listShown = BaseUni.SteuerungsDateiInformationen.ShowSetParVarGDXTrue;
+            bool[] shownBefore = settings.Select(shown => shown()).ToArray();
+            try
+            {
+                ShowSymbolList(false);
+                Assert.True(inWindow(page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF));
+                Assert.True(inWindow(page.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.SetListsLayout));
+                Assert.False(inWindow(gdx.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL));
+                for (int t = 0; t < items.Length; t++)
+                {
+                    // An entry whose toolbox is shown already hides it first.
+                    if (settings[t]())
+                        ClickGdxEditorEntry(items[t]);
+                    ClickGdxEditorEntry(items[t]);
+                    Assert.True(inWindow(toolboxes[t].EPLPOOOIEMIICDMHKGEMOEMDHHPAFDHEKAPA));
+                }
+            }
+            finally
+            {
+                for (int t = 0; t < items.Length; t++)
+                    if (settings[t]() != shownBefore[t])
+                        ClickGdxEditorEntry(items[t]);
+                ShowSymbolList(listShown);
+            }
         }
 
         [Fact]
