@@ -136,6 +136,39 @@ namespace GmsManager.Tests
             Assert.True(File.Exists(Path.Combine(recovery, "m.gms")));
         }
 
+        // A clean close of the window removes what the project left in its recovery folder: here
+        // a GDX working copy and the copy of a base file from another folder. The next start of
+        // the project then has nothing to take for a crash.
+        [Fact]
+        public void AClosedWindowLeavesNothingTheNextStartTakesForACrash()
+        {
+            string folder = MainFormUi.Start(), model = Path.Combine(Directory.CreateDirectory(Path.Combine(folder, "models")).FullName, "c.gms");
+            string project = Path.Combine(Directory.CreateDirectory(Path.Combine(folder, "project")).FullName, "Closed.gmp");
+            File.WriteAllText(model, "set i / a /;\n");
+            File.WriteAllLines(project, new[] { model + " \\\t\\ Red \\\t\\ ", "ControlFileNames...", model + " \\\t\\ " + model + " \\\t\\ " });
+            var form = MainFormUi.Form;
+            MainFormUi.AnswerProjectDialogs(project);
+            try
+            {
+                MainFormUi.Click("Open Project...");
+                GdxViewTests.Open(form, GdxViewTests.WriteGdx(folder, "c.gdx"));
+                CompileRunTests.Compiled(form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[model]);
+                // The window's close as the platform raises it, short of ending the program the
+                // tests share.
+                TestPlatform.Application.Invoke(() => HandlerProxy.Of(form.Handler).Raise("OnClosing", new System.ComponentModel.CancelEventArgs()));
+            }
+            finally
+            {
+                form.Status.IsClosing = false;
+                StandInPlatform.CommonDialogAnswer = null;
+                StandInPlatform.DialogShown = null;
+            }
+            StandInPlatform.Messages.Clear();
+            var manager = new BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP(form);
+            Assert.Equal(ErrorType.none, manager.FDAEJBFFGJOBBMODOPKFKCDPALMFKNLKIOHF(form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.MCENEEPEAMDGJEAEKDLAKMJCMIKDDOOMMDBN, project, out _));
+            Assert.DoesNotContain(StandInPlatform.Messages, m => m.Contains("a crash has occured"));
+        }
+
         [Fact]
         public void AProjectFileHeldOpenIsRefused()
         {

@@ -36,9 +36,14 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                         {
                             e.Cancel = true;
                         }
-                        else if (Directory.Exists(KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.EILLKEKKMMOLCCJPFHGIIEGEPIHIIMKDKAHM))
+                        else if (Directory.Exists(KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.CHIIPFBDIOPMBKNKEKJDJPNMPGNKHBDJJHAJ))
                         {
-                            FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.DeleteDirectory(this, KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.EILLKEKKMMOLCCJPFHGIIEGEPIHIIMKDKAHM);
+                            // The project's whole recovery folder goes, as on Close Project: what a
+                            // clean close left there (GDX working copies, copies of files from other
+                            // folders) would be taken for a crash at the next start. It is the
+                            // current directory, so its parent takes that place first.
+                            Directory.SetCurrentDirectory(KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.MCENEEPEAMDGJEAEKDLAKMJCMIKDDOOMMDBN);
+                            FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.DeleteDirectory(this, KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.CHIIPFBDIOPMBKNKEKJDJPNMPGNKHBDJJHAJ);
                         }
                     }
                     // Runs whether or not the project close was cancelled, so the restart step is
