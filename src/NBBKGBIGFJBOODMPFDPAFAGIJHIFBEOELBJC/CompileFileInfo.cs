@@ -776,7 +776,9 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                     && GmsManager.BaseUni.SteuerungsDateiInformationen.CompileCreateRefTrue
                     && GmsManager.BaseUni.SteuerungsDateiInformationen.CompileCreateFilTrue)
                 {
-                    string kopierPfadString = FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC.AONKMOKDEDOMJIFAKCJBIJCBLFDDLOECPIBG.AEMPBOMGJMNBLCJHGGGBIOFFNNMGJOIEMPBF(this, PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, "");
+                    // They are read under the name this pass wrote them: the compile's own name in
+                    // the working folder, or the base file's own name for the compile with logs.
+                    string kopierPfadString = lxiErstellenTrue ? FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC.AONKMOKDEDOMJIFAKCJBIJCBLFDDLOECPIBG.AEMPBOMGJMNBLCJHGGGBIOFFNNMGJOIEMPBF(this, PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, "") : pfadCompileGdxRefBefehlName;
                     if (ReadReferenceFiles(ref b, kopierPfadString))
                     {
                         b.Result = new AMEMJKPAONNKPCEMNNJGMGHHHPGFBLHAIEEE(JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM, KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM);

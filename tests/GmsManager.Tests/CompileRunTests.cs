@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using Eto.StandIn;
 using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
 using Xunit;
@@ -56,14 +57,15 @@ namespace GmsManager.Tests
             return file;
         }
 
-        // Waits until the instant compile that opening the base file started is over.
-        static void Compiled(NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG baseFile)
+        // Waits until the instant compile that opening the base file started is over, its
+        // results read.
+        internal static void Compiled(NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG baseFile)
         {
             bool busy = true;
             for (int i = 0; i < 100 && busy; i++)
             {
                 System.Threading.Thread.Sleep(100);
-                Ui(() => busy = baseFile.compileWorker.IsBusy || baseFile.EEIEENFGHJKFPDCMAPFHDEIBLMBDFAMANLGL.Enabled || baseFile.DBMMJNOKDLGACMICKOCELMBPOBJILMJLGLPK.Enabled);
+                Ui(() => busy = baseFile.compileWorker.IsBusy || baseFile.EEIEENFGHJKFPDCMAPFHDEIBLMBDFAMANLGL.Enabled || baseFile.DBMMJNOKDLGACMICKOCELMBPOBJILMJLGLPK.Enabled || baseFile.referenceWorker.IsBusy);
             }
         }
 
@@ -79,7 +81,8 @@ namespace GmsManager.Tests
                 var baseFile = form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[file];
                 for (int i = 0; i < 100 && (baseFile.AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL?.Count ?? 0) < count; i++)
                     System.Threading.Thread.Sleep(100);
-                Ui(() => { });
+                // The first compile shows its errors; the pass it schedules reads them again.
+                Compiled(baseFile);
             }
             finally { BaseUni.SteuerungsDateiInformationen.instantCompileMode = mode; }
             return form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
@@ -136,6 +139,40 @@ namespace GmsManager.Tests
             }
             finally { Ui(() => grid.Size = size); }
             Assert.Equal(1, line);
+        }
+
+        // The first compile of a base file, made as its project opens, takes up its include
+        // structure from what it wrote: a switch to another project with a base file, whose
+        // options change the command line shown, brings no error about it.
+        [Fact]
+        public void SwitchingToAnotherProjectWithABaseFileBringsNoErrorAboutItsIncludeStructure()
+        {
+            var form = Form();
+            string folder = MainFormUi.Start();
+            string[] models = { Path.Combine(folder, "s0.gms"), Path.Combine(folder, "s1.gms") };
+            var ws = form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+            int n = StandInPlatform.Messages.Count;
+            InstantCompileMode mode = BaseUni.SteuerungsDateiInformationen.instantCompileMode;
+            BaseUni.SteuerungsDateiInformationen.instantCompileMode = InstantCompileMode.CompileOhneCall;
+            try
+            {
+                for (int k = 0; k < 2; k++)
+                {
+                    File.WriteAllText(models[k], "set i / a /;\n");
+                    string project = Path.Combine(folder, "S" + k + ".gmp");
+                    File.WriteAllLines(project, new[] { models[k] + " \\\t\\ Red \\\t\\ " + (k == 0 ? "lo=3" : ""), "ControlFileNames...", models[k] + " \\\t\\ " + models[k] + " \\\t\\ " });
+                    MainFormUi.AnswerProjectDialogs(project);
+                    MainFormUi.Click("Open Project...");
+                    Compiled(ws.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[models[k]]);
+                }
+            }
+            finally
+            {
+                BaseUni.SteuerungsDateiInformationen.instantCompileMode = mode;
+                StandInPlatform.CommonDialogAnswer = null;
+                StandInPlatform.DialogShown = null;
+            }
+            Assert.DoesNotContain(StandInPlatform.Messages.Skip(n), m => m.StartsWith("Error updating errors and include file structure."));
         }
 
         [Fact]
