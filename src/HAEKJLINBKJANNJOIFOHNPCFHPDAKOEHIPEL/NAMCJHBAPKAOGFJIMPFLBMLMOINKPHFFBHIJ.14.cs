@@ -84,6 +84,10 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 settings.SyntaxHighlightingFiles = new System.Collections.Generic.HashSet<string>(System.StringComparer.InvariantCultureIgnoreCase) { ".gms" };
                 Eto.Drawing.Fonts.FontSizePlus = 0;
                 GmsManager.BaseUni.SteuerungsDateiInformationen = settings;
+                // The View menu's toggles read their ticks: one still ticked is clicked off, so
+                // its tick (and the row numbers shown) follow the reset.
+                foreach (Eto.Forms.ButtonMenuItem item in new Eto.Forms.ButtonMenuItem[] { DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.PBEHFJJEMFOKCHABAHKLCOKHOFNGCNKBONLF, DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KJOOJLBPDPFJFHNJEOKIOBGNHHHENFKMCGKO })
+                    if (item.Image == GmsManager.ImageAndFontBase.SymbolLeistenImages["Haekchen"]) item.PerformClick();
                 DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.DBHFMHFCADGBJBHDDDNKGDMGBDIJMBPGGHJC(OBAMEEKHLLHKCCNIIBLHPDFMBKBOFCPAKIJF);
             }
             catch (System.Exception ex)
