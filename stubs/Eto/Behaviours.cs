@@ -165,6 +165,34 @@ namespace Eto.StandIn
 		}
 	}
 
+	/// <summary>
+	/// The data of a drag and drop: keeps the text, html, image and files set on it, and data by
+	/// type, and gives them back, as a native data object does.
+	/// </summary>
+	class DataObjectBehaviour : Behaviour
+	{
+		readonly Dictionary<string, object> byType = new Dictionary<string, object>();
+
+		public bool ContainsText => !string.IsNullOrEmpty(Get<string>("Text"));
+		public bool ContainsHtml => !string.IsNullOrEmpty(Get<string>("Html"));
+		public bool ContainsImage => Get<Image>("Image") != null;
+		public bool ContainsUris => Get<Uri[]>("Uris")?.Length > 0;
+
+		public string[] Types => byType.Keys.ToArray();
+		public bool Contains(string type) => byType.ContainsKey(type);
+		public void SetString(string value, string type) => byType[type] = value;
+		public string GetString(string type) => byType.TryGetValue(type, out var value) ? value as string : null;
+		public void SetData(byte[] value, string type) => byType[type] = value;
+		public byte[] GetData(string type) => byType.TryGetValue(type, out var value) ? value as byte[] : null;
+
+		public void Clear()
+		{
+			byType.Clear();
+			foreach (var name in new[] { "Text", "Html", "Image", "Uris" })
+				Values.Remove(name);
+		}
+	}
+
 	/// <summary>Selects the first page inserted, as a native tab control does.</summary>
 	class TabControlBehaviour : Behaviour
 	{

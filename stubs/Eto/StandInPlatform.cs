@@ -25,6 +25,7 @@ namespace Eto.StandIn
 			[typeof(CommonDialog.IHandler)] = () => new CommonDialogBehaviour(),
 			[typeof(MessageBox.IHandler)] = () => new MessageBoxBehaviour(),
 			[typeof(Clipboard.IHandler)] = () => new ClipboardBehaviour(),
+			[typeof(DataObject.IHandler)] = () => new DataObjectBehaviour(),
 			[typeof(TabControl.IHandler)] = () => new TabControlBehaviour(),
 			[typeof(Drawable.IHandler)] = () => new DrawableBehaviour(),
 			[typeof(Screen.IScreensHandler)] = () => new ScreensBehaviour(),

@@ -106,6 +106,23 @@ namespace GmsManager.Tests
             Assert.Equal("n", Text(Ui(() => ViewsOf(form)[Path.Combine(dir, "notes.txt")])));
         }
 
+        // Job 4: a file dropped on the window from a file manager opens in its view.
+        [Fact]
+        public void AFileDroppedOnTheWindowOpens()
+        {
+            var form = MainForm();
+            Doc doc = OpenModel("Set i /a,b/;\n");
+            string dropped = Path.Combine(Path.GetDirectoryName(doc.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC), "dropped.txt");
+            File.WriteAllText(dropped, "d");
+            Ui(() =>
+            {
+                var data = new DataObject { Uris = new[] { new Uri(dropped) } };
+                HandlerProxy.Of(form.Handler).Raise("OnDragDrop", new DragEventArgs(form, data, DragEffects.Copy, Eto.Drawing.PointF.Empty, Keys.None, MouseButtons.Primary, null));
+            });
+            for (int i = 0; i < 50 && !Ui(() => ViewsOf(form).ContainsKey(dropped)); i++) Settle();
+            Assert.Equal("d", Text(Ui(() => ViewsOf(form)[dropped])));
+        }
+
         // Laid out as the tab page sizes it, the upper view prepares its shown lines and paints.
         static BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ SizeAndPaint(Doc doc)
         {
