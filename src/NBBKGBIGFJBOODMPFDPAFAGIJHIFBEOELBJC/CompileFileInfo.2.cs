@@ -28,6 +28,12 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         /// <summary>Cleared when a run of this base file has exited.</summary>
         internal bool BGIMFNNDLGDLJIMONLHJNENFIEMIKBDONIMO;
 
+        /// <summary>
+        /// The process of the latest run or compile of this base file from the menu; the instant
+        /// compile keeps its own process apart, so it neither stops nor replaces this one.
+        /// </summary>
+        internal System.Diagnostics.Process FLDBPDFOAHBMDGDACHJOCPEPPDFMOCNCHOCA;
+
         /// <summary>Set when the user asks for a compile of this base file from the menu.</summary>
         internal bool BGBFDACBIJAGADMJKPEMCPLAKJEKAMILCGBJ;
 

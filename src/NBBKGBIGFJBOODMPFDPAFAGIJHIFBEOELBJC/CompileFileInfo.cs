@@ -25,7 +25,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         internal Eto.Forms.UITimer EEIEENFGHJKFPDCMAPFHDEIBLMBDFAMANLGL;
         internal Eto.Forms.UITimer startTimer;
         internal Eto.Forms.UITimer gdxDiffTimer;
-        internal Process FLDBPDFOAHBMDGDACHJOCPEPPDFMOCNCHOCA;
+        internal Process mainProcess;
         internal Process gdxDiffProcess;
         internal List<GmsManager.MutterDateiUndDateiName> parentFiles;
         internal List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse> AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL;
@@ -582,10 +582,10 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                 isDisposing = disposing;
                 try
                 {
-                    // FLDBPDFOAHBMDGDACHJOCPEPPDFMOCNCHOCA may be null or never started. Either case throws here and is
+                    // mainProcess may be null or never started. Either case throws here and is
                     // swallowed, as is a process that exits in between.
-                    if (!FLDBPDFOAHBMDGDACHJOCPEPPDFMOCNCHOCA.HasExited) { GmsManager.BaseNative.KillProcessAndChildrens(FLDBPDFOAHBMDGDACHJOCPEPPDFMOCNCHOCA.Id); }
-                    FLDBPDFOAHBMDGDACHJOCPEPPDFMOCNCHOCA = null;
+                    if (!mainProcess.HasExited) { GmsManager.BaseNative.KillProcessAndChildrens(mainProcess.Id); }
+                    mainProcess = null;
                 }
                 catch (Exception) { }
                 try
@@ -710,8 +710,8 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
             {
                 string pfad;
                 pfad = owner.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.NAGABBKAKDKJJDNIIPOKONECBKJFANLKBAHO(quelltextdatei, GetGdxDiffOutputFilePath(), this);
-                FLDBPDFOAHBMDGDACHJOCPEPPDFMOCNCHOCA = new Process();
-                JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.LBIDEHKBPJGIDFGAGHOPAIEBKOJLILGFDOEN(mainForm, ref FLDBPDFOAHBMDGDACHJOCPEPPDFMOCNCHOCA, WorkDirectory, WorkDirectory, KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN, pfad, returnMultipassAbortError);
+                mainProcess = new Process();
+                JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.LBIDEHKBPJGIDFGAGHOPAIEBKOJLILGFDOEN(mainForm, ref mainProcess, WorkDirectory, WorkDirectory, KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN, pfad, returnMultipassAbortError);
             }
             catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdw(err, "Error 1016", this, GmsManager.Severity.harmless, false); }
         }
@@ -798,9 +798,9 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         /// <summary>
         /// The .fil file is parsed first because it fills ADAJKADFCOHJKCFJMLDKHEECIPAGMCBMCHLK, the
         /// name set that LoadErrors keys its dictionaries on. DDOONFBEIPFHBKLMBJHIHGMJJOOOCCILDPDM returns at
-        /// once unless EIPIHOKEGHNOKBLGDMJIHILGKDFOLCIBJDBF is already Black. So errors load here only when the
-        /// previous result also ended Black, and the assignment at the end of this method governs
-        /// the next run, not this one.
+        /// once unless EIPIHOKEGHNOKBLGDMJIHILGKDFOLCIBJDBF is already Black or still unset. So errors load here only
+        /// when the previous result also ended Black or this is the first result, and the
+        /// assignment at the end of this method governs the next run, not this one.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ProcessCompilationResult(PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA compileResult)
@@ -965,9 +965,10 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         {
             try
             {
-                // Skipped unless the last result ended Black, and while the gdx diff process is
-                // still running. A process that cannot be queried does not block loading.
-                if (EIPIHOKEGHNOKBLGDMJIHILGKDFOLCIBJDBF != Eto.Drawing.Colors.Black) return;
+                // Skipped unless the last result ended Black or none has come yet (the colour is
+                // still unset), and while the gdx diff process is still running. A process that
+                // cannot be queried does not block loading.
+                if (EIPIHOKEGHNOKBLGDMJIHILGKDFOLCIBJDBF != Eto.Drawing.Colors.Black && EIPIHOKEGHNOKBLGDMJIHILGKDFOLCIBJDBF != default(Eto.Drawing.Color)) return;
                 try { if (gdxDiffProcess != null) { if (gdxDiffProcess.HasExited == false) return; } } catch (Exception) { }
                 LoadErrors(fileName, CorrectErrorBool, ADAJKADFCOHJKCFJMLDKHEECIPAGMCBMCHLK);
                 if (owner.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD))
@@ -1024,7 +1025,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                 bool isXZero = true;
                 // If the process is null or was never started, HasExited throws and isXZero stays
                 // true, so the run counts as finished.
-                try { isXZero = FLDBPDFOAHBMDGDACHJOCPEPPDFMOCNCHOCA.HasExited; } catch (Exception) { }
+                try { isXZero = mainProcess.HasExited; } catch (Exception) { }
                 if (isXZero == true)
                 {
                     try
@@ -1091,7 +1092,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                 // still running is killed before the new start.
                 if (DBMMJNOKDLGACMICKOCELMBPOBJILMJLGLPK.Enabled)
                 {
-                    try { if (!FLDBPDFOAHBMDGDACHJOCPEPPDFMOCNCHOCA.HasExited) { GmsManager.BaseNative.KillProcessAndChildrens(FLDBPDFOAHBMDGDACHJOCPEPPDFMOCNCHOCA.Id); } } catch (Exception) { }
+                    try { if (!mainProcess.HasExited) { GmsManager.BaseNative.KillProcessAndChildrens(mainProcess.Id); } } catch (Exception) { }
                 }
                 StartCompilation(restartMainFile);
             }

@@ -370,9 +370,10 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
                 if (!ParseNextOption(commandLine, out sKey, out sValue, ref consumed, out doubleDash))
                     finished = true;
 
-                // Keys that still start with one of the double-dash prefixes after stripping, such
-                // as "----x" becoming "--x", are not checked.
-                if (sKey.Length != 0 && !(sKey.Length >= 2 && DoubleDashPrefixes.Contains(sKey.Substring(0, 2))))
+                // Double-dash keys ("--x=1", whichever prefix was typed) name the model's own
+                // values, not options, and are not checked; nor are keys that still start with one
+                // of the prefixes, such as a last "--x" without a value or "----x" after stripping.
+                if (sKey.Length != 0 && !doubleDash && !(sKey.Length >= 2 && DoubleDashPrefixes.Contains(sKey.Substring(0, 2))))
                 {
                     if (!PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.FLLGAFEDNMLNPIMIFFHBJEJEOCLAIFKKFCDK.CommandOptionTypes.ContainsKey(sKey))
                         return "Error: The command line contains the symbol \"" + sKey + "\". This is not a known command line symbol.\r\nPlease change the command line options so that the BRATEZA error list and the include file structure can be updated.";

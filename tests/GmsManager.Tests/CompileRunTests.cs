@@ -27,14 +27,14 @@ namespace GmsManager.Tests
 
         // Opens a new model as the program opens a file named on its command line: a project of
         // its own with the model as base file.
-        static string OpenModel(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form, string text)
+        static string OpenModel(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form, string text, string system = null)
         {
             string dir = Path.Combine(Path.GetTempPath(), "compiletests" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             string file = Path.Combine(dir, "m.gms");
             File.WriteAllText(file, text);
             Base.sysDir = StandIn();
-            Base.bratezaSystemPfad = Path.Combine(Base.sysDir, "brateza");
+            Base.bratezaSystemPfad = system ?? Path.Combine(Base.sysDir, "brateza");
             // The project the start-up loads comes first.
             string loaded = null;
             for (int i = 0; i < 50 && loaded == null; i++)
@@ -67,8 +67,7 @@ namespace GmsManager.Tests
             }
         }
 
-        // Opens the model with instant compile on (the default mode) and waits for its errors:
-        // they are taken up from the second compile on, which the first one schedules.
+        // Opens the model with instant compile on (the default mode) and waits for its errors.
         static JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE Compile(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form, string text, int count, out string file)
         {
             InstantCompileMode mode = BaseUni.SteuerungsDateiInformationen.instantCompileMode;
@@ -77,7 +76,7 @@ namespace GmsManager.Tests
             {
                 file = OpenModel(form, text);
                 var baseFile = form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[file];
-                for (int i = 0; i < 100 && (baseFile.AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL?.Count ?? 0) < count; i++)
+                for (int i = 0; i < 100 && ((baseFile.AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL?.Count ?? 0) < count || baseFile.AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM == null); i++)
                     System.Threading.Thread.Sleep(100);
                 Ui(() => { });
             }
@@ -108,6 +107,104 @@ namespace GmsManager.Tests
                 lines.Add(doc.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK);
             });
             Assert.Equal(new[] { 2, 4, 2, 4 }, lines);
+        }
+
+        // The compile started as the model opens ends only after the one that follows the
+        // compile wait, as on a slow start: its errors are still marked and F4 leads to them.
+        [Fact]
+        public void ErrorsAreMarkedWhenTheFirstCompileEndsLast()
+        {
+            var form = Form();
+            string slow = Path.Combine(Path.GetTempPath(), "compiletests" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(slow);
+            slow = Path.Combine(slow, "brateza");
+            File.WriteAllText(slow, "#!/bin/sh\ncase \"$*\" in */_m.gdx*) sleep 2;; esac\nexec \"" + Path.Combine(StandIn(), "brateza") + "\" \"$@\"\n");
+            Process.Start("chmod", "+x " + slow).WaitForExit();
+            InstantCompileMode mode = BaseUni.SteuerungsDateiInformationen.instantCompileMode;
+            BaseUni.SteuerungsDateiInformationen.instantCompileMode = InstantCompileMode.CompileOhneCall;
+            int line = -1;
+            try
+            {
+                string file = OpenModel(form, "set i / a /;\nparameter p(i);\nq(i) = 1;\n", slow);
+                var ws = form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+                var baseFile = ws.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[file];
+                // Both compiles are over, and whatever the last one has started.
+                bool busy = true;
+                for (int i = 0; i < 100 && busy; i++)
+                {
+                    System.Threading.Thread.Sleep(100);
+                    Ui(() => busy = baseFile.compileWorker.IsBusy || baseFile.referenceWorker.IsBusy
+                        || baseFile.EEIEENFGHJKFPDCMAPFHDEIBLMBDFAMANLGL.Enabled || baseFile.DBMMJNOKDLGACMICKOCELMBPOBJILMJLGLPK.Enabled);
+                }
+                var doc = ws.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[file];
+                Ui(() =>
+                {
+                    doc.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK = 0;
+                    doc.DMFLNJOAAGJBJJCEAHPMOJIMHNPNFNADKHMF(false);
+                    line = doc.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK;
+                });
+            }
+            finally
+            {
+                BaseUni.SteuerungsDateiInformationen.instantCompileMode = mode;
+                Base.bratezaSystemPfad = Path.Combine(StandIn(), "brateza");
+            }
+            Assert.Equal(2, line);
+        }
+
+        // "Open Log File" on the base file while its instant compile runs opens the log: only a
+        // run of the model holds it.
+        [Fact]
+        public void OpenLogFileIsNotRefusedWhileTheInstantCompileRuns()
+        {
+            var form = Form();
+            string slow = Path.Combine(Path.GetTempPath(), "compiletests" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(slow);
+            slow = Path.Combine(slow, "brateza");
+            File.WriteAllText(slow, "#!/bin/sh\nsleep 3\nexec \"" + Path.Combine(StandIn(), "brateza") + "\" \"$@\"\n");
+            Process.Start("chmod", "+x " + slow).WaitForExit();
+            InstantCompileMode mode = BaseUni.SteuerungsDateiInformationen.instantCompileMode;
+            BaseUni.SteuerungsDateiInformationen.instantCompileMode = InstantCompileMode.CompileOhneCall;
+            var ws = form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+            var tree = ws.HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC;
+            NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG baseFile = null;
+            string log = null;
+            bool opened = false;
+            System.Collections.Generic.List<string> shown = null;
+            try
+            {
+                string file = OpenModel(form, "set i / a /;\n", slow);
+                log = Path.ChangeExtension(file, ".log");
+                File.WriteAllText(log, "--- Job m.gms Start\n");
+                baseFile = ws.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[file];
+                // The compile after the wait has started its process once its timer runs.
+                bool compiling = false;
+                for (int i = 0; i < 100 && !compiling; i++)
+                {
+                    System.Threading.Thread.Sleep(50);
+                    Ui(() => compiling = baseFile.DBMMJNOKDLGACMICKOCELMBPOBJILMJLGLPK.Enabled);
+                }
+                int n = StandInPlatform.Messages.Count;
+                Ui(() =>
+                {
+                    tree.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(tree.HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB.IndexOf(tree.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF[file]));
+                    ProjectTreeTests.FindMenuItem(tree.ContextMenu.Items, "Open Log File").PerformClick();
+                    shown = System.Linq.Enumerable.ToList(System.Linq.Enumerable.Skip(StandInPlatform.Messages, n));
+                });
+                for (int i = 0; i < 50 && !opened; i++)
+                {
+                    System.Threading.Thread.Sleep(100);
+                    Ui(() => opened = ws.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(log));
+                }
+            }
+            finally
+            {
+                BaseUni.SteuerungsDateiInformationen.instantCompileMode = mode;
+                Base.bratezaSystemPfad = Path.Combine(StandIn(), "brateza");
+                if (baseFile != null) Compiled(baseFile);
+            }
+            Assert.DoesNotContain(shown, m => m.Contains("Process is still running"));
+            Assert.True(opened);
         }
 
         [Fact]
@@ -227,7 +324,7 @@ namespace GmsManager.Tests
                 lines.Add(source.MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM);
             });
             Assert.Equal(new[] { "Compilation", "Error Messages", "Include File Summary" }, sections);
-            Assert.Equal(new[] { 6, 2, 1 }, lines);
+            Assert.Equal(new[] { 6, 2, 0 }, lines);
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using Eto.StandIn;
 using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
 using Xunit;
@@ -14,9 +15,9 @@ namespace GmsManager.Tests
         static KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form;
         static void Ui(Action a) => TestPlatform.Application.Invoke(a);
 
-        // A model opened in a project of its own, its run page started on program with the
-        // project options' command line.
-        static OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.NCGLMAEEAKHBPFAAEHLPGABEHHJNABCJLJPA Run(string text, string program, out string file, out Process process)
+        // A model opened in a project of its own with options as its command-line options, its
+        // run page started on program with the command line the project options give.
+        static OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.NCGLMAEEAKHBPFAAEHLPGABEHHJNABCJLJPA Run(string text, string program, out string file, out Process process, string options = "")
         {
             TestPlatform.Ensure();
             form = MainFormUi.Form;
@@ -33,6 +34,7 @@ namespace GmsManager.Tests
                 form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LBCAEDHOMBKOCDNEGHKKJMPODNOFIOLPEBBC(ref project);
                 var ws = form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
                 var baseFile = ws.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[model];
+                baseFile.MGFFPNKJOKMPGBKKIONCKHBGFFHDEFOAOODB = options;
                 ws.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.GPFANFDMDOCPKACHNJHMJJBJHFMIALLPGONC(baseFile, out baseFile.AOHMPLLEBADJICDEMLJAABBNKODBFPOKLGGG, out string commandLine);
                 var tab = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB(ws.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP, model, "m.gms", baseFile);
                 form.EDNMGFOEGOANECNDJBKKHMFDDJKIFDBNKOOF(ws.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP, tab);
@@ -65,6 +67,105 @@ namespace GmsManager.Tests
             }
             finally { Ui(() => form.JIBABEOALDJOBAFCHLKGDNLGAPCBPKIFNDAI.ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN.Remove(file)); }
             Assert.False(enabled);
+        }
+
+        static string Script(string body)
+        {
+            string script = Path.Combine(MainFormUi.Start(), "program");
+            File.WriteAllText(script, "#!/bin/sh\n" + body + "\n");
+            Process.Start("chmod", "+x " + script).WaitForExit();
+            return script;
+        }
+
+        // A blank typed into the model restarts its instant compile, which leaves the run going.
+        [Fact]
+        public void TypingInTheModelLeavesItsRunGoing()
+        {
+            InstantCompileMode mode = BaseUni.SteuerungsDateiInformationen.instantCompileMode;
+            BaseUni.SteuerungsDateiInformationen.instantCompileMode = InstantCompileMode.CompileOhneCall;
+            Process process = null;
+            bool running;
+            try
+            {
+                Run("set i / a /;\n", Script("sleep 30"), out string file, out process);
+                var ws = form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+                var baseFile = ws.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[file];
+                var doc = ws.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[file];
+                var keys = doc.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE;
+                Ui(() => HandlerProxy.Of(doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Handler).Raise("OnTextInput", new Eto.Forms.TextInputEventArgs(" ")));
+                // The key is handled, the compile it asks for starts and comes to its end.
+                bool busy = true;
+                for (int i = 0; i < 100 && busy; i++)
+                {
+                    System.Threading.Thread.Sleep(100);
+                    Ui(() => busy = keys.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Count > 0 || keys.Worker.IsBusy || baseFile.EEIEENFGHJKFPDCMAPFHDEIBLMBDFAMANLGL.Enabled
+                        || baseFile.DBMMJNOKDLGACMICKOCELMBPOBJILMJLGLPK.Enabled || baseFile.referenceWorker.IsBusy);
+                }
+                running = !process.HasExited;
+            }
+            finally
+            {
+                BaseUni.SteuerungsDateiInformationen.instantCompileMode = mode;
+                if (process != null && !process.HasExited) process.Kill();
+            }
+            Assert.True(running);
+        }
+
+        // A run that leaves no error file has its options checked: "--flag=1" names a value of
+        // the model, no option, so the run ends as any other.
+        [Fact]
+        public void ADoubleDashOptionIsNoUnknownSymbolAtTheEndOfARun()
+        {
+            int n = StandInPlatform.Messages.Count;
+            Run("set i / a /;\n", Script("exit 0"), out string file, out Process process, "--flag=1");
+            Assert.True(process.WaitForExit(5000));
+            var baseFile = form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[file];
+            bool finished = false, refused = false;
+            for (int i = 0; i < 50 && !finished && !refused; i++)
+            {
+                System.Threading.Thread.Sleep(100);
+                Ui(() => { finished = baseFile.MJOPBPCPLNADPAPFANFGFFFKBCGNMPMEKHHH; refused = baseFile.EIPIHOKEGHNOKBLGDMJIHILGKDFOLCIBJDBF == Eto.Drawing.Colors.DarkRed; });
+            }
+            System.Collections.Generic.List<string> shown = null;
+            Ui(() => shown = StandInPlatform.Messages.Skip(n).ToList());
+            Assert.DoesNotContain(shown, m => m.Contains("not a known command line symbol"));
+            Assert.True(finished);
+        }
+
+        // A double click on the reference of an error in the model's .log, opened as a file,
+        // puts the caret on the error's column: "[…,2,4]" is the fourth character of line 2.
+        [Fact]
+        public void ADoubleClickInTheLogFileReachesTheColumnOfTheError()
+        {
+            Run("set i / a /;\n   q(i) = 1;\n", Path.Combine(MainFormUi.StandInSystem(), "brateza"), out string file, out Process process);
+            Assert.True(process.WaitForExit(20000));
+            var ws = form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+            string log = Path.ChangeExtension(file, ".log");
+            Ui(() => form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PPBFKKNNKPFMCHLHEKNPGJCBMLFBBHPLMDNP(new[] { log }, false));
+            bool opened = false;
+            for (int i = 0; i < 50 && !opened; i++)
+            {
+                System.Threading.Thread.Sleep(100);
+                Ui(() => opened = ws.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(log));
+            }
+            var view = ws.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[log];
+            var source = ws.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[file];
+            int[] caret = null;
+            Ui(() =>
+            {
+                var canvas = view.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM;
+                canvas.Size = new Eto.Drawing.Size(600, 300);
+                HandlerProxy.Of(canvas.Handler).Raise("OnSizeChanged", EventArgs.Empty);
+                int row = view.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.LJAGDCKDDPIDAOFAOGOEOEEKPOJJDHKAMBAP().FindIndex(l => l.Contains("[FIL:"));
+                var click = new Eto.Forms.MouseEventArgs(Eto.Forms.MouseButtons.Primary, Eto.Forms.Keys.None, new Eto.Drawing.PointF(20, canvas.Font.Height * row + 2));
+                for (int i = 0; i < 2; i++)
+                {
+                    HandlerProxy.Of(canvas.Handler).Raise("OnMouseDown", click);
+                    HandlerProxy.Of(canvas.Handler).Raise("OnMouseUp", click);
+                }
+                caret = new[] { source.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK, source.MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM };
+            });
+            Assert.Equal(new[] { 1, 3 }, caret);
         }
 
         [Fact]
