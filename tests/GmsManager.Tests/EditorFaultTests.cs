@@ -60,12 +60,22 @@ namespace GmsManager.Tests
         static void Type(Doc doc, string text)
         {
             // Typed at a person's pace: each key is handled before the next one comes.
-            var keys = doc.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE;
             foreach (char c in text)
             {
-                Ui(() => HandlerProxy.Of(doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Handler).Raise("OnTextInput", new TextInputEventArgs(c.ToString())));
-                for (int i = 0; i < 100 && Ui(() => keys.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Count > 0 || keys.Worker.IsBusy); i++) Thread.Sleep(10);
+                // A line break is the Enter key, which arrives as a key, not as typed text.
+                if (c == '\n')
+                    Press(doc, Keys.Enter);
+                else
+                    Ui(() => HandlerProxy.Of(doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Handler).Raise("OnTextInput", new TextInputEventArgs(c.ToString())));
+                KeysHandled(doc);
             }
+        }
+
+        // The editor's queue of keys is empty and its worker idle.
+        static void KeysHandled(Doc doc)
+        {
+            var keys = doc.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE;
+            for (int i = 0; i < 100 && Ui(() => keys.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Count > 0 || keys.Worker.IsBusy); i++) Thread.Sleep(10);
         }
 
         static string Text(Doc doc) => Ui(() => doc.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.FPENLHMNEKCDEPILIMLINICNLBGGIFDEKKDO("\n"));
@@ -141,6 +151,7 @@ namespace GmsManager.Tests
             Press(doc, Keys.Control | Keys.End);
             Assert.True(Offered(doc, "ALPS"));
             Type(doc, "\nDisplay al");
+            Assert.EndsWith("Parameter p;\nDisplay al", Text(doc));
             Assert.True(Shown(doc));
             Assert.Equal(new[] { "alpha", "alps" }, Ui(() => Popup(doc).JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE()));
             return doc;
@@ -156,7 +167,8 @@ namespace GmsManager.Tests
         }
 
         // The editor's Down gives the open list the keys: its first Down takes the highlighted
-        // entry as the user's choice, Down and Up then move the choice, and Enter inserts it.
+        // entry as the user's choice, Down and Up then move the choice, and Enter inserts it and
+        // starts a new line.
         [Fact]
         public void CompletionListsArrowKeysMoveTheChoiceAndEnterInsertsIt()
         {
@@ -175,6 +187,8 @@ namespace GmsManager.Tests
                 PressOnList(list, Keys.Down);
                 PressOnList(list, Keys.Enter);
                 Assert.True(Inserted(doc, "Display alps"));
+                KeysHandled(doc);
+                Assert.EndsWith("Display alps\n", Text(doc));
             }
             finally
             {

@@ -417,6 +417,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 
                     case KeyEventRelEnum.Enter:
                         JOPHCBBOGCEFNCJDADMLABPMLINEHBNDNINB("");
+                        JFJPCJGHJKIFBHEFGOJJAMEIEKANOFCGBDHF = false;
                         EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Focus();
                         // Enter inserts the entry and then types a line break into the editor.
                         EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.OnTextInput(new TextInputEventArgs("\r"));
