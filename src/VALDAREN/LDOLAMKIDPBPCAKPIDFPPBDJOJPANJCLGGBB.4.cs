@@ -310,9 +310,9 @@ namespace VALDAREN
                     }
                 }
 
-                // The line ending depends on the file system setting: CRLF when it is 0, otherwise
-                // a bare CR.
-                sb.Append(Base.FileSystem == 0 ? "\r\n" : "\r");
+                // The line ending depends on the file system setting: CRLF on Windows (0), otherwise
+                // a line feed, as the data lines below end and the paste splits them.
+                sb.Append(Base.FileSystem == 0 ? "\r\n" : "\n");
             }
         }
 
@@ -357,7 +357,7 @@ namespace VALDAREN
                     }
                 }
 
-                sb.Append(Base.FileSystem == 0 ? "\r\n" : "\r");
+                sb.Append(Base.FileSystem == 0 ? "\r\n" : "\n");
             }
         }
     }

@@ -87,6 +87,41 @@ namespace GmsManager.Tests
             Assert.Equal(new[] { "       Level   Margin", "a      1.000         ", "b      2.000         " }, copied.Split(new[] { "\r\n", "\r", "\n" }, StringSplitOptions.None));
         }
 
+        // Copies a variable p(i) of three records (a, b, c; levels 1, 2, 3) with the header
+        // choice given and the column comparison off, the block of its three rows and the given
+        // columns from the first data cell.
+        static string CopyVariable(CopyHeaderEnum headers, int columns)
+        {
+            TestPlatform.Ensure();
+            Page page = GdxEditTests.ShowSecondSymbol((MainForm)TestPlatform.Application.MainForm, MergeTests.Write(SymbolTypen.BRATEZAVariable, "a", "b", "c"));
+            var saved = GmsManager.BaseUni.SteuerungsDateiInformationen;
+            try
+            {
+                GmsManager.BaseUni.SteuerungsDateiInformationen.GdxCopyHeaders = headers;
+                GmsManager.BaseUni.SteuerungsDateiInformationen.GdxCopyCompareValuesTrue = false;
+                return CopyBlock(page, 3, columns);
+            }
+            finally { GmsManager.BaseUni.SteuerungsDateiInformationen = saved; }
+        }
+
+        // A variable of three records copied across all five of its columns (Level, Margin,
+        // Lower, Upper, Scale) brings each of them, though it has fewer records than columns.
+        [Fact]
+        public void CopyOfMoreColumnsThanRecordsBringsEachColumn()
+        {
+            string nl = Environment.NewLine;
+            Assert.Equal("1.000\t\t\t\t" + nl + "2.000\t\t\t\t" + nl + "3.000\t\t\t\t", CopyVariable(CopyHeaderEnum.CopyWithoutHeaders, 5));
+        }
+
+        // The header line of a copy with headers ends in the line break the data lines end in,
+        // the one the values paste splits lines at.
+        [Fact]
+        public void HeaderLineEndsInTheLineBreakOfTheDataLines()
+        {
+            string nl = Environment.NewLine;
+            Assert.Equal("\tLevel" + nl + "a\t1.000" + nl + "b\t2.000" + nl + "c\t3.000", CopyVariable(CopyHeaderEnum.CopyWithHeaders, 1));
+        }
+
         // Job 17: with "Copy column and row names in quotes" ticked, the row keys copied in front
         // of the values stand in quotes.
         [Fact]
