@@ -113,7 +113,9 @@ namespace CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH
 
         /// <summary>
         /// End of either worker: unless cancelled, the view and its values grid take over the
-        /// prepared data on the UI thread; a failure goes to the error log.
+        /// prepared data on the UI thread, as long as this is still the data the view shows (a
+        /// symbol picked since has data of its own, which ends its own work); a failure goes to
+        /// the error log.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal void ShowPrepared(object sender, RunWorkerCompletedEventArgs e)
@@ -123,6 +125,8 @@ namespace CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH
             else if (!e.Cancelled && !LABNJJILCIPFGEJOPPINHNMDCJNLGCDFOFLA)
                 GmsManager.ThreadingExtensions.SyncWithUI(OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, () =>
                 {
+                    if (OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD != this)
+                        return;
                     // The first view of the symbol (no statistics taken yet) starts at its first
                     // column and row and fills the lists of its columns; later ones keep the
                     // position, and the marked cells stay marked (the view takes them back).
