@@ -81,6 +81,13 @@ namespace GmsManager.Tests
             Thread.Sleep(100);
         }
 
+        // A process not started (or no longer to be asked) counts as ended, as the program takes it.
+        static bool Runs(System.Diagnostics.Process process)
+        {
+            try { return process != null && !process.HasExited; }
+            catch (Exception) { return false; }
+        }
+
         static Views ViewsOf(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form) => form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ;
 
         // Syntax highlighting is switched on for .gms as the tab menu does it.
@@ -98,8 +105,22 @@ namespace GmsManager.Tests
             string dir = Path.GetDirectoryName(doc.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC);
             File.WriteAllText(Path.Combine(dir, "notes.txt"), "n");
             File.WriteAllText(Path.Combine(dir, "model.log"), "l");
-            Ui(() => form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PPBFKKNNKPFMCHLHEKNPGJCBMLFBBHPLMDNP(new[] { Path.Combine(dir, "notes.txt"), Path.Combine(dir, "model.log") }, false));
-            for (int i = 0; i < 50 && !Ui(() => ViewsOf(form).ContainsKey(Path.Combine(dir, "model.log"))); i++) Settle();
+            // The model's instant compile runs brateza as the model's process, and the log of a
+            // model whose process still runs is not opened: the files are opened once it has ended.
+            var model = Ui(() => form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[doc.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC]);
+            bool opened = false;
+            for (int i = 0; i < 100 && !opened; i++)
+            {
+                Ui(() =>
+                {
+                    if (Runs(model.FLDBPDFOAHBMDGDACHJOCPEPPDFMOCNCHOCA))
+                        return;
+                    form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PPBFKKNNKPFMCHLHEKNPGJCBMLFBBHPLMDNP(new[] { Path.Combine(dir, "notes.txt"), Path.Combine(dir, "model.log") }, false);
+                    opened = true;
+                });
+                if (!opened)
+                    Thread.Sleep(100);
+            }
             Assert.IsType<IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA>(doc);
             Assert.Equal(typeof(Doc), Ui(() => ViewsOf(form)[Path.Combine(dir, "notes.txt")].GetType()));
             Assert.IsType<IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FLGIFNPPBILJLKDBHFJJJLBCOGAIHFLGMKGM>(Ui(() => ViewsOf(form)[Path.Combine(dir, "model.log")]));

@@ -42,26 +42,32 @@ namespace GmsManager.Tests
         {
             TestPlatform.Ensure();
             string log = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), ".GMS-Manager", "GMS-Manager.log");
-            // Background work of the files opened before (compiles, analyses) may still log: the
-            // window starts once the log has stayed the same for a second.
-            int before = -1;
-            for (int i = 0; i < 20 && before != (System.IO.File.Exists(log) ? System.IO.File.ReadAllText(log).Length : 0); i++)
+            // The timers and worker ends of files opened before run on the UI thread, the analysis
+            // of an open highlighted file logs from its own thread: the window is one turn of the
+            // UI thread, taken once no open file is being analysed.
+            string added = null;
+            for (int i = 0; i < 100 && added == null; i++)
             {
-                before = System.IO.File.Exists(log) ? System.IO.File.ReadAllText(log).Length : 0;
-                System.Threading.Thread.Sleep(1000);
+                TestPlatform.Application.Invoke(() =>
+                {
+                    if (System.Linq.Enumerable.Any(MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.Values,
+                        view => (view as IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA)?.FELINLCJIPNLJAHACIGMDFHBJDLFJONELAAG?.IsBusy == true))
+                        return;
+                    int before = System.IO.File.Exists(log) ? System.IO.File.ReadAllText(log).Length : 0;
+                    var files = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
+                    MainFormUi.Click("Refresh");
+                    Assert.Same(files, MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH);
+                    var strip = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI(MainFormUi.Form, TabControlTyp.MitKreuzNormal);
+                    var tab = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB(strip, "a.gms", "a.gms", null);
+                    strip.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.Add(tab);
+                    strip.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.PMJHLDNCGHEEMGFGHEACFCOPHLOEDEJDCBNN(tab);
+                    Assert.Equal(-1, strip.PACHLHBBBLKJBIMDFBAJLAJKCCNMPJBFPMPN());
+                    added = System.IO.File.Exists(log) ? System.IO.File.ReadAllText(log).Substring(before) : "";
+                });
+                if (added == null)
+                    System.Threading.Thread.Sleep(100);
             }
-            var files = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
-            MainFormUi.Click("Refresh");
-            Assert.Same(files, MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH);
-            TestPlatform.Application.Invoke(() =>
-            {
-                var strip = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI(MainFormUi.Form, TabControlTyp.MitKreuzNormal);
-                var tab = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB(strip, "a.gms", "a.gms", null);
-                strip.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.Add(tab);
-                strip.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.PMJHLDNCGHEEMGFGHEACFCOPHLOEDEJDCBNN(tab);
-                Assert.Equal(-1, strip.PACHLHBBBLKJBIMDFBAJLAJKCCNMPJBFPMPN());
-            });
-            string added = System.IO.File.Exists(log) ? System.IO.File.ReadAllText(log).Substring(before) : "";
+            Assert.NotNull(added);
             Assert.DoesNotContain("Error", added);
         }
     }
