@@ -799,7 +799,8 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
 
         /// <summary>
         /// The .fil file is parsed first because it fills ADAJKADFCOHJKCFJMLDKHEECIPAGMCBMCHLK, the
-        /// name set that LoadErrors keys its dictionaries on. DDOONFBEIPFHBKLMBJHIHGMJJOOOCCILDPDM returns at
+        /// name set that LoadErrors keys its dictionaries on, and, read in full, the include
+        /// positions that F4 and the error order map lines with. DDOONFBEIPFHBKLMBJHIHGMJJOOOCCILDPDM returns at
         /// once unless EIPIHOKEGHNOKBLGDMJIHILGKDFOLCIBJDBF is already Black or still unset. So errors load here only
         /// when the previous result also ended Black or this is the first result, and the
         /// assignment at the end of this method governs the next run, not this one.
@@ -808,7 +809,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         private void ProcessCompilationResult(PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA compileResult)
         {
             DoWorkEventArgs b = new DoWorkEventArgs(new object());
-            CIMFGCCMFPMCEAIPEIBFHNGJOBGDAAENLLBB.IAFLCKOHKCHNCBDFLLLEMIOBPHGFGPKJPIDG(ref b, Path.Combine(PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), pfadCompileGdxRefBefehlName + ".fil"), CIJPFGNCFEKCGGKIKIJFCMPOOCJKHEHOJHEN, PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), HJKJDAAFNJIDAJBAMDHCKLKFOEENNLGNEICL, false, out ADAJKADFCOHJKCFJMLDKHEECIPAGMCBMCHLK);
+            CIMFGCCMFPMCEAIPEIBFHNGJOBGDAAENLLBB.IAFLCKOHKCHNCBDFLLLEMIOBPHGFGPKJPIDG(ref b, Path.Combine(PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), pfadCompileGdxRefBefehlName + ".fil"), CIJPFGNCFEKCGGKIKIJFCMPOOCJKHEHOJHEN, PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), HJKJDAAFNJIDAJBAMDHCKLKFOEENNLGNEICL, true, out ADAJKADFCOHJKCFJMLDKHEECIPAGMCBMCHLK);
             AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL = new List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse>();
             if (owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.Count > 0)
             {
@@ -1068,6 +1069,10 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         {
             // In NoInstantCompile the timer is left enabled, and each tick returns here.
             if (GmsManager.BaseUni.SteuerungsDateiInformationen.instantCompileMode == GmsManager.InstantCompileMode.NoInstantCompile) return;
+            // While the compile started as the file opened is still at work, the timer is left
+            // enabled and the next tick tries again, so the two never read their results into the
+            // one reference data at once.
+            if (compileWorker.IsBusy) return;
             try
             {
                 EEIEENFGHJKFPDCMAPFHDEIBLMBDFAMANLGL.Enabled = false;

@@ -112,10 +112,11 @@ namespace GmsManager.Tests
             Assert.Equal(new[] { 2, 4, 2, 4 }, lines);
         }
 
-        // The compile started as the model opens ends only after the one that follows the
-        // compile wait, as on a slow start: its errors are still marked and F4 leads to them.
+        // The compile started as the model opens is slow, as on a slow start: the one that
+        // follows the compile wait (the default) starts only when it is over, so that the two
+        // never read their results at once; its errors are marked and F4 leads to them.
         [Fact]
-        public void ErrorsAreMarkedWhenTheFirstCompileEndsLast()
+        public void TheCompileAfterTheWaitWaitsForASlowFirstCompileWhoseErrorsAreMarked()
         {
             var form = Form();
             string slow = Path.Combine(Path.GetTempPath(), "compiletests" + Guid.NewGuid().ToString("N"));
@@ -126,18 +127,24 @@ namespace GmsManager.Tests
             InstantCompileMode mode = BaseUni.SteuerungsDateiInformationen.instantCompileMode;
             BaseUni.SteuerungsDateiInformationen.instantCompileMode = InstantCompileMode.CompileOhneCall;
             int line = -1;
+            bool together = false;
             try
             {
                 string file = OpenModel(form, "set i / a /;\nparameter p(i);\nq(i) = 1;\n", slow);
                 var ws = form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
                 var baseFile = ws.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[file];
+                Assert.Equal(700, BaseUni.SteuerungsDateiInformationen.CompileWaitMillisecs);
                 // Both compiles are over, and whatever the last one has started.
                 bool busy = true;
-                for (int i = 0; i < 100 && busy; i++)
+                for (int i = 0; i < 200 && busy; i++)
                 {
-                    System.Threading.Thread.Sleep(100);
-                    Ui(() => busy = baseFile.compileWorker.IsBusy || baseFile.referenceWorker.IsBusy
-                        || baseFile.EEIEENFGHJKFPDCMAPFHDEIBLMBDFAMANLGL.Enabled || baseFile.DBMMJNOKDLGACMICKOCELMBPOBJILMJLGLPK.Enabled);
+                    System.Threading.Thread.Sleep(50);
+                    Ui(() =>
+                    {
+                        busy = baseFile.compileWorker.IsBusy || baseFile.referenceWorker.IsBusy
+                            || baseFile.EEIEENFGHJKFPDCMAPFHDEIBLMBDFAMANLGL.Enabled || baseFile.DBMMJNOKDLGACMICKOCELMBPOBJILMJLGLPK.Enabled;
+                        together |= baseFile.compileWorker.IsBusy && (baseFile.DBMMJNOKDLGACMICKOCELMBPOBJILMJLGLPK.Enabled || baseFile.referenceWorker.IsBusy);
+                    });
                 }
                 var doc = ws.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[file];
                 Ui(() =>
@@ -152,7 +159,82 @@ namespace GmsManager.Tests
                 BaseUni.SteuerungsDateiInformationen.instantCompileMode = mode;
                 Base.bratezaSystemPfad = Path.Combine(StandIn(), "brateza");
             }
+            Assert.False(together);
             Assert.Equal(2, line);
+        }
+
+        // The first compile of a base file maps lines with the include positions of its own
+        // summary: F4 finds the error before the compile after the wait has read anything.
+        [Fact]
+        public void NextErrorFindsTheErrorOnTheResultsOfTheFirstCompile()
+        {
+            var form = Form();
+            string slow = Path.Combine(Path.GetTempPath(), "compiletests" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(slow);
+            slow = Path.Combine(slow, "brateza");
+            // The compile after the wait, which writes under the base file's own name, is slow.
+            File.WriteAllText(slow, "#!/bin/sh\ncase \"$*\" in */m.gdx*) sleep 4;; esac\nexec \"" + Path.Combine(StandIn(), "brateza") + "\" \"$@\"\n");
+            Process.Start("chmod", "+x " + slow).WaitForExit();
+            InstantCompileMode mode = BaseUni.SteuerungsDateiInformationen.instantCompileMode;
+            BaseUni.SteuerungsDateiInformationen.instantCompileMode = InstantCompileMode.CompileOhneCall;
+            NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG baseFile = null;
+            bool waiting = false;
+            int line = -1;
+            try
+            {
+                string file = OpenModel(form, "set i / a /;\nparameter p(i);\nq(i) = 1;\n", slow);
+                var ws = form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+                baseFile = ws.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[file];
+                // The first compile has shown its errors with its reference data.
+                bool shown = false;
+                for (int i = 0; i < 100 && !shown; i++)
+                {
+                    System.Threading.Thread.Sleep(50);
+                    Ui(() => shown = !baseFile.compileWorker.IsBusy && baseFile.AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM != null && (baseFile.AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL?.Count ?? 0) == 1);
+                }
+                var doc = ws.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[file];
+                Ui(() =>
+                {
+                    // The compile after the wait is still at work.
+                    waiting = !baseFile.referenceWorker.IsBusy && (baseFile.EEIEENFGHJKFPDCMAPFHDEIBLMBDFAMANLGL.Enabled || baseFile.DBMMJNOKDLGACMICKOCELMBPOBJILMJLGLPK.Enabled);
+                    doc.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK = 0;
+                    doc.DMFLNJOAAGJBJJCEAHPMOJIMHNPNFNADKHMF(false);
+                    line = doc.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK;
+                });
+            }
+            finally
+            {
+                BaseUni.SteuerungsDateiInformationen.instantCompileMode = mode;
+                Base.bratezaSystemPfad = Path.Combine(StandIn(), "brateza");
+                if (baseFile != null) Compiled(baseFile);
+            }
+            Assert.True(waiting);
+            Assert.Equal(2, line);
+        }
+
+        // F4 goes on from the error in an include of another folder to the next error in the
+        // base file below the include.
+        [Fact]
+        public void NextErrorLeadsFromAnErrorInAnIncludeOnToTheNextErrorOfTheBaseFile()
+        {
+            var form = Form();
+            string folder = Path.Combine(Path.GetTempPath(), "compiletests" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string include = Path.Combine(folder, "inc.gms");
+            File.WriteAllText(include, "parameter z;\nw = 1;\n");
+            var ws = Compile(form, "set i / a /;\n$include " + include + "\nq(i) = 1;\n", 2, out string file);
+            var doc = ws.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[file];
+            var lines = new System.Collections.Generic.List<int>();
+            Ui(() =>
+            {
+                doc.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK = 0;
+                doc.DMFLNJOAAGJBJJCEAHPMOJIMHNPNFNADKHMF(false);
+                var inc = ws.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[include];
+                lines.Add(inc.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK);
+                inc.DMFLNJOAAGJBJJCEAHPMOJIMHNPNFNADKHMF(false);
+                lines.Add(doc.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK);
+            });
+            Assert.Equal(new[] { 1, 2 }, lines);
         }
 
         // "Open Log File" on the base file while its instant compile runs opens the log: only a
