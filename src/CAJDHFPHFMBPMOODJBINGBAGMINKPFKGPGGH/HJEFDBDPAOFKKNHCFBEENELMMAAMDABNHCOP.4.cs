@@ -7,7 +7,8 @@ namespace CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH
     {
         /// <summary>
         /// The data of symbol as view shows it: the workers preparing the whole view and the rows
-        /// alone (a newer run cancels the one still busy; each ends by showing what it prepared),
+        /// alone (a newer run cancels the one still busy; each ends by showing what it prepared
+        /// while its data is the one the view shows),
         /// and the timers of the delayed column
         /// and row refresh, each preparing once per start.
         /// </summary>

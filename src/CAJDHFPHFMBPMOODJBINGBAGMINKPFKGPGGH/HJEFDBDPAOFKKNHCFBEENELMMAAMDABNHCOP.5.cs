@@ -112,15 +112,16 @@ namespace CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH
         }
 
         /// <summary>
-        /// End of either worker: unless cancelled, the view and its values grid take over the
-        /// prepared data on the UI thread; a failure goes to the error log.
+        /// End of either worker: unless cancelled, or another symbol's data is shown by now, the
+        /// view and its values grid take over the prepared data on the UI thread; a failure goes
+        /// to the error log.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal void ShowPrepared(object sender, RunWorkerCompletedEventArgs e)
         {
             if (e.Error != null)
                 GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bds(e.Error, "Error preparing " + IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK.SymbolNameNoUpper, OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, GmsManager.Severity.Normal);
-            else if (!e.Cancelled && !LABNJJILCIPFGEJOPPINHNMDCJNLGCDFOFLA)
+            else if (!e.Cancelled && !LABNJJILCIPFGEJOPPINHNMDCJNLGCDFOFLA && OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD == this)
                 GmsManager.ThreadingExtensions.SyncWithUI(OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, () =>
                 {
                     // The first view of the symbol (no statistics taken yet) starts at its first

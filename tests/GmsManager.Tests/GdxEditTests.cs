@@ -151,6 +151,68 @@ namespace GmsManager.Tests
             Assert.Equal(0, records);
         }
 
+        // Job 16: q edited (b to 5) and left for p keeps its data; the refresh an edit of p
+        // starts, when it ends after q was picked again, leaves q as its first view has it: its
+        // element list filled.
+        [Fact]
+        public void RefreshOfAnEditEndingAfterAnotherSymbolWasPickedLeavesItAlone()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            Page page = Open(main, WriteGdx(dir, "switch.gdx", true));
+            var list = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB;
+            Action<int> pick = symbol =>
+            {
+                Ui(() => { page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE = null; list.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(symbol); });
+                Shown(page);
+            };
+            Action<int, string> edit = (record, text) =>
+            {
+                var grid = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
+                int row = grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP + record;
+                grid.FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML = new GDXZeilenUndSpaltenMarkierungsStruct(row, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE, row, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE);
+                grid.KHELKMFEEMPCMMKLLHJGINLNHCOKBIKNJCDF();
+                grid.FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.Text = text;
+                grid.JCKNNLNJPNLINNPLENEIKCEJBCGLFCDJEJGB(ZelleEingabeSchliessTyp.Normal, new Eto.Forms.KeyEventArgs(Eto.Forms.Keys.Enter, Eto.Forms.KeyEventType.KeyDown));
+            };
+            pick(2);
+            Ui(() => edit(0, "5"));
+            Shown(page);
+            pick(1);
+            var p = page.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD;
+            object reader = page.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE;
+            // The reader is held on the window's thread, so the refresh the edit of p starts waits
+            // for it until q is picked.
+            Ui(() =>
+            {
+                System.Threading.Monitor.Enter(reader);
+                edit(2, "2.5");
+            });
+            bool busy = false;
+            for (int i = 0; i < 100 && !busy; i++)
+            {
+                System.Threading.Thread.Sleep(50);
+                Ui(() => busy = p.JIOAADJAPNLMPIFICLNDGCBOGHOCCEOMMEMP.IsBusy);
+            }
+            Assert.True(busy);
+            // q is picked, then the reader let go; the window's thread goes on once p's refresh
+            // has prepared its values, so its end comes after the pick.
+            Ui(() =>
+            {
+                list.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(2);
+                double[][] before = p.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE;
+                System.Threading.Monitor.Exit(reader);
+                for (int i = 0; i < 500 && ReferenceEquals(before, p.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE); i++)
+                    System.Threading.Thread.Sleep(10);
+                Assert.False(ReferenceEquals(before, p.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE));
+            });
+            Assert.Equal(new[] { 5.0 }, Shown(page).SelectMany(v => v).ToArray());
+            string[][] texts = null;
+            Ui(() => texts = page.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC.Select(l => Enumerable.Range(0, l.itemIndices?.Length ?? 0).Select(r => l.FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.RowText(r)).ToArray()).ToArray());
+            Assert.Equal(new[] { new[] { "b" } }, texts);
+        }
+
         // Job 17: Copy in the values grid's menu puts the marked block on the clipboard, one line
         // a row (no line break after the last), with each row's keys in front when the copy
         // options ask for headers.

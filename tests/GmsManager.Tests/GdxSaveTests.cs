@@ -130,6 +130,56 @@ namespace GmsManager.Tests
             Assert.Equal(new[] { 5.0 }, values[0]);
         }
 
+        // Job 16: a new name given to a row of u(*) (b to x) stays when v(*) is shown next and
+        // gets a name of its own (c to y): the file saved as another name holds both names, each
+        // with its own number, in the records of their symbols.
+        [Fact]
+        public void NewNamesOfASymbolLeftReachTheSavedFile()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            string path = WriteGdx(dir, "names.gdx", true);
+            // and u(*) = (a 1, b 2), v(*) = (c 3) after them
+            var w = new GdxFiles.GdxFile(null);
+            Assert.Equal(ErrorType.none, w.ReadFile(path, path, false));
+            using (var fs = new FileStream(path, FileMode.Open, FileAccess.ReadWrite))
+            {
+                w.AddSymbolData(fs, "u", "", SymbolTypen.BRATEZAParameter, SymbolTypenSpezifizierungen.none, new[] { "*" }, new[] { new[] { 1, 2 } }, null, new[] { new[] { 1.0, 2 } }, true, true);
+                w.AddSymbolData(fs, "v", "", SymbolTypen.BRATEZAParameter, SymbolTypenSpezifizierungen.none, new[] { "*" }, new[] { new[] { 3 } }, null, new[] { new[] { 3.0 } }, true, true);
+            }
+            Page page = Open(main, path);
+            var list = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB;
+            Action<int, int, string> rename = (symbol, record, name) =>
+            {
+                Ui(() => { page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE = null; list.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(symbol); });
+                Shown(page);
+                Ui(() =>
+                {
+                    var grid = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
+                    int row = grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP + record;
+                    grid.FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML = new GDXZeilenUndSpaltenMarkierungsStruct(row, 0, row, 0);
+                    grid.KHELKMFEEMPCMMKLLHJGINLNHCOKBIKNJCDF();
+                    grid.KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.NNFENCKDKOIBIMMIHLAPOIILHGGDMMONJMOG.Text = name;
+                    grid.JCKNNLNJPNLINNPLENEIKCEJBCGLFCDJEJGB(ZelleEingabeSchliessTyp.Normal, new Eto.Forms.KeyEventArgs(Eto.Forms.Keys.Enter, Eto.Forms.KeyEventType.KeyDown));
+                });
+                Shown(page);
+            };
+            rename(3, 1, "x");
+            rename(4, 0, "y");
+            string target = Path.Combine(dir, "saved.gdx");
+            Ui(() => Assert.True(main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LoadGdx(page, page.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM, target, GdxSpeicherArt.StandardSaveAs)));
+            var r = new GdxFiles.GdxFile(null);
+            Assert.Equal(ErrorType.none, r.ReadFile(target, target, false));
+            Func<string, string[]> records = symbol =>
+            {
+                Assert.Equal(ErrorType.none, r.ReadSymbolRecords(symbol, out int[][] keys, out double[][] values));
+                return Enumerable.Range(0, values[0].Length).Select(n => r.UelList[keys[0][n]] + "=" + values[0][n]).ToArray();
+            };
+            Assert.Equal(new[] { "a=1", "x=2" }, records("u"));
+            Assert.Equal(new[] { "y=3" }, records("v"));
+        }
+
         // Job 21: an element renamed in the UEL editor (a to x) and saved there reaches the GDX
         // file written by Save As.
         [Fact]
