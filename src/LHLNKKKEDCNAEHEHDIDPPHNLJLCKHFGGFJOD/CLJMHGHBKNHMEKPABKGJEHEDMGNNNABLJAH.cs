@@ -1,17 +1,20 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using Eto.Forms;
 
 namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
     /// <summary>
     /// Menu part shared by the project tree and the tab strip: "Called by files..." lists each
-    /// line of the including file that includes a file; a click opens that file at the line.
+    /// file that includes a file, with the line of its include; a click opens that file at the line.
     /// </summary>
     internal static class CLJMHGHBKNHMEKPABKGJEHEDMGNNNABLJAH
     {
         /// <summary>
-        /// Adds the submenu for the file when its base file's listing knows who includes it; the
-        /// rows are stored 0-based and shown 1-based.
+        /// Adds the submenu for the file when its base file's include summary (.fil) names files
+        /// that include it, read as the project tree reads it; the rows are stored 0-based and
+        /// shown 1-based.
         /// </summary>
         internal static void AddCallerMenu(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE project, ref ContextMenu menu, string file)
         {
@@ -19,18 +22,17 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             {
                 if (file == null || !project.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(file))
                     return;
-                Prepare.CDAJEBHHICLHBKPLBIHMOAMGMAOAFMJNGAMK listing = project.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[file].CIMFGCCMFPMCEAIPEIBFHNGJOBGDAAENLLBB;
+                NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG parser = project.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[file];
+                Prepare.CDAJEBHHICLHBKPLBIHMOAMGMAOAFMJNGAMK listing = parser.CIMFGCCMFPMCEAIPEIBFHNGJOBGDAAENLLBB;
                 if (listing == null || listing.EGFKCAGAKKPLPPKDOKNJNBOFKNKBENCKAJKG == null || !listing.EGFKCAGAKKPLPPKDOKNJNBOFKNKBENCKAJKG.ContainsKey(file))
                     return;
-                GmsManager.FilPositionenInDateiStruct calls = listing.EGFKCAGAKKPLPPKDOKNJNBOFKNKBENCKAJKG[file];
-                if (string.IsNullOrEmpty(calls.CalledByDateiName) || calls.PositionenCallsInDateiStartListe == null || calls.PositionenCallsInDateiStartListe.Count == 0)
+                listing.FindIncludingFiles(Path.Combine(parser.PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), parser.KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN + ".fil"),
+                                           file, parser.CIJPFGNCFEKCGGKIKIJFCMPOOCJKHEHOJHEN, parser.PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), out Dictionary<string, int> calls);
+                if (calls.Count == 0)
                     return;
                 ButtonMenuItem callers = new ButtonMenuItem { Text = "Called by files..." };
-                foreach (int row in calls.PositionenCallsInDateiStartListe)
-                {
-                    int line = row;
-                    callers.Items.Add(new ButtonMenuItem((sender, e) => OpenAtLine(project, calls.CalledByDateiName, line)) { Text = calls.CalledByDateiName + " - Row: " + (row + 1) });
-                }
+                foreach (KeyValuePair<string, int> call in calls)
+                    callers.Items.Add(new ButtonMenuItem((sender, e) => OpenAtLine(project, call.Key, call.Value)) { Text = call.Key + " - Row: " + (call.Value + 1) });
                 menu.Items.Add(callers);
             }
             catch (Exception)

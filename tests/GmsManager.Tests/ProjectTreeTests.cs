@@ -137,6 +137,64 @@ namespace GmsManager.Tests
         }
 
         [Fact]
+        public void CalledByFilesOnTheTabOfAnIncludeListsItsBaseFileAtTheIncludeAndOpensItThere()
+        {
+            string dir = MainFormUi.Start();
+            var main = MainFormUi.Form;
+            var workspace = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+            var tree = workspace.HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC;
+            var strip = workspace.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL;
+            string model = Path.Combine(dir, "m.gms"), include = Path.Combine(dir, "inc.gms"), project = Path.Combine(dir, "p.gmp");
+            File.WriteAllText(model, "set i / a /;\nset j / b /;\n$include inc.gms\n");
+            File.WriteAllText(include, "parameter p(i);\n");
+            File.WriteAllLines(project, new[] { model + " \\\t\\ " + Base.MutterDateiFarbNamenJeFarbeDict.Values.First() + " \\\t\\  \\\t\\ ", "ControlFileNames...", model + " \\\t\\ " + model + " \\\t\\ ", "GDXFileNames..." });
+            MainFormUi.AnswerProjectDialogs(project);
+            // The instant compile on opening writes the include summary the tree and the menu read.
+            InstantCompileMode compileMode = BaseUni.SteuerungsDateiInformationen.instantCompileMode;
+            BaseUni.SteuerungsDateiInformationen.instantCompileMode = InstantCompileMode.CompileOhneCall;
+            Eto.Drawing.Size size = strip.IHHPLPBMJKDAKEKHLBKOIEMKELAGAKBHCOIB.Size;
+            try
+            {
+                MainFormUi.Click("Open Project...");
+                CompileRunTests.Compiled(workspace.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[model]);
+                for (int i = 0; i < 50 && !TestPlatform.Application.Invoke(() => tree.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF[model].IDMBHPKIPMKBPGFIGAHNOJCIPCAEDKCBLJOC.ContainsKey(include)); i++)
+                    Thread.Sleep(100);
+                string[] callers = null;
+                string front = null;
+                int line = -1;
+                TestPlatform.Application.Invoke(() =>
+                {
+                    // The include is opened from its row of the tree as a file of its base file;
+                    // the tabs are laid out in a strip wide enough for both, and the pointer
+                    // resting on the include's tab gives the tab strip's menu for it.
+                    tree.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(tree.HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB.IndexOf(tree.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF[model].IDMBHPKIPMKBPGFIGAHNOJCIPCAEDKCBLJOC[include]));
+                    FindMenuItem(tree.ContextMenu.Items, "Open").PerformClick();
+                    strip.IHHPLPBMJKDAKEKHLBKOIEMKELAGAKBHCOIB.Size = new Eto.Drawing.Size(800, 60);
+                    strip.NOFIINAGDGEPNNJFAKKELBLHLFKDIGJOKKPO();
+                    var tab = strip.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.ItemsByKey[include];
+                    Eto.Drawing.Rectangle header = strip.OMANHBFNDNMONIBCJHNGGHOOLMAMMCAPOBNE(strip.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.Items.IndexOf(tab));
+                    HandlerProxy.Of(strip.FEFAKFFAPMEGGBCIKJBNMNIMKBLNACPFOMPK.Handler).Raise("OnMouseMove", new MouseEventArgs(MouseButtons.None, Keys.None, new Eto.Drawing.PointF(header.X + header.Width / 2, header.Y + header.Height / 2)));
+                    var calledBy = (ButtonMenuItem)FindMenuItem(strip.FEFAKFFAPMEGGBCIKJBNMNIMKBLNACPFOMPK.ContextMenu.Items, "Called by files...");
+                    callers = calledBy?.Items.Select(item => item.Text).ToArray();
+                    calledBy?.Items[0].PerformClick();
+                    front = strip.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD;
+                    line = workspace.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[model].POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK;
+                });
+                Assert.Equal(new[] { model + " - Row: 3" }, callers);
+                // The base file is in front, at the line of its $include.
+                Assert.Equal(model, front);
+                Assert.Equal(2, line);
+            }
+            finally
+            {
+                StandInPlatform.CommonDialogAnswer = null;
+                StandInPlatform.DialogShown = null;
+                BaseUni.SteuerungsDateiInformationen.instantCompileMode = compileMode;
+                TestPlatform.Application.Invoke(() => strip.IHHPLPBMJKDAKEKHLBKOIEMKELAGAKBHCOIB.Size = size);
+            }
+        }
+
+        [Fact]
         public void IncludeAssociatedWithABaseFileNotRunYetGivesNoError()
         {
             TestPlatform.Ensure();
