@@ -26,6 +26,17 @@ namespace GmsManager.Tests
             return Path.Combine(dir, "stubs", "brateza");
         }
 
+        // A brateza that runs the given shell line before the stand-in, to make its compiles slow.
+        static string SlowStandIn(string wait)
+        {
+            string slow = Path.Combine(Path.GetTempPath(), "compiletests" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(slow);
+            slow = Path.Combine(slow, "brateza");
+            File.WriteAllText(slow, "#!/bin/sh\n" + wait + "\nexec \"" + Path.Combine(StandIn(), "brateza") + "\" \"$@\"\n");
+            Process.Start("chmod", "+x " + slow).WaitForExit();
+            return slow;
+        }
+
         // Opens a new model as the program opens a file named on its command line: a project of
         // its own with the model as base file.
         static string OpenModel(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form, string text, string system = null)
@@ -119,11 +130,7 @@ namespace GmsManager.Tests
         public void TheCompileAfterTheWaitWaitsForASlowFirstCompileWhoseErrorsAreMarked()
         {
             var form = Form();
-            string slow = Path.Combine(Path.GetTempPath(), "compiletests" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(slow);
-            slow = Path.Combine(slow, "brateza");
-            File.WriteAllText(slow, "#!/bin/sh\ncase \"$*\" in */_m.gdx*) sleep 2;; esac\nexec \"" + Path.Combine(StandIn(), "brateza") + "\" \"$@\"\n");
-            Process.Start("chmod", "+x " + slow).WaitForExit();
+            string slow = SlowStandIn("case \"$*\" in */_m.gdx*) sleep 2;; esac");
             InstantCompileMode mode = BaseUni.SteuerungsDateiInformationen.instantCompileMode;
             BaseUni.SteuerungsDateiInformationen.instantCompileMode = InstantCompileMode.CompileOhneCall;
             int line = -1;
@@ -169,12 +176,8 @@ namespace GmsManager.Tests
         public void NextErrorFindsTheErrorOnTheResultsOfTheFirstCompile()
         {
             var form = Form();
-            string slow = Path.Combine(Path.GetTempPath(), "compiletests" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(slow);
-            slow = Path.Combine(slow, "brateza");
             // The compile after the wait, which writes under the base file's own name, is slow.
-            File.WriteAllText(slow, "#!/bin/sh\ncase \"$*\" in */m.gdx*) sleep 4;; esac\nexec \"" + Path.Combine(StandIn(), "brateza") + "\" \"$@\"\n");
-            Process.Start("chmod", "+x " + slow).WaitForExit();
+            string slow = SlowStandIn("case \"$*\" in */m.gdx*) sleep 4;; esac");
             InstantCompileMode mode = BaseUni.SteuerungsDateiInformationen.instantCompileMode;
             BaseUni.SteuerungsDateiInformationen.instantCompileMode = InstantCompileMode.CompileOhneCall;
             NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG baseFile = null;
@@ -243,11 +246,7 @@ namespace GmsManager.Tests
         public void OpenLogFileIsNotRefusedWhileTheInstantCompileRuns()
         {
             var form = Form();
-            string slow = Path.Combine(Path.GetTempPath(), "compiletests" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(slow);
-            slow = Path.Combine(slow, "brateza");
-            File.WriteAllText(slow, "#!/bin/sh\nsleep 3\nexec \"" + Path.Combine(StandIn(), "brateza") + "\" \"$@\"\n");
-            Process.Start("chmod", "+x " + slow).WaitForExit();
+            string slow = SlowStandIn("sleep 3");
             InstantCompileMode mode = BaseUni.SteuerungsDateiInformationen.instantCompileMode;
             BaseUni.SteuerungsDateiInformationen.instantCompileMode = InstantCompileMode.CompileOhneCall;
             var ws = form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;

@@ -60,6 +60,26 @@ namespace GmsManager.Tests
             return copied;
         }
 
+        // Copies the block of the given rows and columns with headers and the column comparison
+        // off, the copy option that tick sets on for the copy and off after it.
+        static string CopyWithHeaders(Page page, Action<GmsManagerPrepare.CopyOptionsToolbox, bool> tick, int rows, int columns)
+        {
+            var options = page.HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().CHKMGHAPNLPLJDBIBCPFDMBFMDHMLPAJMNOK;
+            var saved = GmsManager.BaseUni.SteuerungsDateiInformationen;
+            try
+            {
+                GmsManager.BaseUni.SteuerungsDateiInformationen.GdxCopyHeaders = CopyHeaderEnum.CopyWithHeaders;
+                GmsManager.BaseUni.SteuerungsDateiInformationen.GdxCopyCompareValuesTrue = false;
+                Ui(() => tick(options, true));
+                return CopyBlock(page, rows, columns);
+            }
+            finally
+            {
+                GmsManager.BaseUni.SteuerungsDateiInformationen = saved;
+                Ui(() => tick(options, false));
+            }
+        }
+
         // Job 17: a variable copied with headers in the table style of "Copy table using empty
         // spaces instead of tabs": the level and bound names of the copied columns stand above
         // them, each row's key in front, each column as wide as its widest entry (Margin, whose
@@ -69,21 +89,7 @@ namespace GmsManager.Tests
         {
             TestPlatform.Ensure();
             Page page = GdxEditTests.ShowSecondSymbol((MainForm)TestPlatform.Application.MainForm, MergeTests.Write(SymbolTypen.BRATEZAVariable, "a", "b", "c"));
-            var options = page.HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().CHKMGHAPNLPLJDBIBCPFDMBFMDHMLPAJMNOK;
-            var saved = GmsManager.BaseUni.SteuerungsDateiInformationen;
-            string copied;
-            try
-            {
-                GmsManager.BaseUni.SteuerungsDateiInformationen.GdxCopyHeaders = CopyHeaderEnum.CopyWithHeaders;
-                GmsManager.BaseUni.SteuerungsDateiInformationen.GdxCopyCompareValuesTrue = false;
-                Ui(() => options.spaceWithoutPointRadio.Checked = true);
-                copied = CopyBlock(page, 2, 2);
-            }
-            finally
-            {
-                GmsManager.BaseUni.SteuerungsDateiInformationen = saved;
-                Ui(() => options.spaceWithoutPointRadio.Checked = false);
-            }
+            string copied = CopyWithHeaders(page, (options, on) => options.spaceWithoutPointRadio.Checked = on, 2, 2);
             Assert.Equal(new[] { "       Level   Margin", "a      1.000         ", "b      2.000         " }, copied.Split(new[] { "\r\n", "\r", "\n" }, StringSplitOptions.None));
         }
 
@@ -129,21 +135,7 @@ namespace GmsManager.Tests
         {
             TestPlatform.Ensure();
             Page page = GdxEditTests.ShowP((MainForm)TestPlatform.Application.MainForm, "quotes.gdx");
-            var options = page.HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().CHKMGHAPNLPLJDBIBCPFDMBFMDHMLPAJMNOK;
-            var saved = GmsManager.BaseUni.SteuerungsDateiInformationen;
-            string copied;
-            try
-            {
-                GmsManager.BaseUni.SteuerungsDateiInformationen.GdxCopyHeaders = CopyHeaderEnum.CopyWithHeaders;
-                GmsManager.BaseUni.SteuerungsDateiInformationen.GdxCopyCompareValuesTrue = false;
-                Ui(() => options.quotedNamesCheckBox.Checked = true);
-                copied = CopyBlock(page, 3, 1);
-            }
-            finally
-            {
-                GmsManager.BaseUni.SteuerungsDateiInformationen = saved;
-                Ui(() => options.quotedNamesCheckBox.Checked = false);
-            }
+            string copied = CopyWithHeaders(page, (options, on) => options.quotedNamesCheckBox.Checked = on, 3, 1);
             string nl = Environment.NewLine;
             Assert.EndsWith("\"a\"\t\"b\"\t1.500" + nl + "\"a\"\t\"c\"\t" + nl + "\"c\"\t\"a\"\t7.000", copied);
         }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
@@ -38,6 +39,29 @@ namespace GmsManager.Tests
             return new TalroDor.MergeStatusForm(null, dialog, inputs, labels, output).ErstelleMischFile();
         }
 
+        // The merge window on the main form: its file dialog adds a and b, a save dialog takes the
+        // file saveAs names; beforeOk acts on the window after the files are added, then OK is pressed.
+        internal static ZALTARIA.MergeForm MergeInWindow(string a, string b, Func<SaveFileDialog, string> saveAs, Action<ZALTARIA.MergeForm> beforeOk = null)
+        {
+            ZALTARIA.MergeForm form = null;
+            StandInPlatform.CommonDialogAnswer = d =>
+            {
+                if (d is OpenFileDialog open && open.Title == "Open gdx files for merging") ((List<string>)open.FileNames).AddRange(new[] { a, b });
+                else if (d is SaveFileDialog save) save.FileName = saveAs(save);
+                else return DialogResult.Cancel;
+                return DialogResult.Ok;
+            };
+            TestPlatform.Application.Invoke(() =>
+            {
+                form = new ZALTARIA.MergeForm((HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm);
+                form.Show();
+                form.FindChild<Button>("AddFilesButton").PerformClick();
+                beforeOk?.Invoke(form);
+                form.FindChild<Button>("OKButton").PerformClick();
+            });
+            return form;
+        }
+
         // Job 20: the window the main form's "Merge gdx files" button opens: two files added through
         // its file dialog, the .mdx list saved, then merged into the file the save dialog names.
         [Fact]
@@ -48,23 +72,10 @@ namespace GmsManager.Tests
             string list = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".mdx");
             string output = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".gdx");
             ZALTARIA.MergeForm form = null;
-            StandInPlatform.CommonDialogAnswer = d =>
-            {
-                if (d is OpenFileDialog open && open.Title == "Open gdx files for merging") ((List<string>)open.FileNames).AddRange(new[] { a, b });
-                else if (d is SaveFileDialog save) save.FileName = save.Title.Contains("merge file") ? list : output;
-                else return DialogResult.Cancel;
-                return DialogResult.Ok;
-            };
             try
             {
-                TestPlatform.Application.Invoke(() =>
-                {
-                    form = new ZALTARIA.MergeForm((HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm);
-                    form.Show();
-                    form.FindChild<Button>("AddFilesButton").PerformClick();
-                    ((Button)typeof(ZALTARIA.MergeForm).GetField("saveListButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
-                    form.FindChild<Button>("OKButton").PerformClick();
-                });
+                form = MergeInWindow(a, b, save => save.Title.Contains("merge file") ? list : output,
+                    window => ((Button)typeof(ZALTARIA.MergeForm).GetField("saveListButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window)).PerformClick());
                 for (int i = 0; i < 100 && TestPlatform.Application.Invoke(() => form.Visible); i++) Thread.Sleep(100);
             }
             finally

@@ -1,9 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Threading;
-using Eto.Forms;
 using Eto.StandIn;
 using Xunit;
 
@@ -45,22 +43,9 @@ namespace GmsManager.Tests
             string output = MergeTests.Write(SymbolTypen.BRATEZAParameter, "earlier");
             byte[] before = File.ReadAllBytes(output);
             ZALTARIA.MergeForm form = null;
-            StandInPlatform.CommonDialogAnswer = d =>
-            {
-                if (d is OpenFileDialog open && open.Title == "Open gdx files for merging") ((List<string>)open.FileNames).AddRange(new[] { a, b });
-                else if (d is SaveFileDialog save) save.FileName = output;
-                else return DialogResult.Cancel;
-                return DialogResult.Ok;
-            };
             try
             {
-                TestPlatform.Application.Invoke(() =>
-                {
-                    form = new ZALTARIA.MergeForm((HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm);
-                    form.Show();
-                    form.FindChild<Button>("AddFilesButton").PerformClick();
-                    form.FindChild<Button>("OKButton").PerformClick();
-                });
+                form = MergeTests.MergeInWindow(a, b, save => output);
                 // A refused merge keeps the merge window open once its status window has closed.
                 for (int i = 0; i < 100 && !TestPlatform.Application.Invoke(() => form.keepFormOpen); i++) Thread.Sleep(100);
             }
