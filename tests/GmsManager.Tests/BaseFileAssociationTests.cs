@@ -1,6 +1,4 @@
-using System;
 using System.IO;
-using System.Threading;
 using Eto.StandIn;
 using Xunit;
 
@@ -12,38 +10,15 @@ namespace GmsManager.Tests
         public void NoBaseFileTakesTheIncludeFromItsBaseFile()
         {
             TestPlatform.Ensure();
-            Base.sysDir = MainFormUi.StandInSystem();
-            Base.bratezaSystemPfad = Path.Combine(Base.sysDir, "brateza");
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
-            var files = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
-            var workspace = files.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+            var workspace = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
             var tree = workspace.HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC;
             var calling = tree.FEKILHAMMLGEEKMCNGDMDGJBIFDGJBBFHEAA;
-            string dir = Path.Combine(Path.GetTempPath(), "treetests" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            string model = Path.Combine(dir, "m.gms"), include = Path.Combine(dir, "inc.gms"), other = Path.Combine(dir, "n.gms"), project = Path.Combine(dir, "p.gmp");
-            File.WriteAllText(model, "set i / a /;\n$include inc.gms\n");
-            File.WriteAllText(include, "parameter p(i);\n");
-            File.WriteAllText(other, "set j / b /;\n");
-            string[] colours = System.Linq.Enumerable.ToArray(Base.MutterDateiFarbNamenJeFarbeDict.Values);
-            File.WriteAllLines(project, new[] { model + " \\\t\\ " + colours[0] + " \\\t\\  \\\t\\ ", other + " \\\t\\ " + colours[1] + " \\\t\\  \\\t\\ ", "ControlFileNames...", model + " \\\t\\ " + model + " \\\t\\ ", "GDXFileNames..." });
-            MainFormUi.AnswerProjectDialogs(project);
             InstantCompileMode compileMode = BaseUni.SteuerungsDateiInformationen.instantCompileMode;
             BaseUni.SteuerungsDateiInformationen.instantCompileMode = InstantCompileMode.NoInstantCompile;
             try
             {
-                TestPlatform.Application.Invoke(() =>
-                {
-                    ProjectTreeTests.FindMenuItem(main.Menu.Items, "Open Project...").PerformClick();
-                    var baseFile = workspace.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[model];
-                    string fil = Path.Combine(baseFile.PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), baseFile.KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN + ".fil");
-                    Directory.CreateDirectory(Path.GetDirectoryName(fil));
-                    File.WriteAllText(fil, string.Format("{0,6} {1,-14}{2,6}{3,9}{4,9}{5,9} {6}\n{7,6} {8,-14}{9,6}{10,9}{11,9}{12,9} {13}\n",
-                        1, "INPUT", 0, 0, 1, 3, model, 2, "INCLUDE", 1, 2, 3, 3, include));
-                    tree.IJNALFJBJMOGFAPCFMLJAPILALNMJHDOLNJO(files.CHIIPFBDIOPMBKNKEKJDJPNMPGNKHBDJJHAJ, baseFile.PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), model, baseFile.KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN + ".fil");
-                });
-                for (int i = 0; i < 50 && !TestPlatform.Application.Invoke(() => tree.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF[model].IDMBHPKIPMKBPGFIGAHNOJCIPCAEDKCBLJOC.ContainsKey(include)); i++)
-                    Thread.Sleep(100);
+                string dir = ProjectTreeTests.OpenProjectWithAnInclude();
+                string model = Path.Combine(dir, "m.gms"), include = Path.Combine(dir, "inc.gms");
                 // The include, kept with its base file, loses it again by "<none>" under "Select
                 // associated Base File..." on its row of the calling structure.
                 TestPlatform.Application.Invoke(() =>

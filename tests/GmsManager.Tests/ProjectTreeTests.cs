@@ -194,10 +194,12 @@ namespace GmsManager.Tests
             }
         }
 
-        [Fact]
-        public void IncludeAssociatedWithABaseFileNotRunYetGivesNoError()
+        // Opens a project of two base files, m.gms, whose include summary lists inc.gms, and
+        // n.gms, and waits until the tree shows the include below m.gms; the caller turns
+        // instant compile off, so the summary written here is the one the tree reads. Gives
+        // the project's folder.
+        internal static string OpenProjectWithAnInclude()
         {
-            TestPlatform.Ensure();
             Base.sysDir = MainFormUi.StandInSystem();
             Base.bratezaSystemPfad = Path.Combine(Base.sysDir, "brateza");
             var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
@@ -213,22 +215,33 @@ namespace GmsManager.Tests
             string[] colours = Base.MutterDateiFarbNamenJeFarbeDict.Values.ToArray();
             File.WriteAllLines(project, new[] { model + " \\\t\\ " + colours[0] + " \\\t\\  \\\t\\ ", other + " \\\t\\ " + colours[1] + " \\\t\\  \\\t\\ ", "ControlFileNames...", model + " \\\t\\ " + model + " \\\t\\ ", "GDXFileNames..." });
             MainFormUi.AnswerProjectDialogs(project);
+            TestPlatform.Application.Invoke(() =>
+            {
+                FindMenuItem(main.Menu.Items, "Open Project...").PerformClick();
+                var baseFile = workspace.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[model];
+                string fil = Path.Combine(baseFile.PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), baseFile.KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN + ".fil");
+                Directory.CreateDirectory(Path.GetDirectoryName(fil));
+                File.WriteAllText(fil, string.Format("{0,6} {1,-14}{2,6}{3,9}{4,9}{5,9} {6}\n{7,6} {8,-14}{9,6}{10,9}{11,9}{12,9} {13}\n",
+                    1, "INPUT", 0, 0, 1, 3, model, 2, "INCLUDE", 1, 2, 3, 3, include));
+                tree.IJNALFJBJMOGFAPCFMLJAPILALNMJHDOLNJO(files.CHIIPFBDIOPMBKNKEKJDJPNMPGNKHBDJJHAJ, baseFile.PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), model, baseFile.KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN + ".fil");
+            });
+            for (int i = 0; i < 50 && !TestPlatform.Application.Invoke(() => tree.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF[model].IDMBHPKIPMKBPGFIGAHNOJCIPCAEDKCBLJOC.ContainsKey(include)); i++)
+                Thread.Sleep(100);
+            return dir;
+        }
+
+        [Fact]
+        public void IncludeAssociatedWithABaseFileNotRunYetGivesNoError()
+        {
+            TestPlatform.Ensure();
+            var workspace = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+            var tree = workspace.HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC;
             InstantCompileMode compileMode = BaseUni.SteuerungsDateiInformationen.instantCompileMode;
             BaseUni.SteuerungsDateiInformationen.instantCompileMode = InstantCompileMode.NoInstantCompile;
             try
             {
-                TestPlatform.Application.Invoke(() =>
-                {
-                    FindMenuItem(main.Menu.Items, "Open Project...").PerformClick();
-                    var baseFile = workspace.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[model];
-                    string fil = Path.Combine(baseFile.PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), baseFile.KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN + ".fil");
-                    Directory.CreateDirectory(Path.GetDirectoryName(fil));
-                    File.WriteAllText(fil, string.Format("{0,6} {1,-14}{2,6}{3,9}{4,9}{5,9} {6}\n{7,6} {8,-14}{9,6}{10,9}{11,9}{12,9} {13}\n",
-                        1, "INPUT", 0, 0, 1, 3, model, 2, "INCLUDE", 1, 2, 3, 3, include));
-                    tree.IJNALFJBJMOGFAPCFMLJAPILALNMJHDOLNJO(files.CHIIPFBDIOPMBKNKEKJDJPNMPGNKHBDJJHAJ, baseFile.PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), model, baseFile.KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN + ".fil");
-                });
-                for (int i = 0; i < 50 && !TestPlatform.Application.Invoke(() => tree.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF[model].IDMBHPKIPMKBPGFIGAHNOJCIPCAEDKCBLJOC.ContainsKey(include)); i++)
-                    Thread.Sleep(100);
+                string dir = OpenProjectWithAnInclude();
+                string model = Path.Combine(dir, "m.gms"), include = Path.Combine(dir, "inc.gms"), other = Path.Combine(dir, "n.gms");
                 // The include is associated with the other base file, which has no include summary
                 // yet: its node stays as it is, with no error.
                 TestPlatform.Application.Invoke(() =>
