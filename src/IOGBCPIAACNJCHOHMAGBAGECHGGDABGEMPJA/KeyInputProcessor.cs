@@ -221,6 +221,8 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         /// The timer works from copies of the editor's line, highlight and marker collections, so a
         /// cancelled preview never touches the live data. The same three guards are checked again
         /// after PGDGIGBFJGJDBOCGGIIOOEHONHKIBEBMEAAK, because the state can change while it runs.
+        /// Until the view is first prepared for painting there are no lines to copy, and the
+        /// preview waits for them, as the editor's own preview does.
         /// </summary>
         private void OnTimerElapsed(object sender, EventArgs e)
         {
@@ -229,6 +231,8 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 if (!Editor.CPIMIIKINNPJMCFJCPHMNKMNNCHEIMHPCEPE)
                     return;
                 if (Editor.NLDLONLEBDFPKDAJBBEPPEDFAALBHLHDLKPB > 0)
+                    return;
+                if (Editor.EKFNHKAELKKHNGEIFKEMDBOKOJLNJELHFAPJ == null)
                     return;
                 if (Document.AEEDHGPHGIMCAIICKPPHNLBMHENCKKLOBEEI())
                     return;

@@ -165,11 +165,12 @@ namespace GmsManager.Tests
         public void KeyBindingsEditorSwitchesTheBindingsInForceToEmacsAndBack()
         {
             KeyBindingTables.StandardSetzen();
-            var form = new KeyBindingsForm(null);
+            // Opened as the menu opens it, for the main form, whose menus it updates.
+            var form = new KeyBindingsForm(MainFormUi.Form);
             var sets = (DropDown)typeof(KeyBindingsForm).GetField("bindingSetDropDown", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-            sets.SelectedIndex = 2;
+            TestPlatform.Application.Invoke(() => sets.SelectedIndex = 2);
             Assert.Equal(KeyEventRelEnum.SearchOne, Press(Keys.Control | Keys.S));
-            sets.SelectedIndex = 1;
+            TestPlatform.Application.Invoke(() => sets.SelectedIndex = 1);
             Assert.Equal(KeyEventRelEnum.SaveFile, Press(Keys.Control | Keys.S));
         }
 

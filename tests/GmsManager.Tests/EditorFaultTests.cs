@@ -1,3 +1,4 @@
+extern alias gms;
 using System;
 using System.IO;
 using System.Linq;
@@ -14,7 +15,8 @@ namespace GmsManager.Tests
         static T Ui<T>(Func<T> f) { T r = default; TestPlatform.Application.Invoke(() => r = f()); return r; }
         static void Ui(Action a) => TestPlatform.Application.Invoke(a);
 
-        internal static Doc Open(string text)
+        // painted false leaves the tab's canvas as it is before its first paint.
+        internal static Doc Open(string text, bool painted = true)
         {
             TestPlatform.Ensure();
             var form = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
@@ -40,6 +42,8 @@ namespace GmsManager.Tests
             var analysis = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA)doc).FELINLCJIPNLJAHACIGMDFHBJDLFJONELAAG;
             for (int i = 0; i < 50 && Ui(() => analysis.IsBusy || doc.BJOMEHJPKNCLGDHLPHDPFEGPDGIIHCGJNHON.Count == 0); i++) Thread.Sleep(100);
             var canvas = doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM;
+            if (!painted)
+                return doc;
             Ui(() =>
             {
                 canvas.Size = new Eto.Drawing.Size(400, 200);
@@ -275,6 +279,37 @@ namespace GmsManager.Tests
             for (int i = 0; i < 50 && filed == ""; i++, Thread.Sleep(100))
                 filed = Ui(() => string.Join(";", model.HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF.Select(d => d.SystemName + ":" + string.Join(",", d.DeklarationsInformationenListe.Select(x => x.DeklarationsSymbolName)))));
             Assert.Equal("SCALAR:s", filed);
+        }
+
+        // A key typed into a model whose view is not yet prepared for painting, as just after it
+        // opened, leaves the preview of the key to the prepared view, with no error.
+        [Fact]
+        public void KeyTypedBeforeTheFirstPaintIsTakenWithoutError()
+        {
+            Doc doc = Open("Set i / a /;\n", false);
+            string log = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".GMS-Manager", "GMS-Manager.log");
+            int before = File.Exists(log) ? File.ReadAllText(log).Length : 0;
+            Type(doc, "x");
+            var timer = (gms::Eto.Forms.UITimer)typeof(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.PDKBCGICBODDDJPCHAFPAMPOANKDMEJGPACG).GetField("_timer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(doc.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE);
+            Ui(() => timer.HandleTick(EventArgs.Empty));
+            string logged = File.Exists(log) ? File.ReadAllText(log).Substring(before) : "";
+            Assert.DoesNotContain("Error EA1083", logged);
+        }
+
+        // A typed declaration whose symbol name ends its line, its values on the next, is
+        // analysed and filed with its symbol.
+        [Fact]
+        public void TypedDeclarationWithItsNameAtTheLineEndIsFiled()
+        {
+            Doc doc = Open("Set i / a, b /;\nDisplay i;\n");
+            var model = (IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA)doc;
+            Assert.True(Offered(doc, "*"));
+            Press(doc, Keys.Control | Keys.End);
+            Type(doc, "\nScalar s\n/ 1 /;\n");
+            bool filed = false;
+            for (int i = 0; i < 50 && !filed; i++, Thread.Sleep(100))
+                filed = Ui(() => model.HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF.Any(d => d.SystemName == "SCALAR" && d.DeklarationsInformationenListe.Any(x => x.DeklarationsSymbolName == "s")));
+            Assert.True(filed);
         }
 
         // The instant compile's symbols and set elements are offered: the domain set inside the

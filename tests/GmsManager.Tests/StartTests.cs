@@ -22,14 +22,12 @@ namespace GmsManager.Tests
             Assert.Equal("GMS-Manager", form.ID);
         }
 
+        // The images are those the program's start loaded: loading them again would give the
+        // running program new images, which the check marks of its menus are compared with.
         [Fact]
         public void MissingArtGivesPlaceholderImagesForTheMenusAndToolbar()
         {
             TestPlatform.Ensure();
-            var images = new ImageAndFontBase();
-            Assert.Equal(ErrorType.none, images.Initialisieren(out string message));
-            Assert.Equal("", message);
-            images.SymbolLeistenImagesInitialisieren();
             Assert.NotNull(ImageAndFontBase.TreeViewFileImages[FileImageKeys.gms]);
             var checkedItem = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ANFHOCGKJAIDPENDOMCFJCJMILBFEACGGALK("Font +1", true, (s, e) => { });
             Assert.Same(ImageAndFontBase.SymbolLeistenImages["Haekchen"], checkedItem.Image);

@@ -787,7 +787,7 @@ namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
                 else if (zeilenendeErreicht)
                 {
                     PositionDescriptionStartEnde = new Tuple<int, int, int>(-1, -1, -1);
-                    if (!Base.TrennzeichenHash.Contains(zeile[CurrentColumn]))
+                    if (CurrentColumn < zeile.Length && !Base.TrennzeichenHash.Contains(zeile[CurrentColumn]))
                     {
                         CurrentColumn = CurrentColumn + 1;
                     }
