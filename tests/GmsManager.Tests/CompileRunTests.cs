@@ -1,3 +1,4 @@
+extern alias gms;
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -57,6 +58,10 @@ namespace GmsManager.Tests
             return file;
         }
 
+        // A worker asked to start is at work from then on: it starts on the next tick of its timer.
+        static bool Busy(IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH worker) => worker.IsBusy
+            || ((gms::Eto.Forms.UITimer)typeof(IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH).GetField("timer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(worker)).Enabled;
+
         // Waits until the instant compile that opening the base file started is over, its
         // results read.
         internal static void Compiled(NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG baseFile)
@@ -65,7 +70,7 @@ namespace GmsManager.Tests
             for (int i = 0; i < 100 && busy; i++)
             {
                 System.Threading.Thread.Sleep(100);
-                Ui(() => busy = baseFile.compileWorker.IsBusy || baseFile.EEIEENFGHJKFPDCMAPFHDEIBLMBDFAMANLGL.Enabled || baseFile.DBMMJNOKDLGACMICKOCELMBPOBJILMJLGLPK.Enabled || baseFile.referenceWorker.IsBusy);
+                Ui(() => busy = Busy(baseFile.compileWorker) || baseFile.EEIEENFGHJKFPDCMAPFHDEIBLMBDFAMANLGL.Enabled || baseFile.DBMMJNOKDLGACMICKOCELMBPOBJILMJLGLPK.Enabled || Busy(baseFile.referenceWorker));
             }
         }
 
@@ -136,7 +141,7 @@ namespace GmsManager.Tests
                 for (int i = 0; i < 100 && busy; i++)
                 {
                     System.Threading.Thread.Sleep(100);
-                    Ui(() => busy = baseFile.compileWorker.IsBusy || baseFile.referenceWorker.IsBusy
+                    Ui(() => busy = Busy(baseFile.compileWorker) || Busy(baseFile.referenceWorker)
                         || baseFile.EEIEENFGHJKFPDCMAPFHDEIBLMBDFAMANLGL.Enabled || baseFile.DBMMJNOKDLGACMICKOCELMBPOBJILMJLGLPK.Enabled);
                 }
                 var doc = ws.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[file];
