@@ -183,7 +183,8 @@ namespace OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG
 		/// Bar thickness: the chart's room along the category axis shared by the bars and gaps of
 		/// the arrangement, at least the chart's bar size, then narrowed so the 3-D depth fits:
 		/// beside the bars on the category side, and in 70 % of the value side, the drawing depth
-		/// the chart's data preparation gives the rows behind each other.
+		/// the chart's data preparation gives the rows behind each other; it reads only as many
+		/// series as fit there at the chart's bar size, so that size, kept at the end, fits too.
 		/// </summary>
 		private void MNJEMOOFBCLBBNEPCCOIJLHGACBBDHAFOHAI()
 		{

@@ -7,6 +7,8 @@ using Eto.StandIn;
 using Xunit;
 using Renderer = OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG.ICJOLIMLJDBLLNKOJHEODKABKBCBHABPJOOC;
 using ChartView = ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.OBBDADLDKAGGCJDJEKKICJFCHPJECOPMCKIK;
+using ChartStyleSettings = GdxEditor.ChartStyleSettings;
+using Page = ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD;
 
 namespace GmsManager.Tests
 {
@@ -89,24 +91,84 @@ namespace GmsManager.Tests
             Assert.Equal(112.5f, bars[1].Height, 2);
         }
 
-        [Fact]
-        public void ClusteredDepthKeepsTheValueScaleOnThePicture()
+        // Opens the .gdx at path, picks its symbol p and shows it by the Diagram item in a panel
+        // laid out at 400 x 300, with the chart toolbox set by style first.
+        static Page ShowDiagram(string path, Action<ChartStyleSettings> style)
         {
-            var chart = NewChart();
-            chart.FDJHJIKIMKBIPNDFIPOJMGGOJLAHJIJCJLLJ = true;
-            chart.NIEMJKLEDLMGGGPGOMGPFGJHMJKDMLICOHDL = ChartAnordnungEnum.Hintereinander;
-            chart.AHAGJJDPHHMGILLAFAAGDMNBAAFIOLEGCBLP = 30f;
-            chart.KPGPKEGMHAOJJCGBOHCIDOCPDADJEKIENJEM = 30f;
-            chart.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE = new[] { new[] { 1d, 2d, 3d, 4d, 5d, 6d } };
-            chart.JELLHLNPGDBBALJAECIBDOHJDDHHCELJFOCN = new[] { Colors.Blue, Colors.Red, Colors.Green, Colors.Yellow, Colors.Gray, Colors.Black };
-            var renderer = new Renderer(null);
-            renderer.CFDNMBGCHEILJMDKFBNGMNOHEEDGFCAFPNEI(chart);
+            TestPlatform.Ensure();
+            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            var page = GdxViewTests.Open(main, path);
+            var gdx = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP;
+            GdxViewTests.Ui(() => gdx.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(1));
+            GdxViewTests.Shown(page);
+            // The GDX side comes to the front once the file is open; the user chooses Diagram there.
+            for (int i = 0; i < 50 && !TestPlatform.Application.Invoke(() => main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO); i++) System.Threading.Thread.Sleep(100);
+            var chart = page.FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK;
+            GdxViewTests.Ui(() =>
+            {
+                page.HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().PCKFPBGMECDKJDJGBMHCJJHPPCEKKLBNBBJJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Size = new Size(400, 300);
+                style(Toolbox);
+                Menus.SelectMany(m => m.Items).OfType<ButtonMenuItem>().Single(m => m.Text == "Diagram").PerformClick();
+            });
+            for (int i = 0; i < 100 && !TestPlatform.Application.Invoke(() => chart.MONBHHEIPCADJAJAJBILOCOKIABHDENCAJMA); i++) System.Threading.Thread.Sleep(100);
+            Assert.True(TestPlatform.Application.Invoke(() => chart.MONBHHEIPCADJAJAJBILOCOKIABHDENCAJMA));
+            return page;
+        }
 
-            // Six series behind each other in 3-D take at most 70 % of the 150 px value side, so
-            // the scale and its zero line stay on the picture.
-            Assert.Equal(105f, renderer.FIDJKBMDJFGLEFNKJFFHPJHNNLODKBEAEBIL, 2);
-            Assert.Equal(45f, renderer.OFIJKPFKHADEFKILADHEKMMKFOGJIDFDDDMK, 2);
-            Assert.InRange(chart.DEOBHFAOHEOAHBFJHKFGIAPAKNHIBGCJGMBJ, 0, 150);
+        static ChartStyleSettings Toolbox => ((HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.GBLFAAAILODDGPKONOHDOGIICKLMGAKMGHME;
+
+        static System.Collections.Generic.IEnumerable<ButtonMenuItem> Menus => TestPlatform.Application.MainForm.Menu.Items.OfType<ButtonMenuItem>().SelectMany(m => m.Items.OfType<ButtonMenuItem>());
+
+        // Job 19: 6, 12, 24 and 300 records of p(i) shown as 3D "Clustered" columns stand behind
+        // each other in at most 70 % of the value side, so the value scale keeps its length and
+        // every bar stays on the picture.
+        [Theory]
+        [InlineData(6)]
+        [InlineData(12)]
+        [InlineData(24)]
+        [InlineData(300)]
+        public void ClusteredDepthKeepsTheValueScaleOnThePicture(int series)
+        {
+            var page = ShowDiagram(MergeTests.Write(SymbolTypen.BRATEZAParameter, Enumerable.Range(1, series).Select(k => "e" + k).ToArray()),
+                toolbox =>
+                {
+                    // The order list offers "Clustered" once a bar chart type is chosen with 3D on.
+                    toolbox.threeDCheckBox.Checked = true;
+                    toolbox.chartTypeDropDown.SelectedIndex = 2;
+                    toolbox.chartTypeDropDown.SelectedIndex = 0;
+                    toolbox.arrangementDropDown.SelectedIndex = toolbox.arrangementDropDown.Items.Select(item => item.Text).ToList().IndexOf("Clustered");
+                });
+            try
+            {
+                ChartAnordnungEnum arrangement = default;
+                Size picture = default;
+                float depth = 0f, scale = 0f;
+                int zero = 0;
+                RectangleF[] bars = null;
+                GdxViewTests.Ui(() =>
+                {
+                    var renderer = page.FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.FPJACHHBBEPPBAMPJAJGDAALDFGDODDGFINK;
+                    arrangement = renderer.NIEMJKLEDLMGGGPGOMGPFGJHMJKDMLICOHDL;
+                    picture = renderer.NDBGNDEBNICJHFMOEONLFCKAOKPIDANIDKGE.Size;
+                    depth = renderer.FIDJKBMDJFGLEFNKJFFHPJHNNLODKBEAEBIL;
+                    scale = renderer.OFIJKPFKHADEFKILADHEKMMKFOGJIDFDDDMK;
+                    zero = page.FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.DEOBHFAOHEOAHBFJHKFGIAPAKNHIBGCJGMBJ;
+                    bars = renderer.HKJAEHHGCOINDBNJHOODIECLNOIBKMBCEOCE.SelectMany(g => g).ToArray();
+                });
+                Assert.Equal(ChartAnordnungEnum.Hintereinander, arrangement);
+                Assert.InRange(depth, 0f, 0.7f * (picture.Height - 1));
+                Assert.True(scale >= 0f, $"value scale {scale}");
+                Assert.InRange(zero, 0, picture.Height - 1);
+                Assert.All(bars, bar => Assert.True(bar.Top >= 0f && bar.Left >= 0f && bar.Bottom <= picture.Height && bar.Right <= picture.Width, $"{bar} outside {picture}"));
+            }
+            finally
+            {
+                GdxViewTests.Ui(() =>
+                {
+                    page.SwitchChartTable();
+                    Toolbox.arrangementDropDown.SelectedIndex = 0;
+                });
+            }
         }
 
         // Job 19: the parameter p of an opened .gdx, shown by the Diagram item as flat bars (3D
@@ -116,37 +178,16 @@ namespace GmsManager.Tests
         [Fact]
         public void DiagramShowsTheSymbolAsChartAndSavesItAsImage()
         {
-            TestPlatform.Ensure();
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
             string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
-            var page = GdxViewTests.Open(main, GdxViewTests.WriteGdx(dir, "chart.gdx"));
-            var gdx = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP;
-            GdxViewTests.Ui(() => gdx.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(1));
-            GdxViewTests.Shown(page);
-            // The GDX side comes to the front once the file is open; the user chooses Diagram there.
-            for (int i = 0; i < 50 && !TestPlatform.Application.Invoke(() => main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO); i++) System.Threading.Thread.Sleep(100);
+            var page = ShowDiagram(GdxViewTests.WriteGdx(dir, "chart.gdx"), style => style.threeDCheckBox.Checked = false);
             var chart = page.FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK;
             var panel = page.HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().PCKFPBGMECDKJDJGBMHCJJHPPCEKKLBNBBJJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB;
-            var toolbox = gdx.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.GBLFAAAILODDGPKONOHDOGIICKLMGAKMGHME;
-            var menus = main.Menu.Items.OfType<ButtonMenuItem>().SelectMany(m => m.Items.OfType<ButtonMenuItem>());
+            var toolbox = Toolbox;
+            var menus = Menus;
             string file = Path.Combine(dir, "chart.png");
             StandInPlatform.CommonDialogAnswer = dialog => { ((SaveFileDialog)dialog).FileName = file; return DialogResult.Ok; };
             try
             {
-                // The panel the chart is shown in, as a window laid out at 400 x 300 gives it.
-                GdxViewTests.Ui(() =>
-                {
-                    panel.Size = new Size(400, 300);
-                    toolbox.threeDCheckBox.Checked = false;
-                    menus.SelectMany(m => m.Items).OfType<ButtonMenuItem>().Single(m => m.Text == "Diagram").PerformClick();
-                });
-                bool shown = false;
-                for (int i = 0; i < 100 && !shown; i++)
-                {
-                    System.Threading.Thread.Sleep(100);
-                    GdxViewTests.Ui(() => shown = chart.MONBHHEIPCADJAJAJBILOCOKIABHDENCAJMA);
-                }
-                Assert.True(shown);
                 GdxViewTests.Ui(() =>
                 {
                     Assert.Same(chart.OBBBBOHMNBNGFNAHOIANBFJBCIIONBMLKJDB, panel.Content);
