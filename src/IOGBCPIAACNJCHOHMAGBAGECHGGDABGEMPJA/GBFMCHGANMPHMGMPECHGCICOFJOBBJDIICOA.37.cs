@@ -51,6 +51,10 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             // Typed changes are reported to the document under its file path.
             DPNLNLAKEGPJAPFOHFEGPIODLCCPOGCHIDFL.DokumentSchluessel = Path.GetFullPath(datei);
 
+            // Without a named working copy (a project load names none) the tab's own, given when it
+            // was made, is read: after a crash it holds the edits the recovery keeps.
+            if (string.IsNullOrEmpty(arbeitsKopie))
+                arbeitsKopie = JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM;
             if (error == GmsManager.ErrorType.none || istListingDatei || string.IsNullOrEmpty(arbeitsKopie) || !File.Exists(arbeitsKopie))
                 return;
             // The read-only streams with FileShare.ReadWrite let the files be read while another
@@ -64,8 +68,9 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             {
                 bool handled;
                 // Replaces the whole text, from line 0 column 0 to the end of the last line, with
-                // the working copy minus its last two characters (its closing line break).
-                MNBKKJCFPADAKEHKBGCPKGNDGOCDHPKMNMCB(neuerText.Substring(0, neuerText.Length - 2), 0, zeilen.Count - 1, 0, zeilen[zeilen.Count - 1].Length, false, false, GmsManager.ReplaceType.none, false, out handled, true);
+                // the working copy minus its closing line break, which the editor writes as the
+                // system's own ("\n" off Windows).
+                MNBKKJCFPADAKEHKBGCPKGNDGOCDHPKMNMCB(neuerText.Substring(0, neuerText.Length - System.Environment.NewLine.Length), 0, zeilen.Count - 1, 0, zeilen[zeilen.Count - 1].Length, false, false, GmsManager.ReplaceType.none, false, out handled, true);
             }
         }
     }

@@ -122,18 +122,85 @@ namespace GmsManager.Tests
             Assert.Equal(Eto.Drawing.Colors.Blue, manager.OGELGFAFFBAODMHNJKANOPMLBLICABKDJBOM[added]);
         }
 
-        [Fact]
-        public void FilesLeftInTheRecoveryFolderBringTheCrashRecoveryPrompt()
+        // The text of the open file, its lines joined by "\n".
+        static string Text(NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ files, string file)
         {
-            string folder = MainFormUi.Start(), project = Path.Combine(folder, "Crash.gmp"), root = Path.Combine(folder, "recovery");
-            var manager = new BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP(MainFormUi.Form);
-            Assert.Equal(ErrorType.none, manager.FDAEJBFFGJOBBMODOPKFKCDPALMFKNLKIOHF(root, project, out string recovery));
-            Assert.True(Directory.Exists(recovery));
-            File.WriteAllText(Path.Combine(recovery, "m.gms"), "x");
-            StandInPlatform.Messages.Clear();
-            Assert.Equal(ErrorType.FileError, manager.FDAEJBFFGJOBBMODOPKFKCDPALMFKNLKIOHF(root, project, out recovery));
-            Assert.Contains(StandInPlatform.Messages, m => m.Contains("a crash has occured in the last session"));
-            Assert.True(File.Exists(Path.Combine(recovery, "m.gms")));
+            string text = null;
+            TestPlatform.Application.Invoke(() => text = files.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[file].HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.FPENLHMNEKCDEPILIMLINICNLBGGIFDEKKDO("\n"));
+            return text;
+        }
+
+        // Job 3: a model is edited in its project, and the program ends before the window is
+        // closed: the editor's working copy of the edit stays in the project's recovery folder
+        // (here put back after the clean close, which removes it). Opening the project again asks
+        // whether to restore, and the answer is given on the question's own button.
+        static NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ OpenAfterCrash(string button, out string model, out string copy, out string edited)
+        {
+            string folder = MainFormUi.Start(), project = Path.Combine(folder, "Crash.gmp");
+            model = Path.Combine(folder, "r.gms");
+            File.WriteAllText(model, "x = 1;\n");
+            File.WriteAllLines(project, new[] { model + " \\\t\\ Red \\\t\\ ", "ControlFileNames...", model + " \\\t\\ " + model + " \\\t\\ " });
+            NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ files = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
+            string asked = null;
+            MainFormUi.AnswerProjectDialogs(project);
+            try
+            {
+                MainFormUi.Click("Open Project...");
+                var doc = files.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[model];
+                copy = Path.Combine(files.CHIIPFBDIOPMBKNKEKJDJPNMPGNKHBDJJHAJ, doc.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM);
+                TestPlatform.Application.Invoke(() => HandlerProxy.Of(doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Handler).Raise("OnTextInput", new TextInputEventArgs("y")));
+                string kept = null;
+                for (int i = 0; i < 100 && (kept == null || !kept.StartsWith("y")); i++)
+                {
+                    System.Threading.Thread.Sleep(100);
+                    kept = File.Exists(copy) ? File.ReadAllText(copy) : null;
+                }
+                edited = Text(files, model);
+                MainFormUi.Click("Close Project");
+                Directory.CreateDirectory(Path.GetDirectoryName(copy));
+                File.WriteAllText(copy, kept);
+
+                StandInPlatform.DialogShown = dialog =>
+                {
+                    if (dialog is MessageBoxRootNT prompt) prompt.YesNoAllCanceled = YesNoAllCancel.No;
+                    if (!(dialog is GmsManagerPrepare.DontAskAgainMessageBox box)) return;
+                    asked = box.MessageText.MHHPMHJNDIMHIALAKGOHPLGHNDFDFPMFHPBK();
+                    new[] { box.YesButton, box.NoButton, box.CancelButton }.Single(b => b.Text == button).PerformClick();
+                };
+                MainFormUi.Click("Open Project...");
+            }
+            finally
+            {
+                StandInPlatform.CommonDialogAnswer = null;
+                StandInPlatform.DialogShown = null;
+            }
+            Assert.StartsWith("It seems as if a crash has occured in the last session.", asked);
+            return files;
+        }
+
+        [Fact]
+        public void YesToTheCrashQuestionOpensTheModelWithTheEditsOfItsRecoveryCopy()
+        {
+            var files = OpenAfterCrash("Yes", out string model, out _, out string edited);
+            Assert.StartsWith("yx = 1;", edited);
+            Assert.Equal(edited, Text(files, model));
+        }
+
+        [Fact]
+        public void NoToTheCrashQuestionDiscardsTheRecoveryCopyAndOpensTheModelAsSaved()
+        {
+            var files = OpenAfterCrash("No", out string model, out string copy, out _);
+            Assert.Equal("x = 1;", Text(files, model));
+            Assert.Equal(File.ReadAllText(model), File.ReadAllText(copy));
+        }
+
+        [Fact]
+        public void CancelToTheCrashQuestionOpensNoProjectAndKeepsTheRecoveryCopy()
+        {
+            var files = OpenAfterCrash("Cancel", out string model, out string copy, out _);
+            Assert.Null(MainFormUi.Form.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE);
+            Assert.False(files.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(model));
+            Assert.StartsWith("yx = 1;", File.ReadAllText(copy));
         }
 
         // A clean close of the window removes what the project left in its recovery folder: here

@@ -352,12 +352,14 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 				return ErrorType.none;
 			}
 
-			IBIKHENGPKKMDFPNNKAPGHIAPKOBGDIMJBHO.EtoModal.Message messagebox = new IBIKHENGPKKMDFPNNKAPGHIAPKOBGDIMJBHO.EtoModal.Message("It seems as if a crash has occured in the last session.\nWould you like GMS-Manager to restore the recovery files?", 
+			// The first commit's CustomMessageBox(…, false, false) is this box: Yes, No and Cancel,
+			// no remember box; its answer is read from Answer.
+			GmsManagerPrepare.DontAskAgainMessageBox messagebox = new GmsManagerPrepare.DontAskAgainMessageBox("It seems as if a crash has occured in the last session.\nWould you like GMS-Manager to restore the recovery files?", 
 				"GMS-Manager recovery", false, false) ;
 
 			GmsManager.ThreadingExtensions.SyncWithUI(mainForm, () => { messagebox.ShowModal(mainForm); });
 
-			if (messagebox.Result == YesNoAllCancel.Cancel)
+			if (messagebox.Answer == YesNoAllCancel.Cancel)
 			{
 				// Cancel also releases the held project file reader.
 				if ((object)projectFileReader != null) projectFileReader.Close();
@@ -365,7 +367,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 			}
 
 			// Yes leaves all recovery files in place.
-			if (messagebox.Result == YesNoAllCancel.Yes) return ErrorType.FileError;
+			if (messagebox.Answer == YesNoAllCancel.Yes) return ErrorType.FileError;
 
 			// Any other answer discards recovery data. Errors deleting subfolders are swallowed; a
 			// failing .gms delete throws out of this method.
