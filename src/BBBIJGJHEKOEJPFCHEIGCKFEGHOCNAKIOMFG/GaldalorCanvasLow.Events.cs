@@ -84,14 +84,16 @@ internal partial class MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ : Eto.Forms.Drawable
                                     break;
 
                                 // The index is only stepped while this flag on the list is set.
-                                // Otherwise the list is just redrawn and the timer restarted, with
-                                // the selection left where it was.
+                                // Otherwise the list's own handler starts the user's choice on the
+                                // highlighted entry, as a first Up on the list does.
                                 if (this.BIHNFDBPCKFCLLFLPBGBBDJHOPHGLEBNMBPN.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.AAJNHNNNGAAFPDDDJIFKOAIEMJDFDDFOAMML)
                                 {
                                     this.BIHNFDBPCKFCLLFLPBGBBDJHOPHGLEBNMBPN.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(
                                         this.BIHNFDBPCKFCLLFLPBGBBDJHOPHGLEBNMBPN.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.PACHLHBBBLKJBIMDFBAJLAJKCCNMPJBFPMPN() - 1
                                         );
                                 }
+                                else
+                                    this.BIHNFDBPCKFCLLFLPBGBBDJHOPHGLEBNMBPN.OnKeyDown(e);
                                 this.BIHNFDBPCKFCLLFLPBGBBDJHOPHGLEBNMBPN.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.Invalidate();
                                 PCLNCAPNCBDAPDEKMAAGNFKLBECEGEDEBJNG.Enabled = true;
                                 break;
@@ -104,19 +106,24 @@ internal partial class MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ : Eto.Forms.Drawable
 
                                 // With a single entry, Down always selects index 0 and does not
                                 // step forward, so the index cannot move past the end of a
-                                // one-item list.
+                                // one-item list; the list's own handler takes it as the user's
+                                // choice.
                                 if (this.BIHNFDBPCKFCLLFLPBGBBDJHOPHGLEBNMBPN.JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE().Count <= 1)
                                 {
                                     this.BIHNFDBPCKFCLLFLPBGBBDJHOPHGLEBNMBPN.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(0);
+                                    this.BIHNFDBPCKFCLLFLPBGBBDJHOPHGLEBNMBPN.OnKeyDown(e);
                                     break;
                                 }
 
+                                // As for Up, the list's own handler starts the choice.
                                 if (this.BIHNFDBPCKFCLLFLPBGBBDJHOPHGLEBNMBPN.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.AAJNHNNNGAAFPDDDJIFKOAIEMJDFDDFOAMML)
                                 {
                                     this.BIHNFDBPCKFCLLFLPBGBBDJHOPHGLEBNMBPN.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(
                                         this.BIHNFDBPCKFCLLFLPBGBBDJHOPHGLEBNMBPN.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.PACHLHBBBLKJBIMDFBAJLAJKCCNMPJBFPMPN() + 1
                                         );
                                 }
+                                else
+                                    this.BIHNFDBPCKFCLLFLPBGBBDJHOPHGLEBNMBPN.OnKeyDown(e);
                                 this.BIHNFDBPCKFCLLFLPBGBBDJHOPHGLEBNMBPN.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.Invalidate();
                                 PCLNCAPNCBDAPDEKMAAGNFKLBECEGEDEBJNG.Enabled = true;
                                 break;

@@ -200,6 +200,54 @@ namespace GmsManager.Tests
             }
         }
 
+        // The keys land on the editor first: its first Down takes the highlighted entry as the
+        // choice, and each key after it moves the choice by one, on the list or on the editor;
+        // the editor's Enter inserts the chosen entry.
+        [Fact]
+        public void EachArrowKeyOnTheEditorOrTheListMovesTheChoiceByOne()
+        {
+            TestPlatform.Ensure();
+            BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = true;
+            try
+            {
+                Doc doc = TypeDisplayAl();
+                var list = Popup(doc).AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM;
+                Press(doc, Keys.Down);
+                PressOnList(list, Keys.Down);
+                Assert.Equal("alps", Ui(() => list.FLGGICAPDEFMALCINJAIBIJDBAKGCCMINDIF()));
+                Press(doc, Keys.Up);
+                Assert.Equal("alpha", Ui(() => list.FLGGICAPDEFMALCINJAIBIJDBAKGCCMINDIF()));
+                Press(doc, Keys.Down);
+                Press(doc, Keys.Enter);
+                Assert.True(Inserted(doc, "Display alps"));
+            }
+            finally
+            {
+                BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = false;
+            }
+        }
+
+        // The editor's Down chooses the only entry of the list and its Enter inserts it.
+        [Fact]
+        public void DownAndEnterOnTheEditorInsertTheOnlyEntry()
+        {
+            TestPlatform.Ensure();
+            BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = true;
+            try
+            {
+                Doc doc = TypeDisplayAl();
+                Type(doc, "ph");
+                for (int i = 0; i < 30 && Ui(() => Popup(doc).JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE()?.Count != 1); i++) Thread.Sleep(100);
+                Press(doc, Keys.Down);
+                Press(doc, Keys.Enter);
+                Assert.True(Inserted(doc, "Display alpha"));
+            }
+            finally
+            {
+                BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = false;
+            }
+        }
+
         // A click on a row of the open list chooses that entry and a double click inserts it.
         [Fact]
         public void DoubleClickOnACompletionRowInsertsIt()
