@@ -69,6 +69,10 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 			}
 			POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK = lineIndex;
 			GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA = POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK;
+			// A range past the line's end (an error just after its last character) ends at the
+			// line's end, where the jump from the log puts the caret.
+			length = GmsManager.MathBase.Min(length, GmsManager.MathBase.Max(HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[lineIndex].Length - column, 0));
+			column = GmsManager.MathBase.Min(column, HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[lineIndex].Length);
 			// Accepts the position only if the range fits inside the line and, when expectedText
 			// is given, the text there matches it ignoring case. Otherwise the three caret fields
 			// are reset to 0.

@@ -128,6 +128,34 @@ namespace GmsManager.Tests
             Assert.Equal(new[] { 2, 4, 2, 4 }, lines);
         }
 
+        // An error just past the end of its line (a bracket left open there): F4 and the error
+        // list put the caret at the line's end, as the jump from the log does.
+        [Fact]
+        public void NextErrorAndTheErrorListReachTheEndOfALineWhoseErrorFollowsIt()
+        {
+            var form = Form();
+            var ws = Compile(form, "set i / a /;\nparameter p(i;\n", 1, out string file);
+            var doc = ws.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[file];
+            var carets = new System.Collections.Generic.List<int>();
+            Ui(() =>
+            {
+                doc.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK = 0;
+                doc.MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM = 0;
+                doc.DMFLNJOAAGJBJJCEAHPMOJIMHNPNFNADKHMF(false);
+                carets.Add(doc.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK);
+                carets.Add(doc.MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM);
+                doc.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK = 0;
+                doc.MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM = 0;
+                // Enter on the first row of the error list.
+                var grid = ws.BKBELHNCPMKDEGHINHJLLMGMIMIMBJMELHCG;
+                grid.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new System.Collections.Generic.List<GDXZeilenUndSpaltenMarkierungsStruct> { new GDXZeilenUndSpaltenMarkierungsStruct(1, 0, 1, 0) };
+                HandlerProxy.Of(grid.Handler).Raise("OnTextInput", new Eto.Forms.TextInputEventArgs("\r"));
+                carets.Add(doc.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK);
+                carets.Add(doc.MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM);
+            });
+            Assert.Equal(new[] { 1, 14, 1, 14 }, carets);
+        }
+
         // The compile started as the model opens is slow, as on a slow start: the one that
         // follows the compile wait (the default) starts only when it is over, so that the two
         // never read their results at once; its errors are marked and F4 leads to them.
