@@ -24,7 +24,7 @@ namespace CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH
         internal bool[] GCPGDKOBFDGHCLBOCPNHIMPDBFELGPKEPAHG;
         internal bool[] FLDKGMBFJGNLOCLCEMHKFLCHNPANIBIPMFEN;
         internal bool DGFDEIBHEAIKOPHHMIEOEEGHPOOOHDBCAAMO;
-        // Records, keys per record, elements per dimension and the selected elements.
+        // Value kinds and records, keys per record, elements per dimension and the selected elements.
         internal int JKOJHDEHNLLDAELNENCEJAEAJHEBDJGGOCLC;
         internal int FFPPCFGBLAKIJJCHBBENBCFDNMOLJOJIHODK;
         internal int[][] DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI;

@@ -69,7 +69,7 @@ namespace VALDAREN
 					// have the same length.
 					for (int icol = 0; icol < rows[0].Length; ++icol)
 					{
-						maxLenRow[irow] = MathBase.Max(maxLenRow[irow], (NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM[icol] == allOriginalBrateza.HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA ? Base.bratezaLMUpLoArray[rows[irow][icol]] : AlleStarKeysString[rows[irow][icol]]).Length);
+						maxLenRow[irow] = MathBase.Max(maxLenRow[irow], (icol < NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM.Length && NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM[icol] == allOriginalBrateza.HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA ? Base.bratezaLMUpLoArray[rows[irow][icol]] : AlleStarKeysString[rows[irow][icol]]).Length);
 					}
 
 					if (quota)

@@ -140,6 +140,18 @@ namespace GmsManager.Tests
             Assert.EndsWith("\"a\"\t\"b\"\t1.500" + nl + "\"a\"\t\"c\"\t" + nl + "\"c\"\t\"a\"\t7.000", copied);
         }
 
+        // Job 17: a parameter shown with both its domains on the rows, so with no column keys,
+        // copied with headers in the BRATEZA table style: each row's keys stand in front of its
+        // value, parted by points.
+        [Fact]
+        public void RowsOnlyParameterCopiedInTableStyle()
+        {
+            TestPlatform.Ensure();
+            Page page = GdxEditTests.ShowP((MainForm)TestPlatform.Application.MainForm, "table.gdx");
+            string copied = CopyWithHeaders(page, (options, on) => options.spaceWithPointRadio.Checked = on, 3, 1);
+            Assert.Equal(new[] { "a . b      1.500", "a . c           ", "c . a      7.000" }, copied.Split(new[] { "\r\n", "\r", "\n" }, StringSplitOptions.None));
+        }
+
         // Job 15: the Show/Hide choice "Hide values between", its bounds 1 and 5 typed beside it,
         // leaves the value between them (1.5) out of the view and its copy; 7 stays.
         [Fact]

@@ -100,15 +100,12 @@ namespace GmsManager.Tests
             grid.JIBKGJLMGOOIEEPMAPMPGGALEAMAAEGDBKKM(grid, at);
         }
 
-        // Job 16: a parameter z(*) added with Add Symbol is shown without records; Add Rows, the
-        // key b picked in the new row's key editor and Accept give it the record b; Undo takes it away.
-        [Fact]
-        public void AddedSymbolGetsKeyThroughAddRowsAndAccept()
+        // Adds a parameter z(*) with Add Symbol to a fresh file: it is shown without records; Add
+        // Rows, the key b picked in the new row's key editor and Accept give it the record b.
+        static Page AddSymbolWithRow(MainForm main, string name)
         {
-            TestPlatform.Ensure();
-            var main = (MainForm)TestPlatform.Application.MainForm;
             string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
-            Page page = Open(main, WriteGdx(dir, "addkey.gdx"));
+            Page page = Open(main, WriteGdx(dir, name));
             Assert.NotNull(Shown(page));
             // The Add Symbol button sits beside the list of symbols.
             ShowSymbolList(true);
@@ -124,8 +121,6 @@ namespace GmsManager.Tests
                 view.Children.OfType<Eto.Forms.Button>().First(b => b.Text == "Add").PerformClick();
             });
             Assert.NotNull(Shown(page));
-            string key = null;
-            int records = -1;
             Ui(() =>
             {
                 Assert.Equal("z", page.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK.SymbolNameNoUpper);
@@ -143,12 +138,52 @@ namespace GmsManager.Tests
                 grid.JCKNNLNJPNLINNPLENEIKCEJBCGLFCDJEJGB(ZelleEingabeSchliessTyp.Normal, new Eto.Forms.KeyEventArgs(Eto.Forms.Keys.Enter, Eto.Forms.KeyEventType.KeyDown));
                 Paint(grid);
                 Click(grid, grid.PNGIHCKGMMBGGOLFMICNCJNHJNGIKKIPKCGN);
+            });
+            return page;
+        }
+
+        // Job 16: the record a row added to a new symbol through Add Rows and Accept gives it;
+        // Undo takes it away.
+        [Fact]
+        public void AddedSymbolGetsKeyThroughAddRowsAndAccept()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            Page page = AddSymbolWithRow(main, "addkey.gdx");
+            string key = null;
+            int records = -1;
+            Ui(() =>
+            {
                 key = FirstKeyOfRecord(page, 0);
                 typeof(MainForm).GetMethod("NJDFIICHJBOFIBHNNEPPCBBPFAOANMNKMMKO", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object), typeof(EventArgs) }, null).Invoke(main, new object[] { null, EventArgs.Empty });
                 records = page.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI[0].Length;
             });
             Assert.Equal("b", key);
             Assert.Equal(0, records);
+        }
+
+        // Job 16: the row added to a new symbol is shown in the grid, and a value typed into its
+        // cell becomes the value of its record.
+        [Fact]
+        public void RowAddedToNewSymbolIsShownAndTakesTypedValue()
+        {
+            TestPlatform.Ensure();
+            Page page = AddSymbolWithRow((MainForm)TestPlatform.Application.MainForm, "addshown.gdx");
+            Assert.Equal(new[] { new[] { 0.0 } }, Shown(page));
+            string key = null;
+            double[] values = null;
+            Ui(() =>
+            {
+                var grid = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
+                grid.FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML = new GDXZeilenUndSpaltenMarkierungsStruct(grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE, grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE);
+                grid.KHELKMFEEMPCMMKLLHJGINLNHCOKBIKNJCDF();
+                grid.FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.Text = "2.5";
+                grid.JCKNNLNJPNLINNPLENEIKCEJBCGLFCDJEJGB(ZelleEingabeSchliessTyp.Normal, new Eto.Forms.KeyEventArgs(Eto.Forms.Keys.Enter, Eto.Forms.KeyEventType.KeyDown));
+                key = FirstKeyOfRecord(page, 0);
+                values = page.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO[0].ToArray();
+            });
+            Assert.Equal("b", key);
+            Assert.Equal(new[] { 2.5 }, values);
         }
 
         // Job 17: Copy in the values grid's menu puts the marked block on the clipboard, one line

@@ -287,6 +287,33 @@ namespace GmsManager.Tests
             }
         }
 
+        // Job 15: with the settings of a first start (no ProjectControl.ini yet), an opened .gdx
+        // shows its list of symbols.
+        [Fact]
+        public void FirstStartSettingsShowTheListOfSymbols()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            var files = main.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO;
+            var gdx = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP;
+            var saved = BaseUni.SteuerungsDateiInformationen;
+            string folder = files.ControlFolder;
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            try
+            {
+                files.ControlFolder = dir;
+                Ui(() => files.LoadControlFile());
+                Shown(Open(main, WriteGdx(dir, "first.gdx")));
+                Assert.True(TestPlatform.Application.Invoke(() => main.Children.Contains(gdx.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL)));
+            }
+            finally
+            {
+                files.ControlFolder = folder;
+                BaseUni.SteuerungsDateiInformationen = saved;
+                Ui(() => gdx.UpdateSymbolPane());
+            }
+        }
+
         [Fact]
         public void GdxSaveIsRefusedWithoutLicence()
         {

@@ -220,6 +220,9 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 			}
 
 			#endregion
+
+			// The GDX list of symbols shows at a first start; no group above gave it its default.
+			if (tab == ResetTabType.All) settings.ShowSetParVarGDXTrue = true;
 		}
 
 		#region InnereMethoden
