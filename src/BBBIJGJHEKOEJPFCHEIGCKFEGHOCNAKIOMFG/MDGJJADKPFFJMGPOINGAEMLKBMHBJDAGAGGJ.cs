@@ -412,7 +412,8 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         ~MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ() {
-            Dispose(true);
+            if (!Environment.HasShutdownStarted) // not at the program's exit: its finalizers run after Eto's platform is gone
+                Dispose(true);
         }
         
         /// <summary>

@@ -30,7 +30,7 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
         /// The finalizer passes true, so it also unsubscribes handlers and disposes the FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC,
         /// objects that may already have been finalized.
         /// </summary>
-        ~BHAHEGPEBKNLBCFBJEAPGEPKLMLHIABCFCPK() { Dispose(true); }
+        ~BHAHEGPEBKNLBCFBJEAPGEPKLMLHIABCFCPK() { if (!Environment.HasShutdownStarted) Dispose(true); } // not at the program's exit: its finalizers run after Eto's platform is gone
         public void Dispose()
         {
             Dispose(true);

@@ -205,6 +205,8 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
         {
             // Passes true from the finalizer as well, so event handlers are detached and Dispose
             // is called even on the finalizer thread.
+            if (Environment.HasShutdownStarted) // not at the program's exit: its finalizers run after Eto's platform is gone
+                return;
             this.DisposeView(true);
             if (this.detailsView != null)
             {

@@ -42,7 +42,8 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM {
 
 		~ICBPJDKJFGGNEACIKJBMBMHOCLAJPCKDIEDD()
 		{
-			Dispose( true );
+			if ( !Environment.HasShutdownStarted ) // not at the program's exit: its finalizers run after Eto's platform is gone
+				Dispose( true );
 		}
 
 		public override void Dispose()

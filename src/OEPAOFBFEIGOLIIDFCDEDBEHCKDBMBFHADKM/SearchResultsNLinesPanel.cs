@@ -54,7 +54,8 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 
 		~JFIMPMNKHDLEELMHHINKPELGNFCLJCAEJPFK()
 		{
-			Dispose(true);
+			if (!Environment.HasShutdownStarted) // not at the program's exit: its finalizers run after Eto's platform is gone
+				Dispose(true);
 		}
 
 		public override void Dispose()

@@ -77,6 +77,10 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
         public virtual void Dispose()
         {
             Dispose(true);
+            // The symbol list and the layout of the pane are released with it, on an explicit
+            // Dispose only: the finalizer may run after Eto's platform is gone.
+            NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB?.Dispose();
+            MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL?.Dispose();
             GC.SuppressFinalize(this);
         }
 
@@ -109,9 +113,6 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
                 // after closing.
                 AktuellesDokument = null;
                 AktuellerEditor = null;
-                // The symbol list and the layout of the pane are released with it.
-                NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB?.Dispose();
-                MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL?.Dispose();
             }
             this.IstClosed = true;
         }

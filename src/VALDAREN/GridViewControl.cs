@@ -22,7 +22,8 @@ namespace VALDAREN
         {
             // The finalizer passes disposing true, so event detaching and base disposal run on the
             // finalizer thread too if Dispose was never called.
-            DisposeCore(disposing: true);
+            if (!Environment.HasShutdownStarted) // not at the program's exit: its finalizers run after Eto's platform is gone
+                DisposeCore(disposing: true);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

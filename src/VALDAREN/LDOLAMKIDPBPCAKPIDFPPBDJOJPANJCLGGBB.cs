@@ -135,7 +135,8 @@ namespace VALDAREN
         {
             // The finalizer also passes true, so handler removal and base disposal run on the
             // finalizer thread as well.
-            ReleaseResources(true);
+            if (!Environment.HasShutdownStarted) // not at the program's exit: its finalizers run after Eto's platform is gone
+                ReleaseResources(true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -27,7 +27,7 @@ namespace GmsManager.Tests
             KeyBindingTables.StandardSetzen();
         }
 
-        static void Click(object form, string button) =>
+        internal static void Click(object form, string button) =>
             ((Button)form.GetType().GetField(button, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).PerformClick();
 
         static KeyEventRelEnum Press(Keys keys) => new KeyEventArgs(keys, KeyEventType.KeyDown).KeyEventRel;

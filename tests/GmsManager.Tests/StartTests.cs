@@ -1,3 +1,11 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using Eto.Forms;
+using Eto.StandIn;
+using GmsManagerPrepare;
 using Xunit;
 
 namespace GmsManager.Tests
@@ -67,6 +75,65 @@ namespace GmsManager.Tests
             }
             Assert.NotNull(added);
             Assert.DoesNotContain("Error", added);
+        }
+
+        // A first start with a model and a .gdx on the command line, closed through "Close
+        // GMS-Manager", ends its process with exit code 0: the finalizers that run at the end,
+        // after Eto's platform, dispose no control. Their order differs from run to run, so a few
+        // processes run.
+        [Fact]
+        public void CloseGmsManagerEndsTheProcessWithoutAFault()
+        {
+            string folder = MainFormUi.Start(), model = Path.Combine(folder, "m.gms"), data = GdxViewTests.WriteGdx(folder, "d.gdx");
+            File.WriteAllText(model, "set i / a /;\n");
+            string driver = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GmsManagerExit.exe");
+            var compiled = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(new CompilerParameters(new[] { typeof(StartTests).Assembly.Location }) { GenerateExecutable = true, OutputAssembly = driver },
+                "static class Exit { static void Main() { GmsManager.Tests.StartTests.StartAndClose(); } }");
+            Assert.Empty(compiled.Errors);
+            var runs = Enumerable.Range(0, 3).Select(i =>
+            {
+                var info = new ProcessStartInfo("mono", $"\"{driver}\" \"{model}\" \"{data}\"") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+                info.EnvironmentVariables["HOME"] = Directory.CreateDirectory(Path.Combine(folder, "home" + i)).FullName;
+                Process process = Process.Start(info);
+                return (process, output: process.StandardOutput.ReadToEndAsync(), errors: process.StandardError.ReadToEndAsync());
+            }).ToList();
+            foreach (var run in runs)
+            {
+                Assert.True(run.process.WaitForExit(60000));
+                Assert.DoesNotContain("FATAL", run.output.Result + run.errors.Result);
+                Assert.Equal(0, run.process.ExitCode);
+            }
+        }
+
+        // The process of the test above: the program started as the tests start it, the welcome
+        // dialog answered with the system folder and a new project, then closed once the files of
+        // the command line are open.
+        public static void StartAndClose()
+        {
+            string[] files = Environment.GetCommandLineArgs();
+            StandInPlatform.CommonDialogAnswer = dialog =>
+            {
+                if (dialog is SelectFolderDialog chooser) chooser.Directory = MainFormUi.StandInSystem();
+                else if (dialog is FileDialog file && file.Title.Contains("roject")) file.FileName = Path.Combine(Path.GetDirectoryName(files[1]), "Welcome.gmp");
+                else return DialogResult.Cancel;
+                return DialogResult.Ok;
+            };
+            StandInPlatform.DialogShown = dialog =>
+            {
+                if (!(dialog is WelcomeDialog welcome)) return;
+                foreach (string button in new[] { "changeBratezaFolderButton", "newProjectButton", "okButton" }) DialogTests.Click(welcome, button);
+            };
+            TestPlatform.Ensure();
+            bool opened = false;
+            for (int i = 0; i < 100 && !opened; i++)
+            {
+                System.Threading.Thread.Sleep(100);
+                TestPlatform.Application.Invoke(() => opened = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(files[1])
+                    && MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.ContainsKey(files[2]));
+            }
+            if (!opened) Environment.Exit(2);
+            MainFormUi.Click("Close GMS-Manager");
+            TestPlatform.Program.Join();
         }
     }
 }

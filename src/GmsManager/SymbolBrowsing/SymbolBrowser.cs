@@ -24,7 +24,8 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 
         ~HNADAICAFNLJACOBFKHPGNNMBEDBIMMNGNPL()
         {
-            Dispose(true);
+            if (!Environment.HasShutdownStarted) // not at the program's exit: its finalizers run after Eto's platform is gone
+                Dispose(true);
         }
 
         public override void Dispose()
