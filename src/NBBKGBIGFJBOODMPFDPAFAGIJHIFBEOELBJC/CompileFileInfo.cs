@@ -590,6 +590,14 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                 catch (Exception) { }
                 try
                 {
+                    // The run of this base file, kept apart from the instant compile's process,
+                    // ends with it too.
+                    if (!FLDBPDFOAHBMDGDACHJOCPEPPDFMOCNCHOCA.HasExited) { GmsManager.BaseNative.KillProcessAndChildrens(FLDBPDFOAHBMDGDACHJOCPEPPDFMOCNCHOCA.Id); }
+                    FLDBPDFOAHBMDGDACHJOCPEPPDFMOCNCHOCA = null;
+                }
+                catch (Exception) { }
+                try
+                {
                     if (!gdxDiffProcess.HasExited) { GmsManager.BaseNative.KillProcessAndChildrens(gdxDiffProcess.Id); }
                     gdxDiffProcess = null;
                 }

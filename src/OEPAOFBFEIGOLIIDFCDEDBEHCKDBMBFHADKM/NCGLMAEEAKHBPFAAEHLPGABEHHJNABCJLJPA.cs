@@ -383,6 +383,8 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 
                 if (!MainView.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(listKey))
                 {
+                    // Its base file is closed (Close Project ends the run): Stop goes off all the same.
+                    ThreadingExtensions.SyncWithUI(ownerForm, () => ownerForm.BGMEKCEFEGACMEFNNNIJMDJMCLICALOBEGFM.Enabled = false);
                     return;
                 }
 

@@ -69,6 +69,29 @@ namespace GmsManager.Tests
             Assert.False(enabled);
         }
 
+        // Close Project while a run goes on ends the run, and Stop goes off as at the end of a run.
+        [Fact]
+        public void CloseProjectEndsTheRunAndLeavesTheStopButtonDisabled()
+        {
+            var page = Run("set i / a /;\n", Script("sleep 30"), out string file, out Process process);
+            bool enabled = true;
+            try
+            {
+                Ui(() => form.JIBABEOALDJOBAFCHLKGDNLGAPCBPKIFNDAI.ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN[file] = page);
+                MainFormUi.DiscardChanges();
+                MainFormUi.Click("Close Project");
+                Assert.True(process.WaitForExit(5000));
+                for (int i = 0; i < 30 && enabled; i++) { System.Threading.Thread.Sleep(100); Ui(() => enabled = form.BGMEKCEFEGACMEFNNNIJMDJMCLICALOBEGFM.Enabled); }
+            }
+            finally
+            {
+                StandInPlatform.DialogShown = null;
+                Ui(() => form.JIBABEOALDJOBAFCHLKGDNLGAPCBPKIFNDAI.ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN.Remove(file));
+                if (!process.HasExited) process.Kill();
+            }
+            Assert.False(enabled);
+        }
+
         static string Script(string body)
         {
             string script = Path.Combine(MainFormUi.Start(), "program");
