@@ -218,6 +218,9 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
 			int previousEnd;
 			int previousEndColumn;
 			AGGPNPHPEKLDMIODDINPODCHDHJBLNNMAFKO(previousLine, out previousStart, out previousEnd, out previousEndColumn);
+			// The previous block runs down to the one empty line left above the current block, so the
+			// empty lines closing it (the caret's, when a block is moved down from it) are not dropped.
+			previousEnd = startLine - 2;
 			// The replacement text is the current paragraph, one empty line, then the previous
 			// paragraph, joined with "\r". For example, with the previous paragraph on lines 2–3
 			// and the current one on lines 5–6, the range from line 2 onward is rewritten as lines

@@ -172,6 +172,8 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 							foldings[i].IndirektEingeklapptTrue = false;
 						}
 					}
+					// The shown rows follow the new fold state before the caret move maps them, as after every other fold change.
+					editor.MFFMPLJFFNFAAFNDGFAJDIFPIEIPPLKKIOOL(true);
 					editor.LNHJLNMPLOMCHPKAKLCPELMMAEINFMBPPNJL(folding.ZeilenNrStart, (folding.ZeilenNrStart < editor.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count) ? editor.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[folding.ZeilenNrStart].Length : 0, 0, null, true, false, false);
 				}
 				editor.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.PCLNCAPNCBDAPDEKMAAGNFKLBECEGEDEBJNG.Enabled = true;

@@ -243,6 +243,57 @@ namespace GmsManager.Tests
             Assert.False(Ui(() => canvas.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC[0].ExtendedTrue));
         }
 
+        // A click on the $onText line's margin closes the block with a hidden block in it and
+        // Ctrl+Point opens it again: the view shows as many lines as fit, and a click on a line low
+        // in it puts the caret on that line.
+        [Fact]
+        public void BlockClosedOnTheMarginAndOpenedByKeyTakesAClickOnItsLowerLines()
+        {
+            Doc doc = Open("Set i / a /;\n\n$onText\nx1\n\nb1\nb2\nb3\n\nc1\n\nd1\n$offText\n" + string.Concat(Enumerable.Range(0, 10).Select(k => "Scalar s" + k + ";\n")));
+            var canvas = doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM;
+            for (int i = 0; i < 50 && Ui(() => canvas.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC == null || canvas.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC.Count == 0); i++) Thread.Sleep(100);
+            float height = Ui(() => canvas.Font.Height);
+            Action<Control, float> click = (control, row) => Ui(() =>
+            {
+                var at = new MouseEventArgs(MouseButtons.Primary, Keys.None, new Eto.Drawing.PointF(5, height * row));
+                HandlerProxy.Of(control.Handler).Raise("OnMouseDown", at);
+                HandlerProxy.Of(control.Handler).Raise("OnMouseUp", at);
+            });
+            Action<Keys> formKey = keys => Ui(() => HandlerProxy.Of(TestPlatform.Application.MainForm.Handler).Raise("OnKeyDown", new KeyEventArgs(keys, KeyEventType.KeyDown)));
+            // Ctrl+H on "b2" hides its block.
+            click(canvas, 6.5f);
+            formKey(Keys.Control | Keys.H);
+            click(canvas.KNECLHJOMMEDNABOCLMIKDCACLKNEOKMAHIA, 2.5f);
+            Assert.False(Ui(() => canvas.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC[0].ExtendedTrue));
+            formKey(Keys.Control | Keys.Period);
+            Assert.True(Ui(() => canvas.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC[0].ExtendedTrue));
+            // The view prepares its shown lines and paints, as its timer has it do.
+            Ui(() =>
+            {
+                canvas.GIAIGFJINIDGELOLMLGOGJOJFJLLAIOHDJGK();
+                StandInPlatform.Paint(canvas, new Eto.Drawing.Graphics(new Eto.Drawing.Bitmap(400, 200, Eto.Drawing.PixelFormat.Format32bppRgba)));
+            });
+            var shown = Ui(() => canvas.INLKKJEFBPMNKHMFFOFDGAIHOFAIIPCJINNO.ToList());
+            Assert.Contains("Scalar s1;", shown);
+            click(canvas, shown.IndexOf("Scalar s1;") + 0.5f);
+            Assert.Equal("Scalar s1;", Ui(() => doc.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[doc.GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA]));
+        }
+
+        // With the caret on the empty last line, Shift+Alt+U moves its block up and Shift+Alt+D
+        // moves it back: the text is as before, with its empty last line and the caret on it.
+        [Fact]
+        public void BlockMovedUpAndDownFromTheEmptyLastLineKeepsThatLine()
+        {
+            Doc doc = Open("Set i / a /;\n\nParameter p;\n\n");
+            foreach (Keys key in new[] { Keys.Control | Keys.End, Keys.Shift | Keys.Alt | Keys.U, Keys.Shift | Keys.Alt | Keys.D })
+            {
+                Press(doc, key);
+                KeysHandled(doc);
+            }
+            Assert.Equal("Set i / a /;\n\nParameter p;\n", Text(doc));
+            Assert.Equal(3, Ui(() => doc.GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA));
+        }
+
         // With the caret inside a statement spread over three lines, the right-click menu offers
         // "Hide current statement" and Ctrl+Shift+H hides the lines after its first one.
         [Fact]
