@@ -166,8 +166,9 @@ namespace VALDAREN
         }
 
         /// <summary>
-        /// The element names that occur in the key dimension showing this domain, for the key
-        /// editor's list.
+        /// The element names for the key editor's list: of a named domain the elements of its set,
+        /// which a paste into it is checked against; of "*" those that occur in the key dimension
+        /// showing it.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void KNKHKKLKBLCJGIPDNLDIABKGHLKEOCCFPDPP(out List<string> items, ColumnRowsBoth rowOrColumn, int domainIndex)
@@ -177,6 +178,11 @@ namespace VALDAREN
             int[][] keys = rowOrColumn == ColumnRowsBoth.Col ? NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().OGCJCFBCKDJGEFEGBFGHDPPOAJGEECAGECDM : NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().GDNALKPIMGIKECBGLKIHEOKECEHGAPMACAAJ;
             int dimension = Array.IndexOf(dimensions, domainIndex);
             List<string> names = OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ;
+            if (names != null && NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK.Domains[domainIndex] != "*")
+            {
+                items.AddRange(NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().DomainMembers[domainIndex].Where(key => key >= 0 && key < names.Count).Select(key => names[key]));
+                return;
+            }
             if (dimension < 0 || keys == null || dimension >= keys.Length || names == null)
             {
                 return;

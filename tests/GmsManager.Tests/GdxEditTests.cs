@@ -100,9 +100,10 @@ namespace GmsManager.Tests
             grid.JIBKGJLMGOOIEEPMAPMPGGALEAMAAEGDBKKM(grid, at);
         }
 
-        // Adds a parameter z(*) with Add Symbol to a fresh file: it is shown without records; Add
-        // Rows, the key b picked in the new row's key editor and Accept give it the record b.
-        static Page AddSymbolWithRow(MainForm main, string name)
+        // Adds a parameter z(*), or z(i) when overSet, with Add Symbol to a fresh file: it is shown
+        // without records; Add Rows, the key b picked in the new row's key editor and Accept give it
+        // the record b.
+        static Page AddSymbolWithRow(MainForm main, string name, bool overSet = false)
         {
             string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
             Page page = Open(main, WriteGdx(dir, name));
@@ -117,6 +118,8 @@ namespace GmsManager.Tests
                 var lists = view.Children.OfType<Eto.Forms.DropDown>().ToArray();
                 lists[0].SelectedIndex = 1;
                 lists[1].SelectedIndex = 1;
+                // The first domain's list, "*" and the file's sets, shows once the dimension is 1.
+                view.Children.OfType<Eto.Forms.DropDown>().ElementAt(2).SelectedIndex = overSet ? 1 : 0;
                 page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE = null;
                 view.Children.OfType<Eto.Forms.Button>().First(b => b.Text == "Add").PerformClick();
             });
@@ -184,6 +187,32 @@ namespace GmsManager.Tests
             });
             Assert.Equal("b", key);
             Assert.Equal(new[] { 2.5 }, values);
+        }
+
+        // Job 16: a new symbol over the set i offers i's elements in the key editor of a row added
+        // through Add Rows; the value typed into the row reaches the file saved as another name.
+        [Fact]
+        public void RowAddedToNewSymbolOverSetTakesElementAndValue()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            Page page = AddSymbolWithRow(main, "addoverset.gdx", true);
+            Assert.Equal(new[] { new[] { 0.0 } }, Shown(page));
+            string target = Path.Combine(Path.GetDirectoryName(page.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC), "saved.gdx");
+            Ui(() =>
+            {
+                var grid = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
+                grid.FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML = new GDXZeilenUndSpaltenMarkierungsStruct(grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE, grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE);
+                grid.KHELKMFEEMPCMMKLLHJGINLNHCOKBIKNJCDF();
+                grid.FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.Text = "2.5";
+                grid.JCKNNLNJPNLINNPLENEIKCEJBCGLFCDJEJGB(ZelleEingabeSchliessTyp.Normal, new Eto.Forms.KeyEventArgs(Eto.Forms.Keys.Enter, Eto.Forms.KeyEventType.KeyDown));
+                Assert.True(main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LoadGdx(page, page.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM, target, GdxSpeicherArt.StandardSaveAs));
+            });
+            var r = new GdxFiles.GdxFile(null);
+            Assert.Equal(ErrorType.none, r.ReadFile(target, target, false));
+            Assert.Equal(ErrorType.none, r.ReadSymbolRecords("z", out int[][] keys, out double[][] values));
+            Assert.Equal(new[] { "b" }, keys[0].Select(k => r.UelList[k]));
+            Assert.Equal(new[] { 2.5 }, values[0]);
         }
 
         // Job 17: Copy in the values grid's menu puts the marked block on the clipboard, one line
