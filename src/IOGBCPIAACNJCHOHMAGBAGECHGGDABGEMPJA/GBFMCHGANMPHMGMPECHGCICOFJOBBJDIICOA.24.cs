@@ -34,6 +34,8 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 				position.ExtendedTrue = true;
 				position.IndirektEingeklapptTrue = false;
 			}
+			// The shown rows follow the opened folds before the jump scrolls and maps them, as after every other fold change.
+			MFFMPLJFFNFAAFNDGFAJDIFPIEIPPLKKIOOL(true);
 		}
 
 		internal void LNHJLNMPLOMCHPKAKLCPELMMAEINFMBPPNJL(int lineIndex, int column, int length, string expectedText, bool focusEditor, bool selectMatch, bool expandFolding)

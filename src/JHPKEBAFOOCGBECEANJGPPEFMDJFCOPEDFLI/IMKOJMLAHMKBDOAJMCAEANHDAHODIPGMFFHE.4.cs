@@ -163,6 +163,11 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 					if (folding.ExtendedTrue || editor.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD.Count != 0)
 					{
 						foldings[lastIndex].ExtendedTrue = !foldings[lastIndex].ExtendedTrue;
+						// The folds nested in the toggled one are hidden or shown with it, as the margin's toggle does for the code folds.
+						if (foldings == editor.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC)
+						{
+							editor.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.KNECLHJOMMEDNABOCLMIKDCACLKNEOKMAHIA.UpdateIndirectlyCollapsed(foldings, lastIndex);
+						}
 					}
 					else
 					{
@@ -170,6 +175,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 						{
 							foldings[i].ExtendedTrue = true;
 							foldings[i].IndirektEingeklapptTrue = false;
+							editor.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.KNECLHJOMMEDNABOCLMIKDCACLKNEOKMAHIA.UpdateIndirectlyCollapsed(foldings, i);
 						}
 					}
 					// The shown rows follow the new fold state before the caret move maps them, as after every other fold change.

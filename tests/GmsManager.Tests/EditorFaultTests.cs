@@ -291,40 +291,116 @@ namespace GmsManager.Tests
             Assert.False(Ui(() => canvas.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC[0].ExtendedTrue));
         }
 
+        // The model of the fold tests: a $onText block with a block of three lines in it, then
+        // declarations, opened once its folds are read.
+        static Doc OpenFolds()
+        {
+            Doc doc = Open("Set i / a /;\n\n$onText\nx1\n\nb1\nb2\nb3\n\nc1\n\nd1\n$offText\n" + string.Concat(Enumerable.Range(0, 10).Select(k => "Scalar s" + k + ";\n")));
+            var canvas = doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM;
+            for (int i = 0; i < 50 && Ui(() => canvas.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC == null || canvas.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC.Count == 0); i++) Thread.Sleep(100);
+            return doc;
+        }
+
+        // A click on a row of the canvas or of its folding margin, taken by the editor.
+        static void Click(Doc doc, Control control, float row)
+        {
+            Ui(() =>
+            {
+                var at = new MouseEventArgs(MouseButtons.Primary, Keys.None, new Eto.Drawing.PointF(5, doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Font.Height * row));
+                HandlerProxy.Of(control.Handler).Raise("OnMouseDown", at);
+                HandlerProxy.Of(control.Handler).Raise("OnMouseUp", at);
+            });
+            KeysHandled(doc);
+        }
+
+        static void FormKey(Keys keys) => Ui(() => HandlerProxy.Of(TestPlatform.Application.MainForm.Handler).Raise("OnKeyDown", new KeyEventArgs(keys, KeyEventType.KeyDown)));
+
+        // The view prepares its shown lines and paints, as its timer has it do: the lines shown.
+        static System.Collections.Generic.List<string> Repaint(Doc doc) => Ui(() =>
+        {
+            var canvas = doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM;
+            canvas.GIAIGFJINIDGELOLMLGOGJOJFJLLAIOHDJGK();
+            StandInPlatform.Paint(canvas, new Eto.Drawing.Graphics(new Eto.Drawing.Bitmap(400, 200, Eto.Drawing.PixelFormat.Format32bppRgba)));
+            return canvas.INLKKJEFBPMNKHMFFOFDGAIHOFAIIPCJINNO.ToList();
+        });
+
         // A click on the $onText line's margin closes the block with a hidden block in it and
         // Ctrl+Point opens it again: the view shows as many lines as fit, and a click on a line low
         // in it puts the caret on that line.
         [Fact]
         public void BlockClosedOnTheMarginAndOpenedByKeyTakesAClickOnItsLowerLines()
         {
-            Doc doc = Open("Set i / a /;\n\n$onText\nx1\n\nb1\nb2\nb3\n\nc1\n\nd1\n$offText\n" + string.Concat(Enumerable.Range(0, 10).Select(k => "Scalar s" + k + ";\n")));
+            Doc doc = OpenFolds();
             var canvas = doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM;
-            for (int i = 0; i < 50 && Ui(() => canvas.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC == null || canvas.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC.Count == 0); i++) Thread.Sleep(100);
-            float height = Ui(() => canvas.Font.Height);
-            Action<Control, float> click = (control, row) => Ui(() =>
-            {
-                var at = new MouseEventArgs(MouseButtons.Primary, Keys.None, new Eto.Drawing.PointF(5, height * row));
-                HandlerProxy.Of(control.Handler).Raise("OnMouseDown", at);
-                HandlerProxy.Of(control.Handler).Raise("OnMouseUp", at);
-            });
-            Action<Keys> formKey = keys => Ui(() => HandlerProxy.Of(TestPlatform.Application.MainForm.Handler).Raise("OnKeyDown", new KeyEventArgs(keys, KeyEventType.KeyDown)));
             // Ctrl+H on "b2" hides its block.
-            click(canvas, 6.5f);
-            formKey(Keys.Control | Keys.H);
-            click(canvas.KNECLHJOMMEDNABOCLMIKDCACLKNEOKMAHIA, 2.5f);
+            Click(doc, canvas, 6.5f);
+            FormKey(Keys.Control | Keys.H);
+            Click(doc, canvas.KNECLHJOMMEDNABOCLMIKDCACLKNEOKMAHIA, 2.5f);
             Assert.False(Ui(() => canvas.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC[0].ExtendedTrue));
-            formKey(Keys.Control | Keys.Period);
+            FormKey(Keys.Control | Keys.Period);
             Assert.True(Ui(() => canvas.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC[0].ExtendedTrue));
-            // The view prepares its shown lines and paints, as its timer has it do.
-            Ui(() =>
-            {
-                canvas.GIAIGFJINIDGELOLMLGOGJOJFJLLAIOHDJGK();
-                StandInPlatform.Paint(canvas, new Eto.Drawing.Graphics(new Eto.Drawing.Bitmap(400, 200, Eto.Drawing.PixelFormat.Format32bppRgba)));
-            });
-            var shown = Ui(() => canvas.INLKKJEFBPMNKHMFFOFDGAIHOFAIIPCJINNO.ToList());
+            var shown = Repaint(doc);
             Assert.Contains("Scalar s1;", shown);
-            click(canvas, shown.IndexOf("Scalar s1;") + 0.5f);
+            Click(doc, canvas, shown.IndexOf("Scalar s1;") + 0.5f);
             Assert.Equal("Scalar s1;", Ui(() => doc.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[doc.GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA]));
+        }
+
+        // The $onText block closed on the margin is opened by a jump to a search hit in it (Enter
+        // on the hit in the results list): the view shows as many lines as fit, and a click on a
+        // line low in it puts the caret on that line.
+        [Fact]
+        public void BlockClosedOnTheMarginAndOpenedByAJumpToAHitTakesAClickOnItsLowerLines()
+        {
+            Doc doc = OpenFolds();
+            var canvas = doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM;
+            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            var bar = main.OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB;
+            var panel = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG;
+            // Search folding, which folds the file anew for the hits, is off.
+            bool folding = Ui(() => bar.searchFoldingButton.AIBACHBKONGGJNJGLLLMCAGFDPDIDMPIMDBP());
+            if (folding) Ui(() => bar.searchFoldingButton.KDBFPPBHLJHKPDDALICDHCEOCJHBPPCLPODE());
+            try
+            {
+                Ui(() =>
+                {
+                    bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Text = "b2";
+                    ((Control.ICallback)((Eto.ICallbackSource)bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN).Callback).OnKeyDown(bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN, new KeyEventArgs(Keys.Enter, KeyEventType.KeyDown));
+                });
+                for (int i = 0; i < 50 && Ui(() => bar.GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.IsBusy || panel.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL?.Count != 1); i++) Thread.Sleep(100);
+                Click(doc, canvas.KNECLHJOMMEDNABOCLMIKDCACLKNEOKMAHIA, 2.5f);
+                Assert.False(Ui(() => canvas.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC[0].ExtendedTrue));
+                Ui(() =>
+                {
+                    panel.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new System.Collections.Generic.List<GDXZeilenUndSpaltenMarkierungsStruct> { new GDXZeilenUndSpaltenMarkierungsStruct(1, 0, 1, 5) };
+                    ((Control.ICallback)((Eto.ICallbackSource)panel).Callback).OnTextInput(panel, new TextInputEventArgs("\r"));
+                });
+                Assert.True(Ui(() => canvas.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC[0].ExtendedTrue));
+                var shown = Repaint(doc);
+                Assert.Contains("Scalar s1;", shown);
+                Click(doc, canvas, shown.IndexOf("Scalar s1;") + 0.5f);
+                Assert.Equal("Scalar s1;", Ui(() => doc.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[doc.GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA]));
+            }
+            finally
+            {
+                if (folding) Ui(() => bar.searchFoldingButton.KDBFPPBHLJHKPDDALICDHCEOCJHBPPCLPODE());
+            }
+        }
+
+        // Ctrl+Point on the $onText line closes the block with a hidden block in it: the lines
+        // after the block follow it at once; opened again by key, the hidden block stays hidden.
+        [Fact]
+        public void BlockWithAHiddenBlockInItClosedAndOpenedByKeyShowsTheRightLines()
+        {
+            Doc doc = OpenFolds();
+            var canvas = doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM;
+            // Ctrl+H on "b2" hides its block.
+            Click(doc, canvas, 6.5f);
+            FormKey(Keys.Control | Keys.H);
+            Click(doc, canvas, 2.5f);
+            FormKey(Keys.Control | Keys.Period);
+            Assert.Equal(new[] { "$onText", "Scalar s0;" }, Repaint(doc).Skip(2).Take(2));
+            FormKey(Keys.Control | Keys.Period);
+            Assert.Equal(new[] { "$onText", "x1", "", "", "c1" }, Repaint(doc).Skip(2).Take(5));
         }
 
         // With the caret on the empty last line, Shift+Alt+U moves its block up and Shift+Alt+D

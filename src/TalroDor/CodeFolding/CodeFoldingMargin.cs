@@ -200,7 +200,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         /// hidden or shown. The list is ordered by start line, so the walk stops at the first entry
         /// that starts at or after the outer fold's end, or that starts on the same line as it.
         /// </summary>
-        void UpdateIndirectlyCollapsed(List<CodeFoldingPositionStruct> CodeFoldingPositionenListe, int CodeFoldIndexOENR)
+        internal void UpdateIndirectlyCollapsed(List<CodeFoldingPositionStruct> CodeFoldingPositionenListe, int CodeFoldIndexOENR)
         {
 
             var MaxZeilenNumber = 0;
