@@ -20,7 +20,7 @@ namespace GmsManager.Tests
         {
             TestPlatform.Ensure();
             var form = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
-            string dir = Path.Combine(Path.GetTempPath(), "faults24" + Guid.NewGuid().ToString("N"));
+            string dir = Path.Combine(Path.GetTempPath(), "editorfaults" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             string path = Path.Combine(dir, "model.gms");
             File.WriteAllText(path, text);
