@@ -28,7 +28,8 @@ namespace KeyBindingSettings
         }
         ~EntryControl()
         {
-            Dispose(true);
+            if (!Environment.HasShutdownStarted) // not at the program's exit: its finalizers run after Eto's platform is gone
+                Dispose(true);
         }
         public override void Dispose()
         {

@@ -33,7 +33,8 @@ namespace ZALTARIA
 
         ~MergeForm()
         {
-            Dispose(true);
+            if (!Environment.HasShutdownStarted) // not at the program's exit: its finalizers run after Eto's platform is gone
+                Dispose(true);
         }
 
         public void DisposeForm()

@@ -77,10 +77,10 @@ namespace GmsManager.Tests
             Assert.DoesNotContain("Error", added);
         }
 
-        // A first start with a model and a .gdx on the command line, closed through "Close
-        // GMS-Manager", ends its process with exit code 0: the finalizers that run at the end,
-        // after Eto's platform, dispose no control. Their order differs from run to run, so a few
-        // processes run.
+        // A first start with a model and a .gdx on the command line, the merge window and the key
+        // bindings editor opened, closed through "Close GMS-Manager", ends its process with exit
+        // code 0: the finalizers that run at the end, after Eto's platform, dispose no control.
+        // Their order differs from run to run, so a few processes run.
         [Fact]
         public void CloseGmsManagerEndsTheProcessWithoutAFault()
         {
@@ -106,8 +106,9 @@ namespace GmsManager.Tests
         }
 
         // The process of the test above: the program started as the tests start it, the welcome
-        // dialog answered with the system folder and a new project, then closed once the files of
-        // the command line are open.
+        // dialog answered with the system folder and a new project; once the files of the command
+        // line are open, the merge window (as the main form's button opens it) and the key bindings
+        // editor are opened, then the program is closed.
         public static void StartAndClose()
         {
             string[] files = Environment.GetCommandLineArgs();
@@ -132,6 +133,8 @@ namespace GmsManager.Tests
                     && MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.ContainsKey(files[2]));
             }
             if (!opened) Environment.Exit(2);
+            TestPlatform.Application.Invoke(() => new ZALTARIA.MergeForm(MainFormUi.Form).Show());
+            MainFormUi.Click("Key bindings...");
             MainFormUi.Click("Close GMS-Manager");
             TestPlatform.Program.Join();
         }
