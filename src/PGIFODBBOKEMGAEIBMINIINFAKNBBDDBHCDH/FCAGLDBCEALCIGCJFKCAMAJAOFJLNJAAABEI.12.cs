@@ -125,7 +125,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                 }
                 return;
             }
-            if (IBOEINBBOLKACLIBJMIOBOJCJNDJEGGGCOPM == null)
+            if (IBOEINBBOLKACLIBJMIOBOJCJNDJEGGGCOPM == null || EIGNINPDPPPGAGBMBGKDOFAHMBBKDBHFMOBH == null) // the GDX bar has no text scopes; on Linux it builds the first toggle as a GDX mode
             {
                 return;
             }

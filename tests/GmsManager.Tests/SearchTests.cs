@@ -270,6 +270,21 @@ namespace GmsManager.Tests
         }
 
         [Fact]
+        public void GdxSearchBarSearchesNothingWhileTheEditorSideIsInFront()
+        {
+            TestPlatform.Ensure();
+            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            OpenModel(main, "set i / alpha /;\n");
+            var bar = main.MGMEDDEGDIGIPGGKIFAJIGGDCDILMACJPFOF;
+            // F6 brings the editor side to the front, where the symbol bar shows the text search bar.
+            TestPlatform.Application.Invoke(() => HandlerProxy.Of(main.Handler).Raise("OnKeyDown", new KeyEventArgs(Keys.F6, KeyEventType.KeyDown)));
+            Assert.False(TestPlatform.Application.Invoke(() => main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO));
+            // Enter in the GDX bar runs no text search: it has none of the text bar's scopes.
+            TestPlatform.Application.Invoke(() => { bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Text = "alpha"; PressEnter(bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN); });
+            Assert.Empty(TestPlatform.Application.Invoke(() => bar.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL));
+        }
+
+        [Fact]
         public void PlainSearchFindsHitsWithoutOverlapAndHonoursCase()
         {
             // The search behind the search bar: every hit of the word, resumed after each hit.
