@@ -369,7 +369,10 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                             severity = GmsManager.Severity.critical;
                         }
                     }
-                    if (severity == GmsManager.Severity.critical)
+                    // Not once the program's exit has begun: Mono then ends the background workers
+                    // with an abort that their catch-alls report here, no UI loop is left to show
+                    // the box, and waiting for it kept the process from ending. The log line stays.
+                    if (severity == GmsManager.Severity.critical && !Environment.HasShutdownStarted)
                     {
                         // The dialog is shown through Invoke on the UI thread, so this call blocks
                         // until the user closes it.
