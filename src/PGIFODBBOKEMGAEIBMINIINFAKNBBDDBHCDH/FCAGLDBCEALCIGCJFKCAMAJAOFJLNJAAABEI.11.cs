@@ -340,7 +340,8 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                 try
                 {
                     IEnumerable<string> sourceFiles;
-                    if (GJAHBDAGHOKIPNELOOBAFMHLDOMFEJCAKMIC == SearchType.AllFiles)
+                    // The folder scope takes every file under the project folder; the base file scope (AllFiles) the base file's include list read from its .fil.
+                    if (GJAHBDAGHOKIPNELOOBAFMHLDOMFEJCAKMIC == SearchType.Directory)
                     {
                         hashSet.UnionWith(GetFilesRecursive(project.PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM()));
                     }

@@ -14,7 +14,7 @@ namespace GmsManager.Tests
     {
 
         /// <summary> Opens a project holding the model and the model in a tab, as a user does. </summary>
-        internal static string OpenModel(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE main, string text)
+        internal static string OpenModel(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE main, string text, string include = null)
         {
             string stand = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(stand, "stubs", "brateza", "brateza"))) stand = Path.GetDirectoryName(stand);
@@ -24,6 +24,7 @@ namespace GmsManager.Tests
             Directory.CreateDirectory(dir);
             string model = Path.Combine(dir, "m.gms"), project = Path.Combine(dir, "p.gmp");
             File.WriteAllText(model, text);
+            if (include != null) File.WriteAllText(Path.Combine(dir, "inc.gms"), include);
             string colour = Base.MutterDateiFarbNamenJeFarbeDict.Values.First();
             File.WriteAllLines(project, new[] { model + " \\\t\\ " + colour + " \\\t\\ " + " \\\t\\ ", "ControlFileNames...", model + " \\\t\\ " + model + " \\\t\\ ", "GDXFileNames..." });
             // A file changed by an earlier test is not saved when the project is switched.
@@ -154,6 +155,48 @@ namespace GmsManager.Tests
                 Assert.Equal(SearchType.Directory, bar.GJAHBDAGHOKIPNELOOBAFMHLDOMFEJCAKMIC);
                 Assert.Equal("0,1,2", byFile["other.gms"]);
                 Assert.False(byFile.ContainsKey("m.gms"), string.Join(";", byFile));
+            }
+            finally
+            {
+                TestPlatform.Application.Invoke(() => bar.EIGNINPDPPPGAGBMBGKDOFAHMBBKDBHFMOBH.KDBFPPBHLJHKPDDALICDHCEOCJHBPPCLPODE());
+            }
+        }
+
+        // The base file scope searches the base file and its includes only, not the other files of the folder.
+        [Fact]
+        public void BaseFileScopeSearchesAndReplacesOnlyTheBaseFileAndItsIncludes()
+        {
+            TestPlatform.Ensure();
+            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            string model = OpenModel(main, "scalar x;\n$include inc.gms\n", "x = 2;\n");
+            string other = Path.Combine(Path.GetDirectoryName(model), "other.gms");
+            File.WriteAllText(other, "x = 3;\n");
+            var bar = main.OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB;
+            var baseFile = TestPlatform.Application.Invoke(() => main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[model]);
+            for (int i = 0; i < 100 && TestPlatform.Application.Invoke(() => baseFile.ADAJKADFCOHJKCFJMLDKHEECIPAGMCBMCHLK?.Count ?? 0) < 2; i++) Thread.Sleep(100);
+            CompileRunTests.Compiled(baseFile);
+            try
+            {
+                TestPlatform.Application.Invoke(() =>
+                {
+                    bar.IBOEINBBOLKACLIBJMIOBOJCJNDJEGGGCOPM.KDBFPPBHLJHKPDDALICDHCEOCJHBPPCLPODE();
+                    bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Text = "x";
+                    PressEnter(bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN);
+                });
+                for (int i = 0; i < 50 && TestPlatform.Application.Invoke(() => bar.GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.IsBusy || bar.LAKGEIKPHFMFMAJBFOBDPMMICCMGHPOADNAM.Count < 2); i++) Thread.Sleep(100);
+                Thread.Sleep(300);
+                var files = TestPlatform.Application.Invoke(() => bar.LAKGEIKPHFMFMAJBFOBDPMMICCMGHPOADNAM.Keys.Select(Path.GetFileName).OrderBy(f => f).ToArray());
+                Assert.Equal(SearchType.AllFiles, bar.GJAHBDAGHOKIPNELOOBAFMHLDOMFEJCAKMIC);
+                Assert.Equal(new[] { "inc.gms", "m.gms" }, files);
+                // Replace All edits the include, opened in a tab, and leaves the other file alone.
+                var workspace = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+                string include = Path.Combine(Path.GetDirectoryName(model), "inc.gms");
+                TestPlatform.Application.Invoke(() => { bar.ALFGGOKKEJPPCGDFIEEKOLOBNEPKLBDEHJLP.Text = "y"; bar.ODHLGDINILBHOIPDFAJPBLNHLGJPLFJEGJMN(null, EventArgs.Empty); });
+                for (int i = 0; i < 50 && TestPlatform.Application.Invoke(() => !workspace.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(include) || Lines(workspace.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[include])[0] != "y = 2;"); i++) Thread.Sleep(100);
+                Thread.Sleep(300);
+                Assert.Equal("y = 2;", TestPlatform.Application.Invoke(() => Lines(workspace.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[include])[0]));
+                Assert.False(TestPlatform.Application.Invoke(() => workspace.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(other)));
+                Assert.Equal("x = 3;\n", File.ReadAllText(other));
             }
             finally
             {
