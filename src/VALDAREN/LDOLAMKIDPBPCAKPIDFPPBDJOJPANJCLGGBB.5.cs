@@ -48,7 +48,7 @@ namespace VALDAREN
 					for (int irow = 0; irow < originalBrateza[0].Length; ++irow)
 					{
 						// A level/bound dimension is measured by the names its labels are written with.
-						maxLenCol[icol] = MathBase.Max(maxLenCol[icol], (NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ[icol] == allOriginalBrateza.HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA ? Base.bratezaLMUpLoArray[cols[icol][irow]] : AlleStarKeysString[cols[icol][irow]]).Length);
+						maxLenCol[icol] = MathBase.Max(maxLenCol[icol], (icol < NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ.Length && NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ[icol] == allOriginalBrateza.HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA ? Base.bratezaLMUpLoArray[cols[icol][irow]] : AlleStarKeysString[cols[icol][irow]]).Length);
 					}
 
 					if (quota)

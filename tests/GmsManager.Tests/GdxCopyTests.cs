@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using Eto.Forms;
 using Xunit;
@@ -150,6 +151,27 @@ namespace GmsManager.Tests
             Page page = GdxEditTests.ShowP((MainForm)TestPlatform.Application.MainForm, "table.gdx");
             string copied = CopyWithHeaders(page, (options, on) => options.spaceWithPointRadio.Checked = on, 3, 1);
             Assert.Equal(new[] { "a . b      1.500", "a . c           ", "c . a      7.000" }, copied.Split(new[] { "\r\n", "\r", "\n" }, StringSplitOptions.None));
+        }
+
+        // Job 17: a scalar f, which has no keys but its one value column, copied with headers in
+        // the BRATEZA table style and with spaces: its value behind the name Value, as with tabs.
+        [Fact]
+        public void ScalarCopiedWithHeadersInTableStyles()
+        {
+            TestPlatform.Ensure();
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".gdx");
+            var w = new GdxFiles.GdxFile(null);
+            w.CreateFile(path, path, "", Ionic.Zlib.CompressionLevel.None);
+            using (var fs = new FileStream(path, FileMode.Open, FileAccess.ReadWrite))
+            {
+                w.UpdateUels(fs, new List<string> { "a" }, true, true);
+                w.AddSymbolData(fs, "i", "", SymbolTypen.BRATEZASet, SymbolTypenSpezifizierungen.none, new[] { "*" }, new[] { new[] { 1 } }, null, new[] { new double[1] }, true, true);
+                w.AddSymbolData(fs, "f", "", SymbolTypen.BRATEZAParameter, SymbolTypenSpezifizierungen.none, new string[0], new[] { new[] { 0 } }, null, new[] { new[] { 2.5 } }, true, true);
+            }
+            Page page = GdxEditTests.ShowSecondSymbol((MainForm)TestPlatform.Application.MainForm, path);
+            string table = CopyWithHeaders(page, (options, on) => options.spaceWithPointRadio.Checked = on, 1, 1);
+            string spaces = CopyWithHeaders(page, (options, on) => options.spaceWithoutPointRadio.Checked = on, 1, 1);
+            Assert.Equal(new[] { "Value      2.500", "Value      2.500" }, new[] { table, spaces });
         }
 
         // Job 15: the Show/Hide choice "Hide values between", its bounds 1 and 5 typed beside it,
