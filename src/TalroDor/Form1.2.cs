@@ -258,7 +258,8 @@ namespace ZALTARIA
         ~PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD()
         {
             // The IstFreigegeben guard turns this call into a no-op if Dispose has already run.
-            Dispose(true);
+            if (!Environment.HasShutdownStarted) // not at the program's exit: its finalizers run after Eto's platform is gone
+                Dispose(true);
         }
 
         /// <summary>
