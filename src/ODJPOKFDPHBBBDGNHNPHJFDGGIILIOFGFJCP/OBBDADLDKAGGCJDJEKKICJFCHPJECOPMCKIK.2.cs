@@ -86,7 +86,7 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP {
         count,
         GmsManager.Base.ShowCombinationsHash.Contains(data.NEAHIBEDJICKLINMBFKPDFKLLBIOAOBEODOJ) ?
         data.OINPBHFPIICGJGDLCALAPONMKLCCCCFONNIJ : data.KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO);
-      int series = GmsManager.MathBase.Min(visibleRows, // was dropped: only the series that fit in the depth are read
+      int series = NIEMJKLEDLMGGGPGOMGPFGJHMJKDMLICOHDL != GmsManager.ChartAnordnungEnum.Hintereinander ? int.MaxValue : GmsManager.MathBase.Min(visibleRows, // series behind each other: only those that fit in the depth are read
         GmsManager.Base.ShowCombinationsHash.Contains(data.NEAHIBEDJICKLINMBFKPDFKLLBIOAOBEODOJ) ? data.KEKDEGBLOOIBNBGDNHPOHEEONKAHNDIIILOA : data.JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA);
       if (count < 0) {
         return null;

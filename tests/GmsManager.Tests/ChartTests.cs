@@ -171,6 +171,38 @@ namespace GmsManager.Tests
             }
         }
 
+        // Job 19: 300 records of p(i) shown as flat columns, as lines or as a 3D tower, where no
+        // series stand behind each other, are all in the chart.
+        [Theory]
+        [InlineData(0, false, "One Row")]
+        [InlineData(5, false, null)]
+        [InlineData(0, true, "Tower Chart")]
+        public void ChartWithoutDepthOrderShowsEverySeries(int type, bool threeD, string order)
+        {
+            var page = ShowDiagram(MergeTests.Write(SymbolTypen.BRATEZAParameter, Enumerable.Range(1, 300).Select(k => "e" + k).ToArray()),
+                toolbox =>
+                {
+                    toolbox.threeDCheckBox.Checked = threeD;
+                    toolbox.chartTypeDropDown.SelectedIndex = type;
+                    if (order != null)
+                        toolbox.arrangementDropDown.SelectedIndex = toolbox.arrangementDropDown.Items.Select(item => item.Text).ToList().IndexOf(order);
+                });
+            try
+            {
+                Assert.Equal(300, TestPlatform.Application.Invoke(() => page.FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE.Single().Length));
+            }
+            finally
+            {
+                GdxViewTests.Ui(() =>
+                {
+                    page.SwitchChartTable();
+                    Toolbox.chartTypeDropDown.SelectedIndex = 0;
+                    Toolbox.threeDCheckBox.Checked = true;
+                    Toolbox.arrangementDropDown.SelectedIndex = 0;
+                });
+            }
+        }
+
         // Job 19: the parameter p of an opened .gdx, shown by the Diagram item as flat bars (3D
         // unchecked in the chart toolbox), is laid out as columns from its values; Save Image As...
         // of the File menu writes it as an image; the chart type Lines lays it out as points, and
