@@ -88,6 +88,8 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 // its tick (and the row numbers shown) follow the reset.
                 foreach (Eto.Forms.ButtonMenuItem item in new Eto.Forms.ButtonMenuItem[] { DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.PBEHFJJEMFOKCHABAHKLCOKHOFNGCNKBONLF, DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KJOOJLBPDPFJFHNJEOKIOBGNHHHENFKMCGKO })
                     if (item.Image == GmsManager.ImageAndFontBase.SymbolLeistenImages["Haekchen"]) item.PerformClick();
+                // The GDX list of symbols is shown after the reset: unticked, its entry is clicked on.
+                if (DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.FJBAMDMIDHBLBBNKJKOOPFKGNEDCDNLEDLOH.Image != GmsManager.ImageAndFontBase.SymbolLeistenImages["Haekchen"]) DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.FJBAMDMIDHBLBBNKJKOOPFKGNEDCDNLEDLOH.PerformClick();
                 DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.DBHFMHFCADGBJBHDDDNKGDMGBDIJMBPGGHJC(OBAMEEKHLLHKCCNIIBLHPDFMBKBOFCPAKIJF);
             }
             catch (System.Exception ex)

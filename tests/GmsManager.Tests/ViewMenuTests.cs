@@ -1,3 +1,5 @@
+using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace GmsManager.Tests
@@ -26,6 +28,32 @@ namespace GmsManager.Tests
             {
                 if (BaseUni.SteuerungsDateiInformationen.ShowRowNumberGMSTrue != saved.ShowRowNumberGMSTrue) MainFormUi.Click("Row numbers");
                 if (BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue != saved.ShowAutoCompleteGMSTrue) MainFormUi.Click("Activated auto complete");
+                BaseUni.SteuerungsDateiInformationen = saved;
+                Eto.Drawing.Fonts.FontSizePlus = fontSizePlus;
+            }
+        }
+
+        // Job 15: "Reset all GMS-Manager options" with a .gdx in front and its list of symbols
+        // hidden shows the list at once and ticks its View menu entry.
+        [Fact]
+        public void ResetAllOptionsShowsTheListOfSymbolsAndTicksIt()
+        {
+            MainFormUi.Start();
+            var main = MainFormUi.Form;
+            var gdx = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP;
+            var saved = BaseUni.SteuerungsDateiInformationen;
+            int fontSizePlus = Eto.Drawing.Fonts.FontSizePlus;
+            try
+            {
+                GdxViewTests.Shown(GdxViewTests.Open(main, GdxViewTests.WriteGdx(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName, "reset.gdx")));
+                GdxViewTests.ShowSymbolList(false);
+                MainFormUi.Click("Reset all GMS-Manager options");
+                Assert.True(TestPlatform.Application.Invoke(() => main.Children.Contains(gdx.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL)));
+                Assert.Same(ImageAndFontBase.SymbolLeistenImages["Haekchen"], main.FJBAMDMIDHBLBBNKJKOOPFKGNEDCDNLEDLOH.Image);
+            }
+            finally
+            {
+                if (BaseUni.SteuerungsDateiInformationen.ShowSetParVarGDXTrue != saved.ShowSetParVarGDXTrue) GdxViewTests.ClickGdxEditorEntry("List of symbols (Ctrl + 6)");
                 BaseUni.SteuerungsDateiInformationen = saved;
                 Eto.Drawing.Fonts.FontSizePlus = fontSizePlus;
             }
