@@ -253,12 +253,13 @@ namespace GmsManager
         Normal,
         MitKreuzGMS,
         MitKreuzNormal,
-        MitKreuzGALDALOR,
         OhneKreuz,
         OhneKreuzGMS,
         OhneKreuzEinInhalt,
         OhneKreuzKeinInhalt,
-        Multiselect
+        Multiselect,
+        // The code's other name of the text files' strip (GaldalorManager is GmsManager).
+        MitKreuzGALDALOR = MitKreuzGMS
     }
 
     public enum GridTyp
