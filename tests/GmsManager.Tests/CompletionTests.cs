@@ -41,5 +41,27 @@ namespace GmsManager.Tests
             Assert.Equal(0, plain.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.PACHLHBBBLKJBIMDFBAJLAJKCCNMPJBFPMPN());
             Assert.Equal("a", chosen);
         }
+
+        // The editor's Down starts the choice on the first entry; Up there keeps it, and Enter
+        // inserts that entry.
+        [Fact]
+        public void UpOnTheFirstChosenEntryKeepsItAndEnterInsertsIt()
+        {
+            TestPlatform.Ensure();
+            BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = true;
+            try
+            {
+                var doc = EditorFaultTests.TypeDisplayAl();
+                EditorFaultTests.Press(doc, Eto.Forms.Keys.Down);
+                EditorFaultTests.Press(doc, Eto.Forms.Keys.Up);
+                Assert.Equal("alpha", TestPlatform.Application.Invoke(() => EditorFaultTests.Popup(doc).AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.FLGGICAPDEFMALCINJAIBIJDBAKGCCMINDIF()));
+                EditorFaultTests.Press(doc, Eto.Forms.Keys.Enter);
+                Assert.True(EditorFaultTests.Inserted(doc, "Display alpha"));
+            }
+            finally
+            {
+                BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = false;
+            }
+        }
     }
 }

@@ -54,7 +54,7 @@ namespace GmsManager.Tests
             return doc;
         }
 
-        static void Press(Doc doc, Keys keys) => Ui(() =>
+        internal static void Press(Doc doc, Keys keys) => Ui(() =>
         {
             var b = HandlerProxy.Of(doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Handler);
             b.Raise("OnKeyDown", new KeyEventArgs(keys, KeyEventType.KeyDown));
@@ -84,7 +84,7 @@ namespace GmsManager.Tests
 
         static string Text(Doc doc) => Ui(() => doc.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.FPENLHMNEKCDEPILIMLINICNLBGGIFDEKKDO("\n"));
 
-        static HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ.HNADAICAFNLJACOBFKHPGNNMBEDBIMMNGNPL Popup(Doc doc) => Ui(() => ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA)doc).BOOKKLDNNILEGIPBPABOLOIGHMNAJLDJCGPB());
+        internal static HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ.HNADAICAFNLJACOBFKHPGNNMBEDBIMMNGNPL Popup(Doc doc) => Ui(() => ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA)doc).BOOKKLDNNILEGIPBPABOLOIGHMNAJLDJCGPB());
 
         // The instant compile's symbols visible at the caret, as completion reads them.
         static bool Offered(Doc doc, string symbol)
@@ -149,7 +149,7 @@ namespace GmsManager.Tests
 
         // "Display al" typed on a new line after two sets whose names begin with "al": the
         // completion list opens with both.
-        static Doc TypeDisplayAl()
+        internal static Doc TypeDisplayAl()
         {
             Doc doc = Open("Set alpha / a1 /;\nSet alps / a2 /;\nParameter p;\n");
             Press(doc, Keys.Control | Keys.End);
@@ -162,7 +162,7 @@ namespace GmsManager.Tests
         }
 
         // The list has closed and the entry ends the typed text.
-        static bool Inserted(Doc doc, string typed)
+        internal static bool Inserted(Doc doc, string typed)
         {
             for (int i = 0; i < 30; i++, Thread.Sleep(100))
                 if (!Ui(() => Popup(doc).GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE.Visible) && Text(doc).TrimEnd('\n').EndsWith(typed))
