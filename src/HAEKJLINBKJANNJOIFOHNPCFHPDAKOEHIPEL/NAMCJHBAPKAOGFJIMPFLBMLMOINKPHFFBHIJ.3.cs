@@ -61,6 +61,8 @@ internal void LBCAEDHOMBKOCDNEGHKKJMPODNOFIOLPEBBC(ref string projectFile)
         if (this.LABGIEFBEACCJPNBPJAOHGAKGNHNIGBBLEFH == ErrorType.CancelError)
         {
           this.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE = null;
+          // No project holds the recovery folder now: no close deletes it before the question comes again.
+          this.CHIIPFBDIOPMBKNKEKJDJPNMPGNKHBDJJHAJ = "";
           return;
         }
         this.AKHEFOLIACHLIEHLHPEGLAKEHGBDHJILBOAK = this.CHIIPFBDIOPMBKNKEKJDJPNMPGNKHBDJJHAJ;

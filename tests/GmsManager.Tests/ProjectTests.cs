@@ -141,7 +141,7 @@ namespace GmsManager.Tests
             File.WriteAllText(model, "x = 1;\n");
             File.WriteAllLines(project, new[] { model + " \\\t\\ Red \\\t\\ ", "ControlFileNames...", model + " \\\t\\ " + model + " \\\t\\ " });
             NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ files = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
-            string asked = null;
+            Func<string> asked = () => null;
             MainFormUi.AnswerProjectDialogs(project);
             try
             {
@@ -160,13 +160,7 @@ namespace GmsManager.Tests
                 Directory.CreateDirectory(Path.GetDirectoryName(copy));
                 File.WriteAllText(copy, kept);
 
-                StandInPlatform.DialogShown = dialog =>
-                {
-                    if (dialog is MessageBoxRootNT prompt) prompt.YesNoAllCanceled = YesNoAllCancel.No;
-                    if (!(dialog is GmsManagerPrepare.DontAskAgainMessageBox box)) return;
-                    asked = box.MessageText.MHHPMHJNDIMHIALAKGOHPLGHNDFDFPMFHPBK();
-                    new[] { box.YesButton, box.NoButton, box.CancelButton }.Single(b => b.Text == button).PerformClick();
-                };
+                asked = AnswerCrashQuestion(button);
                 MainFormUi.Click("Open Project...");
             }
             finally
@@ -174,8 +168,22 @@ namespace GmsManager.Tests
                 StandInPlatform.CommonDialogAnswer = null;
                 StandInPlatform.DialogShown = null;
             }
-            Assert.StartsWith("It seems as if a crash has occured in the last session.", asked);
+            Assert.StartsWith("It seems as if a crash has occured in the last session.", asked());
             return files;
+        }
+
+        // The restore question is answered on its button of that text; the text it asked is read back.
+        static Func<string> AnswerCrashQuestion(string button)
+        {
+            string asked = null;
+            StandInPlatform.DialogShown = dialog =>
+            {
+                if (dialog is MessageBoxRootNT prompt) prompt.YesNoAllCanceled = YesNoAllCancel.No;
+                if (!(dialog is GmsManagerPrepare.DontAskAgainMessageBox box)) return;
+                asked = box.MessageText.MHHPMHJNDIMHIALAKGOHPLGHNDFDFPMFHPBK();
+                new[] { box.YesButton, box.NoButton, box.CancelButton }.Single(b => b.Text == button).PerformClick();
+            };
+            return () => asked;
         }
 
         [Fact]
@@ -201,6 +209,30 @@ namespace GmsManager.Tests
             Assert.Null(MainFormUi.Form.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE);
             Assert.False(files.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(model));
             Assert.StartsWith("yx = 1;", File.ReadAllText(copy));
+        }
+
+        // Cancel decides nothing: the window's close and the Close Project before the project is
+        // opened again from Recent Projects leave its recovery folder, so the question comes again
+        // and Yes restores the edit.
+        [Fact]
+        public void CancelToTheCrashQuestionAsksAgainAfterTheWindowIsClosed()
+        {
+            var files = OpenAfterCrash("Cancel", out string model, out _, out string edited);
+            var form = MainFormUi.Form;
+            Func<string> asked;
+            try
+            {
+                TestPlatform.Application.Invoke(() => HandlerProxy.Of(form.Handler).Raise("OnClosing", new System.ComponentModel.CancelEventArgs()));
+                asked = AnswerCrashQuestion("Yes");
+                MainFormUi.Click(Path.Combine(Path.GetDirectoryName(model), "Crash.gmp"));
+            }
+            finally
+            {
+                form.Status.IsClosing = false;
+                StandInPlatform.DialogShown = null;
+            }
+            Assert.StartsWith("It seems as if a crash has occured in the last session.", asked());
+            Assert.Equal(edited, Text(files, model));
         }
 
         // A clean close of the window removes what the project left in its recovery folder: here
