@@ -138,6 +138,10 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 // One warning covers one cause; the missing system folder wins.
                 if (FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE == null || Base.sysDir == null || !Directory.Exists(Base.sysDir))
                 {
+                    // The project named (the last one, or the one made from the command line) is
+                    // not loaded, so it is no project's name: nothing is saved into it, and the
+                    // welcome window loads it when it is chosen there.
+                    FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE = null;
                     StringBuilder message = new StringBuilder();
                     if (Base.sysDir == null || !Directory.Exists(Base.sysDir))
                     {

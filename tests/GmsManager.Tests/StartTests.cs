@@ -86,17 +86,8 @@ namespace GmsManager.Tests
         {
             string folder = MainFormUi.Start(), model = Path.Combine(folder, "m.gms"), data = GdxViewTests.WriteGdx(folder, "d.gdx");
             File.WriteAllText(model, "set i / a /;\n");
-            string driver = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GmsManagerExit.exe");
-            var compiled = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(new CompilerParameters(new[] { typeof(StartTests).Assembly.Location }) { GenerateExecutable = true, OutputAssembly = driver },
-                "static class Exit { static void Main() { GmsManager.Tests.StartTests.StartAndClose(); } }");
-            Assert.Empty(compiled.Errors);
-            var runs = Enumerable.Range(0, 3).Select(i =>
-            {
-                var info = new ProcessStartInfo("mono", $"\"{driver}\" \"{model}\" \"{data}\"") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
-                info.EnvironmentVariables["HOME"] = Directory.CreateDirectory(Path.Combine(folder, "home" + i)).FullName;
-                Process process = Process.Start(info);
-                return (process, output: process.StandardOutput.ReadToEndAsync(), errors: process.StandardError.ReadToEndAsync());
-            }).ToList();
+            string driver = Driver(nameof(StartAndClose));
+            var runs = Enumerable.Range(0, 3).Select(i => Run(driver, Path.Combine(folder, "home" + i), model, data)).ToList();
             foreach (var run in runs)
             {
                 Assert.True(run.process.WaitForExit(60000));
@@ -137,6 +128,93 @@ namespace GmsManager.Tests
             MainFormUi.Click("Key bindings...");
             MainFormUi.Click("Close GMS-Manager");
             TestPlatform.Program.Join();
+        }
+
+        // A driver program that starts the program as the tests start it, in a process of its
+        // own, and runs the method of this class named.
+        static string Driver(string method)
+        {
+            string driver = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GmsManager" + method + ".exe");
+            var compiled = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(new CompilerParameters(new[] { typeof(StartTests).Assembly.Location }) { GenerateExecutable = true, OutputAssembly = driver },
+                "static class Exit { static void Main() { GmsManager.Tests.StartTests." + method + "(); } }");
+            Assert.Empty(compiled.Errors);
+            return driver;
+        }
+
+        // The driver's process, with the files on its command line and a home folder of its own.
+        static (Process process, System.Threading.Tasks.Task<string> output, System.Threading.Tasks.Task<string> errors) Run(string driver, string home, params string[] files)
+        {
+            var info = new ProcessStartInfo("mono", $"\"{driver}\" " + string.Join(" ", files.Select(file => $"\"{file}\""))) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            info.EnvironmentVariables["HOME"] = Directory.CreateDirectory(home).FullName;
+            Process process = Process.Start(info);
+            return (process, process.StandardOutput.ReadToEndAsync(), process.StandardError.ReadToEndAsync());
+        }
+
+        // What the driver's process, run with the files given, writes to its output.
+        static string Output(string method, params string[] files)
+        {
+            var run = Run(Driver(method), Path.Combine(MainFormUi.Start(), "home"), files);
+            Assert.True(run.process.WaitForExit(60000));
+            return run.output.Result;
+        }
+
+        // The program is closed through "Close GMS-Manager" and its process ends.
+        static void Close()
+        {
+            MainFormUi.Click("Close GMS-Manager");
+            TestPlatform.Program.Join();
+        }
+
+        // The program started as the tests start it, once its start is through; the welcome
+        // dialog is answered on the buttons given at the time.
+        static void Started(Func<string[]> buttons)
+        {
+            StandInPlatform.DialogShown = dialog =>
+            {
+                if (dialog is WelcomeDialog welcome)
+                    foreach (string button in buttons()) DialogTests.Click(welcome, button);
+            };
+            TestPlatform.Ensure();
+            bool started = false;
+            for (int i = 0; i < 100 && !started; i++)
+            {
+                System.Threading.Thread.Sleep(100);
+                TestPlatform.Application.Invoke(() => started = MainFormUi.Form.ENHEOFCPFNDHBFPOKNMCEHFOMHDKJIONMDBG);
+            }
+            if (!started) Console.Write("not started ");
+        }
+
+        // Jobs 1 and 3: a start with a model on the command line whose welcome dialog is cancelled
+        // loads nothing. The project made from the command line is not saved into when another
+        // project is opened, and the welcome window, filled then with the system folder and that
+        // project, loads its model.
+        [Fact]
+        public void TheWelcomeWindowLoadsTheCommandLineProjectOfACancelledStart()
+        {
+            string model = Path.Combine(MainFormUi.Start(), "m.gms");
+            File.WriteAllText(model, "set i / a /;\n");
+            Assert.Equal("kept loaded", Output(nameof(CancelledStartThenWelcomeWindow), model).Trim());
+        }
+
+        public static void CancelledStartThenWelcomeWindow()
+        {
+            string model = Environment.GetCommandLineArgs()[1], project = Path.Combine(Path.GetDirectoryName(model), "Project.gmp");
+            string chosen = Path.Combine(Path.GetDirectoryName(model), "Other.gmp");
+            StandInPlatform.CommonDialogAnswer = dialog =>
+            {
+                if (dialog is SelectFolderDialog chooser) chooser.Directory = MainFormUi.StandInSystem();
+                else if (dialog is FileDialog file && file.Title.Contains("roject")) file.FileName = chosen;
+                else return DialogResult.Cancel;
+                return DialogResult.Ok;
+            };
+            Started(() => chosen != project ? new[] { "cancelButton" } : new[] { "changeBratezaFolderButton", "addExistingProjectButton", "okButton" });
+            string written = File.ReadAllText(project);
+            MainFormUi.Click("Open Project...");
+            Console.Write(File.ReadAllText(project) == written ? "kept " : "written over ");
+            chosen = project;
+            MainFormUi.Click("Show Welcome Window");
+            TestPlatform.Application.Invoke(() => Console.Write(MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(model) ? "loaded" : "not loaded"));
+            Close();
         }
     }
 }
