@@ -71,6 +71,13 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 
                 var Files = b.FolderFileOderText;
 
+                // Without a project file there is nothing to add to, as File > Open tells.
+                if (string.IsNullOrEmpty(KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.AKHEFOLIACHLIEHLHPEGLAKEHGBDHJILBOAK))
+                {
+                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error: Please create a project file before adding a gms-file.", Severity.critical, true);
+                    return;
+                }
+
                 // The second argument is passed as true; it lets PPBFKKNN… ask about highlighting.
                 KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PPBFKKNNKPFMCHLHEKNPGJCBMLFBBHPLMDNP(Files, true);
                 MDEAAFLEMEOOFBGJNGCHLKBPNAMJHEABGIDO();

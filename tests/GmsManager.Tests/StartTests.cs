@@ -216,5 +216,29 @@ namespace GmsManager.Tests
             TestPlatform.Application.Invoke(() => Console.Write(MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(model) ? "loaded" : "not loaded"));
             Close();
         }
+
+        // Job 4: a file dropped on the window of a start with no project (its welcome dialog
+        // cancelled) is refused as File > Open refuses it, and no tab is left for it.
+        [Fact]
+        public void AFileDroppedWithNoProjectIsRefused()
+        {
+            Assert.Equal("refused, no tab", Output(nameof(CancelledStartThenDrop)).Trim());
+        }
+
+        public static void CancelledStartThenDrop()
+        {
+            string dropped = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "d.gms");
+            File.WriteAllText(dropped, "d");
+            Started(() => new[] { "cancelButton" });
+            var form = MainFormUi.Form;
+            TestPlatform.Application.Invoke(() =>
+            {
+                var data = new DataObject { Uris = new[] { new Uri(dropped) } };
+                HandlerProxy.Of(form.Handler).Raise("OnDragDrop", new DragEventArgs(form, data, DragEffects.Copy, Eto.Drawing.PointF.Empty, Keys.None, MouseButtons.Primary, null));
+                Console.Write(StandInPlatform.Messages.Any(m => m.Contains("Please create a project file")) ? "refused" : "taken");
+                Console.Write(form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.HLNMHMBCEDILDPBLCOBBJDOEKNNJKHEKCMPL(dropped) ? ", a tab" : ", no tab");
+            });
+            Close();
+        }
     }
 }
