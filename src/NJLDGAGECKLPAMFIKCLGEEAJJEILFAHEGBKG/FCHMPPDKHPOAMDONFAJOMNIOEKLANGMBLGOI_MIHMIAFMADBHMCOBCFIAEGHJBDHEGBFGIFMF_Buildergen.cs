@@ -247,6 +247,8 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
                     LOCPAHJILLDKHBJPPBAOOIMLHCELFBADIPGC = -1;
                     IIMOHCNCJABEIOGDMOJDGIEJPBCADPKJABHF();
                     DKOEBJFLNIKKKMDIIOKMCADJHCKNFMLCLHCF = MNOGAJMFPJEFHCMEGADLFDAFPFOFHCLOPDFE(e);
+                    // A press on a tab's header brings that tab to the front.
+                    if (DKOEBJFLNIKKKMDIIOKMCADJHCKNFMLCLHCF != null) ADCDGPBFCGHLANBLEJJAHJNGLHLNJINJMNNL(DKOEBJFLNIKKKMDIIOKMCADJHCKNFMLCLHCF);
                     clickedTab = HHICFPAPMFLCPFLJGHHEKBJJJPKHFIKPILLG(e);
                     if (clickedTab != null)
                     {
@@ -271,8 +273,8 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
                     // Clamps the row to 0..Count-1. A pointer above the first row gives 0, and so
                     // does an empty list, since Min yields -1 and Max raises it to 0.
                     LODKJCMAKAPMIGFMJAMJOKEJGGBDCJDNBJAM = System.Math.Max(System.Math.Min(LODKJCMAKAPMIGFMJAMJOKEJGGBDCJDNBJAM, KOHCPINDFPHEIHCDJJNCHCJEAFAFLKNJHJFG.Count - 1), 0);
-                    // On Linux only the hit-test state above is recorded; no further press
-                    // handling happens.
+                    // On Linux only the hit-test state and the selection above are recorded; no
+                    // further press handling happens.
                     if (GaldalorManager.Base.FileSystem == GaldalorManager.FileSystemEnum.Linux)
                     {
                         return;

@@ -39,8 +39,9 @@ namespace GmsManager.Tests
             }
         }
 
-        // Two base files with their errors and options: the tab chosen brings its file's errors
-        // into the error list, with their count in the list's title, and its options into the box.
+        // Two base files with their errors and options: a click on a file's tab brings it to the
+        // front, its errors into the error list, with their count in the list's title, and its
+        // options into the box.
         [Fact]
         public void TheFileTabChosenShowsItsErrorsAndItsOptions()
         {
@@ -55,7 +56,8 @@ namespace GmsManager.Tests
             MainFormUi.AnswerProjectDialogs(project);
             InstantCompileMode mode = BaseUni.SteuerungsDateiInformationen.instantCompileMode;
             BaseUni.SteuerungsDateiInformationen.instantCompileMode = InstantCompileMode.CompileOhneCall;
-            Eto.Drawing.Size size = grid.Size;
+            var strip = ws.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL;
+            Eto.Drawing.Size size = grid.Size, stripSize = strip.IHHPLPBMJKDAKEKHLBKOIEMKELAGAKBHCOIB.Size;
             var seen = new System.Collections.Generic.List<string>();
             try
             {
@@ -68,20 +70,25 @@ namespace GmsManager.Tests
                 CompileRunTests.Compiled(ws.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[e]);
                 TestPlatform.Application.Invoke(() =>
                 {
-                    // e.gms, opened last, is in front; m.gms's tab is chosen, then e.gms's again.
+                    // e.gms, opened last, is in front; the tabs laid out in a strip wide enough
+                    // for both, m.gms's header is clicked, then e.gms's again.
+                    strip.IHHPLPBMJKDAKEKHLBKOIEMKELAGAKBHCOIB.Size = new Eto.Drawing.Size(800, 60);
+                    strip.NOFIINAGDGEPNNJFAKKELBLHLFKDIGJOKKPO();
                     foreach (string file in new[] { m, e })
                     {
-                        ws.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.ADCDGPBFCGHLANBLEJJAHJNGLHLNJINJMNNL(ws.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[file]);
-                        seen.Add(ws.DDHBFACPNFBPFONGDNFOFOBNGCCPJMGLAFNM.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN + ", " + grid.AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL.Count + ", " + ws.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.Text);
+                        var header = strip.OMANHBFNDNMONIBCJHNGGHOOLMAMMCAPOBNE(strip.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.Items.IndexOf(strip.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[file]));
+                        foreach (string mouse in new[] { "OnMouseMove", "OnMouseDown", "OnMouseUp" })
+                            HandlerProxy.Of(strip.FEFAKFFAPMEGGBCIKJBNMNIMKBLNACPFOMPK.Handler).Raise(mouse, new Eto.Forms.MouseEventArgs(mouse == "OnMouseMove" ? Eto.Forms.MouseButtons.None : Eto.Forms.MouseButtons.Primary, Eto.Forms.Keys.None, new Eto.Drawing.PointF(header.X + 6, header.Y + header.Height / 2)));
+                        seen.Add(Path.GetFileName(strip.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD) + ": " + ws.DDHBFACPNFBPFONGDNFOFOBNGCCPJMGLAFNM.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN + ", " + grid.AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL.Count + ", " + ws.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.Text);
                     }
                 });
-                Assert.Equal(new[] { "Errors: 3, 3, lo=3", "Errors: 1, 1, lo=1" }, seen);
+                Assert.Equal(new[] { "m.gms: Errors: 3, 3, lo=3", "e.gms: Errors: 1, 1, lo=1" }, seen);
                 MainFormUi.Click("Close Project");
             }
             finally
             {
                 BaseUni.SteuerungsDateiInformationen.instantCompileMode = mode;
-                TestPlatform.Application.Invoke(() => grid.Size = size);
+                TestPlatform.Application.Invoke(() => { grid.Size = size; strip.IHHPLPBMJKDAKEKHLBKOIEMKELAGAKBHCOIB.Size = stripSize; });
                 StandInPlatform.CommonDialogAnswer = null;
                 StandInPlatform.DialogShown = null;
             }
