@@ -209,6 +209,8 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
                 // Cleared even when the directory no longer exists, so later code does not keep
                 // using the stale path.
                 CHIIPFBDIOPMBKNKEKJDJPNMPGNKHBDJJHAJ = "";
+                // The project marker File > Open and a drop look at: no project to add files to now.
+                AKHEFOLIACHLIEHLHPEGLAKEHGBDHJILBOAK = "";
                 // No project is loaded now: the project file is saved to again only after the next
                 // load, so a save on quit or before that load leaves the closed project's file alone.
                 DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE = null;

@@ -301,6 +301,33 @@ namespace GmsManager.Tests
             }
         }
 
+        // After Close Project there is no project to add to: a dropped model is refused as at a
+        // start without a project, and no tab opens for it.
+        [Fact]
+        public void AFileDroppedAfterCloseProjectIsRefused()
+        {
+            string folder = MainFormUi.Start(), project = Path.Combine(folder, "Closed.gmp"), dropped = Path.Combine(folder, "d.gms");
+            File.WriteAllText(dropped, "d");
+            File.WriteAllText(project, "");
+            var form = MainFormUi.Form;
+            MainFormUi.AnswerProjectDialogs(project);
+            try
+            {
+                MainFormUi.Click("Open Project...");
+                MainFormUi.Click("Close Project");
+                StandInPlatform.Messages.Clear();
+                var data = new DataObject { Uris = new[] { new Uri(dropped) } };
+                TestPlatform.Application.Invoke(() => HandlerProxy.Of(form.Handler).Raise("OnDragDrop", new DragEventArgs(form, data, DragEffects.Copy, Eto.Drawing.PointF.Empty, Keys.None, MouseButtons.Primary, null)));
+            }
+            finally
+            {
+                StandInPlatform.CommonDialogAnswer = null;
+                StandInPlatform.DialogShown = null;
+            }
+            Assert.Contains(StandInPlatform.Messages, m => m.Contains("Please create a project file"));
+            Assert.False(form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(dropped));
+        }
+
         [Fact]
         public void SettingsAreWrittenToProjectControlIniAndReadBackAtTheNextStart()
         {
