@@ -349,6 +349,8 @@ namespace GdxEditor
                 {
                     return;
                 }
+                // The list offers "Clustered" only with 3D on.
+                UpdateArrangements();
                 // The arrangement choice follows the 3D flag directly here, independent of chart
                 // type.
                 arrangementDropDown.Enabled = threeDCheckBox.Checked == true;

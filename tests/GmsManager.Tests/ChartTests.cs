@@ -275,5 +275,43 @@ namespace GmsManager.Tests
                 });
             }
         }
+
+        // Job 19: 3D columns shown "Clustered", then 3D unchecked: the order list drops
+        // "Clustered" and the flat chart stands its columns side by side on the picture.
+        [Fact]
+        public void ClusteredColumnsTurnedFlatStandSideBySideOnThePicture()
+        {
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            var page = ShowDiagram(GdxViewTests.WriteGdx(dir, "flat.gdx"), toolbox =>
+            {
+                toolbox.threeDCheckBox.Checked = true;
+                toolbox.chartTypeDropDown.SelectedIndex = 2;
+                toolbox.chartTypeDropDown.SelectedIndex = 0;
+                toolbox.arrangementDropDown.SelectedIndex = 1;
+            });
+            var renderer = page.FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.FPJACHHBBEPPBAMPJAJGDAALDFGDODDGFINK;
+            try
+            {
+                Assert.Equal(ChartAnordnungEnum.Hintereinander, TestPlatform.Application.Invoke(() => renderer.NIEMJKLEDLMGGGPGOMGPFGJHMJKDMLICOHDL));
+                GdxViewTests.Ui(() => Toolbox.threeDCheckBox.Checked = false);
+                for (int i = 0; i < 100 && TestPlatform.Application.Invoke(() => renderer.FDJHJIKIMKBIPNDFIPOJMGGOJLAHJIJCJLLJ || renderer.HKJAEHHGCOINDBNJHOODIECLNOIBKMBCEOCE == null); i++) System.Threading.Thread.Sleep(100);
+                GdxViewTests.Ui(() =>
+                {
+                    Assert.DoesNotContain("Clustered", Toolbox.arrangementDropDown.Items.Select(item => item.Text));
+                    Assert.Equal(ChartAnordnungEnum.NebenEinander, renderer.NIEMJKLEDLMGGGPGOMGPFGJHMJKDMLICOHDL);
+                    Size picture = renderer.NDBGNDEBNICJHFMOEONLFCKAOKPIDANIDKGE.Size;
+                    Assert.All(renderer.HKJAEHHGCOINDBNJHOODIECLNOIBKMBCEOCE.SelectMany(g => g), bar => Assert.True(bar.Top >= 0f && bar.Left >= 0f && bar.Right <= picture.Width, $"{bar} outside {picture}"));
+                });
+            }
+            finally
+            {
+                GdxViewTests.Ui(() =>
+                {
+                    page.SwitchChartTable();
+                    Toolbox.threeDCheckBox.Checked = true;
+                    Toolbox.arrangementDropDown.SelectedIndex = 0;
+                });
+            }
+        }
     }
 }
