@@ -66,11 +66,12 @@ namespace GmsManager.Tests
             });
         }
 
-        static void Type(Doc doc, string text)
+        // The keys come in one turn of the UI thread.
+        static void Type(Doc doc, string text) => Ui(() =>
         {
             foreach (char c in text)
-                Ui(() => HandlerProxy.Of(doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Handler).Raise("OnTextInput", new TextInputEventArgs(c.ToString())));
-        }
+                HandlerProxy.Of(doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Handler).Raise("OnTextInput", new TextInputEventArgs(c.ToString()));
+        });
 
         static string Text(Doc doc) => Ui(() => doc.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.FPENLHMNEKCDEPILIMLINICNLBGGIFDEKKDO("\n"));
 
@@ -239,11 +240,21 @@ namespace GmsManager.Tests
         {
             var form = MainForm();
             Doc doc = OpenModel("Set i /a,b/;\nParameter p(i);\n");
+            // The keys that wait in the editor's queue when its worker starts are taken as one
+            // edit, one undo step; so each edit's keys come in one turn of the UI thread, faster
+            // than the worker takes them (typed at a person's pace, each key is a step).
             Type(doc, "xy");
+            WaitIdle(doc);
             Press(doc, Keys.End);
-            Press(doc, Keys.Enter);
-            Type(doc, "abc");
-            Press(doc, Keys.Backspace);
+            WaitIdle(doc);
+            Ui(() =>
+            {
+                var canvas = HandlerProxy.Of(doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Handler);
+                canvas.Raise("OnKeyDown", new KeyEventArgs(Keys.Enter, KeyEventType.KeyDown));
+                foreach (char c in "abc")
+                    canvas.Raise("OnTextInput", new TextInputEventArgs(c.ToString()));
+                canvas.Raise("OnKeyDown", new KeyEventArgs(Keys.Backspace, KeyEventType.KeyDown));
+            });
             WaitIdle(doc);
             Assert.Equal("xySet i /a,b/;\nab\nParameter p(i);", Text(doc));
             Assert.True(Ui(() => doc.LMJCPOKPPIEGOLFEKCFKLCHNAMCMJACHHGIK.GNEBJOEJMNLKKGOAFIKHBIHIHGBFPDHAMOFP));
