@@ -16,6 +16,8 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
             // An empty document still has one empty line.
             HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC = new ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF(false, new System.Collections.Generic.List<string> { "" });
             OMKMEKLIMMEAKCMODLJHCHDNLLOGIPHMMMEJ = new System.Text.StringBuilder();
+            // No text typed yet: the key edits hand it to the analysis as the inserted text.
+            OIOOCKAFCLAGBHDFHJKKEMJBNNPIDFIEGFBA = "";
             DPNLNLAKEGPJAPFOHFEGPIODLCCPOGCHIDFL = new GPJJMGACJIKIKDBJPKAIIHNKGDMGAEGBOIMD(mainForm);
             NGCIIPCOCOGOFJNLDBLKFNKHLJCAEGNBMEDD = new GmsManager.ToolTipLabelKlasse();
             NGCIIPCOCOGOFJNLDBLKFNKHLJCAEGNBMEDD.Visible = false;

@@ -456,6 +456,23 @@ namespace GmsManager.Tests
             Assert.Equal("SCALAR:s", filed);
         }
 
+        // Ctrl+Shift+X as the first edit of an opened model cuts the line, and the analysis takes
+        // the cut without an error.
+        [Fact]
+        public void LineCutAsTheFirstEditIsAnalysedWithoutError()
+        {
+            Doc doc = Open("Set i / a, b /;\nScalar s;\nDisplay i;\n");
+            string log = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".GMS-Manager", "GMS-Manager.log");
+            int before = File.Exists(log) ? File.ReadAllText(log).Length : 0;
+            Press(doc, Keys.Down);
+            KeysHandled(doc);
+            Press(doc, Keys.Control | Keys.Shift | Keys.X);
+            KeysHandled(doc);
+            Assert.Equal("Set i / a, b /;\nDisplay i;", Text(doc));
+            Thread.Sleep(300);
+            Assert.DoesNotContain("Error", File.Exists(log) ? File.ReadAllText(log).Substring(before) : "");
+        }
+
         // A key typed into a model whose view is not yet prepared for painting, as just after it
         // opened, leaves the preview of the key to the prepared view, with no error.
         [Fact]
