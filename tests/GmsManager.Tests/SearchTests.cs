@@ -327,6 +327,26 @@ namespace GmsManager.Tests
             Assert.Empty(TestPlatform.Application.Invoke(() => bar.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL));
         }
 
+        // Undo after Replace All of a text found twice on one line, by a longer text, gives the
+        // line back; redo replaces both again.
+        [Fact]
+        public void UndoAfterReplaceAllOfTwoHitsOnALineGivesTheLineBack()
+        {
+            TestPlatform.Ensure();
+            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            string model = OpenModel(main, "set i / a, b /;\nparameter p(i);\n");
+            var bar = main.OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB;
+            var workspace = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+            var doc = TestPlatform.Application.Invoke(() => workspace.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[model]);
+            TestPlatform.Application.Invoke(() => { bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Text = "p"; PressEnter(bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN); });
+            for (int i = 0; i < 50 && TestPlatform.Application.Invoke(() => bar.GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.IsBusy || workspace.IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL?.Count != 1); i++) Thread.Sleep(100);
+            TestPlatform.Application.Invoke(() => { bar.ALFGGOKKEJPPCGDFIEEKOLOBNEPKLBDEHJLP.Text = "qq"; bar.ODHLGDINILBHOIPDFAJPBLNHLGJPLFJEGJMN(null, EventArgs.Empty); });
+            for (int i = 0; i < 50 && TestPlatform.Application.Invoke(() => Lines(doc)[1]) != "qqarameter qq(i);"; i++) Thread.Sleep(100);
+            // The Edit menu's Undo and Redo of a text file.
+            Assert.Equal("parameter p(i);", TestPlatform.Application.Invoke(() => { workspace.NJDFIICHJBOFIBHNNEPPCBBPFAOANMNKMMKO(); return Lines(doc)[1]; }));
+            Assert.Equal("qqarameter qq(i);", TestPlatform.Application.Invoke(() => { workspace.MCJGGFMBBPDGPDBINGNDJBCKLDDGFGEIHFFD(); return Lines(doc)[1]; }));
+        }
+
         [Fact]
         public void PlainSearchFindsHitsWithoutOverlapAndHonoursCase()
         {
