@@ -7,13 +7,14 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 {
     internal partial class FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI
     {
-        // Close im Kontextmenü -> den Tab unter der Maus schließen
+        // Close im Kontextmenü -> den Tab im Vordergrund schließen (ein Druck auf einen Reiter holt
+        // ihn nach vorn; das Menü einer Laufseite gehört zu ihrem Tab im Vordergrund)
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void FNEHKCMIBJLAJOOFJMFIPOOFLEAPAKGFHNNP(object a, EventArgs b)
         {
-            if (EJIAKHMABLANFBCGOCDPNBHMAHEEOJEKNGNC != null)
+            if (IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() != null)
             {
-                FNEHKCMIBJLAJOOFJMFIPOOFLEAPAKGFHNNP(EJIAKHMABLANFBCGOCDPNBHMAHEEOJEKNGNC);
+                FNEHKCMIBJLAJOOFJMFIPOOFLEAPAKGFHNNP(IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO());
             }
         }
 
@@ -42,12 +43,12 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
         // Pause/resume im Kontextmenü -> Lauf der Basis anhalten oder weiterlaufen lassen
         internal void PGCDGFIBNLCGHMCFMONABDDNFHHAANBMKLKP(object a, EventArgs b) => DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.JIBABEOALDJOBAFCHLKGDNLGAPCBPKIFNDAI.ICKKIIOPFOHFCGAIAILFDLPNNIJIHCEJMBEB(a, b);
 
-        // Stop im Kontextmenü -> Lauf der Basis unter der Maus beenden
+        // Stop im Kontextmenü -> Lauf der Basis des Tabs im Vordergrund beenden
         internal void BCIHMCBLGFJAKILGOCGLBDAIICKLPAKPDBIP(object a, EventArgs b)
         {
-            if (EJIAKHMABLANFBCGOCDPNBHMAHEEOJEKNGNC != null)
+            if (IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() != null)
             {
-                DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.JIBABEOALDJOBAFCHLKGDNLGAPCBPKIFNDAI.CKBJIFBNMJCHIKIAOLNDANPFJJGLMPLLEJBH(EJIAKHMABLANFBCGOCDPNBHMAHEEOJEKNGNC.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD);
+                DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.JIBABEOALDJOBAFCHLKGDNLGAPCBPKIFNDAI.CKBJIFBNMJCHIKIAOLNDANPFJJGLMPLLEJBH(IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD);
             }
         }
     }

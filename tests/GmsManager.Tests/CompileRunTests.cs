@@ -497,5 +497,60 @@ namespace GmsManager.Tests
             Ui(() => run.KLGGFDHEEHJIEEPHPLIMCPBDHGAIAODDAJDP(null, EventArgs.Empty));
             Assert.True(process.WaitForExit(5000));
         }
+
+        // "Stop process" and "Close tab" in the menu of a run's log act on the run whose page the
+        // start brought to the front, with no tab header touched.
+        [Fact]
+        public void StopProcessAndCloseTabInTheMenuOfARunsLogEndTheRunAndCloseItsPage()
+        {
+            var form = Form();
+            string file = OpenModel(form, "set i / a /;\n"), slow = SlowStandIn("sleep 30");
+            var ws = form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+            var baseFile = ws.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[file];
+            Compiled(baseFile);
+            File.WriteAllText(Path.ChangeExtension(file, ".log"), "--- Job m.gms Start\n");
+            var run = form.JIBABEOALDJOBAFCHLKGDNLGAPCBPKIFNDAI;
+            var strip = ws.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP;
+            OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.NCGLMAEEAKHBPFAAEHLPGABEHHJNABCJLJPA page = null;
+            NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB tab = null;
+            Process process = null;
+            // The steps of a run behind the licence gate, as the run controller takes them.
+            Ui(() =>
+            {
+                ws.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.GPFANFDMDOCPKACHNJHMJJBJHFMIALLPGONC(baseFile, out baseFile.AOHMPLLEBADJICDEMLJAABBNKODBFPOKLGGG, out string commandLine);
+                tab = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB(strip, file, "m.gms", baseFile);
+                form.EDNMGFOEGOANECNDJBKKHMFDDJKIFDBNKOOF(strip, tab);
+                run.ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN[file] = page = new OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.NCGLMAEEAKHBPFAAEHLPGABEHHJNABCJLJPA(form, file, tab);
+                strip.ADCDGPBFCGHLANBLEJJAHJNGLHLNJINJMNNL(tab);
+                Base.bratezaSystemPfad = slow;
+                page.StartProcessRun(ref process, commandLine, baseFile.AOHMPLLEBADJICDEMLJAABBNKODBFPOKLGGG);
+                Base.bratezaSystemPfad = Path.Combine(StandIn(), "brateza");
+                baseFile.FLDBPDFOAHBMDGDACHJOCPEPPDFMOCNCHOCA = process;
+            });
+            var log = page.ILDFMAKBFIFNHHBPNKDDIIHNDADLBBGFGCHN.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM;
+            // A right click on the log gives its menu; the entry is clicked there.
+            Action<string> click = entry => Ui(() =>
+            {
+                HandlerProxy.Of(log.Handler).Raise("OnMouseDown", new Eto.Forms.MouseEventArgs(Eto.Forms.MouseButtons.Alternate, Eto.Forms.Keys.None, new Eto.Drawing.PointF(1, 1)));
+                ProjectTreeTests.FindMenuItem(log.ContextMenu.Items, entry).PerformClick();
+            });
+            bool closed = false;
+            try
+            {
+                // The menu offers Stop once the page follows the running model's log.
+                for (int i = 0; i < 50 && TestPlatform.Application.Invoke(() => tab.EEJEKFDOGFDELEMAIAJHPDHAAIBMLAPBCPLG) == 0; i++)
+                    System.Threading.Thread.Sleep(100);
+                click("Stop process");
+                Assert.True(process.WaitForExit(5000));
+                click("Close tab");
+                closed = !TestPlatform.Application.Invoke(() => strip.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.HLNMHMBCEDILDPBLCOBBJDOEKNNJKHEKCMPL(file));
+            }
+            finally
+            {
+                if (!process.HasExited) BaseNative.KillProcessAndChildrens(process.Id);
+                Ui(() => run.ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN.Remove(file));
+            }
+            Assert.True(closed);
+        }
     }
 }
