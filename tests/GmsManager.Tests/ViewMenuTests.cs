@@ -59,6 +59,39 @@ namespace GmsManager.Tests
             }
         }
 
+        // Job 23: "Error results" and "Search results" of the View menu, ticked, are kept in
+        // ProjectControl.ini and are ticked again when it is read back at the next start.
+        [Fact]
+        public void ErrorAndSearchResultsSwitchesAreKeptAndReadBack()
+        {
+            string dir = MainFormUi.Start(), project = Path.Combine(dir, "p.gmp");
+            File.WriteAllText(project, "");
+            var form = MainFormUi.Form;
+            var saved = BaseUni.SteuerungsDateiInformationen;
+            var ticked = saved;
+            int fontSizePlus = Eto.Drawing.Fonts.FontSizePlus;
+            try
+            {
+                if (!saved.ShowErrorsGMSTrue) TestPlatform.Application.Invoke(() => form.OKFNGFKMCOHCEELOMDMNPKBDIGFODEAACHEH.PerformClick());
+                if (!saved.ShowSearchGMSTrue) TestPlatform.Application.Invoke(() => form.LGMJAHLFDBIIINNLCBELNPOGLOMOIGHNNAJH.PerformClick());
+                ticked = BaseUni.SteuerungsDateiInformationen;
+                var manager = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP(form) { ControlFolder = Path.Combine(dir, "settings") };
+                manager.DBHFMHFCADGBJBHDDDNKGDMGBDIJMBPGGHJC(project);
+                BaseUni.SteuerungsDateiInformationen = default;
+                manager.LoadControlFile();
+                Assert.True(BaseUni.SteuerungsDateiInformationen.ShowErrorsGMSTrue);
+                Assert.True(BaseUni.SteuerungsDateiInformationen.ShowSearchGMSTrue);
+            }
+            finally
+            {
+                BaseUni.SteuerungsDateiInformationen = ticked;
+                if (ticked.ShowErrorsGMSTrue != saved.ShowErrorsGMSTrue) TestPlatform.Application.Invoke(() => form.OKFNGFKMCOHCEELOMDMNPKBDIGFODEAACHEH.PerformClick());
+                if (ticked.ShowSearchGMSTrue != saved.ShowSearchGMSTrue) TestPlatform.Application.Invoke(() => form.LGMJAHLFDBIIINNLCBELNPOGLOMOIGHNNAJH.PerformClick());
+                BaseUni.SteuerungsDateiInformationen = saved;
+                Eto.Drawing.Fonts.FontSizePlus = fontSizePlus;
+            }
+        }
+
         [Fact]
         public void FontSizeEntryOfTheViewMenuSetsTheFontOffset()
         {

@@ -94,6 +94,8 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 				case "GMS.ShowSetParVarGMS": settings.ShowSetParVarGMSTrue = bool.Parse(value); return;
 				case "GMS.ShowCompileOptionsGMS": settings.ShowCompileOptionsGMSTrue = bool.Parse(value); return;
 				case "GMS.ShowFormattingGMS": settings.ShowFormattingGMSTrue = bool.Parse(value); return;
+				case "GMS.ShowErrorsGMS": settings.ShowErrorsGMSTrue = bool.Parse(value); return;
+				case "GMS.ShowSearchGMS": settings.ShowSearchGMSTrue = bool.Parse(value); return;
 				case "GMS.SearchFoldingGMS": settings.SearchFoldingAktivTrue = bool.Parse(value); return;
 				case "GMS.ShowTreeViewFileListGMS": settings.ShowTreeViewFileListGMSTrue = bool.Parse(value); return;
 				case "GMS.ShowListFileAfterRunGMS": settings.ShowListFileAfterRunGMSTrue = bool.Parse(value); return;

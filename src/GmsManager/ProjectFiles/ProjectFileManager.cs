@@ -474,6 +474,8 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 			lines.Add("GMS.ShowSetParVarGMS " + BaseUni.SteuerungsDateiInformationen.ShowSetParVarGMSTrue);
 			lines.Add("GMS.ShowCompileOptionsGMS " + BaseUni.SteuerungsDateiInformationen.ShowCompileOptionsGMSTrue);
 			lines.Add("GMS.ShowFormattingGMS " + BaseUni.SteuerungsDateiInformationen.ShowFormattingGMSTrue);
+			lines.Add("GMS.ShowErrorsGMS " + BaseUni.SteuerungsDateiInformationen.ShowErrorsGMSTrue);
+			lines.Add("GMS.ShowSearchGMS " + BaseUni.SteuerungsDateiInformationen.ShowSearchGMSTrue);
 			lines.Add("GMS.SearchFoldingGMS " + BaseUni.SteuerungsDateiInformationen.SearchFoldingAktivTrue);
 			lines.Add("GMS.ShowTreeViewFileListGMS " + BaseUni.SteuerungsDateiInformationen.ShowTreeViewFileListGMSTrue);
 			lines.Add("GMS.ShowListFileAfterRunGMS " + BaseUni.SteuerungsDateiInformationen.ShowListFileAfterRunGMSTrue);
