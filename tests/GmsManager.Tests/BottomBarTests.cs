@@ -39,6 +39,31 @@ namespace GmsManager.Tests
             }
         }
 
+        // At a first start (no ProjectControl.ini) the error list resized gives every column a
+        // width, so its headers can be clicked for sorting.
+        [Fact]
+        public void TheErrorListResizedAtAFirstStartGivesEveryColumnAWidth()
+        {
+            string dir = MainFormUi.Start();
+            var grid = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.BKBELHNCPMKDEGHINHJLLMGMIMIMBJMELHCG;
+            var saved = BaseUni.SteuerungsDateiInformationen;
+            int fontSizePlus = Eto.Drawing.Fonts.FontSizePlus;
+            var size = grid.DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP.Size;
+            try
+            {
+                new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP(MainFormUi.Form) { ControlFolder = Path.Combine(dir, "settings") }.LoadControlFile();
+                // The list's own size handler, as its SizeChanged runs it.
+                TestPlatform.Application.Invoke(() => { grid.DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP.Size = new Eto.Drawing.Size(613, 157); grid.MCGDDEEKLEBBLMHHEONHPEBEJPGNAIOLNEOB(grid, System.EventArgs.Empty); });
+                Assert.All(grid.CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC, width => Assert.True(width > 0));
+            }
+            finally
+            {
+                BaseUni.SteuerungsDateiInformationen = saved;
+                Eto.Drawing.Fonts.FontSizePlus = fontSizePlus;
+                TestPlatform.Application.Invoke(() => grid.DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP.Size = size);
+            }
+        }
+
         // Two base files with their errors and options: a click on a file's tab brings it to the
         // front, its errors into the error list, with their count in the list's title, and its
         // options into the box.

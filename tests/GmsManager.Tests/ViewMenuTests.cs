@@ -92,6 +92,22 @@ namespace GmsManager.Tests
             }
         }
 
+        // At a first start "Error results" is off and the bottom bar holds no Errors page: the
+        // entry clicked once puts exactly one there (with it on, the click takes it off).
+        [Fact]
+        public void ErrorResultsClickedOnceShowsExactlyOneErrorsPage()
+        {
+            MainFormUi.Start();
+            var form = MainFormUi.Form;
+            var ws = form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+            int Pages() => TestPlatform.Application.Invoke(() => ws.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.Items.Count(page => page == ws.DDHBFACPNFBPFONGDNFOFOBNGCCPJMGLAFNM));
+            bool shown = BaseUni.SteuerungsDateiInformationen.ShowErrorsGMSTrue;
+            Assert.Equal(shown ? 1 : 0, Pages());
+            TestPlatform.Application.Invoke(() => form.OKFNGFKMCOHCEELOMDMNPKBDIGFODEAACHEH.PerformClick());
+            try { Assert.Equal(shown ? 0 : 1, Pages()); }
+            finally { TestPlatform.Application.Invoke(() => form.OKFNGFKMCOHCEELOMDMNPKBDIGFODEAACHEH.PerformClick()); }
+        }
+
         [Fact]
         public void FontSizeEntryOfTheViewMenuSetsTheFontOffset()
         {

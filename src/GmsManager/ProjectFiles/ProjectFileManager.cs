@@ -223,6 +223,9 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 
 			// The GDX list of symbols shows at a first start; no group above gave it its default.
 			if (tab == ResetTabType.All) settings.ShowSetParVarGDXTrue = true;
+			// The column widths the error list and the list of symbols start from; a resize scales
+			// them to the width shown.
+			if (tab == ResetTabType.All) { settings.FehlerContainerPos = new FehlerContainerPositionsStruct(50, 100, 50, 50, 150, 200); settings.SPVContainerPos = new SetParVarGridContainerPositionsStruct(40, 100, 60, 60, 240); }
 		}
 
 		#region InnereMethoden
