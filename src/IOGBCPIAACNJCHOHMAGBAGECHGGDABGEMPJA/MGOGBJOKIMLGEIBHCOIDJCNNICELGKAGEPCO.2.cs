@@ -171,12 +171,14 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             firstIndex = GmsManager.MathBase.Max(firstIndex - 1, 0);//erweitert a primär nach vorne, für den Fall: (CSquad)^2 if von einer nachfolger variable die Rede ist
             lastIndex = GmsManager.MathBase.Min(lastIndex + 1, DeklarationsInformationenListeNeu.Count - 1);//erweitert auch sekundär nach hinten
             // When the range starts at the first entry, the declaration as a whole is checked
-            // first. Only the three stopping results end the method here.
+            // first. The three stopping results and the removal of the declaration end the
+            // method here.
             if (firstIndex == 0)
             {
                 GmsManager.ErhoeheAllesEndeNichts result = this.KIFNJKCCDBNCHCBJHLAOOFAIINADGBDECODE(ref declaration, ref declarationIndex, ref firstIndex, ref declarationCount, ignoreSeparators);
                 switch (result)
                 {
+                    case GmsManager.ErhoeheAllesEndeNichts.DeklarationenRemoved:
                     case GmsManager.ErhoeheAllesEndeNichts.DeklarationsAnalyseGestartet:
                     case GmsManager.ErhoeheAllesEndeNichts.GanzeDeklarationErhoeht:
                     case GmsManager.ErhoeheAllesEndeNichts.Error:

@@ -529,5 +529,30 @@ namespace GmsManager.Tests
                 BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = false;
             }
         }
-    }
+    
+        // Replace Next of "p(i)" by "qq" in a declaration, then Undo: the line comes back and the
+        // analysis of the declaration takes the undo without an error.
+        [Fact]
+        public void UndoOfAReplaceInADeclarationIsAnalysedWithoutError()
+        {
+            Doc doc = Open("set i /a,b/;\nparameter p(i);\n");
+            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            var bar = main.OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB;
+            var box = bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN;
+            Action enter = () => ((Control.ICallback)((Eto.ICallbackSource)box).Callback).OnKeyDown(box, new KeyEventArgs(Keys.Enter, KeyEventType.KeyDown));
+            Ui(() => { box.Text = "p(i)"; enter(); });
+            for (int i = 0; i < 50 && Ui(() => bar.GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.IsBusy || bar.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.Count == 0); i++) Thread.Sleep(100);
+            // Enter again selects the hit, which Replace Next replaces.
+            Ui(() => { enter(); bar.ALFGGOKKEJPPCGDFIEEKOLOBNEPKLBDEHJLP.Text = "qq"; bar.ReplaceNextRegExOrPlainText(null, EventArgs.Empty); });
+            KeysHandled(doc);
+            Assert.Equal("set i /a,b/;\nparameter qq;", Text(doc));
+            string log = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".GMS-Manager", "GMS-Manager.log");
+            int before = File.Exists(log) ? File.ReadAllText(log).Length : 0;
+            Ui(() => main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.NJDFIICHJBOFIBHNNEPPCBBPFAOANMNKMMKO());
+            KeysHandled(doc);
+            Assert.Equal("set i /a,b/;\nparameter p(i);", Text(doc));
+            Thread.Sleep(300);
+            Assert.DoesNotContain("Error 13", File.Exists(log) ? File.ReadAllText(log).Substring(before) : "");
+        }
+}
 }
