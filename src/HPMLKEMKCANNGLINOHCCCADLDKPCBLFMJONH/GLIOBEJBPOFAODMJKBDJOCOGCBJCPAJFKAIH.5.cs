@@ -13,6 +13,10 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
         {
             CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP data = view.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD;
             GmsManager.BratezaSymbolVereinfachtStruct symbol = data.IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK;
+            // A set over more than one domain (p(i,i)) is chosen per domain, as "*" domains are:
+            // the selection finds a domain by its name.
+            GmsManager.BratezaSymbolVereinfachtStruct named = symbol;
+            named.Domains = symbol.Domains.Select(n => symbol.Domains.Count(m => m == n) > 1 ? "*" : n).ToArray();
             var chosen = new List<GmsManager.SetInformationenImPanelSelektiertStruct>();
             for (int d = 0; d < OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC.Length; d++)
             {
@@ -21,13 +25,13 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
                 int[] keys = marks == null ? new int[0] : Enumerable.Range(0, System.Math.Min(marks.Length, list.itemIndices.Length)).Where(r => marks[r]).Select(r => list.itemIndices[r]).ToArray();
                 // A list with nothing chosen leaves its domain unfiltered; "*" domains go by the
                 // name the selection gives them.
-                string name = symbol.Domains[d].ToString() == "*" ? VALDAREN.LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.IHIPONPNNBOFOLCCMPIMAMBNMNDINMOJFIOI(symbol.SymbolNameNoUpper, d) : symbol.Domains[d].ToString();
+                string name = named.Domains[d] == "*" ? VALDAREN.LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.IHIPONPNNBOFOLCCMPIMAMBNMNDINMOJFIOI(symbol.SymbolNameNoUpper, d) : symbol.Domains[d].ToString();
                 if (keys.Length > 0)
                 {
                     chosen.Add(new GmsManager.SetInformationenImPanelSelektiertStruct(name, keys));
                 }
             }
-            new ZALTARIA.MLHPDFFNBBECCHFCCOAALGDFDGCOHFJDKOHI(data).ApplyPanelSelection(symbol, chosen);
+            new ZALTARIA.MLHPDFFNBBECCHFCCOAALGDFDGCOHFJDKOHI(data).ApplyPanelSelection(named, chosen);
             view.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Refresh(0, 0, false);
         }
     }

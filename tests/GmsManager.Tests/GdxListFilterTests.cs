@@ -43,5 +43,25 @@ namespace GmsManager.Tests
             Assert.Equal(new[] { new[] { 7.0 } }, GdxViewTests.Shown(page));
             GdxViewTests.Ui(() => Assert.Equal(new[] { new[] { 3 }, new[] { 1 } }, page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.GDNALKPIMGIKECBGLKIHEOKECEHGAPMACAAJ));
         }
+
+        // Job 15: p(i,i) has a list per domain, both over i; c clicked in the first list shows
+        // the record with c first (c.a), the second list unchosen.
+        [Fact]
+        public void ElementClickedInOneOfTwoListsOfTheSameSetFiltersItsDomainOnly()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            Page page = GdxEditTests.ShowP(main, "same.gdx");
+            GdxViewTests.Ui(() =>
+            {
+                // The first list holds a and c.
+                var grid = page.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC[0].FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC;
+                var click = new MouseEventArgs(MouseButtons.Primary, Keys.None, new Eto.Drawing.PointF(2, grid.ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ[1] + 1));
+                page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE = null;
+                grid.FELAGMNEPKEEELDOPOCKOJGJPAACCFHEGKEE(grid, click);
+                grid.KGHBKMJFDIOBFHIMKOLLLMFACHBOHPAIAEEK(grid, click);
+            });
+            Assert.Equal(new[] { new[] { 7.0 } }, GdxViewTests.Shown(page));
+        }
     }
 }
