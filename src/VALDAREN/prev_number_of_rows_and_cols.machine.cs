@@ -6,14 +6,14 @@ namespace VALDAREN {
     internal partial class LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB: EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN{
 
         /// <summary>
-        /// Returns true and shows a critical message when the paste would run past the grid; rows
-        /// are measured relative to the row offset, columns by the raw end column.
+        /// Returns true and shows a critical message when the paste would run past the grid; both
+        /// ends are measured from the first value cell.
         /// </summary>
         private bool ExceedsGrid(int endRow, int endCol) {
             var tooBig=false;
             if(endRow-IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE>NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO)
             { tooBig=true; }
-            if(endCol>NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA)
+            if(endCol-EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP>NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA)
             { tooBig=true; }
             if(tooBig)
             { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "The number of Rows or Columns in the clipboard are too big to paste them at the specified position.",GmsManager.Severity.critical, true);

@@ -208,5 +208,39 @@ namespace GmsManager.Tests
             string nl = Environment.NewLine;
             Assert.Equal(nl + nl + "7.000", copied);
         }
+
+        // Pastes text into the first value cell of a fresh p (a.b 1.5, a.c 0, c.a 7) shown one
+        // record a row, answering the paste dialog's question with the button captioned answer;
+        // gives p's values after it.
+        static double[] PasteIntoP(string name, string text, string answer = null)
+        {
+            TestPlatform.Ensure();
+            Page page = GdxEditTests.ShowP((MainForm)TestPlatform.Application.MainForm, name);
+            StandInPlatformAnswer(answer);
+            try
+            {
+                return TestPlatform.Application.Invoke(() =>
+                {
+                    var grid = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
+                    int top = grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP, left = grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE;
+                    grid.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new List<GDXZeilenUndSpaltenMarkierungsStruct> { new GDXZeilenUndSpaltenMarkierungsStruct(top, left, top, left) };
+                    new Clipboard().Text = text;
+                    grid.NKMHOHHPBLMPFIJIFPBFNBJEMLHHCKOKOBMN(null, EventArgs.Empty);
+                    return page.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO[0].ToArray();
+                });
+            }
+            finally { Eto.StandIn.StandInPlatform.DialogShown = null; }
+        }
+
+        static void StandInPlatformAnswer(string answer) =>
+            Eto.StandIn.StandInPlatform.DialogShown = answer == null ? (Action<Dialog>)null : dialog => dialog.Children.OfType<Button>().First(b => b.Text == answer).PerformClick();
+
+        // Job 17: three values pasted from the first row fill p's three rows, the last included.
+        [Fact]
+        public void PastedLinesReachTheLastRow()
+        {
+            string nl = Environment.NewLine;
+            Assert.Equal(new[] { 5.0, 6, 7 }, PasteIntoP("lines.gdx", "5" + nl + "6" + nl + "7"));
+        }
     }
 }
