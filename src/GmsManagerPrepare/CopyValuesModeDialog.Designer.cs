@@ -8,6 +8,7 @@ namespace ZALTARIA
     {
         private void InitializeComponent()
         {
+            SuspendLayout();
             imageDrawable = new Eto.Forms.ImageView();
             cancelButton = new Eto.Forms.Button();
             ignoreButton = new Eto.Forms.Button();
@@ -33,10 +34,8 @@ namespace ZALTARIA
             considerButton.Text = "Consider Element Names";
             considerButton.Click += new System.EventHandler<System.EventArgs>(ConsiderButton_Click);
             this.Size = new Eto.Drawing.Size(571, 580);
-            this.AddControlSync(imageDrawable);
-            this.AddControlSync(considerButton);
-            this.AddControlSync(ignoreButton);
-            this.AddControlSync(cancelButton);
+            // The picture, below it Ignore and Consider side by side, then Cancel: one content.
+            this.AddControlSync(new Eto.Forms.TableLayout(imageDrawable, new Eto.Forms.TableRow(ignoreButton, considerButton), cancelButton));
             this.ID = "WertEinfuegeTypForm";
             this.Title = "Copy values";
             ResumeLayout();

@@ -242,5 +242,13 @@ namespace GmsManager.Tests
             string nl = Environment.NewLine;
             Assert.Equal(new[] { 5.0, 6, 7 }, PasteIntoP("lines.gdx", "5" + nl + "6" + nl + "7"));
         }
+
+        // Job 17: a line with keys in front of its value, as a copy with headers gives it, pasted
+        // with "Consider Element Names" chosen in the paste dialog, sets the record of those keys.
+        [Fact]
+        public void PasteWithKeysConsideredSetsTheRecordOfTheKeys()
+        {
+            Assert.Equal(new[] { 1.5, 0, 7, 5 }, PasteIntoP("keys.gdx", "b\tb\t5", "Consider Element Names"));
+        }
     }
 }
