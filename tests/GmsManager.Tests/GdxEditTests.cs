@@ -270,5 +270,31 @@ namespace GmsManager.Tests
             }
             finally { Eto.StandIn.StandInPlatform.MessageBoxAnswer = null; }
         }
+
+        // Job 16: p shown, its file changed on disk to p(a.b) = 11 and the prompt answered Yes:
+        // the grid shows p's new value without p being picked again.
+        [Fact]
+        public void ReloadedFileShowsTheNewValuesOfTheShownSymbol()
+        {
+            TestPlatform.Ensure();
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            string path = WriteGdx(dir, "reloaded.gdx");
+            Page page = ShowSecondSymbol((MainForm)TestPlatform.Application.MainForm, path);
+            var w = new GdxFiles.GdxFile(null);
+            w.CreateFile(path, path, "", Ionic.Zlib.CompressionLevel.None);
+            using (var fs = new FileStream(path, FileMode.Open, FileAccess.ReadWrite))
+            {
+                w.UpdateUels(fs, new System.Collections.Generic.List<string> { "a", "b" }, true, true);
+                w.AddSymbolData(fs, "i", "", SymbolTypen.BRATEZASet, SymbolTypenSpezifizierungen.none, new[] { "*" }, new[] { new[] { 1, 2 } }, null, new[] { new double[2] }, true, true);
+                w.AddSymbolData(fs, "p", "", SymbolTypen.BRATEZAParameter, SymbolTypenSpezifizierungen.none, new[] { "i", "i" }, new[] { new[] { 1 }, new[] { 2 } }, null, new[] { new[] { 11.0 } }, true, true);
+            }
+            Eto.StandIn.StandInPlatform.MessageBoxAnswer = (text, caption) => Eto.Forms.DialogResult.Yes;
+            try
+            {
+                Ui(() => { page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE = null; page.HNCMCPBMIGLFGEJKGCBGDPPHHECDHOIKCDAJ(null, new FileSystemEventArgs(WatcherChangeTypes.Changed, dir, "reloaded.gdx")); });
+                Assert.Equal(new[] { new[] { 11.0 } }, Shown(page));
+            }
+            finally { Eto.StandIn.StandInPlatform.MessageBoxAnswer = null; }
+        }
     }
 }
