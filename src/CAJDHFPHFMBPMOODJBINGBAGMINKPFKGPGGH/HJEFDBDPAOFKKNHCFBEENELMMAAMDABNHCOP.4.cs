@@ -44,6 +44,9 @@ namespace CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH
                     : System.Array.IndexOf(new[] { GmsManager.SymbolTypenSpezifizierungen.positive, GmsManager.SymbolTypenSpezifizierungen.integer, GmsManager.SymbolTypenSpezifizierungen.sos1, GmsManager.SymbolTypenSpezifizierungen.sos2, GmsManager.SymbolTypenSpezifizierungen.equg, GmsManager.SymbolTypenSpezifizierungen.equc,
                         GmsManager.SymbolTypenSpezifizierungen.free, GmsManager.SymbolTypenSpezifizierungen.equn, GmsManager.SymbolTypenSpezifizierungen.semicontinous, GmsManager.SymbolTypenSpezifizierungen.semiinteger }, kind) >= 0 ? double.PositiveInfinity : 0.0;
             }
+            // Compared with a column, the column picked in the statistics toolbox.
+            if (GmsManager.BaseUni.SteuerungsDateiInformationen.CompareColumns == GmsManager.CompareColumnsEnum.CompareWithSpecified && view.HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK()?.HDEPKGDIMIBFLGFBPOJECLPLLLHMGLLPJJNO != null)
+                KDMBNOBMCCGGFJJENAOLOCCEJHOGGDDMBLOG = view.HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().HDEPKGDIMIBFLGFBPOJECLPLLLHMGLLPJJNO.KDMBNOBMCCGGFJJENAOLOCCEJHOGGDDMBLOG;
             // The fonts the values are measured in are those of the view's values grid.
             ALPBEBCPJDKNICLMDAOEHLDLHLFCBBONJBAP = view.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.IMMKLOAJPKKPGIDCDOMBCABPLOAFBGADCKDP;
             INNMEGGGMMHGFGEIPKGIDDPIHANMBDPMEPHD = view.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.BGMGIDCEKPHBBDNGHEAMCHJPNFNMCFMCIDED;

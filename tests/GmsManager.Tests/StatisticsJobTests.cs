@@ -162,5 +162,68 @@ namespace GmsManager.Tests
                 });
             }
         }
+
+        // Job 18: "Compare with Column..." and Column 1 (Margin) picked in the statistics toolbox:
+        // the copy with the column comparison gives each value's difference from the Margin of
+        // its row (Level 1 - Margin 3 = -2), not from the column before it.
+        [Fact]
+        public void ComparisonWithThePickedColumnIsCopied()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".gdx");
+            var w = new GdxFiles.GdxFile(null);
+            w.CreateFile(path, path, "", Ionic.Zlib.CompressionLevel.None);
+            using (var fs = new FileStream(path, FileMode.Open, FileAccess.ReadWrite))
+            {
+                w.UpdateUels(fs, new List<string> { "a" }, true, true);
+                w.AddSymbolData(fs, "i", "", SymbolTypen.BRATEZASet, SymbolTypenSpezifizierungen.none, new[] { "*" }, new[] { new[] { 1 } }, null, new[] { new double[1] }, true, true);
+                w.AddSymbolData(fs, "x", "", SymbolTypen.BRATEZAVariable, SymbolTypenSpezifizierungen.positive, new[] { "i" }, new[] { new[] { 1 } }, null, new[] { new[] { 1.0 }, new[] { 3.0 }, new[] { 0.0 }, new[] { 8.0 }, new[] { 1.0 } }, true, true);
+            }
+            Page page = GdxEditTests.ShowSecondSymbol(main, path);
+            Toolbox toolbox = page.HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().HDEPKGDIMIBFLGFBPOJECLPLLLHMGLLPJJNO;
+            var saved = BaseUni.SteuerungsDateiInformationen;
+            string copied = null;
+            try
+            {
+                BaseUni.SteuerungsDateiInformationen.GdxCopyHeaders = CopyHeaderEnum.CopyWithoutHeaders;
+                BaseUni.SteuerungsDateiInformationen.GdxCopyCompareValuesTrue = true;
+                BaseUni.SteuerungsDateiInformationen.ShowValuesTrue = true;
+                BaseUni.SteuerungsDateiInformationen.ShowAbsoluteDifferenceTrue = true;
+                BaseUni.SteuerungsDateiInformationen.ShowRelativeChangeTrue = false;
+                TestPlatform.Application.Invoke(() =>
+                {
+                    Field<RadioButton>(toolbox, "compareSpecifiedRadioButton").PerformClick();
+                    Field<ComboBox>(toolbox, "compareColumnComboBox").SelectedIndex = 1;
+                });
+                copied = CopyFirstRow(page);
+                // x picked again in the list of symbols keeps the column picked.
+                GdxEditTests.ShowSecondSymbol(main, path);
+                copied += "|" + CopyFirstRow(page);
+            }
+            finally
+            {
+                TestPlatform.Application.Invoke(() =>
+                {
+                    Field<RadioButton>(toolbox, saved.CompareColumns == CompareColumnsEnum.CompareWithPrevious ? "comparePreviousRadioButton" : saved.CompareColumns == CompareColumnsEnum.CompareWithSpecified ? "compareSpecifiedRadioButton" : "compareNoRadioButton").PerformClick();
+                    // The column list is filled anew for the next symbol shown, from its first column.
+                    toolbox.BLODBPFENJCDCBCOEAPAPOHMDMEDPKAJLLNJ = false;
+                    toolbox.KDMBNOBMCCGGFJJENAOLOCCEJHOGGDDMBLOG = 0;
+                });
+                BaseUni.SteuerungsDateiInformationen = saved;
+            }
+            string nl = System.Environment.NewLine;
+            Assert.Equal("1.000\t3.000" + nl + "-2.000\t|1.000\t3.000" + nl + "-2.000\t", copied);
+        }
+
+        // Copies Level and Margin of the first row through the values grid's Copy.
+        static string CopyFirstRow(Page page) => TestPlatform.Application.Invoke(() =>
+        {
+            var grid = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
+            int top = grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP, left = grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE;
+            grid.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new List<GDXZeilenUndSpaltenMarkierungsStruct> { new GDXZeilenUndSpaltenMarkierungsStruct(top, left, top, left + 1) };
+            grid.BPFFHBGLJPHDHKHGHOJJHGJBJNBKODHDGBOH(null, System.EventArgs.Empty);
+            return new Clipboard().Text;
+        });
     }
 }
