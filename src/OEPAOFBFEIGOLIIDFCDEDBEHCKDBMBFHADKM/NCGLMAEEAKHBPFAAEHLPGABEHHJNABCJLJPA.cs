@@ -391,10 +391,10 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
                 var mutterDatei = MainView.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[listKey];
                 ThreadingExtensions.SyncWithUI(ownerForm, () =>
                 {
-                    // The flag is switched off and on again, so whatever reacts to the change
-                    // fires even when the value was true already.
+                    // The flag is switched off here and on again once the run's outputs are in the
+                    // compile's folder (below), so the compile timer takes them up whole, and fires
+                    // even when the value was true already.
                     mutterDatei.DBMMJNOKDLGACMICKOCELMBPOBJILMJLGLPK.Enabled = false;
-                    mutterDatei.DBMMJNOKDLGACMICKOCELMBPOBJILMJLGLPK.Enabled = true;
                     mutterDatei.BGIMFNNDLGDLJIMONLHJNENFIEMIKBDONIMO = false;
                     ownerForm.BGMEKCEFEGACMEFNNNIJMDJMCLICALOBEGFM.Enabled = false;
                     if (Base.FileSystem == FileSystemEnum.OS)
@@ -412,6 +412,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
                     {
                         HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, errorText, Severity.critical, true);
                         MainView.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[listKey].EIPIHOKEGHNOKBLGDMJIHILGKDFOLCIBJDBF = Colors.DarkRed;
+                        ThreadingExtensions.SyncWithUI(ownerForm, () => mutterDatei.DBMMJNOKDLGACMICKOCELMBPOBJILMJLGLPK.Enabled = true);
                         return;
                     }
                 }
@@ -423,6 +424,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
                 OpenResultFile(mutterDatei, currentListInfo.GdxFolderFile, ".gdx");
                 OpenResultFile(mutterDatei, currentListInfo.RefFolderFile, ".ref");
                 OpenResultFile(mutterDatei, currentListInfo.FilFolderFile, ".fil");
+                ThreadingExtensions.SyncWithUI(ownerForm, () => mutterDatei.DBMMJNOKDLGACMICKOCELMBPOBJILMJLGLPK.Enabled = true);
                 MainView.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[listKey].MJOPBPCPLNADPAPFANFGFFFKBCGNMPMEKHHH = true;
                 runFinished = true;
             }

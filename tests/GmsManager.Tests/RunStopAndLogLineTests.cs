@@ -92,6 +92,43 @@ namespace GmsManager.Tests
             Assert.False(enabled);
         }
 
+        // A run's outputs are copied into the instant compile's folder when the run ends, and the
+        // compile then shows their errors. Here the run's error file is long to copy and holds no
+        // error, so the model's error from before leaves the base file's errors.
+        [Fact]
+        public void TheErrorsOfTheModelAfterARunAreTheRunsOnceItsErrorFileIsCopied()
+        {
+            InstantCompileMode mode = BaseUni.SteuerungsDateiInformationen.instantCompileMode;
+            BaseUni.SteuerungsDateiInformationen.instantCompileMode = InstantCompileMode.CompileOhneCall;
+            int errors = -1;
+            try
+            {
+                Run("set i / a /;\nq(i) = 1;\n", Script("while [ ! -e go ]; do sleep 0.1; done; printf '      0\\n' > m.err; head -c 20000000 /dev/zero | tr '\\0' ' ' >> m.err"), out string file, out Process process);
+                var baseFile = form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[file];
+                // The run ends once the model's own compile is over.
+                CompileRunTests.Compiled(baseFile);
+                File.WriteAllText(Path.Combine(Path.GetDirectoryName(file), "go"), "");
+                Assert.True(process.WaitForExit(10000));
+                bool busy = true;
+                for (int i = 0; i < 100 && busy; i++)
+                {
+                    System.Threading.Thread.Sleep(100);
+                    Ui(() => busy = !baseFile.MJOPBPCPLNADPAPFANFGFFFKBCGNMPMEKHHH || baseFile.DBMMJNOKDLGACMICKOCELMBPOBJILMJLGLPK.Enabled || baseFile.referenceWorker.IsBusy);
+                }
+                Ui(() => errors = baseFile.AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL.Count);
+                // The long files go: the run's own and, with the closed project, the compile's.
+                File.Delete(Path.ChangeExtension(file, ".err"));
+                MainFormUi.DiscardChanges();
+                MainFormUi.Click("Close Project");
+            }
+            finally
+            {
+                BaseUni.SteuerungsDateiInformationen.instantCompileMode = mode;
+                StandInPlatform.DialogShown = null;
+            }
+            Assert.Equal(0, errors);
+        }
+
         static string Script(string body)
         {
             string script = Path.Combine(MainFormUi.Start(), "program");
