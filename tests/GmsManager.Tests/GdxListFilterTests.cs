@@ -31,15 +31,8 @@ namespace GmsManager.Tests
             var gdx = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP;
             GdxViewTests.Ui(() => { page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE = null; gdx.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(2); });
             GdxViewTests.Shown(page);
-            GdxViewTests.Ui(() =>
-            {
-                // Row 1 of the first list is element c.
-                var grid = page.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC[0].FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC;
-                var click = new MouseEventArgs(MouseButtons.Primary, Keys.None, new Eto.Drawing.PointF(2, grid.ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ[1] + 1));
-                page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE = null;
-                grid.FELAGMNEPKEEELDOPOCKOJGJPAACCFHEGKEE(grid, click);
-                grid.KGHBKMJFDIOBFHIMKOLLLMFACHBOHPAIAEEK(grid, click);
-            });
+            // Row 1 of the first list is element c.
+            ClickSecondRowOfFirstList(page);
             Assert.Equal(new[] { new[] { 7.0 } }, GdxViewTests.Shown(page));
             GdxViewTests.Ui(() => Assert.Equal(new[] { new[] { 3 }, new[] { 1 } }, page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.GDNALKPIMGIKECBGLKIHEOKECEHGAPMACAAJ));
         }
@@ -52,16 +45,19 @@ namespace GmsManager.Tests
             TestPlatform.Ensure();
             var main = (MainForm)TestPlatform.Application.MainForm;
             Page page = GdxEditTests.ShowP(main, "same.gdx");
-            GdxViewTests.Ui(() =>
-            {
-                // The first list holds a and c.
-                var grid = page.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC[0].FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC;
-                var click = new MouseEventArgs(MouseButtons.Primary, Keys.None, new Eto.Drawing.PointF(2, grid.ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ[1] + 1));
-                page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE = null;
-                grid.FELAGMNEPKEEELDOPOCKOJGJPAACCFHEGKEE(grid, click);
-                grid.KGHBKMJFDIOBFHIMKOLLLMFACHBOHPAIAEEK(grid, click);
-            });
+            // The first list holds a and c.
+            ClickSecondRowOfFirstList(page);
             Assert.Equal(new[] { new[] { 7.0 } }, GdxViewTests.Shown(page));
         }
+
+        // A press and release on the second row of the page's first element list.
+        static void ClickSecondRowOfFirstList(Page page) => GdxViewTests.Ui(() =>
+        {
+            var grid = page.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC[0].FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC;
+            var click = new MouseEventArgs(MouseButtons.Primary, Keys.None, new Eto.Drawing.PointF(2, grid.ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ[1] + 1));
+            page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE = null;
+            grid.FELAGMNEPKEEELDOPOCKOJGJPAACCFHEGKEE(grid, click);
+            grid.KGHBKMJFDIOBFHIMKOLLLMFACHBOHPAIAEEK(grid, click);
+        });
     }
 }
