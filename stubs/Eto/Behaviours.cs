@@ -274,9 +274,15 @@ namespace Eto.StandIn
 		public bool FontFamilyAvailable(string fontFamily) => true;
 	}
 
-	/// <summary>Measures text by its font; draws nothing except Clear, which fills the bitmap it was made on.</summary>
+	/// <summary>Measures text by its font; draws nothing except Clear, which fills the bitmap it was made on, and keeps the texts drawn.</summary>
 	class GraphicsBehaviour : Behaviour
 	{
+		public readonly List<string> DrawnTexts = new List<string>();
+
+		public void DrawText(FormattedText formattedText, PointF location) => DrawnTexts.Add(formattedText.Text);
+
+		public void DrawText(Font font, Brush brush, float x, float y, string text) => DrawnTexts.Add(text);
+
 		public void CreateFromImage(Bitmap image) => Values["Image"] = image;
 
 		public SizeF MeasureString(Font font, string text) => font.MeasureString(text);

@@ -27,5 +27,22 @@ namespace GmsManager.Tests
             Assert.Equal("Ctrl + S", form.KeyCombinationBox.Text);
             Assert.Equal(list.ColumnData[1][row], form.CommandDropDown.SelectedValue);
         }
+
+        // The list sets no column alignments and still draws the text of its cells when painted.
+        [Fact]
+        public void TheListDrawsTheTextOfItsCells()
+        {
+            TestPlatform.Ensure();
+            KeyBindingTables.StandardSetzen();
+            var list = (EntryControl)typeof(KeyBindingsForm).GetField("keyList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(new KeyBindingsForm(null));
+            var graphics = new Eto.Drawing.Graphics(new Eto.Drawing.Bitmap(400, 200, Eto.Drawing.PixelFormat.Format32bppRgba));
+            TestPlatform.Application.Invoke(() =>
+            {
+                list.Size = new Eto.Drawing.Size(400, 200);
+                list.ReloadEntries();
+                Eto.StandIn.StandInPlatform.Paint(list, graphics);
+            });
+            Assert.Contains(list.ColumnData[1][0], ((Eto.StandIn.GraphicsBehaviour)Eto.StandIn.HandlerProxy.Of(graphics.Handler)).DrawnTexts);
+        }
     }
 }
