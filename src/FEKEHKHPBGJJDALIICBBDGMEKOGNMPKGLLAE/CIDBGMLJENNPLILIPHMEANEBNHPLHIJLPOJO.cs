@@ -568,6 +568,9 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
             {
               GmsManager.BaseUni.SteuerungsDateiInformationen.CompareColumns = GmsManager.CompareColumnsEnum.CompareWithSpecified;
               compareColumnComboBox.Enabled = true;
+              // The shown symbol's data compares with the column shown picked in the list.
+              if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ()?.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD != null)
+                MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.KDMBNOBMCCGGFJJENAOLOCCEJHOGGDDMBLOG = KDMBNOBMCCGGFJJENAOLOCCEJHOGGDDMBLOG;
             }
           }
         }

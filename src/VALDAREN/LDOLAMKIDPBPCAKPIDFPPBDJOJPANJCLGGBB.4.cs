@@ -117,7 +117,8 @@ namespace VALDAREN
             // With no base array, each row is compared with the row before it; row 0 is compared
             // with itself, so its difference is 0 and its relative difference is hidden or
             // skipped.
-            double baseValue = BGFMAAONGFEMFFKMICMCGNABKEBBBFOFPHBK == null ? row == 0 ? values[0][column] : values[row - 1][column] : BGFMAAONGFEMFFKMICMCGNABKEBBBFOFPHBK[column + offset];
+            // The base array holds the compared column from the copied block's first row on.
+            double baseValue = BGFMAAONGFEMFFKMICMCGNABKEBBBFOFPHBK == null ? row == 0 ? values[0][column] : values[row - 1][column] : BGFMAAONGFEMFFKMICMCGNABKEBBBFOFPHBK[column];
             bool show = true;
             DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO.HNDAKEGBFPNGKPLNLFHCOFMMOAJFALDFDOAH(OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, value, kind, DefaultValuesPerBratezaLMUpLo, ref show);
             // Hidden values are skipped only in plain value mode; in difference modes the

@@ -196,10 +196,10 @@ namespace GmsManager.Tests
                     Field<RadioButton>(toolbox, "compareSpecifiedRadioButton").PerformClick();
                     Field<ComboBox>(toolbox, "compareColumnComboBox").SelectedIndex = 1;
                 });
-                copied = CopyFirstRow(page);
+                copied = CopyRow(page);
                 // x picked again in the list of symbols keeps the column picked.
                 GdxEditTests.ShowSecondSymbol(main, path);
-                copied += "|" + CopyFirstRow(page);
+                copied += "|" + CopyRow(page);
             }
             finally
             {
@@ -216,14 +216,90 @@ namespace GmsManager.Tests
             Assert.Equal("1.000\t3.000" + nl + "-2.000\t|1.000\t3.000" + nl + "-2.000\t", copied);
         }
 
-        // Copies Level and Margin of the first row through the values grid's Copy.
-        static string CopyFirstRow(Page page) => TestPlatform.Application.Invoke(() =>
+        // Copies the given row's first columns (Level and Margin unless told) through the values
+        // grid's Copy.
+        static string CopyRow(Page page, int row = 0, int columns = 2) => TestPlatform.Application.Invoke(() =>
         {
             var grid = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
-            int top = grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP, left = grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE;
-            grid.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new List<GDXZeilenUndSpaltenMarkierungsStruct> { new GDXZeilenUndSpaltenMarkierungsStruct(top, left, top, left + 1) };
+            int top = grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP + row, left = grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE;
+            grid.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new List<GDXZeilenUndSpaltenMarkierungsStruct> { new GDXZeilenUndSpaltenMarkierungsStruct(top, left, top, left + columns - 1) };
             grid.BPFFHBGLJPHDHKHGHOJJHGJBJNBKODHDGBOH(null, System.EventArgs.Empty);
             return new Clipboard().Text;
         });
+
+        // A positive variable x over the records a, b, ... with the given levels and margins,
+        // lower 0, upper 8, scale 1.
+        static string WriteX(double[] levels, double[] margins)
+        {
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".gdx");
+            string[] names = levels.Select((_, n) => ((char)('a' + n)).ToString()).ToArray();
+            int[] records = Enumerable.Range(1, names.Length).ToArray();
+            var w = new GdxFiles.GdxFile(null);
+            w.CreateFile(path, path, "", Ionic.Zlib.CompressionLevel.None);
+            using (var fs = new FileStream(path, FileMode.Open, FileAccess.ReadWrite))
+            {
+                w.UpdateUels(fs, names.ToList(), true, true);
+                w.AddSymbolData(fs, "i", "", SymbolTypen.BRATEZASet, SymbolTypenSpezifizierungen.none, new[] { "*" }, new[] { records }, null, new[] { new double[names.Length] }, true, true);
+                w.AddSymbolData(fs, "x", "", SymbolTypen.BRATEZAVariable, SymbolTypenSpezifizierungen.positive, new[] { "i" }, new[] { records }, null, new[] { levels, margins, new double[names.Length], names.Select(_ => 8.0).ToArray(), names.Select(_ => 1.0).ToArray() }, true, true);
+            }
+            return path;
+        }
+
+        // Shows x of the file, chooses "Compare with Column..." in the statistics toolbox (and the
+        // column given in its list, else checks that "Column 0" is shown picked) and copies the
+        // given row's first columns with the values and their absolute differences.
+        static string CopyComparedWithColumn(string path, int? column, int row, int columns)
+        {
+            TestPlatform.Ensure();
+            Page page = GdxEditTests.ShowSecondSymbol((MainForm)TestPlatform.Application.MainForm, path);
+            Toolbox toolbox = page.HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().HDEPKGDIMIBFLGFBPOJECLPLLLHMGLLPJJNO;
+            var saved = BaseUni.SteuerungsDateiInformationen;
+            try
+            {
+                BaseUni.SteuerungsDateiInformationen.GdxCopyHeaders = CopyHeaderEnum.CopyWithoutHeaders;
+                BaseUni.SteuerungsDateiInformationen.GdxCopyCompareValuesTrue = true;
+                BaseUni.SteuerungsDateiInformationen.ShowValuesTrue = true;
+                BaseUni.SteuerungsDateiInformationen.ShowAbsoluteDifferenceTrue = true;
+                BaseUni.SteuerungsDateiInformationen.ShowRelativeChangeTrue = false;
+                TestPlatform.Application.Invoke(() =>
+                {
+                    Field<RadioButton>(toolbox, "compareSpecifiedRadioButton").PerformClick();
+                    var list = Field<ComboBox>(toolbox, "compareColumnComboBox");
+                    if (column != null)
+                        list.SelectedIndex = column.Value;
+                    else
+                        Assert.Equal("Column 0", list.Items[list.SelectedIndex].Text);
+                });
+                return CopyRow(page, row, columns);
+            }
+            finally
+            {
+                TestPlatform.Application.Invoke(() =>
+                {
+                    Field<RadioButton>(toolbox, saved.CompareColumns == CompareColumnsEnum.CompareWithPrevious ? "comparePreviousRadioButton" : saved.CompareColumns == CompareColumnsEnum.CompareWithSpecified ? "compareSpecifiedRadioButton" : "compareNoRadioButton").PerformClick();
+                    toolbox.BLODBPFENJCDCBCOEAPAPOHMDMEDPKAJLLNJ = false;
+                    toolbox.KDMBNOBMCCGGFJJENAOLOCCEJHOGGDDMBLOG = 0;
+                });
+                BaseUni.SteuerungsDateiInformationen = saved;
+            }
+        }
+
+        // Job 18: "Compare with Column..." chosen with "Column 0" shown picked in its list compares
+        // each column with Level (Lower 0 - Level 1 = -1), not with the column before it.
+        [Fact]
+        public void ChoosingComparisonWithColumnComparesWithTheColumnShownPicked()
+        {
+            string nl = System.Environment.NewLine;
+            Assert.Equal("1.000\t3.000\t" + nl + "\t2.000\t-1.000", CopyComparedWithColumn(WriteX(new[] { 1.0 }, new[] { 3.0 }), null, 0, 3));
+        }
+
+        // Job 17: with Column 1 (Margin) picked, the third row copied alone gives its differences
+        // from the Margin of its own row (Level 5 - Margin 3 = 2).
+        [Fact]
+        public void ThirdRowCopiedAloneIsComparedWithThePickedColumn()
+        {
+            string nl = System.Environment.NewLine;
+            Assert.Equal("5.000\t3.000" + nl + "2.000\t", CopyComparedWithColumn(WriteX(new[] { 1.0, 2, 5 }, new[] { 4.0, 4, 3 }), 1, 2, 2));
+        }
     }
 }
