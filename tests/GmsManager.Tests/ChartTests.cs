@@ -203,6 +203,40 @@ namespace GmsManager.Tests
             }
         }
 
+        // Job 19: 300 records of p(i) shown as horizontal bars in "One Row", flat and 3D, run up
+        // the picture's height and stop at its top: no bar starts above the picture.
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void HorizontalOneRowBarsStayOnThePicture(bool threeD)
+        {
+            var page = ShowDiagram(MergeTests.Write(SymbolTypen.BRATEZAParameter, Enumerable.Range(1, 300).Select(k => "e" + k).ToArray()),
+                toolbox =>
+                {
+                    toolbox.threeDCheckBox.Checked = threeD;
+                    toolbox.chartTypeDropDown.SelectedIndex = 2;
+                    toolbox.arrangementDropDown.SelectedIndex = toolbox.arrangementDropDown.Items.Select(item => item.Text).ToList().IndexOf("One Row");
+                });
+            try
+            {
+                var renderer = page.FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.FPJACHHBBEPPBAMPJAJGDAALDFGDODDGFINK;
+                Assert.Equal(ChartAnordnungEnum.NebenEinander, TestPlatform.Application.Invoke(() => renderer.NIEMJKLEDLMGGGPGOMGPFGJHMJKDMLICOHDL));
+                RectangleF[] bars = TestPlatform.Application.Invoke(() => renderer.HKJAEHHGCOINDBNJHOODIECLNOIBKMBCEOCE.SelectMany(g => g).ToArray());
+                Assert.NotEmpty(bars);
+                Assert.All(bars, bar => Assert.True(bar.Bottom > 0f, $"{bar} above the picture"));
+            }
+            finally
+            {
+                GdxViewTests.Ui(() =>
+                {
+                    page.SwitchChartTable();
+                    Toolbox.chartTypeDropDown.SelectedIndex = 0;
+                    Toolbox.threeDCheckBox.Checked = true;
+                    Toolbox.arrangementDropDown.SelectedIndex = 0;
+                });
+            }
+        }
+
         // Job 19: the parameter p of an opened .gdx, shown by the Diagram item as flat bars (3D
         // unchecked in the chart toolbox), is laid out as columns from its values; Save Image As...
         // of the File menu writes it as an image; the chart type Lines lays it out as points, and
