@@ -20,10 +20,11 @@ namespace OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG
             this.HJADEHEBBPLLDFGLELBOKCHHHELFEGKGHKBA = this.DKCKEPKJLMHOHAKMAHLHECCFAGABIILPACKM;
 
             // Columns are laid out until either the data runs out or the advancing position
-            // reaches the image width, so wide data is cut off at the right edge.
+            // reaches the image width (its height for horizontal bars), so wide data is cut off at
+            // the right edge (the top).
             for (int colIndex = this.OMFFICLBGOFPMNEIDGPKJNFLGCIHFIGJPFPF;
                  colIndex < this.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE.Length
-                 && this.NHEPECFMNALOLPDKBLDPHJDIOPGPDABJILPH < this.NDBGNDEBNICJHFMOEONLFCKAOKPIDANIDKGE.Width;
+                 && this.NHEPECFMNALOLPDKBLDPHJDIOPGPDABJILPH < (this.FMALONIJKLLIDCDLAGBKHJIKOJFCLGBPJGBL ? this.NDBGNDEBNICJHFMOEONLFCKAOKPIDANIDKGE.Width : this.NDBGNDEBNICJHFMOEONLFCKAOKPIDANIDKGE.Height - 1);
                  colIndex++)
             {
                 for (int rowIndex = this.LEPLJMIHDBLDHDELJFJJJBNNGGEMPDGJPJCO; rowIndex < this.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE[0].Length; rowIndex++)

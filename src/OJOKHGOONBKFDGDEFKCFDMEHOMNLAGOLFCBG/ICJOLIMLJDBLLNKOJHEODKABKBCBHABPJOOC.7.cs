@@ -19,9 +19,10 @@ namespace OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG
             List<List<int>> indices = new List<List<int>>();
             for (int row = this.OMFFICLBGOFPMNEIDGPKJNFLGCIHFIGJPFPF; row < this.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE.Length; row++)
             {
-                // Layout stops at the first row whose start lies at or beyond the drawing width,
-                // so rows that would fall off the picture are never computed.
-                if (this.NHEPECFMNALOLPDKBLDPHJDIOPGPDABJILPH >= this.NDBGNDEBNICJHFMOEONLFCKAOKPIDANIDKGE.Width)
+                // Layout stops at the first row whose start lies at or beyond the drawing width
+                // (its height for horizontal bars), so rows that would fall off the picture are
+                // never computed.
+                if (this.NHEPECFMNALOLPDKBLDPHJDIOPGPDABJILPH >= (this.FMALONIJKLLIDCDLAGBKHJIKOJFCLGBPJGBL ? this.NDBGNDEBNICJHFMOEONLFCKAOKPIDANIDKGE.Width : this.NDBGNDEBNICJHFMOEONLFCKAOKPIDANIDKGE.Height - 1))
                 {
                     break;
                 }

@@ -237,6 +237,56 @@ namespace GmsManager.Tests
             }
         }
 
+        // Job 19: p(i,j) of 300 x 2 records pivoted with i on the columns, shown as horizontal bars
+        // in towers (flat and 3D) or clustered, stacks its rows up the picture's height and stops
+        // at its top: no bar starts above the picture.
+        [Theory]
+        [InlineData(false, "Tower Chart")]
+        [InlineData(true, "Tower Chart")]
+        [InlineData(true, "Clustered")]
+        public void HorizontalRowsStayOnThePicture(bool threeD, string order)
+        {
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".gdx");
+            var w = new GdxFiles.GdxFile(null);
+            w.CreateFile(path, path, "", Ionic.Zlib.CompressionLevel.None);
+            int[] keys = Enumerable.Range(1, 300).ToArray(), i = keys.SelectMany(k => new[] { k, k }).ToArray(), j = keys.SelectMany(k => new[] { 1, 2 }).ToArray();
+            using (var fs = new FileStream(path, FileMode.Open, FileAccess.ReadWrite))
+            {
+                w.UpdateUels(fs, keys.Select(k => "e" + k).ToList(), false, true);
+                w.AddSymbolData(fs, "i", "", SymbolTypen.BRATEZASet, SymbolTypenSpezifizierungen.none, new[] { "*" }, new[] { keys }, null, new[] { new double[300] }, true, true);
+                w.AddSymbolData(fs, "p", "", SymbolTypen.BRATEZAParameter, SymbolTypenSpezifizierungen.none, new[] { "i", "i" }, new[] { i, j }, null, new[] { i.Select(k => (double)k).ToArray() }, true, true);
+            }
+            var page = ShowDiagram(path, toolbox =>
+            {
+                var shown = ((HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[path];
+                shown.AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ = new[] { 1 };
+                shown.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM = new[] { 0 };
+                shown.ShowSymbol(shown.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN["p"]);
+                toolbox.threeDCheckBox.Checked = threeD;
+                toolbox.chartTypeDropDown.SelectedIndex = 4;
+                toolbox.chartTypeDropDown.SelectedIndex = 2;
+                toolbox.arrangementDropDown.SelectedIndex = toolbox.arrangementDropDown.Items.Select(item => item.Text).ToList().IndexOf(order);
+            });
+            try
+            {
+                var renderer = page.FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.FPJACHHBBEPPBAMPJAJGDAALDFGDODDGFINK;
+                for (int k = 0; k < 100 && TestPlatform.Application.Invoke(() => page.FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE.Length < 2 || renderer.HKJAEHHGCOINDBNJHOODIECLNOIBKMBCEOCE == null); k++) System.Threading.Thread.Sleep(100);
+                RectangleF[] bars = TestPlatform.Application.Invoke(() => renderer.HKJAEHHGCOINDBNJHOODIECLNOIBKMBCEOCE.SelectMany(g => g).ToArray());
+                Assert.True(bars.Length > 200, $"{bars.Length} bars");
+                Assert.All(bars, bar => Assert.True(bar.Bottom > 0f, $"{bar} above the picture"));
+            }
+            finally
+            {
+                GdxViewTests.Ui(() =>
+                {
+                    page.SwitchChartTable();
+                    Toolbox.chartTypeDropDown.SelectedIndex = 0;
+                    Toolbox.threeDCheckBox.Checked = true;
+                    Toolbox.arrangementDropDown.SelectedIndex = 0;
+                });
+            }
+        }
+
         // Job 19: the parameter p of an opened .gdx, shown by the Diagram item as flat bars (3D
         // unchecked in the chart toolbox), is laid out as columns from its values; Save Image As...
         // of the File menu writes it as an image; the chart type Lines lays it out as points, and
