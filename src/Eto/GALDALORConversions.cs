@@ -129,12 +129,17 @@ namespace Eto
 
         /// <summary>
         /// The cursor move in a logical key value, with Shift and Alt taken off: Up to TabKey, the
-        /// word and jump moves, and Select with Home or End (start and end of the text). Any other
-        /// value moves nothing and gives None.
+        /// word and jump moves, and Select with Home or End (start and end of the text). The jumps
+        /// to the begin and end of a word move Left and Right, where the editor tells them from a
+        /// single step by the key. Any other value moves nothing and gives None.
         /// </summary>
         public static KeyEventRelEnum MoveContentErmitteln(KeyEventRelEnum keyEventRel)
         {
             KeyEventRelEnum move = keyEventRel & ~(KeyEventRelEnum.Shift | KeyEventRelEnum.Alt);
+            if (move == KeyEventRelEnum.JumpToBeginOfWord || move == KeyEventRelEnum.JumpToEndOfWord)
+            {
+                return move == KeyEventRelEnum.JumpToBeginOfWord ? KeyEventRelEnum.Left : KeyEventRelEnum.Right;
+            }
             if (move >= KeyEventRelEnum.Up && move <= KeyEventRelEnum.TabKey)
             {
                 return move;

@@ -554,5 +554,36 @@ namespace GmsManager.Tests
             Thread.Sleep(300);
             Assert.DoesNotContain("Error 13", File.Exists(log) ? File.ReadAllText(log).Substring(before) : "");
         }
+
+        // The caret put at a line and column, each key pressed and handled in turn.
+        static void PressAt(Doc doc, int line, int column, params Keys[] keys)
+        {
+            Ui(() =>
+            {
+                doc.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK = doc.GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA = line;
+                doc.MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM = doc.KDJJMPMOHMBBNGDAIHCDBFAIEFMEKKPHCFJD = doc.EFOKIFIECLPEIKLEGBHGLBFFNNKFNOEKHHGC = column;
+            });
+            foreach (Keys key in keys)
+            {
+                Press(doc, key);
+                KeysHandled(doc);
+            }
+        }
+
+        static string Clipboard() => Ui(() => new Clipboard().Text);
+
+        // Ctrl+Right jumps to the next word, Ctrl+Left back to its start, Ctrl+Shift+Right selects
+        // the word.
+        [Fact]
+        public void CtrlRightAndLeftJumpOverAWord()
+        {
+            Doc doc = Open("Parameter p(i);\n");
+            PressAt(doc, 0, 0, Keys.Control | Keys.Right);
+            Assert.Equal(10, Ui(() => doc.EFOKIFIECLPEIKLEGBHGLBFFNNKFNOEKHHGC));
+            PressAt(doc, 0, 10, Keys.Control | Keys.Left);
+            Assert.Equal(0, Ui(() => doc.EFOKIFIECLPEIKLEGBHGLBFFNNKFNOEKHHGC));
+            PressAt(doc, 0, 0, Keys.Control | Keys.Shift | Keys.Right, Keys.Control | Keys.C);
+            Assert.Equal("Parameter ", Clipboard());
+        }
 }
 }
