@@ -71,9 +71,10 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
         }
 
         /// <summary>
-        /// Tab in the editor. Without a selection a tab goes in at the caret (turned into spaces up
-        /// to the next tab stop); with one, every selected line is indented by a tab at column 0,
-        /// as one tab edit over the lines.
+        /// Tab in the editor. Without a selection, or with one inside a line, a tab goes in at the
+        /// caret (turned into spaces up to the next tab stop); with a block or a selection over
+        /// several lines, every selected line is indented by a tab at column 0, as one tab edit
+        /// over the lines.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal void IndentSelection(bool select, ref bool changed, ref bool fullRedraw, ref int redrawFrom, ref int redrawTo, bool recordUndo) {
@@ -82,7 +83,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
             int startLine, endLine, startColumn, endColumn;
             bool inserted;
             OIONAHDHNBFICAOPCKABMFGAJHNDMMFOCLLF(select, out startLine, out endLine, out startColumn, out endColumn);
-            if (!select) {
+            if (!select && startLine == endLine) {
                 MNBKKJCFPADAKEHKBGCPKGNDGOCDHPKMNMCB("\t", startLine, endLine, startColumn, endColumn, false, false, GmsManager.ReplaceType.none, false, out inserted, false, ref changed, ref fullRedraw, ref redrawFrom, ref redrawTo, recordUndo);
                 return;
             }

@@ -585,5 +585,14 @@ namespace GmsManager.Tests
             PressAt(doc, 0, 0, Keys.Control | Keys.Shift | Keys.Right, Keys.Control | Keys.C);
             Assert.Equal("Parameter ", Clipboard());
         }
+
+        // Tab over lines selected with Shift+Down indents each of them and keeps their text.
+        [Fact]
+        public void TabOverSelectedLinesIndentsThem()
+        {
+            Doc doc = Open("Set i / a /;\nScalar x;\nScalar y;\n");
+            PressAt(doc, 0, 0, Keys.Shift | Keys.Down, Keys.Tab);
+            Assert.Equal("    Set i / a /;\n    Scalar x;\nScalar y;", Text(doc));
+        }
 }
 }
