@@ -110,7 +110,11 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 blockMode = false;
             }
 
-            if (!(sameAsClipboard && checkClipboard))
+            // The editor's own block copy goes in as a block.
+            if (sameAsClipboard && checkClipboard)
+            {
+                blockMode = true;
+            }
             {
                 if (blockMode)
                 {

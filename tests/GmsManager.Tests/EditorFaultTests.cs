@@ -594,5 +594,16 @@ namespace GmsManager.Tests
             PressAt(doc, 0, 0, Keys.Shift | Keys.Down, Keys.Tab);
             Assert.Equal("    Set i / a /;\n    Scalar x;\nScalar y;", Text(doc));
         }
+
+        // A column block copied in block mode (Ctrl+B) is pasted as a block at the caret.
+        [Fact]
+        public void CopiedColumnBlockIsPastedAsABlock()
+        {
+            Doc doc = Open("ab1\ncd2\nxx\nyy\n");
+            PressAt(doc, 0, 0, Keys.Control | Keys.B, Keys.Shift | Keys.Down, Keys.Shift | Keys.Right,
+                Keys.Shift | Keys.Right, Keys.Control | Keys.C, Keys.Control | Keys.B);
+            PressAt(doc, 2, 1, Keys.Control | Keys.V);
+            Assert.Equal("ab1\ncd2\nxabx\nycdy", Text(doc));
+        }
 }
 }
