@@ -158,6 +158,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                                 POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK = startLine;
                                 GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA = endLine;
                                 MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM = 0;
+                                KDJJMPMOHMBBNGDAIHCDBFAIEFMEKKPHCFJD = EFOKIFIECLPEIKLEGBHGLBFFNNKFNOEKHHGC;
                                 JIGKFAKCPEMJFFMMEEIBMEMAPEDAIFKGBBIN(select, true, true);
                                 endColumn = EFOKIFIECLPEIKLEGBHGLBFFNNKFNOEKHHGC;
                                 JLLPOEKEMKNPPEKHKEHBDHPHPNNFCNPBEIGL(startLine, ref endLine, 0, ref endColumn, Eto.Forms.KeyEventRelEnum.Delete, false, false, GmsManager.ReplaceType.none, false, out inserted, ref changed, ref fullRedraw, ref redrawFrom, ref redrawTo, recordUndo);

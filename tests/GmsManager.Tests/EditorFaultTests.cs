@@ -605,5 +605,16 @@ namespace GmsManager.Tests
             PressAt(doc, 2, 1, Keys.Control | Keys.V);
             Assert.Equal("ab1\ncd2\nxabx\nycdy", Text(doc));
         }
+
+        // Ctrl+Shift+X with the caret inside a line puts that line on the clipboard, nothing of
+        // the next one.
+        [Fact]
+        public void CutLinePutsOnlyTheLineOnTheClipboard()
+        {
+            Doc doc = Open("Set i / a /;\nScalar x;\nDisplay x;\n");
+            PressAt(doc, 0, 3, Keys.Control | Keys.Shift | Keys.X);
+            Assert.Equal("Scalar x;\nDisplay x;", Text(doc));
+            Assert.Equal("Set i / a /;" + Environment.NewLine, Clipboard());
+        }
 }
 }
