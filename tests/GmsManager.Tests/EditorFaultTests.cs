@@ -554,5 +554,67 @@ namespace GmsManager.Tests
             Thread.Sleep(300);
             Assert.DoesNotContain("Error 13", File.Exists(log) ? File.ReadAllText(log).Substring(before) : "");
         }
+
+        // The caret put at a line and column, each key pressed and handled in turn.
+        static void PressAt(Doc doc, int line, int column, params Keys[] keys)
+        {
+            Ui(() =>
+            {
+                doc.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK = doc.GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA = line;
+                doc.MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM = doc.KDJJMPMOHMBBNGDAIHCDBFAIEFMEKKPHCFJD = doc.EFOKIFIECLPEIKLEGBHGLBFFNNKFNOEKHHGC = column;
+            });
+            foreach (Keys key in keys)
+            {
+                Press(doc, key);
+                KeysHandled(doc);
+            }
+        }
+
+        static string Clipboard() => Ui(() => new Clipboard().Text);
+
+        // Ctrl+Right jumps to the next word, Ctrl+Left back to its start, Ctrl+Shift+Right selects
+        // the word.
+        [Fact]
+        public void CtrlRightAndLeftJumpOverAWord()
+        {
+            Doc doc = Open("Parameter p(i);\n");
+            PressAt(doc, 0, 0, Keys.Control | Keys.Right);
+            Assert.Equal(10, Ui(() => doc.EFOKIFIECLPEIKLEGBHGLBFFNNKFNOEKHHGC));
+            PressAt(doc, 0, 10, Keys.Control | Keys.Left);
+            Assert.Equal(0, Ui(() => doc.EFOKIFIECLPEIKLEGBHGLBFFNNKFNOEKHHGC));
+            PressAt(doc, 0, 0, Keys.Control | Keys.Shift | Keys.Right, Keys.Control | Keys.C);
+            Assert.Equal("Parameter ", Clipboard());
+        }
+
+        // Tab over lines selected with Shift+Down indents each of them and keeps their text.
+        [Fact]
+        public void TabOverSelectedLinesIndentsThem()
+        {
+            Doc doc = Open("Set i / a /;\nScalar x;\nScalar y;\n");
+            PressAt(doc, 0, 0, Keys.Shift | Keys.Down, Keys.Tab);
+            Assert.Equal("    Set i / a /;\n    Scalar x;\nScalar y;", Text(doc));
+        }
+
+        // A column block copied in block mode (Ctrl+B) is pasted as a block at the caret.
+        [Fact]
+        public void CopiedColumnBlockIsPastedAsABlock()
+        {
+            Doc doc = Open("ab1\ncd2\nxx\nyy\n");
+            PressAt(doc, 0, 0, Keys.Control | Keys.B, Keys.Shift | Keys.Down, Keys.Shift | Keys.Right,
+                Keys.Shift | Keys.Right, Keys.Control | Keys.C, Keys.Control | Keys.B);
+            PressAt(doc, 2, 1, Keys.Control | Keys.V);
+            Assert.Equal("ab1\ncd2\nxabx\nycdy", Text(doc));
+        }
+
+        // Ctrl+Shift+X with the caret inside a line puts that line on the clipboard, nothing of
+        // the next one.
+        [Fact]
+        public void CutLinePutsOnlyTheLineOnTheClipboard()
+        {
+            Doc doc = Open("Set i / a /;\nScalar x;\nDisplay x;\n");
+            PressAt(doc, 0, 3, Keys.Control | Keys.Shift | Keys.X);
+            Assert.Equal("Scalar x;\nDisplay x;", Text(doc));
+            Assert.Equal("Set i / a /;" + Environment.NewLine, Clipboard());
+        }
 }
 }
