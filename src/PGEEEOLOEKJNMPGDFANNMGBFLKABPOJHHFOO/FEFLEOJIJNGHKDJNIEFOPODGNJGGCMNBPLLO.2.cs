@@ -15,6 +15,7 @@ namespace PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO
             OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK = view;
             IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP = view.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP as ZALTARIA.DAPJFMNGIEOBGAPENPIBNJMMCEFEIMKKAPGF;
             containerPanel = host;
+            GHMKLFADFFLCEHPCAEEOGLAGHMJEIJCIPFLE = GmsManager.GridViewWertSumUelEnum.Uel;
             // The names of the view without the value name that stands first; Save puts it back.
             DOAGEGBDPBNGOCJLOMNEFHEHEAKFOLHPNKNG = view.MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ == null
                 ? new System.Collections.Generic.List<string>()
@@ -50,6 +51,8 @@ namespace PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO
             PAOGJGGBPNFHIPKJIGOCEHOFEJHDFFINHHDN();
             JLLHJJIBJPCDMOFCOOKEIHENCFKPEINKKEKH();
             view.NBMNCEFBOODNLDIIIAEAAMPAEHGCDHGLEFJM = true;
+            // The cell editor is placed over this grid's cells while the view is being edited.
+            view.NIEGEGEEIMACNOGAELBJBFGMDHFCECKKFLKN = this;
             host.Content = IFBBAMAGEMENIOGKOCPMFJDPAILLJJJBJBPL;
         }
     }

@@ -77,6 +77,40 @@ namespace GmsManager.Tests
             Directory.Delete(Path.GetDirectoryName(uel), true);
         }
 
+        // Job 21: a name clicked in the UEL editor and Enter open the cell editor over it without
+        // an error; a name typed and Enter rename it, and Save writes the new name to the UEL gdx.
+        [Fact]
+        public void NameRenamedInTheCellEditorReachesTheUelGdx()
+        {
+            string path = MergeTests.Write(SymbolTypen.BRATEZAParameter, "b", "a");
+            var gdx = Open(path, out var view);
+            string uel = ZALTARIA.KEOMOLDHNIEIPBBIAOPGKMMGCCFFNBNILDHE.bdy(view, "UEL") + ".gdx";
+            string log = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".GMS-Manager", "GMS-Manager.log");
+            int before = File.Exists(log) ? File.ReadAllText(log).Length : 0;
+            TestPlatform.Application.Invoke(() =>
+            {
+                view.ShowSymbol(view.JEMLLEKKKLDOGEGGPACKMEMCBDBCNMCIOMMB["p"]);
+                gdx.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.ADCDGPBFCGHLANBLEJJAHJNGLHLNJINJMNNL(gdx.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[path]);
+                gdx.Owner.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Size = new Eto.Drawing.Size(300, 200);
+                gdx.EditorButton_Click(null, EventArgs.Empty);
+                var layout = (TableLayout)view.LFGNMEPKEIHDNAGOIBKGHPGMIAFEGHCJBHOL;
+                var editor = (UelEditor)layout.Rows[0].Cells[0].Control;
+                // The first name's cell, below the title row.
+                var at = new MouseEventArgs(MouseButtons.Primary, Keys.None, new Eto.Drawing.PointF(editor.OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[1] + 5, editor.ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ[1] + 5));
+                editor.FELAGMNEPKEEELDOPOCKOJGJPAACCFHEGKEE(editor, at);
+                editor.JIBKGJLMGOOIEEPMAPMPGGALEAMAAEGDBKKM(editor, at);
+                Eto.StandIn.HandlerProxy.Of(editor.Handler).Raise("OnKeyDown", new KeyEventArgs(Keys.Enter, KeyEventType.KeyDown));
+                editor.FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.Text = "x";
+                Eto.StandIn.HandlerProxy.Of(editor.FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.Handler).Raise("OnKeyDown", new KeyEventArgs(Keys.Enter, KeyEventType.KeyDown));
+                ((Button)((StackLayout)layout.Rows[1].Cells[0].Control).Items[0].Control).PerformClick();
+            });
+            var r = new GdxFiles.GdxFile(null);
+            Assert.Equal(ErrorType.none, r.ReadFile(uel, uel, false));
+            Assert.Equal(new[] { "x", "a" }, r.UelList.GetRange(1, 2));
+            Assert.DoesNotContain("Error 10601", File.Exists(log) ? File.ReadAllText(log).Substring(before) : "");
+            Directory.Delete(Path.GetDirectoryName(uel), true);
+        }
+
         // Job 21: two files of one project in a folder whose name holds a dot each get their own
         // UEL gdx.
         [Fact]
