@@ -15,6 +15,8 @@ namespace PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO
             OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK = view;
             IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP = view.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP as ZALTARIA.DAPJFMNGIEOBGAPENPIBNJMMCEFEIMKKAPGF;
             containerPanel = host;
+            // The view's horizontal scroll bar, as its values grid has it; adding a name reads it.
+            KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE = view.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE;
             GHMKLFADFFLCEHPCAEEOGLAGHMJEIJCIPFLE = GmsManager.GridViewWertSumUelEnum.Uel;
             // The names of the view without the value name that stands first; Save puts it back.
             DOAGEGBDPBNGOCJLOMNEFHEHEAKFOLHPNKNG = view.MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ == null

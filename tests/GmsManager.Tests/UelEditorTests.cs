@@ -111,6 +111,39 @@ namespace GmsManager.Tests
             Directory.Delete(Path.GetDirectoryName(uel), true);
         }
 
+        // Job 21: "Add Element Name (Uel...)" of the UEL editor adds a row whose cell editor takes
+        // the new name; Save writes it after the file's names to the UEL gdx.
+        [Fact]
+        public void AddElementNameButtonAddsTheTypedName()
+        {
+            string path = MergeTests.Write(SymbolTypen.BRATEZAParameter, "b", "a");
+            var gdx = Open(path, out var view);
+            string uel = ZALTARIA.KEOMOLDHNIEIPBBIAOPGKMMGCCFFNBNILDHE.bdy(view, "UEL") + ".gdx";
+            TestPlatform.Application.Invoke(() =>
+            {
+                view.ShowSymbol(view.JEMLLEKKKLDOGEGGPACKMEMCBDBCNMCIOMMB["p"]);
+                gdx.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.ADCDGPBFCGHLANBLEJJAHJNGLHLNJINJMNNL(gdx.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[path]);
+                gdx.Owner.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Size = new Eto.Drawing.Size(300, 200);
+                gdx.EditorButton_Click(null, EventArgs.Empty);
+                var layout = (TableLayout)view.LFGNMEPKEIHDNAGOIBKGHPGMIAFEGHCJBHOL;
+                var editor = (UelEditor)layout.Rows[0].Cells[0].Control;
+                // The paint lays out the button, as the window sizes the editor.
+                editor.Size = new Eto.Drawing.Size(300, 200);
+                Eto.StandIn.StandInPlatform.Paint(editor, new Eto.Drawing.Graphics(new Eto.Drawing.Bitmap(300, 200, Eto.Drawing.PixelFormat.Format32bppRgba)));
+                var button = editor.PGPAILPOAEIFHFJLEHGLEBMIEOCOIKEJEKGN;
+                var at = new MouseEventArgs(MouseButtons.Primary, Keys.None, new Eto.Drawing.PointF(button.X + 5, button.Y + 5));
+                editor.FELAGMNEPKEEELDOPOCKOJGJPAACCFHEGKEE(editor, at);
+                editor.JIBKGJLMGOOIEEPMAPMPGGALEAMAAEGDBKKM(editor, at);
+                editor.FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.Text = "new";
+                Eto.StandIn.HandlerProxy.Of(editor.FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.Handler).Raise("OnKeyDown", new KeyEventArgs(Keys.Enter, KeyEventType.KeyDown));
+                ((Button)((StackLayout)layout.Rows[1].Cells[0].Control).Items[0].Control).PerformClick();
+            });
+            var r = new GdxFiles.GdxFile(null);
+            Assert.Equal(ErrorType.none, r.ReadFile(uel, uel, false));
+            Assert.Equal(new[] { "b", "a", "new" }, r.UelList.GetRange(1, 3));
+            Directory.Delete(Path.GetDirectoryName(uel), true);
+        }
+
         // Job 21: two files of one project in a folder whose name holds a dot each get their own
         // UEL gdx.
         [Fact]
