@@ -46,7 +46,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 switch (e.KeyEventRel)
                 {
                     case KeyEventRelEnum.Help:
-                        AEIBDEKNCMFBBGPEFNJCIKECODFJHMGIBNFP(this, null);
+                        FOKBNEFGLDHGNHFPOMAEGPOPMHAGMDDGLOMN(this, null);
                         break;
 
                     case KeyEventRelEnum.NewFile:

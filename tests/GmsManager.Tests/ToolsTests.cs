@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using Eto.Forms;
+using Eto.StandIn;
 using Xunit;
 
 namespace GmsManager.Tests
@@ -45,6 +46,24 @@ namespace GmsManager.Tests
             int before = File.Exists(log) ? File.ReadAllText(log).Length : 0;
             MainFormUi.Click("Open Console");
             Assert.Contains("Error 0224a", File.ReadAllText(log).Substring(before));
+        }
+
+        // F1 is the keyword help: it opens the BRATEZA help file of the system folder, as the View
+        // menu's "BRATEZA User Guide (McCarl)" and the welcome dialog's Help do.
+        [Fact]
+        public void F1OpensTheBratezaHelpFileOfTheSystemFolder()
+        {
+            string folder = MainFormUi.Start(), help = Path.Combine(folder, "docs", "brateza.chm");
+            Directory.CreateDirectory(Path.GetDirectoryName(help));
+            File.WriteAllText(help, "");
+            Base.sysDir = folder;
+            AppKit.NSWorkspace.OpenedUrls.Clear();
+            try
+            {
+                TestPlatform.Application.Invoke(() => HandlerProxy.Of(MainFormUi.Form.Handler).Raise("OnKeyDown", new KeyEventArgs(Keys.F1, KeyEventType.KeyDown)));
+            }
+            finally { Base.sysDir = MainFormUi.StandInSystem(); }
+            Assert.Equal(new[] { "file://" + help }, AppKit.NSWorkspace.OpenedUrls);
         }
     }
 }
