@@ -44,5 +44,23 @@ namespace GmsManager.Tests
             });
             Assert.Contains(list.ColumnData[1][0], ((Eto.StandIn.GraphicsBehaviour)Eto.StandIn.HandlerProxy.Of(graphics.Handler)).DrawnTexts);
         }
+
+        // Down in the list, which opens with its first row marked, marks the second row, whose
+        // binding Enter then takes into the fields.
+        [Fact]
+        public void DownMarksTheNextRowForEnter()
+        {
+            TestPlatform.Ensure();
+            KeyBindingTables.StandardSetzen();
+            var form = new KeyBindingsForm(null);
+            var list = (EntryControl)typeof(KeyBindingsForm).GetField("keyList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            TestPlatform.Application.Invoke(() =>
+            {
+                Eto.StandIn.HandlerProxy.Of(list.Handler).Raise("OnKeyDown", new KeyEventArgs(Keys.Down, KeyEventType.KeyDown));
+                Eto.StandIn.HandlerProxy.Of(list.Handler).Raise("OnTextInput", new TextInputEventArgs("\r"));
+            });
+            Assert.Equal(list.ColumnData[0][1], form.KeyCombinationBox.Text);
+            Assert.Equal(list.ColumnData[1][1], form.CommandDropDown.SelectedValue);
+        }
     }
 }
