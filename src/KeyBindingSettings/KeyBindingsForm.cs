@@ -339,7 +339,7 @@ namespace KeyBindingSettings
                     }
 
                     int row = keyList.Selections[0].Oben - 1;
-                    string keyName = keyList.ColumnData[0][row];
+                    string keyName = keyList.JHJJHOODBANDDBAMMHFGEJGOAKGLNOIKHGOE(0, row);
                     bool isSequence;
                     Keys keys = Eto.KeyConverterKlasse.WholeStringToKeyEventArgs(keyName, out isSequence);
                     KeyNameToCommand.Remove(keyName);

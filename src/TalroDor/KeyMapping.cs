@@ -372,11 +372,10 @@ namespace KeyBindingSettings
         }
         private void SetzeComboBox(int a)
         {
-            // The index a is taken as a stored row index and is not mapped through the descending
-            // flip that JHJJHOODBANDDBAMMHFGEJGOAKGLNOIKHGOE applies.
-            BaseForm.PreviousKeyText = ColumnData[0][a];
-            BaseForm.KeyCombinationBox.Text = ColumnData[0][a];
-            BaseForm.CommandDropDown.SelectedValue = ColumnData[1][a];
+            // The row shown at a, through the descending flip.
+            BaseForm.PreviousKeyText = JHJJHOODBANDDBAMMHFGEJGOAKGLNOIKHGOE(0, a);
+            BaseForm.KeyCombinationBox.Text = JHJJHOODBANDDBAMMHFGEJGOAKGLNOIKHGOE(0, a);
+            BaseForm.CommandDropDown.SelectedValue = JHJJHOODBANDDBAMMHFGEJGOAKGLNOIKHGOE(1, a);
             BaseForm.KeyCombinationBox.Focus();
         }
         protected override void OnTextInput(TextInputEventArgs KPP)

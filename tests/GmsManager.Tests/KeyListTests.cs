@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using Eto.Forms;
 using KeyBindingSettings;
@@ -61,6 +62,41 @@ namespace GmsManager.Tests
             });
             Assert.Equal(list.ColumnData[0][1], form.KeyCombinationBox.Text);
             Assert.Equal(list.ColumnData[1][1], form.CommandDropDown.SelectedValue);
+        }
+
+        // The list sorted by its Command header, clicked twice for descending order: Enter on the
+        // first row clicked takes the binding that row shows into the fields, and Delete removes it.
+        [Fact]
+        public void EnterInTheDescendingListTakesTheRowShown()
+        {
+            TestPlatform.Ensure();
+            KeyBindingTables.StandardSetzen();
+            var form = new KeyBindingsForm(null);
+            var list = (EntryControl)typeof(KeyBindingsForm).GetField("keyList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            var shown = TestPlatform.Application.Invoke(() =>
+            {
+                form.EntryPanel.Size = new Eto.Drawing.Size(400, 200);
+                Eto.StandIn.HandlerProxy.Of(form.EntryPanel.Handler).Raise("OnSizeChanged", EventArgs.Empty);
+                var header = new MouseEventArgs(MouseButtons.Primary, Keys.None, new Eto.Drawing.PointF(list.OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[1] + 3, 5));
+                var row = new MouseEventArgs(MouseButtons.Primary, Keys.None, new Eto.Drawing.PointF(20, list.ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ[1] + 3));
+                foreach (var click in new[] { header, header, row })
+                    foreach (string mouse in new[] { "OnMouseDown", "OnMouseUp" })
+                        Eto.StandIn.HandlerProxy.Of(list.Handler).Raise(mouse, click);
+                Eto.StandIn.HandlerProxy.Of(list.Handler).Raise("OnTextInput", new TextInputEventArgs("\r"));
+                return list.JHJJHOODBANDDBAMMHFGEJGOAKGLNOIKHGOE(1, 0);
+            });
+            Assert.Equal(list.ColumnData[1].Last(), shown);
+            Assert.Equal(shown, form.CommandDropDown.SelectedValue);
+            // Delete removes the binding of that row.
+            try
+            {
+                TestPlatform.Application.Invoke(() => form.DeleteButton.PerformClick());
+                Assert.DoesNotContain(form.KeyCombinationBox.Text, form.KeyNameToCommand.Keys);
+            }
+            finally
+            {
+                KeyBindingTables.StandardSetzen();
+            }
         }
     }
 }
