@@ -530,7 +530,8 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM {
 
 					for ( i = 0; i < LstFileFehlerStartEndeZeileNummerListe.Count; i++ )
 					{
-						hlArray[i] = PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.OKBNKKJKGDDOJHFMCFDJDCJCEIGLEBECAIHO.ONFKBIKDHPGELMIPAIFLMEPMMNJCEJPHDNLB()[LstFileFehlerStartEndeZeileNummerListe[i].BratezaFehlerNummer];
+						// A number past the message table has no text, as in the cell.
+						hlArray[i] = LstFileFehlerStartEndeZeileNummerListe[i].BratezaFehlerNummer < PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.OKBNKKJKGDDOJHFMCFDJDCJCEIGLEBECAIHO.ONFKBIKDHPGELMIPAIFLMEPMMNJCEJPHDNLB().Length ? PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.OKBNKKJKGDDOJHFMCFDJDCJCEIGLEBECAIHO.ONFKBIKDHPGELMIPAIFLMEPMMNJCEJPHDNLB()[LstFileFehlerStartEndeZeileNummerListe[i].BratezaFehlerNummer] : null;
 						Hilfsarray[i] = i;
 					}
 

@@ -118,5 +118,50 @@ namespace GmsManager.Tests
                 StandInPlatform.DialogShown = null;
             }
         }
+
+        // A click on the error list's Description header sorts the errors by their message (none
+        // of which the program knows) and keeps every row, without an error.
+        [Fact]
+        public void TheDescriptionHeaderClickedSortsTheErrors()
+        {
+            string dir = MainFormUi.Start(), m = Path.Combine(dir, "m.gms"), project = Path.Combine(dir, "p.gmp");
+            var ws = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+            var grid = ws.BKBELHNCPMKDEGHINHJLLMGMIMIMBJMELHCG;
+            File.WriteAllText(m, "set i / a /;\nq(i) = 1;\nr(i) = 2;\n");
+            File.WriteAllLines(project, new[] { m + " \\\t\\ " + Base.MutterDateiFarbNamenJeFarbeDict.Values.First() + " \\\t\\  \\\t\\ ", "ControlFileNames...", "GDXFileNames..." });
+            MainFormUi.AnswerProjectDialogs(project);
+            InstantCompileMode mode = BaseUni.SteuerungsDateiInformationen.instantCompileMode;
+            BaseUni.SteuerungsDateiInformationen.instantCompileMode = InstantCompileMode.CompileOhneCall;
+            Eto.Drawing.Size size = grid.Size;
+            string log = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), ".GMS-Manager", "GMS-Manager.log");
+            int before = File.Exists(log) ? File.ReadAllText(log).Length : 0;
+            try
+            {
+                TestPlatform.Application.Invoke(() => grid.Size = new Eto.Drawing.Size(800, 200));
+                MainFormUi.Click("Open Project...");
+                for (int i = 0; i < 100 && TestPlatform.Application.Invoke(() => ws.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[m].AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL?.Count ?? 0) < 2; i++)
+                    System.Threading.Thread.Sleep(100);
+                CompileRunTests.Compiled(ws.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[m]);
+                var rows = TestPlatform.Application.Invoke(() =>
+                {
+                    grid.DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP.Size = new Eto.Drawing.Size(800, 200);
+                    grid.MCGDDEEKLEBBLMHHEONHPEBEJPGNAIOLNEOB(grid, System.EventArgs.Empty);
+                    var header = new Eto.Forms.MouseEventArgs(Eto.Forms.MouseButtons.Primary, Eto.Forms.Keys.None, new Eto.Drawing.PointF(grid.OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[5] + 3, 5));
+                    foreach (string mouse in new[] { "OnMouseDown", "OnMouseUp" })
+                        HandlerProxy.Of(grid.Handler).Raise(mouse, header);
+                    return grid.NGKCAHDPNGDLFEEAICKGOBBLEPLFMABKDABL[2];
+                });
+                Assert.Equal(new[] { "2", "3" }, rows);
+                Assert.DoesNotContain("Error 14002", File.Exists(log) ? File.ReadAllText(log).Substring(before) : "");
+                MainFormUi.Click("Close Project");
+            }
+            finally
+            {
+                BaseUni.SteuerungsDateiInformationen.instantCompileMode = mode;
+                TestPlatform.Application.Invoke(() => grid.Size = size);
+                StandInPlatform.CommonDialogAnswer = null;
+                StandInPlatform.DialogShown = null;
+            }
+        }
     }
 }
