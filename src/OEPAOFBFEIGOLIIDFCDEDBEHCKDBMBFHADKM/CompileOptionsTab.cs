@@ -282,7 +282,11 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 			try
 			{
 				CheckBox ckB = (CheckBox) a;
-				if (ckB == createGdxCheckBox)
+				if (ckB == baseWatchCheckBox)
+					GmsManager.BaseUni.SteuerungsDateiInformationen.DisableBaseWatchNotificationTrue = ckB.Checked == true;
+				else if (ckB == gdxWatchCheckBox)
+					GmsManager.BaseUni.SteuerungsDateiInformationen.DisableGdxWatchNotificationTrue = ckB.Checked == true;
+				else if (ckB == createGdxCheckBox)
 				{
 					GmsManager.BaseUni.SteuerungsDateiInformationen.CompileCreateGdxTrue = ckB.Checked == true;
 					// This warning and the ones for the ref and fil files appear only while

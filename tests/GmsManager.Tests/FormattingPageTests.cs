@@ -40,5 +40,33 @@ namespace GmsManager.Tests
                 BaseUni.SteuerungsDateiInformationen = saved;
             }
         }
+
+        // Job 23: the two "Disable file change notifications during compilation" boxes of the
+        // Compile Options page set their settings, as the other boxes of the page do.
+        [Fact]
+        public void CompileOptionsNotificationBoxesSetTheirSettings()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            var page = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.MEAHFEJJIKAGOJFFHGCLKABMLELMCLEOLCEA;
+            var saved = BaseUni.SteuerungsDateiInformationen;
+            try
+            {
+                GdxViewTests.Ui(() =>
+                {
+                    foreach (string box in new[] { "baseWatchCheckBox", "gdxWatchCheckBox" })
+                    {
+                        var check = (CheckBox)page.GetType().GetField(box, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(page);
+                        check.Checked = !check.Checked;
+                    }
+                });
+                Assert.Equal(!saved.DisableBaseWatchNotificationTrue, BaseUni.SteuerungsDateiInformationen.DisableBaseWatchNotificationTrue);
+                Assert.Equal(!saved.DisableGdxWatchNotificationTrue, BaseUni.SteuerungsDateiInformationen.DisableGdxWatchNotificationTrue);
+            }
+            finally
+            {
+                BaseUni.SteuerungsDateiInformationen = saved;
+            }
+        }
     }
 }
