@@ -123,11 +123,11 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 			{
 				List<byte> list = new List<byte>();
 				list.AddRange(ShortStringToBytes("_SETT_"));
-				IntToBytes((PMIMEPKOEPAPHDPHEALGFGOGMKGLILOLEMPJ == null) ? 1 : (PMIMEPKOEPAPHDPHEALGFGOGMKGLILOLEMPJ.Length + 1));
-				LowByte(0);
+				list.AddRange(IntToBytes((PMIMEPKOEPAPHDPHEALGFGOGMKGLILOLEMPJ == null) ? 1 : PMIMEPKOEPAPHDPHEALGFGOGMKGLILOLEMPJ.Length));
+				list.Add(LowByte(0));
 				if (PMIMEPKOEPAPHDPHEALGFGOGMKGLILOLEMPJ != null && PMIMEPKOEPAPHDPHEALGFGOGMKGLILOLEMPJ.Length != 0)
 				{
-					foreach (string text in PMIMEPKOEPAPHDPHEALGFGOGMKGLILOLEMPJ)
+					foreach (string text in PMIMEPKOEPAPHDPHEALGFGOGMKGLILOLEMPJ.Skip(1))
 					{
 						list.AddRange(ShortStringToBytes(text));
 					}
@@ -135,10 +135,11 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 				list.AddRange(ShortStringToBytes("_SETT_"));
 				byte[] array = list.ToArray();
 				this.BEIMOJLFNLNINMIMHNIHNBDLHGLDLPEFLLAN(ref array);
-				// The length is set before writing, so bytes left from an earlier, longer file
-				// beyond the new end are dropped.
-				StreamM.SetLength(EndPositionProblemInFile - 1L + (long)array.Length);
-				if (this.ABJEHFILFCOOMIPHCOJKDNLILEINPGFMNIAP(StreamM, EndPositionProblemInFile, array) != ErrorType.none)
+				// The sections behind it move by the change in its length, as the labels' do.
+				long oldLength = CAHFAJADCBEFGPCMOPLFJAIOMECJJPBJJKOL - EndPositionProblemInFile;
+				if (GKECOKPPOHEKCOMAAIEKHNCFBCINKDHFMNDM(StreamM, EndPositionProblemInFile, oldLength, array.Length) != ErrorType.none
+					|| UpdatePointers(StreamM, PointerPositionEnum.SettPointer, array.Length - oldLength, true) != ErrorType.none
+					|| this.ABJEHFILFCOOMIPHCOJKDNLILEINPGFMNIAP(StreamM, EndPositionProblemInFile, array) != ErrorType.none)
 				{
 					return ErrorType.FileError;
 				}

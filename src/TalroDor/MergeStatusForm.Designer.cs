@@ -324,6 +324,9 @@ namespace TalroDor
                         outputFile.ElementTexts[num2++] = item;
                     }
                 }
+
+                if (outputFile.WriteSetTextSection(stream, outputFile.ElementTextPosition) != GmsManager.ErrorType.none)
+                    return GmsManager.ErrorType.FileError;
             }
             catch (Exception exb)
             {
@@ -603,6 +606,8 @@ namespace TalroDor
                         }
                     }
                 }
+                else
+                    textIndices.AddRange(new int[file.SymbolDict[symbolName].NrRecs]);
             }
             catch (Exception exb)
             {

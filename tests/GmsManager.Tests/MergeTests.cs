@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using Eto.Forms;
@@ -29,6 +30,49 @@ namespace GmsManager.Tests
                 Assert.Equal(ErrorType.none, w.AddSymbolData(fs, "p", "", type, SymbolTypenSpezifizierungen.none, new[] { "i" }, new[] { keys }, null, values, true, true));
             }
             return path;
+        }
+
+        // A file with the set i over the labels given, whose records have the texts given (null: no
+        // text), written by the program's writer.
+        static string WriteSet(string[] labels, params string[] texts)
+        {
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".gdx");
+            var w = new GdxFiles.GdxFile(null);
+            Assert.Equal(ErrorType.none, w.CreateFile(path, path, "", Ionic.Zlib.CompressionLevel.None));
+            var named = texts.Where(t => t != null).ToList();
+            w.ElementTexts = new string[] { null }.Concat(named).ToArray();
+            w.RecordTextIndices = texts.Select(t => named.IndexOf(t) + 1).ToArray();
+            using (var fs = new FileStream(path, FileMode.Open, FileAccess.ReadWrite))
+            {
+                Assert.Equal(ErrorType.none, w.UpdateUels(fs, new List<string>(labels), false, true));
+                Assert.Equal(ErrorType.none, w.AddSymbolData(fs, "i", "", SymbolTypen.BRATEZASet, SymbolTypenSpezifizierungen.none, new[] { "*" }, new[] { Enumerable.Range(1, labels.Length).ToArray() }, null, new[] { new double[labels.Length] }, true, true));
+                Assert.Equal(ErrorType.none, w.WriteSetTextSection(fs, w.ElementTextPosition));
+            }
+            return path;
+        }
+
+        // a and b merged through the merge window; the records of i in the merged file, in order,
+        // as "label=text".
+        static string[] MergeSetsInWindow(string a, string b)
+        {
+            TestPlatform.Ensure();
+            string output = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".gdx");
+            try
+            {
+                var form = MergeInWindow(a, b, save => output);
+                for (int i = 0; i < 100 && TestPlatform.Application.Invoke(() => form.Visible); i++) Thread.Sleep(100);
+            }
+            finally
+            {
+                StandInPlatform.CommonDialogAnswer = null;
+            }
+            var r = new GdxFiles.GdxFile(null);
+            Assert.Equal(ErrorType.none, r.ReadFile(output, output, false));
+            using (var fs = File.OpenRead(output))
+                Assert.Equal(ErrorType.none, r.ReadElementTexts(fs, r.ElementTextPosition));
+            Assert.Equal(ErrorType.none, r.ReadSymbolValues("i", out int[][] keys, out double[][] values));
+            return Enumerable.Range(0, keys[0].Length).Select(k => r.UelList[keys[0][k]] + "="
+                + (r.RecordTextIndices?[k] > 0 ? r.ElementTexts?[r.RecordTextIndices[k]] : "")).ToArray();
         }
 
         static ErrorType Merge(string output, params string[] inputs)
@@ -104,6 +148,24 @@ namespace GmsManager.Tests
             for (int k = 0; k < values[0].Length; k++)
                 records.Add(r.UelList[keys[0][k]] + "." + r.UelList[keys[1][k]] + "=" + values[0][k]);
             Assert.Equal(new[] { "a.first=1", "b.first=2", "b.second=1", "c.second=2" }, records);
+        }
+
+        // Job 20: the texts of a set's elements in the files stand at the set's records in the
+        // merged file.
+        [Fact]
+        public void MergedSetKeepsTheTextsOfItsElements()
+        {
+            Assert.Equal(new[] { "a=alpha", "b=beta", "b=beta two", "c=" },
+                MergeSetsInWindow(WriteSet(new[] { "a", "b" }, "alpha", "beta"), WriteSet(new[] { "b", "c" }, "beta two", null)));
+        }
+
+        // Job 20: a file whose set has no texts, merged before one whose set has, leaves its
+        // records without text and the other file's texts at that file's records.
+        [Fact]
+        public void SetWithoutTextsBeforeOneWithTextsLeavesEachTextAtItsRecord()
+        {
+            Assert.Equal(new[] { "x=", "a=alpha", "b=beta" },
+                MergeSetsInWindow(WriteSet(new[] { "x" }, (string)null), WriteSet(new[] { "a", "b" }, "alpha", "beta")));
         }
 
         [Fact]
