@@ -22,8 +22,9 @@ namespace GmsGdx
             // The working copies go to the settings folder until a loaded project sets its own.
             this.HMDLIAMAOAAKGFFHGGFDHEOJDLOHDLNHNLPP = System.IO.Path.Combine(controller.MCENEEPEAMDGJEAEKDLAKMJCMIKDDOOMMDBN, "GDX_Save");
             // The files are tabs of a multi-select strip; its selection handler is
-            // HLKAILPPEFGOPAIBBHFLAEPAKHPBPMCFKPGA.
-            this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI(owner, TabControlTyp.Multiselect);
+            // HLKAILPPEFGOPAIBBHFLAEPAKHPBPMCFKPGA. Its tabs are laid out to the form's tabs panel,
+            // where its canvas is shown in place of the text file strip's.
+            this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI(owner, TabControlTyp.Multiselect, owner.HBFIPAOIPALOHABGBCCMJCHILEIGJIGPLHAE);
             this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.SelectionChanged += this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.OnSelectionChanged;
             // A file chosen in the strip becomes the one the symbol pane and the tool panel show.
             this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.FolderSelected += this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.OnTabActivated;

@@ -102,6 +102,42 @@ namespace GmsManager.Tests
             });
         }
 
+        // Job 15: with two .gdx files open in a window whose tabs panel has its width, a click on
+        // a file's tab header brings that file to the front with its symbols in the list.
+        [Fact]
+        public void ClickedFileTabComesToTheFrontWithItsSymbols()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            var gdx = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP;
+            var strip = gdx.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK;
+            Eto.Drawing.Size size = TestPlatform.Application.Invoke(() => main.HBFIPAOIPALOHABGBCCMJCHILEIGJIGPLHAE.Size);
+            var seen = new System.Collections.Generic.List<string>();
+            try
+            {
+                Ui(() => main.HBFIPAOIPALOHABGBCCMJCHILEIGJIGPLHAE.Size = new Eto.Drawing.Size(800, 20));
+                string first = WriteGdx(dir, "first.gdx"), second = WriteGdx(dir, "second.gdx", true);
+                Open(main, first);
+                Open(main, second);
+                Ui(() =>
+                {
+                    foreach (string file in new[] { first, second })
+                    {
+                        var header = strip.OMANHBFNDNMONIBCJHNGGHOOLMAMMCAPOBNE(strip.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.Items.IndexOf(strip.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[file]));
+                        foreach (string mouse in new[] { "OnMouseMove", "OnMouseDown", "OnMouseUp" })
+                            Eto.StandIn.HandlerProxy.Of(strip.FEFAKFFAPMEGGBCIKJBNMNIMKBLNACPFOMPK.Handler).Raise(mouse, new Eto.Forms.MouseEventArgs(mouse == "OnMouseMove" ? Eto.Forms.MouseButtons.None : Eto.Forms.MouseButtons.Primary, Eto.Forms.Keys.None, new Eto.Drawing.PointF(header.X + 6, header.Y + header.Height / 2)));
+                        seen.Add(Path.GetFileName(strip.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD) + ": " + string.Join(" ", gdx.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.MGKEMPDOACLLMALLAHLIPOBPNMDGCHGIBCMI.Select(e => e.SymbolName)));
+                    }
+                });
+                Assert.Equal(new[] { "first.gdx: i p", "second.gdx: i p q" }, seen);
+            }
+            finally
+            {
+                Ui(() => main.HBFIPAOIPALOHABGBCCMJCHILEIGJIGPLHAE.Size = size);
+            }
+        }
+
         internal static double[][] Shown(Page page)
         {
             double[][] shown = null;
