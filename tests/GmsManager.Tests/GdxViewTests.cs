@@ -102,8 +102,9 @@ namespace GmsManager.Tests
             });
         }
 
-        // Job 15: with two .gdx files open in a window whose tabs panel has its width, a click on
-        // a file's tab header brings that file to the front with its symbols in the list.
+        // Job 15: after Close All Files in GDX-Editor, with two .gdx files opened in a window whose
+        // tabs panel has its width, a click on a file's tab header brings that file to the front
+        // with its symbols in the list.
         [Fact]
         public void ClickedFileTabComesToTheFrontWithItsSymbols()
         {
@@ -116,6 +117,8 @@ namespace GmsManager.Tests
             var seen = new System.Collections.Generic.List<string>();
             try
             {
+                MainFormUi.DiscardChanges();
+                MainFormUi.Click("Close All Files in GDX-Editor");
                 Ui(() => main.HBFIPAOIPALOHABGBCCMJCHILEIGJIGPLHAE.Size = new Eto.Drawing.Size(800, 20));
                 string first = WriteGdx(dir, "first.gdx"), second = WriteGdx(dir, "second.gdx", true);
                 Open(main, first);
@@ -135,6 +138,7 @@ namespace GmsManager.Tests
             finally
             {
                 Ui(() => main.HBFIPAOIPALOHABGBCCMJCHILEIGJIGPLHAE.Size = size);
+                Eto.StandIn.StandInPlatform.DialogShown = null;
             }
         }
 
