@@ -405,8 +405,8 @@ namespace ZALTARIA
         }
 
         /// <summary>
-        /// Mean fourth power of standardized deviations. The sum includes the defaults, but it is
-        /// divided by the sample length alone. A zero variance divides by zero.
+        /// Mean fourth power of standardized deviations, the defaults counted with the values. A
+        /// zero variance divides by zero.
         /// </summary>
         private static double Kurtosis(object sample, double mean, double variance, int defaultCount, double defaultValue, bool withDefaults)
         {
@@ -433,7 +433,7 @@ namespace ZALTARIA
                 sum += standardizedDefault * defaultCount;
             }
 
-            return 1d / length * sum;
+            return 1d / (length + (withDefaults && defaultCount > 0 ? defaultCount : 0)) * sum;
         }
 
         /// <summary>
@@ -465,12 +465,12 @@ namespace ZALTARIA
                 sum += standardizedDefault * defaultCount;
             }
 
-            return 1d / length * sum;
+            return 1d / (length + (withDefaults && defaultCount > 0 ? defaultCount : 0)) * sum;
         }
 
         /// <summary>
         /// Mean absolute deviation from the given mean. Default deviations are weighted by
-        /// defaultCount, and the sum is divided by the sample length.
+        /// defaultCount, and the sum is divided by the count of values and defaults.
         /// </summary>
         private static double MeanDifference(object sample, double mean, int defaultCount, double defaultValue, bool withDefaults)
         {
@@ -492,7 +492,7 @@ namespace ZALTARIA
                 sum += GmsManager.MathBase.Abs(defaultValue - mean) * defaultCount;
             }
 
-            return 1d / length * sum;
+            return 1d / (length + (withDefaults && defaultCount > 0 ? defaultCount : 0)) * sum;
         }
 
         /// <summary>

@@ -1,9 +1,14 @@
+using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Threading;
 using Eto.Forms;
 using Eto.StandIn;
 using Xunit;
 using Statistics = ZALTARIA.BKBHBBJNPKOJIDLMHAMFMNDMLAANCPFGHPJJ;
 using Toolbox = FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE.CIDBGMLJENNPLILIPHMEANEBNHPLHIJLPOJO;
+using MainForm = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE;
+using Page = ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD;
 
 namespace GmsManager.Tests
 {
@@ -40,6 +45,52 @@ namespace GmsManager.Tests
                 Assert.Equal(new[] { "Error: The text you entered could not be parsed - number format not recognized.", "Error: The number must be inside the range 0 - 100." }, StandInPlatform.Messages.GetRange(shown, StandInPlatform.Messages.Count - shown));
                 Assert.Equal("150", text.Text);
             });
+        }
+    
+        // Job 18: p(i,j) pivoted with j1 holding 2 and 4 and two empty cells, the default values
+        // counted: the mean difference, skewness and kurtosis of j1 are those of 0, 0, 2 and 4,
+        // each divided by all four.
+        [Fact]
+        public void CountedDefaultsDivideMeanDifferenceSkewnessAndKurtosis()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".gdx");
+            var w = new GdxFiles.GdxFile(null);
+            w.CreateFile(path, path, "", Ionic.Zlib.CompressionLevel.None);
+            using (var fs = new FileStream(path, FileMode.Open, FileAccess.ReadWrite))
+            {
+                w.UpdateUels(fs, new System.Collections.Generic.List<string> { "a", "b", "c", "d", "j1", "j2" }, false, true);
+                w.AddSymbolData(fs, "i", "", SymbolTypen.BRATEZASet, SymbolTypenSpezifizierungen.none, new[] { "*" }, new[] { new[] { 1, 2, 3, 4 } }, null, new[] { new double[4] }, true, true);
+                w.AddSymbolData(fs, "p", "", SymbolTypen.BRATEZAParameter, SymbolTypenSpezifizierungen.none, new[] { "i", "*" }, new[] { new[] { 1, 1, 2, 3, 4 }, new[] { 5, 6, 5, 6, 6 } }, null, new[] { new[] { 2.0, 1, 4, 3, 4 } }, true, true);
+            }
+            Page page = GdxEditTests.ShowSecondSymbol(main, path);
+            TestPlatform.Application.Invoke(() =>
+            {
+                page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Width = 800;
+                page.EPCPJIPJNMGHIJJJMILNFNHLKKHIMLJPFEIL = new[] { "Mean Difference", "Skewness", "Kurtosis" };
+                page.AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ = new[] { 0 };
+                page.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM = new[] { 1 };
+                page.OCJBJEFCKKABDJEBLOOBFBAKNOBNCFPIDIFC = true;
+                page.POCOKPOFEBIIGJAKKBDGLCHJBELPLFJAJLAH = default;
+                page.ShowSymbol(page.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN["p"]);
+            });
+            double[] j1 = null;
+            for (int n = 0; n < 100 && j1 == null; n++)
+            {
+                Thread.Sleep(100);
+                TestPlatform.Application.Invoke(() =>
+                {
+                    var r = page.POCOKPOFEBIIGJAKKBDGLCHJBELPLFJAJLAH;
+                    if (r.ZeilenNamen != null && r.ZeilenNamen.Length == 3 && r.ValuesMinMaxMean?.Length == 3 && r.ValuesMinMaxMean[0].Length == 2)
+                        j1 = r.ValuesMinMaxMean.Select(row => row[0]).ToArray();
+                });
+            }
+            double[] z = { -1.5, -1.5, 0.5, 2.5 };
+            double sd = System.Math.Sqrt(z.Sum(d => d * d) / 3);
+            Assert.Equal(1.5, j1[0], 10);
+            Assert.Equal(z.Sum(d => System.Math.Pow(d / sd, 3)) / 4, j1[1], 10);
+            Assert.Equal(z.Sum(d => System.Math.Pow(d / sd, 4)) / 4, j1[2], 10);
         }
     }
 }
