@@ -287,6 +287,38 @@ namespace GmsManager.Tests
             }
         }
 
+        // Job 19: p chosen again in the list of symbols and at once shown by the Diagram item as a
+        // tower is drawn first with no rows read yet: that drawing draws nothing and logs no error.
+        [Fact]
+        public void TowerOfASymbolNotReadYetLogsNoError()
+        {
+            string log = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".GMS-Manager", "GMS-Manager.log");
+            int before = File.Exists(log) ? File.ReadAllText(log).Length : 0;
+            var page = ShowDiagram(MergeTests.Write(SymbolTypen.BRATEZAParameter, Enumerable.Range(1, 300).Select(k => "e" + k).ToArray()), toolbox =>
+            {
+                var symbols = ((HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB;
+                symbols.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(0);
+                symbols.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(1);
+                toolbox.threeDCheckBox.Checked = false;
+                toolbox.arrangementDropDown.SelectedIndex = toolbox.arrangementDropDown.Items.Select(item => item.Text).ToList().IndexOf("Tower Chart");
+            });
+            try
+            {
+                var chart = page.FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK;
+                for (int i = 0; i < 100 && TestPlatform.Application.Invoke(() => chart.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE.Length == 0 || chart.FPJACHHBBEPPBAMPJAJGDAALDFGDODDGFINK.HKJAEHHGCOINDBNJHOODIECLNOIBKMBCEOCE == null); i++) System.Threading.Thread.Sleep(100);
+                Assert.DoesNotContain("Error 10101", File.Exists(log) ? File.ReadAllText(log).Substring(before) : "");
+            }
+            finally
+            {
+                GdxViewTests.Ui(() =>
+                {
+                    page.SwitchChartTable();
+                    Toolbox.threeDCheckBox.Checked = true;
+                    Toolbox.arrangementDropDown.SelectedIndex = 0;
+                });
+            }
+        }
+
         // Job 19: the parameter p of an opened .gdx, shown by the Diagram item as flat bars (3D
         // unchecked in the chart toolbox), is laid out as columns from its values; Save Image As...
         // of the File menu writes it as an image; the chart type Lines lays it out as points, and
