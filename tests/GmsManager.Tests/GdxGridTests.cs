@@ -95,6 +95,27 @@ namespace GmsManager.Tests
             Assert.Equal(GmsManager.ComboBoxStyle.DropDown, combo.IIDBKMCBGIMIMCMKLFKIIJHEDBEADFLBEDJI());
         }
 
+        // Job 15: a click on the title row of the values grid, painted as its page shows it,
+        // starts no new row: "Add Rows..." is drawn below the rows, not over the title row.
+        [Fact]
+        public void ClickOnTitleRowOfValuesGridAddsNoRow()
+        {
+            TestPlatform.Ensure();
+            var page = GdxEditTests.ShowP((HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm, "title.gdx");
+            bool adding = true;
+            GdxViewTests.Ui(() =>
+            {
+                var grid = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
+                grid.Size = grid.DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP.Size = new Size(600, 400);
+                Eto.StandIn.StandInPlatform.Paint(grid, new Graphics(new Bitmap(600, 400, PixelFormat.Format32bppRgba)));
+                var at = new MouseEventArgs(MouseButtons.Primary, Keys.None, new PointF(grid.OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[0] + 5, grid.ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ[0] + 5));
+                Eto.StandIn.HandlerProxy.Of(grid.Handler).Raise("OnMouseDown", at);
+                Eto.StandIn.HandlerProxy.Of(grid.Handler).Raise("OnMouseUp", at);
+                adding = grid.KFDEPOFPCCGPDDOBCDKOIIOKJDEDLJCNEEEB;
+            });
+            Assert.False(adding);
+        }
+
         // The key search over the stored label positions: found at its entry, or the insertion
         // point with found cleared; the value dimension takes no part.
         [Fact]

@@ -144,6 +144,31 @@ namespace GmsManager.Tests
             Directory.Delete(Path.GetDirectoryName(uel), true);
         }
 
+        // Job 21: a click on the title of the names column of the UEL editor, painted as its
+        // window shows it, sorts the names by name and adds no empty name.
+        [Fact]
+        public void ClickOnNamesTitleSortsByName()
+        {
+            string path = MergeTests.Write(SymbolTypen.BRATEZAParameter, "b", "a", "c");
+            var gdx = Open(path, out var view);
+            string[] names = null;
+            TestPlatform.Application.Invoke(() =>
+            {
+                view.ShowSymbol(view.JEMLLEKKKLDOGEGGPACKMEMCBDBCNMCIOMMB["p"]);
+                gdx.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.ADCDGPBFCGHLANBLEJJAHJNGLHLNJINJMNNL(gdx.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[path]);
+                gdx.Owner.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Size = new Eto.Drawing.Size(300, 200);
+                gdx.EditorButton_Click(null, EventArgs.Empty);
+                var editor = (UelEditor)((TableLayout)view.LFGNMEPKEIHDNAGOIBKGHPGMIAFEGHCJBHOL).Rows[0].Cells[0].Control;
+                editor.Size = new Eto.Drawing.Size(300, 200);
+                Eto.StandIn.StandInPlatform.Paint(editor, new Eto.Drawing.Graphics(new Eto.Drawing.Bitmap(300, 200, Eto.Drawing.PixelFormat.Format32bppRgba)));
+                var at = new MouseEventArgs(MouseButtons.Primary, Keys.None, new Eto.Drawing.PointF(editor.OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[1] + 5, editor.ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ[0] + 5));
+                Eto.StandIn.HandlerProxy.Of(editor.Handler).Raise("OnMouseDown", at);
+                Eto.StandIn.HandlerProxy.Of(editor.Handler).Raise("OnMouseUp", at);
+                names = editor.DOAGEGBDPBNGOCJLOMNEFHEHEAKFOLHPNKNG.ToArray();
+            });
+            Assert.Equal(new[] { "a", "b", "c" }, names);
+        }
+
         // Job 21: two files of one project in a folder whose name holds a dot each get their own
         // UEL gdx.
         [Fact]
