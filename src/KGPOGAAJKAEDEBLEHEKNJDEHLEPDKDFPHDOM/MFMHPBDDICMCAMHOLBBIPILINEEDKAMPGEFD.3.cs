@@ -124,11 +124,16 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 				// from values[0].Length, or 0 when values is null or empty.
 				BratezaSymbolVereinfachtStruct bratezaSymbolVereinfachtStruct = new BratezaSymbolVereinfachtStruct(symbolName, symbolText, BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN.Count + 1, symbolType, typeSpecification, domains, (values == null || values.Length == 0) ? 0 : values[0].Length);
 				// Both maps are filled before the alias check, so an alias is registered with a
-				// position but gets no data block.
+				// position but gets no data block; the domains and the symbol table still take it in.
 				BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN.Add(symbolName, bratezaSymbolVereinfachtStruct);
 				AGAOKEHOKCADLOAJHBOLGGNJHEJGAIDECHIN.Add(symbolName, position);
 				if (symbolType == SymbolTypen.BRATEZAAlias)
 				{
+					if (updatePointers && (IJMGMKOAJBNFIKNENKPLJNGNGMHHOLAFFLKA(stream, DJNNCPJNDGMPEOAFIIPKAKOPMBHJNCOMMCCG) != 0 || WriteSymbolSection(stream, BIBHDBMDEMPHNPNJFICMOJLGJLOAPFOKAAPC, true) != 0))
+					{
+						LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
+						return ErrorType.FileError;
+					}
 					return ErrorType.none;
 				}
 				GetNextDataPointer(bratezaSymbolVereinfachtStruct.SymbolNr);

@@ -180,6 +180,46 @@ namespace GmsManager.Tests
             Assert.Equal(new[] { "y=3" }, records("v"));
         }
 
+        // Job 16: a file whose last symbol is an alias (j of i) keeps the alias when a cell of p
+        // is edited and the file saved as another name.
+        [Fact]
+        public void AliasAsLastSymbolReachesTheSavedFile()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            string path = WriteGdx(dir, "alias.gdx", true);
+            var w = new GdxFiles.GdxFile(null);
+            Assert.Equal(ErrorType.none, w.ReadFile(path, path, false));
+            using (var fs = new FileStream(path, FileMode.Open, FileAccess.ReadWrite))
+            {
+                w.AddSymbolData(fs, "j", "Aliased with i", SymbolTypen.BRATEZAAlias, SymbolTypenSpezifizierungen.none, new[] { "i" }, new[] { new int[0] }, null, null, true, true);
+                // the tables written as a finished file holds them
+                w.WriteDomains(fs, w.DomainData);
+                w.WriteSymbolInfo(fs, w.SymbolInfoData, true);
+            }
+            Page page = Open(main, path);
+            var list = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB;
+            Ui(() => { page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE = null; list.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(1); });
+            Shown(page);
+            string target = Path.Combine(dir, "saved.gdx");
+            Ui(() =>
+            {
+                var grid = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
+                grid.FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML = new GDXZeilenUndSpaltenMarkierungsStruct(grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE, grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE);
+                grid.KHELKMFEEMPCMMKLLHJGINLNHCOKBIKNJCDF();
+                grid.FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.Text = "2.5";
+                grid.JCKNNLNJPNLINNPLENEIKCEJBCGLFCDJEJGB(ZelleEingabeSchliessTyp.Normal, new Eto.Forms.KeyEventArgs(Eto.Forms.Keys.Enter, Eto.Forms.KeyEventType.KeyDown));
+                Assert.True(main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LoadGdx(page, page.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM, target, GdxSpeicherArt.StandardSaveAs));
+            });
+            var r = new GdxFiles.GdxFile(null);
+            Assert.Equal(ErrorType.none, r.ReadFile(target, target, false));
+            Assert.Equal(ErrorType.none, r.ReadSymbolRecords("p", out int[][] keys, out double[][] values));
+            Assert.Equal(new[] { 2.5, 0, 7 }, values[0]);
+            Assert.Equal(SymbolTypen.BRATEZAAlias, r.SymbolDict["j"].SymbolTyp);
+            Assert.Equal("i", r.SymbolDict["j"].Domains[0]);
+        }
+
         // Job 21: an element renamed in the UEL editor (a to x) and saved there reaches the GDX
         // file written by Save As.
         [Fact]
