@@ -177,11 +177,11 @@ namespace KeyBindingSettings
         /// </summary>
         private void SelectRowOfKeyCombination()
         {
-            keyList.RefreshData();
+            keyList.ReloadEntries();
             keyList.ClearSelection();
             for (int row = 0; row < keyList.ColumnData[0].Length; row++)
             {
-                string keyName = keyList.ColumnData[0][row];
+                string keyName = keyList.JHJJHOODBANDDBAMMHFGEJGOAKGLNOIKHGOE(0, row);
                 if (KeyCombinationBox.Text == keyName)
                 {
                     keyList.ScrollToRow(MathBase.Max(row - keyList.VisibleRowCount() / 2, 0));
@@ -333,7 +333,7 @@ namespace KeyBindingSettings
                     GDXZeilenUndSpaltenMarkierungsStruct selection = keyList.Selections[0];
                     // Accepts only one row inside the 1-based range of entries. A range of several
                     // rows or an out-of-range row is ignored.
-                    if (selection.Oben != selection.Unten || selection.Oben > KeyToCommand.Count || selection.Oben <= 0)
+                    if (selection.Oben != selection.Unten || selection.Oben > keyList.ColumnData[0].Length || selection.Oben <= 0)
                     {
                         return;
                     }

@@ -123,10 +123,10 @@ namespace KeyBindingSettings
                     }
                 }
 
-                // OK stays enabled only when exactly one selection covers a single row between 1
-                // and the number of assignments. That means an undefined row, or a multi-row
-                // selection, turns OK off.
-                if (KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI == null || KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI.Count != 1 || KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI[0].Oben != KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI[0].Unten || (KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI[0].Oben > weg.Count) || KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI[0].Oben <= 0)
+                // Delete stays enabled only when exactly one selection covers a single row between
+                // 1 and the number of rows. The rows are sorted, so the bound ones need not come
+                // first: a multi-row selection turns Delete off, an undefined row does not.
+                if (KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI == null || KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI.Count != 1 || KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI[0].Oben != KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI[0].Unten || (KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI[0].Oben > ColumnData[0].Length) || KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI[0].Oben <= 0)
                 {
                     BaseForm.DeleteButton.Enabled = false;
                 }

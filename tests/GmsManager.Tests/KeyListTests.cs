@@ -98,5 +98,71 @@ namespace GmsManager.Tests
                 KeyBindingTables.StandardSetzen();
             }
         }
+
+        // The list sorted by key combination shows the "<Undefined>" rows first: a bound row near
+        // its end, scrolled to and clicked, is removed by Delete, and Delete stays enabled.
+        [Fact]
+        public void DeleteRemovesABoundRowAtTheEndOfTheList()
+        {
+            TestPlatform.Ensure();
+            KeyBindingTables.StandardSetzen();
+            var form = new KeyBindingsForm(null);
+            var list = (EntryControl)typeof(KeyBindingsForm).GetField("keyList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            try
+            {
+                string shown = TestPlatform.Application.Invoke(() =>
+                {
+                    form.EntryPanel.Size = new Eto.Drawing.Size(400, 200);
+                    Eto.StandIn.HandlerProxy.Of(form.EntryPanel.Handler).Raise("OnSizeChanged", EventArgs.Empty);
+                    list.ScrollToRow(list.ColumnData[0].Length - list.VisibleRowCount());
+                    var row = new MouseEventArgs(MouseButtons.Primary, Keys.None, new Eto.Drawing.PointF(20, list.ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ[2] + 3));
+                    foreach (string mouse in new[] { "OnMouseDown", "OnMouseUp" })
+                        Eto.StandIn.HandlerProxy.Of(list.Handler).Raise(mouse, row);
+                    string key = list.JHJJHOODBANDDBAMMHFGEJGOAKGLNOIKHGOE(0, list.Selections[0].Oben - 1);
+                    form.DeleteButton.PerformClick();
+                    return key;
+                });
+                Assert.NotEqual("<Undefined>", shown);
+                Assert.DoesNotContain(shown, form.KeyNameToCommand.Keys);
+                Assert.True(form.DeleteButton.Enabled);
+            }
+            finally
+            {
+                KeyBindingTables.StandardSetzen();
+            }
+        }
+
+        // A combination bound again through the fields and Add is the row marked in the list sorted
+        // descending by its Key combination header.
+        [Fact]
+        public void AddMarksTheRowOfTheCombination()
+        {
+            TestPlatform.Ensure();
+            KeyBindingTables.StandardSetzen();
+            var form = new KeyBindingsForm(null);
+            var list = (EntryControl)typeof(KeyBindingsForm).GetField("keyList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            var add = (Button)typeof(KeyBindingsForm).GetField("addButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            try
+            {
+                string marked = TestPlatform.Application.Invoke(() =>
+                {
+                    form.EntryPanel.Size = new Eto.Drawing.Size(400, 200);
+                    Eto.StandIn.HandlerProxy.Of(form.EntryPanel.Handler).Raise("OnSizeChanged", EventArgs.Empty);
+                    var header = new MouseEventArgs(MouseButtons.Primary, Keys.None, new Eto.Drawing.PointF(list.OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[0] + 3, 5));
+                    foreach (string mouse in new[] { "OnMouseDown", "OnMouseUp" })
+                        Eto.StandIn.HandlerProxy.Of(list.Handler).Raise(mouse, header);
+                    form.KeyCombinationBox.Text = "Ctrl + S";
+                    form.PreviousKeyText = "Ctrl + S";
+                    form.CommandDropDown.SelectedValue = form.CommandToCommandName[form.KeyNameToCommand["Ctrl + O"]];
+                    add.PerformClick();
+                    return list.JHJJHOODBANDDBAMMHFGEJGOAKGLNOIKHGOE(0, list.Selections[0].Oben - 1);
+                });
+                Assert.Equal("Ctrl + S", marked);
+            }
+            finally
+            {
+                KeyBindingTables.StandardSetzen();
+            }
+        }
     }
 }
