@@ -129,7 +129,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         }
 
         // Start a symbol: type as the file stores it (0 set … 4 alias); userInfo is the variable
-        // or equation type, or the aliased symbol's number.
+        // or equation type, or the aliased symbol's number (0 the universe "*").
         internal int FDECMHIPPKFLPLLBABHLBJBPFBKDOCCMPDCK(string name, string text, int dimension, int type, int userInfo)
         {
             if (stream == null || type < 0 || type >= MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD.EIMHAJKHBIIJKANKKCIJCGPKLFGFJNFKMMCI.Length)
@@ -140,7 +140,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD.LBFDEKCCAMCAGGMNDCGNAHLMMCOAIEDNGFEC.TryGetValue(userInfo, out specification);
             string[] domains = Enumerable.Repeat("*", dimension).ToArray();
             if (symbolType == SymbolTypen.BRATEZAAlias)
-                domains = new[] { Gdx.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN.Values.First(s => s.SymbolNr == userInfo).SymbolNameNoUpper };
+                domains = new[] { Gdx.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN.Values.FirstOrDefault(s => s.SymbolNr == userInfo)?.SymbolNameNoUpper ?? "*" };
             pending = new BratezaSymbolVereinfachtStruct(name, text, 0, symbolType, specification, domains, 0);
             return 0;
         }

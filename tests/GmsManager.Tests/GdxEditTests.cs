@@ -215,6 +215,35 @@ namespace GmsManager.Tests
             Assert.Equal(new[] { 2.5 }, values[0]);
         }
 
+        // Job 16: an alias j of the set i added with Add Symbol (type Alias, dimension 1, domain
+        // I) is written to the file and kept by Save As.
+        [Fact]
+        public void AliasAddedWithAddSymbolReachesTheSavedFile()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            Page page = ShowSecondSymbol(main, WriteGdx(dir, "addalias.gdx"));
+            ShowSymbolList(true);
+            string target = Path.Combine(dir, "saved.gdx");
+            Ui(() =>
+            {
+                main.Children.OfType<Eto.Forms.Button>().First(b => b.Text == "Add Symbol").PerformClick();
+                var view = (Eto.Forms.Container)page.LFGNMEPKEIHDNAGOIBKGHPGMIAFEGHCJBHOL;
+                view.Children.OfType<Eto.Forms.TextBox>().First().Text = "j";
+                var lists = view.Children.OfType<Eto.Forms.DropDown>().ToArray();
+                lists[0].SelectedIndex = 4;
+                lists[1].SelectedIndex = 1;
+                view.Children.OfType<Eto.Forms.DropDown>().ElementAt(2).SelectedIndex = 1;
+                view.Children.OfType<Eto.Forms.Button>().First(b => b.Text == "Add").PerformClick();
+                Assert.True(main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LoadGdx(page, page.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM, target, GdxSpeicherArt.StandardSaveAs));
+            });
+            var r = new GdxFiles.GdxFile(null);
+            Assert.Equal(ErrorType.none, r.ReadFile(target, target, false));
+            Assert.Equal(SymbolTypen.BRATEZAAlias, r.SymbolDict["j"].SymbolTyp);
+            Assert.Equal("i", r.SymbolDict["j"].Domains[0]);
+        }
+
         // Job 17: Copy in the values grid's menu puts the marked block on the clipboard, one line
         // a row (no line break after the last), with each row's keys in front when the copy
         // options ask for headers.
