@@ -616,5 +616,28 @@ namespace GmsManager.Tests
             Assert.Equal("Scalar x;\nDisplay x;", Text(doc));
             Assert.Equal("Set i / a /;" + Environment.NewLine, Clipboard());
         }
+
+        // A closing quote typed while the list of the set's elements is open, no entry chosen,
+        // is typed as it is: p('a') stays as typed.
+        [Fact]
+        public void ClosingQuoteTypedWithTheElementListOpenIsKept()
+        {
+            TestPlatform.Ensure();
+            BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = true;
+            try
+            {
+                Doc doc = Open("Set i / a, b /;\nParameter p(i);\n");
+                Press(doc, Keys.Control | Keys.End);
+                Assert.True(Offered(doc, "I"));
+                Type(doc, "\np('a");
+                Assert.True(Shown(doc));
+                Type(doc, "')");
+                Assert.EndsWith("p('a')", Text(doc));
+            }
+            finally
+            {
+                BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = false;
+            }
+        }
 }
 }

@@ -122,13 +122,13 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
         internal bool JOPHCBBOGCEFNCJDADMLABPMLINEHBNDNINB(string trigger)
         {
             // A quote key inserts only when it closes a string: an even count of that quote before
-            // the caret means it would open a new one, so false is returned and the caller types
-            // the quote itself.
+            // the caret means it would open a new one, and with no entry chosen there is nothing to
+            // close it with, so false is returned and the caller types the quote itself.
             if (trigger == "'" || trigger == "\"")
             {
                 string currentLine = EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK];
                 string beforeCaret = EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.KDJJMPMOHMBBNGDAIHCDBFAIEFMEKKPHCFJD < currentLine.Length ? currentLine.Substring(0, EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.KDJJMPMOHMBBNGDAIHCDBFAIEFMEKKPHCFJD) : currentLine;
-                if (GmsManager.BaseStatic.LibFunctions.CountCharacter(beforeCaret, trigger[0]) % 2 == 0)
+                if (GmsManager.BaseStatic.LibFunctions.CountCharacter(beforeCaret, trigger[0]) % 2 == 0 || !AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.AAJNHNNNGAAFPDDDJIFKOAIEMJDFDDFOAMML)
                     return false;
             }
 
