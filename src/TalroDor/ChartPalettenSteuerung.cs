@@ -152,6 +152,8 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
                 APCDFHJHLFOKJACDGBGNDKGODJJLGLPMNMJB = new Eto.Drawing.Point(b.X + CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.ParentWindow.Left, b.Y + CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.ParentWindow.Top);
                 ZiehenBeendet = false;
                 KeineBewegung = true;
+                // A press in the frame arms its release, as a press on the chart does.
+                FKPDJHIOKALKBHLFLJBMENEAOKGJENENNEFL = false;
                 int x = CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.ParentWindow.Left;
                 int y = CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.ParentWindow.Top;
                 int w = CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.ParentWindow.Width;

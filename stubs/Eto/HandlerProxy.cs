@@ -167,6 +167,11 @@ namespace Eto.StandIn
 		public Size ClientSize { get => Size; set => Size = value; }
 		public Point Location { get => Get<Point>("Location"); set => Values["Location"] = value; }
 		public Rectangle Bounds { get => new Rectangle(Location, Size); set { Location = value.Location; Size = value.Size; } }
+
+		/// <summary>A point on a control on the screen: its location added to it and to each container's up to its window's.</summary>
+		public PointF PointToScreen(PointF point) => Widget is Control { Parent: Control parent } ? parent.PointToScreen(point + Location) : point + Location;
+		public PointF PointFromScreen(PointF point) => point - PointToScreen(PointF.Empty);
+
 		public SizeF GetPreferredSize(SizeF availableSize) => Size;
 	}
 }

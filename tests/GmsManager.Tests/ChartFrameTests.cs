@@ -13,11 +13,8 @@ namespace GmsManager.Tests
         static void Raise(Control control, string name, MouseButtons buttons, PointF at) =>
             Eto.StandIn.HandlerProxy.Of(control.Handler).Raise(name, new MouseEventArgs(buttons, Keys.None, at));
 
-        // Job 19: a press on the legend of a shown chart holds it in a frame; the pointer at the
-        // frame's right edge takes that edge to where it is let go, 30 px further, and the legend
-        // takes that width.
-        [Fact]
-        public void LegendFrameDraggedAtItsRightEdgeWidensTheLegend()
+        // Opens a GDX file with p(i,i) and shows its chart, 400 x 300, through the Diagram item.
+        static ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD ShowChart(out ChartView chart)
         {
             TestPlatform.Ensure();
             var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
@@ -26,17 +23,34 @@ namespace GmsManager.Tests
             var gdx = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP;
             GdxViewTests.Ui(() => gdx.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(1));
             GdxViewTests.Shown(page);
-            var chart = page.FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK;
+            var shown = page.FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK;
             var panel = page.HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().PCKFPBGMECDKJDJGBMHCJJHPPCEKKLBNBBJJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB;
             var menus = main.Menu.Items.OfType<ButtonMenuItem>().SelectMany(m => m.Items.OfType<ButtonMenuItem>());
+            GdxViewTests.Ui(() =>
+            {
+                panel.Size = new Size(400, 300);
+                menus.SelectMany(m => m.Items).OfType<ButtonMenuItem>().Single(m => m.Text == "Diagram").PerformClick();
+            });
+            for (int i = 0; i < 100 && !TestPlatform.Application.Invoke(() => shown.MONBHHEIPCADJAJAJBILOCOKIABHDENCAJMA); i++) System.Threading.Thread.Sleep(100);
+            chart = shown;
+            return page;
+        }
+
+        // Waits up to 5 s for the legend picture to be drawn anew.
+        static void LegendRedrawn(ChartView chart, Bitmap old)
+        {
+            for (int i = 0; i < 50 && TestPlatform.Application.Invoke(() => chart.LMHGFFLAHOBHKENBIDNGKFCODHMCNCKNKPIN) == old; i++) System.Threading.Thread.Sleep(100);
+        }
+
+        // Job 19: a press on the legend of a shown chart holds it in a frame; the pointer at the
+        // frame's right edge takes that edge to where it is let go, 30 px further, and the legend
+        // takes that width.
+        [Fact]
+        public void LegendFrameDraggedAtItsRightEdgeWidensTheLegend()
+        {
+            var page = ShowChart(out var chart);
             try
             {
-                GdxViewTests.Ui(() =>
-                {
-                    panel.Size = new Size(400, 300);
-                    menus.SelectMany(m => m.Items).OfType<ButtonMenuItem>().Single(m => m.Text == "Diagram").PerformClick();
-                });
-                for (int i = 0; i < 100 && !TestPlatform.Application.Invoke(() => chart.MONBHHEIPCADJAJAJBILOCOKIABHDENCAJMA); i++) System.Threading.Thread.Sleep(100);
                 RectangleF before = default, after = default;
                 GdxViewTests.Ui(() =>
                 {
@@ -53,6 +67,44 @@ namespace GmsManager.Tests
                 });
                 Assert.Equal(before.X, after.X, 3);
                 Assert.Equal(before.Width * 400 + 30, after.Width * 400, 0);
+            }
+            finally
+            {
+                GdxViewTests.Ui(() => page.SwitchChartTable());
+            }
+        }
+
+        // Job 19: the legend (three entries in one column) pressed and let go on the chart, then its
+        // frame widened by 120 px at its right edge and left: the legend stays where it was and,
+        // redrawn on the release, lays its entries out in two columns.
+        [Fact]
+        public void LegendWidenedInItsFrameIsRedrawnInTwoColumnsWhenLetGo()
+        {
+            var page = ShowChart(out var chart);
+            try
+            {
+                RectangleF before = default;
+                Bitmap picture = null;
+                GdxViewTests.Ui(() =>
+                {
+                    before = chart.NODIBKJHOCJAPDIKNCEDOOIMEDDOBONBCODI;
+                    picture = chart.LMHGFFLAHOBHKENBIDNGKFCODHMCNCKNKPIN;
+                    var at = new PointF((before.X + before.Width / 2) * 400, (before.Y + 0.01f) * 300);
+                    Raise(chart.PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP, "OnMouseDown", MouseButtons.Primary, at);
+                    Raise(chart.PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP, "OnMouseUp", MouseButtons.Primary, at);
+                    var frame = chart.CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN;
+                    int width = frame.ParentWindow.Width;
+                    Raise(frame, "OnMouseMove", MouseButtons.None, new PointF(width - 1, 3));
+                    Raise(frame, "OnMouseDown", MouseButtons.Primary, new PointF(width - 1, 3));
+                    Raise(frame, "OnMouseMove", MouseButtons.Primary, new PointF(width + 120, 3));
+                });
+                LegendRedrawn(chart, picture);
+                picture = TestPlatform.Application.Invoke(() => chart.LMHGFFLAHOBHKENBIDNGKFCODHMCNCKNKPIN);
+                GdxViewTests.Ui(() => Raise(chart.JEOJHBPCHIHNEIEFPKBOIPLENNFALAKADGKB, "OnMouseLeave", MouseButtons.None, new PointF(-1, 3)));
+                LegendRedrawn(chart, picture);
+                RectangleF after = TestPlatform.Application.Invoke(() => chart.NODIBKJHOCJAPDIKNCEDOOIMEDDOBONBCODI);
+                Assert.Equal(before.X, after.X, 3);
+                Assert.Equal(2 * before.Width, after.Width, 3);
             }
             finally
             {
