@@ -2,8 +2,8 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 {
     internal partial class BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD
     {
-        // Cursor row kept across key presses by the shared key scroll helper.
-        internal int ALCKKNFOEIBAIFDCLFKKHLLGNMKNLHEHGAEO;
+        // The cursor row the shared key scroll helper moves: the selected row.
+        internal ref int ALCKKNFOEIBAIFDCLFKKHLLGNMKNLHEHGAEO => ref selectedIndex;
 
         /// <summary>
         /// The selected node of the tree.

@@ -120,5 +120,52 @@ namespace GmsManager.Tests
                 BaseUni.SteuerungsDateiInformationen.SelectedExtensions = extensions;
             }
         }
+    
+
+        // The arrow keys move the tree's selection, which Enter and the context menu act on.
+        [Fact]
+        public void DownFromAnOpenedFolderAndEnterOpenItsFirstFile()
+        {
+            TestPlatform.Ensure();
+            var main = MainFormUi.Form;
+            var workspace = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+            for (int i = 0; i < 100 && TestPlatform.Application.Invoke(() => main.FolderTree == null); i++) System.Threading.Thread.Sleep(100);
+            var tree = main.FolderTree;
+            string dir = Path.Combine(Path.GetTempPath(), "explorer" + Guid.NewGuid().ToString("N"));
+            string model = Path.Combine(dir, "m.gms"), root = "/" + dir.Split('/')[1];
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(model, "set i / a /;\n");
+            File.WriteAllText(Path.Combine(dir, "notes.txt"), "");
+            HashSet<string> extensions = BaseUni.SteuerungsDateiInformationen.SelectedExtensions;
+            Base.sysDir = MainFormUi.StandInSystem();
+            Base.bratezaSystemPfad = Path.Combine(Base.sysDir, "brateza");
+            BaseUni.SteuerungsDateiInformationen.SelectedExtensions = new HashSet<string>(Base.stringComparer) { ".gms" };
+            LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD.BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD.MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD folder = null;
+            try
+            {
+                TestPlatform.Application.Invoke(() =>
+                {
+                    main.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.CreateProjectFromArguments(new[] { "GmsManager.exe", Path.Combine(dir, "notes.txt") });
+                    string project = main.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE;
+                    main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LBCAEDHOMBKOCDNEGHKKJMPODNOFIOLPEBBC(ref project);
+                    OpenFromMenu(tree, tree.rootNodes[root]);
+                    folder = tree.rootNodes[root].Children[dir];
+                    OpenFromMenu(tree, folder);
+                    HandlerProxy.Of(tree.Handler).Raise("OnKeyDown", new KeyEventArgs(Keys.Down, KeyEventType.KeyDown));
+                    HandlerProxy.Of(tree.Handler).Raise("OnTextInput", new TextInputEventArgs("\r"));
+                });
+                Assert.True(TestPlatform.Application.Invoke(() => workspace.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(model)));
+            }
+            finally
+            {
+                TestPlatform.Application.Invoke(() =>
+                {
+                    if (folder != null)
+                        tree.EJCLOBLGHKCDEEFCPNHFGODFPGPNKNHLBIDP(dir, folder);
+                    tree.EJCLOBLGHKCDEEFCPNHFGODFPGPNKNHLBIDP(root, tree.rootNodes[root]);
+                });
+                BaseUni.SteuerungsDateiInformationen.SelectedExtensions = extensions;
+            }
+        }
     }
 }
