@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Threading;
 using Xunit;
 
 namespace GmsManager.Tests
@@ -62,6 +63,20 @@ namespace GmsManager.Tests
             {
                 BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = false;
             }
+        }
+
+        // A declaration of two sets on two lines and a parameter whose data spreads over lines:
+        // the instant compile offers j and q at the end, and not the data line's element.
+        [Fact]
+        public void DeclarationsContinuedOverLinesOfferTheirSymbols()
+        {
+            var doc = EditorFaultTests.Open("Sets i / a, b /\n     j / x, y /;\nParameter q(i) /\n     a 1\n     b 2\n/;\n");
+            EditorFaultTests.Press(doc, Eto.Forms.Keys.Control | Eto.Forms.Keys.End);
+            System.Func<string, bool> offered = s => TestPlatform.Application.Invoke(() => doc.OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF()?.OMDLAFEIKDGBNHOIOFFHLCGGEOEDOKJMJOON?.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN?.ContainsKey(s) == true);
+            for (int i = 0; i < 100 && !offered("Q"); i++) Thread.Sleep(50);
+            Assert.True(offered("Q"));
+            Assert.True(offered("J"));
+            Assert.False(offered("A"));
         }
     }
 }
