@@ -301,9 +301,13 @@ internal partial class GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA : JHPKEBAFOOCGBECEAN
 			}
 
 			// A MinIndex below int.MaxValue means an entry was removed or added, so the change
-			// flag is set.
+			// flag is set and the results panel's row order, built for the old list, is built
+			// again by the column it is sorted by.
 			if (MinIndex < int.MaxValue)
+			{
 				DFFJHKFKHIJEIEAJGCBBPCHFIAKIGFGOLPIO = true;
+				LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG.SortSearchResults(LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL, LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG.sortColumn, true);
+			}
 		}
 	}
 #endregion TEILUNG  GMSMANAGER

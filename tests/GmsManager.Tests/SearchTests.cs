@@ -347,6 +347,64 @@ namespace GmsManager.Tests
             Assert.Equal("qqarameter qq(i);", TestPlatform.Application.Invoke(() => { workspace.MCJGGFMBBPDGPDBINGNDJBCKLDDGFGEIHFFD(); return Lines(doc)[1]; }));
         }
 
+        // A line with a hit deleted from the file after the results were sorted by their Text
+        // header: the list, scrolled to its top, shows the hits left still sorted by their text,
+        // and Enter on each row goes to the line that row shows.
+        [Fact]
+        public void ResultsSortedByTextStaySortedWhenALineWithAHitIsDeleted()
+        {
+            TestPlatform.Ensure();
+            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            string model = OpenModel(main, "set i / a, b /;\nscalar zz;\nzz = 1;\ndisplay zz;\n* zz is a scalar\n");
+            var bar = main.OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB;
+            var workspace = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+            var panel = workspace.IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG;
+            var doc = TestPlatform.Application.Invoke(() => workspace.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[model]);
+            TestPlatform.Application.Invoke(() => { bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Text = "zz"; PressEnter(bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN); });
+            for (int i = 0; i < 50 && TestPlatform.Application.Invoke(() => bar.GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.IsBusy || panel.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL?.Count != 4); i++) Thread.Sleep(100);
+            Action<int> header = column => TestPlatform.Application.Invoke(() =>
+            {
+                var at = new MouseEventArgs(MouseButtons.Primary, Keys.None, new Eto.Drawing.PointF(panel.OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[column] + 3, 5));
+                foreach (string mouse in new[] { "OnMouseDown", "OnMouseUp" })
+                    HandlerProxy.Of(panel.Handler).Raise(mouse, at);
+            });
+            try
+            {
+                // The results list laid out as in a shown window, then sorted by its Text header.
+                TestPlatform.Application.Invoke(() => { panel.Size = panel.contentPanel.Size = new Eto.Drawing.Size(800, 200); panel.MCGDDEEKLEBBLMHHEONHPEBEJPGNAIOLNEOB(panel, EventArgs.Empty); });
+                header(5);
+                // Line 2, "zz = 1;", selected with Shift+Down and deleted.
+                TestPlatform.Application.Invoke(() =>
+                {
+                    doc.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK = doc.GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA = 2;
+                    doc.MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM = doc.KDJJMPMOHMBBNGDAIHCDBFAIEFMEKKPHCFJD = doc.EFOKIFIECLPEIKLEGBHGLBFFNNKFNOEKHHGC = 0;
+                });
+                foreach (Keys key in new[] { Keys.Shift | Keys.Down, Keys.Delete })
+                {
+                    TestPlatform.Application.Invoke(() => HandlerProxy.Of(doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Handler).Raise("OnKeyDown", new KeyEventArgs(key, KeyEventType.KeyDown)));
+                    for (var keys = doc.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE; TestPlatform.Application.Invoke(() => keys.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Count > 0 || keys.Worker.IsBusy);) Thread.Sleep(50);
+                }
+                var seen = TestPlatform.Application.Invoke(() =>
+                {
+                    panel.LDEFLNDOEPDBFPDJGHICPDPGPGMILJPDHGDG(panel, new ScrollEventArgs(new Eto.Drawing.Point(0, 0)));
+                    var rows = new List<string>(panel.NGKCAHDPNGDLFEEAICKGOBBLEPLFMABKDABL[5]);
+                    foreach (int row in new[] { 1, 2, 3 })
+                    {
+                        panel.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new List<GDXZeilenUndSpaltenMarkierungsStruct> { new GDXZeilenUndSpaltenMarkierungsStruct(row, 0, row, 5) };
+                        ((Control.ICallback)((Eto.ICallbackSource)panel).Callback).OnTextInput(panel, new TextInputEventArgs("\r"));
+                        rows.Add(Lines(doc)[doc.GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA]);
+                    }
+                    return rows;
+                });
+                Assert.Equal(new[] { "* zz is a scalar", "display zz;", "scalar zz;", "* zz is a scalar", "display zz;", "scalar zz;" }, seen);
+            }
+            finally
+            {
+                // The Nr header gives the other tests the list in its own order.
+                header(0);
+            }
+        }
+
         [Fact]
         public void PlainSearchFindsHitsWithoutOverlapAndHonoursCase()
         {
