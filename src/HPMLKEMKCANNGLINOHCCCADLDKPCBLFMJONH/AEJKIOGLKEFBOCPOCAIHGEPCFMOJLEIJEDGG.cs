@@ -71,11 +71,14 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
             PAOGJGGBPNFHIPKJIGOCEHOFEJHDFFINHHDN();
         }
 
-        /// <summary> The element text of row: item indices past the first list read the second one. </summary>
+        /// <summary>
+        /// The element text of row: item indices past the first list read the second one; with the
+        /// element names sorted, row shows the item the sort order of the list's domain puts there.
+        /// </summary>
         internal string RowText(int row)
         {
             BHAHEGPEBKNLBCFBJEAPGEPKLMLHIABCFCPK owner = OLAFICBOJPMHLGCEHPGPCHNJBGNBPJPONOBH;
-            int itemIndex = owner.itemIndices[row];
+            int itemIndex = owner.itemIndices[owner.ItemAt(row)];
             var first = owner.owner.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ;
             return itemIndex < first.Count ? first[itemIndex] : owner.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.KAPPGJGJPLABAIPAPDEECFGNGNIGIBMIHFAD[itemIndex - first.Count];
         }

@@ -20,5 +20,15 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
             FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC = new AEJKIOGLKEFBOCPOCAIHGEPCFMOJLEIJEDGG(this);
             BuildLayout(title);
         }
+
+        /// <summary>
+        /// The position in itemIndices of the item row shows: with the element names sorted, the
+        /// sort order of the list's domain (as the search reads it), else row itself.
+        /// </summary>
+        internal int ItemAt(int row)
+        {
+            int[][] orders = OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD?.HNDLFBALOKBCEGNBKFPIJJPOGFKONEENHHOC;
+            return orders == null ? row : orders[sortIndex][row];
+        }
     }
 }

@@ -22,7 +22,7 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
             {
                 BHAHEGPEBKNLBCFBJEAPGEPKLMLHIABCFCPK list = OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC[d];
                 bool[] marks = list.FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.AAKECLFCCKOKEKEOANBBBDIHCKMEKJKLPLEM;
-                int[] keys = marks == null ? new int[0] : Enumerable.Range(0, System.Math.Min(marks.Length, list.itemIndices.Length)).Where(r => marks[r]).Select(r => list.itemIndices[r]).ToArray();
+                int[] keys = marks == null ? new int[0] : Enumerable.Range(0, System.Math.Min(marks.Length, list.itemIndices.Length)).Where(r => marks[r]).Select(r => list.itemIndices[list.ItemAt(r)]).ToArray();
                 // A list with nothing chosen leaves its domain unfiltered; "*" domains go by the
                 // name the selection gives them.
                 string name = named.Domains[d] == "*" ? VALDAREN.LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.IHIPONPNNBOFOLCCMPIMAMBNMNDINMOJFIOI(symbol.SymbolNameNoUpper, d) : symbol.Domains[d].ToString();

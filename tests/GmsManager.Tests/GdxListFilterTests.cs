@@ -50,6 +50,35 @@ namespace GmsManager.Tests
             Assert.Equal(new[] { new[] { 7.0 } }, GdxViewTests.Shown(page));
         }
 
+        // Job 15: with the element names sorted descending, p's first list reads c, a, the order
+        // its search box finds them in, and a clicked in it shows a's records.
+        [Fact]
+        public void SortedListShowsElementsInSortOrderAndFiltersTheClickedOne()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            Page page = GdxEditTests.ShowP(main, "sortedlist.gdx");
+            var sorting = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.IMEBKOADNMPMCMCAMMONOADOIPKLCFHAJLLC;
+            string[] texts = null;
+            try
+            {
+                GdxViewTests.Ui(() => { page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE = null; sorting.CHMIBGNJBMAKCMAHJCGFGDPNDCIJHCBFCCGD(sorting.OOHGBJPOGAJJGEBEBGKNHBMGOGHHNAJBPKIE, System.EventArgs.Empty); });
+                GdxViewTests.Shown(page);
+                GdxViewTests.Ui(() =>
+                {
+                    var list = page.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC[0];
+                    texts = new[] { list.FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.RowText(0), list.FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.RowText(1) };
+                });
+                ClickSecondRowOfFirstList(page);
+                Assert.Equal(new[] { "c", "a" }, texts);
+                Assert.Equal(new[] { new[] { 0, 1.5 } }, GdxViewTests.Shown(page));
+            }
+            finally
+            {
+                GdxViewTests.Ui(() => sorting.CHMIBGNJBMAKCMAHJCGFGDPNDCIJHCBFCCGD(sorting.GMIGOOBLECLHLJIEJGDPBJLLPFLMMEKPHHPH, System.EventArgs.Empty));
+            }
+        }
+
         // A press and release on the second row of the page's first element list.
         static void ClickSecondRowOfFirstList(Page page) => GdxViewTests.Ui(() =>
         {
