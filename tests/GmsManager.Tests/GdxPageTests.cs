@@ -8,6 +8,29 @@ namespace GmsManager.Tests
 {
     public class GdxPageTests
     {
+        // Job 15: the Show/Hide toolbox shows the options of the file shown: "Hide default values"
+        // is ticked while its view blanks the default values, unticked once they are shown, and
+        // ticked again for a file opened next, whose view blanks them.
+        [Fact]
+        public void HideDefaultValuesBoxFollowsTheShownFile()
+        {
+            TestPlatform.Ensure();
+            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            string dir = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName())).FullName;
+            var box = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.KDJGEFIPCIIILNMAAFFEEMCCGLBGJDAEKIFH.LDAIJLOJGMPCDOOOIBMHKIAIKNEGLBMHBLCK;
+            var first = GdxViewTests.Open(main, GdxViewTests.WriteGdx(dir, "defaults.gdx"));
+            var seen = new System.Collections.Generic.List<string>();
+            TestPlatform.Application.Invoke(() =>
+            {
+                seen.Add(box.Checked + " " + first.OCJBJEFCKKABDJEBLOOBFBAKNOBNCFPIDIFC);
+                box.Checked = false;
+                seen.Add(box.Checked + " " + first.OCJBJEFCKKABDJEBLOOBFBAKNOBNCFPIDIFC);
+            });
+            GdxViewTests.Open(main, GdxViewTests.WriteGdx(dir, "next.gdx"));
+            TestPlatform.Application.Invoke(() => seen.Add(box.Checked.ToString()));
+            Assert.Equal(new[] { "True False", "False True", "True" }, seen);
+        }
+
         // The Add Symbol and UEL Editor buttons sit in the GDX side's symbol pane of the main form,
         // shown with the list of symbols; a click opens the add-symbol view, then the UEL editor,
         // on the page shown.
