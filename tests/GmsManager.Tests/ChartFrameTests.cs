@@ -111,5 +111,37 @@ namespace GmsManager.Tests
                 GdxViewTests.Ui(() => page.SwitchChartTable());
             }
         }
+
+        // Job 19: the legend's frame widened 20 px at its left edge: the legend redrawn during the
+        // drag, with one column's room up to the chart's right edge, keeps its three entries in rows.
+        [Fact]
+        public void LegendWidenedAtItsLeftEdgeKeepsItsRowsWhileDragged()
+        {
+            var page = ShowChart(out var chart);
+            try
+            {
+                RectangleF before = default;
+                Bitmap picture = null;
+                GdxViewTests.Ui(() =>
+                {
+                    before = chart.NODIBKJHOCJAPDIKNCEDOOIMEDDOBONBCODI;
+                    picture = chart.LMHGFFLAHOBHKENBIDNGKFCODHMCNCKNKPIN;
+                    var at = new PointF((before.X + before.Width / 2) * 400, (before.Y + 0.01f) * 300);
+                    Raise(chart.PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP, "OnMouseDown", MouseButtons.Primary, at);
+                    Raise(chart.PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP, "OnMouseUp", MouseButtons.Primary, at);
+                    var frame = chart.CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN;
+                    Raise(frame, "OnMouseMove", MouseButtons.None, new PointF(1, 3));
+                    Raise(frame, "OnMouseDown", MouseButtons.Primary, new PointF(1, 3));
+                    Raise(frame, "OnMouseMove", MouseButtons.Primary, new PointF(-19, 3));
+                });
+                LegendRedrawn(chart, picture);
+                picture = TestPlatform.Application.Invoke(() => chart.LMHGFFLAHOBHKENBIDNGKFCODHMCNCKNKPIN);
+                Assert.True(picture.Height >= before.Height * 300, $"{picture.Width}x{picture.Height}");
+            }
+            finally
+            {
+                GdxViewTests.Ui(() => page.SwitchChartTable());
+            }
+        }
     }
 }

@@ -448,8 +448,8 @@ namespace GmsManager.Optimisation
                     if (selectedPart == GmsManager.ChartRectangleSelectedEnum.SkalaSelected && fixedSide == GmsManager.ChartSkalaSeiteFixedEnum.HoriLeftFixed)
                     {
                         // In this case the width available runs from the left edge of the legend
-                        // to the right edge of the chart bounds, and both are scaled into pixels.
-                        availableWidth = chartBounds.Width * chartSize.Width + chartBounds.Left * chartSize.Width - x;
+                        // to the right edge of the chart bounds, which are already in pixels.
+                        availableWidth = chartBounds.Width + chartBounds.Left - x;
                     }
 
                     float availableHeight = skalaRectangle.Height * chartSize.Height;
