@@ -60,12 +60,15 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
             GICEGJBNAOCCBIINEGPMMPFEACLPGGOPKKLM();
         }
 
-        /// <summary> After new search hits: scrolls to the first hit and redraws. </summary>
+        /// <summary>
+        /// After new search hits: scrolls to the first hit, no further than the last page of rows
+        /// (a list whose rows all fit stays at its first row), and redraws.
+        /// </summary>
         internal void LCIHBKLLPAOOBEFGPIINOCDKJBHJLBDFHHDC()
         {
             if (KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI != null && KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI.Count > 0)
             {
-                NBEBIGHMNBGELLFAENAOCLCAANEFGGIAMOAL(KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI[0].Oben);
+                NBEBIGHMNBGELLFAENAOCLCAANEFGGIAMOAL(Math.Min(KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI[0].Oben, AEAGJBEDLIBMNLJOCAJHIDCFLAHMIBGJIOBM().Length - PFBAPPDGPPGPKFFNPACMEIICNGLDCGEHBBFB()));
                 ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value = FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA();
             }
             PAOGJGGBPNFHIPKJIGOCEHOFEJHDFFINHHDN();

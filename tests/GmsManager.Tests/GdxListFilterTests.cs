@@ -79,6 +79,21 @@ namespace GmsManager.Tests
             }
         }
 
+        // Job 15: c typed into the search box of p's first list (a, c), a list tall enough for
+        // both, marks c and leaves a in view; c clicked in its row then shows c's record.
+        [Fact]
+        public void SearchInAListThatFitsKeepsItsRowsWhereAClickFindsThem()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            Page page = GdxEditTests.ShowP(main, "searchlist.gdx");
+            var list = page.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC[0];
+            // The stand-in platform lays nothing out: the list gets the height a window gives it.
+            GdxViewTests.Ui(() => { list.FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.Height = 100; list.searchTextBox.Text = "c"; });
+            ClickSecondRowOfFirstList(page);
+            Assert.Equal(new[] { new[] { 7.0 } }, GdxViewTests.Shown(page));
+        }
+
         // A press and release on the second row of the page's first element list.
         static void ClickSecondRowOfFirstList(Page page) => GdxViewTests.Ui(() =>
         {
