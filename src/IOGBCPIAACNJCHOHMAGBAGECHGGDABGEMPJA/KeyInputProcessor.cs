@@ -865,6 +865,8 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                                 NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Add(inputEvent);
                             }
                         }
+                        else
+                            NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Add(inputEvent);
                         Editor.EBGIIPNLEOPINICHNGMEGLNBFCNHHEAGIOIP = Editor.PointToScreen(default(Eto.Drawing.Point));
                         if (!Worker.IsBusy)
                             Worker.OLLBLLOIBKDIDIDEFHLCHPGHMJFKOCKEKJJN(new object[] { Editor.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value, Editor.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Value });

@@ -1,7 +1,10 @@
 using System;
 using System.Linq;
 using System.Threading;
+using Eto.Forms;
+using Eto.StandIn;
 using Xunit;
+using Doc = IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA;
 
 namespace GmsManager.Tests
 {
@@ -26,6 +29,82 @@ namespace GmsManager.Tests
             Assert.Equal(new[] { 0, 0 }, TestPlatform.Application.Invoke(() => new[] { bar.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.Count, results.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.Count }));
             // The other search tests start from a history without this term.
             TestPlatform.Application.Invoke(() => bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Items.RemoveAt(0));
+        }
+
+        static T Ui<T>(Func<T> f) => TestPlatform.Application.Invoke(f);
+        static void Ui(Action a) => TestPlatform.Application.Invoke(a);
+
+        /// <summary> The model opened and searched for "zz" from the search bar: three lines with hits. </summary>
+        static Doc OpenAndSearch(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE main)
+        {
+            string model = SearchTests.OpenModel(main, "set i / a, b /;\nscalar zz;\nzz = zz + 1;\ndisplay zz;\n");
+            var bar = main.OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB;
+            var workspace = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+            Ui(() => { bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Text = "zz"; ((Control.ICallback)((Eto.ICallbackSource)bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN).Callback).OnKeyDown(bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN, new KeyEventArgs(Keys.Enter, KeyEventType.KeyDown)); });
+            for (int i = 0; i < 50 && Ui(() => bar.GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.IsBusy || workspace.IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL?.Count != 3); i++) Thread.Sleep(100);
+            return Ui(() => workspace.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[model]);
+        }
+
+        static void Caret(Doc doc, int line, int column) => Ui(() =>
+        {
+            doc.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK = doc.GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA = line;
+            doc.MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM = doc.KDJJMPMOHMBBNGDAIHCDBFAIEFMEKKPHCFJD = doc.EFOKIFIECLPEIKLEGBHGLBFFNNKFNOEKHHGC = column;
+        });
+
+        /// <summary> The key pressed in the editor, and let go once the editor took it. </summary>
+        static void Press(Doc doc, Keys key)
+        {
+            foreach (var type in new[] { KeyEventType.KeyDown, KeyEventType.KeyUp })
+            {
+                Ui(() => HandlerProxy.Of(doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Handler).Raise("On" + type, new KeyEventArgs(key, type)));
+                for (var keys = doc.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE; Ui(() => keys.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Count > 0 || keys.Worker.IsBusy);) Thread.Sleep(50);
+            }
+        }
+
+        // Enter between the two hits of a line splits its entry in two; the title of the results
+        // page counts the new entry once the key is let go.
+        [Fact]
+        public void ALineSplitBetweenTwoHitsIsCountedInTheResultsTitle()
+        {
+            TestPlatform.Ensure();
+            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            var workspace = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+            Doc doc = OpenAndSearch(main);
+            Caret(doc, 2, 5);
+            Press(doc, Keys.Enter);
+            Assert.Equal("4 Search Results: 4", Ui(() => workspace.IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.Count + " " + workspace.BANLDAFODGMGHGBKBCEKCDKFDOHECFFFJLJE.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN));
+        }
+
+        // The results sorted by their Text header stay sorted by text when the list is shown
+        // anew after a line with a hit is deleted, though it is scrolled to its first row.
+        [Fact]
+        public void ResultsSortedByTextStaySortedWhenShownAnewAfterALineIsDeleted()
+        {
+            TestPlatform.Ensure();
+            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            var panel = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG;
+            Doc doc = OpenAndSearch(main);
+            Action<int> header = column => Ui(() =>
+            {
+                var at = new MouseEventArgs(MouseButtons.Primary, Keys.None, new Eto.Drawing.PointF(panel.OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[column] + 3, 5));
+                foreach (string mouse in new[] { "OnMouseDown", "OnMouseUp" })
+                    HandlerProxy.Of(panel.Handler).Raise(mouse, at);
+            });
+            try
+            {
+                Ui(() => { panel.Size = panel.contentPanel.Size = new Eto.Drawing.Size(800, 200); panel.MCGDDEEKLEBBLMHHEONHPEBEJPGNAIOLNEOB(panel, EventArgs.Empty); });
+                header(5);
+                // Line 2, "zz = zz + 1;", selected with Shift+Down and deleted.
+                Caret(doc, 2, 0);
+                Press(doc, Keys.Shift | Keys.Down);
+                Press(doc, Keys.Delete);
+                Assert.Equal(new[] { "display zz;", "scalar zz;" }, Ui(() => panel.NGKCAHDPNGDLFEEAICKGOBBLEPLFMABKDABL[5]));
+            }
+            finally
+            {
+                // The Nr header gives the other tests the list in its own order.
+                header(0);
+            }
         }
     }
 }
