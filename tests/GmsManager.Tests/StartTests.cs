@@ -217,6 +217,53 @@ namespace GmsManager.Tests
             Close();
         }
 
+        // Job 4: a file opened through File > Open comes to the front with its own caret in the
+        // status bar, not the line and column of the model in front before.
+        [Fact]
+        public void AFileOpenedFromTheMenuShowsItsCaretInTheStatusBar()
+        {
+            string folder = MainFormUi.Start(), project = Path.Combine(folder, "Status.gmp"), model = Path.Combine(folder, "s.gms"), opened = Path.Combine(folder, "t.txt");
+            File.WriteAllText(model, "x = 1;\ny = 2;\n");
+            File.WriteAllText(opened, "text\n");
+            File.WriteAllLines(project, new[] { model + " \\\t\\ Red \\\t\\ ", "ControlFileNames...", model + " \\\t\\ " + model + " \\\t\\ " });
+            var form = MainFormUi.Form;
+            var status = form.PMNAGAODIMFLBNJPHHGKFIEAFGOIBPICKADE;
+            MainFormUi.AnswerProjectDialogs(project);
+            try
+            {
+                MainFormUi.Click("Open Project...");
+                var doc = form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[model];
+                TestPlatform.Application.Invoke(() =>
+                {
+                    var keys = HandlerProxy.Of(doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Handler);
+                    foreach (Keys key in new[] { Keys.Down, Keys.Right })
+                        keys.Raise("OnKeyDown", new KeyEventArgs(key, KeyEventType.KeyDown));
+                });
+                string line = null;
+                for (int i = 0; i < 100 && line != "Line: 2"; i++)
+                {
+                    System.Threading.Thread.Sleep(50);
+                    TestPlatform.Application.Invoke(() => line = status.JHLJDCCBABMJEAFKMCGGPLKKNNEANKJLFDGP.Text);
+                }
+                Assert.Equal("Line: 2", line);
+                StandInPlatform.CommonDialogAnswer = dialog =>
+                {
+                    if (!(dialog is OpenFileDialog open)) return DialogResult.Cancel;
+                    open.FileName = opened;
+                    return DialogResult.Ok;
+                };
+                MainFormUi.Click("Open... (Ctrl + O)");
+                string[] shown = null;
+                TestPlatform.Application.Invoke(() => shown = new[] { status.JHLJDCCBABMJEAFKMCGGPLKKNNEANKJLFDGP.Text, status.EBHLBIDJLGFONJHLKCBCMBBLEDNLKKHLDCPJ.Text });
+                Assert.Equal(new[] { "Line: 1", "Column: 1" }, shown);
+            }
+            finally
+            {
+                StandInPlatform.CommonDialogAnswer = null;
+                StandInPlatform.DialogShown = null;
+            }
+        }
+
         // Job 4: a file dropped on the window of a start with no project (its welcome dialog
         // cancelled) is refused as File > Open refuses it, and no tab is left for it.
         [Fact]
