@@ -217,6 +217,8 @@ namespace GmsManager.Search
             {
                 return;
             }
+            // The file searched comes to the front, as for a symbol hit, when another file is shown.
+            mainBase.OEBLEBGNAGNPJKDBFALGELFAAKAIEPGPMNIJ(MyViewer.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC, null, Colors.White, null, true, true, false, false, ErrorType.none, true);
 
             int Row = Results.SuchWortRow;
             int Col = Results.SuchWortCol;
@@ -252,6 +254,8 @@ namespace GmsManager.Search
             {
                 return;
             }
+            // The file searched comes to the front, as for a symbol hit, when another file is shown.
+            mainBase.OEBLEBGNAGNPJKDBFALGELFAAKAIEPGPMNIJ(MyViewer.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC, null, Colors.White, null, true, true, false, false, ErrorType.none, true);
 
             if (Results.ColOderRow == "Row")
             {

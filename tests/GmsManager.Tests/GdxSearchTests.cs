@@ -1,0 +1,54 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Threading;
+using Eto.Forms;
+using Xunit;
+using static GmsManager.Tests.GdxViewTests;
+using MainForm = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE;
+
+namespace GmsManager.Tests
+{
+    public class GdxSearchTests
+    {
+        static void PressEnter(ComboBox box) => ((Control.ICallback)((Eto.ICallbackSource)box).Callback).OnKeyDown(box, new KeyEventArgs(Keys.Enter, KeyEventType.KeyDown));
+
+        // Job 22: the values of p in first.gdx searched for 7, then second.gdx brought to the
+        // front by its tab; Enter on the hit brings first.gdx back to the front with the cell of
+        // c.a marked in its grid.
+        [Fact]
+        public void ValueHitOfAFileBehindAnotherBringsItsFileToTheFront()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            var gdx = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP;
+            var bar = main.MGMEDDEGDIGIPGGKIFAJIGGDCDILMACJPFOF;
+            var panel = gdx.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.OAMOLJLJPEMAODJGMELNLDFLLILMHBJLOMBH;
+            Eto.Drawing.Size size = TestPlatform.Application.Invoke(() => main.HBFIPAOIPALOHABGBCCMJCHILEIGJIGPLHAE.Size);
+            try
+            {
+                Ui(() => main.HBFIPAOIPALOHABGBCCMJCHILEIGJIGPLHAE.Size = new Eto.Drawing.Size(800, 20));
+                string second = WriteGdx(dir, "second.gdx", true), first = WriteGdx(dir, "first.gdx");
+                Open(main, second);
+                var page = GdxEditTests.ShowSecondSymbol(main, first);
+                Ui(() => { bar.searchValuesButton.KDBFPPBHLJHKPDDALICDHCEOCJHBPPCLPODE(); bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Text = "7"; PressEnter(bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN); });
+                for (int i = 0; i < 50 && TestPlatform.Application.Invoke(() => bar.JANKPEGDMEGFCDJHAFMDHNLKEAODCDKOCGDB.IsBusy || bar.CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC.Count < 1); i++) Thread.Sleep(100);
+                ClickTab(main, second);
+                Ui(() =>
+                {
+                    var grid = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
+                    panel.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new List<GDXZeilenUndSpaltenMarkierungsStruct> { new GDXZeilenUndSpaltenMarkierungsStruct(1, 0, 1, 5) };
+                    ((Control.ICallback)((Eto.ICallbackSource)panel).Callback).OnTextInput(panel, new TextInputEventArgs("\r"));
+                    Assert.Equal(first, gdx.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD);
+                    var cell = new GDXZeilenUndSpaltenMarkierungsStruct(grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP + 2, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE, grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP + 2, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE);
+                    Assert.Equal(new[] { cell }, grid.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI);
+                });
+            }
+            finally
+            {
+                Ui(() => { bar.searchColRowsButton.KDBFPPBHLJHKPDDALICDHCEOCJHBPPCLPODE(); main.HBFIPAOIPALOHABGBCCMJCHILEIGJIGPLHAE.Size = size; });
+            }
+        }
+    }
+}
