@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using Eto.Drawing;
 
@@ -63,7 +64,8 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
 
 		/// <summary>
 		/// Paints the surface: background, the chart picture, the scale and the title at their
-		/// places, then the axis titles. Copying and saving the image paint through here too.
+		/// places, then the axis titles and the captions along both axes. Copying and saving the
+		/// image paint through here too.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal void AGJOBANOJIJCKMKNEBJJJFIOJDMNIEKKKGJF(object sender, Eto.Forms.PaintEventArgs e)
@@ -86,6 +88,16 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
 					graphics.DrawImage(BCKMAODEDLNGNFHIEFGGIJBJPONHCACNBAJC, size.Width * IIMNEDAAJGLMKOIOLOFOPHLNCNCFHFPDACKF.X, size.Height * IIMNEDAAJGLMKOIOLOFOPHLNCNCFHFPDACKF.Y);
 				}
 				DrawAxisTitles(graphics);
+				// The element names of the grid's columns along the category axis, one position per
+				// group as the renderer laid them out, and the scale's labels along the value axis.
+				if (NDBGNDEBNICJHFMOEONLFCKAOKPIDANIDKGE != null && OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK?.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD?.OGCJCFBCKDJGEFEGBFGHDPPOAJGEECAGECDM is int[][] keys)
+				{
+					float pitch = AEIMFJFBABICNMLJKPJGLOFILIIHIOICMGJN * (NIEMJKLEDLMGGGPGOMGPFGJHMJKDMLICOHDL == GmsManager.ChartAnordnungEnum.NebenEinander ? LJOGKPCOKMAEELCFLIGKAGJPPGFOPLBCCJAF + OHJJBEOGEBEGKHMBHNLDKBLBFBEFMMNGELGP : NIEMJKLEDLMGGGPGOMGPFGJHMJKDMLICOHDL == GmsManager.ChartAnordnungEnum.Gleichwertig ? 1f : 1f + OHJJBEOGEBEGKHMBHNLDKBLBFBEFMMNGELGP);
+					float first = IMCEJHKAJACOOIGKIDPMEEELDPNGGJOCNPMG + (pitch - OHJJBEOGEBEGKHMBHNLDKBLBFBEFMMNGELGP * AEIMFJFBABICNMLJKPJGLOFILIIHIOICMGJN) / 2f;
+					string[][] labels = FFCLGEDNCPHNLCEJCDHKGIHGAMDHLDHJCCKK.Select(label => new[] { label }).ToArray();
+					DrawXAxisCaptions(graphics, keys, labels, JIDCEBBBCEOOGGGCPFHOFAEKECJEJFJNLJKD.X + first, FMALONIJKLLIDCDLAGBKHJIKOJFCLGBPJGBL ? pitch : JLAAECLHFOMBDMAABLCOKAAJNKNCDCMBGHKA, LFCPFDOAKNEIIGMBMADJBKJOFAEMHDGPOBED);
+					DrawYAxisCaptions(graphics, keys, labels.Reverse().ToArray(), FMALONIJKLLIDCDLAGBKHJIKOJFCLGBPJGBL ? NJGMMBALKFGPACNPJKPEAKCMFBIMDLFDLEFD + FIDJKBMDJFGLEFNKJFFHPJHNNLODKBEAEBIL : JIDCEBBBCEOOGGGCPFHOFAEKECJEJFJNLJKD.Y - size.Height * LPDPDMAOHCOOOPOECKHAGLHLOKAJLCPJFIGC.Y - first - (keys[0].Length - 1) * pitch, FMALONIJKLLIDCDLAGBKHJIKOJFCLGBPJGBL ? JLAAECLHFOMBDMAABLCOKAAJNKNCDCMBGHKA : pitch, LFCPFDOAKNEIIGMBMADJBKJOFAEMHDGPOBED);
+				}
 			}
 			catch (Exception ex)
 			{

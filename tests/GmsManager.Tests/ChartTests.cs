@@ -287,6 +287,47 @@ namespace GmsManager.Tests
             }
         }
 
+        // Job 19: p(i,j) of 3 x 2 records pivoted with i on the columns and shown as columns: the
+        // painted chart names the elements of i along its category axis.
+        [Fact]
+        public void PaintedChartNamesTheElementsAlongItsAxis()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".gdx");
+            var w = new GdxFiles.GdxFile(null);
+            w.CreateFile(path, path, "", Ionic.Zlib.CompressionLevel.None);
+            int[] keys = { 1, 2, 3 }, i = { 1, 1, 2, 2, 3, 3 }, j = { 1, 2, 1, 2, 1, 2 };
+            using (var fs = new FileStream(path, FileMode.Open, FileAccess.ReadWrite))
+            {
+                w.UpdateUels(fs, new[] { "alpha", "beta", "gamma" }.ToList(), false, true);
+                w.AddSymbolData(fs, "i", "", SymbolTypen.BRATEZASet, SymbolTypenSpezifizierungen.none, new[] { "*" }, new[] { keys }, null, new[] { new double[3] }, true, true);
+                w.AddSymbolData(fs, "p", "", SymbolTypen.BRATEZAParameter, SymbolTypenSpezifizierungen.none, new[] { "i", "i" }, new[] { i, j }, null, new[] { i.Select(k => (double)k).ToArray() }, true, true);
+            }
+            var page = ShowDiagram(path, toolbox =>
+            {
+                var shown = ((HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[path];
+                shown.AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ = new[] { 1 };
+                shown.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM = new[] { 0 };
+                shown.ShowSymbol(shown.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN["p"]);
+                toolbox.threeDCheckBox.Checked = false;
+            });
+            var chart = page.FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK;
+            try
+            {
+                for (int k = 0; k < 100 && TestPlatform.Application.Invoke(() => chart.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE.Length < 3 || chart.FPJACHHBBEPPBAMPJAJGDAALDFGDODDGFINK.HKJAEHHGCOINDBNJHOODIECLNOIBKMBCEOCE == null); k++) System.Threading.Thread.Sleep(100);
+                var graphics = new Graphics(new Bitmap(400, 300, PixelFormat.Format32bppRgba));
+                GdxViewTests.Ui(() => StandInPlatform.Paint(chart.OBBBBOHMNBNGFNAHOIANBFJBCIIONBMLKJDB, graphics));
+                Assert.Contains("beta", ((GraphicsBehaviour)HandlerProxy.Of(graphics.Handler)).DrawnTexts);
+            }
+            finally
+            {
+                GdxViewTests.Ui(() =>
+                {
+                    page.SwitchChartTable();
+                    Toolbox.threeDCheckBox.Checked = true;
+                });
+            }
+        }
+
         // Job 19: p chosen again in the list of symbols and at once shown by the Diagram item as a
         // tower is drawn first with no rows read yet: that drawing draws nothing and logs no error.
         [Fact]
