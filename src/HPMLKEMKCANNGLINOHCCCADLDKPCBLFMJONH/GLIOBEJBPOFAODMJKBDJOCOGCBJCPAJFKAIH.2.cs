@@ -50,16 +50,13 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
         }
 
         /// <summary>
-        /// Shows the symbol anew: reloadLists fills the element lists again, changed marks the
-        /// file as changed, keepPosition puts the grid back to the given column and row.
+        /// Shows the symbol anew: reloadLists fills the element lists again, changed tells that
+        /// the values shown were changed (the file's changed mark follows the undo histories of its
+        /// symbols and is not set here), keepPosition puts the grid back to the given column and row.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void NAOFJAEBHGFIPCFJLFAMNAHOEIBDJLGPNAPF(int column, int row, bool reloadLists, bool changed, bool keepPosition)
         {
-            if (changed)
-            {
-                view.KLKAIEEDPKBIBCEABNHLGGONMJNOBIPOHPLM = true;
-            }
             // At the kept position the marked cells stay marked; the view takes them back.
             if (keepPosition)
             {

@@ -54,7 +54,31 @@ namespace GmsManager.Tests
             Assert.Equal(new[] { 1.5, 0, 2.5 }, values[0]);
             Assert.Equal(new[] { 1.5, 0, 7 }, values[1]);
             Assert.Equal(values[0], values[2]);
-            Assert.True(page.KLKAIEEDPKBIBCEABNHLGGONMJNOBIPOHPLM);
+            Assert.True(page.LGPCDDOPHCFHJHINIPPGJBPANCOPBABCIMCM());
+        }
+
+        // Job 16: a value typed into a cell marks the file and its tab changed; Undo of the Edit
+        // menu back to the values saved takes both marks away again.
+        [Fact]
+        public void UndoBackToTheSavedValuesLeavesTheFileUnchanged()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            Page page = ShowP(main, "undosaved.gdx");
+            var marks = new System.Collections.Generic.List<bool>();
+            Ui(() =>
+            {
+                var grid = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
+                var tab = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[page.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC];
+                grid.FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML = new GDXZeilenUndSpaltenMarkierungsStruct(grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP + 2, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE, grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP + 2, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE);
+                grid.KHELKMFEEMPCMMKLLHJGINLNHCOKBIKNJCDF();
+                grid.FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.Text = "2.5";
+                grid.JCKNNLNJPNLINNPLENEIKCEJBCGLFCDJEJGB(ZelleEingabeSchliessTyp.Normal, new Eto.Forms.KeyEventArgs(Eto.Forms.Keys.Enter, Eto.Forms.KeyEventType.KeyDown));
+                marks.AddRange(new[] { page.LGPCDDOPHCFHJHINIPPGJBPANCOPBABCIMCM(), tab.GNEBJOEJMNLKKGOAFIKHBIHIHGBFPDHAMOFP });
+                typeof(MainForm).GetMethod("NJDFIICHJBOFIBHNNEPPCBBPFAOANMNKMMKO", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object), typeof(EventArgs) }, null).Invoke(main, new object[] { null, EventArgs.Empty });
+                marks.AddRange(new[] { page.LGPCDDOPHCFHJHINIPPGJBPANCOPBABCIMCM(), tab.GNEBJOEJMNLKKGOAFIKHBIHIHGBFPDHAMOFP });
+            });
+            Assert.Equal(new[] { true, true, false, false }, marks);
         }
 
         // Job 16: a row header renamed in its key editor (c to b) is written to the records when
