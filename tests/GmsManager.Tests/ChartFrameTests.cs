@@ -42,6 +42,33 @@ namespace GmsManager.Tests
             for (int i = 0; i < 50 && TestPlatform.Application.Invoke(() => chart.LMHGFFLAHOBHKENBIDNGKFCODHMCNCKNKPIN) == old; i++) System.Threading.Thread.Sleep(100);
         }
 
+        // The legend pressed and let go on the chart, which holds it in its frame, and that frame
+        // dragged by drag on the UI thread; gives where the legend stood, once it is drawn anew.
+        static RectangleF DragLegendFrame(ChartView chart, Action<Control> drag)
+        {
+            RectangleF before = default;
+            Bitmap picture = null;
+            GdxViewTests.Ui(() =>
+            {
+                before = chart.NODIBKJHOCJAPDIKNCEDOOIMEDDOBONBCODI;
+                picture = chart.LMHGFFLAHOBHKENBIDNGKFCODHMCNCKNKPIN;
+                var at = new PointF((before.X + before.Width / 2) * 400, (before.Y + 0.01f) * 300);
+                Raise(chart.PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP, "OnMouseDown", MouseButtons.Primary, at);
+                Raise(chart.PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP, "OnMouseUp", MouseButtons.Primary, at);
+                drag(chart.CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN);
+            });
+            LegendRedrawn(chart, picture);
+            return before;
+        }
+
+        // On the UI thread: the pointer over the frame at x from, pressed there and moved to x to.
+        static void DragFrameEdge(Control frame, float from, float to)
+        {
+            Raise(frame, "OnMouseMove", MouseButtons.None, new PointF(from, 3));
+            Raise(frame, "OnMouseDown", MouseButtons.Primary, new PointF(from, 3));
+            Raise(frame, "OnMouseMove", MouseButtons.Primary, new PointF(to, 3));
+        }
+
         // Job 19: a press on the legend of a shown chart holds it in a frame; the pointer at the
         // frame's right edge takes that edge to where it is let go, 30 px further, and the legend
         // takes that width.
@@ -83,23 +110,8 @@ namespace GmsManager.Tests
             var page = ShowChart(out var chart);
             try
             {
-                RectangleF before = default;
-                Bitmap picture = null;
-                GdxViewTests.Ui(() =>
-                {
-                    before = chart.NODIBKJHOCJAPDIKNCEDOOIMEDDOBONBCODI;
-                    picture = chart.LMHGFFLAHOBHKENBIDNGKFCODHMCNCKNKPIN;
-                    var at = new PointF((before.X + before.Width / 2) * 400, (before.Y + 0.01f) * 300);
-                    Raise(chart.PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP, "OnMouseDown", MouseButtons.Primary, at);
-                    Raise(chart.PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP, "OnMouseUp", MouseButtons.Primary, at);
-                    var frame = chart.CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN;
-                    int width = frame.ParentWindow.Width;
-                    Raise(frame, "OnMouseMove", MouseButtons.None, new PointF(width - 1, 3));
-                    Raise(frame, "OnMouseDown", MouseButtons.Primary, new PointF(width - 1, 3));
-                    Raise(frame, "OnMouseMove", MouseButtons.Primary, new PointF(width + 120, 3));
-                });
-                LegendRedrawn(chart, picture);
-                picture = TestPlatform.Application.Invoke(() => chart.LMHGFFLAHOBHKENBIDNGKFCODHMCNCKNKPIN);
+                RectangleF before = DragLegendFrame(chart, frame => DragFrameEdge(frame, frame.ParentWindow.Width - 1, frame.ParentWindow.Width + 120));
+                Bitmap picture = TestPlatform.Application.Invoke(() => chart.LMHGFFLAHOBHKENBIDNGKFCODHMCNCKNKPIN);
                 GdxViewTests.Ui(() => Raise(chart.JEOJHBPCHIHNEIEFPKBOIPLENNFALAKADGKB, "OnMouseLeave", MouseButtons.None, new PointF(-1, 3)));
                 LegendRedrawn(chart, picture);
                 RectangleF after = TestPlatform.Application.Invoke(() => chart.NODIBKJHOCJAPDIKNCEDOOIMEDDOBONBCODI);
@@ -120,22 +132,8 @@ namespace GmsManager.Tests
             var page = ShowChart(out var chart);
             try
             {
-                RectangleF before = default;
-                Bitmap picture = null;
-                GdxViewTests.Ui(() =>
-                {
-                    before = chart.NODIBKJHOCJAPDIKNCEDOOIMEDDOBONBCODI;
-                    picture = chart.LMHGFFLAHOBHKENBIDNGKFCODHMCNCKNKPIN;
-                    var at = new PointF((before.X + before.Width / 2) * 400, (before.Y + 0.01f) * 300);
-                    Raise(chart.PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP, "OnMouseDown", MouseButtons.Primary, at);
-                    Raise(chart.PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP, "OnMouseUp", MouseButtons.Primary, at);
-                    var frame = chart.CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN;
-                    Raise(frame, "OnMouseMove", MouseButtons.None, new PointF(1, 3));
-                    Raise(frame, "OnMouseDown", MouseButtons.Primary, new PointF(1, 3));
-                    Raise(frame, "OnMouseMove", MouseButtons.Primary, new PointF(-19, 3));
-                });
-                LegendRedrawn(chart, picture);
-                picture = TestPlatform.Application.Invoke(() => chart.LMHGFFLAHOBHKENBIDNGKFCODHMCNCKNKPIN);
+                RectangleF before = DragLegendFrame(chart, frame => DragFrameEdge(frame, 1, -19));
+                Bitmap picture = TestPlatform.Application.Invoke(() => chart.LMHGFFLAHOBHKENBIDNGKFCODHMCNCKNKPIN);
                 Assert.True(picture.Height >= before.Height * 300, $"{picture.Width}x{picture.Height}");
             }
             finally

@@ -119,6 +119,50 @@ namespace GmsManager.Tests
 
         static System.Collections.Generic.IEnumerable<ButtonMenuItem> Menus => TestPlatform.Application.MainForm.Menu.Items.OfType<ButtonMenuItem>().SelectMany(m => m.Items.OfType<ButtonMenuItem>());
 
+        // A .gdx with p(i) of count records e1, e2, ...
+        static string Records(int count) => MergeTests.Write(SymbolTypen.BRATEZAParameter, Enumerable.Range(1, count).Select(k => "e" + k).ToArray());
+
+        // A .gdx with the set i of the given elements and p(i,i) of two records for each element of
+        // the first index, the second index its first and second element, each valued by its first
+        // index's number.
+        static string WriteTwoColumns(params string[] elements)
+        {
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".gdx");
+            var w = new GdxFiles.GdxFile(null);
+            w.CreateFile(path, path, "", Ionic.Zlib.CompressionLevel.None);
+            int[] keys = Enumerable.Range(1, elements.Length).ToArray(), i = keys.SelectMany(k => new[] { k, k }).ToArray(), j = keys.SelectMany(k => new[] { 1, 2 }).ToArray();
+            using (var fs = new FileStream(path, FileMode.Open, FileAccess.ReadWrite))
+            {
+                w.UpdateUels(fs, elements.ToList(), false, true);
+                w.AddSymbolData(fs, "i", "", SymbolTypen.BRATEZASet, SymbolTypenSpezifizierungen.none, new[] { "*" }, new[] { keys }, null, new[] { new double[elements.Length] }, true, true);
+                w.AddSymbolData(fs, "p", "", SymbolTypen.BRATEZAParameter, SymbolTypenSpezifizierungen.none, new[] { "i", "i" }, new[] { i, j }, null, new[] { i.Select(k => (double)k).ToArray() }, true, true);
+            }
+            return path;
+        }
+
+        // On the UI thread: p of the opened file at path shown anew with its first index on the
+        // columns and its second on the rows.
+        static void ShowPivotedWithIOnTheColumns(string path)
+        {
+            var shown = ((HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[path];
+            shown.AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ = new[] { 1 };
+            shown.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM = new[] { 0 };
+            shown.ShowSymbol(shown.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN["p"]);
+        }
+
+        // Picks the entry of the chart toolbox's order list that reads order.
+        static void ChooseOrder(ChartStyleSettings toolbox, string order) =>
+            toolbox.arrangementDropDown.SelectedIndex = toolbox.arrangementDropDown.Items.Select(item => item.Text).ToList().IndexOf(order);
+
+        // Back to the table, with the chart toolbox on its first chart type and order, 3D checked.
+        static void ShowTableWithDefaultChart(Page page) => GdxViewTests.Ui(() =>
+        {
+            page.SwitchChartTable();
+            Toolbox.chartTypeDropDown.SelectedIndex = 0;
+            Toolbox.threeDCheckBox.Checked = true;
+            Toolbox.arrangementDropDown.SelectedIndex = 0;
+        });
+
         // Job 19: 6, 12, 24 and 300 records of p(i) shown as 3D "Clustered" columns stand behind
         // each other in at most 70 % of the value side, so the value scale keeps its length and
         // every bar stays on the picture.
@@ -129,14 +173,14 @@ namespace GmsManager.Tests
         [InlineData(300)]
         public void ClusteredDepthKeepsTheValueScaleOnThePicture(int series)
         {
-            var page = ShowDiagram(MergeTests.Write(SymbolTypen.BRATEZAParameter, Enumerable.Range(1, series).Select(k => "e" + k).ToArray()),
+            var page = ShowDiagram(Records(series),
                 toolbox =>
                 {
                     // The order list offers "Clustered" once a bar chart type is chosen with 3D on.
                     toolbox.threeDCheckBox.Checked = true;
                     toolbox.chartTypeDropDown.SelectedIndex = 2;
                     toolbox.chartTypeDropDown.SelectedIndex = 0;
-                    toolbox.arrangementDropDown.SelectedIndex = toolbox.arrangementDropDown.Items.Select(item => item.Text).ToList().IndexOf("Clustered");
+                    ChooseOrder(toolbox, "Clustered");
                 });
             try
             {
@@ -179,13 +223,13 @@ namespace GmsManager.Tests
         [InlineData(0, true, "Tower Chart")]
         public void ChartWithoutDepthOrderShowsEverySeries(int type, bool threeD, string order)
         {
-            var page = ShowDiagram(MergeTests.Write(SymbolTypen.BRATEZAParameter, Enumerable.Range(1, 300).Select(k => "e" + k).ToArray()),
+            var page = ShowDiagram(Records(300),
                 toolbox =>
                 {
                     toolbox.threeDCheckBox.Checked = threeD;
                     toolbox.chartTypeDropDown.SelectedIndex = type;
                     if (order != null)
-                        toolbox.arrangementDropDown.SelectedIndex = toolbox.arrangementDropDown.Items.Select(item => item.Text).ToList().IndexOf(order);
+                        ChooseOrder(toolbox, order);
                 });
             try
             {
@@ -193,13 +237,7 @@ namespace GmsManager.Tests
             }
             finally
             {
-                GdxViewTests.Ui(() =>
-                {
-                    page.SwitchChartTable();
-                    Toolbox.chartTypeDropDown.SelectedIndex = 0;
-                    Toolbox.threeDCheckBox.Checked = true;
-                    Toolbox.arrangementDropDown.SelectedIndex = 0;
-                });
+                ShowTableWithDefaultChart(page);
             }
         }
 
@@ -210,12 +248,12 @@ namespace GmsManager.Tests
         [InlineData(true)]
         public void HorizontalOneRowBarsStayOnThePicture(bool threeD)
         {
-            var page = ShowDiagram(MergeTests.Write(SymbolTypen.BRATEZAParameter, Enumerable.Range(1, 300).Select(k => "e" + k).ToArray()),
+            var page = ShowDiagram(Records(300),
                 toolbox =>
                 {
                     toolbox.threeDCheckBox.Checked = threeD;
                     toolbox.chartTypeDropDown.SelectedIndex = 2;
-                    toolbox.arrangementDropDown.SelectedIndex = toolbox.arrangementDropDown.Items.Select(item => item.Text).ToList().IndexOf("One Row");
+                    ChooseOrder(toolbox, "One Row");
                 });
             try
             {
@@ -227,13 +265,7 @@ namespace GmsManager.Tests
             }
             finally
             {
-                GdxViewTests.Ui(() =>
-                {
-                    page.SwitchChartTable();
-                    Toolbox.chartTypeDropDown.SelectedIndex = 0;
-                    Toolbox.threeDCheckBox.Checked = true;
-                    Toolbox.arrangementDropDown.SelectedIndex = 0;
-                });
+                ShowTableWithDefaultChart(page);
             }
         }
 
@@ -246,26 +278,14 @@ namespace GmsManager.Tests
         [InlineData(true, "Clustered")]
         public void HorizontalRowsStayOnThePicture(bool threeD, string order)
         {
-            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".gdx");
-            var w = new GdxFiles.GdxFile(null);
-            w.CreateFile(path, path, "", Ionic.Zlib.CompressionLevel.None);
-            int[] keys = Enumerable.Range(1, 300).ToArray(), i = keys.SelectMany(k => new[] { k, k }).ToArray(), j = keys.SelectMany(k => new[] { 1, 2 }).ToArray();
-            using (var fs = new FileStream(path, FileMode.Open, FileAccess.ReadWrite))
-            {
-                w.UpdateUels(fs, keys.Select(k => "e" + k).ToList(), false, true);
-                w.AddSymbolData(fs, "i", "", SymbolTypen.BRATEZASet, SymbolTypenSpezifizierungen.none, new[] { "*" }, new[] { keys }, null, new[] { new double[300] }, true, true);
-                w.AddSymbolData(fs, "p", "", SymbolTypen.BRATEZAParameter, SymbolTypenSpezifizierungen.none, new[] { "i", "i" }, new[] { i, j }, null, new[] { i.Select(k => (double)k).ToArray() }, true, true);
-            }
+            string path = WriteTwoColumns(Enumerable.Range(1, 300).Select(k => "e" + k).ToArray());
             var page = ShowDiagram(path, toolbox =>
             {
-                var shown = ((HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[path];
-                shown.AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ = new[] { 1 };
-                shown.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM = new[] { 0 };
-                shown.ShowSymbol(shown.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN["p"]);
+                ShowPivotedWithIOnTheColumns(path);
                 toolbox.threeDCheckBox.Checked = threeD;
                 toolbox.chartTypeDropDown.SelectedIndex = 4;
                 toolbox.chartTypeDropDown.SelectedIndex = 2;
-                toolbox.arrangementDropDown.SelectedIndex = toolbox.arrangementDropDown.Items.Select(item => item.Text).ToList().IndexOf(order);
+                ChooseOrder(toolbox, order);
             });
             try
             {
@@ -277,13 +297,7 @@ namespace GmsManager.Tests
             }
             finally
             {
-                GdxViewTests.Ui(() =>
-                {
-                    page.SwitchChartTable();
-                    Toolbox.chartTypeDropDown.SelectedIndex = 0;
-                    Toolbox.threeDCheckBox.Checked = true;
-                    Toolbox.arrangementDropDown.SelectedIndex = 0;
-                });
+                ShowTableWithDefaultChart(page);
             }
         }
 
@@ -292,22 +306,10 @@ namespace GmsManager.Tests
         [Fact]
         public void PaintedChartNamesTheElementsAlongItsAxis()
         {
-            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".gdx");
-            var w = new GdxFiles.GdxFile(null);
-            w.CreateFile(path, path, "", Ionic.Zlib.CompressionLevel.None);
-            int[] keys = { 1, 2, 3 }, i = { 1, 1, 2, 2, 3, 3 }, j = { 1, 2, 1, 2, 1, 2 };
-            using (var fs = new FileStream(path, FileMode.Open, FileAccess.ReadWrite))
-            {
-                w.UpdateUels(fs, new[] { "alpha", "beta", "gamma" }.ToList(), false, true);
-                w.AddSymbolData(fs, "i", "", SymbolTypen.BRATEZASet, SymbolTypenSpezifizierungen.none, new[] { "*" }, new[] { keys }, null, new[] { new double[3] }, true, true);
-                w.AddSymbolData(fs, "p", "", SymbolTypen.BRATEZAParameter, SymbolTypenSpezifizierungen.none, new[] { "i", "i" }, new[] { i, j }, null, new[] { i.Select(k => (double)k).ToArray() }, true, true);
-            }
+            string path = WriteTwoColumns("alpha", "beta", "gamma");
             var page = ShowDiagram(path, toolbox =>
             {
-                var shown = ((HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[path];
-                shown.AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ = new[] { 1 };
-                shown.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM = new[] { 0 };
-                shown.ShowSymbol(shown.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN["p"]);
+                ShowPivotedWithIOnTheColumns(path);
                 toolbox.threeDCheckBox.Checked = false;
             });
             var chart = page.FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK;
@@ -335,13 +337,13 @@ namespace GmsManager.Tests
         {
             string log = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".GMS-Manager", "GMS-Manager.log");
             int before = File.Exists(log) ? File.ReadAllText(log).Length : 0;
-            var page = ShowDiagram(MergeTests.Write(SymbolTypen.BRATEZAParameter, Enumerable.Range(1, 300).Select(k => "e" + k).ToArray()), toolbox =>
+            var page = ShowDiagram(Records(300), toolbox =>
             {
                 var symbols = ((HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB;
                 symbols.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(0);
                 symbols.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(1);
                 toolbox.threeDCheckBox.Checked = false;
-                toolbox.arrangementDropDown.SelectedIndex = toolbox.arrangementDropDown.Items.Select(item => item.Text).ToList().IndexOf("Tower Chart");
+                ChooseOrder(toolbox, "Tower Chart");
             });
             try
             {
@@ -423,13 +425,7 @@ namespace GmsManager.Tests
             finally
             {
                 StandInPlatform.CommonDialogAnswer = null;
-                GdxViewTests.Ui(() =>
-                {
-                    page.SwitchChartTable();
-                    toolbox.chartTypeDropDown.SelectedIndex = 0;
-                    toolbox.threeDCheckBox.Checked = true;
-                    toolbox.arrangementDropDown.SelectedIndex = 0;
-                });
+                ShowTableWithDefaultChart(page);
             }
         }
 

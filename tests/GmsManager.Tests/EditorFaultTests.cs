@@ -105,19 +105,39 @@ namespace GmsManager.Tests
             return false;
         }
 
+        // The program's start reads the settings anew, so auto-complete is turned on after it for
+        // the body and off again.
+        static void WithCompletion(Action body)
+        {
+            TestPlatform.Ensure();
+            BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = true;
+            try
+            {
+                body();
+            }
+            finally
+            {
+                BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = false;
+            }
+        }
+
+        // The model of text opened with the caret at its end, once the instant compile offers symbol.
+        static Doc OpenAtTheEnd(string text, string symbol)
+        {
+            Doc doc = Open(text);
+            Press(doc, Keys.Control | Keys.End);
+            Assert.True(Offered(doc, symbol));
+            return doc;
+        }
+
         // Typed on a new line after the declarations, the completion list opens; the canvas's
         // Down, Down on the focused list, Down again and Enter insert the second entry.
         [Fact]
         public void CompletionPopupAnswersTheEditorsKeys()
         {
-            // The program's start reads the settings anew, so the option is set after it.
-            TestPlatform.Ensure();
-            BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = true;
-            try
+            WithCompletion(() =>
             {
-                Doc doc = Open("Set alpha / a1 /;\nParameter p;\n");
-                Press(doc, Keys.Control | Keys.End);
-                Assert.True(Offered(doc, "ALPHA"));
+                Doc doc = OpenAtTheEnd("Set alpha / a1 /;\nParameter p;\n", "ALPHA");
                 Type(doc, "\nDisplay al");
                 Assert.True(Shown(doc));
                 Press(doc, Keys.Escape);
@@ -132,11 +152,7 @@ namespace GmsManager.Tests
                 Press(doc, Keys.Enter);
                 Thread.Sleep(300);
                 Assert.EndsWith("Display al, " + chosen, Text(doc).TrimEnd('\n'));
-            }
-            finally
-            {
-                BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = false;
-            }
+            });
         }
 
         // A key as the platform hands it to the focused completion list.
@@ -151,9 +167,7 @@ namespace GmsManager.Tests
         // completion list opens with both.
         internal static Doc TypeDisplayAl()
         {
-            Doc doc = Open("Set alpha / a1 /;\nSet alps / a2 /;\nParameter p;\n");
-            Press(doc, Keys.Control | Keys.End);
-            Assert.True(Offered(doc, "ALPS"));
+            Doc doc = OpenAtTheEnd("Set alpha / a1 /;\nSet alps / a2 /;\nParameter p;\n", "ALPS");
             Type(doc, "\nDisplay al");
             Assert.EndsWith("Parameter p;\nDisplay al", Text(doc));
             Assert.True(Shown(doc));
@@ -176,9 +190,7 @@ namespace GmsManager.Tests
         [Fact]
         public void CompletionListsArrowKeysMoveTheChoiceAndEnterInsertsIt()
         {
-            TestPlatform.Ensure();
-            BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = true;
-            try
+            WithCompletion(() =>
             {
                 Doc doc = TypeDisplayAl();
                 var list = Popup(doc).AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM;
@@ -193,11 +205,7 @@ namespace GmsManager.Tests
                 Assert.True(Inserted(doc, "Display alps"));
                 KeysHandled(doc);
                 Assert.EndsWith("Display alps\n", Text(doc));
-            }
-            finally
-            {
-                BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = false;
-            }
+            });
         }
 
         // The keys land on the editor first: its first Down takes the highlighted entry as the
@@ -206,9 +214,7 @@ namespace GmsManager.Tests
         [Fact]
         public void EachArrowKeyOnTheEditorOrTheListMovesTheChoiceByOne()
         {
-            TestPlatform.Ensure();
-            BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = true;
-            try
+            WithCompletion(() =>
             {
                 Doc doc = TypeDisplayAl();
                 var list = Popup(doc).AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM;
@@ -220,20 +226,14 @@ namespace GmsManager.Tests
                 Press(doc, Keys.Down);
                 Press(doc, Keys.Enter);
                 Assert.True(Inserted(doc, "Display alps"));
-            }
-            finally
-            {
-                BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = false;
-            }
+            });
         }
 
         // The editor's Down chooses the only entry of the list and its Enter inserts it.
         [Fact]
         public void DownAndEnterOnTheEditorInsertTheOnlyEntry()
         {
-            TestPlatform.Ensure();
-            BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = true;
-            try
+            WithCompletion(() =>
             {
                 Doc doc = TypeDisplayAl();
                 Type(doc, "ph");
@@ -241,20 +241,14 @@ namespace GmsManager.Tests
                 Press(doc, Keys.Down);
                 Press(doc, Keys.Enter);
                 Assert.True(Inserted(doc, "Display alpha"));
-            }
-            finally
-            {
-                BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = false;
-            }
+            });
         }
 
         // A click on a row of the open list chooses that entry and a double click inserts it.
         [Fact]
         public void DoubleClickOnACompletionRowInsertsIt()
         {
-            TestPlatform.Ensure();
-            BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = true;
-            try
+            WithCompletion(() =>
             {
                 Doc doc = TypeDisplayAl();
                 var list = Popup(doc).AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM;
@@ -268,11 +262,7 @@ namespace GmsManager.Tests
                     b.Raise("OnMouseDoubleClick", click);
                 });
                 Assert.True(Inserted(doc, "Display alps"));
-            }
-            finally
-            {
-                BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = false;
-            }
+            });
         }
 
         // A click on the folding margin beside the $onText line collapses that block.
@@ -509,25 +499,16 @@ namespace GmsManager.Tests
         [Fact]
         public void CompletionOffersTheModelsSetsAndElements()
         {
-            // The program's start reads the settings anew, so the option is set after it.
-            TestPlatform.Ensure();
-            BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = true;
-            try
+            WithCompletion(() =>
             {
-                Doc doc = Open("Set city / apple, banana /;\nParameter p(city);\n");
-                Press(doc, Keys.Control | Keys.End);
-                Assert.True(Offered(doc, "CITY"));
+                Doc doc = OpenAtTheEnd("Set city / apple, banana /;\nParameter p(city);\n", "CITY");
                 Type(doc, "\np(");
                 Assert.True(Shown(doc));
                 Assert.Contains("city", Ui(() => Popup(doc).JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE()));
                 Type(doc, "'");
                 Assert.True(Shown(doc));
                 Assert.Equal(new[] { "'apple'", "'banana'" }, Ui(() => Popup(doc).JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE()));
-            }
-            finally
-            {
-                BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = false;
-            }
+            });
         }
     
         // Replace Next of "p(i)" by "qq" in a declaration, then Undo: the line comes back and the
@@ -622,22 +603,14 @@ namespace GmsManager.Tests
         [Fact]
         public void ClosingQuoteTypedWithTheElementListOpenIsKept()
         {
-            TestPlatform.Ensure();
-            BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = true;
-            try
+            WithCompletion(() =>
             {
-                Doc doc = Open("Set i / a, b /;\nParameter p(i);\n");
-                Press(doc, Keys.Control | Keys.End);
-                Assert.True(Offered(doc, "I"));
+                Doc doc = OpenAtTheEnd("Set i / a, b /;\nParameter p(i);\n", "I");
                 Type(doc, "\np('a");
                 Assert.True(Shown(doc));
                 Type(doc, "')");
                 Assert.EndsWith("p('a')", Text(doc));
-            }
-            finally
-            {
-                BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = false;
-            }
+            });
         }
 }
 }

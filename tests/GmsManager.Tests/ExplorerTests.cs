@@ -18,13 +18,69 @@ namespace GmsManager.Tests
             tree.ContextMenu.Items.OfType<ButtonMenuItem>().First(i => i.Text == "Open" || i.Text == "Close").PerformClick();
         }
 
+        // The folder tree, once the start-up has put it under the side's "Folder Structure" tab.
+        static TalroDor.Explorer.LocalFolderTree FolderTree(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE main)
+        {
+            for (int i = 0; i < 100 && TestPlatform.Application.Invoke(() => main.FolderTree == null); i++) System.Threading.Thread.Sleep(100);
+            return main.FolderTree;
+        }
+
+        // A new folder with the model m.gms and notes.txt in it; gives the folder, the model and
+        // the root of "/" the folder is under.
+        static string ModelFolder(out string model, out string root)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "explorer" + Guid.NewGuid().ToString("N"));
+            model = Path.Combine(dir, "m.gms");
+            root = "/" + dir.Split('/')[1];
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(model, "set i / a /;\n");
+            File.WriteAllText(Path.Combine(dir, "notes.txt"), "");
+            return dir;
+        }
+
+        // The explorer lists the files of the extensions chosen: .gms only from now; a project
+        // opens only with the system folder set. Gives the extensions chosen before.
+        static HashSet<string> ListModelsOnly()
+        {
+            HashSet<string> extensions = BaseUni.SteuerungsDateiInformationen.SelectedExtensions;
+            Base.sysDir = MainFormUi.StandInSystem();
+            Base.bratezaSystemPfad = Path.Combine(Base.sysDir, "brateza");
+            BaseUni.SteuerungsDateiInformationen.SelectedExtensions = new HashSet<string>(Base.stringComparer) { ".gms" };
+            return extensions;
+        }
+
+        // On the UI thread: a project of its own for notes.txt in dir, as for a file named on the
+        // command line, and dir opened in the tree from its closed root down, from each row's
+        // context menu; folder is dir's row.
+        static void OpenInItsOwnProject(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE main, TalroDor.Explorer.LocalFolderTree tree, string dir, string root, out LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD.BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD.MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD folder)
+        {
+            main.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.CreateProjectFromArguments(new[] { "GmsManager.exe", Path.Combine(dir, "notes.txt") });
+            string project = main.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE;
+            main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LBCAEDHOMBKOCDNEGHKKJMPODNOFIOLPEBBC(ref project);
+            OpenFromMenu(tree, tree.rootNodes[root]);
+            folder = tree.rootNodes[root].Children[dir];
+            OpenFromMenu(tree, folder);
+        }
+
+        // The folder (where it was opened) and its root closed again, the extensions chosen before
+        // put back.
+        static void Close(TalroDor.Explorer.LocalFolderTree tree, string dir, LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD.BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD.MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD folder, string root, HashSet<string> extensions)
+        {
+            TestPlatform.Application.Invoke(() =>
+            {
+                if (folder != null)
+                    tree.EJCLOBLGHKCDEEFCPNHFGODFPGPNKNHLBIDP(dir, folder);
+                tree.EJCLOBLGHKCDEEFCPNHFGODFPGPNKNHLBIDP(root, tree.rootNodes[root]);
+            });
+            BaseUni.SteuerungsDateiInformationen.SelectedExtensions = extensions;
+        }
+
         [Fact]
         public void ClicksOnAFoldersArrowOpenAndCloseIt()
         {
             TestPlatform.Ensure();
             var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
-            for (int i = 0; i < 100 && TestPlatform.Application.Invoke(() => main.FolderTree == null); i++) System.Threading.Thread.Sleep(100);
-            var tree = main.FolderTree;
+            var tree = FolderTree(main);
             string dir = Path.Combine(Path.GetTempPath(), "explorer" + Guid.NewGuid().ToString("N"));
             string root = "/" + dir.Split('/')[1], added = dir + "b";
             Directory.CreateDirectory(dir);
@@ -71,33 +127,16 @@ namespace GmsManager.Tests
             var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
             var workspace = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
             // The start-up puts the tree under the side's "Folder Structure" tab.
-            for (int i = 0; i < 100 && TestPlatform.Application.Invoke(() => main.FolderTree == null); i++) System.Threading.Thread.Sleep(100);
-            var tree = main.FolderTree;
+            var tree = FolderTree(main);
             Assert.True(TestPlatform.Application.Invoke(() => workspace.LFIPLDJGBOGOGHKGNPJFMPFPOMEIONDEMLEF.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.ItemsByKey["Folder Structure"].EILLHFIFNEEENJCBLHNCLDNLAIIAGAPJOFHE.Content == tree.mainLayout));
-            string dir = Path.Combine(Path.GetTempPath(), "explorer" + Guid.NewGuid().ToString("N"));
-            string model = Path.Combine(dir, "m.gms"), root = "/" + dir.Split('/')[1];
-            Directory.CreateDirectory(dir);
-            File.WriteAllText(model, "set i / a /;\n");
-            File.WriteAllText(Path.Combine(dir, "notes.txt"), "");
-            // The explorer lists the files of the extensions chosen.
-            HashSet<string> extensions = BaseUni.SteuerungsDateiInformationen.SelectedExtensions;
-            // A project opens only with the system folder set.
-            Base.sysDir = MainFormUi.StandInSystem();
-            Base.bratezaSystemPfad = Path.Combine(Base.sysDir, "brateza");
-            BaseUni.SteuerungsDateiInformationen.SelectedExtensions = new HashSet<string>(Base.stringComparer) { ".gms" };
+            string dir = ModelFolder(out string model, out string root);
+            HashSet<string> extensions = ListModelsOnly();
             LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD.BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD.MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD folder = null;
             try
             {
                 string[] files = TestPlatform.Application.Invoke(() =>
                 {
-                    // A project of its own, as for a file named on the command line.
-                    main.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.CreateProjectFromArguments(new[] { "GmsManager.exe", Path.Combine(dir, "notes.txt") });
-                    string project = main.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE;
-                    main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LBCAEDHOMBKOCDNEGHKKJMPODNOFIOLPEBBC(ref project);
-                    // The folder is opened from its closed root down, from each row's context menu.
-                    OpenFromMenu(tree, tree.rootNodes[root]);
-                    folder = tree.rootNodes[root].Children[dir];
-                    OpenFromMenu(tree, folder);
+                    OpenInItsOwnProject(main, tree, dir, root, out folder);
                     return folder.Children.Keys.ToArray();
                 });
                 Assert.Equal(new[] { model }, files);
@@ -111,13 +150,7 @@ namespace GmsManager.Tests
             }
             finally
             {
-                TestPlatform.Application.Invoke(() =>
-                {
-                    if (folder != null)
-                        tree.EJCLOBLGHKCDEEFCPNHFGODFPGPNKNHLBIDP(dir, folder);
-                    tree.EJCLOBLGHKCDEEFCPNHFGODFPGPNKNHLBIDP(root, tree.rootNodes[root]);
-                });
-                BaseUni.SteuerungsDateiInformationen.SelectedExtensions = extensions;
+                Close(tree, dir, folder, root, extensions);
             }
         }
     
@@ -129,28 +162,15 @@ namespace GmsManager.Tests
             TestPlatform.Ensure();
             var main = MainFormUi.Form;
             var workspace = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
-            for (int i = 0; i < 100 && TestPlatform.Application.Invoke(() => main.FolderTree == null); i++) System.Threading.Thread.Sleep(100);
-            var tree = main.FolderTree;
-            string dir = Path.Combine(Path.GetTempPath(), "explorer" + Guid.NewGuid().ToString("N"));
-            string model = Path.Combine(dir, "m.gms"), root = "/" + dir.Split('/')[1];
-            Directory.CreateDirectory(dir);
-            File.WriteAllText(model, "set i / a /;\n");
-            File.WriteAllText(Path.Combine(dir, "notes.txt"), "");
-            HashSet<string> extensions = BaseUni.SteuerungsDateiInformationen.SelectedExtensions;
-            Base.sysDir = MainFormUi.StandInSystem();
-            Base.bratezaSystemPfad = Path.Combine(Base.sysDir, "brateza");
-            BaseUni.SteuerungsDateiInformationen.SelectedExtensions = new HashSet<string>(Base.stringComparer) { ".gms" };
+            var tree = FolderTree(main);
+            string dir = ModelFolder(out string model, out string root);
+            HashSet<string> extensions = ListModelsOnly();
             LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD.BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD.MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD folder = null;
             try
             {
                 TestPlatform.Application.Invoke(() =>
                 {
-                    main.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.CreateProjectFromArguments(new[] { "GmsManager.exe", Path.Combine(dir, "notes.txt") });
-                    string project = main.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE;
-                    main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LBCAEDHOMBKOCDNEGHKKJMPODNOFIOLPEBBC(ref project);
-                    OpenFromMenu(tree, tree.rootNodes[root]);
-                    folder = tree.rootNodes[root].Children[dir];
-                    OpenFromMenu(tree, folder);
+                    OpenInItsOwnProject(main, tree, dir, root, out folder);
                     HandlerProxy.Of(tree.Handler).Raise("OnKeyDown", new KeyEventArgs(Keys.Down, KeyEventType.KeyDown));
                     HandlerProxy.Of(tree.Handler).Raise("OnTextInput", new TextInputEventArgs("\r"));
                 });
@@ -158,13 +178,7 @@ namespace GmsManager.Tests
             }
             finally
             {
-                TestPlatform.Application.Invoke(() =>
-                {
-                    if (folder != null)
-                        tree.EJCLOBLGHKCDEEFCPNHFGODFPGPNKNHLBIDP(dir, folder);
-                    tree.EJCLOBLGHKCDEEFCPNHFGODFPGPNKNHLBIDP(root, tree.rootNodes[root]);
-                });
-                BaseUni.SteuerungsDateiInformationen.SelectedExtensions = extensions;
+                Close(tree, dir, folder, root, extensions);
             }
         }
     }

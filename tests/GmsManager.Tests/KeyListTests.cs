@@ -11,15 +11,29 @@ namespace GmsManager.Tests
     [Collection("Main form")]
     public class KeyListTests
     {
+        // The key bindings window over the standard bindings, and its list.
+        static KeyBindingsForm NewForm(out EntryControl list)
+        {
+            TestPlatform.Ensure();
+            KeyBindingTables.StandardSetzen();
+            var form = new KeyBindingsForm(null);
+            list = (EntryControl)typeof(KeyBindingsForm).GetField("keyList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            return form;
+        }
+
+        // On the UI thread: the list laid out 400 x 200, as the window shows it.
+        static void LayOut(KeyBindingsForm form)
+        {
+            form.EntryPanel.Size = new Eto.Drawing.Size(400, 200);
+            Eto.StandIn.HandlerProxy.Of(form.EntryPanel.Handler).Raise("OnSizeChanged", EventArgs.Empty);
+        }
+
         // Job 23: the key bindings list shows the bound combinations with their commands; Enter on
         // a marked row puts its combination and command into the fields below for editing.
         [Fact]
         public void EnterOnAMarkedRowTakesItsBindingIntoTheFields()
         {
-            TestPlatform.Ensure();
-            KeyBindingTables.StandardSetzen();
-            var form = new KeyBindingsForm(null);
-            var list = (EntryControl)typeof(KeyBindingsForm).GetField("keyList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            var form = NewForm(out var list);
             list.ReloadEntries();
             int row = Array.IndexOf(list.ColumnData[0], "Ctrl + S");
             Assert.Equal(form.CommandToCommandName[form.KeyNameToCommand["Ctrl + S"]], list.ColumnData[1][row]);
@@ -51,10 +65,7 @@ namespace GmsManager.Tests
         [Fact]
         public void DownMarksTheNextRowForEnter()
         {
-            TestPlatform.Ensure();
-            KeyBindingTables.StandardSetzen();
-            var form = new KeyBindingsForm(null);
-            var list = (EntryControl)typeof(KeyBindingsForm).GetField("keyList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            var form = NewForm(out var list);
             TestPlatform.Application.Invoke(() =>
             {
                 Eto.StandIn.HandlerProxy.Of(list.Handler).Raise("OnKeyDown", new KeyEventArgs(Keys.Down, KeyEventType.KeyDown));
@@ -69,14 +80,10 @@ namespace GmsManager.Tests
         [Fact]
         public void EnterInTheDescendingListTakesTheRowShown()
         {
-            TestPlatform.Ensure();
-            KeyBindingTables.StandardSetzen();
-            var form = new KeyBindingsForm(null);
-            var list = (EntryControl)typeof(KeyBindingsForm).GetField("keyList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            var form = NewForm(out var list);
             var shown = TestPlatform.Application.Invoke(() =>
             {
-                form.EntryPanel.Size = new Eto.Drawing.Size(400, 200);
-                Eto.StandIn.HandlerProxy.Of(form.EntryPanel.Handler).Raise("OnSizeChanged", EventArgs.Empty);
+                LayOut(form);
                 var header = new MouseEventArgs(MouseButtons.Primary, Keys.None, new Eto.Drawing.PointF(list.OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[1] + 3, 5));
                 var row = new MouseEventArgs(MouseButtons.Primary, Keys.None, new Eto.Drawing.PointF(20, list.ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ[1] + 3));
                 foreach (var click in new[] { header, header, row })
@@ -104,16 +111,12 @@ namespace GmsManager.Tests
         [Fact]
         public void DeleteRemovesABoundRowAtTheEndOfTheList()
         {
-            TestPlatform.Ensure();
-            KeyBindingTables.StandardSetzen();
-            var form = new KeyBindingsForm(null);
-            var list = (EntryControl)typeof(KeyBindingsForm).GetField("keyList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            var form = NewForm(out var list);
             try
             {
                 string shown = TestPlatform.Application.Invoke(() =>
                 {
-                    form.EntryPanel.Size = new Eto.Drawing.Size(400, 200);
-                    Eto.StandIn.HandlerProxy.Of(form.EntryPanel.Handler).Raise("OnSizeChanged", EventArgs.Empty);
+                    LayOut(form);
                     list.ScrollToRow(list.ColumnData[0].Length - list.VisibleRowCount());
                     var row = new MouseEventArgs(MouseButtons.Primary, Keys.None, new Eto.Drawing.PointF(20, list.ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ[2] + 3));
                     foreach (string mouse in new[] { "OnMouseDown", "OnMouseUp" })
@@ -137,17 +140,13 @@ namespace GmsManager.Tests
         [Fact]
         public void AddMarksTheRowOfTheCombination()
         {
-            TestPlatform.Ensure();
-            KeyBindingTables.StandardSetzen();
-            var form = new KeyBindingsForm(null);
-            var list = (EntryControl)typeof(KeyBindingsForm).GetField("keyList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            var form = NewForm(out var list);
             var add = (Button)typeof(KeyBindingsForm).GetField("addButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
             try
             {
                 string marked = TestPlatform.Application.Invoke(() =>
                 {
-                    form.EntryPanel.Size = new Eto.Drawing.Size(400, 200);
-                    Eto.StandIn.HandlerProxy.Of(form.EntryPanel.Handler).Raise("OnSizeChanged", EventArgs.Empty);
+                    LayOut(form);
                     var header = new MouseEventArgs(MouseButtons.Primary, Keys.None, new Eto.Drawing.PointF(list.OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[0] + 3, 5));
                     foreach (string mouse in new[] { "OnMouseDown", "OnMouseUp" })
                         Eto.StandIn.HandlerProxy.Of(list.Handler).Raise(mouse, header);

@@ -45,6 +45,19 @@ namespace GmsManager.Tests
             return model;
         }
 
+        // The model of text opened and searched for word from the search bar, once the results
+        // panel holds hits lines.
+        static IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA OpenAndSearch(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE main, string text, string word, int hits)
+        {
+            string model = OpenModel(main, text);
+            var bar = main.OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB;
+            var workspace = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+            var doc = TestPlatform.Application.Invoke(() => workspace.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[model]);
+            TestPlatform.Application.Invoke(() => { bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Text = word; PressEnter(bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN); });
+            for (int i = 0; i < 50 && TestPlatform.Application.Invoke(() => bar.GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.IsBusy || workspace.IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL?.Count != hits); i++) Thread.Sleep(100);
+            return doc;
+        }
+
         static void PressEnter(ComboBox box) => ((Control.ICallback)((Eto.ICallbackSource)box).Callback).OnKeyDown(box, new KeyEventArgs(Keys.Enter, KeyEventType.KeyDown));
 
         static string[] Lines(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA doc)
@@ -55,12 +68,9 @@ namespace GmsManager.Tests
         {
             TestPlatform.Ensure();
             var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
-            string model = OpenModel(main, "set i / a, b /;\nparameter p(i);\np(i) = 1;\n* p is set\ndisplay p;\n");
+            var doc = OpenAndSearch(main, "set i / a, b /;\nparameter p(i);\np(i) = 1;\n* p is set\ndisplay p;\n", "p", 4);
             var bar = main.OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB;
             var workspace = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
-            var doc = TestPlatform.Application.Invoke(() => workspace.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[model]);
-            TestPlatform.Application.Invoke(() => { bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Text = "p"; PressEnter(bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN); });
-            for (int i = 0; i < 50 && TestPlatform.Application.Invoke(() => bar.GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.IsBusy || workspace.IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL?.Count != 4); i++) Thread.Sleep(100);
             // Each hit line with the columns of its hits, in the bar and in the results panel; the
             // text goes into the search history and the first hit is selected.
             var found = TestPlatform.Application.Invoke(() => string.Join(" ", bar.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.Select(h => h.SuchWortZeile + ":" + string.Join(",", h.SuchWortPositionenStart)))
@@ -334,12 +344,9 @@ namespace GmsManager.Tests
         {
             TestPlatform.Ensure();
             var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
-            string model = OpenModel(main, "set i / a, b /;\nparameter p(i);\n");
+            var doc = OpenAndSearch(main, "set i / a, b /;\nparameter p(i);\n", "p", 1);
             var bar = main.OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB;
             var workspace = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
-            var doc = TestPlatform.Application.Invoke(() => workspace.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[model]);
-            TestPlatform.Application.Invoke(() => { bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Text = "p"; PressEnter(bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN); });
-            for (int i = 0; i < 50 && TestPlatform.Application.Invoke(() => bar.GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.IsBusy || workspace.IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL?.Count != 1); i++) Thread.Sleep(100);
             TestPlatform.Application.Invoke(() => { bar.ALFGGOKKEJPPCGDFIEEKOLOBNEPKLBDEHJLP.Text = "qq"; bar.ODHLGDINILBHOIPDFAJPBLNHLGJPLFJEGJMN(null, EventArgs.Empty); });
             for (int i = 0; i < 50 && TestPlatform.Application.Invoke(() => Lines(doc)[1]) != "qqarameter qq(i);"; i++) Thread.Sleep(100);
             // The Edit menu's Undo and Redo of a text file.
@@ -355,13 +362,10 @@ namespace GmsManager.Tests
         {
             TestPlatform.Ensure();
             var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
-            string model = OpenModel(main, "set i / a, b /;\nscalar zz;\nzz = 1;\ndisplay zz;\n* zz is a scalar\n");
+            var doc = OpenAndSearch(main, "set i / a, b /;\nscalar zz;\nzz = 1;\ndisplay zz;\n* zz is a scalar\n", "zz", 4);
             var bar = main.OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB;
             var workspace = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
             var panel = workspace.IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG;
-            var doc = TestPlatform.Application.Invoke(() => workspace.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[model]);
-            TestPlatform.Application.Invoke(() => { bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Text = "zz"; PressEnter(bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN); });
-            for (int i = 0; i < 50 && TestPlatform.Application.Invoke(() => bar.GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.IsBusy || panel.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL?.Count != 4); i++) Thread.Sleep(100);
             Action<int> header = column => TestPlatform.Application.Invoke(() =>
             {
                 var at = new MouseEventArgs(MouseButtons.Primary, Keys.None, new Eto.Drawing.PointF(panel.OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[column] + 3, 5));

@@ -169,49 +169,14 @@ namespace GmsManager.Tests
         [Fact]
         public void ComparisonWithThePickedColumnIsCopied()
         {
-            TestPlatform.Ensure();
-            var main = (MainForm)TestPlatform.Application.MainForm;
-            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".gdx");
-            var w = new GdxFiles.GdxFile(null);
-            w.CreateFile(path, path, "", Ionic.Zlib.CompressionLevel.None);
-            using (var fs = new FileStream(path, FileMode.Open, FileAccess.ReadWrite))
+            string path = WriteX(new[] { 1.0 }, new[] { 3.0 });
+            string copied = CopyComparedWithColumn(path, 1, page =>
             {
-                w.UpdateUels(fs, new List<string> { "a" }, true, true);
-                w.AddSymbolData(fs, "i", "", SymbolTypen.BRATEZASet, SymbolTypenSpezifizierungen.none, new[] { "*" }, new[] { new[] { 1 } }, null, new[] { new double[1] }, true, true);
-                w.AddSymbolData(fs, "x", "", SymbolTypen.BRATEZAVariable, SymbolTypenSpezifizierungen.positive, new[] { "i" }, new[] { new[] { 1 } }, null, new[] { new[] { 1.0 }, new[] { 3.0 }, new[] { 0.0 }, new[] { 8.0 }, new[] { 1.0 } }, true, true);
-            }
-            Page page = GdxEditTests.ShowSecondSymbol(main, path);
-            Toolbox toolbox = page.HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().HDEPKGDIMIBFLGFBPOJECLPLLLHMGLLPJJNO;
-            var saved = BaseUni.SteuerungsDateiInformationen;
-            string copied = null;
-            try
-            {
-                BaseUni.SteuerungsDateiInformationen.GdxCopyHeaders = CopyHeaderEnum.CopyWithoutHeaders;
-                BaseUni.SteuerungsDateiInformationen.GdxCopyCompareValuesTrue = true;
-                BaseUni.SteuerungsDateiInformationen.ShowValuesTrue = true;
-                BaseUni.SteuerungsDateiInformationen.ShowAbsoluteDifferenceTrue = true;
-                BaseUni.SteuerungsDateiInformationen.ShowRelativeChangeTrue = false;
-                TestPlatform.Application.Invoke(() =>
-                {
-                    Field<RadioButton>(toolbox, "compareSpecifiedRadioButton").PerformClick();
-                    Field<ComboBox>(toolbox, "compareColumnComboBox").SelectedIndex = 1;
-                });
-                copied = CopyRow(page);
+                string first = CopyRow(page);
                 // x picked again in the list of symbols keeps the column picked.
-                GdxEditTests.ShowSecondSymbol(main, path);
-                copied += "|" + CopyRow(page);
-            }
-            finally
-            {
-                TestPlatform.Application.Invoke(() =>
-                {
-                    Field<RadioButton>(toolbox, saved.CompareColumns == CompareColumnsEnum.CompareWithPrevious ? "comparePreviousRadioButton" : saved.CompareColumns == CompareColumnsEnum.CompareWithSpecified ? "compareSpecifiedRadioButton" : "compareNoRadioButton").PerformClick();
-                    // The column list is filled anew for the next symbol shown, from its first column.
-                    toolbox.BLODBPFENJCDCBCOEAPAPOHMDMEDPKAJLLNJ = false;
-                    toolbox.KDMBNOBMCCGGFJJENAOLOCCEJHOGGDDMBLOG = 0;
-                });
-                BaseUni.SteuerungsDateiInformationen = saved;
-            }
+                GdxEditTests.ShowSecondSymbol((MainForm)TestPlatform.Application.MainForm, path);
+                return first + "|" + CopyRow(page);
+            });
             string nl = System.Environment.NewLine;
             Assert.Equal("1.000\t3.000" + nl + "-2.000\t|1.000\t3.000" + nl + "-2.000\t", copied);
         }
@@ -248,7 +213,10 @@ namespace GmsManager.Tests
         // Shows x of the file, chooses "Compare with Column..." in the statistics toolbox (and the
         // column given in its list, else checks that "Column 0" is shown picked) and copies the
         // given row's first columns with the values and their absolute differences.
-        static string CopyComparedWithColumn(string path, int? column, int row, int columns)
+        static string CopyComparedWithColumn(string path, int? column, int row, int columns) => CopyComparedWithColumn(path, column, page => CopyRow(page, row, columns));
+
+        // The same with what copy gives of the page, before the settings are put back.
+        static string CopyComparedWithColumn(string path, int? column, System.Func<Page, string> copy)
         {
             TestPlatform.Ensure();
             Page page = GdxEditTests.ShowSecondSymbol((MainForm)TestPlatform.Application.MainForm, path);
@@ -270,13 +238,14 @@ namespace GmsManager.Tests
                     else
                         Assert.Equal("Column 0", list.Items[list.SelectedIndex].Text);
                 });
-                return CopyRow(page, row, columns);
+                return copy(page);
             }
             finally
             {
                 TestPlatform.Application.Invoke(() =>
                 {
                     Field<RadioButton>(toolbox, saved.CompareColumns == CompareColumnsEnum.CompareWithPrevious ? "comparePreviousRadioButton" : saved.CompareColumns == CompareColumnsEnum.CompareWithSpecified ? "compareSpecifiedRadioButton" : "compareNoRadioButton").PerformClick();
+                    // The column list is filled anew for the next symbol shown, from its first column.
                     toolbox.BLODBPFENJCDCBCOEAPAPOHMDMEDPKAJLLNJ = false;
                     toolbox.KDMBNOBMCCGGFJJENAOLOCCEJHOGGDDMBLOG = 0;
                 });

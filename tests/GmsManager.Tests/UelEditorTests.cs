@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using Eto.Forms;
 using Xunit;
@@ -16,7 +17,7 @@ namespace GmsManager.Tests
         {
             string path = MergeTests.Write(SymbolTypen.BRATEZAParameter, "b", "a", "c");
             var gdx = Open(path, out var view);
-            string uel = ZALTARIA.KEOMOLDHNIEIPBBIAOPGKMMGCCFFNBNILDHE.bdy(view, "UEL") + ".gdx";
+            string uel = UelGdx(view);
             TestPlatform.Application.Invoke(() => view.ShowSymbol(view.JEMLLEKKKLDOGEGGPACKMEMCBDBCNMCIOMMB["p"]));
             double[][] shown = null;
             for (int i = 0; i < 100 && shown == null; i++)
@@ -46,10 +47,7 @@ namespace GmsManager.Tests
                 // Save closes the editor after writing, and the main form leaves the editing state.
                 Assert.False(view.NBMNCEFBOODNLDIIIAEAAMPAEHGCDHGLEFJM);
             });
-            var r = new GdxFiles.GdxFile(null);
-            Assert.Equal(ErrorType.none, r.ReadFile(uel, uel, false));
-            Assert.Equal(new[] { "b", "x", "c" }, r.UelList.GetRange(1, 3));
-            Directory.Delete(Path.GetDirectoryName(uel), true);
+            Assert.Equal(new[] { "b", "x", "c" }, WrittenNames(uel, 3));
         }
 
         // Job 21 before the shown symbol is prepared: Save right after the symbol is picked still
@@ -61,20 +59,16 @@ namespace GmsManager.Tests
             var gdx = Open(path, out var view);
             // The opened file has its working copy, beside which the UEL gdx is written.
             Assert.True(File.Exists(view.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM));
-            string uel = ZALTARIA.KEOMOLDHNIEIPBBIAOPGKMMGCCFFNBNILDHE.bdy(view, "UEL") + ".gdx";
+            string uel = UelGdx(view);
             TestPlatform.Application.Invoke(() =>
             {
                 view.ShowSymbol(view.JEMLLEKKKLDOGEGGPACKMEMCBDBCNMCIOMMB["p"]);
                 gdx.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.ADCDGPBFCGHLANBLEJJAHJNGLHLNJINJMNNL(gdx.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[path]);
                 gdx.EditorButton_Click(null, EventArgs.Empty);
-                var layout = (TableLayout)view.LFGNMEPKEIHDNAGOIBKGHPGMIAFEGHCJBHOL;
-                ((Button)((StackLayout)layout.Rows[1].Cells[0].Control).Items[0].Control).PerformClick();
+                Save(view);
                 Assert.False(view.NBMNCEFBOODNLDIIIAEAAMPAEHGCDHGLEFJM);
             });
-            var r = new GdxFiles.GdxFile(null);
-            Assert.Equal(ErrorType.none, r.ReadFile(uel, uel, false));
-            Assert.Equal(new[] { "b", "a" }, r.UelList.GetRange(1, 2));
-            Directory.Delete(Path.GetDirectoryName(uel), true);
+            Assert.Equal(new[] { "b", "a" }, WrittenNames(uel, 2));
         }
 
         // Job 21: a name clicked in the UEL editor and Enter open the cell editor over it without
@@ -84,17 +78,12 @@ namespace GmsManager.Tests
         {
             string path = MergeTests.Write(SymbolTypen.BRATEZAParameter, "b", "a");
             var gdx = Open(path, out var view);
-            string uel = ZALTARIA.KEOMOLDHNIEIPBBIAOPGKMMGCCFFNBNILDHE.bdy(view, "UEL") + ".gdx";
+            string uel = UelGdx(view);
             string log = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".GMS-Manager", "GMS-Manager.log");
             int before = File.Exists(log) ? File.ReadAllText(log).Length : 0;
             TestPlatform.Application.Invoke(() =>
             {
-                view.ShowSymbol(view.JEMLLEKKKLDOGEGGPACKMEMCBDBCNMCIOMMB["p"]);
-                gdx.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.ADCDGPBFCGHLANBLEJJAHJNGLHLNJINJMNNL(gdx.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[path]);
-                gdx.Owner.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Size = new Eto.Drawing.Size(300, 200);
-                gdx.EditorButton_Click(null, EventArgs.Empty);
-                var layout = (TableLayout)view.LFGNMEPKEIHDNAGOIBKGHPGMIAFEGHCJBHOL;
-                var editor = (UelEditor)layout.Rows[0].Cells[0].Control;
+                var editor = ShowEditor(gdx, view, path);
                 // The first name's cell, below the title row.
                 var at = new MouseEventArgs(MouseButtons.Primary, Keys.None, new Eto.Drawing.PointF(editor.OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[1] + 5, editor.ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ[1] + 5));
                 editor.FELAGMNEPKEEELDOPOCKOJGJPAACCFHEGKEE(editor, at);
@@ -102,13 +91,10 @@ namespace GmsManager.Tests
                 Eto.StandIn.HandlerProxy.Of(editor.Handler).Raise("OnKeyDown", new KeyEventArgs(Keys.Enter, KeyEventType.KeyDown));
                 editor.FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.Text = "x";
                 Eto.StandIn.HandlerProxy.Of(editor.FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.Handler).Raise("OnKeyDown", new KeyEventArgs(Keys.Enter, KeyEventType.KeyDown));
-                ((Button)((StackLayout)layout.Rows[1].Cells[0].Control).Items[0].Control).PerformClick();
+                Save(view);
             });
-            var r = new GdxFiles.GdxFile(null);
-            Assert.Equal(ErrorType.none, r.ReadFile(uel, uel, false));
-            Assert.Equal(new[] { "x", "a" }, r.UelList.GetRange(1, 2));
+            Assert.Equal(new[] { "x", "a" }, WrittenNames(uel, 2));
             Assert.DoesNotContain("Error 10601", File.Exists(log) ? File.ReadAllText(log).Substring(before) : "");
-            Directory.Delete(Path.GetDirectoryName(uel), true);
         }
 
         // Job 21: "Add Element Name (Uel...)" of the UEL editor adds a row whose cell editor takes
@@ -118,15 +104,10 @@ namespace GmsManager.Tests
         {
             string path = MergeTests.Write(SymbolTypen.BRATEZAParameter, "b", "a");
             var gdx = Open(path, out var view);
-            string uel = ZALTARIA.KEOMOLDHNIEIPBBIAOPGKMMGCCFFNBNILDHE.bdy(view, "UEL") + ".gdx";
+            string uel = UelGdx(view);
             TestPlatform.Application.Invoke(() =>
             {
-                view.ShowSymbol(view.JEMLLEKKKLDOGEGGPACKMEMCBDBCNMCIOMMB["p"]);
-                gdx.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.ADCDGPBFCGHLANBLEJJAHJNGLHLNJINJMNNL(gdx.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[path]);
-                gdx.Owner.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Size = new Eto.Drawing.Size(300, 200);
-                gdx.EditorButton_Click(null, EventArgs.Empty);
-                var layout = (TableLayout)view.LFGNMEPKEIHDNAGOIBKGHPGMIAFEGHCJBHOL;
-                var editor = (UelEditor)layout.Rows[0].Cells[0].Control;
+                var editor = ShowEditor(gdx, view, path);
                 // The paint lays out the button, as the window sizes the editor.
                 editor.Size = new Eto.Drawing.Size(300, 200);
                 Eto.StandIn.StandInPlatform.Paint(editor, new Eto.Drawing.Graphics(new Eto.Drawing.Bitmap(300, 200, Eto.Drawing.PixelFormat.Format32bppRgba)));
@@ -136,12 +117,9 @@ namespace GmsManager.Tests
                 editor.JIBKGJLMGOOIEEPMAPMPGGALEAMAAEGDBKKM(editor, at);
                 editor.FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.Text = "new";
                 Eto.StandIn.HandlerProxy.Of(editor.FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.Handler).Raise("OnKeyDown", new KeyEventArgs(Keys.Enter, KeyEventType.KeyDown));
-                ((Button)((StackLayout)layout.Rows[1].Cells[0].Control).Items[0].Control).PerformClick();
+                Save(view);
             });
-            var r = new GdxFiles.GdxFile(null);
-            Assert.Equal(ErrorType.none, r.ReadFile(uel, uel, false));
-            Assert.Equal(new[] { "b", "a", "new" }, r.UelList.GetRange(1, 3));
-            Directory.Delete(Path.GetDirectoryName(uel), true);
+            Assert.Equal(new[] { "b", "a", "new" }, WrittenNames(uel, 3));
         }
 
         // Job 21: a click on the title of the names column of the UEL editor, painted as its
@@ -154,11 +132,7 @@ namespace GmsManager.Tests
             string[] names = null;
             TestPlatform.Application.Invoke(() =>
             {
-                view.ShowSymbol(view.JEMLLEKKKLDOGEGGPACKMEMCBDBCNMCIOMMB["p"]);
-                gdx.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.ADCDGPBFCGHLANBLEJJAHJNGLHLNJINJMNNL(gdx.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[path]);
-                gdx.Owner.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Size = new Eto.Drawing.Size(300, 200);
-                gdx.EditorButton_Click(null, EventArgs.Empty);
-                var editor = (UelEditor)((TableLayout)view.LFGNMEPKEIHDNAGOIBKGHPGMIAFEGHCJBHOL).Rows[0].Cells[0].Control;
+                var editor = ShowEditor(gdx, view, path);
                 editor.Size = new Eto.Drawing.Size(300, 200);
                 Eto.StandIn.StandInPlatform.Paint(editor, new Eto.Drawing.Graphics(new Eto.Drawing.Bitmap(300, 200, Eto.Drawing.PixelFormat.Format32bppRgba)));
                 var at = new MouseEventArgs(MouseButtons.Primary, Keys.None, new Eto.Drawing.PointF(editor.OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[1] + 5, editor.ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ[0] + 5));
@@ -189,6 +163,34 @@ namespace GmsManager.Tests
             }
             Assert.NotEqual(ZALTARIA.KEOMOLDHNIEIPBBIAOPGKMMGCCFFNBNILDHE.bdy(one, "UEL"), ZALTARIA.KEOMOLDHNIEIPBBIAOPGKMMGCCFFNBNILDHE.bdy(two, "UEL"));
         }
+
+        // The UEL gdx the editor of the view writes to.
+        static string UelGdx(ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD view) => ZALTARIA.KEOMOLDHNIEIPBBIAOPGKMMGCCFFNBNILDHE.bdy(view, "UEL") + ".gdx";
+
+        // The first count names of the UEL gdx, read back, and its folder removed.
+        static string[] WrittenNames(string uel, int count)
+        {
+            var r = new GdxFiles.GdxFile(null);
+            Assert.Equal(ErrorType.none, r.ReadFile(uel, uel, false));
+            string[] names = r.UelList.GetRange(1, count).ToArray();
+            Directory.Delete(Path.GetDirectoryName(uel), true);
+            return names;
+        }
+
+        // On the UI thread: p shown, the file chosen in the list of files and its UEL editor opened
+        // by the Editor button in a panel of 300 x 200; gives the editor.
+        static UelEditor ShowEditor(GmsGdx.GdxFileManager gdx, ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD view, string path)
+        {
+            view.ShowSymbol(view.JEMLLEKKKLDOGEGGPACKMEMCBDBCNMCIOMMB["p"]);
+            gdx.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.ADCDGPBFCGHLANBLEJJAHJNGLHLNJINJMNNL(gdx.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[path]);
+            gdx.Owner.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Size = new Eto.Drawing.Size(300, 200);
+            gdx.EditorButton_Click(null, EventArgs.Empty);
+            return (UelEditor)((TableLayout)view.LFGNMEPKEIHDNAGOIBKGHPGMIAFEGHCJBHOL).Rows[0].Cells[0].Control;
+        }
+
+        // On the UI thread: the Save button below the view's UEL editor clicked.
+        static void Save(ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD view) =>
+            ((Button)((StackLayout)((TableLayout)view.LFGNMEPKEIHDNAGOIBKGHPGMIAFEGHCJBHOL).Rows[1].Cells[0].Control).Items[0].Control).PerformClick();
 
         // Opens the file from the command line as a project and waits for its GDX view.
         static GmsGdx.GdxFileManager Open(string path, out ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD view)
