@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using Eto.Forms;
 using Xunit;
@@ -35,15 +36,27 @@ namespace GmsManager.Tests
                 Ui(() => { bar.searchValuesButton.KDBFPPBHLJHKPDDALICDHCEOCJHBPPCLPODE(); bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Text = "7"; PressEnter(bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN); });
                 for (int i = 0; i < 50 && TestPlatform.Application.Invoke(() => bar.JANKPEGDMEGFCDJHAFMDHNLKEAODCDKOCGDB.IsBusy || bar.CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC.Count < 1); i++) Thread.Sleep(100);
                 ClickTab(main, second);
+                var grid = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
                 Ui(() =>
                 {
-                    var grid = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
                     panel.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new List<GDXZeilenUndSpaltenMarkierungsStruct> { new GDXZeilenUndSpaltenMarkierungsStruct(1, 0, 1, 5) };
                     ((Control.ICallback)((Eto.ICallbackSource)panel).Callback).OnTextInput(panel, new TextInputEventArgs("\r"));
-                    Assert.Equal(first, gdx.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD);
-                    var cell = new GDXZeilenUndSpaltenMarkierungsStruct(grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP + 2, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE, grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP + 2, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE);
-                    Assert.Equal(new[] { cell }, grid.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI);
                 });
+                // The file comes forward and its cell is marked once the jump's steps have run.
+                string front = null;
+                GDXZeilenUndSpaltenMarkierungsStruct[] marked = null, cell = null;
+                for (int i = 0; i < 50 && (front != first || !cell.SequenceEqual(marked)); i++)
+                {
+                    if (i > 0) Thread.Sleep(100);
+                    TestPlatform.Application.Invoke(() =>
+                    {
+                        front = gdx.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD;
+                        cell = new[] { new GDXZeilenUndSpaltenMarkierungsStruct(grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP + 2, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE, grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP + 2, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE) };
+                        marked = grid.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI?.ToArray() ?? new GDXZeilenUndSpaltenMarkierungsStruct[0];
+                    });
+                }
+                Assert.Equal(first, front);
+                Assert.Equal(cell, marked);
             }
             finally
             {
