@@ -116,6 +116,33 @@ namespace GmsManager.Tests
             Assert.False(adding);
         }
 
+        // Job 18: the statistics grid beside the values, sized by the window before a symbol is
+        // picked, lays out and paints the function rows once the statistics of the picked
+        // symbol arrive.
+        [Fact]
+        public void StatisticsGridSizedBeforeThePickPaintsItsRows()
+        {
+            TestPlatform.Ensure();
+            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            string dir = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName())).FullName;
+            var page = GdxViewTests.Open(main, GdxViewTests.WriteGdx(dir, "sums.gdx"));
+            var sums = page.JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB;
+            GdxViewTests.Ui(() =>
+            {
+                var values = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
+                values.Size = values.DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP.Size = new Size(600, 400);
+                sums.Size = sums.DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP.Size = new Size(600, 80);
+                page.EPCPJIPJNMGHIJJJMILNFNHLKKHIMLJPFEIL = new[] { "Minimum" };
+                page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE = null;
+                main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(1);
+            });
+            GdxViewTests.Shown(page);
+            for (int i = 0; i < 50 && TestPlatform.Application.Invoke(() => page.POCOKPOFEBIIGJAKKBDGLCHJBELPLFJAJLAH.ZeilenNamen == null); i++) System.Threading.Thread.Sleep(100);
+            var graphics = new Graphics(new Bitmap(600, 80, PixelFormat.Format32bppRgba));
+            GdxViewTests.Ui(() => Eto.StandIn.StandInPlatform.Paint(sums, graphics));
+            Assert.Contains("Minimum", ((Eto.StandIn.GraphicsBehaviour)Eto.StandIn.HandlerProxy.Of(graphics.Handler)).DrawnTexts);
+        }
+
         // The key search over the stored label positions: found at its entry, or the insertion
         // point with found cleared; the value dimension takes no part.
         [Fact]
