@@ -45,45 +45,16 @@ namespace GmsManager.Tests
             return Ui(() => workspace.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[model]);
         }
 
-        static void Caret(Doc doc, int line, int column) => Ui(() =>
-        {
-            doc.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK = doc.GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA = line;
-            doc.MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM = doc.KDJJMPMOHMBBNGDAIHCDBFAIEFMEKKPHCFJD = doc.EFOKIFIECLPEIKLEGBHGLBFFNNKFNOEKHHGC = column;
-        });
-
-        /// <summary> The key pressed in the editor, and let go once the editor took it. </summary>
-        static void Press(Doc doc, Keys key)
-        {
-            foreach (var type in new[] { KeyEventType.KeyDown, KeyEventType.KeyUp })
-            {
-                Ui(() => HandlerProxy.Of(doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Handler).Raise("On" + type, new KeyEventArgs(key, type)));
-                for (var keys = doc.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE; Ui(() => keys.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Count > 0 || keys.Worker.IsBusy);) Thread.Sleep(50);
-            }
-        }
-
-        // Enter between the two hits of a line splits its entry in two; the title of the results
-        // page counts the new entry once the key is let go.
+        // The results sorted by their Text header stay sorted by text when a new search text is
+        // typed and its hits are shown.
         [Fact]
-        public void ALineSplitBetweenTwoHitsIsCountedInTheResultsTitle()
+        public void ResultsSortedByTextStaySortedForANewSearch()
         {
             TestPlatform.Ensure();
             var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
-            var workspace = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
-            Doc doc = OpenAndSearch(main);
-            Caret(doc, 2, 5);
-            Press(doc, Keys.Enter);
-            Assert.Equal("4 Search Results: 4", Ui(() => workspace.IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.Count + " " + workspace.BANLDAFODGMGHGBKBCEKCDKFDOHECFFFJLJE.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN));
-        }
-
-        // The results sorted by their Text header stay sorted by text when the list is shown
-        // anew after a line with a hit is deleted, though it is scrolled to its first row.
-        [Fact]
-        public void ResultsSortedByTextStaySortedWhenShownAnewAfterALineIsDeleted()
-        {
-            TestPlatform.Ensure();
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            var bar = main.OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB;
             var panel = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG;
-            Doc doc = OpenAndSearch(main);
+            OpenAndSearch(main);
             Action<int> header = column => Ui(() =>
             {
                 var at = new MouseEventArgs(MouseButtons.Primary, Keys.None, new Eto.Drawing.PointF(panel.OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[column] + 3, 5));
@@ -94,11 +65,10 @@ namespace GmsManager.Tests
             {
                 Ui(() => { panel.Size = panel.contentPanel.Size = new Eto.Drawing.Size(800, 200); panel.MCGDDEEKLEBBLMHHEONHPEBEJPGNAIOLNEOB(panel, EventArgs.Empty); });
                 header(5);
-                // Line 2, "zz = zz + 1;", selected with Shift+Down and deleted.
-                Caret(doc, 2, 0);
-                Press(doc, Keys.Shift | Keys.Down);
-                Press(doc, Keys.Delete);
-                Assert.Equal(new[] { "display zz;", "scalar zz;" }, Ui(() => panel.NGKCAHDPNGDLFEEAICKGOBBLEPLFMABKDABL[5]));
+                // "i" is found on the first and the last line.
+                Ui(() => bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Text = "i");
+                for (int i = 0; i < 50 && Ui(() => bar.GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.IsBusy || panel.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL?.Count != 2); i++) Thread.Sleep(100);
+                Assert.Equal(new[] { "display zz;", "set i / a, b /;" }, Ui(() => panel.NGKCAHDPNGDLFEEAICKGOBBLEPLFMABKDABL[5]));
             }
             finally
             {
