@@ -175,9 +175,16 @@ namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
             {
                 CCHIMCPAGKNMBCHJBCIFEPAOMGLCKCMCFDPM(ref positions, column, rowCount, filterCount, fromRow, toRow, false, null, width, ref dataColumn, ref notCombined, ref newRange, ref found, ref combinationIndices, ref sources, ref values);
                 double[] columnValues = values[values.Count - 1];
-                // A width of -1 or a width set by hand is kept; columns past the room left are
-                // only counted.
-                if (OHEBENHADIMLMEBCCABBONGNFFKFPMNKHBJN <= -1 || KMMDKLDLOGDBIODDPANBLPHMDJEHFFCBIGBH >= OHEBENHADIMLMEBCCABBONGNFFKFPMNKHBJN || (fixedWidths != null && column < fixedWidths.Length && fixedWidths[column]))
+                // Columns past the room left keep their values and keys but are not counted
+                // among the shown ones.
+                if (OHEBENHADIMLMEBCCABBONGNFFKFPMNKHBJN > -1 && KMMDKLDLOGDBIODDPANBLPHMDJEHFFCBIGBH >= OHEBENHADIMLMEBCCABBONGNFFKFPMNKHBJN)
+                {
+                    if (EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP > 0)
+                        indexVectors.Add(IPDIGABLFBAHJBPDMHABIECIIPMNHOEOAJCK(column));
+                    continue;
+                }
+                // A width of -1 or a width set by hand is kept; the column is only counted.
+                if (OHEBENHADIMLMEBCCABBONGNFFKFPMNKHBJN <= -1 || (fixedWidths != null && column < fixedWidths.Length && fixedWidths[column]))
                 {
                     BKLOCGNALDOBIAOCJFPOGNCDKBKMJPALGGFG(column, ref indexVectors, columnValues);
                     continue;

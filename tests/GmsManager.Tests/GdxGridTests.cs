@@ -143,6 +143,46 @@ namespace GmsManager.Tests
             Assert.Contains("Minimum", ((Eto.StandIn.GraphicsBehaviour)Eto.StandIn.HandlerProxy.Of(graphics.Handler)).DrawnTexts);
         }
 
+        // Job 15: p(i,j) of 60 x 40 elements with j on the columns, no statistics chosen: the
+        // column scroll bar set to its end shows the last column j40.
+        [Fact]
+        public void ColumnBarAtItsEndShowsTheLastColumn()
+        {
+            TestPlatform.Ensure();
+            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName() + ".gdx");
+            var w = new GdxFiles.GdxFile(null);
+            w.CreateFile(path, path, "", Ionic.Zlib.CompressionLevel.None);
+            int[] i = Enumerable.Range(1, 2400).Select(k => 1 + (k - 1) / 40).ToArray(), j = Enumerable.Range(0, 2400).Select(k => 61 + k % 40).ToArray();
+            using (var fs = new System.IO.FileStream(path, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite))
+            {
+                w.UpdateUels(fs, Enumerable.Range(1, 60).Select(k => "i" + k).Concat(Enumerable.Range(1, 40).Select(k => "j" + k)).ToList(), false, true);
+                w.AddSymbolData(fs, "i", "", SymbolTypen.BRATEZASet, SymbolTypenSpezifizierungen.none, new[] { "*" }, new[] { Enumerable.Range(1, 60).ToArray() }, null, new[] { new double[60] }, true, true);
+                w.AddSymbolData(fs, "j", "", SymbolTypen.BRATEZASet, SymbolTypenSpezifizierungen.none, new[] { "*" }, new[] { Enumerable.Range(61, 40).ToArray() }, null, new[] { new double[40] }, true, true);
+                w.AddSymbolData(fs, "p", "", SymbolTypen.BRATEZAParameter, SymbolTypenSpezifizierungen.none, new[] { "i", "j" }, new[] { i, j }, null, new[] { i.Select(k => (double)k).ToArray() }, true, true);
+            }
+            var page = GdxViewTests.Open(main, path);
+            GdxViewTests.Ui(() =>
+            {
+                var values = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
+                values.Size = values.DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP.Size = new Size(600, 400);
+                page.EPCPJIPJNMGHIJJJMILNFNHLKKHIMLJPFEIL = new string[0];
+                page.AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ = new[] { 0 };
+                page.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM = new[] { 1 };
+                page.ShowSymbol(page.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN["p"]);
+            });
+            GdxViewTests.Shown(page);
+            var bar = page.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE;
+            GdxViewTests.Ui(() => bar.Value = bar.Maximum);
+            GdxViewTests.Shown(page);
+            var grid = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
+            var graphics = new Graphics(new Bitmap(600, 400, PixelFormat.Format32bppRgba));
+            GdxViewTests.Ui(() => Eto.StandIn.StandInPlatform.Paint(grid, graphics));
+            Assert.Contains("j40", ((Eto.StandIn.GraphicsBehaviour)Eto.StandIn.HandlerProxy.Of(graphics.Handler)).DrawnTexts);
+            // The painted columns, j40 the last of them, end inside the grid.
+            Assert.True(TestPlatform.Application.Invoke(() => grid.CENEGKKFPJFEIBDKFMFLKNDKNNGNOAKPOGIP <= grid.Width), "j40 lies right of the grid");
+        }
+
         // The key search over the stored label positions: found at its entry, or the insertion
         // point with found cleared; the value dimension takes no part.
         [Fact]
