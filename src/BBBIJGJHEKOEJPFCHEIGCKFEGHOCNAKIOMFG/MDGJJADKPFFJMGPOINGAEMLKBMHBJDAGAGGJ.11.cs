@@ -42,7 +42,8 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
         /// <summary>Set for the second view of a split document.</summary>
         internal bool LKBBAKOMPJBGNJIFCBJDHPIHELAEOCBAPLGB;
         internal bool PBENNHHMDDMGMOANNAGGBAKMNNHLBFNLMCBC => LKBBAKOMPJBGNJIFCBJDHPIHELAEOCBAPLGB;
-        internal bool JIOLAIEMJCNAANANFFCJDODNNKHNELMBDCCD;
+        /// <summary>The document's column (block) selection, made with Alt and the arrows or the mouse.</summary>
+        internal bool JIOLAIEMJCNAANANFFCJDODNNKHNELMBDCCD => dokument.FCDHFEOJMBADPKNNEOEMAKEDOKBNNDIPNCFJ();
         /// <summary>Control (Application on macOS) held during the last key event.</summary>
         internal bool CJBHPPNGCCAHAMHEOBFNKODJJNMEOMPPECAP;
 

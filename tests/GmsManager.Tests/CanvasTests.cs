@@ -54,5 +54,40 @@ namespace GmsManager.Tests
             Assert.Equal(BaseUni.SteuerungsDateiInformationen.GMSFontSymbolVariable, Fonts.PPPGFJLLHAFCLLIJDAKDDJMFOKKOAMBPCJHA[format]);
             Assert.Equal(Fonts.MCEKJCFKEJKOBDIMNIGGKLJLLAGGPKFADLLK[SymbolTypen.BRATEZASet], Fonts.MCEKJCFKEJKOBDIMNIGGKLJLLAGGPKFADLLK[SymbolTypen.BRATEZAAlias]);
         }
+
+        // Shift+Alt+Down selects a column block: a letter typed then goes in on each of its lines.
+        [Fact]
+        public void ShiftAltDownSelectsAColumnBlockThatTypingFills()
+        {
+            var doc = EditorFaultTests.Open("abcd\nefgh\nijkl\n");
+            TestPlatform.Application.Invoke(() =>
+            {
+                doc.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK = doc.GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA = 0;
+                doc.MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM = doc.KDJJMPMOHMBBNGDAIHCDBFAIEFMEKKPHCFJD = doc.EFOKIFIECLPEIKLEGBHGLBFFNNKFNOEKHHGC = 2;
+            });
+            for (int i = 0; i < 2; i++)
+            {
+                EditorFaultTests.Press(doc, Eto.Forms.Keys.Shift | Eto.Forms.Keys.Alt | Eto.Forms.Keys.Down);
+                Handled(doc);
+            }
+            TestPlatform.Application.Invoke(() => Eto.StandIn.HandlerProxy.Of(doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Handler).Raise("OnTextInput", new Eto.Forms.TextInputEventArgs("X")));
+            Handled(doc);
+            string text = null;
+            TestPlatform.Application.Invoke(() => text = doc.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.FPENLHMNEKCDEPILIMLINICNLBGGIFDEKKDO("\n"));
+            Assert.Equal("abXcd\nefXgh\nijXkl", text);
+        }
+
+        // The editor's queue of keys is empty and its worker idle.
+        static void Handled(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA doc)
+        {
+            var keys = doc.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE;
+            bool busy = true;
+            for (int i = 0; i < 100 && busy; i++)
+            {
+                TestPlatform.Application.Invoke(() => busy = keys.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Count > 0 || keys.Worker.IsBusy);
+                if (busy)
+                    System.Threading.Thread.Sleep(10);
+            }
+        }
     }
 }
