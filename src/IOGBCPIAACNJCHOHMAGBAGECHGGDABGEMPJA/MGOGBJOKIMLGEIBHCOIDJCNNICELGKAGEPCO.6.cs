@@ -295,7 +295,8 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 
                                 // When the name ends at the target column that end column is
                                 // tested; otherwise the column just before the name's start is
-                                // tested.
+                                // tested. Both are read on the edit's first line, which holds the
+                                // name once lines are joined.
                                 int spalte = (deklarationsSystemNameUndDeklarationen.PositionSystemName.Item3 == CHEDABAMPFIJKKFFGBIDOAIBFGCIPLECLNEC)
                                     ? deklarationsSystemNameUndDeklarationen.PositionSystemName.Item3
                                     : deklarationsSystemNameUndDeklarationen.PositionSystemName.Item2 - 1;
@@ -305,7 +306,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                                 // deletion.
                                 if (KIMFFMFNGMJDIMHGPIAHFHOIMLEKDPBGNIGG(
                                      EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM
-                                          .HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[deklarationsSystemNameUndDeklarationen.ZeileSystemNameAbs],
+                                          .HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[DHHBBKDPDLBAEJCGHKPPFLEKNHDPIHNFKOCC],
                                      spalte,
                                      mitWordCount
                                     )

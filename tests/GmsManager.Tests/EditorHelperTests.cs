@@ -1,4 +1,7 @@
 using System.Collections.Generic;
+using System.Linq;
+using Eto.Forms;
+using Eto.StandIn;
 using Xunit;
 using Ed = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ;
 
@@ -84,6 +87,35 @@ namespace GmsManager.Tests
                 shown = strip.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[strip.PACHLHBBBLKJBIMDFBAJLAJKCCNMPJBFPMPN()].KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN;
             });
             Assert.Equal("All", shown);
+        }
+
+        // "Scalar x;" typed before "Parameter p(i);", Enter, then Undo of the Edit menu: the
+        // declarations of the line joined again are both kept once on it, and no error is logged.
+        [Fact]
+        public void UndoOfEnterAfterATypedDeclarationKeepsBothDeclarations()
+        {
+            var doc = EditorFaultTests.Open("Set i / a /;\nParameter p(i);\n");
+            var model = (IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA)doc;
+            string log = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), ".GMS-Manager", "GMS-Manager.log");
+            int before = System.IO.File.Exists(log) ? System.IO.File.ReadAllText(log).Length : 0;
+            // Typed at a person's pace: each key is handled before the next one comes.
+            var keys = doc.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE;
+            System.Action handled = () => { for (int i = 0; i < 100 && TestPlatform.Application.Invoke(() => keys.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Count > 0 || keys.Worker.IsBusy); i++) System.Threading.Thread.Sleep(10); };
+            EditorFaultTests.Press(doc, Keys.Down);
+            foreach (char c in "Scalar x;")
+            {
+                TestPlatform.Application.Invoke(() => HandlerProxy.Of(doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Handler).Raise("OnTextInput", new TextInputEventArgs(c.ToString())));
+                handled();
+            }
+            EditorFaultTests.Press(doc, Keys.Enter);
+            handled();
+            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            TestPlatform.Application.Invoke(() => main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.NJDFIICHJBOFIBHNNEPPCBBPFAOANMNKMMKO());
+            string filed = "";
+            for (int i = 0; i < 50 && filed != "SCALAR@1:x;PARAMETER@1:p"; i++, System.Threading.Thread.Sleep(100))
+                filed = TestPlatform.Application.Invoke(() => string.Join(";", model.HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF.Select(d => d.SystemName + "@" + d.ZeileSystemNameAbs + ":" + string.Join(",", d.DeklarationsInformationenListe.Select(x => x.DeklarationsSymbolName)))));
+            Assert.Equal("SCALAR@1:x;PARAMETER@1:p", filed);
+            Assert.DoesNotContain("Error 1314b", System.IO.File.Exists(log) ? System.IO.File.ReadAllText(log).Substring(before) : "");
         }
     }
 }
