@@ -117,5 +117,32 @@ namespace GmsManager.Tests
             Assert.Equal("SCALAR@1:x;PARAMETER@1:p", filed);
             Assert.DoesNotContain("Error 1314b", System.IO.File.Exists(log) ? System.IO.File.ReadAllText(log).Substring(before) : "");
         }
+
+        // "Scalar x;" typed before "Parameter p(i);", Enter twice, then Undo of the Edit menu:
+        // the empty line goes again and each declaration stays once on its own line.
+        [Fact]
+        public void UndoOfASecondEnterKeepsTheDeclarationsOnTheirLines()
+        {
+            var doc = EditorFaultTests.Open("Set i / a /;\nParameter p(i);\n");
+            var model = (IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA)doc;
+            var keys = doc.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE;
+            System.Action handled = () => { for (int i = 0; i < 100 && TestPlatform.Application.Invoke(() => keys.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Count > 0 || keys.Worker.IsBusy); i++) System.Threading.Thread.Sleep(10); };
+            EditorFaultTests.Press(doc, Keys.Down);
+            foreach (char c in "Scalar x;")
+            {
+                TestPlatform.Application.Invoke(() => HandlerProxy.Of(doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Handler).Raise("OnTextInput", new TextInputEventArgs(c.ToString())));
+                handled();
+            }
+            EditorFaultTests.Press(doc, Keys.Enter);
+            handled();
+            EditorFaultTests.Press(doc, Keys.Enter);
+            handled();
+            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            TestPlatform.Application.Invoke(() => main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.NJDFIICHJBOFIBHNNEPPCBBPFAOANMNKMMKO());
+            string filed = "";
+            for (int i = 0; i < 50 && filed != "SCALAR@1:x;PARAMETER@2:p"; i++, System.Threading.Thread.Sleep(100))
+                filed = TestPlatform.Application.Invoke(() => string.Join(";", model.HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF.Select(d => d.SystemName + "@" + d.ZeileSystemNameAbs + ":" + string.Join(",", d.DeklarationsInformationenListe.Select(x => x.DeklarationsSymbolName)))));
+            Assert.Equal("SCALAR@1:x;PARAMETER@2:p", filed);
+        }
     }
 }
