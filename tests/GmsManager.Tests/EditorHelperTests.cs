@@ -94,27 +94,9 @@ namespace GmsManager.Tests
         [Fact]
         public void UndoOfEnterAfterATypedDeclarationKeepsBothDeclarations()
         {
-            var doc = EditorFaultTests.Open("Set i / a /;\nParameter p(i);\n");
-            var model = (IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA)doc;
             string log = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), ".GMS-Manager", "GMS-Manager.log");
             int before = System.IO.File.Exists(log) ? System.IO.File.ReadAllText(log).Length : 0;
-            // Typed at a person's pace: each key is handled before the next one comes.
-            var keys = doc.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE;
-            System.Action handled = () => { for (int i = 0; i < 100 && TestPlatform.Application.Invoke(() => keys.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Count > 0 || keys.Worker.IsBusy); i++) System.Threading.Thread.Sleep(10); };
-            EditorFaultTests.Press(doc, Keys.Down);
-            foreach (char c in "Scalar x;")
-            {
-                TestPlatform.Application.Invoke(() => HandlerProxy.Of(doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Handler).Raise("OnTextInput", new TextInputEventArgs(c.ToString())));
-                handled();
-            }
-            EditorFaultTests.Press(doc, Keys.Enter);
-            handled();
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
-            TestPlatform.Application.Invoke(() => main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.NJDFIICHJBOFIBHNNEPPCBBPFAOANMNKMMKO());
-            string filed = "";
-            for (int i = 0; i < 50 && filed != "SCALAR@1:x;PARAMETER@1:p"; i++, System.Threading.Thread.Sleep(100))
-                filed = TestPlatform.Application.Invoke(() => string.Join(";", model.HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF.Select(d => d.SystemName + "@" + d.ZeileSystemNameAbs + ":" + string.Join(",", d.DeklarationsInformationenListe.Select(x => x.DeklarationsSymbolName)))));
-            Assert.Equal("SCALAR@1:x;PARAMETER@1:p", filed);
+            Assert.Equal("SCALAR@1:x;PARAMETER@1:p", DeclarationsAfterEntersUndone(1, "SCALAR@1:x;PARAMETER@1:p"));
             Assert.DoesNotContain("Error 1314b", System.IO.File.Exists(log) ? System.IO.File.ReadAllText(log).Substring(before) : "");
         }
 
@@ -122,6 +104,14 @@ namespace GmsManager.Tests
         // the empty line goes again and each declaration stays once on its own line.
         [Fact]
         public void UndoOfASecondEnterKeepsTheDeclarationsOnTheirLines()
+        {
+            Assert.Equal("SCALAR@1:x;PARAMETER@2:p", DeclarationsAfterEntersUndone(2, "SCALAR@1:x;PARAMETER@2:p"));
+        }
+
+        // Types "Scalar x;" at the start of the second line at a person's pace (each key handled
+        // before the next one comes), presses Enter the given times, undoes the last edit through
+        // the Edit menu and gives the declarations filed (waiting a while for the expected ones).
+        static string DeclarationsAfterEntersUndone(int enters, string expected)
         {
             var doc = EditorFaultTests.Open("Set i / a /;\nParameter p(i);\n");
             var model = (IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA)doc;
@@ -133,16 +123,17 @@ namespace GmsManager.Tests
                 TestPlatform.Application.Invoke(() => HandlerProxy.Of(doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Handler).Raise("OnTextInput", new TextInputEventArgs(c.ToString())));
                 handled();
             }
-            EditorFaultTests.Press(doc, Keys.Enter);
-            handled();
-            EditorFaultTests.Press(doc, Keys.Enter);
-            handled();
+            for (int n = 0; n < enters; n++)
+            {
+                EditorFaultTests.Press(doc, Keys.Enter);
+                handled();
+            }
             var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
             TestPlatform.Application.Invoke(() => main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.NJDFIICHJBOFIBHNNEPPCBBPFAOANMNKMMKO());
             string filed = "";
-            for (int i = 0; i < 50 && filed != "SCALAR@1:x;PARAMETER@2:p"; i++, System.Threading.Thread.Sleep(100))
+            for (int i = 0; i < 50 && filed != expected; i++, System.Threading.Thread.Sleep(100))
                 filed = TestPlatform.Application.Invoke(() => string.Join(";", model.HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF.Select(d => d.SystemName + "@" + d.ZeileSystemNameAbs + ":" + string.Join(",", d.DeklarationsInformationenListe.Select(x => x.DeklarationsSymbolName)))));
-            Assert.Equal("SCALAR@1:x;PARAMETER@2:p", filed);
+            return filed;
         }
     }
 }
