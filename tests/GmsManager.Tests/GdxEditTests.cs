@@ -12,6 +12,16 @@ namespace GmsManager.Tests
     public class GdxEditTests
     {
         // Opens a fresh p(i,i) = (a.b 1.5, a.c 0, c.a 7) and shows p, one record a row.
+        // Types text into the cell of the grid's first shown column on the given row through the
+        // cell editor, closed with Enter.
+        internal static void TypeValue(VALDAREN.LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB grid, int row, string text)
+        {
+            grid.FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML = new GDXZeilenUndSpaltenMarkierungsStruct(row, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE, row, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE);
+            grid.KHELKMFEEMPCMMKLLHJGINLNHCOKBIKNJCDF();
+            grid.FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.Text = text;
+            grid.JCKNNLNJPNLINNPLENEIKCEJBCGLFCDJEJGB(ZelleEingabeSchliessTyp.Normal, new Eto.Forms.KeyEventArgs(Eto.Forms.Keys.Enter, Eto.Forms.KeyEventType.KeyDown));
+        }
+
         internal static Page ShowP(MainForm main, string name)
         {
             string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
@@ -40,10 +50,7 @@ namespace GmsManager.Tests
             Ui(() =>
             {
                 var grid = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
-                grid.FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML = new GDXZeilenUndSpaltenMarkierungsStruct(grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP + 2, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE, grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP + 2, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE);
-                grid.KHELKMFEEMPCMMKLLHJGINLNHCOKBIKNJCDF();
-                grid.FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.Text = "2.5";
-                grid.JCKNNLNJPNLINNPLENEIKCEJBCGLFCDJEJGB(ZelleEingabeSchliessTyp.Normal, new Eto.Forms.KeyEventArgs(Eto.Forms.Keys.Enter, Eto.Forms.KeyEventType.KeyDown));
+                TypeValue(grid, grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP + 2, "2.5");
                 foreach (string menu in new[] { null, "NJDFIICHJBOFIBHNNEPPCBBPFAOANMNKMMKO", "MCJGGFMBBPDGPDBINGNDJBCKLDDGFGEIHFFD" })
                 {
                     if (menu != null)
@@ -70,10 +77,7 @@ namespace GmsManager.Tests
             {
                 var grid = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
                 var tab = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[page.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC];
-                grid.FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML = new GDXZeilenUndSpaltenMarkierungsStruct(grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP + 2, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE, grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP + 2, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE);
-                grid.KHELKMFEEMPCMMKLLHJGINLNHCOKBIKNJCDF();
-                grid.FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.Text = "2.5";
-                grid.JCKNNLNJPNLINNPLENEIKCEJBCGLFCDJEJGB(ZelleEingabeSchliessTyp.Normal, new Eto.Forms.KeyEventArgs(Eto.Forms.Keys.Enter, Eto.Forms.KeyEventType.KeyDown));
+                TypeValue(grid, grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP + 2, "2.5");
                 marks.AddRange(new[] { page.LGPCDDOPHCFHJHINIPPGJBPANCOPBABCIMCM(), tab.GNEBJOEJMNLKKGOAFIKHBIHIHGBFPDHAMOFP });
                 typeof(MainForm).GetMethod("NJDFIICHJBOFIBHNNEPPCBBPFAOANMNKMMKO", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object), typeof(EventArgs) }, null).Invoke(main, new object[] { null, EventArgs.Empty });
                 marks.AddRange(new[] { page.LGPCDDOPHCFHJHINIPPGJBPANCOPBABCIMCM(), tab.GNEBJOEJMNLKKGOAFIKHBIHIHGBFPDHAMOFP });
@@ -202,10 +206,7 @@ namespace GmsManager.Tests
             Ui(() =>
             {
                 var grid = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
-                grid.FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML = new GDXZeilenUndSpaltenMarkierungsStruct(grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE, grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE);
-                grid.KHELKMFEEMPCMMKLLHJGINLNHCOKBIKNJCDF();
-                grid.FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.Text = "2.5";
-                grid.JCKNNLNJPNLINNPLENEIKCEJBCGLFCDJEJGB(ZelleEingabeSchliessTyp.Normal, new Eto.Forms.KeyEventArgs(Eto.Forms.Keys.Enter, Eto.Forms.KeyEventType.KeyDown));
+                TypeValue(grid, grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP, "2.5");
                 key = FirstKeyOfRecord(page, 0);
                 values = page.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO[0].ToArray();
             });
@@ -226,10 +227,7 @@ namespace GmsManager.Tests
             Ui(() =>
             {
                 var grid = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
-                grid.FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML = new GDXZeilenUndSpaltenMarkierungsStruct(grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE, grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE);
-                grid.KHELKMFEEMPCMMKLLHJGINLNHCOKBIKNJCDF();
-                grid.FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.Text = "2.5";
-                grid.JCKNNLNJPNLINNPLENEIKCEJBCGLFCDJEJGB(ZelleEingabeSchliessTyp.Normal, new Eto.Forms.KeyEventArgs(Eto.Forms.Keys.Enter, Eto.Forms.KeyEventType.KeyDown));
+                TypeValue(grid, grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP, "2.5");
                 Assert.True(main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LoadGdx(page, page.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM, target, GdxSpeicherArt.StandardSaveAs));
             });
             var r = new GdxFiles.GdxFile(null);

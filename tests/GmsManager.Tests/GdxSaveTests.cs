@@ -25,10 +25,7 @@ namespace GmsManager.Tests
             {
                 var grid = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
                 int row = grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP;
-                grid.FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML = new GDXZeilenUndSpaltenMarkierungsStruct(row + 2, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE, row + 2, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE);
-                grid.KHELKMFEEMPCMMKLLHJGINLNHCOKBIKNJCDF();
-                grid.FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.Text = "2.5";
-                grid.JCKNNLNJPNLINNPLENEIKCEJBCGLFCDJEJGB(ZelleEingabeSchliessTyp.Normal, new Eto.Forms.KeyEventArgs(Eto.Forms.Keys.Enter, Eto.Forms.KeyEventType.KeyDown));
+                GdxEditTests.TypeValue(grid, row + 2, "2.5");
                 grid.FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML = new GDXZeilenUndSpaltenMarkierungsStruct(row, 0, row, 0);
                 grid.KHELKMFEEMPCMMKLLHJGINLNHCOKBIKNJCDF();
                 grid.KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.NNFENCKDKOIBIMMIHLAPOIILHGGDMMONJMOG.Text = "b";
@@ -64,10 +61,7 @@ namespace GmsManager.Tests
             Ui(() =>
             {
                 var grid = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
-                grid.FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML = new GDXZeilenUndSpaltenMarkierungsStruct(grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP + 1, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE, grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP + 1, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE);
-                grid.KHELKMFEEMPCMMKLLHJGINLNHCOKBIKNJCDF();
-                grid.FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.Text = "2.5";
-                grid.JCKNNLNJPNLINNPLENEIKCEJBCGLFCDJEJGB(ZelleEingabeSchliessTyp.Normal, new Eto.Forms.KeyEventArgs(Eto.Forms.Keys.Enter, Eto.Forms.KeyEventType.KeyDown));
+                GdxEditTests.TypeValue(grid, grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP + 1, "2.5");
                 // The watcher of the file rests while it is saved and takes the saved file as its
                 // new state, as the Save command has it around the save.
                 page.BABANGODBNODHAJPGDGEPBBFDBKJKHCCMGAP.HBBODJFFAGPPEDKENFLJDFDJFMPAEJMMFMOB(false);
@@ -107,10 +101,7 @@ namespace GmsManager.Tests
                 {
                     var grid = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
                     int row = grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP + record;
-                    grid.FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML = new GDXZeilenUndSpaltenMarkierungsStruct(row, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE, row, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE);
-                    grid.KHELKMFEEMPCMMKLLHJGINLNHCOKBIKNJCDF();
-                    grid.FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.Text = text;
-                    grid.JCKNNLNJPNLINNPLENEIKCEJBCGLFCDJEJGB(ZelleEingabeSchliessTyp.Normal, new Eto.Forms.KeyEventArgs(Eto.Forms.Keys.Enter, Eto.Forms.KeyEventType.KeyDown));
+                    GdxEditTests.TypeValue(grid, row, text);
                 });
                 Shown(page);
             };
@@ -206,10 +197,7 @@ namespace GmsManager.Tests
             Ui(() =>
             {
                 var grid = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
-                grid.FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML = new GDXZeilenUndSpaltenMarkierungsStruct(grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE, grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE);
-                grid.KHELKMFEEMPCMMKLLHJGINLNHCOKBIKNJCDF();
-                grid.FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.Text = "2.5";
-                grid.JCKNNLNJPNLINNPLENEIKCEJBCGLFCDJEJGB(ZelleEingabeSchliessTyp.Normal, new Eto.Forms.KeyEventArgs(Eto.Forms.Keys.Enter, Eto.Forms.KeyEventType.KeyDown));
+                GdxEditTests.TypeValue(grid, grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP, "2.5");
                 Assert.True(main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LoadGdx(page, page.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM, target, GdxSpeicherArt.StandardSaveAs));
             });
             var r = new GdxFiles.GdxFile(null);
