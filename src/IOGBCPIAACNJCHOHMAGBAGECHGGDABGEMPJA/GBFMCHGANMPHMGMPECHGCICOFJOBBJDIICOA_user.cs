@@ -23,10 +23,10 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 			// the block, so only indentation is removed; if any line has none, nothing is cut.
 			if (replaceType == ReplaceType.ReplaceTab)
 			{
-				if (endLine == startLine && endColumn == 0)
+				if (endColumn == 0)
 				{
-					// A single-line tab removal with no selection defaults to a width of four
-					// columns.
+					// A tab removal with no selection, on one line or several, defaults to a width
+					// of four columns.
 					endColumn = 4;
 				}
 				for (int j = startLine; j <= endLine; j++)

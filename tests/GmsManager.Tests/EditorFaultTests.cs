@@ -576,6 +576,21 @@ namespace GmsManager.Tests
             Assert.Equal("    Set i / a /;\n    Scalar x;\nScalar y;", Text(doc));
         }
 
+        // Tab over two lines, selected with Shift+Down or as a column block (Ctrl+B): Ctrl+Z
+        // takes the indent back and Ctrl+Shift+Z puts it again once.
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void UndoOfTabOverTwoLinesTakesTheIndentBackAndRedoPutsItOnce(bool block)
+        {
+            Doc doc = Open("ab1\ncd2\nxx\n");
+            PressAt(doc, 0, 0, block ? new[] { Keys.Control | Keys.B, Keys.Shift | Keys.Down, Keys.Shift | Keys.Right, Keys.Tab } : new[] { Keys.Shift | Keys.Down, Keys.Tab });
+            FormKey(Keys.Control | Keys.Z);
+            Assert.Equal("ab1\ncd2\nxx", Text(doc));
+            FormKey(Keys.Control | Keys.Shift | Keys.Z);
+            Assert.Equal("    ab1\n    cd2\nxx", Text(doc));
+        }
+
         // A column block copied in block mode (Ctrl+B) is pasted as a block at the caret.
         [Fact]
         public void CopiedColumnBlockIsPastedAsABlock()
