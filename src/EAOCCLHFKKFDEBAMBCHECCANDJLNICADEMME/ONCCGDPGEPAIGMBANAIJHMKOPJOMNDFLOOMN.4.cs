@@ -178,6 +178,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
 				sender.GetType().ToString();
 				Point position=evt.ScrollPosition;
 				NBEBIGHMNBGELLFAENAOCLCAANEFGGIAMOAL(position.Y);
+				ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value=position.Y;
 				PAOGJGGBPNFHIPKJIGOCEHOFEJHDFFINHHDN();
 			}
 			catch(Exception ex)

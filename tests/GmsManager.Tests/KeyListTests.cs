@@ -75,6 +75,23 @@ namespace GmsManager.Tests
             Assert.Equal(list.ColumnData[1][1], form.CommandDropDown.SelectedValue);
         }
 
+        // Down on the last row, reached with Ctrl+End, keeps that row marked and on screen.
+        [Fact]
+        public void DownOnTheLastRowKeepsItMarkedAndShown()
+        {
+            var form = NewForm(out var list);
+            int last = list.ColumnData[0].Length;
+            int first = TestPlatform.Application.Invoke(() =>
+            {
+                LayOut(form);
+                foreach (var key in new[] { Keys.Control | Keys.End, Keys.Down, Keys.Down })
+                    Eto.StandIn.HandlerProxy.Of(list.Handler).Raise("OnKeyDown", new KeyEventArgs(key, KeyEventType.KeyDown));
+                return list.FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA();
+            });
+            Assert.Equal(last, list.Selections[0].Oben);
+            Assert.InRange(last - 1, first, first + list.VisibleRowCount() - 1);
+        }
+
         // The list sorted by its Command header, clicked twice for descending order: Enter on the
         // first row clicked takes the binding that row shows into the fields, and Delete removes it.
         [Fact]
