@@ -153,7 +153,41 @@ namespace GmsManager.Tests
                 Close(tree, dir, folder, root, extensions);
             }
         }
-    
+
+
+        // At a first start, with no settings file yet, a folder opened in the explorer lists all
+        // its files.
+        [Fact]
+        public void AFirstStartListsEveryFileOfAnOpenedFolder()
+        {
+            TestPlatform.Ensure();
+            var main = MainFormUi.Form;
+            var files = main.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO;
+            var tree = FolderTree(main);
+            string dir = ModelFolder(out string model, out string root);
+            HashSet<string> extensions = ListModelsOnly();
+            var saved = BaseUni.SteuerungsDateiInformationen;
+            string controlFolder = files.ControlFolder;
+            LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD.BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD.MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD folder = null;
+            try
+            {
+                files.ControlFolder = dir + "settings";
+                string[] shown = TestPlatform.Application.Invoke(() =>
+                {
+                    files.LoadControlFile();
+                    OpenInItsOwnProject(main, tree, dir, root, out folder);
+                    return folder.Children.Keys.ToArray();
+                });
+                Assert.Contains(model, shown);
+                Assert.Contains(Path.Combine(dir, "notes.txt"), shown);
+            }
+            finally
+            {
+                files.ControlFolder = controlFolder;
+                BaseUni.SteuerungsDateiInformationen = saved;
+                Close(tree, dir, folder, root, extensions);
+            }
+        }
 
         // The arrow keys move the tree's selection, which Enter and the context menu act on.
         [Fact]

@@ -13,7 +13,8 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 		/// <summary>
 		/// Reads ProjectControl.ini in ControlFolder, the counterpart of SaveControlFile: every
 		/// setting starts from the defaults of ResetSettings (lists empty, but for .gms, which the
-		/// syntax-highlighting dialog always keeps on its list), then each key line the
+		/// syntax-highlighting dialog always keeps on its list, and the explorer's "All", .*,
+		/// which its SelectedExtensions line replaces), then each key line the
 		/// file holds overrides its setting. Lines SaveControlFile leaves out when empty, false or
 		/// zero keep these defaults. A missing file leaves the defaults only. The first LicenseFile
 		/// line is the current licence file; the first LastCalledProjectFiles line the last
@@ -27,7 +28,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 			settings.LetzteProjektDateien = new List<string>();
 			settings.SelectedSubSystemPerComponent = new Dictionary<string, string>();
 			settings.SyntaxHighlightingFiles = new HashSet<string>(StringComparer.InvariantCultureIgnoreCase) { ".gms" };
-			settings.SelectedExtensions = new HashSet<string>(GmsManager.Base.stringComparer);
+			settings.SelectedExtensions = new HashSet<string>(GmsManager.Base.stringComparer) { ".*" };
 			settings.MinMaxMeanWerte = new string[0];
 			BLJAKFGLGOFPAPBOPKKEPOELANCJBGPLIJHM = null;
 			// FontSizePlus is written only when nonzero.
@@ -152,7 +153,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 				case "GMS.CompileErr": settings.CompileCreateErrTrue = bool.Parse(value); return;
 				case "GMS.CompileFil": settings.CompileCreateFilTrue = bool.Parse(value); return;
 				case "GMS.CommentRememberDecision": settings.GMSCommentDecision = (ResultTrueFalseError)Enum.Parse(typeof(ResultTrueFalseError), value); return;
-				case "SelectedExtensions": AddListValues(settings.SelectedExtensions, value); return;
+				case "SelectedExtensions": settings.SelectedExtensions.Clear(); AddListValues(settings.SelectedExtensions, value); return;
 				case "GridSystem.SortElements": settings.SortElements = (SortElementsEnum)Enum.Parse(typeof(SortElementsEnum), value); return;
 				case "GridSystem.SortSpecified": settings.SortSelected = bool.Parse(value); return;
 				case "GridSystem.HeadersCopy": settings.GdxCopyHeaders = (CopyHeaderEnum)Enum.Parse(typeof(CopyHeaderEnum), value); return;
