@@ -20,6 +20,38 @@ namespace GmsManager.Tests
             return File.ReadAllLines(Path.Combine(manager.ControlFolder, "ProjectControl.ini"));
         }
 
+        // Job 15: two .gdx files named on the command line: the Show/Hide toolbox, unticked
+        // before, shows the options of the file shown, whose view hides the default values.
+        [Fact]
+        public void CommandLineGdxFilesHandTheirOptionsToTheToolbox()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            string first = GdxViewTests.WriteGdx(dir, "first.gdx"), second = GdxViewTests.WriteGdx(dir, "second.gdx");
+            var gdx = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP;
+            var box = gdx.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.KDJGEFIPCIIILNMAAFFEEMCCGLBGJDAEKIFH.LDAIJLOJGMPCDOOOIBMHKIAIKNEGLBMHBLCK;
+            Base.sysDir = MainFormUi.StandInSystem();
+            Base.bratezaSystemPfad = Path.Combine(Base.sysDir, "brateza");
+            GdxViewTests.Ui(() => box.Checked = false);
+            MainFormUi.DiscardChanges();
+            MainFormUi.Click("Close All Files in GDX-Editor");
+            Eto.StandIn.StandInPlatform.DialogShown = null;
+            GdxViewTests.Ui(() =>
+            {
+                main.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.CreateProjectFromArguments(new[] { "GmsManager.exe", first, second });
+                string project = main.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE;
+                main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LBCAEDHOMBKOCDNEGHKKJMPODNOFIOLPEBBC(ref project);
+            });
+            ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD view = null;
+            for (int i = 0; i < 50 && view == null; i++)
+            {
+                System.Threading.Thread.Sleep(100);
+                GdxViewTests.Ui(() => view = gdx.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.Count == 2 ? gdx.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK : null);
+            }
+            Assert.Equal("True False", TestPlatform.Application.Invoke(() => box.Checked + " " + view.OCJBJEFCKKABDJEBLOOBFBAKNOBNCFPIDIFC));
+        }
+
         // Jobs 19 and 23: on the Charts page of the GDX side the title typed reaches the chart of
         // the opened file, and the size chosen in the title's font row is that chart's title size
         // and the setting kept in ProjectControl.ini.
