@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using Xunit;
 using static GmsManager.Tests.GdxViewTests;
 using MainForm = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE;
@@ -26,6 +27,45 @@ namespace GmsManager.Tests
                 Eto.StandIn.StandInPlatform.DialogShown = null;
             }
             Ui(() => Assert.True(page.WirdFreigegeben && page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF == null));
+        }
+
+        // Job 16: an alias added with Add Symbol marks the file and its tab changed, so Close All
+        // Files in GDX-Editor asks whether to save it.
+        [Fact]
+        public void AliasAddedWithAddSymbolIsAskedForOnCloseAll()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            MainFormUi.DiscardChanges();
+            MainFormUi.Click("Close All Files in GDX-Editor");
+            var page = GdxEditTests.ShowSecondSymbol(main, WriteGdx(dir, "alias.gdx"));
+            ShowSymbolList(true);
+            bool marked = false;
+            int asked = 0;
+            Ui(() =>
+            {
+                main.Children.OfType<Eto.Forms.Button>().First(b => b.Text == "Add Symbol").PerformClick();
+                var view = (Eto.Forms.Container)page.LFGNMEPKEIHDNAGOIBKGHPGMIAFEGHCJBHOL;
+                view.Children.OfType<Eto.Forms.TextBox>().First().Text = "jj";
+                var lists = view.Children.OfType<Eto.Forms.DropDown>().ToArray();
+                lists[0].SelectedIndex = 4;
+                lists[1].SelectedIndex = 1;
+                view.Children.OfType<Eto.Forms.DropDown>().ElementAt(2).SelectedIndex = 1;
+                view.Children.OfType<Eto.Forms.Button>().First(b => b.Text == "Add").PerformClick();
+                marked = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[page.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC].GNEBJOEJMNLKKGOAFIKHBIHIHGBFPDHAMOFP;
+            });
+            Eto.StandIn.StandInPlatform.DialogShown = d => { if (d is MessageBoxRootNT prompt) { asked++; prompt.YesNoAllCanceled = YesNoAllCancel.No; } };
+            try
+            {
+                MainFormUi.Click("Close All Files in GDX-Editor");
+            }
+            finally
+            {
+                Eto.StandIn.StandInPlatform.DialogShown = null;
+            }
+            Assert.True(marked);
+            Assert.Equal(1, asked);
         }
     }
 }
