@@ -79,6 +79,39 @@ namespace GmsManager.Tests
             }
         }
 
+        // Job 15: d(j) with j = new-york, chicago, topeka; new-york clicked in j's list sorted
+        // descending (topeka, new-york, chicago) stays chosen and shown when the element names
+        // are then sorted ascending and then by "Default".
+        [Fact]
+        public void ChosenElementStaysChosenWhenTheSortChanges()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            string path = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName, "d.gdx");
+            var w = new Gdx(null);
+            w.CreateFile(path, path, "", Ionic.Zlib.CompressionLevel.None);
+            using (var fs = new FileStream(path, FileMode.Open, FileAccess.ReadWrite))
+            {
+                w.UpdateUels(fs, new System.Collections.Generic.List<string> { "new-york", "chicago", "topeka" }, true, true);
+                w.AddSymbolData(fs, "j", "", SymbolTypen.BRATEZASet, SymbolTypenSpezifizierungen.none, new[] { "*" }, new[] { new[] { 1, 2, 3 } }, null, new[] { new double[3] }, true, true);
+                w.AddSymbolData(fs, "d", "", SymbolTypen.BRATEZAParameter, SymbolTypenSpezifizierungen.none, new[] { "j" }, new[] { new[] { 1, 2, 3 } }, null, new[] { new[] { 2.5, 1.7, 1.8 } }, true, true);
+            }
+            Page page = GdxEditTests.ShowSecondSymbol(main, path);
+            var sorting = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.IMEBKOADNMPMCMCAMMONOADOIPKLCFHAJLLC;
+            var shown = new System.Collections.Generic.List<double[][]>();
+            bool[] marks = null;
+            foreach (var choice in new[] { sorting.OOHGBJPOGAJJGEBEBGKNHBMGOGHHNAJBPKIE, null, sorting.BMIKKMGFKAPOJKJCEOAFGKDJHEAEHNEEFHFM, sorting.GMIGOOBLECLHLJIEJGDPBJLLPFLMMEKPHHPH })
+            {
+                if (choice == null) ClickSecondRowOfFirstList(page);
+                else GdxViewTests.Ui(() => { page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE = null; sorting.CHMIBGNJBMAKCMAHJCGFGDPNDCIJHCBFCCGD(choice, System.EventArgs.Empty); });
+                shown.Add(GdxViewTests.Shown(page));
+            }
+            GdxViewTests.Ui(() => marks = page.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC[0].FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.AAKECLFCCKOKEKEOANBBBDIHCKMEKJKLPLEM);
+            Assert.Equal(new[] { new[] { 2.5 } }, shown[2]);
+            Assert.Equal(new[] { new[] { 2.5 } }, shown[3]);
+            Assert.Equal(new[] { true, false, false }, marks);
+        }
+
         // Job 15: c typed into the search box of p's first list (a, c), a list tall enough for
         // both, marks c and leaves a in view; c clicked in its row then shows c's record.
         [Fact]
