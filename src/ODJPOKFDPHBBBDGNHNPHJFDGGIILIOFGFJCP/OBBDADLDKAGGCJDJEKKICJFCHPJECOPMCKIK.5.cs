@@ -90,8 +90,8 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP {
                         {
                             for (int row = 0; row < captionIndices.Length; row++)
                             {
-                                BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO.MFJIJDPOFHJHOCELNMPNLDCAEGPECEKJACEL(graphics, texts[captionIndices[row][column]], ref captionWidths[row], font);
-                                graphics.DrawText(texts[captionIndices[row][column]], font, new SolidBrush(Colors.Black), new RectangleF(captionLeft + 1f - slantOffset, textTop + row * font.Height, captionWidth - 1f - slantOffset, font.Height + 1), alignment);
+                                BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO.MFJIJDPOFHJHOCELNMPNLDCAEGPECEKJACEL(graphics, CaptionText(texts, row, captionIndices[row][column]), ref captionWidths[row], font);
+                                graphics.DrawText(CaptionText(texts, row, captionIndices[row][column]), font, new SolidBrush(Colors.Black), new RectangleF(captionLeft + 1f - slantOffset, textTop + row * font.Height, captionWidth - 1f - slantOffset, font.Height + 1), alignment);
                             }
                         }
                         else
@@ -196,7 +196,7 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP {
                         else
                         {
                             for (int series = 0; series < captionIndices.Length; series++)
-                                graphics.DrawText(texts[captionIndices[series][captionIndices[0].Length - row - 1]], font, new SolidBrush(Colors.Black), new RectangleF(0f, captionTop + series * font.Height, axisX - NJGMMBALKFGPACNPJKPEAKCMFBIMDLFDLEFD - gap, blockHeight), alignment);
+                                graphics.DrawText(CaptionText(texts, series, captionIndices[series][captionIndices[0].Length - row - 1]), font, new SolidBrush(Colors.Black), new RectangleF(0f, captionTop + series * font.Height, axisX - NJGMMBALKFGPACNPJKPEAKCMFBIMDLFDLEFD - gap, blockHeight), alignment);
                         }
 
                         if (BCOIMIALINNKNJMKIIODJOBJGNNBPLNKAPAN != GmsManager.VerticalCaptionPositionsEnum.XAxis && !FMALONIJKLLIDCDLAGBKHJIKOJFCLGBPJGBL && NIEMJKLEDLMGGGPGOMGPFGJHMJKDMLICOHDL != GmsManager.ChartAnordnungEnum.Gestapelt)

@@ -88,8 +88,9 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
 					graphics.DrawImage(BCKMAODEDLNGNFHIEFGGIJBJPONHCACNBAJC, size.Width * IIMNEDAAJGLMKOIOLOFOPHLNCNCFHFPDACKF.X, size.Height * IIMNEDAAJGLMKOIOLOFOPHLNCNCFHFPDACKF.Y);
 				}
 				DrawAxisTitles(graphics);
-				// The element names of the grid's columns along the category axis, one position per
-				// group as the renderer laid them out, and the scale's labels along the value axis.
+				// The element (or field) names of the grid's columns along the category axis, one
+				// position per group as the renderer laid them out, and the scale's labels along the
+				// value axis.
 				if (NDBGNDEBNICJHFMOEONLFCKAOKPIDANIDKGE != null && OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK?.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD?.OGCJCFBCKDJGEFEGBFGHDPPOAJGEECAGECDM is int[][] keys)
 				{
 					float pitch = AEIMFJFBABICNMLJKPJGLOFILIIHIOICMGJN * (NIEMJKLEDLMGGGPGOMGPFGJHMJKDMLICOHDL == GmsManager.ChartAnordnungEnum.NebenEinander ? LJOGKPCOKMAEELCFLIGKAGJPPGFOPLBCCJAF + OHJJBEOGEBEGKHMBHNLDKBLBFBEFMMNGELGP : NIEMJKLEDLMGGGPGOMGPFGJHMJKDMLICOHDL == GmsManager.ChartAnordnungEnum.Gleichwertig ? 1f : 1f + OHJJBEOGEBEGKHMBHNLDKBLBFBEFMMNGELGP);
@@ -103,6 +104,18 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
 			{
 				JNLIBPPBFGDAGJDNLAOKEFFEBALCJPHFPHKD(ex, 1001);
 			}
+		}
+
+		/// <summary>
+		/// The caption of a key in the given row of the grid's column keys: where that row is the
+		/// field dimension of a variable or equation, the field's name, as the grid names it;
+		/// otherwise the element's name from texts.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private string CaptionText(System.Collections.Generic.List<string> texts, int row, int key)
+		{
+			CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP data = OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD;
+			return row < data.CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM.Length && data.CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM[row] == data.HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA ? GmsManager.Base.bratezaLMUpLoArray[key] : texts[key];
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -91,15 +91,16 @@ namespace GmsManager.Tests
             Assert.Equal(112.5f, bars[1].Height, 2);
         }
 
-        // Opens the .gdx at path, picks its symbol p and shows it by the Diagram item in a panel
-        // laid out at 400 x 300, with the chart toolbox set by style first.
-        static Page ShowDiagram(string path, Action<ChartStyleSettings> style)
+        // Opens the .gdx at path, picks its symbol p (or the one at index symbol of the list) and
+        // shows it by the Diagram item in a panel laid out at 400 x 300, with the chart toolbox
+        // set by style first.
+        static Page ShowDiagram(string path, Action<ChartStyleSettings> style, int symbol = 1)
         {
             TestPlatform.Ensure();
             var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
             var page = GdxViewTests.Open(main, path);
             var gdx = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP;
-            GdxViewTests.Ui(() => gdx.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(1));
+            GdxViewTests.Ui(() => gdx.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(symbol));
             GdxViewTests.Shown(page);
             // The GDX side comes to the front once the file is open; the user chooses Diagram there.
             for (int i = 0; i < 50 && !TestPlatform.Application.Invoke(() => main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO); i++) System.Threading.Thread.Sleep(100);
@@ -425,6 +426,52 @@ namespace GmsManager.Tests
             finally
             {
                 StandInPlatform.CommonDialogAnswer = null;
+                ShowTableWithDefaultChart(page);
+            }
+        }
+
+        // Job 19: q(i) of one key column shown by the Diagram item, then p(i,i) of two picked in
+        // the list of symbols: the legend measures its entries anew, widens to all of them and
+        // logs no error.
+        [Fact]
+        public void LegendOfASymbolWithMoreKeyColumnsIsMeasuredAnew()
+        {
+            string log = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".GMS-Manager", "GMS-Manager.log");
+            int before = File.Exists(log) ? File.ReadAllText(log).Length : 0;
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            var page = ShowDiagram(GdxViewTests.WriteGdx(dir, "legend.gdx", true), toolbox => { }, 2);
+            var chart = page.FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK;
+            try
+            {
+                float width = TestPlatform.Application.Invoke(() => chart.NODIBKJHOCJAPDIKNCEDOOIMEDDOBONBCODI.Width);
+                GdxViewTests.Ui(() => ((HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(1));
+                for (int i = 0; i < 100 && TestPlatform.Application.Invoke(() => chart.NODIBKJHOCJAPDIKNCEDOOIMEDDOBONBCODI.Width) <= width; i++) System.Threading.Thread.Sleep(100);
+                Assert.True(TestPlatform.Application.Invoke(() => chart.NODIBKJHOCJAPDIKNCEDOOIMEDDOBONBCODI.Width) > width);
+                Assert.DoesNotContain("Error S3008", File.Exists(log) ? File.ReadAllText(log).Substring(before) : "");
+            }
+            finally
+            {
+                ShowTableWithDefaultChart(page);
+            }
+        }
+
+        // Job 19: the variable p(i) shown by the Diagram item with its fields on the category
+        // axis: the painted chart names the fields there, not elements of the file.
+        [Fact]
+        public void PaintedChartNamesTheFieldsOfAVariable()
+        {
+            var page = ShowDiagram(MergeTests.Write(SymbolTypen.BRATEZAVariable, "alpha", "beta", "gamma"), toolbox => toolbox.threeDCheckBox.Checked = false);
+            var chart = page.FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK;
+            try
+            {
+                var graphics = new Graphics(new Bitmap(400, 300, PixelFormat.Format32bppRgba));
+                GdxViewTests.Ui(() => StandInPlatform.Paint(chart.OBBBBOHMNBNGFNAHOIANBFJBCIIONBMLKJDB, graphics));
+                var drawn = ((GraphicsBehaviour)HandlerProxy.Of(graphics.Handler)).DrawnTexts;
+                Assert.Contains("Level", drawn);
+                Assert.DoesNotContain("alpha", drawn);
+            }
+            finally
+            {
                 ShowTableWithDefaultChart(page);
             }
         }

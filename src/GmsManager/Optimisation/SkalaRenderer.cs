@@ -403,7 +403,9 @@ namespace GmsManager.Optimisation
                 float left = padding;
                 int width;
 
-                if (mode == GmsManager.ChartSkalaCreateMoveUpEnum.none)
+                // A new layout, and a chart drawn anew for another symbol or style, measure the
+                // entries again; a move or resize keeps their widths.
+                if (mode == GmsManager.ChartSkalaCreateMoveUpEnum.none || mode == GmsManager.ChartSkalaCreateMoveUpEnum.create)
                 {
                     entryWidths = CalculateEntryWidths(items, left);
                 }
