@@ -163,5 +163,49 @@ namespace GmsManager.Tests
                 StandInPlatform.DialogShown = null;
             }
         }
+
+        // Errors found while the Errors page is off are in the list when "Error results" shows
+        // the page: its rows and its title count them.
+        [Fact]
+        public void ErrorsFoundWhileTheErrorsPageIsOffAreListedWhenItIsShown()
+        {
+            string dir = MainFormUi.Start(), m = Path.Combine(dir, "m.gms"), project = Path.Combine(dir, "p.gmp");
+            var ws = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+            var grid = ws.BKBELHNCPMKDEGHINHJLLMGMIMIMBJMELHCG;
+            var entry = MainFormUi.Form.OKFNGFKMCOHCEELOMDMNPKBDIGFODEAACHEH;
+            File.WriteAllText(m, "set i / a /;\nq(i) = 1;\nr(i) = 2;\n");
+            File.WriteAllLines(project, new[] { m + " \\\t\\ " + Base.MutterDateiFarbNamenJeFarbeDict.Values.First() + " \\\t\\  \\\t\\ ", "ControlFileNames...", "GDXFileNames..." });
+            MainFormUi.AnswerProjectDialogs(project);
+            InstantCompileMode mode = BaseUni.SteuerungsDateiInformationen.instantCompileMode;
+            BaseUni.SteuerungsDateiInformationen.instantCompileMode = InstantCompileMode.CompileOhneCall;
+            bool shown = BaseUni.SteuerungsDateiInformationen.ShowErrorsGMSTrue;
+            Eto.Drawing.Size size = grid.Size, pageSize = grid.DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP.Size;
+            try
+            {
+                // The page off and the list without rows in view, as at a first start.
+                TestPlatform.Application.Invoke(() => { if (shown) entry.PerformClick(); grid.Size = new Eto.Drawing.Size(0, 0); });
+                MainFormUi.Click("Open Project...");
+                for (int i = 0; i < 100 && TestPlatform.Application.Invoke(() => ws.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[m].AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL?.Count ?? 0) < 2; i++)
+                    System.Threading.Thread.Sleep(100);
+                CompileRunTests.Compiled(ws.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[m]);
+                var seen = TestPlatform.Application.Invoke(() =>
+                {
+                    // The page shown gets its size, and the list's SizeChanged runs its handler.
+                    entry.PerformClick();
+                    grid.Size = grid.DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP.Size = new Eto.Drawing.Size(790, 190);
+                    grid.MCGDDEEKLEBBLMHHEONHPEBEJPGNAIOLNEOB(grid, System.EventArgs.Empty);
+                    return ws.DDHBFACPNFBPFONGDNFOFOBNGCCPJMGLAFNM.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN + ": " + string.Join(" ", grid.NGKCAHDPNGDLFEEAICKGOBBLEPLFMABKDABL[2]);
+                });
+                Assert.Equal("Errors: 2: 2 3", seen);
+                MainFormUi.Click("Close Project");
+            }
+            finally
+            {
+                BaseUni.SteuerungsDateiInformationen.instantCompileMode = mode;
+                TestPlatform.Application.Invoke(() => { if (BaseUni.SteuerungsDateiInformationen.ShowErrorsGMSTrue != shown) entry.PerformClick(); grid.Size = size; grid.DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP.Size = pageSize; });
+                StandInPlatform.CommonDialogAnswer = null;
+                StandInPlatform.DialogShown = null;
+            }
+        }
     }
 }

@@ -45,6 +45,14 @@ namespace GmsManager.Tests
             return Ui(() => workspace.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[model]);
         }
 
+        /// <summary> A click on the results' header of the column. </summary>
+        static void Header(OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.JFIMPMNKHDLEELMHHINKPELGNFCLJCAEJPFK panel, int column) => Ui(() =>
+        {
+            var at = new MouseEventArgs(MouseButtons.Primary, Keys.None, new Eto.Drawing.PointF(panel.OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[column] + 3, 5));
+            foreach (string mouse in new[] { "OnMouseDown", "OnMouseUp" })
+                HandlerProxy.Of(panel.Handler).Raise(mouse, at);
+        });
+
         // The results sorted by their Text header stay sorted by text when a new search text is
         // typed and its hits are shown.
         [Fact]
@@ -55,12 +63,7 @@ namespace GmsManager.Tests
             var bar = main.OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB;
             var panel = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG;
             OpenAndSearch(main);
-            Action<int> header = column => Ui(() =>
-            {
-                var at = new MouseEventArgs(MouseButtons.Primary, Keys.None, new Eto.Drawing.PointF(panel.OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[column] + 3, 5));
-                foreach (string mouse in new[] { "OnMouseDown", "OnMouseUp" })
-                    HandlerProxy.Of(panel.Handler).Raise(mouse, at);
-            });
+            Action<int> header = column => Header(panel, column);
             try
             {
                 Ui(() => { panel.Size = panel.contentPanel.Size = new Eto.Drawing.Size(800, 200); panel.MCGDDEEKLEBBLMHHEONHPEBEJPGNAIOLNEOB(panel, EventArgs.Empty); });
@@ -74,6 +77,35 @@ namespace GmsManager.Tests
             {
                 // The Nr header gives the other tests the list in its own order.
                 header(0);
+            }
+        }
+
+        // Results sorted by their Text header, then hidden (no height): the hits of a new search
+        // that come meanwhile are shown, sorted by text, once the page has its height again.
+        [Fact]
+        public void ResultsFoundWhileThePageHasNoHeightAreShownSortedWhenItHasOne()
+        {
+            TestPlatform.Ensure();
+            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            var bar = main.OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB;
+            var panel = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG;
+            OpenAndSearch(main);
+            // The page sized as its SizeChanged does it.
+            Action<int> height = h => Ui(() => { panel.Size = panel.contentPanel.Size = new Eto.Drawing.Size(800, h); panel.MCGDDEEKLEBBLMHHEONHPEBEJPGNAIOLNEOB(panel, EventArgs.Empty); });
+            try
+            {
+                height(200);
+                Header(panel, 5);
+                height(0);
+                Ui(() => bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Text = "i");
+                for (int i = 0; i < 50 && Ui(() => bar.GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.IsBusy || panel.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL?.Count != 2); i++) Thread.Sleep(100);
+                height(200);
+                Assert.Equal(new[] { "display zz;", "set i / a, b /;" }, Ui(() => panel.NGKCAHDPNGDLFEEAICKGOBBLEPLFMABKDABL[5]));
+            }
+            finally
+            {
+                // The Nr header gives the other tests the list in its own order.
+                Header(panel, 0);
             }
         }
     }
