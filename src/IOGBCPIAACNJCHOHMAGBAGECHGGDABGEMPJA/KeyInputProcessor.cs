@@ -454,6 +454,14 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                     MGJPHDEHKFENEKHPBOMFHNAKKOENJDFOABFN = 0;
                     Editor.EIEFLAMKCEDGJPKGDFFNFPAGJEMONLAEFKHI.Counter = Editor.EIEFLAMKCEDGJPKGDFFNFPAGJEMONLAEFKHI.MaximumCounter;
                     Editor.EIEFLAMKCEDGJPKGDFFNFPAGJEMONLAEFKHI.Enabled = true;
+                    // Key-ups stay out of the queue, so the key-up step never sees an edit that
+                    // took hits out of the search results or put them in; the results page and
+                    // its title are renewed here instead.
+                    if (Document.DFFJHKFKHIJEIEAJGCBBPCHFIAKIGFGOLPIO)
+                    {
+                        Document.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG.DLDBCFJLODCKCOJIGNMDMPMIGHIOIPCKMJDD(Document.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL, true, SearchReplaceNoneEnum.None);
+                        Document.DFFJHKFKHIJEIEAJGCBBPCHFIAKIGFGOLPIO = false;
+                    }
                 }
             }
             catch (Exception ex)

@@ -108,5 +108,36 @@ namespace GmsManager.Tests
                 Header(panel, 0);
             }
         }
+
+        // Results sorted by their Text header: a line with a hit selected with Shift+Down and
+        // deleted leaves the results page titled with the hits left, its rows showing them.
+        [Fact]
+        public void ALineWithAHitDeletedRenewsTheSortedResultsAndTheirTitle()
+        {
+            TestPlatform.Ensure();
+            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            var workspace = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+            var panel = workspace.IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG;
+            Doc doc = OpenAndSearch(main);
+            try
+            {
+                Ui(() => { panel.Size = panel.contentPanel.Size = new Eto.Drawing.Size(800, 200); panel.MCGDDEEKLEBBLMHHEONHPEBEJPGNAIOLNEOB(panel, EventArgs.Empty); });
+                Header(panel, 5);
+                // Line 2, "zz = zz + 1;", from its start; each key pressed and let go.
+                Ui(() => { doc.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK = doc.GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA = 2; doc.MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM = doc.KDJJMPMOHMBBNGDAIHCDBFAIEFMEKKPHCFJD = doc.EFOKIFIECLPEIKLEGBHGLBFFNNKFNOEKHHGC = 0; });
+                foreach (Keys key in new[] { Keys.Shift | Keys.Down, Keys.Delete })
+                    foreach (var type in new[] { KeyEventType.KeyDown, KeyEventType.KeyUp })
+                    {
+                        Ui(() => HandlerProxy.Of(doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Handler).Raise("On" + type, new KeyEventArgs(key, type)));
+                        for (var keys = doc.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE; Ui(() => keys.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Count > 0 || keys.Worker.IsBusy);) Thread.Sleep(50);
+                    }
+                Assert.Equal("Search Results: 2: display zz; | scalar zz;", Ui(() => workspace.BANLDAFODGMGHGBKBCEKCDKFDOHECFFFJLJE.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN + ": " + string.Join(" | ", panel.NGKCAHDPNGDLFEEAICKGOBBLEPLFMABKDABL[5])));
+            }
+            finally
+            {
+                // The Nr header gives the other tests the list in its own order.
+                Header(panel, 0);
+            }
+        }
     }
 }
