@@ -45,14 +45,7 @@ namespace GmsManager.Tests
             int asked = 0;
             Ui(() =>
             {
-                main.Children.OfType<Eto.Forms.Button>().First(b => b.Text == "Add Symbol").PerformClick();
-                var view = (Eto.Forms.Container)page.LFGNMEPKEIHDNAGOIBKGHPGMIAFEGHCJBHOL;
-                view.Children.OfType<Eto.Forms.TextBox>().First().Text = "jj";
-                var lists = view.Children.OfType<Eto.Forms.DropDown>().ToArray();
-                lists[0].SelectedIndex = 4;
-                lists[1].SelectedIndex = 1;
-                view.Children.OfType<Eto.Forms.DropDown>().ElementAt(2).SelectedIndex = 1;
-                view.Children.OfType<Eto.Forms.Button>().First(b => b.Text == "Add").PerformClick();
+                GdxEditTests.AddAlias(main, page, "jj");
                 marked = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[page.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC].GNEBJOEJMNLKKGOAFIKHBIHIHGBFPDHAMOFP;
             });
             Eto.StandIn.StandInPlatform.DialogShown = d => { if (d is MessageBoxRootNT prompt) { asked++; prompt.YesNoAllCanceled = YesNoAllCancel.No; } };

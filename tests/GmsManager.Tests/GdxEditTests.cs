@@ -250,20 +250,26 @@ namespace GmsManager.Tests
             string target = Path.Combine(dir, "saved.gdx");
             Ui(() =>
             {
-                main.Children.OfType<Eto.Forms.Button>().First(b => b.Text == "Add Symbol").PerformClick();
-                var view = (Eto.Forms.Container)page.LFGNMEPKEIHDNAGOIBKGHPGMIAFEGHCJBHOL;
-                view.Children.OfType<Eto.Forms.TextBox>().First().Text = "j";
-                var lists = view.Children.OfType<Eto.Forms.DropDown>().ToArray();
-                lists[0].SelectedIndex = 4;
-                lists[1].SelectedIndex = 1;
-                view.Children.OfType<Eto.Forms.DropDown>().ElementAt(2).SelectedIndex = 1;
-                view.Children.OfType<Eto.Forms.Button>().First(b => b.Text == "Add").PerformClick();
+                AddAlias(main, page, "j");
                 Assert.True(main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LoadGdx(page, page.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM, target, GdxSpeicherArt.StandardSaveAs));
             });
             var r = new GdxFiles.GdxFile(null);
             Assert.Equal(ErrorType.none, r.ReadFile(target, target, false));
             Assert.Equal(SymbolTypen.BRATEZAAlias, r.SymbolDict["j"].SymbolTyp);
             Assert.Equal("i", r.SymbolDict["j"].Domains[0]);
+        }
+
+        // Add Symbol, type Alias, dimension 1, domain I, then Add (on the UI thread).
+        internal static void AddAlias(MainForm main, Page page, string name)
+        {
+            main.Children.OfType<Eto.Forms.Button>().First(b => b.Text == "Add Symbol").PerformClick();
+            var view = (Eto.Forms.Container)page.LFGNMEPKEIHDNAGOIBKGHPGMIAFEGHCJBHOL;
+            view.Children.OfType<Eto.Forms.TextBox>().First().Text = name;
+            var lists = view.Children.OfType<Eto.Forms.DropDown>().ToArray();
+            lists[0].SelectedIndex = 4;
+            lists[1].SelectedIndex = 1;
+            view.Children.OfType<Eto.Forms.DropDown>().ElementAt(2).SelectedIndex = 1;
+            view.Children.OfType<Eto.Forms.Button>().First(b => b.Text == "Add").PerformClick();
         }
 
         // Job 17: Copy in the values grid's menu puts the marked block on the clipboard, one line
