@@ -53,6 +53,16 @@ namespace GmsManager.Tests
                 HandlerProxy.Of(panel.Handler).Raise(mouse, at);
         });
 
+        /// <summary> The page sized as its SizeChanged does it. </summary>
+        static void Height(OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.JFIMPMNKHDLEELMHHINKPELGNFCLJCAEJPFK panel, int height) => Ui(() => { panel.Size = panel.contentPanel.Size = new Eto.Drawing.Size(800, height); panel.MCGDDEEKLEBBLMHHEONHPEBEJPGNAIOLNEOB(panel, EventArgs.Empty); });
+
+        /// <summary> A search text typed into the bar's box, then a wait for its hits. </summary>
+        static void TypeSearchText(PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI bar, OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.JFIMPMNKHDLEELMHHINKPELGNFCLJCAEJPFK panel, string text, int hits)
+        {
+            Ui(() => bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Text = text);
+            for (int i = 0; i < 50 && Ui(() => bar.GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.IsBusy || panel.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL?.Count != hits); i++) Thread.Sleep(100);
+        }
+
         // The results sorted by their Text header stay sorted by text when a new search text is
         // typed and its hits are shown.
         [Fact]
@@ -63,20 +73,18 @@ namespace GmsManager.Tests
             var bar = main.OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB;
             var panel = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG;
             OpenAndSearch(main);
-            Action<int> header = column => Header(panel, column);
             try
             {
-                Ui(() => { panel.Size = panel.contentPanel.Size = new Eto.Drawing.Size(800, 200); panel.MCGDDEEKLEBBLMHHEONHPEBEJPGNAIOLNEOB(panel, EventArgs.Empty); });
-                header(5);
+                Height(panel, 200);
+                Header(panel, 5);
                 // "i" is found on the first and the last line.
-                Ui(() => bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Text = "i");
-                for (int i = 0; i < 50 && Ui(() => bar.GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.IsBusy || panel.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL?.Count != 2); i++) Thread.Sleep(100);
+                TypeSearchText(bar, panel, "i", 2);
                 Assert.Equal(new[] { "display zz;", "set i / a, b /;" }, Ui(() => panel.NGKCAHDPNGDLFEEAICKGOBBLEPLFMABKDABL[5]));
             }
             finally
             {
                 // The Nr header gives the other tests the list in its own order.
-                header(0);
+                Header(panel, 0);
             }
         }
 
@@ -90,16 +98,13 @@ namespace GmsManager.Tests
             var bar = main.OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB;
             var panel = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG;
             OpenAndSearch(main);
-            // The page sized as its SizeChanged does it.
-            Action<int> height = h => Ui(() => { panel.Size = panel.contentPanel.Size = new Eto.Drawing.Size(800, h); panel.MCGDDEEKLEBBLMHHEONHPEBEJPGNAIOLNEOB(panel, EventArgs.Empty); });
             try
             {
-                height(200);
+                Height(panel, 200);
                 Header(panel, 5);
-                height(0);
-                Ui(() => bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Text = "i");
-                for (int i = 0; i < 50 && Ui(() => bar.GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.IsBusy || panel.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL?.Count != 2); i++) Thread.Sleep(100);
-                height(200);
+                Height(panel, 0);
+                TypeSearchText(bar, panel, "i", 2);
+                Height(panel, 200);
                 Assert.Equal(new[] { "display zz;", "set i / a, b /;" }, Ui(() => panel.NGKCAHDPNGDLFEEAICKGOBBLEPLFMABKDABL[5]));
             }
             finally
@@ -121,7 +126,7 @@ namespace GmsManager.Tests
             Doc doc = OpenAndSearch(main);
             try
             {
-                Ui(() => { panel.Size = panel.contentPanel.Size = new Eto.Drawing.Size(800, 200); panel.MCGDDEEKLEBBLMHHEONHPEBEJPGNAIOLNEOB(panel, EventArgs.Empty); });
+                Height(panel, 200);
                 Header(panel, 5);
                 // Line 2, "zz = zz + 1;", from its start; each key pressed and let go.
                 Ui(() => { doc.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK = doc.GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA = 2; doc.MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM = doc.KDJJMPMOHMBBNGDAIHCDBFAIEFMEKKPHCFJD = doc.EFOKIFIECLPEIKLEGBHGLBFFNNKFNOEKHHGC = 0; });
