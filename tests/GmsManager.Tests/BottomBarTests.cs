@@ -119,17 +119,33 @@ namespace GmsManager.Tests
             }
         }
 
+        /// <summary> The program started with a project of one model, m.gms, whose lines 2 and 3 are errors; its path. </summary>
+        static string StartTwoErrorProject()
+        {
+            string dir = MainFormUi.Start(), m = Path.Combine(dir, "m.gms"), project = Path.Combine(dir, "p.gmp");
+            File.WriteAllText(m, "set i / a /;\nq(i) = 1;\nr(i) = 2;\n");
+            File.WriteAllLines(project, new[] { m + " \\\t\\ " + Base.MutterDateiFarbNamenJeFarbeDict.Values.First() + " \\\t\\  \\\t\\ ", "ControlFileNames...", "GDXFileNames..." });
+            MainFormUi.AnswerProjectDialogs(project);
+            return m;
+        }
+
+        /// <summary> Open Project..., then a wait for the model's instant compile. </summary>
+        static void OpenAndCompile(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE ws, string m)
+        {
+            MainFormUi.Click("Open Project...");
+            for (int i = 0; i < 100 && TestPlatform.Application.Invoke(() => ws.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[m].AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL?.Count ?? 0) < 2; i++)
+                System.Threading.Thread.Sleep(100);
+            CompileRunTests.Compiled(ws.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[m]);
+        }
+
         // A click on the error list's Description header sorts the errors by their message (none
         // of which the program knows) and keeps every row, without an error.
         [Fact]
         public void TheDescriptionHeaderClickedSortsTheErrors()
         {
-            string dir = MainFormUi.Start(), m = Path.Combine(dir, "m.gms"), project = Path.Combine(dir, "p.gmp");
+            string m = StartTwoErrorProject();
             var ws = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
             var grid = ws.BKBELHNCPMKDEGHINHJLLMGMIMIMBJMELHCG;
-            File.WriteAllText(m, "set i / a /;\nq(i) = 1;\nr(i) = 2;\n");
-            File.WriteAllLines(project, new[] { m + " \\\t\\ " + Base.MutterDateiFarbNamenJeFarbeDict.Values.First() + " \\\t\\  \\\t\\ ", "ControlFileNames...", "GDXFileNames..." });
-            MainFormUi.AnswerProjectDialogs(project);
             InstantCompileMode mode = BaseUni.SteuerungsDateiInformationen.instantCompileMode;
             BaseUni.SteuerungsDateiInformationen.instantCompileMode = InstantCompileMode.CompileOhneCall;
             Eto.Drawing.Size size = grid.Size;
@@ -138,10 +154,7 @@ namespace GmsManager.Tests
             try
             {
                 TestPlatform.Application.Invoke(() => grid.Size = new Eto.Drawing.Size(800, 200));
-                MainFormUi.Click("Open Project...");
-                for (int i = 0; i < 100 && TestPlatform.Application.Invoke(() => ws.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[m].AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL?.Count ?? 0) < 2; i++)
-                    System.Threading.Thread.Sleep(100);
-                CompileRunTests.Compiled(ws.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[m]);
+                OpenAndCompile(ws, m);
                 var rows = TestPlatform.Application.Invoke(() =>
                 {
                     grid.DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP.Size = new Eto.Drawing.Size(800, 200);
@@ -169,13 +182,10 @@ namespace GmsManager.Tests
         [Fact]
         public void ErrorsFoundWhileTheErrorsPageIsOffAreListedWhenItIsShown()
         {
-            string dir = MainFormUi.Start(), m = Path.Combine(dir, "m.gms"), project = Path.Combine(dir, "p.gmp");
+            string m = StartTwoErrorProject();
             var ws = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
             var grid = ws.BKBELHNCPMKDEGHINHJLLMGMIMIMBJMELHCG;
             var entry = MainFormUi.Form.OKFNGFKMCOHCEELOMDMNPKBDIGFODEAACHEH;
-            File.WriteAllText(m, "set i / a /;\nq(i) = 1;\nr(i) = 2;\n");
-            File.WriteAllLines(project, new[] { m + " \\\t\\ " + Base.MutterDateiFarbNamenJeFarbeDict.Values.First() + " \\\t\\  \\\t\\ ", "ControlFileNames...", "GDXFileNames..." });
-            MainFormUi.AnswerProjectDialogs(project);
             InstantCompileMode mode = BaseUni.SteuerungsDateiInformationen.instantCompileMode;
             BaseUni.SteuerungsDateiInformationen.instantCompileMode = InstantCompileMode.CompileOhneCall;
             bool shown = BaseUni.SteuerungsDateiInformationen.ShowErrorsGMSTrue;
@@ -184,10 +194,7 @@ namespace GmsManager.Tests
             {
                 // The page off and the list without rows in view, as at a first start.
                 TestPlatform.Application.Invoke(() => { if (shown) entry.PerformClick(); grid.Size = new Eto.Drawing.Size(0, 0); });
-                MainFormUi.Click("Open Project...");
-                for (int i = 0; i < 100 && TestPlatform.Application.Invoke(() => ws.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[m].AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL?.Count ?? 0) < 2; i++)
-                    System.Threading.Thread.Sleep(100);
-                CompileRunTests.Compiled(ws.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[m]);
+                OpenAndCompile(ws, m);
                 var seen = TestPlatform.Application.Invoke(() =>
                 {
                     // The page shown gets its size, and the list's SizeChanged runs its handler.

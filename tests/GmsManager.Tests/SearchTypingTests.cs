@@ -63,86 +63,64 @@ namespace GmsManager.Tests
             for (int i = 0; i < 50 && Ui(() => bar.GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.IsBusy || panel.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL?.Count != hits); i++) Thread.Sleep(100);
         }
 
-        // The results sorted by their Text header stay sorted by text when a new search text is
-        // typed and its hits are shown.
-        [Fact]
-        public void ResultsSortedByTextStaySortedForANewSearch()
+        /// <summary>
+        /// The model opened and searched for "zz", the results page sized and sorted by its Text
+        /// header; after the body the Nr header gives the other tests the list in its own order.
+        /// </summary>
+        static void WithResultsSortedByText(Action<HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE, OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.JFIMPMNKHDLEELMHHINKPELGNFCLJCAEJPFK, Doc> body)
         {
             TestPlatform.Ensure();
             var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
-            var bar = main.OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB;
             var panel = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG;
-            OpenAndSearch(main);
-            try
-            {
-                Height(panel, 200);
-                Header(panel, 5);
-                // "i" is found on the first and the last line.
-                TypeSearchText(bar, panel, "i", 2);
-                Assert.Equal(new[] { "display zz;", "set i / a, b /;" }, Ui(() => panel.NGKCAHDPNGDLFEEAICKGOBBLEPLFMABKDABL[5]));
-            }
-            finally
-            {
-                // The Nr header gives the other tests the list in its own order.
-                Header(panel, 0);
-            }
-        }
-
-        // Results sorted by their Text header, then hidden (no height): the hits of a new search
-        // that come meanwhile are shown, sorted by text, once the page has its height again.
-        [Fact]
-        public void ResultsFoundWhileThePageHasNoHeightAreShownSortedWhenItHasOne()
-        {
-            TestPlatform.Ensure();
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
-            var bar = main.OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB;
-            var panel = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG;
-            OpenAndSearch(main);
-            try
-            {
-                Height(panel, 200);
-                Header(panel, 5);
-                Height(panel, 0);
-                TypeSearchText(bar, panel, "i", 2);
-                Height(panel, 200);
-                Assert.Equal(new[] { "display zz;", "set i / a, b /;" }, Ui(() => panel.NGKCAHDPNGDLFEEAICKGOBBLEPLFMABKDABL[5]));
-            }
-            finally
-            {
-                // The Nr header gives the other tests the list in its own order.
-                Header(panel, 0);
-            }
-        }
-
-        // Results sorted by their Text header: a line with a hit selected with Shift+Down and
-        // deleted leaves the results page titled with the hits left, its rows showing them.
-        [Fact]
-        public void ALineWithAHitDeletedRenewsTheSortedResultsAndTheirTitle()
-        {
-            TestPlatform.Ensure();
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
-            var workspace = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
-            var panel = workspace.IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG;
             Doc doc = OpenAndSearch(main);
             try
             {
                 Height(panel, 200);
                 Header(panel, 5);
-                // Line 2, "zz = zz + 1;", from its start; each key pressed and let go.
-                Ui(() => { doc.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK = doc.GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA = 2; doc.MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM = doc.KDJJMPMOHMBBNGDAIHCDBFAIEFMEKKPHCFJD = doc.EFOKIFIECLPEIKLEGBHGLBFFNNKFNOEKHHGC = 0; });
-                foreach (Keys key in new[] { Keys.Shift | Keys.Down, Keys.Delete })
-                    foreach (var type in new[] { KeyEventType.KeyDown, KeyEventType.KeyUp })
-                    {
-                        Ui(() => HandlerProxy.Of(doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Handler).Raise("On" + type, new KeyEventArgs(key, type)));
-                        for (var keys = doc.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE; Ui(() => keys.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Count > 0 || keys.Worker.IsBusy);) Thread.Sleep(50);
-                    }
-                Assert.Equal("Search Results: 2: display zz; | scalar zz;", Ui(() => workspace.BANLDAFODGMGHGBKBCEKCDKFDOHECFFFJLJE.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN + ": " + string.Join(" | ", panel.NGKCAHDPNGDLFEEAICKGOBBLEPLFMABKDABL[5])));
+                body(main, panel, doc);
             }
             finally
             {
-                // The Nr header gives the other tests the list in its own order.
                 Header(panel, 0);
             }
         }
+
+        // The results sorted by their Text header stay sorted by text when a new search text is
+        // typed and its hits are shown.
+        [Fact]
+        public void ResultsSortedByTextStaySortedForANewSearch() => WithResultsSortedByText((main, panel, doc) =>
+        {
+            // "i" is found on the first and the last line.
+            TypeSearchText(main.OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB, panel, "i", 2);
+            Assert.Equal(new[] { "display zz;", "set i / a, b /;" }, Ui(() => panel.NGKCAHDPNGDLFEEAICKGOBBLEPLFMABKDABL[5]));
+        });
+
+        // Results sorted by their Text header, then hidden (no height): the hits of a new search
+        // that come meanwhile are shown, sorted by text, once the page has its height again.
+        [Fact]
+        public void ResultsFoundWhileThePageHasNoHeightAreShownSortedWhenItHasOne() => WithResultsSortedByText((main, panel, doc) =>
+        {
+            Height(panel, 0);
+            TypeSearchText(main.OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB, panel, "i", 2);
+            Height(panel, 200);
+            Assert.Equal(new[] { "display zz;", "set i / a, b /;" }, Ui(() => panel.NGKCAHDPNGDLFEEAICKGOBBLEPLFMABKDABL[5]));
+        });
+
+        // Results sorted by their Text header: a line with a hit selected with Shift+Down and
+        // deleted leaves the results page titled with the hits left, its rows showing them.
+        [Fact]
+        public void ALineWithAHitDeletedRenewsTheSortedResultsAndTheirTitle() => WithResultsSortedByText((main, panel, doc) =>
+        {
+            // Line 2, "zz = zz + 1;", from its start; each key pressed and let go.
+            Ui(() => { doc.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK = doc.GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA = 2; doc.MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM = doc.KDJJMPMOHMBBNGDAIHCDBFAIEFMEKKPHCFJD = doc.EFOKIFIECLPEIKLEGBHGLBFFNNKFNOEKHHGC = 0; });
+            foreach (Keys key in new[] { Keys.Shift | Keys.Down, Keys.Delete })
+                foreach (var type in new[] { KeyEventType.KeyDown, KeyEventType.KeyUp })
+                {
+                    Ui(() => HandlerProxy.Of(doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Handler).Raise("On" + type, new KeyEventArgs(key, type)));
+                    for (var keys = doc.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE; Ui(() => keys.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Count > 0 || keys.Worker.IsBusy);) Thread.Sleep(50);
+                }
+            var workspace = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+            Assert.Equal("Search Results: 2: display zz; | scalar zz;", Ui(() => workspace.BANLDAFODGMGHGBKBCEKCDKFDOHECFFFJLJE.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN + ": " + string.Join(" | ", panel.NGKCAHDPNGDLFEEAICKGOBBLEPLFMABKDABL[5])));
+        });
     }
 }
