@@ -261,7 +261,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 				}
 				else
 				{
-					this.KCONKCOEDLBLHBOBFEHCHIIGKCFNNEIIFDJL(insertMode, replaceType, EditType.InsertedTabNoBlock, startLine, this.MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM, this.OMKMEKLIMMEAKCMODLJHCHDNLLOGIPHMMMEJ.ToString(), stringBuilder2.ToString(), combine);
+					this.KCONKCOEDLBLHBOBFEHCHIIGKCFNNEIIFDJL(insertMode, replaceType, EditType.InsertedTabNoBlock, startLine, startColumn, this.OMKMEKLIMMEAKCMODLJHCHDNLLOGIPHMMMEJ.ToString(), stringBuilder2.ToString(), combine);
 				}
 			}
 			this.MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM += lines[0].Length;

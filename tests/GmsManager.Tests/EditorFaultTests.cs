@@ -591,6 +591,20 @@ namespace GmsManager.Tests
             Assert.Equal("    ab1\n    cd2\nxx", Text(doc));
         }
 
+        // Lines selected from inside a line, Tab, Ctrl+Z, Ctrl+Shift+Z: the indent goes back at
+        // the start of each line, and Ctrl+Z takes it back again.
+        [Fact]
+        public void RedoOfTabOverLinesSelectedFromInsideALinePutsTheIndentAtTheLineStart()
+        {
+            Doc doc = Open("Set i / a /;\nScalar x;\n");
+            PressAt(doc, 0, 2, Keys.Shift | Keys.Down, Keys.Tab);
+            FormKey(Keys.Control | Keys.Z);
+            FormKey(Keys.Control | Keys.Shift | Keys.Z);
+            Assert.Equal("    Set i / a /;\n    Scalar x;", Text(doc));
+            FormKey(Keys.Control | Keys.Z);
+            Assert.Equal("Set i / a /;\nScalar x;", Text(doc));
+        }
+
         // A column block copied in block mode (Ctrl+B) is pasted as a block at the caret.
         [Fact]
         public void CopiedColumnBlockIsPastedAsABlock()
