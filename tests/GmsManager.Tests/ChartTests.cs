@@ -455,6 +455,39 @@ namespace GmsManager.Tests
             }
         }
 
+        // Job 19: q(i) charted, its legend (one entry of one key column) clicked, then p(i,i) picked:
+        // the legend, still selected, is measured and laid out for p, its three entries of two key
+        // columns in three rows of one column.
+        [Fact]
+        public void SelectedLegendIsLaidOutForAnotherSymbol()
+        {
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            var page = ShowDiagram(GdxViewTests.WriteGdx(dir, "legend.gdx", true), toolbox => { }, 2);
+            var chart = page.FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK;
+            try
+            {
+                RectangleF before = default;
+                Bitmap picture = null;
+                GdxViewTests.Ui(() =>
+                {
+                    before = chart.NODIBKJHOCJAPDIKNCEDOOIMEDDOBONBCODI;
+                    picture = chart.LMHGFFLAHOBHKENBIDNGKFCODHMCNCKNKPIN;
+                    HandlerProxy.Of(chart.PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP.Handler).Raise("OnMouseDown", new MouseEventArgs(MouseButtons.Primary, Keys.None, new PointF((before.X + before.Width / 2) * 400, (before.Y + 0.01f) * 300)));
+                    Assert.Equal(ChartRectangleSelectedEnum.SkalaSelected, chart.EDBFBHGPMFCIEPBJFPDGHICNABGEEHPAIJNJ);
+                    ((HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(1);
+                });
+                for (int i = 0; i < 100 && TestPlatform.Application.Invoke(() => chart.LMHGFFLAHOBHKENBIDNGKFCODHMCNCKNKPIN) == picture; i++) System.Threading.Thread.Sleep(100);
+                RectangleF after = TestPlatform.Application.Invoke(() => chart.NODIBKJHOCJAPDIKNCEDOOIMEDDOBONBCODI);
+                // Wider than q's one key column, yet one column; more than twice q's one row high.
+                Assert.InRange(after.Width, before.Width * 1.1f, before.Width * 2);
+                Assert.True(after.Height > 2 * before.Height, $"{before} {after}");
+            }
+            finally
+            {
+                ShowTableWithDefaultChart(page);
+            }
+        }
+
         // Job 19: the variable p(i) shown by the Diagram item with its fields on the category
         // axis: the painted chart names the fields there, not elements of the file.
         [Fact]

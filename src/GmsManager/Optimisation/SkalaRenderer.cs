@@ -230,7 +230,7 @@ namespace GmsManager.Optimisation
                 {
                     int count = items[0].Length;
 
-                    if (currentMode == GmsManager.ChartSkalaCreateMoveUpEnum.none)
+                    if (currentMode == GmsManager.ChartSkalaCreateMoveUpEnum.none || currentMode == GmsManager.ChartSkalaCreateMoveUpEnum.create)
                     {
                         result = MeasureEntryWidths(items, ref count, out columnWidth);
 
@@ -710,9 +710,10 @@ namespace GmsManager.Optimisation
 
             gridSystem = chart.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK;
 
-            // Rows are counted again only for a new layout, for a fixed vertical side, or when a
-            // horizontal resize ends. During a horizontal drag the current rows are kept.
-            if (mode == GmsManager.ChartSkalaCreateMoveUpEnum.none ||
+            // Rows are counted again only for a new layout, a chart drawn anew for another symbol
+            // or style, a fixed vertical side, or when a horizontal resize ends. During a
+            // horizontal drag the current rows are kept.
+            if (mode == GmsManager.ChartSkalaCreateMoveUpEnum.none || mode == GmsManager.ChartSkalaCreateMoveUpEnum.create ||
                 fixedSide == GmsManager.ChartSkalaSeiteFixedEnum.VertFixed ||
                 ((fixedSide == GmsManager.ChartSkalaSeiteFixedEnum.HoriLeftFixed || fixedSide == GmsManager.ChartSkalaSeiteFixedEnum.HoriRightFixed) &&
                  mode == GmsManager.ChartSkalaCreateMoveUpEnum.up))
