@@ -177,6 +177,76 @@ namespace GmsManager.Tests
             }
         }
 
+        // The list of long.gms's 99 errors scrolled to its end, then a header clicked, or the
+        // tab of m.gms with its 2 errors chosen and long.gms's again: the list is drawn from its
+        // top and its bar stands there too, so a wheel notch over the bar moves it one row.
+        [Fact]
+        public void AWheelNotchAfterAHeaderClickOrAFileSwitchMovesTheErrorListOneRow()
+        {
+            string m = StartTwoErrorProject(), l = Path.Combine(Path.GetDirectoryName(m), "long.gms"), project = Path.Combine(Path.GetDirectoryName(m), "p.gmp");
+            File.WriteAllText(l, "set i / a /;\n" + string.Concat(Enumerable.Repeat("q(i) = 1;\n", 99)));
+            var lines = File.ReadAllLines(project).ToList();
+            lines.Insert(1, l + " \\\t\\ " + Base.MutterDateiFarbNamenJeFarbeDict.Values.ElementAt(1) + " \\\t\\  \\\t\\ ");
+            File.WriteAllLines(project, lines);
+            var ws = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+            var grid = ws.BKBELHNCPMKDEGHINHJLLMGMIMIMBJMELHCG;
+            var strip = ws.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL;
+            InstantCompileMode mode = BaseUni.SteuerungsDateiInformationen.instantCompileMode;
+            BaseUni.SteuerungsDateiInformationen.instantCompileMode = InstantCompileMode.CompileOhneCall;
+            Eto.Drawing.Size size = grid.Size, stripSize = strip.IHHPLPBMJKDAKEKHLBKOIEMKELAGAKBHCOIB.Size;
+            // A click on a file's tab, as in TheFileTabChosenShowsItsErrorsAndItsOptions.
+            void Choose(string file)
+            {
+                var header = strip.OMANHBFNDNMONIBCJHNGGHOOLMAMMCAPOBNE(strip.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.Items.IndexOf(strip.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[file]));
+                foreach (string mouse in new[] { "OnMouseMove", "OnMouseDown", "OnMouseUp" })
+                    HandlerProxy.Of(strip.FEFAKFFAPMEGGBCIKJBNMNIMKBLNACPFOMPK.Handler).Raise(mouse, new Eto.Forms.MouseEventArgs(mouse == "OnMouseMove" ? Eto.Forms.MouseButtons.None : Eto.Forms.MouseButtons.Primary, Eto.Forms.Keys.None, new Eto.Drawing.PointF(header.X + 6, header.Y + header.Height / 2)));
+            }
+            // Ctrl+End in long.gms's list, then the given clicks, then a notch down over the bar
+            // and its wheel timer's tick: the first row shown.
+            int WheelAfter(System.Action clicks) => TestPlatform.Application.Invoke(() =>
+            {
+                Choose(l);
+                HandlerProxy.Of(grid.Handler).Raise("OnKeyDown", new Eto.Forms.KeyEventArgs(Eto.Forms.Keys.Control | Eto.Forms.Keys.End, Eto.Forms.KeyEventType.KeyDown));
+                clicks();
+                var bar = grid.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA;
+                HandlerProxy.Of(bar.Handler).Raise("OnMouseWheel", new Eto.Forms.MouseEventArgs(Eto.Forms.MouseButtons.None, Eto.Forms.Keys.None, new Eto.Drawing.PointF(5, 40), new Eto.Drawing.SizeF(0, -1)));
+                bar.WheelTimer.HandleTick(System.EventArgs.Empty);
+                return grid.FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA();
+            });
+            try
+            {
+                TestPlatform.Application.Invoke(() => grid.Size = new Eto.Drawing.Size(800, 200));
+                OpenAndCompile(ws, m);
+                for (int i = 0; i < 100 && TestPlatform.Application.Invoke(() => ws.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[l].AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL?.Count ?? 0) < 99; i++)
+                    System.Threading.Thread.Sleep(100);
+                CompileRunTests.Compiled(ws.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[l]);
+                TestPlatform.Application.Invoke(() =>
+                {
+                    grid.DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP.Size = new Eto.Drawing.Size(800, 200);
+                    grid.MCGDDEEKLEBBLMHHEONHPEBEJPGNAIOLNEOB(grid, System.EventArgs.Empty);
+                    strip.IHHPLPBMJKDAKEKHLBKOIEMKELAGAKBHCOIB.Size = new Eto.Drawing.Size(800, 60);
+                    strip.NOFIINAGDGEPNNJFAKKELBLHLFKDIGJOKKPO();
+                });
+                int afterHeader = WheelAfter(() =>
+                {
+                    var header = new Eto.Forms.MouseEventArgs(Eto.Forms.MouseButtons.Primary, Eto.Forms.Keys.None, new Eto.Drawing.PointF(grid.OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[2] + 3, 5));
+                    foreach (string mouse in new[] { "OnMouseDown", "OnMouseUp" })
+                        HandlerProxy.Of(grid.Handler).Raise(mouse, header);
+                });
+                int afterSwitch = WheelAfter(() => { Choose(m); Choose(l); });
+                Assert.Equal(new[] { 1, 1 }, new[] { afterHeader, afterSwitch });
+                MainFormUi.Click("Close Project");
+            }
+            finally
+            {
+                BaseUni.SteuerungsDateiInformationen.instantCompileMode = mode;
+                // Ctrl+Home leaves the list at its top for the tests after this one.
+                TestPlatform.Application.Invoke(() => { HandlerProxy.Of(grid.Handler).Raise("OnKeyDown", new Eto.Forms.KeyEventArgs(Eto.Forms.Keys.Control | Eto.Forms.Keys.Home, Eto.Forms.KeyEventType.KeyDown)); grid.Size = size; strip.IHHPLPBMJKDAKEKHLBKOIEMKELAGAKBHCOIB.Size = stripSize; });
+                StandInPlatform.CommonDialogAnswer = null;
+                StandInPlatform.DialogShown = null;
+            }
+        }
+
         // Errors found while the Errors page is off are in the list when "Error results" shows
         // the page: its rows and its title count them.
         [Fact]
