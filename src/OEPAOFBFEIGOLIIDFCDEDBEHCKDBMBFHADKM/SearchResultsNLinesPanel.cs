@@ -717,7 +717,9 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 				if (lastSize.Width != DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP.Width || lastSize.Height != DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP.Height)
 				{
 					// The rows in view are filled first, so the results stored while none was in
-					// view are shown and the scroll bars fit their count.
+					// view are shown and the scroll bars fit their count. With room for all of them, they
+					// are shown from the first row, whichever row a search scrolled to.
+					if (FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL?.Count <= PFBAPPDGPPGPKFFNPACMEIICNGLDCGEHBBFB()) NBEBIGHMNBGELLFAENAOCLCAANEFGGIAMOAL(0);
 					PAOGJGGBPNFHIPKJIGOCEHOFEJHDFFINHHDN();
 					base.MCGDDEEKLEBBLMHHEONHPEBEJPGNAIOLNEOB(sender, args);
 

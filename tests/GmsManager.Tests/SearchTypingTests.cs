@@ -106,6 +106,21 @@ namespace GmsManager.Tests
             Assert.Equal(new[] { "display zz;", "set i / a, b /;" }, Ui(() => panel.NGKCAHDPNGDLFEEAICKGOBBLEPLFMABKDABL[5]));
         });
 
+        // Results sorted by their Line header, last line first, and hidden (no height): once the
+        // page has its height again, every hit of a new search is shown in it.
+        [Fact]
+        public void AllResultsFoundWhileThePageHasNoHeightAreShownWhenItHasOne() => WithResultsSortedByText((main, panel, doc) =>
+        {
+            Header(panel, 2);
+            Header(panel, 2);
+            Height(panel, 0);
+            TypeSearchText(main.OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB, panel, ";", 4);
+            // The hit after the caret, on "scalar zz;", is marked in the third row.
+            for (int i = 0; i < 50 && Ui(() => panel.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI.FirstOrDefault().Oben) != 3; i++) Thread.Sleep(100);
+            Height(panel, 200);
+            Assert.Equal(new[] { "display zz;", "zz = zz + 1;", "scalar zz;", "set i / a, b /;" }, Ui(() => panel.NGKCAHDPNGDLFEEAICKGOBBLEPLFMABKDABL[5]));
+        });
+
         // Results sorted by their Text header: a line with a hit selected with Shift+Down and
         // deleted leaves the results page titled with the hits left, its rows showing them.
         [Fact]
