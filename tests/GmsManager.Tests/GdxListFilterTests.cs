@@ -127,6 +127,34 @@ namespace GmsManager.Tests
             Assert.Equal(new[] { new[] { 7.0 } }, GdxViewTests.Shown(page));
         }
 
+        // Job 15: a variable p(i) shows its fields once each, in their order (Level, Margin,
+        // Lower, Upper, Scale), with its element names sorted descending and, sorted by
+        // "Default", with b chosen in its list.
+        [Fact]
+        public void SortedOrFilteredVariableShowsEachFieldOnce()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            Page page = GdxEditTests.ShowSecondSymbol(main, MergeTests.Write(SymbolTypen.BRATEZAVariable, "a", "b", "c"));
+            var sorting = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.IMEBKOADNMPMCMCAMMONOADOIPKLCFHAJLLC;
+            var fields = new System.Collections.Generic.List<int[]>();
+            try
+            {
+                foreach (var choice in new[] { sorting.OOHGBJPOGAJJGEBEBGKNHBMGOGHHNAJBPKIE, sorting.GMIGOOBLECLHLJIEJGDPBJLLPFLMMEKPHHPH })
+                {
+                    GdxViewTests.Ui(() => { page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE = null; sorting.CHMIBGNJBMAKCMAHJCGFGDPNDCIJHCBFCCGD(choice, System.EventArgs.Empty); });
+                    if (choice == sorting.GMIGOOBLECLHLJIEJGDPBJLLPFLMMEKPHHPH) { GdxViewTests.Shown(page); ClickSecondRowOfFirstList(page); }
+                    GdxViewTests.Shown(page);
+                    GdxViewTests.Ui(() => fields.Add(page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.OGCJCFBCKDJGEFEGBFGHDPPOAJGEECAGECDM[0]));
+                }
+            }
+            finally
+            {
+                GdxViewTests.Ui(() => sorting.CHMIBGNJBMAKCMAHJCGFGDPNDCIJHCBFCCGD(sorting.GMIGOOBLECLHLJIEJGDPBJLLPFLMMEKPHHPH, System.EventArgs.Empty));
+            }
+            Assert.Equal(new[] { new[] { 0, 1, 2, 3, 4 }, new[] { 0, 1, 2, 3, 4 } }, fields);
+        }
+
         // A press and release on the second row of the page's first element list.
         static void ClickSecondRowOfFirstList(Page page) => GdxViewTests.Ui(() =>
         {
