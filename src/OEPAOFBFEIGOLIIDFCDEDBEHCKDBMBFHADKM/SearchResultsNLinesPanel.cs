@@ -717,9 +717,9 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 				if (lastSize.Width != DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP.Width || lastSize.Height != DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP.Height)
 				{
 					// The rows in view are filled first, so the results stored while none was in
-					// view are shown and the scroll bars fit their count. With room for all of them, they
+					// view are shown and the scroll bars fit their count. With room for all of them, they and their bar
 					// are shown from the first row, whichever row a search scrolled to.
-					if (FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL?.Count <= PFBAPPDGPPGPKFFNPACMEIICNGLDCGEHBBFB()) NBEBIGHMNBGELLFAENAOCLCAANEFGGIAMOAL(0);
+					if (FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL?.Count <= PFBAPPDGPPGPKFFNPACMEIICNGLDCGEHBBFB()) NBEBIGHMNBGELLFAENAOCLCAANEFGGIAMOAL(ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value = 0);
 					PAOGJGGBPNFHIPKJIGOCEHOFEJHDFFINHHDN();
 					base.MCGDDEEKLEBBLMHHEONHPEBEJPGNAIOLNEOB(sender, args);
 

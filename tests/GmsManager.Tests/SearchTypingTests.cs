@@ -107,7 +107,7 @@ namespace GmsManager.Tests
         });
 
         // Results sorted by their Line header, last line first, and hidden (no height): once the
-        // page has its height again, every hit of a new search is shown in it.
+        // page has its height again, every hit of a new search is shown in it, its bar at the top.
         [Fact]
         public void AllResultsFoundWhileThePageHasNoHeightAreShownWhenItHasOne() => WithResultsSortedByText((main, panel, doc) =>
         {
@@ -119,6 +119,7 @@ namespace GmsManager.Tests
             for (int i = 0; i < 50 && Ui(() => panel.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI.FirstOrDefault().Oben) != 3; i++) Thread.Sleep(100);
             Height(panel, 200);
             Assert.Equal(new[] { "display zz;", "zz = zz + 1;", "scalar zz;", "set i / a, b /;" }, Ui(() => panel.NGKCAHDPNGDLFEEAICKGOBBLEPLFMABKDABL[5]));
+            Assert.Equal(0, Ui(() => panel.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value));
         });
 
         // Results sorted by their Text header: a line with a hit selected with Shift+Down and
