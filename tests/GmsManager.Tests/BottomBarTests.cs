@@ -101,9 +101,7 @@ namespace GmsManager.Tests
                     strip.NOFIINAGDGEPNNJFAKKELBLHLFKDIGJOKKPO();
                     foreach (string file in new[] { m, e })
                     {
-                        var header = strip.OMANHBFNDNMONIBCJHNGGHOOLMAMMCAPOBNE(strip.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.Items.IndexOf(strip.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[file]));
-                        foreach (string mouse in new[] { "OnMouseMove", "OnMouseDown", "OnMouseUp" })
-                            HandlerProxy.Of(strip.FEFAKFFAPMEGGBCIKJBNMNIMKBLNACPFOMPK.Handler).Raise(mouse, new Eto.Forms.MouseEventArgs(mouse == "OnMouseMove" ? Eto.Forms.MouseButtons.None : Eto.Forms.MouseButtons.Primary, Eto.Forms.Keys.None, new Eto.Drawing.PointF(header.X + 6, header.Y + header.Height / 2)));
+                        GdxViewTests.ClickTab(strip, file);
                         seen.Add(Path.GetFileName(strip.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD) + ": " + ws.DDHBFACPNFBPFONGDNFOFOBNGCCPJMGLAFNM.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN + ", " + grid.AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL.Count + ", " + ws.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.Text);
                     }
                 });
@@ -194,18 +192,11 @@ namespace GmsManager.Tests
             InstantCompileMode mode = BaseUni.SteuerungsDateiInformationen.instantCompileMode;
             BaseUni.SteuerungsDateiInformationen.instantCompileMode = InstantCompileMode.CompileOhneCall;
             Eto.Drawing.Size size = grid.Size, stripSize = strip.IHHPLPBMJKDAKEKHLBKOIEMKELAGAKBHCOIB.Size;
-            // A click on a file's tab, as in TheFileTabChosenShowsItsErrorsAndItsOptions.
-            void Choose(string file)
-            {
-                var header = strip.OMANHBFNDNMONIBCJHNGGHOOLMAMMCAPOBNE(strip.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.Items.IndexOf(strip.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[file]));
-                foreach (string mouse in new[] { "OnMouseMove", "OnMouseDown", "OnMouseUp" })
-                    HandlerProxy.Of(strip.FEFAKFFAPMEGGBCIKJBNMNIMKBLNACPFOMPK.Handler).Raise(mouse, new Eto.Forms.MouseEventArgs(mouse == "OnMouseMove" ? Eto.Forms.MouseButtons.None : Eto.Forms.MouseButtons.Primary, Eto.Forms.Keys.None, new Eto.Drawing.PointF(header.X + 6, header.Y + header.Height / 2)));
-            }
             // Ctrl+End in long.gms's list, then the given clicks, then a notch down over the bar
             // and its wheel timer's tick: the first row shown.
             int WheelAfter(System.Action clicks) => TestPlatform.Application.Invoke(() =>
             {
-                Choose(l);
+                GdxViewTests.ClickTab(strip, l);
                 HandlerProxy.Of(grid.Handler).Raise("OnKeyDown", new Eto.Forms.KeyEventArgs(Eto.Forms.Keys.Control | Eto.Forms.Keys.End, Eto.Forms.KeyEventType.KeyDown));
                 clicks();
                 var bar = grid.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA;
@@ -233,7 +224,7 @@ namespace GmsManager.Tests
                     foreach (string mouse in new[] { "OnMouseDown", "OnMouseUp" })
                         HandlerProxy.Of(grid.Handler).Raise(mouse, header);
                 });
-                int afterSwitch = WheelAfter(() => { Choose(m); Choose(l); });
+                int afterSwitch = WheelAfter(() => { GdxViewTests.ClickTab(strip, m); GdxViewTests.ClickTab(strip, l); });
                 Assert.Equal(new[] { 1, 1 }, new[] { afterHeader, afterSwitch });
                 MainFormUi.Click("Close Project");
             }

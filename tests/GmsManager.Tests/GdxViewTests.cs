@@ -145,13 +145,15 @@ namespace GmsManager.Tests
         // A click on the header of file's tab in the GDX file strip (the strip laid out to a width).
         internal static void ClickTab(MainForm main, string file)
         {
-            var strip = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK;
-            Ui(() =>
-            {
-                var header = strip.OMANHBFNDNMONIBCJHNGGHOOLMAMMCAPOBNE(strip.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.Items.IndexOf(strip.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[file]));
-                foreach (string mouse in new[] { "OnMouseMove", "OnMouseDown", "OnMouseUp" })
-                    Eto.StandIn.HandlerProxy.Of(strip.FEFAKFFAPMEGGBCIKJBNMNIMKBLNACPFOMPK.Handler).Raise(mouse, new Eto.Forms.MouseEventArgs(mouse == "OnMouseMove" ? Eto.Forms.MouseButtons.None : Eto.Forms.MouseButtons.Primary, Eto.Forms.Keys.None, new Eto.Drawing.PointF(header.X + 6, header.Y + header.Height / 2)));
-            });
+            Ui(() => ClickTab(main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK, file));
+        }
+
+        // A click on the header of file's tab in a laid-out file strip, on the UI thread.
+        internal static void ClickTab(NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI strip, string file)
+        {
+            var header = strip.OMANHBFNDNMONIBCJHNGGHOOLMAMMCAPOBNE(strip.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.Items.IndexOf(strip.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[file]));
+            foreach (string mouse in new[] { "OnMouseMove", "OnMouseDown", "OnMouseUp" })
+                Eto.StandIn.HandlerProxy.Of(strip.FEFAKFFAPMEGGBCIKJBNMNIMKBLNACPFOMPK.Handler).Raise(mouse, new Eto.Forms.MouseEventArgs(mouse == "OnMouseMove" ? Eto.Forms.MouseButtons.None : Eto.Forms.MouseButtons.Primary, Eto.Forms.Keys.None, new Eto.Drawing.PointF(header.X + 6, header.Y + header.Height / 2)));
         }
 
         internal static double[][] Shown(Page page)
