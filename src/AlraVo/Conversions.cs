@@ -50,11 +50,11 @@ namespace GmsManager
                 }
 
                 int A = 600;
-                // The interval is truncated to an int before the test, so any system value of 50
-                // or less falls back to 600.
-                if ((int)AppKit.NSEvent.DoubleClickInterval > 50)
+                // The interval is converted from seconds to whole milliseconds before the test, so
+                // any system value of 50 ms or less falls back to 600.
+                if ((int)(AppKit.NSEvent.DoubleClickInterval * 1000) > 50)
                 {
-                    A = (int)AppKit.NSEvent.DoubleClickInterval;
+                    A = (int)(AppKit.NSEvent.DoubleClickInterval * 1000);
                 }
                 intDoubleClickTime = A;
                 return A;
