@@ -117,6 +117,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
             }
 
             LABNJJILCIPFGEJOPPINHNMDCJNLGCDFOFLA = true;
+            base.Dispose(disposing);
         }
 
         private void InitializeTimers()
