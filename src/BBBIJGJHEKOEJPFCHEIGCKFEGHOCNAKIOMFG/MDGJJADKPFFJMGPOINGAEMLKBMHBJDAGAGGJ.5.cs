@@ -157,7 +157,7 @@ KBBAHHGCGKBPPLLKPEALBAKLEKAHNGMKECLO().Count - 1].Length;
   }
   else if (endLine == line)
   {
-    if (startColumn < column)
+    if (endColumn <= column)
     {
       column = column - endColumn + startColumn;
       line = line - endLine + startLine;
