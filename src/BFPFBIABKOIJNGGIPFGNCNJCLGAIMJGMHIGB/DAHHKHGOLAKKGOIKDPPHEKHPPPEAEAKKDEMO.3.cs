@@ -100,9 +100,9 @@ namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
 			// False when the array is null, so no lookup is done on a missing array.
 			BKHICDGGAPDCPODKJDBEAFNMAJPIDNBHPHJH = AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ != null && AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ.Contains(HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA);
 			MEFGADEAJIMOJFDJEICMFOPPKNLAEOMEPFIB=ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.MEFGADEAJIMOJFDJEICMFOPPKNLAEOMEPFIB;
-			// This reads the index field before the next line copies it from the source, so the
-			// CompareWithSpecified case uses this object's previous value.
-			ACNBMABLMHLALCABIICCOIJMOBOJIDLFKEFK=GmsManager.BaseUni.SteuerungsDateiInformationen.CompareColumns==GmsManager.CompareColumnsEnum.CompareWithPrevious||(GmsManager.BaseUni.SteuerungsDateiInformationen.CompareColumns==GmsManager.CompareColumnsEnum.CompareWithSpecified && KDMBNOBMCCGGFJJENAOLOCCEJHOGGDDMBLOG > -1);
+			// This reads the index field from the source, the same value the next line copies, so the
+			// CompareWithSpecified case uses the source's value.
+			ACNBMABLMHLALCABIICCOIJMOBOJIDLFKEFK=GmsManager.BaseUni.SteuerungsDateiInformationen.CompareColumns==GmsManager.CompareColumnsEnum.CompareWithPrevious||(GmsManager.BaseUni.SteuerungsDateiInformationen.CompareColumns==GmsManager.CompareColumnsEnum.CompareWithSpecified && ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.KDMBNOBMCCGGFJJENAOLOCCEJHOGGDDMBLOG > -1);
 			KDMBNOBMCCGGFJJENAOLOCCEJHOGGDDMBLOG=ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.KDMBNOBMCCGGFJJENAOLOCCEJHOGGDDMBLOG;
 			IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK=ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK;
 			EENCFBGGJCMKPBAADGKKODNPBPDPGKAKIPAL=start;
