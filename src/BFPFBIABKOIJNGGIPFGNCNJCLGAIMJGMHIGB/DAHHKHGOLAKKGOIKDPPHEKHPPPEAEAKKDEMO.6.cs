@@ -100,10 +100,10 @@ namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
             for (int i = 0; i < JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA; i++)
             {
                 // Stops once every entry of sCheck has been consumed; later slots of mP stay 0.
-                if (u >= sCheck.Length) break;
+                if (!WhichOneIsIt && u >= sCheck.Length) break;
                 // u only advances on a matching position, so each sCheck entry is paired with the
                 // next matching i in order; non-matching slots stay 0.
-                if (!CheckAllPositions(maxIndexInDomain, i, WhichOneIsIt, u, sCheck[u])) continue;
+                if (!CheckAllPositions(maxIndexInDomain, i, WhichOneIsIt, u, WhichOneIsIt ? 0 : sCheck[u])) continue;
                 int currentValue;
                 if (!WhichOneIsIt)
                 {
