@@ -187,7 +187,7 @@ namespace CNGHFCKELHEHGCLNEIEBNHDHAGEPFMKPCBLA
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]~BIBPAIPAAKHAMPGOELJDOBKPHCODEKPNLNGH()
 		{
-			ReleaseResources(true);
+			ReleaseResources(false);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]public override void Dispose()
