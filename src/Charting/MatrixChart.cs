@@ -181,8 +181,8 @@ namespace Charting
         {
             try
             {
-                // The paint event's graphics are disposed when painting ends.
-                using (Eto.Drawing.Graphics graphics = e.Graphics)
+                // The paint event's graphics belong to the framework and are not disposed here.
+                Eto.Drawing.Graphics graphics = e.Graphics;
                 {
                     if (Owner.Symbol == null)
                     {
