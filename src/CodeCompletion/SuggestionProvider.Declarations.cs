@@ -232,7 +232,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ {
             if (HPFMAIFKFPKHPDEILFGFGGPJBPNAEKKNEAKP != null && HPFMAIFKFPKHPDEILFGFGGPJBPNAEKKNEAKP.Count > 0 && BBPEAHCIDDDFBEBNCHFDBKDFKCDMJNONODHN.Item1 == line && BBPEAHCIDDDFBEBNCHFDBKDFKCDMJNONODHN.Item1 > -1 && IsPositionBetween (firstLine, line, column, startColumn, BBPEAHCIDDDFBEBNCHFDBKDFKCDMJNONODHN.Item1, BBPEAHCIDDDFBEBNCHFDBKDFKCDMJNONODHN.Item2)) {
                 // The start is only moved forward. An unset start (-1) or one left of this mark's
                 // column is replaced by the column after the mark.
-                if (startColumn == -1 || line == BBPEAHCIDDDFBEBNCHFDBKDFKCDMJNONODHN.Item1 && startColumn > BBPEAHCIDDDFBEBNCHFDBKDFKCDMJNONODHN.Item2) {
+                if (startColumn == -1 || line == BBPEAHCIDDDFBEBNCHFDBKDFKCDMJNONODHN.Item1 && startColumn < BBPEAHCIDDDFBEBNCHFDBKDFKCDMJNONODHN.Item2) {
                     startColumn = BBPEAHCIDDDFBEBNCHFDBKDFKCDMJNONODHN.Item2 + 1;
                     line = BBPEAHCIDDDFBEBNCHFDBKDFKCDMJNONODHN.Item1;
                     startMarker = EJNFFGHLBAGPFPCJHGNHKHMNEEOGEHGOCIEJ;
