@@ -327,7 +327,7 @@ namespace CurriculumEditor
              if(ProjectData.Current.Components[key].Predecessor!=null)
              {
                  ownerKey = ProjectData.Current.Components[key].Predecessor.Key;
-                 return false;
+                 return true;
              }
              return false;
          }
