@@ -337,9 +337,12 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
                 // header row occupies RowTops[0]. Example: FirstVisibleRow 10, CurrentRow 12 gives
                 // rowIndex 3.
                 int rowIndex = CurrentRow - FirstVisibleRow + 1;
-                var currentRowArea = new Rectangle(ColumnLefts[0], RowTops[rowIndex], TotalWidth,
-                    RowHeights[rowIndex]);
-                PaintGraphics.FillRectangle(new SolidBrush(CurrentRowColor), currentRowArea);
+                if (rowIndex < RowTops.Length && rowIndex < RowHeights.Length)
+                {
+                    var currentRowArea = new Rectangle(ColumnLefts[0], RowTops[rowIndex], TotalWidth,
+                        RowHeights[rowIndex]);
+                    PaintGraphics.FillRectangle(new SolidBrush(CurrentRowColor), currentRowArea);
+                }
             }
 
             if (Markings == null)
