@@ -71,7 +71,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
           return;
 
         if(selectedEntryChanged != null)   
-          selectedEntryChanged(MGKEMPDOACLLMALLAHLIPOBPNMDGCHGIBCMI[selectedRow], null);
+          selectedEntryChanged(MGKEMPDOACLLMALLAHLIPOBPNMDGCHGIBCMI[KDNABPKJENABNFJPMNLLMMHJOJKPNHCDBPJJ ? selectedRow : MGKEMPDOACLLMALLAHLIPOBPNMDGCHGIBCMI.Length - selectedRow - 1], null);
       }
       
       internal virtual void JKIAMFPIEGGKOCHFIBMBJOFJCPDFDOBCACBK(object source, EventArgs e) 
@@ -103,9 +103,9 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
       private void CopySymbolName(object sender, EventArgs e)
       {
         Clipboard cb = new Clipboard();
-        // Uses selectedRow directly, without the reverse-order mapping used for the name lookup
+        // Maps selectedRow with the same reverse-order mapping used for the name lookup
         // above.
-        cb.Text = MGKEMPDOACLLMALLAHLIPOBPNMDGCHGIBCMI[selectedRow].SymbolNameOhneKlammern;
+        cb.Text = MGKEMPDOACLLMALLAHLIPOBPNMDGCHGIBCMI[KDNABPKJENABNFJPMNLLMMHJOJKPNHCDBPJJ ? selectedRow : MGKEMPDOACLLMALLAHLIPOBPNMDGCHGIBCMI.Length - selectedRow - 1].SymbolNameOhneKlammern;
       }
 
       private void OpenSymbol(object sender, EventArgs e)
@@ -466,11 +466,11 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
             return;
 
           // Restores the selection by name; if names repeat, the first match wins. This sets the
-          // array index without any reverse mapping and raises no event.
+          // display row through the reverse mapping and raises no event.
           for(row = 0; row < MGKEMPDOACLLMALLAHLIPOBPNMDGCHGIBCMI.Length; row++)
             if(MGKEMPDOACLLMALLAHLIPOBPNMDGCHGIBCMI[row].SymbolName == symname)
             {
-              selectedRow = row;
+              selectedRow = KDNABPKJENABNFJPMNLLMMHJOJKPNHCDBPJJ ? row : MGKEMPDOACLLMALLAHLIPOBPNMDGCHGIBCMI.Length - row - 1;
               return;
             }
         }
