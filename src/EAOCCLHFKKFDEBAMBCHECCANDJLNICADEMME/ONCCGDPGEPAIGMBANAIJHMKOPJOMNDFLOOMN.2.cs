@@ -177,9 +177,9 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
                             horizontalScroll = new Eto.Forms.ScrollEventArgs(new Eto.Drawing.Point(scrollColumn, 0));
                             columnsChanged = true;
                         }
-                        // With column scrolling, the cursor is set to horizontalScrollRange, not
-                        // to a column index computed from columnCount.
-                        cursorColumn = scrollColumns ? horizontalScrollRange : columnCount - 1;
+                        // With or without column scrolling, the cursor is set to the last column
+                        // index computed from columnCount.
+                        cursorColumn = columnCount - 1;
                         break;
 
                     case Eto.Forms.KeyEventRelEnum.SelectAll:
@@ -201,7 +201,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
                         }
                         keyArgs.Handled = true;
                         cursorRow = rowCount - 1;
-                        cursorColumn = scrollColumns ? horizontalScrollRange : columnCount - 1;
+                        cursorColumn = columnCount - 1;
                         break;
 
                     // Moves to the first row and the first column that is not frozen, and resets
