@@ -47,8 +47,19 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
                 GONGNEGKMBMOEGFGNGLBPBMJJHOIECLLMBJC(column, NNMAINBKHKJGFHGNNFFJKILDNEINOCDGJIDI, BGOOMJBEKGMNACKJONEDKNOKAOOMKJFPGJNC(), JOCNLJMKKBELODCNHDKGBHJBFJGOJKJDLAIL, ref left, ref right);
                 GONGNEGKMBMOEGFGNGLBPBMJJHOIECLLMBJC(row, HKOJHMCBONDLDBEMENIEHEGBECPOMMJMPLGG, FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA(), EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK(), ref top, ref bottom);
                 // Shift replaces only the last range in the list with the span from the anchor to
-                // the clicked cell. The list must hold at least one entry here.
-                KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI[KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI.Count - 1] = new GmsManager.GDXZeilenUndSpaltenMarkierungsStruct(top, left, bottom, right);
+                // the clicked cell. An empty list receives the span as its first entry.
+                if (KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI == null)
+                {
+                    KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new List<GmsManager.GDXZeilenUndSpaltenMarkierungsStruct>();
+                }
+                if (KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI.Count == 0)
+                {
+                    KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI.Add(new GmsManager.GDXZeilenUndSpaltenMarkierungsStruct(top, left, bottom, right));
+                }
+                else
+                {
+                    KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI[KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI.Count - 1] = new GmsManager.GDXZeilenUndSpaltenMarkierungsStruct(top, left, bottom, right);
+                }
                 FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML = new GmsManager.GDXZeilenUndSpaltenMarkierungsStruct(-1, -1, -1, -1);
                 JIHOKMJLMLEFIBALANLECCKMNCPLEKNFMIGE = false;
                 CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Enabled = true;
