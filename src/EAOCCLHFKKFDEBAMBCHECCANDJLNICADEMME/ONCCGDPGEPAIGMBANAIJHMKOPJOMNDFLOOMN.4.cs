@@ -44,7 +44,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
 			// The number of columns that share the change. It uses the same range as first and
 			// last below.
 			int count=delta<0?column+1:CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC.Length-column-1;
-			if(KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO==0)
+			if(count==0)
 			{
 				return;
 			}
