@@ -29,10 +29,10 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME {
                 // always lands on the last visible row.
                 int offset = MathBase.Min(this.EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK() - 1, this.ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ.Length - 1);
                 if (this.FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA() + offset < this.HKOJHMCBONDLDBEMENIEHEGBECPOMMJMPLGG) {
-                    this.FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA();
+                    this.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI[count - 1] = new GDXZeilenUndSpaltenMarkierungsStruct(this.FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA() + offset, lastMark.Links, this.HKOJHMCBONDLDBEMENIEHEGBECPOMMJMPLGG, lastMark.Rechts);
                 }
                 if (this.FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA() + offset >= this.HKOJHMCBONDLDBEMENIEHEGBECPOMMJMPLGG) {
-                    this.FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA();
+                    this.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI[count - 1] = new GDXZeilenUndSpaltenMarkierungsStruct(this.HKOJHMCBONDLDBEMENIEHEGBECPOMMJMPLGG, lastMark.Links, this.FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA() + offset, lastMark.Rechts);
                 }
                 // The new focus row is the scroll offset plus that in-page offset.
                 this.JBDFHLNNOMBNONCICMIANDJPDHICOBOEHEEH = this.FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA() + offset;
@@ -89,7 +89,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME {
                 scrolled = true;
             }
             if (this.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI[0].Links > this.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP) {
-                if (this.FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA() >= this.HKOJHMCBONDLDBEMENIEHEGBECPOMMJMPLGG) {
+                if (this.BGOOMJBEKGMNACKJONEDKNOKAOOMKJFPGJNC() >= this.NNMAINBKHKJGFHGNNFFJKILDNEINOCDGJIDI) {
                     this.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI[count - 1] = new GDXZeilenUndSpaltenMarkierungsStruct(lastMark.Oben, lastMark.Links, lastMark.Unten, this.BGOOMJBEKGMNACKJONEDKNOKAOOMKJFPGJNC());
                 } else {
                     this.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI[count - 1] = new GDXZeilenUndSpaltenMarkierungsStruct(lastMark.Oben, this.BGOOMJBEKGMNACKJONEDKNOKAOOMKJFPGJNC(), lastMark.Unten, lastMark.Rechts);
