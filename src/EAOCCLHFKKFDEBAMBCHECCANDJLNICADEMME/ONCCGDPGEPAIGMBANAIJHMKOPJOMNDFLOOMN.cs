@@ -188,10 +188,10 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal virtual void DAEAHPPBKNAFPFFGDCBGFBEBDCDGIMJDJPFF(ref KeyEventArgs keyArgs, ref ScrollEventArgs scrollFirst, ref ScrollEventArgs scrollSecond, int maxFirst, int maxSecond, int countFirst, int countSecond, int valueFirst, int valueSecond, int itemCount, int extraValue, int offsetFirst, ref bool flagFirst, ref bool flagSecond, int mode, bool option, bool secondVisible, int[] sizesFirst, int[] sizesSecond, int width)
         {
-            // Both positions are read through the same getter, unlike OnKeyDown, which uses a
+            // Each position is read through its own getter, as in OnKeyDown, which also uses a
             // second getter for the second position.
             int positionFirst = BGOOMJBEKGMNACKJONEDKNOKAOOMKJFPGJNC();
-            int positionSecond = BGOOMJBEKGMNACKJONEDKNOKAOOMKJFPGJNC();
+            int positionSecond = FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA();
             JGGNHEEPJBKPNHPMOGEOKPBJLMIGPIOOHBIC(ref keyArgs, ref scrollFirst, ref scrollSecond, maxFirst, maxSecond, countFirst, countSecond, valueFirst, valueSecond, itemCount, extraValue, offsetFirst, ref flagFirst, ref flagSecond, mode, ref positionFirst, ref positionSecond, ref PIHKGKDECMMLLEKOFEELDIBEECBGPDMBDFDJ, ref JBDFHLNNOMBNONCICMIANDJPDHICOBOEHEEH, option, secondVisible, sizesFirst, sizesSecond, width);
             PAOIIMANBCCEAIOAHJDDGDGBBINGBLPADLCJ(positionFirst);
             NBEBIGHMNBGELLFAENAOCLCAANEFGGIAMOAL(positionSecond);
