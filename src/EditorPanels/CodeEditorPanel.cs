@@ -174,7 +174,7 @@ namespace EditorPanels
                         char c = Path.DirectorySeparatorChar;
                         // One leading separator is dropped so that "\data.inc" on Windows is
                         // joined under the directory rather than read as rooted at the drive.
-                        if (basis.StartsWith(c.ToString()))
+                        if (c != '/' && basis.StartsWith(c.ToString()))
                         {
                             basis = basis.Substring(1);
                         }
