@@ -31,15 +31,14 @@ namespace Eto
         }
 
         /// <summary>
-        /// True when the key data equals the key alone, or equals the key combined with exactly one
-        /// of the nine fixed bit patterns listed below. Example: key data 16384 | (int)Keys.A
-        /// matches Keys.A. Any other combination of high bits fails every test, so no key name is
+        /// True when the key data equals the key alone, or equals the key combined with any
+        /// combination of the four modifier bits. Example: key data 16384 | (int)Keys.A
+        /// matches Keys.A. Any other high bits fail every test, so no key name is
         /// appended for that key.
         /// </summary>
         private static bool MatchesKey(KeyEventArgs args, Keys key)
         {
-            // The comparisons are exact equality, not masking, so extra bits outside these
-            // patterns make the match fail.
+            // Only the modifier bits are masked, so extra bits outside them make the match fail.
             return args.KeyData == key || (int)args.KeyData == (16384 | (int)key)
                 || (int)args.KeyData == (4096 | (int)key)
                 || (int)args.KeyData == (8192 | (int)key)
@@ -48,7 +47,8 @@ namespace Eto
                 || (int)args.KeyData == (20480 | (int)key)
                 || (int)args.KeyData == (24576 | (int)key)
                 || (int)args.KeyData == (12288 | (int)key)
-                || (int)args.KeyData == (28672 | (int)key);
+                || (int)args.KeyData == (28672 | (int)key)
+                || (int)args.KeyData == (((int)args.KeyData & (16384 | 4096 | 8192 | 32768)) | (int)key);
         }
         #endregion
         /// <summary>
