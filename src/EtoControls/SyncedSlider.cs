@@ -34,7 +34,8 @@ namespace EtoControls
                 // The linked editor takes this slider's current maximum, so the value can stay
                 // within range there.
                 editor.GetLinkedEditor().Maximum = base.Maximum;
-                editor.GetLinkedEditor().GetSlider().Value = value;
+                if (editor.GetLinkedEditor().GetSlider() != null)
+                    editor.GetLinkedEditor().GetSlider().Value = value;
             }
         }
 
@@ -66,9 +67,9 @@ namespace EtoControls
         {
             try
             {
-                // A missing linked editor throws here, goes to the error handler, and skips the
-                // base mouse handling.
-                editor.GetLinkedEditor().Activate(editor.Key);
+                // A missing linked editor is not activated; the base mouse handling still runs.
+                if (editor.GetLinkedEditor() != null)
+                    editor.GetLinkedEditor().Activate(editor.Key);
                 base.OnMouseDown(a);
             }
             catch (System.Exception ex)
