@@ -176,7 +176,7 @@ namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
             for (int index = SpecialCharactesInDerZeile.Count - 1; index >= 0; index--)
             {
                 int specialPosition = SpecialCharactesInDerZeile[index];
-                if (candidate > -1 && candidate < specialPosition)
+                if (candidate > -1 && candidate > specialPosition)
                 {
                     return TakeCharAt(line, candidate, ref position, ref foundChar, false);
                 }
@@ -252,7 +252,7 @@ namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
         internal bool KNHLOAEFEPAKJKOGNFMCINPIGFFEFNDKCJLE(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF lines, System.Collections.Generic.List<System.Collections.Generic.List<System.Int32>> SpecialCharactesJeZeile, System.Int32 firstLine, System.Int32 lastLine, ref System.Int32 lineNr, ref System.Int32 column, out System.Char foundChar, System.Collections.Generic.HashSet<System.Char> SuchChars, System.Char defaultChar)
         {
             foundChar = defaultChar;
-            for (int index = lineNr; index >= firstLine; index++)
+            for (int index = lineNr; index >= firstLine; index--)
             {
                 if (index < 0 || index >= SpecialCharactesJeZeile.Count || index >= lines.Count)
                 {
@@ -263,8 +263,8 @@ namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
                     lineNr = index;
                     return true;
                 }
-                // Later lines are searched from their first column, not from the column passed in.
-                column = 0;
+                // Earlier lines are searched from their last column, not from the column passed in.
+                column = index > 0 ? lines[index - 1].Length - 1 : -1;
             }
             return false;
         }
