@@ -97,10 +97,9 @@ namespace GmsManager
                     {
                         AenderungsListe = new List<UndoEintrag>();
                         // Replaces the whole buffer, from line 0 column 0 to the end of the last
-                        // line, with the working copy minus its last two characters, so the
-                        // difference becomes an undoable change. A working copy shorter than two
-                        // characters makes Substring throw.
-                        ReplaceAll(neuerText.Substring(0, neuerText.Length - 2), 0, TextZeilen.Count - 1, 0, TextZeilen[TextZeilen.Count - 1].Length, false, false, ReplaceType.none, false, out dummy, true);
+                        // line, with the working copy minus its trailing line break, if any, so the
+                        // difference becomes an undoable change.
+                        ReplaceAll(neuerText.EndsWith("\r\n") ? neuerText.Substring(0, neuerText.Length - 2) : (neuerText.EndsWith("\n") ? neuerText.Substring(0, neuerText.Length - 1) : neuerText), 0, TextZeilen.Count - 1, 0, TextZeilen[TextZeilen.Count - 1].Length, false, false, ReplaceType.none, false, out dummy, true);
                         // The reconciled text counts as changed only if the undo buffer recorded a
                         // change.
                         Info.TextChanged = StandardUndoBufferInfo.TextChanged;
@@ -140,6 +139,7 @@ namespace GmsManager
             List<int> zeilenAnfaenge;
             List<Tuple<int, int>> tabs;
             int letztePos, pos, zeile, spalte, index, zeilenNr, tabSpalte;
+            int verschiebung = 0, letzteZeile = -1;
             bool weiter;
             string text;
             string ersatz;
@@ -171,12 +171,17 @@ namespace GmsManager
                     pos++;
                 }
 
-                // Tabs are replaced from the last one back to the first, so a replacement never
-                // moves the column of a tab that is still waiting in the same line.
-                for (index = tabs.Count - 1; index >= 0; index--)
+                // Tabs are replaced from the first one to the last, and each later tab in the
+                // same line is shifted by the padding already inserted before it.
+                for (index = 0; index < tabs.Count; index++)
                 {
                     zeilenNr = tabs[index].Item1;
-                    tabSpalte = tabs[index].Item2;
+                    if (zeilenNr != letzteZeile)
+                    {
+                        verschiebung = 0;
+                        letzteZeile = zeilenNr;
+                    }
+                    tabSpalte = tabs[index].Item2 + verschiebung;
                     // Pads up to the next multiple of four: a tab at column 5 (5 % 4 = 1) becomes
                     // three spaces and ends at column 8, and a tab at column 4 becomes four
                     // spaces.
@@ -190,6 +195,7 @@ namespace GmsManager
                     // A tab in the last column has nothing after it, so only the prefix and the
                     // padding remain.
                     zeilen[zeilenNr] = zeilen[zeilenNr].Substring(0, tabSpalte) + ersatz + (tabSpalte < zeilen[zeilenNr].Length - 1 ? zeilen[zeilenNr].Substring(tabSpalte + 1) : "");
+                    verschiebung += ersatz.Length - 1;
                 }
             }
             catch (Exception ex)
