@@ -114,7 +114,7 @@ namespace GmsManager.BaseStatic
                             else
                                 return ergebnis.Append("".PadLeft(zeile.Length)).ToString();
                         }
-                        position = CommentPositionenListe[commentIndex].PositionInZeileEnde + startLaenge;
+                        position = CommentPositionenListe[commentIndex].PositionInZeileEnde + startLaenge - 1;
                         commentIndex = commentIndex + 1;
                         if (commentIndex >= CommentPositionenListe.Count)
                         {
@@ -124,6 +124,8 @@ namespace GmsManager.BaseStatic
                         }
                     }
                     int letzterIndex = FindLastCommentIndexInLine(CommentPositionenListe, commentIndex, zeile, zeilenNr);
+                    if (letzterIndex < commentIndex)
+                        return ergebnis.Append(zeile.Substring(MathBase.Min(position, zeile.Length))).ToString();
                     for (int i = commentIndex; i <= letzterIndex; i++)
                     {
                         try
