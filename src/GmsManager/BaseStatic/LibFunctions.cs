@@ -406,6 +406,7 @@ namespace GmsManager.BaseStatic
         {
             if (wort.Length == 0)
                 return -1;
+            string ganzeZeile = zeile;
             while (true)
             {
                 int position = zeile.LastIndexOf(wort);
@@ -415,15 +416,15 @@ namespace GmsManager.BaseStatic
                 {
                     if (Base.Rechenoperanden.Contains(wort[0]))
                         return position + wort.Length - 1;
-                    if (position > 0 && Base.TrennzeichenHash.Contains(zeile[position - 1])
-                        && zeile.Length > position + wort.Length && Base.TrennzeichenHash.Contains(zeile[position + wort.Length]))
+                    if ((position == 0 || Base.TrennzeichenHash.Contains(zeile[position - 1]))
+                        && (ganzeZeile.Length == position + wort.Length || Base.TrennzeichenHash.Contains(ganzeZeile[position + wort.Length])))
                         return position + wort.Length - 1;
                 }
-                // The next search is limited to text ending before this hit. A hit too near the
-                // start ends the search.
-                if (position - wort.Length + 1 <= 0)
+                // The next search is limited to text ending before the end of this hit. A hit at
+                // the start ends the search.
+                if (position <= 0)
                     return -1;
-                zeile = zeile.Substring(0, position - wort.Length + 1);
+                zeile = zeile.Substring(0, position + wort.Length - 1);
             }
         }
 
@@ -565,9 +566,10 @@ namespace GmsManager.BaseStatic
                     start = teile[0].Length + 1;
                 else
                     start = start + teile[f - 2].Length + teile[f - 1].Length + 2;
-                if (position > start && position < start + teile[f].Length)
+                if (position >= start && position < start + teile[f].Length)
                     return true;
             }
+            start = 0;
             for (int g = 0; g < teile.Length; g += 2)
             {
                 if (g > 0)
@@ -580,7 +582,7 @@ namespace GmsManager.BaseStatic
                         einfacherStart = einfacheTeile[0].Length + 1;
                     else
                         einfacherStart = einfacherStart + einfacheTeile[m - 2].Length + einfacheTeile[m - 1].Length + 2;
-                    if (position >= einfacherStart && position < einfacherStart + einfacheTeile[m].Length)
+                    if (position >= start + einfacherStart && position < start + einfacherStart + einfacheTeile[m].Length)
                         return true;
                 }
             }
