@@ -339,13 +339,15 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
         }
 
         protected override void OnSizeChanged(EventArgs e) {
+            bool entered = false, sizeChanging = false;
             try {
-                bool sizeChanging = OwnerForm.SizeChangingTrue;
+                sizeChanging = OwnerForm.SizeChangingTrue;
                 // A zero width is ignored. resizeDepth stops the size assignments below from
                 // re-entering this handler. Any exception is swallowed by the catch.
                 if (Width == 0 || resizeDepth > 0)
                     return;
                 resizeDepth++;
+                entered = true;
                 if (sizeChanging) {
                     Visible = false;
                     Panel1.Visible = false;
@@ -382,19 +384,27 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
                 } else if (Orientation == Orientation.Horizontal) {
                     // Keeps the splitter at the same fraction of the height. It goes through
                     // SplitterPosition, so the usual clamping still applies. A previous height of
-                    // 0 gives 0 and avoids a division by zero.
-                    SplitterPosition = previousSize.Height == 0 ? 0 : (int)((double)splitterDistance / (double)previousSize.Height * Height);
+                    // 0 keeps the current distance and avoids a division by zero.
+                    SplitterPosition = previousSize.Height == 0 ? splitterDistance : (int)((double)splitterDistance / (double)previousSize.Height * Height);
                 } else {
                     // For example, a distance of 100 in a previous width of 400, resized to 600,
                     // gives 150.
-                    SplitterPosition = previousSize.Width == 0 ? 0 : (int)((double)splitterDistance / (double)previousSize.Width * Width);
+                    SplitterPosition = previousSize.Width == 0 ? splitterDistance : (int)((double)splitterDistance / (double)previousSize.Width * Width);
                 }
                 // This is stored after the new position is set, so the next proportional resize
                 // measures against this size.
                 previousSize = new Size(Size.Width, Size.Height);
                 base.OnSizeChanged(e);
                 resizeDepth--;
-            } catch (Exception) { }
+            } catch (Exception) {
+                if (entered)
+                    resizeDepth--;
+                if (entered && sizeChanging) {
+                    Visible = true;
+                    Panel1.Visible = !Panel1Collapsed;
+                    Panel2.Visible = !Panel2Collapsed;
+                }
+            }
         }
 
         /// <summary>
