@@ -27,7 +27,7 @@ namespace GmsManager.CopySettings
 
         ~CopyOptionsPage()
         {
-            Dispose(true);
+            Dispose(false);
         }
 
         public void Dispose()
