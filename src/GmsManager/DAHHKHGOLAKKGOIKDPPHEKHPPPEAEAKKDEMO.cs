@@ -195,7 +195,7 @@ namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
 						{
 							// For rows the level type can change per row, so it is looked up again
 							// for each position.
-							levelType = CJPLKDOBFNCPLFPCDMGLPINNIFDEKHAJOKCD(nxOffset + d, rowCol);
+							levelType = CJPLKDOBFNCPLFPCDMGLPINNIFDEKHAJOKCD(createDummyLineSosHighShowStop, rowCol);
 						}
 						HNDAKEGBFPNGKPLNLFHCOFMMOAJFALDFDOAH(ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, navec[d], levelType, LMEMIEEAHENFMFMBMKFEJDEPCFFBDKGCLIFP, ref localHighShow);
 						// A value whose shown state matches the current marker continues the same
