@@ -132,6 +132,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                 {
                     StartIndex = 1;
                     SuchKlammerAuswertung(aktuelesErgebnis, Komments, ref CodeFoldingPositionStructList, ref ZeileMitSuchKlammer, LstSuchWort, ref StartIndex, ref DieAktuelleZeileIstEineSuchKlammer);
+                    StartIndex++;
 
                     // StartIndex becomes 2 only when the call consumed exactly one hit. After
                     // that, index 0 is tried again, and index 2 is where the main loop continues.
@@ -142,6 +143,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                         {
                             SuchKlammerAuswertung(aktuelesErgebnis, Komments, ref CodeFoldingPositionStructList, ref ZeileMitSuchKlammer, LstSuchWort, ref StartIndex, ref DieAktuelleZeileIstEineSuchKlammer);
                         }
+                        StartIndex++;
 
                         if (StartIndex == 1)
                         {
