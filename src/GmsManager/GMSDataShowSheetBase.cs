@@ -325,11 +325,12 @@ namespace VALDAREN
                     }
                     else if (j == 0 || GDNALKPIMGIKECBGLKIHEOKECEHGAPMACAAJ[i][j] != GDNALKPIMGIKECBGLKIHEOKECEHGAPMACAAJ[i][j - 1])
                     {
-                        // This second check compares against j without the scroll offset.
+                        // This second check also compares against j plus the scroll offset.
                         if (GHMKLFADFFLCEHPCAEEOGLAGHMJEIJCIPFLE == GridViewWertSumUelEnum.Werte &&
                             FDMNCAEEEBMPCHNLMBAHGOKLJIEIJECPGGFP != null &&
                             FDMNCAEEEBMPCHNLMBAHGOKLJIEIJECPGGFP.columnRowBoth == ColumnRowsBoth.Row &&
-                            FDMNCAEEEBMPCHNLMBAHGOKLJIEIJECPGGFP.ZeilenOderSpaltenNummer == j)
+                            FDMNCAEEEBMPCHNLMBAHGOKLJIEIJECPGGFP.ZeilenOderSpaltenNummer ==
+                            j + NLDCBLJLPBHCJCIFKIDPOOBBBPBLLEDKIMGK)
                         {
                             PEIPJCDGHLOFKKPGCDIJANBEKDMEJPFLOKAO.DrawText(
                                 NameOrEmptyName(
