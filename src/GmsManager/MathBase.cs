@@ -89,6 +89,10 @@ namespace GmsManager
         public static int Round(double a)
         {
             int num = (int) a;
+            if ((a < num))
+            {
+                num--;
+            }
             // Halves round down: 2.5 gives 2, 2.6 gives 3.
             if (!((a - num) > 0.5))
             {
