@@ -135,10 +135,12 @@ namespace GmsManager
                     if (this.mode != GmsManager.GdxReadWriteAppend.Write && this.mode != GmsManager.GdxReadWriteAppend.Append)
                     {
                         this.CloseFile();
-                        // This reopens the file with OpenWrite, which can replace its contents,
-                        // when moving from Read to Write. The producer text comes from the context
-                        // settings.
-                        this.OpenWrite(this.fileName, this.context.Settings.Producer, ref errNr);
+                        // A file that was open for reading is reopened with OpenAppend, so its
+                        // contents are kept. The producer text comes from the context settings.
+                        if (this.mode == GmsManager.GdxReadWriteAppend.Read)
+                            this.OpenAppend(this.fileName, this.context.Settings.Producer, ref errNr);
+                        else
+                            this.OpenWrite(this.fileName, this.context.Settings.Producer, ref errNr);
                     }
                     break;
                 case GmsManager.GdxReadWriteAppend.Append:
