@@ -131,11 +131,12 @@ namespace GmsManager.SyncControls
                 }
                 Counter = 0;
             }
-            if (this.timer == null)
+            System.Threading.Timer currentTimer = this.timer;
+            if (currentTimer == null)
             {
                 return;
             }
-            timer.Change(stepInterval, Timeout.Infinite);
+            currentTimer.Change(stepInterval, Timeout.Infinite);
         }
     }
 }
