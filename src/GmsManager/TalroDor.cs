@@ -42,7 +42,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                     knownDirectories
                      = new HashSet<string>(Directory.GetDirectories(Path), Base.stringComparer);
                     knownFiles
-                     = new HashSet<string>(Directory.GetFiles(Path), Base.stringComparer);
+                     = new HashSet<string>(Directory.GetFiles(Path, Filter ?? "*"), Base.stringComparer);
                 }
                 else if (NotifyFilter.HasFlag(NotifyFilters.DiskName))
                 {
@@ -112,7 +112,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                         knownDirectories
                          = new HashSet<string>(Directory.GetDirectories(value), Base.stringComparer);
                         knownFiles
-                         = new HashSet<string>(Directory.GetFiles(Path), Base.stringComparer);
+                         = new HashSet<string>(Directory.GetFiles(Path, Filter ?? "*"), Base.stringComparer);
                     }
                     else if (NotifyFilter.HasFlag(NotifyFilters.DiskName))
                     {
