@@ -79,13 +79,13 @@ namespace GmsManager
         // Interne funtkionen
         public void Tick_Ausfuehren(Object sender, EventArgs e)
         {
-            if (Counter < MaximumCounter)
+            if (Counter < MaximumCounter - 1)
             {
                 Counter++;
             }
             else
             {
-                // Reached only on the tick after Counter equals MaximumCounter; the count then
+                // Reached on the tick that completes MaximumCounter sub-ticks; the count then
                 // restarts at zero.
                 if (Tick is null == false)
                     Tick(sender, new EventArgs());
