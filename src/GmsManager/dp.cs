@@ -288,7 +288,7 @@ namespace GmsManager
                     }
                 }
 
-                if (NotifyFilter.HasFlag(NotifyFilters.DiskName))
+                if (NotifyFilter.HasFlag(NotifyFilters.DiskName) && !NotifyFilter.HasFlag(NotifyFilters.DirectoryName))
                 {
                     if (CheckDrives())
                     {
