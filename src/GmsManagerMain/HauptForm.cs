@@ -118,6 +118,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 					SymbolLeistenLayout = new Eto.Forms.TableLayout(2,1);
 					OFFOAMFPJGKAFFIOFIFBBPDOCDEDIEOBMPNM.Add(SymbolLeistenLayout, 0, 0);
 					MenuUndSymbolLayout = new Eto.Forms.TableLayout(1,2);
+					MenuUndSymbolLayout.Add(SearchToolBarLayout, 0, 0);
 					MenuUndSymbolLayout.Add(SymbolBarPanel, 0, 1);
 				}
 				HNGAMGFKIBJCMMIECBCHAGKKHKGEJOEPGFGG.Image = GmsManager.ImageAndFontBase.SymbolLeistenImages[@"NoHaekchen"];
