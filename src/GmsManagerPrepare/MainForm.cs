@@ -193,12 +193,11 @@ namespace GmsManagerPrepare
                     }
 
                     bool checkProject = true;
-                    // On Ignore the project step runs only if sysDir names an existing file
-                    // (File.Exists, not Directory.Exists); a folder path makes it false and skips
-                    // creating the project file.
+                    // On Ignore the project step runs only if sysDir names an existing folder;
+                    // otherwise creating the project file is skipped.
                     if (dialogResult == Eto.Forms.DialogResult.Ignore)
                     {
-                        checkProject = GmsManager.Base.sysDir != null && System.IO.File.Exists(GmsManager.Base.sysDir);
+                        checkProject = GmsManager.Base.sysDir != null && System.IO.Directory.Exists(GmsManager.Base.sysDir);
                     }
                     if (checkProject)
                     {
