@@ -230,8 +230,8 @@ namespace GmsManagerPrepare
                 SelectColumn(0, true);
             }
 
-            // This dereference assumes the object checked above is not null.
-            if (ALGBAIFJIMPIAFNLCNAPCGKBHHDDFDNMDFEJ.Worker != null && ALGBAIFJIMPIAFNLCNAPCGKBHHDDFDNMDFEJ.Worker.IsBusy)
+            // The object checked above can still be null when no column was selected.
+            if (ALGBAIFJIMPIAFNLCNAPCGKBHHDDFDNMDFEJ == null || (ALGBAIFJIMPIAFNLCNAPCGKBHHDDFDNMDFEJ.Worker != null && ALGBAIFJIMPIAFNLCNAPCGKBHHDDFDNMDFEJ.Worker.IsBusy))
             {
                 return;
             }
