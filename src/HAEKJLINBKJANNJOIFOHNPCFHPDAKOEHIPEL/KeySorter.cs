@@ -178,6 +178,21 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 }
             }
 
+            // Positions of repeated keys are placed after the distinct ones, so every slot
+            // holds its own position.
+            bool[] placed = new bool[keyCount];
+            for (int index = 0; index < position; index++)
+            {
+                placed[order[index]] = true;
+            }
+            for (int index = 0; index < keyCount - 1 && position < keyCount - 1; index++)
+            {
+                if (!placed[index])
+                {
+                    order[position++] = index;
+                }
+            }
+
             // The last slot is pinned to its own index, which fills the slot that the skipped
             // first entry would otherwise leave.
             order[order.Length - 1] = order.Length - 1;
@@ -197,6 +212,22 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 {
                     // Descending reads order from the end, so the last key gets rank 0.
                     keyRanks[order[keyCount - index - 1]] = index;
+                }
+            }
+
+            // A repeated key shares the rank of its first position.
+            Dictionary<string, int> firstPositions = new Dictionary<string, int>(StringComparer.InvariantCultureIgnoreCase);
+            List<string> inputKeys = AlleStarKeysString.Skip(1).Concat(HinzugefuegteKeyNamen ?? new List<string>()).ToList();
+            for (int index = 0; index < inputKeys.Count && index < keyCount - 1; index++)
+            {
+                string upperKey = inputKeys[index].ToUpper();
+                if (firstPositions.ContainsKey(upperKey))
+                {
+                    keyRanks[index] = keyRanks[firstPositions[upperKey]];
+                }
+                else
+                {
+                    firstPositions.Add(upperKey, index);
                 }
             }
 
