@@ -8,8 +8,8 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
     internal partial class KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE : GmsManager.MainFormKlasse
     {
-        /// <summary> Creates a panel holding the two editor switch buttons and
-        /// places it in the symbol bar. </summary>
+        /// <summary> Creates a panel holding the two editor switch buttons for
+        /// the symbol bar; the caller places it. </summary>
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private Panel CreateEditorSwitchPanel(
@@ -32,10 +32,6 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             // them, so the panel shows both without clipping; changing Padding or Spacing above
             // changes this width.
             Result.Width = buttonWidth * 2 + SymbolLeistenLayout.Padding.Horizontal + SymbolLeistenLayout.Spacing.Width;
-            // The panel is added to column 2 of that layout before its buttons exist, so the
-            // layout must already be created when this method runs.
-            PCIKKAMHBOBHMLKBCHALGMNMMHGJDLMADGEH.Add(Result, 2, 0);
-
             int rIndex = 0;
             // rIndex is shared by reference across both calls, so the second button lands after
             // the first; reordering these calls swaps their positions.
@@ -96,9 +92,9 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 Panel tempPanel = new Panel();
                 tempPanel.BackgroundColor = SystemColors.Control;
 
-                // One more column is reserved when the Pause button is not created, so the column
+                // One more column is reserved when the Pause button is created, so the column
                 // count here and the buttons added below must change together.
-                BGGFNOFPIGGALGBLIMFIMDNGIHCLIBBLDEGF = new TableLayout(Base.FileSystem == FileSystemEnum.OS ? 9 : 10, 3);
+                BGGFNOFPIGGALGBLIMFIMDNGIHCLIBBLDEGF = new TableLayout(Base.FileSystem == FileSystemEnum.OS ? 10 : 9, 3);
                 BGGFNOFPIGGALGBLIMFIMDNGIHCLIBBLDEGF.SetRowScale(2, true);
                 BGGFNOFPIGGALGBLIMFIMDNGIHCLIBBLDEGF.Padding = new Padding(4,
                     Base.FileSystem == FileSystemEnum.OS ? 6 : 2, 4, 0);
@@ -107,9 +103,9 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 if (Base.FileSystem == FileSystemEnum.OS)
                 {
                     // On this platform the file bar is sized by hand: each cell takes one button
-                    // plus one gap, the trailing gap is removed and the padding added. With 9
-                    // cells, 22-pixel buttons, a 2-pixel gap and 4+4 padding, that gives 9 * 24 +
-                    // 8 - 2 = 222.
+                    // plus one gap, the trailing gap is removed and the padding added. With 10
+                    // cells, 22-pixel buttons, a 2-pixel gap and 4+4 padding, that gives 10 * 24 +
+                    // 8 - 2 = 246.
                     BGGFNOFPIGGALGBLIMFIMDNGIHCLIBBLDEGF.Width = BGGFNOFPIGGALGBLIMFIMDNGIHCLIBBLDEGF.Rows[0].Cells.Count * (FileButtonSize + BGGFNOFPIGGALGBLIMFIMDNGIHCLIBBLDEGF.Spacing.Width) + BGGFNOFPIGGALGBLIMFIMDNGIHCLIBBLDEGF.Padding.Horizontal - BGGFNOFPIGGALGBLIMFIMDNGIHCLIBBLDEGF.Spacing.Width;
                 }
 
