@@ -126,8 +126,8 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
       }
 
       // The answer is copied after the prompt so both branches below test one value: Yes loads the
-      // file, No loads it without creating it, and Cancel or any other result does nothing and
-      // returns null.
+      // file, No shows the dialog again to select a different file, and Cancel or any other result
+      // does nothing and returns null.
       DialogResult answer = result;
       if (answer == DialogResult.Yes)
       {
@@ -150,11 +150,8 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
       }
       if (answer == DialogResult.No)
       {
-        DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.MDEAAFLEMEOOFBGJNGCHLKBPNAMJHEABGIDO();
-        // No skips the create step, so a missing file is never made on this path.
-        if (NNPANNOMBAJFPMDIADPOAEEEADFDJOKICKPH(true, true, GmsManager.CloseProjectType.CloseProject, false, null))
-          LBCAEDHOMBKOCDNEGHKKJMPODNOFIOLPEBBC(ref newProjectFileName);
-        return null;
+        // No leaves the current project open and lets the user select a different file.
+        return ShowProjectFileDialog(createProject, onlyReturnFileName);
       }
       return null;
     }
