@@ -168,7 +168,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             {
                 // The match ignores case, and target must be longer than directory plus its
                 // separator. Each step that fails climbs one level and adds "..".
-                if (directory.Length + 1 < target.Length && target.ToUpper().StartsWith(directory.ToUpper()))
+                if (directory.Length + 1 < target.Length && target.ToUpper().StartsWith(directory.ToUpper()) && target[directory.Length] == Path.DirectorySeparatorChar)
                     return text + target.Substring(directory.Length + 1);
                 text = text + ".." + Path.DirectorySeparatorChar.ToString();
                 int index = directory.LastIndexOf(Path.DirectorySeparatorChar);
@@ -241,7 +241,10 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             // are.
             List<int> positions = PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.CLJJPLFPBAFOMAOMCFEJKAAFCEHEGJLGMDLJ.CKAJLALFHPEOIFOBGLBEBHNFKKNHKHEOAGJE(owner, str1, parentMarker, 0, str1.Length, false);
             string head = str1.Substring(0, positions[0]);
-            head = head.Substring(0, head.LastIndexOf(Path.DirectorySeparatorChar));
+            int cut = head.LastIndexOf(Path.DirectorySeparatorChar);
+            if (cut < 0)
+                return str1.Substring(positions[0] + 4);
+            head = head.Substring(0, cut);
             return head + str1.Substring(positions[0] + 3);
         }
 
