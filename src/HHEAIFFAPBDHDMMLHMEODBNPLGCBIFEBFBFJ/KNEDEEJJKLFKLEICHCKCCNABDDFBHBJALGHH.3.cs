@@ -193,7 +193,8 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
             {
                 // A leading single or double quote typed by the user decides the quote character
                 // and is stripped before matching, so "ab matches element abc and the suggestion
-                // is wrapped as "abc".
+                // is wrapped as "abc". A lone separator, such as the bracket just typed, is
+                // stripped too and so matches every element.
                 if (suchText[0] == '\'' || suchText[0] == '"')
                     s = suchText[0].ToString();
                 else if (mitAnfuehrungszeichen)
@@ -201,7 +202,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
                 else
                     s = "";
 
-                if (s != "")
+                if (suchText[0] == '\'' || suchText[0] == '"' || (suchText.Length == 1 && GmsManager.Base.TrennzeichenHash.Contains(suchText[0])))
                     suchText = suchText.Substring(1);
             }
             else if (mitAnfuehrungszeichen || setElement.Contains(' '))
