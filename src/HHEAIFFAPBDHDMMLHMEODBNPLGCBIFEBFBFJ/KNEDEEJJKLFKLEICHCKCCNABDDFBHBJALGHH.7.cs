@@ -432,7 +432,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 
             // Zeile must contain a character from Base.Trennzeichen; otherwise IndexOfAny returns
             // -1 and Substring throws ArgumentOutOfRangeException.
-            SymbolName = Zeile.TrimStart().Substring(0, Zeile.IndexOfAny(GmsManager.Base.Trennzeichen)).ToUpper();
+            SymbolName = Zeile.TrimStart().Substring(0, Zeile.TrimStart().IndexOfAny(GmsManager.Base.Trennzeichen)).ToUpper();
 
             if (BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN.ContainsKey(SymbolName))
             {
