@@ -122,6 +122,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                     // here.
                     if (text == "\r")
                     {
+                        this.IAANPIMJBPBFBFIIKLEDJHCBKFNIBCONINDG(false);
                         return false;
                     }
 
@@ -220,6 +221,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 // pending buffers are cleared.
                 if (OHHNIOFAELICEFIBJEGJKELOILBNIMKLIKCD(blockMode, startLine, endLine, lineCount, startColumn, endColumn, columnCount, tmp_1, tmp_2, EKGHLKIPIOCHPJBAIADFLHMOCIENBGGDEHHK - GPLMIIHLPCOPOCOFIEMGCMBFENNHLBIFJIEL, true) != 0)
                 {
+                    this.IAANPIMJBPBFBFIIKLEDJHCBKFNIBCONINDG(false);
                     return false;
                 }
 
