@@ -108,11 +108,11 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                     neueKommentarListen.Add(new List<Tuple<int, GmsManager.CommentTyp>>());
                 }
 
-                // Picks where the new lines go. StatusComment of zero or less puts them at the
+                // Picks where the new lines go. A negative StatusComment puts them at the
                 // front. Otherwise they go after line StatusComment. They are appended when that
                 // position is at or past the end. With Count 10, StatusComment 9 appends and
                 // StatusComment 3 inserts at 4.
-                if (StatusComment <= 0)
+                if (StatusComment < 0)
                 {
                     BJOMEHJPKNCLGDHLPHDPFEGPDGIIHCGJNHON.InsertRange(0, neueKommentarListen);
                     FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI.InsertRange(0, neueZahlenListen);
