@@ -100,7 +100,7 @@ internal partial class GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA : JHPKEBAFOOCGBECEAN
 							// SpaltenDelta is subtracted so the span given to the final check is
 							// in the columns before the move.
 							SpalteStart = SuchSpalte - SpaltenDelta;
-							SpalteEnde = SuchSpalte + SuchWortLaenge;
+							SpalteEnde = SuchSpalte - SpaltenDelta + SuchWortLaenge;
 						} else {
 							SpalteStart = 0;
 							SpalteEnde = wdhListDaten.SuchWortPositionenStart [zPos];
@@ -114,6 +114,8 @@ internal partial class GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA : JHPKEBAFOOCGBECEAN
 						// 1 is treated as one value shared by all positions.
 						if (wdhListDaten.AdditionalInformation != null && wdhListDaten.AdditionalInformation.Count > 1)
 							wdhListDaten.AdditionalInformation.RemoveAt (zPos);
+						if (wdhListDaten.SuchTextLaenge.Count > 1)
+							wdhListDaten.SuchTextLaenge.RemoveAt (zPos);
 					} else if (Ergebnis == GmsManager.ErhoehenLoeschenEnum.ErhoeheZeileSpalte) {
 						wdhListDaten.SuchWortPositionenStart [zPos] += SpaltenDelta;
 						ZeilenListe.Add (wdhListDaten.SuchWortZeile + ZeilenDelta);
@@ -191,8 +193,8 @@ internal partial class GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA : JHPKEBAFOOCGBECEAN
 						BBCCEPGPKPCGHBKKCDLJJEMNADOAFPCINKGG (ref wdhList [ZielIndex].SuchWortPositionenStart, ref wdhList [ZielIndex].SuchTextLaenge, ref wdhList [ZielIndex].AdditionalInformation);
 
 						wdhListDaten.SuchWortPositionenStart = RestPositionen;
-						wdhListDaten.SuchTextLaenge = RestLaengen;
-						wdhListDaten.AdditionalInformation = RestInfo;
+						wdhListDaten.SuchTextLaenge = AltLaenge.Count > 1 ? RestLaengen : AltLaenge;
+						wdhListDaten.AdditionalInformation = AltInfo != null && AltInfo.Count > 1 ? RestInfo : AltInfo;
 					} else {
 						// Inserting at the same index in both lists keeps NumList and wdhList
 						// aligned. zWdh is then incremented so the new entry is not handled again
