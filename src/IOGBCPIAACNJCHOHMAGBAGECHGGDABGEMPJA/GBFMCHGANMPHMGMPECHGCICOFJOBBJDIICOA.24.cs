@@ -238,7 +238,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 
 		internal void CBPCLLDEJJKOIALLBEAJPOOHGPKECOBJCHKI(int[] lineNumbers, int startIndex, int endIndex, int startColumn, int endColumn, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN style, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] styles)
 		{
-			endColumn = GmsManager.MathBase.Min(AlleZeilenFuerPaintVorbereitung[startIndex].Length, endColumn);
+			endColumn = startIndex == endIndex ? GmsManager.MathBase.Min(AlleZeilenFuerPaintVorbereitung[startIndex].Length, endColumn) : endColumn;
 			int lastIndex = GmsManager.MathBase.Min(lineNumbers.Length - 1, endIndex);
 			lastIndex = GmsManager.MathBase.Min(lastIndex, styles.Length - 1);
 			for (int index = startIndex; index <= lastIndex; index++)
