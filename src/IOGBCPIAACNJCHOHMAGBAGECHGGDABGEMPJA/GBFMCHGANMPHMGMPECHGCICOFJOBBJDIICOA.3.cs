@@ -85,8 +85,8 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             {
                 // Walks the existing folding entries that start before the new range, from
                 // foldingIndex onward. List display entries are skipped, and every other entry is
-                // marked as indirectly collapsed and copied into positions. foldingIndex only
-                // moves forward, so no entry is visited twice across calls.
+                // marked as indirectly collapsed and copied into positions when that is another
+                // list. foldingIndex only moves forward, so no entry is visited twice across calls.
                 while (foldingIndex < DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC.Count
                     && DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC[foldingIndex].ZeilenNrStart < limit)
                 {
@@ -94,7 +94,10 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                     if (type != CodeFoldingType.ListDisplayBase && type != CodeFoldingType.ListDisplaySub)
                     {
                         DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC[foldingIndex].IndirektEingeklapptTrue = true;
-                        positions.Add(DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC[foldingIndex]);
+                        if (!ReferenceEquals(positions, DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC))
+                        {
+                            positions.Add(DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC[foldingIndex]);
+                        }
                     }
                     foldingIndex = foldingIndex + 1;
                 }
@@ -208,10 +211,13 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                         // The type of the range follows the previous entry's kind, because the
                         // range ending here belongs to the section that entry opened.
                         CodeFoldingType foldingType = lastWasBase ? CodeFoldingType.ListDisplayBase : CodeFoldingType.ListDisplaySub;
+                        int mirrorLine = currentLine;
+                        int mirrorFoldingIndex = foldingIndex;
+                        bool mirrorFirst = isFirst;
                         AddFoldingRange(lineNumber, ref DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC, ref currentLine, ref foldingIndex, ref isFirst, foldingType);
                         if (KLEIFLLDGJMOGFFMLPAPJGHNJDOIDDGFIFHK())
                         {
-                            AddFoldingRange(lineNumber, ref BGOOOGMIHKALJLBDINMAOLJCMILPGGKLLNFG.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC, ref currentLine, ref foldingIndex, ref isFirst, foldingType);
+                            AddFoldingRange(lineNumber, ref BGOOOGMIHKALJLBDINMAOLJCMILPGGKLLNFG.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC, ref mirrorLine, ref mirrorFoldingIndex, ref mirrorFirst, foldingType);
                         }
 
                         if (isBase)
@@ -219,7 +225,10 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                             // The main folding entry is remembered at the index reached after the
                             // ranges were added. The next main entry or the final step closes it.
                             baseFoldingIndex = foldingIndex;
-                            DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC[baseFoldingIndex].ExtendedTrue = true;
+                            if (baseFoldingIndex < DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC.Count)
+                            {
+                                DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC[baseFoldingIndex].ExtendedTrue = true;
+                            }
                         }
 
                         // Maps the tree item to the 1-based line just after the range covered so
