@@ -79,7 +79,8 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                                 Line_Delete_1 + 1, Line_Delete_2 - Line_Delete_1 - 1)) + "\r");
                     }
 
-                    string SBRightBeforeChar = this.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[Line_Delete_2].Substring(0, Column_Delete_2);
+                    string SBRightBeforeChar = this.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[Line_Delete_2].Substring(0,
+                        GmsManager.MathBase.Min(Column_Delete_2, this.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[Line_Delete_2].Length));
                     this.OMKMEKLIMMEAKCMODLJHCHDNLLOGIPHMMMEJ.Append(SBRightBeforeChar);
                 }
 
@@ -287,6 +288,14 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             else if (Column_Delete_2 > this.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[Line_Delete_2].Length)
             {
                 Column_Delete_2 = this.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[Line_Delete_2].Length;
+            }
+
+            if (Line_Delete_1 != Line_Delete_2)
+            {
+                FJIPCMAIJFDHGFKMAICLABFNLAOMJFCDBILP(this.IMBPKGPEOIOBMEIBLPBHCHHLOHGFECFFDEPM,
+                    Line_Delete_1, Line_Delete_2, Column_Delete_1, Column_Delete_2,
+                    keyEventRelEnum, useCopyClipboard, replaceType, recordEdit, groupEdit);
+                return;
             }
 
             this.PFCBPLBGJPJICBIBJDGJEJIBBLEAPIDIMMOM -= Column_Delete_2 - Column_Delete_1;
