@@ -161,7 +161,7 @@ ref FehlerTypen
 			if (!pp.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC[CodeFoldingStart].ExtendedTrue) {
 				LineNrCodeFoldingEnd = pp.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC[CodeFoldingStart].ZeilenNrEnde;
 			}
-			while (CodeFoldingStart-- >= 0 && pp.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC[CodeFoldingStart].IndirektEingeklapptTrue) {
+			while (--CodeFoldingStart >= 0 && pp.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC[CodeFoldingStart].IndirektEingeklapptTrue) {
 			}
 			IndirekteCodeFolding = CodeFoldingStart < pp.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC.Count && CodeFoldingStart >= 0 ? pp.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC[CodeFoldingStart].ZeilenNrStart : -1;
 
