@@ -666,7 +666,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                             EingefuegteZeilen, GeloeschteZeilen,
                             AlteZeilenAnzahl, NeueZeilenAnzahl,
                             AlteSpaltenAnzahl, NeueSpaltenAnzahl,
-                            KommentarUeberBereichTrue, true, kommentar.PositionInZeileEnde,
+                            KommentarUeberBereichTrue, true, kommentar.ZeilenNrEnde,
                             kommentar.PositionInZeileEnde, kommentar.PositionInZeileEnde, out endZeilenAenderung, out endSpaltenAenderung)
                     : default(GmsManager.ErhoehenLoeschenEnum);
                 // 2 is the numeric value of a delete result; the start result is kept as an int.
@@ -681,8 +681,8 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 }
                 if (endeErgebnis == GmsManager.ErhoehenLoeschenEnum.ErhoeheZeileSpalte)
                 {
-                    // The line change is added to the end column here, not to ZeilenNrEnde.
-                    kommentar.PositionInZeileEnde += endZeilenAenderung;
+                    // The line change is added to ZeilenNrEnde, the column change to the end column.
+                    kommentar.ZeilenNrEnde += endZeilenAenderung;
                     kommentar.PositionInZeileEnde += endSpaltenAenderung;
                 }
             }
@@ -885,6 +885,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             AnzahlZeichenKumuliert   // Liste mit NrOfCharsCumulated
                 = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.IGCJHEGLJKNIOAEICPDPCCLKAKPLFOFOFCAD((object)bereich, 0);
             GesamtText = bereich.FPENLHMNEKCDEPILIMLINICNLBGGIFDEKKDO("\n");
+            int textAnfangsZeile = AnfangsZeile;
             for (zeile = AnfangsZeile; zeile <= EndZeile; zeile++)
             {
                 quotesJeZeile.Add(new List<int>());
@@ -902,7 +903,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             {
                 zusatzCodeFoldings = new List<GmsManager.CodeFoldingPositionStruct>();
             }
-            ZeichenPositionenSammeln(new[] { '\"', '\'' }, kommentarIndex, quotesJeZeile, false, AnfangsZeile, true);
+            ZeichenPositionenSammeln(new[] { '\"', '\'' }, kommentarIndex, quotesJeZeile, false, textAnfangsZeile, true);
             // When no comment structure changed, the marker rescan is skipped.
             if (KommentareIgnorierenTrue)
             {
