@@ -455,7 +455,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 			JANFMHHBEPLGCBHDOIPOLDNLFJONEKNMKFFB = MathBase.Min(ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.GHOFFNGLJFKCAGKJOGNNEBDAGOLOMPNLOEBA.Length - 1, JANFMHHBEPLGCBHDOIPOLDNLFJONEKNMKFFB);
 			for (int line = firstLine; line <= lastLine; line++)
 			{
-				List<KlammerPositionUndEbeneStruct> brackets = MAMPNADBPLLPIAEPLCLMMCCOGPBKNHIECDNJ[line - firstLine];
+				List<KlammerPositionUndEbeneStruct> brackets = MAMPNADBPLLPIAEPLCLMMCCOGPBKNHIECDNJ[line - MAHPGLPMHCKPDKLJPGGDHOAIPMEANNENPILL];
 				for (int k = 0; k < brackets.Count; k++)
 				{
 					KlammerPositionUndEbeneStruct bracket = brackets[k];
