@@ -219,6 +219,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                     switch (result)
                     {
                         case GmsManager.ErhoeheAllesEndeNichts.DeklarationsAnalyseGestartet:
+                        case GmsManager.ErhoeheAllesEndeNichts.GanzeDeklarationErhoeht:
                             return result;
 
                         case GmsManager.ErhoeheAllesEndeNichts.Error:
@@ -330,7 +331,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             // this field.
             this.BIKIBPKKKBCHBOPNOBDDPGOIALBMFKMKBNDM = GmsManager.MathBase.Max(
                                 this.BIKIBPKKKBCHBOPNOBDDPGOIALBMFKMKBNDM,
-                                declaration.ZeileSystemNameAbs + declaration.PositionDeklarationsEnde.Item1 + this.EKGHLKIPIOCHPJBAIADFLHMOCIENBGGDEHHK);
+                                declaration.ZeileSystemNameAbs + declaration.PositionDeklarationsEnde.Item1 + this.GLFLLDHFNIDNGKHMJIDCPHIHBHIJFENMKAKI);
             // The start only shrinks, and it is never later than the change line.
             this.MDBPCHODOAGHMKKJKFPFCECLFLEDKPPDMLKL = GmsManager.MathBase.Min(
                 this.DHHBBKDPDLBAEJCGHKPPFLEKNHDPIHNFKOCC,
