@@ -257,9 +257,9 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 					}
 					// Stops the double decrement from moving the cursor below the start of the
 					// range.
-					if (index < startIndex)
+					if (index < startIndex - 1)
 					{
-						index = startIndex;
+						index = startIndex - 1;
 					}
 				}
 				catch (System.Exception ex2)
