@@ -93,10 +93,10 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                     &&
                     index > 0) {
 
-                // The end row is the predecessor's absolute row plus the current entry's relative
-                // end offset, while the end column comes from the predecessor itself; both feed
-                // the overlap test below.
-                int vorgaengerEnde = HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF[index - 1].ZeileSystemNameAbs + HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF[index].PositionDeklarationsEnde.Item1;
+                // The end row is the predecessor's absolute row plus its own relative end offset,
+                // and the end column comes from the predecessor too; both feed the overlap test
+                // below.
+                int vorgaengerEnde = HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF[index - 1].ZeileSystemNameAbs + HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF[index - 1].PositionDeklarationsEnde.Item1;
                 int vorgaengerEndeSpalte = HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF[index - 1].PositionDeklarationsEnde.Item2;
 
                 // An overlap counts when the predecessor ends on a later row, or on the same row
