@@ -57,7 +57,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
                     KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IDCJFGEJNGBJLGIMOILLIDAIICNNHGJNLICC(folder, newName, filePath);
                 }
 
-                // The same object ends up under newName. In the first branch the oldName key is
+                // The same object ends up under newName. In both branches the oldName key is
                 // also dropped.
                 if (ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(newName))
                 {
@@ -68,6 +68,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
                 {
                     _ = ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[oldName].DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO;
                     ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.Add(newName, ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[oldName]);
+                    ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.Remove(oldName);
                 }
             }
 
