@@ -236,7 +236,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
                         if ( System.IO.Path.GetDirectoryName( file ) != System.IO.Path.GetDirectoryName( DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE ) ||
                              System.IO.Path.GetFileNameWithoutExtension( file ) != System.IO.Path.GetFileNameWithoutExtension( os.NeueMutterDatei.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD)
                             )
-                            os.NeueMutterDatei.FKDGJLGJGACPABHJACIOKIDAHEJCIBHHHPIO.Add( file );
+                            os.NeueMutterDatei.ADAJKADFCOHJKCFJMLDKHEECIPAGMCBMCHLK?.Add( file );
                 }
 
                 // Set only for syntax-highlighted files with an owning entry.
