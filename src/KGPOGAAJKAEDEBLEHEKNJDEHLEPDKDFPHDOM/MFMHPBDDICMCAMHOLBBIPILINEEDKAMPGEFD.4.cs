@@ -143,14 +143,14 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 			return value;
 		}
 		/// <summary>
-		/// Reads the first 7 bytes of buffer regardless of offset, yet still advances offset by 8.
+		/// Reads 7 bytes of buffer starting at offset, yet still advances offset by 8.
 		/// </summary>
 		static long ReadInt56(object buffer, ref long offset)
 		{
 			int size = 8;
 			byte[] bytes = new byte[8];
 			for (int i = 0; i < 7; i++)
-				bytes[i + 1] = ((byte[])buffer)[i];
+				bytes[i + 1] = ((byte[])buffer)[offset + i];
 			long value = Convert.ToInt64(BytesToHexString(bytes), 16);
 			offset = offset + size;
 			return value;
