@@ -238,7 +238,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 						target.Write(block, 0, size);
 						shift += FPGDDBNCBADGEDDOONBAMDPFPACBPCCNHFIH;
 					}
-					size = (int)(length - sourceStart - shift);
+					size = (int)(length - shift);
 					if (size > 0)
 					{
 						block = new byte[size];
@@ -307,16 +307,16 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 				size = FPGDDBNCBADGEDDOONBAMDPFPACBPCCNHFIH;
 				block = new byte[size];
 				stream.Read(block, 0, size);
-				stream.Seek(-size - shift, SeekOrigin.Current);
+				stream.Seek(-size + shift, SeekOrigin.Current);
 				stream.Write(block, 0, size);
-				stream.Seek(shift, SeekOrigin.Current);
+				stream.Seek(-shift, SeekOrigin.Current);
 			}
 			size = (int)(length % FPGDDBNCBADGEDDOONBAMDPFPACBPCCNHFIH);
 			if (size > 0)
 			{
 				block = new byte[size];
 				stream.Read(block, 0, size);
-				stream.Seek(-size - shift, SeekOrigin.Current);
+				stream.Seek(-size + shift, SeekOrigin.Current);
 				stream.Write(block, 0, size);
 			}
 		}
