@@ -105,9 +105,10 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM {
 					
 					foreach (GmsManager.BratezaSymbolVereinfachtStruct symbol in BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN.Values) {
 						
-						// Scalar symbols are skipped and do not consume a symbol number, so
-						// numbers count only symbols with at least one domain.
+						// Scalar symbols are skipped but still consume a symbol number, so
+						// numbers follow the order of all symbols in the table.
 						if (symbol.Domains.Length == 0) {
+							symbolNumber = symbolNumber + 1;
 							continue;
 						}
 						
