@@ -27,7 +27,9 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 
                 // The file name is read before the entry is removed below, because the call after
                 // the removal still needs it and the entry is gone by then.
-                file = LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[seltItem.DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD].JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM;
+                file = LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.TryGetValue(seltItem.DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD, out var baseEntry)
+                    ? baseEntry.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM
+                    : null;
 
                 // This removes the base file entry only when its key is present. The file is
                 // handled independently of this check.
