@@ -160,7 +160,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
         {
             // Only a single marking is checked; with several markings no cell counts as marked.
             if (KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI == null) return false;
-            else if (KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI.Count <= 1)
+            else if (KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI.Count == 1)
             {
                 GDXZeilenUndSpaltenMarkierungsStruct marking = KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI[0];
                 // The marking holds source coordinates, so the visible column and row are shifted
