@@ -217,7 +217,7 @@ namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
             {
                 int longest = 0;
                 string widest = "";
-                for (int v = 1; v <= count - 1; v++)
+                for (int v = 0; v <= count - 1; v++)
                 {
                     double w = numbers[v];
                     if (alternative)
