@@ -731,9 +731,9 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                     if (aktion == ErhoehenLoeschenEnum.Loeschen)
                     {
                         // Removing from the list being walked moves the next record into the
-                        // current slot, so the index++ that follows skips one record after each
-                        // removal.
+                        // current slot, so the index is stepped back to visit that record next.
                         eintraege.Remove(eintrag);
+                        index--;
                         // Removed from the per-symbol list too, so both tables hold the same
                         // records.
                         ENKNNLPGOMKGFOEJOLCBAFGNCHJLELKHBNOE[eintrag.SymbolName].Remove(eintrag);
