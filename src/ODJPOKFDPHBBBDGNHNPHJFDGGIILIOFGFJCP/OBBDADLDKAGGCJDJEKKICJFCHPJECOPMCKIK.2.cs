@@ -119,8 +119,8 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP {
       // When every value is zero the bounds are inverted again, marking the range as having no
       // extent.
       if (HJKMPFIMLDLOBBEEOJAINBCCJMPEBDBHLBCO == 0 && PBPJKOEKCIIPPMPBONMFLDOLBPCJGANPCHOH == 0) {
-        HJKMPFIMLDLOBBEEOJAINBCCJMPEBDBHLBCO = double.PositiveInfinity;
-        PBPJKOEKCIIPPMPBONMFLDOLBPCJGANPCHOH = double.NegativeInfinity;
+        HJKMPFIMLDLOBBEEOJAINBCCJMPEBDBHLBCO = double.NegativeInfinity;
+        PBPJKOEKCIIPPMPBONMFLDOLBPCJGANPCHOH = double.PositiveInfinity;
       }
       return result;
     }
