@@ -171,8 +171,8 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
 
             if (MathBase.Abs(maxMantissa) < 10f && MathBase.Abs(minMantissa) < 10f)
             {
-                // Ticks are the whole units above zero, plus zero itself, plus the units below it.
-                tickCount = MathBase.Abs((int)(maxLimit / Math.Pow(10d, exponent))) + 1 + MathBase.Abs((int)(minLimit / Math.Pow(10d, exponent)));
+                // Ticks are the steps above zero, plus zero itself, plus the steps below it.
+                tickCount = MathBase.Abs((int)(maxLimit / Math.Pow(10d, exponent))) / step + 1 + MathBase.Abs((int)(minLimit / Math.Pow(10d, exponent))) / step;
             }
             else
             {
