@@ -703,6 +703,10 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
                 e.Handled = true;
                 base.OnMouseDoubleClick(e);
                 this.selectedIndex = this.IndexAt(e);
+                if (this.selectedIndex == -1)
+                {
+                    return;
+                }
                 this.SetSelectedIndex(this.selectedIndex);
                 NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB run = this.mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO();
                 NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG project = null;
