@@ -144,7 +144,7 @@ namespace OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG
 			PointF[] points = new PointF[(int)(AEIMFJFBABICNMLJKPJGLOFILIIHIOICMGJN / 2f + 1f)];
 			try
 			{
-				for (int index = 0; index < AEIMFJFBABICNMLJKPJGLOFILIIHIOICMGJN / 2f - 1f; index++)
+				for (int index = 0; index < AEIMFJFBABICNMLJKPJGLOFILIIHIOICMGJN / 2f; index++)
 				{
 					double angle = Math.Acos(-1f + index / (AEIMFJFBABICNMLJKPJGLOFILIIHIOICMGJN / 2f));
 					double height = AHNABNOIGEHCONIMBGAAOKKDFJHGPHFDGBMO / 2f * Math.Sin(angle);
