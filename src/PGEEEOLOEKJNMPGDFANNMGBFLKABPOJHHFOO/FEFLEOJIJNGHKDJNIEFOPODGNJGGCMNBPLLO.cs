@@ -8,7 +8,7 @@ namespace PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         ~FEFLEOJIJNGHKDJNIEFOPODGNJGGCMNBPLLO() {
-           PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB(true);
+           PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB(false);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB() {
