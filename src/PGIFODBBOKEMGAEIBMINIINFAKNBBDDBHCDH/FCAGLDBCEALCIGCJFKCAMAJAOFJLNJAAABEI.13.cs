@@ -280,7 +280,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                     int matchStart = (actualMatchIndex == -1 || actualMatchIndex >= match.SuchWortPositionenStart.Count) ? 0 : match.SuchWortPositionenStart[actualMatchIndex];
                     // For the default search type the selection length is 0 and the search text
                     // passed below is empty.
-                    int matchLength = GJAHBDAGHOKIPNELOOBAFMHLDOMFEJCAKMIC == default(GmsManager.SearchType) ? 0 : match.SuchTextLaenge[actualMatchIndex < match.SuchTextLaenge.Count ? actualMatchIndex : 0];
+                    int matchLength = GJAHBDAGHOKIPNELOOBAFMHLDOMFEJCAKMIC == default(GmsManager.SearchType) ? 0 : match.SuchTextLaenge[actualMatchIndex > -1 && actualMatchIndex < match.SuchTextLaenge.Count ? actualMatchIndex : 0];
                     // Returned so the caller continues with the editor that now holds the
                     // selection.
                     resultEditor = LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[match.VerzeichnisDateiName];
