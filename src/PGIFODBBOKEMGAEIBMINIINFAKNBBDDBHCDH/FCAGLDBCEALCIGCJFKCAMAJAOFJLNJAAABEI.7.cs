@@ -125,12 +125,13 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
             Exception excOut = null;
             gefundeneZeilen = new List<GmsManager.ConcurrentZeilenNrAndWordStruct>();
             ConcurrentQueue<GmsManager.ConcurrentZeilenNrAndWordStruct> ConcurrentOrUnwantedZeilenNrQueue = new ConcurrentQueue<GmsManager.ConcurrentZeilenNrAndWordStruct>();
+            System.Int32 blockEnde = GmsManager.MathBase.Min(AlleZeilen.Count, ZeilenNrMin + VerknuepfteZeilen.Count(c => c == '\n') + 1);
 
             Parallel.ForEach(SuchTextListe, suchText =>
             {
                 try
                 {
-                    for (System.Int32 zeile = 0; zeile < AlleZeilen.Count; zeile++)
+                    for (System.Int32 zeile = ZeilenNrMin; zeile < blockEnde; zeile++)
                     {
                         if (ForeachCancel) { return; }
                         if (GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.CancellationPending) { ForeachCancel = true; return; }
@@ -229,9 +230,8 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
             while (!fertig)
             {
                 ergebnisse = new List<GmsManager.LstFileSuchWortStartEndeZeileNummerKlasse>();
-                // This takes endZeile minus startZeile lines from startZeile. After the first
-                // block, endZeile is treated as inclusive at line 265 but used here as an
-                // exclusive bound.
+                // This takes endZeile minus startZeile lines from startZeile, with endZeile used
+                // as an exclusive bound.
                 blockZeilen = zeilen.CBNFICNBKDHNHPMBKDFDDHOABJPHAAKGAFBH(startZeile, endZeile - startZeile);
                 blockText = string.Join("\n", blockZeilen);
                 HHJGEEINHKJLCHOHLCBGENHIHJKJDPBELONE = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.IGCJHEGLJKNIOAEICPDPCCLKAKPLFOFOFCAD(blockZeilen, 0);
@@ -322,14 +322,14 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                     ergebnisse.Add(new GmsManager.LstFileSuchWortStartEndeZeileNummerKlasse(this.GEFMEODGCEAGLHDBGGOLEAILBJKKJGHDLBBC++, dateiName, zeilenNr, sortiertePositionen.ToList(), sortierteLaengen.ToList(), null, zeile));
                 }
 
-                // This stops once the block reaches the last index. Line 265 then moves the end by
-                // one block, clamped to the last index.
-                if (endZeile >= zeilen.Count - 1)
+                // This stops once the block reaches the line count. The end then moves by one
+                // block, clamped to the line count.
+                if (endZeile >= zeilen.Count)
                 {
                     fertig = true;
                 }
-                startZeile = endZeile + 1;
-                endZeile = GmsManager.MathBase.Min(zeilen.Count - 1, endZeile + blockGroesse);
+                startZeile = endZeile;
+                endZeile = GmsManager.MathBase.Min(zeilen.Count, endZeile + blockGroesse);
                 GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.ReportProgress(fortschritt, new CCCDAPLPDJMFLBMMGGNLOLAJGKAAJDCBIBOK(dateiName, ergebnisse.ToList()));
             }
         }
