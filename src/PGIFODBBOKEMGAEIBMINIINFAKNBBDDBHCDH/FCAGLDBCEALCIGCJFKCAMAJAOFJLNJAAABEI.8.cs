@@ -107,10 +107,10 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         }
         // This is the end condition for the block loop. It is checked before from and to move on,
         // so the last block is still reported.
-        if (to >= zeilen.Count - 1)
+        if (to >= zeilen.Count)
           fertig = true;
-        from = to + 1;
-        to = GmsManager.MathBase.Min(zeilen.Count - 1, to + groesse);
+        from = to;
+        to = GmsManager.MathBase.Min(zeilen.Count, to + groesse);
         // Each block's hits are sent as a separate list, with the file index as the progress
         // value.
         this.GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.ReportProgress(dateiIndex, (object) new FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI.CCCDAPLPDJMFLBMMGGNLOLAJGKAAJDCBIBOK(dateiPfad, treffer.ToList<GmsManager.LstFileSuchWortStartEndeZeileNummerKlasse>()));
