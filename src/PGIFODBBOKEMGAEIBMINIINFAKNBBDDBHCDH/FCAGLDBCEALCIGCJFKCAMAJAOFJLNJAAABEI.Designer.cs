@@ -120,7 +120,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                         line++;
                         positions[0] = positionBelow + 1;
                         FindBlockBounds(file, comments, ref foldings, line, positions, ref currentLine, ref blockStart, out blockEnd, ref finished);
-                        blockStart = GmsManager.MathBase.Min(searchHit.SuchWortZeile, blockEnd);
+                        blockStart = GmsManager.MathBase.Min(searchHit.SuchWortZeile, blockStart);
                         return true;
                     }
                 }
@@ -233,7 +233,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         [MethodImpl(MethodImplOptions.NoInlining)]
         private int FindMarkerLine(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA file, GmsManager.LstFileSuchWortStartEndeZeileNummerKlasse searchHit, ref int[] positions) {
             if ((searchHit.AdditionalInformation == null || file.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.NNIBHDJEGOLPBHONJBODNNCDBGHCGEGNPGMG().LLNLJPFPMENKKBBCMPFEAEPPPCKBHEAJHAEB == null)
-                && searchHit.SuchWortZeile >= file.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count)
+                || searchHit.SuchWortZeile >= file.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count)
             {
                 return searchHit.SuchWortZeile;
             }
