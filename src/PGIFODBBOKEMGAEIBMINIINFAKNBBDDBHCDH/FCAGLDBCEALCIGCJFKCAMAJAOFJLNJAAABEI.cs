@@ -116,7 +116,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 
             // Holds the highest-numbered line with text seen so far. Blank lines between the hit
             // and the earlier statement are skipped, so the result points at real text.
-            var result = line - 1;
+            var result = line;
             for (var previous = line - 1; previous >= 0; previous--)
             {
                 text = source.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[previous];
