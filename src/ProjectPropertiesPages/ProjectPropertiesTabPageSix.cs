@@ -270,7 +270,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
             // i stops on the blank after '=' and the value becomes "1".
             if (((string)commandLine)[separator] == ' ')
             {
-                i = separator + ((string)commandLine).Substring(separator).Length - ((string)commandLine).Substring(separator).Trim().Length;
+                i = separator + ((string)commandLine).Substring(separator).Length - ((string)commandLine).Substring(separator).TrimStart().Length;
                 if (i >= ((string)commandLine).Length)
                     return false;
 
@@ -303,6 +303,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
             int blanksAfterSeparator = lengthAfterSeparator - ((string)commandLine).Length;
 
             int end;
+            int openingQuote = 0;
             // A value that starts with ' or " runs to the matching quote and may contain blanks.
             // The returned value has no quotes. A missing closing quote ends parsing.
             if (((string)commandLine).Length > 0
@@ -310,6 +311,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
             {
                 char quote = ((string)commandLine)[0];
                 commandLine = ((string)commandLine).Substring(1);
+                openingQuote = 1;
                 end = ((string)commandLine).IndexOf(quote, 1);
                 if (end == -1)
                     return false;
@@ -320,7 +322,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
             value = end == -1 ? (string)commandLine : ((string)commandLine).Substring(0, end);
             // Example without quotes: "a=1 b" has i 1 and end 1, so consumed is 1+1+1+1 = 4. When
             // there is no blank after the value, consumed covers the rest of the string.
-            consumed = (end == -1 ? i + 1 + ((string)commandLine).Length : i + 1 + end + 1) + leadingBlanks + blanksAfterSeparator;
+            consumed = (end == -1 ? i + 1 + ((string)commandLine).Length : i + 1 + end + 1 + openingQuote) + leadingBlanks + blanksAfterSeparator;
             return true;
         }
 
@@ -466,7 +468,8 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
                 bool skip = false;
                 bool doubleDash;
 
-                ParseNextOption(remaining.ToString(), out sKey, out sValue, ref iSubStartString, out doubleDash);
+                if (!ParseNextOption(remaining.ToString(), out sKey, out sValue, ref iSubStartString, out doubleDash))
+                    break;
 
                 // An empty key ends the loop. Options in IgnoredOptions are matched by their
                 // upper-case name and dropped.
@@ -540,7 +543,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
 
                     // Whichever double-dash prefix was typed, the option is written back as "--".
                     if (!skip)
-                        sb.Append(" " + (doubleDash ? "--" : "") + sKey + "=" + sValue);
+                        sb.Append(" " + (doubleDash ? "--" : "") + sKey + "=" + (sValue.Contains(" ") ? "\"" + sValue + "\"" : sValue));
                 }
 
                 // consumed comes from the current remaining text, so it is cut off before the next
@@ -684,7 +687,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
 
                 // An empty key would otherwise be written as a bare "=".
                 if (!handled && sKey != "")
-                    sb.Append(" " + (doubleDash ? "--" : "") + sKey + "=" + sValue);
+                    sb.Append(" " + (doubleDash ? "--" : "") + sKey + "=" + (sValue.Contains(" ") ? "\"" + sValue + "\"" : sValue));
             }
 
             if (wdirstring == "")
