@@ -121,6 +121,10 @@ namespace StaticCpForProGui {
                     // goes too if the new range reaches its end.
                     ranges.RemoveRange(0, last);
                 } else if (last > first) {
+                    if (NewMinMax.Max >= ranges[last].Max) {
+                        coversLast = true;
+                        last = last + 1;
+                    }
                     ranges.RemoveRange(first + 1, last - first - 1);
                 }
             }
@@ -150,14 +154,14 @@ namespace StaticCpForProGui {
             if (ranges[index + 1].Max == NewMinMax.Max) {
                 left = ranges[index];
                 MinMax<T> right = ranges[index + 1];
-                left.Max = NewMinMax.Min - 1;
+                left.Max = System.Math.Min(left.Max, NewMinMax.Min - 1);
                 right.Min = NewMinMax.Min;
                 right.Information = NewMinMax.Information;
                 return;
             }
             MinMax<T> previous = ranges[index];
             MinMax<T> next = ranges[index + 1];
-            previous.Max = NewMinMax.Min - 1;
+            previous.Max = System.Math.Min(previous.Max, NewMinMax.Min - 1);
             next.Min = NewMinMax.Max + 1;
             ranges.Insert(index + 1, NewMinMax);
             OnChanged();
@@ -183,10 +187,10 @@ namespace StaticCpForProGui {
                         index--;
                         continue;
                     }
-                    ranges[index].Min = GmsManager.MathBase.Max(ranges[index].Min - end + start, 0);
+                    ranges[index].Min = GmsManager.MathBase.Max(ranges[index].Min - end + start, start);
                 }
-                // Same bound as in ShiftForInsertion.
-                if (ranges[index].Max < start - 1) {
+                // Ranges ending before start stay as they are.
+                if (ranges[index].Max < start) {
                     continue;
                 }
                 ranges[index].Max = GmsManager.MathBase.Max(ranges[index].Max - end + start, 0);
