@@ -515,22 +515,28 @@ namespace TalroDor.Class
                         break;
                     case "Scale Labels":
                         ApplyFontFamily(ref GmsManager.BaseUni.SteuerungsDateiInformationen.GridSystemChartScale, dropDown.SelectedValue.ToString());
+                        ApplyFontFamily(ref GetCurrentFileVariables().KEGOHDCCGAKHECKFCCGILCCJIEJIHEHLLKIJ, dropDown.SelectedValue.ToString());
                         break;
                     case "Diagram Title":
                         ApplyFontFamily(ref GmsManager.BaseUni.SteuerungsDateiInformationen.GridSystemChartStyleTitle, dropDown.SelectedValue.ToString());
+                        ApplyFontFamily(ref GetCurrentFileVariables().PJNMOIEGONOCHGEDAKHJJMLJECFDLACHFANB, dropDown.SelectedValue.ToString());
                         GetCurrentFileVariables().FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.Redraw();
                         break;
                     case "Caption X Axis":
                         ApplyFontFamily(ref GmsManager.BaseUni.SteuerungsDateiInformationen.GridSystemChartStyleCaptionX, dropDown.SelectedValue.ToString());
+                        ApplyFontFamily(ref GetCurrentFileVariables().PIDFNEOKCAJHJBICPGOIMEKKCMCNPCOGPEKF, dropDown.SelectedValue.ToString());
                         break;
                     case "Labels X Axis":
                         ApplyFontFamily(ref GmsManager.BaseUni.SteuerungsDateiInformationen.GridSystemChartStyleLabelsX, dropDown.SelectedValue.ToString());
+                        ApplyFontFamily(ref GetCurrentFileVariables().PILGAOJNIPOEDONLGCOAHHGFEPOENEIJGALI, dropDown.SelectedValue.ToString());
                         break;
                     case "Caption Y Axis":
                         ApplyFontFamily(ref GmsManager.BaseUni.SteuerungsDateiInformationen.GridSystemChartStyleCaptionY, dropDown.SelectedValue.ToString());
+                        ApplyFontFamily(ref GetCurrentFileVariables().LAMPAKDHKNEPFEMMFOEMHKOFPKBIPIKNHFFH, dropDown.SelectedValue.ToString());
                         break;
                     case "Labels Y Axis":
                         ApplyFontFamily(ref GmsManager.BaseUni.SteuerungsDateiInformationen.GridSystemChartStyleLabelsY, dropDown.SelectedValue.ToString());
+                        ApplyFontFamily(ref GetCurrentFileVariables().DFAALLOKKIFILMFHEPHBGPDHFKGINPBDLEEI, dropDown.SelectedValue.ToString());
                         break;
                 }
 
