@@ -136,9 +136,9 @@ namespace TalroDor
             {
                 SucheReservierteWoerter(zeilenText, wort, ref gefundeneWoerter);
             }
-            // Also walks from the rightmost hit; because LiegtNachPosition only accepts hits left
-            // of the current one, the result is the leftmost word at or after the position.
-            for (int index = gefundeneWoerter.Count - 1; index >= 0;index--)
+            // Walks from the leftmost hit, so the first one accepted is the leftmost word at or
+            // after the position.
+            for (int index = 0; index < gefundeneWoerter.Count;index++)
             {
                 System.Tuple<int, string> treffer = gefundeneWoerter[index];
                 if ((LiegtNachPosition(zeile, startZeile, position, gefundeneSpalte, zeile, treffer.Item1) && PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.FLLGAFEDNMLNPIMIFFHBJEJEOCLAIFKKFCDK.BHOJCBAPIGDPIFJBGGGPFPFAAMFPDIOFDKOJ.Contains(treffer.Item2)))
@@ -248,9 +248,9 @@ namespace TalroDor
                         endSpalte = endSpalte + 1;
                     }
                 }
-                // Stops at maxZeile or the last line and takes the full line length, which also
-                // ends the loop.
-                if ((((endZeile >= maxZeile) || (endZeile > zeilen.Count - 1))))
+                // Stops past maxZeile or the last line without a hit and takes the full length of
+                // the limit line, which also ends the loop.
+                if (((endSpalte == -1) && ((endZeile > maxZeile) || (endZeile > zeilen.Count - 1))))
                 {
                     endZeile = GaldalorManager.MathBase.Min(maxZeile,zeilen.Count - 1);
                     endSpalte = zeilen[endZeile].Length;
