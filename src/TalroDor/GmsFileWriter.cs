@@ -250,14 +250,13 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                     {
                         return true;
                     }
-                    // A name that extends the expected name also counts as a match, so any name
-                    // starting with expectedName is accepted; an empty expectedName would accept
-                    // every name.
+                    // Only an exact name match counts; a name that merely starts with
+                    // expectedName is not accepted.
                     if (!name.StartsWith(expectedName))
                     {
                         return false;
                     }
-                    return true;
+                    return false;
                 }
             }
             catch (Exception)
