@@ -232,8 +232,8 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             // Only the first information entry is used to find the symbol position.
             DeklarationsInformationenStruct information = declaration.DeklarationsInformationenListe[0];
             // Worked example: with the system name on row 10 and a symbol row value of 2, the
-            // start row checked is 10 + (-2) = 8 and the end row is 10 + 2 = 12.
-            Tuple<int, int> tupleStart = new Tuple<int, int>(-information.PositionDeklarationsSymbol.Item1, declaration.PositionSystemName.Item2);
+            // start row checked is 10 + 0 = 10 and the end row is 10 + 2 = 12.
+            Tuple<int, int> tupleStart = new Tuple<int, int>(0, declaration.PositionSystemName.Item2);
             Tuple<int, int> tupleEnde = new Tuple<int, int>(information.PositionDeklarationsSymbol.Item1, information.PositionDeklarationsSymbol.Item2);
             JKMHHAAKLMCKJNCFAAIJAECGNCIIBFBMJKPI(declaration, information, tupleStart, tupleEnde, ErneutUeberpruefEnum.DeklarationsSymbol, out startResult, out endResult, out startRowShift, out startColumnShift, out endRowShift, out endColumnShift);
             bool remove;
