@@ -193,6 +193,7 @@ namespace TalroDor
                         allElements.Add(h);
                     }
                     ElementsInDomain[e] = allElements.ToArray();
+                    MaxElementPerDomain[e] = SymbolsAndDomains[e].Length == 0 ? 0 : SymbolsAndDomains[e].Max();
                     continue;
                 }
 
@@ -201,6 +202,7 @@ namespace TalroDor
                 if (!uelLookup.AliasSets.ContainsKey(domainName.ToUpper()))
                 {
                     ElementsInDomain[e] = DomainElements[e].ToArray();
+                    MaxElementPerDomain[e] = SymbolsAndDomains[e].Length == 0 ? 0 : SymbolsAndDomains[e].Max();
                     continue;
                 }
 
@@ -372,7 +374,7 @@ namespace TalroDor
 
         ~ListDomainsManager()
         {
-            Dispose(true);
+            Dispose(false);
         }
 
         public void Dispose()
@@ -597,7 +599,7 @@ namespace TalroDor
         /// </summary>
         private void RemoveFixedDomains(ref int[] domains)
         {
-            FixedDomain = new bool[DomainCount];
+            FixedDomain = FixedDomain ?? new bool[DomainCount];
             var keptDomains = new List<int>();
             for (int c = 0; c < domains.Length; c++)
             {
