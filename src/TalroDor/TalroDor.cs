@@ -350,6 +350,10 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
                                     }
 
                                 }
+                                else
+                                {
+                                    AnzeigeText.Append(BratezaSymbol.SymbolNameNoUpper);
+                                }
                                 #endregion
                                 Schluesselliste.Add(v.Key);
                                 AnzeigeListe.Add(AnzeigeText.ToString());
