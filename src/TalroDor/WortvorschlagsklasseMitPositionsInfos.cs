@@ -23,9 +23,8 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 
             var gefundeneNamen = new System.Collections.Generic.HashSet<string>(System.StringComparer.InvariantCultureIgnoreCase);
 
-            // Every pass either shortens teilstring or lowers the depth, and the depth rises only
-            // when the string shortens, so the loop ends. A closing bracket at index 0 is not cut
-            // off; it is found again on the next pass and lowers the depth once more.
+            // Every pass either shortens teilstring or stops the loop, so the loop ends. Each
+            // closing bracket is cut off and lowers the depth once.
             while (!ende)
             {
                 trennzeichenPosition = teilstring.IndexOfAny(System.Linq.Enumerable.ToArray(GmsManager.Base.KlammernUndKommaHash));
@@ -87,9 +86,9 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
                         {
                             gefundeneNamen.Add(name);
                         }
-
-                        teilstring = teilstring.Substring(trennzeichenPosition + 1);
                     }
+
+                    teilstring = teilstring.Substring(trennzeichenPosition + 1);
                 }
             }
 
@@ -244,6 +243,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 
             // Reassigning the parameter leaves the caller's list as it was; only the returned list
             // carries the result.
+            KlammerAufKorrigiert.Sort();
             KlammerAufPositionen = KlammerAufKorrigiert;
             return KlammerAufPositionen;
         }
@@ -521,6 +521,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
             if (istLoop && KlammerAufPositionen.Count >= 2 && StringAbNachdemName.Substring(KlammerAufPositionen[0] + 1, KlammerAufPositionen[1] - KlammerAufPositionen[0] - 1).Trim() == "")
             {
                 direktKlammerNachSchluesselwort = true;
+                KlammerAufPositionen = KlammerAufPositionen.Select(p => p + JNDDFAMLOEKCHKNDFLJLEJADDILBJFOCJEOH.Length - StringAbNachdemName.Length).ToList();
             }
 
 
@@ -538,8 +539,8 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
             }
 
             // The length check keeps the Substring start within the string.
-            if (KlammerAufPositionen.Count == 1 && StringAbNachdemName.Length > KlammerAufPositionen[0] &&
-               StringAbNachdemName.Substring(KlammerAufPositionen[0] + 1).Contains(','))
+            if (KlammerAufPositionen.Count == 1 && JNDDFAMLOEKCHKNDFLJLEJADDILBJFOCJEOH.Length > KlammerAufPositionen[0] &&
+               JNDDFAMLOEKCHKNDFLJLEJADDILBJFOCJEOH.Substring(KlammerAufPositionen[0] + 1).Contains(','))
             {
                 kommaInEinzigerKlammer = true;
             }
