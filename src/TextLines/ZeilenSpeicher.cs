@@ -32,7 +32,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
             get {
                 if (DFFDAMHFGJLHEJPBOEJNKCAGHFJAJMKJPPEP) {
                     string Zeile;
-                    using (var fs0 = new sio::FileStream(Dateipfad, System.IO.FileMode.Open)) {
+                    using (var fs0 = new sio::FileStream(Dateipfad, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite)) {
                         fs0.Seek(Zeilenpositionen[index], System.IO.SeekOrigin.Begin);
                         // The byte count is the gap to the next stored offset, so the last line
                         // needs a closing entry; Count is one less than the offset array's length
