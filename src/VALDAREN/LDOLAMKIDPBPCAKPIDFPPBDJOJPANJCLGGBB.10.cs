@@ -197,7 +197,7 @@ namespace VALDAREN
                     rowValues[s] = values[s][0];
                 }
 
-                FDMNCAEEEBMPCHNLMBAHGOKLJIEIJECPGGFP = new GmsManager.GdxZeilenOderSpaltenVeraenderteUngespeichertStruct(NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK.SymbolNameNoUpper, GmsManager.ColumnRowsBoth.Row, number, System.Linq.Enumerable.ToArray(oldKeys), System.Linq.Enumerable.ToArray(newKeys), rowValues, rowValues);
+                FDMNCAEEEBMPCHNLMBAHGOKLJIEIJECPGGFP = new GmsManager.GdxZeilenOderSpaltenVeraenderteUngespeichertStruct(NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK.SymbolNameNoUpper, GmsManager.ColumnRowsBoth.Row, number, System.Linq.Enumerable.ToArray(oldKeys), System.Linq.Enumerable.ToArray(newKeys), System.Linq.Enumerable.ToArray(rowValues), System.Linq.Enumerable.ToArray(rowValues));
                 return;
             }
 
