@@ -41,7 +41,7 @@ namespace VALDAREN
                     return;
                 }
 
-                istVertikalSplit = object.Equals(this, Eto.Forms.CursorType.VerticalSplit);
+                istVertikalSplit = object.Equals(this.Cursor, Eto.Forms.Cursors.VerticalSplit);
                 // All checks below read the selection as it stands after the base handler has run.
                 base.KGHBKMJFDIOBFHIMKOLLLMFACHBOHPAIAEEK(sender, e);
 
