@@ -257,6 +257,18 @@ namespace VALDAREN
                     bratezaLMUpLoStringsAuchAlle[0].Add(keyNames[gdxZeilenOderSpaltenNummernAlle[0][0]]);
                 }
 
+                for (int p = 1; p < gdxZeilenOderSpaltenNummernAlle.Length; p++)
+                {
+                    if (daten.Length <= p || daten[p] != NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA)
+                    {
+                        bratezaLMUpLoStringsAuchAlle[p].Add(keyNames[gdxZeilenOderSpaltenNummernAlle[p][0]]);
+                        continue;
+                    }
+
+                    bratezaLMUpLoStringsAuchAlle[p].Add(
+                        GmsManager.Base.bratezaLMUpLoArray[OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC.bratezaLMUpLoValsArray[gdxZeilenOderSpaltenNummernAlle[p][0]]]);
+                }
+
                 gdxWerteAlle.Add(value);
             }
 
