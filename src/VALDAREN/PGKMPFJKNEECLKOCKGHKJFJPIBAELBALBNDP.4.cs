@@ -60,7 +60,7 @@ namespace VALDAREN
             if (her == ColumnRowsBoth.Column)
             {
                 int index = q - OCMHEKCOLKBDEBFIMAGEMOHMHICPMFGBPEGI;
-                if (index < 0 || index >= OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM.Length)
+                if (index < 0 || index + IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE >= OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM.Length)
                 {
                     return;
                 }
