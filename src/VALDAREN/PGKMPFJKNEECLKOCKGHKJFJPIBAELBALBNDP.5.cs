@@ -47,10 +47,10 @@ namespace VALDAREN
                     IMMKLOAJPKKPGIDCDOMBCABPLOAFBGADCKDP.Height + padding * 2);
 
                 var background = new RectangleF(
-                    PNGIHCKGMMBGGOLFMICNCJNHJNGIKKIPKCGN.X,
-                    PNGIHCKGMMBGGOLFMICNCJNHJNGIKKIPKCGN.Y,
-                    PNGIHCKGMMBGGOLFMICNCJNHJNGIKKIPKCGN.Width,
-                    PNGIHCKGMMBGGOLFMICNCJNHJNGIKKIPKCGN.Height);
+                    columnsButton.X,
+                    columnsButton.Y,
+                    columnsButton.Width,
+                    columnsButton.Height);
                 PEIPJCDGHLOFKKPGCDIJANBEKDMEJPFLOKAO.FillRectangle(new SolidBrush(SystemColors.ControlDarkDark), background);
 
                 // Horizontal and vertical 12-pixel strokes cross at offset 6, forming the plus
@@ -89,10 +89,10 @@ namespace VALDAREN
                     IMMKLOAJPKKPGIDCDOMBCABPLOAFBGADCKDP.Height + padding * 2);
 
                 var background = new RectangleF(
-                    PNGIHCKGMMBGGOLFMICNCJNHJNGIKKIPKCGN.X,
-                    PNGIHCKGMMBGGOLFMICNCJNHJNGIKKIPKCGN.Y,
-                    PNGIHCKGMMBGGOLFMICNCJNHJNGIKKIPKCGN.Width,
-                    PNGIHCKGMMBGGOLFMICNCJNHJNGIKKIPKCGN.Height);
+                    rowsButton.X,
+                    rowsButton.Y,
+                    rowsButton.Width,
+                    rowsButton.Height);
                 PEIPJCDGHLOFKKPGCDIJANBEKDMEJPFLOKAO.FillRectangle(new SolidBrush(SystemColors.ControlDarkDark), background);
 
                 PEIPJCDGHLOFKKPGCDIJANBEKDMEJPFLOKAO.DrawLine(new Pen(Colors.LightGreen, 4),
