@@ -220,14 +220,13 @@ namespace ZALTARIA
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void UpdateChartSizes()
 		{
-			// The loop returns rather than continues, so the first item without this data ends the
-			// pass for all later items.
+			// Items without this data are skipped, and the pass goes on with later items.
 			foreach (PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD item in ItemSource.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.Values) {
 				if (item.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL == null) {
-					return;
+					continue;
 				}
 				if (item.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC == null) {
-					return;
+					continue;
 				}
 				HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH.BHAHEGPEBKNLBCFBJEAPGEPKLMLHIABCFCPK[] entries = item.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC;
 				for (int i = 0; i < entries.Length; i++) {
