@@ -73,7 +73,10 @@ namespace ZALTARIA
                 }
             }
             if (!isFilled)
+            {
+                result = GmsManager.ErrorType.FileError;
                 return result;
+            }
 
             this.PLNGIOLHHGNGFNDGMLJEOLINIADOOALBKABB = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ();
             this.PLNGIOLHHGNGFNDGMLJEOLINIADOOALBKABB.IOLJIFLLCDEMFOEIDEBPGKCPLPIHNAOAKHLJ(fileName);
