@@ -102,7 +102,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 wort = ansicht.APEFFOMLEJDLDKMDKINOMADNGMPLKOPPOBDL(false, zeile, ref start, ref ende, new char[] { '\'', '"', ' ', ';' });
                 if (!string.IsNullOrEmpty(wort) && wort.IndexOfAny(Path.GetInvalidPathChars()) < 0)
                 {
-                    string datei = wort.StartsWith(Path.DirectorySeparatorChar.ToString()) ? wort.Substring(1) : wort;
+                    string datei = Path.DirectorySeparatorChar != '/' && wort.StartsWith(Path.DirectorySeparatorChar.ToString()) ? wort.Substring(1) : wort;
                     if (!Path.IsPathRooted(datei))
                     {
                         datei = Path.Combine(Path.GetDirectoryName(LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC), datei);
