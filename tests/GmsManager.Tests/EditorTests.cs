@@ -145,6 +145,24 @@ namespace GmsManager.Tests
             Assert.Equal("d", Text(Ui(() => ViewsOf(form)[dropped])));
         }
 
+        // Job 4: "Open selected file" on an include named by its absolute path opens that file.
+        [Fact]
+        public void OpenSelectedFileOpensAnIncludeNamedByItsAbsolutePath()
+        {
+            var form = MainForm();
+            string include = NewFile(".inc", "Set j /x/;\n");
+            Doc doc = Open(NewFile(".gms", "$include " + include + "\n"));
+            Ui(() =>
+            {
+                // The caret inside the path, as the context menu's item and Ctrl+J take it.
+                doc.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK = 0;
+                doc.MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM = 12;
+                doc.AAMJANHLMJKOCDNHFFDBKOEFLEILBIALOKJK();
+            });
+            Settle();
+            Assert.True(Ui(() => ViewsOf(form).ContainsKey(include)));
+        }
+
         // Laid out as the tab page sizes it, the upper view prepares its shown lines and paints.
         static BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ SizeAndPaint(Doc doc)
         {
