@@ -8,7 +8,7 @@ namespace GmsManager.SyncControls
 {
     /// <summary>
     /// Counts short one-shot steps and raises Tick after MaximumCounter counted steps. Interval 30
-    /// gives stepInterval 3 and MaximumCounter 10, so Tick fires on the 11th step, about 33 ms
+    /// gives stepInterval 3 and MaximumCounter 10, so Tick fires on the 10th step, about 30 ms
     /// after start.
     /// </summary>
     public class AsyncTimer
@@ -119,7 +119,7 @@ namespace GmsManager.SyncControls
 
         public void Tick_Ausfuehren(object sender, EventArgs e)
         {
-            if ((Counter < MaximumCounter))
+            if ((Counter < MaximumCounter - 1))
             {
                 Counter++;
             }
