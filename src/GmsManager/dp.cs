@@ -40,9 +40,8 @@ namespace GmsManager
                 if (value.HasFlag(NotifyFilters.DirectoryName) && Path != null)
                 {
                     NHKNDDBBLPIFPJCAENOJKGMECPLBEEOICFKB = new HashSet<string>(Directory.GetDirectories(Path), Base.stringComparer);
-                    // This file set is unfiltered. Setting NotifyFilter after a '*' Filter
-                    // replaces the filtered set with the full listing.
-                    GGJEOILMBDNECAACIPBAGJPKDKCKDANMBNHH = new HashSet<string>(Directory.GetFiles(Path), Base.stringComparer);
+                    // The file set takes the current Filter, as the tick's listing does.
+                    GGJEOILMBDNECAACIPBAGJPKDKCKDANMBNHH = new HashSet<string>(Directory.GetFiles(Path, Filter ?? "*"), Base.stringComparer);
                 }
                 else if (NotifyFilter.HasFlag(NotifyFilters.DiskName))
                     NHKNDDBBLPIFPJCAENOJKGMECPLBEEOICFKB = new HashSet<string>(Directory.GetLogicalDrives());
@@ -106,7 +105,7 @@ namespace GmsManager
                     if (NotifyFilter.HasFlag(NotifyFilters.DirectoryName))
                     {
                         NHKNDDBBLPIFPJCAENOJKGMECPLBEEOICFKB = new HashSet<string>(Directory.GetDirectories(value), Base.stringComparer);
-                        GGJEOILMBDNECAACIPBAGJPKDKCKDANMBNHH = new HashSet<string>(Directory.GetFiles(Path), Base.stringComparer);
+                        GGJEOILMBDNECAACIPBAGJPKDKCKDANMBNHH = new HashSet<string>(Directory.GetFiles(Path, Filter ?? "*"), Base.stringComparer);
                     }
                     else if (NotifyFilter.HasFlag(NotifyFilters.DiskName))
                         NHKNDDBBLPIFPJCAENOJKGMECPLBEEOICFKB = new HashSet<string>(Directory.GetLogicalDrives());
@@ -261,8 +260,8 @@ namespace GmsManager
         }
 
         /// <summary>
-        /// Path is reassigned before Filter, so Filter's filtered listing replaces Path's
-        /// unfiltered one.
+        /// Reassigning Path and then Filter takes the snapshots and the file baseline again from
+        /// the disk as it is now.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void ResetAttributes()
