@@ -315,7 +315,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 {
                     return;
                 }
-                if (NotifyFilter.HasFlag(NotifyFilters.DiskName) && CheckDrives())
+                if (NotifyFilter.HasFlag(NotifyFilters.DiskName) && !NotifyFilter.HasFlag(NotifyFilters.DirectoryName) && CheckDrives())
                 {
                     return;
                 }
