@@ -162,13 +162,18 @@ namespace TalroDor
             var result = new string(chars.ToArray());
             var parentMarker = Path.DirectorySeparatorChar.ToString()+".."+Path.DirectorySeparatorChar.ToString();
             // Only the first "\..\" is resolved, together with the segment in front of it. For
-            // example, "a\b\..\c" becomes "a" + "\c" = "a\c". The text before the marker must
-            // contain a separator, or LastIndexOf returns -1.
+            // example, "a\b\..\c" becomes "a" + "\c" = "a\c". When that segment is the first one,
+            // "a\..\c" becomes "c".
             if (result.Contains(parentMarker))
             {
                 var matches = PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.CLJJPLFPBAFOMAOMCFEJKAAFCEHEGJLGMDLJ.CKAJLALFHPEOIFOBGLBEBHNFKKNHKHEOAGJE(context, result, parentMarker, 0, result.Length, false);
                 var head = result.Substring(0, matches[0]);
-                head = head.Substring(0, head.LastIndexOf(Path.DirectorySeparatorChar));
+                var cut = head.LastIndexOf(Path.DirectorySeparatorChar);
+                if (cut < 0)
+                {
+                    return result.Substring(matches[0] + 4);
+                }
+                head = head.Substring(0, cut);
                 // Adding 3 skips the separator and the two dots, so the separator that followed
                 // ".." is kept.
                 result = head + result.Substring(matches[0] + 3);
