@@ -175,8 +175,10 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
 				int anchorColumn = endColumn;
 				// A non-zero result stops the method here, before the four record lists are
 				// updated or the state is reset.
-				if (OHHNIOFAELICEFIBJEGJKELOILBNIMKLIKCD(secondary, startRow, endRow, anchorRow, startColumn, endColumn, anchorColumn, removedLines, insertedLines, EKGHLKIPIOCHPJBAIADFLHMOCIENBGGDEHHK - GPLMIIHLPCOPOCOFIEMGCMBFENNHLBIFJIEL, true) != 0)
+				if (OHHNIOFAELICEFIBJEGJKELOILBNIMKLIKCD(secondary, startRow, endRow, anchorRow, startColumn, endColumn, anchorColumn, removedLines, insertedLines, EKGHLKIPIOCHPJBAIADFLHMOCIENBGGDEHHK - GPLMIIHLPCOPOCOFIEMGCMBFENNHLBIFJIEL, true) != 0) {
+					IAANPIMJBPBFBFIIKLEDJHCBKFNIBCONINDG(false);
 					return;
+				}
 				// The same change is written into four separate records so they all stay in step
 				// with one another.
 				IOCCEPMOMDFCJODCOBGHOJCAFJCHBDNPHLCJ.IALCPNBMPELPKAHAKEGCDJOOBFAJPEOKAAJJ(this, ref DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD, removedLines, insertedLines, GPLMIIHLPCOPOCOFIEMGCMBFENNHLBIFJIEL, EKGHLKIPIOCHPJBAIADFLHMOCIENBGGDEHHK - GPLMIIHLPCOPOCOFIEMGCMBFENNHLBIFJIEL, startRow, endRow, anchorRow, startColumn, endColumn, anchorColumn, secondary);
