@@ -94,6 +94,40 @@ namespace GmsManager.Tests
             }
         }
 
+        // A new project on a file that exists already: No to "use the existing file" offers the
+        // dialog again, and the project is made from the file chosen there.
+        [Fact]
+        public void NoToUsingAnExistingFileForANewProjectOffersTheDialogAgain()
+        {
+            string folder = MainFormUi.Start();
+            string existing = Path.Combine(folder, "Old.gmp"), chosen = Path.Combine(folder, "Fresh.gmp");
+            File.WriteAllText(existing, "");
+            NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ files = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
+            files.PDNNPAPLLBECIHKDEOBALKJNIBNMAJMHKELI = folder;
+            var answers = new Queue<string>(new[] { existing, chosen });
+            MainFormUi.DiscardChanges();
+            StandInPlatform.CommonDialogAnswer = dialog =>
+            {
+                if (!(dialog is FileDialog fileDialog) || !fileDialog.Title.Contains("roject") || answers.Count == 0) return DialogResult.Cancel;
+                fileDialog.FileName = answers.Dequeue();
+                return DialogResult.Ok;
+            };
+            StandInPlatform.MessageBoxAnswer = (text, caption) => caption.StartsWith("Existing System File Selected") ? DialogResult.No : (DialogResult?)null;
+            try
+            {
+                MainFormUi.Click("New Project...");
+                Assert.Empty(answers);
+                Assert.Equal(chosen, files.OBAMEEKHLLHKCCNIIBLHPDFMBKBOFCPAKIJF);
+                Assert.True(File.Exists(chosen));
+            }
+            finally
+            {
+                StandInPlatform.CommonDialogAnswer = null;
+                StandInPlatform.MessageBoxAnswer = null;
+                StandInPlatform.DialogShown = null;
+            }
+        }
+
         [Fact]
         public void CommandLineFilesMakeAProjectThatIsReadBackAndKeepsAnAddedFile()
         {
