@@ -510,6 +510,25 @@ namespace GmsManager.Tests
                 Assert.Equal(new[] { "'apple'", "'banana'" }, Ui(() => Popup(doc).JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE()));
             });
         }
+
+        // In an assignment, text typed unquoted in p's brackets is matched with its first letter
+        // against the set's elements, offered quoted; the bracket alone after the set offers all.
+        [Fact]
+        public void ElementsOfferedForUnquotedTextMatchItsFirstLetter()
+        {
+            WithCompletion(() =>
+            {
+                string model = "Set city / apple, banana /;\nParameter p(city);\nScalar x;\n";
+                Doc doc = OpenAtTheEnd(model, "CITY");
+                Type(doc, "\nx = p(ba");
+                Assert.True(Shown(doc));
+                Assert.Equal(new[] { "\"banana\"" }, Ui(() => Popup(doc).JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE()));
+                doc = OpenAtTheEnd(model, "CITY");
+                Type(doc, "\ncity(");
+                Assert.True(Shown(doc));
+                Assert.Equal(new[] { "\"apple\"", "\"banana\"" }, Ui(() => Popup(doc).JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE()));
+            });
+        }
     
         // Replace Next of "p(i)" by "qq" in a declaration, then Undo: the line comes back and the
         // analysis of the declaration takes the undo without an error.
