@@ -156,6 +156,31 @@ namespace GmsManager.Tests
             Assert.Equal(Eto.Drawing.Colors.Blue, manager.OGELGFAFFBAODMHNJKANOPMLBLICABKDJBOM[added]);
         }
 
+        // A file of a folder beside the project's, whose name begins with the project folder's
+        // name, opens in a tab that shows its path from the project folder.
+        [Fact]
+        public void FileOfASiblingFolderWithALongerNameIsShownByItsPathFromTheProject()
+        {
+            string folder = MainFormUi.Start();
+            string model = Path.Combine(folder, "m", "a.gms"), other = Path.Combine(folder, "m2", "b.gms");
+            foreach (string file in new[] { model, other })
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(file));
+                File.WriteAllText(file, "");
+            }
+            NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ files = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
+            string shown = null;
+            TestPlatform.Application.Invoke(() =>
+            {
+                MainFormUi.Form.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.CreateProjectFromArguments(new[] { "GmsManager.exe", model });
+                string project = MainFormUi.Form.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE;
+                files.LBCAEDHOMBKOCDNEGHKKJMPODNOFIOLPEBBC(ref project);
+                files.PPBFKKNNKPFMCHLHEKNPGJCBMLFBBHPLMDNP(new[] { other }, false);
+                shown = files.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[other].KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN;
+            });
+            Assert.Equal(Path.Combine("..", "m2", "b.gms"), shown);
+        }
+
         // The text of the open file, its lines joined by "\n".
         static string Text(NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ files, string file)
         {
