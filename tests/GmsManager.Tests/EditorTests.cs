@@ -196,6 +196,27 @@ namespace GmsManager.Tests
                 (formats[1][0].Min, formats[1][0].Max, formats[1][0].Information));
         }
 
+        // Enter pressed above a $ontext block moves the block down whole: its "$offtext" line is
+        // still painted in the block's format.
+        [Fact]
+        public void EnterAboveATextBlockKeepsItsLastLineInTheBlock()
+        {
+            MainForm();
+            Doc doc = OpenModel("Set i / a, b /;\n$ontext\nsome text\n$offtext\nDisplay i;\n");
+            SizeAndPaint(doc);
+            Ui(() =>
+            {
+                doc.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK = doc.GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA = 0;
+                doc.MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM = doc.KDJJMPMOHMBBNGDAIHCDBFAIEFMEKKPHCFJD = doc.EFOKIFIECLPEIKLEGBHGLBFFNNKFNOEKHHGC = 15;
+            });
+            Press(doc, Keys.Enter);
+            WaitIdle(doc);
+            Settle();
+            var formats = Ui(() => SizeAndPaint(doc).DLFPEGAMAJJKMGKCKCKANGMOHHLBABFONBOL);
+            // "$ontext" is now line 2 and "$offtext" line 4.
+            Assert.Equal((0, 7, formats[2][0].Information), (formats[4][0].Min, formats[4][0].Max, formats[4][0].Information));
+        }
+
         [Fact]
         public void CaretOnAnOpeningBracketMatchesItsClosingBracket()
         {
