@@ -183,6 +183,44 @@ namespace GmsManager.Tests
             Assert.True(TestPlatform.Application.Invoke(() => grid.CENEGKKFPJFEIBDKFMFLKNDKNNGNOAKPOGIP <= grid.Width), "j40 lies right of the grid");
         }
 
+        // Job 15 with the decimals set to "Max": the value column of p(i) with its one value is
+        // measured on that value, so the value fits.
+        [Fact]
+        public void MaxDecimalsColumnOfASingleValueFitsTheValue()
+        {
+            TestPlatform.Ensure();
+            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName() + ".gdx");
+            var w = new GdxFiles.GdxFile(null);
+            w.CreateFile(path, path, "", Ionic.Zlib.CompressionLevel.None);
+            using (var fs = new System.IO.FileStream(path, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite))
+            {
+                w.UpdateUels(fs, new System.Collections.Generic.List<string> { "a" }, false, true);
+                w.AddSymbolData(fs, "i", "", SymbolTypen.BRATEZASet, SymbolTypenSpezifizierungen.none, new[] { "*" }, new[] { new[] { 1 } }, null, new[] { new double[1] }, true, true);
+                w.AddSymbolData(fs, "p", "", SymbolTypen.BRATEZAParameter, SymbolTypenSpezifizierungen.none, new[] { "i" }, new[] { new[] { 1 } }, null, new[] { new[] { 123456789.125 } }, true, true);
+            }
+            string decimals = BaseUni.SteuerungsDateiInformationen.DecimalCount;
+            BaseUni.SteuerungsDateiInformationen.DecimalCount = "Max";
+            try
+            {
+                var page = GdxViewTests.Open(main, path);
+                GdxViewTests.Ui(() =>
+                {
+                    var values = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
+                    values.Size = values.DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP.Size = new Size(600, 400);
+                    page.ShowSymbol(page.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN["p"]);
+                });
+                GdxViewTests.Shown(page);
+                var view = page.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD;
+                float text = TestPlatform.Application.Invoke(() => new Graphics(new Bitmap(600, 22, PixelFormat.Format32bppRgba)).MeasureString(view.ALPBEBCPJDKNICLMDAOEHLDLHLFCBBONJBAP, "123456789.125").Width);
+                Assert.True(TestPlatform.Application.Invoke(() => page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC[0]) >= text);
+            }
+            finally
+            {
+                BaseUni.SteuerungsDateiInformationen.DecimalCount = decimals;
+            }
+        }
+
         // The key search over the stored label positions: found at its entry, or the insertion
         // point with found cleared; the value dimension takes no part.
         [Fact]
