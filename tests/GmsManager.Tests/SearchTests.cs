@@ -90,6 +90,23 @@ namespace GmsManager.Tests
             Assert.Equal(new[] { "set i / a, b /;", "qarameter q(i);", "q(i) = 1;", "* q is set", "disqlay q;" }, TestPlatform.Application.Invoke(() => Lines(doc)).Take(5));
         }
 
+        // A file of more than 10000 lines is searched in blocks: the hits on the first line of
+        // the second block and after it are found, each once, by a word and by a word with a
+        // value word.
+        [Fact]
+        public void SearchFindsEveryHitOfAFileLongerThanOneBlock()
+        {
+            TestPlatform.Ensure();
+            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            OpenAndSearch(main, "scalar zz;\n" + string.Concat(Enumerable.Repeat("* line\n", 9999)) + "zz = 1;\ndisplay zz;\n* end", "zz", 3);
+            var bar = main.OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB;
+            Func<string> found = () => TestPlatform.Application.Invoke(() => string.Join(" ", bar.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.Select(h => h.SuchWortZeile)));
+            Assert.Equal("0 10000 10001", found());
+            TestPlatform.Application.Invoke(() => { bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Text = "zz -qq"; PressEnter(bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN); });
+            for (int i = 0; i < 50 && TestPlatform.Application.Invoke(() => bar.GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.IsBusy || bar.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.Count < 3); i++) Thread.Sleep(100);
+            Assert.Equal("0 10000 10001", found());
+        }
+
         // Replace All in an open file that no base file owns updates that file's (empty) analysis lists without an error.
         [Fact]
         public void ReplaceAllInAFileWithoutBaseFileLogsNoError()
