@@ -419,6 +419,20 @@ namespace GmsManager.Tests
             Assert.Equal(Path.Combine(dir, "m.log"), les.LogFolderFile);
         }
 
+        // A quoted option value with a blank stays one quoted value, and the option after it is
+        // read from its own start.
+        [Fact]
+        public void QuotedOptionValueWithABlankStaysOneValueOfTheCommandLine()
+        {
+            var form = Form();
+            string file = OpenModel(form, "set i / a /;\n");
+            var ws = form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+            var baseFile = ws.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[file];
+            baseFile.MGFFPNKJOKMPGBKKIONCKHBGFFHDEFOAOODB = "--title='a b' lo=3";
+            Assert.Equal(ErrorType.none, ws.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.GPFANFDMDOCPKACHNJHMJJBJHFMIALLPGONC(baseFile, out LogListErrStruct les, out string commandLine));
+            Assert.StartsWith("\"" + file + "\" --title=\"a b\" lo=3 ", commandLine);
+        }
+
         [Fact]
         public void RunPageFollowsTheLogOpensTheListingAndLeadsBackToTheSource()
         {
