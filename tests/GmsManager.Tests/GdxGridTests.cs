@@ -221,6 +221,58 @@ namespace GmsManager.Tests
             }
         }
 
+        // Job 16: Tab in a value cell's editor of a grid scrolled to its last columns and then
+        // widened, so that they fit with room to spare, moves the mark one column on and logs no
+        // error.
+        [Fact]
+        public void TabInAGridScrolledToItsEndMovesTheMarkOn()
+        {
+            TestPlatform.Ensure();
+            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName() + ".gdx");
+            var w = new GdxFiles.GdxFile(null);
+            w.CreateFile(path, path, "", Ionic.Zlib.CompressionLevel.None);
+            int[] j = Enumerable.Range(2, 40).ToArray();
+            using (var fs = new System.IO.FileStream(path, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite))
+            {
+                w.UpdateUels(fs, new[] { "i1" }.Concat(Enumerable.Range(1, 40).Select(k => "j" + k)).ToList(), false, true);
+                w.AddSymbolData(fs, "i", "", SymbolTypen.BRATEZASet, SymbolTypenSpezifizierungen.none, new[] { "*" }, new[] { new[] { 1 } }, null, new[] { new double[1] }, true, true);
+                w.AddSymbolData(fs, "j", "", SymbolTypen.BRATEZASet, SymbolTypenSpezifizierungen.none, new[] { "*" }, new[] { j }, null, new[] { new double[40] }, true, true);
+                w.AddSymbolData(fs, "p", "", SymbolTypen.BRATEZAParameter, SymbolTypenSpezifizierungen.none, new[] { "i", "j" }, new[] { j.Select(k => 1).ToArray(), j }, null, new[] { j.Select(k => (double)k).ToArray() }, true, true);
+            }
+            var page = GdxViewTests.Open(main, path);
+            GdxViewTests.Ui(() =>
+            {
+                var values = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
+                values.Size = values.DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP.Size = new Size(600, 400);
+                page.EPCPJIPJNMGHIJJJMILNFNHLKKHIMLJPFEIL = new string[0];
+                page.AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ = new[] { 0 };
+                page.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM = new[] { 1 };
+                page.ShowSymbol(page.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN["p"]);
+            });
+            GdxViewTests.Shown(page);
+            var bar = page.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE;
+            GdxViewTests.Ui(() => bar.Value = bar.Maximum);
+            GdxViewTests.Shown(page);
+            string log = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), ".GMS-Manager", "GMS-Manager.log");
+            int before = System.IO.File.Exists(log) ? System.IO.File.ReadAllText(log).Length : 0;
+            int column = -1, marked = -1;
+            GdxViewTests.Ui(() =>
+            {
+                var grid = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
+                grid.Size = grid.DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP.Size = new Size(900, 400);
+                int row = grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP;
+                column = grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE + grid.BGOOMJBEKGMNACKJONEDKNOKAOOMKJFPGJNC();
+                grid.FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML = new GDXZeilenUndSpaltenMarkierungsStruct(row, column, row, column);
+                grid.KHELKMFEEMPCMMKLLHJGINLNHCOKBIKNJCDF();
+                grid.FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.Text = "5";
+                Eto.StandIn.HandlerProxy.Of(grid.FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA.Handler).Raise("OnKeyDown", new KeyEventArgs(Keys.Tab, KeyEventType.KeyDown));
+                marked = grid.FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML.Links;
+            });
+            Assert.Equal(column + 1, marked);
+            Assert.DoesNotContain("Error 12601", System.IO.File.Exists(log) ? System.IO.File.ReadAllText(log).Substring(before) : "");
+        }
+
         // The key search over the stored label positions: found at its entry, or the insertion
         // point with found cleared; the value dimension takes no part.
         [Fact]
