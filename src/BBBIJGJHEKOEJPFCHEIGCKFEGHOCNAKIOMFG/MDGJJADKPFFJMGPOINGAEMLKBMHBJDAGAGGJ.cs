@@ -413,7 +413,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG {
         [MethodImpl(MethodImplOptions.NoInlining)]
         ~MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ() {
             if (!Environment.HasShutdownStarted) // not at the program's exit: its finalizers run after Eto's platform is gone
-                Dispose(true);
+                Dispose(false);
         }
         
         /// <summary>
@@ -423,7 +423,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG {
         public void PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB() {
             Dispose(true);
             // Dispose has already run here, so the finalizer is suppressed and does not call
-            // Dispose(true) a second time.
+            // Dispose(false) after it.
             GC.SuppressFinalize(this);
         }
     }
