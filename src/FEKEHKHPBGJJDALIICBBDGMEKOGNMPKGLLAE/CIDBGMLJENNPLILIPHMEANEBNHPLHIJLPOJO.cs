@@ -45,7 +45,7 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
 
     ~CIDBGMLJENNPLILIPHMEANEBNHPLHIJLPOJO()
     {
-      ReleaseHandlers(true);
+      ReleaseHandlers(false);
     }
 
     public void PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB()
