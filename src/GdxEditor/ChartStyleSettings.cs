@@ -42,12 +42,12 @@ namespace GdxEditor
 
 
         /// <summary>
-        /// The finalizer passes true, so it also runs the managed cleanup of event handlers and
+        /// The finalizer passes false, so it skips the managed cleanup of event handlers and
         /// font controls.
         /// </summary>
         ~ChartStyleSettings()
         {
-            Dispose(true);
+            Dispose(false);
         }
 
 
