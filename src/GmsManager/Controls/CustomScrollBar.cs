@@ -116,7 +116,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         ~PCHDEMNCCHFHCFANGFGNACCIENCKIPBNOEEF() {
-            Dispose(true);
+            Dispose(false);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Release() {
