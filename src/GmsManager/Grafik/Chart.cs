@@ -113,7 +113,7 @@ namespace GmsManager.Grafik
         /// </summary>
         ~Chart()
         {
-            Dispose(true);
+            Dispose(false);
         }
 
         public void Dispose()
