@@ -31,7 +31,7 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
 		internal System.Collections.Generic.List<int> selectedColumns;
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		~JHKBBGLAIMGGKOJDGJDAKCPMEOEKJEFNDBAK() {
-			Dispose(true);
+			Dispose(false);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override void Dispose() {
