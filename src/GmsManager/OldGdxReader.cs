@@ -43,7 +43,7 @@ namespace GmsManager
         internal bool IsDisposed() => this.gdx == null || this.gdx._disposed;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        ~OldGdxReader() => this.Dispose(true);
+        ~OldGdxReader() => this.Dispose(false);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Dispose()
