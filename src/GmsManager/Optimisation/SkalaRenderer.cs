@@ -88,7 +88,7 @@ namespace GmsManager.Optimisation
         [MethodImpl(MethodImplOptions.NoInlining)]
         ~SkalaRenderer()
         {
-            Dispose(true);
+            Dispose(false);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
