@@ -25,7 +25,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
         ~HNADAICAFNLJACOBFKHPGNNMBEDBIMMNGNPL()
         {
             if (!Environment.HasShutdownStarted) // not at the program's exit: its finalizers run after Eto's platform is gone
-                Dispose(true);
+                Dispose(false);
         }
 
         public override void Dispose()
