@@ -18,7 +18,7 @@ namespace GmsManager
         }
         ~TimerKlasse()
         {
-            this.Dispose(true);
+            this.Dispose(false);
         }
         public void Dispose()
         {
