@@ -166,8 +166,8 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		~KNEDEEJJKLFKLEICHCKCCNABDDFBHBJALGHH()
 		{
-			// The finalizer also passes true, so the timers are released there as well.
-			this.Dispose(true);
+			// The finalizer passes false, so the timers are not released there.
+			this.Dispose(false);
 		}
 
 		/// <summary>
