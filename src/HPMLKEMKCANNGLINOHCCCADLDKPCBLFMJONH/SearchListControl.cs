@@ -27,10 +27,10 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
         internal string secondText;
 
         /// <summary>
-        /// The finalizer passes true, so it also unsubscribes handlers and disposes the FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC,
+        /// The finalizer passes false, so it neither unsubscribes handlers nor disposes the FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC,
         /// objects that may already have been finalized.
         /// </summary>
-        ~BHAHEGPEBKNLBCFBJEAPGEPKLMLHIABCFCPK() { if (!Environment.HasShutdownStarted) Dispose(true); } // not at the program's exit: its finalizers run after Eto's platform is gone
+        ~BHAHEGPEBKNLBCFBJEAPGEPKLMLHIABCFCPK() { if (!Environment.HasShutdownStarted) Dispose(false); } // not at the program's exit: its finalizers run after Eto's platform is gone
         public void Dispose()
         {
             Dispose(true);
