@@ -58,7 +58,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             _timer.Elapsed += OnTimerElapsed;
         }
 
-        ~PDKBCGICBODDDJPCHAFPAMPOANKDMEJGPACG() { Dispose(true); }
+        ~PDKBCGICBODDDJPCHAFPAMPOANKDMEJGPACG() { Dispose(false); }
 
         internal void PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB() { Dispose(true); GC.SuppressFinalize(this); }
 
