@@ -563,7 +563,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         [MethodImpl(MethodImplOptions.NoInlining)]
         ~HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG()
         {
-            Dispose(true);
+            Dispose(false);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
