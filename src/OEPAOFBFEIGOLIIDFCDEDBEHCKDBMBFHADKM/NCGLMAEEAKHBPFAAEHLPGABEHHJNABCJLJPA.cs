@@ -40,13 +40,13 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
         }
 
         /// <summary>
-        /// The finalizer passes true, so handlers are detached even during finalization. This
-        /// touches managed objects that may already be finalized, and the disposed flag makes the
+        /// The finalizer passes false, so no handlers are detached during finalization and no
+        /// managed object that may already be finalized is touched. The disposed flag makes a
         /// second call harmless.
         /// </summary>
         ~NCGLMAEEAKHBPFAAEHLPGABEHHJNABCJLJPA()
         {
-            Dispose(true);
+            Dispose(false);
         }
 
         public void Dispose()
