@@ -55,7 +55,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 		~JFIMPMNKHDLEELMHHINKPELGNFCLJCAEJPFK()
 		{
 			if (!Environment.HasShutdownStarted) // not at the program's exit: its finalizers run after Eto's platform is gone
-				Dispose(true);
+				Dispose(false);
 		}
 
 		public override void Dispose()
