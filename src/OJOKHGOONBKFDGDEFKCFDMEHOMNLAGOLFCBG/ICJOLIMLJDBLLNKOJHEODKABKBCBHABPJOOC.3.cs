@@ -83,7 +83,7 @@ namespace OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG
         [MethodImpl(MethodImplOptions.NoInlining)]
         ~ICJOLIMLJDBLLNKOJHEODKABKBCBHABPJOOC()
         {
-            this.Dispose(true);
+            this.Dispose(false);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
