@@ -28,12 +28,12 @@ namespace TalroDor.Class
         }
 
         /// <summary>
-        /// The finalizer also calls Dispose(true), so the unhooking code can run on the finalizer
-        /// thread when Dispose was never called.
+        /// The finalizer calls Dispose(false), so the unhooking code never runs on the finalizer
+        /// thread, even when Dispose was never called.
         /// </summary>
         ~FontToolbar()
         {
-            Dispose(true);
+            Dispose(false);
         }
 
         public void Dispose()
