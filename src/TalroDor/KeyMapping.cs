@@ -29,7 +29,7 @@ namespace KeyBindingSettings
         ~EntryControl()
         {
             if (!Environment.HasShutdownStarted) // not at the program's exit: its finalizers run after Eto's platform is gone
-                Dispose(true);
+                Dispose(false);
         }
         public override void Dispose()
         {
@@ -46,7 +46,7 @@ namespace KeyBindingSettings
             {
                 base.Dispose();
                 // The double-click handler is detached only on an explicit Dispose. The finalizer
-                // path also passes true.
+                // path passes false.
                 MouseDoubleClick -= OnGridDoubleClick;
             }
             Disposed = true;
