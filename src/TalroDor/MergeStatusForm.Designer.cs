@@ -36,7 +36,7 @@ namespace TalroDor
 
         ~MergeStatusForm()
         {
-            Dispose(true);
+            Dispose(false);
         }
 
         public void DisposeNow()
