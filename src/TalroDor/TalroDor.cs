@@ -71,7 +71,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
         #region Closed/ dispose
         ~KFPAHDLLEIMANGDAMIJNBCHPAPNLAGPLCHPN()
         {
-            Dispose(true);
+            Dispose(false);
         }
 
         public virtual void Dispose()
