@@ -15,7 +15,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
         List<string> AlleZeilen;
 
         #region Dispose
-        ~ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF() => Dispose(true);
+        ~ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF() => Dispose(false);
         public void Dispose() { Dispose(true); GC.SuppressFinalize(this); }
 
         internal void Dispose(bool disposing) {
