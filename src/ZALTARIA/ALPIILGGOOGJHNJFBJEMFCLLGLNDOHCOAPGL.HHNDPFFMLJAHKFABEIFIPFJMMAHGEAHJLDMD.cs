@@ -34,7 +34,7 @@ namespace ZALTARIA
         ~MergeForm()
         {
             if (!Environment.HasShutdownStarted) // not at the program's exit: its finalizers run after Eto's platform is gone
-                Dispose(true);
+                Dispose(false);
         }
 
         public void DisposeForm()
