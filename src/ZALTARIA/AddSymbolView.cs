@@ -135,12 +135,12 @@ namespace ZALTARIA
         }
 
         /// <summary>
-        /// The finalizer passes true, so it also detaches the button and dropdown handlers, not
-        /// only unmanaged state.
+        /// The finalizer passes false, so it leaves the button and dropdown handlers attached; those
+        /// controls may already be finalized.
         /// </summary>
         ~AddSymbolView()
         {
-            Dispose(true);
+            Dispose(false);
         }
         public void Dispose()
         {
