@@ -56,7 +56,7 @@ namespace ZALTARIA
 
         ~BKBHBBJNPKOJIDLMHAMFMNDMLAANCPFGHPJJ()
         {
-            Release(true);
+            Release(false);
         }
 
         /// <summary>
