@@ -31,9 +31,9 @@ namespace GmsManager.Dialogs
 
         ~StandardSolverDialog()
         {
-            // The finalizer passes true, so it also unhooks events and calls Dispose. This is
-            // unlike the usual pattern, where the finalizer passes false.
-            ReleaseResources(true);
+            // The finalizer passes false, as in the usual pattern, so it neither unhooks events nor
+            // calls Dispose; those objects may already be finalized.
+            ReleaseResources(false);
         }
 
         public void ReleaseResources()
