@@ -152,9 +152,9 @@ namespace GmsManagerPrepare
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         ~FindReplaceDialog()
         {
-            // The finalizer passes true as well, so the handler removals below also run from the
-            // finalizer thread.
-            Cleanup(true);
+            // The finalizer passes false, so the handler removals below do not run from the
+            // finalizer thread; those objects may already be finalized.
+            Cleanup(false);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
