@@ -63,14 +63,14 @@ private int fontSliderManualValue;
 private int savedFontSliderValue;
 private string lastOptionsTabName;
 /// <summary>
-/// Der Destruktor der Form. Gibt die Ereignisbehandlungen frei.
+/// Der Destruktor der Form. Gibt keine verwalteten Objekte frei.
 /// </summary>
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 ~CopyOptionsToolbox()
 {
-    // The finalizer also passes true, so the handler removal below runs here too when Dispose was
-    // never called.
-    Dispose(true);
+    // The finalizer passes false, so the handler removal below does not run here; the controls
+    // may already be finalized.
+    Dispose(false);
 }
 /// <summary>
 /// Aufräumen für die Optionen-Toolbox Form.
