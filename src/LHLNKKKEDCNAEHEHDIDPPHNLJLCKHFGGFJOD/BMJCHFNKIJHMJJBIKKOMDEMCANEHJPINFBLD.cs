@@ -203,15 +203,11 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 
         ~BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD()
         {
-            // Passes true from the finalizer as well, so event handlers are detached and Dispose
-            // is called even on the finalizer thread.
+            // Passes false from the finalizer, so no event handler is detached and neither this
+            // view nor detailsView is disposed on the finalizer thread.
             if (Environment.HasShutdownStarted) // not at the program's exit: its finalizers run after Eto's platform is gone
                 return;
-            this.DisposeView(true);
-            if (this.detailsView != null)
-            {
-                this.detailsView.PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB();
-            }
+            this.DisposeView(false);
         }
 
         public void DisposeView()
