@@ -67,9 +67,9 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         ~NPJGBOJFGALNDDEJIMMALANGMEEBFFOAFMEC()
         {
-            // The finalizer passes true, so the timer handler is detached and the document cleared
-            // on that path as well as on explicit Dispose.
-            Dispose(true);
+            // The finalizer passes false, so the timer handler is detached and the document cleared
+            // only on explicit Dispose.
+            Dispose(false);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
