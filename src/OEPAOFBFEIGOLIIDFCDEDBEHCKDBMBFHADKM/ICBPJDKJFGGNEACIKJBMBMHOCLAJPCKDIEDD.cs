@@ -43,7 +43,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM {
 		~ICBPJDKJFGGNEACIKJBMBMHOCLAJPCKDIEDD()
 		{
 			if ( !Environment.HasShutdownStarted ) // not at the program's exit: its finalizers run after Eto's platform is gone
-				Dispose( true );
+				Dispose( false );
 		}
 
 		public override void Dispose()
