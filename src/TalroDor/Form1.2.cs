@@ -259,7 +259,7 @@ namespace ZALTARIA
         {
             // The IstFreigegeben guard turns this call into a no-op if Dispose has already run.
             if (!Environment.HasShutdownStarted) // not at the program's exit: its finalizers run after Eto's platform is gone
-                Dispose(true);
+                Dispose(false);
         }
 
         /// <summary>
