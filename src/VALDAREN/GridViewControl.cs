@@ -20,10 +20,10 @@ namespace VALDAREN
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         ~JCBDEJINNDNHFAIBGAEGDPPFAKPLJJHADKMF()
         {
-            // The finalizer passes disposing true, so event detaching and base disposal run on the
-            // finalizer thread too if Dispose was never called.
+            // The finalizer passes disposing false, so event detaching and base disposal do not run
+            // on the finalizer thread.
             if (!Environment.HasShutdownStarted) // not at the program's exit: its finalizers run after Eto's platform is gone
-                DisposeCore(disposing: true);
+                DisposeCore(disposing: false);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
