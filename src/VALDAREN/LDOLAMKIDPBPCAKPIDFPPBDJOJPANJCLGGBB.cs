@@ -133,10 +133,10 @@ namespace VALDAREN
         [MethodImpl(MethodImplOptions.NoInlining)]
         ~LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB()
         {
-            // The finalizer also passes true, so handler removal and base disposal run on the
-            // finalizer thread as well.
+            // The finalizer passes false, so handler removal and base disposal do not run on the
+            // finalizer thread.
             if (!Environment.HasShutdownStarted) // not at the program's exit: its finalizers run after Eto's platform is gone
-                ReleaseResources(true);
+                ReleaseResources(false);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
