@@ -45,7 +45,7 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
 
     ~CIDBGMLJENNPLILIPHMEANEBNHPLHIJLPOJO()
     {
-      ReleaseHandlers(true);
+      ReleaseHandlers(false);
     }
 
     public void PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB()
@@ -436,6 +436,10 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
 
         // The selected list takes the display form "Percentile 12.5", while the stored values take
         // the short form "P12.5". Both are appended at the end, so their positions stay paired.
+        if (selectedFunctions.Count == 0)
+        {
+          MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().OFOOLDIGNBBBLCPPAPILLLPAKIKCOGIBCDBH().JPGIEHBALMFPBJNBJMOJEKGPONABJLLGOFPD(false);
+        }
         selectedFunctions.Add("Percentile " + percentileText);
         KLACHFOAPADNOPCLEODKOCCAJNMJBLOEOKCH.BHPDCMJDICGIECJKLMHMKDKNFPMOFHFIEPOG(selectedFunctions);
         KLACHFOAPADNOPCLEODKOCCAJNMJBLOEOKCH.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(KLACHFOAPADNOPCLEODKOCCAJNMJBLOEOKCH.JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE().Count - 1);

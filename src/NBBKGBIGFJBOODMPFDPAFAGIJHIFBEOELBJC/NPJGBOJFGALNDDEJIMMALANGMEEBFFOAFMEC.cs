@@ -67,9 +67,9 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         ~NPJGBOJFGALNDDEJIMMALANGMEEBFFOAFMEC()
         {
-            // The finalizer passes true, so the timer handler is detached and the document cleared
-            // on that path as well as on explicit Dispose.
-            Dispose(true);
+            // The finalizer passes false, so the timer handler is detached and the document cleared
+            // only on explicit Dispose.
+            Dispose(false);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -731,9 +731,9 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                     if (aktion == ErhoehenLoeschenEnum.Loeschen)
                     {
                         // Removing from the list being walked moves the next record into the
-                        // current slot, so the index++ that follows skips one record after each
-                        // removal.
+                        // current slot, so the index is stepped back to visit that record next.
                         eintraege.Remove(eintrag);
+                        index--;
                         // Removed from the per-symbol list too, so both tables hold the same
                         // records.
                         ENKNNLPGOMKGFOEJOLCBAFGNCHJLELKHBNOE[eintrag.SymbolName].Remove(eintrag);

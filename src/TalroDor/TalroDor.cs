@@ -71,7 +71,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
         #region Closed/ dispose
         ~KFPAHDLLEIMANGDAMIJNBCHPAPNLAGPLCHPN()
         {
-            Dispose(true);
+            Dispose(false);
         }
 
         public virtual void Dispose()
@@ -349,6 +349,10 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
                                         AnzeigeText.Append(SymbolNameMitDomains(BratezaSymbolVereinfachtDict, BratezaSymbol));
                                     }
 
+                                }
+                                else
+                                {
+                                    AnzeigeText.Append(BratezaSymbol.SymbolNameNoUpper);
                                 }
                                 #endregion
                                 Schluesselliste.Add(v.Key);

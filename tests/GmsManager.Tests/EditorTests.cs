@@ -145,6 +145,24 @@ namespace GmsManager.Tests
             Assert.Equal("d", Text(Ui(() => ViewsOf(form)[dropped])));
         }
 
+        // Job 4: "Open selected file" on an include named by its absolute path opens that file.
+        [Fact]
+        public void OpenSelectedFileOpensAnIncludeNamedByItsAbsolutePath()
+        {
+            var form = MainForm();
+            string include = NewFile(".inc", "Set j /x/;\n");
+            Doc doc = Open(NewFile(".gms", "$include " + include + "\n"));
+            Ui(() =>
+            {
+                // The caret inside the path, as the context menu's item and Ctrl+J take it.
+                doc.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK = 0;
+                doc.MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM = 12;
+                doc.AAMJANHLMJKOCDNHFFDBKOEFLEILBIALOKJK();
+            });
+            Settle();
+            Assert.True(Ui(() => ViewsOf(form).ContainsKey(include)));
+        }
+
         // Laid out as the tab page sizes it, the upper view prepares its shown lines and paints.
         static BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ SizeAndPaint(Doc doc)
         {
@@ -176,6 +194,27 @@ namespace GmsManager.Tests
             Assert.Equal((0, 8, keyword), (formats[2][0].Min, formats[2][0].Max, formats[2][0].Information));
             Assert.Equal((0, 10, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN.IINDOPBABFEJHACHEAEMLBOOMOCDOFIEOBDE),
                 (formats[1][0].Min, formats[1][0].Max, formats[1][0].Information));
+        }
+
+        // Enter pressed above a $ontext block moves the block down whole: its "$offtext" line is
+        // still painted in the block's format.
+        [Fact]
+        public void EnterAboveATextBlockKeepsItsLastLineInTheBlock()
+        {
+            MainForm();
+            Doc doc = OpenModel("Set i / a, b /;\n$ontext\nsome text\n$offtext\nDisplay i;\n");
+            SizeAndPaint(doc);
+            Ui(() =>
+            {
+                doc.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK = doc.GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA = 0;
+                doc.MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM = doc.KDJJMPMOHMBBNGDAIHCDBFAIEFMEKKPHCFJD = doc.EFOKIFIECLPEIKLEGBHGLBFFNNKFNOEKHHGC = 15;
+            });
+            Press(doc, Keys.Enter);
+            WaitIdle(doc);
+            Settle();
+            var formats = Ui(() => SizeAndPaint(doc).DLFPEGAMAJJKMGKCKCKANGMOHHLBABFONBOL);
+            // "$ontext" is now line 2 and "$offtext" line 4.
+            Assert.Equal((0, 7, formats[2][0].Information), (formats[4][0].Min, formats[4][0].Max, formats[4][0].Information));
         }
 
         [Fact]

@@ -94,6 +94,40 @@ namespace GmsManager.Tests
             }
         }
 
+        // A new project on a file that exists already: No to "use the existing file" offers the
+        // dialog again, and the project is made from the file chosen there.
+        [Fact]
+        public void NoToUsingAnExistingFileForANewProjectOffersTheDialogAgain()
+        {
+            string folder = MainFormUi.Start();
+            string existing = Path.Combine(folder, "Old.gmp"), chosen = Path.Combine(folder, "Fresh.gmp");
+            File.WriteAllText(existing, "");
+            NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ files = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
+            files.PDNNPAPLLBECIHKDEOBALKJNIBNMAJMHKELI = folder;
+            var answers = new Queue<string>(new[] { existing, chosen });
+            MainFormUi.DiscardChanges();
+            StandInPlatform.CommonDialogAnswer = dialog =>
+            {
+                if (!(dialog is FileDialog fileDialog) || !fileDialog.Title.Contains("roject") || answers.Count == 0) return DialogResult.Cancel;
+                fileDialog.FileName = answers.Dequeue();
+                return DialogResult.Ok;
+            };
+            StandInPlatform.MessageBoxAnswer = (text, caption) => caption.StartsWith("Existing System File Selected") ? DialogResult.No : (DialogResult?)null;
+            try
+            {
+                MainFormUi.Click("New Project...");
+                Assert.Empty(answers);
+                Assert.Equal(chosen, files.OBAMEEKHLLHKCCNIIBLHPDFMBKBOFCPAKIJF);
+                Assert.True(File.Exists(chosen));
+            }
+            finally
+            {
+                StandInPlatform.CommonDialogAnswer = null;
+                StandInPlatform.MessageBoxAnswer = null;
+                StandInPlatform.DialogShown = null;
+            }
+        }
+
         [Fact]
         public void CommandLineFilesMakeAProjectThatIsReadBackAndKeepsAnAddedFile()
         {
@@ -120,6 +154,31 @@ namespace GmsManager.Tests
             Assert.Equal(ErrorType.none, manager.KEODFCIJPBDLPAOBLFAMIAGPPBOLMEOBFDOK(project));
             Assert.Equal("lo=3", manager.CFBNEOFAABKJGIEBBPKEJAOJHCGFHDPEHMMH[added]);
             Assert.Equal(Eto.Drawing.Colors.Blue, manager.OGELGFAFFBAODMHNJKANOPMLBLICABKDJBOM[added]);
+        }
+
+        // A file of a folder beside the project's, whose name begins with the project folder's
+        // name, opens in a tab that shows its path from the project folder.
+        [Fact]
+        public void FileOfASiblingFolderWithALongerNameIsShownByItsPathFromTheProject()
+        {
+            string folder = MainFormUi.Start();
+            string model = Path.Combine(folder, "m", "a.gms"), other = Path.Combine(folder, "m2", "b.gms");
+            foreach (string file in new[] { model, other })
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(file));
+                File.WriteAllText(file, "");
+            }
+            NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ files = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
+            string shown = null;
+            TestPlatform.Application.Invoke(() =>
+            {
+                MainFormUi.Form.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.CreateProjectFromArguments(new[] { "GmsManager.exe", model });
+                string project = MainFormUi.Form.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE;
+                files.LBCAEDHOMBKOCDNEGHKKJMPODNOFIOLPEBBC(ref project);
+                files.PPBFKKNNKPFMCHLHEKNPGJCBMLFBBHPLMDNP(new[] { other }, false);
+                shown = files.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[other].KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN;
+            });
+            Assert.Equal(Path.Combine("..", "m2", "b.gms"), shown);
         }
 
         // The text of the open file, its lines joined by "\n".
