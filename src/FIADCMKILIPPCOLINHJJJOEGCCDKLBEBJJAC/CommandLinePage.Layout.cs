@@ -2,7 +2,7 @@ using Eto.Forms;
 
 namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
 {
-    internal partial class AONKMOKDEDOMJIFAKCJBIJCBLFDDLOECPIBG
+    internal partial class CommandLinePage
     {
         /// <summary>
         /// The options box as the search-bar toggle lines it up: 10 past the right edge of its

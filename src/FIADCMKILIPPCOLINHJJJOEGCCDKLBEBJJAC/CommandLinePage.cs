@@ -10,7 +10,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
     /// The command line page of a project: the options box of the selected file, the check of its
     /// options and the output file names derived from them.
     /// </summary>
-    internal partial class AONKMOKDEDOMJIFAKCJBIJCBLFDDLOECPIBG
+    internal partial class CommandLinePage
     {
         /// <summary>
         /// The four two-character prefixes all mark a double-dash option; the static constructor
@@ -33,7 +33,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
         /// the OK button that hands its text to the shown file's base file; the comment panel takes
         /// the column before it.
         /// </summary>
-        internal AONKMOKDEDOMJIFAKCJBIJCBLFDDLOECPIBG(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE project)
+        internal CommandLinePage(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE project)
         {
             this.mainForm = mainForm;
             this.project = project;

@@ -8,7 +8,7 @@ using Eto.Forms;
 
 namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
 {
-    internal partial class AONKMOKDEDOMJIFAKCJBIJCBLFDDLOECPIBG : IDisposable
+    internal partial class CommandLinePage : IDisposable
     {
         #region Private Fields
 
@@ -85,7 +85,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
         /// The four two-character prefixes all mark a double-dash option. They are stripped when
         /// parsing and always written back as "--".
         /// </summary>
-        static AONKMOKDEDOMJIFAKCJBIJCBLFDDLOECPIBG()
+        static CommandLinePage()
         {
             HashSet<string> prefixes = new HashSet<string>();
             prefixes.Add("--");
@@ -109,7 +109,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
         /// With disposing false, Dispose only sets the flag. Handlers are detached from Dispose()
         /// alone, because during finalization the combo box may already be gone.
         /// </summary>
-        ~AONKMOKDEDOMJIFAKCJBIJCBLFDDLOECPIBG()
+        ~CommandLinePage()
         {
             // do not change this code. Put cleanup code in 'Dispose(bool disposing)' method
             Dispose(false);
