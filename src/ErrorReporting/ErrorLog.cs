@@ -67,7 +67,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             // logs through the warning path instead of losing the message.
             try
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bds(exception, message, (object)((HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH.BHAHEGPEBKNLBCFBJEAPGEPKLMLHIABCFCPK)context).OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity);
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bds(exception, message, (object)((HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH.DomainElementList)context).OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity);
             }
             catch (Exception)
             {

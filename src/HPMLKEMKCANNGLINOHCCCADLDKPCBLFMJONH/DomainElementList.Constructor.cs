@@ -2,13 +2,13 @@ using Eto.Forms;
 
 namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
 {
-    internal partial class BHAHEGPEBKNLBCFBJEAPGEPKLMLHIABCFCPK
+    internal partial class DomainElementList
     {
         /// <summary>
         /// The element list of one domain of the view's symbol: caption, search box and the row
         /// grid, laid out one below the other.
         /// </summary>
-        internal BHAHEGPEBKNLBCFBJEAPGEPKLMLHIABCFCPK(GLIOBEJBPOFAODMJKBDJOCOGCBJCPAJFKAIH host, ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD view, string title)
+        internal DomainElementList(GLIOBEJBPOFAODMJKBDJOCOGCBJCPAJFKAIH host, ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD view, string title)
         {
             owner = host;
             OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK = view;

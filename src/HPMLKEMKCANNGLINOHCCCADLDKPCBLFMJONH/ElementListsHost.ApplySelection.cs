@@ -20,7 +20,7 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
             var chosen = new List<GmsManager.SetInformationenImPanelSelektiertStruct>();
             for (int d = 0; d < OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC.Length; d++)
             {
-                BHAHEGPEBKNLBCFBJEAPGEPKLMLHIABCFCPK list = OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC[d];
+                DomainElementList list = OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC[d];
                 bool[] marks = list.FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.AAKECLFCCKOKEKEOANBBBDIHCKMEKJKLPLEM;
                 int[] keys = marks == null ? new int[0] : Enumerable.Range(0, System.Math.Min(marks.Length, list.itemIndices.Length)).Where(r => marks[r]).Select(r => list.itemIndices[list.ItemAt(r)]).ToArray();
                 // A list with nothing chosen leaves its domain unfiltered; "*" domains go by the

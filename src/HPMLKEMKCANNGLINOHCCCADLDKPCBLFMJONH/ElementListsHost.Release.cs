@@ -10,7 +10,7 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
         {
             if (OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC != null)
             {
-                foreach (BHAHEGPEBKNLBCFBJEAPGEPKLMLHIABCFCPK list in OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC)
+                foreach (DomainElementList list in OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC)
                 {
                     list.Dispose();
                 }

@@ -20,15 +20,15 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
         {
             if (OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC != null)
             {
-                foreach (BHAHEGPEBKNLBCFBJEAPGEPKLMLHIABCFCPK old in OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC)
+                foreach (DomainElementList old in OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC)
                 {
                     old.Dispose();
                 }
             }
-            OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC = new BHAHEGPEBKNLBCFBJEAPGEPKLMLHIABCFCPK[symbol.Domains.Length];
+            OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC = new DomainElementList[symbol.Domains.Length];
             for (int d = 0; d < symbol.Domains.Length; d++)
             {
-                OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC[d] = new BHAHEGPEBKNLBCFBJEAPGEPKLMLHIABCFCPK(this, view, symbol.Domains[d]);
+                OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC[d] = new DomainElementList(this, view, symbol.Domains[d]);
                 OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC[d].sortIndex = d;
             }
             PlaceLists();

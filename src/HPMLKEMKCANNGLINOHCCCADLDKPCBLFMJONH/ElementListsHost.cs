@@ -14,7 +14,7 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
         internal KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM.MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK;
 
         // One element list per domain of the symbol shown.
-        internal BHAHEGPEBKNLBCFBJEAPGEPKLMLHIABCFCPK[] OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC;
+        internal DomainElementList[] OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC;
         // Domains on the columns (for variables and equations the level/marginal column is the
         // extra domain after the last one), the position of every domain, the element chosen in
         // each domain (-1: none), and the domains on the rows.

@@ -7,7 +7,7 @@ using GmsManager;
 
 namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
 {
-    internal partial class BHAHEGPEBKNLBCFBJEAPGEPKLMLHIABCFCPK
+    internal partial class DomainElementList
     {
         internal AEJKIOGLKEFBOCPOCAIHGEPCFMOJLEIJEDGG FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC;
         internal ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK;
@@ -30,7 +30,7 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
         /// The finalizer passes false, so it neither unsubscribes handlers nor disposes the FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC,
         /// objects that may already have been finalized.
         /// </summary>
-        ~BHAHEGPEBKNLBCFBJEAPGEPKLMLHIABCFCPK() { if (!Environment.HasShutdownStarted) Dispose(false); } // not at the program's exit: its finalizers run after Eto's platform is gone
+        ~DomainElementList() { if (!Environment.HasShutdownStarted) Dispose(false); } // not at the program's exit: its finalizers run after Eto's platform is gone
         public void Dispose()
         {
             Dispose(true);
