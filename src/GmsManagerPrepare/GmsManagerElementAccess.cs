@@ -11,7 +11,7 @@ namespace GmsManagerPrepare
         #region Helpers
 
         internal ZALTARIA.JPFDCFJIKOIKIFNCGGGGEBMIKPIDIBFKENAE OptionsHost;
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP OptionsManager;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ProjectFileManager OptionsManager;
         internal string InfoText;
         #endregion
 
@@ -140,7 +140,7 @@ namespace GmsManagerPrepare
                 }
 
                 GmsManager.SteuerungsDateiInformationenStruct controlFileInformation = GmsManager.BaseUni.SteuerungsDateiInformationen;
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP.LPNNBIHIMKNNMCJLLNLIELPPKPJBGOBMHBHK(ref controlFileInformation, resetTabType);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ProjectFileManager.LPNNBIHIMKNNMCJLLNLIELPPKPJBGOBMHBHK(ref controlFileInformation, resetTabType);
                 GmsManager.BaseUni.SteuerungsDateiInformationen = controlFileInformation;
                 OptionsManager.DBHFMHFCADGBJBHDDDNKGDMGBDIJMBPGGHJC(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.OBAMEEKHLLHKCCNIIBLHPDFMBKBOFCPAKIJF);
                 EPLPOOOIEMIICDMHKGEMOEMDHHPAFDHEKAPA.SuspendLayout();

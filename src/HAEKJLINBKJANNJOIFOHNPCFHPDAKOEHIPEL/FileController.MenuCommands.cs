@@ -76,7 +76,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             {
                 // The settings are a struct: reset on a copy, then written back.
                 GmsManager.SteuerungsDateiInformationenStruct settings = GmsManager.BaseUni.SteuerungsDateiInformationen;
-                BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP.LPNNBIHIMKNNMCJLLNLIELPPKPJBGOBMHBHK(ref settings, GmsManager.ResetTabType.All);
+                ProjectFileManager.LPNNBIHIMKNNMCJLLNLIELPPKPJBGOBMHBHK(ref settings, GmsManager.ResetTabType.All);
                 // The View switches, the highlighted extensions and the font size go back to the
                 // values a first start has too.
                 settings.ShowRowNumberGMSTrue = false;

@@ -39,7 +39,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             AHGGCLELMDNJKIDNDOEGCLCBCKIADLAFOLDJ();
             // The font families and their styles, which the fonts of the settings are made from.
             new GmsManagerPrepare.FontManager().LoadAvailableFonts();
-            FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO = new BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP(this);
+            FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO = new ProjectFileManager(this);
             FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.LoadControlFile();
             if (Base.bratezaSystemPfad != null)
             {

@@ -9,7 +9,7 @@ namespace TalroDor
     internal class FormattingPage : AGMOMHAANALNCONMJHCMMHLFJIFIBIMPFNOK.CHMHGLPNEEIHLIAMIIDJKDFJGIDAKFEBEJAN
     {
         private int maxLenghtFormatting;
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP settingsReset;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ProjectFileManager settingsReset;
         internal FontTypeSelector fontTypeSelector;
         private ColorSelector foreColorSelector;
         private ColorSelector backColorSelector;
@@ -51,7 +51,7 @@ namespace TalroDor
             {
                 // Order matters: the control file data is reset first, then settingsReset reloads
                 // from the control file, and only then is the page rebuilt from the reset values.
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP.LPNNBIHIMKNNMCJLLNLIELPPKPJBGOBMHBHK(ref GmsManager.BaseUni.SteuerungsDateiInformationen, GmsManager.ResetTabType.GMSFormatting);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ProjectFileManager.LPNNBIHIMKNNMCJLLNLIELPPKPJBGOBMHBHK(ref GmsManager.BaseUni.SteuerungsDateiInformationen, GmsManager.ResetTabType.GMSFormatting);
                 settingsReset.DBHFMHFCADGBJBHDDDNKGDMGBDIJMBPGGHJC(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.OBAMEEKHLLHKCCNIIBLHPDFMBKBOFCPAKIJF);
                 // The old layout is removed before OHJEBKOHHFMEPMJGEPKIPAKAHGLNMCPKDMLH builds and adds a new one.
                 EPLPOOOIEMIICDMHKGEMOEMDHHPAFDHEKAPA.Content = null;

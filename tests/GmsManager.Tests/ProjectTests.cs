@@ -134,7 +134,7 @@ namespace GmsManager.Tests
             string folder = MainFormUi.Start();
             string model = Path.Combine(folder, "m.gms"), added = Path.Combine(folder, "n.gms"), data = Path.Combine(folder, "d.gdx");
             foreach (string file in new[] { model, added, data }) File.WriteAllText(file, "");
-            var manager = new BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP(MainFormUi.Form);
+            var manager = new ProjectFileManager(MainFormUi.Form);
 
             manager.CreateProjectFromArguments(new[] { "GmsManager.exe", model, Path.Combine(folder, "missing.gms"), data });
             string project = manager.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE;
@@ -322,7 +322,7 @@ namespace GmsManager.Tests
                 StandInPlatform.DialogShown = null;
             }
             StandInPlatform.Messages.Clear();
-            var manager = new BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP(form);
+            var manager = new ProjectFileManager(form);
             Assert.Equal(ErrorType.none, manager.FDAEJBFFGJOBBMODOPKFKCDPALMFKNLKIOHF(form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.MCENEEPEAMDGJEAEKDLAKMJCMIKDDOOMMDBN, project, out _));
             Assert.DoesNotContain(StandInPlatform.Messages, m => m.Contains("a crash has occured"));
         }
@@ -331,9 +331,9 @@ namespace GmsManager.Tests
         public void AProjectFileHeldOpenIsRefused()
         {
             string project = Path.Combine(MainFormUi.Start(), "Held.gmp");
-            var manager = new BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP(MainFormUi.Form);
+            var manager = new ProjectFileManager(MainFormUi.Form);
             Assert.Equal(ErrorType.none, manager.KEODFCIJPBDLPAOBLFAMIAGPPBOLMEOBFDOK(project));
-            var other = new BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP(MainFormUi.Form);
+            var other = new ProjectFileManager(MainFormUi.Form);
             Assert.True(other.IsProjectFileLocked(project));
             Assert.Equal(ErrorType.FileError, other.KEODFCIJPBDLPAOBLFAMIAGPPBOLMEOBFDOK(project));
         }
@@ -396,7 +396,7 @@ namespace GmsManager.Tests
             int fontSizePlus = Eto.Drawing.Fonts.FontSizePlus;
             try
             {
-                var manager = new BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP(MainFormUi.Form) { ControlFolder = Path.Combine(folder, "settings") };
+                var manager = new ProjectFileManager(MainFormUi.Form) { ControlFolder = Path.Combine(folder, "settings") };
                 Assert.Equal(ErrorType.none, manager.LoadControlFile());
                 var settings = BaseUni.SteuerungsDateiInformationen;
                 settings.GMSFontReserved = new GMSFontInformationenStruct(Eto.Drawing.FontStyle.Bold | Eto.Drawing.FontStyle.Italic, Eto.Drawing.Colors.Blue, Eto.Drawing.Colors.White);

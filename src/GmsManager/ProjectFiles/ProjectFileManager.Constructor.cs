@@ -8,7 +8,7 @@ using Eto.Drawing;
 
 namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-	internal partial class BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP
+	internal partial class ProjectFileManager
 	{
 		/// <summary>
 		/// The parts of a .gmp file, in the order of the markers that open them.
@@ -20,7 +20,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 		/// ~/.GMS-Manager elsewhere; the colour and font-style name maps the settings file uses are
 		/// filled here, before the first LoadControlFile.
 		/// </summary>
-		internal BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm)
+		internal ProjectFileManager(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm)
 		{
 			this.mainForm = mainForm;
 			maxRecentProjectFiles = 5;

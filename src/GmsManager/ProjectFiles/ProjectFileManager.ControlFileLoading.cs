@@ -8,7 +8,7 @@ using System.Globalization;
 
 namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-	internal partial class BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP
+	internal partial class ProjectFileManager
 	{
 		/// <summary>
 		/// Reads ProjectControl.ini in ControlFolder, the counterpart of SaveControlFile: every

@@ -13,7 +13,7 @@ using Eto.Drawing;
 
 namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-	internal partial class BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP : GmsManager.Base
+	internal partial class ProjectFileManager : GmsManager.Base
 	{
 		#region members
 

@@ -16,7 +16,7 @@ namespace TalroDor.Base
     {
         internal Dictionary<FontInformationType, GMSFontInformationenStruct> GMSFonts;
 
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP GMSSteuerungsFont;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ProjectFileManager GMSSteuerungsFont;
 
         internal int FirstIndex;
 

@@ -17,7 +17,7 @@ namespace TalroDor.Base
     {
         internal Dictionary<GmsManager.FontInformationType, GMSFontInformationenStruct> GMSFonts;
 
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP GMSSteuerungsFont;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ProjectFileManager GMSSteuerungsFont;
 
         internal Dictionary<Eto.Drawing.FontStyle, Eto.Drawing.Font> Bold_Regular;
 
