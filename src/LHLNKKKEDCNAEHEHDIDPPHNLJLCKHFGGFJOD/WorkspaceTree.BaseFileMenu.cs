@@ -11,7 +11,7 @@ using Eto.Forms;
 
 namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 {
-    internal partial class BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD : Eto.Forms.Drawable
+    internal partial class WorkspaceTree : Eto.Forms.Drawable
     {
         /// <summary>
         /// Removes the selected base file entry, passes its file on, then makes the final call.

@@ -2,10 +2,10 @@ using Eto.Forms;
 
 namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 {
-    internal partial class BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD : Drawable
+    internal partial class WorkspaceTree : Drawable
     {
         // The linked tree that follows this one's row range and scrolling, or null.
-        internal BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD FEKILHAMMLGEEKMCNGDMDGJBIFDGJBBFHEAA;
+        internal WorkspaceTree FEKILHAMMLGEEKMCNGDMDGJBIFDGJBBFHEAA;
         // The context menu chosen for the node clicked last.
         internal ContextMenu MCFKDOPDINADFLFEMGBKKHMKDDPKFDLJLEGM;
         // Names of the nodes whose toggle is switched off; removed again when switched on.

@@ -1,6 +1,6 @@
 namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 {
-    internal partial class BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD
+    internal partial class WorkspaceTree
     {
         /// <summary>
         /// Stops the hover timer and hides the hint shown over the tree, if any.

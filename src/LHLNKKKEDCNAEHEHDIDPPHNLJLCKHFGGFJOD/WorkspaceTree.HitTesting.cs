@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 
 namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 {
-  internal partial class BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD : Eto.Forms.Drawable
+  internal partial class WorkspaceTree : Eto.Forms.Drawable
   {
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal bool IJLDNFBLMGJLPLEBDOFHPJPACHJOJLOHEBPG(Eto.Forms.MouseEventArgs mouseArgs, int index)

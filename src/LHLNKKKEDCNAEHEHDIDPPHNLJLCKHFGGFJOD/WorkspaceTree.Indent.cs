@@ -8,7 +8,7 @@ using CIFGIBFEEIOBAADAEPAKPCINHLPBEJALPLBC;
 
 namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 {
-    internal partial class BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD
+    internal partial class WorkspaceTree
     {
         // Row selected before the last mouse down.
         private int OLFDELKLGJNIDLJKPIDGFJDAANDAGIEDNIKI;
@@ -134,7 +134,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
             /// children (at the end for -1), among the parent's children and among the nodes known
             /// below each node above it. Without a parent it is a top node.
             /// </summary>
-            internal MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD(BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD owner, ref MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD parent, string path, string text, string baseKey, int index, bool expanded)
+            internal MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD(WorkspaceTree owner, ref MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD parent, string path, string text, string baseKey, int index, bool expanded)
             {
                 DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD = path;
                 KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN = text;

@@ -1,6 +1,6 @@
 namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 {
-	internal partial class BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD:Eto.Forms.Drawable
+	internal partial class WorkspaceTree:Eto.Forms.Drawable
 	{
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		protected override void OnKeyDown(Eto.Forms.KeyEventArgs a)

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Eto.Drawing;
 namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD 
 {
-    internal partial class BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD : Eto.Forms.Drawable
+    internal partial class WorkspaceTree : Eto.Forms.Drawable
     {
 	void GGHHJHDAIMBBCMCGGGNFPIJMALAMOIFJBPBC(object sender, System.EventArgs e)
 	{

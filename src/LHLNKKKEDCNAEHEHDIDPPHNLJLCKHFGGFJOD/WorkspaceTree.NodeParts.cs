@@ -3,7 +3,7 @@ using GmsManager;
 
 namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 {
-    internal partial class BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD
+    internal partial class WorkspaceTree
     {
         internal partial class MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD
         {

@@ -4,7 +4,7 @@ using Eto.Forms;
 
 namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 {
-    internal partial class BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD
+    internal partial class WorkspaceTree
     {
         // Watcher debounce: a change restarts changeTimer, whose tick hands over to processTimer.
         private UITimer changeTimer;

@@ -2,7 +2,7 @@ using System;
 
 namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 {
-    internal partial class BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD
+    internal partial class WorkspaceTree
     {
         // Code of the first paint error since the last complete paint (see ReportError); 0 when there is none.
         internal int CPJPCFOFFIOMIDDCJFHMBAGNDOOAJKIJGEPM;

@@ -11,7 +11,7 @@ using Eto.Drawing;
 using Eto.Forms;
 namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 {
-	internal partial class BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD : Eto.Forms.Drawable
+	internal partial class WorkspaceTree : Eto.Forms.Drawable
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void DrawItemTexts(Graphics graphics, Color highlightColor)
@@ -192,7 +192,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 			this.CPJPCFOFFIOMIDDCJFHMBAGNDOOAJKIJGEPM = 0;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		static BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD()
+		static WorkspaceTree()
 		{
 			IEBOKFAHKNFPLENCOLNAGAOKOMKHCGNCGCLH.HJMGNBHJIPEDBEMKCIKHKNOIADCBLHJNPHCJ.GEOIOOOGDNEAMNBLBNFCLBBMECFOMAEDJONP();
 			// These static pixel sizes are shared by every instance and are used by the drawing
@@ -229,7 +229,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 			// Files associated with this base node, or null while there are none.
 			internal HashSet<string> HIBJJPKCEECKGIIAHGCCLKFCJPLAALLJOHHH;
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal void HKJCCAALMHOEPINDJPLEAGDCNPIEGDEAFPGB(BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD owner, int index, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD parent)
+			internal void HKJCCAALMHOEPINDJPLEAGDCNPIEGDEAFPGB(WorkspaceTree owner, int index, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD parent)
 			{
 				// A negative index appends the item to the end of the visible list.
 				if (index <= -1)

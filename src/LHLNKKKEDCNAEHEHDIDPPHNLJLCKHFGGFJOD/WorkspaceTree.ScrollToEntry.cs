@@ -2,7 +2,7 @@ using System.Linq;
 
 namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 {
-    internal partial class BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD
+    internal partial class WorkspaceTree
     {
         // The base file whose "Called by files..." menu was built last; a click in that menu opens
         // the calling file with it.

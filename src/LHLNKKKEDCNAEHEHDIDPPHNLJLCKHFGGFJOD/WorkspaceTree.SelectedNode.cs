@@ -1,6 +1,6 @@
 namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 {
-    internal partial class BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD
+    internal partial class WorkspaceTree
     {
         // The cursor row the shared key scroll helper moves: the selected row.
         internal ref int ALCKKNFOEIBAIFDCLFKKHLLGNMKNLHEHGAEO => ref selectedIndex;

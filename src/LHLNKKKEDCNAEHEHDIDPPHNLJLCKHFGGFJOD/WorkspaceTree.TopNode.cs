@@ -3,7 +3,7 @@ using GmsManager;
 
 namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 {
-    internal partial class BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD
+    internal partial class WorkspaceTree
     {
         internal partial class MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD
         {
@@ -11,7 +11,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
             /// The top node of the base file path, shown with text, expanded and without children
             /// yet; the owner's rows take it when they are rebuilt.
             /// </summary>
-            internal MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD(BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD owner, string path, string text)
+            internal MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD(WorkspaceTree owner, string path, string text)
             {
                 DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD = path;
                 KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN = text;

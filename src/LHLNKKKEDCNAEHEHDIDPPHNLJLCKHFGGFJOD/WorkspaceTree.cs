@@ -10,7 +10,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
     using Eto.Forms;
     using CIFGIBFEEIOBAADAEPAKPCINHLPBEJALPLBC;
 
-    internal partial class BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD : Drawable
+    internal partial class WorkspaceTree : Drawable
     {
         internal TreeViewTyp GGPAHNBEBINEMFGIIHOLFNHCGDHHBMGGFGHL;
         internal List<MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD> HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB;
@@ -201,7 +201,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
             EJPJIMJJODGKJNIIOMPHBGIAJDLBFEIFLOLJ = (int)(16f * screenResolutionFactor);
         }
 
-        ~BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD()
+        ~WorkspaceTree()
         {
             // Passes false from the finalizer, so no event handler is detached and neither this
             // view nor detailsView is disposed on the finalizer thread.

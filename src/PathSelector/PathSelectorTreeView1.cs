@@ -6,7 +6,7 @@ using Eto.Forms;
 
 namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 {
-	internal partial class BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD : Drawable
+	internal partial class WorkspaceTree : Drawable
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private int ReportError(Exception a, int b)

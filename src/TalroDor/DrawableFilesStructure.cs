@@ -9,7 +9,7 @@ using Eto.Forms;
 
 namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 {
-	partial class BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD : Drawable
+	partial class WorkspaceTree : Drawable
 	{
 		void CBACAIJABAILNOJCHIPBCMOEHKMFBOKKAFKB(object sender, EventArgs e)
 		{

@@ -6,7 +6,7 @@ using GmsManager;
 
 namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 {
-    internal partial class BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD : Drawable
+    internal partial class WorkspaceTree : Drawable
     {
         /// <summary>
         /// Rebuilds the tree of p from the index file secondSubfile in the directory of the
