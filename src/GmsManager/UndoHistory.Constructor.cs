@@ -4,7 +4,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
     using System.Collections.Generic;
     using System.Runtime.CompilerServices;
 
-    internal partial class BPHCDOOBMGNCIHCCKJHIPILNMNKEJLIGPFHF<T>
+    internal partial class UndoHistory<T>
     {
         // Undo and redo stacks; the current state is kept apart in GJOKBLLD….
         private readonly Stack<T> GHFNOPAGCEJPBGAMNHKOFACAIFHADEHMEIBI = new Stack<T>();
@@ -14,7 +14,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         /// A history for the item with this key in the view that is active now.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal BPHCDOOBMGNCIHCCKJHIPILNMNKEJLIGPFHF(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm, string key)
+        internal UndoHistory(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm, string key)
         {
             MainForm = mainForm;
             KPLJEAIINPFDNGJBODGKNKOLBIGOBODODFDD = key;

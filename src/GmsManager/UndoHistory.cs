@@ -7,7 +7,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
     using System.Threading;
     using GmsManager;
 
-    internal partial class BPHCDOOBMGNCIHCCKJHIPILNMNKEJLIGPFHF<T>
+    internal partial class UndoHistory<T>
     {
         internal int SavedCount;
         internal int SyncedCount;
