@@ -23,7 +23,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 if (file == null || !project.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(file))
                     return;
                 NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG parser = project.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[file];
-                Prepare.CDAJEBHHICLHBKPLBIHMOAMGMAOAFMJNGAMK listing = parser.CIMFGCCMFPMCEAIPEIBFHNGJOBGDAAENLLBB;
+                Prepare.LstFileAnalyzer listing = parser.CIMFGCCMFPMCEAIPEIBFHNGJOBGDAAENLLBB;
                 if (listing == null || listing.EGFKCAGAKKPLPPKDOKNJNBOFKNKBENCKAJKG == null || !listing.EGFKCAGAKKPLPPKDOKNJNBOFKNKBENCKAJKG.ContainsKey(file))
                     return;
                 listing.FindIncludingFiles(Path.Combine(parser.PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), parser.KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN + ".fil"),

@@ -105,7 +105,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
             MPOCGABICMDELJKIEDMEAAGNDHMIKLPNHEDB = color;
             DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO = comments;
             parentFiles = new List<GmsManager.MutterDateiUndDateiName>();
-            CIMFGCCMFPMCEAIPEIBFHNGJOBGDAAENLLBB = new Prepare.CDAJEBHHICLHBKPLBIHMOAMGMAOAFMJNGAMK(mainForm);
+            CIMFGCCMFPMCEAIPEIBFHNGJOBGDAAENLLBB = new Prepare.LstFileAnalyzer(mainForm);
             compileWorker = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH { WorkerSupportsCancellation = true };
             compileWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(CompileWorkerDoWork);
             compileWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(CompileWorkerCompleted);

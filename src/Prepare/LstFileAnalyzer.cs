@@ -5,7 +5,7 @@ namespace Prepare
     using System.ComponentModel;
     using System.Runtime.CompilerServices;
 
-    internal partial class CDAJEBHHICLHBKPLBIHMOAMGMAOAFMJNGAMK
+    internal partial class LstFileAnalyzer
     {
         private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE sourceFileCache;
         private Dictionary<string, IncludeState> includeStates;
