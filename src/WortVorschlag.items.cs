@@ -38,7 +38,7 @@ partial class DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP
 					int maxBottom =
 					(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Top + DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.Height - (int)(10f * Fonts.ScreenResolutionFactor));
 
-					CJHBMDECGFDNIOEEBLBJHJHNMIIJCEBODFBH listBox = AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM;
+					DrawableListBox listBox = AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM;
 					// neu implementiert, da ansonsten wohl der Wortvorschlag aus den Schirmgrenzen geschoben wird
 					int height;
 					Point screenPosition;

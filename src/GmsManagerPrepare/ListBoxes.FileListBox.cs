@@ -23,7 +23,7 @@ namespace ListBoxes
             Control.Add(new TableLayout(new TableRow(null, ListBox.ActionButton)), 0, 1);
         }
 
-        internal OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK.CJHBMDECGFDNIOEEBLBJHJHNMIIJCEBODFBH ListBox => AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM;
+        internal OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK.DrawableListBox ListBox => AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM;
 
         internal List<string> GetItems() => JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE();
 

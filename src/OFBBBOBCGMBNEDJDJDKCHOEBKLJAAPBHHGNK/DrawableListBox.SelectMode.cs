@@ -4,10 +4,10 @@ using Eto.Forms;
 
 namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
 {
-    internal partial class CJHBMDECGFDNIOEEBLBJHJHNMIIJCEBODFBH
+    internal partial class DrawableListBox
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal CJHBMDECGFDNIOEEBLBJHJHNMIIJCEBODFBH(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form, DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP container, bool selectMode)
+        internal DrawableListBox(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form, DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP container, bool selectMode)
         {
             Initialize(form, container, selectMode);
         }

@@ -2,7 +2,7 @@ using Eto.Forms;
 
 namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
 {
-    internal partial class CJHBMDECGFDNIOEEBLBJHJHNMIIJCEBODFBH
+    internal partial class DrawableListBox
     {
         /// <summary>
         /// The button acting on the selected entry of a file list (ListBoxes.FileListBox sets it);

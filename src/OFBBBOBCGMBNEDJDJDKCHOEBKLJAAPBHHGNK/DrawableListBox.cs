@@ -9,7 +9,7 @@ using GmsManager;
 
 namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
 {
-    internal partial class CJHBMDECGFDNIOEEBLBJHJHNMIIJCEBODFBH : Drawable
+    internal partial class DrawableListBox : Drawable
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GOCEIEOHCJHMOHGEHDPNLGPEKGINPEOLBHIJ ScrollBar()
@@ -103,7 +103,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal CJHBMDECGFDNIOEEBLBJHJHNMIIJCEBODFBH()
+        internal DrawableListBox()
         {
         }
 

@@ -14,7 +14,7 @@ namespace TalroDor.Base
     /// with a lightened colour and its name is drawn in black. Otherwise, the name is drawn in its
     /// own colour.
     /// </summary>
-    internal class ColorPanel : CJHBMDECGFDNIOEEBLBJHJHNMIIJCEBODFBH
+    internal class ColorPanel : DrawableListBox
     {
         private BackOrTextColor ColorMode;
 
