@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 
 namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
 {
-    internal partial class DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO
+    internal partial class SymbolValueTable
     {
         // The values of the columns read last, one array per column over the rows taken.
         internal double[][] CMABLLAFEDEJPGMNJHPEBCFLKMPDGECLHBLM;

@@ -11,7 +11,7 @@ using System.Windows;
 
 namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
 {
-    internal partial class DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO : IDisposable
+    internal partial class SymbolValueTable : IDisposable
     {
         #region Functions
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -283,7 +283,7 @@ namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
         }
         #endregion
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO()
+        public SymbolValueTable()
         {
             IEBOKFAHKNFPLENCOLNAGAOKOMKHCGNCGCLH.HJMGNBHJIPEDBEMKCIKHKNOIADCBLHJNPHCJ.GEOIOOOGDNEAMNBLBNFCLBBMECFOMAEDJONP();
         }

@@ -3,7 +3,7 @@ using CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH;
 using System.Linq;
 namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
 {
-	internal partial class DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO: IDisposable
+	internal partial class SymbolValueTable: IDisposable
 	{
 		#region Load/Save-Prozeduren
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

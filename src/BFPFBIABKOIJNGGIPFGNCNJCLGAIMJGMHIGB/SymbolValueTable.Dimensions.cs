@@ -8,7 +8,7 @@ using System.Runtime.CompilerServices;
 
 namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
 {
-	internal partial class DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO : IDisposable
+	internal partial class SymbolValueTable : IDisposable
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal bool ECKDKIHDIELCMCBLHAPHHHACHNJOLCNIHDKG(int[] first, int[] second, int[] positions)

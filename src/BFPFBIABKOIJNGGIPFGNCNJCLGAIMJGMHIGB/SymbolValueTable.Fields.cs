@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
 {
-    internal partial class DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO
+    internal partial class SymbolValueTable
     {
         #region Felder
 

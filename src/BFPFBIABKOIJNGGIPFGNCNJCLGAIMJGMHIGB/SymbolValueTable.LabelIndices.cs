@@ -2,7 +2,7 @@ namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
 {
     using GmsManager;
 
-    internal partial class DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO : System.IDisposable
+    internal partial class SymbolValueTable : System.IDisposable
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal int BNMJNBELCKEGPDFBAMGGIHMNHFMPJLOPELDM(GmsManager.ColumnRowsBoth mode, int[] values, int[] dimensions, int position, int level, ref int remainder, bool resolve)

@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 
 namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
 {
-    internal partial class DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO
+    internal partial class SymbolValueTable
     {
         // Taken over from the symbol data when loading.
         internal int[] BPOGPBCODLANOCIIOOIJHEEPPHFMJJGNDJMK;

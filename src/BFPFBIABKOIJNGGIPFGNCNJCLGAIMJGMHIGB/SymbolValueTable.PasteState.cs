@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
 {
-    internal partial class DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO
+    internal partial class SymbolValueTable
     {
         // Per dimension the keys of the records a paste left with default values only.
         internal List<HashSet<int>> UsedKeysPerDim;

@@ -2,7 +2,7 @@ using CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH;
 using System.Linq;
 
 namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB {
-    internal partial class DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO : System.IDisposable {
+    internal partial class SymbolValueTable : System.IDisposable {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal int OHPPMBIKBAMNMAACGGFPMKHPONNGBMJOCJBN(int step)

@@ -7,7 +7,7 @@ using System.Runtime.CompilerServices;
 
 namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
 {
-    internal partial class DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO : IDisposable
+    internal partial class SymbolValueTable : IDisposable
     {
         /// <summary>
         /// Measures one value column: the formatted value text, plus the label texts of its index

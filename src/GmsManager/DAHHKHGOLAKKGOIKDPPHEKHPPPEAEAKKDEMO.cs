@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using GmsManager;
 namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
 {
-	internal partial class DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO: System.IDisposable
+	internal partial class SymbolValueTable: System.IDisposable
 	{
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal void BBAECNEGMNGFABHANHMNJNCEACEHFIGKOKDM(ref double[][] borders, ref int[][] index, ref int[] VorkommenOriginal, int[][] entries, out bratezaLMUpLoEnum[] allLevelSosTypes)

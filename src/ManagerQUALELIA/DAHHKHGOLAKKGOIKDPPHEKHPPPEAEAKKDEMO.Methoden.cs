@@ -12,7 +12,7 @@ namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
 
 #pragma warning disable 1591 //
 
-    internal partial class DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO : IDisposable
+    internal partial class SymbolValueTable : IDisposable
     {
         internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
         internal List<string> messages;

@@ -23,7 +23,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
     internal partial class FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI : GmsManager.Base
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private bool AMHMOAICKIEDKLJFFKOJJLPMNKNCPJBCBBHM(IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH worker, ref DoWorkEventArgs args, DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO grid, int startColumn, int endColumn, int visibleCount)
+        private bool AMHMOAICKIEDKLJFFKOJJLPMNKNCPJBCBBHM(IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH worker, ref DoWorkEventArgs args, SymbolValueTable grid, int startColumn, int endColumn, int visibleCount)
         {
             int[][] columnIndices = grid.IBDADGJLMLEAAJMIDOKEOLBEFGAEHPDEIEHN(GmsManager.ColumnRowsBoth.Col, startColumn, endColumn, visibleCount, ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM, ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.HHLIAODBKGLACMIJDABHCHFGDMKMOLPEOPJF, OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC);
             string[] headerCells;
@@ -86,7 +86,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private bool EKCENNAKGPMOCAIBCHOBOFDNKHIHNKIMOPOK(IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH worker, ref DoWorkEventArgs args, DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO grid, int startColumn, int startRow, int lastRow, int columnEnd)
+        private bool EKCENNAKGPMOCAIBCHOBOFDNKHIHNKIMOPOK(IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH worker, ref DoWorkEventArgs args, SymbolValueTable grid, int startColumn, int startRow, int lastRow, int columnEnd)
         {
             bool rowFlag = false;
             // skipCombinations is passed by ref into the fill call, which may change it between

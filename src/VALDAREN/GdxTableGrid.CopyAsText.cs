@@ -10,7 +10,7 @@ namespace VALDAREN
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void MAKPIMLKFEJBMIGCKNMIJKLNBKIJMAJBBCFA(
-			BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO allOriginalBrateza,
+			BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable allOriginalBrateza,
 			int indexGDXCompareNeu,
 			int[][] rows,
 			double[][] originalBrateza,
@@ -241,7 +241,7 @@ namespace VALDAREN
 		private void DOONAGOOIGBMNDLILFABHPMNFIBDHMCNHAFL(
 			ref StringBuilder outString,
 			int indexRow,
-			BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO allemeineBrateza,
+			BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable allemeineBrateza,
 			int nummer0,
 			int cCurrent,
 			int cEnde,
@@ -482,7 +482,7 @@ namespace VALDAREN
 			StringBuilder outString = new StringBuilder();
 
 			ZALTARIA.BKBHBBJNPKOJIDLMHAMFMNDMLAANCPFGHPJJ selection = OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.ALGBAIFJIMPIAFNLCNAPCGKBHHDDFDNMDFEJ;
-			BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO bratezaModel;
+			BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable bratezaModel;
 			List<int> rowIndices;
 			List<int> colIndices;
 			bool unusedFlag;

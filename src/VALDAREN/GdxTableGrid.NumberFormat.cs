@@ -100,7 +100,7 @@ namespace VALDAREN
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private string PDDHEMBIFFEFEPFLHPPOEHLOIGIPCFLKJMIB(ShowValueType showValueType, DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO cellInfo, ColumnRowsBoth columnRowsBoth, bratezaLMUpLoEnum[] kinds, System.Collections.Generic.Dictionary<bratezaLMUpLoEnum, double> DefaultValuesPerBratezaLMUpLo, double[][] values, int offset, int row, int column, int decimals, int percentDecimals, bool plainValues)
+        private string PDDHEMBIFFEFEPFLHPPOEHLOIGIPCFLKJMIB(ShowValueType showValueType, SymbolValueTable cellInfo, ColumnRowsBoth columnRowsBoth, bratezaLMUpLoEnum[] kinds, System.Collections.Generic.Dictionary<bratezaLMUpLoEnum, double> DefaultValuesPerBratezaLMUpLo, double[][] values, int offset, int row, int column, int decimals, int percentDecimals, bool plainValues)
         {
             double value = values[row][column];
             bratezaLMUpLoEnum kind = cellInfo.BCHDIKHNHJKJBODAGAOEIOGAPEPIDJMEOCOG(columnRowsBoth, kinds, row, column);
@@ -120,7 +120,7 @@ namespace VALDAREN
             // The base array holds the compared column from the copied block's first row on.
             double baseValue = BGFMAAONGFEMFFKMICMCGNABKEBBBFOFPHBK == null ? row == 0 ? values[0][column] : values[row - 1][column] : BGFMAAONGFEMFFKMICMCGNABKEBBBFOFPHBK[column];
             bool show = true;
-            DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO.HNDAKEGBFPNGKPLNLFHCOFMMOAJFALDFDOAH(OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, value, kind, DefaultValuesPerBratezaLMUpLo, ref show);
+            SymbolValueTable.HNDAKEGBFPNGKPLNLFHCOFMMOAJFALDFDOAH(OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, value, kind, DefaultValuesPerBratezaLMUpLo, ref show);
             // Hidden values are skipped only in plain value mode; in difference modes the
             // difference is computed regardless and blanked later only when it is zero.
             if (show || showValueType != ShowValueType.Value)
@@ -186,7 +186,7 @@ namespace VALDAREN
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void GLOJEHFEIJMLMBHHHLFOOPDKCACHBNENFIBD(ref StringBuilder sb, ShowValueType showValueType, DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO cellInfo, ColumnRowsBoth columnRowsBoth, bratezaLMUpLoEnum[] kinds, System.Collections.Generic.Dictionary<bratezaLMUpLoEnum, double> DefaultValuesPerBratezaLMUpLo, double[][] values, int offset, int column, int decimals, int percentDecimals, bool plainValues, TabSpaceMitOhnePunktEnum separator, int[] widths, int spacing)
+        private void GLOJEHFEIJMLMBHHHLFOOPDKCACHBNENFIBD(ref StringBuilder sb, ShowValueType showValueType, SymbolValueTable cellInfo, ColumnRowsBoth columnRowsBoth, bratezaLMUpLoEnum[] kinds, System.Collections.Generic.Dictionary<bratezaLMUpLoEnum, double> DefaultValuesPerBratezaLMUpLo, double[][] values, int offset, int column, int decimals, int percentDecimals, bool plainValues, TabSpaceMitOhnePunktEnum separator, int[] widths, int spacing)
         {
             for (int row = 0; row < values.Length; row++)
             {
@@ -232,7 +232,7 @@ namespace VALDAREN
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void CGMOCNEDNLHDDKADGHEOIOECFHJIDCPJHACJ(ref StringBuilder sb, int columnCount, DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO symbol, int first, int last, int[][] keys, double[][] values, bool showAll, TabSpaceMitOhnePunktEnum separator, int[] rowHeaderWidths, int[] columnWidths, int spacing, bool quote)
+        private void CGMOCNEDNLHDDKADGHEOIOECFHJIDCPJHACJ(ref StringBuilder sb, int columnCount, SymbolValueTable symbol, int first, int last, int[][] keys, double[][] values, bool showAll, TabSpaceMitOhnePunktEnum separator, int[] rowHeaderWidths, int[] columnWidths, int spacing, bool quote)
         {
             int[] rowDimensions = NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ;
             int[] columnDimensions = NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM;
@@ -318,7 +318,7 @@ namespace VALDAREN
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void EIOPBCKDBMBNGHKIOAJADAGLKMFNAOOILFGG(ref StringBuilder sb, int columnCount, DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO symbol, int first, int last, int[][] keys, double[][] values, bool showAll, TabSpaceMitOhnePunktEnum separator, int rowHeaderWidth, int[] columnWidths, int spacing, bool quote)
+        private void EIOPBCKDBMBNGHKIOAJADAGLKMFNAOOILFGG(ref StringBuilder sb, int columnCount, SymbolValueTable symbol, int first, int last, int[][] keys, double[][] values, bool showAll, TabSpaceMitOhnePunktEnum separator, int rowHeaderWidth, int[] columnWidths, int spacing, bool quote)
         {
             if (OGCJCFBCKDJGEFEGBFGHDPPOAJGEECAGECDM == null || OGCJCFBCKDJGEFEGBFGHDPPOAJGEECAGECDM.Length == 0)
             {
