@@ -8,7 +8,7 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
     /// Show/hide toolbox of the GDX side: hide the default values, show only the values above
     /// or below the bounds typed beside the choices, or hide the values between two bounds.
     /// </summary>
-    internal sealed class ShowHideOptionsToolbox : DLNPCLEAPKPAKKJCOHCKMDFBMBKCLNNIOHEA
+    internal sealed class ShowHideOptionsToolbox : OptionToolbox
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal override void OHJEBKOHHFMEPMJGEPKIPAKAHGLNMCPKDMLH()
@@ -73,7 +73,7 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
         }
     }
 
-    internal abstract partial class DLNPCLEAPKPAKKJCOHCKMDFBMBKCLNNIOHEA
+    internal abstract partial class OptionToolbox
     {
         /// <summary>
         /// Starts a one-panel page as the option pages do: the page layout in the content panel,

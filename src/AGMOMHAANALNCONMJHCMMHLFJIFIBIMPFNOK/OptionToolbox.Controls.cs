@@ -3,7 +3,7 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
     using System.Runtime.CompilerServices;
     using ZALTARIA;
 
-    internal abstract partial class DLNPCLEAPKPAKKJCOHCKMDFBMBKCLNNIOHEA
+    internal abstract partial class OptionToolbox
     {
         // Chart toolbox: the fonts of the chart texts (title, axis titles, axis labels, scale).
         internal GmsManager.GDXFontInformationenStruct LNAACBPEBMFLMGBGGCCJGFLOHNNJDJABIBIL;

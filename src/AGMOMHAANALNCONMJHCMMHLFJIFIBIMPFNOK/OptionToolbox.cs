@@ -7,7 +7,7 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
     /// Base of the option toolboxes: a settings page that builds its content from the current
     /// settings.
     /// </summary>
-    internal abstract partial class DLNPCLEAPKPAKKJCOHCKMDFBMBKCLNNIOHEA : GmsManagerPrepare.GmsManagerElementAccess
+    internal abstract partial class OptionToolbox : GmsManagerPrepare.GmsManagerElementAccess
     {
         /// <summary>
         /// The option tabs of the GDX side this toolbox sits on.

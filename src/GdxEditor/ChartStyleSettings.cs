@@ -8,7 +8,7 @@ using System.Linq;
 
 namespace GdxEditor
 {
-    partial class ChartStyleSettings : FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE.DLNPCLEAPKPAKKJCOHCKMDFBMBKCLNNIOHEA
+    partial class ChartStyleSettings : FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE.OptionToolbox
     {
         #region declarations
         internal DropDown chartTypeDropDown;

@@ -66,7 +66,7 @@ namespace ZALTARIA
         /// A toolbox as a tab of the strip, captioned text: it knows the main form, this panel and
         /// the strip; its page is its content panel, which it is built into.
         /// </summary>
-        private T AddToolbox<T>(T toolbox, string text) where T : DLNPCLEAPKPAKKJCOHCKMDFBMBKCLNNIOHEA
+        private T AddToolbox<T>(T toolbox, string text) where T : OptionToolbox
         {
             toolbox.Initialize(IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.Owner, this, IGEKBKNBANNEKDAGEBDCJLDPLDBKFNBEBHAM);
             toolbox.OFFBOLEEKGLEMMDMEMJFMNNFHNIIKINPHOKB = IGEKBKNBANNEKDAGEBDCJLDPLDBKFNBEBHAM;
