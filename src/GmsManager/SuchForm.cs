@@ -213,7 +213,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
         /// Copies the editor's text, selection, cursor position, language data and lines into this
         /// form. It must run before CheckText, which reads them.
         /// </summary>
-        internal void OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA auswahl)
+        internal void OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab auswahl)
         {
             EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM = auswahl;
             JPLBLMLEKHGOLLCDIOCLDMJIEEIHBNLGHPHJ = auswahl.JPLBLMLEKHGOLLCDIOCLDMJIEEIHBNLGHPHJ;
@@ -225,7 +225,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
             HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC = EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC;
         }
 
-        internal void WortVorschlageHolen(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA auswahl)
+        internal void WortVorschlageHolen(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab auswahl)
         {
             OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(auswahl);
             // Enabling this timer is what lets the next Tick call CheckText. CheckText disables it

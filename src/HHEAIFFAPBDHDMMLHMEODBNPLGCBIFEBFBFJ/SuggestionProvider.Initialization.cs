@@ -8,7 +8,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 {
     internal partial class KNEDEEJJKLFKLEICHCKCCNABDDFBHBJALGHH : FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.CPDDPGJMKNNNJNPJPLDFCLBFMJJMLOENODMC
     {
-        internal int VorschlaegeInitialisieren(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA quelle)
+        internal int VorschlaegeInitialisieren(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab quelle)
         {
             // All three result sets are recreated on every call, so suggestions from a previous
             // keystroke never remain.
@@ -61,7 +61,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
             return 1;
         }
 
-        internal int VorbereitenUndInitialisieren(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA quelle)
+        internal int VorbereitenUndInitialisieren(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab quelle)
         {
             // The preparation must run before initialisation, which reads the state it sets.
             OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(quelle);

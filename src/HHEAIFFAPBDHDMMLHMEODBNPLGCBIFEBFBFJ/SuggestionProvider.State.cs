@@ -44,7 +44,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
         private int FGKKIIGAOAHLPJEKNCPPNGCODBGKNDADABIF;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal KNEDEEJJKLFKLEICHCKCCNABDDFBHBJALGHH(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA quelle)
+        internal KNEDEEJJKLFKLEICHCKCCNABDDFBHBJALGHH(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab quelle)
         {
             EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM = quelle;
             HHAGOEIJHIONHOPFHGMALPAJOKCKKNBPOCEM = new Eto.Forms.UITimer();
@@ -54,7 +54,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
         }
 
         /// <summary>Starts a suggestion pass for the editor: state taken over, the check timer started.</summary>
-        internal int EAJMIFPFHLACIGHEPFIMPEIPNMBKOLLFMPCB(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA quelle)
+        internal int EAJMIFPFHLACIGHEPFIMPEIPNMBKOLLFMPCB(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab quelle)
         {
             return VorbereitenUndInitialisieren(quelle);
         }
@@ -63,7 +63,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
         /// Continues the pass after a further keystroke: the editor's new state is taken over and
         /// the check timer restarted, so the list follows the text typed since.
         /// </summary>
-        internal void CCMCHNPHFKOGGECGPONEPOJEMKAJKICLAMKC(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA quelle)
+        internal void CCMCHNPHFKOGGECGPONEPOJEMKAJKICLAMKC(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab quelle)
         {
             VorbereitenUndInitialisieren(quelle);
         }

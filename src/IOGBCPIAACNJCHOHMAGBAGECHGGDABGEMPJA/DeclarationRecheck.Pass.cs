@@ -4,7 +4,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal MGOGBJOKIMLGEIBHCOIDJCNNICELGKAGEPCO(
-            FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA owner
+            HighlightedDocumentTab owner
             , bool useFirstPass, int startRow, int lastRow, int startColumn, int maxRow, int lengthTotal, int lengthOffset, int targetColumn, int wordColumn, int extraValue, string firstText, string secondText, string[] firstWords, string[] secondWords, bool strictMatching, System.Collections.Generic.HashSet<char> ListeVonTrennungsZeichen, bool option)
         {
             IEBOKFAHKNFPLENCOLNAGAOKOMKHCGNCGCLH.HJMGNBHJIPEDBEMKCIKHKNOIADCBLHJNPHCJ.GEOIOOOGDNEAMNBLBNFCLBBMECFOMAEDJONP();

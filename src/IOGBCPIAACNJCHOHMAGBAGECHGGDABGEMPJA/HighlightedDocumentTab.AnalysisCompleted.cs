@@ -7,7 +7,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
     using System.ComponentModel;
     using System.Runtime.CompilerServices;
 
-    internal partial class FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA : GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA
+    internal partial class HighlightedDocumentTab : GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void HFAOPCEPFMOJBMAPJIOKIJHMNJOAHNPLOJGA(object sender, RunWorkerCompletedEventArgs e)

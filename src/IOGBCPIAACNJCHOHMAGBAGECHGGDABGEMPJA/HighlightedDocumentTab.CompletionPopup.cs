@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
-    internal partial class FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA
+    internal partial class HighlightedDocumentTab
     {
         /// <summary>
         /// Fills the completion list with the three result sets of the current suggestion pass

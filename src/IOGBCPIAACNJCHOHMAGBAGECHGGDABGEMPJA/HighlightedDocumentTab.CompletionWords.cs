@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
-    internal partial class FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA
+    internal partial class HighlightedDocumentTab
     {
         /// <summary>The words the completion popup shows; dropped when the popup closes.</summary>
         internal List<string> CompletionList;

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
-    internal partial class FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA : GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA
+    internal partial class HighlightedDocumentTab : GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA
     {
         /// <summary>Set while a key press is handled; the completion reads it to know the input came from the keyboard.</summary>
         internal bool DMIMDLJDDNKEHMCOFGFPDLKNMCKBONALCOPI;
@@ -19,7 +19,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         /// A syntax-highlighted document tab; besides the plain tab it owns the background worker
         /// of the full analysis (work and completion handlers).
         /// </summary>
-        internal FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE workspace, string directory,
+        internal HighlightedDocumentTab(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE workspace, string directory,
             NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB tabPage, string tempPath, string motherUnit, GmsManager.ErrorType errorType)
             : base(mainForm, workspace, directory, tabPage, tempPath, motherUnit, errorType)
         {

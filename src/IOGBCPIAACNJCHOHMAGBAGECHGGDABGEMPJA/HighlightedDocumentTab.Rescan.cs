@@ -5,7 +5,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
     using System.Linq;
     using FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK;
     using GmsManager;
-    internal partial class FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA : GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA {
+    internal partial class HighlightedDocumentTab : GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA {
         internal void BJAAOAFCHNGAADHGOKOOKMEKOEHFECEDNDFL(CommentsStruct wes) {
             AAIEGCBPGGGDGMGHOBHNBNEPLPOGGAKJLGBM = new List<Tuple<int, int>>();
             try {

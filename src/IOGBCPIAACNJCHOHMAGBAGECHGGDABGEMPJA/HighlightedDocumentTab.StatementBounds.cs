@@ -2,7 +2,7 @@ using System;
 
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
-    internal partial class FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA
+    internal partial class HighlightedDocumentTab
     {
         /// <summary>
         /// The statement around line nbrFrom, column nbrTo of a model: from the ';' or reserved

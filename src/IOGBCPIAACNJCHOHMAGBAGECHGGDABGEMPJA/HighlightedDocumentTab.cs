@@ -8,7 +8,7 @@ using System.Runtime.CompilerServices;
 
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
-	internal partial class FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA : GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA
+	internal partial class HighlightedDocumentTab : GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal override void KDHKDEBHHMHFHPOHAMIHDDOPEMEPFEILAPPI()

@@ -539,9 +539,9 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 // threshold. Each one requires that the reported count and the current count lie
                 // on opposite sides of it.
                 if (Document.FCFPPNHDCDNFOPOGKBFJPHMCOMCIFCLAKIEC && report.LineCount < Document.MGHMMMKIHFLHGDFKFNICEBOMKLMHOBLDLJIM && Document.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count > Document.MGHMMMKIHFLHGDFKFNICEBOMKLMHOBLDLJIM)
-                    ((FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA)Document).CFAHMHOOIAONMOKJGMLKBHFADIIPBHIOKMFJ();
+                    ((HighlightedDocumentTab)Document).CFAHMHOOIAONMOKJGMLKBHFADIIPBHIOKMFJ();
                 else if (report.LineCount > Document.MGHMMMKIHFLHGDFKFNICEBOMKLMHOBLDLJIM && Document.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count < Document.MGHMMMKIHFLHGDFKFNICEBOMKLMHOBLDLJIM)
-                    ((FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA)Document).LDBMKGMDMAFDHLOLOHHCPKIHEOLEAKKMMFNE();
+                    ((HighlightedDocumentTab)Document).LDBMKGMDMAFDHLOLOHHCPKIHEOLEAKKMMFNE();
 
                 // All control changes here are made on the UI thread, because ReportResult runs on
                 // the worker thread.
@@ -591,7 +591,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 {
                     case EventType.KeyPress:
                         if (Document.FCFPPNHDCDNFOPOGKBFJPHMCOMCIFCLAKIEC && report.Event.Letter != '\t')
-                            ThreadingExtensions.SyncWithUI(_mainForm, () => { ((FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA)Document).BHIDGPMLNJJKLFCFLGMNAIGNBOGFCPNNNAOB(); });
+                            ThreadingExtensions.SyncWithUI(_mainForm, () => { ((HighlightedDocumentTab)Document).BHIDGPMLNJJKLFCFLGMNAIGNBOGFCPNNNAOB(); });
                         // After a typed character, the bracket check runs only for characters
                         // found in Base.KlammernHash.
                         if (Base.KlammernHash.Contains(report.Event.Letter))

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
     internal class AKPPKHACJBDFHBBHHDGIFMEMHBMGGNMJCFEO: JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ {
-        private FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA _mainManager;
+        private HighlightedDocumentTab _mainManager;
         private List<GmsManager.LoopInformationenStruct> _loopInformationen;
         private bool _inProgress;
 
@@ -229,7 +229,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal void MJLMJHLFBFIDCKDJDEGDPNOAHOCBENGJMABI(
-            FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA manager,
+            HighlightedDocumentTab manager,
             bool isInheritanceCase, 
             int definingRow,
             int endRowBegriff,

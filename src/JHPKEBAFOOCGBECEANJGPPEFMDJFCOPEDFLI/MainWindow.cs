@@ -141,16 +141,16 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
                     string extension = System.IO.Path.GetExtension( file );
 
                     if( GmsManager.BaseUni.SteuerungsDateiInformationen.SyntaxHighlightingFiles.Contains( extension ) )
-                      tabPage_at_history_at_Tag = new FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA( DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, this, shortDir, os.tabPage, tempPath, motherUnit, errorType );
+                      tabPage_at_history_at_Tag = new HighlightedDocumentTab( DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, this, shortDir, os.tabPage, tempPath, motherUnit, errorType );
                     else if (extension.ToUpper() == ".LOG")
                         tabPage_at_history_at_Tag = new FLGIFNPPBILJLKDBHFJJJLBCOGAIHFLGMKGM( DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, this, shortDir, os.tabPage, tempPath, motherUnit, errorType );
                     else
                         tabPage_at_history_at_Tag = new GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA( DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, this, shortDir, os.tabPage, tempPath, motherUnit, errorType );
                     tabPage_at_history_at_Tag.LadeDatei( file, tempPath, errorType );
                 }
-                else if ( tabPage_at_history_at_Tag.GetType() == typeof( FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA ) )
+                else if ( tabPage_at_history_at_Tag.GetType() == typeof( HighlightedDocumentTab ) )
                 {
-                    ( ( FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA )tabPage_at_history_at_Tag ).CKBOFMMNAKADIFHPCDNDGONFFJGIACKPBNAI( );
+                    ( ( HighlightedDocumentTab )tabPage_at_history_at_Tag ).CKBOFMMNAKADIFHPCDNDGONFFJGIACKPBNAI( );
                 }
 
                 // A new main-file entry is created only when this file is itself a main file and
@@ -244,8 +244,8 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 
                 // Currently only used by syntax colouring files. A file without an owning entry
                 // gets its (empty) comment list here too; the analysis itself stays off for it.
-                if ( tabPage_at_history_at_Tag is FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA )
-                  ( ( FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA )tabPage_at_history_at_Tag ).LNCGMAFIAALLNPGHOANCFDACKJMJHHOHFAFH( os.NeueMutterDatei );
+                if ( tabPage_at_history_at_Tag is HighlightedDocumentTab )
+                  ( ( HighlightedDocumentTab )tabPage_at_history_at_Tag ).LNCGMAFIAALLNPGHOANCFDACKJMJHHOHFAFH( os.NeueMutterDatei );
 
                 tabPage_at_history_at_Tag.JAFFBDHLCONNIIPKJGCDFDOBBFLJIHMCFOJG = commentText;
                 tabPage_at_history_at_Tag.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL = this;

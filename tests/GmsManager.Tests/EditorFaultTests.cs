@@ -39,7 +39,7 @@ namespace GmsManager.Tests
             Thread.Sleep(300);
             Doc doc = Ui(() => form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[path]);
             // The tab's canvas is laid out and painted, as on screen, once the file is analysed.
-            var analysis = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA)doc).FELINLCJIPNLJAHACIGMDFHBJDLFJONELAAG;
+            var analysis = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab)doc).FELINLCJIPNLJAHACIGMDFHBJDLFJONELAAG;
             for (int i = 0; i < 50 && Ui(() => analysis.IsBusy || doc.BJOMEHJPKNCLGDHLPHDPFEGPDGIIHCGJNHON.Count == 0); i++) Thread.Sleep(100);
             var canvas = doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM;
             if (!painted)
@@ -84,7 +84,7 @@ namespace GmsManager.Tests
 
         static string Text(Doc doc) => Ui(() => doc.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.FPENLHMNEKCDEPILIMLINICNLBGGIFDEKKDO("\n"));
 
-        internal static HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ.HNADAICAFNLJACOBFKHPGNNMBEDBIMMNGNPL Popup(Doc doc) => Ui(() => ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA)doc).BOOKKLDNNILEGIPBPABOLOIGHMNAJLDJCGPB());
+        internal static HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ.HNADAICAFNLJACOBFKHPGNNMBEDBIMMNGNPL Popup(Doc doc) => Ui(() => ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab)doc).BOOKKLDNNILEGIPBPABOLOIGHMNAJLDJCGPB());
 
         // The instant compile's symbols visible at the caret, as completion reads them.
         static bool Offered(Doc doc, string symbol)
@@ -436,7 +436,7 @@ namespace GmsManager.Tests
         public void TypedDeclarationIsAnalysedAndFiled()
         {
             Doc doc = Open("Set i / a, b /;\nDisplay i;\n");
-            var model = (IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA)doc;
+            var model = (IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab)doc;
             Assert.True(Offered(doc, "*"));
             Press(doc, Keys.Control | Keys.End);
             Type(doc, "\nScalar s / 1 /;\n");
@@ -484,7 +484,7 @@ namespace GmsManager.Tests
         public void TypedDeclarationWithItsNameAtTheLineEndIsFiled()
         {
             Doc doc = Open("Set i / a, b /;\nDisplay i;\n");
-            var model = (IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA)doc;
+            var model = (IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab)doc;
             Assert.True(Offered(doc, "*"));
             Press(doc, Keys.Control | Keys.End);
             Type(doc, "\nScalar s\n/ 1 /;\n");

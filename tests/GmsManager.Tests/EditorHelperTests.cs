@@ -114,7 +114,7 @@ namespace GmsManager.Tests
         static string DeclarationsAfterEntersUndone(int enters, string expected)
         {
             var doc = EditorFaultTests.Open("Set i / a /;\nParameter p(i);\n");
-            var model = (IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA)doc;
+            var model = (IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab)doc;
             var keys = doc.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE;
             System.Action handled = () => { for (int i = 0; i < 100 && TestPlatform.Application.Invoke(() => keys.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Count > 0 || keys.Worker.IsBusy); i++) System.Threading.Thread.Sleep(10); };
             EditorFaultTests.Press(doc, Keys.Down);

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using GmsManager;
 using Einstellungen = GmsManager.SteuerungsDateiInformationenStruct;
-using AnalyseUebergabe = IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA;
-using AnalyseDatei = IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA;
+using AnalyseUebergabe = IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab;
+using AnalyseDatei = IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab;
 
 namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
 {
