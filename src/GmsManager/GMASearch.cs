@@ -10,7 +10,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
     using System.ComponentModel;
     using GmsManager;
     
-    internal partial class FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI : GmsManager.Base
+    internal partial class SearchBar : GmsManager.Base
     {
         #region Search
 

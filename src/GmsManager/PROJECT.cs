@@ -9,7 +9,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
     /// <summary>
     /// Search and replace in the code files of a project.
     /// </summary>
-    internal partial class FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI : GmsManager.Base
+    internal partial class SearchBar : GmsManager.Base
     {
         /// <summary>
         /// Replaces the selected search result in the given code file and moves on to the next result.

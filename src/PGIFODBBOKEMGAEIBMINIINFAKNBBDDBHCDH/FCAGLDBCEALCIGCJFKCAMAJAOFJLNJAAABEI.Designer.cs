@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 
 namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 {
-    internal partial class FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI : GmsManager.Base
+    internal partial class SearchBar : GmsManager.Base
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void FindBlockBounds(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA file, GmsManager.CommentsStruct comments, ref List<GmsManager.CodeFoldingPositionStruct> foldings, int line, int[] positions, ref int currentLine, ref int blockStart, out int blockEnd, ref bool finished) {

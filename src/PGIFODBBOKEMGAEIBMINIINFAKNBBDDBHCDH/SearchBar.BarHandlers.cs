@@ -8,7 +8,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 {
     // The search bar built by NCGLHKOPHKEDLHLNPJEJHMMFOHCDAOFIBGJO: its other buttons, layouts
     // and handlers.
-    internal partial class FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI : GmsManager.Base
+    internal partial class SearchBar : GmsManager.Base
     {
         // Previous toggle, cancel, "Replace >>", search folding and the GDX search mode toggles.
         internal JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE OBJLBFHMOHBMMCBILJNGHCGKGGGIPGPEOJJC;

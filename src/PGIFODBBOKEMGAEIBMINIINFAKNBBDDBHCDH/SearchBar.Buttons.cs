@@ -1,6 +1,6 @@
 namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 {
-    internal partial class FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI : GmsManager.Base
+    internal partial class SearchBar : GmsManager.Base
     {
         /// <summary> The panel the bar is built into; hidden while the bar is not on top. </summary>
         internal Eto.Forms.Panel SearchPanel => LFFOOMJMDJOBJAKLBLBIGLFKBBALGAFNAHFO;

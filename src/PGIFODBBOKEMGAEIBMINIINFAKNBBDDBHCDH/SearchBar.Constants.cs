@@ -7,7 +7,7 @@ using GmsManager;
 
 namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 {
-    internal partial class FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI : GmsManager.Base
+    internal partial class SearchBar : GmsManager.Base
     {
         // Numbers in the GDX reports are formatted with the invariant culture, so the decimal
         // point and the group separator of the format strings are '.' and ','.
@@ -29,7 +29,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         private ZALTARIA.JPFDCFJIKOIKIFNCGGGGEBMIKPIDIBFKENAE HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK() => IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm)
+        internal SearchBar(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm)
         {
             DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = mainForm;
             GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI = new IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH { WorkerReportsProgress = true, WorkerSupportsCancellation = true };

@@ -1,6 +1,6 @@
 namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 {
-    internal partial class FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI : GmsManager.Base
+    internal partial class SearchBar : GmsManager.Base
     {
         /// <summary>
         /// The current search, read from the engine's search state.

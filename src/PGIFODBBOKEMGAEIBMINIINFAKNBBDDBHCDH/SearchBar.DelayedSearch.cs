@@ -2,7 +2,7 @@ using System;
 
 namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 {
-    internal partial class FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI : GmsManager.Base
+    internal partial class SearchBar : GmsManager.Base
     {
         // The file shown when the search text last changed; the delayed search runs on it.
         internal string BADHJGMMJABJGNIGOPEAMHDFIGMBJPHFPKNI;

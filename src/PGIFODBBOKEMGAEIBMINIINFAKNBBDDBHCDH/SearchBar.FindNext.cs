@@ -10,7 +10,7 @@ using System.Runtime.CompilerServices;
 
 namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 {
-    internal partial class FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI : GaldalorManager.Base
+    internal partial class SearchBar : GaldalorManager.Base
     {
         /// <summary>
         /// Finds the next hit (bRichtung true) or the previous hit (false) after the current
@@ -211,7 +211,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         /// Runs once per type and sets the field to 10000.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        static FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI() { _ = IEBOKFAHKNFPLENCOLNAGAOKOMKHCGNCGCLH.HJMGNBHJIPEDBEMKCIKHKNOIADCBLHJNPHCJ.GEOIOOOGDNEAMNBLBNFCLBBMECFOMAEDJONP(); FIIEMDMGMJLOAKKONMJHEPFGMIAGAJGPGCHG = 10000; }
+        static SearchBar() { _ = IEBOKFAHKNFPLENCOLNAGAOKOMKHCGNCGCLH.HJMGNBHJIPEDBEMKCIKHKNOIADCBLHJNPHCJ.GEOIOOOGDNEAMNBLBNFCLBBMECFOMAEDJONP(); FIIEMDMGMJLOAKKONMJHEPFGMIAGAJGPGCHG = 10000; }
 
         /// <summary>
         /// Pairs a search word with its list of hit lines.
@@ -396,7 +396,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
             public bool ForeachCancel;
             public Exception excOut;
             public bool ForeachError;
-            public FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI ou;
+            public SearchBar ou;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             public aq() { _ = IEBOKFAHKNFPLENCOLNAGAOKOMKHCGNCGCLH.HJMGNBHJIPEDBEMKCIKHKNOIADCBLHJNPHCJ.GEOIOOOGDNEAMNBLBNFCLBBMECFOMAEDJONP(); }

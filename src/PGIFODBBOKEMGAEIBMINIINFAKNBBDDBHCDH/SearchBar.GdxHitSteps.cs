@@ -12,7 +12,7 @@ using System.Drawing.Drawing2D;
 
 namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 {
-    internal partial class FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI : GmsManager.Base
+    internal partial class SearchBar : GmsManager.Base
     {
         /// <summary>
         /// Steps one hit through the row/column matches. There is no wrap-around: stepping past

@@ -1,6 +1,6 @@
 namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 {
-    internal partial class FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI
+    internal partial class SearchBar
     {
         /// <summary>
         /// The hits of the last GDX search of the chosen kind: values, or row and column names.

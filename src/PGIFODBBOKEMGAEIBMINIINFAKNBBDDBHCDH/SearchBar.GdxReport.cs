@@ -20,7 +20,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
     // Code to Background-Worker
     // Code nachdem der Background-Worker im eigenenen Task laeuft, kann hier alles abgearbeitet werden (es entfaellt die Invoke-Kontruktionen).
 
-    internal partial class FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI : GmsManager.Base
+    internal partial class SearchBar : GmsManager.Base
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool AMHMOAICKIEDKLJFFKOJJLPMNKNCPJBCBBHM(IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH worker, ref DoWorkEventArgs args, SymbolValueTable grid, int startColumn, int endColumn, int visibleCount)

@@ -4,7 +4,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH {
     /// <summary>
     /// Klasse zum Suchen
     /// </summary>
-    internal partial class FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI : GmsManager.Base
+    internal partial class SearchBar : GmsManager.Base
     {
         /// <summary>
         /// Worker, der in den Werten sucht

@@ -8,7 +8,7 @@ using System.Runtime.CompilerServices;
 
 namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 {
-    internal partial class FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI : GmsManager.Base
+    internal partial class SearchBar : GmsManager.Base
     {
         /// <summary>
         /// Adds the replace text to the top of the history list, so the newest entry comes first.

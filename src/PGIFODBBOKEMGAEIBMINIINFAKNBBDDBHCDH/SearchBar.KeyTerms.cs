@@ -8,7 +8,7 @@ using System.Threading.Tasks;
 
 namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 {
-    partial class FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI : GmsManager.Base
+    partial class SearchBar : GmsManager.Base
     {
         /// <summary>
         /// True only when every cursor is still inside its list and every list holds wert at its

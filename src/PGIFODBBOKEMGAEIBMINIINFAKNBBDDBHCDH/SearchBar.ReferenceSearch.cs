@@ -4,7 +4,7 @@ using System.IO;
 
 namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 {
-	internal partial class FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI : GmsManager.Base
+	internal partial class SearchBar : GmsManager.Base
 	{
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal void GetFilesFromSchnuffelstruktur(NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.NPJGBOJFGALNDDEJIMMALANGMEEBFFOAFMEC gmsCodeDefListAsClassSub, string searchString1)

@@ -10,7 +10,7 @@ using GmsManager.Properties;
 
 namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 {
-    internal partial class FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI : GmsManager.Base
+    internal partial class SearchBar : GmsManager.Base
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         private ResultTrueFalseError DDBODJOICMEKHKHKOKMBAIDBIAIMEKLOJPKO(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA document, out int line, out int caretPosition)

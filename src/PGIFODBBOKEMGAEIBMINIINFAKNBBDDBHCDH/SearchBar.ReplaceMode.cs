@@ -7,7 +7,7 @@ using System.Management;
 
 namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 {
-    internal partial class FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI : GmsManager.Base
+    internal partial class SearchBar : GmsManager.Base
     {
         internal void PNOPJBKJPNMELAEAMJNPIEBEKEGIFLGCGNJD(NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG scope, string[] fileNames, string searchText, bool matchCase, bool wholeWord, bool useRegex) {
             LLMKLMHFEDKCHJECIHOMIIHFJMBHPJEKHKPI.ToolTip = "Replace next occurence" + GmsManager.EmacsSpecifics.KeyBindingStringErstellen(Eto.Forms.KeyEventRelEnum.ReplaceNext);

@@ -10,7 +10,7 @@ using System.Runtime.CompilerServices;
 
 namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 {
-    internal partial class FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI : GmsManager.Base
+    internal partial class SearchBar : GmsManager.Base
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void MHNMKDHFIGHDBDCJPGOMFKEBIOAIKDJIMFAF(List<GmsManager.LstFileSuchWortStartEndeZeileNummerKlasse> LstFileSuchWortStartEndeZeileNummerListe, bool navigate, bool deleteMode)

@@ -6,7 +6,7 @@ using System.IO;
 using GmsManager;
 
 namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH {
-	internal partial class FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI : GmsManager.Base {
+	internal partial class SearchBar : GmsManager.Base {
 
 		internal void ONPLKNJMIOMDEMDELNIFHHCOPFMFDMBOBBCN(CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP item) {
 			List<string> searchTargets;

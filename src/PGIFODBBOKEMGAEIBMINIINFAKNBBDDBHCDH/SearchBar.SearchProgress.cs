@@ -11,7 +11,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
     #region subclasses
     #endregion
 
-    internal partial class FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI : GmsManager.Base
+    internal partial class SearchBar : GmsManager.Base
     {
         #region MHCCIICJIJEFIOADEFEHKPHKIDMMCLIJBFHH
         [MethodImpl(MethodImplOptions.NoInlining)]

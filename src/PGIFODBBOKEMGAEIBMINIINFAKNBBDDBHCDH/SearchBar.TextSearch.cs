@@ -8,7 +8,7 @@ using System.Runtime.CompilerServices;
 
 namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 {
-  internal partial class FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI : GmsManager.Base
+  internal partial class SearchBar : GmsManager.Base
   {
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void MCNPBDLDHLMKLAGPIBCDEACDAGGBJFMKKEAO(
@@ -113,7 +113,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         to = GmsManager.MathBase.Min(zeilen.Count, to + groesse);
         // Each block's hits are sent as a separate list, with the file index as the progress
         // value.
-        this.GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.ReportProgress(dateiIndex, (object) new FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI.CCCDAPLPDJMFLBMMGGNLOLAJGKAAJDCBIBOK(dateiPfad, treffer.ToList<GmsManager.LstFileSuchWortStartEndeZeileNummerKlasse>()));
+        this.GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.ReportProgress(dateiIndex, (object) new SearchBar.CCCDAPLPDJMFLBMMGGNLOLAJGKAAJDCBIBOK(dateiPfad, treffer.ToList<GmsManager.LstFileSuchWortStartEndeZeileNummerKlasse>()));
         if (this.GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.CancellationPending)
         {
           workArgs.Cancel = true;
@@ -151,7 +151,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         {
           // The hit counter starts at zero for every run.
           this.GEFMEODGCEAGLHDBGGOLEAILBJKKJGHDLBBC = 0;
-          FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI.KINDHEOLKCIAPNIKNKDOMKLBPKEJCGABEEOF suchArgumente = (FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI.KINDHEOLKCIAPNIKNKDOMKLBPKEJCGABEEOF) workArgs.Argument;
+          SearchBar.KINDHEOLKCIAPNIKNKDOMKLBPKEJCGABEEOF suchArgumente = (SearchBar.KINDHEOLKCIAPNIKNKDOMKLBPKEJCGABEEOF) workArgs.Argument;
           this.LLNLJPFPMENKKBBCMPFEAEPPPCKBHEAJHAEB = suchArgumente.NPGBCFCAOIBJOMJBCAOGOFKAMGGNAEPJBKEI;
           this.LAGHJJJPKKNAGNOHDAMOLLAEAJGNBCCMNLIC = suchArgumente.LAGHJJJPKKNAGNOHDAMOLLAEAJGNBCCMNLIC;
           this.BPMDLFJEJLMHEOBJDPCCHOMGPLIFAAGGJGOF = suchArgumente.BPMDLFJEJLMHEOBJDPCCHOMGPLIFAAGGJGOF;

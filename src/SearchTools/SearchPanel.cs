@@ -3,7 +3,7 @@ using GmsManager;
 
 namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 {
-	internal partial class FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI : GmsManager.Base
+	internal partial class SearchBar : GmsManager.Base
 	{
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal void NCGLHKOPHKEDLHLNPJEJHMMFOHCDAOFIBGJO(ref int offset, int mode, int rowHeight, bool searchOnly)

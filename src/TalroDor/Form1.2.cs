@@ -219,7 +219,7 @@ namespace ZALTARIA
         /// <summary>
         /// This reads through DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, which Dispose does not release or clear.
         /// </summary>
-        internal PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI Datenquelle
+        internal PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.SearchBar Datenquelle
         {
             get { return DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.MGMEDDEGDIGIPGGKIFAJIGGDCDILMACJPFOF; }
         }

@@ -10,7 +10,7 @@ using TalroDor;
 using System.Xml.XPath;
 namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 {
-	internal partial class FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI : GmsManager.Base
+	internal partial class SearchBar : GmsManager.Base
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnSearchTextChanged(object a,System.EventArgs b)
