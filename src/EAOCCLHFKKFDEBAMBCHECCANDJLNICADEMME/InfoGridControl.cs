@@ -9,8 +9,8 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
         #region Felder
 
         internal Eto.Forms.TableLayout GridLayout;
-        internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI PrimarySetting;
-        internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI SecondarySetting;
+        internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip PrimarySetting;
+        internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip SecondarySetting;
         internal Eto.Forms.HorizontalAlignment[] ColumnAlignments;
         internal Eto.Drawing.Color GridBackColor;
         internal Eto.Drawing.Color GridTextColor;

@@ -116,7 +116,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
             return null;
         }
 
-        internal void PADBHOOEACEDGIKDIMFPMNPDACGCINEGDCLJ( string file, string shortDir, string longDir, string commentText, HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG neueMutterDatei, Color color, bool inBackground, NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB tabPageTabs, GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA tabPage_at_history_at_Tag, GmsManager.ErrorType errorType, bool isMother )
+        internal void PADBHOOEACEDGIKDIMFPMNPDACGCINEGDCLJ( string file, string shortDir, string longDir, string commentText, HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG neueMutterDatei, Color color, bool inBackground, NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB tabPageTabs, GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA tabPage_at_history_at_Tag, GmsManager.ErrorType errorType, bool isMother )
         {
             OOGJFJLEPGPFCLNJLLNDCPCKEFDBCMAEPNBP os = new OOGJFJLEPGPFCLNJLLNDCPCKEFDBCMAEPNBP { tabPage = tabPageTabs };
 

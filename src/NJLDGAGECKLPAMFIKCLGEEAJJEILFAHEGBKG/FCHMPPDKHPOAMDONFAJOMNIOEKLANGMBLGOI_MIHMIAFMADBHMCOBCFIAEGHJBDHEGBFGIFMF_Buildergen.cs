@@ -10,7 +10,7 @@ using GmsManager;
 
 namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 {
-    internal partial class FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI
+    internal partial class TabStrip
         {
             /// <summary>
             /// Disposal runs at most once; later calls return here because the flag below is
@@ -234,7 +234,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 
             [MethodImpl(MethodImplOptions.NoInlining)] private void OnCanvasMouseDown(object sender, Eto.Forms.MouseEventArgs e)
         {
-            FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB clickedTab = default(FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB);
+            TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB clickedTab = default(TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB);
             try
                 {
                     if (JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE == null)

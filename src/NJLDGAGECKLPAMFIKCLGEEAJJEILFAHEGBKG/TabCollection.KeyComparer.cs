@@ -10,8 +10,8 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal HFAPNHADLLALPFHMPMPFNBILKAFFAHLPEFPH(StringComparer comparer)
         {
-            Items = new List<FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB>();
-            ItemsByKey = new Dictionary<string, FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB>(comparer);
+            Items = new List<TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB>();
+            ItemsByKey = new Dictionary<string, TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB>(comparer);
         }
     }
 }

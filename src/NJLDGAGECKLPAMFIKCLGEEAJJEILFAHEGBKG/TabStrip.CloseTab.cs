@@ -11,7 +11,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 	/// <summary>
 	///     The main gui.
 	/// </summary>
-	internal partial class FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI
+	internal partial class TabStrip
 	{
 		/// <summary>
 		///     Closes the given tab page.

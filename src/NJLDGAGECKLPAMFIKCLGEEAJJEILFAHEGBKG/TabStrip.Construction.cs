@@ -3,7 +3,7 @@ using Eto.Forms;
 
 namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 {
-    internal partial class FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI
+    internal partial class TabStrip
     {
         /// <summary>
         /// A strip of tabs of the given type for mainForm: its tab list, the canvas the tabs are
@@ -12,7 +12,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
         /// one when none is given); the rows of tabs are laid out to its width and it takes their
         /// height.
         /// </summary>
-        internal FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm, GmsManager.TabControlTyp type, Panel tabsPanel = null)
+        internal TabStrip(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm, GmsManager.TabControlTyp type, Panel tabsPanel = null)
         {
             DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = mainForm;
             tabControlType = type;

@@ -2,7 +2,7 @@ using System.Runtime.CompilerServices;
 
 namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 {
-    internal partial class FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI
+    internal partial class TabStrip
     {
         // Visited tabs, for back and forward navigation between them.
         NavigationHistory NEEDCOGBPIKLIEFPBCFKBFJJFLBNIEHONLCK;

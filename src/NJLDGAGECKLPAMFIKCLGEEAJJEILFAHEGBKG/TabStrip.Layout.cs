@@ -11,7 +11,7 @@ using GmsManager;
 
 namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 {
-    internal partial class FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI
+    internal partial class TabStrip
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void NOFIINAGDGEPNNJFAKKELBLHLFKDIGJOKKPO()

@@ -9,7 +9,7 @@ using Eto.Drawing;
 
 namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 {
-    internal partial class FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI
+    internal partial class TabStrip
 
     {
         internal partial class CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB

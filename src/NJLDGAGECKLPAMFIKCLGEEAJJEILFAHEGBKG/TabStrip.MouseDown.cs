@@ -10,7 +10,7 @@ using Eto.Forms;
 namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 {
     // File for the Tab with the Bases (texts)
-    internal partial class FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI
+    internal partial class TabStrip
     {
         // Beim MouseDown: Registerkarten umordnern
         [MethodImpl(MethodImplOptions.NoInlining)]

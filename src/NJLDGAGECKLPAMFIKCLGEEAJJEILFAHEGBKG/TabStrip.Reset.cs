@@ -2,7 +2,7 @@ using System.Runtime.CompilerServices;
 
 namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 {
-    internal partial class FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI
+    internal partial class TabStrip
     {
         // Called after the tab collection has been replaced by a new one: the strip listens to
         // the new collection, forgets the visited tabs and the selection, and is redrawn.

@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 // Context-menu handlers of the tab with the bases
 namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 {
-    internal partial class FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI
+    internal partial class TabStrip
     {
         // Close im Kontextmenü -> den Tab im Vordergrund schließen (ein Druck auf einen Reiter holt
         // ihn nach vorn; das Menü einer Laufseite gehört zu ihrem Tab im Vordergrund)

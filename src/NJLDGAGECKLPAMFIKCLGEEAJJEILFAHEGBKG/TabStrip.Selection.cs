@@ -3,7 +3,7 @@ using Eto.Forms;
 
 namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 {
-    internal partial class FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI
+    internal partial class TabStrip
     {
         // Raised for a selection made from a file list bound to this strip.
         internal event EventHandler<GmsManager.FileListControl.SelectionEventArgs> SelectionChanged;

@@ -1,6 +1,6 @@
 namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 {
-    internal partial class FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI
+    internal partial class TabStrip
     {
         internal partial class CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB
         {

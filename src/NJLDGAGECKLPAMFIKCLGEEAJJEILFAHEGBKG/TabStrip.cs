@@ -9,7 +9,7 @@ using Encoding = System.Text.Encoding;
 
 namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 {
-internal partial class FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI
+internal partial class TabStrip
 {
     internal BCOIEGCFPHAHHPANCIAPDKCNFNLEKGNLNOIJ hostControl;
     internal Panel IHHPLPBMJKDAKEKHLBKOIEMKELAGAKBHCOIB;
@@ -179,7 +179,7 @@ internal partial class FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI
         }
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
-    ~FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI()
+    ~TabStrip()
     {
         PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB(false);
     }

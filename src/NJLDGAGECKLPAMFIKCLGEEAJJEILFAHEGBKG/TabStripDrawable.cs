@@ -14,43 +14,43 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
         internal KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE Host;
         internal Graphics PaintGraphics;
         internal Color TabBackColor;
-        internal FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI TabStrip;
+        internal TabStrip TabStrip;
         internal int TabCount;
         internal TabControlTyp TabType;
-        private FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB selectedTab;
-        private FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB hoveredTab;
-        private FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB hoveredCloseTab;
-        private List<List<FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB>> tabRows;
+        private TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB selectedTab;
+        private TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB hoveredTab;
+        private TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB hoveredCloseTab;
+        private List<List<TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB>> tabRows;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal Int32 InnerMargin() { return FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.EJLFBLHLNKNJJNGNMOOINKBCNHFCGBPALAIO; }
+        internal Int32 InnerMargin() { return TabStrip.EJLFBLHLNKNJJNGNMOOINKBCNHFCGBPALAIO; }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal Int32 TextTop() { return FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.AILFFCODFCLOJAOBKEJPEBONCJNIDDHJHABN; }
+        internal Int32 TextTop() { return TabStrip.AILFFCODFCLOJAOBKEJPEBONCJNIDDHJHABN; }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal Int32 RowTop() { return FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.FNEBDHBOLBNNEFHNJCNBCEEKKFCHPHMKAECN; }
+        internal Int32 RowTop() { return TabStrip.FNEBDHBOLBNNEFHNJCNBCEEKKFCHPHMKAECN; }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal Int32 CrossSize() { return FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.LIBELGDOBEOECBPOIFNEBCHPBPHGLLGCAEBP; }
+        internal Int32 CrossSize() { return TabStrip.LIBELGDOBEOECBPOIFNEBCHPBPHGLLGCAEBP; }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal Int32 CrossMargin() { return FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.DIBDGKJPBHHPJIMEPCBHNFKCBEEBEDHMMMHG; }
+        internal Int32 CrossMargin() { return TabStrip.DIBDGKJPBHHPJIMEPCBHNFKCBEEBEDHMMMHG; }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal Int32 CircleSize() { return FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.FNFBEFFCHEFEPMIBJNFCLOAHMDBFCIGKCFGD; }
+        internal Int32 CircleSize() { return TabStrip.FNFBEFFCHEFEPMIBJNFCLOAHMDBFCIGKCFGD; }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal Int32 BarTop() { return FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.GEDDMLONCADPAOODJFFFOOJDGKDODEIBAEKN; }
+        internal Int32 BarTop() { return TabStrip.GEDDMLONCADPAOODJFFFOOJDGKDODEIBAEKN; }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal Int32 TabSpacing() { return FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.GMLFIENFAIDAMIKIJDIDEKMFKNDJKMABENHK; }
+        internal Int32 TabSpacing() { return TabStrip.GMLFIENFAIDAMIKIJDIDEKMFKNDJKMABENHK; }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal Int32 BarHeight() { return FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.HEDBBOGPPPNIMPHNAPLEOLGGPJDMLCHEEAKG; }
+        internal Int32 BarHeight() { return TabStrip.HEDBBOGPPPNIMPHNAPLEOLGGPJDMLCHEEAKG; }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal Int32 ImageWidth() { return FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.OJIBOHFEDAAAHCEBKAAKOGPGDDHKFMPJMDHB; }
+        internal Int32 ImageWidth() { return TabStrip.OJIBOHFEDAAAHCEBKAAKOGPGDDHKFMPJMDHB; }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal Int32 RowHeight() { return FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.IHLIIBKOAIEEPGMIKOLBJNFLINIDELBLOGJI; }
+        internal Int32 RowHeight() { return TabStrip.IHLIIBKOAIEEPGMIKOLBJNFLINIDELBLOGJI; }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal Int32 CrossTop() { return FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.GCHCDPILHBLDMLDMCLPIOJMAJDNKMGNNGHDB; }
+        internal Int32 CrossTop() { return TabStrip.GCHCDPILHBLDMLDMCLPIOJMAJDNKMGNNGHDB; }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal Font TextFont() { return FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.HDCMGGFPIKIBJGAPLBLJNKPAEHAPFOOCIPFB; }
+        internal Font TextFont() { return TabStrip.HDCMGGFPIKIBJGAPLBLJNKPAEHAPFOOCIPFB; }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        Font MarkFont() { return FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.DEIONIFKICLAOJGDPDIFOIFFDCAIECOPAENN; }
+        Font MarkFont() { return TabStrip.DEIONIFKICLAOJGDPDIFOIFFDCAIECOPAENN; }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void Initialize(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE a, FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI b)
+        internal void Initialize(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE a, TabStrip b)
         {
             this.TabStrip=b;
             this.TabType=b.NGPKELJFBMCDPMMMEJLIPPICLEBJMONICMBG();
@@ -205,7 +205,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
                 {
                     try
                     {
-                        FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB f = this.tabRows[a][e];
+                        TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB f = this.tabRows[a][e];
                         Int32 top = this.RowTop() + this.RowHeight() * a;
                         this.PaintTabBody(b, top, f.DPMAEFDKGODIJMMEFNLGOCHKHDLHHEFJCPAE, f.EEJEKFDOGFDELEMAIAJHPDHAAIBMLAPBCPLG, f == this.selectedTab, f == this.hoveredTab);
                         if (Base.TabControlMitKreuzHash.Contains(this.TabType))
