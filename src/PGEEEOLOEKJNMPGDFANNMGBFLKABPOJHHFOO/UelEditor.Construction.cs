@@ -3,14 +3,14 @@ using Eto.Forms;
 
 namespace PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO
 {
-    internal partial class FEFLEOJIJNGHKDJNIEFOPODGNJGGCMNBPLLO
+    internal partial class UelEditor
     {
         /// <summary>
         /// The UEL editor of view, shown in host in place of the grids: the element names of the
         /// file, one per row, with its scroll bar, and Save and Close below. The view counts as
         /// being edited until Close.
         /// </summary>
-        internal FEFLEOJIJNGHKDJNIEFOPODGNJGGCMNBPLLO(ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD view, Panel host)
+        internal UelEditor(ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD view, Panel host)
         {
             OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK = view;
             IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP = view.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP as ZALTARIA.DAPJFMNGIEOBGAPENPIBNJMMCEFEIMKKAPGF;

@@ -4,10 +4,10 @@ using System.Runtime.CompilerServices;
 
 namespace PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO
 {
-    internal partial class FEFLEOJIJNGHKDJNIEFOPODGNJGGCMNBPLLO : VALDAREN.LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB
+    internal partial class UelEditor : VALDAREN.LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        ~FEFLEOJIJNGHKDJNIEFOPODGNJGGCMNBPLLO() {
+        ~UelEditor() {
            PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB(false);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]

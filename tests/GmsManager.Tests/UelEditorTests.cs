@@ -4,7 +4,7 @@ using System.Linq;
 using System.Threading;
 using Eto.Forms;
 using Xunit;
-using UelEditor = PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO.FEFLEOJIJNGHKDJNIEFOPODGNJGGCMNBPLLO;
+using UelEditor = PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO.UelEditor;
 
 namespace GmsManager.Tests
 {
