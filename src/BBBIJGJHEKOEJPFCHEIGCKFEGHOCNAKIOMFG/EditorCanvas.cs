@@ -27,7 +27,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG {
             PCLNCAPNCBDAPDEKMAAGNFKLBECEGEDEBJNG.Enabled = true;
             // Every entry gets the main font, not just the current one. Parts of an entry that are
             // null are skipped.
-            foreach(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA entry in LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.Values) {
+            foreach(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab entry in LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.Values) {
                 if(entry.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.BIHNFDBPCKFCLLFLPBGBBDJHOPHGLEBNMBPN != null) {
                     entry.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.BIHNFDBPCKFCLLFLPBGBBDJHOPHGLEBNMBPN.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.Font = GetMainFont();
                 }
@@ -109,7 +109,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         [SpecialName]
-        internal IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA GetCurrentEntry() {
+        internal IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab GetCurrentEntry() {
             // The key is checked for null before ContainsKey, because Dictionary.ContainsKey
             // throws on a null key. A missing key, a null key or a missing dictionary all give
             // null.

@@ -3,7 +3,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
     using System;
     
     
-    internal partial class GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ
+    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ
     {
         /// <summary>
         /// Single key dispatcher for the editor. Out params accumulate the effect: changed marks an

@@ -38,7 +38,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             AenderungStartSpalte = aenderungStartSpalte;
             AenderungEndSpalte = aenderungEndSpalte;
             SuchStartSpalte = aenderungStartSpalte;
-            GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.DJMMHGMBICEDJNNPODAKCALFDICDIPKHLLGE(neueZeilen, alteZeilen, out NeueZeilenAnzahl, out NeueSpaltenAnzahl, out AlteZeilenAnzahl, out AlteSpaltenAnzahl);
+            DocumentTab.DJMMHGMBICEDJNNPODAKCALFDICDIPKHLLGE(neueZeilen, alteZeilen, out NeueZeilenAnzahl, out NeueSpaltenAnzahl, out AlteZeilenAnzahl, out AlteSpaltenAnzahl);
             NeuerZeilenText = neuerZeilenText;
             AlterZeilenText = alterZeilenText;
             ZeilenTextDanach = zeilenTextDanach;

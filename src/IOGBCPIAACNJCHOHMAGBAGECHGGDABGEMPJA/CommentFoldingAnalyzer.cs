@@ -127,7 +127,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             int endeSpalteStart;
             GmsManager.ErhoehenLoeschenEnum startErgebnis;
             GmsManager.ErhoehenLoeschenEnum endeErgebnis;
-            GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.DJMMHGMBICEDJNNPODAKCALFDICDIPKHLLGE
+            DocumentTab.DJMMHGMBICEDJNNPODAKCALFDICDIPKHLLGE
                 (alteDaten, neueDaten, out neueZeilenAnzahl, out neueSpaltenAnzahl, out alteZeilenAnzahl, out alteSpaltenAnzahl);
             index = CodeFoldingPositionen.Count - 1;
             // Entries are ordered by line, so the walk stops at the first folding that ends before
@@ -140,7 +140,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 }
                 // Starts beyond the current line count cannot be indexed in the line list and are
                 // dropped.
-                if (CodeFoldingPositionen[index].ZeilenNrStart >= ((GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA)quelle).HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count)
+                if (CodeFoldingPositionen[index].ZeilenNrStart >= ((DocumentTab)quelle).HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count)
                 {
                     CodeFoldingPositionen.RemoveAt(index);
                     index--;
@@ -149,7 +149,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 startErgebnis = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO
                     (anfangsZeile, aktuelleZeile, kommentarSpalte, endeSpalte, aenderungStartSpalte, aenderungEndSpalte, eingefuegteZeilen, geloeschteZeilen,
                      alteZeilenAnzahl, neueZeilenAnzahl, alteSpaltenAnzahl, neueSpaltenAnzahl, kommentarUeberBereichTrue, true,
-                     CodeFoldingPositionen[index].ZeilenNrStart, 0, ((GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA)quelle)
+                     CodeFoldingPositionen[index].ZeilenNrStart, 0, ((DocumentTab)quelle)
                      .HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[CodeFoldingPositionen[index].ZeilenNrStart].Length,
                       out zeilenAenderung, out spaltenAenderung);
                 CodeFoldingPositionen[index].ZeilenNrStart += zeilenAenderung;
@@ -175,7 +175,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         /// <summary> Code-Foldings: code evaluating
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void CodeFoldingListeAnpassen(GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA quelle, ref List<GmsManager.CodeFoldingPositionStruct> CodeFoldingPositionen,
+        private void CodeFoldingListeAnpassen(DocumentTab quelle, ref List<GmsManager.CodeFoldingPositionStruct> CodeFoldingPositionen,
             out List<GmsManager.CodeFoldingPositionStruct> entfernt)
         {
             int index;
@@ -798,7 +798,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void KommentareNeuAuswerten
-            (GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA quelle, int kommentarIndex, ref List<GmsManager.CommentPositionenStruct> liste)
+            (DocumentTab quelle, int kommentarIndex, ref List<GmsManager.CommentPositionenStruct> liste)
         {
             int ende;
             List<List<int>> quotesJeZeile;
@@ -842,7 +842,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void KommentareVorbereiten
-            (GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA quelle,
+            (DocumentTab quelle,
              out int kommentarIndex, out List<GmsManager.CommentPositionenStruct> ausgeschnitten, out List<GmsManager.CodeFoldingPositionStruct> codeFoldings,
              out List<GmsManager.CodeFoldingPositionStruct> zusatzCodeFoldings, out List<List<int>> quotesJeZeile)
         {

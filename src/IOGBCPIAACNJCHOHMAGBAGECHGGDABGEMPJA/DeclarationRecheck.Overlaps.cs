@@ -113,8 +113,8 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
                     global::GmsManager.DeklarationDefinitionAssignStruct erster = assigns[0];
                     // Nothing happens unless quelle's file comes first among the entries for this
                     // name.
-                    if ((!DateiNamenHash.Contains(((global::IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA)(quelle)).LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC) 
-                                || (((global::IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA)(quelle)).LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC 
+                    if ((!DateiNamenHash.Contains(((global::IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab)(quelle)).LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC) 
+                                || (((global::IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab)(quelle)).LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC 
                                 != erster.DateiName))) {
                         
                         return global::GmsManager.ErrorType.none;
@@ -176,7 +176,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
             global::System.Tuple<int, int, int> positionSystemName = information.DeklarationsSystemNameUndDeklarationen.PositionSystemName;
             if (((information.PositionSetDefinitionsStart.Item1 == -1) 
                         || (information.PositionSetDefinitionsEnde.Item1 == -1))) {
-                if ((((global::IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA)(datei)).HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[positionSystemName.Item1].Substring(positionSystemName.Item2, (positionSystemName.Item3 - positionSystemName.Item2)).ToUpper() == "SCALAR")) {
+                if ((((global::IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab)(datei)).HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[positionSystemName.Item1].Substring(positionSystemName.Item2, (positionSystemName.Item3 - positionSystemName.Item2)).ToUpper() == "SCALAR")) {
                     return new string[0];
                 }
                 return new string[] {
@@ -184,7 +184,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
             }
             // The start column is shifted by one, presumably to step past the opening delimiter,
             // and zeilenOffset turns the relative lines into absolute ones.
-            string[] teile = HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ.KNEDEEJJKLFKLEICHCKCCNABDDFBHBJALGHH.KGCCABGLEBIDCMKGLMFOKHBJGOFIBKAIGAHN(((global::IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA)(datei)).HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC, ((global::IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA)(datei)).NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, ((global::NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG)(einstellungen)).DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, (zeilenOffset + information.PositionSetDefinitionsStart.Item1), (zeilenOffset + information.PositionSetDefinitionsEnde.Item1), (information.PositionSetDefinitionsStart.Item2 + 1), information.PositionSetDefinitionsEnde.Item2, false).Split(new char[] {
+            string[] teile = HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ.KNEDEEJJKLFKLEICHCKCCNABDDFBHBJALGHH.KGCCABGLEBIDCMKGLMFOKHBJGOFIBKAIGAHN(((global::IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab)(datei)).HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC, ((global::IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab)(datei)).NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, ((global::NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG)(einstellungen)).DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, (zeilenOffset + information.PositionSetDefinitionsStart.Item1), (zeilenOffset + information.PositionSetDefinitionsEnde.Item1), (information.PositionSetDefinitionsStart.Item2 + 1), information.PositionSetDefinitionsEnde.Item2, false).Split(new char[] {
                                 ','});
             global::System.Collections.Generic.List<string> sets = new global::System.Collections.Generic.List<string>();
             for (int index = 0; (index < teile.Length); index = (index + 1)) {

@@ -25,7 +25,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 
                 // The four outputs derived from both word arrays are passed on to the shift
                 // calculation for every entry.
-                GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.DJMMHGMBICEDJNNPODAKCALFDICDIPKHLLGE(firstWords, secondWords,
+                DocumentTab.DJMMHGMBICEDJNNPODAKCALFDICDIPKHLLGE(firstWords, secondWords,
                     out ODJBCGJGPEEOKLLBJBOOONNLPOOFFKDMLMBI,
                     out AGFMBNIEBKLCOCFFFMLDIHJNFMJLEJIKIMDG,
                     out PHEJOPEBBFAJENMAILPPCJEDIAIDMFNFLHNO,

@@ -3,7 +3,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
     using System.Collections.Generic;
     using Eto.Forms;
 
-    internal partial class GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ {
+    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ {
         /// <summary>
         /// Updates the per-line comment lists (comment markers, quote positions and quote pairs)
         /// of the edited start line for an edit, with the same shift calculation as the search

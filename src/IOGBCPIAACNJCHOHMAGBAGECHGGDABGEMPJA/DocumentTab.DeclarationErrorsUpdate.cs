@@ -7,7 +7,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
     using GmsManager;
     #endregion
 
-    internal partial class GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ {
+    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal void ENACKKFNIHNHBJMGNDJNMFFKMHGADOIPHEEL(bool modus, int zeilenNummer, int wert1, int wert2, int wert3, int wert4, int wert5, string[] alteZeilen, string[] neueZeilen, int versatz) {
             List<LstFileFehlerStartEndeZeileNummerKlasse> fehlerListe, aktuelleListe, dateiListe, rundungsListe;

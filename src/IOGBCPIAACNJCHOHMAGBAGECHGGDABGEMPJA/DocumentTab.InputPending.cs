@@ -1,6 +1,6 @@
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
-    internal partial class GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA
+    internal partial class DocumentTab
     {
         /// <summary>
         /// True while the key input processor still has queued events or an unfinished

@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
-    internal partial class GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA
+    internal partial class DocumentTab
     {
         /// <summary>
         /// Inserts text without a line break at the start of the range, replacing the range first.

@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
-    internal partial class GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ
+    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ
     {
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -55,7 +55,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
     {
         try
         {
-            GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.bx state = new GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.bx();
+            DocumentTab.bx state = new DocumentTab.bx();
             state.qv = this;
             firstLine = GmsManager.MathBase.Min(GmsManager.MathBase.Max(0, requestedFirstLine), HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count - 1);
             // With an empty document Count - 1 is -1, so the Min above yields -1; this Max pulls

@@ -2,7 +2,7 @@ using System.IO;
 
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
-    internal partial class GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA
+    internal partial class DocumentTab
     {
         /// <summary>
         /// Loads the text of the opened file (the file loader of ActiveEditorTextCodeKlasse.LadeDatei

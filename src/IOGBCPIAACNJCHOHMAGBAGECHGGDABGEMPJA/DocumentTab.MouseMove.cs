@@ -8,7 +8,7 @@ using GmsManager;
 
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
-    partial class GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA
+    partial class DocumentTab
     {
         /// <summary>
         /// ID 14806: Handles a mouse move on the drawing control. A move of more than 5 pixels discards the remembered mouse-down point. A visible tooltip label is hidden as soon as the cursor position changes, and the tooltip timer is restarted while no mouse button is pressed.

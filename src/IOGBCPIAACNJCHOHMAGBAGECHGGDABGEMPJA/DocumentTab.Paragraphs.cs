@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 using GmsManager;
 
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
-	internal partial class GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ {
+	internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ {
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private int FindParagraphStart(int lineIndex) {

@@ -2,7 +2,7 @@ using Eto.Forms;
 
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
-    internal partial class GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA
+    internal partial class DocumentTab
     {
         /// <summary>
         /// The transpose and delete keys of the key bindings (Emacs set): each rewrites one range

@@ -8,14 +8,14 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 	using BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG;
 	using JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI;
 
-	internal partial class GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA : DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ
+	internal partial class DocumentTab : DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ
 	{
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void CBOIDAHOKGFPHEOKBLOHGLOELBMNLCCAKFFG(List<GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD> restorableItems)
+		private void CBOIDAHOKGFPHEOKBLOHGLOELBMNLCCAKFFG(List<DocumentTab.HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD> restorableItems)
 		{
-			GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD restorableItem1 = restorableItems[0];
+			DocumentTab.HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD restorableItem1 = restorableItems[0];
 			int count = restorableItems.Count;
-			foreach (GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD restorableItem in restorableItems)
+			foreach (DocumentTab.HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD restorableItem in restorableItems)
 			{
 				// Tab edits without a block are always replayed as ReplaceTab, whatever the list
 				// size.
@@ -172,7 +172,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 		{
 			if (noRecord)
 				return;
-			GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD restorableItem = new GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD();
+			DocumentTab.HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD restorableItem = new DocumentTab.HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD();
 			switch (UseReplaceType)
 			{
 				case GmsManager.ReplaceType.none:
@@ -185,12 +185,12 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 					// Plain and tab edits become a one-item entry at once. A copy of the list is
 					// handed over and the field is then reset, so later edits cannot change the
 					// stored entry.
-					this.PNCDMIGAAMBGMOHLJDILBLAEILDIPHDEJLNE = new List<GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD>()
+					this.PNCDMIGAAMBGMOHLJDILBLAEILDIPHDEJLNE = new List<DocumentTab.HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD>()
 					{
 						restorableItem
 					};
 					this.LMJCPOKPPIEGOLFEKCFKLCHNAMCMJACHHGIK.BDCLLHJJANBCIDKFHGPDLBIJHICDCGOPKMEK(this.PNCDMIGAAMBGMOHLJDILBLAEILDIPHDEJLNE.ToList(), mergeUndo);
-					this.PNCDMIGAAMBGMOHLJDILBLAEILDIPHDEJLNE = new List<GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD>();
+					this.PNCDMIGAAMBGMOHLJDILBLAEILDIPHDEJLNE = new List<DocumentTab.HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD>();
 					break;
 				case GmsManager.ReplaceType.ReplaceNext:
 				case GmsManager.ReplaceType.ReplaceAll:
@@ -262,7 +262,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 		private sealed class bl
 		{
 			public TreeItem Newitem;
-			public GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.bk qa;
+			public DocumentTab.bk qa;
 
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			public bl()
@@ -289,7 +289,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 		private sealed class bm
 		{
 			public TreeItem Newitem;
-			public GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.bk qc;
+			public DocumentTab.bk qc;
 
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			public bm()
@@ -316,7 +316,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 		private sealed class bn
 		{
 			public Clipboard clipboard;
-			public GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA qe;
+			public DocumentTab qe;
 
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			public bn()
@@ -343,7 +343,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 		private sealed class bo
 		{
 			public DialogResult result;
-			public GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA qg;
+			public DocumentTab qg;
 
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			public bo()
@@ -371,7 +371,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 		private sealed partial class bp
 		{
 			public GmsManager.FileSystemEventArgs e;
-			public GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA qi;
+			public DocumentTab qi;
 
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			public bp()

@@ -3,7 +3,7 @@ using GmsManager;
 
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
-    internal partial class GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ
+    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ
     {
         /// <summary>
         /// The analysis entry of this document's file in the workspace, null when the file has
@@ -113,7 +113,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         /// <summary>Carries the clamped first line of ClampLineRange to the user interface thread.</summary>
         internal sealed class bx
         {
-            internal GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA qv;
+            internal DocumentTab qv;
             internal int FirstLine_;
 
             /// <summary>Makes the clamped line the first line shown.</summary>

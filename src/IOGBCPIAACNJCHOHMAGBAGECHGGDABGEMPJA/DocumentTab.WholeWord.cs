@@ -4,7 +4,7 @@ using System.IO;
 
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
-    internal partial class GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA
+    internal partial class DocumentTab
     {
         /// <summary>Whole-word test of a hit (PruefeGanzesWort under the name its callers use).</summary>
         internal static GmsManager.GanzesWortTrueEnum AOALAOMOCKCMEIAICPFNMLANECAKBOMJJCDO(object text, int position, int wortLaenge, bool pluralErlaubt)

@@ -2,7 +2,7 @@ using System;
 
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
-    internal partial class GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA
+    internal partial class DocumentTab
     {
         /// <summary>
         /// The word under the mouse pointer (last move position on the canvas): a file name, a

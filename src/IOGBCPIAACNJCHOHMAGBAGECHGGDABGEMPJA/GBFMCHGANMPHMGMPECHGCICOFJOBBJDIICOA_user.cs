@@ -14,7 +14,7 @@ using Environment = System.Environment;
 
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
-	internal partial class GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ
+	internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void DIAMODBDICKNEAHDGNPODIGAIEECKJKBGHPG(int startLine, int endLine, int startColumn, int endColumn, KeyEventRelEnum key, bool silent, ReplaceType replaceType, bool insertMode, bool combine)

@@ -12,7 +12,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using System.Management;
-internal partial class GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA : DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ {
+internal partial class DocumentTab : DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ {
 
 
 [MethodImpl(MethodImplOptions.NoInlining)]

@@ -7,7 +7,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
     using System.ComponentModel;
     using System.Runtime.CompilerServices;
 
-    internal partial class HighlightedDocumentTab : GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA
+    internal partial class HighlightedDocumentTab : DocumentTab
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void HFAOPCEPFMOJBMAPJIOKIJHMNJOAHNPLOJGA(object sender, RunWorkerCompletedEventArgs e)

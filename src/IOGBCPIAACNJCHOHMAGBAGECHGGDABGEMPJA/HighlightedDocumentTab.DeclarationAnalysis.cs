@@ -4,7 +4,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
     using GmsManager;
     using PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH;
 
-    internal partial class HighlightedDocumentTab : GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA {
+    internal partial class HighlightedDocumentTab : DocumentTab {
         /// <summary>
         /// A tab taken again from the history drops the analysis lists of its earlier showing, so
         /// the refresh that follows rebuilds them for the current lines as for a new tab.

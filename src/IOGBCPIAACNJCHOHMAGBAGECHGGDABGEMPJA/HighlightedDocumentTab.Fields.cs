@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
-    internal partial class HighlightedDocumentTab : GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA
+    internal partial class HighlightedDocumentTab : DocumentTab
     {
         /// <summary>Set while a key press is handled; the completion reads it to know the input came from the keyboard.</summary>
         internal bool DMIMDLJDDNKEHMCOFGFPDLKNMCKBONALCOPI;

@@ -5,7 +5,7 @@ using System.Text;
 
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
-    internal partial class HighlightedDocumentTab : GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA
+    internal partial class HighlightedDocumentTab : DocumentTab
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal override bool MNBKKJCFPADAKEHKBGCPKGNDGOCDHPKMNMCB(

@@ -7,7 +7,7 @@ using Eto.Drawing;
 
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
-    partial class HighlightedDocumentTab : GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA
+    partial class HighlightedDocumentTab : DocumentTab
     {
         internal override void MBGKEDAKANIMBKCEHIDMOOFHPACHHEBHMNEG(TextInputEventArgs Eventad)
         {

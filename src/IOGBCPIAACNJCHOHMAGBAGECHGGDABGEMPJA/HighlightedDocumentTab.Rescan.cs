@@ -5,7 +5,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
     using System.Linq;
     using FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK;
     using GmsManager;
-    internal partial class HighlightedDocumentTab : GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA {
+    internal partial class HighlightedDocumentTab : DocumentTab {
         internal void BJAAOAFCHNGAADHGOKOOKMEKOEHFECEDNDFL(CommentsStruct wes) {
             AAIEGCBPGGGDGMGHOBHNBNEPLPOGGAKJLGBM = new List<Tuple<int, int>>();
             try {

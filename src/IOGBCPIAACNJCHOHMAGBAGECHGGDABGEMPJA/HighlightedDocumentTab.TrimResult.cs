@@ -1,6 +1,6 @@
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
-    internal partial class HighlightedDocumentTab : GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA
+    internal partial class HighlightedDocumentTab : DocumentTab
     {
         /// <summary>What trimming did to the preceding declaration block.</summary>
         internal enum DNDKKOHJGLDHLBNHHLAEEIKFJMAEMJKKCICK

@@ -8,7 +8,7 @@ using System.Runtime.CompilerServices;
 
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
-	internal partial class HighlightedDocumentTab : GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA
+	internal partial class HighlightedDocumentTab : DocumentTab
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal override void KDHKDEBHHMHFHPOHAMIHDDOPEMEPFEILAPPI()

@@ -17,7 +17,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH Worker;
         private Eto.Forms.UITimer _timer;
         internal List<EventPositionUndKeyOderChar> NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE;
-        private List<GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD> _items;
+        private List<DocumentTab.HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD> _items;
         private bool _disposed;
         internal int MGJPHDEHKFENEKHPBOMFHNAKKOENJDFOABFN;
         internal int IOCIDCKLJOKKDPNDPMODOOOEKLAGPPANIAAA;
@@ -26,7 +26,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         private string _lineSnapshot;
         private int _previewLength;
 
-        private GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA Document
+        private DocumentTab Document
         {
             get
             {
@@ -42,12 +42,12 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         }
         #endregion
 
-        internal PDKBCGICBODDDJPCHAFPAMPOANKDMEJGPACG(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm, GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA document)
+        internal PDKBCGICBODDDJPCHAFPAMPOANKDMEJGPACG(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm, DocumentTab document)
         {
             _mainForm = mainForm;
             LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC = document.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC;
             NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE = new List<EventPositionUndKeyOderChar>();
-            _items = new List<GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD>();
+            _items = new List<DocumentTab.HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD>();
             Worker = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH();
             Worker.WorkerReportsProgress = true;
             Worker.DoWork += OnDoWork;
@@ -373,7 +373,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                         consumed++;
                         // A character with code 127, or one the document's check rejects, ends the
                         // run. consumed is decremented so that this event stays in the queue.
-                        if (letter == 127 || !GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.NBFEAMLNKLAFHEANLKKBIFAEPBLICLCCBLMD(letter))
+                        if (letter == 127 || !DocumentTab.NBFEAMLNKLAFHEANLKKBIFAEPBLICLCCBLMD(letter))
                         {
                             consumed--;
                             return text.ToString();

@@ -260,7 +260,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
             _numberRowsToAdd = numberRowsToAdd;
             // These four counts are derived from the start and end texts. They must be set before
             // ProcessLoops, which reads all of them.
-            GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.DJMMHGMBICEDJNNPODAKCALFDICDIPKHLLGE(
+            DocumentTab.DJMMHGMBICEDJNNPODAKCALFDICDIPKHLLGE(
                 start,
                 ende,
                 out _numberColumnsLoopBegriff,

@@ -26,7 +26,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
     /// Beinhaltet alle GUI-Funktionen für das MacGmsEditor-Hauptfenster
     /// Partial-Class MacFensterOperationen
     /// </summary>
-    internal partial class GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA
+    internal partial class DocumentTab
     {
         /// <summary>
         /// Springt zur Fehlerstelle der aktuellen Zeile in der LST-Datei und markiert sie

@@ -116,7 +116,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
             return null;
         }
 
-        internal void PADBHOOEACEDGIKDIMFPMNPDACGCINEGDCLJ( string file, string shortDir, string longDir, string commentText, HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG neueMutterDatei, Color color, bool inBackground, NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB tabPageTabs, GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA tabPage_at_history_at_Tag, GmsManager.ErrorType errorType, bool isMother )
+        internal void PADBHOOEACEDGIKDIMFPMNPDACGCINEGDCLJ( string file, string shortDir, string longDir, string commentText, HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG neueMutterDatei, Color color, bool inBackground, NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB tabPageTabs, DocumentTab tabPage_at_history_at_Tag, GmsManager.ErrorType errorType, bool isMother )
         {
             OOGJFJLEPGPFCLNJLLNDCPCKEFDBCMAEPNBP os = new OOGJFJLEPGPFCLNJLLNDCPCKEFDBCMAEPNBP { tabPage = tabPageTabs };
 
@@ -145,7 +145,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
                     else if (extension.ToUpper() == ".LOG")
                         tabPage_at_history_at_Tag = new FLGIFNPPBILJLKDBHFJJJLBCOGAIHFLGMKGM( DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, this, shortDir, os.tabPage, tempPath, motherUnit, errorType );
                     else
-                        tabPage_at_history_at_Tag = new GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA( DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, this, shortDir, os.tabPage, tempPath, motherUnit, errorType );
+                        tabPage_at_history_at_Tag = new DocumentTab( DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, this, shortDir, os.tabPage, tempPath, motherUnit, errorType );
                     tabPage_at_history_at_Tag.LadeDatei( file, tempPath, errorType );
                 }
                 else if ( tabPage_at_history_at_Tag.GetType() == typeof( HighlightedDocumentTab ) )

@@ -78,7 +78,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 		{
 			internal bb pl;
 
-			internal IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA DateiInhalt;
+			internal IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab DateiInhalt;
 
 			/// <summary>The shown file's editor does not redraw while its controls are placed.</summary>
 			internal void pm()

@@ -79,7 +79,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM {
 		{
 			string TempExtension;
 			int Index;
-			IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA TempHost;
+			IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab TempHost;
 			GmsManager.LstFileFehlerStartEndeZeileNummerKlasse Eintrag;
 			int Zeile;
 

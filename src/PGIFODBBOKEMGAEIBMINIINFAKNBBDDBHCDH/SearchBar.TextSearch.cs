@@ -70,7 +70,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
             // Without whole-word matching, every substring hit counts. With it, a hit is kept only
             // if the checker reports GanzSingular.
             bool gueltig = !this.BPMDLFJEJLMHEOBJDPCCHOMGPLIFAAGGJGOF;
-            if (this.BPMDLFJEJLMHEOBJDPCCHOMGPLIFAAGGJGOF && IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.AOALAOMOCKCMEIAICPFNMLANECAKBOMJJCDO(zeilenText, spalte, length, false) == GmsManager.GanzesWortTrueEnum.GanzSingular)
+            if (this.BPMDLFJEJLMHEOBJDPCCHOMGPLIFAAGGJGOF && IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab.AOALAOMOCKCMEIAICPFNMLANECAKBOMJJCDO(zeilenText, spalte, length, false) == GmsManager.GanzesWortTrueEnum.GanzSingular)
               gueltig = true;
             if (gueltig)
             {
@@ -171,7 +171,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
               }
               else
               {
-                IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.PIDHKMFFLPDGOHDIMOBHONFNPEJDNGMHLBEF((object) folderPathKomplett, out lstCDKomplett);
+                IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab.PIDHKMFFLPDGOHDIMOBHONFNPEJDNGMHLBEF((object) folderPathKomplett, out lstCDKomplett);
               }
               // Errors while searching one file are swallowed, so the remaining files are still
               // searched.
@@ -265,7 +265,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void JNIKCGEADFFLOIHFPEHNGJGJNNCDCLNIBKFO(
-      IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA dokument)
+      IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab dokument)
     {
       // Stops early when hits exist and the last hit's line comes before this document's line
       // value.

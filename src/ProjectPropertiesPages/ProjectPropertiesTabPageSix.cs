@@ -404,14 +404,14 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
                         case GmsManager.CommandOptionVarType.VarTypeString:
                             if (PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.FLLGAFEDNMLNPIMIFFHBJEJEOCLAIFKKFCDK.EIMKJAAFPBEKJIEBFONIAAOFBMEHEENBFBGI.Contains(sKey))
                             {
-                                if (!IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.CKHIAILAPHGNNJEHLBDMGFMLOOHAHJKEIIIE(sValue))
+                                if (!IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab.CKHIAILAPHGNNJEHLBDMGFMLOOHAHJKEIIIE(sValue))
                                     return "Error: The command line contains the symbol \"" + sKey + "\", which must be an existing directory.\r\nThe directory " + sValue + " contains wrong characters.\r\nPlease change the command line options so that the BRATEZA error list and the include file structure can be updated.";
                                 if (!Directory.Exists(sValue))
                                     return "Error: The command line contains the symbol \"" + sKey + "\", which must be an existing directory.\r\nThe directory " + sValue + " does not exist.\r\nPlease change the command line options so that the BRATEZA error list and the include file structure can be updated.";
                             }
                             else if (PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.FLLGAFEDNMLNPIMIFFHBJEJEOCLAIFKKFCDK.LOKCGHPEDAAMIBGBPAFJPHLGALAGHMHJDPLD.Contains(sKey))
                             {
-                                if (!IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.CKHIAILAPHGNNJEHLBDMGFMLOOHAHJKEIIIE(sValue))
+                                if (!IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab.CKHIAILAPHGNNJEHLBDMGFMLOOHAHJKEIIIE(sValue))
                                     return "Error: The command line contains the symbol \"" + sKey + "\", which must be a valid file name.\r\nThe file name " + sValue + " contains wrong characters.\r\nPlease change the command line options so that the BRATEZA error list and the include file structure can be updated.";
 
                                 // For a bare file name, GetDirectoryName returns "", so no folder
@@ -1010,7 +1010,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
                         // Insert Comments in already open source files
                         try
                         {
-                            foreach (IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA source in project.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.Values)
+                            foreach (IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab source in project.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.Values)
                             {
                                 try
                                 {
@@ -1302,7 +1302,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
         {
             mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.OEBLEBGNAGNPJKDBFALGELFAAKAIEPGPMNIJ(baseFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, baseFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, baseFile.HPFGDIDKMIAAEAJMHJKGELGABGOFCOABKJAA, baseFile.DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, true, true, false, false, GmsManager.ErrorType.none, true);
 
-            IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA source = project.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[baseFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD];
+            IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab source = project.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[baseFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD];
             IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF lines = source.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC;
             headerFrame = new string(newCommentChar, 4);
             string oldFrame = new string(oldCommentChar, 4);

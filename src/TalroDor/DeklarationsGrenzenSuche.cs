@@ -79,7 +79,7 @@ namespace TalroDor
                 }
                 // Only standalone occurrences count, so a reserved word inside a longer identifier
                 // does not end the search.
-                if ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.AOALAOMOCKCMEIAICPFNMLANECAKBOMJJCDO(text, position, wortLaenge, false) == GaldalorManager.GanzesWortTrueEnum.GanzSingular))
+                if ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab.AOALAOMOCKCMEIAICPFNMLANECAKBOMJJCDO(text, position, wortLaenge, false) == GaldalorManager.GanzesWortTrueEnum.GanzSingular))
                 {
                     int einfuegeIndex = FindeEinfuegeIndex(position, gefundeneWoerter);
                     if (((einfuegeIndex >= gefundeneWoerter.Count)))
@@ -185,15 +185,15 @@ namespace TalroDor
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SucheDeklarationsEnde(object daten, object kontext, List<GaldalorManager.CommentPositionenStruct> CommentPositionenListe, int startZeile, int startSpalte, System.Tuple<int, int> NaechsterDeklarationsAnfang, int maxZeile, out int endZeile, out int endSpalte)
         {
-            IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF zeilen = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA)daten).HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC;
-            List<List<Tuple<int, int>>> zeilenBereiche = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA)daten).AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG;
-            List<List<int>> zeilenPositionen = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA)daten).FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI;
+            IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF zeilen = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab)daten).HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC;
+            List<List<Tuple<int, int>>> zeilenBereiche = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab)daten).AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG;
+            List<List<int>> zeilenPositionen = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab)daten).FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI;
             endSpalte = -1;
             endZeile = startZeile;
             int position = startSpalte;
             // When the flag is off or the text has more lines than the limit, the search is
             // skipped and the whole start line is returned.
-            if ((!((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA)daten).FCFPPNHDCDNFOPOGKBFJPHMCOMCIFCLAKIEC || (zeilen.Count > ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA)daten).MGHMMMKIHFLHGDFKFNICEBOMKLMHOBLDLJIM)))
+            if ((!((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab)daten).FCFPPNHDCDNFOPOGKBFJPHMCOMCIFCLAKIEC || (zeilen.Count > ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab)daten).MGHMMMKIHFLHGDFKFNICEBOMKLMHOBLDLJIM)))
             {
                 if (((endZeile < zeilen.Count)))
                 {
@@ -260,13 +260,13 @@ namespace TalroDor
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SucheDeklarationsAnfang(object daten, object kontext, List<GaldalorManager.CommentPositionenStruct> CommentPositionenListe, int startZeile, int startSpalte, System.Tuple<int, int> VorherigesDeklarationsEnde, int minZeile, out int anfangZeile, out int anfangSpalte)
         {
-            IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF zeilen = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA)daten).HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC;
-            List<List<int>> zeilenPositionen = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA)daten).FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI;
+            IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF zeilen = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab)daten).HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC;
+            List<List<int>> zeilenPositionen = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab)daten).FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI;
             anfangSpalte = -1;
             anfangZeile = startZeile;
             // Same guard as in SucheDeklarationsEnde; here the start line is returned from column
             // 0.
-            if ((!((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA)daten).FCFPPNHDCDNFOPOGKBFJPHMCOMCIFCLAKIEC || (zeilen.Count > ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA)daten).MGHMMMKIHFLHGDFKFNICEBOMKLMHOBLDLJIM)))
+            if ((!((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab)daten).FCFPPNHDCDNFOPOGKBFJPHMCOMCIFCLAKIEC || (zeilen.Count > ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab)daten).MGHMMMKIHFLHGDFKFNICEBOMKLMHOBLDLJIM)))
             {
                 anfangSpalte = 0;
                 return;

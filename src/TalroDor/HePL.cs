@@ -8,7 +8,7 @@ using GmsManager;
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
     #region HePL
-    internal partial class GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA
+    internal partial class DocumentTab
     {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

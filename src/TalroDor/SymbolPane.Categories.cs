@@ -39,7 +39,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
         internal UITimer MitAuswahltimer;
         internal UITimer Mitfiltertimer;
         internal Dictionary<string, GmsManager.BratezaSymbolVereinfachtStruct> Symbols;
-        internal IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA AktuellesDokument;
+        internal IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab AktuellesDokument;
         internal BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ AktuellerEditor;
         private bool IstClosed;
         internal bool jetfilternalleLabels;

@@ -4,7 +4,7 @@ using System.Threading;
 using Eto.Forms;
 using Eto.StandIn;
 using Xunit;
-using Doc = IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA;
+using Doc = IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab;
 
 namespace GmsManager.Tests
 {

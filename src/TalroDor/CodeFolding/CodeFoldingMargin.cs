@@ -92,7 +92,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         /// Looks up FileName in the document table. Returns null for a null name or a name that is
         /// not a key, never throws for either.
         /// </summary>
-        private GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA Document()
+        private DocumentTab Document()
         {
 
 
