@@ -4,14 +4,14 @@ namespace VALDAREN
 {
     internal partial class MKNBABHKNCPOBBKGDBCKOIJPLCFAHOIGFLCC : JCBDEJINNDNHFAIBGAEGDPPFAKPLJJHADKMF
     {
-        private GEHKFJJOPCNNHLJBINCDENPKJMMFIDHJMBCD linkedGrid;
+        private ValuesGrid linkedGrid;
 
-        private GEHKFJJOPCNNHLJBINCDENPKJMMFIDHJMBCD GetLinkedGrid()
+        private ValuesGrid GetLinkedGrid()
         {
             return linkedGrid;
         }
 
-        private void SetLinkedGrid(GEHKFJJOPCNNHLJBINCDENPKJMMFIDHJMBCD grid)
+        private void SetLinkedGrid(ValuesGrid grid)
         {
             linkedGrid = grid;
         }
@@ -44,7 +44,7 @@ namespace VALDAREN
             return rowCount;
         }
 
-        internal void DFNNMPGJLJPFMHDDNAAFMKJANMCBPIHCGDEH(ZALTARIA.DAPJFMNGIEOBGAPENPIBNJMMCEFEIMKKAPGF rows, ZALTARIA.JPFDCFJIKOIKIFNCGGGGEBMIKPIDIBFKENAE columns, ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD owner, Eto.Forms.Panel panel, GEHKFJJOPCNNHLJBINCDENPKJMMFIDHJMBCD grid)
+        internal void DFNNMPGJLJPFMHDDNAAFMKJANMCBPIHCGDEH(ZALTARIA.DAPJFMNGIEOBGAPENPIBNJMMCEFEIMKKAPGF rows, ZALTARIA.JPFDCFJIKOIKIFNCGGGGEBMIKPIDIBFKENAE columns, ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD owner, Eto.Forms.Panel panel, ValuesGrid grid)
         {
             // Owner is assigned twice; every step between only sets fields, so the second
             // assignment stores the same value.

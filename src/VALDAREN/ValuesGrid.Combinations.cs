@@ -1,6 +1,6 @@
 namespace VALDAREN
 {
-    internal partial class GEHKFJJOPCNNHLJBINCDENPKJMMFIDHJMBCD
+    internal partial class ValuesGrid
     {
         /// <summary>Every combination of the elements of the domains is shown as a row.</summary>
         internal void ExpandAll()

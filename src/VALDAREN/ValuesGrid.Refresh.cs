@@ -1,6 +1,6 @@
 namespace VALDAREN
 {
-    internal partial class GEHKFJJOPCNNHLJBINCDENPKJMMFIDHJMBCD
+    internal partial class ValuesGrid
     {
         /// <summary> For a newly shown symbol: nothing marked, back to the first row and column. </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
