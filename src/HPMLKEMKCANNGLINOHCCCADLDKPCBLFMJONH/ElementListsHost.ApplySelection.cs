@@ -3,7 +3,7 @@ using System.Linq;
 
 namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
 {
-    internal partial class GLIOBEJBPOFAODMJKBDJOCOGCBJCPAJFKAIH
+    internal partial class ElementListsHost
     {
         /// <summary>
         /// The elements chosen in the lists become the filter of the data source (per domain, the

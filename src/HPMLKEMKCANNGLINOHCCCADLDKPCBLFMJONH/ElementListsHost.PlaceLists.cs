@@ -2,7 +2,7 @@ using Eto.Forms;
 
 namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
 {
-    internal partial class GLIOBEJBPOFAODMJKBDJOCOGCBJCPAJFKAIH
+    internal partial class ElementListsHost
     {
         // The element lists side by side, one column per domain; the last column takes the rest.
         internal TableLayout SetListsLayout;

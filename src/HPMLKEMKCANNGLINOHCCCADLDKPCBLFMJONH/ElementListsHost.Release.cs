@@ -2,7 +2,7 @@ using System.Runtime.CompilerServices;
 
 namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
 {
-    internal partial class GLIOBEJBPOFAODMJKBDJOCOGCBJCPAJFKAIH
+    internal partial class ElementListsHost
     {
         /// <summary> The view is released: its element lists go with it. </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -2,7 +2,7 @@ using System.Runtime.CompilerServices;
 
 namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
 {
-    internal partial class GLIOBEJBPOFAODMJKBDJOCOGCBJCPAJFKAIH
+    internal partial class ElementListsHost
     {
         // The GDX view the lists belong to; set by the view that creates the host.
         internal ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD view;

@@ -4,7 +4,7 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
     /// Host of the set-element lists of a GDX view: the GDX file whose elements the lists show,
     /// and the sizes the lists are placed with (set by the main form from the screen resolution).
     /// </summary>
-    internal partial class GLIOBEJBPOFAODMJKBDJOCOGCBJCPAJFKAIH
+    internal partial class ElementListsHost
     {
         // Height of the caption row above the lists, and the gap below it.
         internal static int NBJAJDFBPBBGKHAOCMENOBDIKMKDJJAEDDFM = 20;

@@ -14,7 +14,7 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
         internal TableLayout layoutTable;
         internal Panel hostPanel;
         internal Panel gridPanel;
-        internal GLIOBEJBPOFAODMJKBDJOCOGCBJCPAJFKAIH owner;
+        internal ElementListsHost owner;
         internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.AKDEKFDNHLKCOOPMLMADCDFLOGCJNKMINNPO headerLabel;
         internal TextBox searchTextBox;
         private bool stateFlag1;
@@ -176,7 +176,7 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
         internal void OMKGOILIFCOIPONIMJNAAKEKHAHHIEFOOOFO()
         {
             float factor = Fonts.ScreenResolutionFactor;
-            hostPanel.Top = GLIOBEJBPOFAODMJKBDJOCOGCBJCPAJFKAIH.NBJAJDFBPBBGKHAOCMENOBDIKMKDJJAEDDFM + GLIOBEJBPOFAODMJKBDJOCOGCBJCPAJFKAIH.KAKELFNOACLBBFJHFJCIPFKAFJJGNADBJKFO;
+            hostPanel.Top = ElementListsHost.NBJAJDFBPBBGKHAOCMENOBDIKMKDJJAEDDFM + ElementListsHost.KAKELFNOACLBBFJHFJCIPFKAFJJGNADBJKFO;
             headerLabel.Font = new Eto.Drawing.Font(Base.StandardFontName, 8, Eto.Drawing.FontStyle.None, Eto.Drawing.FontDecoration.None);
             headerLabel.Width = Base.SetListenBreite;
             // Heights scale with the screen resolution factor; at a factor of 1.5 the header is 33

@@ -232,7 +232,7 @@ namespace ZALTARIA
 				for (int i = 0; i < entries.Length; i++) {
 					// Each entry gets the toolbar height minus a fixed offset, so it follows the
 					// toolbar size.
-					entries[i].KCGPEJJNFEPLPDNGPIPCBGEODCMNAODKKKPL(ToolbarLayout.Height - HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH.GLIOBEJBPOFAODMJKBDJOCOGCBJCPAJFKAIH.NBJAJDFBPBBGKHAOCMENOBDIKMKDJJAEDDFM);
+					entries[i].KCGPEJJNFEPLPDNGPIPCBGEODCMNAODKKKPL(ToolbarLayout.Height - HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH.ElementListsHost.NBJAJDFBPBBGKHAOCMENOBDIKMKDJJAEDDFM);
 				}
 				// Only the item whose chart is currently shown in the panel is resized. Hidden
 				// charts keep their old size.
