@@ -1,8 +1,8 @@
 namespace ZALTARIA
 {
-    internal partial class GNCFMKBPPLAKBIALNMFPDLHHDPFPHHMLKLJJ
+    internal partial class CopyValuesModeDialog
     {
-        internal GNCFMKBPPLAKBIALNMFPDLHHDPFPHHMLKLJJ()
+        internal CopyValuesModeDialog()
         {
             InitializeComponent();
         }

@@ -4,7 +4,7 @@ using GmsManager;
 
 namespace ZALTARIA
 {
-    partial class GNCFMKBPPLAKBIALNMFPDLHHDPFPHHMLKLJJ
+    partial class CopyValuesModeDialog
     {
         private void InitializeComponent()
         {

@@ -6,7 +6,7 @@ using System.ComponentModel;
 
 namespace ZALTARIA
 {
-    internal partial class GNCFMKBPPLAKBIALNMFPDLHHDPFPHHMLKLJJ : Dialog
+    internal partial class CopyValuesModeDialog : Dialog
     {
         /// <summary>
         /// Holds the button the user chose; read it after the dialog closes. Closing by other means

@@ -6,7 +6,7 @@ namespace VALDAREN
     /// </summary>
     internal class cn
     {
-        internal ZALTARIA.GNCFMKBPPLAKBIALNMFPDLHHDPFPHHMLKLJJ WertEinfuegeTyp;
+        internal ZALTARIA.CopyValuesModeDialog WertEinfuegeTyp;
 
         internal void sb()
         {

@@ -175,7 +175,7 @@ namespace VALDAREN {
                    }
                    if(!pasteAsNumbers)
                    { cn valueDialog=new cn();
-                     valueDialog.WertEinfuegeTyp=new ZALTARIA.GNCFMKBPPLAKBIALNMFPDLHHDPFPHHMLKLJJ();
+                     valueDialog.WertEinfuegeTyp=new ZALTARIA.CopyValuesModeDialog();
                      GmsManager.ThreadingExtensions.SyncWithUI(OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, new Action(valueDialog.sb));
                      switch(valueDialog.WertEinfuegeTyp.PJOLDMKNDBNMPPBIODMNEOMJGDJFDBJAIMIC)
                      { case GmsManager.IgnoreConsiderCancelEnum.Cancel: return;
