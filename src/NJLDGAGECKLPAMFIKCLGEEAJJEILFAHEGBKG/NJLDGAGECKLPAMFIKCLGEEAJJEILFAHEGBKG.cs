@@ -112,7 +112,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
             this.data;
     }
 
-    internal partial class HFAPNHADLLALPFHMPMPFNBILKAFFAHLPEFPH
+    internal partial class TabCollection
     {
         internal List<TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB> Items;
         internal Dictionary<string, TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB> ItemsByKey;

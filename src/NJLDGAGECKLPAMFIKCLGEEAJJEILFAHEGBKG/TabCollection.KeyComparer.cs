@@ -4,11 +4,11 @@ using System.Runtime.CompilerServices;
 
 namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 {
-    internal partial class HFAPNHADLLALPFHMPMPFNBILKAFFAHLPEFPH
+    internal partial class TabCollection
     {
         // The comparer decides how tab keys (file paths) are matched in ItemsByKey.
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal HFAPNHADLLALPFHMPMPFNBILKAFFAHLPEFPH(StringComparer comparer)
+        internal TabCollection(StringComparer comparer)
         {
             Items = new List<TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB>();
             ItemsByKey = new Dictionary<string, TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB>(comparer);
