@@ -89,7 +89,7 @@ namespace BELLEMEX
         /// Takes over the settings and data of the source.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void LoadSettings(CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP source, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH backgroundWorker)
+        private void LoadSettings(CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData source, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH backgroundWorker)
         {
             worker = backgroundWorker;
             valueCount = source.JKOJHDEHNLLDAELNENCEJAEAJHEBDJGGOCLC;
@@ -346,7 +346,7 @@ namespace BELLEMEX
         /// This is the entry point. It prepares records, rows and columns for the calculation.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal GmsManager.ErrorType Prepare(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE manager, CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP source)
+        internal GmsManager.ErrorType Prepare(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE manager, CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData source)
         {
             bool isIdentity;
             Manager = manager;
@@ -772,7 +772,7 @@ namespace BELLEMEX
         /// Prepares the columns again with the records of the source.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void ApplyColumns(CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP source)
+        internal void ApplyColumns(CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData source)
         {
             LoadSettings(source, null);
 
@@ -797,7 +797,7 @@ namespace BELLEMEX
         /// Sorts the rows of the source by its sort columns.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void ApplyRowSorting(CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP source)
+        internal void ApplyRowSorting(CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData source)
         {
             LoadSettings(source, null);
             SortRows(ref source.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, source.KCKKJBNBEFGINNNBJGEBEJFJKBAGIFOACBKE, source.BJCDPFFBDFLFAJNCIMNNKLNOPHJIAAHOPEPO);
@@ -808,7 +808,7 @@ namespace BELLEMEX
         /// Prepares the record index and the rows of the source.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void PrepareRowIndex(CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP source, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH backgroundWorker)
+        internal void PrepareRowIndex(CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData source, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH backgroundWorker)
         {
             // Without this data of the source there is nothing to prepare and all fields stay
             // unchanged.

@@ -7,7 +7,7 @@ namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
 	{
 		#region Load/Save-Prozeduren
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal void OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP source,int start,int count,GmsManager.bratezaLMUpLoStruct upLoValues,int limit,int step,bool flag,string[] names)
+		internal void OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(SymbolViewData source,int start,int count,GmsManager.bratezaLMUpLoStruct upLoValues,int limit,int step,bool flag,string[] names)
 		{
 			DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA=source.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
 			ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD=source;

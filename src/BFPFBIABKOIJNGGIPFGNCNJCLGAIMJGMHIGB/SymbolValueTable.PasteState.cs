@@ -41,7 +41,7 @@ namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
                 internal int[] ColumnLayout;
                 internal int[] RowHeader;
 
-                internal void Capture(CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP source)
+                internal void Capture(CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData source)
                 {
                     ColumnLayout = source.PendingColumnOrder;
                     RowHeader = source.PendingRowOrder;

@@ -3,7 +3,7 @@ namespace CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH
     using Eto.Forms;
     using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
 
-    internal partial class HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP
+    internal partial class SymbolViewData
     {
         /// <summary>
         /// The data of symbol as view shows it: the workers preparing the whole view and the rows
@@ -13,7 +13,7 @@ namespace CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH
         /// and row refresh, each preparing once per start.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP(ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD view, GmsManager.BratezaSymbolVereinfachtStruct symbol)
+        internal SymbolViewData(ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD view, GmsManager.BratezaSymbolVereinfachtStruct symbol)
         {
             OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK = view;
             IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK = symbol;

@@ -1,6 +1,6 @@
 namespace CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH
 {
-    internal partial class HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP
+    internal partial class SymbolViewData
     {
         // Header choices and sizes the grid painter takes over.
         internal bool showUelTexts;

@@ -1,6 +1,6 @@
 namespace CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH
 {
-    internal partial class HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP
+    internal partial class SymbolViewData
     {
         // Kept while a paste or an undo step replaces the records: the column order, whether the
         // compared column is fixed, and a layout with the column and row orders to put back.

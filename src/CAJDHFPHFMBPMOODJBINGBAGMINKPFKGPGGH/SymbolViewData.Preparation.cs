@@ -4,7 +4,7 @@ namespace CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH
     using System.Linq;
     using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
 
-    internal partial class HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP
+    internal partial class SymbolViewData
     {
         // Row order of the last sort; dropped when the sorting is reset.
         internal int[] LOFJJFNHCGDJCGHJOBIHLKCIDDPCPCAENKKI;

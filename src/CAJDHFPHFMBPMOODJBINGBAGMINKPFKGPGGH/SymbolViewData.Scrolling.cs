@@ -1,6 +1,6 @@
 namespace CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH
 {
-    internal partial class HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP
+    internal partial class SymbolViewData
     {
         // Set once the data is released; the error log then leaves the symbol out.
         internal bool LABNJJILCIPFGEJOPPINHNMDCJNLGCDFOFLA;

@@ -1,6 +1,6 @@
 namespace CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH
 {
-    internal partial class HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP
+    internal partial class SymbolViewData
     {
         // Level, marginal, lower, upper or scale for each value column; the values grid takes it over.
         internal GmsManager.bratezaLMUpLoEnum[] ALGJFNKBDEDOGAADJKMDHEBDKGLHKCLKCJIN;

@@ -4,7 +4,7 @@ namespace CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH
 {
     // The data of one GDX symbol as a view shows it: the symbol, its dimensions on rows and
     // columns, the prepared keys and values and the layout kept for the grids.
-    internal partial class HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP : System.IDisposable
+    internal partial class SymbolViewData : System.IDisposable
     {
         #region Felder
 

@@ -119,7 +119,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         {
             try
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdu(exception, message, (object)((CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP)context).OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity, true);
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdu(exception, message, (object)((CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData)context).OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity, true);
             }
             catch (Exception)
             {

@@ -298,7 +298,7 @@ namespace ZALTARIA
                 Int32 dimension = 0;
                 Int32 symbolType = 0;
                 SourceGdx.SymbolInfo(h, ref symbolName, ref dimension, ref symbolType, true);
-                CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP edited;
+                CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData edited;
                 if (h == f && e != null)
                 {
                     if (WriteSymbolData(b, c, e, h, false) != ErrorType.none)
@@ -392,7 +392,7 @@ namespace ZALTARIA
         [MethodImpl(MethodImplOptions.NoInlining)]
 		internal ErrorType WriteSymbol(PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD a, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD b, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD c)
         {
-            CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP symbolData;
+            CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData symbolData;
             BratezaSymbolVereinfachtStruct bratezaSymbolStruct;
             List<String> ls;
             List<String> ls2;

@@ -8,7 +8,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 
     internal partial class SearchBar : Base
     {
-        private CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP context;
+        private CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData context;
         private ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD searchState;
         private System.Globalization.CultureInfo culture;
         private GmsManager.BratezaSymbolVereinfachtStruct currentSymbol;
