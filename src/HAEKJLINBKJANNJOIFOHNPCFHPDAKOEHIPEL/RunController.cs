@@ -35,7 +35,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         /// <summary> Pauses the run of the base file in front, or lets a paused one go on. </summary>
         internal void ICKKIIOPFOHFCGAIAILFDLPNNIJIHCEJMBEB(object sender, EventArgs e)
         {
-            HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG baseFile = CurrentBaseFile();
+            CompileFileInfo baseFile = CurrentBaseFile();
             if (baseFile == null || baseFile.FLDBPDFOAHBMDGDACHJOCPEPPDFMOCNCHOCA == null || baseFile.FLDBPDFOAHBMDGDACHJOCPEPPDFMOCNCHOCA.HasExited)
             {
                 return;
@@ -54,7 +54,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         /// <summary> Stops the run of the base file in front (Shift + F9). </summary>
         internal void KLGGFDHEEHJIEEPHPLIMCPBDHGAIAODDAJDP(object sender, EventArgs e)
         {
-            HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG baseFile = CurrentBaseFile();
+            CompileFileInfo baseFile = CurrentBaseFile();
             if (baseFile != null)
             {
                 CKBJIFBNMJCHIKIAOLNDANPFJJGLMPLLEJBH(baseFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD);
@@ -90,7 +90,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         }
 
         /// <summary> The base file of the file in front of the editor, or null. </summary>
-        HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG CurrentBaseFile()
+        CompileFileInfo CurrentBaseFile()
         {
             JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE workspace = mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
             NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB tab = workspace.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO();
@@ -117,7 +117,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                     IBIKHENGPKKMDFPNNKAPGHIAPKOBGDIMJBHO.DAIEGHMIADBCHLFNOGKCAIHKIEOEKKLMDLKN.KBFGCBGALJFHGODHDMDHEKKAKFNCEJNALACJ();
                     return;
                 }
-                HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG baseFile = CurrentBaseFile();
+                CompileFileInfo baseFile = CurrentBaseFile();
                 if (baseFile == null)
                 {
                     return;

@@ -133,7 +133,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         /// is created only when missing and otherwise kept, while the other four lists are always
         /// replaced.
         /// </summary>
-        internal void LNCGMAFIAALLNPGHOANCFDACKJMJHHOHFAFH(NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG AE)//Refresh Syntaxanalyse von links nach rechts so wie geschrieben wird, Laufevariablen, Kommentare
+        internal void LNCGMAFIAALLNPGHOANCFDACKJMJHHOHFAFH(NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo AE)//Refresh Syntaxanalyse von links nach rechts so wie geschrieben wird, Laufevariablen, Kommentare
         {
             if (BJOMEHJPKNCLGDHLPHDPFEGPDGIIHCGJNHON == null)
             {

@@ -15,7 +15,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
         /// Returns the main-file entry that owns the given path, or null. Checks the direct map
         /// first, then a name match or include lists, then a fallback list.
         /// </summary>
-        internal HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG FindMutterDatei( string subject )
+        internal CompileFileInfo FindMutterDatei( string subject )
         {
             HashSet< string > checkedFiles = new HashSet< string >( GmsManager.Base.stringComparer );
             string extension = System.IO.Path.GetExtension( subject ).ToLower();
@@ -29,7 +29,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
             // files are looked up through the recorded include lists.
             if ( extension != ".lst" && extension != ".log" && extension != ".gck" )
             {
-                foreach ( KeyValuePair< string, HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG > kvp in ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC )
+                foreach ( KeyValuePair< string, CompileFileInfo > kvp in ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC )
                 {
                     if ( checkedFiles.Contains( kvp.Key ) )
                         continue;
@@ -72,7 +72,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
                     if ( !ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey( key ) )
                         continue;
 
-                    HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG mother = ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[key];
+                    CompileFileInfo mother = ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[key];
                     string pfadOhneExtension = Path.Combine( mother.PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), Path.GetFileNameWithoutExtension( key ) );
 
                     if ( checkedFiles.Contains( key ) )
@@ -90,7 +90,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 
             // Fallback for every extension: entries whose second list names the subject. Entries
             // with a null value or a null in either of the two checked fields are skipped.
-            foreach ( KeyValuePair< string, HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG > kvp in ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC )
+            foreach ( KeyValuePair< string, CompileFileInfo > kvp in ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC )
             {
                 if ( checkedFiles.Contains( kvp.Key ) )
                     continue;
@@ -116,7 +116,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
             return null;
         }
 
-        internal void PADBHOOEACEDGIKDIMFPMNPDACGCINEGDCLJ( string file, string shortDir, string longDir, string commentText, HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG neueMutterDatei, Color color, bool inBackground, NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB tabPageTabs, DocumentTab tabPage_at_history_at_Tag, GmsManager.ErrorType errorType, bool isMother )
+        internal void PADBHOOEACEDGIKDIMFPMNPDACGCINEGDCLJ( string file, string shortDir, string longDir, string commentText, CompileFileInfo neueMutterDatei, Color color, bool inBackground, NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB tabPageTabs, DocumentTab tabPage_at_history_at_Tag, GmsManager.ErrorType errorType, bool isMother )
         {
             OOGJFJLEPGPFCLNJLLNDCPCKEFDBCMAEPNBP os = new OOGJFJLEPGPFCLNJLLNDCPCKEFDBCMAEPNBP { tabPage = tabPageTabs };
 
@@ -171,7 +171,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
                     bool colorFound = color != Colors.White;
 
                     List< GmsManager.CommentsStruct > kommentare = new List< GmsManager.CommentsStruct >();
-                    foreach( HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG item in ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.Values )
+                    foreach( CompileFileInfo item in ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.Values )
                     {
                         motherColours.Add( item.HPFGDIDKMIAAEAJMHJKGELGABGOFCOABKJAA );
                         kommentare .Add( item.DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO );
@@ -197,7 +197,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
                     if ( ! string.IsNullOrEmpty( tempPath ) )
                         compareString = compareString + Path.DirectorySeparatorChar + tempPath;
 
-                    os.NeueMutterDatei = new HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG( file, motherUnit, longDir, DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, compareString, shortDir, inBackground, motherText, lczlColor, scomments );
+                    os.NeueMutterDatei = new CompileFileInfo( file, motherUnit, longDir, DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, compareString, shortDir, inBackground, motherText, lczlColor, scomments );
 
                     // An empty list turns on the instant-compile timer for the new entry, if that
                     // mode is set; a non-empty list instead queues the new entry on it.

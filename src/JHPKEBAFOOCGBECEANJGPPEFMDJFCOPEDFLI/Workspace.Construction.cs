@@ -8,9 +8,9 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 		/// </summary>
 		internal IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE()
 		{
-			ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC = new System.Collections.Generic.Dictionary<string, NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG>((System.Collections.Generic.IEqualityComparer<string>)GmsManager.Base.stringComparer);
+			ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC = new System.Collections.Generic.Dictionary<string, NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo>((System.Collections.Generic.IEqualityComparer<string>)GmsManager.Base.stringComparer);
 			HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ = new System.Collections.Generic.Dictionary<string, IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab>((System.Collections.Generic.IEqualityComparer<string>)GmsManager.Base.stringComparer);
-			MDLOGDBLKDKGPOPJIIKDFJLDLODKPMNCMAIM = new System.Collections.Generic.List<NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG>();
+			MDLOGDBLKDKGPOPJIIKDFJLDLODKPMNCMAIM = new System.Collections.Generic.List<NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo>();
 			HIPLIHCOOCEOMCJFMOEODMAINBOEMPOADPOK = new Eto.Forms.UITimer();
 			HIPLIHCOOCEOMCJFMOEODMAINBOEMPOADPOK.Elapsed += RefreshTimer_Tick;
 		}
@@ -19,7 +19,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 		/// The main-file entry that owns path in the workspace workspace (its own entry, or the main
 		/// file that includes it or whose listing it is), or null.
 		/// </summary>
-		internal static NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG MNOIBGKCFOJMNAKGMKJFGIDJOHNLFKDPKJMB(object workspace, string path)
+		internal static NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo MNOIBGKCFOJMNAKGMKJFGIDJOHNLFKDPKJMB(object workspace, string path)
 		{
 			return ((IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE)workspace).FindMutterDatei(path);
 		}

@@ -12,7 +12,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 	internal partial class IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void IGAKDBJKCJBKOKCCNEAAEACBNOPBNIHHNBMM(NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG file)
+		internal void IGAKDBJKCJBKOKCCNEAAEACBNOPBNIHHNBMM(NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo file)
 		{
 			List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse> lstFileFehlerStartEndeZeileNummerKlasse = default(List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse>);
 
@@ -54,14 +54,14 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 
 		///<summary>Declares the tab's file a new base file: it is opened again with no owner, as a file of its own.</summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void IHFJJAJCPOAKGOBGKOKJMOBBPNACJKLANEMA(NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB tab, NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG file)
+		internal void IHFJJAJCPOAKGOBGKOKJMOBBPNACJKLANEMA(NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB tab, NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo file)
 		{
 			KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.OEBLEBGNAGNPJKDBFALGELFAAKAIEPGPMNIJ(tab.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD, null, Eto.Drawing.Colors.White, file == null ? null : file.DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, true, true, true, true, GmsManager.ErrorType.none, true);
 		}
 
         ///<summary>Refreh Tab for file</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void RefreshFileTab(string path, NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG file)
+        internal void RefreshFileTab(string path, NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo file)
         {
             // Unlike the tab overload, file must not be null here.
             KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.OEBLEBGNAGNPJKDBFALGELFAAKAIEPGPMNIJ(path, null, Eto.Drawing.Colors.White, file.DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, true, true, true, true, GmsManager.ErrorType.none, true);

@@ -110,7 +110,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         internal void HAMIHJLJOJCFLNLCPFLJJGIDADMFHEDLGDPN(String name, String extension)
         {
-            NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG entry = null;
+            NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo entry = null;
             try
             {
                 ba loader = new ba { ph = this };

@@ -22,7 +22,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             {
                 if (file == null || !project.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(file))
                     return;
-                NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG parser = project.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[file];
+                NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo parser = project.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[file];
                 Prepare.LstFileAnalyzer listing = parser.CIMFGCCMFPMCEAIPEIBFHNGJOBGDAAENLLBB;
                 if (listing == null || listing.EGFKCAGAKKPLPPKDOKNJNBOFKNKBENCKAJKG == null || !listing.EGFKCAGAKKPLPPKDOKNJNBOFKNKBENCKAJKG.ContainsKey(file))
                     return;

@@ -1,6 +1,6 @@
 namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
 {
-    internal partial class HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG
+    internal partial class CompileFileInfo
     {
         /// <summary>
         /// The base file's "Comments" entry: enabled once its comment header has been written.

@@ -2,7 +2,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
 {
     using System.Collections.Generic;
 
-    internal partial class HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG
+    internal partial class CompileFileInfo
     {
         /// <summary>
         /// Names of the files the include summary (.fil) of the last compile lists for this base
@@ -87,7 +87,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         /// timer starts the instant-compile cycle when it is enabled.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG(string file, string motherUnit, string longDir, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm, string compareString, string shortDir, bool inBackground, string motherText, Eto.Drawing.Color color, GmsManager.CommentsStruct comments)
+        internal CompileFileInfo(string file, string motherUnit, string longDir, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm, string compareString, string shortDir, bool inBackground, string motherText, Eto.Drawing.Color color, GmsManager.CommentsStruct comments)
         {
             this.mainForm = mainForm;
             owner = mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;

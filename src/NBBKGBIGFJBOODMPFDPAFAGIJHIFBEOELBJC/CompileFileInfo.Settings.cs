@@ -1,6 +1,6 @@
 namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
 {
-    internal partial class HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG
+    internal partial class CompileFileInfo
     {
         /// <summary>The base file's own settings the symbol pane shows with it.</summary>
         internal struct BaseFileSettings

@@ -8,7 +8,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
     using System.Runtime.CompilerServices;
     using GmsManager.BaseStatic;
 
-    internal partial class HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG : IDisposable
+    internal partial class CompileFileInfo : IDisposable
     {
         /// <summary>
         /// previousErrors and newErrors exist only between a first pass and the correction pass
@@ -561,7 +561,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        ~HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG()
+        ~CompileFileInfo()
         {
             Dispose(false);
         }

@@ -12,7 +12,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
     internal partial class NPJGBOJFGALNDDEJIMMALANGMEEBFFOAFMEC:System.IDisposable
     {
         private KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
-        internal HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP;
+        internal CompileFileInfo LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP;
         private Eto.Forms.UITimer BMBKNIKNDJBDBKEBEMFCLCGFEAMGNACCJCHD;
         /// <summary>
         /// Symbol table keyed by upper-cased name; "*" is added on demand by the filter step as a
@@ -327,7 +327,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         /// the tick counter.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal void KPOMIMBBKIFCFDNMFOKNGHJBJLEAGFOIKEKK(HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG dokument, DocumentTab aufruf)
+        internal void KPOMIMBBKIFCFDNMFOKNGHJBJLEAGFOIKEKK(CompileFileInfo dokument, DocumentTab aufruf)
         {
             EKCMDADOMNEMHJMILCNGOHJMMMNNFCBKKHFI = aufruf.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC;
             LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP = dokument;
@@ -343,7 +343,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal int HEPJLPFPEGIEGHOOCNPELJENILMKDOCKHPOK(
-            HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG dokument,
+            CompileFileInfo dokument,
             string dateiName,
             int zeile)
         {
@@ -653,7 +653,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal void AMHEODCOCINNJANPKBPDPMGBFNLJDIOGKHDC(
-            ref HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG dokument,
+            ref CompileFileInfo dokument,
             string dateiName,
             int startZeile,
             int endeZeile,
@@ -788,7 +788,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal void IIOHIKACAEOCEBAADOLNILDGKPDFFIKONLDM(
             ref DoWorkEventArgs workerArgs,
-            HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG dokument,
+            CompileFileInfo dokument,
             PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA symbolDaten,
             string quelle)
         {

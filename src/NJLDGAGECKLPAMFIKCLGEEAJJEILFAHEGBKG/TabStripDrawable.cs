@@ -169,7 +169,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void PaintText(Int32 a, Int32 b, Int32 c, String e, Boolean f, Boolean g, Boolean h,HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG i)
+        internal void PaintText(Int32 a, Int32 b, Int32 c, String e, Boolean f, Boolean g, Boolean h,CompileFileInfo i)
         {
             // Text starts after the inner margin, plus the image width for strip types that show a
             // file icon, so the title never overlaps the icon drawn by PaintImage.

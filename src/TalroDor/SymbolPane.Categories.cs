@@ -136,17 +136,17 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
             IstInitialisiert = true;
             Update();
 
-            AlleSymbole = new GmsSymbolVereinfacht(DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, "All", "All", (NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG)null);
-            Sets = new GmsSymbolVereinfacht(DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, "Sets", "Sets", (NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG)null);
-            Parameters = new GmsSymbolVereinfacht(DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, "Parameters", "Pars", (NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG)null);
-            Variables = new GmsSymbolVereinfacht(DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, "Variables", "Vars", (NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG)null);
-            Equations = new GmsSymbolVereinfacht(DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, "Equations", "Equs", (NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG)null);
-            Alias = new GmsSymbolVereinfacht(DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, "Alias", "Alias", (NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG)null);
+            AlleSymbole = new GmsSymbolVereinfacht(DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, "All", "All", (NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo)null);
+            Sets = new GmsSymbolVereinfacht(DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, "Sets", "Sets", (NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo)null);
+            Parameters = new GmsSymbolVereinfacht(DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, "Parameters", "Pars", (NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo)null);
+            Variables = new GmsSymbolVereinfacht(DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, "Variables", "Vars", (NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo)null);
+            Equations = new GmsSymbolVereinfacht(DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, "Equations", "Equs", (NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo)null);
+            Alias = new GmsSymbolVereinfacht(DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, "Alias", "Alias", (NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo)null);
             // Macros is only created for MitKreuzGMS tabs and stays null otherwise.
             // SymbolArtenAnmelden checks the same condition, so a null view is never registered.
             if (uebergeordneteKontrolle.NGPKELJFBMCDPMMMEJLIPPICLEBJMONICMBG() == TabControlTyp.MitKreuzGMS)
             {
-                Macros = new GmsSymbolVereinfacht(DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, "Macros", "Macr", (NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG)null);
+                Macros = new GmsSymbolVereinfacht(DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, "Macros", "Macr", (NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo)null);
             }
 
             // Must run after all views above exist, because it passes each field to the main

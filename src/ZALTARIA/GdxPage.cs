@@ -78,7 +78,7 @@ namespace ZALTARIA {
                     // After more than four missed ticks, the method waits as long as any run
                     // process is still alive, because a busy run may still be writing the file.
                     if (KALOCDFBJMJPPELOFDIGKELMJFNCONKKNECA > 4) {
-                        foreach (HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG run in DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.Values) {
+                        foreach (CompileFileInfo run in DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.Values) {
                             try {
                                 if (run.FLDBPDFOAHBMDGDACHJOCPEPPDFMOCNCHOCA != null) {
                                     if (!run.FLDBPDFOAHBMDGDACHJOCPEPPDFMOCNCHOCA.HasExited) {
@@ -114,7 +114,7 @@ namespace ZALTARIA {
                 bool skipPrompt = false;
                 try {
                     if (!LGPCDDOPHCFHJHINIPPGJBPANCOPBABCIMCM()) {
-                        foreach (HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG run in DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.Values) {
+                        foreach (CompileFileInfo run in DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.Values) {
                             try {
                                 // With notifications disabled in the control file, a run that is
                                 // still active or has a live process reloads without asking the

@@ -14,9 +14,9 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
     /// </summary>
     /// <param name="folderFile">Путь к файлу</param>
     /// <param name="baseItem">База, к которой относится файл</param>
-    internal void HHGABOPIAEOGIIDFLBAAFHNEMMEIBBAJAJAH(string folderFile, NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG baseItem)
+    internal void HHGABOPIAEOGIIDFLBAAFHNEMMEIBBAJAJAH(string folderFile, NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo baseItem)
     {
-      NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG previousBase = null;
+      NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo previousBase = null;
       bool replaced = false;
 
       // Файл ещё не связан ни с одной базой
@@ -100,7 +100,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
     /// <param name="folderFile">Путь к файлу</param>
     /// <param name="baseItem">База, к которой относится файл</param>
     /// <param name="removeFromBase">Удалить файл из списка файлов базы</param>
-    internal void AEEOMFPIPBJPJPNLBKBKAPKNLBNFKLAMIDHG(string folderFile, NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG baseItem, bool removeFromBase)
+    internal void AEEOMFPIPBJPJPNLBKBKAPKNLBNFKLAMIDHG(string folderFile, NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo baseItem, bool removeFromBase)
     {
       if (baseItem != null && removeFromBase)
         baseItem.FKDGJLGJGACPABHJACIOKIDAHEJCIBHHHPIO.Remove(folderFile);
