@@ -1,10 +1,10 @@
 namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM {
-	internal partial class ICBPJDKJFGGNEACIKJBMBMHOCLAJPCKDIEDD {
+	internal partial class ErrorListPanel {
 		/// <summary>
 		/// The error list of workspace, filling the page of its errors tab with its vertical
 		/// scroll bar beside it; a double click jumps to the error's line.
 		/// </summary>
-		internal ICBPJDKJFGGNEACIKJBMBMHOCLAJPCKDIEDD( JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE workspace )
+		internal ErrorListPanel( JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE workspace )
 		{
 			LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL = workspace;
 			GLBMAKEJCCCKEFJFENCMLEAPHMIBPJJBMIKH = GmsManager.GridTyp.ErrorGrid;

@@ -1,5 +1,5 @@
 namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM {
-	internal partial class ICBPJDKJFGGNEACIKJBMBMHOCLAJPCKDIEDD {
+	internal partial class ErrorListPanel {
 		/// <summary>
 		/// The owner's tab strip; its current tab names the base file whose errors are listed.
 		/// </summary>

@@ -107,7 +107,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 
 		internal Eto.Forms.Panel ContentPanel;
 
-		internal ICBPJDKJFGGNEACIKJBMBMHOCLAJPCKDIEDD Grid;
+		internal ErrorListPanel Grid;
 
 		internal int FirstColumn;
 
