@@ -5,7 +5,7 @@ namespace OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG
     using System.Runtime.CompilerServices;
     using Eto.Drawing;
 
-    internal partial class ICJOLIMLJDBLLNKOJHEODKABKBCBHABPJOOC : IDisposable
+    internal partial class ChartRenderer : IDisposable
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void EMEDLHONAJPDBCHAJAJIJGLDLCMGACCGGMAD()

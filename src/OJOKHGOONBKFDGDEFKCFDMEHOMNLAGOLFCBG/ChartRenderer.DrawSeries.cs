@@ -3,7 +3,7 @@ using Eto.Drawing;
 
 namespace OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG
 {
-	internal partial class ICJOLIMLJDBLLNKOJHEODKABKBCBHABPJOOC : IDisposable
+	internal partial class ChartRenderer : IDisposable
 	{
 		private void PMKLLDIOHMCAGEMDMMMDLAODKMGCMIFPGMOE(Pen pen, Color color, Color darkColor, RectangleF rect, bool drawCap)
 		{

@@ -5,7 +5,7 @@ using Eto.Drawing;
 
 namespace OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG
 {
-	internal partial class ICJOLIMLJDBLLNKOJHEODKABKBCBHABPJOOC : IDisposable
+	internal partial class ChartRenderer : IDisposable
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal void CFDNMBGCHEILJMDKFBNGMNOHEEDGFCAFPNEI(ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.OBBDADLDKAGGCJDJEKKICJFCHPJECOPMCKIK chart)

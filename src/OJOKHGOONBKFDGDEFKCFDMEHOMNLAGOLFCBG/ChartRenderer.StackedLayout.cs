@@ -5,7 +5,7 @@ using Eto.Drawing;
 
 namespace OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG
 {
-    internal partial class ICJOLIMLJDBLLNKOJHEODKABKBCBHABPJOOC : IDisposable
+    internal partial class ChartRenderer : IDisposable
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void JNNPDBADJMGLHBCMCDHFBAHEDGJKKAKPFCHL()

@@ -5,7 +5,7 @@ using Eto.Drawing;
 
 namespace OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG
 {
-    internal partial class ICJOLIMLJDBLLNKOJHEODKABKBCBHABPJOOC : IDisposable
+    internal partial class ChartRenderer : IDisposable
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -81,7 +81,7 @@ namespace OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        ~ICJOLIMLJDBLLNKOJHEODKABKBCBHABPJOOC()
+        ~ChartRenderer()
         {
             this.Dispose(false);
         }

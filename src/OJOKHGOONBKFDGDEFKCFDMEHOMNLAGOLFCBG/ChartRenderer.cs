@@ -3,7 +3,7 @@ using System;
 
 namespace OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG
 {
-	internal partial class ICJOLIMLJDBLLNKOJHEODKABKBCBHABPJOOC : IDisposable
+	internal partial class ChartRenderer : IDisposable
 	{
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private float JFBCHFNCADGLAGILONKJHGIPEGKGMEFAAEEF(double value, double total)

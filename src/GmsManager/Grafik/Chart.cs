@@ -8,7 +8,7 @@ namespace GmsManager.Grafik
     {
         private KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE dataSource;
         internal ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD project;
-        private OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG.ICJOLIMLJDBLLNKOJHEODKABKBCBHABPJOOC dataProvider;
+        private OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG.ChartRenderer dataProvider;
         private LEEPPDFODNKNONMADODMKCGHFMBIMFFFKIPM.BCODJGHOGEILHDHCLMIEJJENHGAEKEGDOFMK chartDefinition;
         internal Eto.Forms.Panel panel;
         internal Eto.Forms.Form form;
