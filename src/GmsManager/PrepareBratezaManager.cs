@@ -6,7 +6,7 @@ using GmsManager;
 
 namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 {
-    internal partial class IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE
+    internal partial class Workspace
     {
         internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB OHMGCALJOKKLJFKFLJMDHLOPIONODEMPEBHN(string NameNeu, string Path, Color ColoriereFarbe, string ZeilenNr1, string ZeilenNr2, string ZeilenNr3, bool Loeschen, IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab RunEntry, ErrorType ErrorFilterTyp, bool DoReplacement)
         {

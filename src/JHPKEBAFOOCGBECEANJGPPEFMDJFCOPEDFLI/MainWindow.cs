@@ -9,7 +9,7 @@ using Eto.Drawing;
 
 namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 {
-    internal partial class IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE
+    internal partial class Workspace
     {
         /// <summary>
         /// Returns the main-file entry that owns the given path, or null. Checks the direct map

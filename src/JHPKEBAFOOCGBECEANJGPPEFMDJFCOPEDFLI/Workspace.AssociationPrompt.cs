@@ -2,7 +2,7 @@ using Eto.Forms;
 
 namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 {
-    internal partial class IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE
+    internal partial class Workspace
     {
         /// <summary>
         /// Asks whether a file that is a base file of its own may be associated to another base

@@ -5,7 +5,7 @@ using Eto.Forms;
 
 namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 {
-	internal partial class IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE
+	internal partial class Workspace
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal void OHLMHNOEHGMFNLDABGCINIGLDIIHKFNBIHIE()

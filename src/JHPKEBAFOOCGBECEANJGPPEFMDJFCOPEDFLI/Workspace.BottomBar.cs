@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 
 namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 {
-    internal partial class IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE
+    internal partial class Workspace
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void CALDDMOGKJFMCOJCBBKLHAHJCGPFEFEEIJBO(bool SearchOrUndoY)

@@ -4,7 +4,7 @@ using NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG;
 
 namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 {
-	internal partial class IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE
+	internal partial class Workspace
 	{
 		/// <summary>
 		/// Builds the views of the workspace for the main form: the file tabs (shown in the form's

@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 
 namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 {
-	internal partial class IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE
+	internal partial class Workspace
 	{
 		/// <summary>
 		/// Closes the base file baseFile: its entry and node go, its files lose the association

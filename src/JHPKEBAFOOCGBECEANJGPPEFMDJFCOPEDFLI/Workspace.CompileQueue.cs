@@ -1,11 +1,11 @@
 namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 {
-	internal partial class IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE
+	internal partial class Workspace
 	{
 			/// <summary>State of the workspace layout pass: the GDX manager state before the pass.</summary>
 		private sealed class bb
 		{
-			internal IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE pj;
+			internal Workspace pj;
 
 			internal bool BisherGdxManagerAktivTrue;
 

@@ -1,12 +1,12 @@
 namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 {
-	internal partial class IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE
+	internal partial class Workspace
 	{
 		/// <summary>
 		/// The file maps and the compile queue start empty, keyed by path with the comparer of the
 		/// file system; the refresh timer runs RefreshTimer_Tick once each time the tab activation handler NKDNJIHBCJFHFJKMKFMKBDHAHHKPJDPDNGJJ arms it.
 		/// </summary>
-		internal IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE()
+		internal Workspace()
 		{
 			ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC = new System.Collections.Generic.Dictionary<string, NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo>((System.Collections.Generic.IEqualityComparer<string>)GmsManager.Base.stringComparer);
 			HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ = new System.Collections.Generic.Dictionary<string, IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab>((System.Collections.Generic.IEqualityComparer<string>)GmsManager.Base.stringComparer);
@@ -21,7 +21,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 		/// </summary>
 		internal static NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo MNOIBGKCFOJMNAKGMKJFGIDJOHNLFKDPKJMB(object workspace, string path)
 		{
-			return ((IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE)workspace).FindMutterDatei(path);
+			return ((Workspace)workspace).FindMutterDatei(path);
 		}
 		/// <summary>
 		/// True when the editor is shown with the bottom bar switched off: a bottom tab coming or

@@ -1,6 +1,6 @@
 namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 {
-    internal partial class IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE
+    internal partial class Workspace
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal void IKMMIBMGLAGBGIMGCOFPKCBFKPOHFFGCENED()

@@ -3,7 +3,7 @@ using GmsManager;
 
 namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 {
-	internal partial class IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE
+	internal partial class Workspace
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void HIHCAIAGADHAKFEAKCJDHKOHCPBCNCGMCIGM()

@@ -9,7 +9,7 @@ using System.Xml.Serialization;
 
 namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 {
-	internal partial class IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE
+	internal partial class Workspace
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal void IGAKDBJKCJBKOKCCNEAAEACBNOPBNIHHNBMM(NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo file)

@@ -2,7 +2,7 @@ using Eto.Forms;
 
 namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 {
-	internal partial class IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE
+	internal partial class Workspace
 	{
 		/// <summary>
 		/// Lays the workspace out again (the row numbers, the views and the bars follow the
@@ -17,7 +17,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 		/// <summary>State of the listing loader: the listing file that was asked for.</summary>
 		private sealed class ba
 		{
-			internal IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE ph;
+			internal Workspace ph;
 
 			internal string ListFileName;
 

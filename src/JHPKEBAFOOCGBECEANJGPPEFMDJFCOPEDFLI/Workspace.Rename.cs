@@ -9,7 +9,7 @@ using Eto.Forms;
 
 namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 {
-    internal partial class IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE
+    internal partial class Workspace
     {
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         internal void JHJBGAACGNAFHPADMKENACKHOKCEPPAMEEOK(String oldName, String newName)

@@ -3,7 +3,7 @@ using Eto.Forms;
 
 namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 {
-	internal partial class IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE
+	internal partial class Workspace
 	{
 		/// <summary>Background colour of the views, the partner of the text colour DOLILIDE….</summary>
 		internal Color CHJBKMPIFLGBCCBMMPFAAHEFPNMLHIIMLIPH;

@@ -31,7 +31,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         private string lastSearchText;
         private int lastSearchPosition;
         private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE resultView;
-        internal JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE editor;
+        internal JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace editor;
         internal ZALTARIA.DAPJFMNGIEOBGAPENPIBNJMMCEFEIMKKAPGF searchResults;
         internal Eto.Forms.Panel contentPanel;
         internal Eto.Forms.ComboBox searchComboBox;

@@ -3,7 +3,7 @@ using Eto.Forms;
 
 namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 {
-    internal partial class IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE
+    internal partial class Workspace
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal void MNIJGCDFMGEIBEMHNANCJGDNIFCICANOFNCE(object sender, EventArgs e)

@@ -86,7 +86,7 @@ namespace GmsManager.Tests
         }
 
         // Opens the model with instant compile on (the default mode) and waits for its errors.
-        static JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE Compile(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form, string text, int count, out string file)
+        static JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace Compile(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form, string text, int count, out string file)
         {
             InstantCompileMode mode = BaseUni.SteuerungsDateiInformationen.instantCompileMode;
             BaseUni.SteuerungsDateiInformationen.instantCompileMode = InstantCompileMode.CompileOhneCall;

@@ -7,7 +7,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
   /// <summary>
   /// Открытие и закрытие файлов баз.
   /// </summary>
-  internal partial class IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE
+  internal partial class Workspace
   {
     /// <summary>
     /// Открывает файл и связывает его с базой.
