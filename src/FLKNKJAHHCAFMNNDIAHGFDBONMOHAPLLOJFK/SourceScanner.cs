@@ -215,7 +215,7 @@ namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
             {
                 return (string)line;
             }
-            int index = IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.IOCCEPMOMDFCJODCOBGHOJCAFJCHBDNPHLCJ.HOOPJKGKDGPIBMLBDDHPHKHLKJHHFOANIOEG(CommentPositionenListe, comments, line, lineNr, 0, 0, CommentPositionenListe.Count - 1, false);
+            int index = IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.CommentFoldingAnalyzer.HOOPJKGKDGPIBMLBDDHPHKHLKJHHFOANIOEG(CommentPositionenListe, comments, line, lineNr, 0, 0, CommentPositionenListe.Count - 1, false);
             // The located entry lies beyond the list or starts below this line, so no comment
             // range covers it.
             if (index >= CommentPositionenListe.Count || CommentPositionenListe[index].ZeilenNrStart > lineNr)
@@ -240,7 +240,7 @@ namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
             {
                 return line;
             }
-            int index = IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.IOCCEPMOMDFCJODCOBGHOJCAFJCHBDNPHLCJ.HOOPJKGKDGPIBMLBDDHPHKHLKJHHFOANIOEG(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, (object)DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, (object)line, lineNr, 0, 0, NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO.Count - 1, false);
+            int index = IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.CommentFoldingAnalyzer.HOOPJKGKDGPIBMLBDDHPHKHLKJHHFOANIOEG(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, (object)DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, (object)line, lineNr, 0, 0, NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO.Count - 1, false);
             if (index >= NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO.Count || NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO[index].ZeilenNrStart > lineNr)
             {
                 return line;

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
-    internal partial class IOCCEPMOMDFCJODCOBGHOJCAFJCHBDNPHLCJ
+    internal partial class CommentFoldingAnalyzer
     {
         /// <summary>
         /// Index of the first comment that reaches column spalte of line zeile or lies after it

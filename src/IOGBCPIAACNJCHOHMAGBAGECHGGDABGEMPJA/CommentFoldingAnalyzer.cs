@@ -7,7 +7,7 @@ using PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH;
 
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
-    internal partial class IOCCEPMOMDFCJODCOBGHOJCAFJCHBDNPHLCJ
+    internal partial class CommentFoldingAnalyzer
     {
         private KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE Verwaltung;
         internal List<List<Tuple<int, int>>> QuotesPaareJeZeile;

@@ -212,7 +212,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 
                 // A true result means the word is not queued at this position, and the error count
                 // is passed by ref to the check.
-                if (IOCCEPMOMDFCJODCOBGHOJCAFJCHBDNPHLCJ.GJEFNHIGKIPHEFOOMDFNLMPMKCHGDCONPNKA(ZeilenNr, Zeile, Error, AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG[ZeilenNr], NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, ref ErrorCount, PosInZeile, true))
+                if (CommentFoldingAnalyzer.GJEFNHIGKIPHEFOOMDFNLMPMKCHGDCONPNKA(ZeilenNr, Zeile, Error, AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG[ZeilenNr], NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, ref ErrorCount, PosInZeile, true))
                 {
                     return GmsManager.ErrorType.none;
                 }

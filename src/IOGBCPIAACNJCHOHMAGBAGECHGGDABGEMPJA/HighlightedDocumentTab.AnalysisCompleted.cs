@@ -65,7 +65,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 // The lists are passed by ref so the constructor fills the fields that are
                 // returned below. num4 is the last index of the collection from argument[0]: 10
                 // items give 9, and an empty one gives -1.
-                IOCCEPMOMDFCJODCOBGHOJCAFJCHBDNPHLCJ ds = new IOCCEPMOMDFCJODCOBGHOJCAFJCHBDNPHLCJ("", OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF().DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, this, HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC,
+                CommentFoldingAnalyzer ds = new CommentFoldingAnalyzer("", OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF().DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, this, HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC,
                                                                         0, 0, ref num, 0, num4 = HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count - 1, out num3, 0, 0, 0,
                                                                         ref AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG, ref FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI,
                                                                         ref BJOMEHJPKNCLGDHLPHDPFEGPDGIIHCGJNHON, ref NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO,

@@ -161,7 +161,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 			{
 				return;
 			}
-			int commentIndex = IOCCEPMOMDFCJODCOBGHOJCAFJCHBDNPHLCJ.HOOPJKGKDGPIBMLBDDHPHKHLKJHHFOANIOEG(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, EHKJHPDGOOLGAIIGFAGCPIELBAHAFKFPBEIC, AlleZeilenFuerPaintVorbereitung[0], lineNumbers[0], 0, 0, NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO.Count - 1, false);
+			int commentIndex = CommentFoldingAnalyzer.HOOPJKGKDGPIBMLBDDHPHKHLKJHHFOANIOEG(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, EHKJHPDGOOLGAIIGFAGCPIELBAHAFKFPBEIC, AlleZeilenFuerPaintVorbereitung[0], lineNumbers[0], 0, 0, NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO.Count - 1, false);
 			// A comment found by the search that opens below the last visible line is ignored for
 			// the whole pass.
 			var hasComment = commentIndex < NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO.Count && commentIndex > -1 && !(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO[commentIndex].ZeilenNrStart > lineNumbers[lineNumbers.Length - 1]);

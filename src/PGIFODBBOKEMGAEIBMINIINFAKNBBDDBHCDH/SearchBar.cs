@@ -208,7 +208,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
             for (var index = 0; index < positions.Length; index++)
             {
                 var position = positions[index];
-                var commentIndex = IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.IOCCEPMOMDFCJODCOBGHOJCAFJCHBDNPHLCJ.HOOPJKGKDGPIBMLBDDHPHKHLKJHHFOANIOEG(source.NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, comments, text, line, position, 0, source.NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO.Count - 1, false);
+                var commentIndex = IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.CommentFoldingAnalyzer.HOOPJKGKDGPIBMLBDDHPHKHLKJHHFOANIOEG(source.NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, comments, text, line, position, 0, source.NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO.Count - 1, false);
                 // An index outside the comment list means no covering comment was found for this
                 // position.
                 if (commentIndex <= -1 || commentIndex >= source.NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO.Count)

@@ -1044,7 +1044,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
                                             int j = source.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count - 1;
                                             int replaced = 0;
                                             bool dummy;
-                                            new IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.IOCCEPMOMDFCJODCOBGHOJCAFJCHBDNPHLCJ(mainForm, baseFile.DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, (IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab)source,
+                                            new IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.CommentFoldingAnalyzer(mainForm, baseFile.DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, (IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab)source,
                                                 source.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC,
                                                 0, 0, ref replaced, j, j, out j, 0, 0, 0,
                                                 ref source.AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG, ref source.FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI,

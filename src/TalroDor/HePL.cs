@@ -56,10 +56,10 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                     // The start bound is searched from column 0 of the first line and the end
                     // bound from the last column of the last line, so comments anywhere on those
                     // lines fall inside the bounds.
-                    StartPosInCommentsListe = IOCCEPMOMDFCJODCOBGHOJCAFJCHBDNPHLCJ.HOOPJKGKDGPIBMLBDDHPHKHLKJHHFOANIOEG(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, MutterDateiComments,
+                    StartPosInCommentsListe = CommentFoldingAnalyzer.HOOPJKGKDGPIBMLBDDHPHKHLKJHHFOANIOEG(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, MutterDateiComments,
                         HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[StartPosInCommentsListe1], StartPosInCommentsListe1, 0, 0, NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO.Count - 1, false);
                     if (StartPosInCommentsListe < NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO.Count)
-                        EndPosInCommentsListe = IOCCEPMOMDFCJODCOBGHOJCAFJCHBDNPHLCJ.HOOPJKGKDGPIBMLBDDHPHKHLKJHHFOANIOEG(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, MutterDateiComments,
+                        EndPosInCommentsListe = CommentFoldingAnalyzer.HOOPJKGKDGPIBMLBDDHPHKHLKJHHFOANIOEG(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, MutterDateiComments,
                             HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[EndPosInCommentsListe1], EndPosInCommentsListe1,
                             HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[EndPosInCommentsListe1].Length, 0, NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO.Count - 1, true);
                 }
@@ -173,10 +173,10 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                     // the bounds for the comment search.
                     int ersteZeile = TextAnzahlZuletzt_[0];
                     int letzteZeile = TextAnzahlZuletzt_[TextAnzahlZuletzt_.Length - 1];
-                    StartPosInCommentsListe = IOCCEPMOMDFCJODCOBGHOJCAFJCHBDNPHLCJ.HOOPJKGKDGPIBMLBDDHPHKHLKJHHFOANIOEG(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, MutterDateiComments,
+                    StartPosInCommentsListe = CommentFoldingAnalyzer.HOOPJKGKDGPIBMLBDDHPHKHLKJHHFOANIOEG(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, MutterDateiComments,
                         HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[ersteZeile], ersteZeile, 0, 0, NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO.Count - 1, false);
                     if (StartPosInCommentsListe < NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO.Count)
-                        EndPosInCommentsListe = IOCCEPMOMDFCJODCOBGHOJCAFJCHBDNPHLCJ.HOOPJKGKDGPIBMLBDDHPHKHLKJHHFOANIOEG(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, MutterDateiComments,
+                        EndPosInCommentsListe = CommentFoldingAnalyzer.HOOPJKGKDGPIBMLBDDHPHKHLKJHHFOANIOEG(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, MutterDateiComments,
                             HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[letzteZeile], letzteZeile,
                             HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[letzteZeile].Length, 0, NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO.Count - 1, true);
                 }
