@@ -1,13 +1,13 @@
 namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 {
-	partial class JFIMPMNKHDLEELMHHINKPELGNFCLJCAEJPFK
+	partial class SearchResultsNLinesPanel
 	{
 		/// <summary>
 		/// The list of the lines found by a search in the files of workspace, filling the page of
 		/// its search results tab with its vertical scroll bar beside it; a double click opens the
 		/// line, the timer then marks the word found.
 		/// </summary>
-		internal JFIMPMNKHDLEELMHHINKPELGNFCLJCAEJPFK(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace workspace)
+		internal SearchResultsNLinesPanel(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace workspace)
 		{
 			mainForm = workspace;
 			tabSearchResults = workspace.BANLDAFODGMGHGBKBCEKCDKFDOHECFFFJLJE;

@@ -11,7 +11,7 @@ using GmsManager;
 
 namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 {
-	partial class JFIMPMNKHDLEELMHHINKPELGNFCLJCAEJPFK : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.NGBMEPMLOBDNNKFMELAEENGPPLPGECDIJGDB
+	partial class SearchResultsNLinesPanel : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.NGBMEPMLOBDNNKFMELAEENGPPLPGECDIJGDB
 	{
 		/// <summary>
 		/// These column indexes are shared by the cell text, the sort and the header click. They
@@ -52,7 +52,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 		internal int[] ACLJDFIDJMOONICIKGAGOHECNNMHMBMKCMJN;
 		private string currentFile;
 
-		~JFIMPMNKHDLEELMHHINKPELGNFCLJCAEJPFK()
+		~SearchResultsNLinesPanel()
 		{
 			if (!Environment.HasShutdownStarted) // not at the program's exit: its finalizers run after Eto's platform is gone
 				Dispose(false);
