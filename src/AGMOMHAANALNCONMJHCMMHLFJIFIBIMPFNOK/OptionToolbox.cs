@@ -12,7 +12,7 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
         /// <summary>
         /// The option tabs of the GDX side this toolbox sits on.
         /// </summary>
-        internal JPFDCFJIKOIKIFNCGGGGEBMIKPIDIBFKENAE DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN { get => OptionsHost; set => OptionsHost = value; }
+        internal GdxToolPanel DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN { get => OptionsHost; set => OptionsHost = value; }
 
         /// <summary>
         /// The tab page the toolbox is shown on: the toolbox is itself the tab page of the strip.

@@ -74,7 +74,7 @@ namespace GmsGdx
             this.HeaderLayout = new TableLayout(2, 1);
             this.HeaderLayout.SetColumnScale(0, true);
             this.HeaderLayout.SizeChanged += this.HeaderLayout_SizeChanged;
-            this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN = new ZALTARIA.JPFDCFJIKOIKIFNCGGGGEBMIKPIDIBFKENAE(this);
+            this.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN = new ZALTARIA.GdxToolPanel(this);
         }
     }
 }

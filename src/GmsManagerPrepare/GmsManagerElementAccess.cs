@@ -10,7 +10,7 @@ namespace GmsManagerPrepare
     {
         #region Helpers
 
-        internal ZALTARIA.JPFDCFJIKOIKIFNCGGGGEBMIKPIDIBFKENAE OptionsHost;
+        internal ZALTARIA.GdxToolPanel OptionsHost;
         internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ProjectFileManager OptionsManager;
         internal string InfoText;
         #endregion
@@ -39,7 +39,7 @@ namespace GmsManagerPrepare
             GmsManager.BaseUni.SteuerungsDateiInformationen = a;
         }
 
-        internal void Initialize(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE gui, ZALTARIA.JPFDCFJIKOIKIFNCGGGGEBMIKPIDIBFKENAE optionsHost, NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip optionsSelector)
+        internal void Initialize(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE gui, ZALTARIA.GdxToolPanel optionsHost, NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip optionsSelector)
         {
             DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = gui;
             OptionsHost = optionsHost;

@@ -191,7 +191,7 @@ namespace ZALTARIA
         /// Every view property below goes through IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP and AnsichtInhalt. They throw
         /// NullReferenceException while IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP is null.
         /// </summary>
-        internal JPFDCFJIKOIKIFNCGGGGEBMIKPIDIBFKENAE AnsichtInhalt
+        internal GdxToolPanel AnsichtInhalt
         {
             get { return IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN; }
         }

@@ -45,7 +45,7 @@ namespace VALDAREN
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal void Initialize(DAPJFMNGIEOBGAPENPIBNJMMCEFEIMKKAPGF settings, JPFDCFJIKOIKIFNCGGGGEBMIKPIDIBFKENAE layout, PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD owner, Panel panel, MKNBABHKNCPOBBKGDBCKOIJPLCFAHOIGFLCC header)
+        internal void Initialize(DAPJFMNGIEOBGAPENPIBNJMMCEFEIMKKAPGF settings, GdxToolPanel layout, PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD owner, Panel panel, MKNBABHKNCPOBBKGDBCKOIJPLCFAHOIGFLCC header)
         {
             IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP = settings;
             OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK = owner;

@@ -13,6 +13,6 @@ namespace ZALTARIA
         }
 
         // The tool panel, which works on the page of the selected file.
-        internal JPFDCFJIKOIKIFNCGGGGEBMIKPIDIBFKENAE Viewer => DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN;
+        internal GdxToolPanel Viewer => DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN;
     }
 }

@@ -89,7 +89,7 @@ namespace ZALTARIA {
 
         // The option tabs of the GDX side, and the sort, statistics and show/hide tabs on them.
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal JPFDCFJIKOIKIFNCGGGGEBMIKPIDIBFKENAE HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK() {
+        internal GdxToolPanel HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK() {
             return AnsichtInhalt;
         }
 

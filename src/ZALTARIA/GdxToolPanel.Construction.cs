@@ -5,7 +5,7 @@ namespace ZALTARIA
     using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
     using NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG;
 
-    internal partial class JPFDCFJIKOIKIFNCGGGGEBMIKPIDIBFKENAE
+    internal partial class GdxToolPanel
     {
         // The GDX side the panel belongs to.
         internal GmsGdx.GdxFileManager IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP;
@@ -21,7 +21,7 @@ namespace ZALTARIA
         /// tab's page, the splitters the tables and the chart are shown in, and the layouts of the
         /// column scroll bar and the row header. The tabs the settings show are put on the strip.
         /// </summary>
-        internal JPFDCFJIKOIKIFNCGGGGEBMIKPIDIBFKENAE(GmsGdx.GdxFileManager owner)
+        internal GdxToolPanel(GmsGdx.GdxFileManager owner)
         {
             IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP = owner;
             KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form = owner.Owner;

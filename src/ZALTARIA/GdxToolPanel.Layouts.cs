@@ -1,6 +1,6 @@
 namespace ZALTARIA
 {
-    internal partial class JPFDCFJIKOIKIFNCGGGGEBMIKPIDIBFKENAE
+    internal partial class GdxToolPanel
     {
         // The layouts beside the tables of the shown view: its column scroll bar sits in row 1 of
         // the first, its row header in row 0 of the second.

@@ -1,6 +1,6 @@
 namespace ZALTARIA
 {
-    internal partial class JPFDCFJIKOIKIFNCGGGGEBMIKPIDIBFKENAE
+    internal partial class GdxToolPanel
     {
         /// <summary>
         /// After the GDX view was switched to: the values grid of the view the panel works on is

@@ -9,7 +9,7 @@ namespace ZALTARIA
     /// chart are shown in, and the view of the GDX file it works on. Toolboxes whose own class is
     /// not in the tree are held under their base, the option toolbox.
     /// </summary>
-    internal partial class JPFDCFJIKOIKIFNCGGGGEBMIKPIDIBFKENAE
+    internal partial class GdxToolPanel
     {
         // The tab strip of the toolboxes and the tab of the search results.
         internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip IGEKBKNBANNEKDAGEBDCJLDPLDBKFNBEBHAM;

@@ -9,7 +9,7 @@ namespace TalroDor.Class
         /// The option tabs of the GDX side whose grids and chart the row changes: the options host
         /// the refresh after a changed font works on.
         /// </summary>
-        internal ZALTARIA.JPFDCFJIKOIKIFNCGGGGEBMIKPIDIBFKENAE Grid { get => OptionsHost; set => OptionsHost = value; }
+        internal ZALTARIA.GdxToolPanel Grid { get => OptionsHost; set => OptionsHost = value; }
 
         /// <summary>
         /// A text button of the row that toggles its mark on each click before the handler runs,
