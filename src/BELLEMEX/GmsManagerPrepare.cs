@@ -239,7 +239,7 @@ namespace BELLEMEX
             // Beyond one million entries a sort sized by the largest record number is used; it
             // needs part.Max() + 1 buckets, so the record numbers must be non-negative.
             if (part.Length > 1000000)
-                part = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.LNNGLOAGMDNGLBMFCHMHMIJONMIDBIGNLGDK(part, part.Max() + 1);
+                part = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.RecordSort.LNNGLOAGMDNGLBMFCHMHMIJONMIDBIGNLGDK(part, part.Max() + 1);
             else
                 Array.Sort(part);
 
@@ -328,9 +328,9 @@ namespace BELLEMEX
             }
 
             if (!isVariableOrEquation)
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.LCGKIIFIFLILMDEPPNLPOPCFGJEMDHGKJOFP(worker, keys, columnCount, valueDimension, true, sizes, ref ColumnOrder);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.RecordSort.LCGKIIFIFLILMDEPPNLPOPCFGJEMDHGKJOFP(worker, keys, columnCount, valueDimension, true, sizes, ref ColumnOrder);
             else
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.OMCANBPCCGDDGCNAPAELLHHILGHJADLNDHJF(worker, keys, columnCount, valueDimension, true, sizes, ref ColumnOrder, -1);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.RecordSort.OMCANBPCCGDDGCNAPAELLHHILGHJADLNDHJF(worker, keys, columnCount, valueDimension, true, sizes, ref ColumnOrder, -1);
 
             if (worker != null && worker.CancellationPending)
                 return;
@@ -723,17 +723,17 @@ namespace BELLEMEX
                     if (isVariableOrEquation)
                     {
                         if (hasElementMapping)
-                            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.OMCANBPCCGDDGCNAPAELLHHILGHJADLNDHJF(worker, ExpandByValues(keys, dimensionList, count), directionData, dimensionList, count, valueDimension + (isVariableOrEquation ? 1 : 0), kind == GmsManager.ColumnRowsBoth.Col, keySizes, ref records, upLoInfo != null && upLoInfo.ColOderRow == kind ? -upLoInfo.bratezaLMUpPos - 1 : -1);
+                            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.RecordSort.OMCANBPCCGDDGCNAPAELLHHILGHJADLNDHJF(worker, ExpandByValues(keys, dimensionList, count), directionData, dimensionList, count, valueDimension + (isVariableOrEquation ? 1 : 0), kind == GmsManager.ColumnRowsBoth.Col, keySizes, ref records, upLoInfo != null && upLoInfo.ColOderRow == kind ? -upLoInfo.bratezaLMUpPos - 1 : -1);
                         else
-                            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.OMCANBPCCGDDGCNAPAELLHHILGHJADLNDHJF(worker, ExpandByValues(keys, dimensionList, count), count, valueDimension, kind == GmsManager.ColumnRowsBoth.Col, keySizes, ref records, upLoInfo != null && upLoInfo.ColOderRow == kind ? -upLoInfo.bratezaLMUpPos - 1 : -1);
+                            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.RecordSort.OMCANBPCCGDDGCNAPAELLHHILGHJADLNDHJF(worker, ExpandByValues(keys, dimensionList, count), count, valueDimension, kind == GmsManager.ColumnRowsBoth.Col, keySizes, ref records, upLoInfo != null && upLoInfo.ColOderRow == kind ? -upLoInfo.bratezaLMUpPos - 1 : -1);
                     }
                     else if (hasElementMapping)
                     {
-                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.LCGKIIFIFLILMDEPPNLPOPCFGJEMDHGKJOFP(worker, keys, directionData, dimensionList, count, valueDimension, kind == GmsManager.ColumnRowsBoth.Col, keySizes, ref records);
+                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.RecordSort.LCGKIIFIFLILMDEPPNLPOPCFGJEMDHGKJOFP(worker, keys, directionData, dimensionList, count, valueDimension, kind == GmsManager.ColumnRowsBoth.Col, keySizes, ref records);
                     }
                     else
                     {
-                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.LCGKIIFIFLILMDEPPNLPOPCFGJEMDHGKJOFP(worker, keys, count, valueDimension, kind == GmsManager.ColumnRowsBoth.Col, keySizes, ref records);
+                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.RecordSort.LCGKIIFIFLILMDEPPNLPOPCFGJEMDHGKJOFP(worker, keys, count, valueDimension, kind == GmsManager.ColumnRowsBoth.Col, keySizes, ref records);
                     }
                 }
                 catch (Exception ex)
@@ -884,9 +884,9 @@ namespace BELLEMEX
                     continue;
 
                 if (isAscending)
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.IOCMNJNIEBAGJFGIMJMINHHAGOPNOANPCLPB(values, ref order);
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.RecordSort.IOCMNJNIEBAGJFGIMJMINHHAGOPNOANPCLPB(values, ref order);
                 else
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.NGAOCOMDIKMLGPLDFJBBKHNCKPEJKPMADINL(values, ref order);
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.RecordSort.NGAOCOMDIKMLGPLDFJBBKHNCKPEJKPMADINL(values, ref order);
             }
         }
 

@@ -544,7 +544,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
               values[i] = (int)MGKEMPDOACLLMALLAHLIPOBPNMDGCHGIBCMI[i].SymbolTyp;
             // These sorts take the value range as a bound: 20 for the type codes, max+1 for record
             // counts, so every value must be below that bound and not negative.
-            ass = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.BHDDACFGAOEANHHMHCOBCPPHNCIBMJNLKKND(values, 20);
+            ass = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.RecordSort.BHDDACFGAOEANHHMHCOBCPPHNCIBMJNLKKND(values, 20);
             ApplyOrder(ass);
             break;
 
@@ -556,7 +556,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
               values[i] = MGKEMPDOACLLMALLAHLIPOBPNMDGCHGIBCMI[i].Records;
               max = MathBase.Max(max, values[i]);
             }
-            ass = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.BHDDACFGAOEANHHMHCOBCPPHNCIBMJNLKKND(values, max + 1);
+            ass = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.RecordSort.BHDDACFGAOEANHHMHCOBCPPHNCIBMJNLKKND(values, max + 1);
             ApplyOrder(ass);
             break;
 

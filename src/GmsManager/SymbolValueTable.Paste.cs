@@ -766,7 +766,7 @@ namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
       UpdateDomainKeys(keyBase, keySets, ref positions, ref keyIndices, ref maxKeys);
       // Sorting by position lets the duplicate check compare only neighbours and lets MergeRecords
       // insert in ascending order.
-      HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.LCGKIIFIFLILMDEPPNLPOPCFGJEMDHGKJOFP(null, positions, HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA, HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA, true, maxKeys, ref sortIndices);
+      HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.RecordSort.LCGKIIFIFLILMDEPPNLPOPCFGJEMDHGKJOFP(null, positions, HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA, HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA, true, maxKeys, ref sortIndices);
       if (NrRowsNeuEintragNeueZeichenHinzufuegenAndAlreadyExists(texts, values.Length, positions, sortIndices))
       {
         return false;

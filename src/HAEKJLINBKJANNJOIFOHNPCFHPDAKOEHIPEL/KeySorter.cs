@@ -164,7 +164,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 {
                     int group = groupIndex[keys[UelPointerPraefixes[keyIndex]]];
 
-                    int[] groupOrder = KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.JKMBAMCCJBJDFOKKIHDAFAOCFKGCAMGJKGKI(groupLevels[group].ToArray(), groupMaxLevel[group] + 1, groupPositions[group].ToArray());
+                    int[] groupOrder = RecordSort.JKMBAMCCJBJDFOKKIHDAFAOCFKGCAMGJKGKI(groupLevels[group].ToArray(), groupMaxLevel[group] + 1, groupPositions[group].ToArray());
 
                     Array.Copy(groupOrder, 0, order, position, groupOrder.Length);
 
@@ -247,7 +247,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 }
 
                 // keyCount + 1 buckets cover every rank 0..keyCount-1 with room to spare.
-                orders[row] = KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.BHDDACFGAOEANHHMHCOBCPPHNCIBMJNLKKND(values, (keyCount + 1));
+                orders[row] = RecordSort.BHDDACFGAOEANHHMHCOBCPPHNCIBMJNLKKND(values, (keyCount + 1));
 
                 ranks[row] = new int[orders[row].Length];
                 int[] rank = new int[orders[row].Length];

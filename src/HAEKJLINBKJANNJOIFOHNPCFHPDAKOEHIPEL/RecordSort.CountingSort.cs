@@ -2,7 +2,7 @@ using System.Runtime.CompilerServices;
 
 namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-    internal static partial class KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF
+    internal static partial class RecordSort
     {
         /// <summary>
         /// Stable counting sort of non-negative keys below range: the indices of keys in ascending

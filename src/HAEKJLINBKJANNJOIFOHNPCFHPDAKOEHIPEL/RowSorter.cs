@@ -18,7 +18,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             {
                 // The bucket count is the row's largest value plus one, so values 0..Max fit; an
                 // empty row makes Max throw.
-                orders[row] = KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.BHDDACFGAOEANHHMHCOBCPPHNCIBMJNLKKND(rows[row], rows[row].Max() + 1);
+                orders[row] = RecordSort.BHDDACFGAOEANHHMHCOBCPPHNCIBMJNLKKND(rows[row], rows[row].Max() + 1);
 
                 int[] rank = new int[orders[row].Length];
                 for (int index = 0; index < orders[row].Length; index++)

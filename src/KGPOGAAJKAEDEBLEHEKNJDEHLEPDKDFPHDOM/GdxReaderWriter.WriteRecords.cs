@@ -386,7 +386,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 				}
 				if (!flag)
 				{
-					keys = KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.LNNGLOAGMDNGLBMFCHMHMIJONMIDBIGNLGDK(keys, this.StarKeyCountOri + 1);
+					keys = RecordSort.LNNGLOAGMDNGLBMFCHMHMIJONMIDBIGNLGDK(keys, this.StarKeyCountOri + 1);
 				}
 				if (this.Outer.backgroundWorkerErzeugungsStrukt.CancellationPending)
 				{

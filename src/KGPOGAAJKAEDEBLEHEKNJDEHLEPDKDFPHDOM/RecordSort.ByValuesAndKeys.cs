@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 
 namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-    internal static partial class KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF
+    internal static partial class RecordSort
     {
         /// <summary>
         /// Reorders the records by the values, smallest first; equal values keep their order.

@@ -2,7 +2,7 @@ using System.Runtime.CompilerServices;
 
 namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-    internal static partial class KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF
+    internal static partial class RecordSort
     {
         /// <summary>
         /// Counting sort of non-negative keys below range, ascending; each distinct key once.

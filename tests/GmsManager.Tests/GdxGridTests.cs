@@ -59,14 +59,14 @@ namespace GmsManager.Tests
         {
             int[][] keys = { new[] { 1, 0, 1, 0 }, new[] { 0, 1, 1, 0 } };
             int[] order = { 0, 1, 2, 3 };
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.LCGKIIFIFLILMDEPPNLPOPCFGJEMDHGKJOFP(null, keys, 2, 2, true, new[] { 2, 2 }, ref order);
+            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.RecordSort.LCGKIIFIFLILMDEPPNLPOPCFGJEMDHGKJOFP(null, keys, 2, 2, true, new[] { 2, 2 }, ref order);
             Assert.Equal(new[] { 3, 1, 0, 2 }, order);
             int[][] mapping = { new[] { 1, 0 }, new[] { 0, 1 } };
             order = new[] { 0, 1, 2, 3 };
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.LCGKIIFIFLILMDEPPNLPOPCFGJEMDHGKJOFP(null, keys, mapping, new[] { 0, 1 }, 2, 2, true, new[] { 2, 2 }, ref order);
+            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.RecordSort.LCGKIIFIFLILMDEPPNLPOPCFGJEMDHGKJOFP(null, keys, mapping, new[] { 0, 1 }, 2, 2, true, new[] { 2, 2 }, ref order);
             Assert.Equal(new[] { 0, 2, 3, 1 }, order);
             int[] rows = { 0, 1, 2, 3 };
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.NGAOCOMDIKMLGPLDFJBBKHNCKPEJKPMADINL(new[] { 1d, 5d, 1d, 7d }, ref rows);
+            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.RecordSort.NGAOCOMDIKMLGPLDFJBBKHNCKPEJKPMADINL(new[] { 1d, 5d, 1d, 7d }, ref rows);
             Assert.Equal(new[] { 3, 1, 0, 2 }, rows);
         }
 

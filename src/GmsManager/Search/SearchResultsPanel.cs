@@ -945,7 +945,7 @@ namespace GmsManager.Search
                     // non-negative, and the work grows with the largest key, not only with the
                     // count. Keys {3,0,3} give iMax 3 and a range of 4. For an empty list iMax
                     // stays 0 and the range is 1.
-                    iPointer = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.BHDDACFGAOEANHHMHCOBCPPHNCIBMJNLKKND(iNummern, iMax + 1);
+                    iPointer = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.RecordSort.BHDDACFGAOEANHHMHCOBCPPHNCIBMJNLKKND(iNummern, iMax + 1);
                     ApplyOrder(ref results, iPointer);
                     break;
 
@@ -1040,7 +1040,7 @@ namespace GmsManager.Search
                         iSpalten[m] = results[m].SuchWortCol;
                         iMax = MathBase.Max(iMax, iSpalten[m]);
                     }
-                    iPointer = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.BHDDACFGAOEANHHMHCOBCPPHNCIBMJNLKKND(iSpalten, iMax + 1);
+                    iPointer = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.RecordSort.BHDDACFGAOEANHHMHCOBCPPHNCIBMJNLKKND(iSpalten, iMax + 1);
                     ApplyOrder(ref results, iPointer);
                     break;
 
@@ -1052,7 +1052,7 @@ namespace GmsManager.Search
                         iZeilen[p] = results[p].SuchWortRow;
                         iMax = MathBase.Max(iMax, iZeilen[p]);
                     }
-                    iPointer = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.BHDDACFGAOEANHHMHCOBCPPHNCIBMJNLKKND(iZeilen, iMax + 1);
+                    iPointer = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.RecordSort.BHDDACFGAOEANHHMHCOBCPPHNCIBMJNLKKND(iZeilen, iMax + 1);
                     ApplyOrder(ref results, iPointer);
                     break;
 
@@ -1134,7 +1134,7 @@ namespace GmsManager.Search
                         iLocation[o] = results[o].SuchWortZeileOderSpalte;
                         iMax = MathBase.Max(iMax, iLocation[o]);
                     }
-                    iPointer = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.BHDDACFGAOEANHHMHCOBCPPHNCIBMJNLKKND(iLocation, iMax + 1);
+                    iPointer = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.RecordSort.BHDDACFGAOEANHHMHCOBCPPHNCIBMJNLKKND(iLocation, iMax + 1);
                     ApplyOrder(ref results, iPointer);
                     break;
 
