@@ -13,9 +13,9 @@ namespace ZALTARIA
 
         #region Init-State-Block
         private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE environment;
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD SourceGdx;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GdxLibraryCalls SourceGdx;
 
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD HCHDFEBDFBNKDPONBAFNCICEMNNMBCOFBFAL;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GdxLibraryCalls HCHDFEBDFBNKDPONBAFNCICEMNNMBCOFBFAL;
         #endregion
 
         #region Methods
@@ -65,7 +65,7 @@ namespace ZALTARIA
             }
 
             String basePath = bdy(project, symbolName);
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD reader = null;
+            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GdxLibraryCalls reader = null;
             // A per-symbol "~2.gdx" beside the model file replaces the source data for that
             // symbol. If it is missing, its reader cannot be created, or it fails to open, the
             // source file is used instead.
@@ -74,7 +74,7 @@ namespace ZALTARIA
             if (!useSource)
             {
                 String message = "";
-                reader = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD(environment, ref message);
+                reader = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GdxLibraryCalls(environment, ref message);
                 if (message != "")
                 {
                     useSource = true;
@@ -390,7 +390,7 @@ namespace ZALTARIA
         /// failure.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-		internal ErrorType WriteSymbol(PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD a, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD b, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD c)
+		internal ErrorType WriteSymbol(PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD a, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GdxLibraryCalls b, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GdxLibraryCalls c)
         {
             CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData symbolData;
             BratezaSymbolVereinfachtStruct bratezaSymbolStruct;
@@ -433,12 +433,12 @@ namespace ZALTARIA
             environment = a.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
             ls = a.MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ;
             s = "";
-            HCHDFEBDFBNKDPONBAFNCICEMNNMBCOFBFAL = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD(environment, Base.sysDir, ref s);
+            HCHDFEBDFBNKDPONBAFNCICEMNNMBCOFBFAL = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GdxLibraryCalls(environment, Base.sysDir, ref s);
             if (!string.IsNullOrEmpty(s))
             {
                 return ErrorType.FileError;
             }
-            SourceGdx = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD(environment, Base.sysDir, ref s);
+            SourceGdx = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GdxLibraryCalls(environment, Base.sysDir, ref s);
             if (!string.IsNullOrEmpty(s))
             {
                 return ErrorType.FileError;

@@ -7,7 +7,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
     // The calls a symbol is copied or rewritten with (symbol information, label registration,
     // record writing, domains, aliases), in the shape of the GDX library.
-    internal partial class KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD
+    internal partial class GdxLibraryCalls
     {
         // Labels registered for the file being written, by label number (entry 0 the value slot).
         private List<string> registered;

@@ -10,7 +10,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
     /// close), carried out by the program's own reader/writer MFMHP…; no library is loaded, so
     /// the system folder is not needed. Every call answers 0 on success, nonzero on failure.
     /// </summary>
-    internal partial class KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD
+    internal partial class GdxLibraryCalls
     {
         private readonly KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE owner;
         // The reader/writer of the open file, and its stream while it is open for writing.
@@ -23,12 +23,12 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         private double[][] readValues;
         private int readRecord;
 
-        internal KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm, ref string message)
+        internal GdxLibraryCalls(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm, ref string message)
         {
             owner = mainForm;
         }
 
-        internal KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm, string systemFolder, ref string message) : this(mainForm, ref message)
+        internal GdxLibraryCalls(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm, string systemFolder, ref string message) : this(mainForm, ref message)
         {
         }
 

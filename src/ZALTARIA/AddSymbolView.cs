@@ -346,7 +346,7 @@ namespace ZALTARIA
                 }
 
                 var text = "";
-                var assemblyCreation = new KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD(owner, ref text);
+                var assemblyCreation = new GdxLibraryCalls(owner, ref text);
                 var num = 0;
                 // The file is opened first. If that fails, only the handle is released, because no
                 // symbol has been started yet.

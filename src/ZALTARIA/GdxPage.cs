@@ -165,7 +165,7 @@ namespace ZALTARIA {
                         return;
                     }
                     string message = "";
-                    KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD reader = new KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, ref message);
+                    GdxLibraryCalls reader = new GdxLibraryCalls(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, ref message);
                     
                     int count = 0;
                     // A nonzero return from opening the working copy ends the reload, and the old

@@ -71,7 +71,7 @@ namespace GmsManager.Tests
         {
             string path = Write(true), message = "";
             int errNr = 0;
-            var gdx = new KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD(null, ref message);
+            var gdx = new GdxLibraryCalls(null, ref message);
             Assert.Equal(0, gdx.DFIEBMMLJDOPPPLJAJMHNPGAIHCBNEKGHCMM(path, "GMS Manager", ref errNr));
             Assert.Equal(0, gdx.FDECMHIPPKFLPLLBABHLBJBPFBKDOCCMPDCK("q", "new q", 2, 1, 0));
             Assert.NotEqual(0, gdx.PBIILFPGDFIJLKBGEMDMHLBKHOEGFGMHPBFN(new[] { "i" }));
@@ -91,7 +91,7 @@ namespace GmsManager.Tests
         {
             string path = Write(false), message = "", uel = "";
             int errNr = 0, symbolNr = -1, count = 0, map = 0, dimFirst = 0;
-            var gdx = new KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD(null, ref message);
+            var gdx = new GdxLibraryCalls(null, ref message);
             Assert.Equal(0, gdx.OpenRead(path, ref errNr));
             Assert.Equal(0, gdx.FindSymbol("*", ref symbolNr, true));
             Assert.Equal(0, gdx.DataReadRawStart(symbolNr, ref count));

@@ -5,7 +5,7 @@ namespace GmsManager.Dialogs
     using System.Linq;
     using Eto.Forms;
     using GmsManager;
-    using GdxFile = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD;
+    using GdxFile = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GdxLibraryCalls;
 
     internal partial class StandardSolverDialog : Dialog
     {
