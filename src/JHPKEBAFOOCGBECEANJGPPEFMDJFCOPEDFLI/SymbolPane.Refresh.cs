@@ -1,6 +1,6 @@
 namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 {
-	internal partial class KFPAHDLLEIMANGDAMIJNBCHPAPNLAGPLCHPN
+	internal partial class SymbolPane
 	{
 		// Write protection and case sensitivity of the base file shown; null when no file is shown.
 		internal bool? SchreibGeschuetzt;

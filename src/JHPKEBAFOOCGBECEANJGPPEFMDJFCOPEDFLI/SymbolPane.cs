@@ -7,7 +7,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 	/// The symbol pane of the workspace: the symbol list of the selected file with its slider
 	/// and refresh timer, the list of its tabs and the layout that holds both.
 	/// </summary>
-	internal partial class KFPAHDLLEIMANGDAMIJNBCHPAPNLAGPLCHPN
+	internal partial class SymbolPane
 	{
 		// Symbol list of the file shown (entries, slider, refresh timer, colours).
 		internal EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.INGJPOLCJJGAEBIFBGGHDACDHBAJBHBGBACK NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB;

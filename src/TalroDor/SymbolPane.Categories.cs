@@ -20,7 +20,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
     /// symbols as display text with matching keys. Disposing detaches the timer and category-change
     /// handlers.
     /// </summary>
-    internal partial class KFPAHDLLEIMANGDAMIJNBCHPAPNLAGPLCHPN : IDisposable
+    internal partial class SymbolPane : IDisposable
     {
         #region Felder
         internal GMSHauptKontrolle IMGmsHauptKontroller;
@@ -69,7 +69,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
         #region internal 
 
         #region Closed/ dispose
-        ~KFPAHDLLEIMANGDAMIJNBCHPAPNLAGPLCHPN()
+        ~SymbolPane()
         {
             Dispose(false);
         }
