@@ -30,7 +30,7 @@ partial class DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal void Initialize(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE scroller, bool isPopup, GaldalorManager.ListBoxTyp type)
+	internal void Initialize(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm scroller, bool isPopup, GaldalorManager.ListBoxTyp type)
 	{
 		DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = scroller;
 		MJLHLEGNBEMNAAJAGPADMCGHICAFENGJBHGO = type;

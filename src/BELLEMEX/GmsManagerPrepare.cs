@@ -10,7 +10,7 @@ namespace BELLEMEX
     /// </summary>
     internal class GmsManagerPrepare
     {
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE Manager;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm Manager;
 
         private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH worker;
         private bool removedSelectedDimension;
@@ -346,7 +346,7 @@ namespace BELLEMEX
         /// This is the entry point. It prepares records, rows and columns for the calculation.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal GmsManager.ErrorType Prepare(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE manager, CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData source)
+        internal GmsManager.ErrorType Prepare(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm manager, CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData source)
         {
             bool isIdentity;
             Manager = manager;

@@ -18,7 +18,7 @@ namespace GmsManagerPrepare.Dialogs {
         }
         
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        private string SelectBratezaDirectory(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form) {
+        private string SelectBratezaDirectory(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm form) {
             if (Base.FileSystem == FileSystemEnum.Windows) {
                 OpenFileDialog fileDialog = new OpenFileDialog();
                 fileDialog.Filters.Add(new FileFilter("brateza.exe", new string[] {
@@ -47,7 +47,7 @@ namespace GmsManagerPrepare.Dialogs {
         }
         
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        internal ErrorType ChooseFolder(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form, ref string directory, bool checkVersion) {
+        internal ErrorType ChooseFolder(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm form, ref string directory, bool checkVersion) {
             try {
                 string selected = SelectBratezaDirectory(form);
                 if (selected == null) {
@@ -82,14 +82,14 @@ namespace GmsManagerPrepare.Dialogs {
         /// Each level can be null while the form is still being built. All menu access in this
         /// class goes through this guard.
         /// </summary>
-        private bool HasCompileMenu(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form) {
+        private bool HasCompileMenu(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm form) {
             return form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH != null
                 && form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL != null
                 && form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.MEAHFEJJIKAGOJFFHGCLKABMLELMCLEOLCEA != null;
         }
         
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        private void UpdateSkipCallToolItem(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form) {
+        private void UpdateSkipCallToolItem(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm form) {
             if (!HasCompileMenu(form)) {
                 return;
             }
@@ -98,7 +98,7 @@ namespace GmsManagerPrepare.Dialogs {
         }
         
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        private void DisableSkipCall(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form) {
+        private void DisableSkipCall(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm form) {
             UpdateSkipCallToolItem(form);
             // With no compile menu, or the option already greyed out, only the stored mode is
             // reset to compiling with calls; the menu is left alone.
@@ -116,7 +116,7 @@ namespace GmsManagerPrepare.Dialogs {
         }
         
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        private void EnableSkipCall(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form, bool notify) {
+        private void EnableSkipCall(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm form, bool notify) {
             UpdateSkipCallToolItem(form);
             // Captured before anything changes, so the notice below appears only when compiling
             // without calls was not already the mode.
@@ -137,7 +137,7 @@ namespace GmsManagerPrepare.Dialogs {
         }
         
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        private ErrorType FindBratezaDirectoryOnUnix(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form, ref string directory) {
+        private ErrorType FindBratezaDirectoryOnUnix(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm form, ref string directory) {
             string libraryDirectory = null;
             string[] directories = new string[0];
             if (Environment.GetEnvironmentVariable("PATH") != null) {
@@ -195,7 +195,7 @@ namespace GmsManagerPrepare.Dialogs {
         }
         
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        private ErrorType FindBratezaDirectoryInRegistry(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form, ref string directory) {
+        private ErrorType FindBratezaDirectoryInRegistry(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm form, ref string directory) {
             // The current user's key takes precedence over the machine-wide class registration.
             RegistryKey key = Registry.CurrentUser.OpenSubKey("brateza.location");
             if (key == null) {
@@ -208,7 +208,7 @@ namespace GmsManagerPrepare.Dialogs {
         }
         
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        internal ErrorType LocateBratezaDirectory(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form, ref string directory) {
+        internal ErrorType LocateBratezaDirectory(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm form, ref string directory) {
             try {
                 if ((Base.FileSystem == FileSystemEnum.Windows)) {
                     FindBratezaDirectoryInRegistry(form, ref directory);

@@ -26,7 +26,7 @@ namespace CNGHFCKELHEHGCLNEIEBNHDHAGEPFMKPCBLA
 		/// Built empty for the grid, which sets the view, kind and index after; the field sits in
 		/// its own pop-up and the list with its scroll bar in another, both inside the main form.
 		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]internal BIBPAIPAAKHAMPGOELJDOBKPHCODEKPNLNGH() : base(Application.Instance.MainForm as HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE, true, GmsManager.ListBoxTyp.GdxDropDown)
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]internal BIBPAIPAAKHAMPGOELJDOBKPHCODEKPNLNGH() : base(Application.Instance.MainForm as HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm, true, GmsManager.ListBoxTyp.GdxDropDown)
 		{
 			NNFENCKDKOIBIMMIHLAPOIILHGGDMMONJMOG = new ODFDPLBGJKOEPKBCHINPPFLBGPBDFCNCMOIB(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, this);
 			GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE = new Form { Content = JDAHLEHFCLIFPNFCEIJLODFNCLEBAJHKDJIF, WindowStyle = WindowStyle.None };

@@ -9,7 +9,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
 {
     internal class GLOMEKBKJGKIMECGCIHFICKGGGPLLDIDAHLM
     {
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE Owner;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm Owner;
         internal GridTyp GridType;
         internal Font CellFont;
         internal Font HeaderFont;

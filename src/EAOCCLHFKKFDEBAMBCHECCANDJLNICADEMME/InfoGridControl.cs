@@ -113,7 +113,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal void Initialize(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE owner, Eto.Forms.Panel parent)
+        internal void Initialize(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm owner, Eto.Forms.Panel parent)
         {
             // ColumnHeaders must be set before Initialize is called, or this line throws.
             KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO = ColumnHeaders.Length;

@@ -7,7 +7,7 @@ namespace GmsManager
 {
     internal partial class OldGdxReader
     {
-        internal OldGdxReader(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm)
+        internal OldGdxReader(MainForm mainForm)
         {
             context = new ManagerContext(mainForm);
             gdx = new gdxcs(mainForm);
@@ -20,10 +20,10 @@ namespace GmsManager
     /// </summary>
     internal class ManagerContext
     {
-        internal readonly KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE MainForm;
+        internal readonly MainForm MainForm;
         internal readonly ManagerSettings Settings = new ManagerSettings();
 
-        internal ManagerContext(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm)
+        internal ManagerContext(MainForm mainForm)
         {
             MainForm = mainForm;
         }
@@ -41,11 +41,11 @@ namespace GmsManager
     internal class gdxcs
     {
         private readonly GdxFile file;
-        private readonly KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE owner;
+        private readonly MainForm owner;
         private int lastError;
         internal bool _disposed;
 
-        internal gdxcs(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm)
+        internal gdxcs(MainForm mainForm)
         {
             string message = "";
             owner = mainForm;

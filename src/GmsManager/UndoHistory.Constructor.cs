@@ -14,7 +14,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         /// A history for the item with this key in the view that is active now.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal UndoHistory(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm, string key)
+        internal UndoHistory(MainForm mainForm, string key)
         {
             MainForm = mainForm;
             KPLJEAIINPFDNGJBODGKNKOLBIGOBODODFDD = key;

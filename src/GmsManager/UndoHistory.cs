@@ -11,7 +11,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
     {
         internal int SavedCount;
         internal int SyncedCount;
-        internal KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE MainForm;
+        internal MainForm MainForm;
         internal bool HasUnsyncedChanges;
         internal bool GNEBJOEJMNLKKGOAFIKHBIHIHGBFPDHAMOFP;
         internal bool SyncedStateLost;

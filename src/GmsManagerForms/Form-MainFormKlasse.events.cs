@@ -16,7 +16,7 @@ using System.Runtime.CompilerServices;
 
 namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-    internal partial class KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE : MainFormKlasse
+    internal partial class MainForm : MainFormKlasse
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnLostFocus ( EventArgs a )

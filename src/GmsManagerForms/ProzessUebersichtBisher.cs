@@ -11,7 +11,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
     /// </summary>
     internal class ProzessUebersichtBisher : Form
     {
-        internal ProzessUebersichtBisher(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm)
+        internal ProzessUebersichtBisher(MainForm mainForm)
         {
             Title = "Process overview";
             Owner = mainForm;

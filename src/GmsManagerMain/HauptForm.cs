@@ -4,12 +4,12 @@ using GmsManager;
 
 namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-    internal partial class KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE : MainFormKlasse
+    internal partial class MainForm : MainFormKlasse
     {
         [MethodImpl(MethodImplOptions.NoInlining)] private void InitializeComponent()
         {
 			components = new System.ComponentModel.Container();
-			new System.ComponentModel.ComponentResourceManager(typeof(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE));
+			new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
 			OFFOAMFPJGKAFFIOFIFBBPDOCDEDIEOBMPNM = new Eto.Forms.TableLayout(1,4);
 			KontextMenu = new Eto.Forms.ContextMenu();
 			HBFIPAOIPALOHABGBCCMJCHILEIGJIGPLHAE = new Eto.Forms.Panel();

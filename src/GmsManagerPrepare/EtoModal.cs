@@ -11,13 +11,13 @@ namespace IBIKHENGPKKMDFPNNKAPGHIAPKOBGDIMJBHO
 		internal sealed class MainState
 		{
 			//Erstellungsdatum dieser Programmversion
-			internal DateTime BuildDate => KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE.PLLPKHJKHGAKKDAOIGGKJMEAPMFICNJGMEFB;
+			internal DateTime BuildDate => MainForm.PLLPKHJKHGAKKDAOIGGKJMEAPMFICNJGMEFB;
 
 			//Gesetzt, sobald die Lizenz gültig ist: erst dann speichert das Hauptfenster
 			internal bool RefreshRequired
 			{
-				get => KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE.KLBJLIDJEOODBEJBNANLBLDJLAAFHLAPNLNO;
-				set => KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE.KLBJLIDJEOODBEJBNANLBLDJLAAFHLAPNLNO = value;
+				get => MainForm.KLBJLIDJEOODBEJBNANLBLDJLAAFHLAPNLNO;
+				set => MainForm.KLBJLIDJEOODBEJBNANLBLDJLAAFHLAPNLNO = value;
 			}
 		}
 

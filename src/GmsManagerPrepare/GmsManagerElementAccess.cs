@@ -39,7 +39,7 @@ namespace GmsManagerPrepare
             GmsManager.BaseUni.SteuerungsDateiInformationen = a;
         }
 
-        internal void Initialize(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE gui, ZALTARIA.GdxToolPanel optionsHost, NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip optionsSelector)
+        internal void Initialize(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm gui, ZALTARIA.GdxToolPanel optionsHost, NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip optionsSelector)
         {
             DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = gui;
             OptionsHost = optionsHost;
@@ -173,7 +173,7 @@ namespace GmsManagerPrepare
         internal class FontPanel : Eto.Forms.Panel
         {
             internal GmsManager.GDXFontInformationenStruct FontInformation;
-            internal FontPanel(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE gui)
+            internal FontPanel(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm gui)
             {
                 IEBOKFAHKNFPLENCOLNAGAOKOMKHCGNCGCLH.HJMGNBHJIPEDBEMKCIKHKNOIADCBLHJNPHCJ.GEOIOOOGDNEAMNBLBNFCLBBMECFOMAEDJONP();
             }

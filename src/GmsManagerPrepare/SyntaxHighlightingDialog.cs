@@ -9,7 +9,7 @@ namespace GmsManagerPrepare
 
   internal partial class SyntaxHighlightingDialog : Dialog
   {
-    internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE OwnerForm;
+    internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm OwnerForm;
     private Button okButton;
     private Button cancelButton;
     private TextArea extensionsTextArea;

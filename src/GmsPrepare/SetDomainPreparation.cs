@@ -12,7 +12,7 @@ namespace GmsPrepare
         /// empty but non-null, so callers can read them without null checks.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public SetDomainPreparation(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE gmsIo, string fileName, bool readSetElements, bool checkFile, out GmsManager.ErrorType errorType)
+        public SetDomainPreparation(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm gmsIo, string fileName, bool readSetElements, bool checkFile, out GmsManager.ErrorType errorType)
         {
             // Keys here use the default comparer, so they are case-sensitive, unlike the other
             // tables, which ignore case.
@@ -105,7 +105,7 @@ namespace GmsPrepare
         /// i and i over "*": j gets domains [i], i gets [*] and subsets {j}.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static GmsManager.ErrorType BuildDomainHierarchy(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE gmsIo, Dictionary<string, GmsManager.BratezaSymbolVereinfachtStruct> BratezaSymbolVereinfachtDict, Dictionary<string, List<string>> AliasesPerSet, ref Dictionary<string, GmsManager.HauptDomainAndSubSetsStruct> domainsAndSubSets)
+        private static GmsManager.ErrorType BuildDomainHierarchy(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm gmsIo, Dictionary<string, GmsManager.BratezaSymbolVereinfachtStruct> BratezaSymbolVereinfachtDict, Dictionary<string, List<string>> AliasesPerSet, ref Dictionary<string, GmsManager.HauptDomainAndSubSetsStruct> domainsAndSubSets)
         {
             List<string> main;
             Dictionary<string, HashSet<string>> TempDict = new Dictionary<string, HashSet<string>>(StringComparer.InvariantCultureIgnoreCase);

@@ -11,10 +11,10 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 
         private bool caseSensitive;
 
-        private KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE editor;
+        private MainForm editor;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal ANANCKMFFCOAJLCMBGPDEDCPHCHFEELHBPGD(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form, string word, bool matchCase)
+        internal ANANCKMFFCOAJLCMBGPDEDCPHCHFEELHBPGD(MainForm form, string word, bool matchCase)
         {
             editor = form;
             caseSensitive = matchCase;

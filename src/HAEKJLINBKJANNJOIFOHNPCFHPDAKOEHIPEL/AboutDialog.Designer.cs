@@ -8,7 +8,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
     internal partial class AboutDialog : Dialog
     {
-        private KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainWindow;
+        private MainForm mainWindow;
 
         /// <summary>
         /// Required designer variable.

@@ -7,11 +7,11 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         /// <summary>
         /// The About box of the main window; the version shown is the main form's.
         /// </summary>
-        internal AboutDialog(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainWindow)
+        internal AboutDialog(MainForm mainWindow)
         {
             this.mainWindow = mainWindow;
             InitializeComponent();
-            versionValueLabel.IOLJIFLLCDEMFOEIDEBPGKCPLPIHNAOAKHLJ(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE.JFGPGCKAHOJPEHDOENPOIFJOOGOLGAJFOPMI);
+            versionValueLabel.IOLJIFLLCDEMFOEIDEBPGKCPLPIHNAOAKHLJ(MainForm.JFGPGCKAHOJPEHDOENPOIFJOOGOLGAJFOPMI);
         }
 
         /// <summary>

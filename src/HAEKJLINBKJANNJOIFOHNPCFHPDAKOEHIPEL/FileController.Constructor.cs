@@ -9,7 +9,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         /// The file and project controller of mainForm, with the workspace it opens the files in and
         /// the workspace's views, and the GDX side.
         /// </summary>
-        internal NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm)
+        internal NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ(MainForm mainForm)
         {
             DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = mainForm;
             // The recovery folders of the projects lie in the settings folder.

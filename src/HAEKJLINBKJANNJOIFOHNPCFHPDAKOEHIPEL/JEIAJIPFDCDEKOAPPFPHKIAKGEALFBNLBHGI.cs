@@ -12,7 +12,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
 /// </summary>
 internal class JEIAJIPFDCDEKOAPPFPHKIAKGEALFBNLBHGI : Dialog
 {
-    private KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm;
+    private MainForm mainForm;
 
     private System.ComponentModel.IContainer components;
 
@@ -32,7 +32,7 @@ internal class JEIAJIPFDCDEKOAPPFPHKIAKGEALFBNLBHGI : Dialog
 
     private Eto.Forms.Button okButton;
 
-    internal JEIAJIPFDCDEKOAPPFPHKIAKGEALFBNLBHGI(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm)
+    internal JEIAJIPFDCDEKOAPPFPHKIAKGEALFBNLBHGI(MainForm mainForm)
     {
         this.mainForm = mainForm;
         Title = "GMS-Manager license";

@@ -11,7 +11,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
     /// Construction of the main form: the running system, the settings, the layout of symbol bar,
     /// tabs, splitters and status bar, and the start-up sequence that runs once the loop is going.
     /// </summary>
-    internal partial class KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE : MainFormKlasse
+    internal partial class MainForm : MainFormKlasse
     {
         /// <summary>
         /// The command line as Environment.GetCommandLineArgs() gives it: the program first, then
@@ -25,7 +25,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         // read by the closing handler: leave the project open, restart for the default association
         internal bool skipProjectClose, restartForDefaultAssociation;
 
-        internal KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE(string[] arguments)
+        internal MainForm(string[] arguments)
         {
             KommandozeilenArgumente = arguments;
             // The program started is named by its file (GmsManager, or GDXEditor for the GDX editor).

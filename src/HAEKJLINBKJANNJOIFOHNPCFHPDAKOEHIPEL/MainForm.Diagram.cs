@@ -2,7 +2,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
     using System;
 
-    internal partial class KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE
+    internal partial class MainForm
     {
         /// <summary>
         /// Diagram: the GDX view shown switches between the chart of its symbol and its table.

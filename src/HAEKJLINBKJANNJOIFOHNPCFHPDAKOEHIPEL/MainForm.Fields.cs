@@ -10,7 +10,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
     /// Fields of the main form: its controllers, menus, symbol bars and timers, and the toolbar
     /// button factory the symbol bars are built with.
     /// </summary>
-    internal partial class KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE : MainFormKlasse
+    internal partial class MainForm : MainFormKlasse
     {
         internal static string JFGPGCKAHOJPEHDOENPOIFJOOGOLGAJFOPMI;
         internal static DateTime PLLPKHJKHGAKKDAOIGGKJMEAPMFICNJGMEFB;

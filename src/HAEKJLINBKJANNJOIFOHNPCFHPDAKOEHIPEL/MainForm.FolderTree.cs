@@ -2,7 +2,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
     using NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG;
 
-    internal partial class KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE
+    internal partial class MainForm
     {
         // The tree of the local folders, under the "Folder Structure" tab of the side.
         internal TalroDor.Explorer.LocalFolderTree FolderTree;

@@ -2,7 +2,7 @@ using Eto.Forms;
 
 namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-    internal partial class KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE
+    internal partial class MainForm
     {
         // The GDX actions that need the data of the symbol shown: export, copy, print and the
         // diagram; the GDX side turns them off while the remembered symbol is gone from its file.

@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 
 namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-    internal partial class KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE : MainFormKlasse
+    internal partial class MainForm : MainFormKlasse
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void FOKBNEFGLDHGNHFPOMAEGPOPMHAGMDDGLOMN(object sender, EventArgs e)

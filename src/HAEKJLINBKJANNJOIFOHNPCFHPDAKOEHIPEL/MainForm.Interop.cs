@@ -2,7 +2,7 @@ using System.Runtime.InteropServices;
 
 namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-    internal partial class KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE : GmsManager.MainFormKlasse
+    internal partial class MainForm : GmsManager.MainFormKlasse
     {
         internal static bool EKABPGKJMDOAFLBFOJOHGMIDJONDLDPPHOGA()
         {

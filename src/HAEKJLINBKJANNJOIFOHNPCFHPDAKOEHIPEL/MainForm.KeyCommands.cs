@@ -2,7 +2,7 @@ using Eto.Forms;
 
 namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-    internal partial class KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE
+    internal partial class MainForm
     {
         // The file controller under the name the key commands use.
         internal NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ Manager => KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;

@@ -7,7 +7,7 @@ using GmsManager;
 
 namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-	internal partial class KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE : MainFormKlasse
+	internal partial class MainForm : MainFormKlasse
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void MCJGGFMBBPDGPDBINGNDJBCKLDDGFGEIHFFD(object a, EventArgs b)

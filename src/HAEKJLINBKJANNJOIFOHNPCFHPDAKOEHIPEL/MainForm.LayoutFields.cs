@@ -1,6 +1,6 @@
 namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-    internal partial class KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE
+    internal partial class MainForm
     {
         /// <summary>
         /// Set once the comment panel of the symbol bar has been sized; a later build of the panel

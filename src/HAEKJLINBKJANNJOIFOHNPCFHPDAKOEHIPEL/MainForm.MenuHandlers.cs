@@ -5,7 +5,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
     using Eto.Forms;
     using GmsManager;
 
-    internal partial class KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE : MainFormKlasse
+    internal partial class MainForm : MainFormKlasse
     {
         /// <summary>
         /// Error flags of the drag-over and drop handlers: only the first failure after a reset

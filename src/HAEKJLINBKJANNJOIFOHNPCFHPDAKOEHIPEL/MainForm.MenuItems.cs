@@ -6,7 +6,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
     /// <summary>
     /// File and Edit menu items that the menu builders assign and the key-binding texts update.
     /// </summary>
-    internal partial class KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE : MainFormKlasse
+    internal partial class MainForm : MainFormKlasse
     {
         internal ButtonMenuItem newFileMenuItem, openFileMenuItem, saveFileMenuItem, saveFileAsMenuItem, saveAllFilesMenuItem,
             closeFileMenuItem, closeAllFilesMenuItem, closeAllFilesButCurrentMenuItem, recentProjectsMenuItem,

@@ -6,7 +6,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
     using Eto.Forms;
     using GmsManager;
 
-    internal partial class KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE : MainFormKlasse
+    internal partial class MainForm : MainFormKlasse
     {
         /// <summary>
         /// Fills the Project menu, so the Project item must already have been created. The images
@@ -383,7 +383,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         /// The static constructor runs the external call first and then sets the static version
         /// fields, once per application domain.
         /// </summary>
-        [MethodImpl( MethodImplOptions.NoInlining)] static KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE()
+        [MethodImpl( MethodImplOptions.NoInlining)] static MainForm()
         {
             IEBOKFAHKNFPLENCOLNAGAOKOMKHCGNCGCLH.HJMGNBHJIPEDBEMKCIKHKNOIADCBLHJNPHCJ.GEOIOOOGDNEAMNBLBNFCLBBMECFOMAEDJONP();
             JFGPGCKAHOJPEHDOENPOIFJOOGOLGAJFOPMI = "1.3.90";

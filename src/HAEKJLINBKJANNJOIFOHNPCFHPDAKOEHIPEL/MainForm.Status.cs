@@ -6,7 +6,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
     /// <summary>
     /// The search tool bar, the closing state and the pop-up focus timer of the main form.
     /// </summary>
-    internal partial class KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE : MainFormKlasse
+    internal partial class MainForm : MainFormKlasse
     {
         /// <summary>
         /// State the handlers read: IsClosing is set while the window closes and cleared again

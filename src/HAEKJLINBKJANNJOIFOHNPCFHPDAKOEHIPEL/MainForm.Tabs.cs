@@ -3,7 +3,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
     using GmsManager;
     using NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG;
 
-    internal partial class KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE : MainFormKlasse
+    internal partial class MainForm : MainFormKlasse
     {
         /// <summary>
         /// Adds item to the tabs of tabStrip (a page handed over from another strip or newly

@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 
 namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-    internal partial class KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE : GmsManager.MainFormKlasse
+    internal partial class MainForm : GmsManager.MainFormKlasse
     {
         /// <summary> Creates a panel holding the two editor switch buttons for
         /// the symbol bar; the caller places it. </summary>

@@ -9,7 +9,7 @@ using GmsManager;
 
 namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-    internal partial class KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE : MainFormKlasse
+    internal partial class MainForm : MainFormKlasse
     {
         void HHCCIJFGNGIMCGBIMKFFGABEDJBKOMMHGNDP()
         {

@@ -6,7 +6,7 @@ using GmsManager;
 
 namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-    internal partial class KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE : MainFormKlasse
+    internal partial class MainForm : MainFormKlasse
     {
         /// <summary>
         /// View / zoom: the clicked item alone is checked, the resolution type and factor follow it

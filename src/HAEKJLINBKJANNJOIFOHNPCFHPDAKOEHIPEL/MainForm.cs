@@ -11,7 +11,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
     /// <summary>
     /// Es handelt sich um die Klasse für die grafische Oberfläche zur Vorbereitung eines GMS für den Game-Manager.
     /// </summary>
-    internal partial class KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE : MainFormKlasse
+    internal partial class MainForm : MainFormKlasse
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void PIGGBBAMFNJGMFCMJLGLDKMDDGCMKJGCGDMN()

@@ -19,7 +19,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
   /// </summary>
   internal class PathPopupLabel : OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ
   {
-    private KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE owner;
+    private MainForm owner;
     private Eto.Forms.Form popupForm;
     private Eto.Forms.Control attachedControl;
     private float textWidth;
@@ -40,7 +40,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public void ShowPopup(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE popupOwner, string path, Panel anchor, int offsetX, int offsetY)
+    public void ShowPopup(MainForm popupOwner, string path, Panel anchor, int offsetX, int offsetY)
     {
       owner = popupOwner;
       // Any popup already registered with the owner blocks a new one, so only one shows at a time.

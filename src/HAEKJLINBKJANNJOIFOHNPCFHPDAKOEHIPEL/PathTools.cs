@@ -13,7 +13,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         internal static GmsManager.FileImageKeys EDEILDPLLMPOAEHOGPAMAAIGKIGDODENONLC(object mainForm, object fileName)
         {
             // Names found in this lookup get the Base image no matter what their extension is.
-            if (((KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE) mainForm).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF.ContainsKey((string) fileName))
+            if (((MainForm) mainForm).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF.ContainsKey((string) fileName))
                 return GmsManager.FileImageKeys.Base;
             string text = Path.GetExtension((string) fileName);
             // An extension mapping is used only if its image is actually loaded. Otherwise Unknown
@@ -353,7 +353,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string ChooseLicenceFile(object form)
         {
-            KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm = (KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE) form;
+            MainForm mainForm = (MainForm) form;
             OpenFileDialog openLicenceFileDialog = new OpenFileDialog();
             openLicenceFileDialog.CheckFileExists = true;
             openLicenceFileDialog.Directory = new Uri(GmsManager.Base.sysDir);

@@ -12,7 +12,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
     /// </summary>
     internal class RunController
     {
-        readonly KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm;
+        readonly MainForm mainForm;
 
         /// <summary> Run pages of the bottom bar, by base file. </summary>
         internal Dictionary<string, OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.NCGLMAEEAKHBPFAAEHLPGABEHHJNABCJLJPA> ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN;
@@ -20,7 +20,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         // processes paused by the pause command, by process id
         readonly HashSet<int> pausedProcesses = new HashSet<int>();
 
-        internal RunController(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm)
+        internal RunController(MainForm mainForm)
         {
             this.mainForm = mainForm;
             ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN = new Dictionary<string, OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.NCGLMAEEAKHBPFAAEHLPGABEHHJNABCJLJPA>(Base.stringComparer);
@@ -110,7 +110,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         {
             try
             {
-                if (!KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE.KLBJLIDJEOODBEJBNANLBLDJLAAFHLAPNLNO
+                if (!MainForm.KLBJLIDJEOODBEJBNANLBLDJLAAFHLAPNLNO
                     || !ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD.KLBJLIDJEOODBEJBNANLBLDJLAAFHLAPNLNO
                     || !IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab.KLBJLIDJEOODBEJBNANLBLDJLAAFHLAPNLNO)
                 {

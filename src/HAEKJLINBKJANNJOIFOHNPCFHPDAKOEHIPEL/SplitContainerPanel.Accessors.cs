@@ -9,7 +9,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
     /// </summary>
     internal partial class OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ
     {
-        internal OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE ownerForm)
+        internal OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ(MainForm ownerForm)
         {
             OwnerForm = ownerForm;
             InitializeLayout();

@@ -36,7 +36,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         }
 
         internal ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD Source;
-        internal KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE Owner;
+        internal MainForm Owner;
 
         internal string Name;
         internal GmsManager.BratezaSymbolVereinfachtStruct Symbol;

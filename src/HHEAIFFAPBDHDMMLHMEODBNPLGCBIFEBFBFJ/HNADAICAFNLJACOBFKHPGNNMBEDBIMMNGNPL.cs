@@ -12,7 +12,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
         /// the hint drawable paints.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal HNADAICAFNLJACOBFKHPGNNMBEDBIMMNGNPL(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form, string fileName)
+        internal HNADAICAFNLJACOBFKHPGNNMBEDBIMMNGNPL(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm form, string fileName)
             : base(form, false, GmsManager.ListBoxTyp.WortVorschlag)
         {
             mainWindow = form;

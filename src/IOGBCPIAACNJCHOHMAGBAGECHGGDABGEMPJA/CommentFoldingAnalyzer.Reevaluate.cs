@@ -22,7 +22,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             bool kommentarUeberBereich, bool vollstaendigNeu)
         {
             IEBOKFAHKNFPLENCOLNAGAOKOMKHCGNCGCLH.HJMGNBHJIPEDBEMKCIKHKNOIADCBLHJNPHCJ.GEOIOOOGDNEAMNBLBNFCLBBMECFOMAEDJONP();
-            Verwaltung = verwaltung as HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE;
+            Verwaltung = verwaltung as HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm;
             Comments = comments;
             KommentarZeichen = comments.CommentFirstPlaceChar.ToString();
             Zeilen = zeilen;

@@ -9,7 +9,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
     internal partial class CommentFoldingAnalyzer
     {
-        private KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE Verwaltung;
+        private MainForm Verwaltung;
         internal List<List<Tuple<int, int>>> QuotesPaareJeZeile;
         private List<List<Tuple<int, GmsManager.CommentTyp>>> KommentarMarkerJeZeile;
         internal List<GmsManager.CommentPositionenStruct> CommentPositionenListe;

@@ -6,7 +6,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
         /// state of the load are kept; the upper view is the primary one, the lower view (shown
         /// when the screen is split) the secondary one. The timers are set up last.
         /// </summary>
-        internal DocumentTab(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace workspace, string directory,
+        internal DocumentTab(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainForm, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace workspace, string directory,
             NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB tabPage, string tempPath, string motherUnit, GmsManager.ErrorType errorType) {
             DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = mainForm;
             LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL = workspace;

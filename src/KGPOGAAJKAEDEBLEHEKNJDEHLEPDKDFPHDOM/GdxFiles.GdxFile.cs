@@ -11,7 +11,7 @@ namespace GdxFiles
     /// </summary>
     internal class GdxFile : MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD
     {
-        internal GdxFile(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm) : base(mainForm) { }
+        internal GdxFile(MainForm mainForm) : base(mainForm) { }
 
         internal string FilePath => JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM;
         internal int BufferSize => FPGDDBNCBADGEDDOONBAMDPFPACBPCCNHFIH;

@@ -12,7 +12,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
     /// </summary>
     internal partial class GdxLibraryCalls
     {
-        private readonly KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE owner;
+        private readonly MainForm owner;
         // The reader/writer of the open file, and its stream while it is open for writing.
         internal MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD Gdx;
         private FileStream stream;
@@ -23,12 +23,12 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         private double[][] readValues;
         private int readRecord;
 
-        internal GdxLibraryCalls(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm, ref string message)
+        internal GdxLibraryCalls(MainForm mainForm, ref string message)
         {
             owner = mainForm;
         }
 
-        internal GdxLibraryCalls(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm, string systemFolder, ref string message) : this(mainForm, ref message)
+        internal GdxLibraryCalls(MainForm mainForm, string systemFolder, ref string message) : this(mainForm, ref message)
         {
         }
 

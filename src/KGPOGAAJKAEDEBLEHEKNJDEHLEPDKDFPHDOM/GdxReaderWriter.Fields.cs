@@ -53,7 +53,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 
 		#endregion
 
-		internal MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm)
+		internal MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD(MainForm mainForm)
 		{
 			DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = mainForm;
 		}
@@ -71,7 +71,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 		/// True while another program holds the file open for writing, so it can't be read yet.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool LMMMCAJDOALLBFLKHPJNGDPLAKGNLNPNJBNN(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm, string filePath)
+		internal static bool LMMMCAJDOALLBFLKHPJNGDPLAKGNLNPNJBNN(MainForm mainForm, string filePath)
 		{
 			try
 			{

@@ -13,7 +13,7 @@ namespace KeyBindingSettings
         /// Opens on the key bindings in force (KeyBindingTables); the defaults are the standard
         /// GMS-Manager set, and every command of KeyEventRelEnum is offered by its name.
         /// </summary>
-        internal KeyBindingsForm(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm)
+        internal KeyBindingsForm(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainForm)
         {
             ParentMainForm = mainForm;
             Title = "Key bindings";

@@ -13,7 +13,7 @@ namespace KeyBindingSettings
     /// </summary>
     internal partial class KeyBindingsForm : Form
     {
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE ParentMainForm;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm ParentMainForm;
         private TableLayout mainLayout;
         internal Panel EntryPanel;
         private Panel topPanel;

@@ -73,7 +73,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         internal static readonly HashSet<int> CLLFBJABKBFEKLHMBKCNLGOJIOAHADMAIKNP = new HashSet<int>();
 
         // Names other parts use for members of this class.
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA => mainForm;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA => mainForm;
         internal bool DJOALOILHANJLOKDGGJOOJAHOLABINLIACNN => isDisposing;
         internal Eto.Forms.UITimer IAHEPKIEBOPHEAEDDACKPKIBIDKNBOAJEFCN => EEIEENFGHJKFPDCMAPFHDEIBLMBDFAMANLGL;
         internal Dictionary<string, List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse>> IEMLGAOEMOBABNGAIBDDIIOPGMCBCEANHPPJ { get => errorsByFile; set => errorsByFile = value; }
@@ -87,7 +87,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         /// timer starts the instant-compile cycle when it is enabled.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal CompileFileInfo(string file, string motherUnit, string longDir, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm, string compareString, string shortDir, bool inBackground, string motherText, Eto.Drawing.Color color, GmsManager.CommentsStruct comments)
+        internal CompileFileInfo(string file, string motherUnit, string longDir, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainForm, string compareString, string shortDir, bool inBackground, string motherText, Eto.Drawing.Color color, GmsManager.CommentsStruct comments)
         {
             this.mainForm = mainForm;
             owner = mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;

@@ -16,7 +16,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         /// </summary>
         private List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse> previousErrors;
         private List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse> newErrors;
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainForm;
         private JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace owner;
         internal Prepare.LstFileAnalyzer CIMFGCCMFPMCEAIPEIBFHNGJOBGDAAENLLBB;
         internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH compileWorker;

@@ -12,7 +12,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
         /// one when none is given); the rows of tabs are laid out to its width and it takes their
         /// height.
         /// </summary>
-        internal TabStrip(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm, GmsManager.TabControlTyp type, Panel tabsPanel = null)
+        internal TabStrip(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainForm, GmsManager.TabControlTyp type, Panel tabsPanel = null)
         {
             DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = mainForm;
             tabControlType = type;

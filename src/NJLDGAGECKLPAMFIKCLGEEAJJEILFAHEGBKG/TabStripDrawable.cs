@@ -11,7 +11,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 {
     class TabStripDrawable  : Drawable
     {
-        internal KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE Host;
+        internal MainForm Host;
         internal Graphics PaintGraphics;
         internal Color TabBackColor;
         internal TabStrip TabStrip;
@@ -50,7 +50,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
         [MethodImpl(MethodImplOptions.NoInlining)]
         Font MarkFont() { return TabStrip.DEIONIFKICLAOJGDPDIFOIFFDCAIECOPAENN; }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void Initialize(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE a, TabStrip b)
+        internal void Initialize(MainForm a, TabStrip b)
         {
             this.TabStrip=b;
             this.TabType=b.NGPKELJFBMCDPMMMEJLIPPICLEBJMONICMBG();

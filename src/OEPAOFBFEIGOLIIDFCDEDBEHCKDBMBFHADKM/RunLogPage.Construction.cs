@@ -18,7 +18,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
         /// take up the results once the run is over (ResultTimer) and place the bottom panel.
         /// The timers are started by the run itself.
         /// </summary>
-        internal NCGLMAEEAKHBPFAAEHLPGABEHHJNABCJLJPA(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE ownerForm, string listKey,
+        internal NCGLMAEEAKHBPFAAEHLPGABEHHJNABCJLJPA(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm ownerForm, string listKey,
             NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB listState)
         {
             this.ownerForm = ownerForm;

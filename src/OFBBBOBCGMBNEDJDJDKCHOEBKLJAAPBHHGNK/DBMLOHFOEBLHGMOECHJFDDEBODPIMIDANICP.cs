@@ -18,7 +18,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form, bool selectMode, GmsManager.ListBoxTyp type)
+        internal DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm form, bool selectMode, GmsManager.ListBoxTyp type)
         {
             Initialize(form, selectMode, type);
         }

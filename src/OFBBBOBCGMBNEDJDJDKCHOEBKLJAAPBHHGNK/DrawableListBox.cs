@@ -108,7 +108,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void Initialize(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form, DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP container, bool selectMode)
+        private void Initialize(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm form, DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP container, bool selectMode)
         {
             this.mainForm = form;
             this.host = container;
@@ -1122,7 +1122,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
             this.timer.Enabled = false;
         }
 
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainForm;
 
         internal UITimer timer;
 

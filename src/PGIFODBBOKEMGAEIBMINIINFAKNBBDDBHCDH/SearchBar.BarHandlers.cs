@@ -25,15 +25,15 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         internal int controlHeight;
 
         // The bar's buttons are made by the main form's button helpers.
-        private KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE buttonFactory => DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
+        private MainForm buttonFactory => DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
 
-        private JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE AddToggleButton(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE factory, TableLayout layout, int row, ref int column, int height, int width, string imageKey, string toolTip, bool marked, EventHandler<EventArgs> clickHandler)
+        private JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE AddToggleButton(MainForm factory, TableLayout layout, int row, ref int column, int height, int width, string imageKey, string toolTip, bool marked, EventHandler<EventArgs> clickHandler)
         {
             return AIFMLNIDGLDIJFLAKICDECKINDKHFPHIKKBM(factory, layout, row, ref column, height, width, imageKey, toolTip, marked, clickHandler);
         }
 
         /// <summary> A toggle showing text, in row 0 of the layout at column, column moved on. </summary>
-        private JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE AddCheckButton(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE factory, TableLayout layout, ref int column, int height, int width, string text, string toolTip, bool marked, EventHandler<EventArgs> clickHandler)
+        private JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE AddCheckButton(MainForm factory, TableLayout layout, ref int column, int height, int width, string text, string toolTip, bool marked, EventHandler<EventArgs> clickHandler)
         {
             JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE button = AddTextButton(layout, ref column, height, width, text, marked, clickHandler);
             button.ToolTip = toolTip;
@@ -162,7 +162,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
     /// <summary> The flat buttons of the search bar, made by the main form. </summary>
     internal static class SearchBarButtonFactory
     {
-        extension(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE owner)
+        extension(MainForm owner)
         {
             /// <summary> A flat button showing the image named imageKey at (column, row), column moved on. </summary>
             internal GmsManagerPrepare.FlatButton CreateButton(TableLayout layout, int row, ref int column, int height, int width, string imageKey, string toolTip, EventHandler<EventArgs> clickHandler)

@@ -29,7 +29,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         private ZALTARIA.GdxToolPanel HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK() => IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal SearchBar(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm)
+        internal SearchBar(MainForm mainForm)
         {
             DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = mainForm;
             GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI = new IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
@@ -53,7 +53,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         /// column moved on by one; marked when it starts as the current choice.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE AIFMLNIDGLDIJFLAKICDECKINDKHFPHIKKBM(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE owner, Eto.Forms.TableLayout layout, int row, ref int column, int height, int width, string imageKey, string toolTip, bool marked, EventHandler<EventArgs> clickHandler)
+        internal static JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE AIFMLNIDGLDIJFLAKICDECKINDKHFPHIKKBM(MainForm owner, Eto.Forms.TableLayout layout, int row, ref int column, int height, int width, string imageKey, string toolTip, bool marked, EventHandler<EventArgs> clickHandler)
         {
             JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE button = new JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE { Image = ImageAndFontBase.SymbolLeistenImages[imageKey], Height = height, Width = width, ToolTip = toolTip, BackgroundColor = Eto.Drawing.SystemColors.ControlLight };
             button.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(marked);

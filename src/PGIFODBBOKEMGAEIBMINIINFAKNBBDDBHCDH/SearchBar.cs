@@ -30,7 +30,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         private Eto.Forms.UITimer refreshTimer;
         private string lastSearchText;
         private int lastSearchPosition;
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE resultView;
+        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm resultView;
         internal JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace editor;
         internal ZALTARIA.DAPJFMNGIEOBGAPENPIBNJMMCEFEIMKKAPGF searchResults;
         internal Eto.Forms.Panel contentPanel;

@@ -7,7 +7,7 @@ namespace Prepare
 
     internal partial class LstFileAnalyzer
     {
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE sourceFileCache;
+        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm sourceFileCache;
         private Dictionary<string, IncludeState> includeStates;
         internal GmsManager.IncludeFileNumberPerLineNumberStruct[] IncludeFileNumberPerLine;
         internal Dictionary<string, GmsManager.FilPositionenInDateiStruct> EGFKCAGAKKPLPPKDOKNJNBOFKNKBENCKAJKG;

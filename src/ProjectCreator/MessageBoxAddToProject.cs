@@ -13,7 +13,7 @@ namespace ProjectCreator
     /// </summary>
     internal partial class MessageBoxAddToProject : Dialog
     {
-		private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE owner;
+		private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm owner;
 		/// <summary>
 		/// Set only by the button handlers, just before closing; if the dialog closes another way
 		/// it keeps whatever value it held before.

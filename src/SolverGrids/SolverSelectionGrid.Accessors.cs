@@ -50,7 +50,7 @@ namespace SolverGrids {
 
 		// The column scroll bar is made for the panel the grid fills; showRows sets the row bar.
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void BindContext(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE owner, Panel parent, bool showRows) {
+		internal void BindContext(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm owner, Panel parent, bool showRows) {
 			DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP = parent;
 			KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PCHDEMNCCHFHCFANGFGNACCIENCKIPBNOEEF(parent);
 			KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.ScrollOrientation = Orientation.Horizontal;
@@ -60,7 +60,7 @@ namespace SolverGrids {
 
 		// Grid and row bar side by side, the column bar below them.
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void RegisterContext(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE owner, Panel parent) {
+		internal void RegisterContext(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm owner, Panel parent) {
 			ContainerControl = new TableLayout(2, 2);
 			ContainerControl.SetColumnScale(0, true);
 			ContainerControl.SetRowScale(0, true);

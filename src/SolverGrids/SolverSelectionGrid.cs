@@ -6,7 +6,7 @@ using Eto.Drawing;
 
 namespace SolverGrids {
 	partial class SolverSelectionGrid : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.NGBMEPMLOBDNNKFMELAEENGPPLPGECDIJGDB {
-		internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE Context;
+		internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm Context;
 		internal GmsManager.Dialogs.StandardSolverDialog Selection;
 
 		Panel hostPanel;

@@ -17,7 +17,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 
         #region [zum Speicher schreiben]
 
-        internal KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
+        internal MainForm DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
         static internal SymbolTypen[] EIMHAJKHBIIJKANKKCIJCGPKLFGFJNFKMMCI = (SymbolTypen[])Enum.GetValues(typeof(SymbolTypen));
         internal static Dictionary<SymbolTypen, int> PHKAOBAIJKCJDJMHOCLOCCGIOEOFOOGAMAPF = new Dictionary<SymbolTypen, int>();
         internal static Dictionary<int, SymbolTypenSpezifizierungen> LBFDEKCCAMCAGGMNDCGNAHLMMCOAIEDNGFEC = new Dictionary<int, SymbolTypenSpezifizierungen>();
@@ -245,7 +245,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                     byte[] nameBytes = new byte[nameLength];
                     stream.Read(nameBytes, 0, nameLength);
                     string name = GmsManager.Base.TextFileFormatEncoding.GetString(nameBytes);
-                    string expectedName = ((KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)fileSettings).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.DBJFFLAFEPOCDPBFCOBNOEPDKIMIPBJEADID;
+                    string expectedName = ((MainForm)fileSettings).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.DBJFFLAFEPOCDPBFCOBNOEPDKIMIPBJEADID;
                     if (name == expectedName)
                     {
                         return true;

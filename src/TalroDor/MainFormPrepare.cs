@@ -4,7 +4,7 @@ using Eto.Forms;
 
 namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-    internal partial class KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE : GmsManager.MainFormKlasse
+    internal partial class MainForm : GmsManager.MainFormKlasse
     {
         #region OnKeyDown
         /// <summary>

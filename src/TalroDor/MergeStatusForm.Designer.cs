@@ -11,7 +11,7 @@ namespace TalroDor
     /// </summary>
     internal partial class MergeStatusForm : Form
     {
-        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm;
+        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainForm;
         ZALTARIA.MergeForm mergeDialog;
         GdxFiles.GdxFile[] inputFiles;
         GdxFiles.GdxFile outputFile;

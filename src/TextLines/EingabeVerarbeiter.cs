@@ -7,13 +7,13 @@ using gms = GmsManager.Base;
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
     internal class GPJJMGACJIKIKDBJPKAIIHNKGDMGAEGBOIMD {
 
-        KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE Besitzer;
+        MainForm Besitzer;
         internal string DokumentSchluessel;
 
         bool disposed;
 
         /// <summary>Typed changes of the document registered under DokumentSchluessel in the owner's workspace.</summary>
-        internal GPJJMGACJIKIKDBJPKAIIHNKGDMGAEGBOIMD(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE besitzer) {
+        internal GPJJMGACJIKIKDBJPKAIIHNKGDMGAEGBOIMD(MainForm besitzer) {
             Besitzer = besitzer;
         }
 

@@ -7,7 +7,7 @@ namespace VALDAREN
 {
     class OPEBJFHIOJADPCKDPGDLLPPNJBMNOAHBDODP : TextBox
     {
-        internal KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE Dialog;
+        internal MainForm Dialog;
         internal Form frm;
         internal string index;
 

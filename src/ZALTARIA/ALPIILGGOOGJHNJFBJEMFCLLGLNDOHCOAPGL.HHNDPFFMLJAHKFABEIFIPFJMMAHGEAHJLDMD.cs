@@ -9,7 +9,7 @@ namespace ZALTARIA
 {
     internal class MergeForm : Form
     {
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE manager;
+        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm manager;
         internal TableLayout mainLayout;
         internal List<KKFLBPHLKAGGGACBGMJPPNELLCOIEDEFGJND> filePanels; //Collection of all Panels for Gms-Files to merge
         internal bool keepFormOpen;
@@ -24,7 +24,7 @@ namespace ZALTARIA
         private Button saveListButton;
         internal Label headlineLabel;
 
-        internal MergeForm(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE manager)
+        internal MergeForm(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm manager)
         {
             this.manager = manager;
             filePanels = new List<KKFLBPHLKAGGGACBGMJPPNELLCOIEDEFGJND>();

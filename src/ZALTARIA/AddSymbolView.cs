@@ -13,7 +13,7 @@ namespace ZALTARIA
     internal class AddSymbolView : IDisposable
     {
 
-        private KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE owner;
+        private MainForm owner;
 
         private PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD parentView;
 
@@ -194,7 +194,7 @@ namespace ZALTARIA
                 GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error AS1081", GmsManager.Severity.Normal);
             }
         }
-        internal Eto.Forms.Panel CreatePanel(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE action, Eto.Forms.Panel container, System.Int32 left, System.Int32 top)
+        internal Eto.Forms.Panel CreatePanel(MainForm action, Eto.Forms.Panel container, System.Int32 left, System.Int32 top)
         {
             var panel = new Eto.Forms.Panel();
             panel.Left = left;

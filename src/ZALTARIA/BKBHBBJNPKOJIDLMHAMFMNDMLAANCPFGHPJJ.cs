@@ -12,7 +12,7 @@ namespace ZALTARIA
     internal class BKBHBBJNPKOJIDLMHAMFMNDMLAANCPFGHPJJ : GmsManager.Base
     {
         // ReSharper restore InconsistentNaming
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE rowNameSource;
+        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm rowNameSource;
         private PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD parent;
         internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH BAEHLNCONLHIKKAMLNBNINCDKIINHCAFFMJG;
 
@@ -38,7 +38,7 @@ namespace ZALTARIA
         /// Keeps the function names, hands back the row names built from them and wires the
         /// worker that computes the statistics.
         /// </summary>
-        internal BKBHBBJNPKOJIDLMHAMFMNDMLAANCPFGHPJJ(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE source, string[] functionNames, out string[] headerNames)
+        internal BKBHBBJNPKOJIDLMHAMFMNDMLAANCPFGHPJJ(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm source, string[] functionNames, out string[] headerNames)
         {
             rowNameSource = source;
             BBIAKLBEEJBIBABMBKJHCLFEHKDAFKFOBKKL = functionNames;
@@ -102,7 +102,7 @@ namespace ZALTARIA
         /// "Median". Other names stay null. A parse failure is logged and the remaining names are
         /// left null.
         /// </summary>
-        private void BuildRowNames(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE source, out string[] newRowNames)
+        private void BuildRowNames(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm source, out string[] newRowNames)
         {
             newRowNames = new string[BBIAKLBEEJBIBABMBKJHCLFEHKDAFKFOBKKL.Length];
             var set = new HashSet<string>(MinMaxMeanFunktionen);

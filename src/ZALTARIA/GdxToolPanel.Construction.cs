@@ -24,7 +24,7 @@ namespace ZALTARIA
         internal GdxToolPanel(GmsGdx.GdxFileManager owner)
         {
             IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP = owner;
-            KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form = owner.Owner;
+            MainForm form = owner.Owner;
             IGEKBKNBANNEKDAGEBDCJLDPLDBKFNBEBHAM = new TabStrip(form, GmsManager.TabControlTyp.OhneKreuz);
             IGEKBKNBANNEKDAGEBDCJLDPLDBKFNBEBHAM.IHHPLPBMJKDAKEKHLBKOIEMKELAGAKBHCOIB.Content = IGEKBKNBANNEKDAGEBDCJLDPLDBKFNBEBHAM.FEFAKFFAPMEGGBCIKJBNMNIMKBLNACPFOMPK;
             TabView = new TableLayout(1, 2);

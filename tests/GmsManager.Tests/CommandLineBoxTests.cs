@@ -15,7 +15,7 @@ namespace GmsManager.Tests
         public void OkOfTheCommandLineBoxInTheSymbolBarSetsTheBaseFileOptions()
         {
             TestPlatform.Ensure();
-            var form = (KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            var form = (MainForm)TestPlatform.Application.MainForm;
             string dir = Path.Combine(Path.GetTempPath(), "cmdline" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             string file = Path.Combine(dir, "m.gms");

@@ -11,10 +11,10 @@ namespace GmsManager.Tests
 {
     public class CompileRunTests
     {
-        static KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE Form()
+        static MainForm Form()
         {
             TestPlatform.Ensure();
-            return (KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            return (MainForm)TestPlatform.Application.MainForm;
         }
 
         static void Ui(Action a) => TestPlatform.Application.Invoke(a);
@@ -40,7 +40,7 @@ namespace GmsManager.Tests
 
         // Opens a new model as the program opens a file named on its command line: a project of
         // its own with the model as base file.
-        static string OpenModel(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form, string text, string system = null)
+        static string OpenModel(MainForm form, string text, string system = null)
         {
             string dir = Path.Combine(Path.GetTempPath(), "compiletests" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
@@ -86,7 +86,7 @@ namespace GmsManager.Tests
         }
 
         // Opens the model with instant compile on (the default mode) and waits for its errors.
-        static JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace Compile(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form, string text, int count, out string file)
+        static JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace Compile(MainForm form, string text, int count, out string file)
         {
             InstantCompileMode mode = BaseUni.SteuerungsDateiInformationen.instantCompileMode;
             BaseUni.SteuerungsDateiInformationen.instantCompileMode = InstantCompileMode.CompileOhneCall;

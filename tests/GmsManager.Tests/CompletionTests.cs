@@ -6,10 +6,10 @@ namespace GmsManager.Tests
 {
     public class CompletionTests
     {
-        static HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE MainForm()
+        static HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm MainForm()
         {
             TestPlatform.Ensure();
-            return (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            return (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;
         }
 
         [Fact]

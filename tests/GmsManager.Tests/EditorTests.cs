@@ -11,10 +11,10 @@ namespace GmsManager.Tests
 {
     public class EditorTests
     {
-        static HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE MainForm()
+        static HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm MainForm()
         {
             TestPlatform.Ensure();
-            return (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            return (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;
         }
 
         static T Ui<T>(Func<T> f) { T r = default; TestPlatform.Application.Invoke(() => r = f()); return r; }
@@ -89,7 +89,7 @@ namespace GmsManager.Tests
             catch (Exception) { return false; }
         }
 
-        static Views ViewsOf(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form) => form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ;
+        static Views ViewsOf(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm form) => form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ;
 
         // Syntax highlighting is switched on for .gms as the tab menu does it.
         static Doc OpenModel(string text)

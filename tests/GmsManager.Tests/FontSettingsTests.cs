@@ -1,7 +1,7 @@
 using System.IO;
 using System.Linq;
 using Xunit;
-using MainForm = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE;
+using MainForm = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm;
 
 namespace GmsManager.Tests
 {

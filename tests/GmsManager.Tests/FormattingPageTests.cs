@@ -2,7 +2,7 @@ using System.IO;
 using System.Linq;
 using Eto.Forms;
 using Xunit;
-using MainForm = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE;
+using MainForm = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm;
 using Settings = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ProjectFileManager;
 
 namespace GmsManager.Tests

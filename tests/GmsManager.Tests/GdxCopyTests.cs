@@ -5,7 +5,7 @@ using System.Linq;
 using Eto.Forms;
 using Xunit;
 using static GmsManager.Tests.GdxViewTests;
-using MainForm = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE;
+using MainForm = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm;
 using Page = ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD;
 
 namespace GmsManager.Tests

@@ -101,7 +101,7 @@ namespace GmsManager.Tests
         public void ClickOnTitleRowOfValuesGridAddsNoRow()
         {
             TestPlatform.Ensure();
-            var page = GdxEditTests.ShowP((HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm, "title.gdx");
+            var page = GdxEditTests.ShowP((HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm, "title.gdx");
             bool adding = true;
             GdxViewTests.Ui(() =>
             {
@@ -123,7 +123,7 @@ namespace GmsManager.Tests
         public void StatisticsGridSizedBeforeThePickPaintsItsRows()
         {
             TestPlatform.Ensure();
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;
             string dir = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName())).FullName;
             var page = GdxViewTests.Open(main, GdxViewTests.WriteGdx(dir, "sums.gdx"));
             var sums = page.JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB;
@@ -149,7 +149,7 @@ namespace GmsManager.Tests
         public void ColumnBarAtItsEndShowsTheLastColumn()
         {
             TestPlatform.Ensure();
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;
             string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName() + ".gdx");
             var w = new GdxFiles.GdxFile(null);
             w.CreateFile(path, path, "", Ionic.Zlib.CompressionLevel.None);
@@ -189,7 +189,7 @@ namespace GmsManager.Tests
         public void MaxDecimalsColumnOfASingleValueFitsTheValue()
         {
             TestPlatform.Ensure();
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;
             string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName() + ".gdx");
             var w = new GdxFiles.GdxFile(null);
             w.CreateFile(path, path, "", Ionic.Zlib.CompressionLevel.None);
@@ -228,7 +228,7 @@ namespace GmsManager.Tests
         public void TabInAGridScrolledToItsEndMovesTheMarkOn()
         {
             TestPlatform.Ensure();
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;
             string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName() + ".gdx");
             var w = new GdxFiles.GdxFile(null);
             w.CreateFile(path, path, "", Ionic.Zlib.CompressionLevel.None);

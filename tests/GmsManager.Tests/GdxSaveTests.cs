@@ -3,7 +3,7 @@ using System.IO;
 using System.Linq;
 using Xunit;
 using static GmsManager.Tests.GdxViewTests;
-using MainForm = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE;
+using MainForm = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm;
 using Page = ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD;
 
 namespace GmsManager.Tests

@@ -16,10 +16,10 @@ namespace GmsManager.Tests
     {
         const string NoLicenceMessage = "No valid license file.\nTherefore your changed files will not be saved";
 
-        static HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE Main()
+        static HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm Main()
         {
             TestPlatform.Ensure();
-            return (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            return (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;
         }
 
         [Fact]

@@ -97,7 +97,7 @@ namespace GmsManager.Tests
             };
             TestPlatform.Application.Invoke(() =>
             {
-                form = new ZALTARIA.MergeForm((HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm);
+                form = new ZALTARIA.MergeForm((HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm);
                 form.Show();
                 form.FindChild<Button>("AddFilesButton").PerformClick();
                 beforeOk?.Invoke(form);

@@ -12,7 +12,7 @@ namespace GmsManager.Tests
     /// <summary>The running main form, its menu entries and a scratch folder with the stand-in system set.</summary>
     static class MainFormUi
     {
-        internal static KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE Form => (KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+        internal static MainForm Form => (MainForm)TestPlatform.Application.MainForm;
 
         internal static ButtonMenuItem Item(IEnumerable<MenuItem> items, string text)
         {

@@ -12,7 +12,7 @@ namespace GmsManager.Tests
     // log line to its source.
     public class RunStopAndLogLineTests
     {
-        static KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form;
+        static MainForm form;
         static void Ui(Action a) => TestPlatform.Application.Invoke(a);
 
         // A model opened in a project of its own with options as its command-line options, its

@@ -14,7 +14,7 @@ namespace GmsManager.BackgroundThreads
     {
         #region Class Members
 
-        private KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE backgroundControl; // Background Control
+        private MainForm backgroundControl; // Background Control
         private OBBDADLDKAGGCJDJEKKICJFCHPJECOPMCKIK graphicParentControl; // Grafik Parent Control
         private Bitmap backgroundImage; // Hintergundbild
         private Graphics controlGraphics; // ControlGrafik

@@ -9,7 +9,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
     /// or left edge to the splitter.
     /// </summary>
     internal partial class OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ : Panel {
-        internal KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE OwnerForm;
+        internal MainForm OwnerForm;
         TableLayout layout;
         public Panel Panel1, Panel2;
         public SplitterBar Splitter;

@@ -9,7 +9,7 @@ namespace GmsManager.Dialogs
 
     internal partial class StandardSolverDialog : Dialog
     {
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm;
+        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainForm;
         internal TableLayout MainLayout;
         private Button okButton, cancelButton;
         private System.Diagnostics.Process bratezaProcess;

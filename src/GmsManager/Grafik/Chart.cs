@@ -6,7 +6,7 @@ namespace GmsManager.Grafik
 {
     partial class Chart : IDisposable
     {
-        private KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE dataSource;
+        private MainForm dataSource;
         internal ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD project;
         private OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG.ChartRenderer dataProvider;
         private LEEPPDFODNKNONMADODMKCGHFMBIMFFFKIPM.BCODJGHOGEILHDHCLMIEJJENHGAEKEGDOFMK chartDefinition;

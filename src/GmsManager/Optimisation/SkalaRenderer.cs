@@ -10,7 +10,7 @@ namespace GmsManager.Optimisation
     {
         #region variables
 
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE chartHelper;
+        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm chartHelper;
         private ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD gridSystem;
         private ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.OBBDADLDKAGGCJDJEKKICJFCHPJECOPMCKIK chartRectangle;
         private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH worker;
@@ -77,7 +77,7 @@ namespace GmsManager.Optimisation
         /// The scale renderer of a chart of the main window: its worker draws the scale picture.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal SkalaRenderer(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm)
+        internal SkalaRenderer(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainForm)
         {
             chartHelper = mainForm;
             worker = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH { WorkerSupportsCancellation = true };

@@ -20,7 +20,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 		/// ~/.GMS-Manager elsewhere; the colour and font-style name maps the settings file uses are
 		/// filled here, before the first LoadControlFile.
 		/// </summary>
-		internal ProjectFileManager(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm)
+		internal ProjectFileManager(MainForm mainForm)
 		{
 			this.mainForm = mainForm;
 			maxRecentProjectFiles = 5;

@@ -17,7 +17,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 	{
 		#region members
 
-		private KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm;
+		private MainForm mainForm;
 		internal Dictionary<string, string> CFBNEOFAABKJGIEBBPKEJAOJHCGFHDPEHMMH;
 		internal Dictionary<string, Color> OGELGFAFFBAODMHNJKANOPMLBLICABKDJBOM;
 		internal List<MutterdateiNameUndSubdateiNameStruct> POPKIAMIADJOFNOJIBCDGKAKMEGHNCALKDJL;

@@ -99,7 +99,7 @@ namespace TalroDor.Class
         /// which is reset to 0 first. Any exception is logged, not thrown, so the row may be left
         /// half built.
         /// </summary>
-        internal void Setup(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE owner, ZALTARIA.GdxToolPanel grid, FontPanel panel, TableLayout layout, int buttonSize, string caption, Font captionFont, int labelWidth, GmsManager.GDXFontInformationenStruct fontInfo, ref int width, bool withAlignment, bool withTextBox)
+        internal void Setup(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm owner, ZALTARIA.GdxToolPanel grid, FontPanel panel, TableLayout layout, int buttonSize, string caption, Font captionFont, int labelWidth, GmsManager.GDXFontInformationenStruct fontInfo, ref int width, bool withAlignment, bool withTextBox)
         {
             try
             {

@@ -19,7 +19,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         /// <summary>
         /// The margin of one view (the split view's when splitEditor is set) of the file's document.
         /// </summary>
-        internal LHOKBKCGEEOACNMIAJHOJCAEBCHKGHJBMKBI(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE host, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace documents, string fileName, bool splitEditor)
+        internal LHOKBKCGEEOACNMIAJHOJCAEBCHKGHJBMKBI(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm host, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace documents, string fileName, bool splitEditor)
         {
             Host = host;
             Documents = documents;
@@ -30,7 +30,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             BoxSize = 10;
         }
 
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE Host { get; set; }
+        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm Host { get; set; }
         private JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace Documents { get; set; }
         private Eto.Drawing.Color MarginBackgroundColor { get; set; }
         private Eto.Drawing.Color RegionLineColor { get; set; }

@@ -21,7 +21,7 @@ namespace TalroDor.Explorer
         /// of "/"), each closed, and the watcher of the disks; folders are read and watched once
         /// they are opened.
         /// </summary>
-        internal LocalFolderTree(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace workspace)
+        internal LocalFolderTree(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainForm, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace workspace)
             : base(mainForm, workspace, TreeViewTyp.Jobs)
         {
             // The roots are made as nodes of the form's folder tree, so it is this one from now.
@@ -37,7 +37,7 @@ namespace TalroDor.Explorer
         }
 
         // The tree's parts under the names this tree gives them.
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainWindow => DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
+        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainWindow => DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
         internal Dictionary<string, FolderNode> rootNodes { get => IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF; set => IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF = value; }
         internal List<FolderNode> visibleNodes => HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB;
         private UITimer redrawTimer => FMFEHDPKKLOMHGJJIHNGBCPEEMFLBBPGOPDF;
