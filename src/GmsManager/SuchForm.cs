@@ -9,7 +9,7 @@ using GmsManager;
 
 namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 {
-    internal partial class KNEDEEJJKLFKLEICHCKCCNABDDFBHBJALGHH
+    internal partial class SuggestionProvider
     {
         /// <summary>
         /// Decides what the suggestion list does for the text before the cursor: Neu rebuilds it

@@ -5,7 +5,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
     using System.Runtime.CompilerServices;
     using FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK;
 
-    internal partial class KNEDEEJJKLFKLEICHCKCCNABDDFBHBJALGHH : CPDDPGJMKNNNJNPJPLDFCLBFMJJMLOENODMC
+    internal partial class SuggestionProvider : CPDDPGJMKNNNJNPJPLDFCLBFMJJMLOENODMC
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         int KDAJKIJCENDINHACPBPGDDMHGELBLNKNOMPE(
@@ -196,7 +196,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        static KNEDEEJJKLFKLEICHCKCCNABDDFBHBJALGHH()
+        static SuggestionProvider()
         {
             // This runs first, before the two names below are set, because they are read once the
             // type is in use.

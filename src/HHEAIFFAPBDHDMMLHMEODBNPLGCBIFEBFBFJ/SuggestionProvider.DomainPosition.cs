@@ -1,6 +1,6 @@
 namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 {
-    internal partial class KNEDEEJJKLFKLEICHCKCCNABDDFBHBJALGHH
+    internal partial class SuggestionProvider
     {
         // Commas between the opening bracket and the word typed: the domain position the cursor is in.
         internal int AnzahlKommasVorSuchbegriff;

@@ -3,7 +3,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 {
     using System.Collections.Generic;
     using System.Linq;
-    internal partial class KNEDEEJJKLFKLEICHCKCCNABDDFBHBJALGHH : FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.CPDDPGJMKNNNJNPJPLDFCLBFMJJMLOENODMC
+    internal partial class SuggestionProvider : FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.CPDDPGJMKNNNJNPJPLDFCLBFMJJMLOENODMC
     {
         /// <summary>
         /// Builds the suggestion list from the symbol pair, the trigger and the word typed. It
@@ -11,7 +11,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
         /// menu. Every other path returns 0, including one that ends in an exception.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private int OBDNKMOMBAHOMGALFNKMOKOPCGGAMCONBABE(System.Tuple<GmsManager.BratezaSymbolVereinfachtStruct, GmsManager.BratezaSymbolVereinfachtStruct> BratezaSymbol, string Ausloeser, string Wort, KNEDEEJJKLFKLEICHCKCCNABDDFBHBJALGHH.PNCJENHNHJBDDLABCLNPOMDIICMKGKAIFCPD Modus)
+        private int OBDNKMOMBAHOMGALFNKMOKOPCGGAMCONBABE(System.Tuple<GmsManager.BratezaSymbolVereinfachtStruct, GmsManager.BratezaSymbolVereinfachtStruct> BratezaSymbol, string Ausloeser, string Wort, SuggestionProvider.PNCJENHNHJBDDLABCLNPOMDIICMKGKAIFCPD Modus)
         {
             try
             {

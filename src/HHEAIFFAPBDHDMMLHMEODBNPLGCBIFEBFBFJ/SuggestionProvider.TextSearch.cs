@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 {
-    internal partial class KNEDEEJJKLFKLEICHCKCCNABDDFBHBJALGHH
+    internal partial class SuggestionProvider
     {
         // The text marked in the editor when the pass took it over.
         internal string KLCJMEBLHJIIPEMBPIGEPBKEELODCDBOGIPM = "";

@@ -9,7 +9,7 @@ using System.Management;
 
 namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 {
-    internal partial class KNEDEEJJKLFKLEICHCKCCNABDDFBHBJALGHH : FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.CPDDPGJMKNNNJNPJPLDFCLBFMJJMLOENODMC
+    internal partial class SuggestionProvider : FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.CPDDPGJMKNNNJNPJPLDFCLBFMJJMLOENODMC
     {
         /// <summary>
         /// Uses the symbol filter allButSetsOnlyWithSubsets plus three keyword lists. It differs

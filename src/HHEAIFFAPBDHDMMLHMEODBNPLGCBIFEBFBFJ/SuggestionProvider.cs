@@ -9,7 +9,7 @@ using System.Linq;
 
 namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 {
-	internal partial class KNEDEEJJKLFKLEICHCKCCNABDDFBHBJALGHH : FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.CPDDPGJMKNNNJNPJPLDFCLBFMJJMLOENODMC
+	internal partial class SuggestionProvider : FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.CPDDPGJMKNNNJNPJPLDFCLBFMJJMLOENODMC
 	{
 		#region Felder
 
@@ -164,7 +164,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 		/// Destruktor, der das Dispose ausführt.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		~KNEDEEJJKLFKLEICHCKCCNABDDFBHBJALGHH()
+		~SuggestionProvider()
 		{
 			// The finalizer passes false, so the timers are not released there.
 			this.Dispose(false);

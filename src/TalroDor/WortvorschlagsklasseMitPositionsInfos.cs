@@ -5,7 +5,7 @@ using GmsManager;
 
 namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 {
-    partial class KNEDEEJJKLFKLEICHCKCCNABDDFBHBJALGHH
+    partial class SuggestionProvider
     {
         /// <summary>
         /// Splits teilstring at brackets and commas and collects the pieces, upper-cased, until the
