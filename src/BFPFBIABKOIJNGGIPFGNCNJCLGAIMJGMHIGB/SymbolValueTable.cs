@@ -40,7 +40,7 @@ namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
             {
                 // Kept at one or more so later code that uses this field never sees zero.
                 KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO = GmsManager.MathBase.Max(KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO, 1);
-                int padding = VALDAREN.LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.FLKOJFDIMJKFPBJCIEMJHKOBFJBHMMAGOMFN * 2;
+                int padding = VALDAREN.GdxTableGrid.FLKOJFDIMJKFPBJCIEMJHKOBFJBHMMAGOMFN * 2;
                 float rw = 0;
                 // The caller passes labelsMeasured by reference, so labels are measured and their
                 // index vector is added to indexVectors once per call sequence, not once per
@@ -104,7 +104,7 @@ namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
             var graphics = new Eto.Drawing.Graphics(new Eto.Drawing.Bitmap(OHEBENHADIMLMEBCCABBONGNFFKFPMNKHBJN + 100, 22, Eto.Drawing.PixelFormat.Format24bppRgb));
             try
             {
-                int padding = VALDAREN.LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.FLKOJFDIMJKFPBJCIEMJHKOBFJBHMMAGOMFN * 2;
+                int padding = VALDAREN.GdxTableGrid.FLKOJFDIMJKFPBJCIEMJHKOBFJBHMMAGOMFN * 2;
                 float wh = 0;
                 float headerWidth = 0;
                 // Each header string adds its measured width plus padding, so headerWidth is the

@@ -106,9 +106,9 @@ namespace VALDAREN
                 // The box area on the left of each cell is kept free of text and the cell is
                 // shrunk by one pixel on the right and two at the top so text does not overlap the
                 // grid lines.
-                forField.X += LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.FLKOJFDIMJKFPBJCIEMJHKOBFJBHMMAGOMFN;
+                forField.X += GdxTableGrid.FLKOJFDIMJKFPBJCIEMJHKOBFJBHMMAGOMFN;
                 forField.Y += 2;
-                forField.Width -= LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.FLKOJFDIMJKFPBJCIEMJHKOBFJBHMMAGOMFN + 1;
+                forField.Width -= GdxTableGrid.FLKOJFDIMJKFPBJCIEMJHKOBFJBHMMAGOMFN + 1;
                 forField.Height -= 2;
 
                 // Column numbers are 1-based and count from the scroll offset, e.g. offset 10 and
@@ -128,9 +128,9 @@ namespace VALDAREN
                     BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE[BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE.Length - 1],
                     ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ[titleRow], OABKMDGCNMEAPBNODCBLDBBMGFLAFEJHDNJF,
                     FAACHGBGOBICKPHONCELBAAOPLPENMINFLII[titleRow]);
-                forField.X += LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.FLKOJFDIMJKFPBJCIEMJHKOBFJBHMMAGOMFN;
+                forField.X += GdxTableGrid.FLKOJFDIMJKFPBJCIEMJHKOBFJBHMMAGOMFN;
                 forField.Y += 2;
-                forField.Width -= LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.FLKOJFDIMJKFPBJCIEMJHKOBFJBHMMAGOMFN + 1;
+                forField.Width -= GdxTableGrid.FLKOJFDIMJKFPBJCIEMJHKOBFJBHMMAGOMFN + 1;
                 forField.Height -= 2;
 
                 // The extra column is numbered directly after the visible columns, e.g. offset 10
@@ -186,9 +186,9 @@ namespace VALDAREN
                             ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ[row + skipRows],
                             BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE[column],
                             FAACHGBGOBICKPHONCELBAAOPLPENMINFLII[row + skipRows]);
-                        forField.X += LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.FLKOJFDIMJKFPBJCIEMJHKOBFJBHMMAGOMFN;
+                        forField.X += GdxTableGrid.FLKOJFDIMJKFPBJCIEMJHKOBFJBHMMAGOMFN;
                         forField.Y += 2;
-                        forField.Width -= LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.FLKOJFDIMJKFPBJCIEMJHKOBFJBHMMAGOMFN + 1;
+                        forField.Width -= GdxTableGrid.FLKOJFDIMJKFPBJCIEMJHKOBFJBHMMAGOMFN + 1;
                         forField.Height -= 2;
 
                         int keyColumn = column - IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE;
@@ -244,11 +244,11 @@ namespace VALDAREN
                         BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE[BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE.Length - 1],
                         ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ[row + skipRows], OABKMDGCNMEAPBNODCBLDBBMGFLAFEJHDNJF,
                         FAACHGBGOBICKPHONCELBAAOPLPENMINFLII[row + skipRows]);
-                    forExtraField.X += LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.FLKOJFDIMJKFPBJCIEMJHKOBFJBHMMAGOMFN;
+                    forExtraField.X += GdxTableGrid.FLKOJFDIMJKFPBJCIEMJHKOBFJBHMMAGOMFN;
                     // The extra field is inset by one pixel vertically instead of two, unlike the
                     // regular header fields.
                     forExtraField.Y += 1;
-                    forExtraField.Width -= LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.FLKOJFDIMJKFPBJCIEMJHKOBFJBHMMAGOMFN + 1;
+                    forExtraField.Width -= GdxTableGrid.FLKOJFDIMJKFPBJCIEMJHKOBFJBHMMAGOMFN + 1;
                     forExtraField.Height -= 1;
 
                     // Inactive entries of the extra column are shaded before the text so the text
@@ -285,8 +285,8 @@ namespace VALDAREN
 
             for (int i = 0; i < numOfSetFeldsToDraw; i++)
             {
-                int x = OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[i] + LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.FLKOJFDIMJKFPBJCIEMJHKOBFJBHMMAGOMFN;
-                int width = BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE[i] - 1 - LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.FLKOJFDIMJKFPBJCIEMJHKOBFJBHMMAGOMFN;
+                int x = OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[i] + GdxTableGrid.FLKOJFDIMJKFPBJCIEMJHKOBFJBHMMAGOMFN;
+                int width = BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE[i] - 1 - GdxTableGrid.FLKOJFDIMJKFPBJCIEMJHKOBFJBHMMAGOMFN;
 
                 // Row positions are offset by the number of header rows, so row j of the data sits
                 // at position j plus that count; the loop also stops at the end of the position
@@ -307,7 +307,7 @@ namespace VALDAREN
                         // The single field spans from its left edge to the first data column,
                         // minus the box area and one pixel for the line.
                         forField.Width = OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE] - 1 -
-                                         LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.FLKOJFDIMJKFPBJCIEMJHKOBFJBHMMAGOMFN;
+                                         GdxTableGrid.FLKOJFDIMJKFPBJCIEMJHKOBFJBHMMAGOMFN;
                     }
 
                     // A changed but unsaved row name overrides the key; the row number compared

@@ -25,7 +25,7 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
                 int[] keys = marks == null ? new int[0] : Enumerable.Range(0, System.Math.Min(marks.Length, list.itemIndices.Length)).Where(r => marks[r]).Select(r => list.itemIndices[list.ItemAt(r)]).ToArray();
                 // A list with nothing chosen leaves its domain unfiltered; "*" domains go by the
                 // name the selection gives them.
-                string name = named.Domains[d] == "*" ? VALDAREN.LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.IHIPONPNNBOFOLCCMPIMAMBNMNDINMOJFIOI(symbol.SymbolNameNoUpper, d) : symbol.Domains[d].ToString();
+                string name = named.Domains[d] == "*" ? VALDAREN.GdxTableGrid.IHIPONPNNBOFOLCCMPIMAMBNMNDINMOJFIOI(symbol.SymbolNameNoUpper, d) : symbol.Domains[d].ToString();
                 if (keys.Length > 0)
                 {
                     chosen.Add(new GmsManager.SetInformationenImPanelSelektiertStruct(name, keys));

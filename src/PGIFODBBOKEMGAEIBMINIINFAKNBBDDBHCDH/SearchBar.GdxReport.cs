@@ -106,7 +106,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
             grid.NAINCLBNNFAGKJEBAJDCLPHNDOGABGEJNLIB(GmsManager.DefinierterBereichEnum.SichtbarerBereich, out areaStart, out areaCount, out areaOffset, out areaEnd, ref areaIndex, out visibleColumns);
             // The three format strings used by FormatNumericValue are set here, so they must be
             // filled before any value row is formatted.
-            LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.CJMGJBLHNMBPCJEDCMHNNCHOFCJAFGPPMKOE(OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN(), false, out JOKGLBMEOCAFLJBKIGHNJAOMNFDGNBJLCNHB, out EJALPJBGELGPJFBNKOHBCGJOLDAFBKFJPCFE, out DKFEBMFELFIAAALAOPKIJHDHCALHHIMHIMKC);
+            GdxTableGrid.CJMGJBLHNMBPCJEDCMHNNCHOFCJAFGPPMKOE(OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN(), false, out JOKGLBMEOCAFLJBKIGHNJAOMNFDGNBJLCNHB, out EJALPJBGELGPJFBNKOHBCGJOLDAFBKFJPCFE, out DKFEBMFELFIAAALAOPKIJHDHCALHHIMHIMKC);
             // The start position is moved only for grids whose key is in ShowCombinationsHash; for
             // all others it stays at startColumn.
             if (GmsManager.Base.ShowCombinationsHash.Contains(grid.NEAHIBEDJICKLINMBFKPDFKLLBIOAOBEODOJ))

@@ -223,7 +223,7 @@ namespace VALDAREN
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal virtual void DCMDALBNGEPNLNKJMMNIFAAPNMJLMFHAABJF(LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB view,
+		internal virtual void DCMDALBNGEPNLNKJMMNIFAAPNMJLMFHAABJF(GdxTableGrid view,
 			PaintEventArgs e)
 		{
 			// Editing is only taken over when the source view is in Werte mode and its

@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace VALDAREN
 {
-    partial class LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN
+    partial class GdxTableGrid : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN
     {
         /// <summary>
         /// Returns ResultError when no source is attached, ResultTrue when the key combination

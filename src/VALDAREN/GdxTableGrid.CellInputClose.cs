@@ -8,7 +8,7 @@ using System.Runtime.CompilerServices;
 
 namespace VALDAREN
 {
-    internal partial class LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB : ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN
+    internal partial class GdxTableGrid : ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void JCKNNLNJPNLINNPLENEIKCEJBCGLFCDJEJGB(GmsManager.ZelleEingabeSchliessTyp ZelleEingabeSchliessTyp, Eto.Forms.KeyEventArgs KeyEventArgs)

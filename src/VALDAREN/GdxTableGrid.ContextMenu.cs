@@ -13,7 +13,7 @@ using GmsManager;
 
 namespace VALDAREN
 {
-    internal partial class LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB : ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN
+    internal partial class GdxTableGrid : ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN
     {
         /// <summary>
         /// Returns without calling the base handler when NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO() is
@@ -104,7 +104,7 @@ namespace VALDAREN
                     {
                         if (bereich == PIKLJDMBGKBKFEOHJJHIAELPPCDBHJICFABN.Ecke)
                         {
-                            LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB grid = this;
+                            GdxTableGrid grid = this;
                             List<GmsManager.GDXZeilenUndSpaltenMarkierungsStruct> list = new List<GmsManager.GDXZeilenUndSpaltenMarkierungsStruct>();
                             // A corner click selects from row 0, column 0 to the last row and
                             // column; the constructor takes top, left, bottom, right. The bottom

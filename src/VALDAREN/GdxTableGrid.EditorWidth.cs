@@ -1,6 +1,6 @@
 namespace VALDAREN
 {
-    internal partial class LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB
+    internal partial class GdxTableGrid
     {
         /// <summary>
         /// The width the open cell editor needs: the text being edited in the editor's font, or

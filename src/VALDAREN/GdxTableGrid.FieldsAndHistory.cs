@@ -8,7 +8,7 @@ using GmsManager;
 
 namespace VALDAREN
 {
-    internal partial class LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB
+    internal partial class GdxTableGrid
     {
         // Text colour of the row keys.
         internal Color HHHBKJOGHDKBKHEOBMCAGLJKBOHPBGHDLHFN = Colors.Black;

@@ -7,7 +7,7 @@ using GmsManager;
 
 namespace VALDAREN
 {
-    internal partial class LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB : ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN
+    internal partial class GdxTableGrid : ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void AppendLineFeed(ref StringBuilder sb)

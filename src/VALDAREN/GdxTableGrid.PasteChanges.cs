@@ -1,6 +1,6 @@
 namespace VALDAREN
 {
-    internal partial class LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB
+    internal partial class GdxTableGrid
     {
         internal partial class JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM
         {

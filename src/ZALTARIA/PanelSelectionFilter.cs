@@ -39,7 +39,7 @@ namespace ZALTARIA
                     string str = (index != symbol.Domains.Length) ? symbol.Domains[index].ToString() : GmsManager.Base.BratezaLMLoUpName;
                     if (str == "*")
                     {
-                        str = VALDAREN.LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.IHIPONPNNBOFOLCCMPIMAMBNMNDINMOJFIOI(symbol.SymbolNameNoUpper, index);
+                        str = VALDAREN.GdxTableGrid.IHIPONPNNBOFOLCCMPIMAMBNMNDINMOJFIOI(symbol.SymbolNameNoUpper, index);
                     }
                     for (int num7 = 0; num7 < SetInformationenImPanelSelektiert.Count; num7++)
                     {

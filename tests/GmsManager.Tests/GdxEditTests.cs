@@ -14,7 +14,7 @@ namespace GmsManager.Tests
         // Opens a fresh p(i,i) = (a.b 1.5, a.c 0, c.a 7) and shows p, one record a row.
         // Types text into the cell of the grid's first shown column on the given row through the
         // cell editor, closed with Enter.
-        internal static void TypeValue(VALDAREN.LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB grid, int row, string text)
+        internal static void TypeValue(VALDAREN.GdxTableGrid grid, int row, string text)
         {
             grid.FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML = new GDXZeilenUndSpaltenMarkierungsStruct(row, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE, row, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE);
             grid.KHELKMFEEMPCMMKLLHJGINLNHCOKBIKNJCDF();
@@ -118,10 +118,10 @@ namespace GmsManager.Tests
             return page.MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ[data.NFJHDFHKOMGHCMBJKAHKDAEIIACFPOCKKOGH[0][data.DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI[0][record]]];
         }
 
-        static void Paint(VALDAREN.LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB grid) =>
+        static void Paint(VALDAREN.GdxTableGrid grid) =>
             Eto.StandIn.StandInPlatform.Paint(grid, new Eto.Drawing.Graphics(new Eto.Drawing.Bitmap(600, 400, Eto.Drawing.PixelFormat.Format32bppRgba)));
 
-        static void Click(VALDAREN.LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB grid, Eto.Drawing.Rectangle button)
+        static void Click(VALDAREN.GdxTableGrid grid, Eto.Drawing.Rectangle button)
         {
             var at = new Eto.Forms.MouseEventArgs(Eto.Forms.MouseButtons.Primary, Eto.Forms.Keys.None, new Eto.Drawing.PointF(button.X + 5, button.Y + 5));
             grid.FELAGMNEPKEEELDOPOCKOJGJPAACCFHEGKEE(grid, at);
