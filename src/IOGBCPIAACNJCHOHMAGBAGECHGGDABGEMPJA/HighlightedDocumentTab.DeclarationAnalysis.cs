@@ -45,7 +45,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
                 int wortLaenge = 0;
                 AnalyseResultat resultat;
                 try {
-                    resultat = new FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.MDFCJMNANMJBBJPMEONLDGKOBHKFAADFAAOL().KHNNMNAJLMGCLJLKBMMPJNGNBEAKOBGDJAAD(ErneutUeberpruefEnum.Initialisierung, this, deklaration.DeklarationsPosition.Item1, ref deklaration, ref wortLaenge, HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF);
+                    resultat = new FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.DeclarationAnalyzer().KHNNMNAJLMGCLJLKBMMPJNGNBEAKOBGDJAAD(ErneutUeberpruefEnum.Initialisierung, this, deklaration.DeklarationsPosition.Item1, ref deklaration, ref wortLaenge, HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF);
                 } catch (Exception exc) {
                     HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt(exc, "Error 1018a", this, Severity.Normal);
                     continue;

@@ -89,7 +89,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
                 return ErrorType.none;
             }
             new NBGLPHFACDLMJDFLCGHPHGJHMHLMKLEAAHFK();
-            new MDFCJMNANMJBBJPMEONLDGKOBHKFAADFAAOL();
+            new DeclarationAnalyzer();
             try {
                 // findRowBegin - findRowEnd is the row shift of the edit. A nonzero result ends
                 // the method with ErrorType.none, not with an error.

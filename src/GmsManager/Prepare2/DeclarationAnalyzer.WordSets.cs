@@ -5,7 +5,7 @@ using PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF;
 
 namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
 {
-    internal partial class MDFCJMNANMJBBJPMEONLDGKOBHKFAADFAAOL
+    internal partial class DeclarationAnalyzer
     {
         /// <summary>
         /// The separators the declaration scan stops at: end of statement, element-list slash,
