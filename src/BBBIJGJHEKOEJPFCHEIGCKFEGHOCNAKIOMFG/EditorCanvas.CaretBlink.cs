@@ -8,7 +8,7 @@ using System.Management;
 
 namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
 {
-	internal partial class MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ : Drawable
+	internal partial class EditorCanvas : Drawable
 	{
 		void PBCMPDFABCNLACOFAJBNECDMLJABBFJKPFII(object sender,EventArgs e)
 		{

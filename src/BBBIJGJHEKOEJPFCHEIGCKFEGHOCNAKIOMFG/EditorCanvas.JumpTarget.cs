@@ -2,7 +2,7 @@ using System;
 
 namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
 {
-    internal partial class MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ
+    internal partial class EditorCanvas
     {
         /// <summary>Set while a jump from the error or search list to a text position is under way.</summary>
         internal bool DIFPLNHDPIHBHILDCKJPKPJFFJDBGDOKDCPK;

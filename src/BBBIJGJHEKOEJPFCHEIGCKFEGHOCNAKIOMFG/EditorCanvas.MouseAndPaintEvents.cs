@@ -2,7 +2,7 @@ using System;
 
 namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
 {
-    internal partial class MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ : Eto.Forms.Drawable
+    internal partial class EditorCanvas : Eto.Forms.Drawable
     {
         protected override void OnMouseUp(Eto.Forms.MouseEventArgs a)
         {

@@ -7,7 +7,7 @@ using System.Runtime.CompilerServices;
 
 namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
 {
-  internal partial class MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ : Eto.Forms.Drawable
+  internal partial class EditorCanvas : Eto.Forms.Drawable
   {
     [MethodImpl (MethodImplOptions.NoInlining)]
     protected override void OnDragDrop(Eto.Forms.DragEventArgs e)
@@ -76,11 +76,11 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
       // Layer 1 and the separate pass are drawn before the text, so the text lies on top of them.
       // Either failure stops the paint before any text is drawn.
       try
-      { this.CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(rowMap, AlleZeilenFuerPaint_, firstMarkers, secondMarkers, errorMarkers, graphics, (MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ.FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF) 1, firstRow, lastRow); }
+      { this.CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(rowMap, AlleZeilenFuerPaint_, firstMarkers, secondMarkers, errorMarkers, graphics, (EditorCanvas.FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF) 1, firstRow, lastRow); }
       catch (Exception ex)
       { this.ReportPaintError(ex, 19721); return; }
       try
-      { this.ICELAEGEHLDHJMCIINMENIHJIMJCIDKGLDOD(rowMap, AlleZeilenFuerPaint_, firstMarkers, secondMarkers, errorMarkers, graphics, (MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ.OPIONNPNFFKMCHFCJACBJCFANEDCGDPLEDMF) 3, this.FMJOOPNDPMBLIMLILHDKEOHAAFDKHCGIGINE(), this.EHPEOEONKKONNGKNDKJKABBAONFEGALAMFFE(), this.HNCFIFCDEAIIAPAMLCAOBJBKAHIBBPDADNPP(), this.IJCJLCGOJMJGKHDOOGKNFLHJGOPLNBPHLGMM(), this.PCEPAFMEHCADACNPACCGKLHMNHACBDNOODKK(), this.JIOLAIEMJCNAANANFFCJDODNNKHNELMBDCCD || this.MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA().ECFMMDFDKDPHIDCOOAFFHJOKPFFMNLNKPKBO); }
+      { this.ICELAEGEHLDHJMCIINMENIHJIMJCIDKGLDOD(rowMap, AlleZeilenFuerPaint_, firstMarkers, secondMarkers, errorMarkers, graphics, (EditorCanvas.OPIONNPNFFKMCHFCJACBJCFANEDCGDPLEDMF) 3, this.FMJOOPNDPMBLIMLILHDKEOHAAFDKHCGIGINE(), this.EHPEOEONKKONNGKNDKJKABBAONFEGALAMFFE(), this.HNCFIFCDEAIIAPAMLCAOBJBKAHIBBPDADNPP(), this.IJCJLCGOJMJGKHDOOGKNFLHJGOPLNBPHLGMM(), this.PCEPAFMEHCADACNPACCGKLHMNHACBDNOODKK(), this.JIOLAIEMJCNAANANFFCJDODNNKHNELMBDCCD || this.MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA().ECFMMDFDKDPHIDCOOAFFHJOKPFFMNLNKPKBO); }
       catch (Exception ex)
       { this.ReportPaintError(ex, 1973); return; }
       // firstRow and lastRow are both inclusive indexes into rowMap.
@@ -134,7 +134,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
           // The layers are painted in order 0, 1, the separate pass, 3, then 2, so later layers
           // draw over earlier ones. Any failure reports its code and skips every later layer for
           // this paint.
-          this.CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(rowMap, AlleZeilenFuerPaint_, firstMarkers, secondMarkers, errorMarkers, graphics, (MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ.FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF) 0, firstRow, lastRow);
+          this.CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(rowMap, AlleZeilenFuerPaint_, firstMarkers, secondMarkers, errorMarkers, graphics, (EditorCanvas.FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF) 0, firstRow, lastRow);
         }
         catch (Exception ex)
         {
@@ -143,7 +143,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
         }
         try
         {
-          this.CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(rowMap, AlleZeilenFuerPaint_, firstMarkers, secondMarkers, errorMarkers, graphics, (MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ.FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF) 1, firstRow, lastRow);
+          this.CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(rowMap, AlleZeilenFuerPaint_, firstMarkers, secondMarkers, errorMarkers, graphics, (EditorCanvas.FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF) 1, firstRow, lastRow);
         }
         catch (Exception ex)
         {
@@ -152,7 +152,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
         }
         try
         {
-          this.ICELAEGEHLDHJMCIINMENIHJIMJCIDKGLDOD(rowMap, AlleZeilenFuerPaint_, firstMarkers, secondMarkers, errorMarkers, graphics, (MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ.OPIONNPNFFKMCHFCJACBJCFANEDCGDPLEDMF) 3, this.FMJOOPNDPMBLIMLILHDKEOHAAFDKHCGIGINE(), this.EHPEOEONKKONNGKNDKJKABBAONFEGALAMFFE(), this.HNCFIFCDEAIIAPAMLCAOBJBKAHIBBPDADNPP(), this.IJCJLCGOJMJGKHDOOGKNFLHJGOPLNBPHLGMM(), this.PCEPAFMEHCADACNPACCGKLHMNHACBDNOODKK(), this.JIOLAIEMJCNAANANFFCJDODNNKHNELMBDCCD || this.MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA().ECFMMDFDKDPHIDCOOAFFHJOKPFFMNLNKPKBO);
+          this.ICELAEGEHLDHJMCIINMENIHJIMJCIDKGLDOD(rowMap, AlleZeilenFuerPaint_, firstMarkers, secondMarkers, errorMarkers, graphics, (EditorCanvas.OPIONNPNFFKMCHFCJACBJCFANEDCGDPLEDMF) 3, this.FMJOOPNDPMBLIMLILHDKEOHAAFDKHCGIGINE(), this.EHPEOEONKKONNGKNDKJKABBAONFEGALAMFFE(), this.HNCFIFCDEAIIAPAMLCAOBJBKAHIBBPDADNPP(), this.IJCJLCGOJMJGKHDOOGKNFLHJGOPLNBPHLGMM(), this.PCEPAFMEHCADACNPACCGKLHMNHACBDNOODKK(), this.JIOLAIEMJCNAANANFFCJDODNNKHNELMBDCCD || this.MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA().ECFMMDFDKDPHIDCOOAFFHJOKPFFMNLNKPKBO);
         }
         catch (Exception ex)
         {
@@ -161,7 +161,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
         }
         try
         {
-          this.CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(rowMap, AlleZeilenFuerPaint_, firstMarkers, secondMarkers, errorMarkers, graphics, (MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ.FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF) 3, firstRow, lastRow);
+          this.CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(rowMap, AlleZeilenFuerPaint_, firstMarkers, secondMarkers, errorMarkers, graphics, (EditorCanvas.FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF) 3, firstRow, lastRow);
         }
         catch (Exception ex)
         {
@@ -170,7 +170,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
         }
         try
         {
-          this.CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(rowMap, AlleZeilenFuerPaint_, firstMarkers, secondMarkers, errorMarkers, graphics, (MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ.FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF) 2, firstRow, lastRow);
+          this.CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(rowMap, AlleZeilenFuerPaint_, firstMarkers, secondMarkers, errorMarkers, graphics, (EditorCanvas.FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF) 2, firstRow, lastRow);
         }
         catch (Exception ex)
         {
@@ -293,7 +293,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
     }
 
     [MethodImpl (MethodImplOptions.NoInlining)]
-    void PaintLayer(int[] rowMap, List<string> AlleZeilenFuerPaint_, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] firstMarkers, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] secondMarkers, StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorMarkers, Eto.Drawing.Graphics graphics, MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ.FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF layer, int firstRow, int lastRow, int extraStart, int extraEnd)
+    void PaintLayer(int[] rowMap, List<string> AlleZeilenFuerPaint_, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] firstMarkers, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] secondMarkers, StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorMarkers, Eto.Drawing.Graphics graphics, EditorCanvas.FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF layer, int firstRow, int lastRow, int extraStart, int extraEnd)
     { this.CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(rowMap, AlleZeilenFuerPaint_, firstMarkers, secondMarkers, errorMarkers, graphics, layer, firstRow, lastRow); }
   }
 }

@@ -9,7 +9,7 @@ using System.Runtime.CompilerServices;
 namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
 {
 
-    internal partial class MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ : Eto.Forms.Drawable
+    internal partial class EditorCanvas : Eto.Forms.Drawable
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void DLPLDDCEFIJEBKJDECAACFOJNCANGFNAKKHC(int[] Spaltenbreite, Eto.Drawing.Graphics gr)

@@ -8,7 +8,7 @@ using DrawingColor = Eto.Drawing.Color;
 
 namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
 {
-    partial class MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ : Drawable
+    partial class EditorCanvas : Drawable
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void ICELAEGEHLDHJMCIINMENIHJIMJCIDKGLDOD(int[] lineNumbers, List<string> AlleZeilenFuerPaint_, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] stopFormats, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] continueFormats, StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorFormats, Graphics graphics, OPIONNPNFFKMCHFCJACBJCFANEDCGDPLEDMF paintMode, int startLine, int startColumn, int endLine, int endColumn, int blockColumn, bool blockSelection)

@@ -1,6 +1,6 @@
 namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
 {
-    internal partial class MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ
+    internal partial class EditorCanvas
     {
         /// <summary>
         /// Index of the parameter the caret stands in: the commas between the open bracket before

@@ -10,7 +10,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
     /// The canvas's completion popup, side panels, caret and selection access, the pixel offsets
     /// and the conversion between screen points and text positions.
     /// </summary>
-    internal partial class MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ : Drawable
+    internal partial class EditorCanvas : Drawable
     {
         /// <summary>What ICELAEGEHLDHJMCIINMENIHJIMJCIDKGLDOD draws for: the editor on screen, direct print.</summary>
         internal enum OPIONNPNFFKMCHFCJACBJCFANEDCGDPLEDMF

@@ -5,7 +5,7 @@ using BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG;
 
 namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
 {
-    internal partial class MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ
+    internal partial class EditorCanvas
         : Drawable
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

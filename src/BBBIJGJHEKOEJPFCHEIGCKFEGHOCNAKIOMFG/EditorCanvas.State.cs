@@ -9,7 +9,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
     /// State of the canvas: its document, the workspace and main form it belongs to, the fold
     /// lists, the timers and the mouse and paint state the event handlers share.
     /// </summary>
-    internal partial class MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ : Drawable
+    internal partial class EditorCanvas : Drawable
     {
 
         internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
@@ -75,7 +75,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
         internal PointF KNBMJFELICCNLFFLJKPPBMGOLHFDFOCKAMKK;
         internal PointF EBGIIPNLEOPINICHNGMEGLNBFCNHHEAGIOIP;
 
-        internal MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab owner)
+        internal EditorCanvas(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab owner)
         {
             dokument = owner;
             DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = owner.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;

@@ -1,5 +1,5 @@
 namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG{
-internal partial class MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ : Eto.Forms.Drawable{
+internal partial class EditorCanvas : Eto.Forms.Drawable{
 internal void InsertDroppedText (string text){
 try{
   bool blockMode;

@@ -11,7 +11,7 @@ using FormMain = IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab;
 
 namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
 {
-    internal partial class MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ : Drawable
+    internal partial class EditorCanvas : Drawable
     {
         protected override void Dispose(bool disposing)
         {

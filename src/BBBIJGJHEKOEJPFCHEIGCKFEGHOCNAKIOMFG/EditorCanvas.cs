@@ -6,7 +6,7 @@ using Eto.Forms;
 using GmsManager;
 
 namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG {
-    internal partial class MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ : Drawable {
+    internal partial class EditorCanvas : Drawable {
         
         /// <summary>
         /// Settings form updaten
@@ -411,7 +411,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG {
         /// Destructor
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        ~MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ() {
+        ~EditorCanvas() {
             if (!Environment.HasShutdownStarted) // not at the program's exit: its finalizers run after Eto's platform is gone
                 Dispose(false);
         }

@@ -7,7 +7,7 @@ using WinDrawing = System.Drawing;
 
 namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
 {
-internal partial class MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ : Eto.Forms.Drawable
+internal partial class EditorCanvas : Eto.Forms.Drawable
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void OnKeyDown(Eto.Forms.KeyEventArgs e)

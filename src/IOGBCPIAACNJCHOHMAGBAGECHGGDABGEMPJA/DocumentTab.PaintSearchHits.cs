@@ -8,7 +8,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
     internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ
     {
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        private void JIOJOJFOJDPOBGNKAMNEHPODHFLLJNIEIEIJ(BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ options, int[] lineNumbers, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] paintTypes)
+        private void JIOJOJFOJDPOBGNKAMNEHPODHFLLJNIEIEIJ(BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.EditorCanvas options, int[] lineNumbers, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] paintTypes)
         {
             // The value checked here is passed to the context lookup further down.
             if (LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.NNIBHDJEGOLPBHONJBODNNCDBGHCGEGNPGMG().LLNLJPFPMENKKBBCMPFEAEPPPCKBHEAJHAEB == null)
@@ -109,7 +109,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         }
 
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        internal void GNDPOBJOKNNPIBJHCKCEEOAOOHEFOPNHACPE(BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ options, int[] lineNumbers, int lineCount, ref StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorTypes)
+        internal void GNDPOBJOKNNPIBJHCKCEEOAOOHEFOPNHACPE(BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.EditorCanvas options, int[] lineNumbers, int lineCount, ref StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorTypes)
         {
             // The null checks must precede the Contains and ContainsKey calls. The current file
             // must appear in the list and also have an entry in the error table.
@@ -191,7 +191,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         }
 
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        private void GGNJFBAIBOGCKMLFCBFNFKPCFGCCLKCJIIIM(BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ options, int[] lineNumbers, ref StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorTypes)
+        private void GGNJFBAIBOGCKMLFCBFNFKPCFGCCLKCJIIIM(BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.EditorCanvas options, int[] lineNumbers, ref StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorTypes)
         {
             // NPFBNIBIJBHLAJNJKCKKECFOCJGDDKNOJBGB is only ever set here, never cleared. It
             // becomes true when the previous pass flagged a line change or this pass finds one.
@@ -266,7 +266,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         }
 
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        private void BIFLFKDLEJBGPEOFGLEELEKKGPINILHBICIL(BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ options, int[] lineNumbers, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] paintTypes, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] markerTypes)
+        private void BIFLFKDLEJBGPEOFGLEELEKKGPINILHBICIL(BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.EditorCanvas options, int[] lineNumbers, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] paintTypes, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] markerTypes)
         {
 
             // The first list wins whenever it is non-empty. It is read without a null check, so it

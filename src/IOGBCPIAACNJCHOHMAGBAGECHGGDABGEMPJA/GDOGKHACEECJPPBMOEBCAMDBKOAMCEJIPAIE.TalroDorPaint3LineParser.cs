@@ -128,7 +128,7 @@ ref FehlerTypen
 		}
 }
 
-	[MethodImpl(MethodImplOptions.NoInlining)]private int FehlerMelden(MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ Information, Exception ex, int Line) 	{
+	[MethodImpl(MethodImplOptions.NoInlining)]private int FehlerMelden(EditorCanvas Information, Exception ex, int Line) 	{
 		// Only the first error per Information is stored and logged; later calls just return Line.
 		// A Line of 0 leaves the field at 0, so the next call still logs.
 		if (Information.CPJPCFOFFIOMIDDCJFHMBAGNDOOAJKIJGEPM == 0) {
@@ -138,7 +138,7 @@ ref FehlerTypen
 		return Line;}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal int[] SichtbareZeilenRueckwaerts(MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ pp, int Page, int MaxZeilen) {
+	internal int[] SichtbareZeilenRueckwaerts(EditorCanvas pp, int Page, int MaxZeilen) {
 		int CodeFoldingStart;
 		var LineNrCodeFoldingEnd = FCDJLIGBDBIHCNPGBBCIFEAEELFCICAPNKEN(pp, Page, out CodeFoldingStart);
 		var IndirekteCodeFolding = CodeFoldingStart < pp.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC.Count && CodeFoldingStart >= 0 ? pp.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC[CodeFoldingStart].ZeilenNrStart : -1;
@@ -174,7 +174,7 @@ ref FehlerTypen
 	}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal int[] SichtbareZeilenVorwaerts(
-MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ pp,
+EditorCanvas pp,
 int Page,
 int MaxZeilen,
 ref int ListIntMaxLines) 	{

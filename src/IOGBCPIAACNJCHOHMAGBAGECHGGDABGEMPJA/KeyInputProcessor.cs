@@ -36,7 +36,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
         }
 
-        internal BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ Editor
+        internal BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.EditorCanvas Editor
         {
             get { return Document != null ? Document.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM : null; }
         }
