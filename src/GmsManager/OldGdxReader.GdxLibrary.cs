@@ -30,7 +30,7 @@ namespace GmsManager
 
         internal class ManagerSettings
         {
-            internal string Producer => MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD.CCLFGHKGDFJMJECAPODCDDMLLHOKJJKKKCDM;
+            internal string Producer => GdxReaderWriter.CCLFGHKGDFJMJECAPODCDDMLLHOKJJKKKCDM;
         }
     }
 
@@ -82,7 +82,7 @@ namespace GmsManager
         // may try again and report once.
         internal int gdxOpenRead(string path, ref int errNr)
         {
-            file.Gdx = new MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD(owner);
+            file.Gdx = new GdxReaderWriter(owner);
             errNr = (int)file.Gdx.FBJGCINLMJKOONOPEEEBNGDBBJLFAEIHLNBD(path, path, false);
             return Done(errNr);
         }

@@ -9,7 +9,7 @@ namespace GdxFiles
     /// <summary>
     /// The program's GDX reader/writer MFMHP… under the readable names the merge uses.
     /// </summary>
-    internal class GdxFile : MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD
+    internal class GdxFile : GdxReaderWriter
     {
         internal GdxFile(MainForm mainForm) : base(mainForm) { }
 

@@ -37,7 +37,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             BratezaSymbolVereinfachtStruct symbol = Gdx.GGGELPMBDELEGBJHGLLPMKDIEAOHHBFANEJO[symbolNr];
             name = symbol.SymbolNameNoUpper;
             dimension = symbol.SymbolTyp == SymbolTypen.BRATEZAAlias ? 0 : symbol.Domains.Length;
-            type = MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD.PHKAOBAIJKCJDJMHOCLOCCGIOEOFOOGAMAPF[symbol.SymbolTyp];
+            type = GdxReaderWriter.PHKAOBAIJKCJDJMHOCLOCCGIOEOFOOGAMAPF[symbol.SymbolTyp];
             return 0;
         }
 
@@ -49,7 +49,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 return (int)ErrorType.FileError;
             BratezaSymbolVereinfachtStruct symbol = Gdx.GGGELPMBDELEGBJHGLLPMKDIEAOHHBFANEJO[symbolNr];
             recordCount = symbol.NrRecs;
-            userInfo = MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD.LBFDEKCCAMCAGGMNDCGNAHLMMCOAIEDNGFEC.FirstOrDefault(p => p.Value == symbol.SymbolTypenSpezifizierung).Key;
+            userInfo = GdxReaderWriter.LBFDEKCCAMCAGGMNDCGNAHLMMCOAIEDNGFEC.FirstOrDefault(p => p.Value == symbol.SymbolTypenSpezifizierung).Key;
             text = symbol.SymbolTyp == SymbolTypen.BRATEZAAlias ? "Aliased with " + symbol.Domains[0] : symbol.SymbolDescription;
             return 0;
         }
@@ -181,7 +181,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         {
             if (stream == null || WriteDone() != 0 || !Gdx.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN.TryGetValue(aliasedWith, out BratezaSymbolVereinfachtStruct aliased))
                 return (int)ErrorType.FileError;
-            if (FDECMHIPPKFLPLLBABHLBJBPFBKDOCCMPDCK(name, "Aliased with " + aliasedWith, 0, MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD.PHKAOBAIJKCJDJMHOCLOCCGIOEOFOOGAMAPF[SymbolTypen.BRATEZAAlias], aliased.SymbolNr) != 0)
+            if (FDECMHIPPKFLPLLBABHLBJBPFBKDOCCMPDCK(name, "Aliased with " + aliasedWith, 0, GdxReaderWriter.PHKAOBAIJKCJDJMHOCLOCCGIOEOFOOGAMAPF[SymbolTypen.BRATEZAAlias], aliased.SymbolNr) != 0)
                 return (int)ErrorType.FileError;
             return BIJJFPBNHMEPGIFMHKGIPPDEMFAAKDOAFGCJ();
         }

@@ -14,7 +14,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
     {
         private readonly MainForm owner;
         // The reader/writer of the open file, and its stream while it is open for writing.
-        internal MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD Gdx;
+        internal GdxReaderWriter Gdx;
         private FileStream stream;
         // The symbol started by FDECMHIP… and written by BIJJFPBN….
         private BratezaSymbolVereinfachtStruct pending;
@@ -35,7 +35,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         // Open for reading: symbols, domains and labels are read in.
         internal int HIIKBBJELEPKOHDPBGPKPCPNMKFMGFENGOPO(string path, ref int errNr)
         {
-            Gdx = new MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD(owner);
+            Gdx = new GdxReaderWriter(owner);
             errNr = (int)Gdx.FBJGCINLMJKOONOPEEEBNGDBBJLFAEIHLNBD(path, path, true);
             return errNr;
         }
@@ -113,7 +113,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         // Open a new file for writing; an existing file is replaced.
         internal int BEFNDDMJFFEMOFBFCNPKHFABINNJGCOANPLN(string path, string producer, ref int errNr)
         {
-            Gdx = new MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD(owner);
+            Gdx = new GdxReaderWriter(owner);
             errNr = (int)Gdx.CreateFile(path, path, Base.sysDir, Ionic.Zlib.CompressionLevel.None, producer);
             if (errNr == 0)
                 stream = new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.Read, Gdx.FPGDDBNCBADGEDDOONBAMDPFPACBPCCNHFIH);
@@ -132,12 +132,12 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         // or equation type, or the aliased symbol's number (0 the universe "*").
         internal int FDECMHIPPKFLPLLBABHLBJBPFBKDOCCMPDCK(string name, string text, int dimension, int type, int userInfo)
         {
-            if (stream == null || type < 0 || type >= MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD.EIMHAJKHBIIJKANKKCIJCGPKLFGFJNFKMMCI.Length)
+            if (stream == null || type < 0 || type >= GdxReaderWriter.EIMHAJKHBIIJKANKKCIJCGPKLFGFJNFKMMCI.Length)
                 return (int)ErrorType.FileError;
-            SymbolTypen symbolType = MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD.EIMHAJKHBIIJKANKKCIJCGPKLFGFJNFKMMCI[type];
+            SymbolTypen symbolType = GdxReaderWriter.EIMHAJKHBIIJKANKKCIJCGPKLFGFJNFKMMCI[type];
             SymbolTypenSpezifizierungen specification = SymbolTypenSpezifizierungen.none;
             if (symbolType == SymbolTypen.BRATEZAVariable || symbolType == SymbolTypen.BRATEZAEquation)
-                MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD.LBFDEKCCAMCAGGMNDCGNAHLMMCOAIEDNGFEC.TryGetValue(userInfo, out specification);
+                GdxReaderWriter.LBFDEKCCAMCAGGMNDCGNAHLMMCOAIEDNGFEC.TryGetValue(userInfo, out specification);
             string[] domains = Enumerable.Repeat("*", dimension).ToArray();
             if (symbolType == SymbolTypen.BRATEZAAlias)
                 domains = new[] { Gdx.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN.Values.FirstOrDefault(s => s.SymbolNr == userInfo)?.SymbolNameNoUpper ?? "*" };

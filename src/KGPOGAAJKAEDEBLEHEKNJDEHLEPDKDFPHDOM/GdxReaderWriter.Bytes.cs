@@ -6,7 +6,7 @@ using System.Text;
 
 namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 {
-	internal partial class MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD
+	internal partial class GdxReaderWriter
 	{
 		/// <summary>
 		/// Copies count bytes from offset in reverse order, so the last source byte becomes

@@ -7,7 +7,7 @@ using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
 
 namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 {
-	internal partial class MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD
+	internal partial class GdxReaderWriter
 	{
 		#region Fields
 
@@ -53,7 +53,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 
 		#endregion
 
-		internal MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD(MainForm mainForm)
+		internal GdxReaderWriter(MainForm mainForm)
 		{
 			DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = mainForm;
 		}
@@ -63,7 +63,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 		/// </summary>
 		internal sealed class cq
 		{
-			public MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD sh;
+			public GdxReaderWriter sh;
 			public IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH backgroundWorkerErzeugungsStrukt;
 		}
 

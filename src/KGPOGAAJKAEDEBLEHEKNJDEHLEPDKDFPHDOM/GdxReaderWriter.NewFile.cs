@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 {
 	// The three steps WriteFile builds a new file with, in the layout the reader expects.
-	internal partial class MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD
+	internal partial class GdxReaderWriter
 	{
 		// The header: marker, compression flag, the header text up to byte 113 and the producer,
 		// whose length byte stands at 113.

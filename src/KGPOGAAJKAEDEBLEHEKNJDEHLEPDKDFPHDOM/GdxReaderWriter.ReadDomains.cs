@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 {
-    internal partial class MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD
+    internal partial class GdxReaderWriter
     {
         /// <summary>
         /// Reads the domain section at startPosition. It loads the domain names and writes them

@@ -7,7 +7,7 @@ using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
 using System.Windows.Forms;
 namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 {
-	internal partial class MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD
+	internal partial class GdxReaderWriter
 	{
 		#region Misc
 

@@ -11,7 +11,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 {
     // ReSharper disable once UnusedType.Global
     // ReSharper disable once InconsistentNaming
-    internal partial class MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD
+    internal partial class GdxReaderWriter
     {
         /// <summary>
         /// Datenbereiche eines Symbols werden angelegt.

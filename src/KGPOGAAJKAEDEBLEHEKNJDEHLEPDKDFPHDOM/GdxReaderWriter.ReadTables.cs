@@ -11,7 +11,7 @@ using System.Linq;
 #endregion
 
 namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM {
-	partial class MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD 
+	partial class GdxReaderWriter 
 	{
         [MethodImpl(MethodImplOptions.NoInlining)]
         private byte[] PLELLKIDBEHIPMIOPIHNEMAAKIHPIHHDEBKI(FileStream stream, long startPosition, long endPosition)

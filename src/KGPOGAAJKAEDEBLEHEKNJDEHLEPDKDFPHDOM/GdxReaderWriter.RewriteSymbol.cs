@@ -7,7 +7,7 @@ using GmsManager;
 
 namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 {
-	internal partial class MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD
+	internal partial class GdxReaderWriter
 	{
 		internal GmsManager.ErrorType ChangeSymbolData(FileStream stream, string symbolName, int[][] firstIndices, int[][] secondIndices, double[][] values, bool updatePointers)
 		{

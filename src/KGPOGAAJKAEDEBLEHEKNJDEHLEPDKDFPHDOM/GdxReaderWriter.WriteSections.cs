@@ -7,7 +7,7 @@ using System.Runtime.CompilerServices;
 
 namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 {
-    internal partial class MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD
+    internal partial class GdxReaderWriter
     {
         // Abschnittsmarken schreiben und die Offsets merken
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -116,11 +116,11 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                 // Symbols without an entry in the offset dictionary get 0 here.
                 buffer.AddRange(LongToBytes(this.AGAOKEHOKCADLOAJHBOLGGNJHEJGAIDECHIN.ContainsKey(symbol.SymbolNameNoUpper) ? this.AGAOKEHOKCADLOAJHBOLGGNJHEJGAIDECHIN[symbol.SymbolNameNoUpper] : 0L));
                 buffer.AddRange(IntToBytes(symbol.Domains.Length));
-                buffer.Add(LowByte(MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD.PHKAOBAIJKCJDJMHOCLOCCGIOEOFOOGAMAPF[symbol.SymbolTyp]));
+                buffer.Add(LowByte(GdxReaderWriter.PHKAOBAIJKCJDJMHOCLOCCGIOEOFOOGAMAPF[symbol.SymbolTyp]));
                 // An alias stores the symbol number of its first domain, the aliased set, instead
                 // of a subtype code, so an alias needs at least one domain.
                 if (symbol.SymbolTyp != GmsManager.SymbolTypen.BRATEZAAlias)
-                    buffer.AddRange(IntToBytes(MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD.GJBLPEHFPNACELMBBBDPILHELGAKHIEEJKPC[symbol.SymbolTypenSpezifizierung]));
+                    buffer.AddRange(IntToBytes(GdxReaderWriter.GJBLPEHFPNACELMBBBDPILHELGAKHIEEJKPC[symbol.SymbolTypenSpezifizierung]));
                 else
                     buffer.AddRange(IntToBytes(this.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN[symbol.Domains[0]].SymbolNr));
                 buffer.AddRange(IntToBytes(symbol.NrRecs));

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM {
-	internal partial class MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD {
+	internal partial class GdxReaderWriter {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private byte[] CGEDDFCOHFDDLDGKJFNGIFPECKMIFOGPHACG(long position) {

@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 
 namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 {
-    partial class MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD
+    partial class GdxReaderWriter
     {
         [SuppressMessage("Style", "IDE1006:Benennungsstile")]
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -151,7 +151,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void GetElementNames(MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD reader, string symbolName, out string[] elementNames)
+        private void GetElementNames(GdxReaderWriter reader, string symbolName, out string[] elementNames)
         {
             // The first entry of the list is skipped. The list must hold at least one entry, or
             // GetRange throws. symbolName is not used.
@@ -215,7 +215,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                 }
                 else
                 {
-                    MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD reader = new MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA);
+                    GdxReaderWriter reader = new GdxReaderWriter(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA);
                     // A read result other than Ok aborts the whole run, so symbols after this one
                     // in the list are not reported either.
                     if (reader.FBJGCINLMJKOONOPEEEBNGDBBJLFAEIHLNBD(symbolName, symbolName, true) != GmsManager.ErrorType.none)

@@ -11,7 +11,7 @@ using System.Text;
 
 namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 {
-    internal partial class MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD
+    internal partial class GdxReaderWriter
     {
         #region [Props]
 
