@@ -1,7 +1,7 @@
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
     
     
-    internal partial class MGOGBJOKIMLGEIBHCOIDJCNNICELGKAGEPCO : global::JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ {
+    internal partial class DeclarationRecheck : global::JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ {
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private global::GmsManager.ErrorType EEOCAEOCIJKJHGIDAMMNLEOGDIEJOCEEMHGD(int index) {

@@ -1,9 +1,9 @@
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
-    internal partial class MGOGBJOKIMLGEIBHCOIDJCNNICELGKAGEPCO : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ
+    internal partial class DeclarationRecheck : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal MGOGBJOKIMLGEIBHCOIDJCNNICELGKAGEPCO(
+        internal DeclarationRecheck(
             HighlightedDocumentTab owner
             , bool useFirstPass, int startRow, int lastRow, int startColumn, int maxRow, int lengthTotal, int lengthOffset, int targetColumn, int wordColumn, int extraValue, string firstText, string secondText, string[] firstWords, string[] secondWords, bool strictMatching, System.Collections.Generic.HashSet<char> ListeVonTrennungsZeichen, bool option)
         {

@@ -366,7 +366,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         {
             // The declaration entries are passed on for processing before the block is placed into
             // the collection.
-            MGOGBJOKIMLGEIBHCOIDJCNNICELGKAGEPCO.EDOCNFCPCDNMDMNDBDOCAPHCINCNMOJOIJLG(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, this, new List<GmsManager.DeklarationsInformationenStruct>(), DeklarationsSystemNameUndDeklarationen.DeklarationsInformationenListe, 0, 0);
+            DeclarationRecheck.EDOCNFCPCDNMDMNDBDOCAPHCINCNMOJOIJLG(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, this, new List<GmsManager.DeklarationsInformationenStruct>(), DeklarationsSystemNameUndDeklarationen.DeklarationsInformationenListe, 0, 0);
             if (Index < Collection.Count)
                 Collection.Insert(Index, DeklarationsSystemNameUndDeklarationen);
             else

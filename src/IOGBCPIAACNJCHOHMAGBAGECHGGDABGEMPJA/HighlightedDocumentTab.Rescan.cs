@@ -120,7 +120,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
             LoopDefEndRowSave = MathBase.Min(DeklarationsNummerZeilenRow, HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count - 1);
             NIHOPBNFMHMFEHCBDHGMKAMPCABNECECKLHB = new List<DeklarationsNummerZeilenZummerPosInZeileDeklarationswortLaengeStruct>();
             if (!breakN) {
-                MGOGBJOKIMLGEIBHCOIDJCNNICELGKAGEPCO neuSuche = new MGOGBJOKIMLGEIBHCOIDJCNNICELGKAGEPCO(this, newUeberpruefung, editStartRow, endRow, eigentlicherStartRow, LoopDefEndRowSave, findRowBegin, findRowEnd, eigentlicheEndRow, startpos, endePos, includierteSuchworte, excludierteSuchworte, includierteWoerter, excludierteWoerter, newUeberpruefung, ListeVonTrennungsZeichen, breakN);
+                DeclarationRecheck neuSuche = new DeclarationRecheck(this, newUeberpruefung, editStartRow, endRow, eigentlicherStartRow, LoopDefEndRowSave, findRowBegin, findRowEnd, eigentlicheEndRow, startpos, endePos, includierteSuchworte, excludierteSuchworte, includierteWoerter, excludierteWoerter, newUeberpruefung, ListeVonTrennungsZeichen, breakN);
                 new AKPPKHACJBDFHBBHHDGIFMEMHBMGGNMJCFEO().MJLMJHLFBFIDCKDJDEGDPNOAHOCBENGJMABI(this, newUeberpruefung, startRow, endRow, eigentlicherStartRow, findRowBegin, findRowEnd, eigentlicheEndRow, startpos, endePos, includierteSuchworte, excludierteSuchworte, includierteWoerter, excludierteWoerter, ListeVonTrennungsZeichen);
                 // If neuSuche sets neither flag, the plain range startRow..LoopDefEndRowSave is
                 // rescanned.
