@@ -2,7 +2,7 @@ using System;
 
 namespace VALDAREN
 {
-    internal partial class MKNBABHKNCPOBBKGDBCKOIJPLCFAHOIGFLCC : JCBDEJINNDNHFAIBGAEGDPPFAKPLJJHADKMF
+    internal partial class SumMinMaxGrid : JCBDEJINNDNHFAIBGAEGDPPFAKPLJJHADKMF
     {
         private ValuesGrid linkedGrid;
 
@@ -146,7 +146,7 @@ namespace VALDAREN
             OGCJCFBCKDJGEFEGBFGHDPPOAJGEECAGECDM = new int[0][];
             EGNBELKODBPLKLBHCDAPHFAKMDBOGKCLJLDL = 0;
             EDFEMAGFJMHMACOFAGMINGPLFHNHJPOEPKFD = 0;
-            MKNBABHKNCPOBBKGDBCKOIJPLCFAHOIGFLCC control = this;
+            SumMinMaxGrid control = this;
             Eto.Drawing.Graphics graphics = CreateGraphics();
             int left = 0;
             int top = 0;
@@ -310,7 +310,7 @@ namespace VALDAREN
             }
         }
 
-        public MKNBABHKNCPOBBKGDBCKOIJPLCFAHOIGFLCC()
+        public SumMinMaxGrid()
         {
             CPDIHBOGNNHJCILJJDHKBEPONIEBGIAOCEAK();
         }

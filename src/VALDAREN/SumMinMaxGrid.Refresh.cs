@@ -1,6 +1,6 @@
 namespace VALDAREN
 {
-    internal partial class MKNBABHKNCPOBBKGDBCKOIJPLCFAHOIGFLCC
+    internal partial class SumMinMaxGrid
     {
         /// <summary> For a newly shown symbol: nothing marked, back to the first row. </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

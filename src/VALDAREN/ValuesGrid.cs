@@ -11,7 +11,7 @@ namespace VALDAREN
     internal partial class ValuesGrid : JCBDEJINNDNHFAIBGAEGDPPFAKPLJJHADKMF
     {
         
-        private MKNBABHKNCPOBBKGDBCKOIJPLCFAHOIGFLCC headerView;
+        private SumMinMaxGrid headerView;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ValuesGrid()
@@ -20,13 +20,13 @@ namespace VALDAREN
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private MKNBABHKNCPOBBKGDBCKOIJPLCFAHOIGFLCC GetHeaderView()
+        private SumMinMaxGrid GetHeaderView()
         {
             return this.headerView;
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void SetHeaderView(MKNBABHKNCPOBBKGDBCKOIJPLCFAHOIGFLCC value)
+        private void SetHeaderView(SumMinMaxGrid value)
         {
             this.headerView = value;
         }
@@ -45,7 +45,7 @@ namespace VALDAREN
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal void Initialize(DAPJFMNGIEOBGAPENPIBNJMMCEFEIMKKAPGF settings, GdxToolPanel layout, PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD owner, Panel panel, MKNBABHKNCPOBBKGDBCKOIJPLCFAHOIGFLCC header)
+        internal void Initialize(DAPJFMNGIEOBGAPENPIBNJMMCEFEIMKKAPGF settings, GdxToolPanel layout, PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD owner, Panel panel, SumMinMaxGrid header)
         {
             IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP = settings;
             OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK = owner;
