@@ -31,7 +31,7 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
                     chosen.Add(new GmsManager.SetInformationenImPanelSelektiertStruct(name, keys));
                 }
             }
-            new ZALTARIA.MLHPDFFNBBECCHFCCOAALGDFDGCOHFJDKOHI(data).ApplyPanelSelection(named, chosen);
+            new ZALTARIA.PanelSelectionFilter(data).ApplyPanelSelection(named, chosen);
             view.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Refresh(0, 0, false);
         }
     }

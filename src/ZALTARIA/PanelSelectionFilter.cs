@@ -3,7 +3,7 @@ namespace ZALTARIA
     using System.Collections.Generic;
     using System.Runtime.CompilerServices;
 
-    internal partial class MLHPDFFNBBECCHFCCOAALGDFDGCOHFJDKOHI
+    internal partial class PanelSelectionFilter
     {
         private static int sortedDomainLimit;
 
