@@ -4,7 +4,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
 
-    internal partial class NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ
+    internal partial class FileController
     {
         /// <summary>
         /// Closes one open file and reports whether the user cancelled. Data files ending in .GDX

@@ -1,6 +1,6 @@
 namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-    internal partial class NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ
+    internal partial class FileController
     {
         /// <summary> Set when the user cancelled at a prompt of the last close of projects. </summary>
         internal bool closeCancelled;
@@ -9,7 +9,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         /// The file and project controller of mainForm, with the workspace it opens the files in and
         /// the workspace's views, and the GDX side.
         /// </summary>
-        internal NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ(MainForm mainForm)
+        internal FileController(MainForm mainForm)
         {
             DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = mainForm;
             // The recovery folders of the projects lie in the settings folder.

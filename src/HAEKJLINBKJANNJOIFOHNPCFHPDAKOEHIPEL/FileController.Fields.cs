@@ -7,7 +7,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
     /// State of the file and project controller: its main form and workspace, the open project
     /// with its folders, and which editor (GMS or GDX) is in front.
     /// </summary>
-    internal partial class NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ
+    internal partial class FileController
     {
         internal MainForm DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
         internal JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;

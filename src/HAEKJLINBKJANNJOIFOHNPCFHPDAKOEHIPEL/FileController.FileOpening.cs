@@ -1,6 +1,6 @@
 namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-    internal partial class NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ
+    internal partial class FileController
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal void OEBLEBGNAGNPJKDBFALGELFAAKAIEPGPMNIJ(string filePath, string ownerPath, Eto.Drawing.Color color, GmsManager.CommentsStruct comments, bool isChild, bool readOnly, bool reload, bool refresh, GmsManager.ErrorType errorType, bool activate)

@@ -5,7 +5,7 @@ using Eto.Forms;
 
 namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-    internal partial class NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ
+    internal partial class FileController
     {
         /// <summary>
         /// Decides per file whether to open it with highlighting (Yes), without it (No), or stop

@@ -1,6 +1,6 @@
 namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-    internal partial class NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ
+    internal partial class FileController
     {
         /// <summary>
         /// Opens a file of no base file (white, no comments) as a project load does for such files;

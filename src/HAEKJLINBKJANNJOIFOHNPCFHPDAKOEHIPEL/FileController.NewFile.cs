@@ -1,6 +1,6 @@
 namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-    internal partial class NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ
+    internal partial class FileController
     {
         /// <summary> The folder whose context menu in the project tree was built last. </summary>
         internal string PEHCIIFPCMEMLLPEEFPKGOFCLOOKEJJDOLOA;

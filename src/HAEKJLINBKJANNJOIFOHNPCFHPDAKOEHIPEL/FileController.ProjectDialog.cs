@@ -6,7 +6,7 @@ using NewFileDialog = Eto.Forms.SaveFileDialog;
 
 namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-  internal partial class NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ
+  internal partial class FileController
   {
     /* Create or open a GMS Manager Project file.
      */

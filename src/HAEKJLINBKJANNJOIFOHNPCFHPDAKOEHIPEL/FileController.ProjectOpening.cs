@@ -11,7 +11,7 @@ using TalroDor;
 
 namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-	internal partial class NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ
+	internal partial class FileController
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 internal void LBCAEDHOMBKOCDNEGHKKJMPODNOFIOLPEBBC(ref string projectFile)

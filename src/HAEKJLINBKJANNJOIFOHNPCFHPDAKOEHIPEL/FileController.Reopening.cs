@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 
 namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-    internal partial class NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ
+    internal partial class FileController
     {
         /// <summary>
         /// Opens filePath again in its tab: with its base file when it has one, else on its own.

@@ -4,7 +4,7 @@ using System.Linq;
 using Eto.Forms;
 namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-    internal partial class NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ
+    internal partial class FileController
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal void DPHPOPHOAAJMFKLIJDKKKOLJGJCDCAFPPMDL(object ignore, System.EventArgs e)

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-    internal partial class NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ
+    internal partial class FileController
     {
         internal void CIALKOEIDDCHBCGHDPHKPCENPKENLJOCFIDP(string path, GmsManager.GdxSpeicherArt saveKind)
         {

@@ -78,7 +78,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             {
                 return;
             }
-            KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH = new NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ(this);
+            KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH = new FileController(this);
             // The program's name heads the title the project's name is added to.
             KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.KMNBEJBFLGNLDKNABGFHAHIDHDJINOMBJAJP = "GMS-Manager";
             JIBABEOALDJOBAFCHLKGDNLGAPCBPKIFNDAI = new RunController(this);

@@ -17,7 +17,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         internal static bool KLBJLIDJEOODBEJBNANLBLDJLAAFHLAPNLNO;
 
         // file/project controller and project file manager
-        internal NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
+        internal FileController KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
         internal ProjectFileManager FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO;
 
         // splitters: tree beside the files, editors above the bottom bar, symbol list beside the tabs

@@ -5,7 +5,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
     internal partial class MainForm
     {
         // The file controller under the name the key commands use.
-        internal NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ Manager => KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
+        internal FileController Manager => KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
 
         UITimer emacsXTimer;
 

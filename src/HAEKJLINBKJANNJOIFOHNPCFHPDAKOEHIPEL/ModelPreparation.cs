@@ -1,5 +1,5 @@
 namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
-    internal partial class NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ {
+    internal partial class FileController {
        
         internal MainForm context => DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
         internal ZALTARIA.DAPJFMNGIEOBGAPENPIBNJMMCEFEIMKKAPGF dataView;

@@ -54,7 +54,7 @@ internal partial class TabStrip
         [MethodImpl(MethodImplOptions.NoInlining)]
         set => tabControlType = value;
     }
-    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ MainView
+    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FileController MainView
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         get => DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;

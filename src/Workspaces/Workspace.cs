@@ -1,5 +1,5 @@
 namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
-    internal partial class NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ {
+    internal partial class FileController {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal bool NNPANNOMBAJFPMDIADPOAEEEADFDJOKICKPH(bool closeEditorFiles, bool closeGdxFiles, GmsManager.CloseProjectType closeType, bool keepCurrent, [System.Runtime.InteropServices.Optional, System.Runtime.InteropServices.DefaultParameterValue(null)] string projectName) {
             // Reset on entry so a cancel from an earlier call does not stop this one. Once it is

@@ -217,7 +217,7 @@ namespace ZALTARIA
                     // for that folder.
                     dialog.Directory = new Uri(Path.GetDirectoryName(filePanels[filePanels.Count - 1].PLNGIOLHHGNGFNDGMLJEOLINIADOOALBKABB.MHHPMHJNDIMHIALAKGOHPLGHNDFDFPMFHPBK()));
                     var id = "";
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ.NHOELJIHIKILOJBOODKMDMOGACADODJEALNJ(Path.GetDirectoryName(filePanels[filePanels.Count - 1].PLNGIOLHHGNGFNDGMLJEOLINIADOOALBKABB.MHHPMHJNDIMHIALAKGOHPLGHNDFDFPMFHPBK()), "Merge_", ".gdx", out id);
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FileController.NHOELJIHIKILOJBOODKMDMOGACADODJEALNJ(Path.GetDirectoryName(filePanels[filePanels.Count - 1].PLNGIOLHHGNGFNDGMLJEOLINIADOOALBKABB.MHHPMHJNDIMHIALAKGOHPLGHNDFDFPMFHPBK()), "Merge_", ".gdx", out id);
                     dialog.FileName = id;
                 }
                 if (dialog.ShowDialog(this) != DialogResult.Ok)

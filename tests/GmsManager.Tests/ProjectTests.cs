@@ -63,7 +63,7 @@ namespace GmsManager.Tests
         public void NewProjectFromTheMenuIsSavedOnCloseAndReopenedFromRecentProjects()
         {
             string project = Path.Combine(MainFormUi.Start(), "New.gmp");
-            NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ files = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
+            FileController files = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
             // the create dialog starts in the folder of the last project, which other tests remove
             files.PDNNPAPLLBECIHKDEOBALKJNIBNMAJMHKELI = Path.GetDirectoryName(project);
             MainFormUi.AnswerProjectDialogs(project);
@@ -102,7 +102,7 @@ namespace GmsManager.Tests
             string folder = MainFormUi.Start();
             string existing = Path.Combine(folder, "Old.gmp"), chosen = Path.Combine(folder, "Fresh.gmp");
             File.WriteAllText(existing, "");
-            NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ files = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
+            FileController files = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
             files.PDNNPAPLLBECIHKDEOBALKJNIBNMAJMHKELI = folder;
             var answers = new Queue<string>(new[] { existing, chosen });
             MainFormUi.DiscardChanges();
@@ -168,7 +168,7 @@ namespace GmsManager.Tests
                 Directory.CreateDirectory(Path.GetDirectoryName(file));
                 File.WriteAllText(file, "");
             }
-            NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ files = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
+            FileController files = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
             string shown = null;
             TestPlatform.Application.Invoke(() =>
             {
@@ -182,7 +182,7 @@ namespace GmsManager.Tests
         }
 
         // The text of the open file, its lines joined by "\n".
-        static string Text(NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ files, string file)
+        static string Text(FileController files, string file)
         {
             string text = null;
             TestPlatform.Application.Invoke(() => text = files.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[file].HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.FPENLHMNEKCDEPILIMLINICNLBGGIFDEKKDO("\n"));
@@ -193,13 +193,13 @@ namespace GmsManager.Tests
         // closed: the editor's working copy of the edit stays in the project's recovery folder
         // (here put back after the clean close, which removes it). Opening the project again asks
         // whether to restore, and the answer is given on the question's own button.
-        static NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ OpenAfterCrash(string button, out string model, out string copy, out string edited)
+        static FileController OpenAfterCrash(string button, out string model, out string copy, out string edited)
         {
             string folder = MainFormUi.Start(), project = Path.Combine(folder, "Crash.gmp");
             model = Path.Combine(folder, "r.gms");
             File.WriteAllText(model, "x = 1;\n");
             File.WriteAllLines(project, new[] { model + " \\\t\\ Red \\\t\\ ", "ControlFileNames...", model + " \\\t\\ " + model + " \\\t\\ " });
-            NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ files = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
+            FileController files = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
             Func<string> asked = () => null;
             MainFormUi.AnswerProjectDialogs(project);
             try
@@ -344,7 +344,7 @@ namespace GmsManager.Tests
             string folder = MainFormUi.Start(), project = Path.Combine(folder, "Kept.gmp"), model = Path.Combine(folder, "k.gms");
             File.WriteAllText(model, "x = 1;");
             File.WriteAllLines(project, new[] { model + " \\\t\\ Red \\\t\\ ", "ControlFileNames...", model + " \\\t\\ " + model + " \\\t\\ " });
-            NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ files = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
+            FileController files = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
             MainFormUi.AnswerProjectDialogs(project);
             try
             {

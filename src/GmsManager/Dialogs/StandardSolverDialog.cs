@@ -13,7 +13,7 @@ namespace GmsManager.Dialogs
         internal TableLayout MainLayout;
         private Button okButton, cancelButton;
         private System.Diagnostics.Process bratezaProcess;
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ solverOptions;
+        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FileController solverOptions;
         private SolverGrids.SolverSelectionGrid solverGrid;
         private Dictionary<string, int> uelIndex, solverIndex, modelTypeIndex;
         private ErrorType lastError;

@@ -866,7 +866,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 			string folder = ProjectFolderFromArguments(arguments);
 
 			if (!System.IO.Directory.Exists(folder)) System.IO.Directory.CreateDirectory(folder) ;
-			ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE = NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ.NHOELJIHIKILOJBOODKMDMOGACADODJEALNJ(folder, "Project", ".gmp", out string uniqueName);
+			ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE = FileController.NHOELJIHIKILOJBOODKMDMOGACADODJEALNJ(folder, "Project", ".gmp", out string uniqueName);
 
 			if (ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE == null) return;
 
