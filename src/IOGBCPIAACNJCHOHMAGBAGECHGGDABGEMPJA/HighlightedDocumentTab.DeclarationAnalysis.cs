@@ -96,7 +96,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
             foreach (Tuple<int, int> position in AAIEGCBPGGGDGMGHOBHNBNEPLPOGGAKJLGBM) {
                 LoopInformationenStruct loop;
                 try {
-                    loop = new FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.NBGLPHFACDLMJDFLCGHPHGJHMHLMKLEAAHFK().CCPIECIMCDJLJDCBEFIIDOLHMJFOAPCCJEJJ(this, position.Item1, position.Item2);
+                    loop = new FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.LoopHeaderScanner().CCPIECIMCDJLJDCBEFIIDOLHMJFOAPCCJEJJ(this, position.Item1, position.Item2);
                 } catch (Exception exc) {
                     HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt(exc, "Error 1018b", this, Severity.Normal);
                     continue;

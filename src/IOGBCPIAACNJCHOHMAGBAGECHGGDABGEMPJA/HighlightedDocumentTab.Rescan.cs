@@ -88,7 +88,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
             if (OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF() == null) {
                 return ErrorType.none;
             }
-            new NBGLPHFACDLMJDFLCGHPHGJHMHLMKLEAAHFK();
+            new LoopHeaderScanner();
             new DeclarationAnalyzer();
             try {
                 // findRowBegin - findRowEnd is the row shift of the edit. A nonzero result ends
