@@ -15,7 +15,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         readonly MainForm mainForm;
 
         /// <summary> Run pages of the bottom bar, by base file. </summary>
-        internal Dictionary<string, OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.NCGLMAEEAKHBPFAAEHLPGABEHHJNABCJLJPA> ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN;
+        internal Dictionary<string, OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.RunLogPage> ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN;
 
         // processes paused by the pause command, by process id
         readonly HashSet<int> pausedProcesses = new HashSet<int>();
@@ -23,7 +23,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         internal RunController(MainForm mainForm)
         {
             this.mainForm = mainForm;
-            ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN = new Dictionary<string, OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.NCGLMAEEAKHBPFAAEHLPGABEHHJNABCJLJPA>(Base.stringComparer);
+            ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN = new Dictionary<string, OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.RunLogPage>(Base.stringComparer);
         }
 
         /// <summary> Debug and run (F9). </summary>
@@ -141,7 +141,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 {
                     NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB tab = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB(strip, key, System.IO.Path.GetFileName(key), baseFile);
                     mainForm.EDNMGFOEGOANECNDJBKKHMFDDJKIFDBNKOOF(strip, tab);
-                    ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN.Add(key, new OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.NCGLMAEEAKHBPFAAEHLPGABEHHJNABCJLJPA(mainForm, key, tab));
+                    ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN.Add(key, new OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.RunLogPage(mainForm, key, tab));
                 }
                 strip.ADCDGPBFCGHLANBLEJJAHJNGLHLNJINJMNNL(strip.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.ItemsByKey[key]);
                 Process process = null;

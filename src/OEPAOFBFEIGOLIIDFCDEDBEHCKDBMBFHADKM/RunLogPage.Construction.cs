@@ -3,7 +3,7 @@ using GmsManager;
 
 namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 {
-    internal partial class NCGLMAEEAKHBPFAAEHLPGABEHHJNABCJLJPA
+    internal partial class RunLogPage
     {
         /// <summary>
         /// Keeps the bottom panel (the auto-scroll box) in the lower right corner of the page; its
@@ -18,7 +18,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
         /// take up the results once the run is over (ResultTimer) and place the bottom panel.
         /// The timers are started by the run itself.
         /// </summary>
-        internal NCGLMAEEAKHBPFAAEHLPGABEHHJNABCJLJPA(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm ownerForm, string listKey,
+        internal RunLogPage(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm ownerForm, string listKey,
             NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB listState)
         {
             this.ownerForm = ownerForm;

@@ -10,7 +10,7 @@ using System.IO;
 
 namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 {
-    internal partial class NCGLMAEEAKHBPFAAEHLPGABEHHJNABCJLJPA : IDisposable
+    internal partial class RunLogPage : IDisposable
     {
         internal OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK.DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP ILDFMAKBFIFNHHBPNKDDIIHNDADLBBGFGCHN;
 
@@ -44,7 +44,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
         /// managed object that may already be finalized is touched. The disposed flag makes a
         /// second call harmless.
         /// </summary>
-        ~NCGLMAEEAKHBPFAAEHLPGABEHHJNABCJLJPA()
+        ~RunLogPage()
         {
             Dispose(false);
         }
