@@ -10,7 +10,7 @@ using WatcherChangeTypes = GmsManager.WatcherChangeTypes;
 
 namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-    internal partial class NHNNICEJCNFEFFFPBLLLFOGLKEJIAMBOEEHO
+    internal partial class FileWatcher
     {
         private TimerKlasse timer;
         private System.IO.FileAttributes fileAttributes;

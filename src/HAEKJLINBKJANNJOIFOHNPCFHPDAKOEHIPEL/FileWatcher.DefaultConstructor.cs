@@ -1,9 +1,9 @@
 namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-    internal partial class NHNNICEJCNFEFFFPBLLLFOGLKEJIAMBOEEHO
+    internal partial class FileWatcher
     {
         // A watcher made without asking for its error; the project tree creates one so.
-        internal NHNNICEJCNFEFFFPBLLLFOGLKEJIAMBOEEHO() : this(out GmsManager.ErrorType _)
+        internal FileWatcher() : this(out GmsManager.ErrorType _)
         {
         }
     }

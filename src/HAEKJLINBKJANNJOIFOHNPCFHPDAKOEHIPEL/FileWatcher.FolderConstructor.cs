@@ -2,13 +2,13 @@ using GmsManager;
 
 namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-    internal partial class NHNNICEJCNFEFFFPBLLLFOGLKEJIAMBOEEHO
+    internal partial class FileWatcher
     {
         /// <summary>
         /// A watcher of the folder, every file of it in view ("*.*"); it polls once its filter is
         /// set and it is switched on.
         /// </summary>
-        internal NHNNICEJCNFEFFFPBLLLFOGLKEJIAMBOEEHO(string folder, out ErrorType fehler) : this(out fehler)
+        internal FileWatcher(string folder, out ErrorType fehler) : this(out fehler)
         {
             Path = folder;
             Filter = "*.*";

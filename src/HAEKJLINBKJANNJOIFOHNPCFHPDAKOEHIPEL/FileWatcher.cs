@@ -11,13 +11,13 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
     /// interval and events, then switch it on; after the program saves the file itself it calls
     /// the refresh, so its own write is taken as the new baseline and not reported.
     /// </summary>
-    internal partial class NHNNICEJCNFEFFFPBLLLFOGLKEJIAMBOEEHO : IDisposable
+    internal partial class FileWatcher : IDisposable
     {
         // Snapshots of the folder's subfolders and files (or drives) the polls compare against.
         private HashSet<string> knownDirectories;
         private HashSet<string> knownFiles;
 
-        internal NHNNICEJCNFEFFFPBLLLFOGLKEJIAMBOEEHO(out ErrorType fehler)
+        internal FileWatcher(out ErrorType fehler)
         {
             fehler = ErrorType.KeinFehler;
             try

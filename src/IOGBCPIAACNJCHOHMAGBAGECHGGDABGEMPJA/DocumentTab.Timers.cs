@@ -145,7 +145,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
             try {
                 this.OOCHGABCBGJJKIGFFEHFNPEIPJNGLJPKPHIA.Enabled = false;
                 this.MJJGFAJKLHMNEBFINLFBOHBMCPCEIIFDINAN.Enabled = false;
-                this.BABANGODBNODHAJPGDGEPBBFDBKJKHCCMGAP = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.NHNNICEJCNFEFFFPBLLLFOGLKEJIAMBOEEHO(out errorType);
+                this.BABANGODBNODHAJPGDGEPBBFDBKJKHCCMGAP = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FileWatcher(out errorType);
                 if (errorType != GmsManager.ErrorType.NoError)
                 {
                     return;

@@ -59,7 +59,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
         internal TableLayout scrollLayout;
         internal PLHNKEMBEFFLANLKODHGMNOFKNCEJAKECABM header;
         internal HDGEMLOCBNBEBHMABDNMCHNEGKGANHCCFKMC detailsView;
-        internal NHNNICEJCNFEFFFPBLLLFOGLKEJIAMBOEEHO filterBox;
+        internal FileWatcher filterBox;
         internal static int GHKGOIOFMEPDEAAKINNKPMDFMONCLGGEDJGO;
         internal static int KOGAJEHEDCOPLEGEEEEHOFKPAHEANNEDBAMG;
         internal static int KAKELFNOACLBBFJHFJCIPFKAFJJGNADBJKFO;

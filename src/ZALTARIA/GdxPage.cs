@@ -20,7 +20,7 @@ namespace ZALTARIA {
                 // a half-built watcher.
                 OOCHGABCBGJJKIGFFEHFNPEIPJNGLJPKPHIA.Enabled = false;
                 MJJGFAJKLHMNEBFINLFBOHBMCPCEIIFDINAN.Enabled = false;
-                BABANGODBNODHAJPGDGEPBBFDBKJKHCCMGAP = new NHNNICEJCNFEFFFPBLLLFOGLKEJIAMBOEEHO(out fehler);
+                BABANGODBNODHAJPGDGEPBBFDBKJKHCCMGAP = new FileWatcher(out fehler);
                 // If the watcher cannot be created, no events are wired and the timers stay off.
                 if (fehler != ErrorType.KeinFehler) {
                     return;
