@@ -67,14 +67,14 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static void EntferneAusDateiZuordnung(object name, object daten) {
             try {
-                foreach (global::GmsManager.DeklarationDefinitionAssignStruct assign in ((global::NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.NPJGBOJFGALNDDEJIMMALANGMEEBFFOAFMEC)(daten)).ENKNNLPGOMKGFOEJOLCBAFGNCHJLELKHBNOE[((string)(name))]) {
+                foreach (global::GmsManager.DeklarationDefinitionAssignStruct assign in ((global::NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.ReferenceData)(daten)).ENKNNLPGOMKGFOEJOLCBAFGNCHJLELKHBNOE[((string)(name))]) {
                     
-                    if (((global::NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.NPJGBOJFGALNDDEJIMMALANGMEEBFFOAFMEC)(daten)).ILEMKNJLLIGPKMPACKFKLIIKGFHNINHEMLID) {
+                    if (((global::NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.ReferenceData)(daten)).ILEMKNJLLIGPKMPACKFKLIIKGFHNINHEMLID) {
                         return;
                     }
-                    if (((global::NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.NPJGBOJFGALNDDEJIMMALANGMEEBFFOAFMEC)(daten)).KJOFBPCLFFCLNOFMGMPFNIDBMHIGHBBBIGFL.ContainsKey(assign.DateiName)) {
+                    if (((global::NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.ReferenceData)(daten)).KJOFBPCLFFCLNOFMGMPFNIDBMHIGHBBBIGFL.ContainsKey(assign.DateiName)) {
                         
-                        ((global::NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.NPJGBOJFGALNDDEJIMMALANGMEEBFFOAFMEC)(daten)).KJOFBPCLFFCLNOFMGMPFNIDBMHIGHBBBIGFL[assign.DateiName].Remove(assign);
+                        ((global::NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.ReferenceData)(daten)).KJOFBPCLFFCLNOFMGMPFNIDBMHIGHBBBIGFL[assign.DateiName].Remove(assign);
                     }
                 }
             }
@@ -83,7 +83,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
         }
 
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static global::GmsManager.ErrorType KJNKDOGHONOJALMIKLDIPIGFLLJKOMBPBIHB(object quelle, object name, ref global::NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.NPJGBOJFGALNDDEJIMMALANGMEEBFFOAFMEC daten, global::System.Collections.Generic.HashSet<string> DateiNamenHash) {
+        private static global::GmsManager.ErrorType KJNKDOGHONOJALMIKLDIPIGFLLJKOMBPBIHB(object quelle, object name, ref global::NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.ReferenceData daten, global::System.Collections.Generic.HashSet<string> DateiNamenHash) {
             try {
                 if (((daten.ENKNNLPGOMKGFOEJOLCBAFGNCHJLELKHBNOE != null) 
                             && daten.ENKNNLPGOMKGFOEJOLCBAFGNCHJLELKHBNOE.ContainsKey(((string)(name))))) {
@@ -213,7 +213,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static void DHIIFEDGNCIOAHLOKOKKHHHOCPBDOFAJPEOF(object dateiName, int zeile, int spalte, object assign, ref global::NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.NPJGBOJFGALNDDEJIMMALANGMEEBFFOAFMEC daten) {
+        private static void DHIIFEDGNCIOAHLOKOKKHHHOCPBDOFAJPEOF(object dateiName, int zeile, int spalte, object assign, ref global::NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.ReferenceData daten) {
             // Creates the file's list the first time the file is seen, so the lookup below always
             // succeeds.
             if ((daten.KJOFBPCLFFCLNOFMGMPFNIDBMHIGHBBBIGFL.ContainsKey(((string)(dateiName))) != true)) {

@@ -9,7 +9,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
     {
         #region Parse Deklarationen
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static ErrorType ParseDeklaration(DocumentTab DeklarationsSystemName, string DeklarationsSymbolName, DeklarationsInformationenStruct Deklaration, ref NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.NPJGBOJFGALNDDEJIMMALANGMEEBFFOAFMEC SymbolListe, ref NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo DeklarationsSystemNameDaten)
+        private static ErrorType ParseDeklaration(DocumentTab DeklarationsSystemName, string DeklarationsSymbolName, DeklarationsInformationenStruct Deklaration, ref NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.ReferenceData SymbolListe, ref NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo DeklarationsSystemNameDaten)
         {
             try
             {
@@ -168,7 +168,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 
                 NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo DeklarationsSystemNameDaten = ((HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)ZweitWuerdigeSymbole).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[((DocumentTab)DeklarationsSystemName).LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC];
 
-                NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.NPJGBOJFGALNDDEJIMMALANGMEEBFFOAFMEC tmpSymbolListe = DeklarationsSystemNameDaten.AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM;
+                NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.ReferenceData tmpSymbolListe = DeklarationsSystemNameDaten.AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM;
                 // Old entries in the range Start to End (exclusive) go to KJNK first. The first
                 // failure aborts before any new entry is parsed.
                 for (int i = Start; i < End; i++)

@@ -33,7 +33,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         internal Dictionary<string, List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse>> errorsByFile;
         internal Dictionary<string, List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse>> HJKJDAAFNJIDAJBAMDHCKLKFOEENNLGNEICL;
         internal GmsManager.CommentsStruct DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO;
-        internal NPJGBOJFGALNDDEJIMMALANGMEEBFFOAFMEC AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM;
+        internal ReferenceData AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM;
         internal GmsManager.LogListErrStruct AOHMPLLEBADJICDEMLJAABBNKODBFPOKLGGG;
         internal Eto.Drawing.Color HPFGDIDKMIAAEAJMHJKGELGABGOFCOABKJAA;
         internal Eto.Drawing.Color badCompilationColor;
@@ -949,7 +949,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
             {
                 string pfadFILEWIN = Path.Combine(PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), d + ".fil");
                 if (!File.Exists(pfadFILEWIN)) { return false; }
-                if (AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM == null) { AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM = new NPJGBOJFGALNDDEJIMMALANGMEEBFFOAFMEC(mainForm); }
+                if (AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM == null) { AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM = new ReferenceData(mainForm); }
                 if (!CIMFGCCMFPMCEAIPEIBFHNGJOBGDAAENLLBB.IAFLCKOHKCHNCBDFLLLEMIOBPHGFGPKJPIDG(ref b, pfadFILEWIN, CIJPFGNCFEKCGGKIKIJFCMPOOCJKHEHOJHEN, PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), HJKJDAAFNJIDAJBAMDHCKLKFOEENNLGNEICL, true, out ADAJKADFCOHJKCFJMLDKHEECIPAGMCBMCHLK)) { return false; }
                 if (b.Cancel) { return true; }
                 string pfadGDXWIN = Path.Combine(PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), d + ".gdx");
@@ -1247,10 +1247,10 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         private struct ReferenceWorkResult
         {
             internal string FileName;
-            internal NPJGBOJFGALNDDEJIMMALANGMEEBFFOAFMEC ReferenceData;
+            internal ReferenceData ReferenceData;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal ReferenceWorkResult(string fileName, NPJGBOJFGALNDDEJIMMALANGMEEBFFOAFMEC AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM)
+            internal ReferenceWorkResult(string fileName, ReferenceData AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM)
             {
                 IEBOKFAHKNFPLENCOLNAGAOKOMKHCGNCGCLH.HJMGNBHJIPEDBEMKCIKHKNOIADCBLHJNPHCJ.GEOIOOOGDNEAMNBLBNFCLBBMECFOMAEDJONP();
                 FileName = fileName;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
 {
-    internal partial class NPJGBOJFGALNDDEJIMMALANGMEEBFFOAFMEC
+    internal partial class ReferenceData
     {
         /// <summary>
         /// Upper-cased names of the symbols visible at the current symbol call: declared before the
@@ -22,7 +22,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         /// position data of the call's file exists; it is created stopped.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal NPJGBOJFGALNDDEJIMMALANGMEEBFFOAFMEC(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainForm)
+        internal ReferenceData(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainForm)
         {
             DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = mainForm;
             BMBKNIKNDJBDBKEBEMFCLCGFEAMGNACCJCHD = new Eto.Forms.UITimer();

@@ -9,7 +9,7 @@ using PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF;
 using System.Text;
 namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
 {
-    internal partial class NPJGBOJFGALNDDEJIMMALANGMEEBFFOAFMEC:System.IDisposable
+    internal partial class ReferenceData:System.IDisposable
     {
         private MainForm DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
         internal CompileFileInfo LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP;
@@ -65,7 +65,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         private string[] EICIBIGPCMADPDLIBJAACFCLFOEABCGEIDLP;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        ~NPJGBOJFGALNDDEJIMMALANGMEEBFFOAFMEC()
+        ~ReferenceData()
         {
             // The finalizer passes false, so the timer handler is detached and the document cleared
             // only on explicit Dispose.
