@@ -2,13 +2,13 @@ using Eto.Forms;
 
 namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 {
-	internal partial class OAFBPPIGMJOLGCFGDHOAMPHADBDOCNKJNLMD
+	internal partial class BottomBar
 	{
 		/// <summary>
 		/// The bar of mainForm around tabStrip: the strip's tabs on top, the selected tab's page
 		/// filling the rest.
 		/// </summary>
-		internal OAFBPPIGMJOLGCFGDHOAMPHADBDOCNKJNLMD(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainForm, NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip tabStrip)
+		internal BottomBar(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainForm, NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip tabStrip)
 		{
 			DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = mainForm;
 			IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP = tabStrip;

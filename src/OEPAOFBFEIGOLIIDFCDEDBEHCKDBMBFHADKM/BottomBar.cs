@@ -4,7 +4,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 	/// The bottom bar of the editor view: its tab strip (errors, search results, listings) in the
 	/// lower part of the main form's top/bottom split.
 	/// </summary>
-	internal partial class OAFBPPIGMJOLGCFGDHOAMPHADBDOCNKJNLMD
+	internal partial class BottomBar
 	{
 		internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP;
 	}

@@ -7,7 +7,7 @@ using System.Runtime.CompilerServices;
 
 namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 {
-	internal partial class OAFBPPIGMJOLGCFGDHOAMPHADBDOCNKJNLMD
+	internal partial class BottomBar
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal void OMNOGGIMJLPILHDHLNNEOCKABMJNBKBFEFJG(bool SetOnTest)
