@@ -93,7 +93,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         {
             try
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdu(exception, message, (object)((ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.OBBDADLDKAGGCJDJEKKICJFCHPJECOPMCKIK)context).OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity, force);
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdu(exception, message, (object)((ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.ChartView)context).OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity, force);
             }
             catch (Exception)
             {
@@ -106,7 +106,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         {
             try
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdu(exception, message, (object)((ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.OBBDADLDKAGGCJDJEKKICJFCHPJECOPMCKIK)context).OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity, true);
+                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdu(exception, message, (object)((ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.ChartView)context).OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity, true);
             }
             catch (Exception)
             {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Eto.Drawing;
 
 namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP {
-    partial class OBBDADLDKAGGCJDJEKKICJFCHPJECOPMCKIK : IDisposable {
+    partial class ChartView : IDisposable {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void DrawXAxisCaptions(Graphics graphics, int[][] captionIndices, string[][] captions, float start, float columnWidth, int group)
         {

@@ -4,7 +4,7 @@ using Eto.Drawing;
 
 namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
 {
-	internal partial class OBBDADLDKAGGCJDJEKKICJFCHPJECOPMCKIK : IDisposable
+	internal partial class ChartView : IDisposable
 	{
 		/// <summary>
 		/// Fills label texts, tick values and positions for the value axis, then blanks labels that

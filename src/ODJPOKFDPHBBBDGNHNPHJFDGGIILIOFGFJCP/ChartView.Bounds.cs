@@ -1,7 +1,7 @@
 using System.Linq;
 
 namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP {
-  internal partial class OBBDADLDKAGGCJDJEKKICJFCHPJECOPMCKIK : System.IDisposable {
+  internal partial class ChartView : System.IDisposable {
 
     /// <summary>
     /// Widens the shared lower/upper bounds with one series. Stacked layouts take the sum of

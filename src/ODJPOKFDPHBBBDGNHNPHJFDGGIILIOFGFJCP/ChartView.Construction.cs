@@ -4,7 +4,7 @@ using GmsManager;
 
 namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
 {
-	internal partial class OBBDADLDKAGGCJDJEKKICJFCHPJECOPMCKIK
+	internal partial class ChartView
 	{
 		/// <summary>
 		/// The chart of a GDX view: its drawing surface with the paint and mouse handlers, the
@@ -12,7 +12,7 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
 		/// with the picture, scale and title at their first places.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal OBBDADLDKAGGCJDJEKKICJFCHPJECOPMCKIK()
+		internal ChartView()
 		{
 			PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP = new Eto.Forms.Drawable();
 			PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP.Paint += AGJOBANOJIJCKMKNEBJJJFIOJDMNIEKKKGJF;

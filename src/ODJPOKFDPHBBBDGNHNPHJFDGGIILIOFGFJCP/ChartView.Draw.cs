@@ -3,7 +3,7 @@ using GmsManager;
 
 namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
 {
-	internal partial class OBBDADLDKAGGCJDJEKKICJFCHPJECOPMCKIK
+	internal partial class ChartView
 	{
 		/// <summary>The control the chart is shown in: its drawing surface.</summary>
 		internal Eto.Forms.Drawable OBBBBOHMNBNGFNAHOIANBFJBCIIONBMLKJDB => PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP;

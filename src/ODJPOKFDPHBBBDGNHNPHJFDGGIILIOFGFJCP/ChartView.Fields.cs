@@ -20,7 +20,7 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
 		BottomRight
 	}
 
-	internal partial class OBBDADLDKAGGCJDJEKKICJFCHPJECOPMCKIK : IDisposable
+	internal partial class ChartView : IDisposable
 	{
 		// Owner view, main window, the chart surface, the frame holding a selected part, the
 		// renderers of the picture and of the scale, and the redraw timer.

@@ -2,7 +2,7 @@ using Eto.Drawing;
 
 namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
 {
-	internal partial class OBBDADLDKAGGCJDJEKKICJFCHPJECOPMCKIK
+	internal partial class ChartView
 	{
 		/// <summary>Width in pixels of the edge of a selected part's frame that resizes it.</summary>
 		private const int RandBreite = 5;

@@ -5,7 +5,7 @@ using Eto.Drawing;
 
 namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
 {
-	internal partial class OBBDADLDKAGGCJDJEKKICJFCHPJECOPMCKIK : IDisposable
+	internal partial class ChartView : IDisposable
 	{
 		/// <summary>
 		/// Upright chart: the picture's width is the room for the bars, its height the one for

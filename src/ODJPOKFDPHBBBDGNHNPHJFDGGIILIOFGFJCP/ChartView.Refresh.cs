@@ -2,7 +2,7 @@ using GmsManager;
 
 namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
 {
-	internal partial class OBBDADLDKAGGCJDJEKKICJFCHPJECOPMCKIK
+	internal partial class ChartView
 	{
 		/// <summary>After a changed chart font: the chart is drawn anew at the size it is shown.</summary>
 		internal void Rebuild()

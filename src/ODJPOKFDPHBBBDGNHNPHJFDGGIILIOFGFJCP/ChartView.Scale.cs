@@ -5,7 +5,7 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
     using System.Runtime.CompilerServices;
     using GaldalorManager;
 
-    internal partial class OBBDADLDKAGGCJDJEKKICJFCHPJECOPMCKIK : IDisposable
+    internal partial class ChartView : IDisposable
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ComputeScaleFromDominant(float mantissa, float otherMantissa, int exponent, int otherExponent, out int tickCount, ref double limit, ref double otherLimit)

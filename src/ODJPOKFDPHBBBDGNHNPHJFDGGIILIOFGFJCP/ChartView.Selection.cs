@@ -13,7 +13,7 @@ using OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG;
 
 namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
 	{
-	internal partial class OBBDADLDKAGGCJDJEKKICJFCHPJECOPMCKIK : IDisposable
+	internal partial class ChartView : IDisposable
 		{
 
 

@@ -7,7 +7,7 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
 {
   #pragma warning disable 1591
 
-  internal partial class OBBDADLDKAGGCJDJEKKICJFCHPJECOPMCKIK: IDisposable
+  internal partial class ChartView: IDisposable
   {
     #region 70: Kopieren in Memory & dabei
 

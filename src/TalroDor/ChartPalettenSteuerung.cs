@@ -13,7 +13,7 @@ using System.Security;
 
 namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
 {
-    internal partial class OBBDADLDKAGGCJDJEKKICJFCHPJECOPMCKIK : IDisposable
+    internal partial class ChartView : IDisposable
     {
         #region "MouseMove"
 

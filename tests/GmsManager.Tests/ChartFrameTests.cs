@@ -4,7 +4,7 @@ using System.Linq;
 using Eto.Drawing;
 using Eto.Forms;
 using Xunit;
-using ChartView = ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.OBBDADLDKAGGCJDJEKKICJFCHPJECOPMCKIK;
+using ChartView = ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.ChartView;
 
 namespace GmsManager.Tests
 {

@@ -15,7 +15,7 @@ namespace GmsManager.BackgroundThreads
         #region Class Members
 
         private MainForm backgroundControl; // Background Control
-        private OBBDADLDKAGGCJDJEKKICJFCHPJECOPMCKIK graphicParentControl; // Grafik Parent Control
+        private ChartView graphicParentControl; // Grafik Parent Control
         private Bitmap backgroundImage; // Hintergundbild
         private Graphics controlGraphics; // ControlGrafik
         private DoWorkEventArgs doWorkEventArgs;
