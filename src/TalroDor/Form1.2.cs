@@ -12,7 +12,7 @@ namespace ZALTARIA
 
         internal PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO.UelEditor WarteFormular;
 
-        internal OLCNBOPFPKNGBOBEBKGNBGFKNGPKGAHMJJOA MakroFormular;
+        internal MacroWindow MakroFormular;
 
         internal HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH.ElementListsHost ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL;
 

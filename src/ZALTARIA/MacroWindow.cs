@@ -4,7 +4,7 @@ namespace ZALTARIA
     /// The macro window of a GDX view (the view's MakroFormular). Nothing in the program opens
     /// one; the view releases it when it is released.
     /// </summary>
-    internal class OLCNBOPFPKNGBOBEBKGNBGFKNGPKGAHMJJOA : Eto.Forms.Form
+    internal class MacroWindow : Eto.Forms.Form
     {
     }
 }
