@@ -5,7 +5,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME {
     using GmsManager;
     using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
 
-    internal partial class ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN: Drawable {
+    internal partial class DrawableGrid: Drawable {
         // Methods
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void GPAIMDGBOOKGBPDMFHOFMNKBAFAIIOIOKEKO(ref bool scrolled) {

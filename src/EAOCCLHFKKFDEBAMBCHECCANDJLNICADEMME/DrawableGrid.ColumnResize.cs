@@ -6,7 +6,7 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
 {
-	internal partial class ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN :Drawable
+	internal partial class DrawableGrid :Drawable
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		void JBJBPPLPLAMLLLDJKNJJFIMKAKPJFGKGLLHF(int column,ref int delta,int minWidth)

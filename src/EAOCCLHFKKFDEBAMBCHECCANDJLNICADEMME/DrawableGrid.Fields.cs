@@ -7,7 +7,7 @@ using GmsManager;
 
 namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
 {
-    internal partial class ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN : Drawable
+    internal partial class DrawableGrid : Drawable
     {
         #region Felder
 
@@ -81,7 +81,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
         #endregion
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN()
+        internal DrawableGrid()
         {
             CanFocus = true;
             KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new List<GDXZeilenUndSpaltenMarkierungsStruct>() { FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML };

@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
 {
-    internal partial class ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN : Eto.Forms.Drawable
+    internal partial class DrawableGrid : Eto.Forms.Drawable
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void JGGNHEEPJBKPNHPMOGEOKPBJLMIGPIOOHBIC(ref Eto.Forms.KeyEventArgs keyArgs, ref Eto.Forms.ScrollEventArgs verticalScroll, ref Eto.Forms.ScrollEventArgs horizontalScroll, int verticalScrollRange, int horizontalScrollRange, int rowCount, int columnCount, int verticalScrollValue, int reservedRow, int reservedColumn, int pageSize, int visibleColumns, ref bool rowsChanged, ref bool columnsChanged, int frozenColumns, ref int scrollColumn, ref int topRow, ref int cursorColumn, ref int cursorRow, bool scrollRows, bool scrollColumns, object frozenColumnWidths, object columnWidths, int availableWidth)

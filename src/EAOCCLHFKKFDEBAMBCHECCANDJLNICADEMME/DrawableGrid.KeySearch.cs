@@ -2,7 +2,7 @@ using System.Runtime.CompilerServices;
 
 namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
 {
-    internal partial class ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN
+    internal partial class DrawableGrid
     {
         // Index into keys of the entry holding key, searched between low and high of order, which
         // lists the indices of keys in ascending key order; -1 when no entry holds it.

@@ -4,7 +4,7 @@ using GmsManager;
 
 namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
 {
-    partial class ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN : Drawable
+    partial class DrawableGrid : Drawable
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal void IPGHNJBJFFKDLMNLFOGCOMIBINDIJNMAEMKB(MouseEventArgs a)

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
 {
-    internal partial class ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN
+    internal partial class DrawableGrid
         : Eto.Forms.Drawable
     {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

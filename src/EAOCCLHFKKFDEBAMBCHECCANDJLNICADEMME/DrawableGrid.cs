@@ -8,7 +8,7 @@ using Eto.Drawing;
 using Eto.Forms;
 namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
 {
-    internal partial class ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN : Eto.Forms.Drawable
+    internal partial class DrawableGrid : Eto.Forms.Drawable
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void OnKeyDown(KeyEventArgs keyArgs)

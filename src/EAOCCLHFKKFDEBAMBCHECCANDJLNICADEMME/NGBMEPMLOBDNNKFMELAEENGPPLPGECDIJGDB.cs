@@ -13,7 +13,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
     /// List grid drawn by GridRenderer on the grid base: one header row, rows picked whole.
     /// Subclasses supply the cell text.
     /// </summary>
-    internal class NGBMEPMLOBDNNKFMELAEENGPPLPGECDIJGDB : ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN
+    internal class NGBMEPMLOBDNNKFMELAEENGPPLPGECDIJGDB : DrawableGrid
     {
         #region Felder
 

@@ -6,7 +6,7 @@ using Eto.Forms;
 
 namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
 {
-    internal partial class ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN : Drawable
+    internal partial class DrawableGrid : Drawable
     {
         internal void LECBHKFKFLHDKGKBLEGPLDCMPLFNFALFPGDP(int columnCount, int rowCount, int headerRowCount, int fixedColumnCount)
         {

@@ -7,7 +7,7 @@ using GmsManager;
 
 namespace VALDAREN
 {
-  internal partial class GdxTableGrid : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN
+  internal partial class GdxTableGrid : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.DrawableGrid
   {
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal override void FELAGMNEPKEEELDOPOCKOJGJPAACCFHEGKEE(

@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace VALDAREN
 {
-    partial class GdxTableGrid : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN
+    partial class GdxTableGrid : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.DrawableGrid
     {
         /// <summary>
         /// Returns ResultError when no source is attached, ResultTrue when the key combination

@@ -6,7 +6,7 @@ using GmsManager;
 
 namespace VALDAREN
 {
-    partial class GdxTableGrid : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN
+    partial class GdxTableGrid : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.DrawableGrid
     {
         #region FindKraftVorhanden
         internal GmsManager.ErrorType FindKraftVorhanden()

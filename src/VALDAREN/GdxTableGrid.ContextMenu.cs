@@ -13,7 +13,7 @@ using GmsManager;
 
 namespace VALDAREN
 {
-    internal partial class GdxTableGrid : ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN
+    internal partial class GdxTableGrid : DrawableGrid
     {
         /// <summary>
         /// Returns without calling the base handler when NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO() is

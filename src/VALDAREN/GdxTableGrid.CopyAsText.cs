@@ -6,7 +6,7 @@ namespace VALDAREN
 	using Eto.Forms;
 	using GmsManager;
 
-	internal partial class GdxTableGrid : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN
+	internal partial class GdxTableGrid : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.DrawableGrid
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void MAKPIMLKFEJBMIGCKNMIJKLNBKIJMAJBBCFA(

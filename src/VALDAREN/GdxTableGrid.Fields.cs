@@ -16,7 +16,7 @@ namespace VALDAREN
         Zellen
     }
 
-    internal partial class GdxTableGrid : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN
+    internal partial class GdxTableGrid : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.DrawableGrid
     {
         #region Felder
 

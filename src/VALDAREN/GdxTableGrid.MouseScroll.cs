@@ -6,7 +6,7 @@ using GmsManager;
 
 namespace VALDAREN
 {
-	internal partial class GdxTableGrid : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN
+	internal partial class GdxTableGrid : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.DrawableGrid
 	{
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal override void BGELLBDBMMNKHMAKAHEOJOLGCMJAMLLGCNLH(object a, MouseEventArgs b)

@@ -7,7 +7,7 @@ using GmsManager;
 
 namespace VALDAREN
 {
-    internal partial class GdxTableGrid : ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN
+    internal partial class GdxTableGrid : DrawableGrid
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void AppendLineFeed(ref StringBuilder sb)

@@ -5,7 +5,7 @@ using Eto.Drawing;
 
 namespace VALDAREN
 {
-    internal partial class GdxTableGrid : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN
+    internal partial class GdxTableGrid : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.DrawableGrid
     {
         internal override void GICEGJBNAOCCBIINEGPMMPFEACLPGGOPKKLM()
         {

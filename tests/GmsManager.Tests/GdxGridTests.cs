@@ -2,7 +2,7 @@ using System.Linq;
 using Eto.Drawing;
 using Eto.Forms;
 using Xunit;
-using Grid = EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN;
+using Grid = EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.DrawableGrid;
 using InfoGrid = EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.InfoGridControl;
 
 namespace GmsManager.Tests
