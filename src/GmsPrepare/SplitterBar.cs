@@ -7,7 +7,7 @@ namespace GmsPrepare
 {
 	internal class SplitterBar : Panel
 	{
-		private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ splitPanel;
+		private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SplitContainerPanel splitPanel;
 
 		internal UITimer dragTimer;
 
@@ -17,7 +17,7 @@ namespace GmsPrepare
 
 		private bool isDragging;
 
-		internal SplitterBar(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ splitPanel)
+		internal SplitterBar(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SplitContainerPanel splitPanel)
 		{
 			this.splitPanel = splitPanel;
 			dragTimer = new UITimer();

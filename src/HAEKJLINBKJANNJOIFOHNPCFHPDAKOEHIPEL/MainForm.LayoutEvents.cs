@@ -151,7 +151,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 				{
 					return;
 				}
-				OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ splitter = (OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ)a;
+				SplitContainerPanel splitter = (SplitContainerPanel)a;
 				if (splitter.OJOBEKOHCKMNMIJLDGIKFNKIBNCGBJCLCDDA() == 0)
 				{
 					return;

@@ -7,9 +7,9 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
     /// The splitter under the names its callers use: built for the main form it sits in, its two
     /// panels, distance, fixed panel, collapse switches and move events.
     /// </summary>
-    internal partial class OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ
+    internal partial class SplitContainerPanel
     {
-        internal OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ(MainForm ownerForm)
+        internal SplitContainerPanel(MainForm ownerForm)
         {
             OwnerForm = ownerForm;
             InitializeLayout();

@@ -6,7 +6,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
     /// What the splitter bar asks of its split panel: whether the split may be dragged, the bar
     /// width, the drag marker and the move to a dragged position with its events.
     /// </summary>
-    internal partial class OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ
+    internal partial class SplitContainerPanel
     {
         /// <summary> True when the splitter may not be dragged. </summary>
         internal bool IsFixed;

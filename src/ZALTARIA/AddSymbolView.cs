@@ -23,7 +23,7 @@ namespace ZALTARIA
 
         private Eto.Forms.TableLayout domainLayout;
 
-        private OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ symbolPanel;
+        private SplitContainerPanel symbolPanel;
 
         internal OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ titleLabel;
 
@@ -64,7 +64,7 @@ namespace ZALTARIA
             var font = new Eto.Drawing.Font(Base.StandardFontName, 8);
             var top = RowSpacing;
             titleLabel = CreateLabel(hostPanel, 0, 0, 400, ControlHeight + RowSpacing, "Add Symbol", font);
-            symbolPanel = new OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ(owner);
+            symbolPanel = new SplitContainerPanel(owner);
             nameTextBox = CreateTextBox(top, 0, 200);
             descriptionTextBox = CreateTextBox(top += ControlHeight + RowSpacing, 0, 200);
             top += ControlHeight + RowSpacing;

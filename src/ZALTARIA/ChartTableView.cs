@@ -4,9 +4,9 @@ namespace ZALTARIA
 	{
 		internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm Owner;
 		internal DAPJFMNGIEOBGAPENPIBNJMMCEFEIMKKAPGF ItemSource;
-		internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ MainSplitter;
-		internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ ResultSplitter;
-		internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ OuterSplitter;
+		internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SplitContainerPanel MainSplitter;
+		internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SplitContainerPanel ResultSplitter;
+		internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SplitContainerPanel OuterSplitter;
 		internal Eto.Forms.TableLayout ResultLayout;
 		internal Eto.Forms.TableLayout ToolbarLayout;
 		internal Eto.Forms.Panel ContentPanel;
@@ -136,7 +136,7 @@ namespace ZALTARIA
 			// The button sits in column 1, row 0 of the toolbar layout.
 			ToolbarLayout.Add((Eto.Forms.Control)SwitchButton, 1, 0);
 
-			ResultSplitter = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ(Owner);
+			ResultSplitter = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SplitContainerPanel(Owner);
 			// The first panel of the main splitter stays fixed while the window resizes. The
 			// result splitter below fixes its second panel instead.
 			MainSplitter.OJCIIDODHHMJLEHHGHGBBLPDPENFHJMKDCLL(GmsManager.FixedPanel.Panel1);
@@ -267,7 +267,7 @@ namespace ZALTARIA
 					// before layout.
 					if (!splitterNudged && CurrentItem != null && ResultSplitter.Height > 1) {
 						splitterNudged = true;
-						HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ splitter = ResultSplitter;
+						HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SplitContainerPanel splitter = ResultSplitter;
 						int position = splitter.OJOBEKOHCKMNMIJLDGIKFNKIBNCGBJCLCDDA();
 						// The extra pixel raises a splitter-moved event, so ResultPanel2Height and
 						// the saved setting pick up the shifted position. For example, height 600

@@ -13,7 +13,7 @@ namespace ZALTARIA
         /// panel is collapsed while there is nothing to show in it.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ OFOOLDIGNBBBLCPPAPILLLPAKIKCOGIBCDBH()
+        internal SplitContainerPanel OFOOLDIGNBBBLCPPAPILLLPAKIKCOGIBCDBH()
         {
             return HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().JBFNACCJGLFPCDAFIFGGONOHHEPBIDOIAKGC;
         }

@@ -43,9 +43,9 @@ namespace ZALTARIA
             // The outer splitter parts the tables (or the chart) above from the Sum/Min/Max grid
             // below; the chart splitter shows the chart or the table splitter, which holds the
             // grids and the header.
-            PCKFPBGMECDKJDJGBMHCJJHPPCEKKLBNBBJJ = new OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ(form) { ID = "splitChartVsTable" };
-            DMBLKIGBBOCAOCOOOKCJGNPJMLIAFCBOJFFC = new OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ(form) { ID = "splitHeaderVsGrid" };
-            JBFNACCJGLFPCDAFIFGGONOHHEPBIDOIAKGC = new OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ(form) { ID = "splitTableVsMinMax" };
+            PCKFPBGMECDKJDJGBMHCJJHPPCEKKLBNBBJJ = new SplitContainerPanel(form) { ID = "splitChartVsTable" };
+            DMBLKIGBBOCAOCOOOKCJGNPJMLIAFCBOJFFC = new SplitContainerPanel(form) { ID = "splitHeaderVsGrid" };
+            JBFNACCJGLFPCDAFIFGGONOHHEPBIDOIAKGC = new SplitContainerPanel(form) { ID = "splitTableVsMinMax" };
             JBFNACCJGLFPCDAFIFGGONOHHEPBIDOIAKGC.AFMPJGBMCOEDDFLBKFOBBAHPBBCDLKNDGDAH(Orientation.Horizontal);
             JBFNACCJGLFPCDAFIFGGONOHHEPBIDOIAKGC.FFENGFICPBFLKJIFAEKJOINFIFMHMFJLJAPF.Content = PCKFPBGMECDKJDJGBMHCJJHPPCEKKLBNBBJJ;
             PCKFPBGMECDKJDJGBMHCJJHPPCEKKLBNBBJJ.MAEBHJEHLJHHIEGFPNPBECGPGBJDMKCJIBCB.Content = DMBLKIGBBOCAOCOOOKCJGNPJMLIAFCBOJFFC;

@@ -26,9 +26,9 @@ namespace ZALTARIA
 
         // The splitters: the chart is shown in Panel1 of the first; the other two part the
         // tables from the toolboxes. The table layout the grids sit in.
-        internal OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ PCKFPBGMECDKJDJGBMHCJJHPPCEKKLBNBBJJ;
-        internal OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ DMBLKIGBBOCAOCOOOKCJGNPJMLIAFCBOJFFC;
-        internal OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ JBFNACCJGLFPCDAFIFGGONOHHEPBIDOIAKGC;
+        internal SplitContainerPanel PCKFPBGMECDKJDJGBMHCJJHPPCEKKLBNBBJJ;
+        internal SplitContainerPanel DMBLKIGBBOCAOCOOOKCJGNPJMLIAFCBOJFFC;
+        internal SplitContainerPanel JBFNACCJGLFPCDAFIFGGONOHHEPBIDOIAKGC;
         internal Eto.Forms.TableLayout HPGFOPCNMNCBNEFOHFKLHOLHOHCHPGDFKIKH;
 
         // The view of the GDX file the toolboxes work on.

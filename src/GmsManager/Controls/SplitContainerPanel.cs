@@ -8,7 +8,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
     /// when vertical and a single column when horizontal. splitterDistance is measured from the top
     /// or left edge to the splitter.
     /// </summary>
-    internal partial class OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ : Panel {
+    internal partial class SplitContainerPanel : Panel {
         internal MainForm OwnerForm;
         TableLayout layout;
         public Panel Panel1, Panel2;
