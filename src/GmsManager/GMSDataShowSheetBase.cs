@@ -10,7 +10,7 @@ using GmsManager;
 
 namespace VALDAREN
 {
-    internal partial class PGKMPFJKNEECLKOCKGHKJFJPIBAELBALBNDP
+    internal partial class GdxGridPainter
     {
         /// <summary>
         /// Zeichnet die Zeilen- und Spaltentrennungslinien.

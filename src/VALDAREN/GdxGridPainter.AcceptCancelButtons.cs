@@ -3,7 +3,7 @@ using GmsManager;
 
 namespace VALDAREN
 {
-    internal partial class PGKMPFJKNEECLKOCKGHKJFJPIBAELBALBNDP
+    internal partial class GdxGridPainter
     {
         internal void JLGFOFBNCHKNPANFOGNJIMCEGHGJINJFBOBM()
         {

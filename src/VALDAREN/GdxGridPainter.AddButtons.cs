@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 
 namespace VALDAREN
 {
-    internal partial class PGKMPFJKNEECLKOCKGHKJFJPIBAELBALBNDP
+    internal partial class GdxGridPainter
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void BDENNDHIHCLLCPMJJAJFIINNOMDKIGNIJNPF(int maxWidth, int maxHeight, ref Rectangle columnsButton, ref Rectangle rowsButton)

@@ -3,7 +3,7 @@ using Eto.Drawing;
 
 namespace VALDAREN
 {
-    internal partial class PGKMPFJKNEECLKOCKGHKJFJPIBAELBALBNDP
+    internal partial class GdxGridPainter
     {
         #region Felder
 

@@ -8,7 +8,7 @@ using System.Runtime.CompilerServices;
 
 namespace VALDAREN
 {
-	internal partial class PGKMPFJKNEECLKOCKGHKJFJPIBAELBALBNDP
+	internal partial class GdxGridPainter
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal virtual int OCJBLDFJBGIDOGMBCICONGEMEHGKIBHGDOKJ(GdxTableGrid grid, PaintEventArgs e)

@@ -4,7 +4,7 @@ using GmsManager;
 
 namespace VALDAREN
 {
-    internal partial class PGKMPFJKNEECLKOCKGHKJFJPIBAELBALBNDP
+    internal partial class GdxGridPainter
     {
         // Value colouring limits taken over from the symbol view: below HODNPOIG… / above KDMDONN… /
         // between GNBPNGF… and DOIIICJ…, each switched on by its flag.

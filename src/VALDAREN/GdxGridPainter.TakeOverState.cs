@@ -6,7 +6,7 @@ using Eto.Drawing;
 
 namespace VALDAREN
 {
-    internal partial class PGKMPFJKNEECLKOCKGHKJFJPIBAELBALBNDP
+    internal partial class GdxGridPainter
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void BPGIFEOJCIFLIOJLHFLEEDFCLAGOPNHMJJBM(global::VALDAREN.GdxTableGrid source, PaintEventArgs e) {

@@ -12,7 +12,7 @@ using Size = Eto.Drawing.Size;
 
 namespace VALDAREN
 {
-	internal partial class PGKMPFJKNEECLKOCKGHKJFJPIBAELBALBNDP
+	internal partial class GdxGridPainter
 	{
 		internal Graphics PEIPJCDGHLOFKKPGCDIJANBEKDMEJPFLOKAO;
 
