@@ -37,7 +37,7 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowHideChanged(object sender, System.EventArgs e)
         {
-            ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD view = MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ();
+            ZALTARIA.GdxPage view = MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ();
             bool on = ((CheckBox)sender).Checked == true;
             if (view == null)
                 return;

@@ -23,7 +23,7 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
         /// The view of the GDX file selected in the file tabs of the GDX side this toolbox sits on;
         /// null while no GDX file is selected (the toolboxes are built before any is opened).
         /// </summary>
-        internal PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ() => GetCurrentFileVariables();
+        internal GdxPage MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ() => GetCurrentFileVariables();
 
         /// <summary>
         /// The settings the controls start from.

@@ -866,7 +866,7 @@ namespace BELLEMEX
         /// Sorts the order by the given columns, the last column first.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SortByColumns(int[] columns, bool[] ascending, ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD symbol, ref int[] order)
+        private void SortByColumns(int[] columns, bool[] ascending, ZALTARIA.GdxPage symbol, ref int[] order)
         {
             // Sorting runs from the last column to the first, so the first column decides last;
             // this gives the intended priority only if the called sorts are stable.
@@ -894,7 +894,7 @@ namespace BELLEMEX
         /// Sorts the row groups of the symbol by the given columns.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private bool SortRows(ref ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD symbol, int[] columns, bool[] ascending)
+        private bool SortRows(ref ZALTARIA.GdxPage symbol, int[] columns, bool[] ascending)
         {
             int[] rowStarts = null;
 
@@ -947,7 +947,7 @@ namespace BELLEMEX
         /// Sorts the columns of the symbol and stores the order and the positions.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SortColumns(ref ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD symbol, int[] columns, bool[] ascending)
+        private void SortColumns(ref ZALTARIA.GdxPage symbol, int[] columns, bool[] ascending)
         {
             int count = symbol.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA;
             int[] order = CreateIdentity(count);
@@ -967,7 +967,7 @@ namespace BELLEMEX
         /// Resets the sorting of the symbol.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void ApplyRowSorting(ref ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD symbol, int[] sortColumns, List<bool> SortAscendingTrueJeSpaltenNummern)
+        internal void ApplyRowSorting(ref ZALTARIA.GdxPage symbol, int[] sortColumns, List<bool> SortAscendingTrueJeSpaltenNummern)
         {
             symbol.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.LOFJJFNHCGDJCGHJOBIHLKCIDDPCPCAENKKI = null;
         }

@@ -13,7 +13,7 @@ namespace CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH
         /// and row refresh, each preparing once per start.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal SymbolViewData(ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD view, GmsManager.BratezaSymbolVereinfachtStruct symbol)
+        internal SymbolViewData(ZALTARIA.GdxPage view, GmsManager.BratezaSymbolVereinfachtStruct symbol)
         {
             OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK = view;
             IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK = symbol;

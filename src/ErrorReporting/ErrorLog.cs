@@ -132,7 +132,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         {
             try
             {
-                ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD run = (ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD)context;
+                ZALTARIA.GdxPage run = (ZALTARIA.GdxPage)context;
                 // A null or flagged run, or a key missing from the dictionary, logs a warning
                 // first and then still falls through to the normal Log below, so the same text can
                 // be processed twice. The second call is usually filtered as a duplicate unless
@@ -154,7 +154,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         {
             try
             {
-                ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD run = (ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD)context;
+                ZALTARIA.GdxPage run = (ZALTARIA.GdxPage)context;
                 // Any of these conditions counts as the run not being current. As in
                 // bdu, there is no else, so the log call on the next line always runs as well.
                 if (run == null

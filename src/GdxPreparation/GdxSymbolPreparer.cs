@@ -27,7 +27,7 @@ namespace ZALTARIA
             // working dir C:\w and model m.gms give C:\w\m\sym. Only the extension is cut off; an
             // earlier dot stays, also one of a folder in the working copy's flat name: m.v2.gms
             // gives C:\w\m.v2\sym.
-            String str = Path.Combine(Path.GetDirectoryName(((PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD)a).JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM), System.IO.Path.GetFileNameWithoutExtension(((PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD)a).JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM));
+            String str = Path.Combine(Path.GetDirectoryName(((GdxPage)a).JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM), System.IO.Path.GetFileNameWithoutExtension(((GdxPage)a).JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM));
             str = Path.Combine(Path.GetDirectoryName(str), Path.GetFileName(str), ((BratezaSymbolVereinfachtStruct)b).SymbolNameNoUpper);
             return str;
         }
@@ -35,20 +35,20 @@ namespace ZALTARIA
         [MethodImpl(MethodImplOptions.NoInlining)]
 		internal static string bdy(Object a, Object b)
         {
-            String str = Path.Combine(Path.GetDirectoryName(((PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD)a).JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM), System.IO.Path.GetFileNameWithoutExtension(((PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD)a).JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM));
+            String str = Path.Combine(Path.GetDirectoryName(((GdxPage)a).JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM), System.IO.Path.GetFileNameWithoutExtension(((GdxPage)a).JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM));
             str = Path.Combine(Path.GetDirectoryName(str), Path.GetFileName(str), (string)b);
             return str;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-		private string GetSymbolGdxPath(PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD a, BratezaSymbolVereinfachtStruct b)
+		private string GetSymbolGdxPath(GdxPage a, BratezaSymbolVereinfachtStruct b)
         {
             // "~2.gdx" is the per-symbol file that CopySymbol looks for and consumes.
             return GetSymbolBasePath(a, b) + "~2.gdx";
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-		private ErrorType CopySymbol(PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD project, int symbolNr)
+		private ErrorType CopySymbol(GdxPage project, int symbolNr)
         {
             String symbolName = "";
             Int32 dimension = 0;
@@ -287,7 +287,7 @@ namespace ZALTARIA
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-		private ErrorType CopySymbols(PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD a, int[][] b, int[][] c, double[][] e, int f, int g)
+		private ErrorType CopySymbols(GdxPage a, int[][] b, int[][] c, double[][] e, int f, int g)
         {
             // g is inclusive. Symbol f receives the edited records shown (when they are read), a
             // symbol left with edits the records kept for it, and every other symbol is copied as
@@ -390,7 +390,7 @@ namespace ZALTARIA
         /// failure.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-		internal ErrorType WriteSymbol(PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD a, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GdxLibraryCalls b, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GdxLibraryCalls c)
+		internal ErrorType WriteSymbol(GdxPage a, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GdxLibraryCalls b, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GdxLibraryCalls c)
         {
             CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData symbolData;
             BratezaSymbolVereinfachtStruct bratezaSymbolStruct;
@@ -422,7 +422,7 @@ namespace ZALTARIA
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-		internal ErrorType Prepare(PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD a, String b)
+		internal ErrorType Prepare(GdxPage a, String b)
         {
             List<String> ls;
             String s;

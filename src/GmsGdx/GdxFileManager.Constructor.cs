@@ -16,7 +16,7 @@ namespace GmsGdx
         {
             this.Owner = owner;
             this.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH = controller;
-            this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE = new Dictionary<string, ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD>();
+            this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE = new Dictionary<string, ZALTARIA.GdxPage>();
             this.KGMNNAJPOCGLIBHGNILILGDHLPLJIOEBNGFH = new Dictionary<string, PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA>();
             this.ALBLAJJDOMLPBCHOANKAOJOIKNHPBOIAMLEE = new Dictionary<string, Dictionary<string, BratezaSymbolVereinfachtStruct>>();
             // The working copies go to the settings folder until a loaded project sets its own.
@@ -43,7 +43,7 @@ namespace GmsGdx
                 {
                     return;
                 }
-                ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD page = this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[tab.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD];
+                ZALTARIA.GdxPage page = this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[tab.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD];
                 BratezaSymbolVereinfachtStruct symbol = page.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN[((GdxSetParVarEntryStruct)sender).SymbolName];
                 pane.CurrentSymbol = symbol.SymbolNameNoUpper;
                 // An alias has no records of its own: the set it names is shown, as the reader reads it.

@@ -8,7 +8,7 @@ namespace GmsGdx
         /// </summary>
         internal void NJDFIICHJBOFIBHNNEPPCBBPFAOANMNKMMKO()
         {
-            ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD page;
+            ZALTARIA.GdxPage page;
             var changes = ShownSymbolHistory(out page);
             if (changes == null)
             {
@@ -28,7 +28,7 @@ namespace GmsGdx
         /// </summary>
         internal void MCJGGFMBBPDGPDBINGNDJBCKLDDGFGEIHFFD()
         {
-            ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD page;
+            ZALTARIA.GdxPage page;
             var changes = ShownSymbolHistory(out page);
             if (changes == null)
             {
@@ -49,7 +49,7 @@ namespace GmsGdx
         /// is selected or its symbol has no changes yet. The changes are kept per symbol, under
         /// the symbol of the values shown.
         /// </summary>
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.UndoHistory<VALDAREN.GdxTableGrid.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM> ShownSymbolHistory(out ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD page)
+        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.UndoHistory<VALDAREN.GdxTableGrid.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM> ShownSymbolHistory(out ZALTARIA.GdxPage page)
         {
             page = null;
             if (this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == null || !this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.TryGetValue(this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD, out page)
@@ -66,7 +66,7 @@ namespace GmsGdx
         /// Writes the old (undo) or new (redo) values of a history entry back into the symbol
         /// shown, as the values grid replays it, and marks the file changed or not.
         /// </summary>
-        private void ApplyHistoryEntry(ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD page, VALDAREN.GdxTableGrid.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM entry, GmsManager.UndoRedoEnum direction)
+        private void ApplyHistoryEntry(ZALTARIA.GdxPage page, VALDAREN.GdxTableGrid.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM entry, GmsManager.UndoRedoEnum direction)
         {
             var values = new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable();
             values.OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(page.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD, 0, 0, page.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC, 1, 1, true, null);

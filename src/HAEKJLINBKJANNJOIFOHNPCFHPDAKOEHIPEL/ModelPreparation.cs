@@ -190,7 +190,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal bool LoadGdx(
-		ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD worker, 
+		ZALTARIA.GdxPage worker, 
 		string gdxFile, 
 		string c, 
 		GmsManager.GdxSpeicherArt storageType) {

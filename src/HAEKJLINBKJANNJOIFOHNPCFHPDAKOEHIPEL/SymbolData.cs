@@ -7,7 +7,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
     struct SymbolData
     {
-        internal SymbolData(ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD source)
+        internal SymbolData(ZALTARIA.GdxPage source)
         {
             Name = source.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM;
             Owner = source.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
@@ -35,7 +35,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             Labels = source.MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ.ToList();
         }
 
-        internal ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD Source;
+        internal ZALTARIA.GdxPage Source;
         internal MainForm Owner;
 
         internal string Name;

@@ -8,7 +8,7 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
         /// The element list of one domain of the view's symbol: caption, search box and the row
         /// grid, laid out one below the other.
         /// </summary>
-        internal DomainElementList(ElementListsHost host, ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD view, string title)
+        internal DomainElementList(ElementListsHost host, ZALTARIA.GdxPage view, string title)
         {
             owner = host;
             OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK = view;

@@ -5,7 +5,7 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
     internal partial class ElementListsHost
     {
         // The GDX view the lists belong to; set by the view that creates the host.
-        internal ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD view;
+        internal ZALTARIA.GdxPage view;
 
         /// <summary> Sizes from the screen resolution: the caption row grows with the factor. </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -10,7 +10,7 @@ namespace PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO
         /// file, one per row, with its scroll bar, and Save and Close below. The view counts as
         /// being edited until Close.
         /// </summary>
-        internal UelEditor(ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD view, Panel host)
+        internal UelEditor(ZALTARIA.GdxPage view, Panel host)
         {
             OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK = view;
             IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP = view.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP as ZALTARIA.DAPJFMNGIEOBGAPENPIBNJMMCEFEIMKKAPGF;

@@ -18,7 +18,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         /// Steps one hit through the row/column matches. There is no wrap-around: stepping past
         /// either end leaves the view unchanged.
         /// </summary>
-        internal void DJGPLBHKKHELJCLCBFMNFBIEOGPLMMOHOAHP(ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD view, System.Collections.Generic.List<GmsManager.GDXColRowLstSuchWortStartEndeZeileNummerKlasse> GDXLstSuchWortStartEndeZeileNummerListeIn, bool forward, bool option)
+        internal void DJGPLBHKKHELJCLCBFMNFBIEOGPLMMOHOAHP(ZALTARIA.GdxPage view, System.Collections.Generic.List<GmsManager.GDXColRowLstSuchWortStartEndeZeileNummerKlasse> GDXLstSuchWortStartEndeZeileNummerListeIn, bool forward, bool option)
         {
             int nextIndex = view.HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().OAMOLJLJPEMAODJGMELNLDFLLILMHBJLOMBH.JBDFHLNNOMBNONCICMIANDJPDHICOBOEHEEH + (forward ? 1 : -1);
             // A null list or an index outside 0..Count-1 makes this a no-op.
@@ -53,7 +53,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         /// <summary>
         /// Same stepping for value matches; both row and column come from the match.
         /// </summary>
-        internal void DJGPLBHKKHELJCLCBFMNFBIEOGPLMMOHOAHP(ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD view, System.Collections.Generic.List<GmsManager.GDXValueLstSuchWortStartEndeZeileNummerKlasse> GDXValueLstSuchWortStartEndeZeileNummerListeIn, bool forward, bool option)
+        internal void DJGPLBHKKHELJCLCBFMNFBIEOGPLMMOHOAHP(ZALTARIA.GdxPage view, System.Collections.Generic.List<GmsManager.GDXValueLstSuchWortStartEndeZeileNummerKlasse> GDXValueLstSuchWortStartEndeZeileNummerListeIn, bool forward, bool option)
         {
             int nextIndex = view.HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().OAMOLJLJPEMAODJGMELNLDFLLILMHBJLOMBH.JBDFHLNNOMBNONCICMIANDJPDHICOBOEHEEH + (forward ? 1 : -1);
             if (nextIndex > -1 && view.HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().OAMOLJLJPEMAODJGMELNLDFLLILMHBJLOMBH.MDLIFNIJKMCELEILBOHLKIADDPCEFAMCPLIO != null && nextIndex < view.HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().OAMOLJLJPEMAODJGMELNLDFLLILMHBJLOMBH.CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC.Count)

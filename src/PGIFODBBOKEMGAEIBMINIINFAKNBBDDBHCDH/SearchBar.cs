@@ -9,7 +9,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
     internal partial class SearchBar : Base
     {
         private CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData context;
-        private ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD searchState;
+        private ZALTARIA.GdxPage searchState;
         private System.Globalization.CultureInfo culture;
         private GmsManager.BratezaSymbolVereinfachtStruct currentSymbol;
         internal GmsManager.SearchType searchType;

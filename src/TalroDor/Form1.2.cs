@@ -4,7 +4,7 @@ using GmsManager;
 
 namespace ZALTARIA
 {
-    internal partial class PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD : IDisposable
+    internal partial class GdxPage : IDisposable
     {
         #region Deklarationen
 
@@ -255,7 +255,7 @@ namespace ZALTARIA
         /// <summary>
         /// Form1-Disposable
         /// </summary>
-        ~PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD()
+        ~GdxPage()
         {
             // The IstFreigegeben guard turns this call into a no-op if Dispose has already run.
             if (!Environment.HasShutdownStarted) // not at the program's exit: its finalizers run after Eto's platform is gone

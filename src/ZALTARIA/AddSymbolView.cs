@@ -15,7 +15,7 @@ namespace ZALTARIA
 
         private MainForm owner;
 
-        private PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD parentView;
+        private GdxPage parentView;
 
         private Eto.Forms.Panel hostPanel;
 
@@ -56,7 +56,7 @@ namespace ZALTARIA
         /// type, dimension and the buttons on the left, the domain rows on the right. The view
         /// counts as adding a symbol until Add or Cancel.
         /// </summary>
-        internal AddSymbolView(PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD parentView, Eto.Forms.Panel hostPanel)
+        internal AddSymbolView(GdxPage parentView, Eto.Forms.Panel hostPanel)
         {
             this.parentView = parentView;
             this.hostPanel = hostPanel;

@@ -13,7 +13,7 @@ namespace ZALTARIA
     {
         // ReSharper restore InconsistentNaming
         private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm rowNameSource;
-        private PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD parent;
+        private GdxPage parent;
         internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH BAEHLNCONLHIKKAMLNBNINCDKIINHCAFFMJG;
 
         /// <summary>The working thread.</summary>
@@ -1105,7 +1105,7 @@ namespace ZALTARIA
             }
         }
 
-        internal void CNEFNFNAAFOKLKNDMLLNCIPDIJKBHHJMGGNF(PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD owner, CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData data, string[] functionNames, int OMPGBJBMDGMGCFGKKLEJBJNCLOOFJJNNHKJE, GmsManager.bratezaLMUpLoStruct lmUpLo)
+        internal void CNEFNFNAAFOKLKNDMLLNCIPDIJKBHHJMGGNF(GdxPage owner, CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData data, string[] functionNames, int OMPGBJBMDGMGCFGKKLEJBJNCLOOFJJNNHKJE, GmsManager.bratezaLMUpLoStruct lmUpLo)
         {
             // Nothing is started for missing data or negative counts. Parent and the function
             // names are set only after these checks pass.

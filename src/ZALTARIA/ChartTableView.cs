@@ -21,7 +21,7 @@ namespace ZALTARIA
 		internal FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE.PIGJKDDGMODLDFMLAGLLJBNPJJOJJHPPMMMJ ExtraControl;
 		public Eto.Forms.Button SwitchButton;
 		private string itemKey;
-		internal PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD CurrentItem;
+		internal GdxPage CurrentItem;
 		private bool disposed;
 		internal bool SuppressSplitterEvent;
 		internal int ResultPanel2Height;
@@ -221,7 +221,7 @@ namespace ZALTARIA
 		private void UpdateChartSizes()
 		{
 			// Items without this data are skipped, and the pass goes on with later items.
-			foreach (PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD item in ItemSource.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.Values) {
+			foreach (GdxPage item in ItemSource.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.Values) {
 				if (item.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL == null) {
 					continue;
 				}

@@ -2,7 +2,7 @@ namespace ZALTARIA
 {
     using GmsManager;
 
-    internal partial class PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD
+    internal partial class GdxPage
     {
         /// <summary>
         /// The switch between the chart and the table of the symbol shown: in chart mode the chart

@@ -6,7 +6,7 @@ namespace ZALTARIA {
     using GmsManager;
     using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
 
-    internal partial class PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD {
+    internal partial class GdxPage {
 
         /// <summary>
         /// A view of one GDX file of the GDX side: the file, its working copy in the GDX side's
@@ -15,7 +15,7 @@ namespace ZALTARIA {
         /// with its Sum/Min/Max grid and their column scroll bar, and the host
         /// of the element lists of the domains of the symbol shown.
         /// </summary>
-        internal PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD(GmsGdx.GdxFileManager owner, string filepath, ErrorType errorType, bool refresh) {
+        internal GdxPage(GmsGdx.GdxFileManager owner, string filepath, ErrorType errorType, bool refresh) {
             IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP = (DAPJFMNGIEOBGAPENPIBNJMMCEFEIMKKAPGF)owner;
             DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = owner.Owner;
             LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC = filepath;

@@ -9,7 +9,7 @@ namespace ZALTARIA {
     using FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE;
     using PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF;
 
-    internal partial class PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD {
+    internal partial class GdxPage {
 
         #region Felder
         // The main form the view belongs to.

@@ -5,7 +5,7 @@ using GmsManager;
 
 namespace ZALTARIA
 {
-	partial class PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD: IDisposable
+	partial class GdxPage: IDisposable
 		{
 		internal void BLDDGACJPGCHPPNABCIFHBMCAIJAGPNABFLP( GmsManager.ZeilenNamenUndValues a)
 			{
@@ -55,7 +55,7 @@ namespace ZALTARIA
 		sealed class cg
 			{
 			public GmsManager.FileSystemEventArgs e;
-			public PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD rm;
+			public GdxPage rm;
 			internal void rn()
 				{
 				if ( !rm.PIOJNILNLOMKPKAEMPPJGBPNHPLMIPFCEALM) { return; }
@@ -70,7 +70,7 @@ namespace ZALTARIA
 		sealed class ch
 			{
 			public Eto.Forms.DialogResult result;
-			public PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD ro;
+			public GdxPage ro;
 			internal void rp()
 				{
 				result = Eto.Forms.MessageBox.Show( ro.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, "Warning: The file " + ro.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + " has been changed by another application. Do you want to load the changed file?", "File changed", Eto.Forms.MessageBoxButtons.YesNoCancel, Eto.Forms.MessageBoxType.Information, Eto.Forms.MessageBoxDefaultButton.Default);

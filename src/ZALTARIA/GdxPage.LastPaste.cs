@@ -1,6 +1,6 @@
 namespace ZALTARIA
 {
-    internal partial class PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD
+    internal partial class GdxPage
     {
         // Per dimension the first element of the last paste.
         internal int[] FirstRecordKeys;

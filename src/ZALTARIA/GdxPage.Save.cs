@@ -2,7 +2,7 @@ namespace ZALTARIA {
     using System.ComponentModel;
     using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
 
-    internal partial class PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD {
+    internal partial class GdxPage {
 
         /// <summary>
         /// Work of the save: the argument holds the view, the target file, the "~" file and the
@@ -13,7 +13,7 @@ namespace ZALTARIA {
         /// </summary>
         internal void APMPLMNLNGFPGLKFKAEMIEBOBKBFEDPNJJLJ(object sender, DoWorkEventArgs e) {
             object[] values = (object[])e.Argument;
-            PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD instance = (PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD)values[0];
+            GdxPage instance = (GdxPage)values[0];
             if (instance.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD != null && (instance.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO != null || instance.EditedSymbols.Count != 0)
                 ? new KEOMOLDHNIEIPBBIAOPGKMMGCCFFNBNILDHE().Prepare(instance, (string)values[2]) == GmsManager.ErrorType.none
                 : FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, instance.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM, (string)values[2]))

@@ -1,5 +1,5 @@
 namespace ZALTARIA {
-    internal partial class PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD {
+    internal partial class GdxPage {
         /// <summary>Set when a search of this GDX file has delivered results.</summary>
         internal bool EJLEAJKLADOJMIGCHPJGHMLANHHKOGIBKLMG;
     }

@@ -2,7 +2,7 @@ namespace ZALTARIA
 {
     using GmsManager;
 
-    internal partial class PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD
+    internal partial class GdxPage
     {
         // Takes changed settings: they become the settings the view shows its values with.
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

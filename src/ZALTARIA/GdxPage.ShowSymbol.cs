@@ -1,6 +1,6 @@
 namespace ZALTARIA
 {
-    internal partial class PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD
+    internal partial class GdxPage
     {
         /// <summary>Selected tab of the symbol pane while this file is shown.</summary>
         internal int NNDIPDHFMFNINNNAMLELNPLHCICGBPDDJECI;

@@ -2,7 +2,7 @@ namespace ZALTARIA
 {
     using System.Runtime.CompilerServices;
 
-    internal partial class PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD
+    internal partial class GdxPage
     {
         // The panel shown over the grid while the UEL editor or the add-symbol view is open;
         // dropped when it closes.

@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 
 namespace ZALTARIA
 {
-    partial class PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD : IDisposable
+    partial class GdxPage : IDisposable
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void JINENOGEDAPEJBNCMFOCMJKJOFHKCOGNAGME(int row)

@@ -3,7 +3,7 @@ namespace ZALTARIA
     using System.Runtime.CompilerServices;
     using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
 
-    internal partial class PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD
+    internal partial class GdxPage
     {
         // The symbols of the file as read at the last reload.
         internal System.Collections.Generic.Dictionary<string, GmsManager.BratezaSymbolVereinfachtStruct> JEMLLEKKKLDOGEGGPACKMEMCBDBCNMCIOMMB;

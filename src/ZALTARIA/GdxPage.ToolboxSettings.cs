@@ -3,7 +3,7 @@ using System.Linq;
 
 namespace ZALTARIA
 {
-    internal partial class PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD : IDisposable
+    internal partial class GdxPage : IDisposable
     {
         // While the UEL editing panel is shown (NBMNCEFB…), the control whose screen
         // coordinates stand in for the grid's; dropped when the panel closes.

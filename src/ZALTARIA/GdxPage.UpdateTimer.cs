@@ -1,7 +1,7 @@
 namespace ZALTARIA {
     using System;
 
-    internal partial class PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD {
+    internal partial class GdxPage {
 
         /// <summary>
         /// The wait after the view was updated is over: the timer stops (it runs once a change)

@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace ZALTARIA
 {
-    internal partial class PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD : IDisposable
+    internal partial class GdxPage : IDisposable
     {
         internal void UpdateView(bool reloadCharts, bool keepPosition)
         {

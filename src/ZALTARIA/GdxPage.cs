@@ -9,7 +9,7 @@ namespace ZALTARIA {
     using GmsManager;
     using Eto.Forms;
 
-    internal partial class PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD : IDisposable {
+    internal partial class GdxPage : IDisposable {
 
         #region FileSystemWatcher für die gdx-Datei einrichten und aktivieren
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -215,7 +215,7 @@ namespace ZALTARIA {
             try {
                 if (e.Result != null && !e.Cancelled) {
                     object[] values = (object[])e.Result;
-                    PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD instance = (PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD)values[0];
+                    GdxPage instance = (GdxPage)values[0];
                     string targetFile = (string)values[1];
                     string sourceFile = (string)values[2];
                     GdxSpeicherArt speicherArt = (GdxSpeicherArt)values[3];

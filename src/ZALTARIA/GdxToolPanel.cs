@@ -32,6 +32,6 @@ namespace ZALTARIA
         internal Eto.Forms.TableLayout HPGFOPCNMNCBNEFOHFKLHOLHOHCHPGDFKIKH;
 
         // The view of the GDX file the toolboxes work on.
-        internal PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK;
+        internal GdxPage OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK;
     }
 }

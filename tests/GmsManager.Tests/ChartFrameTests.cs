@@ -14,7 +14,7 @@ namespace GmsManager.Tests
             Eto.StandIn.HandlerProxy.Of(control.Handler).Raise(name, new MouseEventArgs(buttons, Keys.None, at));
 
         // Opens a GDX file with p(i,i) and shows its chart, 400 x 300, through the Diagram item.
-        static ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD ShowChart(out ChartView chart)
+        static ZALTARIA.GdxPage ShowChart(out ChartView chart)
         {
             TestPlatform.Ensure();
             var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;

@@ -8,7 +8,7 @@ using Xunit;
 using Renderer = OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG.ChartRenderer;
 using ChartView = ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.ChartView;
 using ChartStyleSettings = GdxEditor.ChartStyleSettings;
-using Page = ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD;
+using Page = ZALTARIA.GdxPage;
 
 namespace GmsManager.Tests
 {

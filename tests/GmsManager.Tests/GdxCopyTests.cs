@@ -6,7 +6,7 @@ using Eto.Forms;
 using Xunit;
 using static GmsManager.Tests.GdxViewTests;
 using MainForm = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm;
-using Page = ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD;
+using Page = ZALTARIA.GdxPage;
 
 namespace GmsManager.Tests
 {

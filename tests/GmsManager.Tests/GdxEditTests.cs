@@ -5,7 +5,7 @@ using System.Reflection;
 using Xunit;
 using static GmsManager.Tests.GdxViewTests;
 using MainForm = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm;
-using Page = ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD;
+using Page = ZALTARIA.GdxPage;
 
 namespace GmsManager.Tests
 {

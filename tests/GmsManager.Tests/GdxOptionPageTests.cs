@@ -43,7 +43,7 @@ namespace GmsManager.Tests
                 string project = main.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE;
                 main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LBCAEDHOMBKOCDNEGHKKJMPODNOFIOLPEBBC(ref project);
             });
-            ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD view = null;
+            ZALTARIA.GdxPage view = null;
             for (int i = 0; i < 50 && view == null; i++)
             {
                 System.Threading.Thread.Sleep(100);

@@ -4,7 +4,7 @@ using System.Linq;
 using Xunit;
 using static GmsManager.Tests.GdxViewTests;
 using MainForm = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm;
-using Page = ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD;
+using Page = ZALTARIA.GdxPage;
 
 namespace GmsManager.Tests
 {

@@ -4,7 +4,7 @@ using Eto.Forms;
 using Xunit;
 using MainForm = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm;
 using DataSource = CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData;
-using Page = ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD;
+using Page = ZALTARIA.GdxPage;
 
 namespace GmsManager.Tests
 {

@@ -155,7 +155,7 @@ namespace GmsManager.Tests
             var gdx = Open(first, out var one);
             var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;
             TestPlatform.Application.Invoke(() => main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PPBFKKNNKPFMCHLHEKNPGJCBMLFBBHPLMDNP(new[] { second }, false));
-            ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD two = null;
+            ZALTARIA.GdxPage two = null;
             for (int i = 0; i < 50 && two == null; i++)
             {
                 Thread.Sleep(100);
@@ -165,7 +165,7 @@ namespace GmsManager.Tests
         }
 
         // The UEL gdx the editor of the view writes to.
-        static string UelGdx(ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD view) => ZALTARIA.KEOMOLDHNIEIPBBIAOPGKMMGCCFFNBNILDHE.bdy(view, "UEL") + ".gdx";
+        static string UelGdx(ZALTARIA.GdxPage view) => ZALTARIA.KEOMOLDHNIEIPBBIAOPGKMMGCCFFNBNILDHE.bdy(view, "UEL") + ".gdx";
 
         // The first count names of the UEL gdx, read back, and its folder removed.
         static string[] WrittenNames(string uel, int count)
@@ -179,7 +179,7 @@ namespace GmsManager.Tests
 
         // On the UI thread: p shown, the file chosen in the list of files and its UEL editor opened
         // by the Editor button in a panel of 300 x 200; gives the editor.
-        static UelEditor ShowEditor(GmsGdx.GdxFileManager gdx, ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD view, string path)
+        static UelEditor ShowEditor(GmsGdx.GdxFileManager gdx, ZALTARIA.GdxPage view, string path)
         {
             view.ShowSymbol(view.JEMLLEKKKLDOGEGGPACKMEMCBDBCNMCIOMMB["p"]);
             gdx.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.ADCDGPBFCGHLANBLEJJAHJNGLHLNJINJMNNL(gdx.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[path]);
@@ -189,11 +189,11 @@ namespace GmsManager.Tests
         }
 
         // On the UI thread: the Save button below the view's UEL editor clicked.
-        static void Save(ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD view) =>
+        static void Save(ZALTARIA.GdxPage view) =>
             ((Button)((StackLayout)((TableLayout)view.LFGNMEPKEIHDNAGOIBKGHPGMIAFEGHCJBHOL).Rows[1].Cells[0].Control).Items[0].Control).PerformClick();
 
         // Opens the file from the command line as a project and waits for its GDX view.
-        static GmsGdx.GdxFileManager Open(string path, out ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD view)
+        static GmsGdx.GdxFileManager Open(string path, out ZALTARIA.GdxPage view)
         {
             TestPlatform.Ensure();
             // Projects open only with a system folder set.
@@ -207,7 +207,7 @@ namespace GmsManager.Tests
                 main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LBCAEDHOMBKOCDNEGHKKJMPODNOFIOLPEBBC(ref project);
             });
             var gdx = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP;
-            ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD found = null;
+            ZALTARIA.GdxPage found = null;
             for (int i = 0; i < 50 && found == null; i++)
             {
                 Thread.Sleep(100);

@@ -7,7 +7,7 @@ namespace GmsManager.Grafik
     partial class Chart : IDisposable
     {
         private MainForm dataSource;
-        internal ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD project;
+        internal ZALTARIA.GdxPage project;
         private OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG.ChartRenderer dataProvider;
         private LEEPPDFODNKNONMADODMKCGHFMBIMFFFKIPM.BCODJGHOGEILHDHCLMIEJJENHGAEKEGDOFMK chartDefinition;
         internal Eto.Forms.Panel panel;

@@ -11,7 +11,7 @@ namespace GmsManager.Optimisation
         #region variables
 
         private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm chartHelper;
-        private ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD gridSystem;
+        private ZALTARIA.GdxPage gridSystem;
         private ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.ChartView chartRectangle;
         private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH worker;
 

@@ -133,7 +133,7 @@ namespace GmsManager.Search
 
             // The viewer is looked up by the same FolderFile key that was passed to OpenFile just
             // above.
-            ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD MyViewer = mainBase.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[Results.FolderFile];
+            ZALTARIA.GdxPage MyViewer = mainBase.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[Results.FolderFile];
 
             // Hits of kind "Element" go to the viewer's element grid; all other kinds go to the
             // main symbol list.
@@ -211,7 +211,7 @@ namespace GmsManager.Search
 
         internal void AHPHDGMOCOBIKEHBGHELKDGDHMCGBKNKDPBB(GDXValueLstSuchWortStartEndeZeileNummerKlasse Results)
         {
-            ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD MyViewer = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK;
+            ZALTARIA.GdxPage MyViewer = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK;
 
             if (!MyViewer.KKCPMDFLNLNKCENDEGCKABHOKMGEPCLEOKGG)
             {
@@ -248,7 +248,7 @@ namespace GmsManager.Search
 
         internal void AHPHDGMOCOBIKEHBGHELKDGDHMCGBKNKDPBB(GDXColRowLstSuchWortStartEndeZeileNummerKlasse Results)
         {
-            ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD MyViewer = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK;
+            ZALTARIA.GdxPage MyViewer = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK;
 
             if (!MyViewer.KKCPMDFLNLNKCENDEGCKABHOKMGEPCLEOKGG)
             {
