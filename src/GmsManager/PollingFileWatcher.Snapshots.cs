@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace GmsManager
 {
-    public partial class dp
+    public partial class PollingFileWatcher
     {
         /// <summary>Last listing of the watched folder's subfolders (or of the drives).</summary>
         private HashSet<string> NHKNDDBBLPIFPJCAENOJKGMECPLBEEOICFKB;

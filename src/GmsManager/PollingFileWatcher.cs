@@ -6,7 +6,7 @@ using System.IO;
 
 namespace GmsManager
 {
-    public partial class dp
+    public partial class PollingFileWatcher
     {
         private TimerKlasse timer;
         private FileAttributes fileAttributes;
