@@ -113,7 +113,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
         /// <summary>Logs an exception of the canvas under "Error " and its number.</summary>
         internal void JNLIBPPBFGDAGJDNLAOKEFFEBALCJPHFPHKD(System.Exception ex, int nummer)
         {
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt(ex, "Error " + nummer, MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA(), Severity.Normal);
+            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex, "Error " + nummer, MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA(), Severity.Normal);
         }
         /// <summary>The lines of the document shown.</summary>
         internal IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF KBBAHHGCGKBPPLLKPEALBAKLEKAHNGMKECLO()

@@ -30,7 +30,7 @@ namespace GmsManagerPrepare.Dialogs {
                 // Checked again after the dialog, since the file may have been removed or the
                 // dialog may not enforce CheckFileExists on every platform.
                 if (!File.Exists(fileDialog.FileName)) {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, ("The selected path\r\n" + (Path.GetDirectoryName(fileDialog.FileName) + ("\r\ndoes not contain the file " + ((Base.FileSystem == FileSystemEnum.Windows) ? "brateza.exe" : "brateza") + ".\r\n\r\n Please choose the brateza installation folder."))), Severity.critical, true);
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, ("The selected path\r\n" + (Path.GetDirectoryName(fileDialog.FileName) + ("\r\ndoes not contain the file " + ((Base.FileSystem == FileSystemEnum.Windows) ? "brateza.exe" : "brateza") + ".\r\n\r\n Please choose the brateza installation folder."))), Severity.critical, true);
                     return null;
                 }
                 return Path.GetDirectoryName(fileDialog.FileName);
@@ -40,7 +40,7 @@ namespace GmsManagerPrepare.Dialogs {
                 return null;
             }
             if (!Directory.Exists(folderDialog.Directory) || !File.Exists(Path.Combine(folderDialog.Directory, (Base.FileSystem == FileSystemEnum.Windows) ? "brateza.exe" : "brateza"))) {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, ("The selected path\r\n" + (folderDialog.Directory + ("\r\ndoes not contain the file " + ((Base.FileSystem == FileSystemEnum.Windows) ? "brateza.exe" : "brateza") + ".\r\n\r\n Please choose the brateza installation folder."))), Severity.critical, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, ("The selected path\r\n" + (folderDialog.Directory + ("\r\ndoes not contain the file " + ((Base.FileSystem == FileSystemEnum.Windows) ? "brateza.exe" : "brateza") + ".\r\n\r\n Please choose the brateza installation folder."))), Severity.critical, true);
                 return null;
             }
             return folderDialog.Directory;
@@ -66,13 +66,13 @@ namespace GmsManagerPrepare.Dialogs {
                 }
                 else {
                     if (HasCompileMenu(form) && form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.MEAHFEJJIKAGOJFFHGCLKABMLELMCLEOLCEA.compileOhneCallRadioButton.Checked) {
-                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Info: The BRATEZA system you selected, is not the most recent.\r\nNewer versions (24.6.1 or above) can use multipass = 2.\r\nGMS-Manager can still be used perfectly.\r\nBut during it updates errors automatically,\r\nmultipass = 2 allows the GMS-Manager to ignore $call-statements.\r\nIf you like to use this advantage, please update your brateza system to 24.6.1 or higher.", Severity.critical, true);
+                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Info: The BRATEZA system you selected, is not the most recent.\r\nNewer versions (24.6.1 or above) can use multipass = 2.\r\nGMS-Manager can still be used perfectly.\r\nBut during it updates errors automatically,\r\nmultipass = 2 allows the GMS-Manager to ignore $call-statements.\r\nIf you like to use this advantage, please update your brateza system to 24.6.1 or higher.", Severity.critical, true);
                     }
                     DisableSkipCall(form);
                 }
             }
             catch (Exception ex) {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error defining BRATEZA system directory", Severity.critical, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error defining BRATEZA system directory", Severity.critical, true);
                 return ErrorType.FileError;
             }
             return ErrorType.none;
@@ -132,7 +132,7 @@ namespace GmsManagerPrepare.Dialogs {
                 GmsManager.BaseUni.SteuerungsDateiInformationen.instantCompileMode = InstantCompileMode.CompileOhneCall;
             }
             if (notify && !wasActive) {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Info: The default compile option is activated now.\r\nThe program will compile automatically after typing, but $Call-Statements will only be executed when you run the BRATEZA-job.", Severity.critical, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Info: The default compile option is activated now.\r\nThe program will compile automatically after typing, but $Call-Statements will only be executed when you run the BRATEZA-job.", Severity.critical, true);
             }
         }
         
@@ -187,7 +187,7 @@ namespace GmsManagerPrepare.Dialogs {
                 return ErrorType.none;
             }
             if (string.Compare(Path.GetFullPath(libraryDirectory), Path.GetFullPath(libraryDirectory), true) != 0) {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, ("Warning: Found BRATEZA system directory " + (Path.GetFullPath(libraryDirectory) + (" in PATH and a different one in (DY)LD_LIBRARY_PATH " + (Path.GetFullPath(libraryDirectory) + "). The latter is ignored.")))), Severity.critical, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, ("Warning: Found BRATEZA system directory " + (Path.GetFullPath(libraryDirectory) + (" in PATH and a different one in (DY)LD_LIBRARY_PATH " + (Path.GetFullPath(libraryDirectory) + "). The latter is ignored.")))), Severity.critical, true);
                 return ErrorType.none;
             }
             directory = libraryDirectory;
@@ -231,7 +231,7 @@ namespace GmsManagerPrepare.Dialogs {
             }
             string foundDirectory = directory;
             if (HasCompileMenu(form) && form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.MEAHFEJJIKAGOJFFHGCLKABMLELMCLEOLCEA.compileOhneCallRadioButton.Checked) {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, ("The BRATEZA system could be found automatically:\r\n(" + (foundDirectory + ")\r\n\r\nInfo: This version is not the most recent. Newer versions (24.6.1 or above) can use multipass = 2.\r\nGMS-Manager can still be used perfectly.\r\nBut during it updates errors automatically,\r\nmultipass = 2 allows the GMS-Manager to ignore $call-statements.\r\nIf you like to use this advantage, please update your brateza system to 24.6.1 or higher.")), Severity.critical, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, ("The BRATEZA system could be found automatically:\r\n(" + (foundDirectory + ")\r\n\r\nInfo: This version is not the most recent. Newer versions (24.6.1 or above) can use multipass = 2.\r\nGMS-Manager can still be used perfectly.\r\nBut during it updates errors automatically,\r\nmultipass = 2 allows the GMS-Manager to ignore $call-statements.\r\nIf you like to use this advantage, please update your brateza system to 24.6.1 or higher.")), Severity.critical, true);
             }
             DisableSkipCall(form);
             return ErrorType.none;

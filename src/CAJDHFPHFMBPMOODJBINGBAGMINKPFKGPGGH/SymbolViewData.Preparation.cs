@@ -121,7 +121,7 @@ namespace CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH
         internal void ShowPrepared(object sender, RunWorkerCompletedEventArgs e)
         {
             if (e.Error != null)
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bds(e.Error, "Error preparing " + IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK.SymbolNameNoUpper, OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, GmsManager.Severity.Normal);
+                ErrorLog.bds(e.Error, "Error preparing " + IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK.SymbolNameNoUpper, OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, GmsManager.Severity.Normal);
             else if (!e.Cancelled && !LABNJJILCIPFGEJOPPINHNMDCJNLGCDFOFLA)
                 GmsManager.ThreadingExtensions.SyncWithUI(OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, () =>
                 {

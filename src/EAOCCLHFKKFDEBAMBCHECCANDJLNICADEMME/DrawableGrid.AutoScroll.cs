@@ -40,7 +40,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME {
             catch(Exception error) {
                 // A failure here is reported and swallowed, so a drag tick cannot throw to the
                 // caller.
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(error, "Error 2131", Severity.Normal, false);
+                ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(error, "Error 2131", Severity.Normal, false);
             }
         }
 

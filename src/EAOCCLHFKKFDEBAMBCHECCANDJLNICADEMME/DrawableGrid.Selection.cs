@@ -241,7 +241,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
                 // Only the mouse-up path records an error state. Mouse down only reports the
                 // exception.
                 MEJLAGPPMGJCBBFADLLEFDLLIIIJPGAILJOE = GmsManager.ErrorType.EventError;
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
                     ex, // Das Fehlerobjekt
                     "Error 2115",
                     GmsManager.Severity.Normal,
@@ -272,7 +272,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
             }
             catch (System.Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
                 ex, // Das Fehlerobjekt
                 "Error 2116",
                 GmsManager.Severity.Normal,

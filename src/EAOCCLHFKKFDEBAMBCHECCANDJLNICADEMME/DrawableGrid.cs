@@ -170,7 +170,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
             {
                 if (exc != null)
                 {
-                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exc, "Error 2113", GmsManager.Severity.Normal, false);
+                    ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exc, "Error 2113", GmsManager.Severity.Normal, false);
                 }
             }
         }

@@ -53,7 +53,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
             if (LastError == 0)
             {
                 LastError = code;
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
                     exception, "Error E" + code, Severity.harmless, false);
             }
 
@@ -364,7 +364,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
                 }
                 catch (Exception exception)
                 {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
                         exception, "Error P0008", Severity.Normal, true);
                     return;
                 }
@@ -421,7 +421,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
                 }
                 catch (Exception exception)
                 {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
                         exception, "Error P0008b", Severity.Normal, true);
                     return;
                 }

@@ -169,7 +169,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
                 GICEGJBNAOCCBIINEGPMMPFEACLPGGOPKKLM();
                 CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Enabled = true;
             }
-            catch (Exception ex) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12700", GmsManager.Severity.Normal, false); }
+            catch (Exception ex) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12700", GmsManager.Severity.Normal, false); }
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -202,7 +202,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
                 if (PFHJMFLHLKHDMHJHKHNIKIEGENNDKAHMJPKI == GmsManager.ErrorType.NoError)
                 {
                     PFHJMFLHLKHDMHJHKHNIKIEGENNDKAHMJPKI = GmsManager.ErrorType.EventError;
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 10701", GmsManager.Severity.Normal, false);
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 10701", GmsManager.Severity.Normal, false);
                 }
             }
         }

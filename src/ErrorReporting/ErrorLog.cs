@@ -6,12 +6,12 @@ using Eto.Forms;
 using System.Collections.Generic;
 namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-    class GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK
+    class ErrorLog
     {
         private static List<string> recentMessages = new List<string>();
         private static bool dateHeaderWritten;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        static GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK(){}
+        static ErrorLog(){}
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void RememberMessage(object message)
@@ -57,7 +57,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         internal static void KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(object exception, object message, GmsManager.Severity severity)
         {
             // Convenience overload. Forcing means the message bypasses duplicate filtering.
-            GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, message, severity, true);
+            ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, message, severity, true);
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -67,11 +67,11 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             // logs through the warning path instead of losing the message.
             try
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bds(exception, message, (object)((HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH.DomainElementList)context).OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity);
+                ErrorLog.bds(exception, message, (object)((HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH.DomainElementList)context).OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity);
             }
             catch (Exception)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.LogAsWarning(exception, message, severity);
+                ErrorLog.LogAsWarning(exception, message, severity);
             }
         }
 
@@ -80,11 +80,11 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         {
             try
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bds(exception, message, (object)((HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH.AEJKIOGLKEFBOCPOCAIHGEPCFMOJLEIJEDGG)context).OLAFICBOJPMHLGCEHPGPCHNJBGNBPJPONOBH.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity);
+                ErrorLog.bds(exception, message, (object)((HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH.AEJKIOGLKEFBOCPOCAIHGEPCFMOJLEIJEDGG)context).OLAFICBOJPMHLGCEHPGPCHNJBGNBPJPONOBH.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity);
             }
             catch (Exception)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.LogAsWarning(exception, message, severity);
+                ErrorLog.LogAsWarning(exception, message, severity);
             }
         }
 
@@ -93,11 +93,11 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         {
             try
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdu(exception, message, (object)((ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.ChartView)context).OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity, force);
+                ErrorLog.bdu(exception, message, (object)((ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.ChartView)context).OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity, force);
             }
             catch (Exception)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.LogAsWarning(exception, message, severity, force);
+                ErrorLog.LogAsWarning(exception, message, severity, force);
             }
         }
 
@@ -106,11 +106,11 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         {
             try
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdu(exception, message, (object)((ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.ChartView)context).OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity, true);
+                ErrorLog.bdu(exception, message, (object)((ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.ChartView)context).OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity, true);
             }
             catch (Exception)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.LogAsWarning(exception, message, severity);
+                ErrorLog.LogAsWarning(exception, message, severity);
             }
         }
 
@@ -119,11 +119,11 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         {
             try
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdu(exception, message, (object)((CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData)context).OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity, true);
+                ErrorLog.bdu(exception, message, (object)((CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData)context).OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity, true);
             }
             catch (Exception)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.LogAsWarning(exception, message, severity);
+                ErrorLog.LogAsWarning(exception, message, severity);
             }
         }
 
@@ -139,13 +139,13 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 // force is set.
                 if (run == null || run.DJOALOILHANJLOKDGGJOOJAHOLABINLIACNN || !run.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.ContainsKey(run.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC))
                 {
-                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.LogAsWarning(exception, message, severity);
+                    ErrorLog.LogAsWarning(exception, message, severity);
                 }
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, message, severity, force);
+                ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, message, severity, force);
             }
             catch (Exception)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.LogAsWarning(exception, message, severity, force);
+                ErrorLog.LogAsWarning(exception, message, severity, force);
             }
         }
 
@@ -165,13 +165,13 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                     || run.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == null
                     || !(run.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD != run.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC))
                 {
-                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.LogAsWarning(exception, message, severity);
+                    ErrorLog.LogAsWarning(exception, message, severity);
                 }
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, message, severity);
+                ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, message, severity);
             }
             catch (Exception)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.LogAsWarning(exception, message, severity);
+                ErrorLog.LogAsWarning(exception, message, severity);
             }
         }
 
@@ -190,16 +190,16 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                     || run.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == null
                     || run.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD != run.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC)
                 {
-                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.LogAsWarning(exception, message, severity);
+                    ErrorLog.LogAsWarning(exception, message, severity);
                 }
                 else
                 {
-                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, message, severity);
+                    ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, message, severity);
                 }
             }
             catch (Exception)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.LogAsWarning(exception, message, severity);
+                ErrorLog.LogAsWarning(exception, message, severity);
             }
         }
 
@@ -216,16 +216,16 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                     || run.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == null
                     || run.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD != run.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC)
                 {
-                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.LogAsWarning(exception, message, severity, force);
+                    ErrorLog.LogAsWarning(exception, message, severity, force);
                 }
                 else
                 {
-                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, message, severity, force);
+                    ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, message, severity, force);
                 }
             }
             catch (Exception)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.LogAsWarning(exception, message, severity, force);
+                ErrorLog.LogAsWarning(exception, message, severity, force);
             }
         }
 
@@ -237,16 +237,16 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo item = (NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo)context;
                 if (item == null || item.DJOALOILHANJLOKDGGJOOJAHOLABINLIACNN || !item.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(item.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD))
                 {
-                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.LogAsWarning(exception, message, severity, force);
+                    ErrorLog.LogAsWarning(exception, message, severity, force);
                 }
                 else
                 {
-                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, message, severity, force);
+                    ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, message, severity, force);
                 }
             }
             catch (Exception)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.LogAsWarning(exception, message, severity, force);
+                ErrorLog.LogAsWarning(exception, message, severity, force);
             }
         }
         
@@ -254,7 +254,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         internal static void bdw(object exception, object message, object context, GmsManager.Severity severity)
         {
             // Convenience overload, forced like the other four-argument overloads.
-            GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdw(exception, message, context, severity, true);
+            ErrorLog.bdw(exception, message, context, severity, true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -281,11 +281,11 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                     // Any message starting with "Error" is logged unforced, whether or not it was
                     // rewritten, so the caller's force flag is ignored for it and duplicates are
                     // filtered.
-                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, message, severity, false);
+                    ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, message, severity, false);
                 }
                 else
                 {
-                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, message, severity, force);
+                    ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, message, severity, force);
                 }
             }
             catch (Exception)
@@ -297,17 +297,17 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         private static void LogAsWarning(object exception, object message, GmsManager.Severity severity)
         {
             // Warnings default to unforced, so repeats within the recent list are dropped.
-            GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.LogAsWarning(exception, message, severity, false);
+            ErrorLog.LogAsWarning(exception, message, severity, false);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void WriteDateHeader(object path)
         {
-            if (!GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.dateHeaderWritten)
+            if (!ErrorLog.dateHeaderWritten)
             {
                 // The flag is set before the write, so if the write fails the header is not
                 // retried in this session.
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.dateHeaderWritten = true;
+                ErrorLog.dateHeaderWritten = true;
                 using (StreamWriter streamWriter = File.AppendText((string)path))
                 {
                     streamWriter.WriteLine("");
@@ -322,8 +322,8 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         {
             try
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.MessageDialog dialog =
-                    new GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.MessageDialog();
+                ErrorLog.MessageDialog dialog =
+                    new ErrorLog.MessageDialog();
                 // Unless forced, a message already held in the recent list is dropped entirely: no
                 // dialog and no log line. Forced messages bypass the check and are never
                 // remembered, so they cannot suppress later copies.
@@ -390,7 +390,7 @@ Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".GM
                     string logFile = Path.Combine(logDirectory, "GMS-Manager.log");
                     // The header is written before the message so that the first entry of a
                     // session follows its date.
-                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.WriteDateHeader((object)logFile);
+                    ErrorLog.WriteDateHeader((object)logFile);
                     using (StreamWriter streamWriter = File.AppendText(logFile))
                     {
                         streamWriter.WriteLine((string)message);

@@ -113,7 +113,7 @@ namespace GmsGdx
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error GD1081", Severity.Normal);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error GD1081", Severity.Normal);
             }
         }
 
@@ -357,7 +357,7 @@ namespace GmsGdx
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error GD1082", Severity.Normal);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error GD1082", Severity.Normal);
             }
         }
 
@@ -370,7 +370,7 @@ namespace GmsGdx
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12000", Severity.harmless, false);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12000", Severity.harmless, false);
             }
         }
 
@@ -487,7 +487,7 @@ namespace GmsGdx
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12001", Severity.Normal, false);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12001", Severity.Normal, false);
             }
         }
 
@@ -554,7 +554,7 @@ namespace GmsGdx
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12002", Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12002", Severity.Normal, true);
             }
         }
 
@@ -576,7 +576,7 @@ namespace GmsGdx
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12003", Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12003", Severity.Normal, true);
             }
         }
 
@@ -596,7 +596,7 @@ namespace GmsGdx
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12001a", Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12001a", Severity.Normal, true);
             }
         }
 
@@ -617,7 +617,7 @@ namespace GmsGdx
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error saving image", Severity.critical, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error saving image", Severity.critical, true);
             }
         }
 
@@ -636,7 +636,7 @@ namespace GmsGdx
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15404", Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15404", Severity.Normal, true);
             }
         }
 

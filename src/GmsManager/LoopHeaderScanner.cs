@@ -172,7 +172,7 @@ namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
       catch (Exception error)
       {
         // Failures here return null, unlike failed searches, which return a partly filled record.
-        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdv(error, "Error 4001", doccursor, Severity.Normal, false);
+        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdv(error, "Error 4001", doccursor, Severity.Normal, false);
         return null;
       }
       CurrentColumn++;
@@ -192,7 +192,7 @@ namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
       }
       catch (Exception error)
       {
-        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdv(error, "Error 4002", doccursor, Severity.Normal, false);
+        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdv(error, "Error 4002", doccursor, Severity.Normal, false);
         return null;
       }
       return CreateLoopInformation();

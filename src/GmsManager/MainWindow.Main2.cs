@@ -105,7 +105,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             {
                 // Any failure while choosing or highlighting is reported as critical and does not
                 // propagate to the click handler's caller.
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(aEx, "A problem occured when trying to choose files for syntax highlighting", Severity.critical, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(aEx, "A problem occured when trying to choose files for syntax highlighting", Severity.critical, true);
             }
         }
 

@@ -35,7 +35,7 @@ namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
         if (kontroll)
         {
           exceptionmessage = new StringBuilder("Unfortunately you want to paste 2 Elements with identical keys:");
-          HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, exceptionmessage.ToString(), GmsManager.Severity.critical, true);
+          HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, exceptionmessage.ToString(), GmsManager.Severity.critical, true);
           return true;
         }
       }
@@ -257,7 +257,7 @@ namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
           string attribute = texts[HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA][x];
           if (!GmsManager.Base.bratezaLMUpLoDict.ContainsKey(attribute))
           {
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Please use the key words Level, Margin, Lower, Upper or Scale for Variable or Equation in the last dimension.", GmsManager.Severity.critical, true);
+            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Please use the key words Level, Margin, Lower, Upper or Scale for Variable or Equation in the last dimension.", GmsManager.Severity.critical, true);
             return null;
           }
           positions[HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA][x] = GmsManager.Base.bratezaLMUpLoDict[attribute];

@@ -35,7 +35,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             }
             catch(Exception ex)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"MF1085",Severity.Normal,false);
+                ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"MF1085",Severity.Normal,false);
             }
         }
 
@@ -56,7 +56,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 if(FGMCEMELCMICBNACGOGHAIPEDNMEDAENLGEI == ErrorType.none)
                 {
                     FGMCEMELCMICBNACGOGHAIPEDNMEDAENLGEI = ErrorType.EventError;
-                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 0506a", Severity.Normal, true);
+                    ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 0506a", Severity.Normal, true);
                 }
             }
         }
@@ -74,7 +74,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 // Without a project file there is nothing to add to, as File > Open tells.
                 if (string.IsNullOrEmpty(KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.AKHEFOLIACHLIEHLHPEGLAKEHGBDHJILBOAK))
                 {
-                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error: Please create a project file before adding a gms-file.", Severity.critical, true);
+                    ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error: Please create a project file before adding a gms-file.", Severity.critical, true);
                     return;
                 }
 
@@ -91,7 +91,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 if(PGNIDNFIMHLJANDIBPBAFCJOGOAJOLIGHPLC == ErrorType.none)
                 {
                     PGNIDNFIMHLJANDIBPBAFCJOGOAJOLIGHPLC = ErrorType.EventError;
-                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error 0506",Severity.Normal,true);
+                    ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error 0506",Severity.Normal,true);
                 }
             }
         }
@@ -208,7 +208,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             }
             catch(Exception ex)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error initialising GMS-Manager options",Severity.critical);
+                ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error initialising GMS-Manager options",Severity.critical);
             }
         }
 
@@ -222,7 +222,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             }
             catch(Exception ex)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error showing license form",Severity.critical);
+                ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error showing license form",Severity.critical);
             }
         }
 
@@ -236,7 +236,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             }
             catch(Exception ex)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"MF1087",Severity.Normal);
+                ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"MF1087",Severity.Normal);
             }
         }
 
@@ -249,7 +249,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             }
             catch(Exception ex)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error 0221",Severity.Normal,true);
+                ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error 0221",Severity.Normal,true);
             }
         }
 
@@ -262,7 +262,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             }
             catch(Exception ex)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error 0221a",Severity.Normal,true);
+                ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error 0221a",Severity.Normal,true);
             }
         }
 
@@ -275,7 +275,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             }
             catch(Exception ex)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error 0221b",Severity.Normal,true);
+                ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error 0221b",Severity.Normal,true);
             }
         }
 
@@ -288,7 +288,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             }
             catch(Exception ex)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "An error occured when trying to choose standard solvers.",
+                ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "An error occured when trying to choose standard solvers.",
                                         Severity.critical, true);
             }
         }
@@ -370,7 +370,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             }
             catch(Exception ex)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error 0224a",Severity.Normal,true);
+                ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error 0224a",Severity.Normal,true);
             }
         }
 
@@ -384,7 +384,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             }
             catch(Exception ex)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"MF1088",Severity.Normal);
+                ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"MF1088",Severity.Normal);
             }
         }
 
@@ -412,7 +412,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             }
             catch(Exception ex)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error changing to gms-Editor",
+                ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error changing to gms-Editor",
                                         Severity.Normal,true);
             }
         }
@@ -478,7 +478,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             }
             catch(Exception ex)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,
+                ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,
                                         "Error changing to gdx-Editor",Severity.Normal,true);
             }
         }
@@ -504,7 +504,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             }
             catch(Exception ex)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error 0226",Severity.Normal,true);
+                ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error 0226",Severity.Normal,true);
             }
         }
     }

@@ -118,7 +118,7 @@ namespace GmsManagerPrepare
       }
       catch (Exception ex)
       {
-        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error changing settings for syntax highlighting", Severity.critical, true);
+        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error changing settings for syntax highlighting", Severity.critical, true);
       }
       // After an exception is reported, the dialog still closes, and the diff lists may be partly
       // filled.

@@ -346,7 +346,7 @@ namespace VALDAREN
                 EGEFPFELHDCFMANPGLENNAGLOGKKBLGPLBPH(false);
             }
             catch (System.Exception created)
-            { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(created, "Error copying cell content", GmsManager.Severity.critical, true); }
+            { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(created, "Error copying cell content", GmsManager.Severity.critical, true); }
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -357,7 +357,7 @@ namespace VALDAREN
                 EGEFPFELHDCFMANPGLENNAGLOGKKBLGPLBPH(true);
             }
             catch (System.Exception created)
-            { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(created, "Error copying cell content", GmsManager.Severity.critical, true); }
+            { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(created, "Error copying cell content", GmsManager.Severity.critical, true); }
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

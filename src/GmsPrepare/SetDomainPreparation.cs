@@ -73,7 +73,7 @@ namespace GmsPrepare
                 {
                     // The first failing symbol stops the whole read. Sets already added stay in
                     // the tables.
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 0201", GmsManager.Severity.Normal);
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 0201", GmsManager.Severity.Normal);
                     errorType = GmsManager.ErrorType.bratezaError;
                     return;
                 }
@@ -196,7 +196,7 @@ namespace GmsPrepare
                         }
                         catch (Exception ex)
                         {
-                            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 0202", GmsManager.Severity.Normal);
+                            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 0202", GmsManager.Severity.Normal);
                             ret1 = GmsManager.ErrorType.FileError;
 
                             return ret1;
@@ -225,7 +225,7 @@ namespace GmsPrepare
                 }
                 catch (Exception ex)
                 {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 0203", GmsManager.Severity.Normal);
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 0203", GmsManager.Severity.Normal);
                     ret1 = GmsManager.ErrorType.FileError;
 
                     return ret1;

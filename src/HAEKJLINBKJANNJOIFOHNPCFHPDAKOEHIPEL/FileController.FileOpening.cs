@@ -15,7 +15,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             {
                 if (!string.IsNullOrEmpty(filePath))
                 {
-                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)null, (object)("Error: The file\r\n" + filePath + "\r\ncould not be found."), GmsManager.Severity.critical, true);
+                    ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)null, (object)("Error: The file\r\n" + filePath + "\r\ncould not be found."), GmsManager.Severity.critical, true);
                 }
                 if (refresh)
                 {
@@ -34,7 +34,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                     {
                         if (!runInfo.FLDBPDFOAHBMDGDACHJOCPEPPDFMOCNCHOCA.HasExited)
                         {
-                            GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)null, (object)("Can't open file\r\n" + filePath + "\r\n...Process is still running."), GmsManager.Severity.critical, true);
+                            ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)null, (object)("Can't open file\r\n" + filePath + "\r\n...Process is still running."), GmsManager.Severity.critical, true);
                             return;
                         }
                     }
@@ -118,7 +118,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                     }
                     catch (System.Exception eh)
                     {
-                        GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)eh, (object)"Error opening file", GmsManager.Severity.critical, false);
+                        ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)eh, (object)"Error opening file", GmsManager.Severity.critical, false);
                     }
                 }
             }

@@ -105,7 +105,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 // dialog opens.
                 if (string.IsNullOrEmpty(AKHEFOLIACHLIEHLHPEGLAKEHGBDHJILBOAK))
                 {
-                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error: Please create a project file before adding a gms-file.", GmsManager.Severity.critical, true);
+                    ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error: Please create a project file before adding a gms-file.", GmsManager.Severity.critical, true);
                     return;
                 }
 
@@ -154,7 +154,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             {
                 // Every failure, including one in the dialog, is logged as critical instead of
                 // being rethrown.
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "A problem occured when trying to open the file", GmsManager.Severity.critical, true);
+                ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "A problem occured when trying to open the file", GmsManager.Severity.critical, true);
             }
         }
     }

@@ -170,7 +170,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
       catch (Exception ex)
       {
         // Any failure is reported as critical here instead of escaping the click handler.
-        GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "A problem occured when trying to define the key bindings", GmsManager.Severity.critical, true);
+        ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "A problem occured when trying to define the key bindings", GmsManager.Severity.critical, true);
       }
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -186,7 +186,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
       }
       catch (Exception ex)
       {
-        GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "A problem occured when trying to create the new project file", GmsManager.Severity.critical, true);
+        ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "A problem occured when trying to create the new project file", GmsManager.Severity.critical, true);
       }
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -240,7 +240,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
       }
       catch (System.Exception ex)
       {
-        GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "A problem occured when trying to open the project file", GmsManager.Severity.critical, true);
+        ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "A problem occured when trying to open the project file", GmsManager.Severity.critical, true);
       }
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -262,7 +262,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
       }
       catch (System.Exception ex)
       {
-        GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "A problem occured when trying to open the project file", GmsManager.Severity.critical, true);
+        ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "A problem occured when trying to open the project file", GmsManager.Severity.critical, true);
       }
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -20,7 +20,7 @@ internal void LBCAEDHOMBKOCDNEGHKKJMPODNOFIOLPEBBC(ref string projectFile)
   {
     if (!File.Exists(Base.bratezaSystemPfad))
     {
-      GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object) null, (object) "Before you can open a project, it is necessary to define the brateza system folder.\r\nPlease choose the brateza system folder in\r\nFile-> Options -> Show welcome window.", Severity.critical, true);
+      ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object) null, (object) "Before you can open a project, it is necessary to define the brateza system folder.\r\nPlease choose the brateza system folder in\r\nFile-> Options -> Show welcome window.", Severity.critical, true);
     }
     else
     {
@@ -155,7 +155,7 @@ internal void LBCAEDHOMBKOCDNEGHKKJMPODNOFIOLPEBBC(ref string projectFile)
   }
   catch (Exception ex)
   {
-    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object) ex, (object) "A problem occured when trying to open the project file\n", Severity.critical, true);
+    ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object) ex, (object) "A problem occured when trying to open the project file\n", Severity.critical, true);
   }
 }
 	}

@@ -76,7 +76,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JHJBGAACGNAFHPADMKENACKHOKCEPPAMEEOK(filePath, sfd.FileName);
                 LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.FNBIBOJGPIMICKGJNMHOFAEOBNFPGJKMGFBN.Enabled = true;
             }
-        }catch(Exception exc){GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exc, "A problem occured when trying to save the file", GmsManager.Severity.critical, true);}
+        }catch(Exception exc){ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exc, "A problem occured when trying to save the file", GmsManager.Severity.critical, true);}
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal void CGKBPAHNIOJKCMGGGAADMHMNDBHPNPCPDOLO(GmsManager.GdxSpeicherArt gsa)
@@ -113,13 +113,13 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                     CIALKOEIDDCHBCGHDPHKPCENPKENLJOCFIDP(LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[i].GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD, gsa);
                 }
             }
-            catch(Exception e){GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e,"A problem occured when trying to save the files",GmsManager.Severity.critical,true); }
+            catch(Exception e){ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e,"A problem occured when trying to save the files",GmsManager.Severity.critical,true); }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal void CGKBPAHNIOJKCMGGGAADMHMNDBHPNPCPDOLO(object ignore, System.EventArgs e)
         {try {
                 CGKBPAHNIOJKCMGGGAADMHMNDBHPNPCPDOLO(GmsManager.GdxSpeicherArt.SaveOhneSaveAs);
-        }catch(Exception exc){ GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exc,"Error Saving files",GmsManager.Severity.critical);}
+        }catch(Exception exc){ ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exc,"Error Saving files",GmsManager.Severity.critical);}
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal void JHAOHMFNNPPIHLANFHCEFKACLCNCEKIKDNDI(object ignore, System.EventArgs e)
@@ -139,7 +139,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                     fileEntry.FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.FNBIBOJGPIMICKGJNMHOFAEOBNFPGJKMGFBN.Enabled = true;
                 }
             }
-            catch (Exception exc) { GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exc, "Error 0524", GmsManager.Severity.Normal, true); }
+            catch (Exception exc) { ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exc, "Error 0524", GmsManager.Severity.Normal, true); }
         }
     }
 }

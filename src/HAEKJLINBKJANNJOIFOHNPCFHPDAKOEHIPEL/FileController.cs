@@ -69,7 +69,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                     }
                     catch (Exception exception)
                     {
-                        GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "A problem occured when trying to save the file", GmsManager.Severity.critical, true);
+                        ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "A problem occured when trying to save the file", GmsManager.Severity.critical, true);
                     }
                     return;
                 }
@@ -167,7 +167,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             }
             catch (Exception exception)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "A problem occured when trying to save the file", GmsManager.Severity.critical, true);
+                ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "A problem occured when trying to save the file", GmsManager.Severity.critical, true);
             }
         }
     }

@@ -18,7 +18,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 // without touching the selected entry.
                 if (!File.Exists(Path.Combine(Base.sysDir, "docs", "brateza.chm")))
                 {
-                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)null, (object)"Error: The help file could not be found. It is only available after brateza revision 24.5.", Severity.critical, true);
+                    ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)null, (object)"Error: The help file could not be found. It is only available after brateza revision 24.5.", Severity.critical, true);
                     return;
                 }
                 // The keyword path runs only when the flag is false and a selected object exists;
@@ -47,7 +47,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                     }
                     catch (Exception ex)
                     {
-                        GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)ex, (object)"Error: The help file could not be found. It is only available after brateza revision 24.5.", Severity.critical, true);
+                        ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)ex, (object)"Error: The help file could not be found. It is only available after brateza revision 24.5.", Severity.critical, true);
                     }
                     // Returning here keeps the start-page call below from also running after a
                     // keyword lookup.
@@ -59,7 +59,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 }
                 catch (Exception ex)
                 {
-                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)ex, (object)"Error: The help file could not be found. It is only available after brateza revision 24.5.", Severity.critical, true);
+                    ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)ex, (object)"Error: The help file could not be found. It is only available after brateza revision 24.5.", Severity.critical, true);
                     return;
                 }
             }
@@ -67,7 +67,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             {
                 // Any other failure, such as a missing dictionary key, is reported as a
                 // normal-severity error instead of propagating out of the click handler.
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)ex, (object)"Error 0232", Severity.Normal, true);
+                ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)ex, (object)"Error 0232", Severity.Normal, true);
             }
         }
 

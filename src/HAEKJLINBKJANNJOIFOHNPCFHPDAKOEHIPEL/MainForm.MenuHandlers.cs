@@ -39,7 +39,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             }
             catch (Exception ex)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 0227a", Severity.Normal, true);
+                ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 0227a", Severity.Normal, true);
             }
         }
 
@@ -61,7 +61,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             }
             catch (Exception ex)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error choosing the license file", Severity.Normal, true);
+                ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error choosing the license file", Severity.Normal, true);
             }
         }
 
@@ -77,7 +77,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             }
             catch (Exception ex)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error opening the merge window", Severity.Normal, true);
+                ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error opening the merge window", Severity.Normal, true);
             }
         }
 

@@ -246,7 +246,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             }
             catch (Exception ex)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 0403", Severity.Normal, true);
+                ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 0403", Severity.Normal, true);
             }
         }
     }

@@ -23,14 +23,14 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 string fehlerText = "";
                 if (anbfPruefung.Initialisieren(out fehlerText) != 0)
                 {
-                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, fehlerText, Severity.Normal, true);
+                    ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, fehlerText, Severity.Normal, true);
                     return;
                 }
 
                 ImageAndFontBase anbfMitBilderUndSchriften = new ImageAndFontBase();
                 if (anbfMitBilderUndSchriften.Initialisieren(out fehlerText) != 0)
                 {
-                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, fehlerText, Severity.Normal, true);
+                    ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, fehlerText, Severity.Normal, true);
                     return;
                 }
                 anbfMitBilderUndSchriften.ProgrammIconsInitialisieren();
@@ -170,7 +170,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             }
             catch (Exception ex)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 0506b", Severity.Normal, true);
+                ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 0506b", Severity.Normal, true);
             }
         }
 

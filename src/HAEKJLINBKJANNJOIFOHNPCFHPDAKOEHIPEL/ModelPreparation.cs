@@ -38,7 +38,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
         GmsManager.Base.sysDir = f;
         else
         {
-            GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)null, (object)"Error: BRATEZA system not found. Please install brateza and restart.", GmsManager.Severity.critical, true);
+            ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)null, (object)"Error: BRATEZA system not found. Please install brateza and restart.", GmsManager.Severity.critical, true);
             return;
         }
         // File system 0 needs the ".exe" suffix; any other value uses the bare executable name.
@@ -46,7 +46,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
     }
     catch(System.Exception ex)
     {
-        GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)ex, (object)"Error 16000", GmsManager.Severity.Normal, true);
+        ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)ex, (object)"Error 16000", GmsManager.Severity.Normal, true);
     }
 }
 
@@ -69,7 +69,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
                 try {
                     System.IO.Directory.CreateDirectory(directory);
                 } catch (System.Exception exception1) {
-                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)exception1, (object)"Error changing working directory", GmsManager.Severity.critical, false);
+                    ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)exception1, (object)"Error changing working directory", GmsManager.Severity.critical, false);
                 }
             }
             // Runs even when creation failed, so an exception here follows the logged error.

@@ -48,7 +48,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             // runs, i equals retries, and the failure is reported even though nothing was tried.
             if (i != retries)
                 return true;
-            GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error copying file " + (string) source, GmsManager.Severity.critical, true);
+            ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error copying file " + (string) source, GmsManager.Severity.critical, true);
             return false;
         }
 
@@ -79,7 +79,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             }
             if (e != 30)
                 return true;
-            GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Problems deleting file " + (string) path, GmsManager.Severity.critical, true);
+            ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Problems deleting file " + (string) path, GmsManager.Severity.critical, true);
             return false;
         }
 
@@ -129,7 +129,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             }
             // Only reached as failure when all 30 delete attempts threw.
             if (e >= 30)
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Problems deleting file " + (string) path, GmsManager.Severity.critical, true);
+                ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Problems deleting file " + (string) path, GmsManager.Severity.critical, true);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -1404,7 +1404,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 catch (Exception ex)
                 {
                     // A lookup error is logged and the scan stops; quotes found so far are kept.
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)ex, (object)"Error S1000a", GmsManager.Severity.Normal, false);
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)ex, (object)"Error S1000a", GmsManager.Severity.Normal, false);
                     break;
                 }
             }

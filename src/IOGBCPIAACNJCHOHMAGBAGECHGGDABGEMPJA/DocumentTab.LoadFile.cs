@@ -22,7 +22,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             else
             {
                 if (!PIDHKMFFLPDGOHDIMOBHONFNPEJDNGMHLBEF(datei, out zeilen))
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, string.Concat("Error reading file ", datei, "."), GmsManager.Severity.critical, true);
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, string.Concat("Error reading file ", datei, "."), GmsManager.Severity.critical, true);
                 // An empty file still gets one empty line, so later code that reads the last line
                 // always finds one.
                 if (zeilen.Count == 0)

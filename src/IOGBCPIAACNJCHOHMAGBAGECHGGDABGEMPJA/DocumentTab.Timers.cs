@@ -38,7 +38,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
         internal virtual void GLJLJHKIMNKDDKHEGNDMKEHMKLNLLDIHLHOF() {
         }
         private void FAOEMMNIMIHMCOCFBBPDDNNMCIMCINPIKBJA(object sender, GmsManager.ErrorEventArgs errorArgs) {
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdv(errorArgs.Exception, "Error RTW1001", this, GmsManager.Severity.Normal, false);
+            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdv(errorArgs.Exception, "Error RTW1001", this, GmsManager.Severity.Normal, false);
         }
 
         internal void PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB(bool disposing)
@@ -169,7 +169,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
                 this.BABANGODBNODHAJPGDGEPBBFDBKJKHCCMGAP.HBBODJFFAGPPEDKENFLJDFDJFMPAEJMMFMOB(true);
             }
             catch (System.Exception exception) {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdv(exception, "Error OR15107g", this, GmsManager.Severity.Normal, false);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdv(exception, "Error OR15107g", this, GmsManager.Severity.Normal, false);
             }
         }
     }

@@ -194,7 +194,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
                 NDLGMHFPHAIHNNIBKFHBJEEBKBEJBMFGBIGO();
             }
             catch (Exception ex) {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt(ex, "Error CF1081", this, GmsManager.Severity.Normal);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex, "Error CF1081", this, GmsManager.Severity.Normal);
             }
         }
 
@@ -220,7 +220,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
                 CGPKOEJOAAFPFEDBJGLDKIHBFJPFKDONAKEP();
             }
             catch (Exception ex) {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt(ex, "Error CF1082", this, GmsManager.Severity.Normal);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex, "Error CF1082", this, GmsManager.Severity.Normal);
             }
         }
 

@@ -40,7 +40,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             catch (System .Exception ex )
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL .GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK .KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG (ex ,"Error TB1075" ,GmsManager .Severity .Normal );
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL .ErrorLog .KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG (ex ,"Error TB1075" ,GmsManager .Severity .Normal );
             }
 
             base .OnMouseDown (a );
@@ -57,7 +57,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             catch (System .Exception ex )
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL .GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK .KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG (ex ,"Error TB1076" ,GmsManager .Severity .Normal );
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL .ErrorLog .KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG (ex ,"Error TB1076" ,GmsManager .Severity .Normal );
             }
         }
 
@@ -70,7 +70,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             catch (System .Exception ex )
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL .GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK .KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG (ex ,"Error TB1077" ,GmsManager .Severity .Normal );
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL .ErrorLog .KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG (ex ,"Error TB1077" ,GmsManager .Severity .Normal );
             }
         }
     }

@@ -133,7 +133,7 @@ ref FehlerTypen
 		// A Line of 0 leaves the field at 0, so the next call still logs.
 		if (Information.CPJPCFOFFIOMIDDCJFHMBAGNDOOAJKIJGEPM == 0) {
 			Information.CPJPCFOFFIOMIDDCJFHMBAGNDOOAJKIJGEPM = Line;
-			GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdv(ex, "Error B" + Line, this, Severity.Normal, false);
+			ErrorLog.bdv(ex, "Error B" + Line, this, Severity.Normal, false);
 		}
 		return Line;}
 
@@ -167,7 +167,7 @@ ref FehlerTypen
 
 		}
 		} catch (Exception ex) {
-			GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "TB1098", Severity.Normal, false);
+			ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "TB1098", Severity.Normal, false);
 			var t2 = LnPage.ToArray();
 			return t2;
 		}
@@ -228,7 +228,7 @@ var ir = ListInt.ToArray();
 			} catch (Exception ex) {
 				// Any failure is logged, and the lines gathered so far are returned instead of the
 				// exception.
-				GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "TB1099", Severity.Normal, false);
+				ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "TB1099", Severity.Normal, false);
 				return ListInt.ToArray();
 			}
 }

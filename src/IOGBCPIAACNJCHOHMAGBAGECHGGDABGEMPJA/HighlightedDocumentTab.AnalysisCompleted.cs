@@ -18,9 +18,9 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 // The DoWork handler stores a caught exception in e.Result instead of rethrowing
                 // it, so e.Error stays null for those failures. The result must be checked here
                 // before the cast below.
-                if (!e.Cancelled && GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.PLLAAEAPEHLBBFDMKLPLDIBGHCFPFPODBHDO(e.Result))
+                if (!e.Cancelled && ErrorLog.PLLAAEAPEHLBBFDMKLPLDIBGHCFPFPODBHDO(e.Result))
                 {
-                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt(e.Result, "Error 1013e", this, Severity.Normal);
+                    ErrorLog.bdt(e.Result, "Error 1013e", this, Severity.Normal);
                 }
                 else if (!e.Cancelled && (e.Error == null))
                 {
@@ -44,7 +44,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             catch (Exception exception)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt(exception, "Error 1013d", this, Severity.Normal);
+                ErrorLog.bdt(exception, "Error 1013d", this, Severity.Normal);
             }
         }
 

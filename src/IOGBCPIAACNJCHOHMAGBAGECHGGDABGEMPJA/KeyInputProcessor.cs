@@ -261,7 +261,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error EA1083", Severity.Normal, false);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error EA1083", Severity.Normal, false);
             }
         }
 
@@ -440,7 +440,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             {
                 if (e.Result != null)
                 {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt(((ExceptionAndMessageStruct)e.Result).exc, ((ExceptionAndMessageStruct)e.Result).Message, Document, Severity.Normal);
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(((ExceptionAndMessageStruct)e.Result).exc, ((ExceptionAndMessageStruct)e.Result).Message, Document, Severity.Normal);
                 }
                 Editor.EBGIIPNLEOPINICHNGMEGLNBFCNHHEAGIOIP = Editor.PointToScreen(default(Eto.Drawing.Point));
                 if (NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Count > 0)
@@ -466,7 +466,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt(ex, "Error EA21001a", Document, Severity.Normal);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex, "Error EA21001a", Document, Severity.Normal);
             }
         }
 
@@ -524,7 +524,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error EA1084", Severity.Normal, false);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error EA1084", Severity.Normal, false);
             }
         }
 
@@ -664,7 +664,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             catch (Exception ex)
             {
                 if (Document != null)
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt(ex, "Error EA21001", Document, Severity.Normal);
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex, "Error EA21001", Document, Severity.Normal);
             }
         }
 
@@ -915,7 +915,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt(ex, "Error EA21001b", Document, Severity.Normal);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex, "Error EA21001b", Document, Severity.Normal);
             }
         }
 

@@ -272,7 +272,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
             }
             catch ( Exception ex )
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG( ex, "Error loading file " + file, GmsManager.Severity.critical, true );
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG( ex, "Error loading file " + file, GmsManager.Severity.critical, true );
             }
         }
     }

@@ -115,7 +115,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                 // Any exception marks the object as failed and is reported as critical before
                 // FileError is returned.
                 this.LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error in File " + this.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + ": Error reading symbol " + symbolNameUpper, Severity.critical, false);
+                ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error in File " + this.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + ": Error reading symbol " + symbolNameUpper, Severity.critical, false);
 
                 return ErrorType.FileError;
             }
@@ -143,7 +143,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                 // with its own message instead of surfacing as a lookup exception.
                 if (!this.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN.ContainsKey(symbolNameUpper))
                 {
-                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
+                    ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
                         null, 
                         "Error in File " + this.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\n" + 
                         "Symbol Name " + symbolNameUpper + " not found in gdx.", 
@@ -175,7 +175,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
             catch (Exception e)
             {
                 this.LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, 
+                ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, 
                     "Error in File " + this.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + ": Error reading symbols.", 
                     Severity.critical, 
                     true);
@@ -286,7 +286,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
             catch (Exception e)
             {
                 this.LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
+                ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
                     e,
                     "Error in File " + this.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\n" +
                     "Error updating pointers.",
@@ -338,7 +338,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
             catch (Exception e)
             {
                 this.LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
+                ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
                     e, 
                     "Error in File " + this.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\n" +
                     "Error updating data pointers.", 

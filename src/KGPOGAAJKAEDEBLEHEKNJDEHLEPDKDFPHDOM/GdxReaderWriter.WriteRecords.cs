@@ -149,7 +149,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 				// Records that a write failed, in addition to the logged error and the returned
 				// FileError.
 				this.LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
-				GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error writing Description part in file " + this.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + ".", Severity.critical, true);
+				ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error writing Description part in file " + this.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + ".", Severity.critical, true);
 				return ErrorType.FileError;
 			}
 			return ErrorType.none;

@@ -356,7 +356,7 @@ namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
                 {
                     // Entries before the failing range keep their starts. The rest stay 0 and the
                     // partly filled array is returned.
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.LogForTarget(ex, "Error P0007", ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD, GmsManager.Severity.Normal);
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.LogForTarget(ex, "Error P0007", ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD, GmsManager.Severity.Normal);
                     return starts;
                 }
             }

@@ -184,10 +184,10 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                                 }
                         }
                     }
-                    catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(err, "Error 1253", GmsManager.Severity.Normal, false); }
+                    catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(err, "Error 1253", GmsManager.Severity.Normal, false); }
                 }
             }
-            catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(err, "Error 1254", GmsManager.Severity.Normal, false); }
+            catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(err, "Error 1254", GmsManager.Severity.Normal, false); }
             return error;
         }
 
@@ -212,7 +212,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                     if (iZeile > -1 && iZeile < lst.Count) { if (lst[iZeile].Length > 0) { lstFileFehlerStartEndeZeileNummer = AdjustErrorPosition(lst[iZeile], indexErrorList[i]); } }
                     if (lstFileFehlerStartEndeZeileNummer != null) { indexErrorList[i] = lstFileFehlerStartEndeZeileNummer; }
                 }
-                catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(err, "Error P0009", GmsManager.Severity.Normal, false); return; }
+                catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(err, "Error P0009", GmsManager.Severity.Normal, false); return; }
             }
         }
 
@@ -250,7 +250,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                         errorListCopy.RemoveAt(copyIndex);
                     }
                 }
-                catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(err, "Error 1207", GmsManager.Severity.Normal, false); return; }
+                catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(err, "Error 1207", GmsManager.Severity.Normal, false); return; }
             }
         }
 
@@ -486,11 +486,11 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                                 errorIndex++;
                                 fehlerCount[tmp]++;
                             }
-                            catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(err, "Error 1258", GmsManager.Severity.Normal, false); }
+                            catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(err, "Error 1258", GmsManager.Severity.Normal, false); }
                         }
                     }
                 }
-                catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(err, "Error 1255", GmsManager.Severity.Normal, false); }
+                catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(err, "Error 1255", GmsManager.Severity.Normal, false); }
             }
             // Copies past the last new error are appended. The comparison then runs once, and both
             // lists are nulled so it cannot repeat before the next first pass.
@@ -666,7 +666,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                 }
                 owner.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP.FNBIBOJGPIMICKGJNMHOFAEOBNFPGJKMGFBN.Enabled = true;
             }
-            catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(err, "Error MD1081", GmsManager.Severity.harmless, false); }
+            catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(err, "Error MD1081", GmsManager.Severity.harmless, false); }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -721,7 +721,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                 mainProcess = new Process();
                 JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.LBIDEHKBPJGIDFGAGHOPAIEBKOJLILGFDOEN(mainForm, ref mainProcess, WorkDirectory, WorkDirectory, KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN, pfad, returnMultipassAbortError);
             }
-            catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdw(err, "Error 1016", this, GmsManager.Severity.harmless, false); }
+            catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdw(err, "Error 1016", this, GmsManager.Severity.harmless, false); }
         }
 
         /// <summary>
@@ -836,7 +836,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                 // An exception result turns the colour red and, if the owner's current entry
                 // belongs to KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, recolours the label before the error is reported. No type
                 // branch below matches it.
-                if (!b.Cancelled && HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.PLLAAEAPEHLBBFDMKLPLDIBGHCFPFPODBHDO(b.Result))
+                if (!b.Cancelled && HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.PLLAAEAPEHLBBFDMKLPLDIBGHCFPFPODBHDO(b.Result))
                 {
                     EIPIHOKEGHNOKBLGDMJIHILGKDFOLCIBJDBF = Eto.Drawing.Colors.Red;
                     if (owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() != null && owner.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD)
@@ -845,7 +845,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                         owner.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.TextColor = EIPIHOKEGHNOKBLGDMJIHILGKDFOLCIBJDBF;
                         owner.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.Invalidate();
                     }
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdw((Exception)b.Result, "Error 1702", this, GmsManager.Severity.harmless, false);
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdw((Exception)b.Result, "Error 1702", this, GmsManager.Severity.harmless, false);
                 }
                 if (multipassErrors)
                 {
@@ -870,7 +870,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                 }
                 else if (b.Result.GetType() == typeof(string))
                 {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdw(null, b.Result.ToString(), this, GmsManager.Severity.harmless, false);
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdw(null, b.Result.ToString(), this, GmsManager.Severity.harmless, false);
                     EIPIHOKEGHNOKBLGDMJIHILGKDFOLCIBJDBF = Eto.Drawing.Colors.Red;
                 }
                 else if (b.Result.GetType() == typeof(PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA))
@@ -892,7 +892,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                 // Incremented on every completion, failed runs included.
                 owner.IPDKDHJPGIHKDMKCLPNMGMJHDBKADPJMFBLE += 1;
             }
-            catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdw(err, "Error 1703", this, GmsManager.Severity.harmless, false); }
+            catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdw(err, "Error 1703", this, GmsManager.Severity.harmless, false); }
         }
 
         /// <summary>
@@ -965,7 +965,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
             }
             catch (Exception err)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdw(err, "Error 1703a", this, GmsManager.Severity.harmless, false);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdw(err, "Error 1703a", this, GmsManager.Severity.harmless, false);
                 return false;
             }
             return true;
@@ -999,7 +999,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                     EEIEENFGHJKFPDCMAPFHDEIBLMBDFAMANLGL.Enabled = true;
                 }
             }
-            catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdw(err, "Error 1704", this, GmsManager.Severity.harmless, false); }
+            catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdw(err, "Error 1704", this, GmsManager.Severity.harmless, false); }
         }
 
         /// <summary>
@@ -1066,10 +1066,10 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                             compileWaitCount++;
                         }
                     }
-                    catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdw(err, "Error 1705", this, GmsManager.Severity.harmless, false); }
+                    catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdw(err, "Error 1705", this, GmsManager.Severity.harmless, false); }
                 }
             }
-            catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(err, "Error MD1082", GmsManager.Severity.Normal, false); }
+            catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(err, "Error MD1082", GmsManager.Severity.Normal, false); }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1111,7 +1111,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                 }
                 StartCompilation(restartMainFile);
             }
-            catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdw(err, "Error 1706", this, GmsManager.Severity.harmless, false); }
+            catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdw(err, "Error 1706", this, GmsManager.Severity.harmless, false); }
         }
 
         /// <summary>
@@ -1208,9 +1208,9 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
             {
                 if (b.Error == null && !b.Cancelled)
                 {
-                    if (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.PLLAAEAPEHLBBFDMKLPLDIBGHCFPFPODBHDO(b.Result))
+                    if (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.PLLAAEAPEHLBBFDMKLPLDIBGHCFPFPODBHDO(b.Result))
                     {
-                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdw((Exception)b.Result, "Error 1707", this, GmsManager.Severity.harmless, false);
+                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdw((Exception)b.Result, "Error 1707", this, GmsManager.Severity.harmless, false);
                         return;
                     }
                     // returnMultipassAbortError is one-shot and is cleared before the dump file is
@@ -1235,7 +1235,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                 }
                 UpdateErrorCount(false);
             }
-            catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdw(err, "Error 1708", this, GmsManager.Severity.harmless, false); }
+            catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdw(err, "Error 1708", this, GmsManager.Severity.harmless, false); }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

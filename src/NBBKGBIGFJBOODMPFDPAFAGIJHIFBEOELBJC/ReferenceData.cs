@@ -253,7 +253,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                 // half-filled copy.
                 LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP.OMDLAFEIKDGBNHOIOFFHLCGGEOEDOKJMJOON = ziel;
             }
-            catch (Exception e) { GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdw(e, "14302", LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP, Severity.harmless); }
+            catch (Exception e) { ErrorLog.bdw(e, "14302", LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP, Severity.harmless); }
         }
 
 
@@ -318,7 +318,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
             }
             catch (Exception e)
             { BMBKNIKNDJBDBKEBEMFCLCGFEAMGNACCJCHD.Enabled = false;
-             GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdw(e, "Error 14300", LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP, Severity.harmless); 
+             ErrorLog.bdw(e, "Error 14300", LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP, Severity.harmless); 
             }
         }
 
@@ -435,7 +435,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                     }
                     catch (Exception e)
                     {
-                        GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt(e, "14304", symbolAufruf, Severity.harmless);
+                        ErrorLog.bdt(e, "14304", symbolAufruf, Severity.harmless);
                         return ErrorType.EventError;
                     }
                     // Unreachable after the check above, because -1 has already returned.
@@ -475,7 +475,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                                 }
                                 catch (Exception e_2)
                                 {
-                                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt(e_2, "Error 14303b", symbolAufruf, Severity.harmless);
+                                    ErrorLog.bdt(e_2, "Error 14303b", symbolAufruf, Severity.harmless);
                                     return ErrorType.EventError;
                                 }
                             }
@@ -489,7 +489,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
             }
             catch (Exception e)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error 14303", Severity.Normal);
+                ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error 14303", Severity.Normal);
                 return ErrorType.EventError;
             }
             return ErrorType.none;

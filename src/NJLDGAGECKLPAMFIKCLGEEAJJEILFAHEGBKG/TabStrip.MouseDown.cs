@@ -196,7 +196,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
             {
                 // Errors during dragging or clicking are logged and swallowed, so one bad mouse
                 // event does not end the tab strip's handling.
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 13604", GmsManager.Severity.Normal, false);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 13604", GmsManager.Severity.Normal, false);
             }
         }
 
@@ -262,7 +262,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error chaning color of base file", GmsManager.Severity.critical, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error chaning color of base file", GmsManager.Severity.critical, true);
             }
         }
 
@@ -286,7 +286,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error opening base file", GmsManager.Severity.critical, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error opening base file", GmsManager.Severity.critical, true);
             }
         }
 
@@ -313,7 +313,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error opening log file", GmsManager.Severity.critical, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error opening log file", GmsManager.Severity.critical, true);
             }
         }
     }

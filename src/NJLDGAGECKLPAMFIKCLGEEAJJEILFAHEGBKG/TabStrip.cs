@@ -79,7 +79,7 @@ internal partial class TabStrip
                 }
                 FNBIBOJGPIMICKGJNMHOFAEOBNFPGJKMGFBN.Enabled = true;
             } catch(Exception lolba) {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(lolba, "Error 13500", GmsManager.Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(lolba, "Error 13500", GmsManager.Severity.Normal, true);
             }
         }
     }
@@ -142,7 +142,7 @@ internal partial class TabStrip
                     tab = null;
                 }
             } catch(Exception lolba) {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(lolba, "Error 13501", GmsManager.Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(lolba, "Error 13501", GmsManager.Severity.Normal, true);
             }
             return tab;
         }
@@ -174,7 +174,7 @@ internal partial class TabStrip
                     break;
                 }
             } catch(Exception lolba) {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(lolba, "Error 13502", GmsManager.Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(lolba, "Error 13502", GmsManager.Severity.Normal, true);
             }
         }
     }

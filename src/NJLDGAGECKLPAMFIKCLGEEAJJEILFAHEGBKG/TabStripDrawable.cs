@@ -165,7 +165,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
             }
             catch (Exception ex)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error P1002", Severity.Normal, false);
+                ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error P1002", Severity.Normal, false);
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -228,7 +228,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
                     }
                     catch (Exception ex)
                     {
-                        GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error P1002", Severity.Normal, false);
+                        ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error P1002", Severity.Normal, false);
                     }
                 }
             }
@@ -273,7 +273,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
                 // when TabStrip is null.
                 if (this.TabStrip.KCOLLBINJEOJFABMJLDONCLFKHGEFNLAGOCE == ErrorType.none)
                 {
-                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error P1001", Severity.harmless, false);
+                    ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error P1001", Severity.harmless, false);
                     this.TabStrip.KCOLLBINJEOJFABMJLDONCLFKHGEFNLAGOCE = ErrorType.PaintError;
                 }
             }

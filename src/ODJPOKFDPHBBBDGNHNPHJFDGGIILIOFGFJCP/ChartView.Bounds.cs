@@ -26,7 +26,7 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP {
               }
             }
           } catch (System.Exception ex) {
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdq(ex, "Error P0004", this, GmsManager.Severity.Normal);
+            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdq(ex, "Error P0004", this, GmsManager.Severity.Normal);
             return;
           }
         }

@@ -282,7 +282,7 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
 				{
 				// The error is logged and not rethrown, so a failed release leaves the earlier
 				// bounds in place.
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdq(ex, "Error 13004", this, GmsManager.Severity.Normal);
+				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdq(ex, "Error 13004", this, GmsManager.Severity.Normal);
 				}
 			}
 		}

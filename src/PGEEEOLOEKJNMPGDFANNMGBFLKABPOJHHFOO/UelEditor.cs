@@ -47,7 +47,7 @@ namespace PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO
             HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GdxLibraryCalls gdxFile =
                 new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GdxLibraryCalls(OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, GmsManager.Base.sysDir,ref bratezaError);
             if (!System.String.IsNullOrEmpty(bratezaError)) {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null,"Brateza Error: "+bratezaError,GmsManager.Severity.critical,true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null,"Brateza Error: "+bratezaError,GmsManager.Severity.critical,true);
                 return;
             }
             if (!System.IO.Directory.Exists(System.IO.Path.GetDirectoryName(gdxPath))) System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(gdxPath));
@@ -88,7 +88,7 @@ namespace PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO
                 }
                 OnCloseClick(sender,e);
             } catch (Exception ex) {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error saving Uels",GmsManager.Severity.critical,true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error saving Uels",GmsManager.Severity.critical,true);
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -100,7 +100,7 @@ namespace PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO
                 containerPanel.Remove(IFBBAMAGEMENIOGKOCPMFJDPAILLJJJBJBPL);
                 OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.PLAFNCJGJGBAJJMCNHDAJBPCBICDBJPFLAAJ();
              } catch (Exception ex) {
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error 24000a",GmsManager.Severity.Normal);
+            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error 24000a",GmsManager.Severity.Normal);
             }
         }
 
@@ -238,7 +238,7 @@ namespace PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO
                 PAOGJGGBPNFHIPKJIGOCEHOFEJHDFFINHHDN();
                 CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Enabled=true;
             } catch (Exception ex) {
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bds(ex,"Error 24002",OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK,GmsManager.Severity.Normal);
+            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bds(ex,"Error 24002",OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK,GmsManager.Severity.Normal);
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -254,7 +254,7 @@ namespace PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO
                 }
             } catch (Exception ex) {
                 if (CPJPCFOFFIOMIDDCJFHMBAGNDOOAJKIJGEPM == 0) {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdu(ex,"Error 24001",OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK,GmsManager.Severity.Normal,false);
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdu(ex,"Error 24001",OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK,GmsManager.Severity.Normal,false);
                 }
             }
         }

@@ -111,7 +111,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         {
             if (e.Error != null || e.Result is Exception)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e.Error ?? (Exception)e.Result, "Error 13304", Severity.Normal, false);
+                ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e.Error ?? (Exception)e.Result, "Error 13304", Severity.Normal, false);
                 return;
             }
             LNOMMBEKPGEPMPAKHGJIKCMEIJHDOGMCHKMP.Enabled = true;

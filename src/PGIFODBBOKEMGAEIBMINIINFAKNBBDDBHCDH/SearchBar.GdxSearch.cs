@@ -194,7 +194,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH {
             {
                 // Errors while showing the result are reported and not rethrown, so a display
                 // failure does not end the completion handler with an exception.
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(error, "Error 13101", GmsManager.Severity.Normal, false);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(error, "Error 13101", GmsManager.Severity.Normal, false);
             }
         }
 

@@ -37,7 +37,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
             {
                 // Failures are reported and swallowed, so editing the history never interrupts the
                 // form.
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(x, "Error 13200", Severity.Normal, false);
+                ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(x, "Error 13200", Severity.Normal, false);
             }
         }
 
@@ -68,7 +68,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
             }
             catch (Exception x)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(x, "Error 13201", Severity.Normal, false);
+                ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(x, "Error 13201", Severity.Normal, false);
             }
         }
 
@@ -319,7 +319,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
             }
             catch (Exception x)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(x, "Error SB1098", Severity.Normal, true);
+                ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(x, "Error SB1098", Severity.Normal, true);
             }
 
             return list;

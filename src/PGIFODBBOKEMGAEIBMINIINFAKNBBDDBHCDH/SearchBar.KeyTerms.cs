@@ -181,7 +181,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 
             if (ForeachError)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(excOut, "Error 13301a", GmsManager.Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(excOut, "Error 13301a", GmsManager.Severity.Normal, true);
                 return GmsManager.ErrorType.EventError;
             }
             if (ForeachCancel || GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.CancellationPending)

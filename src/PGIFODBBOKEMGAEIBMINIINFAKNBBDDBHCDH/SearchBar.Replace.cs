@@ -255,7 +255,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
             catch (Exception exception)
             {
                 // Any exception is logged under this code and the handler returns normally.
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 13202", Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 13202", Severity.Normal, true);
             }
         }
 

@@ -166,7 +166,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 13201", GmsManager.Severity.Normal, false);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 13201", GmsManager.Severity.Normal, false);
             }
         }
 
@@ -180,7 +180,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 13800", GmsManager.Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 13800", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -207,7 +207,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 13801", GmsManager.Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 13801", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -226,11 +226,11 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
             // generic message is shown, and it includes the text when there is one.
             string sFehler = FDBNECPMENEPGKCOHMDCLCPLAJICCMEMCCPK(BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.Text);
             if (sFehler != null)
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, sFehler, GmsManager.Severity.critical, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, sFehler, GmsManager.Severity.critical, true);
             else if (BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.Text != "")
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error updating errors and include file structure." + "\n" + "Maybe there is a problem in the command line options:" + "\n" + BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.Text, GmsManager.Severity.critical, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error updating errors and include file structure." + "\n" + "Maybe there is a problem in the command line options:" + "\n" + BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.Text, GmsManager.Severity.critical, true);
             else
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error updating errors and include file structure.", GmsManager.Severity.critical, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error updating errors and include file structure.", GmsManager.Severity.critical, true);
         }
 
         /// <summary>
@@ -724,7 +724,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
             {
                 if (!File.Exists(licensestring))
                 {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error: The license file " + licensestring + " could not be found.", GmsManager.Severity.critical, true);
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error: The license file " + licensestring + " could not be found.", GmsManager.Severity.critical, true);
                     return GmsManager.ErrorType.FileError;
                 }
                 sb.Append(" LICENSE = \"" + licensestring + "\"");
@@ -829,13 +829,13 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error CM1081", GmsManager.Severity.Normal);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error CM1081", GmsManager.Severity.Normal);
             }
         }
 
         private GmsManager.ErrorType ReportEqualValues(string ILTextbox, string FPTextbox)
         {
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error: The values of the " + ILTextbox + " and the " + FPTextbox + " are equal. Please change one of them.", GmsManager.Severity.critical, true);
+            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error: The values of the " + ILTextbox + " and the " + FPTextbox + " are equal. Please change one of them.", GmsManager.Severity.critical, true);
             return GmsManager.ErrorType.EventError;
         }
 
@@ -910,7 +910,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
                         string sMo_brateza = project.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD;
                         if (!project.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(sMo_brateza))
                         {
-                            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error: Base file not found in project structure.", GmsManager.Severity.critical, true);
+                            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error: Base file not found in project structure.", GmsManager.Severity.critical, true);
                             RestoreCommentSettings();
                             return GmsManager.YesNoAllCancel.Cancel;
                         }
@@ -1060,7 +1060,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
                                 }
                                 catch (Exception ex)
                                 {
-                                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error activating comments", GmsManager.Severity.critical, true);
+                                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error activating comments", GmsManager.Severity.critical, true);
                                     // At this point baseFile.DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO already holds the new
                                     // settings. Returning Cancel does not undo them.
                                     return GmsManager.YesNoAllCancel.Cancel;
@@ -1092,7 +1092,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 25000", GmsManager.Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 25000", GmsManager.Severity.Normal, true);
                 return GmsManager.YesNoAllCancel.Cancel;
             }
             return GmsManager.YesNoAllCancel.All;
@@ -1106,7 +1106,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error CM1082", GmsManager.Severity.Normal);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error CM1082", GmsManager.Severity.Normal);
             }
         }
 
@@ -1126,7 +1126,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 25002a", GmsManager.Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 25002a", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -1157,7 +1157,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error CM1083", GmsManager.Severity.Normal);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error CM1083", GmsManager.Severity.Normal);
             }
         }
 
@@ -1419,7 +1419,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 25002", GmsManager.Severity.Normal, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 25002", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -1432,7 +1432,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error CM1084", GmsManager.Severity.Normal, false);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error CM1084", GmsManager.Severity.Normal, false);
             }
         }
 

@@ -28,7 +28,7 @@ namespace TalroDor
             }
             if (!copied)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, $"Error copying file {source}",
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, $"Error copying file {source}",
                     GmsManager.Severity.critical, true);
                 return false;
             }
@@ -56,7 +56,7 @@ namespace TalroDor
             // therefore logs and returns false without trying.
             if (attempts == maxAttempts)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, $"Problems deleting file {path}", GmsManager.Severity.critical, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, $"Problems deleting file {path}", GmsManager.Severity.critical, true);
                 return false;
             }
             return true;
@@ -115,7 +115,7 @@ namespace TalroDor
             }
             if (!deleted)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, $"Problems deleting file {path}", GmsManager.Severity.critical, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, $"Problems deleting file {path}", GmsManager.Severity.critical, true);
             }
         }
 

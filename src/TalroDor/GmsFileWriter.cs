@@ -204,7 +204,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
             catch (Exception ex)
             {
                 LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error Creating File " + targetFileName, Severity.critical, true);
+                ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error Creating File " + targetFileName, Severity.critical, true);
                 return ErrorType.FileError;
             }
             return ErrorType.none;

@@ -44,7 +44,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
                 // The document is looked up again on every call; if its key is no longer
                 // registered the lookup yields null and the failure goes to the catch below.
                 AktuellesDokument().AJOIPBABCJHHOPCOLFICMGALOGLEAICGLICB(position.BlockFormatTrue, position.RowMin, position.DelRowMax, position.InsRowMax, position.ColMin, position.DelColMax, position.InsColMax, position.BlockTextAlsEineZeile, position.GeloeschterText, position.BlockZeilenAnzahlGeaendert, position.BlockTextNettoLaenge, position.NeueZeilenAnzahl, position.GeloeschteZeilenAnzahl);
-            } catch (Exception ex) {GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt(ex, "Error ota1001", AktuellesDokument(), GmsManager.Severity.Normal); }
+            } catch (Exception ex) {ErrorLog.bdt(ex, "Error ota1001", AktuellesDokument(), GmsManager.Severity.Normal); }
         }
 
 

@@ -81,7 +81,7 @@ namespace VALDAREN
             }
             catch (Exception ex)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bds(ex, "Error 2104", OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, Severity.Normal);
+                ErrorLog.bds(ex, "Error 2104", OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, Severity.Normal);
             }
         }
         
@@ -104,7 +104,7 @@ namespace VALDAREN
             }
             catch (Exception ex)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bds(ex, "Error 2100", OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, Severity.Normal);
+                ErrorLog.bds(ex, "Error 2100", OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, Severity.Normal);
             }
         }
         

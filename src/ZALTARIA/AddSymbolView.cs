@@ -191,7 +191,7 @@ namespace ZALTARIA
             }
             catch (System.Exception ex)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error AS1081", GmsManager.Severity.Normal);
+                ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error AS1081", GmsManager.Severity.Normal);
             }
         }
         internal Eto.Forms.Panel CreatePanel(MainForm action, Eto.Forms.Panel container, System.Int32 left, System.Int32 top)
@@ -319,7 +319,7 @@ namespace ZALTARIA
             }
             catch (System.Exception ex)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bds(ex, "Error 11900", parentView, GmsManager.Severity.Normal);
+                ErrorLog.bds(ex, "Error 11900", parentView, GmsManager.Severity.Normal);
             }
         }
         private void AddButtonClick(object sender, System.EventArgs e)
@@ -353,7 +353,7 @@ namespace ZALTARIA
                 if (assemblyCreation.DFIEBMMLJDOPPPLJAJMHNPGAIHCBNEKGHCMM(
                         parentView.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM, "GMS Manager", ref num) != 0)
                 {
-                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null,
+                    ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null,
                         "An error occured when trying to save the symbol to the gdx file.",
                         GmsManager.Severity.critical, true);
                     assemblyCreation.KEIDMEJDGGHPAFDLDGODNBMNCELFAAHMGLEC();
@@ -366,7 +366,7 @@ namespace ZALTARIA
                         int.Parse(dimensionDropDown.SelectedValue.ToString()),
                         typeDropDown.SelectedIndex, 0) != 0)
                 {
-                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null,
+                    ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null,
                         "An error occured when trying to save the symbol to the gdx file.",
                         GmsManager.Severity.critical, true);
                     assemblyCreation.BIJJFPBNHMEPGIFMHKGIPPDEMFAAKDOAFGCJ();
@@ -384,7 +384,7 @@ namespace ZALTARIA
 
                 if (assemblyCreation.PBIILFPGDFIJLKBGEMDMHLBKHOEGFGMHPBFN(array) != 0)
                 {
-                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null,
+                    ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null,
                         "An error occured when trying to define the domains of the symbol.",
                         GmsManager.Severity.critical, true);
                     // When the domains fail, the symbol is ended but the file is not closed here.
@@ -458,7 +458,7 @@ namespace ZALTARIA
             }
             catch (System.Exception ex)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bds(ex, "Error adding symbol", parentView,
+                ErrorLog.bds(ex, "Error adding symbol", parentView,
                     GmsManager.Severity.critical);
             }
         }
@@ -475,7 +475,7 @@ namespace ZALTARIA
             }
             catch (System.Exception ex)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bds(ex, "Error 11902", 
+                ErrorLog.bds(ex, "Error 11902", 
                     parentView,
                     GmsManager.Severity.Normal);
             }

@@ -142,7 +142,7 @@ namespace ZALTARIA
                 }
                 catch (Exception Exception)
                 {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bds(Exception, "Error 2021", parent, GmsManager.Severity.Normal);
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bds(Exception, "Error 2021", parent, GmsManager.Severity.Normal);
                     return;
                 }
             }
@@ -1096,7 +1096,7 @@ namespace ZALTARIA
                             }
                             catch (Exception Exception)
                             {
-                                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bds(Exception, "Error 2022", parent, GmsManager.Severity.Normal);
+                                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bds(Exception, "Error 2022", parent, GmsManager.Severity.Normal);
                             }
 
                             break;
@@ -1177,7 +1177,7 @@ namespace ZALTARIA
             catch (Exception Exception)
             {
                 if (!disposed)
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bds(Exception, "Error 12300", parent, GmsManager.Severity.Normal);
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bds(Exception, "Error 12300", parent, GmsManager.Severity.Normal);
             }
         }
 
@@ -1296,7 +1296,7 @@ namespace ZALTARIA
                 // Errors are logged only while the object is still live, since the parent may
                 // already be gone.
                 if (!disposed)
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bds(Exception, "Error 12301", parent, GmsManager.Severity.Normal);
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bds(Exception, "Error 12301", parent, GmsManager.Severity.Normal);
             }
         }
     }

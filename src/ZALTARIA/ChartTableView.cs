@@ -193,7 +193,7 @@ namespace ZALTARIA
 			} catch (System.Exception ex) {
 				// Errors are logged and not rethrown, so a failed switch can leave the display
 				// half-changed.
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bds((object)ex, (object)"Error 12200", (object)CurrentItem, GmsManager.Severity.Normal);
+				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bds((object)ex, (object)"Error 12200", (object)CurrentItem, GmsManager.Severity.Normal);
 			}
 		}
 
@@ -251,7 +251,7 @@ namespace ZALTARIA
 				// leaves the previous value in the settings.
 				GmsManager.BaseUni.SteuerungsDateiInformationen.GridSystemSplitSetVsErgebnisse = MainSplitter.OJOBEKOHCKMNMIJLDGIKFNKIBNCGBJCLCDDA();
 			} catch (System.Exception ex) {
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bds((object)ex, (object)"Error 12202", (object)CurrentItem, GmsManager.Severity.Normal);
+				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bds((object)ex, (object)"Error 12202", (object)CurrentItem, GmsManager.Severity.Normal);
 			}
 		}
 
@@ -276,7 +276,7 @@ namespace ZALTARIA
 					}
 				}
 			} catch (System.Exception ex) {
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bds((object)ex, (object)"Error 12203", (object)CurrentItem, GmsManager.Severity.Normal);
+				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bds((object)ex, (object)"Error 12203", (object)CurrentItem, GmsManager.Severity.Normal);
 			}
 		}
 
@@ -298,7 +298,7 @@ namespace ZALTARIA
 				}
 				SuppressSplitterEvent = false;
 			} catch (System.Exception ex) {
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bds((object)ex, (object)"Error 12204", (object)CurrentItem, GmsManager.Severity.Normal);
+				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bds((object)ex, (object)"Error 12204", (object)CurrentItem, GmsManager.Severity.Normal);
 			}
 		}
 	}

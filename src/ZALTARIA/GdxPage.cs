@@ -39,7 +39,7 @@ namespace ZALTARIA {
                 // no event fires before a handler exists.
                 BABANGODBNODHAJPGDGEPBBFDBKJKHCCMGAP.HBBODJFFAGPPEDKENFLJDFDJFMPAEJMMFMOB(true);
             } catch (Exception ex) {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdu(ex, "Error 15107g", this, Severity.Normal, false);
+                ErrorLog.bdu(ex, "Error 15107g", this, Severity.Normal, false);
             }
         }
         #endregion
@@ -47,7 +47,7 @@ namespace ZALTARIA {
         #region Fehlermeldung des FileSystemWatchers ausgeben
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void FAOEMMNIMIHMCOCFBBPDDNNMCIMCINPIKBJA(object sender, GmsManager.ErrorEventArgs e) {
-            GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdu(e.Exception, "Error GW1001", this, Severity.Normal, false);
+            ErrorLog.bdu(e.Exception, "Error GW1001", this, Severity.Normal, false);
         }
         #endregion
 
@@ -205,7 +205,7 @@ namespace ZALTARIA {
                 // Set on every path that finishes handling, whether the user accepted or declined.
                 PIOJNILNLOMKPKAEMPPJGBPNHPLMIPFCEALM = true;
             } catch (Exception ce) {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdu(ce, "Error 15107", this, Severity.Normal, false);
+                ErrorLog.bdu(ce, "Error 15107", this, Severity.Normal, false);
             }
         }
         #endregion

@@ -71,7 +71,7 @@ namespace GmsManager.Dialogs
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error SW1081", Severity.Normal);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error SW1081", Severity.Normal);
             }
         }
 
@@ -99,7 +99,7 @@ namespace GmsManager.Dialogs
             catch (Exception ex)
             {
                 lastError = ErrorType.EventError;
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error saving solver information.", Severity.critical, true);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error saving solver information.", Severity.critical, true);
             }
             try
             {
@@ -140,7 +140,7 @@ namespace GmsManager.Dialogs
                 catch (Exception ex)
                 {
                     lastError = ErrorType.EventError;
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error saving solver information.", Severity.critical, true);
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error saving solver information.", Severity.critical, true);
                 }
             }
             base.OnClosing(a);
@@ -340,7 +340,7 @@ namespace GmsManager.Dialogs
                 if (lastError != ErrorType.no)
                 {
                     lastError = ErrorType.FileError;
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error loading solver information.", Severity.critical, true);
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error loading solver information.", Severity.critical, true);
                     return;
                 }
                 ModelTypes = modelTypes.ToArray();
@@ -356,7 +356,7 @@ namespace GmsManager.Dialogs
                 if (lastError != ErrorType.no)
                 {
                     lastError = ErrorType.FileError;
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error loading solver information.", Severity.critical, true);
+                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error loading solver information.", Severity.critical, true);
                     return;
                 }
                 solverGrid.LoadData();
@@ -372,7 +372,7 @@ namespace GmsManager.Dialogs
                     if (lastError != ErrorType.no)
                     {
                         lastError = ErrorType.FileError;
-                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error loading solver information.", Severity.critical, true);
+                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error loading solver information.", Severity.critical, true);
                     }
                 }
                 catch (Exception)

@@ -92,7 +92,7 @@ namespace TalroDor.Base
             {
                 // This panel logs the same code, 12800, as the structure panel, so the log entry
                 // alone does not show which panel failed.
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 12800", Severity.Normal, false);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 12800", Severity.Normal, false);
             }
         }
     }
