@@ -33,7 +33,7 @@ namespace GdxEditor
         internal TalroDor.Class.FontToolbar captionYFont;
         internal TalroDor.Class.FontToolbar labelsXFont;
         internal TalroDor.Class.FontToolbar labelsYFont;
-        internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB contentHost;
+        internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab contentHost;
         private bool disposed;
         private bool initialized;
         internal Dictionary<string, ChartTypenEnum> chartTypes;

@@ -157,7 +157,7 @@ namespace GmsGdx
         /// <param name="item"></param>
         /// <param name="errorType"></param>
         /// <param name="refresh"></param>
-        internal void GLHKACDFMCMILLOJPHLBHFIJNHDNGJIMCEFK(string directory, string filepath, NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB item, ErrorType errorType, bool refresh)
+        internal void GLHKACDFMCMILLOJPHLBHFIJNHDNGJIMCEFK(string directory, string filepath, NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab item, ErrorType errorType, bool refresh)
         {
             ErrorType readError;
             // The symbol pane stays hidden while the file is read and is shown again after
@@ -412,7 +412,7 @@ namespace GmsGdx
                 // SearchItem for this reason.
                 ButtonMenuItem item = (ButtonMenuItem)sender;
                 this.Owner.GCGJCGKPAONMPPOFMLNJGIPJEEPHEPNIMJHJ(item);
-                NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB tab = null;
+                NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab tab = null;
                 bool show = false;
                 if (item == this.Owner.JLHNKAHJOCOFLCOLDMGKEJIANKODDMNEDOLG)
                 {
@@ -653,7 +653,7 @@ namespace GmsGdx
             {
                 this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.PMJHLDNCGHEEMGFGHEACFCOPHLOEDEJDCBNN(newpath);
             }
-            NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB item = this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[oldpath];
+            NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab item = this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[oldpath];
             item.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD = newpath;
             // The temporary copy goes into the work directory under the new file name.
             item.TempPath = Path.Combine(this.HMDLIAMAOAAKGFFHGGFDHEOJDLOHDLNHNLPP, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.GIPMDIJJMPPGOLLGHKEBKILNJDGONIOCDFGD(newpath));

@@ -7,7 +7,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
         /// when the screen is split) the secondary one. The timers are set up last.
         /// </summary>
         internal DocumentTab(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainForm, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace workspace, string directory,
-            NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB tabPage, string tempPath, string motherUnit, GmsManager.ErrorType errorType) {
+            NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab tabPage, string tempPath, string motherUnit, GmsManager.ErrorType errorType) {
             DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = mainForm;
             LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL = workspace;
             GBEGMLFMLFGCLJPJFDCMMONIPIMFAFADBAHD = tabPage;

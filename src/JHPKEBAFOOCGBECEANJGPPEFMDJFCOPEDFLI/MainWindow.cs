@@ -116,7 +116,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
             return null;
         }
 
-        internal void PADBHOOEACEDGIKDIMFPMNPDACGCINEGDCLJ( string file, string shortDir, string longDir, string commentText, CompileFileInfo neueMutterDatei, Color color, bool inBackground, NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB tabPageTabs, DocumentTab tabPage_at_history_at_Tag, GmsManager.ErrorType errorType, bool isMother )
+        internal void PADBHOOEACEDGIKDIMFPMNPDACGCINEGDCLJ( string file, string shortDir, string longDir, string commentText, CompileFileInfo neueMutterDatei, Color color, bool inBackground, NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab tabPageTabs, DocumentTab tabPage_at_history_at_Tag, GmsManager.ErrorType errorType, bool isMother )
         {
             OOGJFJLEPGPFCLNJLLNDCPCKEFDBCMAEPNBP os = new OOGJFJLEPGPFCLNJLLNDCPCKEFDBCMAEPNBP { tabPage = tabPageTabs };
 

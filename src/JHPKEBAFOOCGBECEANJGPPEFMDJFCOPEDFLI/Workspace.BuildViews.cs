@@ -15,7 +15,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 		/// </summary>
 		internal void BuildViews()
 		{
-			TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB tab;
+			TabStrip.StripTab tab;
 			JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL = new TabStrip(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, TabControlTyp.MitKreuzGMS, DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.HBFIPAOIPALOHABGBCCMJCHILEIGJIGPLHAE);
 			// A file tab chosen runs the tab activation handler NKDNJIHBCJFHFJKMKFMKBDHAHHKPJDPDNGJJ.
 			JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.FolderSelected += JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.OnTabActivated;
@@ -86,9 +86,9 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 		internal void EditorCommand() => LCENMJOANMJJAMEFJIEMJEAIFIPGGDOMFALH();
 
 		/// <summary>A tab titled text, keyed by its title, added to strip when shown.</summary>
-		TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB AddViewTab(TabStrip strip, string text, bool shown = true)
+		TabStrip.StripTab AddViewTab(TabStrip strip, string text, bool shown = true)
 		{
-			TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB tab = new TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB(strip, text, text, null);
+			TabStrip.StripTab tab = new TabStrip.StripTab(strip, text, text, null);
 			if (shown) DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.EDNMGFOEGOANECNDJBKKHMFDDJKIFDBNKOOF(strip, tab);
 			return tab;
 		}

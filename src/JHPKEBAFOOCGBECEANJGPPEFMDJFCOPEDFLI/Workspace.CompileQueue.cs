@@ -36,7 +36,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 		/// <summary>State of a new base file entry: the tab it belongs to and the entry.</summary>
 		private sealed class OOGJFJLEPGPFCLNJLLNDCPCKEFDBCMAEPNBP
 		{
-			internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB tabPage;
+			internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab tabPage;
 
 			internal NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo NeueMutterDatei;
 

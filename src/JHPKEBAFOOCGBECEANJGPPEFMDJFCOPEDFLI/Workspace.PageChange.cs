@@ -63,7 +63,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void HandlePageChange(NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB item, bool external)
+		private void HandlePageChange(NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab item, bool external)
 		{
 			if (external)
 			{

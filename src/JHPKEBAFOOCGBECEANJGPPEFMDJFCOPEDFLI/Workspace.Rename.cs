@@ -14,7 +14,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         internal void JHJBGAACGNAFHPADMKENACKHOKCEPPAMEEOK(String oldName, String newName)
         {
-            NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB entry = null;
+            NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab entry = null;
             string folder, filePath;
             string info;
 

@@ -99,7 +99,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
                 {
                     // A sender of any other type throws InvalidCastException, which is logged by
                     // the catch below.
-                    CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB tab = (CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB)sender;
+                    StripTab tab = (StripTab)sender;
 
                     if ((IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().EILLHFIFNEEENJCBLHNCLDNLAIIAGAPJOFHE != null))
                     {
@@ -234,7 +234,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 
             [MethodImpl(MethodImplOptions.NoInlining)] private void OnCanvasMouseDown(object sender, Eto.Forms.MouseEventArgs e)
         {
-            TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB clickedTab = default(TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB);
+            TabStrip.StripTab clickedTab = default(TabStrip.StripTab);
             try
                 {
                     if (JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE == null)

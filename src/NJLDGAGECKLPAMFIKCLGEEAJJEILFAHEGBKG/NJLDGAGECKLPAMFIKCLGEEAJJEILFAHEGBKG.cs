@@ -8,13 +8,13 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 
     internal class NavigationHistory
     {
-        internal TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB GJOKBLLDDLGCKMKDIOJJDOCMJDJDPNIDGIPH;
-        internal List<TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB> ForwardList;
-        internal List<TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB> BackList;
+        internal TabStrip.StripTab GJOKBLLDDLGCKMKDIOJJDOCMJDJDPNIDGIPH;
+        internal List<TabStrip.StripTab> ForwardList;
+        internal List<TabStrip.StripTab> BackList;
         private int maxCount;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void Navigate(TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB a)
+        internal void Navigate(TabStrip.StripTab a)
         {
             // Navigating to an item whose key equals the current item's key does nothing, so
             // repeated visits to the same place do not pile up in history and the forward list
@@ -83,7 +83,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void DPPACANOGDJKILBBNJIDPANOLHJGGILKKEHF(TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB a)
+        internal void DPPACANOGDJKILBBNJIDPANOLHJGGILKKEHF(TabStrip.StripTab a)
         {
             // The walk runs from the end so that RemoveAt does not shift indexes still to be
             // visited. Entries are matched by key, so every visit under that key is dropped.
@@ -99,7 +99,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
             this.GJOKBLLDDLGCKMKDIOJJDOCMJDJDPNIDGIPH = (this.BackList.Count > 0) ? this.BackList[this.BackList.Count - 1] : null;
             // The forward history is discarded rather than filtered, so it cannot hold the removed
             // key.
-            this.ForwardList = new List<TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB>();
+            this.ForwardList = new List<TabStrip.StripTab>();
         }
     }
 
@@ -114,12 +114,12 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 
     internal partial class TabCollection
     {
-        internal List<TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB> Items;
-        internal Dictionary<string, TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB> ItemsByKey;
+        internal List<TabStrip.StripTab> Items;
+        internal Dictionary<string, TabStrip.StripTab> ItemsByKey;
         internal EventHandler<BPIAANOBLBPAGHFDPCPEFNLMEFONPMGOPAKM> LGAJIFODEFMMHBNILIJGLAACPOGNANMBDPNI;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal virtual void Add(TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB a)
+        internal virtual void Add(TabStrip.StripTab a)
         {
             // Items without a key are kept by position only. When a key is already present, the
             // first item keeps the key entry, yet the duplicate is still appended to Items, so
@@ -136,7 +136,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal virtual void PKBKIAGJGIEJOCHKDHELNCFNBMDKJOFOFFBF(int a, TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB b)
+        internal virtual void PKBKIAGJGIEJOCHKDHELNCFNBMDKJOFOFFBF(int a, TabStrip.StripTab b)
         {
             if (b.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD != null && !this.ItemsByKey.ContainsKey(b.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD))
             {
@@ -157,7 +157,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
             this.ItemsByKey.Clear();
             if (this.LGAJIFODEFMMHBNILIJGLAACPOGNANMBDPNI != null)
             {
-                foreach (TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB current in this.Items)
+                foreach (TabStrip.StripTab current in this.Items)
                 {
                     this.LGAJIFODEFMMHBNILIJGLAACPOGNANMBDPNI(this, new BPIAANOBLBPAGHFDPCPEFNLMEFONPMGOPAKM { JJHAHNKDOJPGPOHGGBOOHHFOGMIDANLEHKNF = GmsManager.AddedOderRemoved.Removed, GMCAFFKNAPNAOACNNPHCMEPDFNIMLMMLGNJF = current });
                 }
@@ -166,11 +166,11 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void PMJHLDNCGHEEMGFGHEACFCOPHLOEDEJDCBNN(TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB a)
+        internal void PMJHLDNCGHEEMGFGHEACFCOPHLOEDEJDCBNN(TabStrip.StripTab a)
         {
             // The key entry is removed only when this exact item owns it, so removing a duplicate
             // that never got the key leaves the owner findable.
-            if (this.ItemsByKey.Values.Contains<TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB>(a))
+            if (this.ItemsByKey.Values.Contains<TabStrip.StripTab>(a))
             {
                 this.ItemsByKey.Remove(a.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD);
             }
@@ -198,7 +198,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
             // raise no Changed event.
             if (this.Items.Count > a && this.Items.Count > b)
             {
-                TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB item = this.Items[a];
+                TabStrip.StripTab item = this.Items[a];
                 // Remove takes the first equal element, which is index a only if the item appears
                 // once in Items.
                 this.Items.Remove(item);
@@ -211,12 +211,12 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
         {
             // A bad index throws here, unlike the int indexer, which returns null when the index
             // is past the end.
-            TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB item = this.Items[a];
+            TabStrip.StripTab item = this.Items[a];
             this.PMJHLDNCGHEEMGFGHEACFCOPHLOEDEJDCBNN(item);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal bool Contains(TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB a) => 
+        internal bool Contains(TabStrip.StripTab a) => 
             this.Items.Contains(a);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -234,7 +234,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
                 this.Items.Count;
         }
 
-        internal virtual TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB this[int a]
+        internal virtual TabStrip.StripTab this[int a]
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
@@ -247,7 +247,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
             }
         }
 
-        internal virtual TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB this[string a]
+        internal virtual TabStrip.StripTab this[string a]
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
@@ -264,6 +264,6 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
     internal class BPIAANOBLBPAGHFDPCPEFNLMEFONPMGOPAKM : EventArgs
     {
         public GmsManager.AddedOderRemoved JJHAHNKDOJPGPOHGGBOOHHFOGMIDANLEHKNF;
-        public TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB GMCAFFKNAPNAOACNNPHCMEPDFNIMLMMLGNJF;
+        public TabStrip.StripTab GMCAFFKNAPNAOACNNPHCMEPDFNIMLMMLGNJF;
     }
 }

@@ -10,8 +10,8 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal TabCollection(StringComparer comparer)
         {
-            Items = new List<TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB>();
-            ItemsByKey = new Dictionary<string, TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB>(comparer);
+            Items = new List<TabStrip.StripTab>();
+            ItemsByKey = new Dictionary<string, TabStrip.StripTab>(comparer);
         }
     }
 }

@@ -12,10 +12,10 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
         int MFDDLMKDOALDGJDOJLKPIAFMKKJPFGMMFLMF;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() => SelectedTab;
+        internal StripTab IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() => SelectedTab;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void ADCDGPBFCGHLANBLEJJAHJNGLHLNJINJMNNL(CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB a) => SelectedTab = a;
+        internal void ADCDGPBFCGHLANBLEJJAHJNGLHLNJINJMNNL(StripTab a) => SelectedTab = a;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal int PACHLHBBBLKJBIMDFBAJLAJKCCNMPJBFPMPN() => SelectedIndex;

@@ -71,7 +71,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 
             try
             {
-                TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB tabpage = e.GMCAFFKNAPNAOACNNPHCMEPDFNIMLMMLGNJF;
+                TabStrip.StripTab tabpage = e.GMCAFFKNAPNAOACNNPHCMEPDFNIMLMMLGNJF;
 
                 // For these tab control types an update only repaints the strip. The content sync
                 // and the error window update are skipped.
@@ -117,7 +117,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 
             try
             {
-                TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB tabpage = e.GMCAFFKNAPNAOACNNPHCMEPDFNIMLMMLGNJF;
+                TabStrip.StripTab tabpage = e.GMCAFFKNAPNAOACNNPHCMEPDFNIMLMMLGNJF;
 
                 // Read before the close call below changes the tab list, so the fallback selection
                 // is based on the tab that was selected before.
@@ -217,7 +217,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
         /// So kann ich einen Tab eindeutig zuordnen.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB MNOGAJMFPJEFHCMEGADLFDAFPFOFHCLOPDFE(Eto.Forms.MouseEventArgs e)
+        private TabStrip.StripTab MNOGAJMFPJEFHCMEGADLFDAFPFOFHCLOPDFE(Eto.Forms.MouseEventArgs e)
         {
 
 
@@ -247,7 +247,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
         /// So kann ich einen Tab eindeutig zuordnen.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB HHICFPAPMFLCPFLJGHHEKBJJJPKHFIKPILLG(Eto.Forms.MouseEventArgs e)
+        private TabStrip.StripTab HHICFPAPMFLCPFLJGHHEKBJJJPKHFIKPILLG(Eto.Forms.MouseEventArgs e)
         {
 
             // Same scan as the header lookup, but tests only the close button area of each tab.

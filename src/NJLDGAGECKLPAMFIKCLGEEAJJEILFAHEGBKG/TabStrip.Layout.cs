@@ -25,8 +25,8 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
             MFDDLMKDOALDGJDOJLKPIAFMKKJPFGMMFLMF = 0;
             int position = GMLFIENFAIDAMIKIJDIDEKMFKNDJKMABENHK;
             MHELKALNNEHIGHNPEPCDNBHODLDPNFLAMNMF = new List<int>();
-            KOHCPINDFPHEIHCDJJNCHCJEAFAFLKNJHJFG = new List<List<CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB>>();
-            KOHCPINDFPHEIHCDJJNCHCJEAFAFLKNJHJFG.Add(new List<CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB>());
+            KOHCPINDFPHEIHCDJJNCHCJEAFAFLKNJHJFG = new List<List<StripTab>>();
+            KOHCPINDFPHEIHCDJJNCHCJEAFAFLKNJHJFG.Add(new List<StripTab>());
             for (int tabIndex = 0; tabIndex < JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.Count; tabIndex++)
             {
                 // Null slots are skipped, so they get no position or row and take no space.
@@ -52,7 +52,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
                     // The new row starts with this tab, so the running position is its width plus
                     // the gap, measured from the row's leading gap.
                     position = JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[tabIndex].BIFEIIEFGIINEBBMNKCCGGMDMBOEBKADPFOI + GMLFIENFAIDAMIKIJDIDEKMFKNDJKMABENHK;
-                    KOHCPINDFPHEIHCDJJNCHCJEAFAFLKNJHJFG.Add(new List<CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB>());
+                    KOHCPINDFPHEIHCDJJNCHCJEAFAFLKNJHJFG.Add(new List<StripTab>());
                 }
                 //
                 KOHCPINDFPHEIHCDJJNCHCJEAFAFLKNJHJFG[MFDDLMKDOALDGJDOJLKPIAFMKKJPFGMMFLMF].Add(JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[tabIndex]);

@@ -12,7 +12,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
     internal partial class TabStrip
 
     {
-        internal partial class CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB
+        internal partial class StripTab
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]internal void MeasureText(Graphics a)
 
@@ -99,7 +99,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
                 }
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]internal CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB() {}internal static bool IsTrue(){return true;}internal static bool IsFalse(){return false;}
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]internal StripTab() {}internal static bool IsTrue(){return true;}internal static bool IsFalse(){return false;}
         }
 
         internal delegate void PrepareEventHandler(object source, EventArgs e);

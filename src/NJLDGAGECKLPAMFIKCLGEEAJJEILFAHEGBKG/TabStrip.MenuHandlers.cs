@@ -105,7 +105,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
             {
                 JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace c = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
 
-                TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB baseFile = this.DKOEBJFLNIKKKMDIIOKMCADJHCKNFMLCLHCF;
+                TabStrip.StripTab baseFile = this.DKOEBJFLNIKKKMDIIOKMCADJHCKNFMLCLHCF;
 
                 // The existing entry for the base file's key is passed when there is one,
                 // otherwise null; a missing entry is not treated as an error.
@@ -135,7 +135,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
                 // throws InvalidCastException, which the catch logs.
                 string fileName = ((ButtonMenuItem)sender).Text;
                 JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace c = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
-                TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB baseFile = this.DKOEBJFLNIKKKMDIIOKMCADJHCKNFMLCLHCF;
+                TabStrip.StripTab baseFile = this.DKOEBJFLNIKKKMDIIOKMCADJHCKNFMLCLHCF;
                 // An unknown name changes nothing, but the view is still redrawn.
                 if (c.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(fileName))
                 {
@@ -219,7 +219,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
         {
             try
             {
-                TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB fileToChange =
+                TabStrip.StripTab fileToChange =
                     this.DKOEBJFLNIKKKMDIIOKMCADJHCKNFMLCLHCF;
 
                 // Only the GDX editor program changes highlighting; in any other program this
@@ -291,7 +291,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
         {
             try
             {
-                TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB fileToChange =
+                TabStrip.StripTab fileToChange =
                     this.DKOEBJFLNIKKKMDIIOKMCADJHCKNFMLCLHCF;
 
                 DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.CIALKOEIDDCHBCGHDPHKPCENPKENLJOCFIDP(

@@ -25,7 +25,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 
                 if (b.Buttons == MouseButtons.Primary && GmsManager.Base.TabControlMitKreuzHash.Contains(NGPKELJFBMCDPMMMEJLIPPICLEBJMONICMBG()))
                 {
-                    CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB TargetBase = HHICFPAPMFLCPFLJGHHEKBJJJPKHFIKPILLG(b);
+                    StripTab TargetBase = HHICFPAPMFLCPFLJGHHEKBJJJPKHFIKPILLG(b);
                     if (IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == TargetBase)
                     {
                         return;
@@ -37,9 +37,9 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
                     // below the last row maps to the nearest existing row instead of indexing out
                     // of range.
                     Row = Math.Max(Math.Min(Row, KOHCPINDFPHEIHCDJJNCHCJEAFAFLKNJHJFG.Count - 1), 0);
-                    CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB NewBase = null;
+                    StripTab NewBase = null;
                     _ = JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[PACHLHBBBLKJBIMDFBAJLAJKCCNMPJBFPMPN()].LJCNIIIKEEOBLJMKMNGGJKAGBAEPNLPMELDO;
-                    List<CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB> RowBases = KOHCPINDFPHEIHCDJJNCHCJEAFAFLKNJHJFG[Row];
+                    List<StripTab> RowBases = KOHCPINDFPHEIHCDJJNCHCJEAFAFLKNJHJFG[Row];
 
                     // Within the row the dragged tab already occupies, the tab only moves once the
                     // pointer passes a threshold of a neighbouring tab. This keeps it from jumping
@@ -141,8 +141,8 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
                 {
                     // The previous selection and close-mark are kept so the timer below is started
                     // only when one of them actually changed.
-                    CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB OldBase = EJIAKHMABLANFBCGOCDPNBHMAHEEOJEKNGNC;
-                    CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB OldRemoveBase = CPPOCJOKFGDFLKBBNJENBLMHMOCLKEOIFCHH;
+                    StripTab OldBase = EJIAKHMABLANFBCGOCDPNBHMAHEEOJEKNGNC;
+                    StripTab OldRemoveBase = CPPOCJOKFGDFLKBBNJENBLMHMOCLKEOIFCHH;
                     EJIAKHMABLANFBCGOCDPNBHMAHEEOJEKNGNC = MNOGAJMFPJEFHCMEGADLFDAFPFOFHCLOPDFE(b);
                     if (GmsManager.Base.TabControlMitKreuzHash.Contains(NGPKELJFBMCDPMMMEJLIPPICLEBJMONICMBG()))
                     {
@@ -243,7 +243,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
                     return;
                 }
 
-                CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB BaseZ = DKOEBJFLNIKKKMDIIOKMCADJHCKNFMLCLHCF;
+                StripTab BaseZ = DKOEBJFLNIKKKMDIIOKMCADJHCKNFMLCLHCF;
                 MenuItem mi = (MenuItem)a;
                 // The menu item's text is the key into the colour dictionary. A text that is not
                 // present throws KeyNotFoundException, which is logged below.

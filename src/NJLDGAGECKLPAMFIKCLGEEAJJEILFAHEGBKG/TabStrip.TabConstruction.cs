@@ -2,13 +2,13 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 {
     internal partial class TabStrip
     {
-        internal partial class CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB
+        internal partial class StripTab
         {
             /// <summary>
             /// A tab of strip for the file path (its key and its full path), captioned with text
             /// and associated with baseFile (null when the file has none); its page is a new panel.
             /// </summary>
-            internal CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB(TabStrip strip, string path, string text, NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo baseFile)
+            internal StripTab(TabStrip strip, string path, string text, NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo baseFile)
             {
                 OFFBOLEEKGLEMMDMEMJFMNNFHNIIKINPHOKB = strip;
                 EILLHFIFNEEENJCBLHNCLDNLAIIAGAPJOFHE = new Eto.Forms.Panel();

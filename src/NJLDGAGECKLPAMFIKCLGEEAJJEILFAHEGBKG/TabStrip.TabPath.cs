@@ -2,7 +2,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 {
     internal partial class TabStrip
     {
-        internal partial class CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB
+        internal partial class StripTab
         {
             // The full path of the tab's file, as the local folder tree reads it.
             internal string FullPath => JAFFBDHLCONNIIPKJGCDFDOBBFLJIHMCFOJG;

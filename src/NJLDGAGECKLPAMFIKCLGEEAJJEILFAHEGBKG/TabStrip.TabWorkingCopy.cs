@@ -2,7 +2,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 {
     internal partial class TabStrip
     {
-        internal partial class CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB
+        internal partial class StripTab
         {
             // The working copy of the tab's file in the GDX side's working folder.
             internal string TempPath;

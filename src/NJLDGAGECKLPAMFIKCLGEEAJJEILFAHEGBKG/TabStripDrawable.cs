@@ -17,10 +17,10 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
         internal TabStrip TabStrip;
         internal int TabCount;
         internal TabControlTyp TabType;
-        private TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB selectedTab;
-        private TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB hoveredTab;
-        private TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB hoveredCloseTab;
-        private List<List<TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB>> tabRows;
+        private TabStrip.StripTab selectedTab;
+        private TabStrip.StripTab hoveredTab;
+        private TabStrip.StripTab hoveredCloseTab;
+        private List<List<TabStrip.StripTab>> tabRows;
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal Int32 InnerMargin() { return TabStrip.EJLFBLHLNKNJJNGNMOOINKBCNHFCGBPALAIO; }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -205,7 +205,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
                 {
                     try
                     {
-                        TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB f = this.tabRows[a][e];
+                        TabStrip.StripTab f = this.tabRows[a][e];
                         Int32 top = this.RowTop() + this.RowHeight() * a;
                         this.PaintTabBody(b, top, f.DPMAEFDKGODIJMMEFNLGOCHKHDLHHEFJCPAE, f.EEJEKFDOGFDELEMAIAJHPDHAAIBMLAPBCPLG, f == this.selectedTab, f == this.hoveredTab);
                         if (Base.TabControlMitKreuzHash.Contains(this.TabType))

@@ -30,7 +30,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
             contentPanel = a;
         }
 
-        internal void BDCLLHJJANBCIDKFHGPDLBIJHICDCGOPKMEK(TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB a)
+        internal void BDCLLHJJANBCIDKFHGPDLBIJHICDCGOPKMEK(TabStrip.StripTab a)
         {
             if (a != null && a.EILLHFIFNEEENJCBLHNCLDNLAIIAGAPJOFHE != null)
             {

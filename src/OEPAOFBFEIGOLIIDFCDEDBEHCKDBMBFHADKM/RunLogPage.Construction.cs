@@ -19,7 +19,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
         /// The timers are started by the run itself.
         /// </summary>
         internal RunLogPage(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm ownerForm, string listKey,
-            NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB listState)
+            NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab listState)
         {
             this.ownerForm = ownerForm;
             this.listKey = listKey;

@@ -22,7 +22,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 
         internal UITimer ResultTimer;
 
-        private NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB listState;
+        private NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab listState;
         private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm ownerForm;
         private LogListErrStruct currentListInfo;
 

@@ -30,7 +30,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 		private const int MAX_SEARCH_COUNTER = 20;
 
 		internal JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace mainForm;
-		private NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB tabSearchResults;
+		private NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab tabSearchResults;
 		internal Eto.Forms.Panel contentPanel;
 		private Eto.Forms.UITimer searchTimer;
 		private Eto.Forms.ContextMenu resultContextMenu;

@@ -7,7 +7,7 @@ using Eto.Forms;
 using GmsManager;
 using System.Linq;
 
-using GmsSymbolVereinfacht = NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB;
+using GmsSymbolVereinfacht = NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab;
 using GmsSymbolKontrolle = NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip;
 using GMSHauptKontrolle = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm;
 using Size = Eto.Drawing.Size;

@@ -13,7 +13,7 @@ namespace ZALTARIA
     {
         // The tab strip of the toolboxes and the tab of the search results.
         internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip IGEKBKNBANNEKDAGEBDCJLDPLDBKFNBEBHAM;
-        internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB BANLDAFODGMGHGBKBCEKCDKFDOHECFFFJLJE;
+        internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab BANLDAFODGMGHGBKBCEKCDKFDOHECFFFJLJE;
 
         // The option toolboxes, each one tab of the strip: statistics (under its own class),
         // charts, copy/paste, formatting, show/hide and sorting.

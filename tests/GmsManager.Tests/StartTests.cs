@@ -64,7 +64,7 @@ namespace GmsManager.Tests
                     MainFormUi.Click("Refresh");
                     Assert.Same(files, MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH);
                     var strip = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip(MainFormUi.Form, TabControlTyp.MitKreuzNormal);
-                    var tab = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB(strip, "a.gms", "a.gms", null);
+                    var tab = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab(strip, "a.gms", "a.gms", null);
                     strip.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.Add(tab);
                     strip.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.PMJHLDNCGHEEMGFGHEACFCOPHLOEDEJDCBNN(tab);
                     Assert.Equal(-1, strip.PACHLHBBBLKJBIMDFBAJLAJKCCNMPJBFPMPN());

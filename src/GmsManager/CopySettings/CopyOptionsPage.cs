@@ -17,7 +17,7 @@ namespace GmsManager.CopySettings
         private DropDown relativeDecimalsDropDown;
         private DropDown decimalSignDropDown;
         private CheckBox thousandSeparatorCheckBox;
-        internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB tabPage;
+        internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab tabPage;
         private ContextMenu contextMenu;
         private TalroDor.Class.FontToolbar columnHeaderRow;
         private TalroDor.Class.FontToolbar rowHeaderRow;

@@ -17,7 +17,7 @@ namespace GmsManager.Search
     internal class SearchResultsPanel : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.NGBMEPMLOBDNNKFMELAEENGPPLPGECDIJGDB
     {
         internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FileController mainBase;
-        private NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB statusBar;
+        private NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab statusBar;
         internal Panel contentPanel;
         internal CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD;
         internal List<GDXColRowLstSuchWortStartEndeZeileNummerKlasse> MDLIFNIJKMCELEILBOHLKIADDPCEFAMCPLIO;
@@ -41,7 +41,7 @@ namespace GmsManager.Search
         /// The list fills contentPanel, the content of the search results tab, with its vertical
         /// scroll bar beside it; the tab's title tells the number of results.
         /// </summary>
-        internal SearchResultsPanel(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FileController mainBase, NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB statusBar, Panel contentPanel)
+        internal SearchResultsPanel(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FileController mainBase, NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab statusBar, Panel contentPanel)
         {
             this.mainBase = mainBase;
             this.statusBar = statusBar;
