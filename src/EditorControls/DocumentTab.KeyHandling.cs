@@ -3,7 +3,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
     using System;
     
     
-    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ
+    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
     {
         /// <summary>
         /// Single key dispatcher for the editor. Out params accumulate the effect: changed marks an

@@ -199,7 +199,7 @@ namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
             {
                 return (string)line;
             }
-            if (!JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.OIONMGKCCFEHHENADHNCGLPNOLOILLCEBMEE(comments, line))
+            if (!JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.OIONMGKCCFEHHENADHNCGLPNOLOILLCEBMEE(comments, line))
             {
                 // Lines that are empty, start with the comment character or start with a dollar
                 // sign are replaced by spaces of the same length, so every column index stays
@@ -222,14 +222,14 @@ namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
             {
                 return (string)line;
             }
-            return JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.IPFGJBBNLPNDJIIKOPKCCICFBDLODIOCCCNP(CommentPositionenListe, comments, ref index, line, lineNr);
+            return JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.IPFGJBBNLPNDJIIKOPKCCICFBDLODIOCCCNP(CommentPositionenListe, comments, ref index, line, lineNr);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal System.String PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF(System.Int32 lineNr)
         {
             System.String line = HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[lineNr];
-            if (!JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.OIONMGKCCFEHHENADHNCGLPNOLOILLCEBMEE(DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, line))
+            if (!JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.OIONMGKCCFEHHENADHNCGLPNOLOILLCEBMEE(DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, line))
             {
                 if (line.Length == 0 || line[0] == DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO.CommentFirstPlaceChar || line[0] == '$')
                 {
@@ -245,7 +245,7 @@ namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
             {
                 return line;
             }
-            return JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.IPFGJBBNLPNDJIIKOPKCCICFBDLODIOCCCNP(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, ref index, line, lineNr);
+            return JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.IPFGJBBNLPNDJIIKOPKCCICFBDLODIOCCCNP(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, ref index, line, lineNr);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -295,7 +295,7 @@ namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
             int maxPosition = -1;
             for (int index = 0; index < ((System.Array)chars).Length; index++)
             {
-                int position = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.PEGGDBNGNPBBDDCDKCOAPFLACAKGIPNJPNML(((string)line).ToUpper(), ((char[])chars)[index]);
+                int position = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.PEGGDBNGNPBBDDCDKCOAPFLACAKGIPNJPNML(((string)line).ToUpper(), ((char[])chars)[index]);
                 if (maxPosition < position)
                 {
                     maxPosition = position;
@@ -336,7 +336,7 @@ namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
                 {
                     return notFound;
                 }
-                if (!JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.ONGMIEGKNBDIJGHEINANFNIKNFALBMAEOADB(line, start))
+                if (!JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.ONGMIEGKNBDIJGHEINANFNIKNFALBMAEOADB(line, start))
                 {
                     return start;
                 }
@@ -380,15 +380,15 @@ namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
                 // joined with a single space, so a definition spread over lines reads as one line.
                 if (lineNr == endLine)
                 {
-                    builder.Append(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.OCCCOKEIOOKHLCKPMBEINFEBICIHDKAJMJDP(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, line, lineNr, startColumn, endColumn).Trim());
+                    builder.Append(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.OCCCOKEIOOKHLCKPMBEINFEBICIHDKAJMJDP(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, line, lineNr, startColumn, endColumn).Trim());
                 }
                 else if (startColumn == 0)
                 {
-                    builder.Append(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.OCCCOKEIOOKHLCKPMBEINFEBICIHDKAJMJDP(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, line, lineNr, 0, line.Length).Trim() + " ");
+                    builder.Append(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.OCCCOKEIOOKHLCKPMBEINFEBICIHDKAJMJDP(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, line, lineNr, 0, line.Length).Trim() + " ");
                 }
                 else
                 {
-                    builder.Append(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.OCCCOKEIOOKHLCKPMBEINFEBICIHDKAJMJDP(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, line, lineNr, startColumn, line.Length).Trim() + " ");
+                    builder.Append(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.OCCCOKEIOOKHLCKPMBEINFEBICIHDKAJMJDP(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, line, lineNr, startColumn, line.Length).Trim() + " ");
                 }
                 // Only the first line read starts mid-line; every later line starts at column
                 // zero.

@@ -105,7 +105,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
             GmsManager.BratezaSymbolVereinfachtStruct SymbolLinks;
             GmsManager.BratezaSymbolVereinfachtStruct SymbolRechts;
 
-            PositionKlammer = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.HIGJLKOLACJNJIFEDIDFCNGPLLHOOKJEGALI(Ausdruck, out Tiefe, out KlammerPosition, out PositionKlammerChar, out PositionKlammerGefunden, out PositionKlammerMatchende);
+            PositionKlammer = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.HIGJLKOLACJNJIFEDIDFCNGPLLHOOKJEGALI(Ausdruck, out Tiefe, out KlammerPosition, out PositionKlammerChar, out PositionKlammerGefunden, out PositionKlammerMatchende);
 
             // A negative position means no bracket was found, so the expression cannot be
             // classified.
@@ -245,7 +245,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
             bool Fertig;
 
 
-            KlammerIndex = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.BAPGHPCANFCOBKCCJOMCNOGMLOANFANIKPAO(Ausdruck, Wortanfang);
+            KlammerIndex = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.BAPGHPCANFCOBKCCJOMCNOGMLOANFANIKPAO(Ausdruck, Wortanfang);
 
             if (KlammerIndex > -1)
             {
@@ -440,7 +440,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
                 {
                     // For an equation, only the text after ".." is searched for '=' or '$'.
                     // Without "..", the line counts as a calculation.
-                    Doppelpunkt = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.BAPGHPCANFCOBKCCJOMCNOGMLOANFANIKPAO(Zeile, "..");
+                    Doppelpunkt = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.BAPGHPCANFCOBKCCJOMCNOGMLOANFANIKPAO(Zeile, "..");
 
                     if (Doppelpunkt == -1)
                     {
@@ -475,7 +475,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
             {
                 // After a '$' condition, a result of -1 means no bracket follows, and the line
                 // counts as a calculation.
-                Klammer = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.BAIPJIIEBKHHILFDKBOPFHBKMPGFFJDDMFIM(Zeile, 0, out PositionLeerzeichen, out List<KlammerPositionUndEbeneStruct> KlammerPosition, out char PositionKlammerChar, out char PositionKlammerGefunden, out int PositionKlammerMatchende);
+                Klammer = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.BAIPJIIEBKHHILFDKBOPFHBKMPGFFJDDMFIM(Zeile, 0, out PositionLeerzeichen, out List<KlammerPositionUndEbeneStruct> KlammerPosition, out char PositionKlammerChar, out char PositionKlammerGefunden, out int PositionKlammerMatchende);
 
                 if (Klammer == -1)
                 {

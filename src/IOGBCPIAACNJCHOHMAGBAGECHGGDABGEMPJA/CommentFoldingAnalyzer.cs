@@ -146,16 +146,16 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                     index--;
                     continue;
                 }
-                startErgebnis = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO
+                startErgebnis = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO
                     (anfangsZeile, aktuelleZeile, kommentarSpalte, endeSpalte, aenderungStartSpalte, aenderungEndSpalte, eingefuegteZeilen, geloeschteZeilen,
                      alteZeilenAnzahl, neueZeilenAnzahl, alteSpaltenAnzahl, neueSpaltenAnzahl, kommentarUeberBereichTrue, true,
                      CodeFoldingPositionen[index].ZeilenNrStart, 0, ((DocumentTab)quelle)
                      .HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[CodeFoldingPositionen[index].ZeilenNrStart].Length,
                       out zeilenAenderung, out spaltenAenderung);
                 CodeFoldingPositionen[index].ZeilenNrStart += zeilenAenderung;
-                endeSpalteStart = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.
+                endeSpalteStart = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.
                     AILPMABMJJDKIOJNKHNMIGFMJEBGKDLICGPE(CodeFoldingPositionen[index]);
-                endeErgebnis = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO
+                endeErgebnis = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO
                     (anfangsZeile, aktuelleZeile, kommentarSpalte, endeSpalte, aenderungStartSpalte, aenderungEndSpalte, eingefuegteZeilen, geloeschteZeilen,
                      alteZeilenAnzahl, neueZeilenAnzahl, alteSpaltenAnzahl, neueSpaltenAnzahl, kommentarUeberBereichTrue, true,
                      CodeFoldingPositionen[index].ZeilenNrEnde + geloeschteZeilen, endeSpalteStart, endeSpalteStart, out zeilenAenderung, out endeAenderung);
@@ -197,14 +197,14 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                     CodeFoldingPositionen.RemoveAt(index);
                     continue;
                 }
-                startErgebnis = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO
+                startErgebnis = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO
                     (AnfangsZeile, AktuelleZeile, KommentarSpalte, EndeSpalte, AenderungStartSpalte, AenderungEndSpalte,
                      EingefuegteZeilen, GeloeschteZeilen, AlteZeilenAnzahl, NeueZeilenAnzahl, AlteSpaltenAnzahl, NeueSpaltenAnzahl,
                      KommentarUeberBereichTrue, true, eintrag.ZeilenNrStart, 0, Zeilen[eintrag.ZeilenNrStart].Length,
                      out zeilenAenderung, out spaltenAenderung);
                 eintrag.ZeilenNrStart += zeilenAenderung;
-                endeSpalteStart = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.AILPMABMJJDKIOJNKHNMIGFMJEBGKDLICGPE(eintrag);
-                endeErgebnis = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO
+                endeSpalteStart = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.AILPMABMJJDKIOJNKHNMIGFMJEBGKDLICGPE(eintrag);
+                endeErgebnis = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO
                     (AnfangsZeile, AktuelleZeile, KommentarSpalte, EndeSpalte, AenderungStartSpalte, AenderungEndSpalte,
                      EingefuegteZeilen, GeloeschteZeilen, AlteZeilenAnzahl, NeueZeilenAnzahl, AlteSpaltenAnzahl, NeueSpaltenAnzahl,
                      KommentarUeberBereichTrue, false, eintrag.ZeilenNrEnde, 0, endeSpalteStart,
@@ -616,7 +616,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 {
                     return true;
                 }
-                laenge = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.IELJGDIJJIGPADHLPBMMMKCMHLKDNEDAHKAJ
+                laenge = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.IELJGDIJJIGPADHLPBMMMKCMHLKDNEDAHKAJ
                     (kommentar, Comments, Zeilen[kommentar.ZeilenNrStart], kommentar.ZeilenNrStart);
                 // Comments on or before the edited line are flagged when the edit column falls
                 // inside them or within one marker length of their ends.
@@ -645,7 +645,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 if (kommentar.StartExistiertTrue)
                 {
                     startErgebnis = (int)JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
-                        .DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO
+                        .TextPassBase.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO
                         (AnfangsZeile, AktuelleZeile,
                         KommentarSpalte, EndeSpalte,
                         AenderungStartSpalte, AenderungEndSpalte,
@@ -659,7 +659,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 endSpaltenAenderung = 0;
                 endeErgebnis = kommentar.EndeExistiertTrue
                     ? JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
-                        .DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO(
+                        .TextPassBase.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO(
                             AnfangsZeile, AktuelleZeile,
                             KommentarSpalte, EndeSpalte,
                             AenderungStartSpalte, AenderungEndSpalte,
@@ -827,7 +827,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             bereichsZeilen = Zeilen.CBNFICNBKDHNHPMBKDFDDHOABJPHAAKGAFBH
                 (AnfangsZeile, GmsManager.MathBase.Max(EndZeile - AnfangsZeile + 1, 0));
-            AnzahlZeichenKumuliert = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.IGCJHEGLJKNIOAEICPDPCCLKAKPLFOFOFCAD(bereichsZeilen, 0);
+            AnzahlZeichenKumuliert = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.IGCJHEGLJKNIOAEICPDPCCLKAKPLFOFOFCAD(bereichsZeilen, 0);
             GesamtText = string.Join("\n", bereichsZeilen);
             // The marker list is handed to the source, filled for the range, then taken back,
             // because the scanner writes into the source's copy.
@@ -883,7 +883,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                     Zeilen.CBNFICNBKDHNHPMBKDFDDHOABJPHAAKGAFBH(AnfangsZeile, EndZeile - AnfangsZeile + 1));
             }
             AnzahlZeichenKumuliert   // Liste mit NrOfCharsCumulated
-                = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.IGCJHEGLJKNIOAEICPDPCCLKAKPLFOFOFCAD((object)bereich, 0);
+                = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.IGCJHEGLJKNIOAEICPDPCCLKAKPLFOFOFCAD((object)bereich, 0);
             GesamtText = bereich.FPENLHMNEKCDEPILIMLINICNLBGGIFDEKKDO("\n");
             int textAnfangsZeile = AnfangsZeile;
             for (zeile = AnfangsZeile; zeile <= EndZeile; zeile++)
@@ -1388,7 +1388,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 }
                 try
                 {
-                    int zeile = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.LFBKDFOFPMIFJCOKPABNHCMEEDMNGEMBOLDE(position, abschnitt);
+                    int zeile = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.LFBKDFOFPMIFJCOKPABNHCMEEDMNGEMBOLDE(position, abschnitt);
                     zeile += abschnittStart;
                     // Hits beyond the line list are skipped.
                     if (zeile + zeilenOffset < Zeilen.Count && zeile < AnzahlZeichenKumuliert.Count)
@@ -1509,7 +1509,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                     string ZeilenString = Zeilen[zeile].ToUpper();
                     // Whole-line comments are skipped unless they are region markers or match the
                     // helper check.
-                    if (JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.OIONMGKCCFEHHENADHNCGLPNOLOILLCEBMEE(Comments, ZeilenString) ||
+                    if (JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.OIONMGKCCFEHHENADHNCGLPNOLOILLCEBMEE(Comments, ZeilenString) ||
                         ZeilenString.StartsWith(KommentarZeichen) == false ||
                         ZeilenString.StartsWith(Comments.CommentFirstPlaceChar.ToString() +
                                                 Comments.RegionStartString.ToUpper()) ||

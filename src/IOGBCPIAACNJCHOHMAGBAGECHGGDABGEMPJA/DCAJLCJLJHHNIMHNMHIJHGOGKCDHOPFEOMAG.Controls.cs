@@ -6,7 +6,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
     using Eto.Forms;
     using System.Runtime.CompilerServices;
 
-    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ
+    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
     {
         /// <summary>
         /// Removes the leading comment character from every line in the selected range that starts

@@ -6,7 +6,7 @@ using PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH;
 
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
-    internal partial class DeclarationRecheck : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ
+    internal partial class DeclarationRecheck : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private GmsManager.ErhoeheAllesEndeNichts PJAFAPMCAJLLPJAPBAGDPPBHFDNNMJBIENAA(

@@ -6,7 +6,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
     /// State of the declaration re-check pass after an edit: the edit range and shift values the
     /// constructor receives, the owner's declaration list it works on and what it removed.
     /// </summary>
-    internal partial class DeclarationRecheck : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ
+    internal partial class DeclarationRecheck : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
     {
         internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
         /// <summary>The document whose declarations are checked.</summary>

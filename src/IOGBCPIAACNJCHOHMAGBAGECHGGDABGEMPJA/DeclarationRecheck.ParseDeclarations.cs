@@ -5,7 +5,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
     using GmsManager;
 
-    internal partial class DeclarationRecheck : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ
+    internal partial class DeclarationRecheck : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
     {
         #region Parse Deklarationen
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -1,6 +1,6 @@
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
-    internal partial class DeclarationRecheck : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ
+    internal partial class DeclarationRecheck : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal DeclarationRecheck(
@@ -214,7 +214,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                         continue;
                     }
 
-                    GmsManager.ErhoehenLoeschenEnum erhoehenLoeschenEnum = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO(
+                    GmsManager.ErhoehenLoeschenEnum erhoehenLoeschenEnum = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO(
                         DHHBBKDPDLBAEJCGHKPPFLEKNHDPIHNFKOCC,
                         NHELGLCAEDKIFPMHKHECJFOLGBEADCGLMEPG,
                         ICDFPMAGJMDLHDEGODAKGMKPPABNHKIEDODL,

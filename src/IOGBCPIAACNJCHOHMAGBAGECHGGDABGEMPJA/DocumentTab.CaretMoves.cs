@@ -4,7 +4,7 @@ using Eto.Forms;
 
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
-    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ
+    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void LGDHENOHPMGOMFMMHPOILPOCHLLLHMCCIAMN(KeyEventArgs keyArgs, bool extendSelection, ref bool scrolled,

@@ -6,7 +6,7 @@ using GmsManager;
 
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
-    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ
+    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal void HLOEFAFFDKIJCCDDLINFLLJKKACIMBINKADO(Eto.Forms.MouseEventArgs mouseArgs)

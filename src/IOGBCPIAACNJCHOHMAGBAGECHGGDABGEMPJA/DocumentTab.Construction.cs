@@ -1,5 +1,5 @@
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
-    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ {
+    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase {
 
         /// <summary>
         /// A document tab of the main form in the given tab page. The owning unit and the error

@@ -7,7 +7,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
     using Eto.Forms;
     using JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI;
 
-    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ {
+    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase {
         /// <summary>
         /// Mouse-press handler for the editor surface. A primary click either starts a drag of the
         /// existing selection or places the caret and anchors a new selection. A secondary click

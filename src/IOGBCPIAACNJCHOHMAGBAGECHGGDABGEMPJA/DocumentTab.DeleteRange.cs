@@ -6,7 +6,7 @@ using Eto.Forms;
 
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
-    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ
+    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void FJIPCMAIJFDHGFKMAICLABFNLAOMJFCDBILP(

@@ -5,7 +5,7 @@ using JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI;
 
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
-    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ
+    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
     {
         /// <summary>
         /// Updates the cached comment lists, search results and entry for this file after an edit.
@@ -274,7 +274,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 
             // The end is passed as FehlerPositionenEnde + 1, so the range given to the calculation
             // has an exclusive end.
-            GmsManager.ErhoehenLoeschenEnum gc = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO(StatusComment, PositionComment, AktualPosition, SuchPosition, stringld, stringldList, GPLMIIHLPCOPOCOFIEMGCMBFENNHLBIFJIEL, aktEDGAL_FMMarkierungLange, iia, suchStringListIndex, aktEDGAL_FMMarkierungL, suchStringEnd, IsPlusString, false, MsAuswertungEinzelnListe.FehlerZeile, MsAuswertungEinzelnListe.FehlerPositionenStart, MsAuswertungEinzelnListe.FehlerPositionenEnde + 1, out zeileAnfang, out posInZeile);
+            GmsManager.ErhoehenLoeschenEnum gc = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO(StatusComment, PositionComment, AktualPosition, SuchPosition, stringld, stringldList, GPLMIIHLPCOPOCOFIEMGCMBFENNHLBIFJIEL, aktEDGAL_FMMarkierungLange, iia, suchStringListIndex, aktEDGAL_FMMarkierungL, suchStringEnd, IsPlusString, false, MsAuswertungEinzelnListe.FehlerZeile, MsAuswertungEinzelnListe.FehlerPositionenStart, MsAuswertungEinzelnListe.FehlerPositionenEnde + 1, out zeileAnfang, out posInZeile);
 
             // The record lies in the changed text and is dropped from every list. The caller's
             // index into ersteZuordnungsListe then points at the next record.
@@ -322,7 +322,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 
                     // Only the first start position of each record is used, passed as both start
                     // and end. Records with an empty SuchWortPositionenStart throw here.
-                    JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO(AnfangV, EndeV, KePosV,
+                    JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO(AnfangV, EndeV, KePosV,
                     ElementPositionV,
                     ElementbBisPositionV,
                     StringLen,

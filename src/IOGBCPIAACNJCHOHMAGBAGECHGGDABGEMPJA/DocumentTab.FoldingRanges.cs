@@ -8,7 +8,7 @@ using GmsManager;
 
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
-    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ
+    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void JMIPOLKMKADHHJDIKGBMFBMIONAHMIDLFKHP(ref bool firstFlag, ref bool secondFlag, ref int firstValue, ref int secondValue, bool option)

@@ -4,7 +4,7 @@ using Eto.Forms;
 
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
-	partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ
+	partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
 	{
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal void EEAHDODKEAGFGFEGOAOGHOBDCDOIDPBAFHCL(GmsManager.EventPositionUndKeyOderChar eventInfo)

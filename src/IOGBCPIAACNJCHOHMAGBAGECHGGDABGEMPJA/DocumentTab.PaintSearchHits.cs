@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
-    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ
+    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
     {
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void JIOJOJFOJDPOBGNKAMNEHPODHFLLJNIEIEIJ(BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.EditorCanvas options, int[] lineNumbers, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] paintTypes)
@@ -75,7 +75,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                                         // Ablf goes in holding the hit length and the call may
                                         // change it. The context is painted from the returned
                                         // position, clamped to 0, up to the hit start.
-                                        int KlammerAufPos = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.JONIANLAMEMIMFLGGKOEGGEAMGGAGKDKDMCB(AlleZeilenFuerPaintVorbereitung, LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.NNIBHDJEGOLPBHONJBODNNCDBGHCGEGNPGMG().LLNLJPFPMENKKBBCMPFEAEPPPCKBHEAJHAEB, SichtbarerZeilenIndex, CharPos, ref Ablf);
+                                        int KlammerAufPos = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.JONIANLAMEMIMFLGGKOEGGEAMGGAGKDKDMCB(AlleZeilenFuerPaintVorbereitung, LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.NNIBHDJEGOLPBHONJBODNNCDBGHCGEGNPGMG().LLNLJPFPMENKKBBCMPFEAEPPPCKBHEAJHAEB, SichtbarerZeilenIndex, CharPos, ref Ablf);
                                             CBPCLLDEJJKOIALLBEAJPOOHGPKECOBJCHKI(lineNumbers, SichtbarerZeilenIndex, SichtbarerZeilenIndex, GmsManager.MathBase.Max(KlammerAufPos, 0), CharPos, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN.SearchResultContext, AlleZeilenFuerPaintVorbereitung, ref paintTypes);
 
                                         // The hit is painted again at the returned position with

@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 using GmsManager;
 
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
-	internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ {
+	internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase {
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private int FindParagraphStart(int lineIndex) {

@@ -9,7 +9,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
     using System.Windows.Forms;
     using GmsManager;
 
-    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ
+    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
     {
         #region Methods
 
@@ -81,7 +81,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 if (ConcurrentPositionAndWordListe.TryDequeue(out var PositionAndWord) == true)
                 {
                     string LowerWord = PositionAndWord.Word;
-                    GmsManager.DeklarationOderLoopTyp DeklarationOderLoopTyp = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.IEDEMCEDJNBJDKPMNOKKCMAOIAGOGHGAJBMD(LowerWord);
+                    GmsManager.DeklarationOderLoopTyp DeklarationOderLoopTyp = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.IEDEMCEDJNBJDKPMNOKKCMAOIAGOGHGAJBMD(LowerWord);
 
                     if (DeklarationOderLoopTyp == GmsManager.DeklarationOderLoopTyp.Deklaration)
                     {
@@ -119,7 +119,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 if (ConcurrentPositionAndWordListe.TryDequeue(out var PositionAndWord) == true)
                 {
                     string LowerWord = PositionAndWord.Word;
-                    GmsManager.DeklarationOderLoopTyp DeklarationOderLoopTyp = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.IEDEMCEDJNBJDKPMNOKKCMAOIAGOGHGAJBMD(LowerWord);
+                    GmsManager.DeklarationOderLoopTyp DeklarationOderLoopTyp = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.IEDEMCEDJNBJDKPMNOKKCMAOIAGOGHGAJBMD(LowerWord);
 
                     if (DeklarationOderLoopTyp == GmsManager.DeklarationOderLoopTyp.Deklaration)
                     {

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
-    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ {
+    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase {
 
         /// <summary>The search folds of the document.</summary>
         internal class SuchKlammernKlasse

@@ -8,7 +8,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 	using BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG;
 	using JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI;
 
-	internal partial class DocumentTab : DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ
+	internal partial class DocumentTab : TextPassBase
 	{
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void CBOIDAHOKGFPHEOKBLOHGLOELBMNLCCAKFFG(List<DocumentTab.HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD> restorableItems)

@@ -14,7 +14,7 @@ using Environment = System.Environment;
 
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
-	internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ
+	internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void DIAMODBDICKNEAHDGNPODIGAIEECKJKBGHPG(int startLine, int endLine, int startColumn, int endColumn, KeyEventRelEnum key, bool silent, ReplaceType replaceType, bool insertMode, bool combine)

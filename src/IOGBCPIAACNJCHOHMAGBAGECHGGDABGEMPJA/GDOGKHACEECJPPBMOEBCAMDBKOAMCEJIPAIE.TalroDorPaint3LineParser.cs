@@ -12,7 +12,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using System.Management;
-internal partial class DocumentTab : DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ {
+internal partial class DocumentTab : TextPassBase {
 
 
 [MethodImpl(MethodImplOptions.NoInlining)]

@@ -9,7 +9,7 @@ using static PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.MAFMFMKFKKDPOAOIIJFCDJCGFAPDMM
 
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
-	internal partial class DocumentTab : DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ
+	internal partial class DocumentTab : TextPassBase
 	{
 		/// <summary>
 		/// Colours the body of a block comment whose line after the opening is a $MODEL line:

@@ -11,7 +11,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
     /// shift of stored positions after an edit are those of LibFunctions, under the names the
     /// callers use.
     /// </summary>
-    internal class DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ
+    internal class TextPassBase
     {
         /// <summary>Separator characters of the running pass.</summary>
         internal HashSet<char> PMCLPHFBOFJPNCMMHNIPNOPIOMPPOCNDGMBF;

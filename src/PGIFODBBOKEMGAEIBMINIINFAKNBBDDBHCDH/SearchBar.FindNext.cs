@@ -426,7 +426,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                         {
                             // Converts the offset in the joined text into a line number, then adds
                             // ZeilenNrMin to get an absolute line.
-                            int iZeile = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.LFBKDFOFPMIFJCOKPABNHCMEEDMNGEMBOLDE(iPosition, ou.HHJGEEINHKJLCHOHLCBGENHIHJKJDPBELONE) + ZeilenNrMin;
+                            int iZeile = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.LFBKDFOFPMIFJCOKPABNHCMEEDMNGEMBOLDE(iPosition, ou.HHJGEEINHKJLCHOHLCBGENHIHJKJDPBELONE) + ZeilenNrMin;
                             // Each line is queued at most once per word, even when it holds
                             // several hits.
                             if (iLetzteZeile != iZeile)

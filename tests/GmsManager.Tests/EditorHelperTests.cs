@@ -3,7 +3,7 @@ using System.Linq;
 using Eto.Forms;
 using Eto.StandIn;
 using Xunit;
-using Ed = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ;
+using Ed = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase;
 
 namespace GmsManager.Tests
 {
