@@ -44,7 +44,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 
                     if ( HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF.ContainsKey( kvp.Key ) )
                     {
-                        WorkspaceTree.MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD value = HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF[kvp.Key];
+                        WorkspaceTree.WorkspaceTreeNode value = HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF[kvp.Key];
 
                         // The include list may be null, so it is checked before Contains.
                         if ( value.HIBJJPKCEECKGIIAHGCCLKFCJPLAALLJOHHH != null && value.HIBJJPKCEECKGIIAHGCCLKFCJPLAALLJOHHH.Contains( subject ) )

@@ -58,7 +58,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
         /// Rebuilds the tree context menu for a node. Sections depend on the node flag, on whether
         /// the node is a base file, on the tree view type and on isAssociated.
         /// </summary>
-        private void CMPIHPAINBEIADCNLENEKGNHGJLMIBPCJNKN(MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD node, bool isAssociated)
+        private void CMPIHPAINBEIADCNLENEKGNHGJLMIBPCJNKN(WorkspaceTreeNode node, bool isAssociated)
         {
             ButtonMenuItem             changeColorItem, rememberItem, associateItem, associateAllItem;
             HashSet<Eto.Drawing.Color> ecd;

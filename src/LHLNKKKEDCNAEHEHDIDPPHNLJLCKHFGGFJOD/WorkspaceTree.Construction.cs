@@ -17,9 +17,9 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
             DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = mainForm;
             LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL = workspace;
             GGPAHNBEBINEMFGIIHOLFNHCGDHHBMGGFGHL = type;
-            HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB = new List<MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD>();
-            IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF = new Dictionary<string, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD>(Base.stringComparer);
-            secondaryNodesByName = new Dictionary<string, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD>(Base.stringComparer);
+            HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB = new List<WorkspaceTreeNode>();
+            IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF = new Dictionary<string, WorkspaceTreeNode>(Base.stringComparer);
+            secondaryNodesByName = new Dictionary<string, WorkspaceTreeNode>(Base.stringComparer);
             POCPEFJJLAAJAOIHPPNFIGAMOMKPKAKJKBMN = new List<string>();
             MGMBAOMBAJDKFFOGMDOGMLAIEEACHGLNNOAP = new List<string>();
             GFJBJLPCONKBEMIFHFNAAKDCJPMOKLAGACIB = new List<string>();

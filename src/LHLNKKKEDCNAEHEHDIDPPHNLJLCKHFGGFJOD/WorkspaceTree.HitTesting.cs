@@ -84,11 +84,11 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal void PFPJFCCOAEFCKDAGDAIILKJJJEKFNMFEMMNI(MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD node)
+    internal void PFPJFCCOAEFCKDAGDAIILKJJJEKFNMFEMMNI(WorkspaceTreeNode node)
     {
       // Each node's group lookup is recreated so a rebuild doesn't keep entries from an earlier
       // pass.
-      node.OKMIGOPIOJPIIJJHEPGDMBLILKIKIFLHKBEA = new Dictionary<string, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD>(GmsManager.Base.stringComparer);
+      node.OKMIGOPIOJPIIJJHEPGDMBLILKIKIFLHKBEA = new Dictionary<string, WorkspaceTreeNode>(GmsManager.Base.stringComparer);
       if (node.JCAABIIPCJMDPCMDONFMBOEHHFELBJBJLPOB)
       {
         foreach (var chield in node.IDMBHPKIPMKBPGFIGAHNOJCIPCAEDKCBLJOC)
@@ -96,7 +96,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
           HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB.Add(chield.Value);
           if (chield.Value.MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB != null)
           {
-            MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD[] members = chield.Value.MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB;
+            WorkspaceTreeNode[] members = chield.Value.MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB;
             int i = 0;
             while (i < members.Length)
             {
@@ -132,7 +132,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
     {
       // The row list is rebuilt from scratch, and the scrollbar range is then recomputed from its
       // new length.
-      HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB = new List<MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD>();
+      HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB = new List<WorkspaceTreeNode>();
       foreach (var chield in IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF)
       {
         if (FEKILHAMMLGEEKMCNGDMDGJBIFDGJBBFHEAA != null)
@@ -156,15 +156,15 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD BJHIGIOPKNEAILCHIGBMFCFHPKNEGEPOGCLK(object node)
+    internal static WorkspaceTreeNode BJHIGIOPKNEAILCHIGBMFCFHPKNEGEPOGCLK(object node)
     {
       // A node that belongs to a group resolves to the first member of that group; otherwise it
       // resolves to itself.
-      return ((MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD)node).MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB == null ? (MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD)node : ((MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD)node).MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB[0];
+      return ((WorkspaceTreeNode)node).MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB == null ? (WorkspaceTreeNode)node : ((WorkspaceTreeNode)node).MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB[0];
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD BJHIGIOPKNEAILCHIGBMFCFHPKNEGEPOGCLK(Dictionary<string, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD> TreeNodesDerUnterstenEbeneDictCallStruct, object name)
+    internal static WorkspaceTreeNode BJHIGIOPKNEAILCHIGBMFCFHPKNEGEPOGCLK(Dictionary<string, WorkspaceTreeNode> TreeNodesDerUnterstenEbeneDictCallStruct, object name)
     {
       foreach (var chield in TreeNodesDerUnterstenEbeneDictCallStruct.Values)
       {
@@ -186,7 +186,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 
       // Positions are 1-based in key enumeration order; -1 means no key matches.
       position = 1;
-      foreach (var key in ((MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD)node).OKMIGOPIOJPIIJJHEPGDMBLILKIKIFLHKBEA.Keys)
+      foreach (var key in ((WorkspaceTreeNode)node).OKMIGOPIOJPIIJJHEPGDMBLILKIKIFLHKBEA.Keys)
       {
         if ((string)upperName == key.ToUpper())
         {
@@ -202,11 +202,11 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
     {
       var first = BJHIGIOPKNEAILCHIGBMFCFHPKNEGEPOGCLK(node);
       // The group's first member returns 0; other members return their 1-based position.
-      if (first.DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD.ToUpper() == ((MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD)node).DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD.ToUpper())
+      if (first.DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD.ToUpper() == ((WorkspaceTreeNode)node).DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD.ToUpper())
       {
         return 0;
       }
-      return HCCBCPAPIEGLCEGGHMNLFKBBFOGBALAOEIGC(first, ((MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD)node).DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD.ToUpper());
+      return HCCBCPAPIEGLCEGGHMNLFKBBFOGBALAOEIGC(first, ((WorkspaceTreeNode)node).DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD.ToUpper());
     }
 
   }

@@ -30,7 +30,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
         /// </summary>
         private int BJBHNMEKCLJOBKNMHJOLBOADFAGPAJKDBALA(int index)
         {
-            MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD node = HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB[index];
+            WorkspaceTreeNode node = HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB[index];
             // A node holds every node above it, so their count is its level.
             int depth = node == null || node.MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB == null ? 0 : node.MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB.Length;
             return depth * GHKGOIOFMEPDEAAKINNKPMDFMONCLGGEDJGO;
@@ -63,7 +63,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
         /// </summary>
         internal bool DPCNMNCOECLGCNMGCJMODGKMCCMPCKMJNJFG(string filePath, ref string ownerPath)
         {
-            MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD owner = BJHIGIOPKNEAILCHIGBMFCFHPKNEGEPOGCLK(IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF, filePath);
+            WorkspaceTreeNode owner = BJHIGIOPKNEAILCHIGBMFCFHPKNEGEPOGCLK(IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF, filePath);
             if (owner == null || !LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(owner.DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD))
                 return false;
             ownerPath = owner.DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD;
@@ -126,7 +126,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
             }
         }
 
-        internal partial class MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD
+        internal partial class WorkspaceTreeNode
         {
             /// <summary>
             /// A file node below parent, keyed by the file's path, shown with text and belonging to
@@ -134,22 +134,22 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
             /// children (at the end for -1), among the parent's children and among the nodes known
             /// below each node above it. Without a parent it is a top node.
             /// </summary>
-            internal MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD(WorkspaceTree owner, ref MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD parent, string path, string text, string baseKey, int index, bool expanded)
+            internal WorkspaceTreeNode(WorkspaceTree owner, ref WorkspaceTreeNode parent, string path, string text, string baseKey, int index, bool expanded)
             {
                 DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD = path;
                 KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN = text;
                 AJLLKNCFHMJMLEFBONNEMJECDPAJNMDPGCBO = baseKey;
                 JCAABIIPCJMDPCMDONFMBOEHHFELBJBJLPOB = expanded;
-                IDMBHPKIPMKBPGFIGAHNOJCIPCAEDKCBLJOC = new Dictionary<string, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD>(Base.stringComparer);
-                OKMIGOPIOJPIIJJHEPGDMBLILKIKIFLHKBEA = new Dictionary<string, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD>(Base.stringComparer);
+                IDMBHPKIPMKBPGFIGAHNOJCIPCAEDKCBLJOC = new Dictionary<string, WorkspaceTreeNode>(Base.stringComparer);
+                OKMIGOPIOJPIIJJHEPGDMBLILKIKIFLHKBEA = new Dictionary<string, WorkspaceTreeNode>(Base.stringComparer);
                 // The nodes above it, the top node first: those above the parent, then the parent.
-                MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB = parent == null ? null : (parent.MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB ?? new MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD[0]).Concat(new[] { parent }).ToArray();
+                MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB = parent == null ? null : (parent.MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB ?? new WorkspaceTreeNode[0]).Concat(new[] { parent }).ToArray();
                 GKLDPKPFNPEJEEMBAMOBPGDCDFFPDHJAEGIC = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.EDEILDPLLMPOAEHOGPAMAAIGKIGDODENONLC(owner.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, path);
                 HKJCCAALMHOEPINDJPLEAGDCNPIEGDEAFPGB(owner, index, parent);
                 if (parent == null)
                     return;
                 parent.IDMBHPKIPMKBPGFIGAHNOJCIPCAEDKCBLJOC[path] = this;
-                foreach (MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD above in MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB)
+                foreach (WorkspaceTreeNode above in MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB)
                     above.OKMIGOPIOJPIIJJHEPGDMBLILKIKIFLHKBEA[path] = this;
             }
         }

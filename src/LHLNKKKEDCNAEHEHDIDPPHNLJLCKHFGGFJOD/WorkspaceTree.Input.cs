@@ -151,12 +151,12 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 			{HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 15703");}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal virtual GmsManager.ErrorType LHAGPGLAEAGLHGCNPBFJNGDLDCHNPOGNHBDN(string path,MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD node)
+		internal virtual GmsManager.ErrorType LHAGPGLAEAGLHGCNPBFJNGDLDCHNPOGNHBDN(string path,WorkspaceTreeNode node)
 		{
 			return GmsManager.ErrorType.none;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal virtual GmsManager.ErrorType EJCLOBLGHKCDEEFCPNHFGODFPGPNKNHLBIDP(string path,MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD node)
+		internal virtual GmsManager.ErrorType EJCLOBLGHKCDEEFCPNHFGODFPGPNKNHLBIDP(string path,WorkspaceTreeNode node)
 		{
 			return GmsManager.ErrorType.none;
 		}

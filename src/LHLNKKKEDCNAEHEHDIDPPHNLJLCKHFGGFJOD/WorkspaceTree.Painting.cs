@@ -27,7 +27,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 			for (int index = DFFJPDKLEJLONMNJJNKCPEMCMIAOEBOOHBPA; index <= lastIndex; index++)
 			{
 				PointF position = EKLAFLDMHGGFIJPOJDFCDCNHFDPBNEPODJEO(graphics, index);
-				MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD item = this.HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB[index];
+				WorkspaceTreeNode item = this.HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB[index];
 				if (item == null)
 					continue;
 				// In the Jobs tree, every item that is not an opened folder gets its per-item
@@ -55,7 +55,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 			Pen pen = new Pen(this.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.DOLILIDECNGIEFEGABFCENMLGGOMEOICAFCN, 1f);
 			for (int index = DFFJPDKLEJLONMNJJNKCPEMCMIAOEBOOHBPA; index <= EHNNIHOGOGGOKDHNHNHOHCNNEBMFENJOOEJK(); index++)
 			{
-				MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD item = this.HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB[index];
+				WorkspaceTreeNode item = this.HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB[index];
 				if (item == null)
 					continue;
 				// An arrow is drawn only for an item that has child entries or that carries a
@@ -214,13 +214,13 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 		{
 			return false;
 		}
-		internal partial class MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD
+		internal partial class WorkspaceTreeNode
 		{
 			public ContextMenu FDPMOPIKIJFGEJLHAGFFHDHIDLADHHBOGNBG;
-			public MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD[] MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB;
-			internal Dictionary<string, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD> IDMBHPKIPMKBPGFIGAHNOJCIPCAEDKCBLJOC;
+			public WorkspaceTreeNode[] MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB;
+			internal Dictionary<string, WorkspaceTreeNode> IDMBHPKIPMKBPGFIGAHNOJCIPCAEDKCBLJOC;
 			public FileImageKeys GKLDPKPFNPEJEEMBAMOBPGDCDFFPDHJAEGIC;
-			internal Dictionary<string, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD> OKMIGOPIOJPIIJJHEPGDMBLILKIKIFLHKBEA;
+			internal Dictionary<string, WorkspaceTreeNode> OKMIGOPIOJPIIJJHEPGDMBLILKIKIFLHKBEA;
 			internal bool JCAABIIPCJMDPCMDONFMBOEHHFELBJBJLPOB;
 			internal bool FAIHMHMILGPEAAPJMJMHFIMMOILBNADIDKEL;
 			internal string DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD;
@@ -229,7 +229,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 			// Files associated with this base node, or null while there are none.
 			internal HashSet<string> HIBJJPKCEECKGIIAHGCCLKFCJPLAALLJOHHH;
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal void HKJCCAALMHOEPINDJPLEAGDCNPIEGDEAFPGB(WorkspaceTree owner, int index, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD parent)
+			internal void HKJCCAALMHOEPINDJPLEAGDCNPIEGDEAFPGB(WorkspaceTree owner, int index, WorkspaceTreeNode parent)
 			{
 				// A negative index appends the item to the end of the visible list.
 				if (index <= -1)
@@ -248,7 +248,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 				// Otherwise the count comes from the first entry of the parent's array if that
 				// array exists, and from the parent itself if it does not. The array must then
 				// hold at least one element.
-				MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD reference = parent.MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB == null ? parent : parent.MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB[0];
+				WorkspaceTreeNode reference = parent.MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB == null ? parent : parent.MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB[0];
 				owner.HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB.Insert(index + reference.OKMIGOPIOJPIIJJHEPGDMBLILKIKIFLHKBEA.Count + 1, this);
 			}
 			internal static bool OCIIHHAAKIBCKMHELMHLLJMOKIHBBPDJGCAB()

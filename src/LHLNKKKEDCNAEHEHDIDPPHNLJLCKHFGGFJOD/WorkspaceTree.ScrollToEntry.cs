@@ -11,11 +11,11 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
         /// <summary>
         /// The node directly above the selected row; null for a top node (a base file).
         /// </summary>
-        internal MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD StackentryParent
+        internal WorkspaceTreeNode StackentryParent
         {
             get
             {
-                MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD node = FLGGICAPDEFMALCINJAIBIJDBAKGCCMINDIF();
+                WorkspaceTreeNode node = FLGGICAPDEFMALCINJAIBIJDBAKGCCMINDIF();
                 return node == null || node.MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB == null ? null : node.MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB.LastOrDefault();
             }
         }
@@ -23,7 +23,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
         /// <summary>
         /// Scrolls the tree so that the node's row is the first one shown.
         /// </summary>
-        internal void ScrollToEntry(MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD node)
+        internal void ScrollToEntry(WorkspaceTreeNode node)
         {
             int index = HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB.IndexOf(node);
             if (index < 0)

@@ -13,15 +13,15 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
     internal partial class WorkspaceTree : Drawable
     {
         internal TreeViewTyp GGPAHNBEBINEMFGIIHOLFNHCGDHHBMGGFGHL;
-        internal List<MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD> HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB;
-        internal Dictionary<string, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD> IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF;
-        internal Dictionary<string, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD> secondaryNodesByName;
+        internal List<WorkspaceTreeNode> HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB;
+        internal Dictionary<string, WorkspaceTreeNode> IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF;
+        internal Dictionary<string, WorkspaceTreeNode> secondaryNodesByName;
         private string filterText;
         private List<string> POCPEFJJLAAJAOIHPPNFIGAMOMKPKAKJKBMN;
         private List<string> MGMBAOMBAJDKFFOGMDOGMLAIEEACHGLNNOAP;
         private List<string> GFJBJLPCONKBEMIFHFNAAKDCJPMOKLAGACIB;
         private List<string> NHGPMCFKFIBOOKDFKILHPADOFLPNCKENPDLN;
-        private MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD dragNode;
+        private WorkspaceTreeNode dragNode;
         private UITimer dragTimer;
         private COFMFMMPMIIFKNEFLEBEJKELEOPAFKDLFJPC dragImage;
         private int dragStartX;
@@ -112,19 +112,19 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
             // A key that is not in nodesByName is not an error; nothing is reset.
             if (this.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF.ContainsKey(key))
             {
-                MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD node = this.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF[key];
+                WorkspaceTreeNode node = this.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF[key];
                 // Fresh dictionaries with the same comparer as the rest of the lookups, so name
                 // matching keeps the same case rules after the reload.
-                node.OKMIGOPIOJPIIJJHEPGDMBLILKIKIFLHKBEA = new Dictionary<string, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD>(Base.stringComparer);
-                node.IDMBHPKIPMKBPGFIGAHNOJCIPCAEDKCBLJOC = new Dictionary<string, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD>(Base.stringComparer);
+                node.OKMIGOPIOJPIIJJHEPGDMBLILKIKIFLHKBEA = new Dictionary<string, WorkspaceTreeNode>(Base.stringComparer);
+                node.IDMBHPKIPMKBPGFIGAHNOJCIPCAEDKCBLJOC = new Dictionary<string, WorkspaceTreeNode>(Base.stringComparer);
                 node.MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB = null;
             }
         }
 
-        internal int POIDCLCKNLANIAEMAANKOOEBHNEHGFBACNCJ(MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD target)
+        internal int POIDCLCKNLANIAEMAANKOOEBHNEHGFBACNCJ(WorkspaceTreeNode target)
         {
             int index = 0;
-            MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD node = null;
+            WorkspaceTreeNode node = null;
             while (index < this.HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB.Count)
             {
                 node = this.HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB[index];
@@ -156,10 +156,10 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
         /// Same search as POIDCLCKNLANIAEMAANKOOEBHNEHGFBACNCJ without the extra field check, so it returns the first row
         /// whose name and first parent's name match.
         /// </summary>
-        internal int HMHBHBNFKPELLBCNACOIDBAGNBBBCEAJKLJJ(MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD target)
+        internal int HMHBHBNFKPELLBCNACOIDBAGNBBBCEAJKLJJ(WorkspaceTreeNode target)
         {
             int index = 0;
-            MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD node = null;
+            WorkspaceTreeNode node = null;
             while (index < this.HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB.Count)
             {
                 node = this.HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB[index];

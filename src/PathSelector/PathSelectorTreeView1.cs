@@ -41,8 +41,8 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 			{
 				return false;
 			}
-			MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD node = HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB[c];
-			MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD group = null;
+			WorkspaceTreeNode node = HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB[c];
+			WorkspaceTreeNode group = null;
 			bool isHeader = false;
 			float top = 0f;
 			float bottom;
@@ -111,7 +111,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 					bool found = false;
 					// The index is the 1-based position of the key among the children, compared in
 					// upper case. An absent key gives Count + 1.
-					foreach (KeyValuePair<string, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD> child in group.OKMIGOPIOJPIIJJHEPGDMBLILKIKIFLHKBEA)
+					foreach (KeyValuePair<string, WorkspaceTreeNode> child in group.OKMIGOPIOJPIIJJHEPGDMBLILKIKIFLHKBEA)
 					{
 						if (!found)
 						{
@@ -244,14 +244,14 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void DrawGroupMarker(Graphics a, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD pd, NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo ca, PointF location)
+		private void DrawGroupMarker(Graphics a, WorkspaceTreeNode pd, NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo ca, PointF location)
 		{
 			location.X -= EJPJIMJJODGKJNIIOMPHBGIAJDLBFEIFLOLJ + MEGOKAJHHIDJFMJFNIOEJALDJBBOEBHEJHFA * 3;
 			a.DrawLine(new Pen(ca.HPFGDIDKMIAAEAJMHJKGELGABGOFCOABKJAA, 4f), location.X, location.Y, location.X, location.Y + EFLFJJFFDOEBMJDPGKBADKDOCMEKHNNPICKO);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void DrawNodeMarker(Graphics a, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD mnd, PointF ip)
+		private void DrawNodeMarker(Graphics a, WorkspaceTreeNode mnd, PointF ip)
 		{
 			NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo colors = GetAssociatedBaseFile(mnd);
 			// A node without colours gets no marker.

@@ -12,9 +12,9 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
         /// Rebuilds the tree of p from the index file secondSubfile in the directory of the
         /// sub-project newSubFile, and returns early without changes if that file is missing.
         /// </summary>
-        private void LFLGFBLIGFNCBHLIJGJNOOAKHHAMJAIPDFIE(ref MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD p, string newFilename, string currentFilename, string newSubFile, string secondSubfile)
+        private void LFLGFBLIGFNCBHLIJGJNOOAKHHAMJAIPDFIE(ref WorkspaceTreeNode p, string newFilename, string currentFilename, string newSubFile, string secondSubfile)
         {
-            Dictionary<int, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD> paths = new Dictionary<int, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD>();
+            Dictionary<int, WorkspaceTreeNode> paths = new Dictionary<int, WorkspaceTreeNode>();
             try
             {
                 var P1 = LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[newSubFile];
@@ -43,8 +43,8 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
                 // The sort value is taken before openProject is replaced, and every entry built
                 // below shares it.
                 int maxSort = POIDCLCKNLANIAEMAANKOOEBHNEHGFBACNCJ(p);
-                p.OKMIGOPIOJPIIJJHEPGDMBLILKIKIFLHKBEA = new Dictionary<string, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD>(GmsManager.Base.stringComparer);
-                p.IDMBHPKIPMKBPGFIGAHNOJCIPCAEDKCBLJOC = new Dictionary<string, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD>(GmsManager.Base.stringComparer);
+                p.OKMIGOPIOJPIIJJHEPGDMBLILKIKIFLHKBEA = new Dictionary<string, WorkspaceTreeNode>(GmsManager.Base.stringComparer);
+                p.IDMBHPKIPMKBPGFIGAHNOJCIPCAEDKCBLJOC = new Dictionary<string, WorkspaceTreeNode>(GmsManager.Base.stringComparer);
                 int maxTr = -5;
                 p.HIBJJPKCEECKGIIAHGCCLKFCJPLAALLJOHHH = new HashSet<string>(GmsManager.Base.stringComparer);
                 p.HIBJJPKCEECKGIIAHGCCLKFCJPLAALLJOHHH.Add(newSubFile);
@@ -108,7 +108,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
                                 // The parent entry is passed by ref and written back afterwards,
                                 // since the constructor may replace the value held in the
                                 // dictionary.
-                                MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD pj3 = new MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD(this, ref r3, t2, currentProjectSubFile, newSubFile, maxSort, false);
+                                WorkspaceTreeNode pj3 = new WorkspaceTreeNode(this, ref r3, t2, currentProjectSubFile, newSubFile, maxSort, false);
                                 paths[tr] = r3;
                                 pj3.GKLDPKPFNPEJEEMBAMOBPGDCDFFPDHJAEGIC = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.EDEILDPLLMPOAEHOGPAMAAIGKIGDODENONLC(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, t2);
                                 try
@@ -166,7 +166,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
                     p.HIBJJPKCEECKGIIAHGCCLKFCJPLAALLJOHHH.Add(a2);
                     string currentSubfile = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.OOAKLBEOKKAMMPJAILJEBCOJFNCOHGLKOFCA(currentFilename, a2);
                     var pj5 = paths[0];
-                    MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD pj4 = new MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD(this, ref pj5, a2, currentSubfile, newSubFile, maxSort, false);
+                    WorkspaceTreeNode pj4 = new WorkspaceTreeNode(this, ref pj5, a2, currentSubfile, newSubFile, maxSort, false);
                     paths[0] = pj5;
                     pj4.GKLDPKPFNPEJEEMBAMOBPGDCDFFPDHJAEGIC = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.EDEILDPLLMPOAEHOGPAMAAIGKIGDODENONLC(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, a2);
                     // Core files added here are flagged as visited, unlike entries read from the
@@ -227,7 +227,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
         {
             this.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL = parent;
             DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = parent.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
-            IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF = new Dictionary<string, MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD>(GmsManager.Base.stringComparer);
+            IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF = new Dictionary<string, WorkspaceTreeNode>(GmsManager.Base.stringComparer);
             // -1 means no selection; SelectedProject must not be read while the index is -1.
             GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(-1);
 
@@ -280,7 +280,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
             KHMOFFOCFGMPBMJKIIFPKDGPJEIAJIKLLDDO.Interval = GmsManager.Base.FileSystem == FileSystemEnum.Linux ? 1 : 100;
             KHMOFFOCFGMPBMJKIIFPKDGPJEIAJIKLLDDO.Elapsed += BGFPIMIHFEPACJDMLOODLKMOMIKPJLCMMANB;
 
-            HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB = new List<MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD>();
+            HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB = new List<WorkspaceTreeNode>();
             pathDone = new HashSet<string>(GmsManager.Base.stringComparer);
 
             MouseDoubleClick += IFPDGGNNILCLIDLMPBIMHOHIAKFEBPOMBKIG;
@@ -291,7 +291,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
             HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e.Exception, "Error DW1001", Severity.Normal, false);
         }
 
-        internal MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD SelectedProject
+        internal WorkspaceTreeNode SelectedProject
         {
             get
             {

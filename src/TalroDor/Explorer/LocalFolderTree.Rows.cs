@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Eto.Forms;
 using GmsManager;
-using FolderNode = LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD.WorkspaceTree.MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD;
+using FolderNode = LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD.WorkspaceTree.WorkspaceTreeNode;
 using FolderWatcher = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FileWatcher;
 
 namespace TalroDor.Explorer

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Management;
 using System.Windows.Forms;
 using FolderTreeBase = LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD.WorkspaceTree;
-using FolderNode = LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD.WorkspaceTree.MLGCNJNHPHPLMLJLPMODKLKODFJACHPKAMCD;
+using FolderNode = LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD.WorkspaceTree.WorkspaceTreeNode;
 using FolderWatcher = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FileWatcher;
 namespace TalroDor.Explorer
 
