@@ -6,7 +6,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
     /// <summary>
     /// Paint types of the editor text and the colour tables the painter looks them up in.
     /// </summary>
-    internal static class ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH
+    internal static class PaintTypes
     {
         /// <summary>Paint type of a character range; 0 is unformatted text.</summary>
         internal enum BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN
