@@ -11,7 +11,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
     partial class EditorCanvas : Drawable
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void ICELAEGEHLDHJMCIINMENIHJIMJCIDKGLDOD(int[] lineNumbers, List<string> AlleZeilenFuerPaint_, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] stopFormats, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] continueFormats, StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorFormats, Graphics graphics, OPIONNPNFFKMCHFCJACBJCFANEDCGDPLEDMF paintMode, int startLine, int startColumn, int endLine, int endColumn, int blockColumn, bool blockSelection)
+        internal void ICELAEGEHLDHJMCIINMENIHJIMJCIDKGLDOD(int[] lineNumbers, List<string> AlleZeilenFuerPaint_, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] stopFormats, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] continueFormats, StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorFormats, Graphics graphics, OPIONNPNFFKMCHFCJACBJCFANEDCGDPLEDMF paintMode, int startLine, int startColumn, int endLine, int endColumn, int blockColumn, bool blockSelection)
         {
             // The selection colour depends on the editor's general background: CornflowerBlue on a
             // white background, a fixed RGB value otherwise.
@@ -176,21 +176,21 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void GetFontAndColor(StaticCpForProGui.MinMax<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN> FontInfo, out Eto.Drawing.Font font, out DrawingColor color)
+        private void GetFontAndColor(StaticCpForProGui.MinMax<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType> FontInfo, out Eto.Drawing.Font font, out DrawingColor color)
         {
             GmsManager.GMSFontInformationenStruct fontInformation = GetFontInformation()[FontInfo.Information];
             font = GetFontsByStyle()[fontInformation.fontStyle];
             color = fontInformation.ForegroundColor;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void GetFormatEnd(StaticCpForProGui.MinMax<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN> FontInfo, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN> GMSFontFormatJeBuchstabeInDerZeile, string line, int count, ref int index, out int end)
+        private void GetFormatEnd(StaticCpForProGui.MinMax<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType> FontInfo, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType> GMSFontFormatJeBuchstabeInDerZeile, string line, int count, ref int index, out int end)
         {
             // The end is clamped to the last character index, so a format that runs past the line
             // still yields a valid Substring range. For an empty line it is -1.
             end = GmsManager.MathBase.Min(line.Length - 1, FontInfo.Max);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(int[] lineNumbers, List<string> AlleZeilenFuerPaint_, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] stopFormats, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] continueFormats, StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorFormats, Graphics graphics, FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF formatKind, int firstIndex, int lastIndex)
+        internal void CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(int[] lineNumbers, List<string> AlleZeilenFuerPaint_, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] stopFormats, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] continueFormats, StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorFormats, Graphics graphics, FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF formatKind, int firstIndex, int lastIndex)
         {
             // The loop stops at the smallest of lastIndex, the last text row and the last
             // stopFormats row, so every array indexed below stays in range.
@@ -209,11 +209,11 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
                         try
                         {
                             int lineLength = line.Length;
-                            StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN> stopList = stopFormats[index];
+                            StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType> stopList = stopFormats[index];
                             int stopCount = stopList.Count;
                             for (int formatIndex = 0; formatIndex < stopCount; formatIndex++)
                             {
-                                StaticCpForProGui.MinMax<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN> format = stopList[formatIndex];
+                                StaticCpForProGui.MinMax<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType> format = stopList[formatIndex];
                                 PointF position = MCKJMNJALFNJPIFFMOFJAJALEGBANBBFMAFB(index, format.Min);
                                 string text = "";
                                 int end;
@@ -260,17 +260,17 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
                         }
                         break;
                         case FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF.InputWithContinue:
-                        StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN> continueList = continueFormats[index];
+                        StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType> continueList = continueFormats[index];
                         int continueCount = continueList.Count;
                         for (int continueIndex = 0; continueIndex < continueCount; continueIndex++)
                         {
-                            StaticCpForProGui.MinMax<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN> format = continueList[continueIndex];
+                            StaticCpForProGui.MinMax<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType> format = continueList[continueIndex];
                             PointF position = MCKJMNJALFNJPIFFMOFJAJALEGBANBBFMAFB(index, format.Min);
                             if (GetFontInformation() != null)
                             {
                                 try
                                 {
-                                    JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN formatType = format.Information;
+                                    JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType formatType = format.Information;
                                     if (GetFontInformation().ContainsKey(formatType))
                                     {
                                         // Formats whose background equals the

@@ -207,7 +207,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         [SpecialName]
-        internal Dictionary<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN, GmsManager.GMSFontInformationenStruct> GetFontInformation() {
+        internal Dictionary<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType, GmsManager.GMSFontInformationenStruct> GetFontInformation() {
             return JCLJJCGBLNIDJEEKFCGKHBMCFDJEHHNGFFHI.PPPGFJLLHAFCLLIJDAKDDJMFOKKOAMBPCJHA;
         }
         

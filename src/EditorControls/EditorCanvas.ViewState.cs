@@ -35,10 +35,10 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
 
         internal Dictionary<string, GmsManager.GMSFontInformationenStruct> fontInformation;
 
-        internal StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] tokenRanges;
-        internal StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] previousTokenRanges;
-        internal StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] commentRanges;
-        internal StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] stringRanges;
+        internal StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] tokenRanges;
+        internal StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] previousTokenRanges;
+        internal StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] commentRanges;
+        internal StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] stringRanges;
         
         internal StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorRanges;
         internal StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] previousErrorRanges;

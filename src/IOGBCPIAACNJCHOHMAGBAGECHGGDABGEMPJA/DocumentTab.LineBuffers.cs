@@ -13,15 +13,15 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                     ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF lines, 
                     int lineIndex, 
                     int bufferIndex, 
-                    ref JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN[][] primaryMarks, 
-                    ref JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN[][] secondaryMarks, 
+                    ref JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType[][] primaryMarks, 
+                    ref JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType[][] secondaryMarks, 
                     ref FixedNormalErrorType[][] errorMarks)
     {
         // Each of the three buffers gets exactly one slot per character of the line, so they can
         // be indexed by the same column.
         int lineLength = lines[lineIndex].Length;
-        primaryMarks[bufferIndex] = new JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN[lineLength];
-        secondaryMarks[bufferIndex] = new JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN[lineLength];
+        primaryMarks[bufferIndex] = new JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType[lineLength];
+        secondaryMarks[bufferIndex] = new JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType[lineLength];
         errorMarks[bufferIndex] = new FixedNormalErrorType[lineLength];
     }
     
@@ -30,20 +30,20 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
     internal void MAPCJAIFHCIGPANBJPHJJFBMFALKDKMEBHDI(
                     ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF lines, 
                     int[] lineIndices, 
-                    out StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] primaryMarks, 
-                    out StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] secondaryMarks, 
+                    out StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] primaryMarks, 
+                    out StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] secondaryMarks, 
                     out StaticCpForProGui.RangeList<FixedNormalErrorType>[] errorMarks)
     {
-        primaryMarks = new StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[lineIndices.Length];
-        secondaryMarks = new StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[lineIndices.Length];
+        primaryMarks = new StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[lineIndices.Length];
+        secondaryMarks = new StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[lineIndices.Length];
         errorMarks = new StaticCpForProGui.RangeList<FixedNormalErrorType>[lineIndices.Length];
         for (int index = 0; index < lineIndices.Length; index++)
         {
-            primaryMarks[index] = new StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>();
+            primaryMarks[index] = new StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>();
             // Fills positions 0 to Length - 1 with zero, one entry per character of the line.
-            primaryMarks[index].Add(0, lines[lineIndices[index]].Length - 1, (JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN)0);
-            secondaryMarks[index] = new StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>();
-            secondaryMarks[index].Add(0, lines[lineIndices[index]].Length - 1, (JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN)0);
+            primaryMarks[index].Add(0, lines[lineIndices[index]].Length - 1, (JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType)0);
+            secondaryMarks[index] = new StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>();
+            secondaryMarks[index].Add(0, lines[lineIndices[index]].Length - 1, (JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType)0);
             errorMarks[index] = new StaticCpForProGui.RangeList<FixedNormalErrorType>();
             errorMarks[index].Add(0, lines[lineIndices[index]].Length - 1, FixedNormalErrorType.noError);
         }

@@ -20,8 +20,8 @@ internal void NLIACHJADCCMEEHNDMPLNHPMHNLCFGFNDPAK(
 int[] LinienNr,
 int Page,
 List<string> AlleZeilenFuerPaintVorbereitung,
-ref StaticCpForProGui.RangeList<PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] PaintPositionen,
-ref StaticCpForProGui.RangeList<PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] PaintPositionenZusatz,
+ref StaticCpForProGui.RangeList<PaintTypes.PaintType>[] PaintPositionen,
+ref StaticCpForProGui.RangeList<PaintTypes.PaintType>[] PaintPositionenZusatz,
 ref StaticCpForProGui.RangeList<FixedNormalErrorType>[] FehlerTypen
 ) {
 
@@ -97,8 +97,8 @@ private List<DeklarationsInformationenStruct> ACNHFPBHGEBFAPBCNNIOPONMLHHLBNLAAE
 	private void KHPOPFBAFKAKKCJPEKOHFBBMDGGDMHDKOHKG(
 int[] AfterInsertLines,
 List<string> AlleZeilenFuerPaintVorbereitung,
-ref StaticCpForProGui.RangeList<PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] PaintPositionen,
-ref StaticCpForProGui.RangeList<PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] PaintPositionenZusatz,
+ref StaticCpForProGui.RangeList<PaintTypes.PaintType>[] PaintPositionen,
+ref StaticCpForProGui.RangeList<PaintTypes.PaintType>[] PaintPositionenZusatz,
 ref StaticCpForProGui.RangeList<FixedNormalErrorType>[] FehlerTypen
 
 ) {
@@ -116,7 +116,7 @@ Zeile,
 Zeile,
 f2.Item1,
 GmsManager.MathBase.Min(AlleZeilenFuerPaintVorbereitung[i].Length, f2.Item2 + 1),
-PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN.SectionType,
+PaintTypes.PaintType.SectionType,
 false,
 AlleZeilenFuerPaintVorbereitung,
 ref PaintPositionen,

@@ -18,7 +18,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 		/// block format.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private bool HighlightModelBlock(int[] lineNumbers, CommentPositionenStruct comment, int startIndex, int endIndex, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] primaryFormats, ref StaticCpForProGui.RangeList<PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] secondaryFormats, ref StaticCpForProGui.RangeList<FixedNormalErrorType>[] errorFormats)
+		private bool HighlightModelBlock(int[] lineNumbers, CommentPositionenStruct comment, int startIndex, int endIndex, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<PaintTypes.PaintType>[] primaryFormats, ref StaticCpForProGui.RangeList<PaintTypes.PaintType>[] secondaryFormats, ref StaticCpForProGui.RangeList<FixedNormalErrorType>[] errorFormats)
 		{
 			// Reads the full document line list rather than the visible lines, so the test still
 			// works when the opening line is scrolled off.
@@ -49,11 +49,11 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 						var colonPos = line.IndexOf(':');
 						if (colonPos > -1)
 						{
-							GIEJPPMJBLHHALKJEPPCPBDMJALANNIEACLD(lineNumbers, lineNumber, lineNumber, 0, colonPos + 1, PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN.JKONNPLFFFAAHJNOIEHLEIFNLCFDGBAJGECP, true, AlleZeilenFuerPaintVorbereitung, ref primaryFormats, ref secondaryFormats, ref errorFormats);
+							GIEJPPMJBLHHALKJEPPCPBDMJALANNIEACLD(lineNumbers, lineNumber, lineNumber, 0, colonPos + 1, PaintTypes.PaintType.JKONNPLFFFAAHJNOIEHLEIFNLCFDGBAJGECP, true, AlleZeilenFuerPaintVorbereitung, ref primaryFormats, ref secondaryFormats, ref errorFormats);
 						}
 						else
 						{
-							GIEJPPMJBLHHALKJEPPCPBDMJALANNIEACLD(lineNumbers, lineNumber, lineNumber, 0, line.Length, PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN.JKONNPLFFFAAHJNOIEHLEIFNLCFDGBAJGECP, true, AlleZeilenFuerPaintVorbereitung, ref primaryFormats, ref secondaryFormats, ref errorFormats);
+							GIEJPPMJBLHHALKJEPPCPBDMJALANNIEACLD(lineNumbers, lineNumber, lineNumber, 0, line.Length, PaintTypes.PaintType.JKONNPLFFFAAHJNOIEHLEIFNLCFDGBAJGECP, true, AlleZeilenFuerPaintVorbereitung, ref primaryFormats, ref secondaryFormats, ref errorFormats);
 						}
 					}
 					else
@@ -65,7 +65,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 							dollarPos = line.IndexOf('$', dollarPos);
 							if (dollarPos > -1)
 							{
-								GIEJPPMJBLHHALKJEPPCPBDMJALANNIEACLD(lineNumbers, lineNumber, lineNumber, dollarPos, dollarPos + 1, PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN.JKONNPLFFFAAHJNOIEHLEIFNLCFDGBAJGECP, true, AlleZeilenFuerPaintVorbereitung, ref primaryFormats, ref secondaryFormats, ref errorFormats);
+								GIEJPPMJBLHHALKJEPPCPBDMJALANNIEACLD(lineNumbers, lineNumber, lineNumber, dollarPos, dollarPos + 1, PaintTypes.PaintType.JKONNPLFFFAAHJNOIEHLEIFNLCFDGBAJGECP, true, AlleZeilenFuerPaintVorbereitung, ref primaryFormats, ref secondaryFormats, ref errorFormats);
 								dollarPos++;
 							}
 						}
@@ -94,7 +94,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 									quotePos = line.IndexOf(quoteChar, quotePos);
 									if (quotePos > -1)
 									{
-										GIEJPPMJBLHHALKJEPPCPBDMJALANNIEACLD(lineNumbers, lineNumber, lineNumber, stringStart, quotePos + 1, PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN.CBKIKFNALELACBBOEIPCPCNHFJGDEMGHEHG, true, AlleZeilenFuerPaintVorbereitung, ref primaryFormats, ref secondaryFormats, ref errorFormats);
+										GIEJPPMJBLHHALKJEPPCPBDMJALANNIEACLD(lineNumbers, lineNumber, lineNumber, stringStart, quotePos + 1, PaintTypes.PaintType.CBKIKFNALELACBBOEIPCPCNHFJGDEMGHEHG, true, AlleZeilenFuerPaintVorbereitung, ref primaryFormats, ref secondaryFormats, ref errorFormats);
 										// Stores the range as (opening quote, closing quote) for
 										// the '!' test below; an unterminated string stores
 										// line.Length as its end.
@@ -103,13 +103,13 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 									}
 									else
 									{
-										GIEJPPMJBLHHALKJEPPCPBDMJALANNIEACLD(lineNumbers, lineNumber, lineNumber, stringStart, line.Length, PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN.CBKIKFNALELACBBOEIPCPCNHFJGDEMGHEHG, true, AlleZeilenFuerPaintVorbereitung, ref primaryFormats, ref secondaryFormats, ref errorFormats);
+										GIEJPPMJBLHHALKJEPPCPBDMJALANNIEACLD(lineNumbers, lineNumber, lineNumber, stringStart, line.Length, PaintTypes.PaintType.CBKIKFNALELACBBOEIPCPCNHFJGDEMGHEHG, true, AlleZeilenFuerPaintVorbereitung, ref primaryFormats, ref secondaryFormats, ref errorFormats);
 										stringRanges.Add(new Tuple<int, int>(stringStart, line.Length));
 									}
 								}
 								else
 								{
-									GIEJPPMJBLHHALKJEPPCPBDMJALANNIEACLD(lineNumbers, lineNumber, lineNumber, stringStart, line.Length, PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN.CBKIKFNALELACBBOEIPCPCNHFJGDEMGHEHG, true, AlleZeilenFuerPaintVorbereitung, ref primaryFormats, ref secondaryFormats, ref errorFormats);
+									GIEJPPMJBLHHALKJEPPCPBDMJALANNIEACLD(lineNumbers, lineNumber, lineNumber, stringStart, line.Length, PaintTypes.PaintType.CBKIKFNALELACBBOEIPCPCNHFJGDEMGHEHG, true, AlleZeilenFuerPaintVorbereitung, ref primaryFormats, ref secondaryFormats, ref errorFormats);
 									stringRanges.Add(new Tuple<int, int>(stringStart, line.Length));
 								}
 							}
@@ -136,7 +136,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 								}
 								if (isComment)
 								{
-									GIEJPPMJBLHHALKJEPPCPBDMJALANNIEACLD(lineNumbers, lineNumber, lineNumber, exclamationPos, line.Length, PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN.LJPNOILEHLABHKPHEJDHHPMLMEPNALIIIAFI, true, AlleZeilenFuerPaintVorbereitung, ref primaryFormats, ref secondaryFormats, ref errorFormats);
+									GIEJPPMJBLHHALKJEPPCPBDMJALANNIEACLD(lineNumbers, lineNumber, lineNumber, exclamationPos, line.Length, PaintTypes.PaintType.LJPNOILEHLABHKPHEJDHHPMLMEPNALIIIAFI, true, AlleZeilenFuerPaintVorbereitung, ref primaryFormats, ref secondaryFormats, ref errorFormats);
 								}
 								exclamationPos++;
 							}
@@ -155,7 +155,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 		/// one found for the first visible line, and commentIndex only grows.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal void ILNJONAMPFPFDJBJOMGCFAOCFOINLBEEJJBL(int[] lineNumbers, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] primaryFormats, ref StaticCpForProGui.RangeList<PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] secondaryFormats, ref StaticCpForProGui.RangeList<FixedNormalErrorType>[] errorFormats)
+		internal void ILNJONAMPFPFDJBJOMGCFAOCFOINLBEEJJBL(int[] lineNumbers, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<PaintTypes.PaintType>[] primaryFormats, ref StaticCpForProGui.RangeList<PaintTypes.PaintType>[] secondaryFormats, ref StaticCpForProGui.RangeList<FixedNormalErrorType>[] errorFormats)
 		{
 			if (lineNumbers.Length == 0 || AlleZeilenFuerPaintVorbereitung.Count == 0)
 			{
@@ -179,7 +179,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 						// other rule is applied.
 						if (AlleZeilenFuerPaintVorbereitung[i][0] == EHKJHPDGOOLGAIIGFAGCPIELBAHAFKFPBEIC.CommentFirstPlaceChar)
 						{
-							GIEJPPMJBLHHALKJEPPCPBDMJALANNIEACLD(lineNumbers, lineNumber, lineNumber, 0, AlleZeilenFuerPaintVorbereitung[i].Length, PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN.IINDOPBABFEJHACHEAEMLBOOMOCDOFIEOBDE, true, AlleZeilenFuerPaintVorbereitung, ref primaryFormats, ref secondaryFormats, ref errorFormats);
+							GIEJPPMJBLHHALKJEPPCPBDMJALANNIEACLD(lineNumbers, lineNumber, lineNumber, 0, AlleZeilenFuerPaintVorbereitung[i].Length, PaintTypes.PaintType.IINDOPBABFEJHACHEAEMLBOOMOCDOFIEOBDE, true, AlleZeilenFuerPaintVorbereitung, ref primaryFormats, ref secondaryFormats, ref errorFormats);
 						}
 						else
 						{
@@ -190,15 +190,15 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 							{
 								// The whole directive line is coloured first, then the name up to
 								// the first space. With no space, the whole line is the name.
-								GIEJPPMJBLHHALKJEPPCPBDMJALANNIEACLD(lineNumbers, lineNumber, lineNumber, 0, AlleZeilenFuerPaintVorbereitung[i].Length, PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN.LMNFFAPPDFHCPGEELMJEKFEHOCLEMBNOMEOF, true, AlleZeilenFuerPaintVorbereitung, ref primaryFormats, ref secondaryFormats, ref errorFormats);
+								GIEJPPMJBLHHALKJEPPCPBDMJALANNIEACLD(lineNumbers, lineNumber, lineNumber, 0, AlleZeilenFuerPaintVorbereitung[i].Length, PaintTypes.PaintType.LMNFFAPPDFHCPGEELMJEKFEHOCLEMBNOMEOF, true, AlleZeilenFuerPaintVorbereitung, ref primaryFormats, ref secondaryFormats, ref errorFormats);
 								int spacePos = AlleZeilenFuerPaintVorbereitung[i].IndexOf(' ');
 								if (spacePos >= 0)
 								{
-									GIEJPPMJBLHHALKJEPPCPBDMJALANNIEACLD(lineNumbers, lineNumber, lineNumber, 0, spacePos, PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN.JKONNPLFFFAAHJNOIEHLEIFNLCFDGBAJGECP, true, AlleZeilenFuerPaintVorbereitung, ref primaryFormats, ref secondaryFormats, ref errorFormats);
+									GIEJPPMJBLHHALKJEPPCPBDMJALANNIEACLD(lineNumbers, lineNumber, lineNumber, 0, spacePos, PaintTypes.PaintType.JKONNPLFFFAAHJNOIEHLEIFNLCFDGBAJGECP, true, AlleZeilenFuerPaintVorbereitung, ref primaryFormats, ref secondaryFormats, ref errorFormats);
 								}
 								else
 								{
-									GIEJPPMJBLHHALKJEPPCPBDMJALANNIEACLD(lineNumbers, lineNumber, lineNumber, 0, AlleZeilenFuerPaintVorbereitung[i].Length, PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN.JKONNPLFFFAAHJNOIEHLEIFNLCFDGBAJGECP, true, AlleZeilenFuerPaintVorbereitung, ref primaryFormats, ref secondaryFormats, ref errorFormats);
+									GIEJPPMJBLHHALKJEPPCPBDMJALANNIEACLD(lineNumbers, lineNumber, lineNumber, 0, AlleZeilenFuerPaintVorbereitung[i].Length, PaintTypes.PaintType.JKONNPLFFFAAHJNOIEHLEIFNLCFDGBAJGECP, true, AlleZeilenFuerPaintVorbereitung, ref primaryFormats, ref secondaryFormats, ref errorFormats);
 								}
 							}
 							if (hasComment)
@@ -232,7 +232,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 
 									if (comment.commentTypStart == CommentTyp.InlineStart)
 									{
-										GIEJPPMJBLHHALKJEPPCPBDMJALANNIEACLD(lineNumbers, lineNumber, comment.ZeilenNrEnde, startColumn, endColumn, PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN.EJKIGFMGPEMAJFLAOHMJFIILEFJKNCNPAHM, true, AlleZeilenFuerPaintVorbereitung, ref primaryFormats, ref secondaryFormats, ref errorFormats);
+										GIEJPPMJBLHHALKJEPPCPBDMJALANNIEACLD(lineNumbers, lineNumber, comment.ZeilenNrEnde, startColumn, endColumn, PaintTypes.PaintType.EJKIGFMGPEMAJFLAOHMJFIILEFJKNCNPAHM, true, AlleZeilenFuerPaintVorbereitung, ref primaryFormats, ref secondaryFormats, ref errorFormats);
 									}
 									else if (comment.commentTypStart == CommentTyp.Start)
 									{
@@ -245,7 +245,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 										{
 											if (!HighlightModelBlock(lineNumbers, comment, i, endIndex, AlleZeilenFuerPaintVorbereitung, ref primaryFormats, ref secondaryFormats, ref errorFormats))
 											{
-												GIEJPPMJBLHHALKJEPPCPBDMJALANNIEACLD(lineNumbers, startLine + 1, comment.ZeilenNrEnde, startColumn, comment.ZeilenNrEnde > lineNumbers.Length - 1 ? endColumn : 0, PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN.KJOLAILGNLFAJIELILJGNMHDCIPEDLBLGHHL, true, AlleZeilenFuerPaintVorbereitung, ref primaryFormats, ref secondaryFormats, ref errorFormats);
+												GIEJPPMJBLHHALKJEPPCPBDMJALANNIEACLD(lineNumbers, startLine + 1, comment.ZeilenNrEnde, startColumn, comment.ZeilenNrEnde > lineNumbers.Length - 1 ? endColumn : 0, PaintTypes.PaintType.KJOLAILGNLFAJIELILJGNMHDCIPEDLBLGHHL, true, AlleZeilenFuerPaintVorbereitung, ref primaryFormats, ref secondaryFormats, ref errorFormats);
 											}
 											// Record where the block ends in the visible lines so
 											// that dollar lines inside it are not coloured as
@@ -256,7 +256,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 									}
 									else
 									{
-										GIEJPPMJBLHHALKJEPPCPBDMJALANNIEACLD(lineNumbers, lineNumber, comment.ZeilenNrEnde, startColumn, endColumn, PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN.LJPNOILEHLABHKPHEJDHHPMLMEPNALIIIAFI, true, AlleZeilenFuerPaintVorbereitung, ref primaryFormats, ref secondaryFormats, ref errorFormats);
+										GIEJPPMJBLHHALKJEPPCPBDMJALANNIEACLD(lineNumbers, lineNumber, comment.ZeilenNrEnde, startColumn, endColumn, PaintTypes.PaintType.LJPNOILEHLABHKPHEJDHHPMLMEPNALIIIAFI, true, AlleZeilenFuerPaintVorbereitung, ref primaryFormats, ref secondaryFormats, ref errorFormats);
 									}
 
 									continueWithComment = false;
@@ -321,7 +321,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 		/// offset outside the list, or a null entry, colours nothing.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal void HighlightElementDescriptions(DeklarationsInformationenStruct declaration, int[] lineNumbers, int lineNumber, int symbolLine, int index, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] primaryFormats, ref StaticCpForProGui.RangeList<PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] secondaryFormats, ref StaticCpForProGui.RangeList<FixedNormalErrorType>[] errorFormats)
+		internal void HighlightElementDescriptions(DeklarationsInformationenStruct declaration, int[] lineNumbers, int lineNumber, int symbolLine, int index, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<PaintTypes.PaintType>[] primaryFormats, ref StaticCpForProGui.RangeList<PaintTypes.PaintType>[] secondaryFormats, ref StaticCpForProGui.RangeList<FixedNormalErrorType>[] errorFormats)
 		{
 			if (lineNumber - symbolLine >= declaration.PositionElementDescriptionZeileStartEnde.Count || lineNumber - symbolLine < 0)
 			{
@@ -331,7 +331,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 			{
 				foreach (Tuple<int, int> range in declaration.PositionElementDescriptionZeileStartEnde[lineNumber - symbolLine])
 				{
-					GIEJPPMJBLHHALKJEPPCPBDMJALANNIEACLD(lineNumbers, lineNumber, lineNumber, range.Item1, range.Item2, PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN.BLAOPEMECMDDEJNHOIOPHGAIKFIAGDAJOHHN, true, AlleZeilenFuerPaintVorbereitung, ref primaryFormats, ref secondaryFormats, ref errorFormats);
+					GIEJPPMJBLHHALKJEPPCPBDMJALANNIEACLD(lineNumbers, lineNumber, lineNumber, range.Item1, range.Item2, PaintTypes.PaintType.BLAOPEMECMDDEJNHOIOPHGAIKFIAGDAJOHHN, true, AlleZeilenFuerPaintVorbereitung, ref primaryFormats, ref secondaryFormats, ref errorFormats);
 				}
 			}
 		}
@@ -342,7 +342,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 		/// are offsets from symbolLine.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal void PKHPCNJPLCBMEELIJADLAEALKPEPICNJBMKK(BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.EditorCanvas view, DeklarationsInformationenStruct declaration, int baseLine, int[] lineNumbers, int index, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] primaryFormats, ref StaticCpForProGui.RangeList<PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] secondaryFormats, ref StaticCpForProGui.RangeList<FixedNormalErrorType>[] errorFormats)
+		internal void PKHPCNJPLCBMEELIJADLAEALKPEPICNJBMKK(BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.EditorCanvas view, DeklarationsInformationenStruct declaration, int baseLine, int[] lineNumbers, int index, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<PaintTypes.PaintType>[] primaryFormats, ref StaticCpForProGui.RangeList<PaintTypes.PaintType>[] secondaryFormats, ref StaticCpForProGui.RangeList<FixedNormalErrorType>[] errorFormats)
 		{
 			if (lineNumbers.Length == 0)
 			{
@@ -366,7 +366,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 				var isVisible = lineNumbers.Contains(descriptionLine);
 				if (isVisible)
 				{
-					GIEJPPMJBLHHALKJEPPCPBDMJALANNIEACLD(lineNumbers, descriptionLine, descriptionLine, descriptionPosition.Item2, descriptionPosition.Item3, PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN.JDIACJPGIHJEJMHOPOHGDMFJLMMOKGCLMHGL, true, AlleZeilenFuerPaintVorbereitung, ref primaryFormats, ref secondaryFormats, ref errorFormats);
+					GIEJPPMJBLHHALKJEPPCPBDMJALANNIEACLD(lineNumbers, descriptionLine, descriptionLine, descriptionPosition.Item2, descriptionPosition.Item3, PaintTypes.PaintType.JDIACJPGIHJEJMHOPOHGDMFJLMMOKGCLMHGL, true, AlleZeilenFuerPaintVorbereitung, ref primaryFormats, ref secondaryFormats, ref errorFormats);
 				}
 			}
 			var definitionsStart = declaration.PositionElementeDefinitionsStart;
@@ -425,7 +425,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 				// A single-line span is coloured only when that visible line lies inside the span.
 				if (startIndex < endIndex || (startIndex == endIndex && startIndex < lineNumbers.Length && symbolLine + definitionsStart.Item1 <= lineNumbers[startIndex] && symbolLine + definitionsEnd.Item1 >= lineNumbers[startIndex]))
 				{
-					GIEJPPMJBLHHALKJEPPCPBDMJALANNIEACLD(lineNumbers, lineNumbers[startIndex], lineNumbers[endIndex], startColumn, endColumn, PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN.BFPLNGFMBIFNMBCLGJANCPELDGLOBOEAPOEFC, true, AlleZeilenFuerPaintVorbereitung, ref primaryFormats, ref secondaryFormats, ref errorFormats);
+					GIEJPPMJBLHHALKJEPPCPBDMJALANNIEACLD(lineNumbers, lineNumbers[startIndex], lineNumbers[endIndex], startColumn, endColumn, PaintTypes.PaintType.BFPLNGFMBIFNMBCLGJANCPELDGLOBOEAPOEFC, true, AlleZeilenFuerPaintVorbereitung, ref primaryFormats, ref secondaryFormats, ref errorFormats);
 					if (declaration.PositionElementDescriptionZeileStartEnde.Count > 0)
 					{
 						for (int k = startIndex; k <= endIndex; k++)
@@ -443,7 +443,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 		/// are coloured.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void BEOGHAEFABFJDEBKNFHGFONJJKANCCHLJJMO(int[] lineNumbers, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] primaryFormats, ref StaticCpForProGui.RangeList<PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] secondaryFormats, ref StaticCpForProGui.RangeList<FixedNormalErrorType>[] errorFormats)
+		private void BEOGHAEFABFJDEBKNFHGFONJJKANCCHLJJMO(int[] lineNumbers, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<PaintTypes.PaintType>[] primaryFormats, ref StaticCpForProGui.RangeList<PaintTypes.PaintType>[] secondaryFormats, ref StaticCpForProGui.RangeList<FixedNormalErrorType>[] errorFormats)
 		{
 			if (lineNumbers.Length == 0)
 			{

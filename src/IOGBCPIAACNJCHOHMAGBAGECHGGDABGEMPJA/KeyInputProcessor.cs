@@ -84,7 +84,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 
         #region Methods
 
-        internal ErrorType PGDGIGBFJGJDBOCGGIIOOEHONHKIBEBMEAAK(int[] lineNumbers, ref List<string> lines, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] highlights, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN>[] secondaryHighlights, ref StaticCpForProGui.RangeList<FixedNormalErrorType>[] errorMarkers, bool justLoadJsonNotPicFile)
+        internal ErrorType PGDGIGBFJGJDBOCGGIIOOEHONHKIBEBMEAAK(int[] lineNumbers, ref List<string> lines, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] highlights, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] secondaryHighlights, ref StaticCpForProGui.RangeList<FixedNormalErrorType>[] errorMarkers, bool justLoadJsonNotPicFile)
         {
             try
             {

@@ -9,7 +9,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
     internal static class PaintTypes
     {
         /// <summary>Paint type of a character range; 0 is unformatted text.</summary>
-        internal enum BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN
+        internal enum PaintType
         {
             JKONNPLFFFAAHJNOIEHLEIFNLCFDGBAJGECP = 1,
             CBKIKFNALELACBBOEIPCPCNHFJGDEMGHEHG,
@@ -41,12 +41,12 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
         }
 
         /// <summary>Paint types of the bracket levels, innermost first.</summary>
-        internal static BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN[] GHOFFNGLJFKCAGKJOGNNEBDAGOLOMPNLOEBA = new BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN[0];
+        internal static PaintType[] GHOFFNGLJFKCAGKJOGNNEBDAGOLOMPNLOEBA = new PaintType[0];
 
         /// <summary>Paint types drawn in their own text colour.</summary>
-        internal static Dictionary<BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN, Color> OOLEFOCIJDCIPDKKODNPGPLJCIBANLJLLNDE = new Dictionary<BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN, Color>();
+        internal static Dictionary<PaintType, Color> OOLEFOCIJDCIPDKKODNPGPLJCIBANLJLLNDE = new Dictionary<PaintType, Color>();
 
         /// <summary>Paint types drawn on their own background colour.</summary>
-        internal static Dictionary<BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN, Color> HEOINACIOEEMDOOAGPEEOEDFAOMLHFIGNFAG = new Dictionary<BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN, Color>();
+        internal static Dictionary<PaintType, Color> HEOINACIOEEMDOOAGPEEOEDFAOMLHFIGNFAG = new Dictionary<PaintType, Color>();
     }
 }

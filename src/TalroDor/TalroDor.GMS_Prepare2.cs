@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Eto.Drawing;
 using GmsManager;
 using EtoFont = Eto.Drawing.Font;
-using TokenStyle = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN;
+using TokenStyle = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType;
 
 namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
 {
