@@ -62,7 +62,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 FOKFAKDNOBKOPJDJCGMPAEMFFKMIAAOPNJDN(directory);
             if (SaveFileDialogResult != Eto.Forms.DialogResult.OK)
                 return;
-            if (File.Exists(sfd.FileName) == true && FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.JLPIDHEIFAHIPGNFJBOKIGIOGCKMEEMDMJBK(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, sfd.FileName) == false)
+            if (File.Exists(sfd.FileName) == true && PathTools.JLPIDHEIFAHIPGNFJBOKIGIOGCKMEEMDMJBK(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, sfd.FileName) == false)
                 return;
             if (PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO == true)
             {

@@ -89,7 +89,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
                 if (!System.IO.Directory.Exists(directory)) {
                     System.IO.Directory.CreateDirectory(directory);
                 }
-                if (FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(context, source, target)) {
+                if (PathTools.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(context, source, target)) {
                     return true;
                 }
                 if (OCIIHHAAKIBCKMHELMHLLJMOKIHBBPDJGCAB()) 
@@ -160,7 +160,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
     // when the target is missing, and the error is then reset.
     if (error == GmsManager.ErrorType.none)
     {
-        FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(
+        PathTools.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(
         context, 
 		sourceFile, 
 		targetFile);
@@ -170,7 +170,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
     if (System.IO.File.Exists(targetFile))
         return;
     
-    FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(
+    PathTools.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(
     context, 
 	sourceFile, 
 	targetFile);
@@ -181,7 +181,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
         System.IO.Directory.CreateDirectory(targetDirectory);
 		char separator = System.IO.Path.DirectorySeparatorChar;
 		targetFile = string.Concat(targetDirectory, separator.ToString(), System.IO.Path.GetFileName(sourceFile));
-        FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(
+        PathTools.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(
         context, 
 		sourceFile, 
 		targetFile);
@@ -204,7 +204,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
             System.IO.Path.GetDirectoryName(gdxPath), 
             string.Concat(System.IO.Path.GetFileNameWithoutExtension(gdxPath), "~.gdx"));
             
-            if (!FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.JLPIDHEIFAHIPGNFJBOKIGIOGCKMEEMDMJBK(
+            if (!PathTools.JLPIDHEIFAHIPGNFJBOKIGIOGCKMEEMDMJBK(
             context, 
 			gdxPath))
                 return false;

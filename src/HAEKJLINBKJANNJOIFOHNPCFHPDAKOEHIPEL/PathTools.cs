@@ -7,7 +7,7 @@ using Eto.Forms;
 
 namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-    internal class FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF
+    internal class PathTools
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static GmsManager.FileImageKeys EDEILDPLLMPOAEHOGPAMAAIGKIGDODENONLC(object mainForm, object fileName)
@@ -56,7 +56,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         internal static bool JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(object owner, object source, object target)
         {
             // 30 attempts by default.
-            return FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(owner, source, target, 30);
+            return PathTools.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(owner, source, target, 30);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -251,14 +251,14 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string LLECCKFFJGPODBMDJBFJKMECNDMAIKDJGJDA(object owner, object mirrorRoot, object rootPath, object path)
         {
-            string text = FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.NormalizePath(owner, rootPath, path);
+            string text = PathTools.NormalizePath(owner, rootPath, path);
             // Returns null when the normalised path is not an existing file.
             if (!File.Exists(text))
                 return null;
             text = Path.GetFullPath(text);
             // A path that resolves into the mirror is mapped back to its original location.
             if (text.StartsWith((string) mirrorRoot))
-                text = FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.GEJFCAIKEIJCDKPOBOHOHFMFLJPCLGELNPJG(mirrorRoot, rootPath, text);
+                text = PathTools.GEJFCAIKEIJCDKPOBOHOHFMFLJPCLGELNPJG(mirrorRoot, rootPath, text);
             return text;
         }
 
@@ -332,7 +332,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         {
             // Assumes a three-letter extension with its dot, so four characters are cut off
             // whatever the real extension is.
-            return FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.GetMirrorPath(owner, mirrorRoot, ((string) path).Substring(0, ((string) path).Length - 4) + (string) extension);
+            return PathTools.GetMirrorPath(owner, mirrorRoot, ((string) path).Substring(0, ((string) path).Length - 4) + (string) extension);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

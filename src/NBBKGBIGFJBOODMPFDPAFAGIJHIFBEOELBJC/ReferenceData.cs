@@ -528,10 +528,10 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
             {
                 return EICIBIGPCMADPDLIBJAACFCLFOEABCGEIDLP[ZumSetgehoeren];
             }
-            string schluessel = FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.LLECCKFFJGPODBMDJBFJKMECNDMAIKDJGJDA(
+            string schluessel = PathTools.LLECCKFFJGPODBMDJBFJKMECNDMAIKDJGJDA(
                 DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, CIJPFGNCFEKCGGKIKIJFCMPOOCJKHEHOJHEN,
                 MFBDIIKONBJPGIGDMHMKHDEHMNEBBMCPLDOF, RestZusammensetzen(teile));
-            schluessel = FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.GEJFCAIKEIJCDKPOBOHOHFMFLJPCLGELNPJG(
+            schluessel = PathTools.GEJFCAIKEIJCDKPOBOHOHFMFLJPCLGELNPJG(
                 CIJPFGNCFEKCGGKIKIJFCMPOOCJKHEHOJHEN, MFBDIIKONBJPGIGDMHMKHDEHMNEBBMCPLDOF, schluessel);
             // A resolved name that is not among the document's files is cached as empty, so that
             // line is skipped and later lines with the same number skip the lookup.

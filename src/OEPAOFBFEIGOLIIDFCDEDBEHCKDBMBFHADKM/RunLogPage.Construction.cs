@@ -59,7 +59,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
     /// </summary>
     internal static class FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF_rH
     {
-        extension(FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF)
+        extension(PathTools)
         {
             /// <summary>
             /// After a run of the base file at path was stopped, removes the "225*" scratch folders
@@ -69,11 +69,11 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void ADMCAHBIPPJGIINCNLIIBLIDILNDOFNPMCFH(object path)
             {
-                string directory = FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.CPMFEBEMCPGOGGFAOLLCNLMEKJJDFGPBIJBM(path);
+                string directory = PathTools.CPMFEBEMCPGOGGFAOLLCNLMEKJJDFGPBIJBM(path);
                 if (!Directory.Exists(directory))
                     return;
                 foreach (string scratch in Directory.GetDirectories(directory, "225*"))
-                    FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.DeleteDirectory(null, scratch);
+                    PathTools.DeleteDirectory(null, scratch);
             }
         }
     }

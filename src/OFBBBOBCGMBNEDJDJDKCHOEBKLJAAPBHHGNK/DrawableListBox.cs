@@ -598,7 +598,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
             if (flag8)
             {
                 string candidate = Path.Combine(directory, path);
-                candidate = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.LLECCKFFJGPODBMDJBFJKMECNDMAIKDJGJDA(this.mainForm, project.CIJPFGNCFEKCGGKIKIJFCMPOOCJKHEHOJHEN, directory, candidate);
+                candidate = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.LLECCKFFJGPODBMDJBFJKMECNDMAIKDJGJDA(this.mainForm, project.CIJPFGNCFEKCGGKIKIJFCMPOOCJKHEHOJHEN, directory, candidate);
                 bool flag9 = candidate != null;
                 if (flag9)
                 {
@@ -762,7 +762,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
                 bool flag8 = line <= -1;
                 if (flag8)
                 {
-                    string listing = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.LHOFMOMOCGJAMFNPBIOOIPFCECDLHOLOMOIM(Path.GetDirectoryName(this.mainForm.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE), run.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD, ".lst");
+                    string listing = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.LHOFMOMOCGJAMFNPBIOOIPFCECDLHOLOMOIM(Path.GetDirectoryName(this.mainForm.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE), run.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD, ".lst");
                     bool flag9 = project != null;
                     if (flag9)
                     {

@@ -116,13 +116,13 @@ namespace Prepare
               }
               // The listing has a fixed column layout: the file reference starts at column 55, so
               // a line shorter than 55 characters throws and is logged by the outer handler.
-              string s = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.LLECCKFFJGPODBMDJBFJKMECNDMAIKDJGJDA(this.sourceFileCache, dumpPath, assemblyName, lin.Substring(55));
+              string s = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.LLECCKFFJGPODBMDJBFJKMECNDMAIKDJGJDA(this.sourceFileCache, dumpPath, assemblyName, lin.Substring(55));
               if (s != null)
               {
                 outLstFileSourceFileCodeReferencedByTestCase.Add(s);
                 if (r_ActionAnalyzeErrorsIntensive)
                 {
-                  s = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.GEJFCAIKEIJCDKPOBOHOHFMFLJPCLGELNPJG(dumpPath, assemblyName, s);
+                  s = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.GEJFCAIKEIJCDKPOBOHOHFMFLJPCLGELNPJG(dumpPath, assemblyName, s);
                   // Listing columns are one-based: columns 0-5 hold the line number, 21-26 the
                   // parent line, 27-35 the start line within the file, 36-44 and 45-53 the
                   // absolute start and end. All are shifted to zero-based here.
@@ -183,10 +183,10 @@ namespace Prepare
                   HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object) ex, (object) "Error 1252", GmsManager.Severity.Normal, false);
                 }
               }
-              string s = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.LLECCKFFJGPODBMDJBFJKMECNDMAIKDJGJDA(this.sourceFileCache, dumpPath, assemblyName, lin.Substring(55));
+              string s = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.LLECCKFFJGPODBMDJBFJKMECNDMAIKDJGJDA(this.sourceFileCache, dumpPath, assemblyName, lin.Substring(55));
               if (s != null)
               {
-                s = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.GEJFCAIKEIJCDKPOBOHOHFMFLJPCLGELNPJG(dumpPath, assemblyName, s);
+                s = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.GEJFCAIKEIJCDKPOBOHOHFMFLJPCLGELNPJG(dumpPath, assemblyName, s);
                 // Both sides are normalized so the comparison matches the form used for the target
                 // name.
                 if (s == targetFileName)

@@ -573,7 +573,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
         internal static string AEMPBOMGJMNBLCJHGGGBIOFFNNMGJOIEMPBF(object projectFile, object workDir, object fileName, object extension)
         {
             if ((string)fileName == "")
-                return HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.ChangeExtension(((NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo)projectFile).KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, extension);
+                return HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.ChangeExtension(((NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo)projectFile).KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, extension);
             return CombinePath(workDir, fileName);
         }
 
@@ -761,7 +761,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
             AppendAssignments(ZuweisungJeSymbolDict, ref sb);
 
             // The .lxi name always comes from the project file path. No option can change it.
-            string lxistring = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.ChangeExtension(projectFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, ".lxi");
+            string lxistring = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.ChangeExtension(projectFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, ".lxi");
             // The constructor takes log, lst, err, lxi, gdx, ref, expand in that order, which
             // differs from the order they are written in.
             lesTemp = new GmsManager.LogListErrStruct(logstring, lststring, errstring, lxistring, datenstring, refstring, expandstring);

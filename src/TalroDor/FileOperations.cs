@@ -197,7 +197,7 @@ namespace TalroDor
             candidate = Path.GetFullPath(candidate);
             if (candidate.StartsWith((string)root))
             {
-                candidate = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.GEJFCAIKEIJCDKPOBOHOHFMFLJPCLGELNPJG(root, baseDirectory, candidate);
+                candidate = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.GEJFCAIKEIJCDKPOBOHOHFMFLJPCLGELNPJG(root, baseDirectory, candidate);
             }
             return candidate;
         }

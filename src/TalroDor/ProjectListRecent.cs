@@ -82,8 +82,8 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
                             return;
                         }
                     }
-                    var gsl1 = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.GEJFCAIKEIJCDKPOBOHOHFMFLJPCLGELNPJG(P1.CIJPFGNCFEKCGGKIKIJFCMPOOCJKHEHOJHEN, currentFilename, a1.Substring(55));
-                    var t2 = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.LLECCKFFJGPODBMDJBFJKMECNDMAIKDJGJDA(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, P1.CIJPFGNCFEKCGGKIKIJFCMPOOCJKHEHOJHEN, currentFilename, gsl1);
+                    var gsl1 = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.GEJFCAIKEIJCDKPOBOHOHFMFLJPCLGELNPJG(P1.CIJPFGNCFEKCGGKIKIJFCMPOOCJKHEHOJHEN, currentFilename, a1.Substring(55));
+                    var t2 = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.LLECCKFFJGPODBMDJBFJKMECNDMAIKDJGJDA(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, P1.CIJPFGNCFEKCGGKIKIJFCMPOOCJKHEHOJHEN, currentFilename, gsl1);
                     if (t2 == null)
                     {
                         continue;
@@ -102,15 +102,15 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
                         {
                             try
                             {
-                                string currentProjectSubFile = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.OOAKLBEOKKAMMPJAILJEBCOJFNCOHGLKOFCA(currentFilename, t2);
-                                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.HBGGNFEKJJLBGGLPCEPLMLOMJJHHDCMNEBJI(currentFilename, t2);
+                                string currentProjectSubFile = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.OOAKLBEOKKAMMPJAILJEBCOJFNCOHGLKOFCA(currentFilename, t2);
+                                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.HBGGNFEKJJLBGGLPCEPLMLOMJJHHDCMNEBJI(currentFilename, t2);
                                 var r3 = paths[tr];
                                 // The parent entry is passed by ref and written back afterwards,
                                 // since the constructor may replace the value held in the
                                 // dictionary.
                                 WorkspaceTreeNode pj3 = new WorkspaceTreeNode(this, ref r3, t2, currentProjectSubFile, newSubFile, maxSort, false);
                                 paths[tr] = r3;
-                                pj3.GKLDPKPFNPEJEEMBAMOBPGDCDFFPDHJAEGIC = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.EDEILDPLLMPOAEHOGPAMAAIGKIGDODENONLC(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, t2);
+                                pj3.GKLDPKPFNPEJEEMBAMOBPGDCDFFPDHJAEGIC = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.EDEILDPLLMPOAEHOGPAMAAIGKIGDODENONLC(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, t2);
                                 try
                                 {
                                     paths.Add(l1, pj3);
@@ -164,11 +164,11 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
                         continue;
                     }
                     p.HIBJJPKCEECKGIIAHGCCLKFCJPLAALLJOHHH.Add(a2);
-                    string currentSubfile = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.OOAKLBEOKKAMMPJAILJEBCOJFNCOHGLKOFCA(currentFilename, a2);
+                    string currentSubfile = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.OOAKLBEOKKAMMPJAILJEBCOJFNCOHGLKOFCA(currentFilename, a2);
                     var pj5 = paths[0];
                     WorkspaceTreeNode pj4 = new WorkspaceTreeNode(this, ref pj5, a2, currentSubfile, newSubFile, maxSort, false);
                     paths[0] = pj5;
-                    pj4.GKLDPKPFNPEJEEMBAMOBPGDCDFFPDHJAEGIC = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.EDEILDPLLMPOAEHOGPAMAAIGKIGDODENONLC(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, a2);
+                    pj4.GKLDPKPFNPEJEEMBAMOBPGDCDFFPDHJAEGIC = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.EDEILDPLLMPOAEHOGPAMAAIGKIGDODENONLC(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, a2);
                     // Core files added here are flagged as visited, unlike entries read from the
                     // index.
                     pj4.FAIHMHMILGPEAAPJMJMHFIMMOILBNADIDKEL = true;

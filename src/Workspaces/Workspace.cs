@@ -205,7 +205,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
                     // The folder is the current directory since the project was loaded; its
                     // parent takes that place before it goes.
                     System.IO.Directory.SetCurrentDirectory(MCENEEPEAMDGJEAEKDLAKMJCMIKDDOOMMDBN);
-                    FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.DeleteDirectory(MCENEEPEAMDGJEAEKDLAKMJCMIKDDOOMMDBN, CHIIPFBDIOPMBKNKEKJDJPNMPGNKHBDJJHAJ);
+                    PathTools.DeleteDirectory(MCENEEPEAMDGJEAEKDLAKMJCMIKDDOOMMDBN, CHIIPFBDIOPMBKNKEKJDJPNMPGNKHBDJJHAJ);
                 }
                 // Cleared even when the directory no longer exists, so later code does not keep
                 // using the stale path.

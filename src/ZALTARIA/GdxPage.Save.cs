@@ -16,14 +16,14 @@ namespace ZALTARIA {
             GdxPage instance = (GdxPage)values[0];
             if (instance.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD != null && (instance.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO != null || instance.EditedSymbols.Count != 0)
                 ? new KEOMOLDHNIEIPBBIAOPGKMMGCCFFNBNILDHE().Prepare(instance, (string)values[2]) == GmsManager.ErrorType.none
-                : FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, instance.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM, (string)values[2]))
+                : PathTools.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, instance.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM, (string)values[2]))
             {
                 // A save without a new name and the run backup take the working copy on, so it
                 // gets the written data, and the symbols are read from it anew.
                 GmsManager.GdxSpeicherArt kind = (GmsManager.GdxSpeicherArt)values[3];
                 if (kind == GmsManager.GdxSpeicherArt.SaveOhneSaveAs || kind == GmsManager.GdxSpeicherArt.ProjectRunSicherung)
                 {
-                    if (!FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, (string)values[2], instance.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM))
+                    if (!PathTools.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, (string)values[2], instance.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM))
                         return;
                     lock (instance.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE)
                         instance.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE = new PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, instance.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM, false, true, out GmsManager.ErrorType _);

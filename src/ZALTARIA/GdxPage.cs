@@ -154,14 +154,14 @@ namespace ZALTARIA {
                     }
                     ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD = null;
                     EditedSymbols.Clear();
-                    FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.JLPIDHEIFAHIPGNFJBOKIGIOGCKMEEMDMJBK(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM);
+                    PathTools.JLPIDHEIFAHIPGNFJBOKIGIOGCKMEEMDMJBK(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM);
                     // If the tilde file cannot be removed, the method stops before copying.
-                    if (!FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.JLPIDHEIFAHIPGNFJBOKIGIOGCKMEEMDMJBK(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, tildeFile)) {
+                    if (!PathTools.JLPIDHEIFAHIPGNFJBOKIGIOGCKMEEMDMJBK(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, tildeFile)) {
                         return;
                     }
                     // The changed result file is copied over the working copy; nothing is re-read
                     // if the copy fails.
-                    if (!FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC, JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM)) {
+                    if (!PathTools.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC, JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM)) {
                         return;
                     }
                     string message = "";
@@ -231,11 +231,11 @@ namespace ZALTARIA {
                     // instance then points at the new working file and uses the target as its
                     // watched file.
                     if (speicherArt == GdxSpeicherArt.SaveOhneSaveAs || speicherArt == GdxSpeicherArt.ProjectRunSicherung) {
-                        string workingFile = Path.Combine(IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.HMDLIAMAOAAKGFFHGGFDHEOJDLOHDLNHNLPP, FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.GIPMDIJJMPPGOLLGHKEBKILNJDGONIOCDFGD(targetFile));
+                        string workingFile = Path.Combine(IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.HMDLIAMAOAAKGFFHGGFDHEOJDLOHDLNHNLPP, PathTools.GIPMDIJJMPPGOLLGHKEBKILNJDGONIOCDFGD(targetFile));
                         try {
                             File.Move(instance.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM, workingFile);
                         } catch (Exception) {
-                            FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, instance.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM, workingFile);
+                            PathTools.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, instance.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM, workingFile);
                         }
                         instance.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM = workingFile;
                         instance.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC = targetFile;
@@ -260,18 +260,18 @@ namespace ZALTARIA {
                 // When the target is not one of the two known files, the existing target is
                 // removed first; if that fails, nothing is copied. The check below may also cancel
                 // the save before any copy is made.
-                if (targetFile != LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC && targetFile != JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM && !FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.JLPIDHEIFAHIPGNFJBOKIGIOGCKMEEMDMJBK(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, targetFile)) {
+                if (targetFile != LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC && targetFile != JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM && !PathTools.JLPIDHEIFAHIPGNFJBOKIGIOGCKMEEMDMJBK(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, targetFile)) {
                     if (OCIIHHAAKIBCKMHELMHLLJMOKIHBBPDJGCAB()) {
                         return;
                     }
-                    if (!FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, sourceFile, targetFile)) {
+                    if (!PathTools.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, sourceFile, targetFile)) {
                         return;
                     }
-                } else if (!FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, sourceFile, JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM)) {
+                } else if (!PathTools.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, sourceFile, JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM)) {
                     return;
                 }
             } else if (sourceFile != targetFile) {
-                if (!FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, sourceFile, targetFile)) {
+                if (!PathTools.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, sourceFile, targetFile)) {
                     return;
                 }
             }

@@ -43,7 +43,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                             // folders) would be taken for a crash at the next start. It is the
                             // current directory, so its parent takes that place first.
                             Directory.SetCurrentDirectory(KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.MCENEEPEAMDGJEAEKDLAKMJCMIKDDOOMMDBN);
-                            FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.DeleteDirectory(this, KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.CHIIPFBDIOPMBKNKEKJDJPNMPGNKHBDJJHAJ);
+                            PathTools.DeleteDirectory(this, KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.CHIIPFBDIOPMBKNKEKJDJPNMPGNKHBDJJHAJ);
                         }
                     }
                     // Runs whether or not the project close was cancelled, so the restart step is

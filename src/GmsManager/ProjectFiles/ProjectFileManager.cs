@@ -343,7 +343,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 		/// </summary>
 		internal ErrorType FDAEJBFFGJOBBMODOPKFKCDPALMFKNLKIOHF(string recoveryRoot, string projectFile, out string recoveryFolder)
 		{
-			recoveryFolder = Path.Combine(recoveryRoot, FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.GIPMDIJJMPPGOLLGHKEBKILNJDGONIOCDFGD(projectFile).Substring(0, projectFile.Length - 4));
+			recoveryFolder = Path.Combine(recoveryRoot, PathTools.GIPMDIJJMPPGOLLGHKEBKILNJDGONIOCDFGD(projectFile).Substring(0, projectFile.Length - 4));
 
 			if (!System.IO.Directory.Exists(recoveryFolder))
 			{
