@@ -69,7 +69,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             // The search index is capped at Count - 1, so a "not found" result past the end still
             // points at the last entry.
             ende = GmsManager.MathBase.Min(liste.Count - 1,
-                PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE.AICJACBALDPHPHEDLDNGFOJHGEOAMKGAJDLM
+                PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.AICJACBALDPHPHEDLDNGFOJHGEOAMKGAJDLM
                 (liste, kommentar.ZeilenNrStart, 0, liste.Count - 1, true));
             if (ende > -1)
             {
@@ -101,7 +101,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             // Entries created here are marked as extended.
             neuerEintrag.ExtendedTrue = true;
-            einfuegePosition = PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE.OPOOAGHKLNGIGBFOCJJKKLECPGFKAPIGLBFD(liste, kommentar.ZeilenNrStart);
+            einfuegePosition = PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.OPOOAGHKLNGIGBFOCJJKKLECPGFKAPIGLBFD(liste, kommentar.ZeilenNrStart);
             // A negative insert position means the new start lies after every entry, so it is
             // appended.
             if (einfuegePosition > -1)
@@ -603,7 +603,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             int startErgebnis;
             GmsManager.ErhoehenLoeschenEnum endeErgebnis;
             ergebnis = KommentarStrukturGeaendert();
-            PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE.MEPINDFJJPJABPDDFKGAKCMBCMBDIBCEGOJH
+            PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.MEPINDFJJPJABPDDFKGAKCMBCMBDIBCEGOJH
                 (CommentPositionenListe, AnfangsZeile, out startIndex, out endIndex, false);
             // Shifts every stored comment from the first one touching the edited line to the end
             // of the list. Each one also checks whether the edit touched it.
@@ -771,7 +771,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             // Widens the range to whole declarations that overlap its edges: their full span at
             // the bottom, their first line at the top.
-            PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE.OBOIPPFPHNGJANOBGDIFOIMHHIPLLNIMGGGP(DeklarationsSystemNameUndDeklarationenListe_,
+            PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.OBOIPPFPHNGJANOBGDIFOIMHHIPLLNIMGGGP(DeklarationsSystemNameUndDeklarationenListe_,
                                                                                                           maxZeile, out erster, out letzter, true);
             if (erster > -1)
             {
@@ -781,7 +781,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                         .ZeileSystemNameAbs + DeklarationsSystemNameUndDeklarationenListe_[index].PositionDeklarationsEnde.Item1);
                 }
             }
-            PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE.OBOIPPFPHNGJANOBGDIFOIMHHIPLLNIMGGGP(DeklarationsSystemNameUndDeklarationenListe_,
+            PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.OBOIPPFPHNGJANOBGDIFOIMHHIPLLNIMGGGP(DeklarationsSystemNameUndDeklarationenListe_,
                                                                                                           minZeile, out erster, out letzter, true);
             if (erster > -1)
             {
@@ -1175,7 +1175,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             int erster, letzter;
             // Takes the last region folding at or before the line, so a region end closes the
             // nearest open region.
-            PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE.IOGLHNGHNGHGBMIIJJHEEKAKBFFBJBGILEAI(CodeFoldingPositionenListe_, zeile, out erster, out letzter, false, true);     // search for line after existence or the next entry found
+            PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.IOGLHNGHNGHGBMIIJJHEEKAKBFFBJBGILEAI(CodeFoldingPositionenListe_, zeile, out erster, out letzter, false, true);     // search for line after existence or the next entry found
             for (int index = letzter; index >= 0; index--)
             {
                 if (CodeFoldingPositionenListe_[index].CodeFoldingType == GmsManager.CodeFoldingType.Region)

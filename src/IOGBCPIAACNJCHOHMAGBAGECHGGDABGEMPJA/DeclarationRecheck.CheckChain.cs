@@ -119,7 +119,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             int firstIndex;
             // firstIndex and lastIndex bound the entries around the change line. firstIndex is -1
             // when no entry matches.
-            PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE.IDFNDBCLOMLJJBBHFOJKNAMBBNILAKALJFBN(declaration, this.DHHBBKDPDLBAEJCGHKPPFLEKNHDPIHNFKOCC, out firstIndex, out lastIndex, true);
+            PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.IDFNDBCLOMLJJBBHFOJKNAMBBNILAKALJFBN(declaration, this.DHHBBKDPDLBAEJCGHKPPFLEKNHDPIHNFKOCC, out firstIndex, out lastIndex, true);
             // An empty entry list leaves nothing to shift, so the method returns none without any
             // other work.
             if (DeklarationsInformationenListeNeu.Count == 0)
@@ -351,7 +351,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             int firstIndex = 0;
             try
             {
-                PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE.IDFNDBCLOMLJJBBHFOJKNAMBBNILAKALJFBN(
+                PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.IDFNDBCLOMLJJBBHFOJKNAMBBNILAKALJFBN(
                     DeklarationsInformationenListeOri, entry.ZeileDeklarationsSymbolRel - this.GLFLLDHFNIDNGKHMJIDCPHIHBHIJFENMKAKI, entry.PositionEndeDeklaration.Item1, out firstIndex, out int lastIndex, false, false);
                 // When no range is found (-1) or the range runs past the end, firstIndex is
                 // returned as is.
@@ -398,7 +398,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         {
             try
             {
-                PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE.IDFNDBCLOMLJJBBHFOJKNAMBBNILAKALJFBN(
+                PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.IDFNDBCLOMLJJBBHFOJKNAMBBNILAKALJFBN(
                     DeklarationsInformationenListeOri, entry.ZeileDeklarationsSymbolRel,
                     entry.PositionEndeDeklaration.Item1, out int firstIndex, out int lastIndex, true, false);
                 // Here lastIndex is returned, not firstIndex, unlike the preceding-entry search.

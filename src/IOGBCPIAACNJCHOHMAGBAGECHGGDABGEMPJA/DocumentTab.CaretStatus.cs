@@ -205,7 +205,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 TF = DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD;
             }
             if (TF!= null) {
-                PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE.IOGLHNGHNGHGBMIIJJHEEKAKBFFBJBGILEAI(TF, RetZeile, out ErsteFoldung, out LetzteFoldung, true, true);
+                PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.IOGLHNGHNGHGBMIIJJHEEKAKBFFBJBGILEAI(TF, RetZeile, out ErsteFoldung, out LetzteFoldung, true, true);
                 if (ErsteFoldung > -1) {
                     int index = ErsteFoldung;
                     while (index <= LetzteFoldung) {

@@ -55,10 +55,10 @@ private List<DeklarationsInformationenStruct> ACNHFPBHGEBFAPBCNNIOPONMLHHLBNLAAE
 	var  LogischerStartBereich= new List<DeklarationsInformationenStruct>();
 
 	 int Zeile,Dummy;
-	MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE.OBOIPPFPHNGJANOBGDIFOIMHHIPLLNIMGGGP(HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF,AktuellerWiederholungsBereich[0],
+	BinarySearchCompare.OBOIPPFPHNGJANOBGDIFOIMHHIPLLNIMGGGP(HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF,AktuellerWiederholungsBereich[0],
 		out Zeile,out Dummy,true);
 	int RechterInnererBereich;
-	MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE.OBOIPPFPHNGJANOBGDIFOIMHHIPLLNIMGGGP(HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF,AktuellerWiederholungsBereich[AktuellerWiederholungsBereich.Length-1],
+	BinarySearchCompare.OBOIPPFPHNGJANOBGDIFOIMHHIPLLNIMGGGP(HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF,AktuellerWiederholungsBereich[AktuellerWiederholungsBereich.Length-1],
 		out RechterInnererBereich,out Dummy,false);
 
 
@@ -71,9 +71,9 @@ private List<DeklarationsInformationenStruct> ACNHFPBHGEBFAPBCNNIOPONMLHHLBNLAAE
 			var SystemDeklarationen = HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF[s];
 			{var LinkerInnererBereich = 0;
 			 int s2;
-			MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE.IDFNDBCLOMLJJBBHFOJKNAMBBNILAKALJFBN(SystemDeklarationen,AktuellerWiederholungsBereich[0],
+			BinarySearchCompare.IDFNDBCLOMLJJBBHFOJKNAMBBNILAKALJFBN(SystemDeklarationen,AktuellerWiederholungsBereich[0],
 				out LinkerInnererBereich,out s2,true);
-			MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE.IDFNDBCLOMLJJBBHFOJKNAMBBNILAKALJFBN(SystemDeklarationen,AktuellerWiederholungsBereich[AktuellerWiederholungsBereich.Length-1],
+			BinarySearchCompare.IDFNDBCLOMLJJBBHFOJKNAMBBNILAKALJFBN(SystemDeklarationen,AktuellerWiederholungsBereich[AktuellerWiederholungsBereich.Length-1],
 				out RechterInnererBereich,out s2,false);
 
 

@@ -58,7 +58,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
                 int zeile = systemDaten.ZeileSystemNameAbs;
                 int spalte = systemDaten.PositionSystemName.Item2;
                 List<DeklarationsSystemNameUndDeklarationenStruct> liste = HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF;
-                int index = MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE.FindSystemNameIndex(liste, zeile, 0, liste.Count - 1, false);
+                int index = BinarySearchCompare.FindSystemNameIndex(liste, zeile, 0, liste.Count - 1, false);
                 // Several declarations may start on one row; the column orders them there.
                 while (index > 0 && index <= liste.Count && liste[index - 1].ZeileSystemNameAbs == zeile) {
                     index--;
@@ -104,7 +104,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
                 if (loop == null) {
                     continue;
                 }
-                int index = MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE.FindLoopIndex(liste, position.Item1, 0, liste.Count - 1, false);
+                int index = BinarySearchCompare.FindLoopIndex(liste, position.Item1, 0, liste.Count - 1, false);
                 while (index > 0 && index <= liste.Count && liste[index - 1].PositionLoopBegriff.Item1 == position.Item1) {
                     index--;
                 }

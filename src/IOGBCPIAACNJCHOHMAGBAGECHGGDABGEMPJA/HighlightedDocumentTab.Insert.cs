@@ -182,7 +182,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         {
             int AbsDb;
             int AbsDe;
-            PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE.OBOIPPFPHNGJANOBGDIFOIMHHIPLLNIMGGGP(HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF, DeklarationsPosition.Item1, out AbsDb, out AbsDe, true);
+            PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.OBOIPPFPHNGJANOBGDIFOIMHHIPLLNIMGGGP(HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF, DeklarationsPosition.Item1, out AbsDb, out AbsDe, true);
             if (AbsDb != -1)
             {
                 int index1 = AbsDb;
@@ -194,7 +194,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                         GmsManager.DeklarationsSystemNameUndDeklarationenStruct declarationenStruct = HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF[index2];
                         int AbsVb;
                         int AbsVe;
-                        PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE.IDFNDBCLOMLJJBBHFOJKNAMBBNILAKALJFBN(declarationenStruct, DeklarationsPosition.Item1, out AbsVb, out AbsVe, true);
+                        PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.IDFNDBCLOMLJJBBHFOJKNAMBBNILAKALJFBN(declarationenStruct, DeklarationsPosition.Item1, out AbsVb, out AbsVe, true);
                         if (AbsVb >= 0)
                         {
                             int index3 = AbsVb;
@@ -309,7 +309,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             // This looks up the range of entries in the previous block's declaration list that
             // relates to the new block's start line; -1 means there is no such entry and nothing
             // is trimmed.
-            PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE.IDFNDBCLOMLJJBBHFOJKNAMBBNILAKALJFBN(previous, DeklarationsSystemNameUndDeklarationen.ZeileSystemNameAbs, out firstIndex, out lastIndex, true);
+            PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.IDFNDBCLOMLJJBBHFOJKNAMBBNILAKALJFBN(previous, DeklarationsSystemNameUndDeklarationen.ZeileSystemNameAbs, out firstIndex, out lastIndex, true);
             if (firstIndex == -1)
                 return (HighlightedDocumentTab.DNDKKOHJGLDHLBNHHLAEEIKFJMAEMJKKCICK)0;
 

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using GmsManager;
 using JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI;
 using PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH;
-using static PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE;
+using static PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare;
 #pragma warning disable CS0108,CS1591,CS8019
 
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
@@ -383,7 +383,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 				}
 				else
 				{
-					int foundStart = MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE.ODDIICDFODMMBFDFHHDEHCCHKPKOGEDMKANM(lineNumbers, symbolLine + definitionsStart.Item1, 0, lineNumbers.Length - 1, false);
+					int foundStart = BinarySearchCompare.ODDIICDFODMMBFDFHHDEHCCHKPKOGEDMKANM(lineNumbers, symbolLine + definitionsStart.Item1, 0, lineNumbers.Length - 1, false);
 					if (foundStart >= lineNumbers.Length)
 					{
 						return;

@@ -29,7 +29,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 				}
 				int firstIndex;
 				int lastIndex;
-				PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE.IOGLHNGHNGHGBMIIJJHEEKAKBFFBJBGILEAI(foldings, currentLine, out firstIndex, out lastIndex, false, true);
+				PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.IOGLHNGHNGHGBMIIJJHEEKAKBFFBJBGILEAI(foldings, currentLine, out firstIndex, out lastIndex, false, true);
 				if (lastIndex <= -1)
 				{
 					return;
@@ -72,7 +72,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 				}
 				int firstIndex;
 				int lastIndex;
-				PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE.IOGLHNGHNGHGBMIIJJHEEKAKBFFBJBGILEAI(foldings, currentLine, out firstIndex, out lastIndex, false, true);
+				PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.IOGLHNGHNGHGBMIIJJHEEKAKBFFBJBGILEAI(foldings, currentLine, out firstIndex, out lastIndex, false, true);
 				if (lastIndex <= -1)
 				{
 					return;
@@ -156,7 +156,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 				}
 				int firstIndex;
 				int lastIndex;
-				PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE.IOGLHNGHNGHGBMIIJJHEEKAKBFFBJBGILEAI(foldings, currentLine, out firstIndex, out lastIndex, false, true);
+				PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.IOGLHNGHNGHGBMIIJJHEEKAKBFFBJBGILEAI(foldings, currentLine, out firstIndex, out lastIndex, false, true);
 				if (lastIndex > -1)
 				{
 					GaldalorManager.CodeFoldingPositionStruct folding = foldings[lastIndex];

@@ -699,7 +699,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                 // Starts at the first record near the edit start; a negative result is clamped to
                 // 0.
                 index = MathBase.Max(
-                    PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE.NNNOLJMDLDMFMNCCOMNFCLGAGOIPHPIGPOJE(
+                    PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.NNNOLJMDLDMFMNCCOMNFCLGAGOIPHPIGPOJE(
                         eintraege, startZeile, startSpalte, 0, eintraege.Count - 1, false), 0);
                 for (; index < eintraege.Count; index++)
                 {

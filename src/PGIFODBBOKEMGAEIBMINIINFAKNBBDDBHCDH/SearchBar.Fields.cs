@@ -118,7 +118,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private int CNFJHLHECAAFGNODILAMBPJOCHNHKGEPAOPL(LstFileSuchWortStartEndeZeileNummerKlasse entry, int column, int low, int high, bool forward)
         {
-            return MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE.FindSearchWordStartIndex(entry, column, low, high, forward, !forward, out _);
+            return BinarySearchCompare.FindSearchWordStartIndex(entry, column, low, high, forward, !forward, out _);
         }
     }
 }

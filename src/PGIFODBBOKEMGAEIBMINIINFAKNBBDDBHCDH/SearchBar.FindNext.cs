@@ -302,7 +302,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
             }
 
             // Converts the hit's index in the term list into its index in the input list.
-            iLine = MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE.LHDBIDMCDEIIDJIJGDIAHAGKBNGIMHNOKJLM(LstFileSuchWortStartEndeZeileNummerListeIn, LstFileSuchWortStartEndeZeileNummerListe[iLine], 0, LstFileSuchWortStartEndeZeileNummerListeIn.Count-1);
+            iLine = BinarySearchCompare.LHDBIDMCDEIIDJIJGDIAHAGKBNGIMHNOKJLM(LstFileSuchWortStartEndeZeileNummerListeIn, LstFileSuchWortStartEndeZeileNummerListe[iLine], 0, LstFileSuchWortStartEndeZeileNummerListeIn.Count-1);
             
             
             // The index is remapped through the array only when the array exists and the index is

@@ -246,7 +246,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
             int actualMatchIndex = -1;
             // Starts one position past the editor's current one in the step direction.
             // actualMatchIndex stays -1 unless the search sets it.
-            foundRow = MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE.LHDBIDMCDEIIDJIJGDIAHAGKBNGIMHNOKJLM(fileInfo, LstFileSuchWortStartEndeZeileNummerListe_, startIndex, editor.MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM + (forward ? 1 : -1), 0, FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.Count - 1, GJAHBDAGHOKIPNELOOBAFMHLDOMFEJCAKMIC == GmsManager.SearchType.Symbols, !forward, ref actualMatchIndex);
+            foundRow = BinarySearchCompare.LHDBIDMCDEIIDJIJGDIAHAGKBNGIMHNOKJLM(fileInfo, LstFileSuchWortStartEndeZeileNummerListe_, startIndex, editor.MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM + (forward ? 1 : -1), 0, FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.Count - 1, GJAHBDAGHOKIPNELOOBAFMHLDOMFEJCAKMIC == GmsManager.SearchType.Symbols, !forward, ref actualMatchIndex);
             if (foundRow > -1 && foundRow < LstFileSuchWortStartEndeZeileNummerListe_.Count)
             {
                 GmsManager.LstFileSuchWortStartEndeZeileNummerKlasse match = LstFileSuchWortStartEndeZeileNummerListe_[foundRow];

@@ -264,7 +264,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
             int last;
             // first and last bound the range of declaration entries for this line. A first below 0
             // means the block holds no entry for it.
-            MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE.IDFNDBCLOMLJJBBHFOJKNAMBBNILAKALJFBN(declarations, line, out first, out last, true);
+            BinarySearchCompare.IDFNDBCLOMLJJBBHFOJKNAMBBNILAKALJFBN(declarations, line, out first, out last, true);
             if (first <= -1)
             {
                 return true;

@@ -12,7 +12,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
     /// range has crossed (high &lt; low); then low is the insertion point and high equals low - 1,
     /// the last entry below the key.
     /// </summary>
-    class MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE
+    class BinarySearchCompare
     {
         #region CompareBaseCompareCaseInsensitive und string.Compare
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1205,7 +1205,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         #endregion
         #region constructor
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE()
+        public BinarySearchCompare()
         {
             IEBOKFAHKNFPLENCOLNAGAOKOMKHCGNCGCLH.HJMGNBHJIPEDBEMKCIKHKNOIADCBLHJNPHCJ.GEOIOOOGDNEAMNBLBNFCLBBMECFOMAEDJONP();
         }
