@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 
 namespace PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF
 {
-    internal partial class FLLGAFEDNMLNPIMIFFHBJEJEOCLAIFKKFCDK
+    internal partial class GmsLanguageTables
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeLookupSets()
@@ -22,7 +22,7 @@ namespace PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        static FLLGAFEDNMLNPIMIFFHBJEJEOCLAIFKKFCDK()
+        static GmsLanguageTables()
         {
             IEBOKFAHKNFPLENCOLNAGAOKOMKHCGNCGCLH.HJMGNBHJIPEDBEMKCIKHKNOIADCBLHJNPHCJ.GEOIOOOGDNEAMNBLBNFCLBBMECFOMAEDJONP();
 

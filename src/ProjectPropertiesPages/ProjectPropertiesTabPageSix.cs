@@ -377,10 +377,10 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
                 // of the prefixes, such as a last "--x" without a value or "----x" after stripping.
                 if (sKey.Length != 0 && !doubleDash && !(sKey.Length >= 2 && DoubleDashPrefixes.Contains(sKey.Substring(0, 2))))
                 {
-                    if (!PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.FLLGAFEDNMLNPIMIFFHBJEJEOCLAIFKKFCDK.CommandOptionTypes.ContainsKey(sKey))
+                    if (!PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.CommandOptionTypes.ContainsKey(sKey))
                         return "Error: The command line contains the symbol \"" + sKey + "\". This is not a known command line symbol.\r\nPlease change the command line options so that the BRATEZA error list and the include file structure can be updated.";
 
-                    switch (PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.FLLGAFEDNMLNPIMIFFHBJEJEOCLAIFKKFCDK.CommandOptionTypes[sKey])
+                    switch (PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.CommandOptionTypes[sKey])
                     {
                         case GmsManager.CommandOptionVarType.VarTypeInt:
                             {
@@ -402,14 +402,14 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
                             }
 
                         case GmsManager.CommandOptionVarType.VarTypeString:
-                            if (PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.FLLGAFEDNMLNPIMIFFHBJEJEOCLAIFKKFCDK.EIMKJAAFPBEKJIEBFONIAAOFBMEHEENBFBGI.Contains(sKey))
+                            if (PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.EIMKJAAFPBEKJIEBFONIAAOFBMEHEENBFBGI.Contains(sKey))
                             {
                                 if (!IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab.CKHIAILAPHGNNJEHLBDMGFMLOOHAHJKEIIIE(sValue))
                                     return "Error: The command line contains the symbol \"" + sKey + "\", which must be an existing directory.\r\nThe directory " + sValue + " contains wrong characters.\r\nPlease change the command line options so that the BRATEZA error list and the include file structure can be updated.";
                                 if (!Directory.Exists(sValue))
                                     return "Error: The command line contains the symbol \"" + sKey + "\", which must be an existing directory.\r\nThe directory " + sValue + " does not exist.\r\nPlease change the command line options so that the BRATEZA error list and the include file structure can be updated.";
                             }
-                            else if (PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.FLLGAFEDNMLNPIMIFFHBJEJEOCLAIFKKFCDK.LOKCGHPEDAAMIBGBPAFJPHLGALAGHMHJDPLD.Contains(sKey))
+                            else if (PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.LOKCGHPEDAAMIBGBPAFJPHLGALAGHMHJDPLD.Contains(sKey))
                             {
                                 if (!IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab.CKHIAILAPHGNNJEHLBDMGFMLOOHAHJKEIIIE(sValue))
                                     return "Error: The command line contains the symbol \"" + sKey + "\", which must be a valid file name.\r\nThe file name " + sValue + " contains wrong characters.\r\nPlease change the command line options so that the BRATEZA error list and the include file structure can be updated.";
@@ -423,7 +423,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
 
                                 // Only input-file options must already exist. Output files need
                                 // only an existing folder.
-                                if (PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.FLLGAFEDNMLNPIMIFFHBJEJEOCLAIFKKFCDK.ICLGDMIAGJHDOLLIDMBANFHNMJCKJEIJJDEL.Contains(sKey) && !File.Exists(sValue))
+                                if (PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.ICLGDMIAGJHDOLLIDMBANFHNMJCKJEIJJDEL.Contains(sKey) && !File.Exists(sValue))
                                     return "Error: The command line contains the symbol \"" + sKey + "\", which must be an existing file name.\r\nThe file name " + sValue + " does not exist.\r\nPlease change the command line options so that the BRATEZA error list and the include file structure can be updated.";
                             }
                             break;

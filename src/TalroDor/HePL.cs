@@ -297,7 +297,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             {
                 if (reservedSuchTyp != ReservedSuchTyp.AktuellesWort)
                 {
-                    ReservedWords = PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.FLLGAFEDNMLNPIMIFFHBJEJEOCLAIFKKFCDK.NPEPIECJNBPJNIJFEJMIIKMDHICBJNPOELMD[reservedSuchTyp];
+                    ReservedWords = PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.NPEPIECJNBPJNIJFEJMIIKMDHICBJNPOELMD[reservedSuchTyp];
 
                 }
                 else

@@ -49,11 +49,11 @@ namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
         /// </summary>
         private static class BratezaWoerter
         {
-            internal static HashSet<string> DeklarationsWoerter => FLLGAFEDNMLNPIMIFFHBJEJEOCLAIFKKFCDK.DKCOGFBJPFAEODJJJEJCIBKKCJJKLHKBNBMI;
-            internal static HashSet<string> AnweisungsWoerter => FLLGAFEDNMLNPIMIFFHBJEJEOCLAIFKKFCDK.JMHEDAHBAFAOOJAMFKDGDJHPFIOMHELCBHOF;
-            internal static HashSet<string> EndWoerter => FLLGAFEDNMLNPIMIFFHBJEJEOCLAIFKKFCDK.GECPOKCEMGCDCLLJAIEBKLCFHIFEEFMEKOEH;
-            internal static HashSet<string> ZeilenanfangWoerter => FLLGAFEDNMLNPIMIFFHBJEJEOCLAIFKKFCDK.BHOJCBAPIGDPIFJBGGGPFPFAAMFPDIOFDKOJ;
-            internal static HashSet<string> SymbolAusnahmen => FLLGAFEDNMLNPIMIFFHBJEJEOCLAIFKKFCDK.BPMBLGOBKGMLBCGMGJBGBBPLMAFLAAJDGOEL;
+            internal static HashSet<string> DeklarationsWoerter => GmsLanguageTables.DKCOGFBJPFAEODJJJEJCIBKKCJJKLHKBNBMI;
+            internal static HashSet<string> AnweisungsWoerter => GmsLanguageTables.JMHEDAHBAFAOOJAMFKDGDJHPFIOMHELCBHOF;
+            internal static HashSet<string> EndWoerter => GmsLanguageTables.GECPOKCEMGCDCLLJAIEBKLCFHIFEEFMEKOEH;
+            internal static HashSet<string> ZeilenanfangWoerter => GmsLanguageTables.BHOJCBAPIGDPIFJBGGGPFPFAAMFPDIOFDKOJ;
+            internal static HashSet<string> SymbolAusnahmen => GmsLanguageTables.BPMBLGOBKGMLBCGMGJBGBBPLMAFLAAJDGOEL;
         }
 
         private static class Klammern
