@@ -67,12 +67,12 @@ layout= new Eto.Forms.TableLayout (1,2);
         /// returns it.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal  HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ
+        internal  HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TextLabel
         DMCNHMKALOKHIENMHFJAHKPJDDEOJEDMJGAP
          (Eto.Forms.TableLayout table ,int x,int y,int width,String text,Eto.Drawing.Font font)
         {
             var label =
-            new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ();
+            new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TextLabel();
             label.BorderType = Eto.Forms.BorderType.Bezel;
             label.BackgroundColor = Eto.Drawing.SystemColors.ControlLight;
             label.Font = font;

@@ -18,9 +18,9 @@ namespace GdxEditor
         internal DropDown decimalCountDropDown;
         internal DropDown decimalSignDropDown;
         internal float[] lineStrengths;
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ threeDLabel;
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ orderLabel;
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ lineStrengthLabel;
+        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TextLabel threeDLabel;
+        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TextLabel orderLabel;
+        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TextLabel lineStrengthLabel;
         internal TextBox HIPJCKNLGFONDPLNJOEEPFFKDLEOKHOMHAFM;
         internal TextBox secondaryTextBox;
         internal TextBox NIJCGECFOFOPADAELPCMLINJLBGKLGANHDFD;

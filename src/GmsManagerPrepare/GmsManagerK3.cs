@@ -19,7 +19,7 @@ namespace GmsManagerPrepare
         internal Button YesButton;
         internal Button NoButton;
         internal Button CancelButton;
-        internal OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ MessageText;
+        internal TextLabel MessageText;
         internal Panel Panel;
         internal CheckBox RememberDecisionCheckBox;
 
@@ -208,7 +208,7 @@ namespace GmsManagerPrepare
         {
             YesButton = new Button();
             NoButton = new Button();
-            MessageText = new OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ();
+            MessageText = new TextLabel();
             CancelButton = new Button();
             Panel = new Panel();
             RememberDecisionCheckBox = new CheckBox();

@@ -16,17 +16,17 @@ internal class JEIAJIPFDCDEKOAPPFPHKIAKGEALFBNLBHGI : Dialog
 
     private System.ComponentModel.IContainer components;
 
-    private OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ licenseTypeLabel;
+    private TextLabel licenseTypeLabel;
 
-    private OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ licenseeNameLabel;
+    private TextLabel licenseeNameLabel;
 
-    private OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ enterpriseLabel;
+    private TextLabel enterpriseLabel;
 
-    private OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ usersLabel;
+    private TextLabel usersLabel;
 
-    private OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ validityValueLabel;
+    private TextLabel validityValueLabel;
 
-    private OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ validityCaptionLabel;
+    private TextLabel validityCaptionLabel;
 
     private Eto.Forms.Button changeLicenseButton;
 
@@ -201,12 +201,12 @@ internal class JEIAJIPFDCDEKOAPPFPHKIAKGEALFBNLBHGI : Dialog
     /// </summary>
     private void InitializeComponent()
     {
-        licenseTypeLabel = new OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ();
-        licenseeNameLabel = new OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ();
-        enterpriseLabel = new OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ();
-        usersLabel = new OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ();
-        validityCaptionLabel = new OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ();
-        validityValueLabel = new OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ();
+        licenseTypeLabel = new TextLabel();
+        licenseeNameLabel = new TextLabel();
+        enterpriseLabel = new TextLabel();
+        usersLabel = new TextLabel();
+        validityCaptionLabel = new TextLabel();
+        validityValueLabel = new TextLabel();
         changeLicenseButton = new Eto.Forms.Button();
         okButton = new Eto.Forms.Button();
         SuspendLayout();

@@ -7,7 +7,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
     /// Label whose text is set and read through methods; its alignment and its place in a
     /// PixelLayout can be set, and the frame it is drawn with kept.
     /// </summary>
-    internal class OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ : Label
+    internal class TextLabel : Label
     {
         public void IOLJIFLLCDEMFOEIDEBPGKCPLPIHNAOAKHLJ(string text)
         {

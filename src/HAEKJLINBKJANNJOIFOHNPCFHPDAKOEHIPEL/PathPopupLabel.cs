@@ -17,7 +17,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
   /// Label shown in a borderless popup form; at most one popup per owner, tracked in the owner's
   /// list.
   /// </summary>
-  internal class PathPopupLabel : OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ
+  internal class PathPopupLabel : TextLabel
   {
     private MainForm owner;
     private Eto.Forms.Form popupForm;

@@ -41,7 +41,7 @@ namespace KeyBindingSettings
             }
 
             Font font = new Font(Base.StandardFontName, 9f, FontStyle.None, FontDecoration.None);
-            bindingSetLabel = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ { Font = font };
+            bindingSetLabel = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TextLabel { Font = font };
             bindingSetLabel.IOLJIFLLCDEMFOEIDEBPGKCPLPIHNAOAKHLJ("Key binding set:");
             bindingSetDropDown = new DropDown { DataStore = new List<string> { "Current key bindings", "Default GMS-Manager key bindings", "Emacs key bindings" }, SelectedIndex = 0 };
             bindingSetDropDown.SelectedIndexChanged += BindingSetDropDown_SelectedIndexChanged;
@@ -59,9 +59,9 @@ namespace KeyBindingSettings
             centerLayout.Add(DeleteButton, 10, 0);
             centerPanel = new Panel { Content = centerLayout };
 
-            keyCombinationLabel = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ { Font = font };
+            keyCombinationLabel = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TextLabel { Font = font };
             keyCombinationLabel.IOLJIFLLCDEMFOEIDEBPGKCPLPIHNAOAKHLJ("Key combination:");
-            commandLabel = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ { Font = font };
+            commandLabel = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TextLabel { Font = font };
             commandLabel.IOLJIFLLCDEMFOEIDEBPGKCPLPIHNAOAKHLJ("Command:");
             KeyCombinationBox = new SolteTor.Steuerelemente.TastenTextBox();
             // "<Undefined>" is no command name, so adding it removes the combination's binding.

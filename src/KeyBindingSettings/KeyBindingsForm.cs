@@ -22,9 +22,9 @@ namespace KeyBindingSettings
         private Button addButton;
         private Button defaultsButton;
         private Button closeButton;
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ keyCombinationLabel;
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ commandLabel;
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ bindingSetLabel;
+        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TextLabel keyCombinationLabel;
+        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TextLabel commandLabel;
+        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TextLabel bindingSetLabel;
         internal Button DeleteButton;
         internal SolteTor.Steuerelemente.TastenTextBox KeyCombinationBox;
         private DropDown bindingSetDropDown;

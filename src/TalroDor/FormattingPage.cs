@@ -1083,7 +1083,7 @@ namespace TalroDor
         {
             int row;
             TableLayout schemeLayout;
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ headline;
+            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TextLabel headline;
             string colorScheme;
 
             colorSchemePanel = JMAPELPCJJKGJAAKNJBMOKMGAKFGJBDIOEBK(a);

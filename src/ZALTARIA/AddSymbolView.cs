@@ -25,9 +25,9 @@ namespace ZALTARIA
 
         private SplitContainerPanel symbolPanel;
 
-        internal OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ titleLabel;
+        internal TextLabel titleLabel;
 
-        private OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ[] domainLabels;
+        private TextLabel[] domainLabels;
 
         private Eto.Forms.DropDown dimensionDropDown;
 
@@ -100,7 +100,7 @@ namespace ZALTARIA
             // the sets of the open file, in upper case like the name check in AddButtonClick.
             domainLayout = new Eto.Forms.TableLayout(2, dimensionDropDown.Items.Count) { Spacing = new Eto.Drawing.Size(ColumnSpacing, RowSpacing) };
             domainLayout.Add(CreateLabel(symbolPanel, 0, 0, 80, ControlHeight, "Domains", font), 0, 0);
-            domainLabels = new OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ[dimensionDropDown.Items.Count - 1];
+            domainLabels = new TextLabel[dimensionDropDown.Items.Count - 1];
             domainDropDowns = new Eto.Forms.DropDown[domainLabels.Length];
             top = RowSpacing;
             for (var i = 0; i < domainLabels.Length; i++)
@@ -206,9 +206,9 @@ namespace ZALTARIA
             ThreadingExtensions.AddControlSync(container, panel);
             return panel;
         }
-        internal static OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ CreateLabel(object parent, System.Int32 left, System.Int32 top, System.Int32 width, System.Int32 height, object text, object font)
+        internal static TextLabel CreateLabel(object parent, System.Int32 left, System.Int32 top, System.Int32 width, System.Int32 height, object text, object font)
         {
-            var label = new OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ
+            var label = new TextLabel
             {
                 Left = left,
                 Top = top,

@@ -90,7 +90,7 @@ namespace GmsManager.Tests
             StandInPlatform.DialogShown = dialog => shown = dialog as AboutDialog ?? shown;
             MainFormUi.Click("About");
             Assert.NotNull(shown);
-            var version = (OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ)typeof(AboutDialog).GetField("versionValueLabel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(shown);
+            var version = (TextLabel)typeof(AboutDialog).GetField("versionValueLabel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(shown);
             Assert.Equal("1.3.90", version.MHHPMHJNDIMHIALAKGOHPLGHNDFDFPMFHPBK());
         }
 
@@ -110,7 +110,7 @@ namespace GmsManager.Tests
             StandInPlatform.DialogShown = dialog => shown = dialog as JEIAJIPFDCDEKOAPPFPHKIAKGEALFBNLBHGI ?? shown;
             MainFormUi.Click("GMS-Manager license");
             Assert.NotNull(shown);
-            var name = (OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ)shown.GetType().GetField("licenseeNameLabel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(shown);
+            var name = (TextLabel)shown.GetType().GetField("licenseeNameLabel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(shown);
             Assert.Equal("Name: <none>", name.MHHPMHJNDIMHIALAKGOHPLGHNDFDFPMFHPBK());
         }
 

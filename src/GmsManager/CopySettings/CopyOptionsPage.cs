@@ -201,7 +201,7 @@ namespace GmsManager.CopySettings
             float scale = Fonts.ScreenResolutionFactor;
 
             decimalsDropDown = new DropDown();
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ absoluteLabel = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ();
+            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TextLabel absoluteLabel = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TextLabel();
             absoluteLabel.Font = new Font(Base.StandardFontName, 10f, FontStyle.None, FontDecoration.None);
             SizeF absoluteSize = graphics.MeasureString("Absolute values", absoluteLabel.Font);
             // Measured text plus 20 px scaled to the screen. For example, 90 px of text at factor
@@ -233,7 +233,7 @@ namespace GmsManager.CopySettings
             decimalsDropDown.SelectedValueChanged += DecimalsDropDown_SelectedValueChanged;
 
             relativeDecimalsDropDown = new DropDown();
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ relativeLabel = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ();
+            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TextLabel relativeLabel = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TextLabel();
             relativeLabel.Font = absoluteLabel.Font;
             relativeLabel.Width = controlWidth;
             relativeLabel.Left = absoluteLabel.Left;
@@ -258,7 +258,7 @@ namespace GmsManager.CopySettings
             valuesLayout.Add(relativeDecimalsDropDown, 1, 1);
             relativeDecimalsDropDown.SelectedValueChanged += DecimalsDropDown_SelectedValueChanged;
 
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ decimalSignLabel = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ();
+            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TextLabel decimalSignLabel = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TextLabel();
             decimalSignLabel.Font = absoluteLabel.Font;
             decimalSignLabel.Width = controlWidth;
             decimalSignLabel.Left = absoluteLabel.Left;

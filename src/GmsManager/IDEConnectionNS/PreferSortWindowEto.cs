@@ -439,7 +439,7 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
 			// The column panel starts enabled only when sorting of selected columns was saved as
 			// on.
 			a.Enabled = FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().SortSelected;
-			HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ r = DMCNHMKALOKHIENMHFJAHKPJDDEOJEDMJGAP(s, 0, 0, h, b == GmsManager.ColumnRowsBoth.Col ? "Sorting Columns" : "Sorting Rows", g);
+			HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TextLabel r = DMCNHMKALOKHIENMHFJAHKPJDDEOJEDMJGAP(s, 0, 0, h, b == GmsManager.ColumnRowsBoth.Col ? "Sorting Columns" : "Sorting Rows", g);
 			c = new Eto.Forms.DropDown[sortLevelCount];
 			for (int v = 0; v < sortLevelCount; v++) {
 				c[v] = AddDropDown(s, 0, v + 1, h, new System.EventHandler<System.EventArgs>(OnSelectionChanged));

@@ -117,7 +117,7 @@ namespace TalroDor.Class
 
                 int column = 0;
                 int row = 0;
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ label = DMCNHMKALOKHIENMHFJAHKPJDDEOJEDMJGAP(layout, column++, row, labelWidth, caption, captionFont);
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TextLabel label = DMCNHMKALOKHIENMHFJAHKPJDDEOJEDMJGAP(layout, column++, row, labelWidth, caption, captionFont);
                 width = width + (label.Width + layout.Padding.Horizontal);
 
                 FontFamilyDropDown = new DropDown();
