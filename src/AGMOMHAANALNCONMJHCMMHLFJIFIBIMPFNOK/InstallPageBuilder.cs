@@ -112,11 +112,11 @@ layout= new Eto.Forms.TableLayout (1,2);
         /// GdxViewerImages.
         /// </summary>
         internal static 
-  HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE AddImageButton (
+  HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton AddImageButton (
          object table ,int x,int y,int height,int width,object imageKey,object toolTip  ,bool editable ,EventHandler<EventArgs> clickEventHandler)
         {
             var button = new 
-HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE
+HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton
 		{Image = GmsManager.ImageAndFontBase.GdxViewerImages[(String)imageKey]};
             button.Height = height;
             button.Width = width;
@@ -134,11 +134,11 @@ HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE
         /// the standard 9-point font.
         /// </summary>
         internal static 
-  HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE AddTextButton (
+  HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton AddTextButton (
          object table ,int x,int y,int height,int width,object text,object toolTip  ,bool editable ,EventHandler<EventArgs> clickEventHandler)
         {
             var button = new 
-HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE
+HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton
 		{HFHMCJKCPDPMCJBMNFAALGKEAPCPFDJNIJIA = (String)text};
             button.Height = height;
             button.Width = width;
@@ -185,14 +185,14 @@ HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE
         /// Text button with the fixed ECCCGELFHFBOCAHMGNLBOGPOCKAMOEGDAOJK and the standard font, identified by name; the
         /// handler is attached after the button is placed.
         /// </summary>
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE AddButton (
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton AddButton (
         
          Eto.Forms.TableLayout table ,int x,int y,int width,
          String name,String title  ,EventHandler<EventArgs> ClickEvent)
         {
             var result = 
     new 
- HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE
+ HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton
 		();
             result.ID=name;
             result.Height = CHMHGLPNEEIHLIAMIIDJKDFJGIDAKFEBEJAN.ECCCGELFHFBOCAHMGNLBOGPOCKAMOEGDAOJK;

@@ -11,7 +11,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
     /// framed while marked as the current choice, and raises its click event on a left mouse
     /// release inside it while enabled.
     /// </summary>
-    internal class JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE : Drawable
+    internal class SymbolBarButton : Drawable
     {
         private Image image;
         private string text = "";
@@ -20,7 +20,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 
         internal event EventHandler<EventArgs> KBIONDEFNLELNNMAEKOLFFMHCBLNJCDIHFPL;
 
-        internal JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE()
+        internal SymbolBarButton()
         {
             Paint += OnButtonPaint;
             MouseUp += OnButtonMouseUp;

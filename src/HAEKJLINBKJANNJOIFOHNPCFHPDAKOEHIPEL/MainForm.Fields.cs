@@ -32,7 +32,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         internal PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.SearchBar OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB, MGMEDDEGDIGIPGGKIFAJIGGDCDILMACJPFOF;
 
         // symbol bar buttons: file, run and edit buttons, console, gdx merge and the editor switches
-        internal JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE KHFKCCOIFCFOFFGIDPIFFHJCLNGPFDFFNLKN, KKKGNJIDDKKGILKKKKDMCCACDBLMAJIEMKGG, NDOAPFKOPHCIGEJOPAAJFFBIPHBAPKAAEMBH,
+        internal SymbolBarButton KHFKCCOIFCFOFFGIDPIFFHJCLNGPFDFFNLKN, KKKGNJIDDKKGILKKKKDMCCACDBLMAJIEMKGG, NDOAPFKOPHCIGEJOPAAJFFBIPHBAPKAAEMBH,
             JJHLOHFAFKOPHMFFFHKFBBMKKDDJPLKLEOML, HAEMLKGNEEGKPCLCKFOHJHOHIIHDJHHGJHGO, DLBFPEMALEMBFMONDAKAJOGPHJJGJFFLKMMO, BDLDNHEMCDMLHIDLNLKOKOOLCGMIKEGJKBBE,
             BGMEKCEFEGACMEFNNNIJMDJMCLICALOBEGFM, MPCAFGKBKIFILIGLMIEICMMFOAKNEGKDCMKF, PPJIBMNAMLIFJPOEONEDLKLHBDPIAMCCNCNB, HACIBLPKJPPNKMFKDKEJCLPPBDMKBHIGAGIE,
             LOGLFJMCBOBJKKDGEPNABCBDMMLOILPKGJDJ, OGNOEKMJCOKJGIBHIPKBCNECLHJAAOMDGIPH, ACJJGPNJOFKNNOOHHICBBGIEODKLOPEMDCPD, IDDGCAMFEIEMHODBOPPNABDAIFIJNHCENJDF,
@@ -76,9 +76,9 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         /// A symbol-bar button showing the symbol-bar image imageKey with toolTip, placed in
         /// layout at column columnIndex of row rowIndex; columnIndex then points at the next cell.
         /// </summary>
-        internal JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE KEMMIJFGGFPODOHAJAJNKHGENOLKKIHIIHLP(TableLayout layout, int rowIndex, ref int columnIndex, int height, int width, string imageKey, string toolTip, EventHandler<EventArgs> click)
+        internal SymbolBarButton KEMMIJFGGFPODOHAJAJNKHGENOLKKIHIIHLP(TableLayout layout, int rowIndex, ref int columnIndex, int height, int width, string imageKey, string toolTip, EventHandler<EventArgs> click)
         {
-            JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE button = KEMMIJFGGFPODOHAJAJNKHGENOLKKIHIIHLP((Panel)null, height, width, imageKey, toolTip, click);
+            SymbolBarButton button = KEMMIJFGGFPODOHAJAJNKHGENOLKKIHIIHLP((Panel)null, height, width, imageKey, toolTip, click);
             layout.Add(button, columnIndex++, rowIndex);
             return button;
         }
@@ -86,9 +86,9 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         /// <summary>
         /// The same button, not yet placed: the caller puts it where it belongs.
         /// </summary>
-        internal JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE KEMMIJFGGFPODOHAJAJNKHGENOLKKIHIIHLP(Panel panel, int height, int width, string imageKey, string toolTip, EventHandler<EventArgs> click)
+        internal SymbolBarButton KEMMIJFGGFPODOHAJAJNKHGENOLKKIHIIHLP(Panel panel, int height, int width, string imageKey, string toolTip, EventHandler<EventArgs> click)
         {
-            JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE button = new JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE { Image = ImageAndFontBase.SymbolLeistenImages[imageKey] };
+            SymbolBarButton button = new SymbolBarButton { Image = ImageAndFontBase.SymbolLeistenImages[imageKey] };
             button.Height = height;
             button.Width = width;
             button.ToolTip = toolTip;

@@ -14,8 +14,8 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         [MethodImpl(MethodImplOptions.NoInlining)]
         private Panel CreateEditorSwitchPanel(
             int height, int buttonWidth,
-            out JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE gmsEditorButton,
-            out JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE gdxEditorButton)
+            out SymbolBarButton gmsEditorButton,
+            out SymbolBarButton gdxEditorButton)
         {
             TableLayout SymbolLeistenLayout = new TableLayout(2, 1);
             SymbolLeistenLayout.Padding = new Padding(Base.FileSystem == FileSystemEnum.Linux ? 3 : 2);

@@ -11,13 +11,13 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
     internal partial class SearchBar : GmsManager.Base
     {
         // Previous toggle, cancel, "Replace >>", search folding and the GDX search mode toggles.
-        internal JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE OBJLBFHMOHBMMCBILJNGHCGKGGGIPGPEOJJC;
+        internal SymbolBarButton OBJLBFHMOHBMMCBILJNGHCGKGGGIPGPEOJJC;
         internal GmsManagerPrepare.FlatButton cancelButton;
-        internal JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE showReplaceButton;
-        internal JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE searchFoldingButton;
-        internal JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE searchColRowsButton;
-        internal JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE searchValuesButton;
-        internal JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE searchSymbolsButton;
+        internal SymbolBarButton showReplaceButton;
+        internal SymbolBarButton searchFoldingButton;
+        internal SymbolBarButton searchColRowsButton;
+        internal SymbolBarButton searchValuesButton;
+        internal SymbolBarButton searchSymbolsButton;
         // The replace column and the row holding the search and, when shown, the replace column.
         internal TableLayout replaceLayout;
         internal TableLayout searchReplaceLayout;
@@ -27,22 +27,22 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         // The bar's buttons are made by the main form's button helpers.
         private MainForm buttonFactory => DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
 
-        private JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE AddToggleButton(MainForm factory, TableLayout layout, int row, ref int column, int height, int width, string imageKey, string toolTip, bool marked, EventHandler<EventArgs> clickHandler)
+        private SymbolBarButton AddToggleButton(MainForm factory, TableLayout layout, int row, ref int column, int height, int width, string imageKey, string toolTip, bool marked, EventHandler<EventArgs> clickHandler)
         {
             return AIFMLNIDGLDIJFLAKICDECKINDKHFPHIKKBM(factory, layout, row, ref column, height, width, imageKey, toolTip, marked, clickHandler);
         }
 
         /// <summary> A toggle showing text, in row 0 of the layout at column, column moved on. </summary>
-        private JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE AddCheckButton(MainForm factory, TableLayout layout, ref int column, int height, int width, string text, string toolTip, bool marked, EventHandler<EventArgs> clickHandler)
+        private SymbolBarButton AddCheckButton(MainForm factory, TableLayout layout, ref int column, int height, int width, string text, string toolTip, bool marked, EventHandler<EventArgs> clickHandler)
         {
-            JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE button = AddTextButton(layout, ref column, height, width, text, marked, clickHandler);
+            SymbolBarButton button = AddTextButton(layout, ref column, height, width, text, marked, clickHandler);
             button.ToolTip = toolTip;
             return button;
         }
 
-        private JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE AddTextButton(TableLayout layout, ref int column, int height, int width, string text, bool marked, EventHandler<EventArgs> clickHandler)
+        private SymbolBarButton AddTextButton(TableLayout layout, ref int column, int height, int width, string text, bool marked, EventHandler<EventArgs> clickHandler)
         {
-            JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE button = new JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE { HFHMCJKCPDPMCJBMNFAALGKEAPCPFDJNIJIA = text, Height = height, Width = width, BackgroundColor = Eto.Drawing.SystemColors.ControlLight, Font = new Eto.Drawing.Font(GmsManager.Base.StandardFontName, 8f) };
+            SymbolBarButton button = new SymbolBarButton { HFHMCJKCPDPMCJBMNFAALGKEAPCPFDJNIJIA = text, Height = height, Width = width, BackgroundColor = Eto.Drawing.SystemColors.ControlLight, Font = new Eto.Drawing.Font(GmsManager.Base.StandardFontName, 8f) };
             button.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(marked);
             button.KBIONDEFNLELNNMAEKOLFFMHCBLNJCDIHFPL += clickHandler;
             layout.Add(button, column++, 0);
@@ -71,7 +71,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         /// </summary>
         private void OnSearchOptionChanged(object sender, EventArgs e)
         {
-            JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE button = sender as JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE;
+            SymbolBarButton button = sender as SymbolBarButton;
             if (button != null && (button == EIGNINPDPPPGAGBMBGKDOFAHMBBKDBHFMOBH || button == IBOEINBBOLKACLIBJMIOBOJCJNDJEGGGCOPM || button == ANKCMEPLHPIMHBDOIEBCABEBFFJHEGJHLEIF))
             {
                 EIGNINPDPPPGAGBMBGKDOFAHMBBKDBHFMOBH.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(button == EIGNINPDPPPGAGBMBGKDOFAHMBBKDBHFMOBH);
@@ -99,7 +99,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         /// <summary> A GDX search mode toggle: it alone is marked and the mode list follows it. </summary>
         private void OnSearchModeClicked(object sender, EventArgs e)
         {
-            JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE[] modes = { searchColRowsButton, searchValuesButton, searchSymbolsButton, IBOEINBBOLKACLIBJMIOBOJCJNDJEGGGCOPM, ANKCMEPLHPIMHBDOIEBCABEBFFJHEGJHLEIF };
+            SymbolBarButton[] modes = { searchColRowsButton, searchValuesButton, searchSymbolsButton, IBOEINBBOLKACLIBJMIOBOJCJNDJEGGGCOPM, ANKCMEPLHPIMHBDOIEBCABEBFFJHEGJHLEIF };
             for (int index = 0; index < modes.Length; index++)
             {
                 modes[index].POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(modes[index] == sender);

@@ -53,9 +53,9 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         /// column moved on by one; marked when it starts as the current choice.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE AIFMLNIDGLDIJFLAKICDECKINDKHFPHIKKBM(MainForm owner, Eto.Forms.TableLayout layout, int row, ref int column, int height, int width, string imageKey, string toolTip, bool marked, EventHandler<EventArgs> clickHandler)
+        internal static SymbolBarButton AIFMLNIDGLDIJFLAKICDECKINDKHFPHIKKBM(MainForm owner, Eto.Forms.TableLayout layout, int row, ref int column, int height, int width, string imageKey, string toolTip, bool marked, EventHandler<EventArgs> clickHandler)
         {
-            JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE button = new JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE { Image = ImageAndFontBase.SymbolLeistenImages[imageKey], Height = height, Width = width, ToolTip = toolTip, BackgroundColor = Eto.Drawing.SystemColors.ControlLight };
+            SymbolBarButton button = new SymbolBarButton { Image = ImageAndFontBase.SymbolLeistenImages[imageKey], Height = height, Width = width, ToolTip = toolTip, BackgroundColor = Eto.Drawing.SystemColors.ControlLight };
             button.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(marked);
             button.KBIONDEFNLELNNMAEKOLFFMHCBLNJCDIHFPL += clickHandler;
             layout.Add(button, column++, row);

@@ -9,12 +9,12 @@ namespace TalroDor.Class
     {
         internal DropDown FontFamilyDropDown;
         internal ComboBox FontSizeComboBox;
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE BoldButton;
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE ItalicButton;
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE UnderlineButton;
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE AlignLeftButton;
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE AlignCenterButton;
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE AlignRightButton;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton BoldButton;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton ItalicButton;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton UnderlineButton;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton AlignLeftButton;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton AlignCenterButton;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton AlignRightButton;
         internal TextBox InputTextBox;
         private FontPanel TargetPanel;
         private bool _disposed;
@@ -223,7 +223,7 @@ namespace TalroDor.Class
         {
             try
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE button = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE)sender;
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton button = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton)sender;
                 // Focus moves to the target panel before the style is applied.
                 TargetPanel.Focus();
 
@@ -326,7 +326,7 @@ namespace TalroDor.Class
         {
             try
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE button = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE)sender;
+                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton button = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton)sender;
                 // A click that unchecks a button is ignored, so one alignment always stays
                 // selected. The handler runs only for the button that became checked.
                 if (!button.AIBACHBKONGGJNJGLLLMCAGFDPDIDMPIMDBP())
@@ -553,7 +553,7 @@ namespace TalroDor.Class
         /// for fontInfo.font. The family key must exist in FamilyStyles, or the indexer throws and
         /// the caller's catch logs the error.
         /// </summary>
-        private void ApplyStyleButton(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE button, ref GmsManager.GDXFontInformationenStruct fontInfo)
+        private void ApplyStyleButton(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton button, ref GmsManager.GDXFontInformationenStruct fontInfo)
         {
             // Turning a style off is accepted only when the family has a regular face. A family
             // without one keeps the flag set, so it is never left with no style it can render.
@@ -611,7 +611,7 @@ namespace TalroDor.Class
         /// a regular face gets its first available style, in the order bold, italic, underline,
         /// forced on and locked, so the text always maps to a real face.
         /// </summary>
-        private void UpdateStyleButtons(DropDown dropDown, ref HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE bold, ref HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE italic, ref HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFJEJCFBHEPMNBMBGMBGBPLEKHPHFDJHJOIE underline)
+        private void UpdateStyleButtons(DropDown dropDown, ref HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton bold, ref HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton italic, ref HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton underline)
         {
             GmsManager.FontInformationenJeFamilyVorhandenStruct styles = GmsManagerPrepare.FontManager.AvailableFonts[dropDown.SelectedValue.ToString()];
             bold.Enabled = styles.BoldAvailable;
