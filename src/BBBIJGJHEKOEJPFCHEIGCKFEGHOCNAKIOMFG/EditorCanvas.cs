@@ -379,7 +379,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         [SpecialName]
-        internal IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF GetPreviewDocument() {
+        internal IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher GetPreviewDocument() {
             if(GetCurrentEntry() != null) {
                 return GetCurrentEntry().HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC;
             }

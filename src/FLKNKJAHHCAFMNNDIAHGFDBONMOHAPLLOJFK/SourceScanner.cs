@@ -27,7 +27,7 @@ namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
 
         private System.String text;
 
-        internal IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC;
+        internal IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC;
 
         internal System.String[] SetElements;
 
@@ -249,7 +249,7 @@ namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal bool KNHLOAEFEPAKJKOGNFMCINPIGFFEFNDKCJLE(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF lines, System.Collections.Generic.List<System.Collections.Generic.List<System.Int32>> SpecialCharactesJeZeile, System.Int32 firstLine, System.Int32 lastLine, ref System.Int32 lineNr, ref System.Int32 column, out System.Char foundChar, System.Collections.Generic.HashSet<System.Char> SuchChars, System.Char defaultChar)
+        internal bool KNHLOAEFEPAKJKOGNFMCINPIGFFEFNDKCJLE(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher lines, System.Collections.Generic.List<System.Collections.Generic.List<System.Int32>> SpecialCharactesJeZeile, System.Int32 firstLine, System.Int32 lastLine, ref System.Int32 lineNr, ref System.Int32 column, out System.Char foundChar, System.Collections.Generic.HashSet<System.Char> SuchChars, System.Char defaultChar)
         {
             foundChar = defaultChar;
             for (int index = lineNr; index >= firstLine; index--)
@@ -270,7 +270,7 @@ namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal bool FindNextCharInLines(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF lines, System.Collections.Generic.List<System.Collections.Generic.List<System.Int32>> SpecialCharactesJeZeile, System.Collections.Generic.List<System.Collections.Generic.List<System.Tuple<int, int>>> QuotesPaareJeZeile, ref System.Int32 lineNr, ref System.Int32 column, out System.Char foundChar, System.Collections.Generic.HashSet<System.Char> SuchChars, System.Char defaultChar)
+        internal bool FindNextCharInLines(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher lines, System.Collections.Generic.List<System.Collections.Generic.List<System.Int32>> SpecialCharactesJeZeile, System.Collections.Generic.List<System.Collections.Generic.List<System.Tuple<int, int>>> QuotesPaareJeZeile, ref System.Int32 lineNr, ref System.Int32 column, out System.Char foundChar, System.Collections.Generic.HashSet<System.Char> SuchChars, System.Char defaultChar)
         {
             foundChar = defaultChar;
             // The line number is only updated on success, so on failure the caller keeps its

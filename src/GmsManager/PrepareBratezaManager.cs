@@ -41,7 +41,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
             return NeuText;
         }
 
-        private void ReadCommentFlags(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF file, bool evaluate, ref CommentsStruct commentSigns)
+        private void ReadCommentFlags(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher file, bool evaluate, ref CommentsStruct commentSigns)
         {
             bool inText = false;
 
@@ -126,7 +126,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
         /// sign still unset falls back to a consensus of the already open files' settings, or to
         /// the global defaults in AGDLateCommentCharacter.
         /// </summary>
-        private void BBFPILKKKHFNNIOHANEGLLEIGLBDIEBGPHDF(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF file, ref CommentsStruct commentSigns, List<CommentsStruct> VorhandeneComments)
+        private void BBFPILKKKHFNNIOHANEGLLEIGLBDIEBGPHDF(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher file, ref CommentsStruct commentSigns, List<CommentsStruct> VorhandeneComments)
         {
             char cfirstplace = AGDLateCommentCharacter.CommentFirstPlaceChar;
             string ceol = AGDLateCommentCharacter.CommentEOLString;

@@ -14,7 +14,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         /// returned, with whether a comment changed.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal CommentFoldingAnalyzer(object verwaltung, GmsManager.CommentsStruct comments, HighlightedDocumentTab quelle, ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF zeilen,
+        internal CommentFoldingAnalyzer(object verwaltung, GmsManager.CommentsStruct comments, HighlightedDocumentTab quelle, ZeilenSpeicher zeilen,
             int geloeschteZeilen, int eingefuegteZeilen, ref int anfangsZeile, int aktuelleZeile, int endZeile, out int maxZeile, int endeSpalte, int aenderungStartSpalte, int aenderungEndSpalte,
             ref List<List<Tuple<int, int>>> quotesPaare, ref List<List<int>> quotePositionen, ref List<List<Tuple<int, GmsManager.CommentTyp>>> kommentarMarker,
             ref List<GmsManager.CommentPositionenStruct> kommentare, ref List<GmsManager.CodeFoldingPositionStruct> codeFoldings, ref List<GmsManager.CodeFoldingPositionStruct> zusatzCodeFoldings,

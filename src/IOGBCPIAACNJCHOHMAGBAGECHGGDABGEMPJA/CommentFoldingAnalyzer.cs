@@ -47,7 +47,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         private string KommentarZeichen;
         private string NeuerZeilenText;
         private string ZeilenTextDanach;
-        private ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF Zeilen;
+        private ZeilenSpeicher Zeilen;
 
         /// <summary> Code-Foldings: code evaluating
         /// </summary>
@@ -847,7 +847,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
              out List<GmsManager.CodeFoldingPositionStruct> zusatzCodeFoldings, out List<List<int>> quotesJeZeile)
         {
             bool neuAngelegt;
-            ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF bereich;
+            ZeilenSpeicher bereich;
             int zeile;
             quotesJeZeile = new List<List<int>>();
             neuAngelegt = false;
@@ -879,7 +879,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             else
             {
-                bereich = new ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF(Zeilen.DFFDAMHFGJLHEJPBOEJNKCAGHFJAJMKJPPEP,
+                bereich = new ZeilenSpeicher(Zeilen.DFFDAMHFGJLHEJPBOEJNKCAGHFJAJMKJPPEP,
                     Zeilen.CBNFICNBKDHNHPMBKDFDDHOABJPHAAKGAFBH(AnfangsZeile, EndZeile - AnfangsZeile + 1));
             }
             AnzahlZeichenKumuliert   // Liste mit NrOfCharsCumulated

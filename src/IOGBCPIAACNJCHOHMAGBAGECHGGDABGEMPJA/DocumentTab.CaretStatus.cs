@@ -72,11 +72,11 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         /// Reads the contents of a text file, retrying in case of a potential IOException.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool PIDHKMFFLPDGOHDIMOBHONFNPEJDNGMHLBEF(object FileName, out ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF Lines) {
+        internal static bool PIDHKMFFLPDGOHDIMOBHONFNPEJDNGMHLBEF(object FileName, out ZeilenSpeicher Lines) {
             string[] ReadLines;
             bool result = PIDHKMFFLPDGOHDIMOBHONFNPEJDNGMHLBEF((string)FileName, out ReadLines);
             // A failed read yields an empty line store, not null.
-            Lines = result ? (new ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF(false, ReadLines.ToList())) : (new ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF(false, new List<string>()));
+            Lines = result ? (new ZeilenSpeicher(false, ReadLines.ToList())) : (new ZeilenSpeicher(false, new List<string>()));
             return(result);
         }// end ReadAllLines
         
@@ -85,7 +85,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         /// Trim End
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void TrimEndLines(ref ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF Lines) {
+        internal static void TrimEndLines(ref ZeilenSpeicher Lines) {
             // Each line keeps its index; only trailing whitespace is removed, and an all-blank
             // line becomes an empty string. The new instance copies the flag from the old one, and
             // the caller's reference is replaced.
@@ -94,7 +94,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             for (Counter = 0; Counter < Lines.Count; Counter++) {
                 Trimmed[Counter] = Lines[Counter].TrimEnd();
             }
-            Lines = new ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF(Lines.DFFDAMHFGJLHEJPBOEJNKCAGHFJAJMKJPPEP, Trimmed.ToList());
+            Lines = new ZeilenSpeicher(Lines.DFFDAMHFGJLHEJPBOEJNKCAGHFJAJMKJPPEP, Trimmed.ToList());
         }
 
         /// <summary>

@@ -14,7 +14,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
             JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM = motherUnit;
             KHEEICADAIMAGMKGLGFEEMDEFLMJNJANEMGH = errorType;
             // An empty document still has one empty line.
-            HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC = new ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF(false, new System.Collections.Generic.List<string> { "" });
+            HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC = new ZeilenSpeicher(false, new System.Collections.Generic.List<string> { "" });
             OMKMEKLIMMEAKCMODLJHCHDNLLOGIPHMMMEJ = new System.Text.StringBuilder();
             // No text typed yet: the key edits hand it to the analysis as the inserted text.
             OIOOCKAFCLAGBHDFHJKKEMJBNNPIDFIEGFBA = "";

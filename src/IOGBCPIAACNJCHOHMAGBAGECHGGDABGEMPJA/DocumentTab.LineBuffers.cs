@@ -10,7 +10,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal void AllocateLineBuffers(
-                    ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF lines, 
+                    ZeilenSpeicher lines, 
                     int lineIndex, 
                     int bufferIndex, 
                     ref JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType[][] primaryMarks, 
@@ -28,7 +28,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal void MAPCJAIFHCIGPANBJPHJJFBMFALKDKMEBHDI(
-                    ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF lines, 
+                    ZeilenSpeicher lines, 
                     int[] lineIndices, 
                     out StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] primaryMarks, 
                     out StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] secondaryMarks, 

@@ -15,10 +15,10 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         {
             string endung = Path.GetExtension(datei).ToUpper();
             bool istListingDatei = endung == ".LST" || endung == ".LOG";
-            ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF zeilen;
+            ZeilenSpeicher zeilen;
 
             if (endung == ".LST")
-                zeilen = new ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF(true, datei);
+                zeilen = new ZeilenSpeicher(true, datei);
             else
             {
                 if (!PIDHKMFFLPDGOHDIMOBHONFNPEJDNGMHLBEF(datei, out zeilen))

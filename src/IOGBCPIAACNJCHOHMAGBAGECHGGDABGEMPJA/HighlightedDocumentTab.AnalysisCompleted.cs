@@ -59,7 +59,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             try
             {
                 argument = (object[])e.Argument;
-                HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC = (ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF)argument[0];
+                HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC = (ZeilenSpeicher)argument[0];
                 CommentsStruct commentsStructure = (CommentsStruct)argument[1];
                 num = 0;
                 // The lists are passed by ref so the constructor fills the fields that are

@@ -197,7 +197,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         /// loop, so the file's later errors stay unadjusted.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void AdjustErrorPositionsOfFile(string dateiName1, IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF lst)
+        internal void AdjustErrorPositionsOfFile(string dateiName1, IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher lst)
         {
             List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse> indexErrorList;
             if (errorsByFile == null) { return; }

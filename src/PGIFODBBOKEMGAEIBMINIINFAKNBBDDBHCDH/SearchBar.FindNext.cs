@@ -391,7 +391,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         {
             public string VerknuepfteZeilen;
             public int ZeilenNrMin;
-            public IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF AlleZeilen;
+            public IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher AlleZeilen;
             public ConcurrentQueue<ConcurrentZeilenNrAndWordStruct> ConcurrentOrUnwantedZeilenNrQueue;
             public bool ForeachCancel;
             public Exception excOut;

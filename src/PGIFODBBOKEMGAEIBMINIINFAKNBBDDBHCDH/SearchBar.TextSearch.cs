@@ -14,7 +14,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
     private void MCNPBDLDHLMKLAGPIBCDEACDAGGBJFMKKEAO(
       ref DoWorkEventArgs workArgs,
       string dateiPfad,
-      IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF zeilen,
+      IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher zeilen,
       int dateiIndex,
       string[] dateien)
     {
@@ -162,7 +162,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
             {
               if (this.GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.CancellationPending)
                 break;
-              IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF lstCDKomplett;
+              IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher lstCDKomplett;
               // Cached content is used only for files that are not .lst. .lst files and files
               // missing from the cache are loaded again.
               if (this.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(folderPathKomplett) && Path.GetExtension(folderPathKomplett).ToLower() != ".lst")

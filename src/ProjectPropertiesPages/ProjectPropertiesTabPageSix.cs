@@ -1212,7 +1212,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
         /// Only the first 50 lines are searched, and the begin line must match case-sensitively at
         /// the start of the line.
         /// </summary>
-        private bool FindHeaderStart(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF lines, out int headerStart)
+        private bool FindHeaderStart(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher lines, out int headerStart)
         {
             headerStart = 0;
             int maxLines = Math.Min(lines.Count, 50);
@@ -1260,7 +1260,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
         /// taken into the header. headerEnd is -1 when no end marker is found. firstForeignLine is
         /// the first line that is not part of the header.
         /// </summary>
-        private void FindHeaderEnd(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF lines, int headerStart, string frame, out bool endFound, out int headerEnd, out bool foreignFound, out int firstForeignLine)
+        private void FindHeaderEnd(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher lines, int headerStart, string frame, out bool endFound, out int headerEnd, out bool foreignFound, out int firstForeignLine)
         {
             endFound = false;
             foreignFound = false;
@@ -1303,7 +1303,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
             mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.OEBLEBGNAGNPJKDBFALGELFAAKAIEPGPMNIJ(baseFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, baseFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, baseFile.HPFGDIDKMIAAEAJMHJKGELGABGOFCOABKJAA, baseFile.DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, true, true, false, false, GmsManager.ErrorType.none, true);
 
             IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab source = project.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[baseFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD];
-            IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF lines = source.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC;
+            IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher lines = source.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC;
             headerFrame = new string(newCommentChar, 4);
             string oldFrame = new string(oldCommentChar, 4);
             string header = BuildHeader();

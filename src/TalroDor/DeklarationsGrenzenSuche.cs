@@ -98,7 +98,7 @@ namespace TalroDor
         internal static void SucheLetztesReserviertesWort(object zeilen, List<GaldalorManager.CommentPositionenStruct> CommentPositionenListe, object kontext, int startZeile, int zeile, int startSpalte, ref int gefundeneSpalte, out string gefundenesWort)
         {
             gefundenesWort = "";
-            string zeilenText = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF)zeilen)[zeile];
+            string zeilenText = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher)zeilen)[zeile];
             int kommentarIndex = 0;
             // Comments are removed from the line before searching, so reserved words inside
             // comments are ignored.
@@ -128,7 +128,7 @@ namespace TalroDor
         internal static void SucheErstesReserviertesWort(object zeilen, List<GaldalorManager.CommentPositionenStruct> CommentPositionenListe, object kontext, int zeile, int startZeile, int position, ref int gefundeneSpalte, out string gefundenesWort)
         {
             gefundenesWort = "";
-            string zeilenText = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF)zeilen)[zeile];
+            string zeilenText = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher)zeilen)[zeile];
             int kommentarIndex = 0;
             zeilenText = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.IPFGJBBNLPNDJIIKOPKCCICFBDLODIOCCCNP(CommentPositionenListe,kontext,ref kommentarIndex,zeilenText,zeile);
             List<Tuple<int, string>> gefundeneWoerter = new List<Tuple<int, string>>();
@@ -185,7 +185,7 @@ namespace TalroDor
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SucheDeklarationsEnde(object daten, object kontext, List<GaldalorManager.CommentPositionenStruct> CommentPositionenListe, int startZeile, int startSpalte, System.Tuple<int, int> NaechsterDeklarationsAnfang, int maxZeile, out int endZeile, out int endSpalte)
         {
-            IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF zeilen = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab)daten).HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC;
+            IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher zeilen = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab)daten).HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC;
             List<List<Tuple<int, int>>> zeilenBereiche = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab)daten).AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG;
             List<List<int>> zeilenPositionen = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab)daten).FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI;
             endSpalte = -1;
@@ -260,7 +260,7 @@ namespace TalroDor
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SucheDeklarationsAnfang(object daten, object kontext, List<GaldalorManager.CommentPositionenStruct> CommentPositionenListe, int startZeile, int startSpalte, System.Tuple<int, int> VorherigesDeklarationsEnde, int minZeile, out int anfangZeile, out int anfangSpalte)
         {
-            IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF zeilen = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab)daten).HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC;
+            IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher zeilen = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab)daten).HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC;
             List<List<int>> zeilenPositionen = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab)daten).FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI;
             anfangSpalte = -1;
             anfangZeile = startZeile;

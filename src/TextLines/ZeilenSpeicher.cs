@@ -6,7 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
-    internal class ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF : IDisposable {
+    internal class ZeilenSpeicher : IDisposable {
 
         internal bool DFFDAMHFGJLHEJPBOEJNKCAGHFJAJMKJPPEP;
         bool disposed;
@@ -15,7 +15,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
         List<string> AlleZeilen;
 
         #region Dispose
-        ~ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF() => Dispose(false);
+        ~ZeilenSpeicher() => Dispose(false);
         public void Dispose() { Dispose(true); GC.SuppressFinalize(this); }
 
         internal void Dispose(bool disposing) {
@@ -74,7 +74,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
         internal string FPENLHMNEKCDEPILIMLINICNLBGGIFDEKKDO(string trenner, int start, int anzahl) { return String.Join(trenner, AlleZeilen.GetRange(start, anzahl)); }
 
 
-        internal ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF(bool ausDatei, List<string> AlleZeilen_) {
+        internal ZeilenSpeicher(bool ausDatei, List<string> AlleZeilen_) {
             DFFDAMHFGJLHEJPBOEJNKCAGHFJAJMKJPPEP = ausDatei;
             AlleZeilen = AlleZeilen_;
         }
@@ -84,7 +84,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
         /// (the last entry closes the last line) and a line is read from the file when asked for;
         /// otherwise the file's lines are held in memory.
         /// </summary>
-        internal ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF(bool ausDatei, string datei) {
+        internal ZeilenSpeicher(bool ausDatei, string datei) {
             DFFDAMHFGJLHEJPBOEJNKCAGHFJAJMKJPPEP = ausDatei;
             Dateipfad = datei;
             if (!ausDatei) { AlleZeilen = sio::File.ReadAllLines(datei, gms.TextFileFormatEncoding).ToList(); return; }

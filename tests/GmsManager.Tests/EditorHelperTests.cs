@@ -58,7 +58,7 @@ namespace GmsManager.Tests
             GmsManager.Base.TextFileFormatEncoding = System.Text.Encoding.GetEncoding(28591);
             string datei = System.IO.Path.GetTempFileName();
             System.IO.File.WriteAllText(datei, "eins\nzwei\ndrei");
-            var zeilen = new IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF(true, datei);
+            var zeilen = new IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher(true, datei);
             Assert.Equal(3, zeilen.Count);
             Assert.Equal("zwei", zeilen[1].TrimEnd());
             // The last line has no break; the end of the file closes it.
