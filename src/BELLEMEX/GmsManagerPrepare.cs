@@ -12,7 +12,7 @@ namespace BELLEMEX
     {
         internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm Manager;
 
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH worker;
+        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker worker;
         private bool removedSelectedDimension;
         private bool isFiltered;
         private bool isVariableOrEquation;
@@ -89,7 +89,7 @@ namespace BELLEMEX
         /// Takes over the settings and data of the source.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void LoadSettings(CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData source, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH backgroundWorker)
+        private void LoadSettings(CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData source, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker backgroundWorker)
         {
             worker = backgroundWorker;
             valueCount = source.JKOJHDEHNLLDAELNENCEJAEAJHEBDJGGOCLC;
@@ -808,7 +808,7 @@ namespace BELLEMEX
         /// Prepares the record index and the rows of the source.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void PrepareRowIndex(CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData source, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH backgroundWorker)
+        internal void PrepareRowIndex(CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData source, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker backgroundWorker)
         {
             // Without this data of the source there is nothing to prepare and all fields stay
             // unchanged.

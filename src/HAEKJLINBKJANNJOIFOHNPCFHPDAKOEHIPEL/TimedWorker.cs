@@ -11,20 +11,20 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
     /// <summary>
     /// UITimer
     /// </summary>
-    class IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH : BackgroundWorker
+    class TimedWorker : BackgroundWorker
     {
         private UITimer timer;
         private object argument;
         private bool disposed;
 
-        public IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH()
+        public TimedWorker()
         {
             timer = new UITimer();
             timer.Interval = 1;
             timer.Elapsed += Timer_Elapsed;
         }
 
-        ~IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH()
+        ~TimedWorker()
         {
             PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB(false);
         }

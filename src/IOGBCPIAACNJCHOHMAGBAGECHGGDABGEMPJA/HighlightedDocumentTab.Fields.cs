@@ -11,7 +11,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         /// <summary>Set once an insert has gone through the highlighted text handling.</summary>
         internal bool NIKHMBCLFMPNDJJKOHLGFOJBABJAAHLKEPIC;
         /// <summary>Background worker of the full analysis (declarations, comments, foldings).</summary>
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH FELINLCJIPNLJAHACIGMDFHBJDLFJONELAAG;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker FELINLCJIPNLJAHACIGMDFHBJDLFJONELAAG;
         /// <summary>Word suggestions of this document.</summary>
         internal HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ.SuggestionProvider OLBIFPPJDGKJFHCLCFGMHLNJOEHJCPJFLODN;
 
@@ -23,7 +23,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab tabPage, string tempPath, string motherUnit, GmsManager.ErrorType errorType)
             : base(mainForm, workspace, directory, tabPage, tempPath, motherUnit, errorType)
         {
-            FELINLCJIPNLJAHACIGMDFHBJDLFJONELAAG = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH { WorkerSupportsCancellation = true };
+            FELINLCJIPNLJAHACIGMDFHBJDLFJONELAAG = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker { WorkerSupportsCancellation = true };
             FELINLCJIPNLJAHACIGMDFHBJDLFJONELAAG.DoWork += new System.ComponentModel.DoWorkEventHandler(JLGIJHLJIDPBGNHBPBINNOGADHPHBPHOLMAL);
             FELINLCJIPNLJAHACIGMDFHBJDLFJONELAAG.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(HFAOPCEPFMOJBMAPJIOKIJHMNJOAHNPLOJGA);
         }

@@ -64,7 +64,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 		internal sealed class cq
 		{
 			public GdxReaderWriter sh;
-			public IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH backgroundWorkerErzeugungsStrukt;
+			public TimedWorker backgroundWorkerErzeugungsStrukt;
 		}
 
 		/// <summary>

@@ -22,7 +22,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
         /// <returns>FileError wenn Daten nicht gelesen wurden. none bei Erfolg.</returns> 
         /// <exception cref="SystemException">In Exception wird System-Feherfunktion aufgerufen.</exception> 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal ErrorType ReadSymbol(string symbolNameUpper, IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH worker)
+        internal ErrorType ReadSymbol(string symbolNameUpper, TimedWorker worker)
         {
             var backgroundWorkerErzeugungsStrukt = worker;
 

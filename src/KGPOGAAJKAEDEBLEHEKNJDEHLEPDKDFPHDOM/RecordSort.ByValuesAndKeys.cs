@@ -28,7 +28,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         /// below its size; the order holds one record index per position.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void LCGKIIFIFLILMDEPPNLPOPCFGJEMDHGKJOFP(IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH worker, int[][] keys, int count, int valueDimension, bool columns, int[] sizes, ref int[] order)
+        internal static void LCGKIIFIFLILMDEPPNLPOPCFGJEMDHGKJOFP(TimedWorker worker, int[][] keys, int count, int valueDimension, bool columns, int[] sizes, ref int[] order)
         {
             SortByKeys(worker, keys, null, null, count, sizes, ref order);
         }
@@ -37,7 +37,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         /// As above, with each key first mapped to the position of its element in the domain.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void LCGKIIFIFLILMDEPPNLPOPCFGJEMDHGKJOFP(IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH worker, int[][] keys, int[][] elementMapping, int[] dimensionList, int count, int valueDimension, bool columns, int[] sizes, ref int[] order)
+        internal static void LCGKIIFIFLILMDEPPNLPOPCFGJEMDHGKJOFP(TimedWorker worker, int[][] keys, int[][] elementMapping, int[] dimensionList, int count, int valueDimension, bool columns, int[] sizes, ref int[] order)
         {
             SortByKeys(worker, keys, elementMapping, dimensionList, count, sizes, ref order);
         }
@@ -47,13 +47,13 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         /// lower, upper or scale index.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void OMCANBPCCGDDGCNAPAELLHHILGHJADLNDHJF(IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH worker, int[][] keys, int count, int valueDimension, bool columns, int[] sizes, ref int[] order, int upLoPosition)
+        internal static void OMCANBPCCGDDGCNAPAELLHHILGHJADLNDHJF(TimedWorker worker, int[][] keys, int count, int valueDimension, bool columns, int[] sizes, ref int[] order, int upLoPosition)
         {
             SortByKeys(worker, keys, null, null, count, sizes, ref order);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void OMCANBPCCGDDGCNAPAELLHHILGHJADLNDHJF(IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH worker, int[][] keys, int[][] elementMapping, int[] dimensionList, int count, int valueDimension, bool columns, int[] sizes, ref int[] order, int upLoPosition)
+        internal static void OMCANBPCCGDDGCNAPAELLHHILGHJADLNDHJF(TimedWorker worker, int[][] keys, int[][] elementMapping, int[] dimensionList, int count, int valueDimension, bool columns, int[] sizes, ref int[] order, int upLoPosition)
         {
             SortByKeys(worker, keys, elementMapping, dimensionList, count, sizes, ref order);
         }
@@ -61,7 +61,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         // Least significant key first, each pass a stable counting sort, so the first key decides.
         // The records sorted are those of the order (all, or those a filter kept); a record past
         // the stored ones is a further value of the one at its position.
-        private static void SortByKeys(IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH worker, int[][] keys, int[][] elementMapping, int[] dimensionList, int count, int[] sizes, ref int[] order)
+        private static void SortByKeys(TimedWorker worker, int[][] keys, int[][] elementMapping, int[] dimensionList, int count, int[] sizes, ref int[] order)
         {
             int size = count == 0 ? order.Length : keys[0].Length;
             int[] result = order.ToArray();

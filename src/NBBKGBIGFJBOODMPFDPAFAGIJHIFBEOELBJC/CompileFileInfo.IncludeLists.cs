@@ -106,10 +106,10 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
             DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO = comments;
             parentFiles = new List<GmsManager.MutterDateiUndDateiName>();
             CIMFGCCMFPMCEAIPEIBFHNGJOBGDAAENLLBB = new Prepare.LstFileAnalyzer(mainForm);
-            compileWorker = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH { WorkerSupportsCancellation = true };
+            compileWorker = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker { WorkerSupportsCancellation = true };
             compileWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(CompileWorkerDoWork);
             compileWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(CompileWorkerCompleted);
-            referenceWorker = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH { WorkerSupportsCancellation = true };
+            referenceWorker = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker { WorkerSupportsCancellation = true };
             referenceWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(ReferenceWorkerDoWork);
             referenceWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(ReferenceWorkerCompleted);
             EEIEENFGHJKFPDCMAPFHDEIBLMBDFAMANLGL = new Eto.Forms.UITimer { Interval = GmsManager.BaseUni.SteuerungsDateiInformationen.CompileWaitMillisecs };

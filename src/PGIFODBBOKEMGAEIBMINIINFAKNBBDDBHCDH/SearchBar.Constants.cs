@@ -32,11 +32,11 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         internal SearchBar(MainForm mainForm)
         {
             DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = mainForm;
-            GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI = new IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
+            GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI = new TimedWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
             GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.DoWork += HGMIIJGMMEOCBILOIDMHMCIECMKHCOPMJCDI;
             GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.ProgressChanged += OnTextSearchProgress;
             GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.RunWorkerCompleted += OnTextSearchCompleted;
-            JANKPEGDMEGFCDJHAFMDHNLKEAODCDKOCGDB = new IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
+            JANKPEGDMEGFCDJHAFMDHNLKEAODCDKOCGDB = new TimedWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
             JANKPEGDMEGFCDJHAFMDHNLKEAODCDKOCGDB.DoWork += StartSearch;
             JANKPEGDMEGFCDJHAFMDHNLKEAODCDKOCGDB.ProgressChanged += MHCCIICJIJEFIOADEFEHKPHKIDMMCLIJBFHH;
             JANKPEGDMEGFCDJHAFMDHNLKEAODCDKOCGDB.RunWorkerCompleted += PAAMCNCBLCOFNNFFGHEHIONEJDEEPBMOJHHC;

@@ -23,7 +23,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
     internal partial class SearchBar : GmsManager.Base
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private bool AMHMOAICKIEDKLJFFKOJJLPMNKNCPJBCBBHM(IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH worker, ref DoWorkEventArgs args, SymbolValueTable grid, int startColumn, int endColumn, int visibleCount)
+        private bool AMHMOAICKIEDKLJFFKOJJLPMNKNCPJBCBBHM(TimedWorker worker, ref DoWorkEventArgs args, SymbolValueTable grid, int startColumn, int endColumn, int visibleCount)
         {
             int[][] columnIndices = grid.IBDADGJLMLEAAJMIDOKEOLBEFGAEHPDEIEHN(GmsManager.ColumnRowsBoth.Col, startColumn, endColumn, visibleCount, ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM, ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.HHLIAODBKGLACMIJDABHCHFGDMKMOLPEOPJF, OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC);
             string[] headerCells;
@@ -54,7 +54,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private bool ReportValueRow(IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH worker, ref DoWorkEventArgs args, double[] values, int rowIndex, int lineNumber)
+        private bool ReportValueRow(TimedWorker worker, ref DoWorkEventArgs args, double[] values, int rowIndex, int lineNumber)
         {
             string[] cells = new string[values.Length];
             // Sets carry membership, not quantities, so any non-zero value is shown as "Y" and
@@ -86,7 +86,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private bool EKCENNAKGPMOCAIBCHOBOFDNKHIHNKIMOPOK(IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH worker, ref DoWorkEventArgs args, SymbolValueTable grid, int startColumn, int startRow, int lastRow, int columnEnd)
+        private bool EKCENNAKGPMOCAIBCHOBOFDNKHIHNKIMOPOK(TimedWorker worker, ref DoWorkEventArgs args, SymbolValueTable grid, int startColumn, int startRow, int lastRow, int columnEnd)
         {
             bool rowFlag = false;
             // skipCombinations is passed by ref into the fill call, which may change it between
@@ -159,7 +159,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private bool ICILHOPGJOLOFJEAJPKDMEGNOAABPGHHJBAD(IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH worker, ref DoWorkEventArgs args)
+        private bool ICILHOPGJOLOFJEAJPKDMEGNOAABPGHHJBAD(TimedWorker worker, ref DoWorkEventArgs args)
         {
             // The symbol list is expected at index 2 of the worker argument array.
             List<string> symbolNames = (List<string>)((object[])args.Argument)[2];

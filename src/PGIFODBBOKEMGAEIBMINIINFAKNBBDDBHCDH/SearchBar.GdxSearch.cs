@@ -10,7 +10,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH {
         /// Worker, der in den Werten sucht
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private bool SearchValues(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH worker, ref System.ComponentModel.DoWorkEventArgs e)
+        private bool SearchValues(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker worker, ref System.ComponentModel.DoWorkEventArgs e)
         {
             BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable searcher = new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable();
             int rowCount, columnCount, startIndex;
@@ -32,7 +32,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH {
         /// Worker, der blockweise in den Zeilen sucht
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private bool SearchRows(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH worker, ref System.ComponentModel.DoWorkEventArgs e)
+        private bool SearchRows(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker worker, ref System.ComponentModel.DoWorkEventArgs e)
         {
             BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable searcher = new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable();
             int rowCount, startIndex, endIndex, blockEnd;
@@ -78,7 +78,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH {
         /// Worker, der blockweise in den Spalten sucht
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private bool SearchColumns(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH worker, ref System.ComponentModel.DoWorkEventArgs e)
+        private bool SearchColumns(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker worker, ref System.ComponentModel.DoWorkEventArgs e)
         {
             BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable searcher = new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable();
             int columnCount, startIndex, endIndex, blockEnd;

@@ -24,8 +24,8 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         private int resultCount;
         private bool hasChanges;
 
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH searchBox;
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH replaceBox;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker searchBox;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker replaceBox;
         private Eto.Forms.UITimer searchTimer;
         private Eto.Forms.UITimer refreshTimer;
         private string lastSearchText;

@@ -28,7 +28,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
         internal Dictionary<string, long> symbolPositions = new Dictionary<string, long>();
         private Dictionary<double, int> valueIndex = new Dictionary<double, int>();
         private Dictionary<string, List<string>> elementLists = new Dictionary<string, List<string>>();
-        internal IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH DEBCAFODNGCPOEDKLDPDKLGBMHLMIBKEGBCE = null;
+        internal TimedWorker DEBCAFODNGCPOEDKLDPDKLGBMHLMIBKEGBCE = null;
         internal Dictionary<bratezaLMUpLoEnum, double> defaultValues = null;
         internal bool LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = false;
         internal bool isDone = false;

@@ -14,7 +14,7 @@ namespace ZALTARIA
         // ReSharper restore InconsistentNaming
         private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm rowNameSource;
         private GdxPage parent;
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH BAEHLNCONLHIKKAMLNBNINCDKIINHCAFFMJG;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker BAEHLNCONLHIKKAMLNBNINCDKIINHCAFFMJG;
 
         /// <summary>The working thread.</summary>
         private DoWorkEventHandler doWorkHandler;
@@ -47,7 +47,7 @@ namespace ZALTARIA
             doWorkHandler = OnDoWork;
             progressChangedHandler = OnProgressChanged;
             runWorkerCompletedHandler = OnRunWorkerCompleted;
-            BAEHLNCONLHIKKAMLNBNINCDKIINHCAFFMJG = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH();
+            BAEHLNCONLHIKKAMLNBNINCDKIINHCAFFMJG = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker();
             BAEHLNCONLHIKKAMLNBNINCDKIINHCAFFMJG.WorkerSupportsCancellation = true;
             BAEHLNCONLHIKKAMLNBNINCDKIINHCAFFMJG.DoWork += doWorkHandler;
             BAEHLNCONLHIKKAMLNBNINCDKIINHCAFFMJG.ProgressChanged += progressChangedHandler;

@@ -42,7 +42,7 @@ namespace ZALTARIA {
             KMIDNHBOLMAKLPPPELMLHEPOKHHCFCNNHBAB = new UITimer { Interval = 100d };
             KMIDNHBOLMAKLPPPELMLHEPOKHHCFCNNHBAB.Elapsed += FELOHDEBBPCBIKJGAHEDNPPLDLBAPFGKJHDM;
             // Worker of the save of the GDX file; its completion is BOLIBGNBHJODNAPAFONBPHELGALMPLJFNBGK.
-            AIDECKIPCPFPDKEAGOMJNCPLPJEFCCNKDELO = new IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH();
+            AIDECKIPCPFPDKEAGOMJNCPLPJEFCCNKDELO = new TimedWorker();
             // The column scroll bar the grids share, the Sum/Min/Max grid and the values grid,
             // each in its side of the tool panel's header/grid splitter.
             KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE = new PCHDEMNCCHFHCFANGFGNACCIENCKIPBNOEEF(null) { ScrollOrientation = Orientation.Horizontal };

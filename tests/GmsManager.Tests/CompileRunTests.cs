@@ -70,8 +70,8 @@ namespace GmsManager.Tests
         }
 
         // A worker asked to start is at work from then on: it starts on the next tick of its timer.
-        static bool Busy(IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH worker) => worker.IsBusy
-            || ((gms::Eto.Forms.UITimer)typeof(IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH).GetField("timer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(worker)).Enabled;
+        static bool Busy(TimedWorker worker) => worker.IsBusy
+            || ((gms::Eto.Forms.UITimer)typeof(TimedWorker).GetField("timer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(worker)).Enabled;
 
         // Waits until the instant compile that opening the base file started is over, its
         // results read.

@@ -59,7 +59,7 @@ namespace GmsManager.Tests
             string path = Write(false);
             var r = new Gdx(null);
             r.FBJGCINLMJKOONOPEEEBNGDBBJLFAEIHLNBD(path, path, false);
-            Assert.Equal(ErrorType.none, r.ReadSymbol("p", new IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH()));
+            Assert.Equal(ErrorType.none, r.ReadSymbol("p", new TimedWorker()));
             Assert.Equal(new[] { 2, 3 }, r.FGBLNNIANNAGGCFLEJCIEGFHMBBEMDGGHHHL);
             Assert.Equal(new[] { 1, 3 }, r.LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG[0]);
             Assert.Equal(new[] { 1, 2, 0 }, r.DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI[1]);

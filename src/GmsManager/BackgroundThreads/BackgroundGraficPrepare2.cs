@@ -19,7 +19,7 @@ namespace GmsManager.BackgroundThreads
         private Bitmap backgroundImage; // Hintergundbild
         private Graphics controlGraphics; // ControlGrafik
         private DoWorkEventArgs doWorkEventArgs;
-        private IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH workArguments;
+        private TimedWorker workArguments;
         private Pen linePen; // Linienart
         private Color[] outputColors; // Farbausgang
         internal RectangleF visibleArea; // Sichtbarer Bereich

@@ -12,7 +12,7 @@ namespace GmsManager.Grafik
         private LEEPPDFODNKNONMADODMKCGHFMBIMFFFKIPM.BCODJGHOGEILHDHCLMIEJJENHGAEKEGDOFMK chartDefinition;
         internal Eto.Forms.Panel panel;
         internal Eto.Forms.Form form;
-        internal IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH worker;
+        internal TimedWorker worker;
         internal Eto.Forms.Drawable chartDrawable;
         internal Eto.Forms.Drawable overlayDrawable;
         internal Eto.Drawing.Bitmap chartBitmap;

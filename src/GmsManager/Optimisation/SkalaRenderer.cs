@@ -13,7 +13,7 @@ namespace GmsManager.Optimisation
         private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm chartHelper;
         private ZALTARIA.GdxPage gridSystem;
         private ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.ChartView chartRectangle;
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH worker;
+        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker worker;
 
         private System.ComponentModel.DoWorkEventArgs workArgs;
         private GmsManager.ChartSkalaSeiteFixedEnum fixedSide;
@@ -80,7 +80,7 @@ namespace GmsManager.Optimisation
         internal SkalaRenderer(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainForm)
         {
             chartHelper = mainForm;
-            worker = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH { WorkerSupportsCancellation = true };
+            worker = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker { WorkerSupportsCancellation = true };
             worker.DoWork += Worker_DoWork;
             worker.RunWorkerCompleted += Worker_RunWorkerCompleted;
         }
