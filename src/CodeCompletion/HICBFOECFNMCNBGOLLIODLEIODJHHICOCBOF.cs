@@ -16,7 +16,7 @@ namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
             ersteZeile = Math.Max(ersteZeile, Math.Max(0, vorherigesDeklarationsEnde.Item1));
             for (int zeile = line; zeile >= ersteZeile; zeile--)
             {
-                string text = CPDDPGJMKNNNJNPJPLDFCLBFMJJMLOENODMC.PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF(comments, commentList, editor.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[zeile], zeile);
+                string text = SourceScanner.PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF(comments, commentList, editor.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[zeile], zeile);
                 int ende = zeile == line ? Math.Min(column, text.Length) : text.Length;
                 int untergrenze = zeile == vorherigesDeklarationsEnde.Item1 ? vorherigesDeklarationsEnde.Item2 + 1 : 0;
                 int semikolon = -1;

@@ -5,7 +5,7 @@ using System.Linq;
 using GmsManager;
 
 namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ {
-    internal partial class SuggestionProvider : FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.CPDDPGJMKNNNJNPJPLDFCLBFMJJMLOENODMC {
+    internal partial class SuggestionProvider : FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.SourceScanner {
 
         [System.Runtime.CompilerServices.MethodImpl (System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SuggestDomainElements (GmsManager.DeklarationsInformationenStruct declaration, int line, int column, string lastWord)

@@ -5,7 +5,7 @@ using System.Text;
 
 namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
 {
-    internal class CPDDPGJMKNNNJNPJPLDFCLBFMJJMLOENODMC : IDisposable
+    internal class SourceScanner : IDisposable
     {
         internal GmsManager.CommentsStruct DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO;
 

@@ -12,7 +12,7 @@ namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
   /// Collects the bracket and comma positions of a loop header, with lines stored relative to the
   /// enclosing block's start line.
   /// </summary>
-  internal class LoopHeaderScanner : CPDDPGJMKNNNJNPJPLDFCLBFMJJMLOENODMC
+  internal class LoopHeaderScanner : SourceScanner
   { LoopInformationenStruct _loopInformationenStruct;private Tuple<int, int> _returnParamList;
     private Tuple<int, int> _putDeclarationBegin;
     private Tuple<int, int> _loopConditionVariables;

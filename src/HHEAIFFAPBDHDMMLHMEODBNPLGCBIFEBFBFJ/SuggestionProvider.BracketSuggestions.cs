@@ -5,7 +5,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
     using System.Runtime.CompilerServices;
     using FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK;
 
-    internal partial class SuggestionProvider : CPDDPGJMKNNNJNPJPLDFCLBFMJJMLOENODMC
+    internal partial class SuggestionProvider : SourceScanner
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         int KDAJKIJCENDINHACPBPGDDMHGELBLNKNOMPE(

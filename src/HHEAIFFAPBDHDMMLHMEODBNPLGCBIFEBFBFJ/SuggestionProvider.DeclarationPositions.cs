@@ -6,7 +6,7 @@ using FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK;
 
 namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ 
 {
-	partial class SuggestionProvider : CPDDPGJMKNNNJNPJPLDFCLBFMJJMLOENODMC
+	partial class SuggestionProvider : SourceScanner
 	{
 		private bool FOCNGHDIOLGAGEBDBHMFBNIOEFEDIBCELHOJ (DeklarationsInformationenStruct DIS, int aktuelleZeile, int pos, int startwert)
 		{
@@ -160,7 +160,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 
 			sonderfall = false;
 			posAlt = pos;
-			CPDDPGJMKNNNJNPJPLDFCLBFMJJMLOENODMC.GDIDALAJOFDOAFBCOGBFMGICBCMFADICEDKD (textMathF, FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI [zeile], ref pos, out buchstabe, endZeichenSpezial, '\n', false);
+			SourceScanner.GDIDALAJOFDOAFBCOGBFMGICBCMFADICEDKD (textMathF, FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI [zeile], ref pos, out buchstabe, endZeichenSpezial, '\n', false);
 			// A dot preceded by whitespace inside the scanned span does not count as a member dot
 			// at level 0; it is reported as a blank, which makes the caller return early.
 			if (pos > -1 && pos < textMathF.Length - 1 && posAlt > pos + 1 && punktLevel == 0 && buchstabe == '.' && textMathF.Substring (pos, posAlt - pos + 1).TrimStart ().Contains (' '))

@@ -9,7 +9,7 @@ using System.Linq;
 
 namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 {
-	internal partial class SuggestionProvider : FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.CPDDPGJMKNNNJNPJPLDFCLBFMJJMLOENODMC
+	internal partial class SuggestionProvider : FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.SourceScanner
 	{
 		#region Felder
 

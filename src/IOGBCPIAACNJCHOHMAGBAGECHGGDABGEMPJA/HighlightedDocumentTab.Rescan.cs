@@ -208,7 +208,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
                 includierteSuchworte = "";
             }
             String[] includierteWoerter = includierteSuchworte.Split('\r');
-            HashSet<char> ListeVonTrennungsZeichen = CPDDPGJMKNNNJNPJPLDFCLBFMJJMLOENODMC.ADOJCFNNDPMNIMKNIBMIMNIHEKBNCMAGFPME(includierteSuchworte, excludierteSuchworte, true);
+            HashSet<char> ListeVonTrennungsZeichen = SourceScanner.ADOJCFNNDPMNIMKNIBMIMNIHEKBNCMAGFPME(includierteSuchworte, excludierteSuchworte, true);
             try {
                 if (startRowZuLoeschendeNeuSuche == 0 && BJOMEHJPKNCLGDHLPHDPFEGPDGIIHCGJNHON.Count == 0) {
                     // An empty document has already returned, so this value is always greater than

@@ -11,7 +11,7 @@ namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
     /// <summary>
     /// Analysiert eine Deklaration (Systemname, Deklarationssymbole, Set-Definitionen, Elemente und Beschreibungen).
     /// </summary>
-    internal partial class DeclarationAnalyzer : CPDDPGJMKNNNJNPJPLDFCLBFMJJMLOENODMC
+    internal partial class DeclarationAnalyzer : SourceScanner
     {
         private Einstellungen einstellungen;
         private SymbolTypen symbolTyp;
