@@ -6,10 +6,10 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
     using GmsManager;
 
-    internal class ANFHOCGKJAIDPENDOMCFJCJMILBFEACGGALK : ButtonMenuItem
+    internal class CheckMarkMenuItem : ButtonMenuItem
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal ANFHOCGKJAIDPENDOMCFJCJMILBFEACGGALK(string text, bool isChecked, EventHandler<EventArgs> onClick)
+        internal CheckMarkMenuItem(string text, bool isChecked, EventHandler<EventArgs> onClick)
         {
             this.Text = text;
             this.Click += onClick;

@@ -61,28 +61,28 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 EventHandler<EventArgs> CloseLstLogWithBaseEvent)
         {
             PPMPLBIPPKEMPBKJIJNALLCIBDELGHAJHOJP = new ButtonMenuItem { Text = "GMS Manager..." };
-            GCMFMKIFMKONMKDKLICIDMLBBOBJHPJEBPMN = new ANFHOCGKJAIDPENDOMCFJCJMILBFEACGGALK( 
+            GCMFMKIFMKONMKDKLICIDMLBBOBJHPJEBPMN = new CheckMarkMenuItem( 
                 "List of symbols", info.ShowSetParVarGMSTrue, ChangeSetParVarStatus);
-            IBJFGMANPMNCNCAONJCDPIKDPNMLGCLDKJEK = new ANFHOCGKJAIDPENDOMCFJCJMILBFEACGGALK( "Bottom bar", true, ChangeBottomBarStatus);
-            PBEHFJJEMFOKCHABAHKLCOKHOFNGCNKBONLF = new ANFHOCGKJAIDPENDOMCFJCJMILBFEACGGALK( 
+            IBJFGMANPMNCNCAONJCDPIKDPNMLGCLDKJEK = new CheckMarkMenuItem( "Bottom bar", true, ChangeBottomBarStatus);
+            PBEHFJJEMFOKCHABAHKLCOKHOFNGCNKBONLF = new CheckMarkMenuItem( 
                 "Row numbers", info.ShowRowNumberGMSTrue, ChangeRowNumbersStatus);
-            IIHBOOKOHJDDGBHHICIGDHICOLDJCFPFHFHO = new ANFHOCGKJAIDPENDOMCFJCJMILBFEACGGALK( 
+            IIHBOOKOHJDDGBHHICIGDHICOLDJCFPFHFHO = new CheckMarkMenuItem( 
                 "Formatting", info.ShowFormattingGMSTrue, ChangeFormattingStatus);
-            LNCFKPNOAKLPKJGIBMFNENLKDDOJCIDABPFA = new ANFHOCGKJAIDPENDOMCFJCJMILBFEACGGALK( 
+            LNCFKPNOAKLPKJGIBMFNENLKDDOJCIDABPFA = new CheckMarkMenuItem( 
                 "Compile options", info.ShowCompileOptionsGMSTrue, ChangeCompileOtionsStatus);
-            OKFNGFKMCOHCEELOMDMNPKBDIGFODEAACHEH = new ANFHOCGKJAIDPENDOMCFJCJMILBFEACGGALK( 
+            OKFNGFKMCOHCEELOMDMNPKBDIGFODEAACHEH = new CheckMarkMenuItem( 
                 "Error results", info.ShowErrorsGMSTrue, ChangeErrorStatus);
-            DCCJFKMEGKKKHGNJNIMJFDJBGNCCHLEMJNFP = new ANFHOCGKJAIDPENDOMCFJCJMILBFEACGGALK( 
+            DCCJFKMEGKKKHGNJNIMJFDJBGNCCHLEMJNFP = new CheckMarkMenuItem( 
                 "Search bar (on the top)", info.ShowSearchOnTopGMSTrue, ChangeSearchBarOnTopStatus);
-            LGMJAHLFDBIIINNLCBELNPOGLOMOIGHNNAJH = new ANFHOCGKJAIDPENDOMCFJCJMILBFEACGGALK( 
+            LGMJAHLFDBIIINNLCBELNPOGLOMOIGHNNAJH = new CheckMarkMenuItem( 
                 "Search results", info.ShowSearchGMSTrue, ChangeSearchStatus);
-            HFMCKJIKAAGBKNGMCCEPCEDIEPFHMIJOKACG = new ANFHOCGKJAIDPENDOMCFJCJMILBFEACGGALK( 
+            HFMCKJIKAAGBKNGMCCEPCEDIEPFHMIJOKACG = new CheckMarkMenuItem( 
                 "File structure", info.ShowTreeViewFileListGMSTrue, ShowTreeView);
-            FMLCBJFBOOBJKOPGKNJGINBGEIEOJIIACJIE = new ANFHOCGKJAIDPENDOMCFJCJMILBFEACGGALK( 
+            FMLCBJFBOOBJKOPGKNJGINBGEIEOJIIACJIE = new CheckMarkMenuItem( 
                 "Show list file after execution", info.ShowListFileAfterRunGMSTrue, ShowListFileAfterRun);
-            KJOOJLBPDPFJFHNJEOKIOBGNHHHENFKMCGKO = new ANFHOCGKJAIDPENDOMCFJCJMILBFEACGGALK( 
+            KJOOJLBPDPFJFHNJEOKIOBGNHHHENFKMCGKO = new CheckMarkMenuItem( 
                 "Activated auto complete", info.ShowAutoCompleteGMSTrue, ShowAutoComplete);
-            JKFIJFABPHCACKAHNGFOEOGMHODEKCPBBGNL = new ANFHOCGKJAIDPENDOMCFJCJMILBFEACGGALK( 
+            JKFIJFABPHCACKAHNGFOEOGMHODEKCPBBGNL = new CheckMarkMenuItem( 
                 "Close .lst and .log file together with base file", info.CloseLstLogWithBaseTrue, CloseLstLogWithBaseEvent);
 
             PPMPLBIPPKEMPBKJIJNALLCIBDELGHAJHOJP.Items.AddRange( new MenuItem[]
@@ -117,25 +117,25 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 EventHandler<EventArgs> ShowTreeView)
         {
             KMGDCKNOCGCGPCAEGMMIKHLCDEKFAEJNDINJ = new ButtonMenuItem { Text = "GDX Editor..." };
-            FJBAMDMIDHBLBBNKJKOOPFKGNEDCDNLEDLOH = new ANFHOCGKJAIDPENDOMCFJCJMILBFEACGGALK( 
+            FJBAMDMIDHBLBBNKJKOOPFKGNEDCDNLEDLOH = new CheckMarkMenuItem( 
                 "List of symbols", info.ShowSetParVarGDXTrue, ChangeSetParVarStatus);
             // The bottom bar starts checked no matter what the settings hold.
-            ANAHABDHJKINIDHKJHHKPEHGJOJPACNCNCEO = new ANFHOCGKJAIDPENDOMCFJCJMILBFEACGGALK( "Bottom bar", true, ChangeBottomBarStatus);
-            JIHOOMKKAOEEIPFFJLDJACDEDBMNPEPIPHFG = new ANFHOCGKJAIDPENDOMCFJCJMILBFEACGGALK( 
+            ANAHABDHJKINIDHKJHHKPEHGJOJPACNCNCEO = new CheckMarkMenuItem( "Bottom bar", true, ChangeBottomBarStatus);
+            JIHOOMKKAOEEIPFFJLDJACDEDBMNPEPIPHFG = new CheckMarkMenuItem( 
                 "Formatting", info.ShowFormattingGDXTrue, ChangeTabControlGridSystemStatus);
-            NMGIANGBINPBDINAOHILBJFEBLICBGIJIFJH = new ANFHOCGKJAIDPENDOMCFJCJMILBFEACGGALK( 
+            NMGIANGBINPBDINAOHILBJFEBLICBGIJIFJH = new CheckMarkMenuItem( 
                 "Statistics", info.ShowStatisticsGDXTrue, ChangeTabControlGridSystemStatus);
-            JPGJCIMJCEGDGEPFHJOLGBCPBMMGJGAFNHCO = new ANFHOCGKJAIDPENDOMCFJCJMILBFEACGGALK( 
+            JPGJCIMJCEGDGEPFHJOLGBCPBMMGJGAFNHCO = new CheckMarkMenuItem( 
                 "Sort Options", info.ShowSortGDXTrue, ChangeTabControlGridSystemStatus);
-            KPGGMLBGOJAPALMHOGGHFMEKGFMOIJOCDPLE = new ANFHOCGKJAIDPENDOMCFJCJMILBFEACGGALK( 
+            KPGGMLBGOJAPALMHOGGHFMEKGFMOIJOCDPLE = new CheckMarkMenuItem( 
                 "Copy & Paste Options", info.ShowCopyPasteGDXTrue, ChangeTabControlGridSystemStatus);
-            HACBLFMOELKLBGFBJDPMDDFFLLLLLDJKDLHJ = new ANFHOCGKJAIDPENDOMCFJCJMILBFEACGGALK( 
+            HACBLFMOELKLBGFBJDPMDDFFLLLLLDJKDLHJ = new CheckMarkMenuItem( 
                 "Show & Hide Options", info.ShowShowHideGDXTrue, ChangeTabControlGridSystemStatus);
-            JGAOOCAAKJMLMHBNNCPBJFMLDLCNLCNCAPHE = new ANFHOCGKJAIDPENDOMCFJCJMILBFEACGGALK( 
+            JGAOOCAAKJMLMHBNNCPBJFMLDLCNLCNCAPHE = new CheckMarkMenuItem( 
                 "Chart Options", info.ShowChartsGDXTrue, ChangeTabControlGridSystemStatus);
-            JLHNKAHJOCOFLCOLDMGKEJIANKODDMNEDOLG = new ANFHOCGKJAIDPENDOMCFJCJMILBFEACGGALK( 
+            JLHNKAHJOCOFLCOLDMGKEJIANKODDMNEDOLG = new CheckMarkMenuItem( 
                 "Search Results", info.ShowSearchGDXTrue, ChangeTabControlGridSystemStatus);
-            AKLGCGHNKGCGEBNKAHLDGLOHGDHMGKHMHDOD = new ANFHOCGKJAIDPENDOMCFJCJMILBFEACGGALK( 
+            AKLGCGHNKGCGEBNKAHLDGLOHGDHMGKHMHDOD = new CheckMarkMenuItem( 
                 "File structure", info.ShowTreeViewFileListGDXTrue, ShowTreeView);
 
             KMGDCKNOCGCGPCAEGMMIKHLCDEKFAEJNDINJ.Items.AddRange( new[]
@@ -172,35 +172,35 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 
             // "Normal" is checked for both the original and the hdmi resolution types, so these
             // two share one menu entry.
-            JFAJNLHLAABCAIPHFCHJHMAJNPJLNJEEEGEC = new ANFHOCGKJAIDPENDOMCFJCJMILBFEACGGALK(
+            JFAJNLHLAABCAIPHFCHJHMAJNPJLNJEEEGEC = new CheckMarkMenuItem(
                     "Normal", 
                     Fonts.ScreenResolutionType == ScreenResolutionType.original ||
                     Fonts.ScreenResolutionType == ScreenResolutionType.hdmi,
                     ChangeResolutionStatus);
 
-            HEBNGPIOKGMNOGLJIDHIHOPMKCBBFPLKNJMN = new ANFHOCGKJAIDPENDOMCFJCJMILBFEACGGALK(
+            HEBNGPIOKGMNOGLJIDHIHOPMKCBBFPLKNJMN = new CheckMarkMenuItem(
                     "1.5x Zoom", Fonts.ScreenResolutionType == ScreenResolutionType.k25, 
                     ChangeResolutionStatus);
 
-            GAHGJGIOANHIJJOEDLBAFCOLCEPGJFBGLCGN = new ANFHOCGKJAIDPENDOMCFJCJMILBFEACGGALK(
+            GAHGJGIOANHIJJOEDLBAFCOLCEPGJFBGLCGN = new CheckMarkMenuItem(
                     "2x Zoom", Fonts.ScreenResolutionType == ScreenResolutionType.k4, ChangeResolutionStatus);
 
             // The check state follows the current FontSizePlus offset, so exactly one of these
             // items is checked when the offset is between 0 and 4, and none when it is outside
             // that range.
-            HNGAMGFKIBJCMMIECBCHAGKKHKGEJOEPGFGG = new ANFHOCGKJAIDPENDOMCFJCJMILBFEACGGALK(
+            HNGAMGFKIBJCMMIECBCHAGKKHKGEJOEPGFGG = new CheckMarkMenuItem(
                     "Default font size", Fonts.FontSizePlus == 0, ChangeFontSize);
 
-            AJPCDMHIEGDHAMPBLJDEEBLEAKODODBGMGJD = new ANFHOCGKJAIDPENDOMCFJCJMILBFEACGGALK(
+            AJPCDMHIEGDHAMPBLJDEEBLEAKODODBGMGJD = new CheckMarkMenuItem(
                     "Font size of all controls + 1", Fonts.FontSizePlus == 1, ChangeFontSize);
 
-            JOBAOIJFEFNEMGFPGALEFPLHLJPCNKOGIECK = new ANFHOCGKJAIDPENDOMCFJCJMILBFEACGGALK(
+            JOBAOIJFEFNEMGFPGALEFPLHLJPCNKOGIECK = new CheckMarkMenuItem(
                     "Font size of all controls + 2", Fonts.FontSizePlus == 2, ChangeFontSize);
 
-            BGNHKKFINEMACMENMDKLNDDJKDDIPADNDKPL = new ANFHOCGKJAIDPENDOMCFJCJMILBFEACGGALK(
+            BGNHKKFINEMACMENMDKLNDDJKDDIPADNDKPL = new CheckMarkMenuItem(
                     "Font size of all controls + 3", Fonts.FontSizePlus == 3, ChangeFontSize);
 
-            LPGFIKBALJOOKJAKCAFOKEMELKGKEDHJMPAH = new ANFHOCGKJAIDPENDOMCFJCJMILBFEACGGALK(
+            LPGFIKBALJOOKJAKCAFOKEMELKGKEDHJMPAH = new CheckMarkMenuItem(
                     "Font size of all controls + 4", Fonts.FontSizePlus == 4, ChangeFontSize);
 
             // Only the default, +1 and +2 sizes go into the submenu. The +3 and +4 items and the
