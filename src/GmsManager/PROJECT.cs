@@ -93,10 +93,10 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                                 // The list is recreated empty and receives a default entry before
                                 // the replace call, and it is passed on after the replace, so the
                                 // call order matters.
-                                codeFile.PNCDMIGAAMBGMOHLJDILBLAEILDIPHDEJLNE = new List<IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab.HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD>();
+                                codeFile.PNCDMIGAAMBGMOHLJDILBLAEILDIPHDEJLNE = new List<IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab.UndoRecord>();
                                 codeFile.ECFMMDFDKDPHIDCOOAFFHJOKPFFMNLNKPKBO = false;
                                 codeFile.KGHELKCNLNHDGPPGJBGPIIHGCPGJGGOBOLIN(false);
-                                codeFile.PNCDMIGAAMBGMOHLJDILBLAEILDIPHDEJLNE.Add(default(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab.HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD));
+                                codeFile.PNCDMIGAAMBGMOHLJDILBLAEILDIPHDEJLNE.Add(default(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab.UndoRecord));
                                 codeFile.MNBKKJCFPADAKEHKBGCPKGNDGOCDHPKMNMCB(ALFGGOKKEJPPCGDFIEEKOLOBNEPKLBDEHJLP.Text, selStartLine, selEndLine, selStartColumn, selEndColumn, false, false, GmsManager.ReplaceType.ReplaceNext, false, out isReplaced, false);
                                 codeFile.LMJCPOKPPIEGOLFEKCFKLCHNAMCMJACHHGIK.BDCLLHJJANBCIDKFHGPDLBIJHICDCGOPKMEK(codeFile.PNCDMIGAAMBGMOHLJDILBLAEILDIPHDEJLNE, true);
                                 codeFile.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.PCLNCAPNCBDAPDEKMAAGNFKLBECEGEDEBJNG.Enabled = true;

@@ -30,7 +30,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 
             bool selection = FCDHFEOJMBADPKNNEOEMAKEDOKBNNDIPNCFJ() || ECFMMDFDKDPHIDCOOAFFHJOKPFFMNLNKPKBO;
             OIONAHDHNBFICAOPCKABMFGAJHNDMMFOCLLF(selection, out firstLine, out lastLine, out firstColumn, out lastColumn);
-            PNCDMIGAAMBGMOHLJDILBLAEILDIPHDEJLNE = new List<HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD>();
+            PNCDMIGAAMBGMOHLJDILBLAEILDIPHDEJLNE = new List<UndoRecord>();
 
             // Without a configured comment character, '*' is used.
             commentChar = OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF()?.DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO.CommentFirstPlaceChar ?? '*';
@@ -49,7 +49,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                     {
                         // Each removed character adds one entry with two empty strings. The list
                         // is handed over as a whole after the loop.
-                        var entry = default(HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD);
+                        var entry = default(UndoRecord);
                         entry.HFHMCJKCPDPMCJBMNFAALGKEAPCPFDJNIJIA = "";
                         entry.GICHPHLNLEPEMAKICNPEAFMBDJIMFEEOKCGE = "";
                         PNCDMIGAAMBGMOHLJDILBLAEILDIPHDEJLNE.Add(entry);

@@ -378,17 +378,17 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         /// 0 is read before the loop.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void BICLKGCPHFLHNLCLDDAFHDLCCIKNLHEFNKFI(List<HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD> restorableItems)
+        private void BICLKGCPHFLHNLCLDDAFHDLCCIKNLHEFNKFI(List<UndoRecord> restorableItems)
         {
             string[] newLines;
             bool cancel;
             // Item 0 is the one the loop handles last. After the loop it may be swapped for item 1
             // or for the last item.
-            HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD firstLyaout = restorableItems[0];
+            UndoRecord firstLyaout = restorableItems[0];
             int undoCount = restorableItems.Count;
             for (int s3 = restorableItems.Count - 1; s3 >= 0; s3--)
             {
-                HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD actualUndoLayout = restorableItems[s3];
+                UndoRecord actualUndoLayout = restorableItems[s3];
                 // Tab edits without a block always use DontReplace. All other edits start from the
                 // default.
                 ReplaceType replace = (actualUndoLayout.NOENNMMOBPGFIOKGENAJBAKLIDILPLHKEKPN == GaldalorManager.EditType.DeletedTabNoBlock || actualUndoLayout.NOENNMMOBPGFIOKGENAJBAKLIDILPLHKEKPN == GaldalorManager.EditType.InsertedTabNoBlock) ? ReplaceType.DontReplace : default(ReplaceType);

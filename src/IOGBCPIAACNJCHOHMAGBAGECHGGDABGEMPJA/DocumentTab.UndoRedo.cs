@@ -11,11 +11,11 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 	internal partial class DocumentTab : TextPassBase
 	{
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void CBOIDAHOKGFPHEOKBLOHGLOELBMNLCCAKFFG(List<DocumentTab.HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD> restorableItems)
+		private void CBOIDAHOKGFPHEOKBLOHGLOELBMNLCCAKFFG(List<DocumentTab.UndoRecord> restorableItems)
 		{
-			DocumentTab.HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD restorableItem1 = restorableItems[0];
+			DocumentTab.UndoRecord restorableItem1 = restorableItems[0];
 			int count = restorableItems.Count;
-			foreach (DocumentTab.HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD restorableItem in restorableItems)
+			foreach (DocumentTab.UndoRecord restorableItem in restorableItems)
 			{
 				// Tab edits without a block are always replayed as ReplaceTab, whatever the list
 				// size.
@@ -172,7 +172,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 		{
 			if (noRecord)
 				return;
-			DocumentTab.HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD restorableItem = new DocumentTab.HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD();
+			DocumentTab.UndoRecord restorableItem = new DocumentTab.UndoRecord();
 			switch (UseReplaceType)
 			{
 				case GmsManager.ReplaceType.none:
@@ -185,12 +185,12 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 					// Plain and tab edits become a one-item entry at once. A copy of the list is
 					// handed over and the field is then reset, so later edits cannot change the
 					// stored entry.
-					this.PNCDMIGAAMBGMOHLJDILBLAEILDIPHDEJLNE = new List<DocumentTab.HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD>()
+					this.PNCDMIGAAMBGMOHLJDILBLAEILDIPHDEJLNE = new List<DocumentTab.UndoRecord>()
 					{
 						restorableItem
 					};
 					this.LMJCPOKPPIEGOLFEKCFKLCHNAMCMJACHHGIK.BDCLLHJJANBCIDKFHGPDLBIJHICDCGOPKMEK(this.PNCDMIGAAMBGMOHLJDILBLAEILDIPHDEJLNE.ToList(), mergeUndo);
-					this.PNCDMIGAAMBGMOHLJDILBLAEILDIPHDEJLNE = new List<DocumentTab.HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD>();
+					this.PNCDMIGAAMBGMOHLJDILBLAEILDIPHDEJLNE = new List<DocumentTab.UndoRecord>();
 					break;
 				case GmsManager.ReplaceType.ReplaceNext:
 				case GmsManager.ReplaceType.ReplaceAll:

@@ -97,7 +97,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB(true);
         }
         /// <summary>One recorded edit of the undo list.</summary>
-        internal struct HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD
+        internal struct UndoRecord
         {
             /// <summary>Kind of edit.</summary>
             internal EditType NOENNMMOBPGFIOKGENAJBAKLIDILPLHKEKPN;

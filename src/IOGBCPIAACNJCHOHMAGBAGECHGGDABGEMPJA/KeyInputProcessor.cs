@@ -17,7 +17,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker Worker;
         private Eto.Forms.UITimer _timer;
         internal List<EventPositionUndKeyOderChar> NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE;
-        private List<DocumentTab.HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD> _items;
+        private List<DocumentTab.UndoRecord> _items;
         private bool _disposed;
         internal int MGJPHDEHKFENEKHPBOMFHNAKKOENJDFOABFN;
         internal int IOCIDCKLJOKKDPNDPMODOOOEKLAGPPANIAAA;
@@ -47,7 +47,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             _mainForm = mainForm;
             LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC = document.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC;
             NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE = new List<EventPositionUndKeyOderChar>();
-            _items = new List<DocumentTab.HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD>();
+            _items = new List<DocumentTab.UndoRecord>();
             Worker = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker();
             Worker.WorkerReportsProgress = true;
             Worker.DoWork += OnDoWork;

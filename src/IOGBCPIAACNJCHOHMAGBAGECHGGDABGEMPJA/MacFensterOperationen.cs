@@ -258,7 +258,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             int AnfZeile, EndZeile, AnfSpalte, EndSpalte;
             string VarTextAbw;
             int XPos;
-            HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD Var;
+            UndoRecord Var;
             bool FlStrSel;
             bool T;
 
@@ -272,7 +272,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 
             OIONAHDHNBFICAOPCKABMFGAJHNDMMFOCLLF(FlStrSel, out AnfZeile, out EndZeile, out AnfSpalte, out EndSpalte);
 
-            PNCDMIGAAMBGMOHLJDILBLAEILDIPHDEJLNE = new List<HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD>();
+            PNCDMIGAAMBGMOHLJDILBLAEILDIPHDEJLNE = new List<UndoRecord>();
 
             // Kommentarzeichen bestimmen
             if (OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF() != null)
@@ -289,7 +289,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             // Kommentarzeichen in jede selektierte Zeile einfuegen
             while (XPos <= EndZeile)
             {
-                Var = default(HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD);
+                Var = default(UndoRecord);
                 Var.HFHMCJKCPDPMCJBMNFAALGKEAPCPFDJNIJIA = "";
                 Var.GICHPHLNLEPEMAKICNPEAFMBDJIMFEEOKCGE = "";
                 PNCDMIGAAMBGMOHLJDILBLAEILDIPHDEJLNE.Add(Var);

@@ -43,7 +43,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
             // finds no stale matches.
             LAKGEIKPHFMFMAJBFOBDPMMICCMGHPOADNAM.Remove(document.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC);
 
-            document.PNCDMIGAAMBGMOHLJDILBLAEILDIPHDEJLNE = new List<IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab.HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD>();
+            document.PNCDMIGAAMBGMOHLJDILBLAEILDIPHDEJLNE = new List<IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab.UndoRecord>();
             document.ECFMMDFDKDPHIDCOOAFFHJOKPFFMNLNKPKBO = false;
             document.KGHELKCNLNHDGPPGJBGPIIHGCPGJGGOBOLIN(false);
 
@@ -76,7 +76,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                     int start = match.SuchWortPositionenStart[positionIndex];
                     int end = start + match.SuchTextLaenge[GmsManager.MathBase.Min(positionIndex, match.SuchTextLaenge.Count - 1)];
 
-                    IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab.HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD marker = default(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab.HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD);
+                    IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab.UndoRecord marker = default(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab.UndoRecord);
                     // One empty marker is added per replaced occurrence, so the marker list count
                     // equals the number of replacements made.
                     marker.HFHMCJKCPDPMCJBMNFAALGKEAPCPFDJNIJIA = "";
