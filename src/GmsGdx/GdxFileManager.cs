@@ -20,7 +20,7 @@ namespace GmsGdx
         internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK;
         internal JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.SymbolPane FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP;
         internal Dictionary<string, ZALTARIA.GdxPage> JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE;
-        internal Dictionary<string, PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA> KGMNNAJPOCGLIBHGNILILGDHLPLJIOEBNGFH;
+        internal Dictionary<string, PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GdxSymbolData> KGMNNAJPOCGLIBHGNILILGDHLPLJIOEBNGFH;
         internal Dictionary<string, Dictionary<string, BratezaSymbolVereinfachtStruct>> ALBLAJJDOMLPBCHOANKAOJOIKNHPBOIAMLEE;
         internal bool IsDisposed;
         internal string HMDLIAMAOAAKGFFHGGFDHEOJDLOHDLNHNLPP;
@@ -165,7 +165,7 @@ namespace GmsGdx
             this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL.Visible = false;
             HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.OOAKLBEOKKAMMPJAILJEBCOJFNCOHGLKOFCA(directory, filepath);
             ZALTARIA.GdxPage page = new ZALTARIA.GdxPage(this, filepath, errorType, refresh);
-            PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA reader = new PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA(this.Owner, filepath, false, true, out readError);
+            PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GdxSymbolData reader = new PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GdxSymbolData(this.Owner, filepath, false, true, out readError);
             if (readError != ErrorType.none)
             {
                 // A refused file takes its tab with it and leaves the symbol pane answering.

@@ -144,9 +144,9 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SymbolDatenFiltern()
         {
-            PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA quelle;
+            GdxSymbolData quelle;
             quelle = LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP.JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM;
-            PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA ziel = new PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA();
+            GdxSymbolData ziel = new GdxSymbolData();
             // Nothing has been filled yet, so there is nothing to filter.
             if (BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN == null)
             {
@@ -789,7 +789,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         internal void IIOHIKACAEOCEBAADOLNILDGKPDFFIKONLDM(
             ref DoWorkEventArgs workerArgs,
             CompileFileInfo dokument,
-            PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA symbolDaten,
+            GdxSymbolData symbolDaten,
             string quelle)
         {
             string[] zeilen;

@@ -176,7 +176,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                 if (IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.ContainsKey(symbolName))
                 {
                     GdxPage symbolData = IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[symbolName];
-                    PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA symbolInfo = symbolData.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE;
+                    GdxSymbolData symbolInfo = symbolData.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE;
                     symbolColumn = new string[symbolInfo.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN.Count];
                     domainColumn = new string[symbolInfo.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN.Count];
                     // As in GetElementNames, the first list entry is left out of the element

@@ -9,7 +9,7 @@ namespace PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF
     /// the element labels and the elements of each one-dimensional set), read at construction by
     /// the program's own gdx reader.
     /// </summary>
-    internal class PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA : KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM.GdxReaderWriter
+    internal class GdxSymbolData : KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM.GdxReaderWriter
     {
         /// <summary>Element labels of the file; label number n is at index n - 1.</summary>
         internal string[] BEOHPHFPKKFJAOGEKOPIIPJCMODJHIKEIIPG = new string[0];
@@ -19,7 +19,7 @@ namespace PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF
 
         /// <summary>An empty copy, filled by the caller (the visible part of another one).</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA() : base(null)
+        internal GdxSymbolData() : base(null)
         {
         }
 
@@ -29,7 +29,7 @@ namespace PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF
         /// false; the same sections are read for both.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainForm, string filePath, bool fromCompile, bool showMessages, out GmsManager.ErrorType errorType) : base(mainForm)
+        internal GdxSymbolData(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainForm, string filePath, bool fromCompile, bool showMessages, out GmsManager.ErrorType errorType) : base(mainForm)
         {
             errorType = FBJGCINLMJKOONOPEEEBNGDBBJLFAEIHLNBD(filePath, filePath, showMessages);
             if (errorType != GmsManager.ErrorType.none) { return; }

@@ -400,7 +400,7 @@ namespace ZALTARIA
                 // view shows the new symbol.
                 hostPanel.Remove(titleLabel);
                 hostPanel.Remove(symbolPanel);
-                parentView.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE = new PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA(
+                parentView.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE = new PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GdxSymbolData(
                     owner,
                     parentView.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM,
                     false, true, out var errorType);

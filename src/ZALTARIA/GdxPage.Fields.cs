@@ -60,7 +60,7 @@ namespace ZALTARIA {
         // Set while the chart is shown in place of the table.
         internal bool ECMKOKFNMNJIGJKAPHPNOFHAKAHGDPPHBBHJ;
         // The reader of the GDX file the view shows.
-        internal PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE;
+        internal GdxSymbolData CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE;
         // The domain headers above the grid, one control per domain.
         // The chart of the symbol shown.
         // Watches the GDX file on disk.
