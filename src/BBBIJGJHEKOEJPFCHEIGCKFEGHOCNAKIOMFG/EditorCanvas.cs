@@ -16,8 +16,8 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG {
             PCLNCAPNCBDAPDEKMAAGNFKLBECEGEDEBJNG.Enabled = false;
             // The fonts are reapplied first, so each GetMainFont call below returns the updated
             // main font.
-            JCLJJCGBLNIDJEEKFCGKHBMCFDJEHHNGFFHI.LoadStyles(BaseUni.SteuerungsDateiInformationen);
-            JCLJJCGBLNIDJEEKFCGKHBMCFDJEHHNGFFHI.EMNGDOOJJOJDOABGGGLGOINPAMNFJBDFKPBF(LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL, BaseUni.SteuerungsDateiInformationen.GMSFontName);
+            EditorFontStyles.LoadStyles(BaseUni.SteuerungsDateiInformationen);
+            EditorFontStyles.EMNGDOOJJOJDOABGGGLGOINPAMNFJBDFKPBF(LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL, BaseUni.SteuerungsDateiInformationen.GMSFontName);
             // The scroll position is only recalculated when this member is set. Otherwise only the
             // fonts are changed.
             if(ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA != null) {
@@ -136,7 +136,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG {
         [MethodImpl(MethodImplOptions.NoInlining)]
         [SpecialName]
         internal Dictionary<FontStyle, Font> GetFontsByStyle() {
-            return JCLJJCGBLNIDJEEKFCGKHBMCFDJEHHNGFFHI.DIBGCFJMAHJLHDHNKMENEILOJJGJFOBOFMOK;
+            return EditorFontStyles.DIBGCFJMAHJLHDHNKMENEILOJJGJFOBOFMOK;
         }
 
         /// <summary>
@@ -145,7 +145,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG {
         [MethodImpl(MethodImplOptions.NoInlining)]
         [SpecialName]
         internal Font GetMainFont() {
-            return JCLJJCGBLNIDJEEKFCGKHBMCFDJEHHNGFFHI.MMAPCONDOKGHACLLEAEDDLLEGPEPPKPKHFNA;
+            return EditorFontStyles.MMAPCONDOKGHACLLEAEDDLLEGPEPPKPKHFNA;
         }
         
         /// <summary>
@@ -154,7 +154,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG {
         [MethodImpl(MethodImplOptions.NoInlining)]
         [SpecialName]
         internal Font GetFontVariant1() {
-            return JCLJJCGBLNIDJEEKFCGKHBMCFDJEHHNGFFHI.ABAKIPGMEDOMFBOMKNMBLCCFDENENGFBKKOG;
+            return EditorFontStyles.ABAKIPGMEDOMFBOMKNMBLCCFDENENGFBKKOG;
         }
         
         /// <summary>
@@ -163,7 +163,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG {
         [MethodImpl(MethodImplOptions.NoInlining)]
         [SpecialName]
         internal Font GetFontVariant2() {
-            return JCLJJCGBLNIDJEEKFCGKHBMCFDJEHHNGFFHI.KFBMDAKLBEAEHNHNLBGAGLPEBOAINHNNGMBO;
+            return EditorFontStyles.KFBMDAKLBEAEHNHNLBGAGLPEBOAINHNNGMBO;
         }
         
         /// <summary>
@@ -172,7 +172,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG {
         [MethodImpl(MethodImplOptions.NoInlining)]
         [SpecialName]
         internal Font GetFontVariant3() {
-            return JCLJJCGBLNIDJEEKFCGKHBMCFDJEHHNGFFHI.NFFCLMJENLFBEOFCIOOBPPNLMOOJPKNDGAGF;
+            return EditorFontStyles.NFFCLMJENLFBEOFCIOOBPPNLMOOJPKNDGAGF;
         }
         
         /// <summary>
@@ -181,7 +181,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG {
         [MethodImpl(MethodImplOptions.NoInlining)]
         [SpecialName]
         internal Font GetFontVariant4() {
-            return JCLJJCGBLNIDJEEKFCGKHBMCFDJEHHNGFFHI.DIBGEJFPGHGBLHCKDBMIEJHGIDNOEBDIJOOH;
+            return EditorFontStyles.DIBGEJFPGHGBLHCKDBMIEJHGIDNOEBDIJOOH;
         }
         
         /// <summary>
@@ -190,7 +190,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG {
         [MethodImpl(MethodImplOptions.NoInlining)]
         [SpecialName]
         internal Font GetFontVariant5() {
-            return JCLJJCGBLNIDJEEKFCGKHBMCFDJEHHNGFFHI.EKHGOHFBLMDHONCAHEMGIFGJKPKPEDDMAJMB;
+            return EditorFontStyles.EKHGOHFBLMDHONCAHEMGIFGJKPKPEDDMAJMB;
         }
         
         /// <summary>
@@ -199,7 +199,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG {
         [MethodImpl(MethodImplOptions.NoInlining)]
         [SpecialName]
         internal Font MAIKPNMCIHNEDDHJENCEALNLDCBPJINFBCEA() {
-            return JCLJJCGBLNIDJEEKFCGKHBMCFDJEHHNGFFHI.EODNHLONCPENCJPOLAHFIBDFNBHPGNGGKEKO;
+            return EditorFontStyles.EODNHLONCPENCJPOLAHFIBDFNBHPGNGGKEKO;
         }
         
         /// <summary>
@@ -208,7 +208,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG {
         [MethodImpl(MethodImplOptions.NoInlining)]
         [SpecialName]
         internal Dictionary<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType, GmsManager.GMSFontInformationenStruct> GetFontInformation() {
-            return JCLJJCGBLNIDJEEKFCGKHBMCFDJEHHNGFFHI.PPPGFJLLHAFCLLIJDAKDDJMFOKKOAMBPCJHA;
+            return EditorFontStyles.PPPGFJLLHAFCLLIJDAKDDJMFOKKOAMBPCJHA;
         }
         
         /// <summary>
@@ -260,7 +260,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG {
         internal Int32 CJEPNIFIDBJGOGJAGDMICCLLODPDGIHGPAOM() {
             // This reads the same font that GetMainFont returns, so it matches the line height
             // used by GetVisibleLineCount.
-            return JCLJJCGBLNIDJEEKFCGKHBMCFDJEHHNGFFHI.MMAPCONDOKGHACLLEAEDDLLEGPEPPKPKHFNA.Height;
+            return EditorFontStyles.MMAPCONDOKGHACLLEAEDDLLEGPEPPKPKHFNA.Height;
         }
         
         /// <summary>
@@ -289,7 +289,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG {
         [MethodImpl(MethodImplOptions.NoInlining)]
         [SpecialName]
         internal Int32 GetTimerValue() {
-            return JCLJJCGBLNIDJEEKFCGKHBMCFDJEHHNGFFHI.PLKMMKKKECGGCOFPDKLOPMMMMGKDLKPLMIOE;
+            return EditorFontStyles.PLKMMKKKECGGCOFPDKLOPMMMMGKDLKPLMIOE;
         }
         
         /// <summary>
@@ -362,7 +362,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG {
         [MethodImpl(MethodImplOptions.NoInlining)]
         [SpecialName]
         internal Single GetFontWidthPoints() {
-            return JCLJJCGBLNIDJEEKFCGKHBMCFDJEHHNGFFHI.MLOCCLJOLHELLLCIFLEHKCLKEEEMJAPBOJAE;
+            return EditorFontStyles.MLOCCLJOLHELLLCIFLEHKCLKEEEMJAPBOJAE;
         }
 
         /// <summary>
@@ -371,7 +371,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG {
         [MethodImpl(MethodImplOptions.NoInlining)]
         [SpecialName]
         internal Single GetCharWidth() {
-            return JCLJJCGBLNIDJEEKFCGKHBMCFDJEHHNGFFHI.CKJIKHFJHIFKHIEELHNBMPCHKDFCCPIOPMPC;
+            return EditorFontStyles.CKJIKHFJHIFKHIEELHNBMPCHKDFCCPIOPMPC;
         }
 
         /// <summary>

@@ -343,10 +343,10 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
             _ = GetMainFont().Size;
             // The index is stepped first and clamped afterwards against GetZoomIndex, so repeated
             // zooming at either end stays within 0..ZoomLevels.Length - 1.
-            JCLJJCGBLNIDJEEKFCGKHBMCFDJEHHNGFFHI.PLKMMKKKECGGCOFPDKLOPMMMMGKDLKPLMIOE += (zoomIn ? 1 : -1);
+            EditorFontStyles.PLKMMKKKECGGCOFPDKLOPMMMMGKDLKPLMIOE += (zoomIn ? 1 : -1);
             try
             {
-                JCLJJCGBLNIDJEEKFCGKHBMCFDJEHHNGFFHI.PLKMMKKKECGGCOFPDKLOPMMMMGKDLKPLMIOE = GmsManager.MathBase.Max(GmsManager.MathBase.Min(JCLJJCGBLNIDJEEKFCGKHBMCFDJEHHNGFFHI.PLKMMKKKECGGCOFPDKLOPMMMMGKDLKPLMIOE, JCLJJCGBLNIDJEEKFCGKHBMCFDJEHHNGFFHI.FontSizes.Length - 1), 0);
+                EditorFontStyles.PLKMMKKKECGGCOFPDKLOPMMMMGKDLKPLMIOE = GmsManager.MathBase.Max(GmsManager.MathBase.Min(EditorFontStyles.PLKMMKKKECGGCOFPDKLOPMMMMGKDLKPLMIOE, EditorFontStyles.FontSizes.Length - 1), 0);
                 // Any exception while clamping or applying the zoom is swallowed, leaving the
                 // editor in its current state.
                 EMNGDOOJJOJDOABGGGLGOINPAMNFJBDFKPBF();

@@ -253,9 +253,9 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                     {
                         GmsManager.BratezaSymbolVereinfachtStruct SymbolEintrag = OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF().JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN[Wort.Item2];
                         // Symbol types without a colour entry stay uncoloured.
-                        if (BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.JCLJJCGBLNIDJEEKFCGKHBMCFDJEHHNGFFHI.MCEKJCFKEJKOBDIMNIGGKLJLLAGGPKFADLLK.ContainsKey(SymbolEintrag.SymbolTyp) == true)
+                        if (BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.EditorFontStyles.MCEKJCFKEJKOBDIMNIGGKLJLLAGGPKFADLLK.ContainsKey(SymbolEintrag.SymbolTyp) == true)
                           {
-                            GIEJPPMJBLHHALKJEPPCPBDMJALANNIEACLD(lineNumbers, lineIndex, lineIndex, Wort.Item1, Wort.Item1 + Wort.Item2.Length, BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.JCLJJCGBLNIDJEEKFCGKHBMCFDJEHHNGFFHI.MCEKJCFKEJKOBDIMNIGGKLJLLAGGPKFADLLK[SymbolEintrag.SymbolTyp], true, AlleZeilenFuerPaintVorbereitung, ref paintTypes, ref markerTypes, ref errorTypes);
+                            GIEJPPMJBLHHALKJEPPCPBDMJALANNIEACLD(lineNumbers, lineIndex, lineIndex, Wort.Item1, Wort.Item1 + Wort.Item2.Length, BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.EditorFontStyles.MCEKJCFKEJKOBDIMNIGGKLJLLAGGPKFADLLK[SymbolEintrag.SymbolTyp], true, AlleZeilenFuerPaintVorbereitung, ref paintTypes, ref markerTypes, ref errorTypes);
                         }
                     }
                     catch (Exception)

@@ -8,7 +8,7 @@ using TokenStyle = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType;
 namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
 {
     // Font and highlight-style setup for the editor.
-    internal class JCLJJCGBLNIDJEEKFCGKHBMCFDJEHHNGFFHI
+    internal class EditorFontStyles
     {
         // highlight styles per token kind, taken from the settings file
         internal static GMSFontInformationenStruct DefaultFont;
@@ -56,7 +56,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
         /// </summary>
         internal static Dictionary<SymbolTypen, TokenStyle> MCEKJCFKEJKOBDIMNIGGKLJLLAGGPKFADLLK;
 
-        static JCLJJCGBLNIDJEEKFCGKHBMCFDJEHHNGFFHI()
+        static EditorFontStyles()
         {
             DefaultFont = new GMSFontInformationenStruct(FontStyle.None, Colors.Black, Colors.White);
             // PLKMMKKKECGGCOFPDKLOPMMMMGKDLKPLMIOE indexes into this array, which runs from 5 to 30 in 13 steps.
