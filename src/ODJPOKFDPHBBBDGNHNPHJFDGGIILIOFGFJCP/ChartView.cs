@@ -211,9 +211,9 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
     {
       try
       {
-        if (CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK == LLMOOIAGJCDGJGNEAAHCNPNIPHFIAFNDHKEP.Left
-            || CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK == LLMOOIAGJCDGJGNEAAHCNPNIPHFIAFNDHKEP.BottomLeft
-            || CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK == LLMOOIAGJCDGJGNEAAHCNPNIPHFIAFNDHKEP.TopLeft)
+        if (CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK == ResizeHandle.Left
+            || CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK == ResizeHandle.BottomLeft
+            || CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK == ResizeHandle.TopLeft)
         {
           // A left-side handle moves the left edge: x follows the pointer offset by the press
           // point, capped at the right edge of bounds so the edge cannot pass it. Example:
@@ -228,9 +228,9 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
             IJAEPJCDDCAALANEGANBHAIOLEALPGLGEBAM = GmsManager.ChartSkalaSeiteFixedEnum.HoriLeftFixed;
           }
         }
-        else if (CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK == LLMOOIAGJCDGJGNEAAHCNPNIPHFIAFNDHKEP.Right
-            || CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK == LLMOOIAGJCDGJGNEAAHCNPNIPHFIAFNDHKEP.BottomRight
-            || CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK == LLMOOIAGJCDGJGNEAAHCNPNIPHFIAFNDHKEP.TopRight)
+        else if (CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK == ResizeHandle.Right
+            || CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK == ResizeHandle.BottomRight
+            || CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK == ResizeHandle.TopRight)
         {
           // A right-side handle leaves the left edge fixed, so width is just the pointer distance
           // from left, again at least 1.
@@ -241,9 +241,9 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
           }
         }
 
-        if (CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK == LLMOOIAGJCDGJGNEAAHCNPNIPHFIAFNDHKEP.Top
-            || CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK == LLMOOIAGJCDGJGNEAAHCNPNIPHFIAFNDHKEP.TopLeft
-            || CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK == LLMOOIAGJCDGJGNEAAHCNPNIPHFIAFNDHKEP.TopRight)
+        if (CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK == ResizeHandle.Top
+            || CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK == ResizeHandle.TopLeft
+            || CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK == ResizeHandle.TopRight)
         {
           // Same rule as the left edge, on the vertical axis: y is capped at the bottom of bounds
           // and the height below is recomputed so the bottom edge stays where it was.
@@ -254,9 +254,9 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
             IJAEPJCDDCAALANEGANBHAIOLEALPGLGEBAM = GmsManager.ChartSkalaSeiteFixedEnum.VertFixed;
           }
         }
-        else if (CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK == LLMOOIAGJCDGJGNEAAHCNPNIPHFIAFNDHKEP.Bottom
-            || CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK == LLMOOIAGJCDGJGNEAAHCNPNIPHFIAFNDHKEP.BottomLeft
-            || CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK == LLMOOIAGJCDGJGNEAAHCNPNIPHFIAFNDHKEP.BottomRight)
+        else if (CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK == ResizeHandle.Bottom
+            || CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK == ResizeHandle.BottomLeft
+            || CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK == ResizeHandle.BottomRight)
         {
           // A bottom handle keeps top fixed, so only height changes, with a minimum of 1.
           height = GmsManager.MathBase.Max(mouse.Y - top, 1);

@@ -75,19 +75,19 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
                         {
                             // oben links
                             CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.Cursor = Cursors.SizeNW;
-                            CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK = LLMOOIAGJCDGJGNEAAHCNPNIPHFIAFNDHKEP.TopLeft;
+                            CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK = ResizeHandle.TopLeft;
                         }
                         else if ((keineSkala && (f == true)))
                         {
                             // unten links
                             CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.Cursor = Cursors.SizeSW;
-                            CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK = LLMOOIAGJCDGJGNEAAHCNPNIPHFIAFNDHKEP.BottomLeft;
+                            CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK = ResizeHandle.BottomLeft;
                         }
                         else
                         {
                             // links
                             CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.Cursor = Cursors.SizeW;
-                            CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK = LLMOOIAGJCDGJGNEAAHCNPNIPHFIAFNDHKEP.Left;
+                            CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK = ResizeHandle.Left;
                         }
                     }
                     else if ((d == true))
@@ -96,37 +96,37 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
                         {
                             // Oben rechts
                             CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.Cursor = Cursors.SizeNO;
-                            CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK = LLMOOIAGJCDGJGNEAAHCNPNIPHFIAFNDHKEP.TopRight;
+                            CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK = ResizeHandle.TopRight;
                         }
                         else if ((keineSkala && (f == true)))
                         {
                             // unten rechts
                             CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.Cursor = Cursors.SizeSO;
-                            CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK = LLMOOIAGJCDGJGNEAAHCNPNIPHFIAFNDHKEP.BottomRight;
+                            CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK = ResizeHandle.BottomRight;
                         }
                         else
                         {
                             // rechts
                             CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.Cursor = Cursors.SizeO;
-                            CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK = LLMOOIAGJCDGJGNEAAHCNPNIPHFIAFNDHKEP.Right;
+                            CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK = ResizeHandle.Right;
                         }
                     }
                     else if ((e == true))
                     {
                         // oben mitte
                         CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.Cursor = Cursors.SizeN;
-                        CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK = LLMOOIAGJCDGJGNEAAHCNPNIPHFIAFNDHKEP.Top;
+                        CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK = ResizeHandle.Top;
                     }
                     else if ((f == true))
                     {
                         // unten mitte
                         CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.Cursor = Cursors.SizeS;
-                        CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK = LLMOOIAGJCDGJGNEAAHCNPNIPHFIAFNDHKEP.Bottom;
+                        CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK = ResizeHandle.Bottom;
                     }
                     else
                     {
                         CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.Cursor = Cursors.Move;
-                        CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK = LLMOOIAGJCDGJGNEAAHCNPNIPHFIAFNDHKEP.None;
+                        CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK = ResizeHandle.None;
                     }
                 }
 
@@ -215,7 +215,7 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
 
                 if ((b.Buttons == MouseButtons.Primary))
                 {
-                    if ((CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK == LLMOOIAGJCDGJGNEAAHCNPNIPHFIAFNDHKEP.None))
+                    if ((CNCDGGALDIBFNIDBAFJFLMOABGNPNOBAOOOK == ResizeHandle.None))
                     {
                         // gesamtes Fenster wird verschoben
                         CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.ParentWindow.Location = (Point)(CursorKlasse.Position - APCDFHJHLFOKJACDGBGNDKGODJJLGLPMNMJB + (GmsManager.Base.FileSystem == 0 ? -DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.PointToScreen(Point.Empty) : Point.Empty));

@@ -21,7 +21,7 @@ namespace GmsManager.Grafik
         internal Eto.Drawing.Pen pen;
         internal Eto.Forms.UITimer timer;
         private VerticalCaptionPositionsEnum verticalCaptionPosition;
-        private LLMOOIAGJCDGJGNEAAHCNPNIPHFIAFNDHKEP state;
+        private ResizeHandle state;
         internal ChartTypenEnum chartType;
         internal ChartAnordnungEnum chartArrangement;
         internal ChartSkalaSeiteFixedEnum fixedScaleSide;
