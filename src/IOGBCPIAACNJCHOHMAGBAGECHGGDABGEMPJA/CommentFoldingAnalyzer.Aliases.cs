@@ -12,7 +12,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             => GmsManager.BaseStatic.LibFunctions.FindCommentIndex(kommentare, (GmsManager.CommentsStruct)comments, (string)zeilenText, zeile, spalte, low, high, option);
 
         /// <summary>Outcome of a comment/quote scan step: go on, end marker found, or failed.</summary>
-        private enum KGLGIBNFBBNLJDJLGPNNGBFDBEBKPBOGEKDI { OK, EndeGefunden, Error }
+        private enum ScanStepResult { OK, EndeGefunden, Error }
 
         /// <summary>PositionIgnorieren under the name the document tab calls.</summary>
         internal static bool GJEFNHIGKIPHEFOOMDFNLMPMKCHGDCONPNKA(int zeile, object zeilenText, object kommentarZeichen, List<System.Tuple<int, int>> quotesPaare,

@@ -349,7 +349,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         /// <summary> Code-Foldings: code evaluating
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private KGLGIBNFBBNLJDJLGPNNGBFDBEBKPBOGEKDI KommentarMarkerBisQuoteAuswerten
+        private ScanStepResult KommentarMarkerBisQuoteAuswerten
             (ref int zeile, ref int spalte, string endeString, List<int> QuotesInDerZeile, ref List<Tuple<int, GmsManager.CommentTyp>> markerListe,
             ref Tuple<int, GmsManager.CommentTyp> marker, ref int quotePosition, ref int quoteIndex, ref List<GmsManager.CommentPositionenStruct> liste,
             ref int markerIndex, ref int kommentarIndex)
@@ -362,13 +362,13 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 letzterMarkerIndex = markerIndex;
                 int alteZeile;
                 alteZeile = zeile;
-                KGLGIBNFBBNLJDJLGPNNGBFDBEBKPBOGEKDI ergebnis;
+                ScanStepResult ergebnis;
                 ergebnis = KommentarMarkerAuswerten(
                         marker, ref zeile, ref spalte, ref markerIndex, ref liste, ref kommentarIndex, endeString, QuotesInDerZeile, ref quoteIndex);
-                if (ergebnis == KGLGIBNFBBNLJDJLGPNNGBFDBEBKPBOGEKDI.Error)
-                    return KGLGIBNFBBNLJDJLGPNNGBFDBEBKPBOGEKDI.Error;
-                if (ergebnis == KGLGIBNFBBNLJDJLGPNNGBFDBEBKPBOGEKDI.EndeGefunden)
-                    return KGLGIBNFBBNLJDJLGPNNGBFDBEBKPBOGEKDI.EndeGefunden;
+                if (ergebnis == ScanStepResult.Error)
+                    return ScanStepResult.Error;
+                if (ergebnis == ScanStepResult.EndeGefunden)
+                    return ScanStepResult.EndeGefunden;
                 // Still on the same line: move the quote cursor past the marker just handled, then
                 // take the next marker.
                 if (alteZeile == zeile && markerIndex - 1 < markerListe.Count && markerIndex > 0)  // erhöhe Liste in derselben Zeile:
@@ -393,7 +393,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                     marker = markerListe.Count > markerIndex ? markerListe[markerIndex] : null;
                 }
             }
-            return KGLGIBNFBBNLJDJLGPNNGBFDBEBKPBOGEKDI.OK;
+            return ScanStepResult.OK;
         }
 
         /// <summary> Code-Foldings: code evaluating
@@ -1189,7 +1189,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         /// <summary> Code-Foldings: code evaluating
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private KGLGIBNFBBNLJDJLGPNNGBFDBEBKPBOGEKDI KommentarMarkerAuswerten(Tuple<int, GmsManager.CommentTyp>
+        private ScanStepResult KommentarMarkerAuswerten(Tuple<int, GmsManager.CommentTyp>
              AktuellerComment, ref int zeile, ref int spalte, ref int markerIndex, ref List<GmsManager.CommentPositionenStruct> liste, ref int kommentarIndex, string endeString,
             List<int> QuotesInDerZeile, ref int quoteIndex)
         {
@@ -1263,7 +1263,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                                      CommentPositionenListe[kommentarIndex].PositionInZeileEnde >= spalte) ||
                                     CommentPositionenListe[kommentarIndex].ZeilenNrEnde > kommentar.ZeilenNrStart)
                                 {
-                                    return KGLGIBNFBBNLJDJLGPNNGBFDBEBKPBOGEKDI.Error;
+                                    return ScanStepResult.Error;
                                 }
                             }
                         }
@@ -1271,7 +1271,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                         if (InQuotes(Zeilen[kommentar.ZeilenNrStart],
                             kommentar.ZeilenNrStart, kommentar.PositionInZeileStart, KommentarZeichen, QuotesPaareJeZeile[kommentar.ZeilenNrStart]))
                         {
-                            return KGLGIBNFBBNLJDJLGPNNGBFDBEBKPBOGEKDI.Error;
+                            return ScanStepResult.Error;
                         }
                         KommentarEndeBestimmen(ref kommentar, out neueZeile, out spalte, ref markerIndex, endeString);
                         // Regions do not enter the comment list; they only produce foldings below.
@@ -1329,7 +1329,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                                             Zeilen.Count - 1;
                                     }
                                     zeile = EndZeile;
-                                    return KGLGIBNFBBNLJDJLGPNNGBFDBEBKPBOGEKDI.EndeGefunden;
+                                    return ScanStepResult.EndeGefunden;
                                 }
                             }
                             else                        // falls Quotes dazwischen, wieder zurücksetzen:
@@ -1341,7 +1341,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                                     if (QuotesInDerZeile[quote] > spalte)
                                     {
                                         quoteIndex = GmsManager.MathBase.Max(quote - 1, alterQuoteIndex);
-                                        return KGLGIBNFBBNLJDJLGPNNGBFDBEBKPBOGEKDI.OK;
+                                        return ScanStepResult.OK;
                                     }
                                 }
                             }
@@ -1349,7 +1349,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                         break;
                 }
             }
-            return KGLGIBNFBBNLJDJLGPNNGBFDBEBKPBOGEKDI.OK;
+            return ScanStepResult.OK;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -1411,7 +1411,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private KGLGIBNFBBNLJDJLGPNNGBFDBEBKPBOGEKDI ZeileMitQuotesAuswerten(string zeilenText, ref int zeile, ref int spalte, string endeString,
+        private ScanStepResult ZeileMitQuotesAuswerten(string zeilenText, ref int zeile, ref int spalte, string endeString,
             List<int> QuotesInDerZeile, List<Tuple<int, GmsManager.CommentTyp>> CommentTypenInDerZeile, ref Tuple<int, GmsManager.CommentTyp> marker,
             ref List<GmsManager.CommentPositionenStruct> liste, ref int markerIndex, ref int kommentarIndex)
         {
@@ -1425,9 +1425,9 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 if (marker != null && marker.Item1 < quotePosition && vorletzterQuote != quoteIndex)
                 {
                     if (KommentarMarkerBisQuoteAuswerten(ref zeile, ref spalte, endeString, QuotesInDerZeile, ref CommentTypenInDerZeile, ref marker,
-                        ref quotePosition, ref quoteIndex, ref liste, ref markerIndex, ref kommentarIndex) == KGLGIBNFBBNLJDJLGPNNGBFDBEBKPBOGEKDI.EndeGefunden)
+                        ref quotePosition, ref quoteIndex, ref liste, ref markerIndex, ref kommentarIndex) == ScanStepResult.EndeGefunden)
                     {
-                        return KGLGIBNFBBNLJDJLGPNNGBFDBEBKPBOGEKDI.EndeGefunden;
+                        return ScanStepResult.EndeGefunden;
                     }
                     vorletzterQuote = letzterQuote;
                     letzterQuote = quoteIndex;
@@ -1475,20 +1475,20 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                     {
                         quotePosition = zeilenText.Length;
                         if (KommentarMarkerBisQuoteAuswerten(ref zeile, ref spalte, endeString, QuotesInDerZeile, ref CommentTypenInDerZeile, ref marker,
-                            ref quotePosition, ref quoteIndex, ref liste, ref markerIndex, ref kommentarIndex) == KGLGIBNFBBNLJDJLGPNNGBFDBEBKPBOGEKDI.EndeGefunden)
+                            ref quotePosition, ref quoteIndex, ref liste, ref markerIndex, ref kommentarIndex) == ScanStepResult.EndeGefunden)
                         {
-                            return KGLGIBNFBBNLJDJLGPNNGBFDBEBKPBOGEKDI.EndeGefunden;
+                            return ScanStepResult.EndeGefunden;
                         }
                     }
                 }
             }
-            return KGLGIBNFBBNLJDJLGPNNGBFDBEBKPBOGEKDI.OK;
+            return ScanStepResult.OK;
         }
 
         /// <summary> Code-Foldings: code evaluating
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private KGLGIBNFBBNLJDJLGPNNGBFDBEBKPBOGEKDI KommentareAuswerten
+        private ScanStepResult KommentareAuswerten
             (List<List<int>> QuotesJeZeile, int startIndex,
             ref List<GmsManager.CommentPositionenStruct> liste, string endeString)
         {
@@ -1526,22 +1526,22 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                                 // every marker on the line is handled.
                                 int quotePosition = ZeilenString.Length + 1;
                                 if (KommentarMarkerBisQuoteAuswerten(ref zeile, ref spalte, endeString, quotes, ref marker,
-                                    ref aktuellerMarker, ref quotePosition, ref quoteIndex, ref liste, ref markerIndex, ref kommentarIndex) == KGLGIBNFBBNLJDJLGPNNGBFDBEBKPBOGEKDI.EndeGefunden)
+                                    ref aktuellerMarker, ref quotePosition, ref quoteIndex, ref liste, ref markerIndex, ref kommentarIndex) == ScanStepResult.EndeGefunden)
                                 {
-                                    return KGLGIBNFBBNLJDJLGPNNGBFDBEBKPBOGEKDI.EndeGefunden;
+                                    return ScanStepResult.EndeGefunden;
                                 }
                             }
                         }
                         else if (ZeileMitQuotesAuswerten(ZeilenString, ref zeile, ref spalte, endeString, quotes, marker,
-                            ref aktuellerMarker, ref liste, ref markerIndex, ref kommentarIndex) == KGLGIBNFBBNLJDJLGPNNGBFDBEBKPBOGEKDI.EndeGefunden)
+                            ref aktuellerMarker, ref liste, ref markerIndex, ref kommentarIndex) == ScanStepResult.EndeGefunden)
                         {
-                            return KGLGIBNFBBNLJDJLGPNNGBFDBEBKPBOGEKDI.EndeGefunden;
+                            return ScanStepResult.EndeGefunden;
                         }
                     }
                 }
                 markerIndex = 0;
             }
-            return KGLGIBNFBBNLJDJLGPNNGBFDBEBKPBOGEKDI.OK;
+            return ScanStepResult.OK;
         }
     }
 }
