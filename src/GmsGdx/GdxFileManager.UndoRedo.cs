@@ -49,7 +49,7 @@ namespace GmsGdx
         /// is selected or its symbol has no changes yet. The changes are kept per symbol, under
         /// the symbol of the values shown.
         /// </summary>
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.UndoHistory<VALDAREN.GdxTableGrid.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM> ShownSymbolHistory(out ZALTARIA.GdxPage page)
+        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.UndoHistory<VALDAREN.GdxTableGrid.ValueChangeStep> ShownSymbolHistory(out ZALTARIA.GdxPage page)
         {
             page = null;
             if (this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == null || !this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.TryGetValue(this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD, out page)
@@ -57,7 +57,7 @@ namespace GmsGdx
             {
                 return null;
             }
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.UndoHistory<VALDAREN.GdxTableGrid.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM> changes;
+            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.UndoHistory<VALDAREN.GdxTableGrid.ValueChangeStep> changes;
             page.FPGFLGCAFPEDEJPPPAHBILPFAEJDLJGHHBHF.TryGetValue(page.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK, out changes);
             return changes;
         }
@@ -66,7 +66,7 @@ namespace GmsGdx
         /// Writes the old (undo) or new (redo) values of a history entry back into the symbol
         /// shown, as the values grid replays it, and marks the file changed or not.
         /// </summary>
-        private void ApplyHistoryEntry(ZALTARIA.GdxPage page, VALDAREN.GdxTableGrid.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM entry, GmsManager.UndoRedoEnum direction)
+        private void ApplyHistoryEntry(ZALTARIA.GdxPage page, VALDAREN.GdxTableGrid.ValueChangeStep entry, GmsManager.UndoRedoEnum direction)
         {
             var values = new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable();
             values.OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(page.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD, 0, 0, page.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC, 1, 1, true, null);

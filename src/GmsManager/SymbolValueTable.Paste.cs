@@ -8,7 +8,7 @@ namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
 {
   internal partial class SymbolValueTable
   {
-    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.UndoHistory<VALDAREN.GdxTableGrid.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM> undoHistory;
+    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.UndoHistory<VALDAREN.GdxTableGrid.ValueChangeStep> undoHistory;
     bool applyingUndoRedo;
 
     /// <summary>
@@ -286,34 +286,34 @@ namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
       return true;
     }
 
-    private VALDAREN.GdxTableGrid.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM.Record CreateRecord(string[][] texts, double[] values, double oldValue, int index, int attribute)
+    private VALDAREN.GdxTableGrid.ValueChangeStep.Record CreateRecord(string[][] texts, double[] values, double oldValue, int index, int attribute)
     {
       string[] keys = new string[HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA];
       for (int h = 0; h < HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA; h++)
       {
         keys[h] = texts[h][index];
       }
-      return new VALDAREN.GdxTableGrid.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM.Record(keys, values[index], oldValue, attribute);
+      return new VALDAREN.GdxTableGrid.ValueChangeStep.Record(keys, values[index], oldValue, attribute);
     }
 
-    private VALDAREN.GdxTableGrid.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM.Record CreateRecord(string[][] texts, double[] values, double oldValue, int[] indices, int position, int attribute)
+    private VALDAREN.GdxTableGrid.ValueChangeStep.Record CreateRecord(string[][] texts, double[] values, double oldValue, int[] indices, int position, int attribute)
     {
       string[] keys = new string[HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA];
       for (int i = 0; i < HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA; i++)
       {
         keys[i] = texts[i][indices[position]];
       }
-      return new VALDAREN.GdxTableGrid.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM.Record(keys, values[indices[position]], oldValue, attribute);
+      return new VALDAREN.GdxTableGrid.ValueChangeStep.Record(keys, values[indices[position]], oldValue, attribute);
     }
 
-    private VALDAREN.GdxTableGrid.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM.Record CreateRecord(string[][] texts, double value, double oldValue, int[] indices, int position, int attribute)
+    private VALDAREN.GdxTableGrid.ValueChangeStep.Record CreateRecord(string[][] texts, double value, double oldValue, int[] indices, int position, int attribute)
     {
       string[] keys = new string[HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA];
       for (int i = 0; i < HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA; i++)
       {
         keys[i] = texts[i][indices[position]];
       }
-      return new VALDAREN.GdxTableGrid.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM.Record(keys, value, oldValue, attribute);
+      return new VALDAREN.GdxTableGrid.ValueChangeStep.Record(keys, value, oldValue, attribute);
     }
 
     /// <summary>
@@ -373,7 +373,7 @@ namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
       double[] defaults;
       bool hasAttributeDim;
       List<int> removable;
-      List<VALDAREN.GdxTableGrid.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM.Record> changes;
+      List<VALDAREN.GdxTableGrid.ValueChangeStep.Record> changes;
       int[] removeRows;
       // A symbol with no data starts with one empty list per value row so the inserts below have
       // something to go into.
@@ -400,7 +400,7 @@ namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
       }
       hasAttributeDim = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.DGFDEIBHEAIKOPHHMIEOEEGHPOOOHDBCAAMO;
       removable = new List<int>();
-      changes = new List<VALDAREN.GdxTableGrid.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM.Record>();
+      changes = new List<VALDAREN.GdxTableGrid.ValueChangeStep.Record>();
       for (int ce = 0; ce < anzahl; ce++)
       {
         double oldValue = 0d;
@@ -488,7 +488,7 @@ namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
       }
       if (!applyingUndoRedo)
       {
-        undoHistory.BDCLLHJJANBCIDKFHGPDLBIJHICDCGOPKMEK(new VALDAREN.GdxTableGrid.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM(changes.ToArray()), true);
+        undoHistory.BDCLLHJJANBCIDKFHGPDLBIJHICDCGOPKMEK(new VALDAREN.GdxTableGrid.ValueChangeStep(changes.ToArray()), true);
       }
       // Duplicates are dropped and rows removed from the end so earlier indices stay valid.
       removeRows = new HashSet<int>(removable).ToArray();
@@ -697,7 +697,7 @@ namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
       }
     }
 
-    private void ExtractRecords(VALDAREN.GdxTableGrid.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM.Record[] records, out double[] values, out string[][] texts, bool useOldValues)
+    private void ExtractRecords(VALDAREN.GdxTableGrid.ValueChangeStep.Record[] records, out double[] values, out string[][] texts, bool useOldValues)
     {
       bool hasAttributeDim;
       int anzDims;
@@ -1306,7 +1306,7 @@ namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
       // Each symbol gets its own undo history, created lazily on its first paste.
       if (!ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.FPGFLGCAFPEDEJPPPAHBILPFAEJDLJGHHBHF.ContainsKey(ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK))
       {
-        ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.FPGFLGCAFPEDEJPPPAHBILPFAEJDLJGHHBHF.Add(ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK, new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.UndoHistory<VALDAREN.GdxTableGrid.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM>(ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC));
+        ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.FPGFLGCAFPEDEJPPPAHBILPFAEJDLJGHHBHF.Add(ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK, new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.UndoHistory<VALDAREN.GdxTableGrid.ValueChangeStep>(ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC));
       }
       undoHistory = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.FPGFLGCAFPEDEJPPPAHBILPFAEJDLJGHHBHF[ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK];
       errorCode = 0;
@@ -1352,7 +1352,7 @@ namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
     /// Replays a stored change set. Undo writes each record's OldValue back and redo writes its
     /// NewValue; applyingUndoRedo stops the replay from pushing a new history entry.
     /// </summary>
-    internal void ANBGLLFGHEJJFNKCFEJCLIFGKDGBAMJHLNKF(VALDAREN.GdxTableGrid.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM changes, GmsManager.UndoRedoEnum direction)
+    internal void ANBGLLFGHEJJFNKCFEJCLIFGKDGBAMJHLNKF(VALDAREN.GdxTableGrid.ValueChangeStep changes, GmsManager.UndoRedoEnum direction)
     {
       double[] values;
       string[][] texts;

@@ -45,7 +45,7 @@ namespace ZALTARIA
         /// </summary>
         internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker AIDECKIPCPFPDKEAGOMJNCPLPJEFCCNKDELO;
 
-        internal Dictionary<BratezaSymbolVereinfachtStruct, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.UndoHistory<VALDAREN.GdxTableGrid.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM>> FPGFLGCAFPEDEJPPPAHBILPFAEJDLJGHHBHF;
+        internal Dictionary<BratezaSymbolVereinfachtStruct, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.UndoHistory<VALDAREN.GdxTableGrid.ValueChangeStep>> FPGFLGCAFPEDEJPPPAHBILPFAEJDLJGHHBHF;
 
         internal Dictionary<string, int> NamensIndex;
 

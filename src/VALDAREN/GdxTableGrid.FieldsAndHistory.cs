@@ -19,7 +19,7 @@ namespace VALDAREN
         /// <summary>
         /// One step of a symbol's value history; it is replayed by the value class.
         /// </summary>
-        internal partial class JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM
+        internal partial class ValueChangeStep
         {
         }
 

@@ -2,12 +2,12 @@ namespace VALDAREN
 {
     internal partial class GdxTableGrid
     {
-        internal partial class JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM
+        internal partial class ValueChangeStep
         {
             // The values changed by one paste; undo writes each OldValue back, redo each NewValue.
             internal Record[] Records;
 
-            internal JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM(Record[] records)
+            internal ValueChangeStep(Record[] records)
             {
                 Records = records;
             }

@@ -22,7 +22,7 @@ namespace ZALTARIA {
             JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM = Path.Combine(owner.HMDLIAMAOAAKGFFHGGFDHEOJDLOHDLNHNLPP, PathTools.GIPMDIJJMPPGOLLGHKEBKILNJDGONIOCDFGD(filepath));
             // The working folder the copies of a reload and a save go to.
             Directory.CreateDirectory(owner.HMDLIAMAOAAKGFFHGGFDHEOJDLOHDLNHNLPP);
-            FPGFLGCAFPEDEJPPPAHBILPFAEJDLJGHHBHF = new Dictionary<BratezaSymbolVereinfachtStruct, UndoHistory<VALDAREN.GdxTableGrid.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM>>();
+            FPGFLGCAFPEDEJPPPAHBILPFAEJDLJGHHBHF = new Dictionary<BratezaSymbolVereinfachtStruct, UndoHistory<VALDAREN.GdxTableGrid.ValueChangeStep>>();
             OOCHGABCBGJJKIGFFEHFNPEIPJNGLJPKPHIA = new UITimer();
             OOCHGABCBGJJKIGFFEHFNPEIPJNGLJPKPHIA.Interval = 1500d;
             OOCHGABCBGJJKIGFFEHFNPEIPJNGLJPKPHIA.Elapsed += new EventHandler<EventArgs>(BPOFNINFCNJBCKFMOGEDDMKOJEIDFAEKHKCE);
