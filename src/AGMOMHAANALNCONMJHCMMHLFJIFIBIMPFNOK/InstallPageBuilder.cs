@@ -17,7 +17,7 @@ namespace AGMOMHAANALNCONMJHCMMHLFJIFIBIMPFNOK
 
 
     #region GdxFirstinstallIn Namespaces
-    internal class CHMHGLPNEEIHLIAMIIDJKDFJGIDAKFEBEJAN :
+    internal class InstallPageBuilder :
 NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab
 {
         public virtual void Dispose()
@@ -169,7 +169,7 @@ HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton
         result = 
                 new Eto.Forms.CheckBox();
             result.ID=name;
-            result.Height = CHMHGLPNEEIHLIAMIIDJKDFJGIDAKFEBEJAN.ECCCGELFHFBOCAHMGNLBOGPOCKAMOEGDAOJK;
+            result.Height = InstallPageBuilder.ECCCGELFHFBOCAHMGNLBOGPOCKAMOEGDAOJK;
             result.Width = width;
             result.Text = title ;
             result.BackgroundColor=Eto.Drawing.SystemColors.Control;
@@ -195,7 +195,7 @@ HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton
  HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton
 		();
             result.ID=name;
-            result.Height = CHMHGLPNEEIHLIAMIIDJKDFJGIDAKFEBEJAN.ECCCGELFHFBOCAHMGNLBOGPOCKAMOEGDAOJK;
+            result.Height = InstallPageBuilder.ECCCGELFHFBOCAHMGNLBOGPOCKAMOEGDAOJK;
             result.Width = width;
             result.HFHMCJKCPDPMCJBMNFAALGKEAPCPFDJNIJIA = title ;
             result.BackgroundColor=Eto.Drawing.SystemColors.Control;

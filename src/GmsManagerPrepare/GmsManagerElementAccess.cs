@@ -6,7 +6,7 @@ namespace GmsManagerPrepare
     /// <summary>
     /// This class accesses and modifies existing GMSManager elements
     /// </summary>
-    internal class GmsManagerElementAccess : AGMOMHAANALNCONMJHCMMHLFJIFIBIMPFNOK.CHMHGLPNEEIHLIAMIIDJKDFJGIDAKFEBEJAN
+    internal class GmsManagerElementAccess : AGMOMHAANALNCONMJHCMMHLFJIFIBIMPFNOK.InstallPageBuilder
     {
         #region Helpers
 

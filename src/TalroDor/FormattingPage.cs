@@ -6,7 +6,7 @@ using Eto.Drawing;
 
 namespace TalroDor
 {
-    internal class FormattingPage : AGMOMHAANALNCONMJHCMMHLFJIFIBIMPFNOK.CHMHGLPNEEIHLIAMIIDJKDFJGIDAKFEBEJAN
+    internal class FormattingPage : AGMOMHAANALNCONMJHCMMHLFJIFIBIMPFNOK.InstallPageBuilder
     {
         private int maxLenghtFormatting;
         internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ProjectFileManager settingsReset;
