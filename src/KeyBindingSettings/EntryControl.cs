@@ -35,7 +35,7 @@ namespace KeyBindingSettings
             set { KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = value; }
         }
 
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PCHDEMNCCHFHCFANGFGNACCIENCKIPBNOEEF VerticalScrollBar
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.CustomScrollBar VerticalScrollBar
         {
             get { return ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA; }
         }

@@ -45,7 +45,7 @@ namespace ZALTARIA {
             AIDECKIPCPFPDKEAGOMJNCPLPJEFCCNKDELO = new TimedWorker();
             // The column scroll bar the grids share, the Sum/Min/Max grid and the values grid,
             // each in its side of the tool panel's header/grid splitter.
-            KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE = new PCHDEMNCCHFHCFANGFGNACCIENCKIPBNOEEF(null) { ScrollOrientation = Orientation.Horizontal };
+            KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE = new CustomScrollBar(null) { ScrollOrientation = Orientation.Horizontal };
             JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB = new VALDAREN.SumMinMaxGrid();
             AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF = new VALDAREN.ValuesGrid();
             SplitContainerPanel split = owner.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.DMBLKIGBBOCAOCOOOKCJGNPJMLIAFCBOJFFC;

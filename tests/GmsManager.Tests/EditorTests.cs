@@ -451,7 +451,7 @@ namespace GmsManager.Tests
         public void ScrollBarValueStopsWhereTheLastPageFits()
         {
             TestPlatform.Ensure();
-            var bar = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PCHDEMNCCHFHCFANGFGNACCIENCKIPBNOEEF(null);
+            var bar = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.CustomScrollBar(null);
             bar.Maximum = 100;
             bar.EAGANLCNJHAFOEOIEAKBNIEHCKKELEMBAJDB(10);
             int gemeldet = -1;

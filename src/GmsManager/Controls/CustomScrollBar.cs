@@ -10,7 +10,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
     /// <summary>
     /// Scroll bar.
     /// </summary>
-    internal class PCHDEMNCCHFHCFANGFGNACCIENCKIPBNOEEF : Drawable {
+    internal class CustomScrollBar : Drawable {
         /// <summary>
         /// Part of the scroll bar that was pressed.
         /// </summary>
@@ -99,7 +99,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
         /// A vertical bar whose wheel input comes from the given control (none when null).
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal PCHDEMNCCHFHCFANGFGNACCIENCKIPBNOEEF(Control a) {
+        internal CustomScrollBar(Control a) {
             ScrollOrientation = Orientation.Vertical;
             Initialize(a);
         }
@@ -115,7 +115,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
             LargeChange = a;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        ~PCHDEMNCCHFHCFANGFGNACCIENCKIPBNOEEF() {
+        ~CustomScrollBar() {
             Dispose(false);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -5,7 +5,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
     /// <summary>
     /// The vertical scroll bar; a scroll event coming from it moves the first row shown.
     /// </summary>
-    internal class GOCEIEOHCJHMOHGEHDPNLGPEKGINPEOLBHIJ : PCHDEMNCCHFHCFANGFGNACCIENCKIPBNOEEF
+    internal class GOCEIEOHCJHMOHGEHDPNLGPEKGINPEOLBHIJ : CustomScrollBar
     {
         internal GOCEIEOHCJHMOHGEHDPNLGPEKGINPEOLBHIJ(Control a) : base(a)
         {
