@@ -10,7 +10,7 @@ using Eto;
 
 namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK;
 
-partial class DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP
+partial class ListBoxTemplate
 {
 	internal TableLayout JDAHLEHFCLIFPNFCEIJLODFNCLEBAJHKDJIF;
 	internal GaldalorManager.ListBoxTyp MJLHLEGNBEMNAAJAGPADMCGHICAFENGJBHGO;
@@ -24,7 +24,7 @@ partial class DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP
 	/// The finalizer passes false, so it never touches the scrollbar or timer, which may already be
 	/// collected.
 	/// </summary>
-	~DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP() { Dispose(false); }
+	~ListBoxTemplate() { Dispose(false); }
 	public virtual void Dispose()
 	{
 		Dispose(true);

@@ -9,7 +9,7 @@ using Eto.Drawing;
 
 namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK;
 
-partial class DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP
+partial class ListBoxTemplate
 {
 	internal bool[] MOHEAOOODMDMECHKIFDNNMFPLKNFKBBKHAFB = new bool[0];
 	internal bool[] DPFDEOBBGICGAJOPIGKKFAEMNGEKFGMGCIIO = new bool[0];

@@ -9,7 +9,7 @@ using Eto.Drawing;
 
 namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK;
 
-partial class DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP
+partial class ListBoxTemplate
 {
 	internal virtual List<string> Items
 	{

@@ -11,7 +11,7 @@ namespace CNGHFCKELHEHGCLNEIEBNHDHAGEPFMKPCBLA
 	/// Drop-down field whose editable or pick-only style is stored as the inner field's ReadOnly
 	/// flag, with a pop-up list shown inside the host form.
 	/// </summary>
-	internal class BIBPAIPAAKHAMPGOELJDOBKPHCODEKPNLNGH : OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK.DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP
+	internal class BIBPAIPAAKHAMPGOELJDOBKPHCODEKPNLNGH : OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK.ListBoxTemplate
     {
         internal Eto.Forms.Form GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE;
         internal ZALTARIA.GdxPage OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK;

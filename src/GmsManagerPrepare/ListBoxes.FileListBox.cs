@@ -8,7 +8,7 @@ namespace ListBoxes
     /// A list of file paths (the welcome dialog's project and licence files): the drawn list box
     /// with a Remove button under it that drops the selected path.
     /// </summary>
-    internal class FileListBox : OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK.DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP
+    internal class FileListBox : OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK.ListBoxTemplate
     {
         internal TableLayout Control;
 

@@ -9,16 +9,16 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
     /// A list box built from the drawn list and its vertical scroll bar (ListBoxTemplate*.cs,
     /// WortVorschlag.items.cs); here its constructors and the names its callers use for Items.
     /// </summary>
-    internal partial class DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP : IDisposable
+    internal partial class ListBoxTemplate : IDisposable
     {
         /// <summary>For derived lists built without a form; the form is set by their owner.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP() : this(null, false, GmsManager.ListBoxTyp.Default)
+        internal ListBoxTemplate() : this(null, false, GmsManager.ListBoxTyp.Default)
         {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm form, bool selectMode, GmsManager.ListBoxTyp type)
+        internal ListBoxTemplate(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm form, bool selectMode, GmsManager.ListBoxTyp type)
         {
             Initialize(form, selectMode, type);
         }

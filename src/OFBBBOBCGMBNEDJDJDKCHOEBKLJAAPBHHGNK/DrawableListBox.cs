@@ -108,7 +108,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void Initialize(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm form, DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP container, bool selectMode)
+        private void Initialize(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm form, ListBoxTemplate container, bool selectMode)
         {
             this.mainForm = form;
             this.host = container;
@@ -1126,7 +1126,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
 
         internal UITimer timer;
 
-        internal DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP host;
+        internal ListBoxTemplate host;
 
         internal Graphics graphics;
 

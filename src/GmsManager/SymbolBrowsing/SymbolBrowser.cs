@@ -9,7 +9,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
     /// Pop-up completion list for a model-file editor: it tracks the typed prefix, inserts the
     /// chosen entry at the caret and hands every other key back to the editor's text area.
     /// </summary>
-    internal partial class HNADAICAFNLJACOBFKHPGNNMBEDBIMMNGNPL : OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK.DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP
+    internal partial class HNADAICAFNLJACOBFKHPGNNMBEDBIMMNGNPL : OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK.ListBoxTemplate
     {
         private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainWindow;
         internal Form GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE;

@@ -12,7 +12,7 @@ namespace TalroDor.Base
     /// Keeps a table of the editor's syntax fonts, one entry per FontInformationType, copied from
     /// the shared settings in GmsManager.BaseUni.
     /// </summary>
-    internal class BRATEZAEditorArbeitsDateiStruktur : DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP
+    internal class BRATEZAEditorArbeitsDateiStruktur : ListBoxTemplate
     {
         internal Dictionary<FontInformationType, GMSFontInformationenStruct> GMSFonts;
 

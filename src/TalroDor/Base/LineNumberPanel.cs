@@ -13,7 +13,7 @@ namespace TalroDor.Base
     /// Holds the same font table and scroll forwarding as BRATEZAEditorArbeitsDateiStruktur. Changes
     /// to one should usually be matched in the other.
     /// </summary>
-    internal class LineNumberPanel : DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP
+    internal class LineNumberPanel : ListBoxTemplate
     {
         internal Dictionary<GmsManager.FontInformationType, GMSFontInformationenStruct> GMSFonts;
 
