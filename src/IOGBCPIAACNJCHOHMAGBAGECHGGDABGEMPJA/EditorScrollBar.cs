@@ -3,7 +3,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
     /// <summary>
     /// The editor's horizontal scroll bar; its value is the document's first shown column.
     /// </summary>
-    internal class APCMMOBMIBJOBDEJINPFLIPGALKCDBLMBFFN : HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL .JFHOPGDEMFEOAEMKBDOKPIEEAIICHGELFPEK
+    internal class APCMMOBMIBJOBDEJINPFLIPGALKCDBLMBFFN : HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL .PanelScrollBar
     {
         private BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG .EditorCanvas editor ;
 

@@ -4,7 +4,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
     /// The editor's vertical scroll bar; the canvas handles its Scroll event and the mouse wheel
     /// over the canvas moves it.
     /// </summary>
-    internal class OGEBLLNMDIDPGHBOGBAMLNPKPHACBOKCLGCI : HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL .JFHOPGDEMFEOAEMKBDOKPIEEAIICHGELFPEK
+    internal class OGEBLLNMDIDPGHBOGBAMLNPKPHACBOKCLGCI : HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL .PanelScrollBar
     {
         internal OGEBLLNMDIDPGHBOGBAMLNPKPHACBOKCLGCI (BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG .EditorCanvas a ) : base (a )
         {

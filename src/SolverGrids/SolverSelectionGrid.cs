@@ -36,9 +36,9 @@ namespace SolverGrids {
 			RegisterContext(Context, hostPanel);
 			hostPanel.SizeChanged += new EventHandler<EventArgs>(HostPanelSizeChanged);
 			FixedColumns = 1;
-			ColumnScrollBar.Width = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFHOPGDEMFEOAEMKBDOKPIEEAIICHGELFPEK.OJABAGLPLNLDBHCMJDBPBEADKDDIOFFKKGBD;
+			ColumnScrollBar.Width = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PanelScrollBar.OJABAGLPLNLDBHCMJDBPBEADKDDIOFFKKGBD;
 			SetReadOnly(true);
-			RowScrollBar.Width = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFHOPGDEMFEOAEMKBDOKPIEEAIICHGELFPEK.OJABAGLPLNLDBHCMJDBPBEADKDDIOFFKKGBD;
+			RowScrollBar.Width = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PanelScrollBar.OJABAGLPLNLDBHCMJDBPBEADKDDIOFFKKGBD;
 			RowScrollBar.Visible = true;
 			RowScrollBar.Scroll += new EventHandler<ScrollEventArgs>(ScrollBarScroll);
 			GmsManager.ThreadingExtensions.AddControlSync(hostPanel, ContainerControl);

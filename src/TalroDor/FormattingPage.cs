@@ -320,7 +320,7 @@ namespace TalroDor
 
             fontTypeSelector = new FontTypeSelector(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, this);
             fontTypeSelector.ListBox.SelectionChanged += FontTypeSelectionChanged;
-            fontTypeSelector.ScrollBar.Width = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFHOPGDEMFEOAEMKBDOKPIEEAIICHGELFPEK.OJABAGLPLNLDBHCMJDBPBEADKDDIOFFKKGBD;
+            fontTypeSelector.ScrollBar.Width = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PanelScrollBar.OJABAGLPLNLDBHCMJDBPBEADKDDIOFFKKGBD;
             fontTypeSelector.ListBox.Top = row;
             // Row 1 is the list row. row has been advanced past the headline, so ListBox.Top is 1
             // as well.
@@ -343,7 +343,7 @@ namespace TalroDor
 
             selector = new ColorSelector(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, this, backOrText, listBoxTyp);
             selectorLayout.Add(selector.Container, 0, 1);
-            selector.ScrollBar.Width = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFHOPGDEMFEOAEMKBDOKPIEEAIICHGELFPEK.OJABAGLPLNLDBHCMJDBPBEADKDDIOFFKKGBD;
+            selector.ScrollBar.Width = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PanelScrollBar.OJABAGLPLNLDBHCMJDBPBEADKDDIOFFKKGBD;
             // Width follows the element list. For example, with a 200 wide panel and a 17 wide
             // scroll bar: 200 - 17 - 5 = 178.
             selector.ListBox.Width = fontTypePanel.Width - fontTypeSelector.ScrollBar.Width - 5;
