@@ -25,11 +25,11 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
     /// <summary>
     /// The state an undo or redo has just made current.
     /// </summary>
-    internal class IOLAIHMHNGCJPBFIDDCHEMKNEEKLLBGBAKJN : EventArgs
+    internal class UndoRedoEventArgs : EventArgs
     {
         internal object Item;
 
-        internal IOLAIHMHNGCJPBFIDDCHEMKNEEKLLBGBAKJN(object item)
+        internal UndoRedoEventArgs(object item)
         {
             Item = item;
         }

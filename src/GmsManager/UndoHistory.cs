@@ -20,9 +20,9 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         internal List<T> Items;
         internal string KPLJEAIINPFDNGJBODGKNKOLBIGOBODODFDD;
         internal T GJOKBLLDDLGCKMKDIOJJDOCMJDJDPNIDGIPH;
-        private EventHandler<IOLAIHMHNGCJPBFIDDCHEMKNEEKLLBGBAKJN> undoHappened;
+        private EventHandler<UndoRedoEventArgs> undoHappened;
 
-        private EventHandler<IOLAIHMHNGCJPBFIDDCHEMKNEEKLLBGBAKJN> redoHappened;
+        private EventHandler<UndoRedoEventArgs> redoHappened;
 
         private bool usesFirstView;
 
@@ -134,7 +134,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             AKAHGOLOAGKFGOHCCMDOJBMLHNBEKGNCOBLB.Push(GJOKBLLDDLGCKMKDIOJJDOCMJDJDPNIDGIPH);
             if (undoHappened != null)
             {
-                undoHappened(this, new IOLAIHMHNGCJPBFIDDCHEMKNEEKLLBGBAKJN(GJOKBLLDDLGCKMKDIOJJDOCMJDJDPNIDGIPH));
+                undoHappened(this, new UndoRedoEventArgs(GJOKBLLDDLGCKMKDIOJJDOCMJDJDPNIDGIPH));
             }
 
             JMMGKAPCCEFFOIGCLAIAHNGJJEFILMLAILKI();
@@ -161,7 +161,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 
             if (redoHappened != null)
             {
-                redoHappened(this, new IOLAIHMHNGCJPBFIDDCHEMKNEEKLLBGBAKJN(GJOKBLLDDLGCKMKDIOJJDOCMJDJDPNIDGIPH));
+                redoHappened(this, new UndoRedoEventArgs(GJOKBLLDDLGCKMKDIOJJDOCMJDJDPNIDGIPH));
             }
 
             JMMGKAPCCEFFOIGCLAIAHNGJJEFILMLAILKI();
@@ -246,7 +246,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             return false;
         }
 
-        internal event EventHandler<IOLAIHMHNGCJPBFIDDCHEMKNEEKLLBGBAKJN> UndoHappened
+        internal event EventHandler<UndoRedoEventArgs> UndoHappened
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             add
@@ -254,52 +254,52 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 // The handler is swapped in with CompareExchange and retried if another thread
                 // changed it in the meantime. This way concurrent subscriptions are never lost
                 // without taking a lock.
-                EventHandler<IOLAIHMHNGCJPBFIDDCHEMKNEEKLLBGBAKJN> a = undoHappened;
-                EventHandler<IOLAIHMHNGCJPBFIDDCHEMKNEEKLLBGBAKJN> b;
+                EventHandler<UndoRedoEventArgs> a = undoHappened;
+                EventHandler<UndoRedoEventArgs> b;
                 do
                 {
                     b = a;
-                    EventHandler<IOLAIHMHNGCJPBFIDDCHEMKNEEKLLBGBAKJN> c = (EventHandler<IOLAIHMHNGCJPBFIDDCHEMKNEEKLLBGBAKJN>)Delegate.Combine(b, value);
+                    EventHandler<UndoRedoEventArgs> c = (EventHandler<UndoRedoEventArgs>)Delegate.Combine(b, value);
                     a = Interlocked.CompareExchange(ref undoHappened, c, b);
                 } while (a != b);
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             remove
             {
-                EventHandler<IOLAIHMHNGCJPBFIDDCHEMKNEEKLLBGBAKJN> a = undoHappened;
-                EventHandler<IOLAIHMHNGCJPBFIDDCHEMKNEEKLLBGBAKJN> b;
+                EventHandler<UndoRedoEventArgs> a = undoHappened;
+                EventHandler<UndoRedoEventArgs> b;
                 do
                 {
                     b = a;
-                    EventHandler<IOLAIHMHNGCJPBFIDDCHEMKNEEKLLBGBAKJN> c = (EventHandler<IOLAIHMHNGCJPBFIDDCHEMKNEEKLLBGBAKJN>)Delegate.Remove(b, value);
+                    EventHandler<UndoRedoEventArgs> c = (EventHandler<UndoRedoEventArgs>)Delegate.Remove(b, value);
                     a = Interlocked.CompareExchange(ref undoHappened, c, b);
                 } while (a != b);
             }
         }
 
-        internal event EventHandler<IOLAIHMHNGCJPBFIDDCHEMKNEEKLLBGBAKJN> RedoHappened
+        internal event EventHandler<UndoRedoEventArgs> RedoHappened
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             add
             {
-                EventHandler<IOLAIHMHNGCJPBFIDDCHEMKNEEKLLBGBAKJN> a = redoHappened;
-                EventHandler<IOLAIHMHNGCJPBFIDDCHEMKNEEKLLBGBAKJN> b;
+                EventHandler<UndoRedoEventArgs> a = redoHappened;
+                EventHandler<UndoRedoEventArgs> b;
                 do
                 {
                     b = a;
-                    EventHandler<IOLAIHMHNGCJPBFIDDCHEMKNEEKLLBGBAKJN> c = (EventHandler<IOLAIHMHNGCJPBFIDDCHEMKNEEKLLBGBAKJN>)Delegate.Combine(b, value);
+                    EventHandler<UndoRedoEventArgs> c = (EventHandler<UndoRedoEventArgs>)Delegate.Combine(b, value);
                     a = Interlocked.CompareExchange(ref redoHappened, c, b);
                 } while (a != b);
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             remove
             {
-                EventHandler<IOLAIHMHNGCJPBFIDDCHEMKNEEKLLBGBAKJN> a = redoHappened;
-                EventHandler<IOLAIHMHNGCJPBFIDDCHEMKNEEKLLBGBAKJN> b;
+                EventHandler<UndoRedoEventArgs> a = redoHappened;
+                EventHandler<UndoRedoEventArgs> b;
                 do
                 {
                     b = a;
-                    EventHandler<IOLAIHMHNGCJPBFIDDCHEMKNEEKLLBGBAKJN> c = (EventHandler<IOLAIHMHNGCJPBFIDDCHEMKNEEKLLBGBAKJN>)Delegate.Remove(b, value);
+                    EventHandler<UndoRedoEventArgs> c = (EventHandler<UndoRedoEventArgs>)Delegate.Remove(b, value);
                     a = Interlocked.CompareExchange(ref redoHappened, c, b);
                 } while (a != b);
             }
