@@ -19,7 +19,7 @@ namespace VALDAREN
             bool bNegativOderIsDouble = default;
             double SchrittzahlWert = default;
             string sHilf2 = default;
-            PIKLJDMBGKBKFEOHJJHIAELPPCDBHJICFABN eingabeModus = default;
+            CellAreaPart eingabeModus = default;
             int iBreiteDerWerteSpalten = default, iAnzahlWertezeilenUeberschrift = default, Zeilen = default, iSaveValueMaximum = default;
 
             if (FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA != null)
@@ -125,7 +125,7 @@ namespace VALDAREN
             if (KeyEventArgs.KeyEventRel == Eto.Forms.KeyEventRelEnum.Enter
                 && EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE != null
                 && FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML.Oben - FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA() - EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP < EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE[0].Length - 1
-                && ((eingabeModus != PIKLJDMBGKBKFEOHJJHIAELPPCDBHJICFABN.ZeilenBegrenztMitKopf && eingabeModus != PIKLJDMBGKBKFEOHJJHIAELPPCDBHJICFABN.ZeilenBegrenzt)
+                && ((eingabeModus != CellAreaPart.ZeilenBegrenztMitKopf && eingabeModus != CellAreaPart.ZeilenBegrenzt)
                     || FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML.Oben - FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA() < EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP - 1))
             {
                 if (OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI == null)

@@ -23,7 +23,7 @@ namespace VALDAREN
         internal override void KGHBKMJFDIOBFHIMKOLLLMFACHBOHPAIAEEK(object sender, Eto.Forms.MouseEventArgs e)
         {
             bool istVertikalSplit;
-            PIKLJDMBGKBKFEOHJJHIAELPPCDBHJICFABN bereich;
+            CellAreaPart bereich;
             try
             {
                 if (this.NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO() == null)
@@ -96,13 +96,13 @@ namespace VALDAREN
                     ? null
                     : this.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI.ToArray();
 
-                if ((bereich == PIKLJDMBGKBKFEOHJJHIAELPPCDBHJICFABN.Ecke) ||
-                    (bereich == PIKLJDMBGKBKFEOHJJHIAELPPCDBHJICFABN.SpaltenKopf) ||
-                    (bereich == PIKLJDMBGKBKFEOHJJHIAELPPCDBHJICFABN.ZeilenKopf))
+                if ((bereich == CellAreaPart.Ecke) ||
+                    (bereich == CellAreaPart.SpaltenKopf) ||
+                    (bereich == CellAreaPart.ZeilenKopf))
                 {
                     if ((this.OABKMDGCNMEAPBNODCBLDBBMGFLAFEJHDNJF == 0) && (this.KFEHBPJMLPIACBCFPOLMLFEMJHALMJAFFLEI == 0))
                     {
-                        if (bereich == PIKLJDMBGKBKFEOHJJHIAELPPCDBHJICFABN.Ecke)
+                        if (bereich == CellAreaPart.Ecke)
                         {
                             GdxTableGrid grid = this;
                             List<GmsManager.GDXZeilenUndSpaltenMarkierungsStruct> list = new List<GmsManager.GDXZeilenUndSpaltenMarkierungsStruct>();
@@ -116,7 +116,7 @@ namespace VALDAREN
                                 this.KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO + this.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE));
                             grid.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = list;
                         }
-                        else if (bereich == PIKLJDMBGKBKFEOHJJHIAELPPCDBHJICFABN.SpaltenKopf)
+                        else if (bereich == CellAreaPart.SpaltenKopf)
                         {
                             if ((this.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI != null) && (this.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI.Count == 1))
                             {

@@ -6,7 +6,7 @@ using GmsManager;
 namespace VALDAREN
 {
     // Part of the cell area a point or an edit lies in.
-    internal enum PIKLJDMBGKBKFEOHJJHIAELPPCDBHJICFABN
+    internal enum CellAreaPart
     {
         Ecke,
         SpaltenKopf,

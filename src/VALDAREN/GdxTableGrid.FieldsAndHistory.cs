@@ -67,31 +67,31 @@ namespace VALDAREN
         /// key columns left of them, their corner, the row or column being added, or the values.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal PIKLJDMBGKBKFEOHJJHIAELPPCDBHJICFABN OAIGAJPHIOADNGDEJNONMFFAEKPMCDNLECAL()
+        internal CellAreaPart OAIGAJPHIOADNGDEJNONMFFAEKPMCDNLECAL()
         {
             bool columnHeader = FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML.Oben - FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA() < EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP;
             bool rowHeader = FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML.Links - BGOOMJBEKGMNACKJONEDKNOKAOOMKJFPGJNC() < IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE;
             if (columnHeader && rowHeader)
             {
-                return PIKLJDMBGKBKFEOHJJHIAELPPCDBHJICFABN.Ecke;
+                return CellAreaPart.Ecke;
             }
             if (columnHeader)
             {
-                return PIKLJDMBGKBKFEOHJJHIAELPPCDBHJICFABN.SpaltenKopf;
+                return CellAreaPart.SpaltenKopf;
             }
             if (rowHeader)
             {
-                return PIKLJDMBGKBKFEOHJJHIAELPPCDBHJICFABN.ZeilenKopf;
+                return CellAreaPart.ZeilenKopf;
             }
             if (KFDEPOFPCCGPDDOBCDKOIIOKJDEDLJCNEEEB)
             {
-                return PIKLJDMBGKBKFEOHJJHIAELPPCDBHJICFABN.ZeilenBegrenzt;
+                return CellAreaPart.ZeilenBegrenzt;
             }
             if (OGMCGONFMMCGHMFCGNLABFLDGNGEKMAFDGEK)
             {
-                return PIKLJDMBGKBKFEOHJJHIAELPPCDBHJICFABN.ZeilenBegrenztMitKopf;
+                return CellAreaPart.ZeilenBegrenztMitKopf;
             }
-            return PIKLJDMBGKBKFEOHJJHIAELPPCDBHJICFABN.Zellen;
+            return CellAreaPart.Zellen;
         }
 
         /// <summary>
@@ -109,14 +109,14 @@ namespace VALDAREN
             bool adding = OGMCGONFMMCGHMFCGNLABFLDGNGEKMAFDGEK || KFDEPOFPCCGPDDOBCDKOIIOKJDEDLJCNEEEB;
             switch (OAIGAJPHIOADNGDEJNONMFFAEKPMCDNLECAL())
             {
-                case PIKLJDMBGKBKFEOHJJHIAELPPCDBHJICFABN.Ecke:
+                case CellAreaPart.Ecke:
                     return;
-                case PIKLJDMBGKBKFEOHJJHIAELPPCDBHJICFABN.SpaltenKopf:
+                case CellAreaPart.SpaltenKopf:
                     if (!adding)
                         IOLHFOIPNFCKDGNGHMDKFAOPNFHDKBKCBBJN(FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML.Links - IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE, ColumnRowsBoth.Col);
                     ELEPOOGALHCPIBBBGKLBIHKLLPOGECJHNIPB(ColumnRowsBoth.Col, row, column);
                     return;
-                case PIKLJDMBGKBKFEOHJJHIAELPPCDBHJICFABN.ZeilenKopf:
+                case CellAreaPart.ZeilenKopf:
                     if (!adding)
                         IOLHFOIPNFCKDGNGHMDKFAOPNFHDKBKCBBJN(FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML.Oben - EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP, ColumnRowsBoth.Row);
                     ELEPOOGALHCPIBBBGKLBIHKLLPOGECJHNIPB(ColumnRowsBoth.Row, column, row);
