@@ -76,7 +76,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
       // Layer 1 and the separate pass are drawn before the text, so the text lies on top of them.
       // Either failure stops the paint before any text is drawn.
       try
-      { this.CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(rowMap, AlleZeilenFuerPaint_, firstMarkers, secondMarkers, errorMarkers, graphics, (EditorCanvas.FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF) 1, firstRow, lastRow); }
+      { this.CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(rowMap, AlleZeilenFuerPaint_, firstMarkers, secondMarkers, errorMarkers, graphics, (EditorCanvas.FormatPass) 1, firstRow, lastRow); }
       catch (Exception ex)
       { this.ReportPaintError(ex, 19721); return; }
       try
@@ -134,7 +134,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
           // The layers are painted in order 0, 1, the separate pass, 3, then 2, so later layers
           // draw over earlier ones. Any failure reports its code and skips every later layer for
           // this paint.
-          this.CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(rowMap, AlleZeilenFuerPaint_, firstMarkers, secondMarkers, errorMarkers, graphics, (EditorCanvas.FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF) 0, firstRow, lastRow);
+          this.CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(rowMap, AlleZeilenFuerPaint_, firstMarkers, secondMarkers, errorMarkers, graphics, (EditorCanvas.FormatPass) 0, firstRow, lastRow);
         }
         catch (Exception ex)
         {
@@ -143,7 +143,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
         }
         try
         {
-          this.CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(rowMap, AlleZeilenFuerPaint_, firstMarkers, secondMarkers, errorMarkers, graphics, (EditorCanvas.FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF) 1, firstRow, lastRow);
+          this.CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(rowMap, AlleZeilenFuerPaint_, firstMarkers, secondMarkers, errorMarkers, graphics, (EditorCanvas.FormatPass) 1, firstRow, lastRow);
         }
         catch (Exception ex)
         {
@@ -161,7 +161,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
         }
         try
         {
-          this.CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(rowMap, AlleZeilenFuerPaint_, firstMarkers, secondMarkers, errorMarkers, graphics, (EditorCanvas.FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF) 3, firstRow, lastRow);
+          this.CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(rowMap, AlleZeilenFuerPaint_, firstMarkers, secondMarkers, errorMarkers, graphics, (EditorCanvas.FormatPass) 3, firstRow, lastRow);
         }
         catch (Exception ex)
         {
@@ -170,7 +170,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
         }
         try
         {
-          this.CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(rowMap, AlleZeilenFuerPaint_, firstMarkers, secondMarkers, errorMarkers, graphics, (EditorCanvas.FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF) 2, firstRow, lastRow);
+          this.CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(rowMap, AlleZeilenFuerPaint_, firstMarkers, secondMarkers, errorMarkers, graphics, (EditorCanvas.FormatPass) 2, firstRow, lastRow);
         }
         catch (Exception ex)
         {
@@ -293,7 +293,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
     }
 
     [MethodImpl (MethodImplOptions.NoInlining)]
-    void PaintLayer(int[] rowMap, List<string> AlleZeilenFuerPaint_, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] firstMarkers, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] secondMarkers, StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorMarkers, Eto.Drawing.Graphics graphics, EditorCanvas.FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF layer, int firstRow, int lastRow, int extraStart, int extraEnd)
+    void PaintLayer(int[] rowMap, List<string> AlleZeilenFuerPaint_, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] firstMarkers, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] secondMarkers, StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorMarkers, Eto.Drawing.Graphics graphics, EditorCanvas.FormatPass layer, int firstRow, int lastRow, int extraStart, int extraEnd)
     { this.CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(rowMap, AlleZeilenFuerPaint_, firstMarkers, secondMarkers, errorMarkers, graphics, layer, firstRow, lastRow); }
   }
 }

@@ -69,8 +69,8 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
                 // DirektPrint modes.
                 if (paintMode == OPIONNPNFFKMCHFCJACBJCFANEDCGDPLEDMF.Input || paintMode == OPIONNPNFFKMCHFCJACBJCFANEDCGDPLEDMF.DirektPrint)
                 {
-                    CJJHFPGEHLGHHDFJOOJLEADGAENAPAEBIPFE(lineNumbers, AlleZeilenFuerPaint_, stopFormats, continueFormats, errorFormats, graphics, FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF.InputWithStop, firstLine, lastLine, leftColumn, rightColumn);
-                    CJJHFPGEHLGHHDFJOOJLEADGAENAPAEBIPFE(lineNumbers, AlleZeilenFuerPaint_, stopFormats, continueFormats, errorFormats, graphics, FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF.InputWithReg, firstLine, lastLine, leftColumn, rightColumn);
+                    CJJHFPGEHLGHHDFJOOJLEADGAENAPAEBIPFE(lineNumbers, AlleZeilenFuerPaint_, stopFormats, continueFormats, errorFormats, graphics, FormatPass.InputWithStop, firstLine, lastLine, leftColumn, rightColumn);
+                    CJJHFPGEHLGHHDFJOOJLEADGAENAPAEBIPFE(lineNumbers, AlleZeilenFuerPaint_, stopFormats, continueFormats, errorFormats, graphics, FormatPass.InputWithReg, firstLine, lastLine, leftColumn, rightColumn);
                 }
             }
             else
@@ -163,10 +163,10 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
                         // Order matters: stop-format text is drawn first, then the background
                         // highlights, then the underlines, so each later pass is drawn on top of
                         // the earlier ones.
-                        CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(lineNumbers, AlleZeilenFuerPaint_, stopFormats, continueFormats, errorFormats, graphics, FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF.InputWithStop, firstIndex, lastIndex);
-                        CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(lineNumbers, AlleZeilenFuerPaint_, stopFormats, continueFormats, errorFormats, graphics, FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF.InputWithContinue, firstIndex, lastIndex);
-                        CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(lineNumbers, AlleZeilenFuerPaint_, stopFormats, continueFormats, errorFormats, graphics, FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF.InputWithVar, firstIndex, lastIndex);
-                        CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(lineNumbers, AlleZeilenFuerPaint_, stopFormats, continueFormats, errorFormats, graphics, FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF.InputWithReg, firstIndex, lastIndex);
+                        CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(lineNumbers, AlleZeilenFuerPaint_, stopFormats, continueFormats, errorFormats, graphics, FormatPass.InputWithStop, firstIndex, lastIndex);
+                        CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(lineNumbers, AlleZeilenFuerPaint_, stopFormats, continueFormats, errorFormats, graphics, FormatPass.InputWithContinue, firstIndex, lastIndex);
+                        CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(lineNumbers, AlleZeilenFuerPaint_, stopFormats, continueFormats, errorFormats, graphics, FormatPass.InputWithVar, firstIndex, lastIndex);
+                        CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(lineNumbers, AlleZeilenFuerPaint_, stopFormats, continueFormats, errorFormats, graphics, FormatPass.InputWithReg, firstIndex, lastIndex);
                     }
                 }
                 catch (Exception ex)
@@ -190,7 +190,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
             end = GmsManager.MathBase.Min(line.Length - 1, FontInfo.Max);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(int[] lineNumbers, List<string> AlleZeilenFuerPaint_, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] stopFormats, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] continueFormats, StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorFormats, Graphics graphics, FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF formatKind, int firstIndex, int lastIndex)
+        internal void CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(int[] lineNumbers, List<string> AlleZeilenFuerPaint_, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] stopFormats, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] continueFormats, StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorFormats, Graphics graphics, FormatPass formatKind, int firstIndex, int lastIndex)
         {
             // The loop stops at the smallest of lastIndex, the last text row and the last
             // stopFormats row, so every array indexed below stays in range.
@@ -205,7 +205,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
                     string line = AlleZeilenFuerPaint_[index];
                     switch (formatKind)
                     {
-                        case FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF.InputWithStop:
+                        case FormatPass.InputWithStop:
                         try
                         {
                             int lineLength = line.Length;
@@ -259,7 +259,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
                             return;
                         }
                         break;
-                        case FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF.InputWithContinue:
+                        case FormatPass.InputWithContinue:
                         StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType> continueList = continueFormats[index];
                         int continueCount = continueList.Count;
                         for (int continueIndex = 0; continueIndex < continueCount; continueIndex++)
@@ -309,7 +309,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
                             }
                         }
                         break;
-                        case FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF.InputWithReg:
+                        case FormatPass.InputWithReg:
                         StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType> errorList = errorFormats[index];
                         int errorCount = errorList.Count;
                         for (int errorIndex = 0; errorIndex < errorCount; errorIndex++)

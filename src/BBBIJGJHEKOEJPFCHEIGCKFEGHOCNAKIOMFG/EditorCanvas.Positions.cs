@@ -23,7 +23,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
         /// The format pass of CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO: text of the stop formats, backgrounds of the
         /// continue formats, variable marks, error underlines.
         /// </summary>
-        internal enum FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF
+        internal enum FormatPass
         {
             InputWithStop,
             InputWithContinue,
@@ -182,7 +182,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
         /// Paints one format pass again inside a block selection only: the lines firstLine to
         /// lastLine between the screen columns leftColumn and rightColumn.
         /// </summary>
-        internal void CJJHFPGEHLGHHDFJOOJLEADGAENAPAEBIPFE(int[] lineNumbers, List<string> AlleZeilenFuerPaint_, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] stopFormats, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] continueFormats, StaticCpForProGui.RangeList<FixedNormalErrorType>[] errorFormats, Graphics graphics, FKJIOFHENOCLGLIAPBIPCIIPEIJMAMJFDNDF formatKind, int firstLine, int lastLine, int leftColumn, int rightColumn)
+        internal void CJJHFPGEHLGHHDFJOOJLEADGAENAPAEBIPFE(int[] lineNumbers, List<string> AlleZeilenFuerPaint_, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] stopFormats, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] continueFormats, StaticCpForProGui.RangeList<FixedNormalErrorType>[] errorFormats, Graphics graphics, FormatPass formatKind, int firstLine, int lastLine, int leftColumn, int rightColumn)
         {
             int firstIndex = PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.MLCCGLDDKGBCLCNOHCBFCKLKCDLLFOHHPLIC(lineNumbers, firstLine, 0, lineNumbers.Length - 1);
             int lastIndex = PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.MLCCGLDDKGBCLCNOHCBFCKLKCDLLFOHHPLIC(lineNumbers, lastLine, 0, lineNumbers.Length - 1);
