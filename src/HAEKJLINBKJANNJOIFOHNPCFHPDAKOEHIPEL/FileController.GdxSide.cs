@@ -3,6 +3,6 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
     internal partial class FileController
     {
         // The GDX side of the workspace: the open GDX files, their tab strip and the tool tabs.
-        internal ZALTARIA.DAPJFMNGIEOBGAPENPIBNJMMCEFEIMKKAPGF IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP;
+        internal ZALTARIA.GdxWorkspace IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP;
     }
 }

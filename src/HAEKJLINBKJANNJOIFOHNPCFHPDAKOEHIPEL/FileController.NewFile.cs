@@ -6,7 +6,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         internal string PEHCIIFPCMEMLLPEEFPKGOFCLOOKEJJDOLOA;
 
         /// <summary> The GDX view of this controller; null until it is created. </summary>
-        internal ZALTARIA.DAPJFMNGIEOBGAPENPIBNJMMCEFEIMKKAPGF Document => IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP;
+        internal ZALTARIA.GdxWorkspace Document => IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP;
 
         /// <summary>
         /// Opens a file of no base file with syntax highlighting: it is taken into the project as

@@ -2,7 +2,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
     internal partial class FileController {
        
         internal MainForm context => DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
-        internal ZALTARIA.DAPJFMNGIEOBGAPENPIBNJMMCEFEIMKKAPGF dataView;
+        internal ZALTARIA.GdxWorkspace dataView;
         internal JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace settings;
         private GmsManager.ErrorType errorType;
         internal bool isInitialized;

@@ -32,7 +32,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         private int lastSearchPosition;
         private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm resultView;
         internal JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace editor;
-        internal ZALTARIA.DAPJFMNGIEOBGAPENPIBNJMMCEFEIMKKAPGF searchResults;
+        internal ZALTARIA.GdxWorkspace searchResults;
         internal Eto.Forms.Panel contentPanel;
         internal Eto.Forms.ComboBox searchComboBox;
         internal Eto.Forms.ComboBox replaceComboBox;

@@ -44,7 +44,7 @@ namespace VALDAREN
             return rowCount;
         }
 
-        internal void DFNNMPGJLJPFMHDDNAAFMKJANMCBPIHCGDEH(ZALTARIA.DAPJFMNGIEOBGAPENPIBNJMMCEFEIMKKAPGF rows, ZALTARIA.GdxToolPanel columns, ZALTARIA.GdxPage owner, Eto.Forms.Panel panel, ValuesGrid grid)
+        internal void DFNNMPGJLJPFMHDDNAAFMKJANMCBPIHCGDEH(ZALTARIA.GdxWorkspace rows, ZALTARIA.GdxToolPanel columns, ZALTARIA.GdxPage owner, Eto.Forms.Panel panel, ValuesGrid grid)
         {
             // Owner is assigned twice; every step between only sets fields, so the second
             // assignment stores the same value.

@@ -45,7 +45,7 @@ namespace VALDAREN
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal void Initialize(DAPJFMNGIEOBGAPENPIBNJMMCEFEIMKKAPGF settings, GdxToolPanel layout, GdxPage owner, Panel panel, SumMinMaxGrid header)
+        internal void Initialize(GdxWorkspace settings, GdxToolPanel layout, GdxPage owner, Panel panel, SumMinMaxGrid header)
         {
             IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP = settings;
             OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK = owner;

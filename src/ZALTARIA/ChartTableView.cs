@@ -3,7 +3,7 @@ namespace ZALTARIA
 	internal class ChartTableView
 	{
 		internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm Owner;
-		internal DAPJFMNGIEOBGAPENPIBNJMMCEFEIMKKAPGF ItemSource;
+		internal GdxWorkspace ItemSource;
 		internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SplitContainerPanel MainSplitter;
 		internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SplitContainerPanel ResultSplitter;
 		internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SplitContainerPanel OuterSplitter;

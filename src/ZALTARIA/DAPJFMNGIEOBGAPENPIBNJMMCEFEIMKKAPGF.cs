@@ -5,9 +5,9 @@ namespace ZALTARIA
     /// the search, the grid and the chart table hold it under this type): the open GDX files,
     /// their tab strip and the tool tabs. Its body stands in src/GmsGdx/GdxFileManager.cs.
     /// </summary>
-    internal class DAPJFMNGIEOBGAPENPIBNJMMCEFEIMKKAPGF : GmsGdx.GdxFileManager
+    internal class GdxWorkspace : GmsGdx.GdxFileManager
     {
-        internal DAPJFMNGIEOBGAPENPIBNJMMCEFEIMKKAPGF(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm owner, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FileController controller)
+        internal GdxWorkspace(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm owner, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FileController controller)
             : base(owner, controller)
         {
         }
