@@ -19,13 +19,13 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
       int selectedRow;
       internal int OOPLDBCOGOEPCHLIFMGFJINAJLCACDOMJEEF;
 
-      event EventHandler<KFBDCNLMFIGBKJAPOJAOPGOLOEGDKIDDJMHG> selectedEntryChanged;
+      event EventHandler<SelectedEntryChangedEventArgs> selectedEntryChanged;
 
-      internal class KFBDCNLMFIGBKJAPOJAOPGOLOEGDKIDDJMHG : EventArgs {}
+      internal class SelectedEntryChangedEventArgs : EventArgs {}
 
       internal delegate void NFOEPDIGHEKHAEBBGIJJKFPLAJPBHLKPOEBK(object source, EventArgs e);
 
-      internal event EventHandler<KFBDCNLMFIGBKJAPOJAOPGOLOEGDKIDDJMHG> JBGCLEJNKDMPNGPGBHMEACHGFDKCIPCFBFLA
+      internal event EventHandler<SelectedEntryChangedEventArgs> JBGCLEJNKDMPNGPGBHMEACHGFDKCIPCFBFLA
       {
         add    {   selectedEntryChanged += value;   } 
         remove {   selectedEntryChanged -= value;  }  

@@ -129,32 +129,32 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
             return;
         }
 
-        internal event System.EventHandler<KFBDCNLMFIGBKJAPOJAOPGOLOEGDKIDDJMHG> FolderSelected
+        internal event System.EventHandler<SelectedEntryChangedEventArgs> FolderSelected
             {
                 [MethodImpl(MethodImplOptions.NoInlining)]add
                 {
-                    System.EventHandler<KFBDCNLMFIGBKJAPOJAOPGOLOEGDKIDDJMHG> localEventHandler;
-                    System.EventHandler<KFBDCNLMFIGBKJAPOJAOPGOLOEGDKIDDJMHG> current = LMKCFFNIMMOJGBCFCOMDCHCDLJDCNCNLPBLJ;
+                    System.EventHandler<SelectedEntryChangedEventArgs> localEventHandler;
+                    System.EventHandler<SelectedEntryChangedEventArgs> current = LMKCFFNIMMOJGBCFCOMDCHCDLJDCNCNLPBLJ;
                     // Lock-free add: the combined delegate is stored only if the field still holds
                     // the value read. If another thread changed it first, the loop retries with
                     // the new value, so no subscription is lost.
                     do
                     {
                         localEventHandler = current;
-                        System.EventHandler<KFBDCNLMFIGBKJAPOJAOPGOLOEGDKIDDJMHG> combined = (System.EventHandler<KFBDCNLMFIGBKJAPOJAOPGOLOEGDKIDDJMHG>)System.Delegate.Combine(localEventHandler, value);
+                        System.EventHandler<SelectedEntryChangedEventArgs> combined = (System.EventHandler<SelectedEntryChangedEventArgs>)System.Delegate.Combine(localEventHandler, value);
                         current = System.Threading.Interlocked.CompareExchange(ref LMKCFFNIMMOJGBCFCOMDCHCDLJDCNCNLPBLJ, combined, localEventHandler);
                     } while ((object)current != (object)localEventHandler);
                 }
 
                 [MethodImpl(MethodImplOptions.NoInlining)]remove
                 {
-                    System.EventHandler<KFBDCNLMFIGBKJAPOJAOPGOLOEGDKIDDJMHG> localEventHandler;
-                    System.EventHandler<KFBDCNLMFIGBKJAPOJAOPGOLOEGDKIDDJMHG> current = LMKCFFNIMMOJGBCFCOMDCHCDLJDCNCNLPBLJ;
+                    System.EventHandler<SelectedEntryChangedEventArgs> localEventHandler;
+                    System.EventHandler<SelectedEntryChangedEventArgs> current = LMKCFFNIMMOJGBCFCOMDCHCDLJDCNCNLPBLJ;
                     // Same retry loop as add, with Delegate.Remove in place of Combine.
                     do
                     {
                         localEventHandler = current;
-                        System.EventHandler<KFBDCNLMFIGBKJAPOJAOPGOLOEGDKIDDJMHG> reduced = (System.EventHandler<KFBDCNLMFIGBKJAPOJAOPGOLOEGDKIDDJMHG>)System.Delegate.Remove(localEventHandler, value);
+                        System.EventHandler<SelectedEntryChangedEventArgs> reduced = (System.EventHandler<SelectedEntryChangedEventArgs>)System.Delegate.Remove(localEventHandler, value);
                         current = System.Threading.Interlocked.CompareExchange(ref LMKCFFNIMMOJGBCFCOMDCHCDLJDCNCNLPBLJ, reduced, localEventHandler);
                     } while ((object)current != (object)localEventHandler);
                 }

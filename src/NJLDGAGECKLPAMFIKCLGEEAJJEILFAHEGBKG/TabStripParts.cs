@@ -7,7 +7,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
     /// <summary>
     /// Event data of FolderSelected; the tab itself is the sender.
     /// </summary>
-    internal class KFBDCNLMFIGBKJAPOJAOPGOLOEGDKIDDJMHG : EventArgs
+    internal class SelectedEntryChangedEventArgs : EventArgs
     {
     }
 

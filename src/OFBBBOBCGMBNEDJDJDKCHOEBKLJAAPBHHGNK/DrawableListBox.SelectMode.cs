@@ -14,7 +14,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
 
         internal UITimer FMFEHDPKKLOMHGJJIHNGBCPEEMFLBBPGOPDF => timer;
 
-        internal event EventHandler<KFBDCNLMFIGBKJAPOJAOPGOLOEGDKIDDJMHG> JBGCLEJNKDMPNGPGBHMEACHGFDKCIPCFBFLA
+        internal event EventHandler<SelectedEntryChangedEventArgs> JBGCLEJNKDMPNGPGBHMEACHGFDKCIPCFBFLA
         {
             add { ItemSelected += value; }
             remove { ItemSelected -= value; }

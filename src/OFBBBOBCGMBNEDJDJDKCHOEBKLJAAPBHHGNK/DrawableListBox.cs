@@ -186,7 +186,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
         {
         }
 
-        internal event EventHandler<KFBDCNLMFIGBKJAPOJAOPGOLOEGDKIDDJMHG> ItemSelected;
+        internal event EventHandler<SelectedEntryChangedEventArgs> ItemSelected;
 
         /// <summary>
         /// Runs once for each time the timer is enabled, because the first step stops it. It then
@@ -1152,7 +1152,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
 
         private Color backgroundColor;
 
-        internal class KFBDCNLMFIGBKJAPOJAOPGOLOEGDKIDDJMHG : EventArgs
+        internal class SelectedEntryChangedEventArgs : EventArgs
         {
         }
 
