@@ -12,7 +12,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
     internal partial class DrawableListBox : Drawable
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GOCEIEOHCJHMOHGEHDPNLGPEKGINPEOLBHIJ ScrollBar()
+        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.VerticalScrollBarControl ScrollBar()
         {
             return this.host.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA;
         }

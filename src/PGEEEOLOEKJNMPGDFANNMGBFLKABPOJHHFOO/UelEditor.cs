@@ -231,7 +231,7 @@ namespace PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal override void LDEFLNDOEPDBFPDJGHICPDPGPGMILJPDHGDG(object sender, Eto.Forms.ScrollEventArgs e){
             try{
-                if (sender.GetType()==typeof(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GOCEIEOHCJHMOHGEHDPNLGPEKGINPEOLBHIJ)) {
+                if (sender.GetType()==typeof(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.VerticalScrollBarControl)) {
                      Eto.Drawing.Point scrollPosition=e.ScrollPosition;
                      NBEBIGHMNBGELLFAENAOCLCAANEFGGIAMOAL(scrollPosition.Y);
                 }

@@ -298,7 +298,7 @@ namespace VALDAREN
             {
                 // Only a scroll from that exact type moves the first row. Subclasses do not match
                 // this check, and other senders just trigger a refresh.
-                if (sender.GetType() == typeof(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GOCEIEOHCJHMOHGEHDPNLGPEKGINPEOLBHIJ))
+                if (sender.GetType() == typeof(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.VerticalScrollBarControl))
                 {
                     NBEBIGHMNBGELLFAENAOCLCAANEFGGIAMOAL(args.ScrollPosition.Y);
                 }

@@ -91,7 +91,7 @@ namespace VALDAREN
             if (DDNHLIJFAHIKIPPPFCOFOKLJKEILJBJANBEP) return;
             try
             {
-                if (sender.GetType() == typeof(GOCEIEOHCJHMOHGEHDPNLGPEKGINPEOLBHIJ))
+                if (sender.GetType() == typeof(VerticalScrollBarControl))
                 {
                     if (this.FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA() != e.ScrollPosition.Y)
                     {

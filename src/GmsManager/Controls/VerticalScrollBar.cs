@@ -5,9 +5,9 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
     /// <summary>
     /// The vertical scroll bar; a scroll event coming from it moves the first row shown.
     /// </summary>
-    internal class GOCEIEOHCJHMOHGEHDPNLGPEKGINPEOLBHIJ : CustomScrollBar
+    internal class VerticalScrollBarControl : CustomScrollBar
     {
-        internal GOCEIEOHCJHMOHGEHDPNLGPEKGINPEOLBHIJ(Control a) : base(a)
+        internal VerticalScrollBarControl(Control a) : base(a)
         {
             ScrollOrientation = Orientation.Vertical;
         }
