@@ -3,7 +3,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
     internal partial class HighlightedDocumentTab : DocumentTab
     {
         /// <summary>What trimming did to the preceding declaration block.</summary>
-        internal enum DNDKKOHJGLDHLBNHHLAEEIKFJMAEMJKKCICK
+        internal enum BlockTrimResult
         {
             /// <summary>Left in place or only shortened; trimming stops.</summary>
             Behalten = 0,
