@@ -61,7 +61,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void ApplySettings(NGBMEPMLOBDNNKFMELAEENGPPLPGECDIJGDB source, PaintEventArgs e)
+        internal void ApplySettings(ListGrid source, PaintEventArgs e)
         {
             ColumnHeaders = source.DBKEAEKNGPPNIHINIBONCEGMJAIIKJFILGCI;
             Cells = source.NGKCAHDPNGDLFEEAICKGOBBLEPLFMABKDABL;
@@ -109,7 +109,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal int OCJBLDFJBGIDOGMBCICONGEMEHGKIBHGDOKJ(NGBMEPMLOBDNNKFMELAEENGPPLPGECDIJGDB source, PaintEventArgs e, int currentRow)
+        internal int OCJBLDFJBGIDOGMBCICONGEMEHGKIBHGDOKJ(ListGrid source, PaintEventArgs e, int currentRow)
         {
             CurrentRow = currentRow;
             // LastError starts from the source's stored code, so ReportError logs only the first

@@ -4,7 +4,7 @@ using System.Text;
 
 namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
 {
-    class InfoGridControl : NGBMEPMLOBDNNKFMELAEENGPPLPGECDIJGDB
+    class InfoGridControl : ListGrid
     {
         #region Felder
 

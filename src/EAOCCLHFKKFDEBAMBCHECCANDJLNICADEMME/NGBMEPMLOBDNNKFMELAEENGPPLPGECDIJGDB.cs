@@ -13,7 +13,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
     /// List grid drawn by GridRenderer on the grid base: one header row, rows picked whole.
     /// Subclasses supply the cell text.
     /// </summary>
-    internal class NGBMEPMLOBDNNKFMELAEENGPPLPGECDIJGDB : DrawableGrid
+    internal class ListGrid : DrawableGrid
     {
         #region Felder
 
@@ -35,7 +35,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
         #endregion
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal NGBMEPMLOBDNNKFMELAEENGPPLPGECDIJGDB()
+        internal ListGrid()
         {
             // One header row and no marked row; the rest is set up by the grid base.
             EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP = 1;

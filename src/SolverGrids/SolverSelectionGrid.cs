@@ -5,7 +5,7 @@ using Eto.Forms;
 using Eto.Drawing;
 
 namespace SolverGrids {
-	partial class SolverSelectionGrid : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.NGBMEPMLOBDNNKFMELAEENGPPLPGECDIJGDB {
+	partial class SolverSelectionGrid : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.ListGrid {
 		internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm Context;
 		internal GmsManager.Dialogs.StandardSolverDialog Selection;
 

@@ -7,7 +7,7 @@ using System.Linq;
 
 namespace KeyBindingSettings
 {
-    internal partial class EntryControl : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.NGBMEPMLOBDNNKFMELAEENGPPLPGECDIJGDB
+    internal partial class EntryControl : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.ListGrid
     {
         private KeyBindingsForm BaseForm;
         internal string[][] ColumnData;

@@ -14,7 +14,7 @@ namespace GmsManager.Search
     /// <summary>
     /// Result list of a search in GMS Manager
     /// </summary>
-    internal class SearchResultsPanel : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.NGBMEPMLOBDNNKFMELAEENGPPLPGECDIJGDB
+    internal class SearchResultsPanel : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.ListGrid
     {
         internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FileController mainBase;
         private NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab statusBar;
