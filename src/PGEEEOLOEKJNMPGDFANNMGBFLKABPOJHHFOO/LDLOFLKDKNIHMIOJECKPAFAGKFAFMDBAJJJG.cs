@@ -4,7 +4,7 @@ namespace PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO
     /// Order of the element names in the UEL editor: by their position in the file (Kein), or by
     /// position or name, ascending or descending.
     /// </summary>
-    internal enum LDLOFLKDKNIHMIOJECKPAFAGKFAFMDBAJJJG
+    internal enum UelSortOrder
     {
         Kein,
         AbsteigendNachPosition,

@@ -24,7 +24,7 @@ namespace PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO
                 : view.MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ.Skip(1).ToList();
             // Each name keeps its position in the file, so sorting can go back to the file's order.
             InitializeRowOrder();
-            FCDJLLICGOHACMKEFPMKFFEGIEFHJDKPNBFE = LDLOFLKDKNIHMIOJECKPAFAGKFAFMDBAJJJG.Kein;
+            FCDJLLICGOHACMKEFPMKFFEGIEFHJDKPNBFE = UelSortOrder.Kein;
             saveButton = new Button { Text = "Save" };
             saveButton.Click += OnSaveClick;
             closeButton = new Button { Text = "Close" };

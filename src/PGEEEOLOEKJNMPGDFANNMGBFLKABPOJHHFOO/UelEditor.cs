@@ -28,7 +28,7 @@ namespace PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO
         Eto.Forms.Button saveButton;
         Eto.Forms.Button closeButton;
         internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TextLabel HADLINNHBPMFIFAGNFBDMPOBHGNDAFKKMLLG;
-        internal LDLOFLKDKNIHMIOJECKPAFAGKFAFMDBAJJJG FCDJLLICGOHACMKEFPMKFFEGIEFHJDKPNBFE;
+        internal UelSortOrder FCDJLLICGOHACMKEFPMKFFEGIEFHJDKPNBFE;
         bool disposed;
         internal int ECCCGELFHFBOCAHMGNLBOGPOCKAMOEGDAOJK;
         internal int KAKELFNOACLBBFJHFJCIPFKAFJJGNADBJKFO;
@@ -71,7 +71,7 @@ namespace PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO
             try {
                 if (OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK!=null && OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD!=null) {
                     if (FKAEPKMOLKOAHGMINEIDPBDHHONGAKJJNPEA!=null) JCKNNLNJPNLINNPLENEIKCEJBCGLFCDJEJGB(GmsManager.ZelleEingabeSchliessTyp.NurSchliessen,null);
-                    ALOLODJIBGNOPLNPMNEBBFKEDPEDFPIFOJGB(LDLOFLKDKNIHMIOJECKPAFAGKFAFMDBAJJJG.Kein);
+                    ALOLODJIBGNOPLNPMNEBBFKEDPEDFPIFOJGB(UelSortOrder.Kein);
                     values=new System.Collections.Generic.List<string>(){GmsManager.Base.ValueName};
                     values.AddRange(DOAGEGBDPBNGOCJLOMNEFHEHEAKFOLHPNKNG);
                     OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ=values;
@@ -151,20 +151,20 @@ namespace PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO
             for(int I=0;I<DOAGEGBDPBNGOCJLOMNEFHEHEAKFOLHPNKNG.Count;I++) GDNALKPIMGIKECBGLKIHEOKECEHGAPMACAAJ[0][I]=I+1;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void ALOLODJIBGNOPLNPMNEBBFKEDPEDFPIFOJGB(LDLOFLKDKNIHMIOJECKPAFAGKFAFMDBAJJJG sortMode) {
+        internal void ALOLODJIBGNOPLNPMNEBBFKEDPEDFPIFOJGB(UelSortOrder sortMode) {
             string[] values=DOAGEGBDPBNGOCJLOMNEFHEHEAKFOLHPNKNG.ToArray();
             switch (sortMode) {
-                case LDLOFLKDKNIHMIOJECKPAFAGKFAFMDBAJJJG.Kein:
+                case UelSortOrder.Kein:
                 System.Array.Sort(GDNALKPIMGIKECBGLKIHEOKECEHGAPMACAAJ[0],values);
                 break;
-                case LDLOFLKDKNIHMIOJECKPAFAGKFAFMDBAJJJG.AbsteigendNachPosition:
+                case UelSortOrder.AbsteigendNachPosition:
                 GmsManager.DescendingArraySorter<int> positionSorter=new GmsManager.DescendingArraySorter<int>();
                 System.Array.Sort(GDNALKPIMGIKECBGLKIHEOKECEHGAPMACAAJ[0],values,positionSorter);
                 break;
-                case LDLOFLKDKNIHMIOJECKPAFAGKFAFMDBAJJJG.AufsteigendNachName:
+                case UelSortOrder.AufsteigendNachName:
                 System.Array.Sort(values,GDNALKPIMGIKECBGLKIHEOKECEHGAPMACAAJ[0]);
                 break;
-                case LDLOFLKDKNIHMIOJECKPAFAGKFAFMDBAJJJG.AbsteigendNachName:
+                case UelSortOrder.AbsteigendNachName:
                 GmsManager.DescendingArraySorter<string> nameSorter=new GmsManager.DescendingArraySorter<string>();
                 System.Array.Sort(values,GDNALKPIMGIKECBGLKIHEOKECEHGAPMACAAJ[0],nameSorter);
                 break;
@@ -175,9 +175,9 @@ namespace PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void NMPIFNDHOAJAAGOKICGIDGELFPDEKBBJHEIA() {
                 if (FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML.Links==0) {
-                    FCDJLLICGOHACMKEFPMKFFEGIEFHJDKPNBFE=FCDJLLICGOHACMKEFPMKFFEGIEFHJDKPNBFE==LDLOFLKDKNIHMIOJECKPAFAGKFAFMDBAJJJG.Kein ? LDLOFLKDKNIHMIOJECKPAFAGKFAFMDBAJJJG.AbsteigendNachPosition : LDLOFLKDKNIHMIOJECKPAFAGKFAFMDBAJJJG.Kein;
+                    FCDJLLICGOHACMKEFPMKFFEGIEFHJDKPNBFE=FCDJLLICGOHACMKEFPMKFFEGIEFHJDKPNBFE==UelSortOrder.Kein ? UelSortOrder.AbsteigendNachPosition : UelSortOrder.Kein;
                 } else {
-                    FCDJLLICGOHACMKEFPMKFFEGIEFHJDKPNBFE=FCDJLLICGOHACMKEFPMKFFEGIEFHJDKPNBFE==LDLOFLKDKNIHMIOJECKPAFAGKFAFMDBAJJJG.AufsteigendNachName ? LDLOFLKDKNIHMIOJECKPAFAGKFAFMDBAJJJG.AbsteigendNachName : LDLOFLKDKNIHMIOJECKPAFAGKFAFMDBAJJJG.AufsteigendNachName;
+                    FCDJLLICGOHACMKEFPMKFFEGIEFHJDKPNBFE=FCDJLLICGOHACMKEFPMKFFEGIEFHJDKPNBFE==UelSortOrder.AufsteigendNachName ? UelSortOrder.AbsteigendNachName : UelSortOrder.AufsteigendNachName;
                 }
                 ALOLODJIBGNOPLNPMNEBBFKEDPEDFPIFOJGB(FCDJLLICGOHACMKEFPMKFFEGIEFHJDKPNBFE);
         }

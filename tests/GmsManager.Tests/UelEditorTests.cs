@@ -38,7 +38,7 @@ namespace GmsManager.Tests
                 var editor = (UelEditor)layout.Rows[0].Cells[0].Control;
                 // The names are laid out at once, one row each below the title row.
                 Assert.Equal(4, editor.ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ.Length);
-                editor.ALOLODJIBGNOPLNPMNEBBFKEDPEDFPIFOJGB(PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO.LDLOFLKDKNIHMIOJECKPAFAGKFAFMDBAJJJG.AufsteigendNachName);
+                editor.ALOLODJIBGNOPLNPMNEBBFKEDPEDFPIFOJGB(PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO.UelSortOrder.AufsteigendNachName);
                 Assert.Equal(new[] { "a", "b", "c" }, editor.DOAGEGBDPBNGOCJLOMNEFHEHEAKFOLHPNKNG);
                 editor.JBDFHLNNOMBNONCICMIANDJPDHICOBOEHEEH = 0;
                 editor.NPAOFHIALHLPGLCOCGGONMCFIFBNDOAJNIAC("x");
