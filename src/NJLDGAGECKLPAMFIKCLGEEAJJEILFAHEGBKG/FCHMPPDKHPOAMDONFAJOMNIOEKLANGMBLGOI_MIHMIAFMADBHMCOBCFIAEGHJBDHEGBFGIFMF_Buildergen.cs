@@ -57,7 +57,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
                         {
                             // The handler is detached before the per-item loop so no folder change
                             // is handled while the items are being cleared.
-                            JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.LGAJIFODEFMMHBNILIJGLAACPOGNANMBDPNI -= new System.EventHandler<BPIAANOBLBPAGHFDPCPEFNLMEFONPMGOPAKM>(OnFoldersChanged);
+                            JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.LGAJIFODEFMMHBNILIJGLAACPOGNANMBDPNI -= new System.EventHandler<TabAddedRemovedEventArgs>(OnFoldersChanged);
                             for (int index = 0; index < JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.Count; index = index + 1)
                                 {
                                     // Sets this member to null on every item still in the list.
@@ -67,7 +67,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
                 }
             LABNJJILCIPFGEJOPPINHNMDCJNLGCDFOFLA = true;
         }
-            [MethodImpl(MethodImplOptions.NoInlining)] private void OnFoldersChanged(object sender, BPIAANOBLBPAGHFDPCPEFNLMEFONPMGOPAKM e)
+            [MethodImpl(MethodImplOptions.NoInlining)] private void OnFoldersChanged(object sender, TabAddedRemovedEventArgs e)
         {
             try
                 {

@@ -116,7 +116,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
     {
         internal List<TabStrip.StripTab> Items;
         internal Dictionary<string, TabStrip.StripTab> ItemsByKey;
-        internal EventHandler<BPIAANOBLBPAGHFDPCPEFNLMEFONPMGOPAKM> LGAJIFODEFMMHBNILIJGLAACPOGNANMBDPNI;
+        internal EventHandler<TabAddedRemovedEventArgs> LGAJIFODEFMMHBNILIJGLAACPOGNANMBDPNI;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal virtual void Add(TabStrip.StripTab a)
@@ -131,7 +131,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
             this.Items.Add(a);
             if (this.LGAJIFODEFMMHBNILIJGLAACPOGNANMBDPNI != null)
             {
-                this.LGAJIFODEFMMHBNILIJGLAACPOGNANMBDPNI(this, new BPIAANOBLBPAGHFDPCPEFNLMEFONPMGOPAKM { JJHAHNKDOJPGPOHGGBOOHHFOGMIDANLEHKNF = GmsManager.AddedOderRemoved.Added, GMCAFFKNAPNAOACNNPHCMEPDFNIMLMMLGNJF = a });
+                this.LGAJIFODEFMMHBNILIJGLAACPOGNANMBDPNI(this, new TabAddedRemovedEventArgs { JJHAHNKDOJPGPOHGGBOOHHFOGMIDANLEHKNF = GmsManager.AddedOderRemoved.Added, GMCAFFKNAPNAOACNNPHCMEPDFNIMLMMLGNJF = a });
             }
         }
 
@@ -145,7 +145,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
             this.Items.Insert(a, b);
             if (this.LGAJIFODEFMMHBNILIJGLAACPOGNANMBDPNI != null)
             {
-                this.LGAJIFODEFMMHBNILIJGLAACPOGNANMBDPNI(this, new BPIAANOBLBPAGHFDPCPEFNLMEFONPMGOPAKM { JJHAHNKDOJPGPOHGGBOOHHFOGMIDANLEHKNF = GmsManager.AddedOderRemoved.Added, GMCAFFKNAPNAOACNNPHCMEPDFNIMLMMLGNJF = b });
+                this.LGAJIFODEFMMHBNILIJGLAACPOGNANMBDPNI(this, new TabAddedRemovedEventArgs { JJHAHNKDOJPGPOHGGBOOHHFOGMIDANLEHKNF = GmsManager.AddedOderRemoved.Added, GMCAFFKNAPNAOACNNPHCMEPDFNIMLMMLGNJF = b });
             }
         }
 
@@ -159,7 +159,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
             {
                 foreach (TabStrip.StripTab current in this.Items)
                 {
-                    this.LGAJIFODEFMMHBNILIJGLAACPOGNANMBDPNI(this, new BPIAANOBLBPAGHFDPCPEFNLMEFONPMGOPAKM { JJHAHNKDOJPGPOHGGBOOHHFOGMIDANLEHKNF = GmsManager.AddedOderRemoved.Removed, GMCAFFKNAPNAOACNNPHCMEPDFNIMLMMLGNJF = current });
+                    this.LGAJIFODEFMMHBNILIJGLAACPOGNANMBDPNI(this, new TabAddedRemovedEventArgs { JJHAHNKDOJPGPOHGGBOOHHFOGMIDANLEHKNF = GmsManager.AddedOderRemoved.Removed, GMCAFFKNAPNAOACNNPHCMEPDFNIMLMMLGNJF = current });
                 }
             }
             this.Items.Clear();
@@ -178,7 +178,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
             this.Items.Remove(a);
             if (this.LGAJIFODEFMMHBNILIJGLAACPOGNANMBDPNI != null)
             {
-                this.LGAJIFODEFMMHBNILIJGLAACPOGNANMBDPNI(this, new BPIAANOBLBPAGHFDPCPEFNLMEFONPMGOPAKM { JJHAHNKDOJPGPOHGGBOOHHFOGMIDANLEHKNF = GmsManager.AddedOderRemoved.Removed, GMCAFFKNAPNAOACNNPHCMEPDFNIMLMMLGNJF = a });
+                this.LGAJIFODEFMMHBNILIJGLAACPOGNANMBDPNI(this, new TabAddedRemovedEventArgs { JJHAHNKDOJPGPOHGGBOOHHFOGMIDANLEHKNF = GmsManager.AddedOderRemoved.Removed, GMCAFFKNAPNAOACNNPHCMEPDFNIMLMMLGNJF = a });
             }
         }
 
@@ -261,7 +261,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
         }
     }
 
-    internal class BPIAANOBLBPAGHFDPCPEFNLMEFONPMGOPAKM : EventArgs
+    internal class TabAddedRemovedEventArgs : EventArgs
     {
         public GmsManager.AddedOderRemoved JJHAHNKDOJPGPOHGGBOOHHFOGMIDANLEHKNF;
         public TabStrip.StripTab GMCAFFKNAPNAOACNNPHCMEPDFNIMLMMLGNJF;

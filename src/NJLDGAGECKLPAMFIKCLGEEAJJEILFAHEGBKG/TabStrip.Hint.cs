@@ -66,7 +66,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal void BEGCFCAJOHHMPMECLCKFGAJEABIBPIHAIOEA(object sender, BPIAANOBLBPAGHFDPCPEFNLMEFONPMGOPAKM e)
+        internal void BEGCFCAJOHHMPMECLCKFGAJEABIBPIHAIOEA(object sender, TabAddedRemovedEventArgs e)
         {
 
             try
@@ -112,7 +112,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal void JPODEINGCLABLIPDMLCDGNKCJMDEIELAAKFC(object sender, BPIAANOBLBPAGHFDPCPEFNLMEFONPMGOPAKM e)
+        internal void JPODEINGCLABLIPDMLCDGNKCJMDEIELAAKFC(object sender, TabAddedRemovedEventArgs e)
         {
 
             try
