@@ -3,7 +3,7 @@ using Eto.Forms;
 
 namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 {
-    internal partial class HNADAICAFNLJACOBFKHPGNNMBEDBIMMNGNPL
+    internal partial class CompletionPopup
     {
         internal string LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC;
 
@@ -12,7 +12,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
         /// the hint drawable paints.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal HNADAICAFNLJACOBFKHPGNNMBEDBIMMNGNPL(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm form, string fileName)
+        internal CompletionPopup(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm form, string fileName)
             : base(form, false, GmsManager.ListBoxTyp.WortVorschlag)
         {
             mainWindow = form;

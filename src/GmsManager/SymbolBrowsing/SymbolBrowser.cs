@@ -9,7 +9,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
     /// Pop-up completion list for a model-file editor: it tracks the typed prefix, inserts the
     /// chosen entry at the caret and hands every other key back to the editor's text area.
     /// </summary>
-    internal partial class HNADAICAFNLJACOBFKHPGNNMBEDBIMMNGNPL : OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK.ListBoxTemplate
+    internal partial class CompletionPopup : OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK.ListBoxTemplate
     {
         private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainWindow;
         internal Form GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE;
@@ -22,7 +22,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
         internal int DefaultSearchLimit;
         internal string Filter;
 
-        ~HNADAICAFNLJACOBFKHPGNNMBEDBIMMNGNPL()
+        ~CompletionPopup()
         {
             if (!Environment.HasShutdownStarted) // not at the program's exit: its finalizers run after Eto's platform is gone
                 Dispose(false);
