@@ -7,7 +7,7 @@ using Eto.Forms;
 
 namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
 {
-  class CIDBGMLJENNPLILIPHMEANEBNHPLHIJLPOJO : OptionToolbox
+  class StatisticsToolbox : OptionToolbox
   {
     internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab HDEPKGDIMIBFLGFBPOJECLPLLLHMGLLPJJNO;
     Panel availablePanel;
@@ -43,7 +43,7 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
     string percentileTitle;
     List<string> selectedFunctions;
 
-    ~CIDBGMLJENNPLILIPHMEANEBNHPLHIJLPOJO()
+    ~StatisticsToolbox()
     {
       ReleaseHandlers(false);
     }

@@ -211,7 +211,7 @@ namespace ZALTARIA
             get { return AnsichtInhalt.IMEBKOADNMPMCMCAMMONOADOIPKLCFHAJLLC; }
         }
 
-        internal FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE.CIDBGMLJENNPLILIPHMEANEBNHPLHIJLPOJO Ansichtsteil2
+        internal FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE.StatisticsToolbox Ansichtsteil2
         {
             get { return AnsichtInhalt.HDEPKGDIMIBFLGFBPOJECLPLLLHMGLLPJJNO; }
         }

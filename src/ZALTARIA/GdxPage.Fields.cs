@@ -94,7 +94,7 @@ namespace ZALTARIA {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal CIDBGMLJENNPLILIPHMEANEBNHPLHIJLPOJO ECIHKGGLJNEIDHANCPBIAPCOJKFLAOJBJIHO() {
+        internal StatisticsToolbox ECIHKGGLJNEIDHANCPBIAPCOJKFLAOJBJIHO() {
             return Ansichtsteil2;
         }
 

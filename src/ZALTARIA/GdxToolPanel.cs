@@ -17,7 +17,7 @@ namespace ZALTARIA
 
         // The option toolboxes, each one tab of the strip: statistics (under its own class),
         // charts, copy/paste, formatting, show/hide and sorting.
-        internal CIDBGMLJENNPLILIPHMEANEBNHPLHIJLPOJO HDEPKGDIMIBFLGFBPOJECLPLLLHMGLLPJJNO;
+        internal StatisticsToolbox HDEPKGDIMIBFLGFBPOJECLPLLLHMGLLPJJNO;
         internal GdxEditor.ChartStyleSettings GBLFAAAILODDGPKONOHDOGIICKLMGAKMGHME;
         internal GmsManagerPrepare.CopyOptionsToolbox CHKMGHAPNLPLJDBIBCPFDMBFMDHMLPAJMNOK;
         internal OptionToolbox FLHBIFDPNAOOEAFJPJAFJIMDIPNKGNACBNLE;
