@@ -1036,7 +1036,7 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
 
         // Stored function values go in and display names come out through functionNames. Only the
         // names are kept, and the helper is released straight away.
-        ZALTARIA.BKBHBBJNPKOJIDLMHAMFMNDMLAANCPFGHPJJ nameMapper = new ZALTARIA.BKBHBBJNPKOJIDLMHAMFMNDMLAANCPFGHPJJ(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, GmsManager.BaseUni.SteuerungsDateiInformationen.MinMaxMeanWerte, out functionNames);
+        ZALTARIA.StatisticsEngine nameMapper = new ZALTARIA.StatisticsEngine(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, GmsManager.BaseUni.SteuerungsDateiInformationen.MinMaxMeanWerte, out functionNames);
         selectedFunctions = functionNames.ToList();
         nameMapper.PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB();
 

@@ -16,7 +16,7 @@ namespace VALDAREN
             linkedGrid = grid;
         }
 
-        private ZALTARIA.BKBHBBJNPKOJIDLMHAMFMNDMLAANCPFGHPJJ GetOwnerSettings()
+        private ZALTARIA.StatisticsEngine GetOwnerSettings()
         {
             return OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.ALGBAIFJIMPIAFNLCNAPCGKBHHDDFDNMDFEJ;
         }

@@ -9,7 +9,7 @@ namespace ZALTARIA
 {
     // ReSharper disable once ClassNeverInstantiated.Global
     // ReSharper disable InconsistentNaming
-    internal class BKBHBBJNPKOJIDLMHAMFMNDMLAANCPFGHPJJ : GmsManager.Base
+    internal class StatisticsEngine : GmsManager.Base
     {
         // ReSharper restore InconsistentNaming
         private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm rowNameSource;
@@ -38,7 +38,7 @@ namespace ZALTARIA
         /// Keeps the function names, hands back the row names built from them and wires the
         /// worker that computes the statistics.
         /// </summary>
-        internal BKBHBBJNPKOJIDLMHAMFMNDMLAANCPFGHPJJ(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm source, string[] functionNames, out string[] headerNames)
+        internal StatisticsEngine(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm source, string[] functionNames, out string[] headerNames)
         {
             rowNameSource = source;
             BBIAKLBEEJBIBABMBKJHCLFEHKDAFKFOBKKL = functionNames;
@@ -54,7 +54,7 @@ namespace ZALTARIA
             BAEHLNCONLHIKKAMLNBNINCDKIINHCAFFMJG.RunWorkerCompleted += runWorkerCompletedHandler;
         }
 
-        ~BKBHBBJNPKOJIDLMHAMFMNDMLAANCPFGHPJJ()
+        ~StatisticsEngine()
         {
             Release(false);
         }

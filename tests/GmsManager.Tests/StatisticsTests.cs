@@ -5,7 +5,7 @@ using System.Threading;
 using Eto.Forms;
 using Eto.StandIn;
 using Xunit;
-using Statistics = ZALTARIA.BKBHBBJNPKOJIDLMHAMFMNDMLAANCPFGHPJJ;
+using Statistics = ZALTARIA.StatisticsEngine;
 using Toolbox = FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE.StatisticsToolbox;
 using MainForm = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm;
 using Page = ZALTARIA.GdxPage;
