@@ -8,7 +8,7 @@ using System.Xml.Serialization;
 
 namespace ZALTARIA
 {
-    internal class KEOMOLDHNIEIPBBIAOPGKMMGCCFFNBNILDHE
+    internal class GdxSymbolPreparer
     {
 
         #region Init-State-Block

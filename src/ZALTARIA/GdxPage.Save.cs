@@ -15,7 +15,7 @@ namespace ZALTARIA {
             object[] values = (object[])e.Argument;
             GdxPage instance = (GdxPage)values[0];
             if (instance.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD != null && (instance.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO != null || instance.EditedSymbols.Count != 0)
-                ? new KEOMOLDHNIEIPBBIAOPGKMMGCCFFNBNILDHE().Prepare(instance, (string)values[2]) == GmsManager.ErrorType.none
+                ? new GdxSymbolPreparer().Prepare(instance, (string)values[2]) == GmsManager.ErrorType.none
                 : PathTools.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, instance.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM, (string)values[2]))
             {
                 // A save without a new name and the run backup take the working copy on, so it

@@ -182,7 +182,7 @@ namespace GmsManager.Tests
             int errNr = 0;
             var gdx = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GdxLibraryCalls(null, "", ref message);
             Assert.Equal(0, gdx.BEFNDDMJFFEMOFBFCNPKHFABINNJGCOANPLN(path, "GMS Manager", ref errNr));
-            var writer = new ZALTARIA.KEOMOLDHNIEIPBBIAOPGKMMGCCFFNBNILDHE { HCHDFEBDFBNKDPONBAFNCICEMNNMBCOFBFAL = gdx };
+            var writer = new ZALTARIA.GdxSymbolPreparer { HCHDFEBDFBNKDPONBAFNCICEMNNMBCOFBFAL = gdx };
             Assert.Equal(ErrorType.none, writer.ADDAFJJALKOCBKAEPIAEOGFEBPDEBGDLNBIA(new List<string> { Base.ValueName, "b", "a" }, new List<string> { "new" }));
             gdx.PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB();
             var r = new GdxFiles.GdxFile(null);

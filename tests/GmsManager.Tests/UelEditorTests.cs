@@ -161,11 +161,11 @@ namespace GmsManager.Tests
                 Thread.Sleep(100);
                 TestPlatform.Application.Invoke(() => gdx.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.TryGetValue(second, out two));
             }
-            Assert.NotEqual(ZALTARIA.KEOMOLDHNIEIPBBIAOPGKMMGCCFFNBNILDHE.bdy(one, "UEL"), ZALTARIA.KEOMOLDHNIEIPBBIAOPGKMMGCCFFNBNILDHE.bdy(two, "UEL"));
+            Assert.NotEqual(ZALTARIA.GdxSymbolPreparer.bdy(one, "UEL"), ZALTARIA.GdxSymbolPreparer.bdy(two, "UEL"));
         }
 
         // The UEL gdx the editor of the view writes to.
-        static string UelGdx(ZALTARIA.GdxPage view) => ZALTARIA.KEOMOLDHNIEIPBBIAOPGKMMGCCFFNBNILDHE.bdy(view, "UEL") + ".gdx";
+        static string UelGdx(ZALTARIA.GdxPage view) => ZALTARIA.GdxSymbolPreparer.bdy(view, "UEL") + ".gdx";
 
         // The first count names of the UEL gdx, read back, and its folder removed.
         static string[] WrittenNames(string uel, int count)
