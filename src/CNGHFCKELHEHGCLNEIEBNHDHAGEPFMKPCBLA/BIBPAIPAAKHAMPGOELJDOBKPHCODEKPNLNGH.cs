@@ -11,7 +11,7 @@ namespace CNGHFCKELHEHGCLNEIEBNHDHAGEPFMKPCBLA
 	/// Drop-down field whose editable or pick-only style is stored as the inner field's ReadOnly
 	/// flag, with a pop-up list shown inside the host form.
 	/// </summary>
-	internal class BIBPAIPAAKHAMPGOELJDOBKPHCODEKPNLNGH : OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK.ListBoxTemplate
+	internal class CellComboBox : OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK.ListBoxTemplate
     {
         internal Eto.Forms.Form GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE;
         internal ZALTARIA.GdxPage OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK;
@@ -26,7 +26,7 @@ namespace CNGHFCKELHEHGCLNEIEBNHDHAGEPFMKPCBLA
 		/// Built empty for the grid, which sets the view, kind and index after; the field sits in
 		/// its own pop-up and the list with its scroll bar in another, both inside the main form.
 		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]internal BIBPAIPAAKHAMPGOELJDOBKPHCODEKPNLNGH() : base(Application.Instance.MainForm as HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm, true, GmsManager.ListBoxTyp.GdxDropDown)
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]internal CellComboBox() : base(Application.Instance.MainForm as HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm, true, GmsManager.ListBoxTyp.GdxDropDown)
 		{
 			NNFENCKDKOIBIMMIHLAPOIILHGGDMMONJMOG = new ODFDPLBGJKOEPKBCHINPPFLBGPBDFCNCMOIB(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, this);
 			GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE = new Form { Content = JDAHLEHFCLIFPNFCEIJLODFNCLEBAJHKDJIF, WindowStyle = WindowStyle.None };
@@ -185,7 +185,7 @@ namespace CNGHFCKELHEHGCLNEIEBNHDHAGEPFMKPCBLA
 			NNFENCKDKOIBIMMIHLAPOIILHGGDMMONJMOG.NFILOGOAADPACMPKOLCDICGJAPLDEHFBAEFC(width);
 		}
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]~BIBPAIPAAKHAMPGOELJDOBKPHCODEKPNLNGH()
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]~CellComboBox()
 		{
 			ReleaseResources(false);
 		}
