@@ -6,14 +6,14 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
     /// Result of an instant compile that also read the reference files: the gdx symbol data, the
     /// base file it belongs to and the reference data (null when the reference read failed).
     /// </summary>
-    internal class AMEMJKPAONNKPCEMNNJGMGHHHPGFBLHAIEEE
+    internal class InstantCompileResult
     {
         internal PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GdxSymbolData JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM;
         internal string KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD;
         internal ReferenceData AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal AMEMJKPAONNKPCEMNNJGMGHHHPGFBLHAIEEE(PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GdxSymbolData symbols, string baseFile, ReferenceData references)
+        internal InstantCompileResult(PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GdxSymbolData symbols, string baseFile, ReferenceData references)
         {
             JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM = symbols;
             KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD = baseFile;

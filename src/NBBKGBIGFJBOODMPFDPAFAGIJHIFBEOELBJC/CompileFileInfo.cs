@@ -726,7 +726,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
 
         /// <summary>
         /// b.Result tells CompileWorkerCompleted what happened: a string message, the loaded gdx
-        /// object, the AMEMJKPAONNKPCEMNNJGMGHHHPGFBLHAIEEE wrapper with reference data, or the
+        /// object, the InstantCompileResult wrapper with reference data, or the
         /// exception. A non-zero return from a start helper leaves b.Result unset.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -789,11 +789,11 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                     string kopierPfadString = lxiErstellenTrue ? FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC.CommandLinePage.AEMPBOMGJMNBLCJHGGGBIOFFNNMGJOIEMPBF(this, PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, "") : pfadCompileGdxRefBefehlName;
                     if (ReadReferenceFiles(ref b, kopierPfadString))
                     {
-                        b.Result = new AMEMJKPAONNKPCEMNNJGMGHHHPGFBLHAIEEE(JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM, KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM);
+                        b.Result = new InstantCompileResult(JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM, KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM);
                     }
                     else
                     {
-                        b.Result = new AMEMJKPAONNKPCEMNNJGMGHHHPGFBLHAIEEE(JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM, KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, null);
+                        b.Result = new InstantCompileResult(JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM, KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, null);
                     }
                     return;
                 }
@@ -877,10 +877,10 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                 {
                     ProcessCompilationResult((PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GdxSymbolData)b.Result);
                 }
-                else if (b.Result.GetType() == typeof(AMEMJKPAONNKPCEMNNJGMGHHHPGFBLHAIEEE))
+                else if (b.Result.GetType() == typeof(InstantCompileResult))
                 {
-                    ProcessCompilationResult(((AMEMJKPAONNKPCEMNNJGMGHHHPGFBLHAIEEE)b.Result).JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM);
-                    AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM = ((AMEMJKPAONNKPCEMNNJGMGHHHPGFBLHAIEEE)b.Result).AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM;
+                    ProcessCompilationResult(((InstantCompileResult)b.Result).JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM);
+                    AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM = ((InstantCompileResult)b.Result).AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM;
                     ShowCompilationResult();
                 }
                 if (owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() != null && owner.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD)
