@@ -125,7 +125,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [SpecialName]
-        internal IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.PDKBCGICBODDDJPCHAFPAMPOANKDMEJGPACG KBEMNJFPKPMBFJAFENMEADIBDNAIDCDAKEOH() {
+        internal IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.KeyInputProcessor KBEMNJFPKPMBFJAFENMEADIBDNAIDCDAKEOH() {
             // Requires a current entry, because GetCurrentEntry returns null when there is none.
             return GetCurrentEntry().NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE;
         }

@@ -7,7 +7,7 @@ using System.Text;
 
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
-    internal class PDKBCGICBODDDJPCHAFPAMPOANKDMEJGPACG
+    internal class KeyInputProcessor
     {
         #region Properties
         private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm _mainForm;
@@ -42,7 +42,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         }
         #endregion
 
-        internal PDKBCGICBODDDJPCHAFPAMPOANKDMEJGPACG(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainForm, DocumentTab document)
+        internal KeyInputProcessor(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainForm, DocumentTab document)
         {
             _mainForm = mainForm;
             LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC = document.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC;
@@ -58,7 +58,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             _timer.Elapsed += OnTimerElapsed;
         }
 
-        ~PDKBCGICBODDDJPCHAFPAMPOANKDMEJGPACG() { Dispose(false); }
+        ~KeyInputProcessor() { Dispose(false); }
 
         internal void PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB() { Dispose(true); GC.SuppressFinalize(this); }
 

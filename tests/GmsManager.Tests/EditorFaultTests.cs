@@ -472,7 +472,7 @@ namespace GmsManager.Tests
             string log = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".GMS-Manager", "GMS-Manager.log");
             int before = File.Exists(log) ? File.ReadAllText(log).Length : 0;
             Type(doc, "x");
-            var timer = (gms::Eto.Forms.UITimer)typeof(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.PDKBCGICBODDDJPCHAFPAMPOANKDMEJGPACG).GetField("_timer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(doc.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE);
+            var timer = (gms::Eto.Forms.UITimer)typeof(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.KeyInputProcessor).GetField("_timer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(doc.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE);
             Ui(() => timer.HandleTick(EventArgs.Empty));
             string logged = File.Exists(log) ? File.ReadAllText(log).Substring(before) : "";
             Assert.DoesNotContain("Error EA1083", logged);
