@@ -11,7 +11,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
     partial class EditorCanvas : Drawable
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void ICELAEGEHLDHJMCIINMENIHJIMJCIDKGLDOD(int[] lineNumbers, List<string> AlleZeilenFuerPaint_, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] stopFormats, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] continueFormats, StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorFormats, Graphics graphics, OPIONNPNFFKMCHFCJACBJCFANEDCGDPLEDMF paintMode, int startLine, int startColumn, int endLine, int endColumn, int blockColumn, bool blockSelection)
+        internal void ICELAEGEHLDHJMCIINMENIHJIMJCIDKGLDOD(int[] lineNumbers, List<string> AlleZeilenFuerPaint_, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] stopFormats, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] continueFormats, StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorFormats, Graphics graphics, DrawTarget paintMode, int startLine, int startColumn, int endLine, int endColumn, int blockColumn, bool blockSelection)
         {
             // The selection colour depends on the editor's general background: CornflowerBlue on a
             // white background, a fixed RGB value otherwise.
@@ -67,7 +67,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
                 }
                 // Formats are painted again on top of the translucent fill, and only in Input and
                 // DirektPrint modes.
-                if (paintMode == OPIONNPNFFKMCHFCJACBJCFANEDCGDPLEDMF.Input || paintMode == OPIONNPNFFKMCHFCJACBJCFANEDCGDPLEDMF.DirektPrint)
+                if (paintMode == DrawTarget.Input || paintMode == DrawTarget.DirektPrint)
                 {
                     CJJHFPGEHLGHHDFJOOJLEADGAENAPAEBIPFE(lineNumbers, AlleZeilenFuerPaint_, stopFormats, continueFormats, errorFormats, graphics, FormatPass.InputWithStop, firstLine, lastLine, leftColumn, rightColumn);
                     CJJHFPGEHLGHHDFJOOJLEADGAENAPAEBIPFE(lineNumbers, AlleZeilenFuerPaint_, stopFormats, continueFormats, errorFormats, graphics, FormatPass.InputWithReg, firstLine, lastLine, leftColumn, rightColumn);
@@ -158,7 +158,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
                             return;
                         }
                     }
-                    if (paintMode == OPIONNPNFFKMCHFCJACBJCFANEDCGDPLEDMF.Input || paintMode == OPIONNPNFFKMCHFCJACBJCFANEDCGDPLEDMF.DirektPrint)
+                    if (paintMode == DrawTarget.Input || paintMode == DrawTarget.DirektPrint)
                     {
                         // Order matters: stop-format text is drawn first, then the background
                         // highlights, then the underlines, so each later pass is drawn on top of

@@ -13,7 +13,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
     internal partial class EditorCanvas : Drawable
     {
         /// <summary>What ICELAEGEHLDHJMCIINMENIHJIMJCIDKGLDOD draws for: the editor on screen, direct print.</summary>
-        internal enum OPIONNPNFFKMCHFCJACBJCFANEDCGDPLEDMF
+        internal enum DrawTarget
         {
             Input,
             DirektPrint
@@ -46,7 +46,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
         internal int GHDLLNPIEGMPAJHHOONLAJNDFOOKGLKFJPCI;
         internal int OHCLFCMFNPABCBCIKOPGJNMLPENDMAKLNLBF;
         /// <summary>Paint modes whose selection is filled with the background colour (none shown when printing).</summary>
-        internal static readonly OPIONNPNFFKMCHFCJACBJCFANEDCGDPLEDMF[] AJBFHPMLKKJOOOJEMNICAFHKBOFJEDFLFJOO = { OPIONNPNFFKMCHFCJACBJCFANEDCGDPLEDMF.DirektPrint };
+        internal static readonly DrawTarget[] AJBFHPMLKKJOOOJEMNICAFHKBOFJEDFLFJOO = { DrawTarget.DirektPrint };
         /// <summary>Code of the first paint error reported; 0 while none is.</summary>
         internal int CPJPCFOFFIOMIDDCJFHMBAGNDOOAJKIJGEPM;
         /// <summary>First visible row, caret line and anchor line of the last paint preparation.</summary>
