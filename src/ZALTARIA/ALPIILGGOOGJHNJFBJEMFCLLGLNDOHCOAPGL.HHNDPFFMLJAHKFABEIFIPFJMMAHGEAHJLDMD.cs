@@ -11,7 +11,7 @@ namespace ZALTARIA
     {
         private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm manager;
         internal TableLayout mainLayout;
-        internal List<KKFLBPHLKAGGGACBGMJPPNELLCOIEDEFGJND> filePanels; //Collection of all Panels for Gms-Files to merge
+        internal List<MergeFilePanel> filePanels; //Collection of all Panels for Gms-Files to merge
         internal bool keepFormOpen;
         private bool disposed;
         internal string mergedFileName;
@@ -27,7 +27,7 @@ namespace ZALTARIA
         internal MergeForm(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm manager)
         {
             this.manager = manager;
-            filePanels = new List<KKFLBPHLKAGGGACBGMJPPNELLCOIEDEFGJND>();
+            filePanels = new List<MergeFilePanel>();
             InitializeComponent();
         }
 
@@ -289,7 +289,7 @@ namespace ZALTARIA
                 {
                     foreach (var fileName in dialog.FileNames)
                     {
-                        var panel = new KKFLBPHLKAGGGACBGMJPPNELLCOIEDEFGJND(manager);
+                        var panel = new MergeFilePanel(manager);
                         // A nonzero result ends adding. Files already added in this pass stay in
                         // the list, and the remaining selected files are skipped.
                         if ((int)panel.CJLOJDJGMFEGGENAFHLKHOFGHBMPHMCFMDHD(this, fileName) != 0)
@@ -309,7 +309,7 @@ namespace ZALTARIA
             }
         }
 
-        internal void RemoveFilePanel(KKFLBPHLKAGGGACBGMJPPNELLCOIEDEFGJND filePanel)
+        internal void RemoveFilePanel(MergeFilePanel filePanel)
         {
             var found = false;
             foreach (var panel in filePanels)

@@ -6,7 +6,7 @@ using Eto.Forms;
 
 namespace ZALTARIA
 {
-    class KKFLBPHLKAGGGACBGMJPPNELLCOIEDEFGJND : Panel
+    class MergeFilePanel : Panel
     {
         internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TextLabel PLNGIOLHHGNGFNDGMLJEOLINIADOOALBKABB;
         internal TextBox IJFHAPKADNFFJJOOOKDDCFOPOKKOPGCPFGGB;
@@ -15,7 +15,7 @@ namespace ZALTARIA
         private MergeForm ownerList;
 		private int margin;
 
-		internal KKFLBPHLKAGGGACBGMJPPNELLCOIEDEFGJND(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm manager)
+		internal MergeFilePanel(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm manager)
 		{
 			settingsHelper = manager;
 		}
@@ -47,7 +47,7 @@ namespace ZALTARIA
             bool isFilled;
             GmsManager.ErrorType result = GmsManager.ErrorType.none;
             this.ownerList = list;
-            foreach (KKFLBPHLKAGGGACBGMJPPNELLCOIEDEFGJND entry in list.filePanels)
+            foreach (MergeFilePanel entry in list.filePanels)
             {
                 if(entry.PLNGIOLHHGNGFNDGMLJEOLINIADOOALBKABB.MHHPMHJNDIMHIALAKGOHPLGHNDFDFPMFHPBK() == fileName)
                 {
