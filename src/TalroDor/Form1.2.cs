@@ -206,7 +206,7 @@ namespace ZALTARIA
             get { return AnsichtInhalt.HPGFOPCNMNCBNEFOHFKLHOLHOHCHPGDFKIKH; }
         }
 
-        internal FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE.JHKBBGLAIMGGKOJDGJDAKCPMEOEKJEFNDBAK Ansichtsteil1
+        internal FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE.SortingToolbox Ansichtsteil1
         {
             get { return AnsichtInhalt.IMEBKOADNMPMCMCAMMONOADOIPKLCFHAJLLC; }
         }

@@ -39,7 +39,7 @@ namespace ZALTARIA
             CHKMGHAPNLPLJDBIBCPFDMBFMDHMLPAJMNOK = AddToolbox(new GmsManagerPrepare.CopyOptionsToolbox(), "Copy/Paste");
             FLHBIFDPNAOOEAFJPJAFJIMDIPNKGNACBNLE = AddToolbox(new GmsManager.CopySettings.CopyOptionsPage(), "Formatting");
             KDJGEFIPCIIILNMAAFFEEMCCGLBGJDAEKIFH = AddToolbox(new ShowHideOptionsToolbox(), "Show/Hide");
-            IMEBKOADNMPMCMCAMMONOADOIPKLCFHAJLLC = AddToolbox(new JHKBBGLAIMGGKOJDGJDAKCPMEOEKJEFNDBAK(), "Sorting");
+            IMEBKOADNMPMCMCAMMONOADOIPKLCFHAJLLC = AddToolbox(new SortingToolbox(), "Sorting");
             // The outer splitter parts the tables (or the chart) above from the Sum/Min/Max grid
             // below; the chart splitter shows the chart or the table splitter, which holds the
             // grids and the header.

@@ -22,7 +22,7 @@ namespace ZALTARIA
         internal GmsManagerPrepare.CopyOptionsToolbox CHKMGHAPNLPLJDBIBCPFDMBFMDHMLPAJMNOK;
         internal OptionToolbox FLHBIFDPNAOOEAFJPJAFJIMDIPNKGNACBNLE;
         internal OptionToolbox KDJGEFIPCIIILNMAAFFEEMCCGLBGJDAEKIFH;
-        internal JHKBBGLAIMGGKOJDGJDAKCPMEOEKJEFNDBAK IMEBKOADNMPMCMCAMMONOADOIPKLCFHAJLLC;
+        internal SortingToolbox IMEBKOADNMPMCMCAMMONOADOIPKLCFHAJLLC;
 
         // The splitters: the chart is shown in Panel1 of the first; the other two part the
         // tables from the toolboxes. The table layout the grids sit in.

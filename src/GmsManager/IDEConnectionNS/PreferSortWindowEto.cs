@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
 {
-	internal class JHKBBGLAIMGGKOJDGJDAKCPMEOEKJEFNDBAK : OptionToolbox
+	internal class SortingToolbox : OptionToolbox
 	{
 		internal Eto.Forms.Panel EDBBOEMIMLLDFHDHFAMIMKADFEFFCHLMBAMK;
 		internal Eto.Forms.UITimer applyTimer;
@@ -30,7 +30,7 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
 		private int sortLevelCount;
 		internal System.Collections.Generic.List<int> selectedColumns;
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		~JHKBBGLAIMGGKOJDGJDAKCPMEOEKJEFNDBAK() {
+		~SortingToolbox() {
 			Dispose(false);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
