@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 {
-	internal class CLJJPLFPBAFOMAOMCFEJKAAFCEHEGJLGMDLJ
+	internal class CharEscaper
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void EscapeCharacter(object searchContext, ref string text, ref List<char> chars, char target)
@@ -55,7 +55,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public CLJJPLFPBAFOMAOMCFEJKAAFCEHEGJLGMDLJ()
+		public CharEscaper()
 		{
 			IEBOKFAHKNFPLENCOLNAGAOKOMKHCGNCGCLH.HJMGNBHJIPEDBEMKCIKHKNOIADCBLHJNPHCJ.GEOIOOOGDNEAMNBLBNFCLBBMECFOMAEDJONP();
 		}

@@ -6,7 +6,7 @@ using System.Threading;
 using Eto.Forms;
 using Eto.StandIn;
 using Xunit;
-using Escaper = PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.CLJJPLFPBAFOMAOMCFEJKAAFCEHEGJLGMDLJ;
+using Escaper = PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.CharEscaper;
 
 namespace GmsManager.Tests
 {
