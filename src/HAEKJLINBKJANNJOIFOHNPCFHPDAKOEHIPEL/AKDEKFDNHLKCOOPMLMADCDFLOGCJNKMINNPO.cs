@@ -5,7 +5,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
     /// <summary>
     /// Caption label of a list or option panel: font, size, place and colour are set by its owner.
     /// </summary>
-    internal class AKDEKFDNHLKCOOPMLMADCDFLOGCJNKMINNPO : Label
+    internal class CaptionLabel : Label
     {
     }
 }

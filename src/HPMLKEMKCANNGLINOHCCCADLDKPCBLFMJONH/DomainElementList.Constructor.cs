@@ -15,7 +15,7 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
             hostPanel = new Panel();
             gridPanel = new Panel();
             layoutTable = new TableLayout(1, 3);
-            headerLabel = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.AKDEKFDNHLKCOOPMLMADCDFLOGCJNKMINNPO { Text = title };
+            headerLabel = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.CaptionLabel { Text = title };
             searchTextBox = new TextBox();
             FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC = new AEJKIOGLKEFBOCPOCAIHGEPCFMOJLEIJEDGG(this);
             BuildLayout(title);

@@ -15,7 +15,7 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
         internal Panel hostPanel;
         internal Panel gridPanel;
         internal ElementListsHost owner;
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.AKDEKFDNHLKCOOPMLMADCDFLOGCJNKMINNPO headerLabel;
+        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.CaptionLabel headerLabel;
         internal TextBox searchTextBox;
         private bool stateFlag1;
         private bool stateFlag2;
