@@ -107,11 +107,11 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                                 flag = true;
                                 // An error number outside the message table ends the scan without
                                 // reading past the table's end.
-                                if (item.BratezaFehlerNummer >= PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.OKBNKKJKGDDOJHFMCFDJDCJCEIGLEBECAIHO.ONFKBIKDHPGELMIPAIFLMEPMMNJCEJPHDNLB().Length)
+                                if (item.BratezaFehlerNummer >= PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.ErrorMessageTable.ONFKBIKDHPGELMIPAIFLMEPMMNJCEJPHDNLB().Length)
                                 {
                                     return;
                                 }
-                                text = PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.OKBNKKJKGDDOJHFMCFDJDCJCEIGLEBECAIHO.ONFKBIKDHPGELMIPAIFLMEPMMNJCEJPHDNLB()[item.BratezaFehlerNummer];
+                                text = PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.ErrorMessageTable.ONFKBIKDHPGELMIPAIFLMEPMMNJCEJPHDNLB()[item.BratezaFehlerNummer];
 
                                 // The tooltip is anchored one column after the end of the error
                                 // range, on the error's line.

@@ -7,7 +7,7 @@ namespace PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF
     /// none is known. Callers treat a number at or past the end as having no text. The program
     /// carries no catalogue of the system's messages, so the table holds no entries.
     /// </summary>
-    internal static class OKBNKKJKGDDOJHFMCFDJDCJCEIGLEBECAIHO
+    internal static class ErrorMessageTable
     {
         private static readonly string[] messages = new string[0];
 
