@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 
 namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-    internal static class KFFELGPOJONOCDDOBDBMHMNOMFKOPNJLHFKI
+    internal static class KeyedArraySorter
     {
         /// <summary>
         /// Sorts keys by their text and reorders items alongside them, both in place; returns items.

@@ -147,7 +147,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 
             // Sorts the key indices by key text, giving the fixed order in which keys and groups
             // are laid out.
-            UelPointerPraefixes = KFFELGPOJONOCDDOBDBMHMNOMFKOPNJLHFKI.DDKOHMMJJIDJMEIGGIOHPJHLGBHGGADHNHIG(keys.ToArray(), UelPointerPraefixes);
+            UelPointerPraefixes = KeyedArraySorter.DDKOHMMJJIDJMEIGGIOHPJHLGBHGGADHNHIG(keys.ToArray(), UelPointerPraefixes);
 
             // Counts every input entry, including the skipped first entry and duplicates, so order
             // has room for one slot per input position.
