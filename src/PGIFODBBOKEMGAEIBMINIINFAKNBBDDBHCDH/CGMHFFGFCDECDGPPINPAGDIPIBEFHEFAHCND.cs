@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 {
     /// <summary> Whether a line holds one of the key terms of a search. </summary>
-    internal enum BFEIONFEJMBGKONFKJOBLKEOONCLAICFMLPM
+    internal enum KeyTermPresence
     {
         KFJNMGNONPJBHGNMCFELLFOCMMJOHKFPKEAB,
         PBMCHLPGDOBMMLOAONOONHEDFOLKHBDLJCICN
@@ -25,21 +25,21 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
     /// <summary> Looks for the key terms in a line next to a hit. </summary>
     internal static class CCNGGLGGGJCHMPDNFKGGCLNGFGNAEPEHBNE
     {
-        internal static JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.BFEIONFEJMBGKONFKJOBLKEOONCLAICFMLPM GFNLMOKBAENGNBILBBJGDDFKPKJGGNJHPMPD(List<string> keyTerms, string line)
+        internal static JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.KeyTermPresence GFNLMOKBAENGNBILBBJGDDFKPKJGGNJHPMPD(List<string> keyTerms, string line)
         {
             foreach (string term in keyTerms)
             {
                 if (line.IndexOf(term, StringComparison.InvariantCultureIgnoreCase) > -1)
-                    return JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.BFEIONFEJMBGKONFKJOBLKEOONCLAICFMLPM.PBMCHLPGDOBMMLOAONOONHEDFOLKHBDLJCICN;
+                    return JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.KeyTermPresence.PBMCHLPGDOBMMLOAONOONHEDFOLKHBDLJCICN;
             }
-            return JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.BFEIONFEJMBGKONFKJOBLKEOONCLAICFMLPM.KFJNMGNONPJBHGNMCFELLFOCMMJOHKFPKEAB;
+            return JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.KeyTermPresence.KFJNMGNONPJBHGNMCFELLFOCMMJOHKFPKEAB;
         }
     }
 
     /// <summary> Compares the result of a line check with the one looked for. </summary>
     internal static class ManagementClassManager
     {
-        internal static bool OEHJINAMJAEGFGFBFBCBGJHHHKABEAPAAILO(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.BFEIONFEJMBGKONFKJOBLKEOONCLAICFMLPM found, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.BFEIONFEJMBGKONFKJOBLKEOONCLAICFMLPM wanted)
+        internal static bool OEHJINAMJAEGFGFBFBCBGJHHHKABEAPAAILO(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.KeyTermPresence found, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.KeyTermPresence wanted)
         {
             return found == wanted;
         }

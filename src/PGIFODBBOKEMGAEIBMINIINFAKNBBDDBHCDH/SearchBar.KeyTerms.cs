@@ -159,7 +159,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                                     if (GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.CancellationPending) { ForeachCancel = true; return; }
                                     // The hit line itself is always recorded. Neighbouring lines
                                     // are recorded only when the check passes.
-                                    if (nachbar == zeile || ManagementClassManager.OEHJINAMJAEGFGFBFBCBGJHHHKABEAPAAILO(CCNGGLGGGJCHMPDNFKGGCLNGFGNAEPEHBNE.GFNLMOKBAENGNBILBBJGDDFKPKJGGNJHPMPD(EMCANNJCPMBFLMKJGOHJNGCPIHADHHCIEFOO, AlleZeilen[nachbar]), JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.BFEIONFEJMBGKONFKJOBLKEOONCLAICFMLPM.PBMCHLPGDOBMMLOAONOONHEDFOLKHBDLJCICN))
+                                    if (nachbar == zeile || ManagementClassManager.OEHJINAMJAEGFGFBFBCBGJHHHKABEAPAAILO(CCNGGLGGGJCHMPDNFKGGCLNGFGNAEPEHBNE.GFNLMOKBAENGNBILBBJGDDFKPKJGGNJHPMPD(EMCANNJCPMBFLMKJGOHJNGCPIHADHHCIEFOO, AlleZeilen[nachbar]), JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.KeyTermPresence.PBMCHLPGDOBMMLOAONOONHEDFOLKHBDLJCICN))
                                     {
 
                                         treffer = new GmsManager.ConcurrentZeilenNrAndWordStruct(nachbar, suchText);
