@@ -11,7 +11,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
         /// menu. Every other path returns 0, including one that ends in an exception.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private int OBDNKMOMBAHOMGALFNKMOKOPCGGAMCONBABE(System.Tuple<GmsManager.BratezaSymbolVereinfachtStruct, GmsManager.BratezaSymbolVereinfachtStruct> BratezaSymbol, string Ausloeser, string Wort, SuggestionProvider.PNCJENHNHJBDDLABCLNPOMDIICMKGKAIFCPD Modus)
+        private int OBDNKMOMBAHOMGALFNKMOKOPCGGAMCONBABE(System.Tuple<GmsManager.BratezaSymbolVereinfachtStruct, GmsManager.BratezaSymbolVereinfachtStruct> BratezaSymbol, string Ausloeser, string Wort, SuggestionProvider.StatementWordMatch Modus)
         {
             try
             {

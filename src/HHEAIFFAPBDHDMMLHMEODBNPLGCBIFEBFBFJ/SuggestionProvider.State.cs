@@ -8,7 +8,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
     internal partial class SuggestionProvider : FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.SourceScanner
     {
         /// <summary>Whether the whole statement is only the last word typed.</summary>
-        internal enum PNCJENHNHJBDDLABCLNPOMDIICMKGKAIFCPD
+        internal enum StatementWordMatch
         {
             Identisch,
             NichtIdentisch

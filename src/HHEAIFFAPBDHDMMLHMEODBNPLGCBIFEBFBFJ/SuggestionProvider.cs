@@ -297,9 +297,9 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 			// word is marked NichtIdentisch, any other line Identisch. Since the last word is
 			// upper-cased and the line is not, a lower-case single word such as "x" yields
 			// Identisch.
-			PNCJENHNHJBDDLABCLNPOMDIICMKGKAIFCPD vergleich=
-				(this.JNDDFAMLOEKCHKNDFLJLEJADDILBJFOCJEOH.Trim()==letztesWort) ? PNCJENHNHJBDDLABCLNPOMDIICMKGKAIFCPD.NichtIdentisch:
-				PNCJENHNHJBDDLABCLNPOMDIICMKGKAIFCPD.Identisch;
+			StatementWordMatch vergleich=
+				(this.JNDDFAMLOEKCHKNDFLJLEJADDILBJFOCJEOH.Trim()==letztesWort) ? StatementWordMatch.NichtIdentisch:
+				StatementWordMatch.Identisch;
 
 			//Prüfung: Handelt es sich um die Auflösung einer Symboltabellendefinition?
 			if(woerter.Count>1)
