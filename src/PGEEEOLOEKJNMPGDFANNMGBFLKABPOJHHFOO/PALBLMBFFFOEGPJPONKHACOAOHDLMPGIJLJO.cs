@@ -7,7 +7,7 @@ using System.Linq;
 
 namespace PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO
 {
-	internal class PALBLMBFFFOEGPJPONKHACOAOHDLMPGIJLJO : VALDAREN.GdxGridPainter
+	internal class UelGridPainter : VALDAREN.GdxGridPainter
 	{
 		private List<string> elementNames;
 
@@ -255,10 +255,10 @@ Finish:
 		}
 
 		/// <summary>
-		/// Initializes a new instance of the <see cref="PALBLMBFFFOEGPJPONKHACOAOHDLMPGIJLJO"/> class.
+		/// Initializes a new instance of the <see cref="UelGridPainter"/> class.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public PALBLMBFFFOEGPJPONKHACOAOHDLMPGIJLJO()
+		public UelGridPainter()
 		{
 			IEBOKFAHKNFPLENCOLNAGAOKOMKHCGNCGCLH.HJMGNBHJIPEDBEMKCIKHKNOIADCBLHJNPHCJ.GEOIOOOGDNEAMNBLBNFCLBBMECFOMAEDJONP();
 		}

@@ -244,11 +244,11 @@ namespace PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnPaint(Eto.Forms.PaintEventArgs e)
         {  
-            PALBLMBFFFOEGPJPONKHACOAOHDLMPGIJLJO painter;
+            UelGridPainter painter;
             try {
                 if (OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK!=null && NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO()!=null) {
                     PEHKKLMGEBICECHOIMFNDPHIIGMEPODGAEIM=true;
-                    painter = new PALBLMBFFFOEGPJPONKHACOAOHDLMPGIJLJO();
+                    painter = new UelGridPainter();
                     CPJPCFOFFIOMIDDCJFHMBAGNDOOAJKIJGEPM = painter.OCJBLDFJBGIDOGMBCICONGEMEHGKIBHGDOKJ(this, e);
                     PEHKKLMGEBICECHOIMFNDPHIIGMEPODGAEIM=false;
                 }
