@@ -5,7 +5,7 @@ using Eto.Forms;
 
 namespace VALDAREN
 {
-    internal class JCBDEJINNDNHFAIBGAEGDPPFAKPLJJHADKMF : GdxTableGrid
+    internal class GridViewControl : GdxTableGrid
     {
         private bool isDisposed;
 
@@ -18,7 +18,7 @@ namespace VALDAREN
         internal int CEBEGDPFNHEHMJGILHHAHJJLKONEIPLGOAJE;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        ~JCBDEJINNDNHFAIBGAEGDPPFAKPLJJHADKMF()
+        ~GridViewControl()
         {
             // The finalizer passes disposing false, so event detaching and base disposal do not run
             // on the finalizer thread.
@@ -232,7 +232,7 @@ namespace VALDAREN
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public JCBDEJINNDNHFAIBGAEGDPPFAKPLJJHADKMF()
+        public GridViewControl()
         {
             IEBOKFAHKNFPLENCOLNAGAOKOMKHCGNCGCLH.HJMGNBHJIPEDBEMKCIKHKNOIADCBLHJNPHCJ.GEOIOOOGDNEAMNBLBNFCLBBMECFOMAEDJONP();
         }

@@ -2,7 +2,7 @@ using System;
 
 namespace VALDAREN
 {
-    internal partial class SumMinMaxGrid : JCBDEJINNDNHFAIBGAEGDPPFAKPLJJHADKMF
+    internal partial class SumMinMaxGrid : GridViewControl
     {
         private ValuesGrid linkedGrid;
 

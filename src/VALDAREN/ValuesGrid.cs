@@ -8,7 +8,7 @@ using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
 namespace VALDAREN
 {
     
-    internal partial class ValuesGrid : JCBDEJINNDNHFAIBGAEGDPPFAKPLJJHADKMF
+    internal partial class ValuesGrid : GridViewControl
     {
         
         private SumMinMaxGrid headerView;
