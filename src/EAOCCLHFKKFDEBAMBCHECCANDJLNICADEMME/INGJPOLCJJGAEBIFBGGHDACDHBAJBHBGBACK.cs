@@ -7,7 +7,7 @@ using Eto.Drawing;
 
 namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
 {
-    internal class INGJPOLCJJGAEBIFBGGHDACDHBAJBHBGBACK  :ListGrid
+    internal class SymbolListGrid  :ListGrid
     {// wird zur Anzeige der Set/Par/Var angezeigt 
       internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
       internal GmsManager.GdxSetParVarEntryStruct[] MGKEMPDOACLLMALLAHLIPOBPNMDGCHGIBCMI;
@@ -598,7 +598,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
       // The list in column 0 and its vertical scroll bar in column 1; the owner places this table.
       internal TableLayout FBNIJIOGICAKKLPDHEAHADKPPPJIKPJFOMLG;
 
-      public INGJPOLCJJGAEBIFBGGHDACDHBAJBHBGBACK()
+      public SymbolListGrid()
       {
         FBNIJIOGICAKKLPDHEAHADKPPPJIKPJFOMLG = new TableLayout(2, 1);
         FBNIJIOGICAKKLPDHEAHADKPPPJIKPJFOMLG.SetColumnScale(0, true);
