@@ -18,7 +18,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
             OMKMEKLIMMEAKCMODLJHCHDNLLOGIPHMMMEJ = new System.Text.StringBuilder();
             // No text typed yet: the key edits hand it to the analysis as the inserted text.
             OIOOCKAFCLAGBHDFHJKKEMJBNNPIDFIEGFBA = "";
-            DPNLNLAKEGPJAPFOHFEGPIODLCCPOGCHIDFL = new GPJJMGACJIKIKDBJPKAIIHNKGDMGAEGBOIMD(mainForm);
+            DPNLNLAKEGPJAPFOHFEGPIODLCCPOGCHIDFL = new EingabeVerarbeiter(mainForm);
             NGCIIPCOCOGOFJNLDBLKFNKHLJCAEGNBMEDD = new GmsManager.ToolTipLabelKlasse();
             NGCIIPCOCOGOFJNLDBLKFNKHLJCAEGNBMEDD.Visible = false;
             MAMPNADBPLLPIAEPLCLMMCCOGPBKNHIECDNJ = new System.Collections.Generic.List<System.Collections.Generic.List<GmsManager.KlammerPositionUndEbeneStruct>>();

@@ -103,7 +103,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
         internal List<List<int>> FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI;
         internal List<GmsManager.DeklarationsSystemNameUndDeklarationenStruct> HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF;
         internal List<List<GmsManager.KlammerPositionUndEbeneStruct>> MAMPNADBPLLPIAEPLCLMMCCOGPBKNHIECDNJ;
-        internal GPJJMGACJIKIKDBJPKAIIHNKGDMGAEGBOIMD DPNLNLAKEGPJAPFOHFEGPIODLCCPOGCHIDFL;
+        internal EingabeVerarbeiter DPNLNLAKEGPJAPFOHFEGPIODLCCPOGCHIDFL;
         internal GmsManager.EingefuegterUngesicherterTextStruct AANLKBOMCKJCNCPFCFPBOACHMKMNEDBCNGMD;
         internal GmsManager.GeloeschterUngesicherterTextStruct LMIDECDMGOBMKPEIECINCJJHBNCGBGJKHFDG;
         internal StringBuilder OMKMEKLIMMEAKCMODLJHCHDNLLOGIPHMMMEJ;

@@ -5,7 +5,7 @@ using gms = GmsManager.Base;
 
 
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
-    internal class GPJJMGACJIKIKDBJPKAIIHNKGDMGAEGBOIMD {
+    internal class EingabeVerarbeiter {
 
         MainForm Besitzer;
         internal string DokumentSchluessel;
@@ -13,7 +13,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
         bool disposed;
 
         /// <summary>Typed changes of the document registered under DokumentSchluessel in the owner's workspace.</summary>
-        internal GPJJMGACJIKIKDBJPKAIIHNKGDMGAEGBOIMD(MainForm besitzer) {
+        internal EingabeVerarbeiter(MainForm besitzer) {
             Besitzer = besitzer;
         }
 
@@ -28,7 +28,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
         }
 
         #region Dispose
-        ~GPJJMGACJIKIKDBJPKAIIHNKGDMGAEGBOIMD() => Dispose(true);
+        ~EingabeVerarbeiter() => Dispose(true);
         public void Dispose() { Dispose(true); GC.SuppressFinalize(this); }
         void Dispose(bool disposing) {
             if (disposed) { return; }
