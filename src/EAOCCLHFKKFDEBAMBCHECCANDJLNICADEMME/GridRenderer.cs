@@ -7,7 +7,7 @@ using GmsManager;
 
 namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
 {
-    internal class GLOMEKBKJGKIMECGCIHFICKGGGPLLDIDAHLM
+    internal class GridRenderer
     {
         internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm Owner;
         internal GridTyp GridType;

@@ -576,7 +576,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
 
         // The flag marks that painting is in progress for the duration of the paint call.
         PEHKKLMGEBICECHOIMFNDPHIIGMEPODGAEIM = true;
-        GLOMEKBKJGKIMECGCIHFICKGGGPLLDIDAHLM painter = new GLOMEKBKJGKIMECGCIHFICKGGGPLLDIDAHLM();
+        GridRenderer painter = new GridRenderer();
         CPJPCFOFFIOMIDDCJFHMBAGNDOOAJKIJGEPM = painter.OCJBLDFJBGIDOGMBCICONGEMEHGKIBHGDOKJ(this, e, selectedRow);
         PEHKKLMGEBICECHOIMFNDPHIIGMEPODGAEIM = false;
       }

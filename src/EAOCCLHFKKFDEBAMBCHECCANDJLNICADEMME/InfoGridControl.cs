@@ -254,7 +254,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
             // This flag stays true only while the painter runs. If the painter throws, it remains
             // set.
             PEHKKLMGEBICECHOIMFNDPHIIGMEPODGAEIM = true;
-            GLOMEKBKJGKIMECGCIHFICKGGGPLLDIDAHLM painter = new GLOMEKBKJGKIMECGCIHFICKGGGPLLDIDAHLM();
+            GridRenderer painter = new GridRenderer();
             CPJPCFOFFIOMIDDCJFHMBAGNDOOAJKIJGEPM = painter.OCJBLDFJBGIDOGMBCICONGEMEHGKIBHGDOKJ(this, e, -1);
             PEHKKLMGEBICECHOIMFNDPHIIGMEPODGAEIM = false;
         }

@@ -175,7 +175,7 @@ namespace SolverGrids {
 				if (Cells == null) { return; }
 				if (ColumnAlignments.Length != Cells.Length + 1) { return; }
 				IsPainting = true;
-				EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.GLOMEKBKJGKIMECGCIHFICKGGGPLLDIDAHLM painter = new EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.GLOMEKBKJGKIMECGCIHFICKGGGPLLDIDAHLM();
+				EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.GridRenderer painter = new EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.GridRenderer();
 				PaintResult = painter.OCJBLDFJBGIDOGMBCICONGEMEHGKIBHGDOKJ(this, args, -1);
 				IsPainting = false;
 			} catch (Exception ex) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12403", GmsManager.Severity.harmless, false); }
