@@ -23,7 +23,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
         private List<string> NHGPMCFKFIBOOKDFKILHPADOFLPNCKENPDLN;
         private WorkspaceTreeNode dragNode;
         private UITimer dragTimer;
-        private COFMFMMPMIIFKNEFLEBEJKELEOPAFKDLFJPC dragImage;
+        private HintWindow dragImage;
         private int dragStartX;
         private int dragStartY;
         private int lastMouseX;

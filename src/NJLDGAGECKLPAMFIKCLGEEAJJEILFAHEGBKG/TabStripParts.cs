@@ -45,7 +45,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
     /// <summary>
     /// A small borderless window with a text, shown next to a control (hint below the cursor).
     /// </summary>
-    internal class COFMFMMPMIIFKNEFLEBEJKELEOPAFKDLFJPC
+    internal class HintWindow
     {
         Form window;
 
