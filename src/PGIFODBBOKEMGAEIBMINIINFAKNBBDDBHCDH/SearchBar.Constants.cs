@@ -93,7 +93,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnTextSearchProgress(object sender, System.ComponentModel.ProgressChangedEventArgs e)
         {
-            CCCDAPLPDJMFLBMMGGNLOLAJGKAAJDCBIBOK block = (CCCDAPLPDJMFLBMMGGNLOLAJGKAAJDCBIBOK)e.UserState;
+            WordHitLines block = (WordHitLines)e.UserState;
             FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.AddRange(block.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL);
             if (block.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.Count > 0 && !LAKGEIKPHFMFMAJBFOBDPMMICCMGHPOADNAM.ContainsKey(block.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC))
                 LAKGEIKPHFMFMAJBFOBDPMMICCMGHPOADNAM[block.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC] = new List<LstFileSuchWortStartEndeZeileNummerKlasse>();

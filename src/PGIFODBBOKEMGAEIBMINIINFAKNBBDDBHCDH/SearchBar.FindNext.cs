@@ -216,9 +216,9 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         /// <summary>
         /// Pairs a search word with its list of hit lines.
         /// </summary>
-        private struct CCCDAPLPDJMFLBMMGGNLOLAJGKAAJDCBIBOK 
+        private struct WordHitLines 
         { 
-            internal string LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC; internal List<LstFileSuchWortStartEndeZeileNummerKlasse> FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL; [MethodImpl(MethodImplOptions.NoInlining)] internal CCCDAPLPDJMFLBMMGGNLOLAJGKAAJDCBIBOK(string wort, List<LstFileSuchWortStartEndeZeileNummerKlasse> LstFileSuchWortStartEndeZeileNummerListe) 
+            internal string LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC; internal List<LstFileSuchWortStartEndeZeileNummerKlasse> FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL; [MethodImpl(MethodImplOptions.NoInlining)] internal WordHitLines(string wort, List<LstFileSuchWortStartEndeZeileNummerKlasse> LstFileSuchWortStartEndeZeileNummerListe) 
             { 
                 _ = IEBOKFAHKNFPLENCOLNAGAOKOMKHCGNCGCLH.HJMGNBHJIPEDBEMKCIKHKNOIADCBLHJNPHCJ.GEOIOOOGDNEAMNBLBNFCLBBMECFOMAEDJONP(); 
                 LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC = wort; 

@@ -330,7 +330,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                 }
                 startZeile = endZeile;
                 endZeile = GmsManager.MathBase.Min(zeilen.Count, endZeile + blockGroesse);
-                GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.ReportProgress(fortschritt, new CCCDAPLPDJMFLBMMGGNLOLAJGKAAJDCBIBOK(dateiName, ergebnisse.ToList()));
+                GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.ReportProgress(fortschritt, new WordHitLines(dateiName, ergebnisse.ToList()));
             }
         }
 

@@ -113,7 +113,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         to = GmsManager.MathBase.Min(zeilen.Count, to + groesse);
         // Each block's hits are sent as a separate list, with the file index as the progress
         // value.
-        this.GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.ReportProgress(dateiIndex, (object) new SearchBar.CCCDAPLPDJMFLBMMGGNLOLAJGKAAJDCBIBOK(dateiPfad, treffer.ToList<GmsManager.LstFileSuchWortStartEndeZeileNummerKlasse>()));
+        this.GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.ReportProgress(dateiIndex, (object) new SearchBar.WordHitLines(dateiPfad, treffer.ToList<GmsManager.LstFileSuchWortStartEndeZeileNummerKlasse>()));
         if (this.GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.CancellationPending)
         {
           workArgs.Cancel = true;
