@@ -80,7 +80,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         {
             try
             {
-                ErrorLog.bds(exception, message, (object)((HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH.AEJKIOGLKEFBOCPOCAIHGEPCFMOJLEIJEDGG)context).OLAFICBOJPMHLGCEHPGPCHNJBGNBPJPONOBH.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity);
+                ErrorLog.bds(exception, message, (object)((HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH.SetElementGrid)context).OLAFICBOJPMHLGCEHPGPCHNJBGNBPJPONOBH.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity);
             }
             catch (Exception)
             {

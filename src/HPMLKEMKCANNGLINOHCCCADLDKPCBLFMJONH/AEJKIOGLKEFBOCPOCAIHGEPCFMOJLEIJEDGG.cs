@@ -9,7 +9,7 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
     /// The one-column row grid of a set-element list: row i shows the element of the owner's item
     /// index i; marked rows and search hits are drawn highlighted.
     /// </summary>
-    internal class AEJKIOGLKEFBOCPOCAIHGEPCFMOJLEIJEDGG : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.DrawableGrid
+    internal class SetElementGrid : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.DrawableGrid
     {
         // The list control the grid belongs to.
         internal DomainElementList OLAFICBOJPMHLGCEHPGPCHNJBGNBPJPONOBH;
@@ -18,7 +18,7 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
         // Rows marked as chosen, one flag per row.
         internal bool[] AAKECLFCCKOKEKEOANBBBDIHCKMEKJKLPLEM;
 
-        internal AEJKIOGLKEFBOCPOCAIHGEPCFMOJLEIJEDGG(DomainElementList owner)
+        internal SetElementGrid(DomainElementList owner)
         {
             OLAFICBOJPMHLGCEHPGPCHNJBGNBPJPONOBH = owner;
             KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO = 1;

@@ -17,7 +17,7 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
             layoutTable = new TableLayout(1, 3);
             headerLabel = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.CaptionLabel { Text = title };
             searchTextBox = new TextBox();
-            FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC = new AEJKIOGLKEFBOCPOCAIHGEPCFMOJLEIJEDGG(this);
+            FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC = new SetElementGrid(this);
             BuildLayout(title);
         }
 

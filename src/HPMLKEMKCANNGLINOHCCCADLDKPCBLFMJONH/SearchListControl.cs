@@ -9,7 +9,7 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
 {
     internal partial class DomainElementList
     {
-        internal AEJKIOGLKEFBOCPOCAIHGEPCFMOJLEIJEDGG FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC;
+        internal SetElementGrid FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC;
         internal ZALTARIA.GdxPage OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK;
         internal TableLayout layoutTable;
         internal Panel hostPanel;
