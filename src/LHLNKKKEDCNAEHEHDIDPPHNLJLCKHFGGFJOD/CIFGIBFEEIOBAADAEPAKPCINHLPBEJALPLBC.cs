@@ -5,7 +5,7 @@ namespace CIFGIBFEEIOBAADAEPAKPCINHLPBEJALPLBC
     /// <summary>
     /// Header strip of the project tree; one tree row high at the screen's resolution.
     /// </summary>
-    internal class PLHNKEMBEFFLANLKODHGMNOFKNCEJAKECABM : Panel
+    internal class TreeHeaderPanel : Panel
     {
         internal void OMKGOILIFCOIPONIMJNAAKEKHAHHIEFOOOFO()
         {

@@ -16,7 +16,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
         private int hintTicks;
 
         // The header strip above the tree; scaled with the screen resolution by the main form.
-        internal PLHNKEMBEFFLANLKODHGMNOFKNCEJAKECABM GJFINEEBFFIBACBFPKHGHGDOGKMPEOLLJIFA => header;
+        internal TreeHeaderPanel GJFINEEBFFIBACBFPKHGHGDOGKMPEOLLJIFA => header;
 
         // The timer draining the queue of changed include lists; restarting it runs the queue again.
         internal UITimer OCFADLCMFNJHKBFFKFMNJIHOOIAMGDIADPNG => KHMOFFOCFGMPBMJKIIFPKDGPJEIAJIKLLDDO;

@@ -57,7 +57,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
         internal VerticalScrollBarControl ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA;
         internal TableLayout mainLayout;
         internal TableLayout scrollLayout;
-        internal PLHNKEMBEFFLANLKODHGMNOFKNCEJAKECABM header;
+        internal TreeHeaderPanel header;
         internal HDGEMLOCBNBEBHMABDNMCHNEGKGANHCCFKMC detailsView;
         internal FileWatcher filterBox;
         internal static int GHKGOIOFMEPDEAAKINNKPMDFMONCLGGEDJGO;
