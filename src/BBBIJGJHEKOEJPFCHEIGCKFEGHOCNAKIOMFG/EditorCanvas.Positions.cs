@@ -32,7 +32,7 @@ namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
         }
 
         /// <summary>Code folding margin beside the canvas.</summary>
-        internal IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.LHOKBKCGEEOACNMIAJHOJCAEBCHKGHJBMKBI KNECLHJOMMEDNABOCLMIKDCACLKNEOKMAHIA;
+        internal IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.CodeFoldingMargin KNECLHJOMMEDNABOCLMIKDCACLKNEOKMAHIA;
         /// <summary>Line number panel beside the canvas.</summary>
         internal JDIPBDCOFCBPNOLNHDBLBJHDJIHNHOOMFNBN.CNIAGPEFALGBDCFNEDJPCNNFFPFAFCNHBPBK OMLPNDJOHLGJLGIDEOLEMADGKHOCMBOPMEAB;
         /// <summary>Set while the selection is dragged as a whole (press inside the selection).</summary>

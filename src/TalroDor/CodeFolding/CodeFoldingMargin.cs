@@ -14,12 +14,12 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
     /// Clicking a marker toggles that section. Every member reaches the editor through Editor(),
     /// which is null when FileName is null or not a key of the document table.
     /// </summary>
-    internal class LHOKBKCGEEOACNMIAJHOJCAEBCHKGHJBMKBI : Eto.Forms.Drawable
+    internal class CodeFoldingMargin : Eto.Forms.Drawable
     {
         /// <summary>
         /// The margin of one view (the split view's when splitEditor is set) of the file's document.
         /// </summary>
-        internal LHOKBKCGEEOACNMIAJHOJCAEBCHKGHJBMKBI(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm host, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace documents, string fileName, bool splitEditor)
+        internal CodeFoldingMargin(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm host, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace documents, string fileName, bool splitEditor)
         {
             Host = host;
             Documents = documents;
