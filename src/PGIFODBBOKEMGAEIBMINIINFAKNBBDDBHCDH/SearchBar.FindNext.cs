@@ -362,7 +362,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         /// Holds the per-search settings: entry, word list, word, case sensitivity, option flag and
         /// whole-word flag.
         /// </summary>
-        private struct KINDHEOLKCIAPNIKNKDOMKLBPKEJCGABEEOF
+        private struct SearchSettings
         {
             internal NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP;
             internal string[] FHDBPDKOMBFKOCCIPHKDCDIHGCBDAEFDMHPA;
@@ -372,7 +372,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
             internal bool BPMDLFJEJLMHEOBJDPCCHOMGPLIFAAGGJGOF;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal KINDHEOLKCIAPNIKNKDOMKLBPKEJCGABEEOF(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace manager, NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo eintrag, string[] woerter, string wort, bool grossKlein, bool option, bool ganzesWort) {
+            internal SearchSettings(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace manager, NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo eintrag, string[] woerter, string wort, bool grossKlein, bool option, bool ganzesWort) {
                 _ = IEBOKFAHKNFPLENCOLNAGAOKOMKHCGNCGCLH.HJMGNBHJIPEDBEMKCIKHKNOIADCBLHJNPHCJ.GEOIOOOGDNEAMNBLBNFCLBBMECFOMAEDJONP();
                 LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP = eintrag;
                 FHDBPDKOMBFKOCCIPHKDCDIHGCBDAEFDMHPA = woerter;
