@@ -25,7 +25,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
             hostControl = new BCOIEGCFPHAHHPANCIAPDKCNFNLEKGNLNOIJ();
             IHHPLPBMJKDAKEKHLBKOIEMKELAGAKBHCOIB = tabsPanel ?? new Panel();
             EFCLKLDEFLPHIKGKPDFKBPHBJAKJJGPEFMEP = new Panel();
-            contentPresenter = new HOBELCKLKGIGIKMNPPKKEMKFEEDDPJANFOHN(EFCLKLDEFLPHIKGKPDFKBPHBJAKJJGPEFMEP);
+            contentPresenter = new TabContentPresenter(EFCLKLDEFLPHIKGKPDFKBPHBJAKJJGPEFMEP);
             EIPKNNHKLHENINPAGKCGJLEHHOJLINMIKEGC = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.HintWindow();
             TabStripDrawable canvas = new TabStripDrawable();
             canvas.Initialize(mainForm, this);

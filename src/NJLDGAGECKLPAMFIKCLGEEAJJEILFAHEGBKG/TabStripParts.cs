@@ -21,11 +21,11 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
     /// <summary>
     /// Shows the control of the selected tab in the content panel of the strip.
     /// </summary>
-    internal class HOBELCKLKGIGIKMNPPKKEMKFEEDDPJANFOHN
+    internal class TabContentPresenter
     {
         readonly Panel contentPanel;
 
-        internal HOBELCKLKGIGIKMNPPKKEMKFEEDDPJANFOHN(Panel a)
+        internal TabContentPresenter(Panel a)
         {
             contentPanel = a;
         }
