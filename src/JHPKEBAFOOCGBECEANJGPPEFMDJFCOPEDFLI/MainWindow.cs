@@ -143,7 +143,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
                     if( GmsManager.BaseUni.SteuerungsDateiInformationen.SyntaxHighlightingFiles.Contains( extension ) )
                       tabPage_at_history_at_Tag = new HighlightedDocumentTab( DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, this, shortDir, os.tabPage, tempPath, motherUnit, errorType );
                     else if (extension.ToUpper() == ".LOG")
-                        tabPage_at_history_at_Tag = new FLGIFNPPBILJLKDBHFJJJLBCOGAIHFLGMKGM( DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, this, shortDir, os.tabPage, tempPath, motherUnit, errorType );
+                        tabPage_at_history_at_Tag = new OutputDocument( DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, this, shortDir, os.tabPage, tempPath, motherUnit, errorType );
                     else
                         tabPage_at_history_at_Tag = new DocumentTab( DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, this, shortDir, os.tabPage, tempPath, motherUnit, errorType );
                     tabPage_at_history_at_Tag.LadeDatei( file, tempPath, errorType );

@@ -124,7 +124,7 @@ namespace GmsManager.Tests
             }
             Assert.IsType<IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab>(doc);
             Assert.Equal(typeof(Doc), Ui(() => ViewsOf(form)[Path.Combine(dir, "notes.txt")].GetType()));
-            Assert.IsType<IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FLGIFNPPBILJLKDBHFJJJLBCOGAIHFLGMKGM>(Ui(() => ViewsOf(form)[Path.Combine(dir, "model.log")]));
+            Assert.IsType<IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.OutputDocument>(Ui(() => ViewsOf(form)[Path.Combine(dir, "model.log")]));
             Assert.Equal("n", Text(Ui(() => ViewsOf(form)[Path.Combine(dir, "notes.txt")])));
         }
 
