@@ -7,7 +7,7 @@ namespace JDIPBDCOFCBPNOLNHDBLBJHDJIHNHOOMFNBN
     /// The row-number panel beside an editor canvas (shown when row numbers are switched on). It
     /// keeps the map of the rows shown to the source lines of the view it stands beside.
     /// </summary>
-    internal partial class CNIAGPEFALGBDCFNEDJPCNNFFPFAFCNHBPBK : Drawable
+    internal partial class RowNumberPanel : Drawable
     {
         internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
         internal JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
@@ -16,7 +16,7 @@ namespace JDIPBDCOFCBPNOLNHDBLBJHDJIHNHOOMFNBN
         internal int[] lineMap;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal CNIAGPEFALGBDCFNEDJPCNNFFPFAFCNHBPBK(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm form, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace workspace, string fileName)
+        internal RowNumberPanel(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm form, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace workspace, string fileName)
         {
             DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = form;
             LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL = workspace;
