@@ -5,7 +5,7 @@ using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
 
 namespace VALDAREN
 {
-    class OPEBJFHIOJADPCKDPGDLLPPNJBMNOAHBDODP : TextBox
+    class CellValueTextBox : TextBox
     {
         internal MainForm Dialog;
         internal Form frm;
