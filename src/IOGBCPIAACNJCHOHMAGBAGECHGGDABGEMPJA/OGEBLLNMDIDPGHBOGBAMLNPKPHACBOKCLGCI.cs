@@ -4,9 +4,9 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
     /// The editor's vertical scroll bar; the canvas handles its Scroll event and the mouse wheel
     /// over the canvas moves it.
     /// </summary>
-    internal class OGEBLLNMDIDPGHBOGBAMLNPKPHACBOKCLGCI : HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL .PanelScrollBar
+    internal class EditorVerticalScrollBar : HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL .PanelScrollBar
     {
-        internal OGEBLLNMDIDPGHBOGBAMLNPKPHACBOKCLGCI (BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG .EditorCanvas a ) : base (a )
+        internal EditorVerticalScrollBar (BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG .EditorCanvas a ) : base (a )
         {
         }
     }
