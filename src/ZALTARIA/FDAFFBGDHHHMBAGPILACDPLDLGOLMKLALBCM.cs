@@ -8,12 +8,12 @@ namespace ZALTARIA
     /// element labels, taken from the reader while it is still open, so they stay valid after
     /// the reader is closed.
     /// </summary>
-    internal class FDAFFBGDHHHMBAGPILACDPLDLGOLMKLALBCM
+    internal class ReloadedSymbolLists
     {
         internal Dictionary<string, BratezaSymbolVereinfachtStruct> JEMLLEKKKLDOGEGGPACKMEMCBDBCNMCIOMMB;
         internal List<string> MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ;
 
-        internal FDAFFBGDHHHMBAGPILACDPLDLGOLMKLALBCM(GdxPage owner, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GdxLibraryCalls reader)
+        internal ReloadedSymbolLists(GdxPage owner, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GdxLibraryCalls reader)
         {
             JEMLLEKKKLDOGEGGPACKMEMCBDBCNMCIOMMB = reader.Gdx.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN;
             MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ = reader.Gdx.MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ;

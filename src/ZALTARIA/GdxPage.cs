@@ -173,7 +173,7 @@ namespace ZALTARIA {
                     if (reader.HIIKBBJELEPKOHDPBGPKPCPNMKFMGFENGOPO(JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM, ref count) != 0) {
                         return;
                     }
-                    FDAFFBGDHHHMBAGPILACDPLDLGOLMKLALBCM symbols = new FDAFFBGDHHHMBAGPILACDPLDLGOLMKLALBCM(this, reader);
+                    ReloadedSymbolLists symbols = new ReloadedSymbolLists(this, reader);
                     // The symbol lists are taken from the new object only after the reader has
                     // been closed.
                     reader.PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB();
