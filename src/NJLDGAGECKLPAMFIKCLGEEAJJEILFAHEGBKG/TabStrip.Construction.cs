@@ -22,7 +22,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
             NEEDCOGBPIKLIEFPBCFKBFJJFLBNIEHONLCK = new NavigationHistory { BackList = new(), ForwardList = new() };
             MHELKALNNEHIGHNPEPCDNBHODLDPNFLAMNMF = new List<int>();
             KOHCPINDFPHEIHCDJJNCHCJEAFAFLKNJHJFG = new List<List<StripTab>>();
-            hostControl = new BCOIEGCFPHAHHPANCIAPDKCNFNLEKGNLNOIJ();
+            hostControl = new TabStripHost();
             IHHPLPBMJKDAKEKHLBKOIEMKELAGAKBHCOIB = tabsPanel ?? new Panel();
             EFCLKLDEFLPHIKGKPDFKBPHBJAKJJGPEFMEP = new Panel();
             contentPresenter = new TabContentPresenter(EFCLKLDEFLPHIKGKPDFKBPHBJAKJJGPEFMEP);

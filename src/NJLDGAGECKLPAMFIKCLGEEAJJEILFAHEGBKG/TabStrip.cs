@@ -11,7 +11,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 {
 internal partial class TabStrip
 {
-    internal BCOIEGCFPHAHHPANCIAPDKCNFNLEKGNLNOIJ hostControl;
+    internal TabStripHost hostControl;
     internal Panel IHHPLPBMJKDAKEKHLBKOIEMKELAGAKBHCOIB;
     internal Panel EFCLKLDEFLPHIKGKPDFKBPHBJAKJJGPEFMEP;
     TabContentPresenter contentPresenter;

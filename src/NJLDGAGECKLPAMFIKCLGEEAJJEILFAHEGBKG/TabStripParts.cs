@@ -14,7 +14,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
     /// <summary>
     /// The control a tab strip is placed on.
     /// </summary>
-    internal class BCOIEGCFPHAHHPANCIAPDKCNFNLEKGNLNOIJ : Panel
+    internal class TabStripHost : Panel
     {
     }
 
