@@ -3,11 +3,11 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
     /// <summary>
     /// The editor's horizontal scroll bar; its value is the document's first shown column.
     /// </summary>
-    internal class APCMMOBMIBJOBDEJINPFLIPGALKCDBLMBFFN : HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL .PanelScrollBar
+    internal class EditorScrollBar : HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL .PanelScrollBar
     {
         private BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG .EditorCanvas editor ;
 
-        internal APCMMOBMIBJOBDEJINPFLIPGALKCDBLMBFFN (BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG .EditorCanvas a ) : base (a )
+        internal EditorScrollBar (BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG .EditorCanvas a ) : base (a )
         {
             editor =a ;
             ScrollOrientation =Eto .Forms .Orientation .Horizontal ;
