@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 
 namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 {
-    internal class ANANCKMFFCOAJLCMBGPDEDCPHCHFEELHBPGD
+    internal class TextSearcher
     {
         private char[] pattern;
 
@@ -14,7 +14,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         private MainForm editor;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal ANANCKMFFCOAJLCMBGPDEDCPHCHFEELHBPGD(MainForm form, string word, bool matchCase)
+        internal TextSearcher(MainForm form, string word, bool matchCase)
         {
             editor = form;
             caseSensitive = matchCase;
