@@ -121,7 +121,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
             NIHOPBNFMHMFEHCBDHGMKAMPCABNECECKLHB = new List<DeklarationsNummerZeilenZummerPosInZeileDeklarationswortLaengeStruct>();
             if (!breakN) {
                 DeclarationRecheck neuSuche = new DeclarationRecheck(this, newUeberpruefung, editStartRow, endRow, eigentlicherStartRow, LoopDefEndRowSave, findRowBegin, findRowEnd, eigentlicheEndRow, startpos, endePos, includierteSuchworte, excludierteSuchworte, includierteWoerter, excludierteWoerter, newUeberpruefung, ListeVonTrennungsZeichen, breakN);
-                new AKPPKHACJBDFHBBHHDGIFMEMHBMGGNMJCFEO().MJLMJHLFBFIDCKDJDEGDPNOAHOCBENGJMABI(this, newUeberpruefung, startRow, endRow, eigentlicherStartRow, findRowBegin, findRowEnd, eigentlicheEndRow, startpos, endePos, includierteSuchworte, excludierteSuchworte, includierteWoerter, excludierteWoerter, ListeVonTrennungsZeichen);
+                new LoopParameterPreparer().MJLMJHLFBFIDCKDJDEGDPNOAHOCBENGJMABI(this, newUeberpruefung, startRow, endRow, eigentlicherStartRow, findRowBegin, findRowEnd, eigentlicheEndRow, startpos, endePos, includierteSuchworte, excludierteSuchworte, includierteWoerter, excludierteWoerter, ListeVonTrennungsZeichen);
                 // If neuSuche sets neither flag, the plain range startRow..LoopDefEndRowSave is
                 // rescanned.
                 int neuStartRow = !neuSuche.CDHAIPMCGPLACIHKMDBPKEPNMEBHMMHDPPAB && !neuSuche.IDFJBOICPPKLAGBNPPFMGIAHLOJAPNDJHIEN ? startRow : neuSuche.MDBPCHODOAGHMKKJKFPFCECLFLEDKPPDMLKL;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
-    internal class AKPPKHACJBDFHBBHHDGIFMEMHBMGGNMJCFEO: JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase {
+    internal class LoopParameterPreparer: JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase {
         private HighlightedDocumentTab _mainManager;
         private List<GmsManager.LoopInformationenStruct> _loopInformationen;
         private bool _inProgress;
@@ -280,7 +280,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public AKPPKHACJBDFHBBHHDGIFMEMHBMGGNMJCFEO()
+        public LoopParameterPreparer()
         {
             IEBOKFAHKNFPLENCOLNAGAOKOMKHCGNCGCLH.HJMGNBHJIPEDBEMKCIKHKNOIADCBLHJNPHCJ.GEOIOOOGDNEAMNBLBNFCLBBMECFOMAEDJONP();
         }
