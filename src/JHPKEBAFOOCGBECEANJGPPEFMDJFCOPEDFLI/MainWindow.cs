@@ -118,7 +118,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 
         internal void PADBHOOEACEDGIKDIMFPMNPDACGCINEGDCLJ( string file, string shortDir, string longDir, string commentText, CompileFileInfo neueMutterDatei, Color color, bool inBackground, NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab tabPageTabs, DocumentTab tabPage_at_history_at_Tag, GmsManager.ErrorType errorType, bool isMother )
         {
-            OOGJFJLEPGPFCLNJLLNDCPCKEFDBCMAEPNBP os = new OOGJFJLEPGPFCLNJLLNDCPCKEFDBCMAEPNBP { tabPage = tabPageTabs };
+            NewBaseFileState os = new NewBaseFileState { tabPage = tabPageTabs };
 
             os.NeueMutterDatei = neueMutterDatei;
 

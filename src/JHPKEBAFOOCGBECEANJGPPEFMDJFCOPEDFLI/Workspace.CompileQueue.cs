@@ -34,7 +34,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 		}
 
 		/// <summary>State of a new base file entry: the tab it belongs to and the entry.</summary>
-		private sealed class OOGJFJLEPGPFCLNJLLNDCPCKEFDBCMAEPNBP
+		private sealed class NewBaseFileState
 		{
 			internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab tabPage;
 
