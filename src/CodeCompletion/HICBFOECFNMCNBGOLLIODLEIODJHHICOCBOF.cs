@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
 {
     /// <summary>Start of the statement that holds a cursor position.</summary>
-    internal static class HICBFOECFNMCNBGOLLIODLEIODJHHICOCBOF
+    internal static class StatementStartFinder
     {
         /// <summary>
         /// Walks back from (line, column) to the ';' that ends the statement before it; comments
