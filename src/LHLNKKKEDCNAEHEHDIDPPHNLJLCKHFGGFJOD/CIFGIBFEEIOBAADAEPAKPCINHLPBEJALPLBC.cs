@@ -16,7 +16,7 @@ namespace CIFGIBFEEIOBAADAEPAKPCINHLPBEJALPLBC
     /// <summary>
     /// Details panel below the project tree; released together with the tree.
     /// </summary>
-    internal class HDGEMLOCBNBEBHMABDNMCHNEGKGANHCCFKMC : Panel
+    internal class TreeDetailsPanel : Panel
     {
         internal void PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB() => Dispose();
     }

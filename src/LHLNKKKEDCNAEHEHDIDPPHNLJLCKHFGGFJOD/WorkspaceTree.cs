@@ -58,7 +58,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
         internal TableLayout mainLayout;
         internal TableLayout scrollLayout;
         internal TreeHeaderPanel header;
-        internal HDGEMLOCBNBEBHMABDNMCHNEGKGANHCCFKMC detailsView;
+        internal TreeDetailsPanel detailsView;
         internal FileWatcher filterBox;
         internal static int GHKGOIOFMEPDEAAKINNKPMDFMONCLGGEDJGO;
         internal static int KOGAJEHEDCOPLEGEEEEHOFKPAHEANNEDBAMG;
