@@ -14,7 +14,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 {
     /// <summary> Number of whole-word matches of a term. </summary>
-    internal static class CGMHFFGFCDECDGPPINPAGDIPIBEFHEFAHCND
+    internal static class WholeWordCounter
     {
         internal static int KAHEKKFNLLIAOACLJGCCGNKMMHCOGEHLGLIJ(System.Text.RegularExpressions.MatchCollection matches)
         {

@@ -141,7 +141,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                         {
                             // The term is regex-escaped, and a word boundary is required where
                             // it begins or ends with a word character.
-                            if (CGMHFFGFCDECDGPPINPAGDIPIBEFHEFAHCND.KAHEKKFNLLIAOACLJGCCGNKMMHCOGEHLGLIJ(System.Text.RegularExpressions.Regex.Matches(VerknuepfteZeilen, "(?(?=\\w)\\b)" + System.Text.RegularExpressions.Regex.Escape(suchText) + "(?(?<=\\w)\\b)", System.Text.RegularExpressions.RegexOptions.IgnorePatternWhitespace | System.Text.RegularExpressions.RegexOptions.IgnoreCase)) >= GEKDFHDKEMFJFNDCBICMPPBEPDLAMIFGFOHD)
+                            if (WholeWordCounter.KAHEKKFNLLIAOACLJGCCGNKMMHCOGEHLGLIJ(System.Text.RegularExpressions.Regex.Matches(VerknuepfteZeilen, "(?(?=\\w)\\b)" + System.Text.RegularExpressions.Regex.Escape(suchText) + "(?(?<=\\w)\\b)", System.Text.RegularExpressions.RegexOptions.IgnorePatternWhitespace | System.Text.RegularExpressions.RegexOptions.IgnoreCase)) >= GEKDFHDKEMFJFNDCBICMPPBEPDLAMIFGFOHD)
                             {
                                 // The window covers the hit line plus
                                 // JOEKKBFPMKIKBEPEPALJFLENKDKCCFOGLOFD lines and one extra line on
