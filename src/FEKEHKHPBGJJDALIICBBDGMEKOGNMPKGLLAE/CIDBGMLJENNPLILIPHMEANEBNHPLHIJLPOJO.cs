@@ -746,7 +746,7 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
       selectedListPanel = new Panel();
       KLACHFOAPADNOPCLEODKOCCAJNMJBLOEOKCH = new OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK.ListBoxTemplate(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, true, GmsManager.ListBoxTyp.Default);
       KLACHFOAPADNOPCLEODKOCCAJNMJBLOEOKCH.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.ID = "StatistikAuswahl";
-      selectedListPanel.Width = AGMOMHAANALNCONMJHCMMHLFJIFIBIMPFNOK.InstallPageBuilder.JOEBPAFIJONHECIGLFJMGKGGLMMBPOKKDFJF;
+      selectedListPanel.Width = PageBuilding.InstallPageBuilder.JOEBPAFIJONHECIGLFJMGKGGLMMBPOKKDFJF;
       KLACHFOAPADNOPCLEODKOCCAJNMJBLOEOKCH.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.BackgroundColor = SystemColors.Control;
       KLACHFOAPADNOPCLEODKOCCAJNMJBLOEOKCH.BHPDCMJDICGIECJKLMHMKDKNFPMOFHFIEPOG(selectedFunctions);
       KLACHFOAPADNOPCLEODKOCCAJNMJBLOEOKCH.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.FMFEHDPKKLOMHGJJIHNGBCPEEMFLBBPGOPDF.Enabled = true;
@@ -780,7 +780,7 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
       upButton.Click += this.MoveUpButton_Click;
 
       textSize = graphics.MeasureString("Down__", font);
-      width = (int)textSize.Width + AGMOMHAANALNCONMJHCMMHLFJIFIBIMPFNOK.InstallPageBuilder.ACKDPFMGOAIFFFDKCIEAFBNBOFBBFBNDKNML * 5;
+      width = (int)textSize.Width + PageBuilding.InstallPageBuilder.ACKDPFMGOAIFFFDKCIEAFBNBOFBBFBNDKNML * 5;
       downButton = new Button();
       downButton.ID = "MoveDownButton";
       downButton.Text = "Down";
@@ -793,7 +793,7 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
       textSize = graphics.MeasureString("Remove__", font);
       // Outside FileSystemEnum.OS the measured width grows by a fifth. For example, 50 becomes 60
       // before the fixed padding is added.
-      width = (int)(textSize.Width * (GmsManager.Base.FileSystem == GmsManager.FileSystemEnum.OS ? 1f : 1.2f)) + AGMOMHAANALNCONMJHCMMHLFJIFIBIMPFNOK.InstallPageBuilder.ACKDPFMGOAIFFFDKCIEAFBNBOFBBFBNDKNML * 5;
+      width = (int)(textSize.Width * (GmsManager.Base.FileSystem == GmsManager.FileSystemEnum.OS ? 1f : 1.2f)) + PageBuilding.InstallPageBuilder.ACKDPFMGOAIFFFDKCIEAFBNBOFBBFBNDKNML * 5;
       removeButton = new Button();
       removeButton.ID = "RemoveButton";
       removeButton.Text = "Remove";
@@ -827,14 +827,14 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
         return;
       }
 
-      top = 3 + AGMOMHAANALNCONMJHCMMHLFJIFIBIMPFNOK.InstallPageBuilder.KAKELFNOACLBBFJHFJCIPFKAFJJGNADBJKFO * 2 + AGMOMHAANALNCONMJHCMMHLFJIFIBIMPFNOK.InstallPageBuilder.ECCCGELFHFBOCAHMGNLBOGPOCKAMOEGDAOJK;
+      top = 3 + PageBuilding.InstallPageBuilder.KAKELFNOACLBBFJHFJCIPFKAFJJGNADBJKFO * 2 + PageBuilding.InstallPageBuilder.ECCCGELFHFBOCAHMGNLBOGPOCKAMOEGDAOJK;
       // Both outer panels get the same height from the hosting container, so the two lists stay
       // level.
-      availablePanel.Height = IGEKBKNBANNEKDAGEBDCJLDPLDBKFNBEBHAM.EFCLKLDEFLPHIKGKPDFKBPHBJAKJJGPEFMEP.Height - AGMOMHAANALNCONMJHCMMHLFJIFIBIMPFNOK.InstallPageBuilder.KAKELFNOACLBBFJHFJCIPFKAFJJGNADBJKFO * 3 - 1;
-      selectedPanel.Height = IGEKBKNBANNEKDAGEBDCJLDPLDBKFNBEBHAM.EFCLKLDEFLPHIKGKPDFKBPHBJAKJJGPEFMEP.Height - AGMOMHAANALNCONMJHCMMHLFJIFIBIMPFNOK.InstallPageBuilder.KAKELFNOACLBBFJHFJCIPFKAFJJGNADBJKFO * 3 - 1;
-      availableListPanel.Height = availablePanel.Height - AGMOMHAANALNCONMJHCMMHLFJIFIBIMPFNOK.InstallPageBuilder.ECCCGELFHFBOCAHMGNLBOGPOCKAMOEGDAOJK - AGMOMHAANALNCONMJHCMMHLFJIFIBIMPFNOK.InstallPageBuilder.KAKELFNOACLBBFJHFJCIPFKAFJJGNADBJKFO * 7 - 1 - top;
-      selectedListPanel.Height = availablePanel.Height - AGMOMHAANALNCONMJHCMMHLFJIFIBIMPFNOK.InstallPageBuilder.ECCCGELFHFBOCAHMGNLBOGPOCKAMOEGDAOJK - AGMOMHAANALNCONMJHCMMHLFJIFIBIMPFNOK.InstallPageBuilder.KAKELFNOACLBBFJHFJCIPFKAFJJGNADBJKFO * 7 - 1 - top;
-      top = availablePanel.Height - AGMOMHAANALNCONMJHCMMHLFJIFIBIMPFNOK.InstallPageBuilder.ECCCGELFHFBOCAHMGNLBOGPOCKAMOEGDAOJK - AGMOMHAANALNCONMJHCMMHLFJIFIBIMPFNOK.InstallPageBuilder.KAKELFNOACLBBFJHFJCIPFKAFJJGNADBJKFO * 6 - 1;
+      availablePanel.Height = IGEKBKNBANNEKDAGEBDCJLDPLDBKFNBEBHAM.EFCLKLDEFLPHIKGKPDFKBPHBJAKJJGPEFMEP.Height - PageBuilding.InstallPageBuilder.KAKELFNOACLBBFJHFJCIPFKAFJJGNADBJKFO * 3 - 1;
+      selectedPanel.Height = IGEKBKNBANNEKDAGEBDCJLDPLDBKFNBEBHAM.EFCLKLDEFLPHIKGKPDFKBPHBJAKJJGPEFMEP.Height - PageBuilding.InstallPageBuilder.KAKELFNOACLBBFJHFJCIPFKAFJJGNADBJKFO * 3 - 1;
+      availableListPanel.Height = availablePanel.Height - PageBuilding.InstallPageBuilder.ECCCGELFHFBOCAHMGNLBOGPOCKAMOEGDAOJK - PageBuilding.InstallPageBuilder.KAKELFNOACLBBFJHFJCIPFKAFJJGNADBJKFO * 7 - 1 - top;
+      selectedListPanel.Height = availablePanel.Height - PageBuilding.InstallPageBuilder.ECCCGELFHFBOCAHMGNLBOGPOCKAMOEGDAOJK - PageBuilding.InstallPageBuilder.KAKELFNOACLBBFJHFJCIPFKAFJJGNADBJKFO * 7 - 1 - top;
+      top = availablePanel.Height - PageBuilding.InstallPageBuilder.ECCCGELFHFBOCAHMGNLBOGPOCKAMOEGDAOJK - PageBuilding.InstallPageBuilder.KAKELFNOACLBBFJHFJCIPFKAFJJGNADBJKFO * 6 - 1;
       addFunctionButton.Top = top;
       upButton.Top = top;
       downButton.Top = top;
@@ -887,7 +887,7 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
       // A double click on the available list adds the picked function just as the button does.
       BFFDPMGGBKKOEIEIHBLGOAKGACPPNGDGKKHA.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.MouseDoubleClick += this.AddFunction_Click;
 
-      availablePanel.Size = new Size(width + 1 + AGMOMHAANALNCONMJHCMMHLFJIFIBIMPFNOK.InstallPageBuilder.ACKDPFMGOAIFFFDKCIEAFBNBOFBBFBNDKNML * 3, 100);
+      availablePanel.Size = new Size(width + 1 + PageBuilding.InstallPageBuilder.ACKDPFMGOAIFFFDKCIEAFBNBOFBBFBNDKNML * 3, 100);
       GmsManager.ThreadingExtensions.AddControlSync(availablePanel, layout);
     }
 
@@ -952,7 +952,7 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
       int row = 0;
 
       SizeF textSize = graphics.MeasureString("Compare with Specified", font);
-      int width = (int)textSize.Width + AGMOMHAANALNCONMJHCMMHLFJIFIBIMPFNOK.InstallPageBuilder.ACKDPFMGOAIFFFDKCIEAFBNBOFBBFBNDKNML * 5 + 20;
+      int width = (int)textSize.Width + PageBuilding.InstallPageBuilder.ACKDPFMGOAIFFFDKCIEAFBNBOFBBFBNDKNML * 5 + 20;
       DMCNHMKALOKHIENMHFJAHKPJDDEOJEDMJGAP(layout, 0, row++, width, "Compare columns", font);
 
       compareNoRadioButton = NBNALOJANAJBIMCGDFAIMALILAEDILDBAFOH(null, layout, 0, row++, width, "CompareNoColumns", "Don't Compare Columns", this.CompareRadio_Click);
@@ -1000,7 +1000,7 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
       DMCNHMKALOKHIENMHFJAHKPJDDEOJEDMJGAP(layout, 0, row++, panel.Width, "Comparer: Show Values", font);
       SizeF textSize;
       textSize = graphics.MeasureString("Comparer: Show Values", font);
-      int width = (int)textSize.Width + AGMOMHAANALNCONMJHCMMHLFJIFIBIMPFNOK.InstallPageBuilder.ACKDPFMGOAIFFFDKCIEAFBNBOFBBFBNDKNML * 5 + 20;
+      int width = (int)textSize.Width + PageBuilding.InstallPageBuilder.ACKDPFMGOAIFFFDKCIEAFBNBOFBBFBNDKNML * 5 + 20;
       showValuesCheckBox = IECADHJPFOIMNKLODMDKIJOJFOLMCIMACJHH(layout, 0, row++, width, "ShowValues", "Show Values", this.ShowCheckBox_CheckedChanged);
       // The handler is already attached, so setting Checked here may raise CheckedChanged.
       showValuesCheckBox.Checked = FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().ShowValuesTrue;

@@ -6,7 +6,7 @@ namespace GmsManagerPrepare
     /// <summary>
     /// This class accesses and modifies existing GMSManager elements
     /// </summary>
-    internal class GmsManagerElementAccess : AGMOMHAANALNCONMJHCMMHLFJIFIBIMPFNOK.InstallPageBuilder
+    internal class GmsManagerElementAccess : PageBuilding.InstallPageBuilder
     {
         #region Helpers
 

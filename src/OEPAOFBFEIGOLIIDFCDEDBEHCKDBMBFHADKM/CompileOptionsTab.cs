@@ -7,7 +7,7 @@ using Eto.Forms;
 using System.Runtime.CompilerServices;
 namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 {
-	internal partial class CompileOptionsTab : AGMOMHAANALNCONMJHCMMHLFJIFIBIMPFNOK.InstallPageBuilder
+	internal partial class CompileOptionsTab : PageBuilding.InstallPageBuilder
 	{
 		internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ProjectFileManager tabController;
 

@@ -9,7 +9,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 	/// The formatting page of the bottom bar: its tab and the panels of the editor's formatting
 	/// settings, side by side in the columns of the page layout.
 	/// </summary>
-	internal partial class FormattingTab : AGMOMHAANALNCONMJHCMMHLFJIFIBIMPFNOK.InstallPageBuilder
+	internal partial class FormattingTab : PageBuilding.InstallPageBuilder
 	{
 		/// <summary>The page's tab in the bottom bar.</summary>
 		internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab KNDFCEOHPIICCFMLPFLGGKFKKPMANPNMOKLL;

@@ -6,7 +6,7 @@ using Eto.Drawing;
 
 namespace TalroDor
 {
-    internal class FormattingPage : AGMOMHAANALNCONMJHCMMHLFJIFIBIMPFNOK.InstallPageBuilder
+    internal class FormattingPage : PageBuilding.InstallPageBuilder
     {
         private int maxLenghtFormatting;
         internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ProjectFileManager settingsReset;

@@ -484,7 +484,7 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
 				Eto.Drawing.Font h = new Eto.Drawing.Font(GmsManager.Base.StandardFontName, 10f, Eto.Drawing.FontStyle.Bold, Eto.Drawing.FontDecoration.None);
 				Eto.Drawing.SizeF e = a.MeasureString(dt, h);
 				// Section width is the measured bold title plus five margins.
-				int b = (int)e.Width + AGMOMHAANALNCONMJHCMMHLFJIFIBIMPFNOK.InstallPageBuilder.ACKDPFMGOAIFFFDKCIEAFBNBOFBBFBNDKNML * 5;
+				int b = (int)e.Width + PageBuilding.InstallPageBuilder.ACKDPFMGOAIFFFDKCIEAFBNBOFBBFBNDKNML * 5;
 				int s = 0;
 				KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG = new Eto.Forms.TableLayout(3, 1);
 				KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG.BackgroundColor = Eto.Drawing.SystemColors.ControlDarkDark;

@@ -1,4 +1,4 @@
-namespace AGMOMHAANALNCONMJHCMMHLFJIFIBIMPFNOK
+namespace PageBuilding
 {
     #region Using directives
     using System;
