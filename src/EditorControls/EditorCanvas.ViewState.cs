@@ -6,7 +6,7 @@ using Eto.Drawing;
 using Eto.Forms;
 using System.Runtime.CompilerServices;
 
-namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
+namespace EditorViews
 {
     internal partial class EditorCanvas : Drawable
     {

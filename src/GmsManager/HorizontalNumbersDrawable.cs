@@ -46,7 +46,7 @@ namespace GmsManager {
 
 					// One extra character of padding beyond the widest label; four digits take
 					// five character widths, rounded up to whole pixels.
-					int width = GmsManager.MathBase.Ceiling((maximumLength + 1) * BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.EditorFontStyles.CKJIKHFJHIFKHIEELHNBMPCHKDFCCPIOPMPC);
+					int width = GmsManager.MathBase.Ceiling((maximumLength + 1) * EditorViews.EditorFontStyles.CKJIKHFJHIFKHIEELHNBMPCHKDFCCPIOPMPC);
 					// The editor is invalidated only when the width really changes, so repeated
 					// calls with the same digit count cost no redraw.
 					if (width != Width) {
@@ -78,13 +78,13 @@ namespace GmsManager {
 				while (index < numbers.Length) {
 
 					a.Graphics.DrawText((numbers[index] + 1).ToString(),
-										BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.EditorFontStyles.MMAPCONDOKGHACLLEAEDDLLEGPEPPKPKHFNA,
+										EditorViews.EditorFontStyles.MMAPCONDOKGHACLLEAEDDLLEGPEPPKPKHFNA,
 										gridColor,
 										new Eto.Drawing.RectangleF(
 											x: 0,
-											y: BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.EditorFontStyles.MMAPCONDOKGHACLLEAEDDLLEGPEPPKPKHFNA.Height * index,
+											y: EditorViews.EditorFontStyles.MMAPCONDOKGHACLLEAEDDLLEGPEPPKPKHFNA.Height * index,
 											width: Width,
-											height: BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.EditorFontStyles.MMAPCONDOKGHACLLEAEDDLLEGPEPPKPKHFNA.Height),
+											height: EditorViews.EditorFontStyles.MMAPCONDOKGHACLLEAEDDLLEGPEPPKPKHFNA.Height),
 										Eto.Forms.HorizontalAlignment.Right);
 					index++;
 				}

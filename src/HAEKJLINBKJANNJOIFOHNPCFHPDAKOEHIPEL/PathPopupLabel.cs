@@ -57,7 +57,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
       int maxLineLength = 50;
       // Width estimate is characters times a per-character width, used when the path fits on one
       // line.
-      textWidth = path.Length * BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.EditorFontStyles.CKJIKHFJHIFKHIEELHNBMPCHKDFCCPIOPMPC;
+      textWidth = path.Length * EditorViews.EditorFontStyles.CKJIKHFJHIFKHIEELHNBMPCHKDFCCPIOPMPC;
 
       System.Text.StringBuilder text;
       if (path.Length > maxLineLength)
@@ -85,12 +85,12 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             // characters so far wraps, and the next 10-character part makes the line 13.
             text.AppendLine("  ");
             // Width follows the longest line, measured before the wrap.
-            textWidth = GmsManager.MathBase.Max(textWidth, lineLength * BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.EditorFontStyles.CKJIKHFJHIFKHIEELHNBMPCHKDFCCPIOPMPC);
+            textWidth = GmsManager.MathBase.Max(textWidth, lineLength * EditorViews.EditorFontStyles.CKJIKHFJHIFKHIEELHNBMPCHKDFCCPIOPMPC);
             lineLength = 2;
           }
           if (index == partCount - 1)
           {
-            textWidth = GmsManager.MathBase.Max(textWidth, lineLength * BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.EditorFontStyles.CKJIKHFJHIFKHIEELHNBMPCHKDFCCPIOPMPC);
+            textWidth = GmsManager.MathBase.Max(textWidth, lineLength * EditorViews.EditorFontStyles.CKJIKHFJHIFKHIEELHNBMPCHKDFCCPIOPMPC);
           }
         }
       }

@@ -153,7 +153,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         /// <param name="CursorY"></param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal int GetVirtualLine(BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.EditorCanvas FoldingDaten, int Pos, out int CursorY) {
+        internal int GetVirtualLine(EditorViews.EditorCanvas FoldingDaten, int Pos, out int CursorY) {
             return(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.FCDJLIGBDBIHCNPGBBCIFEAEELFCICAPNKEN(
                 FoldingDaten.GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD, 
                 FoldingDaten.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC, 

@@ -28,8 +28,8 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
             MGHMMMKIHFLHGDFKFNICEBOMKLMHOBLDLJIM = 100000;
             // A new document shows one view: the lower panel of the split container is collapsed.
             FAEPNJCFCDCGFKMEJPAPGGHPKJEBNFEAODPE = true;
-            JOCOPNCJHFBGAENOBICCLJLKEHDFPIOHKLGJ = DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM = new BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.EditorCanvas(this);
-            CPHGHHPMNILCPPMCONLAKLDNDNPILFOAHONI = BGOOOGMIHKALJLBDINMAOLJCMILPGGKLLNFG = new BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.EditorCanvas(this);
+            JOCOPNCJHFBGAENOBICCLJLKEHDFPIOHKLGJ = DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM = new EditorViews.EditorCanvas(this);
+            CPHGHHPMNILCPPMCONLAKLDNDNPILFOAHONI = BGOOOGMIHKALJLBDINMAOLJCMILPGGKLLNFG = new EditorViews.EditorCanvas(this);
             // The upper view is the primary one: it follows the document's scroll position.
             DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.LKBBAKOMPJBGNJIFCBJDHPIHELAEOCBAPLGB = true;
             DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.LOGOHGKJLCNNABKPABPIGHIEHALEKFJMAJNC();
@@ -85,7 +85,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
         /// mapped through the folds (search folds first) and the list stops at the end of the
         /// text. maxLength grows to the longest line shown.
         /// </summary>
-        internal int[] ICNKMHPMOJCPGIDENDIIDAHBNODMHFNANONM(BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.EditorCanvas view, int firstRow, int rowCount, ref int maxLength) {
+        internal int[] ICNKMHPMOJCPGIDENDIIDAHBNODMHFNANONM(EditorViews.EditorCanvas view, int firstRow, int rowCount, ref int maxLength) {
             System.Collections.Generic.List<int> lines = new System.Collections.Generic.List<int>();
             int foldingIndex;
             for (int row = firstRow; row < firstRow + rowCount; row++) {

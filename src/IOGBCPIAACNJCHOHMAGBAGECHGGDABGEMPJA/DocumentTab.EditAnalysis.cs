@@ -5,7 +5,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG;
+    using EditorViews;
     using Eto.Forms;
     using GaldalorManager;
 

@@ -287,7 +287,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 
         #region ReGetStartChar
 
-        internal int ReGetStartChar(BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.EditorCanvas paragraph, int ststartChar)
+        internal int ReGetStartChar(EditorViews.EditorCanvas paragraph, int ststartChar)
         {
             // With no line map (null or empty), the index is returned unchanged, so an unfolded
             // view behaves as an identity mapping.
@@ -317,7 +317,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 
         #region AMGNDFCIPABOKJHGJPIGMJBNEFNEBNNBGMIO
 
-        internal int AMGNDFCIPABOKJHGJPIGMJBNEFNEBNNBGMIO(BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.EditorCanvas paragraph, int enendChar)
+        internal int AMGNDFCIPABOKJHGJPIGMJBNEFNEBNNBGMIO(EditorViews.EditorCanvas paragraph, int enendChar)
         {
             if (paragraph.JAHFKGEBBLNFBEOGPLLAJICLCLKBMCNCGEEF == null || paragraph.JAHFKGEBBLNFBEOGPLLAJICLCLKBMCNCGEEF.Length == 0)
             {
@@ -343,7 +343,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 
         #region ReGetLongestLineInCharacter
 
-        internal int ReGetLongestLineInCharacter(BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.EditorCanvas paragraph, int character)
+        internal int ReGetLongestLineInCharacter(EditorViews.EditorCanvas paragraph, int character)
         {
             // Without a map there are no visible lines, so the longest line is 0.
             if (paragraph.JAHFKGEBBLNFBEOGPLLAJICLCLKBMCNCGEEF == null || paragraph.JAHFKGEBBLNFBEOGPLLAJICLCLKBMCNCGEEF.Length == 0)

@@ -8,7 +8,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
     internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
     {
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        private void JIOJOJFOJDPOBGNKAMNEHPODHFLLJNIEIEIJ(BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.EditorCanvas options, int[] lineNumbers, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] paintTypes)
+        private void JIOJOJFOJDPOBGNKAMNEHPODHFLLJNIEIEIJ(EditorViews.EditorCanvas options, int[] lineNumbers, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] paintTypes)
         {
             // The value checked here is passed to the context lookup further down.
             if (LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.NNIBHDJEGOLPBHONJBODNNCDBGHCGEGNPGMG().LLNLJPFPMENKKBBCMPFEAEPPPCKBHEAJHAEB == null)
@@ -109,7 +109,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         }
 
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        internal void GNDPOBJOKNNPIBJHCKCEEOAOOHEFOPNHACPE(BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.EditorCanvas options, int[] lineNumbers, int lineCount, ref StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorTypes)
+        internal void GNDPOBJOKNNPIBJHCKCEEOAOOHEFOPNHACPE(EditorViews.EditorCanvas options, int[] lineNumbers, int lineCount, ref StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorTypes)
         {
             // The null checks must precede the Contains and ContainsKey calls. The current file
             // must appear in the list and also have an entry in the error table.
@@ -191,7 +191,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         }
 
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        private void GGNJFBAIBOGCKMLFCBFNFKPCFGCCLKCJIIIM(BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.EditorCanvas options, int[] lineNumbers, ref StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorTypes)
+        private void GGNJFBAIBOGCKMLFCBFNFKPCFGCCLKCJIIIM(EditorViews.EditorCanvas options, int[] lineNumbers, ref StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorTypes)
         {
             // NPFBNIBIJBHLAJNJKCKKECFOCJGDDKNOJBGB is only ever set here, never cleared. It
             // becomes true when the previous pass flagged a line change or this pass finds one.
@@ -253,9 +253,9 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                     {
                         GmsManager.BratezaSymbolVereinfachtStruct SymbolEintrag = OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF().JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN[Wort.Item2];
                         // Symbol types without a colour entry stay uncoloured.
-                        if (BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.EditorFontStyles.MCEKJCFKEJKOBDIMNIGGKLJLLAGGPKFADLLK.ContainsKey(SymbolEintrag.SymbolTyp) == true)
+                        if (EditorViews.EditorFontStyles.MCEKJCFKEJKOBDIMNIGGKLJLLAGGPKFADLLK.ContainsKey(SymbolEintrag.SymbolTyp) == true)
                           {
-                            GIEJPPMJBLHHALKJEPPCPBDMJALANNIEACLD(lineNumbers, lineIndex, lineIndex, Wort.Item1, Wort.Item1 + Wort.Item2.Length, BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.EditorFontStyles.MCEKJCFKEJKOBDIMNIGGKLJLLAGGPKFADLLK[SymbolEintrag.SymbolTyp], true, AlleZeilenFuerPaintVorbereitung, ref paintTypes, ref markerTypes, ref errorTypes);
+                            GIEJPPMJBLHHALKJEPPCPBDMJALANNIEACLD(lineNumbers, lineIndex, lineIndex, Wort.Item1, Wort.Item1 + Wort.Item2.Length, EditorViews.EditorFontStyles.MCEKJCFKEJKOBDIMNIGGKLJLLAGGPKFADLLK[SymbolEintrag.SymbolTyp], true, AlleZeilenFuerPaintVorbereitung, ref paintTypes, ref markerTypes, ref errorTypes);
                         }
                     }
                     catch (Exception)
@@ -266,7 +266,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         }
 
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        private void BIFLFKDLEJBGPEOFGLEELEKKGPINILHBICIL(BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.EditorCanvas options, int[] lineNumbers, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] paintTypes, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] markerTypes)
+        private void BIFLFKDLEJBGPEOFGLEELEKKGPINILHBICIL(EditorViews.EditorCanvas options, int[] lineNumbers, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] paintTypes, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] markerTypes)
         {
 
             // The first list wins whenever it is non-empty. It is read without a null check, so it

@@ -33,7 +33,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         }
 
         private static void MFFMPLJFFNFAAFNDGFAJDIFPIEIPPLKKIOOL(object source, object control, int count, int position, bool update, ref int maximum, ref int offset, ref int value)    {
-            maximum = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.HOBCFLNAPCEMKJBPEKLELFGKDFPJDNHHPDFN(((BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.EditorCanvas)source).GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD, ((BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.EditorCanvas)source).MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC, count);
+            maximum = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.HOBCFLNAPCEMKJBPEKLELFGKDFPJDNHHPDFN(((EditorViews.EditorCanvas)source).GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD, ((EditorViews.EditorCanvas)source).MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC, count);
             if (position > maximum)
             {
                 offset = GmsManager.MathBase.Max(GmsManager.MathBase.Min(maximum, position), 1);

@@ -30,13 +30,13 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         }
 
         /// <summary>Row of the view at which text line zeile is shown (folds skipped); negative above the first shown row.</summary>
-        internal int GPBHJOGGFEJBABIMGFNCDPEDHAFCIFKGNHFE(BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.EditorCanvas pp, int zeile)
+        internal int GPBHJOGGFEJBABIMGFNCDPEDHAFCIFKGNHFE(EditorViews.EditorCanvas pp, int zeile)
         {
             return OEFBAHIACAIDODNFHHCOODENPIBAHPMCJALD(pp.GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD, pp.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC, HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count, zeile) - pp.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value;
         }
 
         /// <summary>Text line shown on row zeile of the view, counted from its first shown row.</summary>
-        internal int KLKPHJMMLGODAMBHEJELLOCLHPCFJHPBKCIK(BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.EditorCanvas pp, int zeile)
+        internal int KLKPHJMMLGODAMBHEJELLOCLHPCFJHPBKCIK(EditorViews.EditorCanvas pp, int zeile)
         {
             return FCDJLIGBDBIHCNPGBBCIFEAEELFCICAPNKEN(pp.GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD, pp.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC, HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count, pp.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value + zeile, out _);
         }
@@ -90,7 +90,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         internal GmsManager.CursorOverWordType KKKMPJNALKODCJGNGNJHOFFAOEBOBDBDJKKJ(int spalte, int zeile, out string wort)
         {
             wort = null;
-            BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.EditorCanvas ansicht = DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM;
+            EditorViews.EditorCanvas ansicht = DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM;
             try
             {
                 if (spalte < 0 || zeile < 0 || zeile >= HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count || spalte >= HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[zeile].Length)

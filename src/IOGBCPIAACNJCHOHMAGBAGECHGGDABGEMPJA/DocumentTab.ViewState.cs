@@ -48,7 +48,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         /// Text line shown on the screen line of the canvas; faltungsIndex is the last fold (of the
         /// list the painter uses) that starts before it, -1 when none.
         /// </summary>
-        internal int FCDJLIGBDBIHCNPGBBCIFEAEELFCICAPNKEN(BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.EditorCanvas pp, int bildschirmZeile, out int faltungsIndex)
+        internal int FCDJLIGBDBIHCNPGBBCIFEAEELFCICAPNKEN(EditorViews.EditorCanvas pp, int bildschirmZeile, out int faltungsIndex)
         {
             int zeile = FCDJLIGBDBIHCNPGBBCIFEAEELFCICAPNKEN(pp.GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD, pp.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC, HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count, bildschirmZeile, out _);
             List<CodeFoldingPositionStruct> faltungen = pp.GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD.Count > 0 ? pp.GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD : pp.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC;

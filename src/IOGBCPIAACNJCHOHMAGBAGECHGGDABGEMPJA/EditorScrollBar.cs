@@ -5,9 +5,9 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
     /// </summary>
     internal class EditorScrollBar : HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL .PanelScrollBar
     {
-        private BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG .EditorCanvas editor ;
+        private EditorViews .EditorCanvas editor ;
 
-        internal EditorScrollBar (BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG .EditorCanvas a ) : base (a )
+        internal EditorScrollBar (EditorViews .EditorCanvas a ) : base (a )
         {
             editor =a ;
             ScrollOrientation =Eto .Forms .Orientation .Horizontal ;

@@ -342,7 +342,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 		/// are offsets from symbolLine.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal void PKHPCNJPLCBMEELIJADLAEALKPEPICNJBMKK(BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.EditorCanvas view, DeklarationsInformationenStruct declaration, int baseLine, int[] lineNumbers, int index, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<PaintTypes.PaintType>[] primaryFormats, ref StaticCpForProGui.RangeList<PaintTypes.PaintType>[] secondaryFormats, ref StaticCpForProGui.RangeList<FixedNormalErrorType>[] errorFormats)
+		internal void PKHPCNJPLCBMEELIJADLAEALKPEPICNJBMKK(EditorViews.EditorCanvas view, DeklarationsInformationenStruct declaration, int baseLine, int[] lineNumbers, int index, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<PaintTypes.PaintType>[] primaryFormats, ref StaticCpForProGui.RangeList<PaintTypes.PaintType>[] secondaryFormats, ref StaticCpForProGui.RangeList<FixedNormalErrorType>[] errorFormats)
 		{
 			if (lineNumbers.Length == 0)
 			{

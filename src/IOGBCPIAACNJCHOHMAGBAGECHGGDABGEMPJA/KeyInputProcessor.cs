@@ -36,7 +36,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
         }
 
-        internal BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.EditorCanvas Editor
+        internal EditorViews.EditorCanvas Editor
         {
             get { return Document != null ? Document.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM : null; }
         }

@@ -6,7 +6,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
     /// </summary>
     internal class EditorVerticalScrollBar : HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL .PanelScrollBar
     {
-        internal EditorVerticalScrollBar (BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG .EditorCanvas a ) : base (a )
+        internal EditorVerticalScrollBar (EditorViews .EditorCanvas a ) : base (a )
         {
         }
     }

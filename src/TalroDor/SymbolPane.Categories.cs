@@ -40,7 +40,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
         internal UITimer Mitfiltertimer;
         internal Dictionary<string, GmsManager.BratezaSymbolVereinfachtStruct> Symbols;
         internal IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab AktuellesDokument;
-        internal BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.EditorCanvas AktuellerEditor;
+        internal EditorViews.EditorCanvas AktuellerEditor;
         private bool IstClosed;
         internal bool jetfilternalleLabels;
         internal bool IstInitialisiert;

@@ -5,7 +5,7 @@ using GmsManager;
 using EtoFont = Eto.Drawing.Font;
 using TokenStyle = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType;
 
-namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
+namespace EditorViews
 {
     // Font and highlight-style setup for the editor.
     internal class EditorFontStyles

@@ -1,6 +1,6 @@
 using Eto.Drawing;
 using Xunit;
-using Fonts = BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.EditorFontStyles;
+using Fonts = EditorViews.EditorFontStyles;
 
 namespace GmsManager.Tests
 {

@@ -164,7 +164,7 @@ namespace GmsManager.Tests
         }
 
         // Laid out as the tab page sizes it, the upper view prepares its shown lines and paints.
-        static BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.EditorCanvas SizeAndPaint(Doc doc)
+        static EditorViews.EditorCanvas SizeAndPaint(Doc doc)
         {
             // A highlighted file is first analysed in the background.
             var analysis = (doc as IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab)?.FELINLCJIPNLJAHACIGMDFHBJDLFJONELAAG;

@@ -59,7 +59,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         /// so the margin must be told when the split view is in use or it will draw and toggle the
         /// other view's folds.
         /// </summary>
-        private BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.EditorCanvas Editor()
+        private EditorViews.EditorCanvas Editor()
         {
 
             if (Document() != null)

@@ -1,4 +1,4 @@
-namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
+namespace EditorViews
 {
     internal partial class EditorCanvas
     {

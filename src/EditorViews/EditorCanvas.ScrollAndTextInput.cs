@@ -1,9 +1,9 @@
 using System;
 using Eto.Drawing;
 using Eto.Forms;
-using BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG;
+using EditorViews;
 
-namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
+namespace EditorViews
 {
     internal partial class EditorCanvas
         : Drawable

@@ -1,5 +1,5 @@
 using System;
-using BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG;
+using EditorViews;
 using IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA;
 using Eto.Drawing;
 using Eto.Forms;
@@ -9,7 +9,7 @@ using System.Collections.Generic;
 using GmsManager;
 using FormMain = IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab;
 
-namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
+namespace EditorViews
 {
     internal partial class EditorCanvas : Drawable
     {

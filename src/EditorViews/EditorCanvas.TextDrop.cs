@@ -1,4 +1,4 @@
-namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG{
+namespace EditorViews{
 internal partial class EditorCanvas : Eto.Forms.Drawable{
 internal void InsertDroppedText (string text){
 try{

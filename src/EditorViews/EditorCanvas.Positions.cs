@@ -4,7 +4,7 @@ using Eto.Drawing;
 using Eto.Forms;
 using GmsManager;
 
-namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
+namespace EditorViews
 {
     /// <summary>
     /// The canvas's completion popup, side panels, caret and selection access, the pixel offsets

@@ -5,7 +5,7 @@ using Eto;
 using GmsManager;
 using WinDrawing = System.Drawing;
 
-namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
+namespace EditorViews
 {
 internal partial class EditorCanvas : Eto.Forms.Drawable
     {

@@ -1,6 +1,6 @@
 using Eto.Forms;
 
-namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
+namespace EditorViews
 {
     internal partial class EditorCanvas : Drawable
     {

@@ -1,6 +1,6 @@
 using System;
 
-namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
+namespace EditorViews
 {
     internal partial class EditorCanvas : Eto.Forms.Drawable
     {

@@ -3,7 +3,7 @@ using Eto.Drawing;
 using Eto.Forms;
 using GmsManager;
 
-namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
+namespace EditorViews
 {
     /// <summary>
     /// State of the canvas: its document, the workspace and main form it belongs to, the fold

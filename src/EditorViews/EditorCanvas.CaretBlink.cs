@@ -6,7 +6,7 @@ using Eto.Drawing;
 using System.ComponentModel;
 using System.Management;
 
-namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
+namespace EditorViews
 {
 	internal partial class EditorCanvas : Drawable
 	{

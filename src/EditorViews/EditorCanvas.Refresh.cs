@@ -3,7 +3,7 @@ using System.CodeDom.Compiler;
 using System.Collections.Concurrent;
 using System.Linq;
 using System.Runtime.CompilerServices;
-namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
+namespace EditorViews
 {
     internal partial class EditorCanvas : Eto.Forms.Drawable
     {

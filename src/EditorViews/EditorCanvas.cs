@@ -5,7 +5,7 @@ using Eto.Drawing;
 using Eto.Forms;
 using GmsManager;
 
-namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG {
+namespace EditorViews {
     internal partial class EditorCanvas : Drawable {
         
         /// <summary>

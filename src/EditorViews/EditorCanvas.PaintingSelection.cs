@@ -6,7 +6,7 @@ using Eto.Forms;
 using System.Runtime.CompilerServices;
 using DrawingColor = Eto.Drawing.Color;
 
-namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
+namespace EditorViews
 {
     partial class EditorCanvas : Drawable
     {

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Eto;
 using System.Runtime.CompilerServices;
 
-namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
+namespace EditorViews
 {
   internal partial class EditorCanvas : Eto.Forms.Drawable
   {

@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 #pragma warning disable 1591
 #pragma warning disable 219
 
-namespace BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG
+namespace EditorViews
 {
 
     internal partial class EditorCanvas : Eto.Forms.Drawable
