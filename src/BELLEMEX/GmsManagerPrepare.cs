@@ -875,7 +875,7 @@ namespace BELLEMEX
                 int column = columns[g];
                 bool isAscending = ascending[g];
 
-                BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable reader = new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable();
+                SymbolValues.SymbolValueTable reader = new SymbolValues.SymbolValueTable();
                 reader.OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(symbol.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD, column, 0, symbol.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC, 1, symbol.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA, true, new string[0]);
                 double[] values = reader.NCIMEMOIGDLDGAFLEIEJIJGFGPMJFEDDIIGA();
 

@@ -6,7 +6,7 @@ namespace CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH
         // compared column is fixed, and a layout with the column and row orders to put back.
         internal bool KeepOrder;
         internal bool ComparisonFixed;
-        internal BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable.LayoutState.Snapshot PendingLayout;
+        internal SymbolValues.SymbolValueTable.LayoutState.Snapshot PendingLayout;
         internal int[] ColumnLayout;
         internal int[] PendingColumnOrder;
         internal int[] PendingRowOrder;

@@ -65,7 +65,7 @@ namespace CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH
             int[] widths = CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC == null ? new int[0] : System.Linq.Enumerable.ToArray(CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC);
             // A view not prepared yet has no value columns to measure.
             if (CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC != null)
-                using (var values = new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable())
+                using (var values = new SymbolValues.SymbolValueTable())
                     values.OGPPIGLFBFNMDNDFKOEEAGMIDDDMHKDIKFCC(this, null, ref widths);
             CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC = widths;
             FBHFFKFBBNMHOEILPHPPELEJNLLMLBNLDPLJ(this, null);

@@ -68,7 +68,7 @@ namespace GmsGdx
         /// </summary>
         private void ApplyHistoryEntry(ZALTARIA.GdxPage page, VALDAREN.GdxTableGrid.ValueChangeStep entry, GmsManager.UndoRedoEnum direction)
         {
-            var values = new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable();
+            var values = new SymbolValues.SymbolValueTable();
             values.OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(page.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD, 0, 0, page.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC, 1, 1, true, null);
             values.ANBGLLFGHEJJFNKCFEJCLIFGKDGBAMJHLNKF(entry, direction);
             this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[page.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC].GNEBJOEJMNLKKGOAFIKHBIHIHGBFPDHAMOFP = page.LGPCDDOPHCFHJHINIPPGJBPANCOPBABCIMCM();

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text;
 using GmsManager;
 
-namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
+namespace SymbolValues
 {
   internal partial class SymbolValueTable
   {

@@ -12,7 +12,7 @@ namespace VALDAREN
             int decimalCount, relativeDecimalCount, kopfzeilenOffset;
             GmsManager.TabSpaceMitOhnePunktEnum gdxCopyTabSpaceMitUndOhnePunkt;
             bool kopfzeilenEinfuegen;
-            BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable dataClass_;
+            SymbolValues.SymbolValueTable dataClass_;
             int[][] converterArray, indexArray;
             GmsManager.bratezaLMUpLoEnum[] lowerUpperArray;
             GmsManager.ColumnRowsBoth columnRow_;
@@ -106,7 +106,7 @@ namespace VALDAREN
                 return;
             }
 
-            dataClass_ = new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable();
+            dataClass_ = new SymbolValues.SymbolValueTable();
             dataClass_.OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO(), anfangsspalteGDX, anfangszeileGDX, OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC, endspalteGDX - anfangsspalteGDX + 1, endzeileGDX - anfangszeileGDX + 1, true, null);
             // The column count is at least 1, even when the grid has no column indices.
             dataClass_.KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO = System.Math.Max(NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM.Length, 1);
@@ -364,7 +364,7 @@ namespace VALDAREN
         internal void TreeStructureMasksUndo_Click()
         {
             HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.UndoHistory<GdxTableGrid.ValueChangeStep> undoVerlauf;
-            BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable dataClass_;
+            SymbolValues.SymbolValueTable dataClass_;
 
             // Undo needs an existing history for the current symbol with at least one step. If
             // either is missing, nothing happens.
@@ -380,7 +380,7 @@ namespace VALDAREN
                 return;
             }
 
-            dataClass_ = new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable();
+            dataClass_ = new SymbolValues.SymbolValueTable();
             // A 1x1 data class at 0,0 is enough here, because only the stored undo entry is
             // applied.
             dataClass_.OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO(), 0, 0, OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC, 1, 1, true, null);

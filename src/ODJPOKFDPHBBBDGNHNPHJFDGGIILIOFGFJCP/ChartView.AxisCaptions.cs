@@ -90,13 +90,13 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP {
                         {
                             for (int row = 0; row < captionIndices.Length; row++)
                             {
-                                BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable.MFJIJDPOFHJHOCELNMPNLDCAEGPECEKJACEL(graphics, CaptionText(texts, row, captionIndices[row][column]), ref captionWidths[row], font);
+                                SymbolValues.SymbolValueTable.MFJIJDPOFHJHOCELNMPNLDCAEGPECEKJACEL(graphics, CaptionText(texts, row, captionIndices[row][column]), ref captionWidths[row], font);
                                 graphics.DrawText(CaptionText(texts, row, captionIndices[row][column]), font, new SolidBrush(Colors.Black), new RectangleF(captionLeft + 1f - slantOffset, textTop + row * font.Height, captionWidth - 1f - slantOffset, font.Height + 1), alignment);
                             }
                         }
                         else
                         {
-                            BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable.MFJIJDPOFHJHOCELNMPNLDCAEGPECEKJACEL(graphics, captions[column][0], ref captionWidths[column], font);
+                            SymbolValues.SymbolValueTable.MFJIJDPOFHJHOCELNMPNLDCAEGPECEKJACEL(graphics, captions[column][0], ref captionWidths[column], font);
                             graphics.DrawText(captions[column][0], font, new SolidBrush(Colors.Black), new RectangleF(captionLeft + 1f - slantOffset, textTop, captionWidth - 1f - slantOffset, font.Height + 1), alignment);
                         }
 

@@ -110,7 +110,7 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP {
 
       // Each position's values are computed first, then folded into the bounds.
       for (int index = 0; index < count; index++) {
-        BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable calculator = new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable();
+        SymbolValues.SymbolValueTable calculator = new SymbolValues.SymbolValueTable();
         calculator.OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(data, index, 0, OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC, 1, data.JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA, true, null);
         result[index] = calculator.NCIMEMOIGDLDGAFLEIEJIJGFGPMJFEDDIIGA()?.Take(series).ToArray();
         AAKDJHKPDBDLPIOIBOALALDJJFBOHIGPDGDN(result[index], firstIndex, valueCount, index);

@@ -12,7 +12,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private bool SearchValues(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker worker, ref System.ComponentModel.DoWorkEventArgs e)
         {
-            BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable searcher = new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable();
+            SymbolValues.SymbolValueTable searcher = new SymbolValues.SymbolValueTable();
             int rowCount, columnCount, startIndex;
 
             rowCount = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA;
@@ -34,7 +34,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private bool SearchRows(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker worker, ref System.ComponentModel.DoWorkEventArgs e)
         {
-            BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable searcher = new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable();
+            SymbolValues.SymbolValueTable searcher = new SymbolValues.SymbolValueTable();
             int rowCount, startIndex, endIndex, blockEnd;
 
             rowCount = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA;
@@ -80,7 +80,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private bool SearchColumns(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker worker, ref System.ComponentModel.DoWorkEventArgs e)
         {
-            BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable searcher = new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable();
+            SymbolValues.SymbolValueTable searcher = new SymbolValues.SymbolValueTable();
             int columnCount, startIndex, endIndex, blockEnd;
 
             columnCount = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO;

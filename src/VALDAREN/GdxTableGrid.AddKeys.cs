@@ -85,7 +85,7 @@ namespace VALDAREN
                 return GmsManager.ResultTrueFalseError.ResultFalse;
             }
 
-            var getBratezaColOrRowNamesNumbers = new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable();
+            var getBratezaColOrRowNamesNumbers = new SymbolValues.SymbolValueTable();
 
             int columnOrRowNumber;
 
@@ -284,7 +284,7 @@ namespace VALDAREN
                 bratezaLMUpLoStringsAuchAllejagged[v] = bratezaLMUpLoStringsAuchAlle[v].ToArray();
             }
 
-            var addEntries = new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable();
+            var addEntries = new SymbolValues.SymbolValueTable();
 
             addEntries.OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO(), 0, 0,
                 OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC, 1, 1, true, null);

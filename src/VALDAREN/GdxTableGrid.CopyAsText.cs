@@ -10,7 +10,7 @@ namespace VALDAREN
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void MAKPIMLKFEJBMIGCKNMIJKLNBKIJMAJBBCFA(
-			BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable allOriginalBrateza,
+			SymbolValues.SymbolValueTable allOriginalBrateza,
 			int indexGDXCompareNeu,
 			int[][] rows,
 			double[][] originalBrateza,
@@ -241,7 +241,7 @@ namespace VALDAREN
 		private void DOONAGOOIGBMNDLILFABHPMNFIBDHMCNHAFL(
 			ref StringBuilder outString,
 			int indexRow,
-			BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable allemeineBrateza,
+			SymbolValues.SymbolValueTable allemeineBrateza,
 			int nummer0,
 			int cCurrent,
 			int cEnde,
@@ -482,7 +482,7 @@ namespace VALDAREN
 			StringBuilder outString = new StringBuilder();
 
 			ZALTARIA.StatisticsEngine selection = OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.ALGBAIFJIMPIAFNLCNAPCGKBHHDDFDNMDFEJ;
-			BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable bratezaModel;
+			SymbolValues.SymbolValueTable bratezaModel;
 			List<int> rowIndices;
 			List<int> colIndices;
 			bool unusedFlag;

@@ -144,7 +144,7 @@ namespace VALDAREN
             int[] counts;
             int symbolCount;
             List<string> elements;
-            BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable reader;
+            SymbolValues.SymbolValueTable reader;
 
             values = null;
             indices = new int[EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP][];
@@ -182,7 +182,7 @@ namespace VALDAREN
                     newKeys[p] = new string[] { key };
                 }
 
-                reader = new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable();
+                reader = new SymbolValues.SymbolValueTable();
                 // Reads a single row: starting column 0, starting row number, and a count of 1 for
                 // the rows.
                 reader.OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO(), 0, number, NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC, NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO, 1, true, null);
@@ -228,7 +228,7 @@ namespace VALDAREN
                 newColumnKeys[k] = new string[] { key };
             }
 
-            reader = new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable();
+            reader = new SymbolValues.SymbolValueTable();
             double[][] columnData = System.Linq.Enumerable.ToArray(EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE);
             // Reads a single column: starting column number, starting row 0, and a count of 1 for
             // the columns.

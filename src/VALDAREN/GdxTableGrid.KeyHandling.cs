@@ -22,7 +22,7 @@ namespace VALDAREN
             // below uses the entry it has just advanced to.
             history.PCKHHHOKFMAHJAMDBHLJBGLCPNGCDMEDDCIC();
 
-            BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable undoRedo = new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable();
+            SymbolValues.SymbolValueTable undoRedo = new SymbolValues.SymbolValueTable();
             undoRedo.OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO(), 0, 0, OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC, 1, 1, true, null);
             // The same replay object serves undo and redo, and the enum picks the direction.
             undoRedo.ANBGLLFGHEJJFNKCFEJCLIFGKDGBAMJHLNKF(history.GJOKBLLDDLGCKMKDIOJJDOCMJDJDPNIDGIPH, GmsManager.UndoRedoEnum.Redo);
@@ -195,7 +195,7 @@ namespace VALDAREN
             verticalScrolled = false;
             horizontalScrolled = false;
 
-            BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable navigator = new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable();
+            SymbolValues.SymbolValueTable navigator = new SymbolValues.SymbolValueTable();
             // The column is made relative to columnOffset and clamped at 0 before it is given to
             // the navigator.
             navigator.OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO(), GmsManager.MathBase.Max(PIHKGKDECMMLLEKOFEELDIBEECBGPDMBDFDJ - columnOffset, 0), JBDFHLNNOMBNONCICMIANDJPDHICOBOEHEEH, OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC, 1, 1, true, null);

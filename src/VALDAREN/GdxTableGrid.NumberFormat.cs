@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Text;
-using BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB;
+using SymbolValues;
 using EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME;
 using GmsManager;
 

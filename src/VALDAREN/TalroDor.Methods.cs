@@ -89,7 +89,7 @@ namespace VALDAREN {
             List<double> values;
             double[] originalValues, changedValues;
             int[][] keyArrays;
-            BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable gdx;
+            SymbolValues.SymbolValueTable gdx;
             string[][] names;
             double[][] columnValues, rowValues;
             int rowIndex;
@@ -127,7 +127,7 @@ namespace VALDAREN {
                     keyArrays[arrayIndex] = keyLists[arrayIndex].ToArray();
                 }
 
-                gdx = new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable();
+                gdx = new SymbolValues.SymbolValueTable();
                 gdx.OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO(), 0, 0, OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC, 1, 1, true, null);
 
                 names = new string[FDMNCAEEEBMPCHNLMBAHGOKLJIEIJECPGGFP.OriginalZeilenOderSpaltenNamen.Length][];

@@ -42,7 +42,7 @@ namespace VALDAREN {
                    dataToPaste=new double[x2-x1+1][];
                    for(int i=0;i<x2-x1+1;i++) dataToPaste[i]=new double[y2-y1+1]; 
 
-                   BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable pasteJob=new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable();
+                   SymbolValues.SymbolValueTable pasteJob=new SymbolValues.SymbolValueTable();
                    pasteJob.OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO(), x1-IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE, y1-EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP, OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC,x2-x1+1,y2-y1+2, true, null);
                    PasteIntoGrid(pasteJob, x1,x2,y1,y2,dataToPaste, out rows);
                  }
@@ -59,7 +59,7 @@ namespace VALDAREN {
         /// Maps grid positions to row and column index lists for the job, then writes dataToPaste
         /// there; x and y positions are shifted by their offsets first.
         /// </summary>
-        private void PasteIntoGrid(BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable pasteJob, int x1, int x2, int y1, int y2, double[][] dataToPaste, out int rows)
+        private void PasteIntoGrid(SymbolValues.SymbolValueTable pasteJob, int x1, int x2, int y1, int y2, double[][] dataToPaste, out int rows)
         { int[][] colIndices, rowIndices;
            colIndices=pasteJob.IBDADGJLMLEAAJMIDOKEOLBEFGAEHPDEIEHN(GmsManager.ColumnRowsBoth.Col,x1-IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE,x2-x1+1,KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO, NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM, NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().HHLIAODBKGLACMIJDABHCHFGDMKMOLPEOPJF, OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC);
            rowIndices=pasteJob.IBDADGJLMLEAAJMIDOKEOLBEFGAEHPDEIEHN(GmsManager.ColumnRowsBoth.Row,y1-EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP,y2-y1+1,JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA,NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ, NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().BMJLLGEAACIPBLCCGDBHMHFHMJMNGNNCJFCA, OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC);
@@ -98,7 +98,7 @@ namespace VALDAREN {
                  dataSquare=null;
 
                  GmsManager.GDXZeilenUndSpaltenMarkierungsStruct zs= KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI[0];
-                 BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable pasteJob=new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable();
+                 SymbolValues.SymbolValueTable pasteJob=new SymbolValues.SymbolValueTable();
                  startRowOfClipboardOnPaste= zs.Links; startColOfClipboardOnPaste=zs.Oben;
 
                  // Lookup ignores case under the current culture, so "+INF", "Na" or "EPS" match

@@ -610,7 +610,7 @@ namespace ZALTARIA
         internal static double[] MFFGIEKPJEOLAJEJGBHGLMBEKHMEGINFOGAJ(object symbolData, int column)
         {
             var data = (CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData)symbolData;
-            var view = new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable();
+            var view = new SymbolValues.SymbolValueTable();
             view.OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(data, column, 0, data.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC, 1, data.JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA, true, null);
             var rowCount = data.JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA;
             if (data.PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO == null && data.NEAHIBEDJICKLINMBFKPDFKLLBIOAOBEODOJ != GmsManager.ShowHideEnum.ShowCombinationOfAllInDomain)
@@ -649,7 +649,7 @@ namespace ZALTARIA
                     var kind = bratezaLMUpLoEnumArray[0];
                     var value = ((double[])((object[])columnValues)[0])[i];
                     var keep = true;
-                    BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable.HNDAKEGBFPNGKPLNLFHCOFMMOAJFALDFDOAH(owner, value, kind, DefaultValuesPerBratezaLMUpLo, ref keep);
+                    SymbolValues.SymbolValueTable.HNDAKEGBFPNGKPLNLFHCOFMMOAJFALDFDOAH(owner, value, kind, DefaultValuesPerBratezaLMUpLo, ref keep);
                     if (keep)
                     {
                         result.Add(value);
@@ -685,7 +685,7 @@ namespace ZALTARIA
                     var kind = kindIndices == null ? GmsManager.bratezaLMUpLoEnum.Level : bratezaLMUpLoEnumArray[((int[])kindIndices)[block]];
                     var keep = true;
                     var value = ((double[])((object[])columnValues)[kindIndices == null ? block : ((int[])kindIndices)[block]])[index - block * columnLength];
-                    BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable.HNDAKEGBFPNGKPLNLFHCOFMMOAJFALDFDOAH(owner, value, kind, DefaultValuesPerBratezaLMUpLo, ref keep);
+                    SymbolValues.SymbolValueTable.HNDAKEGBFPNGKPLNLFHCOFMMOAJFALDFDOAH(owner, value, kind, DefaultValuesPerBratezaLMUpLo, ref keep);
                     if (keep)
                     {
                         result.Add(value);
@@ -797,7 +797,7 @@ namespace ZALTARIA
         /// </summary>
         private double GetDefaultValue(CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData data, int column)
         {
-            var view = new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable();
+            var view = new SymbolValues.SymbolValueTable();
             view.OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(data, column, 0, data.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC, 1, 1, true, null);
             var kinds = view.IBDADGJLMLEAAJMIDOKEOLBEFGAEHPDEIEHN(GmsManager.ColumnRowsBoth.Col, column, 1, column + 1,
                 data.CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM, data.HHLIAODBKGLACMIJDABHCHFGDMKMOLPEOPJF,
@@ -869,7 +869,7 @@ namespace ZALTARIA
                 }
 
                 var limit = data.BMJLLGEAACIPBLCCGDBHMHFHMJMNGNNCJFCA == null ? rowCount : data.BMJLLGEAACIPBLCCGDBHMHFHMJMNGNNCJFCA.Length;
-                var rows = BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable.LFNPDEDOPELONDHKDPBCHNIBJEPDLLCEOOAM(
+                var rows = SymbolValues.SymbolValueTable.LFNPDEDOPELONDHKDPBCHNIBJEPDLLCEOOAM(
                     offsets, keyIndices, data.AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ, position, indexCount, rowCount, limit,
                     data.HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA, data.JKOJHDEHNLLDAELNENCEJAEAJHEBDJGGOCLC, data.NEAHIBEDJICKLINMBFKPDFKLLBIOAOBEODOJ);
                 if (rows != null)
@@ -1153,7 +1153,7 @@ namespace ZALTARIA
                 var newColumnsInView = (List<int>)result[2];
                 var firstColumn = (int)result[3];
                 var lastColumn = (int)result[4];
-                var view = new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable();
+                var view = new SymbolValues.SymbolValueTable();
                 view.OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(data, firstColumn, 0, data.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC,
                     lastColumn - firstColumn + 1, data.JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA, true, null);
                 // Row names are rebuilt before the statistics run, because ComputeStatistics walks
@@ -1186,7 +1186,7 @@ namespace ZALTARIA
         /// </summary>
         internal void HAOODPMHEJBBHBEPGNBKMELFKJJHAPGKBDLG(
             CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData data, int firstColumn,
-            ref int lastColumn, out BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable view, out List<int> newColumns, out List<int> newColumnsInView, out bool nothingNew)
+            ref int lastColumn, out SymbolValues.SymbolValueTable view, out List<int> newColumns, out List<int> newColumnsInView, out bool nothingNew)
         {
             nothingNew = true;
             values = data.MHKMDFGFDICHACCJGGKBBHPBCNMILOCMOKOH;
@@ -1204,7 +1204,7 @@ namespace ZALTARIA
 
             newColumns = new List<int>();
             newColumnsInView = new List<int>();
-            view = new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable();
+            view = new SymbolValues.SymbolValueTable();
             view.OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(data, firstColumn, 0, data.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC,
                 lastColumn - firstColumn + 1, data.JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA, true, null);
             var indices = new int[data.HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA + (data.DGFDEIBHEAIKOPHHMIEOEEGHPOOOHDBCAAMO ? 1 : 0)];
@@ -1251,7 +1251,7 @@ namespace ZALTARIA
             }
         }
 
-        internal void CDIGLBBDOEOOHOOLJHEJNGCDEAKDDGJBONGN(CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData data, BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable view, List<int> neueSpalten, int firstColumn, int lastColumn, List<int> neueSpaltenImGesamtView, out GmsManager.ZeilenNamenUndValues rowsAndValues)
+        internal void CDIGLBBDOEOOHOOLJHEJNGCDEAKDDGJBONGN(CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData data, SymbolValues.SymbolValueTable view, List<int> neueSpalten, int firstColumn, int lastColumn, List<int> neueSpaltenImGesamtView, out GmsManager.ZeilenNamenUndValues rowsAndValues)
         {
             int[] indices = data.CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC == null ? new int[0] : data.CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC.ToArray();
             view.OGPPIGLFBFNMDNDFKOEEAGMIDDDMHKDIKFCC(data, neueSpalten, ref indices);
@@ -1266,7 +1266,7 @@ namespace ZALTARIA
                 var data = (CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData)e.Argument;
                 var firstColumn = data.EENCFBGGJCMKPBAADGKKODNPBPDPGKAKIPAL;
                 var lastColumn = firstColumn + data.JOCNLJMKKBELODCNHDKGBHJBFJGOJKJDLAIL;
-                BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable view;
+                SymbolValues.SymbolValueTable view;
                 List<int> newColumns;
                 List<int> newColumnsInView;
                 bool nothingNew;

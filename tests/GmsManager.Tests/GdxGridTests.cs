@@ -278,7 +278,7 @@ namespace GmsManager.Tests
         [Fact]
         public void KeySearchAmongStoredPositions()
         {
-            var values = new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable();
+            var values = new SymbolValues.SymbolValueTable();
             int[][] table = { new[] { 0, 0, 1, 1 }, new[] { 0, 1, 0, 1 }, new[] { 9, 9, 9, 9 } };
             bool found = false;
             Assert.Equal(2, values.KJDNDNNJAMNNJBBMNKEEEKEKKKOOFEMFEEBJ(table, new[] { 1, 0, 3 }, 0, 3, ref found, 2));

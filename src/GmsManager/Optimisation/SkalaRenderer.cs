@@ -167,7 +167,7 @@ namespace GmsManager.Optimisation
                         if (i == 0 || items[o][i] != items[o][i - 1])
                         {
                             float before = widths[o];
-                            BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable.MFJIJDPOFHJHOCELNMPNLDCAEGPECEKJACEL(graphics, labels[items[o][i]], ref widths[o], font);
+                            SymbolValues.SymbolValueTable.MFJIJDPOFHJHOCELNMPNLDCAEGPECEKJACEL(graphics, labels[items[o][i]], ref widths[o], font);
 
                             // The padding is added only when the measure call has changed the
                             // width, so a width that stays at its default does not grow on each
@@ -619,7 +619,7 @@ namespace GmsManager.Optimisation
                 chartSize = chart.PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP.Size;
                 values = chart.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE;
 
-                BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable table = new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.SymbolValueTable();
+                SymbolValues.SymbolValueTable table = new SymbolValues.SymbolValueTable();
                 table.OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(gridSystem.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD, 0, 0, gridSystem.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC, gridSystem.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA, 1, true, null);
                 items = table.IBDADGJLMLEAAJMIDOKEOLBEFGAEHPDEIEHN(
                   GmsManager.ColumnRowsBoth.Row,

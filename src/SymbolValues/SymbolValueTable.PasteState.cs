@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
+namespace SymbolValues
 {
     internal partial class SymbolValueTable
     {

@@ -1,11 +1,11 @@
-using BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB;
+using SymbolValues;
 using CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
 
-namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
+namespace SymbolValues
 {
     internal partial class SymbolValueTable : IDisposable
     {

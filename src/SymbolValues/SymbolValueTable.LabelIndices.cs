@@ -1,4 +1,4 @@
-namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
+namespace SymbolValues
 {
     using GmsManager;
 

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
+namespace SymbolValues
 {
     internal partial class SymbolValueTable
     {

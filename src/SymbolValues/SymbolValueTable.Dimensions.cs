@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 
 
 
-namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
+namespace SymbolValues
 {
 	internal partial class SymbolValueTable : IDisposable
 	{

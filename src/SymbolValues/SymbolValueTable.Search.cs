@@ -1,7 +1,7 @@
 using CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH;
 using System.Linq;
 
-namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB {
+namespace SymbolValues {
     internal partial class SymbolValueTable : System.IDisposable {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

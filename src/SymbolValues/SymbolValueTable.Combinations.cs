@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB;
+using SymbolValues;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -9,7 +9,7 @@ using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 using System.Windows;
 
-namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
+namespace SymbolValues
 {
     internal partial class SymbolValueTable : IDisposable
     {

@@ -1,7 +1,7 @@
 using System;
 using CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH;
 using System.Linq;
-namespace BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB
+namespace SymbolValues
 {
 	internal partial class SymbolValueTable: IDisposable
 	{
