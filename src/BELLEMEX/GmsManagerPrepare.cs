@@ -89,7 +89,7 @@ namespace BELLEMEX
         /// Takes over the settings and data of the source.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void LoadSettings(CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData source, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker backgroundWorker)
+        private void LoadSettings(SymbolViews.SymbolViewData source, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker backgroundWorker)
         {
             worker = backgroundWorker;
             valueCount = source.JKOJHDEHNLLDAELNENCEJAEAJHEBDJGGOCLC;
@@ -346,7 +346,7 @@ namespace BELLEMEX
         /// This is the entry point. It prepares records, rows and columns for the calculation.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal GmsManager.ErrorType Prepare(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm manager, CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData source)
+        internal GmsManager.ErrorType Prepare(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm manager, SymbolViews.SymbolViewData source)
         {
             bool isIdentity;
             Manager = manager;
@@ -772,7 +772,7 @@ namespace BELLEMEX
         /// Prepares the columns again with the records of the source.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void ApplyColumns(CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData source)
+        internal void ApplyColumns(SymbolViews.SymbolViewData source)
         {
             LoadSettings(source, null);
 
@@ -797,7 +797,7 @@ namespace BELLEMEX
         /// Sorts the rows of the source by its sort columns.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void ApplyRowSorting(CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData source)
+        internal void ApplyRowSorting(SymbolViews.SymbolViewData source)
         {
             LoadSettings(source, null);
             SortRows(ref source.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, source.KCKKJBNBEFGINNNBJGEBEJFJKBAGIFOACBKE, source.BJCDPFFBDFLFAJNCIMNNKLNOPHJIAAHOPEPO);
@@ -808,7 +808,7 @@ namespace BELLEMEX
         /// Prepares the record index and the rows of the source.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void PrepareRowIndex(CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData source, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker backgroundWorker)
+        internal void PrepareRowIndex(SymbolViews.SymbolViewData source, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker backgroundWorker)
         {
             // Without this data of the source there is nothing to prepare and all fields stay
             // unchanged.

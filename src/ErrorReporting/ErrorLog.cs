@@ -119,7 +119,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         {
             try
             {
-                ErrorLog.bdu(exception, message, (object)((CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData)context).OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity, true);
+                ErrorLog.bdu(exception, message, (object)((SymbolViews.SymbolViewData)context).OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity, true);
             }
             catch (Exception)
             {

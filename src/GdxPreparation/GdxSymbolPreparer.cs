@@ -298,7 +298,7 @@ namespace ZALTARIA
                 Int32 dimension = 0;
                 Int32 symbolType = 0;
                 SourceGdx.SymbolInfo(h, ref symbolName, ref dimension, ref symbolType, true);
-                CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData edited;
+                SymbolViews.SymbolViewData edited;
                 if (h == f && e != null)
                 {
                     if (WriteSymbolData(b, c, e, h, false) != ErrorType.none)
@@ -392,7 +392,7 @@ namespace ZALTARIA
         [MethodImpl(MethodImplOptions.NoInlining)]
 		internal ErrorType WriteSymbol(GdxPage a, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GdxLibraryCalls b, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GdxLibraryCalls c)
         {
-            CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData symbolData;
+            SymbolViews.SymbolViewData symbolData;
             BratezaSymbolVereinfachtStruct bratezaSymbolStruct;
             List<String> ls;
             List<String> ls2;

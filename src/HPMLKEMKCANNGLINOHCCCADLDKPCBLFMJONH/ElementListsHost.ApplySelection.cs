@@ -11,7 +11,7 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
         /// </summary>
         internal void ApplyChosenElements()
         {
-            CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData data = view.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD;
+            SymbolViews.SymbolViewData data = view.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD;
             GmsManager.BratezaSymbolVereinfachtStruct symbol = data.IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK;
             // A set over more than one domain (p(i,i)) is chosen per domain, as "*" domains are:
             // the selection finds a domain by its name.

@@ -38,7 +38,7 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void JCBFBBELJKCMDJDKADJHAGGDDCFGBFBJMHNO()
         {
-            CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData data = view.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD;
+            SymbolViews.SymbolViewData data = view.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD;
             if (OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC == null || data == null || data.LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG == null)
             {
                 return;

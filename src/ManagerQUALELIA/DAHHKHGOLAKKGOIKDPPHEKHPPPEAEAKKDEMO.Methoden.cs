@@ -16,7 +16,7 @@ namespace SymbolValues
     {
         internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
         internal List<string> messages;
-        internal CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD;
+        internal SymbolViews.SymbolViewData ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD;
         private BratezaSymbolVereinfachtStruct IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK;
         internal bratezaLMUpLoStruct IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC;
         private Font ALPBEBCPJDKNICLMDAOEHLDLHLFCBBONJBAP;
@@ -126,7 +126,7 @@ namespace SymbolValues
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void OGPPIGLFBFNMDNDFKOEEAGMIDDDMHKDIKFCC(CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData view, List<int> neueSpalten, ref int[] widths)
+        internal void OGPPIGLFBFNMDNDFKOEEAGMIDDDMHKDIKFCC(SymbolViews.SymbolViewData view, List<int> neueSpalten, ref int[] widths)
         {
             {
                 this.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD = view;

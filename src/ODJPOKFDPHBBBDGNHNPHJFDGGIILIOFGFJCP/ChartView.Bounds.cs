@@ -59,7 +59,7 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP {
       HJKMPFIMLDLOBBEEOJAINBCCJMPEBDBHLBCO = GmsManager.MathBase.Min(GmsManager.MathBase.Max(HJKMPFIMLDLOBBEEOJAINBCCJMPEBDBHLBCO, maximum), double.MaxValue);
     }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] private double[][] ECKJFKMOKMELFJDFGMMKPIOABIHDCOOAMJGO(CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData data) {
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] private double[][] ECKJFKMOKMELFJDFGMMKPIOABIHDCOOAMJGO(SymbolViews.SymbolViewData data) {
       // Takes 70 percent of the dimension chosen by the orientation flag as the drawing depth.
       double extent = FMALONIJKLLIDCDLAGBKHJIKOJFCLGBPJGBL
         ? GMPKJEMKOBENDJPCPNNLHCGLGCKOFMJOILBO() * 0.7

@@ -20,7 +20,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         private static readonly HashSet<string> AuszuschliessendeExtensionsGetFiles = new HashSet<string> { ".gdx", ".g00", ".exe", ".dll", ".zip", ".gz", ".pdf", ".png", ".jpg", ".bmp", ".gif", ".ico", ".xls", ".xlsx", ".doc", ".docx", ".db" };
 
         // The GDX symbol data being searched, the panel holding the search bar.
-        internal CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD;
+        internal SymbolViews.SymbolViewData ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD;
         internal Eto.Forms.Panel LFFOOMJMDJOBJAKLBLBIGLFKBBALGAFNAHFO;
 
         // The GDX editor of the main form with its open files, and its view holding the tabs,

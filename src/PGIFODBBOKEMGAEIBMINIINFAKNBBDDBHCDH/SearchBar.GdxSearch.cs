@@ -122,7 +122,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH {
                 // The argument array must hold the data source at index 0 and the search type at
                 // index 1. Any other layout throws on the casts and ends in the catch below.
                 object[] arguments = (object[])e.Argument;
-                ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD = (CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData)arguments[0];
+                ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD = (SymbolViews.SymbolViewData)arguments[0];
                 FDGOALBEGMLBBLOPLFMNAHGOFLECBPKOOMEE = ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK;
                 GJAHBDAGHOKIPNELOOBAFMHLDOMFEJCAKMIC = (GmsManager.SearchType)arguments[1];
                 // All result lists and the counter are reset before each run, so hits from an

@@ -8,7 +8,7 @@ using GmsManager;
 namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH {
 	internal partial class SearchBar : GmsManager.Base {
 
-		internal void ONPLKNJMIOMDEMDELNIFHHCOPFMFDMBOBBCN(CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData item) {
+		internal void ONPLKNJMIOMDEMDELNIFHHCOPFMFDMBOBBCN(SymbolViews.SymbolViewData item) {
 			List<string> searchTargets;
 			if (null == item && EINKJNGGHHGLADOCJJJPOMCHKOBMLBNPEAJG.SelectedValue != (object)@"Project directory") {
 				return;

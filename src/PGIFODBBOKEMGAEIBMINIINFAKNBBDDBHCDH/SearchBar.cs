@@ -8,7 +8,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 
     internal partial class SearchBar : Base
     {
-        private CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData context;
+        private SymbolViews.SymbolViewData context;
         private ZALTARIA.GdxPage searchState;
         private System.Globalization.CultureInfo culture;
         private GmsManager.BratezaSymbolVereinfachtStruct currentSymbol;

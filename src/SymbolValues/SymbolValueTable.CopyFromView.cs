@@ -1,5 +1,5 @@
 using System;
-using CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH;
+using SymbolViews;
 using System.Linq;
 namespace SymbolValues
 {

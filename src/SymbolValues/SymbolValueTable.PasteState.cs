@@ -41,7 +41,7 @@ namespace SymbolValues
                 internal int[] ColumnLayout;
                 internal int[] RowHeader;
 
-                internal void Capture(CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData source)
+                internal void Capture(SymbolViews.SymbolViewData source)
                 {
                     ColumnLayout = source.PendingColumnOrder;
                     RowHeader = source.PendingRowOrder;

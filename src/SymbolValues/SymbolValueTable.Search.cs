@@ -1,4 +1,4 @@
-using CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH;
+using SymbolViews;
 using System.Linq;
 
 namespace SymbolValues {

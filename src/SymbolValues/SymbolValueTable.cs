@@ -1,5 +1,5 @@
 using SymbolValues;
-using CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH;
+using SymbolViews;
 using System;
 using System.Collections.Generic;
 using System.Linq;

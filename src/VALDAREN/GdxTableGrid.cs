@@ -1,4 +1,4 @@
-using CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH;
+using SymbolViews;
 using Eto.Drawing;
 using Eto.Forms;
 using GmsManager;

@@ -17,7 +17,7 @@ namespace VALDAREN
         // The data of the view shows its rows in mode and the whole view is prepared again.
         private void ShowCombinations(GmsManager.ShowHideEnum mode)
         {
-            CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData data = OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK == null ? null : OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD;
+            SymbolViews.SymbolViewData data = OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK == null ? null : OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD;
             if (data == null || data.NEAHIBEDJICKLINMBFKPDFKLLBIOAOBEODOJ == mode)
             {
                 return;

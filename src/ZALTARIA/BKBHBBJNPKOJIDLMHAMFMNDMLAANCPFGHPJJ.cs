@@ -609,7 +609,7 @@ namespace ZALTARIA
         /// </summary>
         internal static double[] MFFGIEKPJEOLAJEJGBHGLMBEKHMEGINFOGAJ(object symbolData, int column)
         {
-            var data = (CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData)symbolData;
+            var data = (SymbolViews.SymbolViewData)symbolData;
             var view = new SymbolValues.SymbolValueTable();
             view.OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(data, column, 0, data.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC, 1, data.JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA, true, null);
             var rowCount = data.JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA;
@@ -795,7 +795,7 @@ namespace ZALTARIA
         /// Looks up the default for the column's value kind. It returns 0 when the defined index is
         /// not among the column keys.
         /// </summary>
-        private double GetDefaultValue(CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData data, int column)
+        private double GetDefaultValue(SymbolViews.SymbolViewData data, int column)
         {
             var view = new SymbolValues.SymbolValueTable();
             view.OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(data, column, 0, data.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC, 1, 1, true, null);
@@ -814,7 +814,7 @@ namespace ZALTARIA
         }
 
         private void ComputeStatistics(
-            CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData data,
+            SymbolViews.SymbolViewData data,
             string[] currentRowNames, ref double[][] results, int[] newColumns, int[] newColumnsInView
             )
         {
@@ -1105,7 +1105,7 @@ namespace ZALTARIA
             }
         }
 
-        internal void CNEFNFNAAFOKLKNDMLLNCIPDIJKBHHJMGGNF(GdxPage owner, CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData data, string[] functionNames, int OMPGBJBMDGMGCFGKKLEJBJNCLOOFJJNNHKJE, GmsManager.bratezaLMUpLoStruct lmUpLo)
+        internal void CNEFNFNAAFOKLKNDMLLNCIPDIJKBHHJMGGNF(GdxPage owner, SymbolViews.SymbolViewData data, string[] functionNames, int OMPGBJBMDGMGCFGKKLEJBJNCLOOFJJNNHKJE, GmsManager.bratezaLMUpLoStruct lmUpLo)
         {
             // Nothing is started for missing data or negative counts. Parent and the function
             // names are set only after these checks pass.
@@ -1148,7 +1148,7 @@ namespace ZALTARIA
                 }
 
                 var result = (object[])e.Result;
-                var data = (CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData)result[0];
+                var data = (SymbolViews.SymbolViewData)result[0];
                 var newColumns = (List<int>)result[1];
                 var newColumnsInView = (List<int>)result[2];
                 var firstColumn = (int)result[3];
@@ -1185,7 +1185,7 @@ namespace ZALTARIA
         /// Get ready for calculation, to be started via worker
         /// </summary>
         internal void HAOODPMHEJBBHBEPGNBKMELFKJJHAPGKBDLG(
-            CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData data, int firstColumn,
+            SymbolViews.SymbolViewData data, int firstColumn,
             ref int lastColumn, out SymbolValues.SymbolValueTable view, out List<int> newColumns, out List<int> newColumnsInView, out bool nothingNew)
         {
             nothingNew = true;
@@ -1238,7 +1238,7 @@ namespace ZALTARIA
             }
         }
 
-        internal void MJCEOJJACNDAEIOEBFGHKGBKNOPPEBAKIMBE(CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData data, List<int> neueSpalten, int firstColumn, int lastColumn, List<int> neueSpaltenImGesamtView)
+        internal void MJCEOJJACNDAEIOEBFGHKGBKNOPPEBAKIMBE(SymbolViews.SymbolViewData data, List<int> neueSpalten, int firstColumn, int lastColumn, List<int> neueSpaltenImGesamtView)
         {
             ComputeStatistics(data, rowNames, ref values, neueSpalten.ToArray(), neueSpaltenImGesamtView.ToArray());
             for (var i = 0; i < neueSpalten.Count; i++)
@@ -1251,7 +1251,7 @@ namespace ZALTARIA
             }
         }
 
-        internal void CDIGLBBDOEOOHOOLJHEJNGCDEAKDDGJBONGN(CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData data, SymbolValues.SymbolValueTable view, List<int> neueSpalten, int firstColumn, int lastColumn, List<int> neueSpaltenImGesamtView, out GmsManager.ZeilenNamenUndValues rowsAndValues)
+        internal void CDIGLBBDOEOOHOOLJHEJNGCDEAKDDGJBONGN(SymbolViews.SymbolViewData data, SymbolValues.SymbolValueTable view, List<int> neueSpalten, int firstColumn, int lastColumn, List<int> neueSpaltenImGesamtView, out GmsManager.ZeilenNamenUndValues rowsAndValues)
         {
             int[] indices = data.CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC == null ? new int[0] : data.CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC.ToArray();
             view.OGPPIGLFBFNMDNDFKOEEAGMIDDDMHKDIKFCC(data, neueSpalten, ref indices);
@@ -1263,7 +1263,7 @@ namespace ZALTARIA
         {
             try
             {
-                var data = (CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData)e.Argument;
+                var data = (SymbolViews.SymbolViewData)e.Argument;
                 var firstColumn = data.EENCFBGGJCMKPBAADGKKODNPBPDPGKAKIPAL;
                 var lastColumn = firstColumn + data.JOCNLJMKKBELODCNHDKGBHJBFJGOJKJDLAIL;
                 SymbolValues.SymbolValueTable view;

@@ -18,8 +18,8 @@ namespace ZALTARIA
         /// The data of the symbols left with edits, by name: shown again when the symbol is picked
         /// again, and written by the save in place of the records the file holds.
         /// </summary>
-        internal System.Collections.Generic.Dictionary<string, CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData> EditedSymbols =
-            new System.Collections.Generic.Dictionary<string, CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData>(System.StringComparer.InvariantCultureIgnoreCase);
+        internal System.Collections.Generic.Dictionary<string, SymbolViews.SymbolViewData> EditedSymbols =
+            new System.Collections.Generic.Dictionary<string, SymbolViews.SymbolViewData>(System.StringComparer.InvariantCultureIgnoreCase);
 
         /// <summary>
         /// Shows symbol of this file: it becomes the symbol shown with an element list per domain, its data source is made (or
@@ -36,7 +36,7 @@ namespace ZALTARIA
             if (EditedSymbols.TryGetValue(symbol.SymbolNameNoUpper, out ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD))
                 ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.MHKMDFGFDICHACCJGGKBBHPBCNMILOCMOKOH = null;
             else
-                ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD = new CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData(this, symbol);
+                ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD = new SymbolViews.SymbolViewData(this, symbol);
             ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.FBHFFKFBBNMHOEILPHPPELEJNLLMLBNLDPLJ(this, System.EventArgs.Empty);
         }
     }

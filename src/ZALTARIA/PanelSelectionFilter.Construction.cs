@@ -7,7 +7,7 @@ namespace ZALTARIA
         /// declared domains are looked up to their positions, those of the level/marginal slot
         /// after them are taken as they are.
         /// </summary>
-        internal PanelSelectionFilter(CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData symbolState)
+        internal PanelSelectionFilter(SymbolViews.SymbolViewData symbolState)
         {
             this.symbolState = symbolState;
             sortedDomainLimit = symbolState.IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK.Domains.Length;

@@ -9,7 +9,7 @@ namespace ZALTARIA
 
         private static int secondaryDomainIndex;
 
-        private CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData symbolState;
+        private SymbolViews.SymbolViewData symbolState;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void ApplyPanelSelection(GmsManager.BratezaSymbolVereinfachtStruct symbol, List<GmsManager.SetInformationenImPanelSelektiertStruct> SetInformationenImPanelSelektiert)

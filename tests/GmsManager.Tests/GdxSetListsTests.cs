@@ -3,7 +3,7 @@ using System.Linq;
 using Eto.Forms;
 using Xunit;
 using MainForm = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm;
-using DataSource = CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData;
+using DataSource = SymbolViews.SymbolViewData;
 using Page = ZALTARIA.GdxPage;
 
 namespace GmsManager.Tests

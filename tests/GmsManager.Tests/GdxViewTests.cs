@@ -4,7 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using Xunit;
-using DataSource = CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData;
+using DataSource = SymbolViews.SymbolViewData;
 using Gdx = KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM.GdxReaderWriter;
 using MainForm = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm;
 using Page = ZALTARIA.GdxPage;

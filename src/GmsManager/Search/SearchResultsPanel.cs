@@ -19,7 +19,7 @@ namespace GmsManager.Search
         internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FileController mainBase;
         private NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab statusBar;
         internal Panel contentPanel;
-        internal CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.SymbolViewData ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD;
+        internal SymbolViews.SymbolViewData ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD;
         internal List<GDXColRowLstSuchWortStartEndeZeileNummerKlasse> MDLIFNIJKMCELEILBOHLKIADDPCEFAMCPLIO;
         internal List<GDXValueLstSuchWortStartEndeZeileNummerKlasse> CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC;
         internal List<GDXSymbolLstSuchWortStartEndeZeileNummerKlasse> JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO;

@@ -1,4 +1,4 @@
-namespace CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH
+namespace SymbolViews
 {
     using Eto.Forms;
     using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;

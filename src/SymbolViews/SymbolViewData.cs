@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH
+namespace SymbolViews
 {
     // The data of one GDX symbol as a view shows it: the symbol, its dimensions on rows and
     // columns, the prepared keys and values and the layout kept for the grids.

@@ -1,4 +1,4 @@
-namespace CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH
+namespace SymbolViews
 {
     using System.ComponentModel;
     using System.Linq;

@@ -1,4 +1,4 @@
-namespace CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH
+namespace SymbolViews
 {
     internal partial class SymbolViewData
     {
