@@ -1,6 +1,6 @@
 using Eto.Forms;
 
-namespace CIFGIBFEEIOBAADAEPAKPCINHLPBEJALPLBC
+namespace WorkspaceTreePanels
 {
     /// <summary>
     /// Header strip of the project tree; one tree row high at the screen's resolution.

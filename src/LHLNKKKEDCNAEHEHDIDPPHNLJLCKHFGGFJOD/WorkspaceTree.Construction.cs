@@ -47,7 +47,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
             DragDrop += mainForm.BHJELLELEKLKPCBBABGDCMIKMJGADGIEAIIH;
             // The header strip on top; the tree fills the cell beside the vertical bar, above
             // the horizontal one.
-            header = new CIFGIBFEEIOBAADAEPAKPCINHLPBEJALPLBC.TreeHeaderPanel();
+            header = new WorkspaceTreePanels.TreeHeaderPanel();
             mainLayout = new TableLayout(2, 3);
             mainLayout.SetColumnScale(0, true);
             mainLayout.SetRowScale(1, true);

@@ -4,7 +4,7 @@ using System.Linq;
 using Eto.Drawing;
 using Eto.Forms;
 using GmsManager;
-using CIFGIBFEEIOBAADAEPAKPCINHLPBEJALPLBC;
+using WorkspaceTreePanels;
 
 namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 {

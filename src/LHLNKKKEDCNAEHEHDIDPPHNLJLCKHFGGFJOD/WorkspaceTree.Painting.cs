@@ -1,5 +1,5 @@
 #pragma warning disable
-using CIFGIBFEEIOBAADAEPAKPCINHLPBEJALPLBC;
+using WorkspaceTreePanels;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -8,7 +8,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
     using System.IO;
     using Eto.Drawing;
     using Eto.Forms;
-    using CIFGIBFEEIOBAADAEPAKPCINHLPBEJALPLBC;
+    using WorkspaceTreePanels;
 
     internal partial class WorkspaceTree : Drawable
     {
