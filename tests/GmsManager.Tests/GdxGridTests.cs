@@ -88,7 +88,7 @@ namespace GmsManager.Tests
         public void HeaderComboStyleFollowsField()
         {
             TestPlatform.Ensure();
-            var combo = new CNGHFCKELHEHGCLNEIEBNHDHAGEPFMKPCBLA.CellComboBox();
+            var combo = new GridCellEditors.CellComboBox();
             combo.DEOBDCEAOBLBCFGOJAKCNFOOBFLDKKNBOMJL(GmsManager.ComboBoxStyle.DropDownList);
             Assert.True(combo.NNFENCKDKOIBIMMIHLAPOIILHGGDMMONJMOG.ReadOnly);
             combo.DEOBDCEAOBLBCFGOJAKCNFOOBFLDKKNBOMJL(GmsManager.ComboBoxStyle.DropDown);

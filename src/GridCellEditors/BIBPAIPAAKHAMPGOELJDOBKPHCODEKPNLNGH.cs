@@ -5,7 +5,7 @@ using System.Linq;
 using Eto.Drawing;
 using Eto.Forms;
 
-namespace CNGHFCKELHEHGCLNEIEBNHDHAGEPFMKPCBLA
+namespace GridCellEditors
 {
 	/// <summary>
 	/// Drop-down field whose editable or pick-only style is stored as the inner field's ReadOnly

@@ -1,4 +1,4 @@
-namespace CNGHFCKELHEHGCLNEIEBNHDHAGEPFMKPCBLA {
+namespace GridCellEditors {
 using System;using System.Linq;using System.Collections.Generic;using Eto.Drawing;using Eto.Forms;using GmsManager;
 internal class CellInputTextBox:TextBox {private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm host;private CellComboBox editor;internal Eto.Forms.Form PHKEKAFDLLLLFPDBLHKEFGPCADDHPPONNNBG;
 internal CellInputTextBox(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm host,CellComboBox editor){this.host=host;this.editor=editor;PHKEKAFDLLLLFPDBLHKEFGPCADDHPPONNNBG=new Eto.Forms.Form{Content=this,WindowStyle=WindowStyle.None};}
