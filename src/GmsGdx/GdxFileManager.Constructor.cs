@@ -31,7 +31,7 @@ namespace GmsGdx
             // The symbol pane: its tab list in row 0, the symbol list of the GDX side in row 1,
             // the Add Symbol and UEL Editor buttons in row 2.
             JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.SymbolPane pane = new JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.SymbolPane();
-            pane.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB = new EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.SymbolListGrid { DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = owner, KMOJADEFEJJCCBJBFJLPEKFMIBKNFOLEGAEF = true };
+            pane.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB = new GridControls.SymbolListGrid { DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = owner, KMOJADEFEJJCCBJBFJLPEKFMIBKNFOLEGAEF = true };
             // The list starts empty, with the cells of its five columns.
             pane.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.PAOGJGGBPNFHIPKJIGOCEHOFEJHDFFINHHDN();
             // A symbol picked in the list is shown in the page of the selected file, with all its

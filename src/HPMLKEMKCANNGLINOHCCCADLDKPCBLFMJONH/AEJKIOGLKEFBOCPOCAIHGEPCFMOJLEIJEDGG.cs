@@ -9,7 +9,7 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
     /// The one-column row grid of a set-element list: row i shows the element of the owner's item
     /// index i; marked rows and search hits are drawn highlighted.
     /// </summary>
-    internal class SetElementGrid : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.DrawableGrid
+    internal class SetElementGrid : GridControls.DrawableGrid
     {
         // The list control the grid belongs to.
         internal DomainElementList OLAFICBOJPMHLGCEHPGPCHNJBGNBPJPONOBH;

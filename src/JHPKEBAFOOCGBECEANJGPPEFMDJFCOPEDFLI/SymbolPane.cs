@@ -10,7 +10,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 	internal partial class SymbolPane
 	{
 		// Symbol list of the file shown (entries, slider, refresh timer, colours).
-		internal EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.SymbolListGrid NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB;
+		internal GridControls.SymbolListGrid NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB;
 
 		// Header control placed in row 0 of the layout.
 		internal Control PMDJMJHONCOOLKDKMKDMONBIKDLCLLIGGECN;

@@ -10,7 +10,7 @@ namespace KeyBindingSettings
     /// each command without a binding as "&lt;Undefined&gt;". Rows are counted from 1 in the
     /// selections, the header being row 0.
     /// </summary>
-    internal partial class EntryControl : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.ListGrid
+    internal partial class EntryControl : GridControls.ListGrid
     {
         internal EntryControl(KeyBindingsForm owner)
         {

@@ -4,7 +4,7 @@ using GmsManager;
 using Eto.Drawing;
 using Eto.Forms;
 
-namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
+namespace GridControls
 {
     internal partial class DrawableGrid : Drawable
     {

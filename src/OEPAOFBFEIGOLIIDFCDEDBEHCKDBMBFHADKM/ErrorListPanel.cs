@@ -4,7 +4,7 @@ using System;
 using System.Collections.Generic;
 
 namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM {
-	internal partial class ErrorListPanel : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.ListGrid {
+	internal partial class ErrorListPanel : GridControls.ListGrid {
 		internal JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
 		Eto.Forms.Panel panel;
 		Eto.Forms.UITimer jumpTimer;

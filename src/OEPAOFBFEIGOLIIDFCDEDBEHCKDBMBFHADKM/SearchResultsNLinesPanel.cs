@@ -11,7 +11,7 @@ using GmsManager;
 
 namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 {
-	partial class SearchResultsNLinesPanel : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.ListGrid
+	partial class SearchResultsNLinesPanel : GridControls.ListGrid
 	{
 		/// <summary>
 		/// These column indexes are shared by the cell text, the sort and the header click. They

@@ -942,7 +942,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
                 bool flag2 = !this.mouseSelectMode && (e.KeyEventRel == global::Eto.Forms.KeyEventRelEnum.Up || e.KeyEventRel == global::Eto.Forms.KeyEventRelEnum.Down) && this.ListType() == GmsManager.ListBoxTyp.WortVorschlag;
                 if (!flag2)
                 {
-                    EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.DrawableGrid.JGGNHEEPJBKPNHPMOGEOKPBJLMIGPIOOHBIC(ref e, ref scrollArgs, ref scrollArgs2, this.ScrollBar().Maximum, 0, this.ItemList().Count, 0, this.ScrollBar().Value, 0, this.FirstVisibleIndex() + this.VisibleRowCount() - 2, this.VisibleRowCount() - 2, 1, ref changed, ref handled, 0, ref this.navigationState, ref first, ref column, ref this.cursorIndex, this.ScrollBar().Visible, false, null, null, this.Width);
+                    GridControls.DrawableGrid.JGGNHEEPJBKPNHPMOGEOKPBJLMIGPIOOHBIC(ref e, ref scrollArgs, ref scrollArgs2, this.ScrollBar().Maximum, 0, this.ItemList().Count, 0, this.ScrollBar().Value, 0, this.FirstVisibleIndex() + this.VisibleRowCount() - 2, this.VisibleRowCount() - 2, 1, ref changed, ref handled, 0, ref this.navigationState, ref first, ref column, ref this.cursorIndex, this.ScrollBar().Visible, false, null, null, this.Width);
                 }
                 this.SetFirstVisibleIndex(first);
                 bool flag3 = this.mouseSelectMode;

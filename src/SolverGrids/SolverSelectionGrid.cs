@@ -5,7 +5,7 @@ using Eto.Forms;
 using Eto.Drawing;
 
 namespace SolverGrids {
-	partial class SolverSelectionGrid : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.ListGrid {
+	partial class SolverSelectionGrid : GridControls.ListGrid {
 		internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm Context;
 		internal GmsManager.Dialogs.StandardSolverDialog Selection;
 
@@ -175,7 +175,7 @@ namespace SolverGrids {
 				if (Cells == null) { return; }
 				if (ColumnAlignments.Length != Cells.Length + 1) { return; }
 				IsPainting = true;
-				EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.GridRenderer painter = new EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.GridRenderer();
+				GridControls.GridRenderer painter = new GridControls.GridRenderer();
 				PaintResult = painter.OCJBLDFJBGIDOGMBCICONGEMEHGKIBHGDOKJ(this, args, -1);
 				IsPainting = false;
 			} catch (Exception ex) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12403", GmsManager.Severity.harmless, false); }

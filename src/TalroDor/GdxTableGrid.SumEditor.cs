@@ -6,7 +6,7 @@ using GmsManager;
 
 namespace VALDAREN
 {
-    internal partial class GdxTableGrid : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.DrawableGrid
+    internal partial class GdxTableGrid : GridControls.DrawableGrid
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void AFLBJMCJLDECDEHONKFDLPMECGBJOEAMGNHE()

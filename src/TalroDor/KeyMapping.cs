@@ -7,7 +7,7 @@ using System.Linq;
 
 namespace KeyBindingSettings
 {
-    internal partial class EntryControl : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.ListGrid
+    internal partial class EntryControl : GridControls.ListGrid
     {
         private KeyBindingsForm BaseForm;
         internal string[][] ColumnData;

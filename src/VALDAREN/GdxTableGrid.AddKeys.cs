@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace VALDAREN
 {
-    partial class GdxTableGrid : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.DrawableGrid
+    partial class GdxTableGrid : GridControls.DrawableGrid
     {
         /// <summary>
         /// Returns ResultError when no source is attached, ResultTrue when the key combination

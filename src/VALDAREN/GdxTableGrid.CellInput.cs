@@ -6,7 +6,7 @@ using GmsManager;
 
 namespace VALDAREN
 {
-    partial class GdxTableGrid : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.DrawableGrid
+    partial class GdxTableGrid : GridControls.DrawableGrid
     {
         #region FindKraftVorhanden
         internal GmsManager.ErrorType FindKraftVorhanden()

@@ -1,5 +1,5 @@
 #region Using directives
-using EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME;
+using GridControls;
 
 using ZALTARIA;
 

@@ -6,7 +6,7 @@ namespace VALDAREN
 	using Eto.Forms;
 	using GmsManager;
 
-	internal partial class GdxTableGrid : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.DrawableGrid
+	internal partial class GdxTableGrid : GridControls.DrawableGrid
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void MAKPIMLKFEJBMIGCKNMIJKLNBKIJMAJBBCFA(

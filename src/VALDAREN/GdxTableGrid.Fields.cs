@@ -16,7 +16,7 @@ namespace VALDAREN
         Zellen
     }
 
-    internal partial class GdxTableGrid : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.DrawableGrid
+    internal partial class GdxTableGrid : GridControls.DrawableGrid
     {
         #region Felder
 

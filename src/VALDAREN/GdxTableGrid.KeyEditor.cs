@@ -5,7 +5,7 @@ namespace VALDAREN
     using System.Linq;
     using System.Runtime.CompilerServices;
 
-    internal partial class GdxTableGrid : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.DrawableGrid
+    internal partial class GdxTableGrid : GridControls.DrawableGrid
     {
         /// <summary>
         /// Fills the selection list for one row or column header of the table and wires up its

@@ -3,7 +3,7 @@ using Eto.Forms;
 
 namespace VALDAREN
 {
-    internal partial class GdxTableGrid : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.DrawableGrid
+    internal partial class GdxTableGrid : GridControls.DrawableGrid
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal void DMHBLBEOHCLMOCDDJMDKBLLOOBBDLLCKJLOH()
@@ -221,7 +221,7 @@ namespace VALDAREN
                         return;
 
                     // The new origin advances by at least one column.
-                    PAOIIMANBCCEAIOAHJDDGDGBBINGBLPADLCJ(GmsManager.MathBase.Max(EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.DrawableGrid.NCNBGJACFFIAAALJCLNBFPEHJFBGADGOLKNJ(columnSizes, columnPositions, columnSizeCount, PIHKGKDECMMLLEKOFEELDIBEECBGPDMBDFDJ) - 1, BGOOMJBEKGMNACKJONEDKNOKAOOMKJFPGJNC() + 1));
+                    PAOIIMANBCCEAIOAHJDDGDGBBINGBLPADLCJ(GmsManager.MathBase.Max(GridControls.DrawableGrid.NCNBGJACFFIAAALJCLNBFPEHJFBGADGOLKNJ(columnSizes, columnPositions, columnSizeCount, PIHKGKDECMMLLEKOFEELDIBEECBGPDMBDFDJ) - 1, BGOOMJBEKGMNACKJONEDKNOKAOOMKJFPGJNC() + 1));
                     EKABPGKJMDOAFLBFOJOHGMIDJONDLDPPHOGA();
                     horizontalScroll = new ScrollEventArgs(new Eto.Drawing.Point(BGOOMJBEKGMNACKJONEDKNOKAOOMKJFPGJNC(), 0));
                     horizontalScrolled = true;

@@ -6,7 +6,7 @@ using GmsManager;
 
 namespace VALDAREN
 {
-	internal partial class GdxTableGrid : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.DrawableGrid
+	internal partial class GdxTableGrid : GridControls.DrawableGrid
 	{
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal override void BGELLBDBMMNKHMAKAHEOJOLGCMJAMLLGCNLH(object a, MouseEventArgs b)

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Text;
 using SymbolValues;
-using EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME;
+using GridControls;
 using GmsManager;
 
 namespace VALDAREN

@@ -5,7 +5,7 @@ using Eto.Drawing;
 
 namespace VALDAREN
 {
-    internal partial class GdxTableGrid : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.DrawableGrid
+    internal partial class GdxTableGrid : GridControls.DrawableGrid
     {
         internal override void GICEGJBNAOCCBIINEGPMMPFEACLPGGOPKKLM()
         {

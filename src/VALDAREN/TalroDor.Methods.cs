@@ -4,7 +4,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 
 namespace VALDAREN {
-    internal partial class GdxTableGrid : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.DrawableGrid {
+    internal partial class GdxTableGrid : GridControls.DrawableGrid {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal virtual void OLKAHNPHLFJGGAEENLBIMKICEHPONACJIGAK(int[] keyIndices, int[] markedIndices, int dimensionCount, ref bool handled) {

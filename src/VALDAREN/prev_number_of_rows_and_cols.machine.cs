@@ -3,7 +3,7 @@ using System.Globalization;
 using System.Collections.Generic;
 
 namespace VALDAREN {
-    internal partial class GdxTableGrid: EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.DrawableGrid{
+    internal partial class GdxTableGrid: GridControls.DrawableGrid{
 
         /// <summary>
         /// Returns true and shows a critical message when the paste would run past the grid; both

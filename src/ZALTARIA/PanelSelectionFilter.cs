@@ -77,11 +77,11 @@ namespace ZALTARIA
                                 // call is always the one taken here.
                                 if ((flagArray != null) && flagArray[index])
                                 {
-                                    num5 = EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.DrawableGrid.ICJPBDGGIEBDMELMHAOCMIIPDBPOHLEAABEA(this.symbolState.LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG[index], numArray4, num6, 0, numArray4.Length - 1);
+                                    num5 = GridControls.DrawableGrid.ICJPBDGGIEBDMELMHAOCMIIPDBPOHLEAABEA(this.symbolState.LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG[index], numArray4, num6, 0, numArray4.Length - 1);
                                 }
                                 else
                                 {
-                                    num5 = EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.DrawableGrid.NNDHGHDMPLIIMIBNEGFHAFHLBDNHENHACFIO(this.symbolState.LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG[index], numArray4, num6, 0, numArray4.Length - 1);
+                                    num5 = GridControls.DrawableGrid.NNDHGHDMPLIIMIBNEGFHAFHLBDNHENHACFIO(this.symbolState.LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG[index], numArray4, num6, 0, numArray4.Length - 1);
                                 }
                                 // A negative result means the selected key is not in this
                                 // dimension. It is dropped rather than stored.

@@ -2,8 +2,8 @@ using System.Linq;
 using Eto.Drawing;
 using Eto.Forms;
 using Xunit;
-using Grid = EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.DrawableGrid;
-using InfoGrid = EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.InfoGridControl;
+using Grid = GridControls.DrawableGrid;
+using InfoGrid = GridControls.InfoGridControl;
 
 namespace GmsManager.Tests
 {

@@ -4,7 +4,7 @@ using System.Linq;
 using Eto.Forms;
 using Eto.Drawing;
 using GmsManager;
-using EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME;
+using GridControls;
 using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
 using ZALTARIA;
 using System.Runtime.CompilerServices;
@@ -14,7 +14,7 @@ namespace GmsManager.Search
     /// <summary>
     /// Result list of a search in GMS Manager
     /// </summary>
-    internal class SearchResultsPanel : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.ListGrid
+    internal class SearchResultsPanel : GridControls.ListGrid
     {
         internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FileController mainBase;
         private NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab statusBar;

@@ -6,7 +6,7 @@ using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
 using GmsManager;
 using Eto.Drawing;
 using Eto.Forms;
-namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
+namespace GridControls
 {
     internal partial class DrawableGrid : Eto.Forms.Drawable
     {

@@ -4,7 +4,7 @@ using Eto.Drawing;
 using System;
 using System.Linq;
 using System.Runtime.CompilerServices;
-namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
+namespace GridControls
 {
 	internal partial class DrawableGrid :Drawable
 	{

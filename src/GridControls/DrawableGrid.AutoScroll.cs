@@ -1,4 +1,4 @@
-namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME {
+namespace GridControls {
     using System;
     using System.Runtime.CompilerServices;
     using Eto.Forms;

@@ -5,7 +5,7 @@ using GmsManager;
 using Eto.Forms;
 using Eto.Drawing;
 
-namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
+namespace GridControls
 {
     internal class SymbolListGrid  :ListGrid
     {// wird zur Anzeige der Set/Par/Var angezeigt 

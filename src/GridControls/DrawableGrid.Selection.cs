@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System;
 using System.Windows.Forms;
 
-namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
+namespace GridControls
 {
     internal partial class DrawableGrid
         : Eto.Forms.Drawable

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Text;
 
-namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
+namespace GridControls
 {
     class InfoGridControl : ListGrid
     {

@@ -2,7 +2,7 @@ using Eto.Drawing;
 using Eto.Forms;
 using GmsManager;
 
-namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
+namespace GridControls
 {
     partial class DrawableGrid : Drawable
     {

@@ -1,6 +1,6 @@
 using System.Runtime.CompilerServices;
 
-namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
+namespace GridControls
 {
     internal partial class DrawableGrid
     {

@@ -5,7 +5,7 @@ using Eto.Drawing;
 using Eto.Forms;
 using GmsManager;
 
-namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
+namespace GridControls
 {
     internal partial class DrawableGrid : Drawable
     {

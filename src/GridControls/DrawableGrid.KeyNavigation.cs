@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
+namespace GridControls
 {
     internal partial class DrawableGrid : Eto.Forms.Drawable
     {

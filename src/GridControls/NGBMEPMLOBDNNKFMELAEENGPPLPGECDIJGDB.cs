@@ -7,7 +7,7 @@ using Eto.Drawing;
 using Eto.Forms;
 using GmsManager;
 
-namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
+namespace GridControls
 {
     /// <summary>
     /// List grid drawn by GridRenderer on the grid base: one header row, rows picked whole.
