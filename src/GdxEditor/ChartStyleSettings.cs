@@ -8,7 +8,7 @@ using System.Linq;
 
 namespace GdxEditor
 {
-    partial class ChartStyleSettings : FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE.OptionToolbox
+    partial class ChartStyleSettings : OptionToolboxes.OptionToolbox
     {
         #region declarations
         internal DropDown chartTypeDropDown;

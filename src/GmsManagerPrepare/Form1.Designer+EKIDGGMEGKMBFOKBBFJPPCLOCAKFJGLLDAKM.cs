@@ -4,7 +4,7 @@ namespace GmsManagerPrepare
 /// <summary>
 /// Zuständig für die Kopier-Optionen-Toolbox
 /// </summary>
-internal class CopyOptionsToolbox : FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE.OptionToolbox
+internal class CopyOptionsToolbox : OptionToolboxes.OptionToolbox
 {
 /// <summary>
 /// Optionen-Panel der Form für die Toolbox unter Optionen

@@ -1,4 +1,4 @@
-namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
+namespace OptionToolboxes
 {
     using System.Runtime.CompilerServices;
     using Eto.Drawing;

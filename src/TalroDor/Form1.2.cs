@@ -206,12 +206,12 @@ namespace ZALTARIA
             get { return AnsichtInhalt.HPGFOPCNMNCBNEFOHFKLHOLHOHCHPGDFKIKH; }
         }
 
-        internal FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE.SortingToolbox Ansichtsteil1
+        internal OptionToolboxes.SortingToolbox Ansichtsteil1
         {
             get { return AnsichtInhalt.IMEBKOADNMPMCMCAMMONOADOIPKLCFHAJLLC; }
         }
 
-        internal FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE.StatisticsToolbox Ansichtsteil2
+        internal OptionToolboxes.StatisticsToolbox Ansichtsteil2
         {
             get { return AnsichtInhalt.HDEPKGDIMIBFLGFBPOJECLPLLLHMGLLPJJNO; }
         }

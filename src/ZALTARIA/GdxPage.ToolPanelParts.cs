@@ -22,7 +22,7 @@ namespace ZALTARIA
         /// The sorting toolbox of the tool panel.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE.SortingToolbox GPJPJIAAEJPELKMGNKDBHDDNPIKJJHKLBGMM()
+        internal OptionToolboxes.SortingToolbox GPJPJIAAEJPELKMGNKDBHDDNPIKJJHKLBGMM()
         {
             return HKKFANCENNDGELMBHGEDHFEPLIGFBLCDBDNK().IMEBKOADNMPMCMCAMMONOADOIPKLCFHAJLLC;
         }

@@ -1,6 +1,6 @@
 namespace ZALTARIA
 {
-    using FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE;
+    using OptionToolboxes;
     using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
 
     /// <summary>

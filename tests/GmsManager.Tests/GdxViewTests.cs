@@ -314,7 +314,7 @@ namespace GmsManager.Tests
             Func<Eto.Forms.Control, bool> inWindow = control => TestPlatform.Application.Invoke(() => main.Children.Contains(control));
             var settings = new Func<bool>[] { () => BaseUni.SteuerungsDateiInformationen.ShowStatisticsGDXTrue, () => BaseUni.SteuerungsDateiInformationen.ShowSortGDXTrue, () => BaseUni.SteuerungsDateiInformationen.ShowShowHideGDXTrue };
             var items = new[] { "Statistics (Ctrl + Shift + 1)", "Sort Options (Ctrl + Shift + 5)", "Show & Hide Options (Ctrl + Shift + 4)" };
-            var toolboxes = new FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE.OptionToolbox[] { tools.HDEPKGDIMIBFLGFBPOJECLPLLLHMGLLPJJNO, tools.IMEBKOADNMPMCMCAMMONOADOIPKLCFHAJLLC, tools.KDJGEFIPCIIILNMAAFFEEMCCGLBGJDAEKIFH };
+            var toolboxes = new OptionToolboxes.OptionToolbox[] { tools.HDEPKGDIMIBFLGFBPOJECLPLLLHMGLLPJJNO, tools.IMEBKOADNMPMCMCAMMONOADOIPKLCFHAJLLC, tools.KDJGEFIPCIIILNMAAFFEEMCCGLBGJDAEKIFH };
             bool listShown = BaseUni.SteuerungsDateiInformationen.ShowSetParVarGDXTrue;
             bool[] shownBefore = settings.Select(shown => shown()).ToArray();
             try

@@ -5,7 +5,7 @@ using System.Reflection;
 using System.Threading;
 using Eto.Forms;
 using Xunit;
-using Toolbox = FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE.StatisticsToolbox;
+using Toolbox = OptionToolboxes.StatisticsToolbox;
 using MainForm = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm;
 using Page = ZALTARIA.GdxPage;
 

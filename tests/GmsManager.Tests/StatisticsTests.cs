@@ -6,7 +6,7 @@ using Eto.Forms;
 using Eto.StandIn;
 using Xunit;
 using Statistics = ZALTARIA.StatisticsEngine;
-using Toolbox = FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE.StatisticsToolbox;
+using Toolbox = OptionToolboxes.StatisticsToolbox;
 using MainForm = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm;
 using Page = ZALTARIA.GdxPage;
 

@@ -11,7 +11,7 @@ namespace GmsManager.CopySettings
     /// cells, plus a decimals section. Every control change writes straight into
     /// BaseUni.SteuerungsDateiInformationen and then refreshes the preview.
     /// </summary>
-    internal class CopyOptionsPage : FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE.OptionToolbox
+    internal class CopyOptionsPage : OptionToolboxes.OptionToolbox
     {
         private DropDown decimalsDropDown;
         private DropDown relativeDecimalsDropDown;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
+namespace OptionToolboxes
 {
 	internal class SortingToolbox : OptionToolbox
 	{

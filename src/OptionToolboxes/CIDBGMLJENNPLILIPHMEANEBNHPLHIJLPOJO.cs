@@ -5,7 +5,7 @@ using System.Linq;
 using Eto.Drawing;
 using Eto.Forms;
 
-namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
+namespace OptionToolboxes
 {
   class StatisticsToolbox : OptionToolbox
   {
