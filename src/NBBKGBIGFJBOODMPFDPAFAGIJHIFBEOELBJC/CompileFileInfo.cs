@@ -761,7 +761,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                 }
                 else
                 {
-                    string commandLineError = FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC.CommandLinePage.FDBNECPMENEPGKCOHMDCLCPLAJICCMEMCCPK(commandoZeile);
+                    string commandLineError = ProjectPropertyPages.CommandLinePage.FDBNECPMENEPGKCOHMDCLCPLAJICCMEMCCPK(commandoZeile);
                     if (commandLineError != null)
                     {
                         b.Result = commandLineError;
@@ -786,7 +786,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                 {
                     // They are read under the name this pass wrote them: the compile's own name in
                     // the working folder, or the base file's own name for the compile with logs.
-                    string kopierPfadString = lxiErstellenTrue ? FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC.CommandLinePage.AEMPBOMGJMNBLCJHGGGBIOFFNNMGJOIEMPBF(this, PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, "") : pfadCompileGdxRefBefehlName;
+                    string kopierPfadString = lxiErstellenTrue ? ProjectPropertyPages.CommandLinePage.AEMPBOMGJMNBLCJHGGGBIOFFNNMGJOIEMPBF(this, PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, "") : pfadCompileGdxRefBefehlName;
                     if (ReadReferenceFiles(ref b, kopierPfadString))
                     {
                         b.Result = new InstantCompileResult(JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM, KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM);

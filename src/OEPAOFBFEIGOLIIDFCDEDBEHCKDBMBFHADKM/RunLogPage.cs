@@ -407,7 +407,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
                 // then marked dark red and no outputs are opened.
                 if (!File.Exists(currentListInfo.ErrFolderFile))
                 {
-                    string errorText = FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC.CommandLinePage.FDBNECPMENEPGKCOHMDCLCPLAJICCMEMCCPK(mutterDatei.MGFFPNKJOKMPGBKKIONCKHBGFFHDEFOAOODB);
+                    string errorText = ProjectPropertyPages.CommandLinePage.FDBNECPMENEPGKCOHMDCLCPLAJICCMEMCCPK(mutterDatei.MGFFPNKJOKMPGBKKIONCKHBGFFHDEFOAOODB);
                     if (errorText != null)
                     {
                         HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, errorText, Severity.critical, true);

@@ -3,7 +3,7 @@ using System;
 using Eto.Drawing;
 using Eto.Forms;
 
-namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
+namespace ProjectPropertyPages
 {
     /// <summary>
     /// One row of the comment settings: a check icon, a caption and one or two text boxes (start

@@ -6,7 +6,7 @@ using System.Text;
 using Eto.Drawing;
 using Eto.Forms;
 
-namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
+namespace ProjectPropertyPages
 {
     internal partial class CommandLinePage : IDisposable
     {

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using Eto.Drawing;
 using Eto.Forms;
 
-namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
+namespace ProjectPropertyPages
 {
     /// <summary>
     /// The command line page of a project: the options box of the selected file, the check of its

@@ -1,6 +1,6 @@
 using Eto.Forms;
 
-namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
+namespace ProjectPropertyPages
 {
     internal partial class CommandLinePage
     {
