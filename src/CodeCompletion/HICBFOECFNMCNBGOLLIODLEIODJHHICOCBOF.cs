@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
+namespace SourceAnalysis
 {
     /// <summary>Start of the statement that holds a cursor position.</summary>
     internal static class StatementStartFinder

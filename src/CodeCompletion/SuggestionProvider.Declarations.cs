@@ -5,7 +5,7 @@ using System.Linq;
 using GmsManager;
 
 namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ {
-    internal partial class SuggestionProvider : FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.SourceScanner {
+    internal partial class SuggestionProvider : SourceAnalysis.SourceScanner {
 
         [System.Runtime.CompilerServices.MethodImpl (System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SuggestDomainElements (GmsManager.DeklarationsInformationenStruct declaration, int line, int column, string lastWord)
@@ -297,7 +297,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ {
         private void LMCDLBLGIGMGGLNBHMCBFNHOAMIPDMLIOOOE (int line, int column, Tuple<int, int> VorherigesDeklarationsEnde, out int startLine, out int startColumn)
         {
             // The backward search is limited to 30 lines above the cursor.
-            FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.StatementStartFinder.LMCDLBLGIGMGGLNBHMCBFNHOAMIPDMLIOOOE (EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, line, column, VorherigesDeklarationsEnde, line - 30, out startLine, out startColumn);
+            SourceAnalysis.StatementStartFinder.LMCDLBLGIGMGGLNBHMCBFNHOAMIPDMLIOOOE (EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, line, column, VorherigesDeklarationsEnde, line - 30, out startLine, out startColumn);
         }
     }
 }

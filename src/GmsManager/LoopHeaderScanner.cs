@@ -6,7 +6,7 @@ using System.Linq;
 using GmsManager;
 
 #endregion
-namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
+namespace SourceAnalysis
 {
   /// <summary>
   /// Collects the bracket and comma positions of a loop header, with lines stored relative to the

@@ -7,7 +7,7 @@ using GmsManager;
 
 namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 {
-    partial class SuggestionProvider : FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.SourceScanner
+    partial class SuggestionProvider : SourceAnalysis.SourceScanner
     {
         /// <summary>
         /// NoInlining keeps this method, like the others here, as its own frame, so it shows up by

@@ -3,7 +3,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
     using System.Collections.Generic;
     using System.Linq;
     using System.Runtime.CompilerServices;
-    using FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK;
+    using SourceAnalysis;
 
     internal partial class SuggestionProvider : SourceScanner
     {

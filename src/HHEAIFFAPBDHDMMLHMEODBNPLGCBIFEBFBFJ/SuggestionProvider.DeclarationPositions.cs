@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using GmsManager;
-using FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK;
+using SourceAnalysis;
 
 namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ 
 {

@@ -6,7 +6,7 @@ using GmsManager;
 
 namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 {
-    internal partial class SuggestionProvider : FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.SourceScanner
+    internal partial class SuggestionProvider : SourceAnalysis.SourceScanner
     {
         internal int VorschlaegeInitialisieren(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab quelle)
         {

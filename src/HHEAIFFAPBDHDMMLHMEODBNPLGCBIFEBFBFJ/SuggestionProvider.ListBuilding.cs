@@ -3,7 +3,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 {
     using System.Collections.Generic;
     using System.Linq;
-    internal partial class SuggestionProvider : FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.SourceScanner
+    internal partial class SuggestionProvider : SourceAnalysis.SourceScanner
     {
         /// <summary>
         /// Builds the suggestion list from the symbol pair, the trigger and the word typed. It
@@ -306,7 +306,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
                                 // Only when this position test holds is the one-dimensional
                                 // domain-set menu shown. Otherwise the stored entries are offered
                                 // if there are any.
-                                if (FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.SourceScanner.FJBNJEEEBBGOOPOMJHOLMNPDIGPIMMNMJFHB(this.JNDDFAMLOEKCHKNDFLJLEJADDILBJFOCJEOH, GmsManager.Base.KlammerZuHash.ToArray()) > this.JNDDFAMLOEKCHKNDFLJLEJADDILBJFOCJEOH.Length)
+                                if (SourceAnalysis.SourceScanner.FJBNJEEEBBGOOPOMJHOLMNPDIGPIMMNMJFHB(this.JNDDFAMLOEKCHKNDFLJLEJADDILBJFOCJEOH, GmsManager.Base.KlammerZuHash.ToArray()) > this.JNDDFAMLOEKCHKNDFLJLEJADDILBJFOCJEOH.Length)
                                 {
                                     CJJNCNIPBEPLLPLNLFIIOOHDMMFKODAFGNBN(BratezaSymbol, NamenderBratezaSetsMitDomains, WortVorschlaege, Wort);
                                 }

@@ -5,7 +5,7 @@ using GmsManager;
 
 namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 {
-    internal partial class SuggestionProvider : FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.SourceScanner
+    internal partial class SuggestionProvider : SourceAnalysis.SourceScanner
     {
         /// <summary>Whether the whole statement is only the last word typed.</summary>
         internal enum StatementWordMatch

@@ -5,7 +5,7 @@ using System.Text;
 
 namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 {
-    partial class SuggestionProvider : FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.SourceScanner
+    partial class SuggestionProvider : SourceAnalysis.SourceScanner
     {
 #pragma warning disable S1168 // Empty arrays and collections should be returned instead of null
         /// <summary>

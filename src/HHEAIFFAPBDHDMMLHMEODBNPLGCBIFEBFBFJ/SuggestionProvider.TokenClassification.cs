@@ -9,7 +9,7 @@ using System.Management;
 
 namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 {
-    internal partial class SuggestionProvider : FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.SourceScanner
+    internal partial class SuggestionProvider : SourceAnalysis.SourceScanner
     {
         /// <summary>
         /// Uses the symbol filter allButSetsOnlyWithSubsets plus three keyword lists. It differs
@@ -461,7 +461,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 
             // A position at or past the end of Zeile means neither '=' nor '$' was found, and the
             // line is rejected.
-            Position = FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.SourceScanner.FJBNJEEEBBGOOPOMJHOLMNPDIGPIMMNMJFHB(Zeile, new char[] { '=', '$' });
+            Position = SourceAnalysis.SourceScanner.FJBNJEEEBBGOOPOMJHOLMNPDIGPIMMNMJFHB(Zeile, new char[] { '=', '$' });
 
             if (Position >= Zeile.Length)
             {
@@ -484,7 +484,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 
                 Zeile = Zeile.Substring(Klammer);
 
-                Position = FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.SourceScanner.PALNDHIKIJODCEAGLBLFFMAPKDNLCNGFJCMM(Zeile, '=');
+                Position = SourceAnalysis.SourceScanner.PALNDHIKIJODCEAGLBLFFMAPKDNLCNGFJCMM(Zeile, '=');
 
                 if (Position > Zeile.Length)
                 {
@@ -503,7 +503,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 
             // After the first '=' has been consumed, a result at or past the end of the rest means
             // assignment; anything earlier means calculation.
-            if (FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.SourceScanner.PALNDHIKIJODCEAGLBLFFMAPKDNLCNGFJCMM(Zeile, '=') >= Zeile.Length)
+            if (SourceAnalysis.SourceScanner.PALNDHIKIJODCEAGLBLFFMAPKDNLCNGFJCMM(Zeile, '=') >= Zeile.Length)
             {
                 return RechenOperationOderZuweisung.Zuweisung;
             }

@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 {
-    internal partial class SuggestionProvider : FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.SourceScanner
+    internal partial class SuggestionProvider : SourceAnalysis.SourceScanner
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private bool LLDIDFDGIIHLJFCCBHPNJIKMIOGEFKFDGNND()
@@ -47,7 +47,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
                 return true;
             }
 
-            string textBeforeCursor = FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.SourceScanner.PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF((object)DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, (object)HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA], GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA);
+            string textBeforeCursor = SourceAnalysis.SourceScanner.PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF((object)DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, (object)HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA], GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA);
             // Only text up to the cursor column counts; Min keeps Substring in range when the
             // column is past the text end.
             string trimmedText = textBeforeCursor.Length == 0

@@ -9,7 +9,7 @@ using System.Linq;
 
 namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 {
-	internal partial class SuggestionProvider : FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.SourceScanner
+	internal partial class SuggestionProvider : SourceAnalysis.SourceScanner
 	{
 		#region Felder
 

@@ -11,7 +11,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private GmsManager.ErhoeheAllesEndeNichts BLJIJEJKIIDAKBGLABBLFFHFIAOAGKDPEHHN(GmsManager.ErneutUeberpruefEnum pruefung, ref GmsManager.DeklarationsSystemNameUndDeklarationenStruct systemName, GmsManager.DeklarationsInformationenStruct information, int index, ref int ergebnis)
 		{
-			FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.DeclarationAnalyzer analyse = new FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.DeclarationAnalyzer();
+			SourceAnalysis.DeclarationAnalyzer analyse = new SourceAnalysis.DeclarationAnalyzer();
 			// The snapshot must be taken before the next line clears the list, because the merge
 			// step further down receives it as the previous state.
 			System.Collections.Generic.List<GmsManager.DeklarationsInformationenStruct> bisherigeInformationen = System.Linq.Enumerable.ToList(systemName.DeklarationsInformationenListe);
@@ -153,7 +153,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 			{
 				return GmsManager.ResultTrueFalseError.ResultFalse;
 			}
-			FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.DeclarationAnalyzer analyse = new FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.DeclarationAnalyzer();
+			SourceAnalysis.DeclarationAnalyzer analyse = new SourceAnalysis.DeclarationAnalyzer();
 			if (systemName.symbolTyp == 0)
 			{
 				analyse.ELDFGFHCNLPPNFDKCJLJHPPAEOMLLPGHELOO(EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, information, DHHBBKDPDLBAEJCGHKPPFLEKNHDPIHNFKOCC, ACJGPKIIMAOGMDJPMCEAAJEKMAHHMEOLOABN);

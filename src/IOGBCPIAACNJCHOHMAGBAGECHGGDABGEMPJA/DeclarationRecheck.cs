@@ -88,7 +88,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                         }
                         // Only the lines between the edited line and the computed end line are
                         // passed on, not the whole declaration.
-                        new FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.DeclarationAnalyzer().ELDFGFHCNLPPNFDKCJLJHPPAEOMLLPGHELOO(this.EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, information, this.DHHBBKDPDLBAEJCGHKPPFLEKNHDPIHNFKOCC, endZeile);
+                        new SourceAnalysis.DeclarationAnalyzer().ELDFGFHCNLPPNFDKCJLJHPPAEOMLLPGHELOO(this.EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, information, this.DHHBBKDPDLBAEJCGHKPPFLEKNHDPIHNFKOCC, endZeile);
                         return GmsManager.ErhoeheAllesEndeNichts.ErhoeheEnde;
                     }
                     if (folgeAktion == GmsManager.ErhoehenLoeschenEnum.Loeschen || folgeAktion == GmsManager.ErhoehenLoeschenEnum.LoeschenBeiDirektAngrenzend)

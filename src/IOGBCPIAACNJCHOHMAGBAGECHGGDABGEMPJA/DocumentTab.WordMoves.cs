@@ -107,7 +107,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                     }
                     else
                     {
-                        offset = FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.SourceScanner.FJBNJEEEBBGOOPOMJHOLMNPDIGPIMMNMJFHB(textAfter, GmsManager.Base.Trennzeichen);
+                        offset = SourceAnalysis.SourceScanner.FJBNJEEEBBGOOPOMJHOLMNPDIGPIMMNMJFHB(textAfter, GmsManager.Base.Trennzeichen);
                     }
 
                     // When the offset lands on a space, the whole space run is skipped, but only

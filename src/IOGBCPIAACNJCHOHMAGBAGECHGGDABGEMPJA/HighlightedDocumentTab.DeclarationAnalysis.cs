@@ -45,7 +45,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
                 int wortLaenge = 0;
                 AnalyseResultat resultat;
                 try {
-                    resultat = new FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.DeclarationAnalyzer().KHNNMNAJLMGCLJLKBMMPJNGNBEAKOBGDJAAD(ErneutUeberpruefEnum.Initialisierung, this, deklaration.DeklarationsPosition.Item1, ref deklaration, ref wortLaenge, HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF);
+                    resultat = new SourceAnalysis.DeclarationAnalyzer().KHNNMNAJLMGCLJLKBMMPJNGNBEAKOBGDJAAD(ErneutUeberpruefEnum.Initialisierung, this, deklaration.DeklarationsPosition.Item1, ref deklaration, ref wortLaenge, HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF);
                 } catch (Exception exc) {
                     HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(exc, "Error 1018a", this, Severity.Normal);
                     continue;
@@ -96,7 +96,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
             foreach (Tuple<int, int> position in AAIEGCBPGGGDGMGHOBHNBNEPLPOGGAKJLGBM) {
                 LoopInformationenStruct loop;
                 try {
-                    loop = new FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.LoopHeaderScanner().CCPIECIMCDJLJDCBEFIIDOLHMJFOAPCCJEJJ(this, position.Item1, position.Item2);
+                    loop = new SourceAnalysis.LoopHeaderScanner().CCPIECIMCDJLJDCBEFIIDOLHMJFOAPCCJEJJ(this, position.Item1, position.Item2);
                 } catch (Exception exc) {
                     HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(exc, "Error 1018b", this, Severity.Normal);
                     continue;

@@ -163,7 +163,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         }
         private void GHBAPNOJOJHEFBBAJIBMJHCPAKBMLJKNKBAJ(int Laenge)
         {
-            new FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.LoopHeaderScanner();
+            new SourceAnalysis.LoopHeaderScanner();
         }
 
         private void IBCBGKPCBNCPKHNFBMFCDBHPAFBBFNNLNCBJ(ref Tuple<int, int> Position, int Startposition, int Platzhalterposition, int Endposition, int relPosAnpassung)

@@ -3,7 +3,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
     using System.Collections.Generic;
     using System.Diagnostics;
     using System.Linq;
-    using FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK;
+    using SourceAnalysis;
     using GmsManager;
     internal partial class HighlightedDocumentTab : DocumentTab {
         internal void BJAAOAFCHNGAADHGOKOOKMEKOEHFECEDNDFL(CommentsStruct wes) {

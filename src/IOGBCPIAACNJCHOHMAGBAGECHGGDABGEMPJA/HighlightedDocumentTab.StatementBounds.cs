@@ -17,7 +17,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             TalroDor.DeklarationsGrenzenSuche.SucheDeklarationsAnfang(this, comments, NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, line, nbrTo, none, iteration, out startLine, out startColumn);
             // A start after the last ';' of a line, with only blanks or comments behind it, is
             // the start of the next line that holds code.
-            while (startLine < line && FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.SourceScanner.PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF(comments, NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[startLine], startLine).Substring(startColumn).Trim().Length == 0)
+            while (startLine < line && SourceAnalysis.SourceScanner.PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF(comments, NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[startLine], startLine).Substring(startColumn).Trim().Length == 0)
             {
                 startLine++;
                 startColumn = 0;

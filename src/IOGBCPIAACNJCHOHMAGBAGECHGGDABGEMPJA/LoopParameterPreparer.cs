@@ -96,7 +96,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void RebuildLoopInformation (ref GmsManager.LoopInformationenStruct loop)
         {
-            FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.LoopHeaderScanner builder = new FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.LoopHeaderScanner();
+            SourceAnalysis.LoopHeaderScanner builder = new SourceAnalysis.LoopHeaderScanner();
 
             // The rebuild starts from the current start marker position, so that position must
             // already be shifted before this is called.

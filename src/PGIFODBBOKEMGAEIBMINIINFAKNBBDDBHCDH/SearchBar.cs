@@ -105,7 +105,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
             // one entry.
             var wordStart = hit.SuchWortPositionenStart[0];
             var text = source.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[line];
-            text = FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.SourceScanner.PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF(comments, source.NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, text, line);
+            text = SourceAnalysis.SourceScanner.PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF(comments, source.NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, text, line);
             var semicolon = text.IndexOf(';');
             // A ';' before the word ends an earlier statement on this same line, so the statement
             // holding the word begins here. A ';' after the word does not count.
@@ -120,7 +120,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
             for (var previous = line - 1; previous >= 0; previous--)
             {
                 text = source.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[previous];
-                text = FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.SourceScanner.PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF(comments, source.NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, text, previous);
+                text = SourceAnalysis.SourceScanner.PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF(comments, source.NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, text, previous);
                 semicolon = text.LastIndexOf(';');
                 if (semicolon > -1)
                 {
@@ -166,7 +166,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
             }
 
             var text = source.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[line];
-            text = FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.SourceScanner.PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF(comments, source.NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, text, line);
+            text = SourceAnalysis.SourceScanner.PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF(comments, source.NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, text, line);
             // Only the first ';', ')' or '/' counts. It keeps the line if it lies at or before the
             // column.
             var delimiter = text.IndexOfAny(new char[] { ';', ')', '/' });
@@ -186,7 +186,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
             for (var previous = line - 1; previous >= 0; previous--)
             {
                 text = source.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[previous];
-                text = FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.SourceScanner.PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF(comments, source.NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, text, previous);
+                text = SourceAnalysis.SourceScanner.PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF(comments, source.NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, text, previous);
                 if (text.TrimEnd().Length > 0)
                 {
                     // previous is always below line inside this loop, so Min returns previous.

@@ -8,7 +8,7 @@ namespace TalroDor
     /// outward, line by line, for a semicolon, a reserved word or a neighbouring declaration
     /// boundary, whichever lies nearest.
     /// </summary>
-    class DeklarationsGrenzenSuche : FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.SourceScanner
+    class DeklarationsGrenzenSuche : SourceAnalysis.SourceScanner
     {
         internal static string SetNamenImLoopKennung = "SetNamenImLoop";
         internal static string DeklarationsSymbolNameEndeKennung = "DeklarationsSymbolNameEnde";
@@ -206,14 +206,14 @@ namespace TalroDor
                 char gefundenesZeichen;
                 string gefundenesWort = "";
                 // Lines that hold only comments or whitespace are skipped without searching.
-                if ((FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.SourceScanner.PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF(kontext,CommentPositionenListe,zeilen[endZeile],endZeile).Trim().Length > 0))
+                if ((SourceAnalysis.SourceScanner.PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF(kontext,CommentPositionenListe,zeilen[endZeile],endZeile).Trim().Length > 0))
                 {
                     string zeilenText = zeilen[endZeile];
                     List<int> positionen = zeilenPositionen[endZeile];
                     List<Tuple<int, int>> bereiche = zeilenBereiche[endZeile];
                     HashSet<char> endZeichen = new HashSet<char>();
                     endZeichen.Add(';');
-                    FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.SourceScanner.KJCKNAIKEBDCPKMDOMNOCKCJMGPAEGMNDLDB(zeilenText,positionen,bereiche,ref position,out gefundenesZeichen,endZeichen,'\n');
+                    SourceAnalysis.SourceScanner.KJCKNAIKEBDCPKMDOMNOCKCJMGPAEGMNDLDB(zeilenText,positionen,bereiche,ref position,out gefundenesZeichen,endZeichen,'\n');
                     if (((gefundenesZeichen == ';')))
                     {
                         endSpalte = position;
@@ -278,13 +278,13 @@ namespace TalroDor
             {
                 char gefundenesZeichen;
                 string gefundenesWort = "";
-                if ((FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.SourceScanner.PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF(kontext,CommentPositionenListe,zeilen[anfangZeile],anfangZeile).Trim().Length > 0))
+                if ((SourceAnalysis.SourceScanner.PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF(kontext,CommentPositionenListe,zeilen[anfangZeile],anfangZeile).Trim().Length > 0))
                 {
                     string zeilenText = zeilen[anfangZeile];
                     List<int> positionen = zeilenPositionen[anfangZeile];
                     HashSet<char> endZeichen = new HashSet<char>();
                     endZeichen.Add(';');
-                    FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.SourceScanner.GDIDALAJOFDOAFBCOGBFMGICBCMFADICEDKD(zeilenText,positionen,ref position,out gefundenesZeichen,endZeichen,'\n',true);
+                    SourceAnalysis.SourceScanner.GDIDALAJOFDOAFBCOGBFMGICBCMFADICEDKD(zeilenText,positionen,ref position,out gefundenesZeichen,endZeichen,'\n',true);
                     if (((gefundenesZeichen == ';')))
                     {
                         anfangSpalte = position;

@@ -1,5 +1,5 @@
 using Xunit;
-using Scanner = FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.SourceScanner;
+using Scanner = SourceAnalysis.SourceScanner;
 
 namespace GmsManager.Tests
 {

@@ -192,7 +192,7 @@ namespace GmsManager.BaseStatic
                 gesuchteZeichen.Add(offen);
                 gesuchteZeichen.Add(geschlossen);
                 char zeichen;
-                if (!FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.SourceScanner.KJCKNAIKEBDCPKMDOMNOCKCJMGPAEGMNDLDB(zeile, SpecialCharactesInDerZeile, QuotesPaareInDerZeile, ref position, out zeichen, gesuchteZeichen, '\n'))
+                if (!SourceAnalysis.SourceScanner.KJCKNAIKEBDCPKMDOMNOCKCJMGPAEGMNDLDB(zeile, SpecialCharactesInDerZeile, QuotesPaareInDerZeile, ref position, out zeichen, gesuchteZeichen, '\n'))
                     return start;
                 if (zeichen == offen)
                 {
@@ -335,7 +335,7 @@ namespace GmsManager.BaseStatic
             oeffnendeKlammern.Add('(');
             oeffnendeKlammern.Add('[');
             oeffnendeKlammern.Add('{');
-            if (!FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.SourceScanner.KJCKNAIKEBDCPKMDOMNOCKCJMGPAEGMNDLDB(zeile, SpecialCharactesInDerZeile, QuotesPaareInDerZeile, ref start, out offen, oeffnendeKlammern, '\n'))
+            if (!SourceAnalysis.SourceScanner.KJCKNAIKEBDCPKMDOMNOCKCJMGPAEGMNDLDB(zeile, SpecialCharactesInDerZeile, QuotesPaareInDerZeile, ref start, out offen, oeffnendeKlammern, '\n'))
                 return 0;
             geschlossen = KlammerPaare[offen];
             return FindClosingBracket(zeile, SpecialCharactesInDerZeile, QuotesPaareInDerZeile, offset, start, offen, geschlossen, ref ebene, ref klammern, ref maxEbene);
@@ -352,7 +352,7 @@ namespace GmsManager.BaseStatic
             offen = '(';
             geschlossen = ')';
             maxEbene = 0;
-            int start = FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.SourceScanner.LastPositionOfAny(zeile, new char[] { ')', ']', '}' });
+            int start = SourceAnalysis.SourceScanner.LastPositionOfAny(zeile, new char[] { ')', ']', '}' });
             if (start < 0)
                 return 0;
             geschlossen = zeile[start];

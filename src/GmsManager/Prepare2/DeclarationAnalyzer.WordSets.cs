@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using GmsManager;
 using PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF;
 
-namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
+namespace SourceAnalysis
 {
     internal partial class DeclarationAnalyzer
     {

@@ -6,7 +6,7 @@ using Einstellungen = GmsManager.SteuerungsDateiInformationenStruct;
 using AnalyseUebergabe = IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab;
 using AnalyseDatei = IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab;
 
-namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
+namespace SourceAnalysis
 {
     /// <summary>
     /// Analysiert eine Deklaration (Systemname, Deklarationssymbole, Set-Definitionen, Elemente und Beschreibungen).

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 
-namespace FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK
+namespace SourceAnalysis
 {
     internal class SourceScanner : IDisposable
     {
