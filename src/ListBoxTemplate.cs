@@ -30,13 +30,13 @@ partial class ListBoxTemplate
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal void Initialize(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm scroller, bool isPopup, GaldalorManager.ListBoxTyp type)
+	internal void Initialize(AppShell.MainForm scroller, bool isPopup, GaldalorManager.ListBoxTyp type)
 	{
 		DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = scroller;
 		MJLHLEGNBEMNAAJAGPADMCGHICAFENGJBHGO = type;
 		// The list box must exist before the scrollbar, which is built around it.
 		AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM = new DrawableListBox(scroller, this, isPopup);
-		ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.VerticalScrollBarControl(AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM);
+		ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA = new AppShell.VerticalScrollBarControl(AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM);
 		ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Width = _scrollBarWidth;
 		ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Scroll += new System.EventHandler<ScrollEventArgs>(_vScrollBar_Scroll);
 		ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.TextInput += new System.EventHandler<TextInputEventArgs>(_vScrollBar_TextInput);
@@ -73,7 +73,7 @@ partial class ListBoxTemplate
 		{
 			// Errors are logged rather than rethrown so a failing handler does not break event
 			// dispatch.
-			HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12800", Severity.Normal, false);
+			AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12800", Severity.Normal, false);
 		}
 	}
 
@@ -89,7 +89,7 @@ partial class ListBoxTemplate
 		}
 		catch (Exception ex)
 		{
-			HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error LB1081", Severity.Normal, false);
+			AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error LB1081", Severity.Normal, false);
 		}
 	}
 
@@ -104,7 +104,7 @@ partial class ListBoxTemplate
 		}
 		catch (Exception ex)
 		{
-			HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error LB1082", Severity.Normal, false);
+			AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error LB1082", Severity.Normal, false);
 		}
 	}
 

@@ -10,9 +10,9 @@ namespace BELLEMEX
     /// </summary>
     internal class GmsManagerPrepare
     {
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm Manager;
+        internal AppShell.MainForm Manager;
 
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker worker;
+        private AppShell.TimedWorker worker;
         private bool removedSelectedDimension;
         private bool isFiltered;
         private bool isVariableOrEquation;
@@ -89,7 +89,7 @@ namespace BELLEMEX
         /// Takes over the settings and data of the source.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void LoadSettings(SymbolViews.SymbolViewData source, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker backgroundWorker)
+        private void LoadSettings(SymbolViews.SymbolViewData source, AppShell.TimedWorker backgroundWorker)
         {
             worker = backgroundWorker;
             valueCount = source.JKOJHDEHNLLDAELNENCEJAEAJHEBDJGGOCLC;
@@ -239,7 +239,7 @@ namespace BELLEMEX
             // Beyond one million entries a sort sized by the largest record number is used; it
             // needs part.Max() + 1 buckets, so the record numbers must be non-negative.
             if (part.Length > 1000000)
-                part = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.RecordSort.LNNGLOAGMDNGLBMFCHMHMIJONMIDBIGNLGDK(part, part.Max() + 1);
+                part = AppShell.RecordSort.LNNGLOAGMDNGLBMFCHMHMIJONMIDBIGNLGDK(part, part.Max() + 1);
             else
                 Array.Sort(part);
 
@@ -328,9 +328,9 @@ namespace BELLEMEX
             }
 
             if (!isVariableOrEquation)
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.RecordSort.LCGKIIFIFLILMDEPPNLPOPCFGJEMDHGKJOFP(worker, keys, columnCount, valueDimension, true, sizes, ref ColumnOrder);
+                AppShell.RecordSort.LCGKIIFIFLILMDEPPNLPOPCFGJEMDHGKJOFP(worker, keys, columnCount, valueDimension, true, sizes, ref ColumnOrder);
             else
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.RecordSort.OMCANBPCCGDDGCNAPAELLHHILGHJADLNDHJF(worker, keys, columnCount, valueDimension, true, sizes, ref ColumnOrder, -1);
+                AppShell.RecordSort.OMCANBPCCGDDGCNAPAELLHHILGHJADLNDHJF(worker, keys, columnCount, valueDimension, true, sizes, ref ColumnOrder, -1);
 
             if (worker != null && worker.CancellationPending)
                 return;
@@ -346,7 +346,7 @@ namespace BELLEMEX
         /// This is the entry point. It prepares records, rows and columns for the calculation.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal GmsManager.ErrorType Prepare(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm manager, SymbolViews.SymbolViewData source)
+        internal GmsManager.ErrorType Prepare(AppShell.MainForm manager, SymbolViews.SymbolViewData source)
         {
             bool isIdentity;
             Manager = manager;
@@ -695,7 +695,7 @@ namespace BELLEMEX
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 24100", GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 24100", GmsManager.Severity.Normal, false);
                 return GmsManager.ErrorType.CalculationError;
             }
 
@@ -723,22 +723,22 @@ namespace BELLEMEX
                     if (isVariableOrEquation)
                     {
                         if (hasElementMapping)
-                            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.RecordSort.OMCANBPCCGDDGCNAPAELLHHILGHJADLNDHJF(worker, ExpandByValues(keys, dimensionList, count), directionData, dimensionList, count, valueDimension + (isVariableOrEquation ? 1 : 0), kind == GmsManager.ColumnRowsBoth.Col, keySizes, ref records, upLoInfo != null && upLoInfo.ColOderRow == kind ? -upLoInfo.bratezaLMUpPos - 1 : -1);
+                            AppShell.RecordSort.OMCANBPCCGDDGCNAPAELLHHILGHJADLNDHJF(worker, ExpandByValues(keys, dimensionList, count), directionData, dimensionList, count, valueDimension + (isVariableOrEquation ? 1 : 0), kind == GmsManager.ColumnRowsBoth.Col, keySizes, ref records, upLoInfo != null && upLoInfo.ColOderRow == kind ? -upLoInfo.bratezaLMUpPos - 1 : -1);
                         else
-                            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.RecordSort.OMCANBPCCGDDGCNAPAELLHHILGHJADLNDHJF(worker, ExpandByValues(keys, dimensionList, count), count, valueDimension, kind == GmsManager.ColumnRowsBoth.Col, keySizes, ref records, upLoInfo != null && upLoInfo.ColOderRow == kind ? -upLoInfo.bratezaLMUpPos - 1 : -1);
+                            AppShell.RecordSort.OMCANBPCCGDDGCNAPAELLHHILGHJADLNDHJF(worker, ExpandByValues(keys, dimensionList, count), count, valueDimension, kind == GmsManager.ColumnRowsBoth.Col, keySizes, ref records, upLoInfo != null && upLoInfo.ColOderRow == kind ? -upLoInfo.bratezaLMUpPos - 1 : -1);
                     }
                     else if (hasElementMapping)
                     {
-                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.RecordSort.LCGKIIFIFLILMDEPPNLPOPCFGJEMDHGKJOFP(worker, keys, directionData, dimensionList, count, valueDimension, kind == GmsManager.ColumnRowsBoth.Col, keySizes, ref records);
+                        AppShell.RecordSort.LCGKIIFIFLILMDEPPNLPOPCFGJEMDHGKJOFP(worker, keys, directionData, dimensionList, count, valueDimension, kind == GmsManager.ColumnRowsBoth.Col, keySizes, ref records);
                     }
                     else
                     {
-                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.RecordSort.LCGKIIFIFLILMDEPPNLPOPCFGJEMDHGKJOFP(worker, keys, count, valueDimension, kind == GmsManager.ColumnRowsBoth.Col, keySizes, ref records);
+                        AppShell.RecordSort.LCGKIIFIFLILMDEPPNLPOPCFGJEMDHGKJOFP(worker, keys, count, valueDimension, kind == GmsManager.ColumnRowsBoth.Col, keySizes, ref records);
                     }
                 }
                 catch (Exception ex)
                 {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 24103", GmsManager.Severity.Normal, false);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 24103", GmsManager.Severity.Normal, false);
                     return GmsManager.ErrorType.CalculationError;
                 }
 
@@ -755,13 +755,13 @@ namespace BELLEMEX
                 }
                 catch (Exception ex)
                 {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 24104", GmsManager.Severity.Normal, false);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 24104", GmsManager.Severity.Normal, false);
                     return GmsManager.ErrorType.CalculationError;
                 }
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 24101", GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 24101", GmsManager.Severity.Normal, false);
                 return GmsManager.ErrorType.CalculationError;
             }
 
@@ -808,7 +808,7 @@ namespace BELLEMEX
         /// Prepares the record index and the rows of the source.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void PrepareRowIndex(SymbolViews.SymbolViewData source, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker backgroundWorker)
+        internal void PrepareRowIndex(SymbolViews.SymbolViewData source, AppShell.TimedWorker backgroundWorker)
         {
             // Without this data of the source there is nothing to prepare and all fields stay
             // unchanged.
@@ -884,9 +884,9 @@ namespace BELLEMEX
                     continue;
 
                 if (isAscending)
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.RecordSort.IOCMNJNIEBAGJFGIMJMINHHAGOPNOANPCLPB(values, ref order);
+                    AppShell.RecordSort.IOCMNJNIEBAGJFGIMJMINHHAGOPNOANPCLPB(values, ref order);
                 else
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.RecordSort.NGAOCOMDIKMLGPLDFJBBKHNCKPEJKPMADINL(values, ref order);
+                    AppShell.RecordSort.NGAOCOMDIKMLGPLDFJBBKHNCKPEJKPMADINL(values, ref order);
             }
         }
 

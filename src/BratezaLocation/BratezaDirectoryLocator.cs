@@ -18,7 +18,7 @@ namespace GmsManagerPrepare.Dialogs {
         }
         
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        private string SelectBratezaDirectory(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm form) {
+        private string SelectBratezaDirectory(AppShell.MainForm form) {
             if (Base.FileSystem == FileSystemEnum.Windows) {
                 OpenFileDialog fileDialog = new OpenFileDialog();
                 fileDialog.Filters.Add(new FileFilter("brateza.exe", new string[] {
@@ -30,7 +30,7 @@ namespace GmsManagerPrepare.Dialogs {
                 // Checked again after the dialog, since the file may have been removed or the
                 // dialog may not enforce CheckFileExists on every platform.
                 if (!File.Exists(fileDialog.FileName)) {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, ("The selected path\r\n" + (Path.GetDirectoryName(fileDialog.FileName) + ("\r\ndoes not contain the file " + ((Base.FileSystem == FileSystemEnum.Windows) ? "brateza.exe" : "brateza") + ".\r\n\r\n Please choose the brateza installation folder."))), Severity.critical, true);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, ("The selected path\r\n" + (Path.GetDirectoryName(fileDialog.FileName) + ("\r\ndoes not contain the file " + ((Base.FileSystem == FileSystemEnum.Windows) ? "brateza.exe" : "brateza") + ".\r\n\r\n Please choose the brateza installation folder."))), Severity.critical, true);
                     return null;
                 }
                 return Path.GetDirectoryName(fileDialog.FileName);
@@ -40,14 +40,14 @@ namespace GmsManagerPrepare.Dialogs {
                 return null;
             }
             if (!Directory.Exists(folderDialog.Directory) || !File.Exists(Path.Combine(folderDialog.Directory, (Base.FileSystem == FileSystemEnum.Windows) ? "brateza.exe" : "brateza"))) {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, ("The selected path\r\n" + (folderDialog.Directory + ("\r\ndoes not contain the file " + ((Base.FileSystem == FileSystemEnum.Windows) ? "brateza.exe" : "brateza") + ".\r\n\r\n Please choose the brateza installation folder."))), Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, ("The selected path\r\n" + (folderDialog.Directory + ("\r\ndoes not contain the file " + ((Base.FileSystem == FileSystemEnum.Windows) ? "brateza.exe" : "brateza") + ".\r\n\r\n Please choose the brateza installation folder."))), Severity.critical, true);
                 return null;
             }
             return folderDialog.Directory;
         }
         
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        internal ErrorType ChooseFolder(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm form, ref string directory, bool checkVersion) {
+        internal ErrorType ChooseFolder(AppShell.MainForm form, ref string directory, bool checkVersion) {
             try {
                 string selected = SelectBratezaDirectory(form);
                 if (selected == null) {
@@ -66,13 +66,13 @@ namespace GmsManagerPrepare.Dialogs {
                 }
                 else {
                     if (HasCompileMenu(form) && form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.MEAHFEJJIKAGOJFFHGCLKABMLELMCLEOLCEA.compileOhneCallRadioButton.Checked) {
-                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Info: The BRATEZA system you selected, is not the most recent.\r\nNewer versions (24.6.1 or above) can use multipass = 2.\r\nGMS-Manager can still be used perfectly.\r\nBut during it updates errors automatically,\r\nmultipass = 2 allows the GMS-Manager to ignore $call-statements.\r\nIf you like to use this advantage, please update your brateza system to 24.6.1 or higher.", Severity.critical, true);
+                        AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Info: The BRATEZA system you selected, is not the most recent.\r\nNewer versions (24.6.1 or above) can use multipass = 2.\r\nGMS-Manager can still be used perfectly.\r\nBut during it updates errors automatically,\r\nmultipass = 2 allows the GMS-Manager to ignore $call-statements.\r\nIf you like to use this advantage, please update your brateza system to 24.6.1 or higher.", Severity.critical, true);
                     }
                     DisableSkipCall(form);
                 }
             }
             catch (Exception ex) {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error defining BRATEZA system directory", Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error defining BRATEZA system directory", Severity.critical, true);
                 return ErrorType.FileError;
             }
             return ErrorType.none;
@@ -82,14 +82,14 @@ namespace GmsManagerPrepare.Dialogs {
         /// Each level can be null while the form is still being built. All menu access in this
         /// class goes through this guard.
         /// </summary>
-        private bool HasCompileMenu(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm form) {
+        private bool HasCompileMenu(AppShell.MainForm form) {
             return form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH != null
                 && form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL != null
                 && form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.MEAHFEJJIKAGOJFFHGCLKABMLELMCLEOLCEA != null;
         }
         
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        private void UpdateSkipCallToolItem(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm form) {
+        private void UpdateSkipCallToolItem(AppShell.MainForm form) {
             if (!HasCompileMenu(form)) {
                 return;
             }
@@ -98,7 +98,7 @@ namespace GmsManagerPrepare.Dialogs {
         }
         
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        private void DisableSkipCall(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm form) {
+        private void DisableSkipCall(AppShell.MainForm form) {
             UpdateSkipCallToolItem(form);
             // With no compile menu, or the option already greyed out, only the stored mode is
             // reset to compiling with calls; the menu is left alone.
@@ -116,7 +116,7 @@ namespace GmsManagerPrepare.Dialogs {
         }
         
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        private void EnableSkipCall(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm form, bool notify) {
+        private void EnableSkipCall(AppShell.MainForm form, bool notify) {
             UpdateSkipCallToolItem(form);
             // Captured before anything changes, so the notice below appears only when compiling
             // without calls was not already the mode.
@@ -132,12 +132,12 @@ namespace GmsManagerPrepare.Dialogs {
                 GmsManager.BaseUni.SteuerungsDateiInformationen.instantCompileMode = InstantCompileMode.CompileOhneCall;
             }
             if (notify && !wasActive) {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Info: The default compile option is activated now.\r\nThe program will compile automatically after typing, but $Call-Statements will only be executed when you run the BRATEZA-job.", Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Info: The default compile option is activated now.\r\nThe program will compile automatically after typing, but $Call-Statements will only be executed when you run the BRATEZA-job.", Severity.critical, true);
             }
         }
         
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        private ErrorType FindBratezaDirectoryOnUnix(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm form, ref string directory) {
+        private ErrorType FindBratezaDirectoryOnUnix(AppShell.MainForm form, ref string directory) {
             string libraryDirectory = null;
             string[] directories = new string[0];
             if (Environment.GetEnvironmentVariable("PATH") != null) {
@@ -187,7 +187,7 @@ namespace GmsManagerPrepare.Dialogs {
                 return ErrorType.none;
             }
             if (string.Compare(Path.GetFullPath(libraryDirectory), Path.GetFullPath(libraryDirectory), true) != 0) {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, ("Warning: Found BRATEZA system directory " + (Path.GetFullPath(libraryDirectory) + (" in PATH and a different one in (DY)LD_LIBRARY_PATH " + (Path.GetFullPath(libraryDirectory) + "). The latter is ignored.")))), Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, ("Warning: Found BRATEZA system directory " + (Path.GetFullPath(libraryDirectory) + (" in PATH and a different one in (DY)LD_LIBRARY_PATH " + (Path.GetFullPath(libraryDirectory) + "). The latter is ignored.")))), Severity.critical, true);
                 return ErrorType.none;
             }
             directory = libraryDirectory;
@@ -195,7 +195,7 @@ namespace GmsManagerPrepare.Dialogs {
         }
         
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        private ErrorType FindBratezaDirectoryInRegistry(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm form, ref string directory) {
+        private ErrorType FindBratezaDirectoryInRegistry(AppShell.MainForm form, ref string directory) {
             // The current user's key takes precedence over the machine-wide class registration.
             RegistryKey key = Registry.CurrentUser.OpenSubKey("brateza.location");
             if (key == null) {
@@ -208,7 +208,7 @@ namespace GmsManagerPrepare.Dialogs {
         }
         
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        internal ErrorType LocateBratezaDirectory(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm form, ref string directory) {
+        internal ErrorType LocateBratezaDirectory(AppShell.MainForm form, ref string directory) {
             try {
                 if ((Base.FileSystem == FileSystemEnum.Windows)) {
                     FindBratezaDirectoryInRegistry(form, ref directory);
@@ -231,7 +231,7 @@ namespace GmsManagerPrepare.Dialogs {
             }
             string foundDirectory = directory;
             if (HasCompileMenu(form) && form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.MEAHFEJJIKAGOJFFHGCLKABMLELMCLEOLCEA.compileOhneCallRadioButton.Checked) {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, ("The BRATEZA system could be found automatically:\r\n(" + (foundDirectory + ")\r\n\r\nInfo: This version is not the most recent. Newer versions (24.6.1 or above) can use multipass = 2.\r\nGMS-Manager can still be used perfectly.\r\nBut during it updates errors automatically,\r\nmultipass = 2 allows the GMS-Manager to ignore $call-statements.\r\nIf you like to use this advantage, please update your brateza system to 24.6.1 or higher.")), Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, ("The BRATEZA system could be found automatically:\r\n(" + (foundDirectory + ")\r\n\r\nInfo: This version is not the most recent. Newer versions (24.6.1 or above) can use multipass = 2.\r\nGMS-Manager can still be used perfectly.\r\nBut during it updates errors automatically,\r\nmultipass = 2 allows the GMS-Manager to ignore $call-statements.\r\nIf you like to use this advantage, please update your brateza system to 24.6.1 or higher.")), Severity.critical, true);
             }
             DisableSkipCall(form);
             return ErrorType.none;

@@ -292,7 +292,7 @@ namespace Charting
             {
                 // A failure is reported and not rethrown, so the event handler never throws to its
                 // caller.
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error SP1081", this, GmsManager.Severity.Normal);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error SP1081", this, GmsManager.Severity.Normal);
             }
         }
 

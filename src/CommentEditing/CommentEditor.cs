@@ -112,7 +112,7 @@ namespace CommentEditing
                 }
                 catch (Exception ex)
                 {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error saving changes for selected comments", GmsManager.Severity.critical);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error saving changes for selected comments", GmsManager.Severity.critical);
                 }
             }
 
@@ -130,7 +130,7 @@ namespace CommentEditing
                 }
                 catch (Exception ex)
                 {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error CM1087", GmsManager.Severity.Normal);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error CM1087", GmsManager.Severity.Normal);
                 }
                 // Closing runs in its own try block so the form is still closed when clearing the
                 // editing state or notifying the manager throws.
@@ -140,7 +140,7 @@ namespace CommentEditing
                 }
                 catch (Exception ex)
                 {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error CM1088", GmsManager.Severity.Normal, false);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error CM1088", GmsManager.Severity.Normal, false);
                 }
             }
 
@@ -202,7 +202,7 @@ namespace CommentEditing
                 }
                 catch (Exception ex)
                 {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error CM1088", GmsManager.Severity.Normal);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error CM1088", GmsManager.Severity.Normal);
                 }
             }
 

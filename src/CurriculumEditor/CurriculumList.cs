@@ -51,7 +51,7 @@ namespace CurriculumEditor
          {
             // Errors are logged rather than thrown, so a failure in one event does not break the
             // control.
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15709", GmsManager.Severity.Normal, false);
+            AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15709", GmsManager.Severity.Normal, false);
          }
       }
 
@@ -66,7 +66,7 @@ namespace CurriculumEditor
          }
          catch (System.Exception ex)
          {
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "TV1083", GmsManager.Severity.Normal, false);
+            AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "TV1083", GmsManager.Severity.Normal, false);
          }
          base.OnLostFocus(e);
       }
@@ -145,7 +145,7 @@ namespace CurriculumEditor
          }
          catch (System.Exception ex)
          {
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15710", GmsManager.Severity.Normal, false);
+            AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15710", GmsManager.Severity.Normal, false);
          }
       }
 
@@ -190,7 +190,7 @@ namespace CurriculumEditor
          }
          catch (System.Exception ex)
          {
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 13609", GmsManager.Severity.Normal, false);
+            AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 13609", GmsManager.Severity.Normal, false);
          }
       }
 
@@ -247,7 +247,7 @@ namespace CurriculumEditor
          }
          catch (System.Exception ex)
          {
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15711", GmsManager.Severity.Normal, false);
+            AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15711", GmsManager.Severity.Normal, false);
          }
       }
 

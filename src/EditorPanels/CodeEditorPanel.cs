@@ -112,7 +112,7 @@ namespace EditorPanels
             }
             catch (Exception objectToLog)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(objectToLog, "Error 14800ba", this, Severity.Normal);
+                AppShell.ErrorLog.bdt(objectToLog, "Error 14800ba", this, Severity.Normal);
             }
             // Reached only after an exception; the highlight is cleared as in GetWordTypeAt.
             this.editorView.HighlightedWordPosition = null;
@@ -205,7 +205,7 @@ namespace EditorPanels
             }
             catch (Exception exception)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(exception, "Error 14800b", this, Severity.Normal);
+                AppShell.ErrorLog.bdt(exception, "Error 14800b", this, Severity.Normal);
             }
             // Every path that finds neither a file nor a symbol, including an exception, clears
             // the highlight so no stale underline remains.

@@ -89,7 +89,7 @@ namespace EditorViews
             }
             catch (Exception ex_2)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex_2, "Error 14906", MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA(), GmsManager.Severity.Normal);
+                AppShell.ErrorLog.bdt(ex_2, "Error 14906", MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA(), GmsManager.Severity.Normal);
             }
         }
         protected override void OnMouseLeave(Eto.Forms.MouseEventArgs a)
@@ -104,7 +104,7 @@ namespace EditorViews
             }
             catch (Exception ex_1)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex_1, "Error 14911", MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA(), GmsManager.Severity.Normal);
+                AppShell.ErrorLog.bdt(ex_1, "Error 14911", MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA(), GmsManager.Severity.Normal);
             }
         }
         protected override void OnMouseWheel(Eto.Forms.MouseEventArgs a)
@@ -128,7 +128,7 @@ namespace EditorViews
             }
             catch (Exception ex_1)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex_1, "Error 14912", MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA(), GmsManager.Severity.Normal);
+                AppShell.ErrorLog.bdt(ex_1, "Error 14912", MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA(), GmsManager.Severity.Normal);
             }
         }
         protected override void OnPaint(Eto.Forms.PaintEventArgs a)
@@ -144,7 +144,7 @@ namespace EditorViews
             {
                 // Paint can fail on every repaint, so only the first failure after a good paint is
                 // logged; later ones are swallowed until a paint succeeds.
-                if (DEKFCJMCOGMGAGNJOPKHICICLAJJCMHKPONP == GmsManager.ErrorType.none) { DEKFCJMCOGMGAGNJOPKHICICLAJJCMHKPONP = GmsManager.ErrorType.EventError; HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdv(ex_1, "Error 14913", MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA(), GmsManager.Severity.Normal, false); }
+                if (DEKFCJMCOGMGAGNJOPKHICICLAJJCMHKPONP == GmsManager.ErrorType.none) { DEKFCJMCOGMGAGNJOPKHICICLAJJCMHKPONP = GmsManager.ErrorType.EventError; AppShell.ErrorLog.bdv(ex_1, "Error 14913", MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA(), GmsManager.Severity.Normal, false); }
             }
         }
         protected override void OnGotFocus(EventArgs a)
@@ -155,7 +155,7 @@ namespace EditorViews
             }
             catch (Exception ex_1)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex_1, "Error 15100", MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA(), GmsManager.Severity.Normal);
+                AppShell.ErrorLog.bdt(ex_1, "Error 15100", MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA(), GmsManager.Severity.Normal);
             }
         }
         protected override void OnSizeChanged(EventArgs a)
@@ -175,7 +175,7 @@ namespace EditorViews
             }
             catch (Exception ex_1)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex_1, "Error 14915", MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA(), GmsManager.Severity.Normal);
+                AppShell.ErrorLog.bdt(ex_1, "Error 14915", MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA(), GmsManager.Severity.Normal);
             }
         }
     }

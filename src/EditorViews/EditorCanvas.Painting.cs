@@ -19,7 +19,7 @@ namespace EditorViews
       }
       catch (System.Exception ex)
       {
-        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error TB1071", GmsManager.Severity.Normal);
+        AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error TB1071", GmsManager.Severity.Normal);
       }
     }
 
@@ -33,7 +33,7 @@ namespace EditorViews
       }
       catch (System.Exception ex)
       {
-        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error TB1072", GmsManager.Severity.Normal);
+        AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error TB1072", GmsManager.Severity.Normal);
       }
     }
 
@@ -46,7 +46,7 @@ namespace EditorViews
       }
       catch (System.Exception ex)
       {
-        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error TB1073", GmsManager.Severity.Normal);
+        AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error TB1073", GmsManager.Severity.Normal);
       }
     }
 
@@ -60,7 +60,7 @@ namespace EditorViews
       if (CPJPCFOFFIOMIDDCJFHMBAGNDOOAJKIJGEPM == 0)
       {
         CPJPCFOFFIOMIDDCJFHMBAGNDOOAJKIJGEPM = errorCode;
-        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdv(exception, "Error T" + errorCode, this.MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA(), GmsManager.Severity.Normal, false);
+        AppShell.ErrorLog.bdv(exception, "Error T" + errorCode, this.MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA(), GmsManager.Severity.Normal, false);
       }
       // The code is returned whether or not it was reported.
       return errorCode;

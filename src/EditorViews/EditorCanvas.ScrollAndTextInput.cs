@@ -37,7 +37,7 @@ namespace EditorViews
             }
             catch (System.Exception e)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(e, "Error 14901", this.MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA(), GmsManager.Severity.Normal);
+                AppShell.ErrorLog.bdt(e, "Error 14901", this.MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA(), GmsManager.Severity.Normal);
             }
         }
 
@@ -63,7 +63,7 @@ namespace EditorViews
             }
             catch (System.Exception e)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(e, "Error 14902", this.MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA(), GmsManager.Severity.Normal);
+                AppShell.ErrorLog.bdt(e, "Error 14902", this.MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA(), GmsManager.Severity.Normal);
             }
         }
 
@@ -76,7 +76,7 @@ namespace EditorViews
             }
             catch (System.Exception e)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(e, "Error 15101", this.MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA(), GmsManager.Severity.Normal);
+                AppShell.ErrorLog.bdt(e, "Error 15101", this.MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA(), GmsManager.Severity.Normal);
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -90,7 +90,7 @@ namespace EditorViews
             }
             catch (System.Exception e)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(e, "Error 15103", this.MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA(), GmsManager.Severity.Normal);
+                AppShell.ErrorLog.bdt(e, "Error 15103", this.MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA(), GmsManager.Severity.Normal);
             }
         }
 
@@ -114,7 +114,7 @@ namespace EditorViews
             }
             catch (System.Exception e)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(e, "Error 15102", this.MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA(), GmsManager.Severity.Normal);
+                AppShell.ErrorLog.bdt(e, "Error 15102", this.MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA(), GmsManager.Severity.Normal);
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -139,7 +139,7 @@ namespace EditorViews
             }
             catch (System.Exception e)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(e, "Error 15104", this.MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA(), GmsManager.Severity.Normal);
+                AppShell.ErrorLog.bdt(e, "Error 15104", this.MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA(), GmsManager.Severity.Normal);
             }
         }
 
@@ -206,7 +206,7 @@ namespace EditorViews
             }
             catch (System.Exception e)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(e, "Error 14903", this.MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA(), GmsManager.Severity.Normal);
+                AppShell.ErrorLog.bdt(e, "Error 14903", this.MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA(), GmsManager.Severity.Normal);
             }
         }
     }

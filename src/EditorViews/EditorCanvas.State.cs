@@ -12,7 +12,7 @@ namespace EditorViews
     internal partial class EditorCanvas : Drawable
     {
 
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
+        internal AppShell.MainForm DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
         internal JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
         /// <summary>Path of the file shown.</summary>
         internal string LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC;
@@ -113,7 +113,7 @@ namespace EditorViews
         /// <summary>Logs an exception of the canvas under "Error " and its number.</summary>
         internal void JNLIBPPBFGDAGJDNLAOKEFFEBALCJPHFPHKD(System.Exception ex, int nummer)
         {
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex, "Error " + nummer, MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA(), Severity.Normal);
+            AppShell.ErrorLog.bdt(ex, "Error " + nummer, MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA(), Severity.Normal);
         }
         /// <summary>The lines of the document shown.</summary>
         internal IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher KBBAHHGCGKBPPLLKPEALBAKLEKAHNGMKECLO()

@@ -180,7 +180,7 @@ internal partial class EditorCanvas : Eto.Forms.Drawable
             }
              catch (System.Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt( ex, "Error 14904", MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA(), GaldalorManager.Severity.Normal ); 
+                AppShell.ErrorLog.bdt( ex, "Error 14904", MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA(), GaldalorManager.Severity.Normal ); 
             }
         
         }
@@ -229,7 +229,7 @@ internal partial class EditorCanvas : Eto.Forms.Drawable
                 // This failure is logged only when this member is set. Otherwise the exception is
                 // dropped without any record.
                 if( this.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH != null)
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt( ex, "Error 14905", MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA(), GaldalorManager.Severity.Normal ); 
+                    AppShell.ErrorLog.bdt( ex, "Error 14905", MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA(), GaldalorManager.Severity.Normal ); 
             }
 
 
@@ -262,7 +262,7 @@ internal partial class EditorCanvas : Eto.Forms.Drawable
             }
             catch (System.Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex, "Error 14908", MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA(), GaldalorManager.Severity.Normal );
+                AppShell.ErrorLog.bdt(ex, "Error 14908", MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA(), GaldalorManager.Severity.Normal );
             }
 
         }
@@ -291,7 +291,7 @@ internal partial class EditorCanvas : Eto.Forms.Drawable
             }
             catch (System.Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt( ex, "Error 14909", MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA(), GaldalorManager.Severity.Normal ); 
+                AppShell.ErrorLog.bdt( ex, "Error 14909", MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA(), GaldalorManager.Severity.Normal ); 
             }
         }
 

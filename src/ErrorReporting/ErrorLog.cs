@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 using System.Text;
 using Eto.Forms;
 using System.Collections.Generic;
-namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
+namespace AppShell
 {
     class ErrorLog
     {

@@ -72,11 +72,11 @@ namespace GmsManager
             if (error != ErrorType.none && !IstListingDatei)
             {
                 if (!LeseDatei(DateiName, out TextZeilen))
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, string.Concat("Error reading file ", DateiName, "."), Severity.critical, true);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, string.Concat("Error reading file ", DateiName, "."), Severity.critical, true);
                 // A failed read or interpretation is reported, but loading goes on with whatever
                 // lines were read.
                 if (ErsetzeTabulatoren(ref TextZeilen) != ErrorType.none)
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, string.Concat("Error interpreting file ", DateiName, "."), Severity.critical, true);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, string.Concat("Error interpreting file ", DateiName, "."), Severity.critical, true);
                 ZeilenBereinigen(ref TextZeilen);
                 // An empty file still gets one empty line, so later code that reads the last line
                 // always finds one.
@@ -119,7 +119,7 @@ namespace GmsManager
                 else
                 {
                     if (!LeseDatei(file, out TextZeilen))
-                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, string.Concat("Error reading file ", DateiName, "."), Severity.critical, true);
+                        AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, string.Concat("Error reading file ", DateiName, "."), Severity.critical, true);
                     if (TextZeilen.Count == 0)
                         TextZeilen.Add("");
                 }
@@ -200,7 +200,7 @@ namespace GmsManager
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex, "Error S1002", this, Severity.Normal);
+                AppShell.ErrorLog.bdt(ex, "Error S1002", this, Severity.Normal);
                 return ErrorType.EventError;
             }
             return ErrorType.none;

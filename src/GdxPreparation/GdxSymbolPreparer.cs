@@ -12,10 +12,10 @@ namespace ZALTARIA
     {
 
         #region Init-State-Block
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm environment;
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GdxLibraryCalls SourceGdx;
+        private AppShell.MainForm environment;
+        internal AppShell.GdxLibraryCalls SourceGdx;
 
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GdxLibraryCalls HCHDFEBDFBNKDPONBAFNCICEMNNMBCOFBFAL;
+        internal AppShell.GdxLibraryCalls HCHDFEBDFBNKDPONBAFNCICEMNNMBCOFBFAL;
         #endregion
 
         #region Methods
@@ -65,7 +65,7 @@ namespace ZALTARIA
             }
 
             String basePath = bdy(project, symbolName);
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GdxLibraryCalls reader = null;
+            AppShell.GdxLibraryCalls reader = null;
             // A per-symbol "~2.gdx" beside the model file replaces the source data for that
             // symbol. If it is missing, its reader cannot be created, or it fails to open, the
             // source file is used instead.
@@ -74,7 +74,7 @@ namespace ZALTARIA
             if (!useSource)
             {
                 String message = "";
-                reader = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GdxLibraryCalls(environment, ref message);
+                reader = new AppShell.GdxLibraryCalls(environment, ref message);
                 if (message != "")
                 {
                     useSource = true;
@@ -176,8 +176,8 @@ namespace ZALTARIA
             {
                 reader.Close();
                 reader.Free();
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.JLPIDHEIFAHIPGNFJBOKIGIOGCKMEEMDMJBK(environment, basePath + "~1.gdx");
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.JLPIDHEIFAHIPGNFJBOKIGIOGCKMEEMDMJBK(environment, basePath + "~2.gdx");
+                AppShell.PathTools.JLPIDHEIFAHIPGNFJBOKIGIOGCKMEEMDMJBK(environment, basePath + "~1.gdx");
+                AppShell.PathTools.JLPIDHEIFAHIPGNFJBOKIGIOGCKMEEMDMJBK(environment, basePath + "~2.gdx");
             }
             return ErrorType.none;
         }
@@ -390,7 +390,7 @@ namespace ZALTARIA
         /// failure.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-		internal ErrorType WriteSymbol(GdxPage a, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GdxLibraryCalls b, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GdxLibraryCalls c)
+		internal ErrorType WriteSymbol(GdxPage a, AppShell.GdxLibraryCalls b, AppShell.GdxLibraryCalls c)
         {
             SymbolViews.SymbolViewData symbolData;
             BratezaSymbolVereinfachtStruct bratezaSymbolStruct;
@@ -433,12 +433,12 @@ namespace ZALTARIA
             environment = a.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
             ls = a.MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ;
             s = "";
-            HCHDFEBDFBNKDPONBAFNCICEMNNMBCOFBFAL = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GdxLibraryCalls(environment, Base.sysDir, ref s);
+            HCHDFEBDFBNKDPONBAFNCICEMNNMBCOFBFAL = new AppShell.GdxLibraryCalls(environment, Base.sysDir, ref s);
             if (!string.IsNullOrEmpty(s))
             {
                 return ErrorType.FileError;
             }
-            SourceGdx = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GdxLibraryCalls(environment, Base.sysDir, ref s);
+            SourceGdx = new AppShell.GdxLibraryCalls(environment, Base.sysDir, ref s);
             if (!string.IsNullOrEmpty(s))
             {
                 return ErrorType.FileError;

@@ -51,7 +51,7 @@ namespace GmsDisplay
 			}
 			catch (Exception ex)
 			{
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bds(ex, "Error GV1081", this, Severity.Normal);
+				AppShell.ErrorLog.bds(ex, "Error GV1081", this, Severity.Normal);
 			}
 		}
 
@@ -207,7 +207,7 @@ namespace GmsDisplay
 			}
 			catch (Exception ex)
 			{
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bds(ex, "Error 2011", this, Severity.Normal);
+				AppShell.ErrorLog.bds(ex, "Error 2011", this, Severity.Normal);
 			}
 		}
 
@@ -234,7 +234,7 @@ namespace GmsDisplay
 			}
 			catch (Exception ex)
 			{
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bds(ex, "Error 12201", this, Severity.Normal);
+				AppShell.ErrorLog.bds(ex, "Error 12201", this, Severity.Normal);
 			}
 		}
 	}

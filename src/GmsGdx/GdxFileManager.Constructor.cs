@@ -12,7 +12,7 @@ namespace GmsGdx
         /// symbols of the open GDX files (by path), the tab strip of the files, the symbol pane,
         /// the tool panel and the layouts the grids of the selected page are placed in.
         /// </summary>
-        internal GdxFileManager(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm owner, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FileController controller)
+        internal GdxFileManager(AppShell.MainForm owner, AppShell.FileController controller)
         {
             this.Owner = owner;
             this.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH = controller;

@@ -49,7 +49,7 @@ namespace GmsGdx
         /// is selected or its symbol has no changes yet. The changes are kept per symbol, under
         /// the symbol of the values shown.
         /// </summary>
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.UndoHistory<VALDAREN.GdxTableGrid.ValueChangeStep> ShownSymbolHistory(out ZALTARIA.GdxPage page)
+        private AppShell.UndoHistory<VALDAREN.GdxTableGrid.ValueChangeStep> ShownSymbolHistory(out ZALTARIA.GdxPage page)
         {
             page = null;
             if (this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == null || !this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.TryGetValue(this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD, out page)
@@ -57,7 +57,7 @@ namespace GmsGdx
             {
                 return null;
             }
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.UndoHistory<VALDAREN.GdxTableGrid.ValueChangeStep> changes;
+            AppShell.UndoHistory<VALDAREN.GdxTableGrid.ValueChangeStep> changes;
             page.FPGFLGCAFPEDEJPPPAHBILPFAEJDLJGHHBHF.TryGetValue(page.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK, out changes);
             return changes;
         }

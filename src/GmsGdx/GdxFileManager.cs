@@ -10,9 +10,9 @@ namespace GmsGdx
 {
 	internal partial class GdxFileManager : IDisposable
     {
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm Owner;
+        internal AppShell.MainForm Owner;
         internal ZALTARIA.GdxToolPanel DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN;
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FileController KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
+        internal AppShell.FileController KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
         internal Button BMOANLPANKHIOPKGDJLJFCGBEKHMAEDINMHK;
         internal Button PCGHDAKIGFKKNPEMBOMNPIODPBLPIOHMCEPH;
         internal TableLayout GridLayout;
@@ -113,7 +113,7 @@ namespace GmsGdx
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error GD1081", Severity.Normal);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error GD1081", Severity.Normal);
             }
         }
 
@@ -163,7 +163,7 @@ namespace GmsGdx
             // The symbol pane stays hidden while the file is read and is shown again after
             // loading.
             this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL.Visible = false;
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.OOAKLBEOKKAMMPJAILJEBCOJFNCOHGLKOFCA(directory, filepath);
+            AppShell.PathTools.OOAKLBEOKKAMMPJAILJEBCOJFNCOHGLKOFCA(directory, filepath);
             ZALTARIA.GdxPage page = new ZALTARIA.GdxPage(this, filepath, errorType, refresh);
             PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GdxSymbolData reader = new PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GdxSymbolData(this.Owner, filepath, false, true, out readError);
             if (readError != ErrorType.none)
@@ -185,7 +185,7 @@ namespace GmsGdx
                 this.KGMNNAJPOCGLIBHGNILILGDHLPLJIOEBNGFH.Add(filepath, reader);
                 this.ALBLAJJDOMLPBCHOANKAOJOIKNHPBOIAMLEE.Add(filepath, reader.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN);
                 // The working copy, which added symbols and the UEL editor write to, starts as the file read.
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(this.Owner, filepath, page.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM);
+                AppShell.PathTools.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(this.Owner, filepath, page.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM);
                 page.Initialize(this.Owner, directory, reader);
                 this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.CHGJLFCBJPMALICBBDMGGOBAJLCPHHAOFMIB = filepath;
                 this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.Add(filepath, page);
@@ -357,7 +357,7 @@ namespace GmsGdx
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error GD1082", Severity.Normal);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error GD1082", Severity.Normal);
             }
         }
 
@@ -370,7 +370,7 @@ namespace GmsGdx
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12000", Severity.harmless, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12000", Severity.harmless, false);
             }
         }
 
@@ -487,7 +487,7 @@ namespace GmsGdx
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12001", Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12001", Severity.Normal, false);
             }
         }
 
@@ -554,7 +554,7 @@ namespace GmsGdx
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12002", Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12002", Severity.Normal, true);
             }
         }
 
@@ -576,7 +576,7 @@ namespace GmsGdx
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12003", Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12003", Severity.Normal, true);
             }
         }
 
@@ -596,7 +596,7 @@ namespace GmsGdx
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12001a", Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12001a", Severity.Normal, true);
             }
         }
 
@@ -617,7 +617,7 @@ namespace GmsGdx
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error saving image", Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error saving image", Severity.critical, true);
             }
         }
 
@@ -636,7 +636,7 @@ namespace GmsGdx
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15404", Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15404", Severity.Normal, true);
             }
         }
 
@@ -656,10 +656,10 @@ namespace GmsGdx
             NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab item = this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[oldpath];
             item.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD = newpath;
             // The temporary copy goes into the work directory under the new file name.
-            item.TempPath = Path.Combine(this.HMDLIAMAOAAKGFFHGGFDHEOJDLOHDLNHNLPP, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.GIPMDIJJMPPGOLLGHKEBKILNJDGONIOCDFGD(newpath));
-            string directory = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.CPMFEBEMCPGOGGFAOLLCNLMEKJJDFGPBIJBM(this.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.OBAMEEKHLLHKCCNIIBLHPDFMBKBOFCPAKIJF);
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.HBGGNFEKJJLBGGLPCEPLMLOMJJHHDCMNEBJI(directory, newpath);
-            string relativePath = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.OOAKLBEOKKAMMPJAILJEBCOJFNCOHGLKOFCA(directory, newpath);
+            item.TempPath = Path.Combine(this.HMDLIAMAOAAKGFFHGGFDHEOJDLOHDLNHNLPP, AppShell.PathTools.GIPMDIJJMPPGOLLGHKEBKILNJDGONIOCDFGD(newpath));
+            string directory = AppShell.PathTools.CPMFEBEMCPGOGGFAOLLCNLMEKJJDFGPBIJBM(this.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.OBAMEEKHLLHKCCNIIBLHPDFMBKBOFCPAKIJF);
+            AppShell.PathTools.HBGGNFEKJJLBGGLPCEPLMLOMJJHHDCMNEBJI(directory, newpath);
+            string relativePath = AppShell.PathTools.OOAKLBEOKKAMMPJAILJEBCOJFNCOHGLKOFCA(directory, newpath);
             item.JAFFBDHLCONNIIPKJGCDFDOBBFLJIHMCFOJG = relativePath;
             // The item is removed and added again so the list is keyed by the new path.
             this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.PMJHLDNCGHEEMGFGHEACFCOPHLOEDEJDCBNN(oldpath);

@@ -135,7 +135,7 @@ namespace GmsManager {
 					UpdatingData.BasicParent.LdaMasterContainer.LdaMaster.LdaMasterSlave.AktualisierungTimer.Enabled=true;
 				}
 			}catch(Exception Ex){
-					HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(Ex,"Error EA13608", Severity.Normal, false);
+					AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(Ex,"Error EA13608", Severity.Normal, false);
 			}
 		}
 		protected override void OnMouseLeave(MouseEventArgs e) {
@@ -146,7 +146,7 @@ namespace GmsManager {
 					AktualisierungTimer.Enabled=true;
 				}
 			}catch(Exception Ex){
-					HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(Ex,"Error EA13609", Severity.Normal, false);
+					AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(Ex,"Error EA13609", Severity.Normal, false);
 			}
 		}
 		protected override void OnMouseMove(MouseEventArgs e) {
@@ -158,7 +158,7 @@ namespace GmsManager {
 					AktualisierungTimer.Enabled=true;
 				}
 			}catch(Exception Ex){
-					HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(Ex,"Error 13604", Severity.Normal, false);
+					AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(Ex,"Error 13604", Severity.Normal, false);
 			}
 		}
 		internal override void UpdaterNeustart() {
@@ -171,7 +171,7 @@ namespace GmsManager {
 					PaintBeschriftung(aktx+TextEinrueckung(), Vorlagenausmass(), InhaltsBreite, akt==".*"?"All":akt, istMarkiert, akt==HoverText, false, null);
 					aktx=aktx+InhaltsBreite+AnzeigenTextOffset();
 				}catch(Exception Ex){
-					HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(Ex,"Error P1002", Severity.Normal, false);
+					AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(Ex,"Error P1002", Severity.Normal, false);
 				}
 			}
 		}
@@ -187,7 +187,7 @@ namespace GmsManager {
 				// Only the first paint failure in a row is logged. A later successful paint resets
 				// the state.
 				if (FehlerStatus==ErrorType.none) {
-					HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(Ex,"Error Ext1001", Severity.Normal, false);
+					AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(Ex,"Error Ext1001", Severity.Normal, false);
 					FehlerStatus=ErrorType.PaintError;
 				}
 			}

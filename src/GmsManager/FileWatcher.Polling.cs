@@ -8,7 +8,7 @@ using ErrorEventArgs = GmsManager.ErrorEventArgs;
 using NotifyFilters = GmsManager.NotifyFilters;
 using WatcherChangeTypes = GmsManager.WatcherChangeTypes;
 
-namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
+namespace AppShell
 {
     internal partial class FileWatcher
     {

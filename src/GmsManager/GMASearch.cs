@@ -232,7 +232,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         /// Here the tooltip separator " \t " and the row separator " / " are both 3 chars long. A
         /// row therefore has the same length in both texts plus the trailing "\n".
         /// </summary>
-        private Boolean JGPCBGLHFIKDILIFHPCEPELLLNFEHLFJJNDI(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker BackGroundWorker, ref DoWorkEventArgs B, List<string> AlleStarKeysString, int[] SignprovodersLength, Int32 CGETyp, int[][] Combisearch, out string[] SearchStringsFortheReplaceData, out string SignWithListcombination, out List<int> ZeileColList)
+        private Boolean JGPCBGLHFIKDILIFHPCEPELLLNFEHLFJJNDI(AppShell.TimedWorker BackGroundWorker, ref DoWorkEventArgs B, List<string> AlleStarKeysString, int[] SignprovodersLength, Int32 CGETyp, int[][] Combisearch, out string[] SearchStringsFortheReplaceData, out string SignWithListcombination, out List<int> ZeileColList)
         {
             SearchStringsFortheReplaceData = new string[Combisearch[0].Length];
 
@@ -286,7 +286,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         /// with " / " (3 chars). Offsets into the tooltip text must therefore be rebuilt from the
         /// row text lengths.
         /// </summary>
-        private Boolean HHDPEFOOOAADIDGCILNIHDCBKGAGPBIKDFBK(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker BackGroundWorker, ref DoWorkEventArgs B, string[][] Combi, out string[] SearchStringsFortheReplaceData, out string SignWithListcombination, out List<int> ZeileColList)
+        private Boolean HHDPEFOOOAADIDGCILNIHDCBKGAGPBIKDFBK(AppShell.TimedWorker BackGroundWorker, ref DoWorkEventArgs B, string[][] Combi, out string[] SearchStringsFortheReplaceData, out string SignWithListcombination, out List<int> ZeileColList)
         {
             StringBuilder TooltipStringbilder = new StringBuilder();
 
@@ -339,7 +339,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         }
 
 
-        private Boolean DBPCNBEKLIJGIFMCGPOJFCAJKMMBDBPFPOFP(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker BackGroundWorker, ref DoWorkEventArgs B, string curElemntFilename, string SignWithListcombination, string[] SearchStringsFortheReplaceData, List<int> AnzahlZeichenKumuliert, int ErsteZeile, int WertIndex)
+        private Boolean DBPCNBEKLIJGIFMCGPOJFCAJKMMBDBPFPOFP(AppShell.TimedWorker BackGroundWorker, ref DoWorkEventArgs B, string curElemntFilename, string SignWithListcombination, string[] SearchStringsFortheReplaceData, List<int> AnzahlZeichenKumuliert, int ErsteZeile, int WertIndex)
         {
             // This overload passes an empty id string and no symbol names.
             return DBPCNBEKLIJGIFMCGPOJFCAJKMMBDBPFPOFP(BackGroundWorker, ref B, "", curElemntFilename, SignWithListcombination, SearchStringsFortheReplaceData, (string[])null, AnzahlZeichenKumuliert, ErsteZeile, WertIndex);
@@ -349,7 +349,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         /// to its row through the cumulative row starts. AnzahlZeichenKumuliert must hold one start
         /// per row, in ascending order, matching SignWithListcombination.
         /// </summary>
-        private Boolean DBPCNBEKLIJGIFMCGPOJFCAJKMMBDBPFPOFP(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker BackGroundWorker, ref DoWorkEventArgs B, string curElemIdstring, string curElemntFilename, string SignWithListcombination, string[] SearchStringsFortheReplaceData, string[] GDXSymbolname, List<int> AnzahlZeichenKumuliert, int ErsteZeile, int WertIndex)
+        private Boolean DBPCNBEKLIJGIFMCGPOJFCAJKMMBDBPFPOFP(AppShell.TimedWorker BackGroundWorker, ref DoWorkEventArgs B, string curElemIdstring, string curElemntFilename, string SignWithListcombination, string[] SearchStringsFortheReplaceData, string[] GDXSymbolname, List<int> AnzahlZeichenKumuliert, int ErsteZeile, int WertIndex)
         {
             if (BackGroundWorker.CancellationPending)
             {
@@ -427,7 +427,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
             return true;
         }
 
-        private Boolean FMFACFPJCAONLNADPLHAAOMJAALIJIGONMPK(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker BackGroundWorker, ref DoWorkEventArgs B, SymbolValues.SymbolValueTable TMPGMAS, int CurrentTyp, int indexparam, int SeachSymboliVarName)
+        private Boolean FMFACFPJCAONLNADPLHAAOMJAALIJIGONMPK(AppShell.TimedWorker BackGroundWorker, ref DoWorkEventArgs B, SymbolValues.SymbolValueTable TMPGMAS, int CurrentTyp, int indexparam, int SeachSymboliVarName)
         {
 
             int[][] Combi = TMPGMAS.IBDADGJLMLEAAJMIDOKEOLBEFGAEHPDEIEHN(ColumnRowsBoth.Row, CurrentTyp, indexparam, SeachSymboliVarName, ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ, ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.BMJLLGEAACIPBLCCGDBHMHFHMJMNGNNCJFCA, OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC);

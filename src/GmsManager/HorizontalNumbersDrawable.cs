@@ -55,7 +55,7 @@ namespace GmsManager {
 					}
 				}
 			} catch (Exception error) {
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(error, "Error ZB1001", GmsManager.Severity.Normal, false);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(error, "Error ZB1001", GmsManager.Severity.Normal, false);
 			}
 		}
 
@@ -89,7 +89,7 @@ namespace GmsManager {
 					index++;
 				}
 			} catch (Exception error) {
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(error, "Error ZB1002", GmsManager.Severity.Normal, false);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(error, "Error ZB1002", GmsManager.Severity.Normal, false);
 			}
 			base.OnPaint(a);
 

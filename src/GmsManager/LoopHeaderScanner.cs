@@ -172,7 +172,7 @@ namespace SourceAnalysis
       catch (Exception error)
       {
         // Failures here return null, unlike failed searches, which return a partly filled record.
-        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdv(error, "Error 4001", doccursor, Severity.Normal, false);
+        AppShell.ErrorLog.bdv(error, "Error 4001", doccursor, Severity.Normal, false);
         return null;
       }
       CurrentColumn++;
@@ -192,7 +192,7 @@ namespace SourceAnalysis
       }
       catch (Exception error)
       {
-        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdv(error, "Error 4002", doccursor, Severity.Normal, false);
+        AppShell.ErrorLog.bdv(error, "Error 4002", doccursor, Severity.Normal, false);
         return null;
       }
       return CreateLoopInformation();

@@ -4,7 +4,7 @@ using System;
 using System.IO;
 using GmsManager;
 
-namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
+namespace AppShell
 {
     internal partial class FileController
     {
@@ -105,7 +105,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             {
                 // Any failure while choosing or highlighting is reported as critical and does not
                 // propagate to the click handler's caller.
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(aEx, "A problem occured when trying to choose files for syntax highlighting", Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(aEx, "A problem occured when trying to choose files for syntax highlighting", Severity.critical, true);
             }
         }
 

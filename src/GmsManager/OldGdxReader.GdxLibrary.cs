@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+using AppShell;
 using KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM;
 
 namespace GmsManager

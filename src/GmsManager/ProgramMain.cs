@@ -13,7 +13,7 @@ namespace GmsManager
         internal static void Main()
         {
             Application application = new Application(new Eto.StandIn.StandInPlatform());
-            application.Run(new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm(Environment.GetCommandLineArgs()));
+            application.Run(new AppShell.MainForm(Environment.GetCommandLineArgs()));
         }
     }
 }

@@ -205,7 +205,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdv(ex, "Error 15304", EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal, false);
+                AppShell.ErrorLog.bdv(ex, "Error 15304", EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal, false);
             }
         }
 

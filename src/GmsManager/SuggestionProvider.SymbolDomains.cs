@@ -26,7 +26,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex, "Error 1801", EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal);
+                AppShell.ErrorLog.bdt(ex, "Error 1801", EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal);
                 return null;
             }
             // BratezaSymbolIST is set before the domain check, so it holds the symbol even when null
@@ -466,7 +466,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
                     {
                         // One failing symbol ends the whole listing. Symbols handled before it
                         // stay in the list.
-                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(esadasdg, "Error W1001", EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal);
+                        AppShell.ErrorLog.bdt(esadasdg, "Error W1001", EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal);
                         return;
                     }
                 }

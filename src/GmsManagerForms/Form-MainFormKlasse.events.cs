@@ -14,7 +14,7 @@ using System.Xml.Serialization;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
 
-namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
+namespace AppShell
 {
     internal partial class MainForm : MainFormKlasse
     {
@@ -231,7 +231,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
         {
             try
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.AboutDialog aboutForm = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.AboutDialog(this);
+                AppShell.AboutDialog aboutForm = new AppShell.AboutDialog(this);
                 ThreadingExtensions.SyncWithUI(this,() => aboutForm.ShowModal());
             }
             catch(Exception ex)

@@ -3,7 +3,7 @@ using System.Diagnostics;
 using Eto.Drawing;
 using Eto.Forms;
 
-namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
+namespace AppShell
 {
     /// <summary>
     /// Overview of the BRATEZA processes started so far: one line per base file with a run, its

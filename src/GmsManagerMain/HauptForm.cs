@@ -2,7 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using GmsManager;
 
-namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
+namespace AppShell
 {
     internal partial class MainForm : MainFormKlasse
     {
@@ -98,7 +98,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 			KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LBCAEDHOMBKOCDNEGHKKJMPODNOFIOLPEBBC(ref FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE);
 			}
 			 catch (System.Exception g)
-			{	 HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(g, "Error initialising the project", GmsManager.Severity.critical, false);
+			{	 AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(g, "Error initialising the project", GmsManager.Severity.critical, false);
 			}
 		}
 
@@ -179,7 +179,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 				}
 			}
 			 catch (System.Exception g)
-			{	 HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(g, "MF1083", GmsManager.Severity.Normal);
+			{	 AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(g, "MF1083", GmsManager.Severity.Normal);
 			}
 		}
 
@@ -206,7 +206,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 				GmsManager.BaseUni.SteuerungsDateiInformationen.UserSavedScreenResolutionTrue = true;
 			}
 			 catch (System.Exception g)
-			{	 HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(g, "MF1084", GmsManager.Severity.Normal);
+			{	 AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(g, "MF1084", GmsManager.Severity.Normal);
 			}
 		}
 
@@ -234,7 +234,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 			FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.DBHFMHFCADGBJBHDDDNKGDMGBDIJMBPGGHJC(KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.OBAMEEKHLLHKCCNIIBLHPDFMBKBOFCPAKIJF);
 			}
 			 catch (System.Exception g)
-			{	 HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(g, "Error saving options", GmsManager.Severity.critical, true);
+			{	 AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(g, "Error saving options", GmsManager.Severity.critical, true);
 			}
 		}
 

@@ -184,7 +184,7 @@ private void TabSpaceOption_Click(object sender, System.EventArgs e)
     {
         // Both click handlers report under the same error code, so the code alone does not tell
         // them apart.
-        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11201", GmsManager.Severity.Normal, true);
+        AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11201", GmsManager.Severity.Normal, true);
     }
 }
 
@@ -216,7 +216,7 @@ private void HeaderOption_Click(object sender, System.EventArgs e)
     }
     catch (Exception ex)
     {
-        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11201", GmsManager.Severity.Normal, true);
+        AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11201", GmsManager.Severity.Normal, true);
     }
 }
 

@@ -11,7 +11,7 @@ namespace GmsManagerPrepare
         #region Helpers
 
         internal ZALTARIA.GdxToolPanel OptionsHost;
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ProjectFileManager OptionsManager;
+        internal AppShell.ProjectFileManager OptionsManager;
         internal string InfoText;
         #endregion
 
@@ -39,7 +39,7 @@ namespace GmsManagerPrepare
             GmsManager.BaseUni.SteuerungsDateiInformationen = a;
         }
 
-        internal void Initialize(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm gui, ZALTARIA.GdxToolPanel optionsHost, NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip optionsSelector)
+        internal void Initialize(AppShell.MainForm gui, ZALTARIA.GdxToolPanel optionsHost, NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip optionsSelector)
         {
             DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = gui;
             OptionsHost = optionsHost;
@@ -140,7 +140,7 @@ namespace GmsManagerPrepare
                 }
 
                 GmsManager.SteuerungsDateiInformationenStruct controlFileInformation = GmsManager.BaseUni.SteuerungsDateiInformationen;
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ProjectFileManager.LPNNBIHIMKNNMCJLLNLIELPPKPJBGOBMHBHK(ref controlFileInformation, resetTabType);
+                AppShell.ProjectFileManager.LPNNBIHIMKNNMCJLLNLIELPPKPJBGOBMHBHK(ref controlFileInformation, resetTabType);
                 GmsManager.BaseUni.SteuerungsDateiInformationen = controlFileInformation;
                 OptionsManager.DBHFMHFCADGBJBHDDDNKGDMGBDIJMBPGGHJC(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.OBAMEEKHLLHKCCNIIBLHPDFMBKBOFCPAKIJF);
                 EPLPOOOIEMIICDMHKGEMOEMDHHPAFDHEKAPA.SuspendLayout();
@@ -151,7 +151,7 @@ namespace GmsManagerPrepare
             }
             catch (System.Exception exception)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error reseting options", GmsManager.Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error reseting options", GmsManager.Severity.critical, true);
             }
         }
 
@@ -165,7 +165,7 @@ namespace GmsManagerPrepare
             }
             catch (System.Exception exception)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error saving options", GmsManager.Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error saving options", GmsManager.Severity.critical, true);
             }
         }
 
@@ -173,7 +173,7 @@ namespace GmsManagerPrepare
         internal class FontPanel : Eto.Forms.Panel
         {
             internal GmsManager.GDXFontInformationenStruct FontInformation;
-            internal FontPanel(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm gui)
+            internal FontPanel(AppShell.MainForm gui)
             {
                 IEBOKFAHKNFPLENCOLNAGAOKOMKHCGNCGCLH.HJMGNBHJIPEDBEMKCIKHKNOIADCBLHJNPHCJ.GEOIOOOGDNEAMNBLBNFCLBBMECFOMAEDJONP();
             }

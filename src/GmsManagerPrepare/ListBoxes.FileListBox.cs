@@ -12,7 +12,7 @@ namespace ListBoxes
     {
         internal TableLayout Control;
 
-        internal FileListBox(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm form, bool selectMode, GmsManager.ListBoxTyp type) : base(form, selectMode, type)
+        internal FileListBox(AppShell.MainForm form, bool selectMode, GmsManager.ListBoxTyp type) : base(form, selectMode, type)
         {
             // Enabled by the owner once the list holds an entry.
             ListBox.ActionButton = new Button { Text = "Remove", Enabled = false };

@@ -241,7 +241,7 @@ namespace GmsManagerPrepare
                     }
                     // Reported as critical with the final flag true, unlike the exception path
                     // below, which passes false.
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, message.ToString(), GmsManager.Severity.critical, true);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, message.ToString(), GmsManager.Severity.critical, true);
                 }
                 else if (projectSettings.CheckProjectFile(projectSettings.ProjectFileName) == 0)
                 {
@@ -273,7 +273,7 @@ namespace GmsManagerPrepare
             {
                 // Any failure in the steps above lands here, leaving initialised false and drag
                 // and drop off.
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error completing the GMS-Manager initialisation", GmsManager.Severity.critical, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error completing the GMS-Manager initialisation", GmsManager.Severity.critical, false);
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -255,7 +255,7 @@ namespace GmsManagerPrepare
         }
           catch (Exception ex)
           {
-              HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 13402", GmsManager.Severity.Normal, true);
+              AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 13402", GmsManager.Severity.Normal, true);
           }
       }
         #endregion
@@ -320,7 +320,7 @@ namespace GmsManagerPrepare
           }
           catch (Exception ex)
           {
-              HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 13404", GmsManager.Severity.Normal, true);
+              AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 13404", GmsManager.Severity.Normal, true);
           }
       }
 #endregion
@@ -339,7 +339,7 @@ namespace GmsManagerPrepare
           }
           catch (Exception ex)
           {
-              HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error SB1081", GmsManager.Severity.Normal, false);
+              AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error SB1081", GmsManager.Severity.Normal, false);
           }
       }
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -5,7 +5,7 @@ namespace GmsManagerPrepare
   internal partial class SyntaxHighlightingDialog
   {
     /// <summary> The dialog of the main form; the extensions added and removed by OK are listed after it closes. </summary>
-    internal SyntaxHighlightingDialog(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm owner) : this()
+    internal SyntaxHighlightingDialog(AppShell.MainForm owner) : this()
     {
       OwnerForm = owner;
       AddedExtensions = new List<string>();

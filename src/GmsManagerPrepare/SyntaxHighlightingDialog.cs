@@ -9,7 +9,7 @@ namespace GmsManagerPrepare
 
   internal partial class SyntaxHighlightingDialog : Dialog
   {
-    internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm OwnerForm;
+    internal AppShell.MainForm OwnerForm;
     private Button okButton;
     private Button cancelButton;
     private TextArea extensionsTextArea;
@@ -118,7 +118,7 @@ namespace GmsManagerPrepare
       }
       catch (Exception ex)
       {
-        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error changing settings for syntax highlighting", Severity.critical, true);
+        AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error changing settings for syntax highlighting", Severity.critical, true);
       }
       // After an exception is reported, the dialog still closes, and the diff lists may be partly
       // filled.

@@ -10,7 +10,7 @@ namespace GmsManagerPrepare
 {
     internal class WelcomeDialog : Dialog
     {
-        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainForm;
+        AppShell.MainForm mainForm;
         internal DialogResult Result;
         bool sizeAdjusted;
 
@@ -59,7 +59,7 @@ namespace GmsManagerPrepare
         /// Shows the current system folder, the recent project files (projectFile selected) and
         /// the licence files; Result stays Cancel unless a choice is applied.
         /// </summary>
-        internal WelcomeDialog(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm form, string projectFile)
+        internal WelcomeDialog(AppShell.MainForm form, string projectFile)
         {
             mainForm = form;
             StartParameter = projectFile;
@@ -503,7 +503,7 @@ namespace GmsManagerPrepare
         {
             try
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.AboutDialog aboutForm = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.AboutDialog(mainForm);
+                AppShell.AboutDialog aboutForm = new AppShell.AboutDialog(mainForm);
                 GmsManager.ThreadingExtensions.SyncWithUI(mainForm, () => aboutForm.ShowModal());
                 okButton.Focus();
             }
@@ -569,7 +569,7 @@ namespace GmsManagerPrepare
 
             welcomeLabel = new WrappingLabel();
             welcomeLabel.Font = new Font(GmsManager.Base.StandardFontName, 14f, FontStyle.Bold, FontDecoration.None);
-            welcomeLabel.SetText("Welcome to GMS-Manager " + HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm.JFGPGCKAHOJPEHDOENPOIFJOOGOLGAJFOPMI);
+            welcomeLabel.SetText("Welcome to GMS-Manager " + AppShell.MainForm.JFGPGCKAHOJPEHDOENPOIFJOOGOLGAJFOPMI);
             welcomeLabel.Top = (int)(10f * scale);
             welcomeLabel.Alignment = TextAlignment.Center;
             welcomeLabel.Width = Width;

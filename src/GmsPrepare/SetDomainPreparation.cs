@@ -12,7 +12,7 @@ namespace GmsPrepare
         /// empty but non-null, so callers can read them without null checks.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public SetDomainPreparation(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm gmsIo, string fileName, bool readSetElements, bool checkFile, out GmsManager.ErrorType errorType)
+        public SetDomainPreparation(AppShell.MainForm gmsIo, string fileName, bool readSetElements, bool checkFile, out GmsManager.ErrorType errorType)
         {
             // Keys here use the default comparer, so they are case-sensitive, unlike the other
             // tables, which ignore case.
@@ -73,7 +73,7 @@ namespace GmsPrepare
                 {
                     // The first failing symbol stops the whole read. Sets already added stay in
                     // the tables.
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 0201", GmsManager.Severity.Normal);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 0201", GmsManager.Severity.Normal);
                     errorType = GmsManager.ErrorType.bratezaError;
                     return;
                 }
@@ -105,7 +105,7 @@ namespace GmsPrepare
         /// i and i over "*": j gets domains [i], i gets [*] and subsets {j}.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static GmsManager.ErrorType BuildDomainHierarchy(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm gmsIo, Dictionary<string, GmsManager.BratezaSymbolVereinfachtStruct> BratezaSymbolVereinfachtDict, Dictionary<string, List<string>> AliasesPerSet, ref Dictionary<string, GmsManager.HauptDomainAndSubSetsStruct> domainsAndSubSets)
+        private static GmsManager.ErrorType BuildDomainHierarchy(AppShell.MainForm gmsIo, Dictionary<string, GmsManager.BratezaSymbolVereinfachtStruct> BratezaSymbolVereinfachtDict, Dictionary<string, List<string>> AliasesPerSet, ref Dictionary<string, GmsManager.HauptDomainAndSubSetsStruct> domainsAndSubSets)
         {
             List<string> main;
             Dictionary<string, HashSet<string>> TempDict = new Dictionary<string, HashSet<string>>(StringComparer.InvariantCultureIgnoreCase);
@@ -196,7 +196,7 @@ namespace GmsPrepare
                         }
                         catch (Exception ex)
                         {
-                            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 0202", GmsManager.Severity.Normal);
+                            AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 0202", GmsManager.Severity.Normal);
                             ret1 = GmsManager.ErrorType.FileError;
 
                             return ret1;
@@ -225,7 +225,7 @@ namespace GmsPrepare
                 }
                 catch (Exception ex)
                 {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 0203", GmsManager.Severity.Normal);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 0203", GmsManager.Severity.Normal);
                     ret1 = GmsManager.ErrorType.FileError;
 
                     return ret1;

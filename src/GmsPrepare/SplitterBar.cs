@@ -7,7 +7,7 @@ namespace GmsPrepare
 {
 	internal class SplitterBar : Panel
 	{
-		private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SplitContainerPanel splitPanel;
+		private AppShell.SplitContainerPanel splitPanel;
 
 		internal UITimer dragTimer;
 
@@ -17,7 +17,7 @@ namespace GmsPrepare
 
 		private bool isDragging;
 
-		internal SplitterBar(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SplitContainerPanel splitPanel)
+		internal SplitterBar(AppShell.SplitContainerPanel splitPanel)
 		{
 			this.splitPanel = splitPanel;
 			dragTimer = new UITimer();

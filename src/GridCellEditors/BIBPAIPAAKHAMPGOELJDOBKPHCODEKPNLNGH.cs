@@ -26,7 +26,7 @@ namespace GridCellEditors
 		/// Built empty for the grid, which sets the view, kind and index after; the field sits in
 		/// its own pop-up and the list with its scroll bar in another, both inside the main form.
 		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]internal CellComboBox() : base(Application.Instance.MainForm as HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm, true, GmsManager.ListBoxTyp.GdxDropDown)
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]internal CellComboBox() : base(Application.Instance.MainForm as AppShell.MainForm, true, GmsManager.ListBoxTyp.GdxDropDown)
 		{
 			NNFENCKDKOIBIMMIHLAPOIILHGGDMMONJMOG = new CellInputTextBox(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, this);
 			GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE = new Form { Content = JDAHLEHFCLIFPNFCEIJLODFNCLEBAJHKDJIF, WindowStyle = WindowStyle.None };
@@ -164,7 +164,7 @@ namespace GridCellEditors
 
 			int x = (int)screen.X - origin.X;
 
-			int y = (int)screen.Y - HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PositionHelper.GetPosition(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA).Y - origin.Y;
+			int y = (int)screen.Y - AppShell.PositionHelper.GetPosition(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA).Y - origin.Y;
 
 			NNFENCKDKOIBIMMIHLAPOIILHGGDMMONJMOG.Location = new Point(x, y);
 

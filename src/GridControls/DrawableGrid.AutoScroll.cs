@@ -3,7 +3,7 @@ namespace GridControls {
     using System.Runtime.CompilerServices;
     using Eto.Forms;
     using GmsManager;
-    using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+    using AppShell;
 
     internal partial class DrawableGrid: Drawable {
         // Methods

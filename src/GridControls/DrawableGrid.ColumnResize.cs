@@ -140,7 +140,7 @@ namespace GridControls
 							// when it is shown. It stays at least 20 wide.
 							if(CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC.Sum()-CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC[lastIndex]<Width)
 							{
-								CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC[lastIndex]=GmsManager.MathBase.Max(Width-(ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Visible?HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PanelScrollBar.OJABAGLPLNLDBHCMJDBPBEADKDDIOFFKKGBD:0)-CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC.Sum()+CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC[lastIndex],20);
+								CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC[lastIndex]=GmsManager.MathBase.Max(Width-(ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Visible?AppShell.PanelScrollBar.OJABAGLPLNLDBHCMJDBPBEADKDDIOFFKKGBD:0)-CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC.Sum()+CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC[lastIndex],20);
 							}
 						}
 					}
@@ -166,7 +166,7 @@ namespace GridControls
 				if((int)KJMCGHJAIAGKPJFLKABOGOMCAKJIGEOHOOIH==0)
 				{
 					KJMCGHJAIAGKPJFLKABOGOMCAKJIGEOHOOIH=GmsManager.ErrorType.EventError;
-					HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error 2118",GmsManager.Severity.Normal,false);
+					AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error 2118",GmsManager.Severity.Normal,false);
 				}
 			}
 		}
@@ -183,7 +183,7 @@ namespace GridControls
 			}
 			catch(Exception ex)
 			{
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error 2119",GmsManager.Severity.Normal,false);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error 2119",GmsManager.Severity.Normal,false);
 			}
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -208,7 +208,7 @@ namespace GridControls
 			catch(Exception ex)
 			{
 				PFHJMFLHLKHDMHJHKHNIKIEGENNDKAHMJPKI=GmsManager.ErrorType.EventError;
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error 2111",GmsManager.Severity.Normal,false);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error 2111",GmsManager.Severity.Normal,false);
 			}
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -228,7 +228,7 @@ namespace GridControls
 			}
 			catch(Exception ex)
 			{
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error 2120",GmsManager.Severity.Normal,false);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error 2120",GmsManager.Severity.Normal,false);
 			}
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -264,7 +264,7 @@ namespace GridControls
 				if((int)NADKLNCBLADIMOIJOFMOIOFKAMFEKFNMFDHK==0)
 				{
 					NADKLNCBLADIMOIJOFMOIOFKAMFEKFNMFDHK=GmsManager.ErrorType.EventError;
-					HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error 2112",GmsManager.Severity.Normal,false);
+					AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error 2112",GmsManager.Severity.Normal,false);
 				}
 			}
 		}

@@ -12,8 +12,8 @@ namespace GridControls
         #region Felder
 
         // Scroll bars: vertical (rows) and horizontal (columns).
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.VerticalScrollBarControl ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA;
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.CustomScrollBar KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE;
+        internal AppShell.VerticalScrollBarControl ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA;
+        internal AppShell.CustomScrollBar KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE;
         // Redraw timer; its tick repaints the grid and switches itself off.
         internal UITimer CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI;
         // The control whose size the grid fills.
@@ -85,7 +85,7 @@ namespace GridControls
         {
             CanFocus = true;
             KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new List<GDXZeilenUndSpaltenMarkierungsStruct>() { FPLOEMCJOGFMHLDHHMLKIJLEJKNJBIINCMML };
-            ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.VerticalScrollBarControl(this);
+            ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA = new AppShell.VerticalScrollBarControl(this);
             ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Scroll += LDEFLNDOEPDBFPDJGHICPDPGPGMILJPDHGDG;
             CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI = new UITimer();
             CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Interval = 50d;

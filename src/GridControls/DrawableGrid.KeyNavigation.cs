@@ -233,7 +233,7 @@ namespace GridControls
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 2114", GmsManager.Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 2114", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -274,7 +274,7 @@ namespace GridControls
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error GB1001", GmsManager.Severity.harmless, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error GB1001", GmsManager.Severity.harmless, false);
             }
         }
     }

@@ -241,7 +241,7 @@ namespace GridControls
                 // Only the mouse-up path records an error state. Mouse down only reports the
                 // exception.
                 MEJLAGPPMGJCBBFADLLEFDLLIIIJPGAILJOE = GmsManager.ErrorType.EventError;
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
                     ex, // Das Fehlerobjekt
                     "Error 2115",
                     GmsManager.Severity.Normal,
@@ -272,7 +272,7 @@ namespace GridControls
             }
             catch (System.Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
                 ex, // Das Fehlerobjekt
                 "Error 2116",
                 GmsManager.Severity.Normal,

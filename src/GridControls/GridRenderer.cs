@@ -9,7 +9,7 @@ namespace GridControls
 {
     internal class GridRenderer
     {
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm Owner;
+        internal AppShell.MainForm Owner;
         internal GridTyp GridType;
         internal Font CellFont;
         internal Font HeaderFont;
@@ -53,7 +53,7 @@ namespace GridControls
             if (LastError == 0)
             {
                 LastError = code;
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
                     exception, "Error E" + code, Severity.harmless, false);
             }
 
@@ -364,7 +364,7 @@ namespace GridControls
                 }
                 catch (Exception exception)
                 {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
                         exception, "Error P0008", Severity.Normal, true);
                     return;
                 }
@@ -421,7 +421,7 @@ namespace GridControls
                 }
                 catch (Exception exception)
                 {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
                         exception, "Error P0008b", Severity.Normal, true);
                     return;
                 }

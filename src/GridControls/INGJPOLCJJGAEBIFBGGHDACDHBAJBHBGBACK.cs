@@ -9,7 +9,7 @@ namespace GridControls
 {
     internal class SymbolListGrid  :ListGrid
     {// wird zur Anzeige der Set/Par/Var angezeigt 
-      internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
+      internal AppShell.MainForm DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
       internal GmsManager.GdxSetParVarEntryStruct[] MGKEMPDOACLLMALLAHLIPOBPNMDGCHGIBCMI;
 
       ContextMenu symbolContextMenu;
@@ -119,7 +119,7 @@ namespace GridControls
         } 
         catch (Exception ex) 
         {
-         HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error SPV1081",Severity.Normal);
+         AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error SPV1081",Severity.Normal);
         }
       }
 
@@ -192,7 +192,7 @@ namespace GridControls
         }
         catch (Exception ex)
         {
-          HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error SPV1082",Severity.Normal,false);
+          AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error SPV1082",Severity.Normal,false);
         }
       }
 
@@ -245,7 +245,7 @@ namespace GridControls
         }
         catch (Exception ex)
         {
-         HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error SPV1083",Severity.Normal,false);
+         AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error SPV1083",Severity.Normal,false);
         }
       }
 
@@ -273,10 +273,10 @@ namespace GridControls
         }
         catch (Exception ex)
         {
-          HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error 12100",Severity.Normal,false);
+          AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error 12100",Severity.Normal,false);
         }
       }
-      internal void ECKLNLIPKFFHKNBPLBDHOABBGBAKBENLIDAF(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm listbox, int maxwidth)
+      internal void ECKLNLIPKFFHKNBPLBDHOABBGBAKBENLIDAF(AppShell.MainForm listbox, int maxwidth)
       {//Spalten Breite
         // Nothing to scale before the widths have been set up.
         if(CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC == null)
@@ -315,12 +315,12 @@ namespace GridControls
             BJOAOIAMOBKAHBNCKBCJEGBJMNIMFHCJGAJB(MGKEMPDOACLLMALLAHLIPOBPNMDGCHGIBCMI != null && EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK() - 2 < MGKEMPDOACLLMALLAHLIPOBPNMDGCHGIBCMI.Length);
           // Both branches of the condition give the same width; the scrollbar width is subtracted
           // only while the scrollbar is shown.
-          ECKLNLIPKFFHKNBPLBDHOABBGBAKBENLIDAF(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA,(KMOJADEFEJJCCBJBFJLPEKFMIBKNFOLEGAEF ? DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.DAINLACPMEMALOIENKODNOCELPOABHDBFBEC() : DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.DAINLACPMEMALOIENKODNOCELPOABHDBFBEC())-(HJIMDAOIIFLEELFDDMMNHHOPGMPICOGHLFKA() ? HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PanelScrollBar.OJABAGLPLNLDBHCMJDBPBEADKDDIOFFKKGBD : 0));
+          ECKLNLIPKFFHKNBPLBDHOABBGBAKBENLIDAF(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA,(KMOJADEFEJJCCBJBFJLPEKFMIBKNFOLEGAEF ? DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.DAINLACPMEMALOIENKODNOCELPOABHDBFBEC() : DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK.DAINLACPMEMALOIENKODNOCELPOABHDBFBEC())-(HJIMDAOIIFLEELFDDMMNHHOPGMPICOGHLFKA() ? AppShell.PanelScrollBar.OJABAGLPLNLDBHCMJDBPBEADKDDIOFFKKGBD : 0));
           KBHOJFONFHFGIEBKOGGDKFELAHBJKKCMFMEE();
         } 
         catch (Exception ex) 
         {
-          HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error SPV1084",Severity.Normal,false);
+          AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error SPV1084",Severity.Normal,false);
          }
       }
 
@@ -404,7 +404,7 @@ namespace GridControls
             }
             catch(Exception ex)
             {
-              HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error g1711",Severity.Normal,false);
+              AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error g1711",Severity.Normal,false);
               // Stops filling on the first failure and leaves later cells empty rather than
               // logging once per cell.
               return;
@@ -476,7 +476,7 @@ namespace GridControls
         }
         catch (Exception ex)
         {
-         HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error SPV1085",Severity.Normal,false);
+         AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error SPV1085",Severity.Normal,false);
         }
       }
 
@@ -484,7 +484,7 @@ namespace GridControls
       {
         GmsManager.SetParVarGridContainerPositionsStruct obj = GmsManager.BaseUni.SteuerungsDateiInformationen.SPVContainerPos;
       
-        CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC = new int[5] {obj.SymbolNrPos, obj.SymbolNamePos, obj.SymbolTypPos, obj.NrRecsPos, MathBase.Max(obj.SymbolDescriptionPos,this.Width - (HJIMDAOIIFLEELFDDMMNHHOPGMPICOGHLFKA() ? HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PanelScrollBar.OJABAGLPLNLDBHCMJDBPBEADKDDIOFFKKGBD : 0)-(obj.SymbolDescriptionPos+obj.SymbolTypPos+obj.SymbolDescriptionPos)-1)};
+        CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC = new int[5] {obj.SymbolNrPos, obj.SymbolNamePos, obj.SymbolTypPos, obj.NrRecsPos, MathBase.Max(obj.SymbolDescriptionPos,this.Width - (HJIMDAOIIFLEELFDDMMNHHOPGMPICOGHLFKA() ? AppShell.PanelScrollBar.OJABAGLPLNLDBHCMJDBPBEADKDDIOFFKKGBD : 0)-(obj.SymbolDescriptionPos+obj.SymbolTypPos+obj.SymbolDescriptionPos)-1)};
       }
       
       internal override void BGELLBDBMMNKHMAKAHEOJOLGCMJAMLLGCNLH(object sender, Eto.Forms.MouseEventArgs e)
@@ -495,7 +495,7 @@ namespace GridControls
           
           // Widths are rebuilt only when the columns together are narrower than the control minus
           // the scrollbar.
-          if (CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC.Sum() >= this.Width - HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PanelScrollBar.OJABAGLPLNLDBHCMJDBPBEADKDDIOFFKKGBD)
+          if (CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC.Sum() >= this.Width - AppShell.PanelScrollBar.OJABAGLPLNLDBHCMJDBPBEADKDDIOFFKKGBD)
             return;
           if(e.Buttons != Eto.Forms.MouseButtons.Primary) 
             return;
@@ -504,7 +504,7 @@ namespace GridControls
         } 
         catch (Exception ex)
         {
-          HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error SPV1086",Severity.Normal,false);
+          AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error SPV1086",Severity.Normal,false);
         }
       }
 
@@ -544,7 +544,7 @@ namespace GridControls
               values[i] = (int)MGKEMPDOACLLMALLAHLIPOBPNMDGCHGIBCMI[i].SymbolTyp;
             // These sorts take the value range as a bound: 20 for the type codes, max+1 for record
             // counts, so every value must be below that bound and not negative.
-            ass = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.RecordSort.BHDDACFGAOEANHHMHCOBCPPHNCIBMJNLKKND(values, 20);
+            ass = AppShell.RecordSort.BHDDACFGAOEANHHMHCOBCPPHNCIBMJNLKKND(values, 20);
             ApplyOrder(ass);
             break;
 
@@ -556,7 +556,7 @@ namespace GridControls
               values[i] = MGKEMPDOACLLMALLAHLIPOBPNMDGCHGIBCMI[i].Records;
               max = MathBase.Max(max, values[i]);
             }
-            ass = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.RecordSort.BHDDACFGAOEANHHMHCOBCPPHNCIBMJNLKKND(values, max + 1);
+            ass = AppShell.RecordSort.BHDDACFGAOEANHHMHCOBCPPHNCIBMJNLKKND(values, max + 1);
             ApplyOrder(ass);
             break;
 

@@ -113,7 +113,7 @@ namespace GridControls
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal void Initialize(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm owner, Eto.Forms.Panel parent)
+        internal void Initialize(AppShell.MainForm owner, Eto.Forms.Panel parent)
         {
             // ColumnHeaders must be set before Initialize is called, or this line throws.
             KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO = ColumnHeaders.Length;
@@ -125,9 +125,9 @@ namespace GridControls
             GridLayout.SetRowScale(0, true);
             // The scroll range starts empty and is widened elsewhere once data is known.
             ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Maximum = 0;
-            ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Width = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PanelScrollBar.OJABAGLPLNLDBHCMJDBPBEADKDDIOFFKKGBD;
+            ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Width = AppShell.PanelScrollBar.OJABAGLPLNLDBHCMJDBPBEADKDDIOFFKKGBD;
             ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.ID = "vScrollBarErrors";
-            KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.CustomScrollBar(parent);
+            KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE = new AppShell.CustomScrollBar(parent);
             KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.ScrollOrientation = Eto.Forms.Orientation.Horizontal;
             // The grid goes into column 0 and the scroll bar into column 1, the same cell the
             // visibility method swaps.
@@ -169,7 +169,7 @@ namespace GridControls
                 GICEGJBNAOCCBIINEGPMMPFEACLPGGOPKKLM();
                 CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Enabled = true;
             }
-            catch (Exception ex) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12700", GmsManager.Severity.Normal, false); }
+            catch (Exception ex) { AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12700", GmsManager.Severity.Normal, false); }
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -202,7 +202,7 @@ namespace GridControls
                 if (PFHJMFLHLKHDMHJHKHNIKIEGENNDKAHMJPKI == GmsManager.ErrorType.NoError)
                 {
                     PFHJMFLHLKHDMHJHKHNIKIEGENNDKAHMJPKI = GmsManager.ErrorType.EventError;
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 10701", GmsManager.Severity.Normal, false);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 10701", GmsManager.Severity.Normal, false);
                 }
             }
         }

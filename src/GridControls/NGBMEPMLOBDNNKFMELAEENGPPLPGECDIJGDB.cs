@@ -43,7 +43,7 @@ namespace GridControls
             IMMKLOAJPKKPGIDCDOMBCABPLOAFBGADCKDP = new Font(Base.StandardFontName, 8f);
             BGMGIDCEKPHBBDNGHEAMCHJPNFNMCFMCIDED = new Font(Base.StandardFontName, 8f, FontStyle.Bold);
             // The columns fit the width, so the horizontal scroll bar the keys move with stays unplaced.
-            KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.CustomScrollBar(this) { ScrollOrientation = Orientation.Horizontal };
+            KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE = new AppShell.CustomScrollBar(this) { ScrollOrientation = Orientation.Horizontal };
             MouseDoubleClick += JKOIFGNLMDHEGKKBCOGABGNEJADMPJLDCLAB;
         }
 

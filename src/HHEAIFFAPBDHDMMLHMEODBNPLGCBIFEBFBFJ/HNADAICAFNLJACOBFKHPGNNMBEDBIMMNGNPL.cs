@@ -12,7 +12,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
         /// the hint drawable paints.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal CompletionPopup(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm form, string fileName)
+        internal CompletionPopup(AppShell.MainForm form, string fileName)
             : base(form, false, GmsManager.ListBoxTyp.WortVorschlag)
         {
             mainWindow = form;

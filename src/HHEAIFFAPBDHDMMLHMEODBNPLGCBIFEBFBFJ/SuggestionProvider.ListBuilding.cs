@@ -541,7 +541,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
                 // Any exception in the method is reported as "Error W1001" with normal severity,
                 // and the method then returns 0. A caller sees the same result as for an ordinary
                 // path.
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex, "Error W1001", this.EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, GmsManager.Severity.Normal);
+                AppShell.ErrorLog.bdt(ex, "Error W1001", this.EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, GmsManager.Severity.Normal);
             }
             return 0;
         }
@@ -614,7 +614,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
                     {
                         // A failure on one entry is reported as "Error W1002", and the loop goes
                         // on with the next entry.
-                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex, "Error W1002", this.EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, GmsManager.Severity.Normal);
+                        AppShell.ErrorLog.bdt(ex, "Error W1002", this.EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, GmsManager.Severity.Normal);
                     }
                 }
             }

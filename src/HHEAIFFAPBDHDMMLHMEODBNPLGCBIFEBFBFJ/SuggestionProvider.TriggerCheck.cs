@@ -205,13 +205,13 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
                     {
                         // Errors while building the list are logged and swallowed so a timer tick
                         // never breaks editing.
-                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt((object)innerException, (object)"Error 15300a", (object)EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, GmsManager.Severity.Normal);
+                        AppShell.ErrorLog.bdt((object)innerException, (object)"Error 15300a", (object)EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, GmsManager.Severity.Normal);
                     }
                 }
             }
             catch (System.Exception outerException)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)outerException, (object)"Error WV1082", GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)outerException, (object)"Error WV1082", GmsManager.Severity.Normal, false);
             }
         }
     }

@@ -130,7 +130,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 			catch(Exception ex)
 			{
 				// On any failure an empty list is returned so the suggestion view stays usable.
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex,"Error 15300",this.EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM,Severity.Normal);
+				AppShell.ErrorLog.bdt(ex,"Error 15300",this.EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM,Severity.Normal);
 				return new List<string>();
 			}
 		}
@@ -150,7 +150,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
 			catch(Exception ex)
 			{
 				//Fehlerbehandlung
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex,"Error 15301",this.EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM,Severity.Normal);
+				AppShell.ErrorLog.bdt(ex,"Error 15301",this.EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM,Severity.Normal);
 
 				//Wenn Fehler, dann Übergabe eines leeren Strings
 				this.aktuellerEbenenname="";

@@ -15,7 +15,7 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
             hostPanel = new Panel();
             gridPanel = new Panel();
             layoutTable = new TableLayout(1, 3);
-            headerLabel = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.CaptionLabel { Text = title };
+            headerLabel = new AppShell.CaptionLabel { Text = title };
             searchTextBox = new TextBox();
             FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC = new SetElementGrid(this);
             BuildLayout(title);

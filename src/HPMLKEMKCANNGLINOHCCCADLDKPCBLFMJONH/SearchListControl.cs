@@ -15,7 +15,7 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
         internal Panel hostPanel;
         internal Panel gridPanel;
         internal ElementListsHost owner;
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.CaptionLabel headerLabel;
+        internal AppShell.CaptionLabel headerLabel;
         internal TextBox searchTextBox;
         private bool stateFlag1;
         private bool stateFlag2;
@@ -87,7 +87,7 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error SL1081", this, Severity.Normal);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error SL1081", this, Severity.Normal);
             }
         }
 
@@ -206,7 +206,7 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
             headerLabel.Left = 0;
             searchTextBox.Left = 1;
             FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.Left = 1;
-            FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Width = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PanelScrollBar.OJABAGLPLNLDBHCMJDBPBEADKDDIOFFKKGBD;
+            FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Width = AppShell.PanelScrollBar.OJABAGLPLNLDBHCMJDBPBEADKDDIOFFKKGBD;
             GmsManager.ThreadingExtensions.AddControlSync(hostPanel, layoutTable);
             layoutTable.Add(headerLabel, 0, 0);
             layoutTable.Add(searchTextBox, 0, 1);
@@ -308,7 +308,7 @@ namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 10800", this, Severity.Normal);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 10800", this, Severity.Normal);
             }
         }
     }

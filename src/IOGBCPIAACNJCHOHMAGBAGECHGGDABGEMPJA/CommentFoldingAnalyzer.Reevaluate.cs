@@ -22,7 +22,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             bool kommentarUeberBereich, bool vollstaendigNeu)
         {
             IEBOKFAHKNFPLENCOLNAGAOKOMKHCGNCGCLH.HJMGNBHJIPEDBEMKCIKHKNOIADCBLHJNPHCJ.GEOIOOOGDNEAMNBLBNFCLBBMECFOMAEDJONP();
-            Verwaltung = verwaltung as HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm;
+            Verwaltung = verwaltung as AppShell.MainForm;
             Comments = comments;
             KommentarZeichen = comments.CommentFirstPlaceChar.ToString();
             Zeilen = zeilen;

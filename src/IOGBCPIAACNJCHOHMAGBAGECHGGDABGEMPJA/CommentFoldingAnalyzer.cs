@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+using AppShell;
 using IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA;
 using PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH;
 
@@ -1404,7 +1404,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 catch (Exception ex)
                 {
                     // A lookup error is logged and the scan stops; quotes found so far are kept.
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)ex, (object)"Error S1000a", GmsManager.Severity.Normal, false);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)ex, (object)"Error S1000a", GmsManager.Severity.Normal, false);
                     break;
                 }
             }

@@ -94,7 +94,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             {
                 // An exception is logged and reported as Error. The caller then treats it like a
                 // failed check and drops the declaration.
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1312b", GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1312b", GmsManager.Severity.Normal, false);
                 return GmsManager.ErhoeheAllesEndeNichts.Error;
             }
         }
@@ -243,7 +243,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 catch (Exception ex)
                 {
                     if (ex != null)
-                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1313", GmsManager.Severity.Normal, false);
+                        AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1313", GmsManager.Severity.Normal, false);
                     return GmsManager.ErhoeheAllesEndeNichts.Error;
                 }
             }
@@ -379,7 +379,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1303", GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1303", GmsManager.Severity.Normal, false);
                 foundIndex = -1;
                 return GmsManager.ErrorType.CalculationError;
             }
@@ -443,7 +443,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                     }
                     catch (Exception ex1)
                     {
-                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex1, "Error 1304a", GmsManager.Severity.Normal, false);
+                        AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex1, "Error 1304a", GmsManager.Severity.Normal, false);
                         foundIndex = -1;
                         return GmsManager.ErrorType.CalculationError;
                     }
@@ -454,7 +454,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1304", GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1304", GmsManager.Severity.Normal, false);
                 foundIndex = -1;
                 return GmsManager.ErrorType.CalculationError;
             }

@@ -8,7 +8,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
     /// </summary>
     internal partial class DeclarationRecheck : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
     {
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
+        internal AppShell.MainForm DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
         /// <summary>The document whose declarations are checked.</summary>
         internal HighlightedDocumentTab EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM;
 

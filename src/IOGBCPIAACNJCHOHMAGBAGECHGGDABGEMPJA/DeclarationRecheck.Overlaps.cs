@@ -42,7 +42,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
                     }
                 }
                 catch (global::System.Exception ex) {
-                    global::HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1305", global::GmsManager.Severity.Normal, false);
+                    global::AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1305", global::GmsManager.Severity.Normal, false);
                     return global::GmsManager.ErrorType.CalculationError;
                 }
             }

@@ -161,12 +161,12 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         {
             try
             {
-                if (!((HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)ZweitWuerdigeSymbole).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(((DocumentTab)DeklarationsSystemName).LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC))
+                if (!((AppShell.MainForm)ZweitWuerdigeSymbole).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(((DocumentTab)DeklarationsSystemName).LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC))
                 {
                     return ErrorType.none;
                 }
 
-                NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo DeklarationsSystemNameDaten = ((HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)ZweitWuerdigeSymbole).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[((DocumentTab)DeklarationsSystemName).LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC];
+                NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo DeklarationsSystemNameDaten = ((AppShell.MainForm)ZweitWuerdigeSymbole).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[((DocumentTab)DeklarationsSystemName).LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC];
 
                 NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.ReferenceData tmpSymbolListe = DeklarationsSystemNameDaten.AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM;
                 // Old entries in the range Start to End (exclusive) go to KJNK first. The first
@@ -196,7 +196,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                     ((DocumentTab)DeklarationsSystemName).HNFFHNBIDIAFAFAPACAPFIGJPMGBOHDBPEKP = true;
                 }
 
-                ((HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)ZweitWuerdigeSymbole).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[((DocumentTab)DeklarationsSystemName).LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC] = DeklarationsSystemNameDaten;
+                ((AppShell.MainForm)ZweitWuerdigeSymbole).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[((DocumentTab)DeklarationsSystemName).LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC] = DeklarationsSystemNameDaten;
 
                 return ErrorType.none;
             }
@@ -302,7 +302,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 }
                 catch (Exception e)
                 {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error 1306", GmsManager.Severity.Normal, false);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error 1306", GmsManager.Severity.Normal, false);
                 }
 
             }
@@ -341,7 +341,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             catch (Exception e)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error 1306a", GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error 1306a", GmsManager.Severity.Normal, false);
             }
 
             // This reports End, an index into the old list, not the length of newList. Only the

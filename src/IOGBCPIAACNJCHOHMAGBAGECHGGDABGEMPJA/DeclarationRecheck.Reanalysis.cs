@@ -33,14 +33,14 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 			}
 			catch (System.Exception ex)
 			{
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1307", GmsManager.Severity.Normal, false);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1307", GmsManager.Severity.Normal, false);
 				return GmsManager.ErhoeheAllesEndeNichts.Error;
 			}
 			// A null result after a clean analysis is treated as a failure. Nothing has been added
 			// to either position list at this point.
 			if (analyse.PFNBLEEIEENGGFEJAADELLBIBIOADIENMIDE() == null)
 			{
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error 1307a", GmsManager.Severity.Normal, false);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error 1307a", GmsManager.Severity.Normal, false);
 				return GmsManager.ErhoeheAllesEndeNichts.Error;
 			}
 			try
@@ -56,7 +56,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 			}
 			catch (System.Exception ex)
 			{
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1307b", GmsManager.Severity.Normal, false);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1307b", GmsManager.Severity.Normal, false);
 				return GmsManager.ErhoeheAllesEndeNichts.Error;
 			}
 			try
@@ -70,7 +70,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 			}
 			catch (System.Exception ex)
 			{
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1307c", GmsManager.Severity.Normal, false);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1307c", GmsManager.Severity.Normal, false);
 				return GmsManager.ErhoeheAllesEndeNichts.Error;
 			}
 			try
@@ -79,7 +79,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 			}
 			catch (System.Exception ex)
 			{
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1307d", GmsManager.Severity.Normal, false);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1307d", GmsManager.Severity.Normal, false);
 				return GmsManager.ErhoeheAllesEndeNichts.Error;
 			}
 			// This flag is set on every path that gets past the write-back, including the case
@@ -243,7 +243,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 						}
 						catch (System.Exception ex)
 						{
-							HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1314aa", GmsManager.Severity.Normal, false);
+							AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1314aa", GmsManager.Severity.Normal, false);
 							return;
 						}
 						HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF[index] = g;
@@ -264,7 +264,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 				}
 				catch (System.Exception ex2)
 				{
-					HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex2, "Error 1314", GmsManager.Severity.Normal, false);
+					AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex2, "Error 1314", GmsManager.Severity.Normal, false);
 				}
 				index++;
 			}

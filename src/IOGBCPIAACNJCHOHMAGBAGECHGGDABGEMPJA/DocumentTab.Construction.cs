@@ -6,7 +6,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
         /// state of the load are kept; the upper view is the primary one, the lower view (shown
         /// when the screen is split) the secondary one. The timers are set up last.
         /// </summary>
-        internal DocumentTab(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainForm, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace workspace, string directory,
+        internal DocumentTab(AppShell.MainForm mainForm, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace workspace, string directory,
             NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab tabPage, string tempPath, string motherUnit, GmsManager.ErrorType errorType) {
             DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = mainForm;
             LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL = workspace;
@@ -41,16 +41,16 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
         internal HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ.CompletionPopup BOOKKLDNNILEGIPBPABOLOIGHMNAJLDJCGPB() => DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.BIHNFDBPCKFCLLFLPBGBBDJHOPHGLEBNMBPN;
 
         /// <summary>Vertical scrollbar of the main view; its value is the first shown line.</summary>
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.CustomScrollBar NGNNPFBHFGFFNMFCHLIHJFCGGDBCIOGMHKEB() => DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA;
+        internal AppShell.CustomScrollBar NGNNPFBHFGFFNMFCHLIHJFCGGDBCIOGMHKEB() => DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA;
 
         /// <summary>Vertical scrollbar of the second view (split screen).</summary>
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.CustomScrollBar MDHHLFMBNIKHOOGDFNNIFMLNPKKMBEGMIOIJ() => BGOOOGMIHKALJLBDINMAOLJCMILPGGKLLNFG.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA;
+        internal AppShell.CustomScrollBar MDHHLFMBNIKHOOGDFNNIFMLNPKKMBEGMIOIJ() => BGOOOGMIHKALJLBDINMAOLJCMILPGGKLLNFG.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA;
 
         /// <summary>Number of whole lines the second view shows.</summary>
         internal int OCHCKEHKPBMKEMEJIACMNMJIEMIBIHGMNFNO() => BGOOOGMIHKALJLBDINMAOLJCMILPGGKLLNFG.GetVisibleLineCount();
 
         /// <summary>Horizontal scrollbar of the main view; its value is the first shown column.</summary>
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.CustomScrollBar DCFLIKIGKINEBFKMECALDKIICPLPNCJEDKCK() => DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE;
+        internal AppShell.CustomScrollBar DCFLIKIGKINEBFKMECALDKIICPLPNCJEDKCK() => DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE;
 
         /// <summary>Number of lines of the document.</summary>
         internal int DGPICPOKJDDOFAADJKIKACKDPJPCAMJDINPG() => HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count;

@@ -239,7 +239,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
             } catch (Exception ex) {
                 // All exceptions are caught and reported with this fixed error code, so a failing
                 // click never propagates out of the handler.
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex, "Error 14805", this, GmsManager.Severity.Normal);
+                AppShell.ErrorLog.bdt(ex, "Error 14805", this, GmsManager.Severity.Normal);
             }
         }
     }

@@ -17,7 +17,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             if (KHEEICADAIMAGMKGLGFEEMDEFLMJNJANEMGH == default(GmsManager.ErrorType))
             {
                 KHEEICADAIMAGMKGLGFEEMDEFLMJNJANEMGH = GmsManager.ErrorType.EventError;
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex, errorCode, this, GmsManager.Severity.Normal);
+                AppShell.ErrorLog.bdt(ex, errorCode, this, GmsManager.Severity.Normal);
             }
         }
 
@@ -184,7 +184,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                             {
                                 GKBDPPCHMDFOIEAHFIHELKBKOOMHOKPPGBLK.Enabled = false;
                                 KHEEICADAIMAGMKGLGFEEMDEFLMJNJANEMGH = GmsManager.ErrorType.EventError;
-                                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex, "Error 14503", this, GmsManager.Severity.Normal);
+                                AppShell.ErrorLog.bdt(ex, "Error 14503", this, GmsManager.Severity.Normal);
                             }
                             // The method returns whether or not the error was reported, which
                             // skips the timer speed update for this tick.
@@ -272,7 +272,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 if (KHEEICADAIMAGMKGLGFEEMDEFLMJNJANEMGH == default(GmsManager.ErrorType))
                 {
                     KHEEICADAIMAGMKGLGFEEMDEFLMJNJANEMGH = GmsManager.ErrorType.EventError;
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdv(ex, "Error 14507", this, GmsManager.Severity.Normal, false);
+                    AppShell.ErrorLog.bdv(ex, "Error 14507", this, GmsManager.Severity.Normal, false);
                 }
             }
         }

@@ -158,7 +158,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex, "Error 1014a", this, GmsManager.Severity.Normal);
+                AppShell.ErrorLog.bdt(ex, "Error 1014a", this, GmsManager.Severity.Normal);
                 return GmsManager.ErrorType.CalculationError;
             }
 
@@ -168,7 +168,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex, "Error 1014b", this, GmsManager.Severity.Normal);
+                AppShell.ErrorLog.bdt(ex, "Error 1014b", this, GmsManager.Severity.Normal);
                 return GmsManager.ErrorType.CalculationError;
             }
 
@@ -178,7 +178,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex, "Error 1014d", this, GmsManager.Severity.Normal);
+                AppShell.ErrorLog.bdt(ex, "Error 1014d", this, GmsManager.Severity.Normal);
                 return GmsManager.ErrorType.CalculationError;
             }
 
@@ -196,7 +196,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex, "Error 1014c", this, GmsManager.Severity.Normal);
+                AppShell.ErrorLog.bdt(ex, "Error 1014c", this, GmsManager.Severity.Normal);
                 return GmsManager.ErrorType.CalculationError;
             }
 

@@ -246,7 +246,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex, "Error 1004me", this, GmsManager.Severity.Normal);
+                AppShell.ErrorLog.bdt(ex, "Error 1004me", this, GmsManager.Severity.Normal);
                 this.IAANPIMJBPBFBFIIKLEDJHCBKFNIBCONINDG(false);
                 return false;
             }
@@ -266,7 +266,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex, "Error 34500", this, GmsManager.Severity.Normal);
+                AppShell.ErrorLog.bdt(ex, "Error 34500", this, GmsManager.Severity.Normal);
             }
         }
 
@@ -312,7 +312,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex, "Error 34501", this, GmsManager.Severity.Normal);
+                AppShell.ErrorLog.bdt(ex, "Error 34501", this, GmsManager.Severity.Normal);
             }
         }
 
@@ -349,7 +349,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex, "Error 34502", this, GmsManager.Severity.Normal);
+                AppShell.ErrorLog.bdt(ex, "Error 34502", this, GmsManager.Severity.Normal);
             }
         }
     }

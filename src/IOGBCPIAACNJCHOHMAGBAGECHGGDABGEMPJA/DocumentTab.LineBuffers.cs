@@ -87,7 +87,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         {
             // Any failure while clamping is reported instead of thrown; the ref outputs then keep
             // whatever values were set before the failure.
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(e, "Error 1015", this, Severity.Normal);
+            AppShell.ErrorLog.bdt(e, "Error 1015", this, Severity.Normal);
         }
     }
     

@@ -22,7 +22,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             else
             {
                 if (!PIDHKMFFLPDGOHDIMOBHONFNPEJDNGMHLBEF(datei, out zeilen))
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, string.Concat("Error reading file ", datei, "."), GmsManager.Severity.critical, true);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, string.Concat("Error reading file ", datei, "."), GmsManager.Severity.critical, true);
                 // An empty file still gets one empty line, so later code that reads the last line
                 // always finds one.
                 if (zeilen.Count == 0)
@@ -43,7 +43,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             Name = LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC = NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC = DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC = BGOOOGMIHKALJLBDINMAOLJCMILPGGKLLNFG.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC = Path.GetFullPath(datei);
             DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.KNECLHJOMMEDNABOCLMIKDCACLKNEOKMAHIA.FileName = BGOOOGMIHKALJLBDINMAOLJCMILPGGKLLNFG.KNECLHJOMMEDNABOCLMIKDCACLKNEOKMAHIA.FileName = LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC;
             // The edit history of the file, kept under its path.
-            LMJCPOKPPIEGOLFEKCFKLCHNAMCMJACHHGIK = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.UndoHistory<System.Collections.Generic.List<UndoRecord>>(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC);
+            LMJCPOKPPIEGOLFEKCFKLCHNAMCMJACHHGIK = new AppShell.UndoHistory<System.Collections.Generic.List<UndoRecord>>(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC);
             // The file on disk is watched from the next tick of the watch timer on, so a change by
             // another program offers a reload.
             MJJGFAJKLHMNEBFINLFBOHBMCPCEIIFDINAN.Enabled = true;

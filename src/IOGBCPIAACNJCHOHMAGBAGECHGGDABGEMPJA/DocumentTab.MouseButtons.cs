@@ -19,7 +19,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 			}
 			catch (Exception ex)
 			{
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex,
+				AppShell.ErrorLog.bdt(ex,
 					"Error 14906a", this, GmsManager.Severity.Normal);
 			}//End Try
 		}//End Function
@@ -69,7 +69,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 				if (DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.MDJLBHHNLGOMLPAPCMBNNHDAHFFHCPLONJHD == GmsManager.ErrorType.none)
 				{
 					DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.MDJLBHHNLGOMLPAPCMBNNHDAHFFHCPLONJHD = GmsManager.ErrorType.EventError;
-					HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex,
+					AppShell.ErrorLog.bdt(ex,
 						"Error 14908a", this, GmsManager.Severity.Normal);
 				}//End If
 			}//End Try
@@ -104,7 +104,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 			}
 			catch (Exception ex)
 			{
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex,
+				AppShell.ErrorLog.bdt(ex,
 					"Error 14909a", this, GmsManager.Severity.Normal);
 			}//End Try
 		}//End Function
@@ -129,7 +129,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 			}
 			catch (Exception ex)
 			{
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex,
+				AppShell.ErrorLog.bdt(ex,
 					"Error 14910a", this, GmsManager.Severity.Normal);
 			}//End Try
 		}//End Function

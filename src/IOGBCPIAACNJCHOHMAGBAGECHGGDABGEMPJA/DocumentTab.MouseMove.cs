@@ -95,7 +95,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 if (DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.MDJLBHHNLGOMLPAPCMBNNHDAHFFHCPLONJHD == ErrorType.none)
                 {
                     DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.MDJLBHHNLGOMLPAPCMBNNHDAHFFHCPLONJHD = ErrorType.EventError;
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex, "Error 14806", this, Severity.Normal);
+                    AppShell.ErrorLog.bdt(ex, "Error 14806", this, Severity.Normal);
                 }
             }
         }
@@ -197,7 +197,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex, "Error 14804", this, Severity.Normal);
+                AppShell.ErrorLog.bdt(ex, "Error 14804", this, Severity.Normal);
             }
         }
 
@@ -214,7 +214,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex, "Error 14804a", this, Severity.Normal);
+                AppShell.ErrorLog.bdt(ex, "Error 14804a", this, Severity.Normal);
             }
         }
 

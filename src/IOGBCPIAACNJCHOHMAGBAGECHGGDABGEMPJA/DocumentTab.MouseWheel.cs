@@ -134,7 +134,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                             {
                                 // A failure on one entry is reported and stops the whole scan. It
                                 // does not skip to the next entry.
-                                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex, "Error 14800d", this, GmsManager.Severity.Normal);
+                                AppShell.ErrorLog.bdt(ex, "Error 14800d", this, GmsManager.Severity.Normal);
                                 return;
                             }
                         }
@@ -146,7 +146,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex, "Error 14800", this, GmsManager.Severity.Normal);
+                AppShell.ErrorLog.bdt(ex, "Error 14800", this, GmsManager.Severity.Normal);
                 return;
             }
         }
@@ -195,7 +195,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdv(ex, "Error 14800c", this, GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.bdv(ex, "Error 14800c", this, GmsManager.Severity.Normal, false);
                 return;
             }
         }
@@ -229,7 +229,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex, "Error 14800a", this, GmsManager.Severity.Normal);
+                AppShell.ErrorLog.bdt(ex, "Error 14800a", this, GmsManager.Severity.Normal);
                 return;
             }
         }
@@ -273,7 +273,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error TB1081", GmsManager.Severity.Normal);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error TB1081", GmsManager.Severity.Normal);
             }
         }
 
@@ -287,7 +287,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error TB1082", GmsManager.Severity.Normal);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error TB1082", GmsManager.Severity.Normal);
             }
         }
 
@@ -300,7 +300,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error TB1083", GmsManager.Severity.Normal);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error TB1083", GmsManager.Severity.Normal);
             }
         }
 
@@ -313,7 +313,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error TB1084", GmsManager.Severity.Normal);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error TB1084", GmsManager.Severity.Normal);
             }
         }
     }

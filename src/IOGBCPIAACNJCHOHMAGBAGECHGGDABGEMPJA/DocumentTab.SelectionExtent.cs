@@ -211,7 +211,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
 			} catch (Exception ex) {
 				// If any step fails, the error is logged and the flag is still reset, so the
 				// editor does not remain in its busy state.
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex, "Error 1004ml", this, GmsManager.Severity.Normal);
+				AppShell.ErrorLog.bdt(ex, "Error 1004ml", this, GmsManager.Severity.Normal);
 				IAANPIMJBPBFBFIIKLEDJHCBKFNIBCONINDG(false);
 				return;
 			}

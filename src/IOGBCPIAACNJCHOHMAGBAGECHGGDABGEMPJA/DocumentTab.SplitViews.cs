@@ -126,7 +126,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex, "Error 14800b", this, GmsManager.Severity.Normal);
+                AppShell.ErrorLog.bdt(ex, "Error 14800b", this, GmsManager.Severity.Normal);
             }
             ansicht.JNLFIBDPJMPDNMKCDIFFDKEAOCIKBMIILICP = null;
             return GmsManager.CursorOverWordType.Default;

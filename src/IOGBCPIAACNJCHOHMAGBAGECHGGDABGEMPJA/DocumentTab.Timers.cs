@@ -38,7 +38,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
         internal virtual void GLJLJHKIMNKDDKHEGNDMKEHMKLNLLDIHLHOF() {
         }
         private void FAOEMMNIMIHMCOCFBBPDDNNMCIMCINPIKBJA(object sender, GmsManager.ErrorEventArgs errorArgs) {
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdv(errorArgs.Exception, "Error RTW1001", this, GmsManager.Severity.Normal, false);
+            AppShell.ErrorLog.bdv(errorArgs.Exception, "Error RTW1001", this, GmsManager.Severity.Normal, false);
         }
 
         internal void PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB(bool disposing)
@@ -145,7 +145,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
             try {
                 this.OOCHGABCBGJJKIGFFEHFNPEIPJNGLJPKPHIA.Enabled = false;
                 this.MJJGFAJKLHMNEBFINLFBOHBMCPCEIIFDINAN.Enabled = false;
-                this.BABANGODBNODHAJPGDGEPBBFDBKJKHCCMGAP = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FileWatcher(out errorType);
+                this.BABANGODBNODHAJPGDGEPBBFDBKJKHCCMGAP = new AppShell.FileWatcher(out errorType);
                 if (errorType != GmsManager.ErrorType.NoError)
                 {
                     return;
@@ -169,7 +169,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
                 this.BABANGODBNODHAJPGDGEPBBFDBKJKHCCMGAP.HBBODJFFAGPPEDKENFLJDFDJFMPAEJMMFMOB(true);
             }
             catch (System.Exception exception) {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdv(exception, "Error OR15107g", this, GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.bdv(exception, "Error OR15107g", this, GmsManager.Severity.Normal, false);
             }
         }
     }

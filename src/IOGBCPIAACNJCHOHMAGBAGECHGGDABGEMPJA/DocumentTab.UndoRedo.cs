@@ -4,7 +4,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 	using System.Collections.Generic;
 	using System.Linq;
 	using Eto.Forms;
-	using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+	using AppShell;
 	using EditorViews;
 	using JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI;
 

@@ -80,13 +80,13 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         /// <summary>Logs an exception of this document under "Error " and its number.</summary>
         internal void JNLIBPPBFGDAGJDNLAOKEFFEBALCJPHFPHKD(System.Exception ex, int nummer)
         {
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex, "Error " + nummer, this, Severity.Normal);
+            AppShell.ErrorLog.bdt(ex, "Error " + nummer, this, Severity.Normal);
         }
 
         /// <summary>Logs an exception under "Error " and its number for the given context.</summary>
         internal void JNLIBPPBFGDAGJDNLAOKEFFEBALCJPHFPHKD(object kontext, System.Exception ex, int nummer)
         {
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex, "Error " + nummer, kontext, Severity.Normal);
+            AppShell.ErrorLog.bdt(ex, "Error " + nummer, kontext, Severity.Normal);
         }
         /// <summary>Key of the document in the workspace's view list: the file path.</summary>
         internal string Name;

@@ -21,7 +21,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex, "Error 14800ba", this, GmsManager.Severity.Normal);
+                AppShell.ErrorLog.bdt(ex, "Error 14800ba", this, GmsManager.Severity.Normal);
             }
             // Reached only after an exception; the highlight is cleared as in KKKMPJNALKODCJGNGNJHOFFAOEBOBDBDJKKJ.
             DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.JNLFIBDPJMPDNMKCDIFFDKEAOCIKBMIILICP = null;

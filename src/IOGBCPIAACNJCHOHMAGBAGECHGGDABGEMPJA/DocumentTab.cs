@@ -80,7 +80,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
         private GmsManager.CommentsStruct EHKJHPDGOOLGAIIGFAGCPIELBAHAFKFPBEIC;
         internal TreeView IOFKMDAIBDHKKELOEFFLEANNFKAHGOBHFKEH;
         internal Stopwatch DJHKPDBOAINBCJFJACOKOAAEDIIGADOPBEBG;
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
+        internal AppShell.MainForm DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
         internal JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
         internal EditorViews.EditorCanvas DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM;
         internal EditorViews.EditorCanvas BGOOOGMIHKALJLBDINMAOLJCMILPGGKLLNFG;
@@ -91,7 +91,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
         internal bool FAEPNJCFCDCGFKMEJPAPGGHPKJEBNFEAODPE;
         internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab GBEGMLFMLFGCLJPJFDCMMONIPIMFAFADBAHD;
         internal GmsManager.ToolTipLabelKlasse NGCIIPCOCOGOFJNLDBLKFNKHLJCAEGNBMEDD;
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FileWatcher BABANGODBNODHAJPGDGEPBBFDBKJKHCCMGAP;
+        internal AppShell.FileWatcher BABANGODBNODHAJPGDGEPBBFDBKJKHCCMGAP;
         internal GmsManager.BratezaSymbolVereinfachtStruct NHADDLPENOFFOBOBNFDKIFBFOKCIKFJLJACJ;
         internal List<GmsManager.DeklarationsNummerZeilenZummerPosInZeileDeklarationswortLaengeStruct> NIHOPBNFMHMFEHCBDHGMKAMPCABNECECKLHB;
         internal List<GmsManager.LoopInformationenStruct> FFPDDLGJMAOFEGFBKGJAFDJJOHHPNLEIHDFM;
@@ -107,7 +107,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
         internal GmsManager.EingefuegterUngesicherterTextStruct AANLKBOMCKJCNCPFCFPBOACHMKMNEDBCNGMD;
         internal GmsManager.GeloeschterUngesicherterTextStruct LMIDECDMGOBMKPEIECINCJJHBNCGBGJKHFDG;
         internal StringBuilder OMKMEKLIMMEAKCMODLJHCHDNLLOGIPHMMMEJ;
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.UndoHistory<List<DocumentTab.UndoRecord>> LMJCPOKPPIEGOLFEKCFKLCHNAMCMJACHHGIK;
+        internal AppShell.UndoHistory<List<DocumentTab.UndoRecord>> LMJCPOKPPIEGOLFEKCFKLCHNAMCMJACHHGIK;
         internal List<DocumentTab.UndoRecord> PNCDMIGAAMBGMOHLJDILBLAEILDIPHDEJLNE;
         internal KeyInputProcessor NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE;
         internal UITimer JENAMJBAHMGAENACNFIGAHDGMFOLNFNJGNFD;
@@ -194,7 +194,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
                 NDLGMHFPHAIHNNIBKFHBJEEBKBEJBMFGBIGO();
             }
             catch (Exception ex) {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex, "Error CF1081", this, GmsManager.Severity.Normal);
+                AppShell.ErrorLog.bdt(ex, "Error CF1081", this, GmsManager.Severity.Normal);
             }
         }
 
@@ -220,7 +220,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
                 CGPKOEJOAAFPFEDBJGLDKIHBFJPFKDONAKEP();
             }
             catch (Exception ex) {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex, "Error CF1082", this, GmsManager.Severity.Normal);
+                AppShell.ErrorLog.bdt(ex, "Error CF1082", this, GmsManager.Severity.Normal);
             }
         }
 

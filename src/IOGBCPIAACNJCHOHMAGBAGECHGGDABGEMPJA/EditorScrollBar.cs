@@ -3,7 +3,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
     /// <summary>
     /// The editor's horizontal scroll bar; its value is the document's first shown column.
     /// </summary>
-    internal class EditorScrollBar : HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL .PanelScrollBar
+    internal class EditorScrollBar : AppShell .PanelScrollBar
     {
         private EditorViews .EditorCanvas editor ;
 
@@ -40,7 +40,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             catch (System .Exception ex )
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL .ErrorLog .KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG (ex ,"Error TB1075" ,GmsManager .Severity .Normal );
+                AppShell .ErrorLog .KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG (ex ,"Error TB1075" ,GmsManager .Severity .Normal );
             }
 
             base .OnMouseDown (a );
@@ -57,7 +57,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             catch (System .Exception ex )
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL .ErrorLog .KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG (ex ,"Error TB1076" ,GmsManager .Severity .Normal );
+                AppShell .ErrorLog .KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG (ex ,"Error TB1076" ,GmsManager .Severity .Normal );
             }
         }
 
@@ -70,7 +70,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             catch (System .Exception ex )
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL .ErrorLog .KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG (ex ,"Error TB1077" ,GmsManager .Severity .Normal );
+                AppShell .ErrorLog .KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG (ex ,"Error TB1077" ,GmsManager .Severity .Normal );
             }
         }
     }

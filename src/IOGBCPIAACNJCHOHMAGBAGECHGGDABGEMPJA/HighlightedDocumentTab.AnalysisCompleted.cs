@@ -1,7 +1,7 @@
 namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 {
     using GmsManager;
-    using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+    using AppShell;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

@@ -47,7 +47,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
                 try {
                     resultat = new SourceAnalysis.DeclarationAnalyzer().KHNNMNAJLMGCLJLKBMMPJNGNBEAKOBGDJAAD(ErneutUeberpruefEnum.Initialisierung, this, deklaration.DeklarationsPosition.Item1, ref deklaration, ref wortLaenge, HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF);
                 } catch (Exception exc) {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(exc, "Error 1018a", this, Severity.Normal);
+                    AppShell.ErrorLog.bdt(exc, "Error 1018a", this, Severity.Normal);
                     continue;
                 }
                 if (resultat != AnalyseResultat.Semikolon && resultat != AnalyseResultat.SystemNameGefunden) {
@@ -98,7 +98,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
                 try {
                     loop = new SourceAnalysis.LoopHeaderScanner().CCPIECIMCDJLJDCBEFIIDOLHMJFOAPCCJEJJ(this, position.Item1, position.Item2);
                 } catch (Exception exc) {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(exc, "Error 1018b", this, Severity.Normal);
+                    AppShell.ErrorLog.bdt(exc, "Error 1018b", this, Severity.Normal);
                     continue;
                 }
                 if (loop == null) {

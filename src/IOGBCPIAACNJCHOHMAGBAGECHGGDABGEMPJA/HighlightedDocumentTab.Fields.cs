@@ -11,7 +11,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         /// <summary>Set once an insert has gone through the highlighted text handling.</summary>
         internal bool NIKHMBCLFMPNDJJKOHLGFOJBABJAAHLKEPIC;
         /// <summary>Background worker of the full analysis (declarations, comments, foldings).</summary>
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker FELINLCJIPNLJAHACIGMDFHBJDLFJONELAAG;
+        internal AppShell.TimedWorker FELINLCJIPNLJAHACIGMDFHBJDLFJONELAAG;
         /// <summary>Word suggestions of this document.</summary>
         internal HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ.SuggestionProvider OLBIFPPJDGKJFHCLCFGMHLNJOEHJCPJFLODN;
 
@@ -19,11 +19,11 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         /// A syntax-highlighted document tab; besides the plain tab it owns the background worker
         /// of the full analysis (work and completion handlers).
         /// </summary>
-        internal HighlightedDocumentTab(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainForm, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace workspace, string directory,
+        internal HighlightedDocumentTab(AppShell.MainForm mainForm, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace workspace, string directory,
             NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab tabPage, string tempPath, string motherUnit, GmsManager.ErrorType errorType)
             : base(mainForm, workspace, directory, tabPage, tempPath, motherUnit, errorType)
         {
-            FELINLCJIPNLJAHACIGMDFHBJDLFJONELAAG = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker { WorkerSupportsCancellation = true };
+            FELINLCJIPNLJAHACIGMDFHBJDLFJONELAAG = new AppShell.TimedWorker { WorkerSupportsCancellation = true };
             FELINLCJIPNLJAHACIGMDFHBJDLFJONELAAG.DoWork += new System.ComponentModel.DoWorkEventHandler(JLGIJHLJIDPBGNHBPBINNOGADHPHBPHOLMAL);
             FELINLCJIPNLJAHACIGMDFHBJDLFJONELAAG.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(HFAOPCEPFMOJBMAPJIOKIJHMNJOAHNPLOJGA);
         }

@@ -232,7 +232,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                                 }
                                 catch (Exception ex)
                                 {
-                                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex, "Error 1019", this, GmsManager.Severity.Normal);
+                                    AppShell.ErrorLog.bdt(ex, "Error 1019", this, GmsManager.Severity.Normal);
                                     return GmsManager.ElementePosition.none;
                                 }
                             }
@@ -240,7 +240,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                     }
                     catch (Exception ex)
                     {
-                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex, "Error 1019a", this, GmsManager.Severity.Normal);
+                        AppShell.ErrorLog.bdt(ex, "Error 1019a", this, GmsManager.Severity.Normal);
                         return GmsManager.ElementePosition.none;
                     }
                 }

@@ -109,7 +109,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             {
                 // Any failure in keystroke handling goes to the central handler, so a typed key
                 // never raises out of the input event.
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(eg, "Error G14903", this, GmsManager.Severity.Normal);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(eg, "Error G14903", this, GmsManager.Severity.Normal);
             }
         }
         internal override void JNCPNNGJEEKPFEBCPOIELLBOJGNHCNFGDAGE(string Zeile, bool ergaenzen, bool Newline, ref bool VollstaendigeZeie, ref bool InsertLeererPlatz, ref int CursorhinzueZurückinAbsatz, ref int RelativePosInAbsatz, bool NurMerlin)
@@ -124,7 +124,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             catch (Exception eg)
             {
                 eg.ToString();
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(eg, "Error 14806b", this, GmsManager.Severity.Normal);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(eg, "Error 14806b", this, GmsManager.Severity.Normal);
                 return;
             }
         }
@@ -158,7 +158,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             catch (Exception eg)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(eg, "Error 1001", this, GmsManager.Severity.Normal);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(eg, "Error 1001", this, GmsManager.Severity.Normal);
             }
         }
         private void GHBAPNOJOJHEFBBAJIBMJHCPAKBMLJKNKBAJ(int Laenge)
@@ -189,7 +189,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             {
                 // Failures here are reported as harmless, since this handler only refreshes
                 // suggestions.
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(eh, "Error GmM1089", this, GmsManager.Severity.harmless);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(eh, "Error GmM1089", this, GmsManager.Severity.harmless);
             }
         }
 

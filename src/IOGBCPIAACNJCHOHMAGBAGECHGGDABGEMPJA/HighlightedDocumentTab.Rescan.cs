@@ -15,7 +15,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
                     return;
                 }
             } catch (Exception exc) {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(exc, "Error 1018", this, Severity.Normal);
+                AppShell.ErrorLog.bdt(exc, "Error 1018", this, Severity.Normal);
                 return;
             }
             NPFAMJEGILJBLCJHJLOKPEPJHEPJHIEHNJLO(true, HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count, wes, out int _, out int _, false);
@@ -77,7 +77,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
                 NPFAMJEGILJBLCJHJLOKPEPJHEPJHIEHNJLO(false, endRow, OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF().DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, out _, out _, GmsManagerSystem);
                 return ErrorType.none;
             } catch (Exception exc) {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(exc, "Error 1007", this, Severity.Normal);
+                AppShell.ErrorLog.bdt(exc, "Error 1007", this, Severity.Normal);
                 return ErrorType.CalculationError;
             }
         }
@@ -97,7 +97,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
                     return ErrorType.none;
                 }
             } catch (Exception exc) {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(exc, "Error 1004", this, Severity.Normal);
+                AppShell.ErrorLog.bdt(exc, "Error 1004", this, Severity.Normal);
                 return ErrorType.CalculationError;
             }
             int LoopDefEndRowSave = MathBase.Min(endRow, HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count - 1);
@@ -184,7 +184,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
                     return false;
                 }
             } catch (Exception exc) {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(exc, "Error 1012b", this, Severity.Normal);
+                AppShell.ErrorLog.bdt(exc, "Error 1012b", this, Severity.Normal);
                 return false;
             }
             // A nonzero shift makes the method clear rows startRow..endRow and return false. True
@@ -221,7 +221,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
                 }
             } catch (Exception exc) {
                 // The exception is only logged; the method continues and still returns ResultTrue.
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(exc, "Error 1013c", this, Severity.Normal);
+                AppShell.ErrorLog.bdt(exc, "Error 1013c", this, Severity.Normal);
             }
             if (includierteSuchworte != "" || startRowZuLoeschendeNeuSuche != 0 || endeRowZuLoeschendeNeuSuche != 0) {
                 GHBAPNOJOJHEFBBAJIBMJHCPAKBMLJKNKBAJ(startRow);

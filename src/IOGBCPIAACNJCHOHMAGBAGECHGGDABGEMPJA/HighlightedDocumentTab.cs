@@ -136,7 +136,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
 			}
 			catch (Exception ex)
 			{
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex, "Error 14802", this, Severity.Normal);
+				AppShell.ErrorLog.bdt(ex, "Error 14802", this, Severity.Normal);
 				return ErrorType.EventError;
 			}
 		}

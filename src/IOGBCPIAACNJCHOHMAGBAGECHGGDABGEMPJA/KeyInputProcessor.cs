@@ -10,11 +10,11 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
     internal class KeyInputProcessor
     {
         #region Properties
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm _mainForm;
+        private AppShell.MainForm _mainForm;
 
         internal string LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC;
 
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker Worker;
+        internal AppShell.TimedWorker Worker;
         private Eto.Forms.UITimer _timer;
         internal List<EventPositionUndKeyOderChar> NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE;
         private List<DocumentTab.UndoRecord> _items;
@@ -42,13 +42,13 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         }
         #endregion
 
-        internal KeyInputProcessor(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainForm, DocumentTab document)
+        internal KeyInputProcessor(AppShell.MainForm mainForm, DocumentTab document)
         {
             _mainForm = mainForm;
             LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC = document.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC;
             NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE = new List<EventPositionUndKeyOderChar>();
             _items = new List<DocumentTab.UndoRecord>();
-            Worker = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker();
+            Worker = new AppShell.TimedWorker();
             Worker.WorkerReportsProgress = true;
             Worker.DoWork += OnDoWork;
             Worker.ProgressChanged += OnProgressChanged;
@@ -261,7 +261,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error EA1083", Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error EA1083", Severity.Normal, false);
             }
         }
 
@@ -440,7 +440,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             {
                 if (e.Result != null)
                 {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(((ExceptionAndMessageStruct)e.Result).exc, ((ExceptionAndMessageStruct)e.Result).Message, Document, Severity.Normal);
+                    AppShell.ErrorLog.bdt(((ExceptionAndMessageStruct)e.Result).exc, ((ExceptionAndMessageStruct)e.Result).Message, Document, Severity.Normal);
                 }
                 Editor.EBGIIPNLEOPINICHNGMEGLNBFCNHHEAGIOIP = Editor.PointToScreen(default(Eto.Drawing.Point));
                 if (NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Count > 0)
@@ -466,7 +466,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex, "Error EA21001a", Document, Severity.Normal);
+                AppShell.ErrorLog.bdt(ex, "Error EA21001a", Document, Severity.Normal);
             }
         }
 
@@ -524,7 +524,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error EA1084", Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error EA1084", Severity.Normal, false);
             }
         }
 
@@ -664,7 +664,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             catch (Exception ex)
             {
                 if (Document != null)
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex, "Error EA21001", Document, Severity.Normal);
+                    AppShell.ErrorLog.bdt(ex, "Error EA21001", Document, Severity.Normal);
             }
         }
 
@@ -915,7 +915,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt(ex, "Error EA21001b", Document, Severity.Normal);
+                AppShell.ErrorLog.bdt(ex, "Error EA21001b", Document, Severity.Normal);
             }
         }
 

@@ -180,7 +180,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
             {
                 // The exception is reported to the shared log and not rethrown. The caller sees it
                 // only as ResultError.
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdv(thr, "Error U4010", _mainManager, GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.bdv(thr, "Error U4010", _mainManager, GmsManager.Severity.Normal, false);
                 return GmsManager.ResultTrueFalseError.ResultError;
             }
 

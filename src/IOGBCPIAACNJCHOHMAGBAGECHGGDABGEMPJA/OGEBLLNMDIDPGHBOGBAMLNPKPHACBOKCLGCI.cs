@@ -4,7 +4,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
     /// The editor's vertical scroll bar; the canvas handles its Scroll event and the mouse wheel
     /// over the canvas moves it.
     /// </summary>
-    internal class EditorVerticalScrollBar : HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL .PanelScrollBar
+    internal class EditorVerticalScrollBar : AppShell .PanelScrollBar
     {
         internal EditorVerticalScrollBar (EditorViews .EditorCanvas a ) : base (a )
         {

@@ -9,14 +9,14 @@ namespace JDIPBDCOFCBPNOLNHDBLBJHDJIHNHOOMFNBN
     /// </summary>
     internal partial class RowNumberPanel : Drawable
     {
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
+        internal AppShell.MainForm DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
         internal JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
         internal string LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC;
         /// <summary>Source line of each row shown, taken from the first or the second view.</summary>
         internal int[] lineMap;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal RowNumberPanel(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm form, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace workspace, string fileName)
+        internal RowNumberPanel(AppShell.MainForm form, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace workspace, string fileName)
         {
             DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = form;
             LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL = workspace;

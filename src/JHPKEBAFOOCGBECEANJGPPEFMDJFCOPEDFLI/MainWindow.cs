@@ -254,7 +254,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
                 tabPage_at_history_at_Tag.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC = Path.GetFullPath( Path.Combine( shortDir, longDir ) );                    // file path
                 // Without an owning entry the bare file name is shown; otherwise a name built from
                 // the entry's directory and the full path.
-                tabPage_at_history_at_Tag.AJLLKNCFHMJMLEFBONNEMJECDPAJNMDPGCBO = os.NeueMutterDatei == null ? Path.GetFileName( file ) : HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.OOAKLBEOKKAMMPJAILJEBCOJFNCOHGLKOFCA( os.NeueMutterDatei.PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), tabPage_at_history_at_Tag.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC );
+                tabPage_at_history_at_Tag.AJLLKNCFHMJMLEFBONNEMJECDPAJNMDPGCBO = os.NeueMutterDatei == null ? Path.GetFileName( file ) : AppShell.PathTools.OOAKLBEOKKAMMPJAILJEBCOJFNCOHGLKOFCA( os.NeueMutterDatei.PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), tabPage_at_history_at_Tag.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC );
                 tabPage_at_history_at_Tag.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM = motherUnit;
 
                 if ( tabPage_at_history_at_Tag.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC.ToUpper().EndsWith( ".LST" ) )
@@ -272,7 +272,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
             }
             catch ( Exception ex )
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG( ex, "Error loading file " + file, GmsManager.Severity.critical, true );
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG( ex, "Error loading file " + file, GmsManager.Severity.critical, true );
             }
         }
     }

@@ -46,7 +46,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 			}
 			catch (Exception ex)
 			{
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error G15707", GaldalorManager.Severity.Normal, true);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error G15707", GaldalorManager.Severity.Normal, true);
 			}
 		}
 
@@ -98,7 +98,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 			}
 			catch (Exception ex)
 			{
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error G15707", GaldalorManager.Severity.Normal, true);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error G15707", GaldalorManager.Severity.Normal, true);
 			}
 		}
 
@@ -124,7 +124,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 			}
 			catch (Exception ex)
 			{
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error creating dump file of base file.", GaldalorManager.Severity.critical);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error creating dump file of base file.", GaldalorManager.Severity.critical);
 			}
 		}
 
@@ -186,7 +186,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 			}
 			catch (Exception ex)
 			{
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error G15707", GaldalorManager.Severity.Normal, true);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error G15707", GaldalorManager.Severity.Normal, true);
 			}
 		}
 

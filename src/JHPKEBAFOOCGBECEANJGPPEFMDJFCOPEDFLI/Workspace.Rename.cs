@@ -39,9 +39,9 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
             JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.PMJHLDNCGHEEMGFGHEACFCOPHLOEDEJDCBNN(oldName);
             entry.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD = newName;
             folder = KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.AKHEFOLIACHLIEHLHPEGLAKEHGBDHJILBOAK;
-            folder = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.CPMFEBEMCPGOGGFAOLLCNLMEKJJDFGPBIJBM(KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.OBAMEEKHLLHKCCNIIBLHPDFMBKBOFCPAKIJF);
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.HBGGNFEKJJLBGGLPCEPLMLOMJJHHDCMNEBJI(folder, newName);
-            filePath = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.OOAKLBEOKKAMMPJAILJEBCOJFNCOHGLKOFCA(folder, newName);
+            folder = AppShell.PathTools.CPMFEBEMCPGOGGFAOLLCNLMEKJJDFGPBIJBM(KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.OBAMEEKHLLHKCCNIIBLHPDFMBKBOFCPAKIJF);
+            AppShell.PathTools.HBGGNFEKJJLBGGLPCEPLMLOMJJHHDCMNEBJI(folder, newName);
+            filePath = AppShell.PathTools.OOAKLBEOKKAMMPJAILJEBCOJFNCOHGLKOFCA(folder, newName);
             entry.JAFFBDHLCONNIIPKJGCDFDOBBFLJIHMCFOJG = filePath;
             JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.Add(entry);
 
@@ -114,7 +114,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
             try
             {
                 ba loader = new ba { ph = this };
-                loader.ListFileName = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.LHOFMOMOCGJAMFNPBIOOIPFCECDLHOLOMOIM(Path.GetDirectoryName(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE), name, extension);
+                loader.ListFileName = AppShell.PathTools.LHOFMOMOCGJAMFNPBIOOIPFCECDLHOLOMOIM(Path.GetDirectoryName(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE), name, extension);
                 if (!System.IO.File.Exists(loader.ListFileName))
                 {
                     GmsManager.ThreadingExtensions.SyncWithUI(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, loader.pi);
@@ -133,7 +133,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
             {
                 // Any failure is reported as critical with the name. A null name gives an empty
                 // suffix instead of failing a second time.
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error loading file " + (name == null ? String.Empty : name), GmsManager.Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error loading file " + (name == null ? String.Empty : name), GmsManager.Severity.critical, true);
             }
         }
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
@@ -149,7 +149,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
         {
             try
             {
-                String path = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.LHOFMOMOCGJAMFNPBIOOIPFCECDLHOLOMOIM(Path.GetDirectoryName(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE), name, ".gck");
+                String path = AppShell.PathTools.LHOFMOMOCGJAMFNPBIOOIPFCECDLHOLOMOIM(Path.GetDirectoryName(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE), name, ".gck");
                 // The existence check keeps an existing file's content from being overwritten with
                 // an empty one.
                 if (!System.IO.File.Exists(path))
@@ -162,7 +162,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
             }
             catch (System.Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error creating gck file", GmsManager.Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error creating gck file", GmsManager.Severity.critical, true);
             }
         }
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
@@ -190,7 +190,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
             }
             catch (System.Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error GMF1081", GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error GMF1081", GmsManager.Severity.Normal, false);
             }
         }
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
@@ -215,7 +215,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
             }
             catch (System.Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error GMF1082", GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error GMF1082", GmsManager.Severity.Normal, false);
             }
         }
     }

@@ -1,3 +1,3 @@
 // Callers written against the GDX library's file class use the name GdxFile; it is the
 // program's own GDX access.
-global using GdxFile = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GdxLibraryCalls;
+global using GdxFile = AppShell.GdxLibraryCalls;

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using GmsManager;
-using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+using AppShell;
 using KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM;
 
 namespace GdxFiles

@@ -3,7 +3,7 @@ using System.Linq;
 using GmsManager;
 using KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM;
 
-namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
+namespace AppShell
 {
     // The calls a symbol is copied or rewritten with (symbol information, label registration,
     // record writing, domains, aliases), in the shape of the GDX library.

@@ -3,7 +3,7 @@ using System.Linq;
 using GmsManager;
 using KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM;
 
-namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
+namespace AppShell
 {
     /// <summary>
     /// GDX file access in the shape of the GDX library calls (open, symbol start, domains, done,

@@ -57,7 +57,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                 if (ReadShortString(buffer, ref offset) != delimiter)
                 {
                     LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error in File " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\nError reading Domains.", GmsManager.Severity.critical, true);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error in File " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\nError reading Domains.", GmsManager.Severity.critical, true);
                     return GmsManager.ErrorType.FileError;
                 }
 
@@ -90,7 +90,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                 if (ReadShortString(buffer, ref offset) != delimiter)
                 {
                     LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error in File " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\nError reading Domains.", GmsManager.Severity.critical, true);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error in File " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\nError reading Domains.", GmsManager.Severity.critical, true);
                     return GmsManager.ErrorType.FileError;
                 }
 
@@ -99,7 +99,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
             catch (System.Exception ex)
             {
                 LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error in File " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\nError reading Domains.", GmsManager.Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error in File " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\nError reading Domains.", GmsManager.Severity.critical, true);
                 return GmsManager.ErrorType.FileError;
             }
         }
@@ -166,7 +166,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
             catch (System.Exception ex)
             {
                 LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error in File " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\nError reading Data.", GmsManager.Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error in File " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\nError reading Data.", GmsManager.Severity.critical, true);
                 return_value = GmsManager.ErrorType.FileError;
             }
 

@@ -3,7 +3,7 @@ using System.Linq;
 using System.IO;
 using System.Management;
 using System.Runtime.CompilerServices;
-using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+using AppShell;
 using System.Windows.Forms;
 namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 {
@@ -88,7 +88,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 				if (dimension != storedDimension)
 				{
 					LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
-					HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error in File " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\ninconsistent amount of domains in gdx file.", GmsManager.Severity.critical, true);
+					AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error in File " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\ninconsistent amount of domains in gdx file.", GmsManager.Severity.critical, true);
 					result = GmsManager.ErrorType.FileError;
 					return result;
 				}
@@ -134,7 +134,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 			catch (Exception ex)
 			{
 				LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error reading data part in " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\nat symbol " + symbol.SymbolNameNoUpper + ".", GmsManager.Severity.critical, true);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error reading data part in " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\nat symbol " + symbol.SymbolNameNoUpper + ".", GmsManager.Severity.critical, true);
 				result = GmsManager.ErrorType.FileError;
 				return result;
 			}
@@ -192,7 +192,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 				{
 					LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
 					// Error in data table.
-					HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error in File " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\nError reading element descriptions.", GmsManager.Severity.critical, true);
+					AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error in File " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\nError reading element descriptions.", GmsManager.Severity.critical, true);
 					return GmsManager.ErrorType.FileError;
 				}
 				#endregion
@@ -201,7 +201,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 			catch (Exception ex)
 			{
 				LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error in File " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\nError reading element descriptions.", GmsManager.Severity.critical, true);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error in File " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\nError reading element descriptions.", GmsManager.Severity.critical, true);
 				result = GmsManager.ErrorType.FileError;
 			}
 			return result;

@@ -4,7 +4,7 @@ using System.IO;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using GmsManager;
-using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+using AppShell;
 
 // ReSharper disable once CheckNamespace
 namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM

@@ -179,7 +179,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM {
 
             if (marker != ReadShortString(buffer, ref position))
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error in File " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\n_DOMS_ not found", Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error in File " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\n_DOMS_ not found", Severity.critical, true);
             }
 
             // -1 in the last field means no domain information.
@@ -221,14 +221,14 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM {
                 if (ReadShortString(buffer, ref position) != marker)
                 {
                     LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error in File " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\nError reading Symbols.", Severity.critical, true);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error in File " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\nError reading Symbols.", Severity.critical, true);
                     return ErrorType.FileError;
                 }
             }
             catch (System.Exception ex)
             {
                 LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error in File " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\nError reading Symbols.", Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error in File " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\nError reading Symbols.", Severity.critical, true);
                 return ErrorType.FileError;
             }
             return ErrorType.none;
@@ -262,7 +262,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM {
                 if (ReadShortString(buffer, ref position) != marker)
                 {
                     LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error in File " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\nError reading UELs.", Severity.critical, true);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error in File " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\nError reading UELs.", Severity.critical, true);
                     return ErrorType.FileError;
                 }
 
@@ -281,7 +281,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM {
             catch (System.Exception ex)
             {
                 LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error in File " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\nError reading UELs.", Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error in File " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\nError reading UELs.", Severity.critical, true);
                 return ErrorType.FileError;
             }
             return ErrorType.none;

@@ -16,7 +16,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 			{
 				if (!BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN.ContainsKey(symbolName))
 				{
-					HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error in File " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\nSymbol Name " + symbolName + "not found in gdx.", Severity.critical, true);
+					AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error in File " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\nSymbol Name " + symbolName + "not found in gdx.", Severity.critical, true);
 					return ErrorType.FileError;
 				}
 				_ = new FileInfo(JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM).Length;
@@ -102,7 +102,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 			catch (Exception ex)
 			{
 				LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error in File " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\nError changing data set for symbol " + symbolName + ".", Severity.critical, true);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error in File " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\nError changing data set for symbol " + symbolName + ".", Severity.critical, true);
 				result = ErrorType.FileError;
 			}
 			return result;
@@ -115,7 +115,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 			{
 				if (BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN.ContainsKey(symbolName))
 				{
-					HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error in File " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\nSymbol Name " + symbolName + " is already present in gdx.", Severity.critical, true);
+					AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error in File " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\nSymbol Name " + symbolName + " is already present in gdx.", Severity.critical, true);
 					return ErrorType.FileError;
 				}
 				_ = new FileInfo(JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM).Length;
@@ -209,7 +209,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 			catch (Exception ex)
 			{
 				LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error in File " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\nError adding data set for symbol " + symbolName + ".", Severity.critical, true);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error in File " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\nError adding data set for symbol " + symbolName + ".", Severity.critical, true);
 				result = ErrorType.FileError;
 			}
 			return result;
@@ -225,7 +225,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 					HashSet<string> source = new HashSet<string>(NeueUels, StringComparer.InvariantCultureIgnoreCase);
 					if (NeueUels.Count != source.Count)
 					{
-						HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error in File " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\nDouble UEL entry found.", Severity.critical, true);
+						AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error in File " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\nDouble UEL entry found.", Severity.critical, true);
 						LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
 						return ErrorType.bratezaError;
 					}
@@ -274,7 +274,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
 			catch (Exception ex)
 			{
 				LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error updating UELs in file " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + ".", Severity.critical, true);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error updating UELs in file " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + ".", Severity.critical, true);
 				return ErrorType.FileError;
 			}
 		}

@@ -4,7 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using GmsManager;
-using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+using AppShell;
 // ReSharper disable All
 
 namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM

@@ -193,7 +193,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                 // Any exception marks the file as failed and is logged as critical with the file
                 // and symbol name, so the caller receives FileError instead of an exception.
                 this.LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error in File " + this.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\nError creating symbol " + symbol.SymbolNameNoUpper + ".", GmsManager.Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error in File " + this.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\nError creating symbol " + symbol.SymbolNameNoUpper + ".", GmsManager.Severity.critical, true);
                 result = GmsManager.ErrorType.FileError;
             }            
             return result;
@@ -276,7 +276,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                 // Errors here are logged as critical and marked on the object; they are reported
                 // as FileError and never rethrown.
                 this.LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error writing symbol part in file " + this.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + ".", GmsManager.Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error writing symbol part in file " + this.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + ".", GmsManager.Severity.critical, true);
                 result = GmsManager.ErrorType.FileError;
             }
         

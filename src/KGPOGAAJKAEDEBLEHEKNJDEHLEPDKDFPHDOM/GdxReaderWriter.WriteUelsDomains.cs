@@ -49,7 +49,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM {
 				
 				LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
 				
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error writing UEL part in file " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + ".", GmsManager.Severity.critical, true);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error writing UEL part in file " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + ".", GmsManager.Severity.critical, true);
 				
 				return GmsManager.ErrorType.FileError;
 			}
@@ -165,7 +165,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM {
 				
 				LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
 				
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error writing Domain part in file " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + ".", GmsManager.Severity.critical, true);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error writing Domain part in file " + LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + ".", GmsManager.Severity.critical, true);
 				
 				return GmsManager.ErrorType.FileError;
 			}
@@ -240,7 +240,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM {
 				
 				LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
 				
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error in File " + 
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error in File " + 
 						LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + "\r\nError writing data set.", GmsManager.Severity.critical, true);
 				
 				return GmsManager.ErrorType.FileError;

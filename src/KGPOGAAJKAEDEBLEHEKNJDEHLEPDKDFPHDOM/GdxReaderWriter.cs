@@ -45,7 +45,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                         // independently of whether a message is shown.
                         LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
                         if (showMessages)
-                            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
+                            AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
                                 null, "Error: File " + filePath + "\r\nis too short to be a gdx file.", GmsManager.Severity.critical, true);
                         result = GmsManager.ErrorType.FileError;
                     }
@@ -67,7 +67,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                         {
                             LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
                             if (showMessages)
-                                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
+                                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
                                     null, "Error in File " + filePath + "\r\n GDX Header not recognized.", GmsManager.Severity.critical, true);
                             result = GmsManager.ErrorType.FileError;
                         }
@@ -101,7 +101,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                             {
                                 LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
                                 if (showMessages)
-                                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
+                                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
                                         null, "Error: File " + filePath + "\r\ntoo short to be a gdx file.", GmsManager.Severity.critical, true);
                                 result = GmsManager.ErrorType.FileError;
                             }
@@ -121,7 +121,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                                 {
                                     LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
                                     if (showMessages)
-                                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
+                                        AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
                                             null, "Error in File " + filePath + "\r\nGDX Header not recognized.", GmsManager.Severity.critical, true);
                                     result = GmsManager.ErrorType.FileError;
                                 }
@@ -140,7 +140,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                                     {
                                         LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
                                         if (showMessages)
-                                            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
+                                            AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
                                                 null, "Error in File " + filePath + "\r\nSymbol pointer behind file length.", GmsManager.Severity.critical, true);
                                         result = GmsManager.ErrorType.FileError;
                                     }
@@ -152,7 +152,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                                         {
                                             LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
                                             if (showMessages)
-                                                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
+                                                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
                                                     null, "Error in File " + filePath + "\r\nUEL pointer behind file length.", GmsManager.Severity.critical, true);
                                             result = GmsManager.ErrorType.FileError;
                                         }
@@ -164,7 +164,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                                             {
                                                 LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
                                                 if (showMessages)
-                                                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
+                                                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
                                                         null, "Error in File " + filePath + "\r\nSettings pointer behind file length.", GmsManager.Severity.critical, true);
                                                 result = GmsManager.ErrorType.FileError;
                                             }
@@ -176,7 +176,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                                                 {
                                                     LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
                                                     if (showMessages)
-                                                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
+                                                        AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
                                                             null, "Error in File " + filePath + "\r\nAcronym pointer behind file length.", GmsManager.Severity.critical, true);
                                                     result = GmsManager.ErrorType.FileError;
                                                 }
@@ -188,7 +188,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                                                     {
                                                         LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
                                                         if (showMessages)
-                                                            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
+                                                            AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
                                                                 null, "Error in File " + filePath + "\r\nSymbol pointer behind file length.", GmsManager.Severity.critical, true);
                                                         result = GmsManager.ErrorType.FileError;
                                                     }
@@ -202,7 +202,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                                                         {
                                                             LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
                                                             if (showMessages)
-                                                                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
+                                                                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
                                                                     null, "Error in File " + filePath + "\r\nSymbol pointer error.", GmsManager.Severity.critical, true);
                                                             result = GmsManager.ErrorType.FileError;
                                                         }
@@ -214,7 +214,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
                                                             {
                                                                 LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
                                                                 if (showMessages)
-                                                                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
+                                                                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
                                                                         null, "Error in File " + filePath + "\r\nDomain pointer behind file length.", GmsManager.Severity.critical, true);
                                                                 result = GmsManager.ErrorType.FileError;
                                                             }
@@ -259,7 +259,7 @@ namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
             {
                 LJIHFLPLPNCPMDAENFKAAHLBDFLEBFKEJALI = true;
                 if (showMessages)
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
                         exc, "Error reading file " + filePath + ".", GmsManager.Severity.critical, true);
                 result = GmsManager.ErrorType.FileError;
             }

@@ -1,6 +1,6 @@
 using System.Runtime.CompilerServices;
 
-namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
+namespace AppShell
 {
     internal static partial class RecordSort
     {

@@ -35,7 +35,7 @@ namespace KeyBindingSettings
             set { KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = value; }
         }
 
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.CustomScrollBar VerticalScrollBar
+        internal AppShell.CustomScrollBar VerticalScrollBar
         {
             get { return ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA; }
         }

@@ -13,7 +13,7 @@ namespace KeyBindingSettings
         /// Opens on the key bindings in force (KeyBindingTables); the defaults are the standard
         /// GMS-Manager set, and every command of KeyEventRelEnum is offered by its name.
         /// </summary>
-        internal KeyBindingsForm(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainForm)
+        internal KeyBindingsForm(AppShell.MainForm mainForm)
         {
             ParentMainForm = mainForm;
             Title = "Key bindings";
@@ -41,7 +41,7 @@ namespace KeyBindingSettings
             }
 
             Font font = new Font(Base.StandardFontName, 9f, FontStyle.None, FontDecoration.None);
-            bindingSetLabel = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TextLabel { Font = font };
+            bindingSetLabel = new AppShell.TextLabel { Font = font };
             bindingSetLabel.IOLJIFLLCDEMFOEIDEBPGKCPLPIHNAOAKHLJ("Key binding set:");
             bindingSetDropDown = new DropDown { DataStore = new List<string> { "Current key bindings", "Default GMS-Manager key bindings", "Emacs key bindings" }, SelectedIndex = 0 };
             bindingSetDropDown.SelectedIndexChanged += BindingSetDropDown_SelectedIndexChanged;
@@ -59,9 +59,9 @@ namespace KeyBindingSettings
             centerLayout.Add(DeleteButton, 10, 0);
             centerPanel = new Panel { Content = centerLayout };
 
-            keyCombinationLabel = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TextLabel { Font = font };
+            keyCombinationLabel = new AppShell.TextLabel { Font = font };
             keyCombinationLabel.IOLJIFLLCDEMFOEIDEBPGKCPLPIHNAOAKHLJ("Key combination:");
-            commandLabel = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TextLabel { Font = font };
+            commandLabel = new AppShell.TextLabel { Font = font };
             commandLabel.IOLJIFLLCDEMFOEIDEBPGKCPLPIHNAOAKHLJ("Command:");
             KeyCombinationBox = new SolteTor.Steuerelemente.TastenTextBox();
             // "<Undefined>" is no command name, so adding it removes the combination's binding.

@@ -13,7 +13,7 @@ namespace KeyBindingSettings
     /// </summary>
     internal partial class KeyBindingsForm : Form
     {
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm ParentMainForm;
+        internal AppShell.MainForm ParentMainForm;
         private TableLayout mainLayout;
         internal Panel EntryPanel;
         private Panel topPanel;
@@ -22,9 +22,9 @@ namespace KeyBindingSettings
         private Button addButton;
         private Button defaultsButton;
         private Button closeButton;
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TextLabel keyCombinationLabel;
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TextLabel commandLabel;
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TextLabel bindingSetLabel;
+        private AppShell.TextLabel keyCombinationLabel;
+        private AppShell.TextLabel commandLabel;
+        private AppShell.TextLabel bindingSetLabel;
         internal Button DeleteButton;
         internal SolteTor.Steuerelemente.TastenTextBox KeyCombinationBox;
         private DropDown bindingSetDropDown;
@@ -89,7 +89,7 @@ namespace KeyBindingSettings
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error KB1001.", Severity.Normal);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error KB1001.", Severity.Normal);
             }
         }
 
@@ -128,7 +128,7 @@ namespace KeyBindingSettings
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error KB1081", Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error KB1081", Severity.Normal, false);
             }
         }
 
@@ -167,7 +167,7 @@ namespace KeyBindingSettings
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error changing key bindings.", Severity.critical);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error changing key bindings.", Severity.critical);
             }
         }
 
@@ -355,7 +355,7 @@ namespace KeyBindingSettings
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error deleting key.", Severity.critical);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error deleting key.", Severity.critical);
             }
         }
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using Eto.Forms;
 
-namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
+namespace AppShell
 {
     /// <summary>
     /// Menu part shared by the project tree and the tab strip: "Called by files..." lists each

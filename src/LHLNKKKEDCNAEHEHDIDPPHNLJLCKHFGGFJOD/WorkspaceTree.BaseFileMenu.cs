@@ -3,9 +3,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+using AppShell;
 using System.Drawing;
-using static HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.CLJMHGHBKNHMEKPABKGJEHEDMGNNNABLJAH;
+using static AppShell.CLJMHGHBKNHMEKPABKGJEHEDMGNNNABLJAH;
 using GmsManager;
 using Eto.Forms;
 
@@ -41,7 +41,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 
                 // The file is passed on only when it is not null.
                 if (file != null)
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.JLPIDHEIFAHIPGNFJBOKIGIOGCKMEEMDMJBK(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, file);
+                    AppShell.PathTools.JLPIDHEIFAHIPGNFJBOKIGIOGCKMEEMDMJBK(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, file);
 
                 // This runs only if nothing above threw.
                 DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.IKMMIBMGLAGBGIMGCOFPKCBFKPOHFFGCENED();
@@ -50,7 +50,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
             {
                 // Any failure is reported at critical severity instead of leaving the menu
                 // handler.
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error removing base file", GmsManager.Severity.critical);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error removing base file", GmsManager.Severity.critical);
             }
         }
 
@@ -97,7 +97,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 
                 // Whether the check file exists decides between Open and Create. Both items share
                 // the same key binding.
-                if (File.Exists(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools
+                if (File.Exists(AppShell.PathTools
                           .LHOFMOMOCGJAMFNPBIOOIPFCECDLHOLOMOIM(Path.GetDirectoryName(LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL
                           .DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE), HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB[PACHLHBBBLKJBIMDFBAJLAJKCCNMPJBFPMPN()]
                           .DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD, ".gck")))

@@ -12,7 +12,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
         /// its handlers switch on. A drop on the tree opens the files as a drop on the main form
         /// does.
         /// </summary>
-        internal WorkspaceTree(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainForm, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace workspace, TreeViewTyp type)
+        internal WorkspaceTree(AppShell.MainForm mainForm, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace workspace, TreeViewTyp type)
         {
             DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = mainForm;
             LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL = workspace;
@@ -27,10 +27,10 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
             EKCELPFJIIHHEEGCMAAEFOGDOEFGLFNLCDGO = new List<string>();
             hoverIndex = -1;
             lastClickedIndex = -1;
-            dragImage = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.HintWindow();
-            KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.CustomScrollBar(this) { ScrollOrientation = Orientation.Horizontal };
+            dragImage = new AppShell.HintWindow();
+            KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE = new AppShell.CustomScrollBar(this) { ScrollOrientation = Orientation.Horizontal };
             KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Scroll += PPKIHGEBCFMHIAGICGPBLCIOGKAIPBPFMIMM;
-            ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.VerticalScrollBarControl(this);
+            ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA = new AppShell.VerticalScrollBarControl(this);
             ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Scroll += JFGCJBEAMABADILDEMNHCMDEKLAAGKKAJDGN;
             FMFEHDPKKLOMHGJJIHNGBCPEEMFLBBPGOPDF = new UITimer();
             FMFEHDPKKLOMHGJJIHNGBCPEEMFLBBPGOPDF.Elapsed += DAOPBGJKLAJGGNMKFIJOFAJADGKFAMMBCOOG;

@@ -106,7 +106,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15610", Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15610", Severity.Normal, false);
             }
         }
 
@@ -122,7 +122,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15700c", Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15700c", Severity.Normal, false);
             }
         }
 
@@ -144,7 +144,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
                 OKMIGOPIOJPIIJJHEPGDMBLILKIKIFLHKBEA = new Dictionary<string, WorkspaceTreeNode>(Base.stringComparer);
                 // The nodes above it, the top node first: those above the parent, then the parent.
                 MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB = parent == null ? null : (parent.MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB ?? new WorkspaceTreeNode[0]).Concat(new[] { parent }).ToArray();
-                GKLDPKPFNPEJEEMBAMOBPGDCDFFPDHJAEGIC = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.EDEILDPLLMPOAEHOGPAMAAIGKIGDODENONLC(owner.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, path);
+                GKLDPKPFNPEJEEMBAMOBPGDCDFFPDHJAEGIC = AppShell.PathTools.EDEILDPLLMPOAEHOGPAMAAIGKIGDODENONLC(owner.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, path);
                 HKJCCAALMHOEPINDJPLEAGDCNPIEGDEAFPGB(owner, index, parent);
                 if (parent == null)
                     return;

@@ -41,7 +41,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 				a.Handled = (int)a.MoveContent != 0;
 			}
 			catch(System.Exception exception)
-			{HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "15700b");}
+			{AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "15700b");}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void FNDKMFCGKAAJGIMMFHICBBFOLHNJAHDFNNCB(string path)
@@ -86,7 +86,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 				}
 			}
 			catch(System.Exception exception)
-			{HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 15700");}
+			{AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 15700");}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		protected override void OnMouseWheel(Eto.Forms.MouseEventArgs a)
@@ -105,7 +105,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 				base.OnMouseWheel(a);
 			}
 			catch(System.Exception exception)
-			{HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 15700a");}
+			{AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 15700a");}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void JFGCJBEAMABADILDEMNHCMDEKLAAGKKAJDGN(object sender,Eto.Forms.ScrollEventArgs b)
@@ -117,7 +117,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 				FMFEHDPKKLOMHGJJIHNGBCPEEMFLBBPGOPDF.Enabled=true;
 			}
 			catch(System.Exception exception)
-			{HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 15701");}
+			{AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 15701");}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void PPKIHGEBCFMHIAGICGPBLCIOGKAIPBPFMIMM(object sender,Eto.Forms.ScrollEventArgs b)
@@ -129,7 +129,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 				FMFEHDPKKLOMHGJJIHNGBCPEEMFLBBPGOPDF.Enabled=true;
 			}
 			catch(System.Exception exception)
-			{HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 15702");}
+			{AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 15702");}
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -148,7 +148,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 				}
 			}
 			catch(System.Exception exception)
-			{HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 15703");}
+			{AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 15703");}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal virtual GmsManager.ErrorType LHAGPGLAEAGLHGCNPBFJNGDLDCHNPOGNHBDN(string path,WorkspaceTreeNode node)
@@ -207,7 +207,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 				}
 			}
 			catch(System.Exception exception)
-			{HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 15704",GmsManager.Severity.Normal, true);}
+			{AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 15704",GmsManager.Severity.Normal, true);}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void PNAPMIMDFNONJHELJCLKOJEGHHNMGMKPGKEL(object sender,System.EventArgs e)
@@ -217,7 +217,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 				LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HAMIHJLJOJCFLNLCPFLJJGIDADMFHEDLGDPN(HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB[PACHLHBBBLKJBIMDFBAJLAJKCCNMPJBFPMPN()].DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD,".lst");
 			}
 			catch(System.Exception exception)
-			{HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error opening list file",GmsManager.Severity.critical, true);}
+			{AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error opening list file",GmsManager.Severity.critical, true);}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void OOCFNNECAJLMLALEDCKEHOGNLANILAPODLKN(object sender,System.EventArgs e)
@@ -227,7 +227,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 				LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HAMIHJLJOJCFLNLCPFLJJGIDADMFHEDLGDPN(HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB[PACHLHBBBLKJBIMDFBAJLAJKCCNMPJBFPMPN()].DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD,".log");
 			}
 			catch(System.Exception exception)
-			{HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error opening log file",GmsManager.Severity.critical, true);}
+			{AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error opening log file",GmsManager.Severity.critical, true);}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void LEIOBFJMAEKMFICGJEJHDNMDAPGBFIMHOJEG(object sender,System.EventArgs e)
@@ -237,7 +237,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 				LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HAMIHJLJOJCFLNLCPFLJJGIDADMFHEDLGDPN(HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB[PACHLHBBBLKJBIMDFBAJLAJKCCNMPJBFPMPN()].DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD,".gck");
 			}
 			catch(System.Exception exception)
-			{HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error opening gck file",GmsManager.Severity.critical, true);}
+			{AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error opening gck file",GmsManager.Severity.critical, true);}
 		}
 	}
 }

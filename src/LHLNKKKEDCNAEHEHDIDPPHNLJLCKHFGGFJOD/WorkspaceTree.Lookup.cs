@@ -89,7 +89,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 			}
 			catch (Exception ex)
 			{
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG( ex, "Error 15600b", GmsManager.Severity.Normal, false);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG( ex, "Error 15600b", GmsManager.Severity.Normal, false);
 			}
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -140,7 +140,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 			}
 			catch (Exception ex)
 			{
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG( ex, "Error 15600", GmsManager.Severity.Normal, false);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG( ex, "Error 15600", GmsManager.Severity.Normal, false);
 			}
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]

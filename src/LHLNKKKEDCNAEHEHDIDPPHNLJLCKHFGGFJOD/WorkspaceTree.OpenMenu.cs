@@ -9,7 +9,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
         // Watcher debounce: a change restarts changeTimer, whose tick hands over to processTimer.
         private UITimer changeTimer;
         private UITimer processTimer;
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FileWatcher fileWatcher;
+        private AppShell.FileWatcher fileWatcher;
         private HashSet<string> pathDone;
         // The list's own menu ("Open") and the menu offering "Add to Project...".
         private ContextMenu cM = new ContextMenu();

@@ -1,7 +1,7 @@
 namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 {
     using GmsManager;
-    using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+    using AppShell;
     using JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI;
     using System;
     using System.Collections.Generic;

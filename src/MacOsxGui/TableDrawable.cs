@@ -153,7 +153,7 @@ namespace GridControls
         internal void OnEditModeRequested(object sender, EventArgs e)
         {
             try { HLECOADOOEJBFJEMBCCCFALNODGAMIJCLEKO = true; EGEFPFELHDCFMANPGLENNAGLOGKKBLGPLBPH(true); }
-            catch (Exception exception) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error GB1081", Severity.Normal, true); }
+            catch (Exception exception) { AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error GB1081", Severity.Normal, true); }
         }
 
         private bool IsMarkedCell(int column, int row)

@@ -14,7 +14,7 @@ namespace SymbolValues
 
     internal partial class SymbolValueTable : IDisposable
     {
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
+        internal AppShell.MainForm DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
         internal List<string> messages;
         internal SymbolViews.SymbolViewData ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD;
         private BratezaSymbolVereinfachtStruct IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK;
@@ -356,7 +356,7 @@ namespace SymbolValues
                 {
                     // Entries before the failing range keep their starts. The rest stay 0 and the
                     // partly filled array is returned.
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.LogForTarget(ex, "Error P0007", ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD, GmsManager.Severity.Normal);
+                    AppShell.ErrorLog.LogForTarget(ex, "Error P0007", ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD, GmsManager.Severity.Normal);
                     return starts;
                 }
             }

@@ -73,7 +73,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         internal static readonly HashSet<int> CLLFBJABKBFEKLHMBKCNLGOJIOAHADMAIKNP = new HashSet<int>();
 
         // Names other parts use for members of this class.
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA => mainForm;
+        internal AppShell.MainForm DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA => mainForm;
         internal bool DJOALOILHANJLOKDGGJOOJAHOLABINLIACNN => isDisposing;
         internal Eto.Forms.UITimer IAHEPKIEBOPHEAEDDACKPKIBIDKNBOAJEFCN => EEIEENFGHJKFPDCMAPFHDEIBLMBDFAMANLGL;
         internal Dictionary<string, List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse>> IEMLGAOEMOBABNGAIBDDIIOPGMCBCEANHPPJ { get => errorsByFile; set => errorsByFile = value; }
@@ -87,7 +87,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         /// timer starts the instant-compile cycle when it is enabled.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal CompileFileInfo(string file, string motherUnit, string longDir, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainForm, string compareString, string shortDir, bool inBackground, string motherText, Eto.Drawing.Color color, GmsManager.CommentsStruct comments)
+        internal CompileFileInfo(string file, string motherUnit, string longDir, AppShell.MainForm mainForm, string compareString, string shortDir, bool inBackground, string motherText, Eto.Drawing.Color color, GmsManager.CommentsStruct comments)
         {
             this.mainForm = mainForm;
             owner = mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
@@ -106,10 +106,10 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
             DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO = comments;
             parentFiles = new List<GmsManager.MutterDateiUndDateiName>();
             CIMFGCCMFPMCEAIPEIBFHNGJOBGDAAENLLBB = new Prepare.LstFileAnalyzer(mainForm);
-            compileWorker = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker { WorkerSupportsCancellation = true };
+            compileWorker = new AppShell.TimedWorker { WorkerSupportsCancellation = true };
             compileWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(CompileWorkerDoWork);
             compileWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(CompileWorkerCompleted);
-            referenceWorker = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker { WorkerSupportsCancellation = true };
+            referenceWorker = new AppShell.TimedWorker { WorkerSupportsCancellation = true };
             referenceWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(ReferenceWorkerDoWork);
             referenceWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(ReferenceWorkerCompleted);
             EEIEENFGHJKFPDCMAPFHDEIBLMBDFAMANLGL = new Eto.Forms.UITimer { Interval = GmsManager.BaseUni.SteuerungsDateiInformationen.CompileWaitMillisecs };

@@ -16,11 +16,11 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         /// </summary>
         private List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse> previousErrors;
         private List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse> newErrors;
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainForm;
+        internal AppShell.MainForm mainForm;
         private JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace owner;
         internal Prepare.LstFileAnalyzer CIMFGCCMFPMCEAIPEIBFHNGJOBGDAAENLLBB;
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker compileWorker;
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker referenceWorker;
+        internal AppShell.TimedWorker compileWorker;
+        internal AppShell.TimedWorker referenceWorker;
         internal Eto.Forms.UITimer DBMMJNOKDLGACMICKOCELMBPOBJILMJLGLPK;
         internal Eto.Forms.UITimer EEIEENFGHJKFPDCMAPFHDEIBLMBDFAMANLGL;
         internal Eto.Forms.UITimer startTimer;
@@ -184,10 +184,10 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                                 }
                         }
                     }
-                    catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(err, "Error 1253", GmsManager.Severity.Normal, false); }
+                    catch (Exception err) { AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(err, "Error 1253", GmsManager.Severity.Normal, false); }
                 }
             }
-            catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(err, "Error 1254", GmsManager.Severity.Normal, false); }
+            catch (Exception err) { AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(err, "Error 1254", GmsManager.Severity.Normal, false); }
             return error;
         }
 
@@ -212,7 +212,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                     if (iZeile > -1 && iZeile < lst.Count) { if (lst[iZeile].Length > 0) { lstFileFehlerStartEndeZeileNummer = AdjustErrorPosition(lst[iZeile], indexErrorList[i]); } }
                     if (lstFileFehlerStartEndeZeileNummer != null) { indexErrorList[i] = lstFileFehlerStartEndeZeileNummer; }
                 }
-                catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(err, "Error P0009", GmsManager.Severity.Normal, false); return; }
+                catch (Exception err) { AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(err, "Error P0009", GmsManager.Severity.Normal, false); return; }
             }
         }
 
@@ -250,7 +250,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                         errorListCopy.RemoveAt(copyIndex);
                     }
                 }
-                catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(err, "Error 1207", GmsManager.Severity.Normal, false); return; }
+                catch (Exception err) { AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(err, "Error 1207", GmsManager.Severity.Normal, false); return; }
             }
         }
 
@@ -446,13 +446,13 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                     // The first pass takes every number.
                     if (!GAPMEFDEBGOJPAEKFPKJJNNBIKLMNIJJMHOD.Contains(z) || !CorrectErrorBool)
                     {
-                        string tmp = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.LLECCKFFJGPODBMDJBFJKMECNDMAIKDJGJDA(mainForm, CIJPFGNCFEKCGGKIKIJFCMPOOCJKHEHOJHEN, PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), line1.Substring(28));
+                        string tmp = AppShell.PathTools.LLECCKFFJGPODBMDJBFJKMECNDMAIKDJGJDA(mainForm, CIJPFGNCFEKCGGKIKIJFCMPOOCJKHEHOJHEN, PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), line1.Substring(28));
                         // The resolved name can be null or name a file outside the current set.
                         // Such lines are dropped, which matters because fehlerCount has keys only
                         // for that set.
                         if (tmp != null && errorsByFile.ContainsKey(tmp))
                         {
-                            tmp = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.GEJFCAIKEIJCDKPOBOHOHFMFLJPCLGELNPJG(CIJPFGNCFEKCGGKIKIJFCMPOOCJKHEHOJHEN, PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), tmp);
+                            tmp = AppShell.PathTools.GEJFCAIKEIJCDKPOBOHOHFMFLJPCLGELNPJG(CIJPFGNCFEKCGGKIKIJFCMPOOCJKHEHOJHEN, PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), tmp);
                             c = new GmsManager.LstFileFehlerStartEndeZeileNummerKlasse(tmp, u - 1, w - 1, z);
                             // Copies with a smaller overall line are inserted before c, which
                             // keeps AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL in overall-line order.
@@ -486,11 +486,11 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                                 errorIndex++;
                                 fehlerCount[tmp]++;
                             }
-                            catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(err, "Error 1258", GmsManager.Severity.Normal, false); }
+                            catch (Exception err) { AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(err, "Error 1258", GmsManager.Severity.Normal, false); }
                         }
                     }
                 }
-                catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(err, "Error 1255", GmsManager.Severity.Normal, false); }
+                catch (Exception err) { AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(err, "Error 1255", GmsManager.Severity.Normal, false); }
             }
             // Copies past the last new error are appended. The comparison then runs once, and both
             // lists are nulled so it cannot repeat before the next first pass.
@@ -657,7 +657,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                 owner.DDHBFACPNFBPFONGDNFOFOBNGCCPJMGLAFNM.EEJEKFDOGFDELEMAIAJHPDHAAIBMLAPBCPLG = (int)progressValue;
                 if (multipassErrors)
                 {
-                    dateiNameAct1 = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.LHOFMOMOCGJAMFNPBIOOIPFCECDLHOLOMOIM(Path.GetDirectoryName(owner.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE), KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, ".log");
+                    dateiNameAct1 = AppShell.PathTools.LHOFMOMOCGJAMFNPBIOOIPFCECDLHOLOMOIM(Path.GetDirectoryName(owner.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE), KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, ".log");
                     if (mainForm.JIBABEOALDJOBAFCHLKGDNLGAPCBPKIFNDAI.ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN.ContainsKey(KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD)
                         && owner.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.HLNMHMBCEDILDPBLCOBBJDOEKNNJKHEKCMPL(dateiNameAct1))
                     {
@@ -666,7 +666,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                 }
                 owner.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP.FNBIBOJGPIMICKGJNMHOFAEOBNFPGJKMGFBN.Enabled = true;
             }
-            catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(err, "Error MD1081", GmsManager.Severity.harmless, false); }
+            catch (Exception err) { AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(err, "Error MD1081", GmsManager.Severity.harmless, false); }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -721,7 +721,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                 mainProcess = new Process();
                 JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.LBIDEHKBPJGIDFGAGHOPAIEBKOJLILGFDOEN(mainForm, ref mainProcess, WorkDirectory, WorkDirectory, KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN, pfad, returnMultipassAbortError);
             }
-            catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdw(err, "Error 1016", this, GmsManager.Severity.harmless, false); }
+            catch (Exception err) { AppShell.ErrorLog.bdw(err, "Error 1016", this, GmsManager.Severity.harmless, false); }
         }
 
         /// <summary>
@@ -836,7 +836,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                 // An exception result turns the colour red and, if the owner's current entry
                 // belongs to KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, recolours the label before the error is reported. No type
                 // branch below matches it.
-                if (!b.Cancelled && HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.PLLAAEAPEHLBBFDMKLPLDIBGHCFPFPODBHDO(b.Result))
+                if (!b.Cancelled && AppShell.ErrorLog.PLLAAEAPEHLBBFDMKLPLDIBGHCFPFPODBHDO(b.Result))
                 {
                     EIPIHOKEGHNOKBLGDMJIHILGKDFOLCIBJDBF = Eto.Drawing.Colors.Red;
                     if (owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() != null && owner.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD)
@@ -845,12 +845,12 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                         owner.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.TextColor = EIPIHOKEGHNOKBLGDMJIHILGKDFOLCIBJDBF;
                         owner.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.Invalidate();
                     }
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdw((Exception)b.Result, "Error 1702", this, GmsManager.Severity.harmless, false);
+                    AppShell.ErrorLog.bdw((Exception)b.Result, "Error 1702", this, GmsManager.Severity.harmless, false);
                 }
                 if (multipassErrors)
                 {
                     multipassErrors = false;
-                    logFile = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.LHOFMOMOCGJAMFNPBIOOIPFCECDLHOLOMOIM(Path.GetDirectoryName(owner.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE), KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, ".log");
+                    logFile = AppShell.PathTools.LHOFMOMOCGJAMFNPBIOOIPFCECDLHOLOMOIM(Path.GetDirectoryName(owner.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE), KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, ".log");
                     if (mainForm.JIBABEOALDJOBAFCHLKGDNLGAPCBPKIFNDAI.ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN.ContainsKey(KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD)
                         && owner.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.HLNMHMBCEDILDPBLCOBBJDOEKNNJKHEKCMPL(logFile))
                     {
@@ -870,7 +870,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                 }
                 else if (b.Result.GetType() == typeof(string))
                 {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdw(null, b.Result.ToString(), this, GmsManager.Severity.harmless, false);
+                    AppShell.ErrorLog.bdw(null, b.Result.ToString(), this, GmsManager.Severity.harmless, false);
                     EIPIHOKEGHNOKBLGDMJIHILGKDFOLCIBJDBF = Eto.Drawing.Colors.Red;
                 }
                 else if (b.Result.GetType() == typeof(PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GdxSymbolData))
@@ -892,7 +892,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                 // Incremented on every completion, failed runs included.
                 owner.IPDKDHJPGIHKDMKCLPNMGMJHDBKADPJMFBLE += 1;
             }
-            catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdw(err, "Error 1703", this, GmsManager.Severity.harmless, false); }
+            catch (Exception err) { AppShell.ErrorLog.bdw(err, "Error 1703", this, GmsManager.Severity.harmless, false); }
         }
 
         /// <summary>
@@ -965,7 +965,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
             }
             catch (Exception err)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdw(err, "Error 1703a", this, GmsManager.Severity.harmless, false);
+                AppShell.ErrorLog.bdw(err, "Error 1703a", this, GmsManager.Severity.harmless, false);
                 return false;
             }
             return true;
@@ -999,7 +999,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                     EEIEENFGHJKFPDCMAPFHDEIBLMBDFAMANLGL.Enabled = true;
                 }
             }
-            catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdw(err, "Error 1704", this, GmsManager.Severity.harmless, false); }
+            catch (Exception err) { AppShell.ErrorLog.bdw(err, "Error 1704", this, GmsManager.Severity.harmless, false); }
         }
 
         /// <summary>
@@ -1066,10 +1066,10 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                             compileWaitCount++;
                         }
                     }
-                    catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdw(err, "Error 1705", this, GmsManager.Severity.harmless, false); }
+                    catch (Exception err) { AppShell.ErrorLog.bdw(err, "Error 1705", this, GmsManager.Severity.harmless, false); }
                 }
             }
-            catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(err, "Error MD1082", GmsManager.Severity.Normal, false); }
+            catch (Exception err) { AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(err, "Error MD1082", GmsManager.Severity.Normal, false); }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1111,7 +1111,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                 }
                 StartCompilation(restartMainFile);
             }
-            catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdw(err, "Error 1706", this, GmsManager.Severity.harmless, false); }
+            catch (Exception err) { AppShell.ErrorLog.bdw(err, "Error 1706", this, GmsManager.Severity.harmless, false); }
         }
 
         /// <summary>
@@ -1177,7 +1177,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
             }
             CheckAbsolutePaths();
             if (a != "") { owner.PKIOFAAMJLIPLEKCJGLEACEFAIEMPOEMIPIK(true, true); }
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.OOAKLBEOKKAMMPJAILJEBCOJFNCOHGLKOFCA(PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD);
+            AppShell.PathTools.OOAKLBEOKKAMMPJAILJEBCOJFNCOHGLKOFCA(PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD);
             owner.HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC.IJNALFJBJMOGFAPCFMLJAPILALNMJHDOLNJO(owner.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.CHIIPFBDIOPMBKNKEKJDJPNMPGNKHBDJJHAJ, PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN + ".fil");
             var fileEntry = owner.HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF[KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD];
             owner.HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF[KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD] = fileEntry;
@@ -1208,9 +1208,9 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
             {
                 if (b.Error == null && !b.Cancelled)
                 {
-                    if (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.PLLAAEAPEHLBBFDMKLPLDIBGHCFPFPODBHDO(b.Result))
+                    if (AppShell.ErrorLog.PLLAAEAPEHLBBFDMKLPLDIBGHCFPFPODBHDO(b.Result))
                     {
-                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdw((Exception)b.Result, "Error 1707", this, GmsManager.Severity.harmless, false);
+                        AppShell.ErrorLog.bdw((Exception)b.Result, "Error 1707", this, GmsManager.Severity.harmless, false);
                         return;
                     }
                     // returnMultipassAbortError is one-shot and is cleared before the dump file is
@@ -1224,7 +1224,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                         {
                             mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.KCPONGMDEGCOOAMLFIMIPAHCBBHOIFFPAENC(mainDumpFile, this, false, false, false);
                         }
-                        if (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(mainForm, dumpFile, mainDumpFile))
+                        if (AppShell.PathTools.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(mainForm, dumpFile, mainDumpFile))
                         {
                             mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.INKHJLHFMCMCEMGDKDDMGNNIOIODJPJMIPKA(mainDumpFile, KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, true, false, GmsManager.ErrorType.none);
                         }
@@ -1235,7 +1235,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                 }
                 UpdateErrorCount(false);
             }
-            catch (Exception err) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdw(err, "Error 1708", this, GmsManager.Severity.harmless, false); }
+            catch (Exception err) { AppShell.ErrorLog.bdw(err, "Error 1708", this, GmsManager.Severity.harmless, false); }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -22,7 +22,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         /// position data of the call's file exists; it is created stopped.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal ReferenceData(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainForm)
+        internal ReferenceData(AppShell.MainForm mainForm)
         {
             DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = mainForm;
             BMBKNIKNDJBDBKEBEMFCLCGFEAMGNACCJCHD = new Eto.Forms.UITimer();

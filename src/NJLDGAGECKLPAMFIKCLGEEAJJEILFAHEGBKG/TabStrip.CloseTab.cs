@@ -192,7 +192,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 			}
 			catch (System.Exception fehler)
 			{
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(fehler, "Error 13603", GmsManager.Severity.Normal, true);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(fehler, "Error 13603", GmsManager.Severity.Normal, true);
 			}
 		}
 	}

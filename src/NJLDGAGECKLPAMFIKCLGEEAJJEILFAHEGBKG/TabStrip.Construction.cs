@@ -12,7 +12,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
         /// one when none is given); the rows of tabs are laid out to its width and it takes their
         /// height.
         /// </summary>
-        internal TabStrip(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainForm, GmsManager.TabControlTyp type, Panel tabsPanel = null)
+        internal TabStrip(AppShell.MainForm mainForm, GmsManager.TabControlTyp type, Panel tabsPanel = null)
         {
             DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = mainForm;
             tabControlType = type;
@@ -26,7 +26,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
             IHHPLPBMJKDAKEKHLBKOIEMKELAGAKBHCOIB = tabsPanel ?? new Panel();
             EFCLKLDEFLPHIKGKPDFKBPHBJAKJJGPEFMEP = new Panel();
             contentPresenter = new TabContentPresenter(EFCLKLDEFLPHIKGKPDFKBPHBJAKJJGPEFMEP);
-            EIPKNNHKLHENINPAGKCGJLEHHOJLINMIKEGC = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.HintWindow();
+            EIPKNNHKLHENINPAGKCGJLEHHOJLINMIKEGC = new AppShell.HintWindow();
             TabStripDrawable canvas = new TabStripDrawable();
             canvas.Initialize(mainForm, this);
             FEFAKFFAPMEGGBCIKJBNMNIMKBLNACPFOMPK = canvas;

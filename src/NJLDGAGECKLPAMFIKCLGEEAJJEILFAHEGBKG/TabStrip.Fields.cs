@@ -27,6 +27,6 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
         internal GmsManager.TabControlTyp NGPKELJFBMCDPMMMEJLIPPICLEBJMONICMBG() => TabControlType;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FileController JABGFFMPOKBAHIJFBCGNMBPICFBIOAKMJOLG() => MainView;
+        AppShell.FileController JABGFFMPOKBAHIJFBCGNMBPICFBIOAKMJOLG() => MainView;
     }
 }

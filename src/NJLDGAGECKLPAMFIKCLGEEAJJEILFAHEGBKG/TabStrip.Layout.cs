@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 
 using System.Security;
 
-using static HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm;
+using static AppShell.MainForm;
 using GmsManager;
 
 namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG

@@ -196,7 +196,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
             {
                 // Errors during dragging or clicking are logged and swallowed, so one bad mouse
                 // event does not end the tab strip's handling.
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 13604", GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 13604", GmsManager.Severity.Normal, false);
             }
         }
 
@@ -262,7 +262,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error chaning color of base file", GmsManager.Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error chaning color of base file", GmsManager.Severity.critical, true);
             }
         }
 
@@ -286,7 +286,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error opening base file", GmsManager.Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error opening base file", GmsManager.Severity.critical, true);
             }
         }
 
@@ -307,13 +307,13 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
                     {
                         // The log path is built from the directory of the configured file, the
                         // base's name, and the ".log" extension.
-                        JABGFFMPOKBAHIJFBCGNMBPICFBIOAKMJOLG().INKHJLHFMCMCEMGDKDDMGNNIOIODJPJMIPKA(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.LHOFMOMOCGJAMFNPBIOOIPFCECDLHOLOMOIM(Path.GetDirectoryName(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE), IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, ".log"), IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, true, false, GmsManager.ErrorType.none);
+                        JABGFFMPOKBAHIJFBCGNMBPICFBIOAKMJOLG().INKHJLHFMCMCEMGDKDDMGNNIOIODJPJMIPKA(AppShell.PathTools.LHOFMOMOCGJAMFNPBIOOIPFCECDLHOLOMOIM(Path.GetDirectoryName(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE), IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, ".log"), IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, true, false, GmsManager.ErrorType.none);
                     }
                 }
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error opening log file", GmsManager.Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error opening log file", GmsManager.Severity.critical, true);
             }
         }
     }

@@ -15,7 +15,7 @@ internal partial class TabStrip
     internal Panel IHHPLPBMJKDAKEKHLBKOIEMKELAGAKBHCOIB;
     internal Panel EFCLKLDEFLPHIKGKPDFKBPHBJAKJJGPEFMEP;
     TabContentPresenter contentPresenter;
-    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
+    AppShell.MainForm DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
     GmsManager.TabControlTyp tabControlType;
     internal StripTab EJIAKHMABLANFBCGOCDPNBHMAHEEOJEKNGNC;
     internal StripTab DKOEBJFLNIKKKMDIIOKMCADJHCKNFMLCLHCF;
@@ -24,10 +24,10 @@ internal partial class TabStrip
     internal TabCollection JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE;
     internal UITimer FNBIBOJGPIMICKGJNMHOFAEOBNFPGJKMGFBN;
     UITimer MIHGDLMOAONKJHOHOKOLJONFDKKILFDONBPJ, DAHIFCMKPIGLJFBHGOAIMECEBCNCKJBKMDPC;
-    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.HintWindow EIPKNNHKLHENINPAGKCGJLEHHOJLINMIKEGC;
+    AppShell.HintWindow EIPKNNHKLHENINPAGKCGJLEHHOJLINMIKEGC;
     ContextMenu MCFKDOPDINADFLFEMGBKKHMKDDPKFDLJLEGM;
-    internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.CustomScrollBar menuButton;
-    internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.VerticalScrollBarControl navigationButtons;
+    internal AppShell.CustomScrollBar menuButton;
+    internal AppShell.VerticalScrollBarControl navigationButtons;
     internal Drawable FEFAKFFAPMEGGBCIKJBNMNIMKBLNACPFOMPK;
     Point ACFPNHMJICCJDENNPLDDBJGHIFAAJCPKHEKL;
     internal static Font HDCMGGFPIKIBJGAPLBLJNKPAEHAPFOOCIPFB;
@@ -54,7 +54,7 @@ internal partial class TabStrip
         [MethodImpl(MethodImplOptions.NoInlining)]
         set => tabControlType = value;
     }
-    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FileController MainView
+    AppShell.FileController MainView
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         get => DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
@@ -79,7 +79,7 @@ internal partial class TabStrip
                 }
                 FNBIBOJGPIMICKGJNMHOFAEOBNFPGJKMGFBN.Enabled = true;
             } catch(Exception lolba) {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(lolba, "Error 13500", GmsManager.Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(lolba, "Error 13500", GmsManager.Severity.Normal, true);
             }
         }
     }
@@ -142,7 +142,7 @@ internal partial class TabStrip
                     tab = null;
                 }
             } catch(Exception lolba) {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(lolba, "Error 13501", GmsManager.Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(lolba, "Error 13501", GmsManager.Severity.Normal, true);
             }
             return tab;
         }
@@ -174,7 +174,7 @@ internal partial class TabStrip
                     break;
                 }
             } catch(Exception lolba) {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(lolba, "Error 13502", GmsManager.Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(lolba, "Error 13502", GmsManager.Severity.Normal, true);
             }
         }
     }

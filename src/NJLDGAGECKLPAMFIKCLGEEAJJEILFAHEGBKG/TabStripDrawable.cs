@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 using Eto.Forms;
 using Eto.Drawing;
 using GmsManager;
-using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+using AppShell;
 using NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC;
 namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 {

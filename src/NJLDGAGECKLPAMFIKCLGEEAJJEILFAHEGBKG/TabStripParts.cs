@@ -40,7 +40,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
     }
 }
 
-namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
+namespace AppShell
 {
     /// <summary>
     /// A small borderless window with a text, shown next to a control (hint below the cursor).

@@ -203,7 +203,7 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
 			if (this.BHOAALEECBHIHEIKPDKKOJNNOABLPBAHJNHP == 0)
 			{
 				this.BHOAALEECBHIHEIKPDKKOJNNOABLPBAHJNHP = code;
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error C" + code, this, GmsManager.Severity.Normal, false);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error C" + code, this, GmsManager.Severity.Normal, false);
 			}
 		}
 

@@ -26,7 +26,7 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP {
               }
             }
           } catch (System.Exception ex) {
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdq(ex, "Error P0004", this, GmsManager.Severity.Normal);
+            AppShell.ErrorLog.bdq(ex, "Error P0004", this, GmsManager.Severity.Normal);
             return;
           }
         }

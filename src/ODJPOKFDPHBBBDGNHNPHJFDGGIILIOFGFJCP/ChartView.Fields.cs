@@ -25,7 +25,7 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
 		// Owner view, main window, the chart surface, the frame holding a selected part, the
 		// renderers of the picture and of the scale, and the redraw timer.
 		internal ZALTARIA.GdxPage OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK;
-		internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
+		internal AppShell.MainForm DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
 		internal Eto.Forms.Drawable PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP;
 		internal Eto.Forms.ImageView CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN;
 		internal Eto.Forms.Form JEOJHBPCHIHNEIEFPKBOIPLENNFALAKADGKB;

@@ -46,7 +46,7 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
 			}
 			catch (Exception ex)
 			{
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdq(ex, "Error 13006", this, GmsManager.Severity.Normal);
+				AppShell.ErrorLog.bdq(ex, "Error 13006", this, GmsManager.Severity.Normal);
 			}
 		}
 

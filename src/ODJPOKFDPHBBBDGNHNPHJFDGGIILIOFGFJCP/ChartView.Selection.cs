@@ -4,7 +4,7 @@ using Eto.Drawing;
 using Eto.Forms;
 using GmsManager;
 using Drawing = System.Drawing;
-using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+using AppShell;
 using ZALTARIA;
 using ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP;
 using OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG;
@@ -282,7 +282,7 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
 				{
 				// The error is logged and not rethrown, so a failed release leaves the earlier
 				// bounds in place.
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdq(ex, "Error 13004", this, GmsManager.Severity.Normal);
+				AppShell.ErrorLog.bdq(ex, "Error 13004", this, GmsManager.Severity.Normal);
 				}
 			}
 		}

@@ -70,7 +70,7 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
     }
     catch (Exception ex)
     {
-        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error copying image.", GmsManager.Severity.critical, true);
+        AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error copying image.", GmsManager.Severity.critical, true);
     }
   }
 
@@ -140,7 +140,7 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
                     bitmap = CPJAAGAAFFBDGLLDHGBOMPAFBNDKEIJPNLDK();
                     if (bitmap == null)
                     {
-                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error saving image file.", GmsManager.Severity.critical, true);
+                        AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error saving image file.", GmsManager.Severity.critical, true);
                     }
                     else
                     {
@@ -151,7 +151,7 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
             }
             catch (Exception ex)
             {
-                            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error saving image.", GmsManager.Severity.critical, true);
+                            AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error saving image.", GmsManager.Severity.critical, true);
             }
       }
   #pragma warning restore 1591
@@ -179,7 +179,7 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdq(ex, "Error 13005", this, GmsManager.Severity.Normal);
+                AppShell.ErrorLog.bdq(ex, "Error 13005", this, GmsManager.Severity.Normal);
             }
       }
 
@@ -275,7 +275,7 @@ namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
       }
       catch (Exception ex)
       {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdq(ex, "Error GD1081", this, GmsManager.Severity.Normal);
+                AppShell.ErrorLog.bdq(ex, "Error GD1081", this, GmsManager.Severity.Normal);
       }
     }
 

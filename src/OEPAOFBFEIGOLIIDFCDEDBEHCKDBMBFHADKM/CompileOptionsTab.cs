@@ -9,7 +9,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 {
 	internal partial class CompileOptionsTab : PageBuilding.InstallPageBuilder
 	{
-		internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ProjectFileManager tabController;
+		internal AppShell.ProjectFileManager tabController;
 
 		internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab OCPFMKNOCEHPFGBNHLHDFIMJCIBCACBODGIM;
 
@@ -74,7 +74,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 			}
 			catch (Exception e)
 			{
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error CT1081", GmsManager.Severity.Normal, false);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error CT1081", GmsManager.Severity.Normal, false);
 				return;
 			}
 		}
@@ -87,7 +87,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 				// The settings are a struct, so the reset works on a local copy passed by ref.
 				// Line 88 must write the copy back, or the reset is lost.
 				GmsManager.SteuerungsDateiInformationenStruct saved = GmsManager.BaseUni.SteuerungsDateiInformationen;
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ProjectFileManager.LPNNBIHIMKNNMCJLLNLIELPPKPJBGOBMHBHK(ref saved, GmsManager.ResetTabType.GMSCompile);
+				AppShell.ProjectFileManager.LPNNBIHIMKNNMCJLLNLIELPPKPJBGOBMHBHK(ref saved, GmsManager.ResetTabType.GMSCompile);
 				GmsManager.BaseUni.SteuerungsDateiInformationen = saved;
 				tabController.DBHFMHFCADGBJBHDDDNKGDMGBDIJMBPGGHJC(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.OBAMEEKHLLHKCCNIIBLHPDFMBKBOFCPAKIJF);
 				// When the without-call mode is unavailable, the reset default is overridden with
@@ -107,7 +107,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 			}
 			catch (Exception e)
 			{
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error reseting options", GmsManager.Severity.critical, true);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error reseting options", GmsManager.Severity.critical, true);
 				return;
 			}
 		}
@@ -196,7 +196,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 			}
 			catch (Exception ex)
 			{
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 32001", GmsManager.Severity.Normal, true);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 32001", GmsManager.Severity.Normal, true);
 			}
 		}
 
@@ -226,7 +226,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 			}
 			catch (Exception e)
 			{
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error 11501a", GmsManager.Severity.Normal, false);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error 11501a", GmsManager.Severity.Normal, false);
 				return;
 			}
 		}
@@ -326,7 +326,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 			}
 			catch (Exception e)
 			{
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error 11706C", GmsManager.Severity.Normal, true);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error 11706C", GmsManager.Severity.Normal, true);
 			}
 		}
 

@@ -173,7 +173,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM {
 
 					timerErrorType = GmsManager.ErrorType.EventError;
 
-					HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG( ex, "Error 14000", GmsManager.Severity.Normal, false );
+					AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG( ex, "Error 14000", GmsManager.Severity.Normal, false );
 				}
 			}
 		}
@@ -322,7 +322,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM {
 					}
 					catch ( Exception ex )
 					{
-						HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG( ex, "Error 1501", GmsManager.Severity.Normal, false );
+						AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG( ex, "Error 1501", GmsManager.Severity.Normal, false );
 
 						// A failing cell is logged and ends the refill, so the remaining cells
 						// stay null.
@@ -402,7 +402,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM {
 
 				base.MCGDDEEKLEBBLMHHEONHPEBEJPGNAIOLNEOB( Sender, e );
 
-				BottomBar.ECKLNLIPKFFHKNBPLBDHOABBGBAKBENLIDAF( DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP.Width - ( HJIMDAOIIFLEELFDDMMNHHOPGMPICOGHLFKA() ? HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PanelScrollBar.OJABAGLPLNLDBHCMJDBPBEADKDDIOFFKKGBD : 0 ),
+				BottomBar.ECKLNLIPKFFHKNBPLBDHOABBGBAKBENLIDAF( DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP.Width - ( HJIMDAOIIFLEELFDDMMNHHOPGMPICOGHLFKA() ? AppShell.PanelScrollBar.OJABAGLPLNLDBHCMJDBPBEADKDDIOFFKKGBD : 0 ),
 				out CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC );
 
 				// The list kept while no row was in view is loaded, with its count in the title.
@@ -416,7 +416,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM {
 			}
 			catch ( Exception ex )
 			{
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG( ex, "Error 14001", GmsManager.Severity.Normal, false );
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG( ex, "Error 14001", GmsManager.Severity.Normal, false );
 			}
 		}
 
@@ -476,7 +476,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM {
 					}
 
 					// Sorts the index array alongside the file names, which serve as the keys.
-					HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KeyedArraySorter.DDKOHMMJJIDJMEIGGIOHPJHLGBHGGADHNHIG( hilfssterArray, Hilfsarray );
+					AppShell.KeyedArraySorter.DDKOHMMJJIDJMEIGGIOHPJHLGBHGGADHNHIG( hilfssterArray, Hilfsarray );
 					break;
 				}
 
@@ -493,7 +493,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM {
 					}
 
 					// The range passed is the largest key plus one.
-					Hilfsarray = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.RecordSort.BHDDACFGAOEANHHMHCOBCPPHNCIBMJNLKKND( HilfsArray2, HilfsVariableMax + 1 );
+					Hilfsarray = AppShell.RecordSort.BHDDACFGAOEANHHMHCOBCPPHNCIBMJNLKKND( HilfsArray2, HilfsVariableMax + 1 );
 					break;
 				}
 
@@ -508,7 +508,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM {
 						HilfsVariableMax = GmsManager.MathBase.Max( HilfsVariableMax, XFehlerPositionenEnde );
 					}
 
-					Hilfsarray = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.RecordSort.BHDDACFGAOEANHHMHCOBCPPHNCIBMJNLKKND( HilfsArray3, HilfsVariableMax + 1 );
+					Hilfsarray = AppShell.RecordSort.BHDDACFGAOEANHHMHCOBCPPHNCIBMJNLKKND( HilfsArray3, HilfsVariableMax + 1 );
 					break;
 				}
 
@@ -523,7 +523,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM {
 						HilfsVariableMax = GmsManager.MathBase.Max( HilfsVariableMax, XBratezaFehlerNummer );
 					}
 
-					Hilfsarray = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.RecordSort.BHDDACFGAOEANHHMHCOBCPPHNCIBMJNLKKND( HilfsArray, HilfsVariableMax + 1 );
+					Hilfsarray = AppShell.RecordSort.BHDDACFGAOEANHHMHCOBCPPHNCIBMJNLKKND( HilfsArray, HilfsVariableMax + 1 );
 					break;
 				}
 
@@ -539,7 +539,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM {
 						Hilfsarray[i] = i;
 					}
 
-					HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KeyedArraySorter.DDKOHMMJJIDJMEIGGIOHPJHLGBHGGADHNHIG( hlArray, Hilfsarray );
+					AppShell.KeyedArraySorter.DDKOHMMJJIDJMEIGGIOHPJHLGBHGGADHNHIG( hlArray, Hilfsarray );
 					break;
 				}
 			}
@@ -624,7 +624,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM {
 			}
 			catch ( Exception ex )
 			{
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG( ex, "Error GEL1081", GmsManager.Severity.Normal, false );
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG( ex, "Error GEL1081", GmsManager.Severity.Normal, false );
 			}
 		}
 
@@ -679,7 +679,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM {
 			}
 			catch ( Exception ex )
 			{
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG( ex, "Error 14002", GmsManager.Severity.Normal, true );
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG( ex, "Error 14002", GmsManager.Severity.Normal, true );
 			}
 		}
 
@@ -776,7 +776,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM {
 			}
 			catch ( Exception ex )
 			{
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG( ex, "Error 14003", GmsManager.Severity.Normal, false );
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG( ex, "Error 14003", GmsManager.Severity.Normal, false );
 			}
 		}
 
@@ -801,7 +801,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM {
 			}
 			catch ( Exception ex )
 			{
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG( ex, "Error 14004", GmsManager.Severity.Normal, true );
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG( ex, "Error 14004", GmsManager.Severity.Normal, true );
 			}
 		}
 	}

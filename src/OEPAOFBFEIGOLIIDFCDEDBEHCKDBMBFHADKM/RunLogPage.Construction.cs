@@ -18,7 +18,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
         /// take up the results once the run is over (ResultTimer) and place the bottom panel.
         /// The timers are started by the run itself.
         /// </summary>
-        internal RunLogPage(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm ownerForm, string listKey,
+        internal RunLogPage(AppShell.MainForm ownerForm, string listKey,
             NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab listState)
         {
             this.ownerForm = ownerForm;
@@ -52,7 +52,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 {
     using System.IO;
-    using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+    using AppShell;
 
     /// <summary>
     /// The path helper the run page calls on the path tools, under the name it uses there.

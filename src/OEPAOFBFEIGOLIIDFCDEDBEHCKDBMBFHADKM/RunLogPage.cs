@@ -23,7 +23,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
         internal UITimer ResultTimer;
 
         private NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab listState;
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm ownerForm;
+        private AppShell.MainForm ownerForm;
         private LogListErrStruct currentListInfo;
 
         private bool runFinished;
@@ -118,7 +118,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 14200a", Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 14200a", Severity.Normal, false);
             }
         }
 
@@ -136,7 +136,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
                 return;
             }
 
-            BottomPanel.Left = listState.EILLHFIFNEEENJCBLHNCLDNLAIIAGAPJOFHE.Width - BottomPanel.Width - HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PanelScrollBar.OJABAGLPLNLDBHCMJDBPBEADKDDIOFFKKGBD;
+            BottomPanel.Left = listState.EILLHFIFNEEENJCBLHNCLDNLAIIAGAPJOFHE.Width - BottomPanel.Width - AppShell.PanelScrollBar.OJABAGLPLNLDBHCMJDBPBEADKDDIOFFKKGBD;
             BottomPanel.Top = listState.EILLHFIFNEEENJCBLHNCLDNLAIIAGAPJOFHE.Height - BottomPanel.Height;
         }
 
@@ -148,7 +148,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error RP1081", Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error RP1081", Severity.Normal, false);
             }
         }
 
@@ -249,7 +249,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
                 listState.EEJEKFDOGFDELEMAIAJHPDHAAIBMLAPBCPLG = 0;
                 MainView.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP.FNBIBOJGPIMICKGJNMHOFAEOBNFPGJKMGFBN.Enabled = true;
                 ResultTimer.Enabled = false;
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 14200", Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 14200", Severity.Normal, false);
             }
         }
 
@@ -262,7 +262,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
             ownerForm.PMNAGAODIMFLBNJPHHGKFIEAFGOIBPICKADE.GNGCFKEMDJGFMGCJMFFGPMJJBIDNILIHKFKC.IOLJIFLLCDEMFOEIDEBPGKCPLPIHNAOAKHLJ("");
             ListTimer.Enabled = false;
             ResultTimer.Enabled = false;
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.ADMCAHBIPPJGIINCNLIIBLIDILNDOFNPMCFH(listKey);
+            AppShell.PathTools.ADMCAHBIPPJGIINCNLIIBLIDILNDOFNPMCFH(listKey);
             listState.KEPDOHJHDHDMPFIAMCGKOMBONLNMDPIEAJKN = Path.GetFileName(listState.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD);
             listState.EEJEKFDOGFDELEMAIAJHPDHAAIBMLAPBCPLG = 0;
             ThreadingExtensions.SyncWithUI(ownerForm, RefreshAfterStop);
@@ -336,7 +336,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
                 MainView.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[listKey].DBMMJNOKDLGACMICKOCELMBPOBJILMJLGLPK.Enabled = false;
             }
 
-            JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.EDPHDEOBFDCKIHJBALBLKFLBEMNLHJEOPJGH(ref process, programPath, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.CPMFEBEMCPGOGGFAOLLCNLMEKJJDFGPBIJBM(listKey));
+            JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.EDPHDEOBFDCKIHJBALBLKFLBEMNLHJEOPJGH(ref process, programPath, AppShell.PathTools.CPMFEBEMCPGOGGFAOLLCNLMEKJJDFGPBIJBM(listKey));
             processRunning = true;
             runFinished = false;
             ListTimer.Enabled = true;
@@ -365,8 +365,8 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
                 return;
             }
 
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.JLPIDHEIFAHIPGNFJBOKIGIOGCKMEEMDMJBK(ownerForm, cfileInfo);
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(ownerForm, FileName, cfileInfo);
+            AppShell.PathTools.JLPIDHEIFAHIPGNFJBOKIGIOGCKMEEMDMJBK(ownerForm, cfileInfo);
+            AppShell.PathTools.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(ownerForm, FileName, cfileInfo);
         }
 
         /// <summary>
@@ -410,7 +410,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
                     string errorText = ProjectPropertyPages.CommandLinePage.FDBNECPMENEPGKCOHMDCLCPLAJICCMEMCCPK(mutterDatei.MGFFPNKJOKMPGBKKIONCKHBGFFHDEFOAOODB);
                     if (errorText != null)
                     {
-                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, errorText, Severity.critical, true);
+                        AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, errorText, Severity.critical, true);
                         MainView.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[listKey].EIPIHOKEGHNOKBLGDMJIHILGKDFOLCIBJDBF = Colors.DarkRed;
                         ThreadingExtensions.SyncWithUI(ownerForm, () => mutterDatei.DBMMJNOKDLGACMICKOCELMBPOBJILMJLGLPK.Enabled = true);
                         return;
@@ -430,7 +430,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 14201", Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 14201", Severity.Normal, true);
             }
         }
 
@@ -476,7 +476,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 14202", Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 14202", Severity.Normal, false);
             }
         }
 

@@ -18,7 +18,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal ListBoxTemplate(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm form, bool selectMode, GmsManager.ListBoxTyp type)
+        internal ListBoxTemplate(AppShell.MainForm form, bool selectMode, GmsManager.ListBoxTyp type)
         {
             Initialize(form, selectMode, type);
         }

@@ -7,7 +7,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
     internal partial class DrawableListBox
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal DrawableListBox(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm form, ListBoxTemplate container, bool selectMode)
+        internal DrawableListBox(AppShell.MainForm form, ListBoxTemplate container, bool selectMode)
         {
             Initialize(form, container, selectMode);
         }

@@ -12,7 +12,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
     internal partial class DrawableListBox : Drawable
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.VerticalScrollBarControl ScrollBar()
+        private AppShell.VerticalScrollBarControl ScrollBar()
         {
             return this.host.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA;
         }
@@ -108,7 +108,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void Initialize(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm form, ListBoxTemplate container, bool selectMode)
+        private void Initialize(AppShell.MainForm form, ListBoxTemplate container, bool selectMode)
         {
             this.mainForm = form;
             this.host = container;
@@ -205,7 +205,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12802", GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12802", GmsManager.Severity.Normal, false);
             }
         }
 
@@ -362,7 +362,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
             if (flag)
             {
                 this.lastPaintError = code;
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error L" + code.ToString(), GmsManager.Severity.harmless, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error L" + code.ToString(), GmsManager.Severity.harmless, false);
             }
         }
 
@@ -598,7 +598,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
             if (flag8)
             {
                 string candidate = Path.Combine(directory, path);
-                candidate = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.LLECCKFFJGPODBMDJBFJKMECNDMAIKDJGJDA(this.mainForm, project.CIJPFGNCFEKCGGKIKIJFCMPOOCJKHEHOJHEN, directory, candidate);
+                candidate = AppShell.PathTools.LLECCKFFJGPODBMDJBFJKMECNDMAIKDJGJDA(this.mainForm, project.CIJPFGNCFEKCGGKIKIJFCMPOOCJKHEHOJHEN, directory, candidate);
                 bool flag9 = candidate != null;
                 if (flag9)
                 {
@@ -686,7 +686,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12802a", GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12802a", GmsManager.Severity.Normal, false);
             }
         }
 
@@ -762,7 +762,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
                 bool flag8 = line <= -1;
                 if (flag8)
                 {
-                    string listing = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.LHOFMOMOCGJAMFNPBIOOIPFCECDLHOLOMOIM(Path.GetDirectoryName(this.mainForm.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE), run.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD, ".lst");
+                    string listing = AppShell.PathTools.LHOFMOMOCGJAMFNPBIOOIPFCECDLHOLOMOIM(Path.GetDirectoryName(this.mainForm.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE), run.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD, ".lst");
                     bool flag9 = project != null;
                     if (flag9)
                     {
@@ -801,7 +801,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12803", GmsManager.Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12803", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -843,7 +843,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12804", GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12804", GmsManager.Severity.Normal, false);
             }
         }
 
@@ -916,7 +916,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12805", GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12805", GmsManager.Severity.Normal, false);
             }
         }
 
@@ -955,7 +955,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12806", GmsManager.Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12806", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -1091,7 +1091,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12807", GmsManager.Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12807", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -1105,7 +1105,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12808", GmsManager.Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12808", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -1122,7 +1122,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
             this.timer.Enabled = false;
         }
 
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainForm;
+        internal AppShell.MainForm mainForm;
 
         internal UITimer timer;
 

@@ -224,7 +224,7 @@ namespace OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG
 					{
 						// The first drawing error is logged and the whole pass stops, leaving the
 						// remaining bars undrawn.
-						HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdq(ex, "Error C1001", FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK, GmsManager.Severity.Normal);
+						AppShell.ErrorLog.bdq(ex, "Error C1001", FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK, GmsManager.Severity.Normal);
 						return;
 					}
 				}

@@ -14,9 +14,9 @@ namespace OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG
             {
                 return;
             }
-            if (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.PLLAAEAPEHLBBFDMKLPLDIBGHCFPFPODBHDO(e.Result))
+            if (AppShell.ErrorLog.PLLAAEAPEHLBBFDMKLPLDIBGHCFPFPODBHDO(e.Result))
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdq((Exception)e.Result, "Error 10101", this.FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK, GmsManager.Severity.Normal);
+                AppShell.ErrorLog.bdq((Exception)e.Result, "Error 10101", this.FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK, GmsManager.Severity.Normal);
                 return;
             }
             try
@@ -53,7 +53,7 @@ namespace OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdq(ex, "Error 10102", this.FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK, GmsManager.Severity.Normal);
+                AppShell.ErrorLog.bdq(ex, "Error 10102", this.FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK, GmsManager.Severity.Normal);
             }
         }
 

@@ -97,7 +97,7 @@ namespace OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG
 				}
 				catch (Exception exception)
 				{
-					HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdq(exception, "Error P0002", FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK, GaldalorManager.Severity.Normal);
+					AppShell.ErrorLog.bdq(exception, "Error P0002", FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK, GaldalorManager.Severity.Normal);
 					return;
 				}
 			}

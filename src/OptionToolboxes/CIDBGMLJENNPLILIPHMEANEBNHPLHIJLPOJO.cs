@@ -27,7 +27,7 @@ namespace OptionToolboxes
     Panel percentilePanel;
     internal OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK.ListBoxTemplate KLACHFOAPADNOPCLEODKOCCAJNMJBLOEOKCH;
     Panel availableListPanel;
-    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TextLabel percentileLabel;
+    AppShell.TextLabel percentileLabel;
     internal OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK.ListBoxTemplate BFFDPMGGBKKOEIEIHBLGOAKGACPPNGDGKKHA;
     ComboBox compareColumnComboBox;
     TextBox percentileTextBox;
@@ -203,7 +203,7 @@ namespace OptionToolboxes
       }
       catch (Exception e)
       {
-        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error 11700", GmsManager.Severity.Normal, true);
+        AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error 11700", GmsManager.Severity.Normal, true);
       }
     }
 
@@ -268,7 +268,7 @@ namespace OptionToolboxes
       }
       catch (Exception e)
       {
-        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error 11701", GmsManager.Severity.Normal, true);
+        AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error 11701", GmsManager.Severity.Normal, true);
       }
     }
 
@@ -303,7 +303,7 @@ namespace OptionToolboxes
       }
       catch (Exception e)
       {
-        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error 11702", GmsManager.Severity.Normal, true);
+        AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error 11702", GmsManager.Severity.Normal, true);
       }
     }
 
@@ -366,7 +366,7 @@ namespace OptionToolboxes
       }
       catch (Exception e)
       {
-        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error 11703", GmsManager.Severity.Normal, true);
+        AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error 11703", GmsManager.Severity.Normal, true);
       }
     }
 
@@ -473,7 +473,7 @@ namespace OptionToolboxes
       }
       catch (Exception e)
       {
-        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error 11703a", GmsManager.Severity.Normal, true);
+        AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error 11703a", GmsManager.Severity.Normal, true);
       }
     }
 
@@ -590,7 +590,7 @@ namespace OptionToolboxes
       }
       catch (Exception e)
       {
-        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error 11705", GmsManager.Severity.Normal, true);
+        AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error 11705", GmsManager.Severity.Normal, true);
       }
     }
 
@@ -631,7 +631,7 @@ namespace OptionToolboxes
       }
       catch (Exception e)
       {
-        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error 11706", GmsManager.Severity.Normal, true);
+        AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error 11706", GmsManager.Severity.Normal, true);
       }
     }
 
@@ -651,7 +651,7 @@ namespace OptionToolboxes
       }
       catch (Exception e)
       {
-        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error 11707", GmsManager.Severity.Normal, true);
+        AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error 11707", GmsManager.Severity.Normal, true);
       }
     }
 
@@ -691,7 +691,7 @@ namespace OptionToolboxes
       }
       catch (Exception e)
       {
-        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error MM1081", GmsManager.Severity.Normal, true);
+        AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error MM1081", GmsManager.Severity.Normal, true);
       }
     }
 
@@ -906,7 +906,7 @@ namespace OptionToolboxes
       }
       catch (Exception e)
       {
-        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error 11710", GmsManager.Severity.Normal, true);
+        AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error 11710", GmsManager.Severity.Normal, true);
       }
     }
 

@@ -27,7 +27,7 @@ namespace PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO
         internal Eto.Forms.TableLayout IFBBAMAGEMENIOGKOCPMFJDPAILLJJJBJBPL;
         Eto.Forms.Button saveButton;
         Eto.Forms.Button closeButton;
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TextLabel HADLINNHBPMFIFAGNFBDMPOBHGNDAFKKMLLG;
+        internal AppShell.TextLabel HADLINNHBPMFIFAGNFBDMPOBHGNDAFKKMLLG;
         internal UelSortOrder FCDJLLICGOHACMKEFPMKFFEGIEFHJDKPNBFE;
         bool disposed;
         internal int ECCCGELFHFBOCAHMGNLBOGPOCKAMOEGDAOJK;
@@ -44,14 +44,14 @@ namespace PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO
             ZALTARIA.GdxSymbolPreparer uelWriter =
                 new ZALTARIA.GdxSymbolPreparer();
             string bratezaError="";
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GdxLibraryCalls gdxFile =
-                new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GdxLibraryCalls(OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, GmsManager.Base.sysDir,ref bratezaError);
+            AppShell.GdxLibraryCalls gdxFile =
+                new AppShell.GdxLibraryCalls(OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, GmsManager.Base.sysDir,ref bratezaError);
             if (!System.String.IsNullOrEmpty(bratezaError)) {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null,"Brateza Error: "+bratezaError,GmsManager.Severity.critical,true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null,"Brateza Error: "+bratezaError,GmsManager.Severity.critical,true);
                 return;
             }
             if (!System.IO.Directory.Exists(System.IO.Path.GetDirectoryName(gdxPath))) System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(gdxPath));
-            if (!HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.JLPIDHEIFAHIPGNFJBOKIGIOGCKMEEMDMJBK(OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA,gdxPath)) return;
+            if (!AppShell.PathTools.JLPIDHEIFAHIPGNFJBOKIGIOGCKMEEMDMJBK(OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA,gdxPath)) return;
             int errorNumber=0;
             if (gdxFile.BEFNDDMJFFEMOFBFCNPKHFABINNJGCOANPLN(gdxPath,OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.DBJFFLAFEPOCDPBFCOBNOEPDKIMIPBJEADID,ref errorNumber)!=0) return;
             uelWriter.HCHDFEBDFBNKDPONBAFNCICEMNNMBCOFBFAL=gdxFile;
@@ -77,7 +77,7 @@ namespace PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO
                     OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ=values;
                     if (!OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.FPGFLGCAFPEDEJPPPAHBILPFAEJDLJGHHBHF.ContainsKey(OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK)) {
                         OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.FPGFLGCAFPEDEJPPPAHBILPFAEJDLJGHHBHF.Add(OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK,
-                            new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.UndoHistory<VALDAREN.GdxTableGrid.ValueChangeStep>(
+                            new AppShell.UndoHistory<VALDAREN.GdxTableGrid.ValueChangeStep>(
                                 OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA,OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC));
                     }
                     OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.FPGFLGCAFPEDEJPPPAHBILPFAEJDLJGHHBHF[OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK].ALBCMPODONKHJBFIBONFLPMBGMJGEPJKABBP=true;
@@ -88,7 +88,7 @@ namespace PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO
                 }
                 OnCloseClick(sender,e);
             } catch (Exception ex) {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error saving Uels",GmsManager.Severity.critical,true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error saving Uels",GmsManager.Severity.critical,true);
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -100,7 +100,7 @@ namespace PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO
                 containerPanel.Remove(IFBBAMAGEMENIOGKOCPMFJDPAILLJJJBJBPL);
                 OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.PLAFNCJGJGBAJJMCNHDAJBPCBICDBJPFLAAJ();
              } catch (Exception ex) {
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error 24000a",GmsManager.Severity.Normal);
+            AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex,"Error 24000a",GmsManager.Severity.Normal);
             }
         }
 
@@ -231,14 +231,14 @@ namespace PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal override void LDEFLNDOEPDBFPDJGHICPDPGPGMILJPDHGDG(object sender, Eto.Forms.ScrollEventArgs e){
             try{
-                if (sender.GetType()==typeof(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.VerticalScrollBarControl)) {
+                if (sender.GetType()==typeof(AppShell.VerticalScrollBarControl)) {
                      Eto.Drawing.Point scrollPosition=e.ScrollPosition;
                      NBEBIGHMNBGELLFAENAOCLCAANEFGGIAMOAL(scrollPosition.Y);
                 }
                 PAOGJGGBPNFHIPKJIGOCEHOFEJHDFFINHHDN();
                 CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Enabled=true;
             } catch (Exception ex) {
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bds(ex,"Error 24002",OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK,GmsManager.Severity.Normal);
+            AppShell.ErrorLog.bds(ex,"Error 24002",OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK,GmsManager.Severity.Normal);
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -254,7 +254,7 @@ namespace PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO
                 }
             } catch (Exception ex) {
                 if (CPJPCFOFFIOMIDDCJFHMBAGNDOOAJKIJGEPM == 0) {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdu(ex,"Error 24001",OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK,GmsManager.Severity.Normal,false);
+                    AppShell.ErrorLog.bdu(ex,"Error 24001",OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK,GmsManager.Severity.Normal,false);
                 }
             }
         }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Eto.Forms;
-using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+using AppShell;
 using GmsManager;
 
 namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH

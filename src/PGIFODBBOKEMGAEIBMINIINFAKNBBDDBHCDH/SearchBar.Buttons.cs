@@ -6,6 +6,6 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         internal Eto.Forms.Panel SearchPanel => LFFOOMJMDJOBJAKLBLBIGLFKBBALGAFNAHFO;
 
         /// <summary> The "Next (F3)" button that runs the search forward. </summary>
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton SearchButton => JKHKLHAJBMBCEAADNJGNBKCBFFIHCPEEBLBH;
+        internal AppShell.SymbolBarButton SearchButton => JKHKLHAJBMBCEAADNJGNBKCBFFIHCPEEBLBH;
     }
 }

@@ -8,7 +8,7 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM;
 using SymbolValues;
-using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+using AppShell;
 using ZALTARIA;
 using SymbolViews;
 using PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF;

@@ -10,7 +10,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH {
         /// Worker, der in den Werten sucht
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private bool SearchValues(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker worker, ref System.ComponentModel.DoWorkEventArgs e)
+        private bool SearchValues(AppShell.TimedWorker worker, ref System.ComponentModel.DoWorkEventArgs e)
         {
             SymbolValues.SymbolValueTable searcher = new SymbolValues.SymbolValueTable();
             int rowCount, columnCount, startIndex;
@@ -32,7 +32,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH {
         /// Worker, der blockweise in den Zeilen sucht
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private bool SearchRows(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker worker, ref System.ComponentModel.DoWorkEventArgs e)
+        private bool SearchRows(AppShell.TimedWorker worker, ref System.ComponentModel.DoWorkEventArgs e)
         {
             SymbolValues.SymbolValueTable searcher = new SymbolValues.SymbolValueTable();
             int rowCount, startIndex, endIndex, blockEnd;
@@ -78,7 +78,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH {
         /// Worker, der blockweise in den Spalten sucht
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private bool SearchColumns(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker worker, ref System.ComponentModel.DoWorkEventArgs e)
+        private bool SearchColumns(AppShell.TimedWorker worker, ref System.ComponentModel.DoWorkEventArgs e)
         {
             SymbolValues.SymbolValueTable searcher = new SymbolValues.SymbolValueTable();
             int columnCount, startIndex, endIndex, blockEnd;
@@ -194,7 +194,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH {
             {
                 // Errors while showing the result are reported and not rethrown, so a display
                 // failure does not end the completion handler with an exception.
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(error, "Error 13101", GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(error, "Error 13101", GmsManager.Severity.Normal, false);
             }
         }
 

@@ -1,5 +1,5 @@
 using GmsManager;
-using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+using AppShell;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -181,7 +181,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 
             if (ForeachError)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(excOut, "Error 13301a", GmsManager.Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(excOut, "Error 13301a", GmsManager.Severity.Normal, true);
                 return GmsManager.ErrorType.EventError;
             }
             if (ForeachCancel || GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.CancellationPending)

@@ -255,7 +255,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
             catch (Exception exception)
             {
                 // Any exception is logged under this code and the handler returns normally.
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 13202", Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 13202", Severity.Normal, true);
             }
         }
 

@@ -112,9 +112,9 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                     return;
                 }
 
-                if (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.PLLAAEAPEHLBBFDMKLPLDIBGHCFPFPODBHDO(e.Result))
+                if (AppShell.ErrorLog.PLLAAEAPEHLBBFDMKLPLDIBGHCFPFPODBHDO(e.Result))
                 {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((Exception)e.Result, "Error 13100", GmsManager.Severity.Normal, false);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((Exception)e.Result, "Error 13100", GmsManager.Severity.Normal, false);
                     return;
                 }
 
@@ -154,7 +154,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 13102", GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 13102", GmsManager.Severity.Normal, false);
             }
             finally
             {

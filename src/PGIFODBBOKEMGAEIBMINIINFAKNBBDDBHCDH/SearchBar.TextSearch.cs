@@ -242,7 +242,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
       }
       catch (Exception ex)
       {
-        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object) ex, (object) "Error 13302", GmsManager.Severity.Normal, false);
+        AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object) ex, (object) "Error 13302", GmsManager.Severity.Normal, false);
       }
     }
 
@@ -259,7 +259,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
       }
       catch (Exception ex)
       {
-        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object) ex, (object) "Error 13303", GmsManager.Severity.Normal, false);
+        AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object) ex, (object) "Error 13303", GmsManager.Severity.Normal, false);
       }
     }
 

@@ -29,7 +29,7 @@ namespace PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF
         /// false; the same sections are read for both.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal GdxSymbolData(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainForm, string filePath, bool fromCompile, bool showMessages, out GmsManager.ErrorType errorType) : base(mainForm)
+        internal GdxSymbolData(AppShell.MainForm mainForm, string filePath, bool fromCompile, bool showMessages, out GmsManager.ErrorType errorType) : base(mainForm)
         {
             errorType = FBJGCINLMJKOONOPEEEBNGDBBJLFAEIHLNBD(filePath, filePath, showMessages);
             if (errorType != GmsManager.ErrorType.none) { return; }

@@ -7,7 +7,7 @@ namespace PageBuilding
     using System.Windows.Forms;
     using System.Runtime.CompilerServices;
     
-    using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+    using AppShell;
     
     using Eto;
     using Eto.Forms;
@@ -28,7 +28,7 @@ NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab
         internal static int KAKELFNOACLBBFJHFJCIPFKAFJJGNADBJKFO = 1;
         internal static int ACKDPFMGOAIFFFDKCIEAFBNBOFBBFBNDKNML = 3;
         internal static int ECCCGELFHFBOCAHMGNLBOGPOCKAMOEGDAOJK = 20;
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
+        internal AppShell.MainForm DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
         internal Eto.Forms.Panel EPLPOOOIEMIICDMHKGEMOEMDHHPAFDHEKAPA;
 
         internal Eto.Forms.TableLayout KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG;
@@ -67,12 +67,12 @@ layout= new Eto.Forms.TableLayout (1,2);
         /// returns it.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal  HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TextLabel
+        internal  AppShell.TextLabel
         DMCNHMKALOKHIENMHFJAHKPJDDEOJEDMJGAP
          (Eto.Forms.TableLayout table ,int x,int y,int width,String text,Eto.Drawing.Font font)
         {
             var label =
-            new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TextLabel();
+            new AppShell.TextLabel();
             label.BorderType = Eto.Forms.BorderType.Bezel;
             label.BackgroundColor = Eto.Drawing.SystemColors.ControlLight;
             label.Font = font;
@@ -112,11 +112,11 @@ layout= new Eto.Forms.TableLayout (1,2);
         /// GdxViewerImages.
         /// </summary>
         internal static 
-  HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton AddImageButton (
+  AppShell.SymbolBarButton AddImageButton (
          object table ,int x,int y,int height,int width,object imageKey,object toolTip  ,bool editable ,EventHandler<EventArgs> clickEventHandler)
         {
             var button = new 
-HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton
+AppShell.SymbolBarButton
 		{Image = GmsManager.ImageAndFontBase.GdxViewerImages[(String)imageKey]};
             button.Height = height;
             button.Width = width;
@@ -134,11 +134,11 @@ HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton
         /// the standard 9-point font.
         /// </summary>
         internal static 
-  HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton AddTextButton (
+  AppShell.SymbolBarButton AddTextButton (
          object table ,int x,int y,int height,int width,object text,object toolTip  ,bool editable ,EventHandler<EventArgs> clickEventHandler)
         {
             var button = new 
-HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton
+AppShell.SymbolBarButton
 		{HFHMCJKCPDPMCJBMNFAALGKEAPCPFDJNIJIA = (String)text};
             button.Height = height;
             button.Width = width;
@@ -185,14 +185,14 @@ HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton
         /// Text button with the fixed ECCCGELFHFBOCAHMGNLBOGPOCKAMOEGDAOJK and the standard font, identified by name; the
         /// handler is attached after the button is placed.
         /// </summary>
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton AddButton (
+        internal AppShell.SymbolBarButton AddButton (
         
          Eto.Forms.TableLayout table ,int x,int y,int width,
          String name,String title  ,EventHandler<EventArgs> ClickEvent)
         {
             var result = 
     new 
- HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton
+ AppShell.SymbolBarButton
 		();
             result.ID=name;
             result.Height = InstallPageBuilder.ECCCGELFHFBOCAHMGNLBOGPOCKAMOEGDAOJK;

@@ -16,7 +16,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 			if (CPJPCFOFFIOMIDDCJFHMBAGNDOOAJKIJGEPM == 0)
 			{
 				CPJPCFOFFIOMIDDCJFHMBAGNDOOAJKIJGEPM = b;
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(a, "Error T" + b, GmsManager.Severity.Normal, false);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(a, "Error T" + b, GmsManager.Severity.Normal, false);
 			}
 			// The code is always returned, so callers can pass it straight on.
 			return b;

@@ -8,7 +8,7 @@ namespace Prepare
         /// The main form resolves the file names of the include summary against the open files.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal LstFileAnalyzer(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainForm)
+        internal LstFileAnalyzer(AppShell.MainForm mainForm)
         {
             this.sourceFileCache = mainForm;
         }

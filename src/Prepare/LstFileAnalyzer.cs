@@ -7,7 +7,7 @@ namespace Prepare
 
     internal partial class LstFileAnalyzer
     {
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm sourceFileCache;
+        private AppShell.MainForm sourceFileCache;
         private Dictionary<string, IncludeState> includeStates;
         internal GmsManager.IncludeFileNumberPerLineNumberStruct[] IncludeFileNumberPerLine;
         internal Dictionary<string, GmsManager.FilPositionenInDateiStruct> EGFKCAGAKKPLPPKDOKNJNBOFKNKBENCKAJKG;
@@ -111,18 +111,18 @@ namespace Prepare
                 }
                 catch (Exception ex)
                 {
-                  HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object) ex, (object) "Error 1252", GmsManager.Severity.Normal, false);
+                  AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object) ex, (object) "Error 1252", GmsManager.Severity.Normal, false);
                 }
               }
               // The listing has a fixed column layout: the file reference starts at column 55, so
               // a line shorter than 55 characters throws and is logged by the outer handler.
-              string s = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.LLECCKFFJGPODBMDJBFJKMECNDMAIKDJGJDA(this.sourceFileCache, dumpPath, assemblyName, lin.Substring(55));
+              string s = AppShell.PathTools.LLECCKFFJGPODBMDJBFJKMECNDMAIKDJGJDA(this.sourceFileCache, dumpPath, assemblyName, lin.Substring(55));
               if (s != null)
               {
                 outLstFileSourceFileCodeReferencedByTestCase.Add(s);
                 if (r_ActionAnalyzeErrorsIntensive)
                 {
-                  s = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.GEJFCAIKEIJCDKPOBOHOHFMFLJPCLGELNPJG(dumpPath, assemblyName, s);
+                  s = AppShell.PathTools.GEJFCAIKEIJCDKPOBOHOHFMFLJPCLGELNPJG(dumpPath, assemblyName, s);
                   // Listing columns are one-based: columns 0-5 hold the line number, 21-26 the
                   // parent line, 27-35 the start line within the file, 36-44 and 45-53 the
                   // absolute start and end. All are shifted to zero-based here.
@@ -161,7 +161,7 @@ namespace Prepare
           }
           catch (Exception ex)
           {
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object) ex, (object) "Error 4101", GmsManager.Severity.Normal, false);
+            AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object) ex, (object) "Error 4101", GmsManager.Severity.Normal, false);
           }
         }
 
@@ -180,13 +180,13 @@ namespace Prepare
                 }
                 catch (Exception ex)
                 {
-                  HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object) ex, (object) "Error 1252", GmsManager.Severity.Normal, false);
+                  AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object) ex, (object) "Error 1252", GmsManager.Severity.Normal, false);
                 }
               }
-              string s = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.LLECCKFFJGPODBMDJBFJKMECNDMAIKDJGJDA(this.sourceFileCache, dumpPath, assemblyName, lin.Substring(55));
+              string s = AppShell.PathTools.LLECCKFFJGPODBMDJBFJKMECNDMAIKDJGJDA(this.sourceFileCache, dumpPath, assemblyName, lin.Substring(55));
               if (s != null)
               {
-                s = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.GEJFCAIKEIJCDKPOBOHOHFMFLJPCLGELNPJG(dumpPath, assemblyName, s);
+                s = AppShell.PathTools.GEJFCAIKEIJCDKPOBOHOHFMFLJPCLGELNPJG(dumpPath, assemblyName, s);
                 // Both sides are normalized so the comparison matches the form used for the target
                 // name.
                 if (s == targetFileName)
@@ -207,7 +207,7 @@ namespace Prepare
           }
           catch (Exception ex)
           {
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object) ex, (object) "Error 4101", GmsManager.Severity.Normal, false);
+            AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object) ex, (object) "Error 4101", GmsManager.Severity.Normal, false);
           }
         }
 

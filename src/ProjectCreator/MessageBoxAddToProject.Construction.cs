@@ -9,7 +9,7 @@ namespace ProjectCreator
         /// Asks whether fileName joins the project; "Yes to all" and "No to all" are offered only
         /// when several files are being opened.
         /// </summary>
-        internal MessageBoxAddToProject(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm owner, string fileName, bool severalFiles)
+        internal MessageBoxAddToProject(AppShell.MainForm owner, string fileName, bool severalFiles)
         {
             this.owner = owner;
             InitializeComponent();

@@ -13,7 +13,7 @@ namespace ProjectCreator
     /// </summary>
     internal partial class MessageBoxAddToProject : Dialog
     {
-		private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm owner;
+		private AppShell.MainForm owner;
 		/// <summary>
 		/// Set only by the button handlers, just before closing; if the dialog closes another way
 		/// it keeps whatever value it held before.
@@ -41,7 +41,7 @@ namespace ProjectCreator
 			}
 			catch (Exception ex)
 			{
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15900", Severity.Normal, true);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15900", Severity.Normal, true);
 			}
 		}
 
@@ -55,7 +55,7 @@ namespace ProjectCreator
 			}
 			catch (Exception ex)
 			{
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error adding file", Severity.critical, true);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error adding file", Severity.critical, true);
 			}
 		}
 
@@ -69,7 +69,7 @@ namespace ProjectCreator
 			}
 			catch (Exception ex)
 			{
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error adding files", Severity.critical, true);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error adding files", Severity.critical, true);
 			}
 		}
 
@@ -83,7 +83,7 @@ namespace ProjectCreator
 			}
 			catch (Exception ex)
 			{
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15903", Severity.Normal, true);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15903", Severity.Normal, true);
 			}
 		}
 
@@ -97,7 +97,7 @@ namespace ProjectCreator
 			}
 			catch (Exception ex)
 			{
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15904", Severity.Normal, true);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15904", Severity.Normal, true);
 			}
 		}
 

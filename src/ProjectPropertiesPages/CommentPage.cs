@@ -22,7 +22,7 @@ namespace ProjectPropertyPages
         /// id names the row (the key of the page's dictionary and the icon's ID); textWidth is the
         /// width of a text box in characters and boxCount the number of boxes (1 or 2).
         /// </summary>
-        internal CommentPage(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainForm, TableLayout pageLayout, int index,
+        internal CommentPage(AppShell.MainForm mainForm, TableLayout pageLayout, int index,
             string id, string caption, string startText, string endText, int textWidth, int boxCount, bool isChecked)
         {
             Checked = isChecked;
@@ -50,7 +50,7 @@ namespace ProjectPropertyPages
             private readonly Label title;
             private Control rows;
 
-            internal Frame(string titleText, Font font, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainForm)
+            internal Frame(string titleText, Font font, AppShell.MainForm mainForm)
             {
                 title = new Label { Text = titleText, Font = font };
             }

@@ -12,7 +12,7 @@ namespace ProjectPropertyPages
     {
         #region Private Fields
 
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainForm;
+        private AppShell.MainForm mainForm;
         private JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace project;
         internal Panel commandLinePanel;
         internal ComboBox BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP;
@@ -166,7 +166,7 @@ namespace ProjectPropertyPages
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 13201", GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 13201", GmsManager.Severity.Normal, false);
             }
         }
 
@@ -180,7 +180,7 @@ namespace ProjectPropertyPages
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 13800", GmsManager.Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 13800", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -207,7 +207,7 @@ namespace ProjectPropertyPages
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 13801", GmsManager.Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 13801", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -226,11 +226,11 @@ namespace ProjectPropertyPages
             // generic message is shown, and it includes the text when there is one.
             string sFehler = FDBNECPMENEPGKCOHMDCLCPLAJICCMEMCCPK(BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.Text);
             if (sFehler != null)
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, sFehler, GmsManager.Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, sFehler, GmsManager.Severity.critical, true);
             else if (BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.Text != "")
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error updating errors and include file structure." + "\n" + "Maybe there is a problem in the command line options:" + "\n" + BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.Text, GmsManager.Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error updating errors and include file structure." + "\n" + "Maybe there is a problem in the command line options:" + "\n" + BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.Text, GmsManager.Severity.critical, true);
             else
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error updating errors and include file structure.", GmsManager.Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error updating errors and include file structure.", GmsManager.Severity.critical, true);
         }
 
         /// <summary>
@@ -573,7 +573,7 @@ namespace ProjectPropertyPages
         internal static string AEMPBOMGJMNBLCJHGGGBIOFFNNMGJOIEMPBF(object projectFile, object workDir, object fileName, object extension)
         {
             if ((string)fileName == "")
-                return HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.ChangeExtension(((NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo)projectFile).KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, extension);
+                return AppShell.PathTools.ChangeExtension(((NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo)projectFile).KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, extension);
             return CombinePath(workDir, fileName);
         }
 
@@ -724,7 +724,7 @@ namespace ProjectPropertyPages
             {
                 if (!File.Exists(licensestring))
                 {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error: The license file " + licensestring + " could not be found.", GmsManager.Severity.critical, true);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error: The license file " + licensestring + " could not be found.", GmsManager.Severity.critical, true);
                     return GmsManager.ErrorType.FileError;
                 }
                 sb.Append(" LICENSE = \"" + licensestring + "\"");
@@ -761,7 +761,7 @@ namespace ProjectPropertyPages
             AppendAssignments(ZuweisungJeSymbolDict, ref sb);
 
             // The .lxi name always comes from the project file path. No option can change it.
-            string lxistring = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.ChangeExtension(projectFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, ".lxi");
+            string lxistring = AppShell.PathTools.ChangeExtension(projectFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, ".lxi");
             // The constructor takes log, lst, err, lxi, gdx, ref, expand in that order, which
             // differs from the order they are written in.
             lesTemp = new GmsManager.LogListErrStruct(logstring, lststring, errstring, lxistring, datenstring, refstring, expandstring);
@@ -829,13 +829,13 @@ namespace ProjectPropertyPages
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error CM1081", GmsManager.Severity.Normal);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error CM1081", GmsManager.Severity.Normal);
             }
         }
 
         private GmsManager.ErrorType ReportEqualValues(string ILTextbox, string FPTextbox)
         {
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error: The values of the " + ILTextbox + " and the " + FPTextbox + " are equal. Please change one of them.", GmsManager.Severity.critical, true);
+            AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error: The values of the " + ILTextbox + " and the " + FPTextbox + " are equal. Please change one of them.", GmsManager.Severity.critical, true);
             return GmsManager.ErrorType.EventError;
         }
 
@@ -910,7 +910,7 @@ namespace ProjectPropertyPages
                         string sMo_brateza = project.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD;
                         if (!project.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(sMo_brateza))
                         {
-                            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error: Base file not found in project structure.", GmsManager.Severity.critical, true);
+                            AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error: Base file not found in project structure.", GmsManager.Severity.critical, true);
                             RestoreCommentSettings();
                             return GmsManager.YesNoAllCancel.Cancel;
                         }
@@ -1060,7 +1060,7 @@ namespace ProjectPropertyPages
                                 }
                                 catch (Exception ex)
                                 {
-                                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error activating comments", GmsManager.Severity.critical, true);
+                                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error activating comments", GmsManager.Severity.critical, true);
                                     // At this point baseFile.DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO already holds the new
                                     // settings. Returning Cancel does not undo them.
                                     return GmsManager.YesNoAllCancel.Cancel;
@@ -1092,7 +1092,7 @@ namespace ProjectPropertyPages
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 25000", GmsManager.Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 25000", GmsManager.Severity.Normal, true);
                 return GmsManager.YesNoAllCancel.Cancel;
             }
             return GmsManager.YesNoAllCancel.All;
@@ -1106,7 +1106,7 @@ namespace ProjectPropertyPages
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error CM1082", GmsManager.Severity.Normal);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error CM1082", GmsManager.Severity.Normal);
             }
         }
 
@@ -1126,7 +1126,7 @@ namespace ProjectPropertyPages
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 25002a", GmsManager.Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 25002a", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -1157,7 +1157,7 @@ namespace ProjectPropertyPages
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error CM1083", GmsManager.Severity.Normal);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error CM1083", GmsManager.Severity.Normal);
             }
         }
 
@@ -1419,7 +1419,7 @@ namespace ProjectPropertyPages
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 25002", GmsManager.Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 25002", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -1432,7 +1432,7 @@ namespace ProjectPropertyPages
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error CM1084", GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error CM1084", GmsManager.Severity.Normal, false);
             }
         }
 

@@ -30,8 +30,8 @@ namespace SolverGrids {
 		internal int ColumnCount { get => KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO; set => KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO = value; }
 		internal bool IsPainting { get => PEHKKLMGEBICECHOIMFNDPHIIGMEPODGAEIM; set => PEHKKLMGEBICECHOIMFNDPHIIGMEPODGAEIM = value; }
 		internal int PaintResult { get => CPJPCFOFFIOMIDDCJFHMBAGNDOOAJKIJGEPM; set => CPJPCFOFFIOMIDDCJFHMBAGNDOOAJKIJGEPM = value; }
-		internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.VerticalScrollBarControl RowScrollBar => ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA;
-		internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.CustomScrollBar ColumnScrollBar => KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE;
+		internal AppShell.VerticalScrollBarControl RowScrollBar => ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA;
+		internal AppShell.CustomScrollBar ColumnScrollBar => KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE;
 		internal UITimer RedrawTimer => CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI;
 
 		internal int FirstVisibleRow() => FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA();
@@ -50,9 +50,9 @@ namespace SolverGrids {
 
 		// The column scroll bar is made for the panel the grid fills; showRows sets the row bar.
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void BindContext(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm owner, Panel parent, bool showRows) {
+		internal void BindContext(AppShell.MainForm owner, Panel parent, bool showRows) {
 			DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP = parent;
-			KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.CustomScrollBar(parent);
+			KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE = new AppShell.CustomScrollBar(parent);
 			KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.ScrollOrientation = Orientation.Horizontal;
 			KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Scroll += ScrollBarScroll;
 			BJOAOIAMOBKAHBNCKBCJEGBJMNIMFHCJGAJB(showRows);
@@ -60,7 +60,7 @@ namespace SolverGrids {
 
 		// Grid and row bar side by side, the column bar below them.
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void RegisterContext(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm owner, Panel parent) {
+		internal void RegisterContext(AppShell.MainForm owner, Panel parent) {
 			ContainerControl = new TableLayout(2, 2);
 			ContainerControl.SetColumnScale(0, true);
 			ContainerControl.SetRowScale(0, true);

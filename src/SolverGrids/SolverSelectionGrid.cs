@@ -6,7 +6,7 @@ using Eto.Drawing;
 
 namespace SolverGrids {
 	partial class SolverSelectionGrid : GridControls.ListGrid {
-		internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm Context;
+		internal AppShell.MainForm Context;
 		internal GmsManager.Dialogs.StandardSolverDialog Selection;
 
 		Panel hostPanel;
@@ -19,7 +19,7 @@ namespace SolverGrids {
 					Size = hostPanel.Size;
 					RefreshCells();
 				}
-			} catch (Exception ex) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error SG1081", GmsManager.Severity.Normal, false); }
+			} catch (Exception ex) { AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error SG1081", GmsManager.Severity.Normal, false); }
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -36,9 +36,9 @@ namespace SolverGrids {
 			RegisterContext(Context, hostPanel);
 			hostPanel.SizeChanged += new EventHandler<EventArgs>(HostPanelSizeChanged);
 			FixedColumns = 1;
-			ColumnScrollBar.Width = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PanelScrollBar.OJABAGLPLNLDBHCMJDBPBEADKDDIOFFKKGBD;
+			ColumnScrollBar.Width = AppShell.PanelScrollBar.OJABAGLPLNLDBHCMJDBPBEADKDDIOFFKKGBD;
 			SetReadOnly(true);
-			RowScrollBar.Width = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PanelScrollBar.OJABAGLPLNLDBHCMJDBPBEADKDDIOFFKKGBD;
+			RowScrollBar.Width = AppShell.PanelScrollBar.OJABAGLPLNLDBHCMJDBPBEADKDDIOFFKKGBD;
 			RowScrollBar.Visible = true;
 			RowScrollBar.Scroll += new EventHandler<ScrollEventArgs>(ScrollBarScroll);
 			GmsManager.ThreadingExtensions.AddControlSync(hostPanel, ContainerControl);
@@ -54,7 +54,7 @@ namespace SolverGrids {
 				if (Selection.freeSolvers.Contains(solver)) { 
 					return "Demo";
 				}
-			} catch (Exception ex) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12400", GmsManager.Severity.Normal, true); }
+			} catch (Exception ex) { AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12400", GmsManager.Severity.Normal, true); }
 			return "";
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -85,7 +85,7 @@ namespace SolverGrids {
 				// The repaint is deferred to the timer rather than drawn here, so the new choice
 				// appears on the next tick.
 				RedrawTimer.Enabled = true;
-			} catch (Exception ex) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12401", GmsManager.Severity.Normal, true); }
+			} catch (Exception ex) { AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12401", GmsManager.Severity.Normal, true); }
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -141,7 +141,7 @@ namespace SolverGrids {
 				SetScrollOffset(args.ScrollPosition.X);
 				RefreshCells();
 				RedrawTimer.Enabled = true;
-			} catch (Exception ex) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12402", GmsManager.Severity.Normal, false); }
+			} catch (Exception ex) { AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12402", GmsManager.Severity.Normal, false); }
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -163,7 +163,7 @@ namespace SolverGrids {
 				for (int column = FirstVisibleColumn(); column < lastColumn; column++) {
 					// One failing cell stops the whole refresh, and UpdateLayout is skipped for
 					// that pass.
-					try { Cells[row][column - FirstVisibleColumn()] = GetCellText(row, column); } catch (Exception ex) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error g1611", GmsManager.Severity.Normal, false); return; }
+					try { Cells[row][column - FirstVisibleColumn()] = GetCellText(row, column); } catch (Exception ex) { AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error g1611", GmsManager.Severity.Normal, false); return; }
 				}
 			}
 			UpdateLayout();
@@ -178,7 +178,7 @@ namespace SolverGrids {
 				GridControls.GridRenderer painter = new GridControls.GridRenderer();
 				PaintResult = painter.OCJBLDFJBGIDOGMBCICONGEMEHGKIBHGDOKJ(this, args, -1);
 				IsPainting = false;
-			} catch (Exception ex) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12403", GmsManager.Severity.harmless, false); }
+			} catch (Exception ex) { AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12403", GmsManager.Severity.harmless, false); }
 		}
 	}
 }

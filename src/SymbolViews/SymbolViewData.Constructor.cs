@@ -1,7 +1,7 @@
 namespace SymbolViews
 {
     using Eto.Forms;
-    using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+    using AppShell;
 
     internal partial class SymbolViewData
     {

@@ -12,8 +12,8 @@ namespace SymbolViews
         internal ZALTARIA.GdxPage OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK;
         internal GmsManager.BratezaSymbolVereinfachtStruct IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK;
         // Workers preparing the whole view and the rows alone.
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker JIOAADJAPNLMPIFICLNDGCBOGHOCCEOMMEMP;
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker LMLIGHGAFDKIKBHOFGEPCNOKCLKJNCDKPLOP;
+        internal AppShell.TimedWorker JIOAADJAPNLMPIFICLNDGCBOGHOCCEOMMEMP;
+        internal AppShell.TimedWorker LMLIGHGAFDKIKBHOFGEPCNOKCLKJNCDKPLOP;
         internal GmsManager.ShowHideEnum NEAHIBEDJICKLINMBFKPDFKLLBIOAOBEODOJ;
         // Dimensions: all, on rows, on columns, the value dimension, filtered and selected ones.
         internal int[] FGBLNNIANNAGGCFLEJCIEGFHMBBEMDGGHHHL;

@@ -28,7 +28,7 @@ namespace TalroDor
             }
             if (!copied)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, $"Error copying file {source}",
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, $"Error copying file {source}",
                     GmsManager.Severity.critical, true);
                 return false;
             }
@@ -56,7 +56,7 @@ namespace TalroDor
             // therefore logs and returns false without trying.
             if (attempts == maxAttempts)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, $"Problems deleting file {path}", GmsManager.Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, $"Problems deleting file {path}", GmsManager.Severity.critical, true);
                 return false;
             }
             return true;
@@ -115,7 +115,7 @@ namespace TalroDor
             }
             if (!deleted)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, $"Problems deleting file {path}", GmsManager.Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, $"Problems deleting file {path}", GmsManager.Severity.critical, true);
             }
         }
 
@@ -197,7 +197,7 @@ namespace TalroDor
             candidate = Path.GetFullPath(candidate);
             if (candidate.StartsWith((string)root))
             {
-                candidate = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.GEJFCAIKEIJCDKPOBOHOHFMFLJPCLGELNPJG(root, baseDirectory, candidate);
+                candidate = AppShell.PathTools.GEJFCAIKEIJCDKPOBOHOHFMFLJPCLGELNPJG(root, baseDirectory, candidate);
             }
             return candidate;
         }

@@ -8,7 +8,7 @@ namespace ZALTARIA
     {
         #region Deklarationen
 
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
+        internal AppShell.MainForm DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
 
         internal PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO.UelEditor WarteFormular;
 
@@ -16,7 +16,7 @@ namespace ZALTARIA
 
         internal HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH.ElementListsHost ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL;
 
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FileWatcher BABANGODBNODHAJPGDGEPBBFDBKJKHCCMGAP;
+        internal AppShell.FileWatcher BABANGODBNODHAJPGDGEPBBFDBKJKHCCMGAP;
 
         private Eto.Forms.UITimer NEAMGDPPGMPPINHDDGPLFKMMAEKENGGMJADB;
 
@@ -43,9 +43,9 @@ namespace ZALTARIA
         /// <summary>
         /// Backgroundworker
         /// </summary>
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker AIDECKIPCPFPDKEAGOMJNCPLPJEFCCNKDELO;
+        internal AppShell.TimedWorker AIDECKIPCPFPDKEAGOMJNCPLPJEFCCNKDELO;
 
-        internal Dictionary<BratezaSymbolVereinfachtStruct, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.UndoHistory<VALDAREN.GdxTableGrid.ValueChangeStep>> FPGFLGCAFPEDEJPPPAHBILPFAEJDLJGHHBHF;
+        internal Dictionary<BratezaSymbolVereinfachtStruct, AppShell.UndoHistory<VALDAREN.GdxTableGrid.ValueChangeStep>> FPGFLGCAFPEDEJPPPAHBILPFAEJDLJGHHBHF;
 
         internal Dictionary<string, int> NamensIndex;
 
@@ -53,7 +53,7 @@ namespace ZALTARIA
 
         internal VALDAREN.SumMinMaxGrid JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB;
 
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.CustomScrollBar KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE;
+        internal AppShell.CustomScrollBar KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE;
 
         internal ZeilenNamenUndValues POCOKPOFEBIIGJAKKBDGLCHJBELPLFJAJLAH;
 
@@ -196,7 +196,7 @@ namespace ZALTARIA
             get { return IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN; }
         }
 
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SplitContainerPanel AnsichtSteuerung
+        internal AppShell.SplitContainerPanel AnsichtSteuerung
         {
             get { return AnsichtInhalt.JBFNACCJGLFPCDAFIFGGONOHHEPBIDOIAKGC; }
         }

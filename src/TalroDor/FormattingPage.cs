@@ -9,7 +9,7 @@ namespace TalroDor
     internal class FormattingPage : PageBuilding.InstallPageBuilder
     {
         private int maxLenghtFormatting;
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ProjectFileManager settingsReset;
+        internal AppShell.ProjectFileManager settingsReset;
         internal FontTypeSelector fontTypeSelector;
         private ColorSelector foreColorSelector;
         private ColorSelector backColorSelector;
@@ -51,7 +51,7 @@ namespace TalroDor
             {
                 // Order matters: the control file data is reset first, then settingsReset reloads
                 // from the control file, and only then is the page rebuilt from the reset values.
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ProjectFileManager.LPNNBIHIMKNNMCJLLNLIELPPKPJBGOBMHBHK(ref GmsManager.BaseUni.SteuerungsDateiInformationen, GmsManager.ResetTabType.GMSFormatting);
+                AppShell.ProjectFileManager.LPNNBIHIMKNNMCJLLNLIELPPKPJBGOBMHBHK(ref GmsManager.BaseUni.SteuerungsDateiInformationen, GmsManager.ResetTabType.GMSFormatting);
                 settingsReset.DBHFMHFCADGBJBHDDDNKGDMGBDIJMBPGGHJC(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.OBAMEEKHLLHKCCNIIBLHPDFMBKBOFCPAKIJF);
                 // The old layout is removed before OHJEBKOHHFMEPMJGEPKIPAKAHGLNMCPKDMLH builds and adds a new one.
                 EPLPOOOIEMIICDMHKGEMOEMDHHPAFDHEKAPA.Content = null;
@@ -61,7 +61,7 @@ namespace TalroDor
 
             catch (Exception e)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error reseting options", GmsManager.Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error reseting options", GmsManager.Severity.critical, true);
             }
         }
 
@@ -300,7 +300,7 @@ namespace TalroDor
 
             catch (Exception e)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error 19002", GmsManager.Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error 19002", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -320,7 +320,7 @@ namespace TalroDor
 
             fontTypeSelector = new FontTypeSelector(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, this);
             fontTypeSelector.ListBox.SelectionChanged += FontTypeSelectionChanged;
-            fontTypeSelector.ScrollBar.Width = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PanelScrollBar.OJABAGLPLNLDBHCMJDBPBEADKDDIOFFKKGBD;
+            fontTypeSelector.ScrollBar.Width = AppShell.PanelScrollBar.OJABAGLPLNLDBHCMJDBPBEADKDDIOFFKKGBD;
             fontTypeSelector.ListBox.Top = row;
             // Row 1 is the list row. row has been advanced past the headline, so ListBox.Top is 1
             // as well.
@@ -343,7 +343,7 @@ namespace TalroDor
 
             selector = new ColorSelector(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, this, backOrText, listBoxTyp);
             selectorLayout.Add(selector.Container, 0, 1);
-            selector.ScrollBar.Width = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PanelScrollBar.OJABAGLPLNLDBHCMJDBPBEADKDDIOFFKKGBD;
+            selector.ScrollBar.Width = AppShell.PanelScrollBar.OJABAGLPLNLDBHCMJDBPBEADKDDIOFFKKGBD;
             // Width follows the element list. For example, with a 200 wide panel and a 17 wide
             // scroll bar: 200 - 17 - 5 = 178.
             selector.ListBox.Width = fontTypePanel.Width - fontTypeSelector.ScrollBar.Width - 5;
@@ -501,7 +501,7 @@ namespace TalroDor
 
             catch (Exception e)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error 19001", GmsManager.Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error 19001", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -547,7 +547,7 @@ namespace TalroDor
 
             catch (Exception e)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error GmF1081", GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error GmF1081", GmsManager.Severity.Normal, false);
             }
         }
 
@@ -656,7 +656,7 @@ namespace TalroDor
 
             catch (Exception e)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error GmF1082", GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error GmF1082", GmsManager.Severity.Normal, false);
             }
         }
 
@@ -1075,7 +1075,7 @@ namespace TalroDor
 
             catch (Exception e)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error GmF1083", GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error GmF1083", GmsManager.Severity.Normal, false);
             }
         }
 
@@ -1083,7 +1083,7 @@ namespace TalroDor
         {
             int row;
             TableLayout schemeLayout;
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TextLabel headline;
+            AppShell.TextLabel headline;
             string colorScheme;
 
             colorSchemePanel = JMAPELPCJJKGJAAKNJBMOKMGAKFGJBDIOEBK(a);
@@ -1142,7 +1142,7 @@ namespace TalroDor
 
             catch (Exception e)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error GmF1084", GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error GmF1084", GmsManager.Severity.Normal, false);
             }
         }
 

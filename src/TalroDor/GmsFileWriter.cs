@@ -1,5 +1,5 @@
 using GmsManager;
-using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+using AppShell;
 using Ionic.Zlib;
 using System;
 using System.Collections.Generic;

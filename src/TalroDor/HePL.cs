@@ -195,7 +195,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             catch (Exception mye)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(mye, "Error 1406bb", this, Severity.harmless, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(mye, "Error 1406bb", this, Severity.harmless, false);
                 return ErrorType.CalculationError;
             }
 
@@ -269,7 +269,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             {
                 if (mye != null)
                 {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(mye, "Error 1406f", this, Severity.harmless, false);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(mye, "Error 1406f", this, Severity.harmless, false);
                     return ErrorType.CalculationError;
 
                 }
@@ -344,7 +344,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                     if (ErrorFound)
                     {
 
-                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error 1406c", this, Severity.harmless, false);
+                        AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error 1406c", this, Severity.harmless, false);
                         return ErrorType.CalculationError;
                     }
 
@@ -355,7 +355,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
                 }
                 catch (Exception mye)
                 {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(mye, "Error 1405b", this, Severity.harmless, false);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(mye, "Error 1405b", this, Severity.harmless, false);
                     return ErrorType.CalculationError;
                 }
 
@@ -365,7 +365,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             {
                 if (mye != null)
                 {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(mye, "Error 1406b", this, Severity.harmless);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(mye, "Error 1406b", this, Severity.harmless);
                     return ErrorType.CalculationError;
 
                 }

@@ -139,7 +139,7 @@ namespace KeyBindingSettings
             }
             catch (Exception Exception)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(Exception, "Error KB1501", Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(Exception, "Error KB1501", Severity.Normal, false);
             }
         }
         internal void ReloadEntries()
@@ -193,7 +193,7 @@ namespace KeyBindingSettings
             }
             catch (Exception Exception)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(Exception, "Error KB1502", GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(Exception, "Error KB1502", GmsManager.Severity.Normal, false);
             }
             finally
             {
@@ -247,7 +247,7 @@ namespace KeyBindingSettings
             }
             catch (Exception Exception)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(Exception, "Error 14001", GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(Exception, "Error 14001", GmsManager.Severity.Normal, false);
             }
         }
         private void OrdneZeilenUm(int[] A)
@@ -324,7 +324,7 @@ namespace KeyBindingSettings
             }
             catch (Exception Exception)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(Exception, "Error KB1084", GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(Exception, "Error KB1084", GmsManager.Severity.Normal, false);
             }
         }
         internal override void KGHBKMJFDIOBFHIMKOLLLMFACHBOHPAIAEEK(object a, MouseEventArgs MMausMD)
@@ -367,7 +367,7 @@ namespace KeyBindingSettings
             }
             catch (Exception Exception)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(Exception, "Error 14002", GmsManager.Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(Exception, "Error 14002", GmsManager.Severity.Normal, true);
             }
         }
         private void SetzeComboBox(int a)
@@ -395,7 +395,7 @@ namespace KeyBindingSettings
             }
             catch (Exception Exception)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(Exception, "Error 14003", GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(Exception, "Error 14003", GmsManager.Severity.Normal, false);
             }
         }
         private void OnGridDoubleClick(object a, MouseEventArgs KPP)
@@ -417,7 +417,7 @@ namespace KeyBindingSettings
             }
             catch (Exception Exception)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(Exception, "Error 14004", GmsManager.Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(Exception, "Error 14004", GmsManager.Severity.Normal, true);
             }
         }
     }

@@ -494,9 +494,9 @@ namespace TalroDor
 
             // DoWork hands exceptions back through Result, so Result must be checked for an
             // exception before it is cast.
-            if (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.PLLAAEAPEHLBBFDMKLPLDIBGHCFPFPODBHDO(e.Result))
+            if (AppShell.ErrorLog.PLLAAEAPEHLBBFDMKLPLDIBGHCFPFPODBHDO(e.Result))
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((Exception)e.Result, "Error 10001", DomElText_RemElLevels_Boundary, Severity.Normal);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((Exception)e.Result, "Error 10001", DomElText_RemElLevels_Boundary, Severity.Normal);
                 return;
             }
 
@@ -515,7 +515,7 @@ namespace TalroDor
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 10002", DomElText_RemElLevels_Boundary, Severity.Normal);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 10002", DomElText_RemElLevels_Boundary, Severity.Normal);
             }
         }
 
@@ -550,9 +550,9 @@ namespace TalroDor
                 return;
             }
 
-            if (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.PLLAAEAPEHLBBFDMKLPLDIBGHCFPFPODBHDO(e.Result))
+            if (AppShell.ErrorLog.PLLAAEAPEHLBBFDMKLPLDIBGHCFPFPODBHDO(e.Result))
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((Exception)e.Result, "Error 10010", DomElText_RemElLevels_Boundary, Severity.Normal);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((Exception)e.Result, "Error 10010", DomElText_RemElLevels_Boundary, Severity.Normal);
                 return;
             }
 
@@ -570,7 +570,7 @@ namespace TalroDor
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 10011", DomElText_RemElLevels_Boundary, Severity.Normal);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 10011", DomElText_RemElLevels_Boundary, Severity.Normal);
             }
         }
 
@@ -911,14 +911,14 @@ namespace TalroDor
                 }
                 catch (Exception ex)
                 {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 10006", DomElText_RemElLevels_Boundary, Severity.Normal);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 10006", DomElText_RemElLevels_Boundary, Severity.Normal);
                 }
                 return;
             }
 
-            if (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.PLLAAEAPEHLBBFDMKLPLDIBGHCFPFPODBHDO(e.Result))
+            if (AppShell.ErrorLog.PLLAAEAPEHLBBFDMKLPLDIBGHCFPFPODBHDO(e.Result))
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((Exception)e.Result, "Error 10003", DomElText_RemElLevels_Boundary, Severity.Normal);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((Exception)e.Result, "Error 10003", DomElText_RemElLevels_Boundary, Severity.Normal);
                 return;
             }
 
@@ -980,7 +980,7 @@ namespace TalroDor
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 10005", DomElText_RemElLevels_Boundary, Severity.Normal);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 10005", DomElText_RemElLevels_Boundary, Severity.Normal);
             }
         }
 
@@ -993,7 +993,7 @@ namespace TalroDor
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 10004", DomElText_RemElLevels_Boundary, Severity.Normal);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 10004", DomElText_RemElLevels_Boundary, Severity.Normal);
                 CalculationWorker.CancelWork();
             }
         }
@@ -1104,7 +1104,7 @@ namespace TalroDor
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 100019e", DomElText_RemElLevels_Boundary, Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 100019e", DomElText_RemElLevels_Boundary, Severity.Normal, false);
             }
         }
 
@@ -1150,7 +1150,7 @@ namespace TalroDor
                 }
                 catch (Exception ex)
                 {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 100020a", DomElText_RemElLevels_Boundary, Severity.Normal);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 100020a", DomElText_RemElLevels_Boundary, Severity.Normal);
                 }
 
                 try
@@ -1159,7 +1159,7 @@ namespace TalroDor
                 }
                 catch (Exception ex)
                 {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 100020b", DomElText_RemElLevels_Boundary, Severity.Normal);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 100020b", DomElText_RemElLevels_Boundary, Severity.Normal);
                 }
 
                 LowerBoundary = builder.LowerBoundary;
@@ -1173,7 +1173,7 @@ namespace TalroDor
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 100020", DomElText_RemElLevels_Boundary, Severity.Normal);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 100020", DomElText_RemElLevels_Boundary, Severity.Normal);
             }
         }
 
@@ -1223,7 +1223,7 @@ namespace TalroDor
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 100021", DomElText_RemElLevels_Boundary, Severity.Normal);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 100021", DomElText_RemElLevels_Boundary, Severity.Normal);
             }
         }
 
@@ -1270,9 +1270,9 @@ namespace TalroDor
         {
             if (!e.Cancelled && e.Error == null)
             {
-                if (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.PLLAAEAPEHLBBFDMKLPLDIBGHCFPFPODBHDO(e.Result))
+                if (AppShell.ErrorLog.PLLAAEAPEHLBBFDMKLPLDIBGHCFPFPODBHDO(e.Result))
                 {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((Exception)e.Result, "Error 100015", DomElText_RemElLevels_Boundary, Severity.Normal);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((Exception)e.Result, "Error 100015", DomElText_RemElLevels_Boundary, Severity.Normal);
                 }
                 else
                 {
@@ -1350,7 +1350,7 @@ namespace TalroDor
                     }
                     catch (Exception ex)
                     {
-                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 100017", DomElText_RemElLevels_Boundary, Severity.Normal);
+                        AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 100017", DomElText_RemElLevels_Boundary, Severity.Normal);
                     }
                 }
             }
@@ -1374,7 +1374,7 @@ namespace TalroDor
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 100016", DomElText_RemElLevels_Boundary, Severity.Normal);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 100016", DomElText_RemElLevels_Boundary, Severity.Normal);
                 DomainLoadWorker.CancelWork();
             }
         }

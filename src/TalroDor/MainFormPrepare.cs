@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using Eto.Forms;
 
-namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
+namespace AppShell
 {
     internal partial class MainForm : GmsManager.MainFormKlasse
     {
@@ -906,7 +906,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             {
                 // Any exception from a command ends up here, is reported with this code and is not
                 // thrown further.
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 0233", GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 0233", GmsManager.Severity.Normal, false);
             }
         }
         #endregion

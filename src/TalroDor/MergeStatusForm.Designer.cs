@@ -11,7 +11,7 @@ namespace TalroDor
     /// </summary>
     internal partial class MergeStatusForm : Form
     {
-        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainForm;
+        AppShell.MainForm mainForm;
         ZALTARIA.MergeForm mergeDialog;
         GdxFiles.GdxFile[] inputFiles;
         GdxFiles.GdxFile outputFile;
@@ -81,7 +81,7 @@ namespace TalroDor
             }
             catch (Exception exb)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exb, "Problem preparing to mergie", GmsManager.Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exb, "Problem preparing to mergie", GmsManager.Severity.critical, true);
             }
         }
 
@@ -200,7 +200,7 @@ namespace TalroDor
             }
             catch (Exception exb)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exb, "Error writing file " + outputFile.FilePath, GmsManager.Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exb, "Error writing file " + outputFile.FilePath, GmsManager.Severity.critical, true);
                 return GmsManager.ErrorType.FileError;
             }
 
@@ -330,7 +330,7 @@ namespace TalroDor
             }
             catch (Exception exb)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exb, "Error merging element descriptions.", GmsManager.Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exb, "Error merging element descriptions.", GmsManager.Severity.critical, true);
                 return GmsManager.ErrorType.EventError;
             }
 
@@ -416,7 +416,7 @@ namespace TalroDor
             }
             catch (Exception exb)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exb, "Error writing symbols.", GmsManager.Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exb, "Error writing symbols.", GmsManager.Severity.critical, true);
                 return GmsManager.ErrorType.FileError;
             }
         }
@@ -478,7 +478,7 @@ namespace TalroDor
 
                     if (merk.SymbolTyp != typen)
                     {
-                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error: The symbol " + sp + " is defined with varying types. It is defined as a " +
+                        AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error: The symbol " + sp + " is defined with varying types. It is defined as a " +
                                                                                 GmsManager.Base.SymbolNameJeTypDict[typen] + " in the file " +
                                                                                 inputFiles[fp].FilePath + " and as a " + GmsManager.Base.SymbolNameJeTypDict[merk.SymbolTyp] +
                                                                                 " in the file " + file.FilePath + ".", GmsManager.Severity.critical, true);
@@ -489,7 +489,7 @@ namespace TalroDor
                     string[] hold = merk.Domains;
                     if ((nms.Length - 1) != hold.Length)
                     {
-                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error: The symbol " + sp + " is defined with a varying amounts of dimensions. It is defined with " +
+                        AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error: The symbol " + sp + " is defined with a varying amounts of dimensions. It is defined with " +
                                                                                 (nms.Length - 1) + " dimensions in the file " + inputFiles[fp].FilePath +
                                                                                 " and with " + hold.Length + " dimensions in the file " + file.FilePath + ".", GmsManager.Severity.critical, true);
                         return GmsManager.ErrorType.FileError;
@@ -499,7 +499,7 @@ namespace TalroDor
                     {
                         if (hold[j] != nms[j])
                         {
-                            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error: The symbol " + sp + " is defined with varying domain names. It is defined with the domain " +
+                            AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error: The symbol " + sp + " is defined with varying domain names. It is defined with the domain " +
                                                                                     nms[j] + " in the file " + inputFiles[fp].FilePath + " and with the domain " +
                                                                                     hold[j] + " in the file " + file.FilePath + " at dimension number " + j +
                                                                                     ".", GmsManager.Severity.critical, true);
@@ -540,7 +540,7 @@ namespace TalroDor
             }
             catch (Exception exb)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exb, "Error reading the symbol " + sp + ".", GmsManager.Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exb, "Error reading the symbol " + sp + ".", GmsManager.Severity.critical, true);
                 return GmsManager.ErrorType.FileError;
             }
 
@@ -575,12 +575,12 @@ namespace TalroDor
                     a = result + "_" + i;
                 }
 
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error finding correct set name for merging.", GmsManager.Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error finding correct set name for merging.", GmsManager.Severity.critical, true);
                 return GmsManager.ErrorType.FileError;
             }
             catch (Exception exb)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exb, "Error finding correct set name for merging.", GmsManager.Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exb, "Error finding correct set name for merging.", GmsManager.Severity.critical, true);
                 return GmsManager.ErrorType.FileError;
             }
         }
@@ -611,7 +611,7 @@ namespace TalroDor
             }
             catch (Exception exb)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exb, "Error creating element description for symbol " + symbolName + " in " + file.FilePath, GmsManager.Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exb, "Error creating element description for symbol " + symbolName + " in " + file.FilePath, GmsManager.Severity.critical, true);
                 return GmsManager.ErrorType.EventError;
             }
 

@@ -6,7 +6,7 @@ namespace TalroDor
         /// Merges inputFilePaths into outputFilePath once the form is shown; fileLabels[k] is the
         /// element that marks the records of inputFilePaths[k] in the merged file.
         /// </summary>
-        internal MergeStatusForm(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainForm, ZALTARIA.MergeForm mergeDialog,
+        internal MergeStatusForm(AppShell.MainForm mainForm, ZALTARIA.MergeForm mergeDialog,
             string[] inputFilePaths, string[] fileLabels, string outputFilePath)
         {
             this.mainForm = mainForm;

@@ -78,12 +78,12 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
                         }
                         catch (Exception ex)
                         {
-                            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 0507", Severity.Normal, false);
+                            AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 0507", Severity.Normal, false);
                             return;
                         }
                     }
-                    var gsl1 = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.GEJFCAIKEIJCDKPOBOHOHFMFLJPCLGELNPJG(P1.CIJPFGNCFEKCGGKIKIJFCMPOOCJKHEHOJHEN, currentFilename, a1.Substring(55));
-                    var t2 = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.LLECCKFFJGPODBMDJBFJKMECNDMAIKDJGJDA(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, P1.CIJPFGNCFEKCGGKIKIJFCMPOOCJKHEHOJHEN, currentFilename, gsl1);
+                    var gsl1 = AppShell.PathTools.GEJFCAIKEIJCDKPOBOHOHFMFLJPCLGELNPJG(P1.CIJPFGNCFEKCGGKIKIJFCMPOOCJKHEHOJHEN, currentFilename, a1.Substring(55));
+                    var t2 = AppShell.PathTools.LLECCKFFJGPODBMDJBFJKMECNDMAIKDJGJDA(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, P1.CIJPFGNCFEKCGGKIKIJFCMPOOCJKHEHOJHEN, currentFilename, gsl1);
                     if (t2 == null)
                     {
                         continue;
@@ -102,29 +102,29 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
                         {
                             try
                             {
-                                string currentProjectSubFile = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.OOAKLBEOKKAMMPJAILJEBCOJFNCOHGLKOFCA(currentFilename, t2);
-                                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.HBGGNFEKJJLBGGLPCEPLMLOMJJHHDCMNEBJI(currentFilename, t2);
+                                string currentProjectSubFile = AppShell.PathTools.OOAKLBEOKKAMMPJAILJEBCOJFNCOHGLKOFCA(currentFilename, t2);
+                                AppShell.PathTools.HBGGNFEKJJLBGGLPCEPLMLOMJJHHDCMNEBJI(currentFilename, t2);
                                 var r3 = paths[tr];
                                 // The parent entry is passed by ref and written back afterwards,
                                 // since the constructor may replace the value held in the
                                 // dictionary.
                                 WorkspaceTreeNode pj3 = new WorkspaceTreeNode(this, ref r3, t2, currentProjectSubFile, newSubFile, maxSort, false);
                                 paths[tr] = r3;
-                                pj3.GKLDPKPFNPEJEEMBAMOBPGDCDFFPDHJAEGIC = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.EDEILDPLLMPOAEHOGPAMAAIGKIGDODENONLC(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, t2);
+                                pj3.GKLDPKPFNPEJEEMBAMOBPGDCDFFPDHJAEGIC = AppShell.PathTools.EDEILDPLLMPOAEHOGPAMAAIGKIGDODENONLC(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, t2);
                                 try
                                 {
                                     paths.Add(l1, pj3);
                                 }
                                 catch (Exception ex)
                                 {
-                                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 0508", Severity.Normal, false);
+                                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 0508", Severity.Normal, false);
                                     return;
                                 }
                                 continue;
                             }
                             catch
                             {
-                                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error 0504", Severity.Normal, false);
+                                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error 0504", Severity.Normal, false);
                                 return;
                             }
                         }
@@ -143,7 +143,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
                             }
                             catch (Exception ex)
                             {
-                                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 0508b", Severity.Normal, false);
+                                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 0508b", Severity.Normal, false);
                                 return;
                             }
                         }
@@ -164,11 +164,11 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
                         continue;
                     }
                     p.HIBJJPKCEECKGIIAHGCCLKFCJPLAALLJOHHH.Add(a2);
-                    string currentSubfile = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.OOAKLBEOKKAMMPJAILJEBCOJFNCOHGLKOFCA(currentFilename, a2);
+                    string currentSubfile = AppShell.PathTools.OOAKLBEOKKAMMPJAILJEBCOJFNCOHGLKOFCA(currentFilename, a2);
                     var pj5 = paths[0];
                     WorkspaceTreeNode pj4 = new WorkspaceTreeNode(this, ref pj5, a2, currentSubfile, newSubFile, maxSort, false);
                     paths[0] = pj5;
-                    pj4.GKLDPKPFNPEJEEMBAMOBPGDCDFFPDHJAEGIC = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PathTools.EDEILDPLLMPOAEHOGPAMAAIGKIGDODENONLC(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, a2);
+                    pj4.GKLDPKPFNPEJEEMBAMOBPGDCDFFPDHJAEGIC = AppShell.PathTools.EDEILDPLLMPOAEHOGPAMAAIGKIGDODENONLC(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, a2);
                     // Core files added here are flagged as visited, unlike entries read from the
                     // index.
                     pj4.FAIHMHMILGPEAAPJMJMHFIMMOILBNADIDKEL = true;
@@ -178,7 +178,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
             {
                 if (LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL != null)
                 {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 0505", Severity.Normal, false);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 0505", Severity.Normal, false);
                 }
             }
         }
@@ -219,7 +219,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "TV1081", Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "TV1081", Severity.Normal, false);
             }
         }
 
@@ -253,8 +253,8 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
             GFJBJLPCONKBEMIFHFNAAKDCJPMOKLAGACIB = new List<string>();
             NHGPMCFKFIBOOKDFKILHPADOFLPNCKENPDLN = new List<string>();
 
-            KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.CustomScrollBar(this);
-            ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.VerticalScrollBarControl(this);
+            KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE = new AppShell.CustomScrollBar(this);
+            ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA = new AppShell.VerticalScrollBarControl(this);
 
             mainLayout = new TableLayout(2, 1);
             mainLayout.SetColumnScale(0, true);
@@ -273,7 +273,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
             KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Scroll += PPKIHGEBCFMHIAGICGPBLCIOGKAIPBPFMIMM;
             ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Scroll += JFGCJBEAMABADILDEMNHCMDEKLAAGKKAJDGN;
 
-            fileWatcher = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FileWatcher();
+            fileWatcher = new AppShell.FileWatcher();
 
             KHMOFFOCFGMPBMJKIIFPKDGPJEIAJIKLLDDO = new UITimer();
             // On Linux the watch timer polls every tick, elsewhere every 100 units of Interval.
@@ -288,7 +288,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 
         private void FileWatcher_Error(object sender, GmsManager.ErrorEventArgs e)
         {
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e.Exception, "Error DW1001", Severity.Normal, false);
+            AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e.Exception, "Error DW1001", Severity.Normal, false);
         }
 
         internal WorkspaceTreeNode SelectedProject
@@ -314,7 +314,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15601", Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 15601", Severity.Normal, false);
             }
         }
     }

@@ -127,7 +127,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 			{
 				// Any failure above is logged under this code rather than thrown to the event
 				// source.
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(er,"Error 13400",GmsManager.Severity.Normal);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(er,"Error 13400",GmsManager.Severity.Normal);
 			}
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -214,7 +214,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 			catch(System.Exception er)
 			{
 				// The extra true argument sets this call apart from the one for Error 13400.
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(er,"Error 13401",GmsManager.Severity.Normal,true);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(er,"Error 13401",GmsManager.Severity.Normal,true);
 			}
 		}
 	}

@@ -420,7 +420,7 @@ namespace TalroDor
                 {
                     // Any failure while compacting is reported to the user and not rethrown, so
                     // this dimension can be left with raw or half-converted indices.
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdq(null, "Error P0001", gdxViewer, Severity.Normal);
+                    AppShell.ErrorLog.bdq(null, "Error P0001", gdxViewer, Severity.Normal);
                 }
             }
         }

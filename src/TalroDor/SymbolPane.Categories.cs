@@ -9,7 +9,7 @@ using System.Linq;
 
 using GmsSymbolVereinfacht = NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab;
 using GmsSymbolKontrolle = NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip;
-using GMSHauptKontrolle = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm;
+using GMSHauptKontrolle = AppShell.MainForm;
 using Size = Eto.Drawing.Size;
 using Panel = Eto.Forms.Panel;
 
@@ -183,7 +183,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12900", GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12900", GmsManager.Severity.Normal, false);
             }
 
         }
@@ -199,7 +199,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12901", GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12901", GmsManager.Severity.Normal, false);
             }
         }
         #endregion
@@ -365,7 +365,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
                         // Any failure on a single symbol abandons the whole listing: the out array
                         // keeps the empty value set at the start, so callers get two empty arrays
                         // rather than a partial list.
-                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12903", GmsManager.Severity.Normal, false);
+                        AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12903", GmsManager.Severity.Normal, false);
                         return new string[] { };
                     }
 
@@ -401,7 +401,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12902", GmsManager.Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12902", GmsManager.Severity.Normal, true);
                 return;
             }
 

@@ -1,5 +1,5 @@
 using System;
-using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+using AppShell;
 using System.Windows.Forms;
 using gms = GmsManager.Base;
 

@@ -28,7 +28,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static List<int> CKAJLALFHPEOIFOBGLBEBHNFKKNHKHEOAGJE(object searchContext, object text, object pattern, int start, int end, bool option)
 		{
-			HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TextSearcher matcher = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TextSearcher((HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)searchContext, (string)pattern, option);
+			AppShell.TextSearcher matcher = new AppShell.TextSearcher((AppShell.MainForm)searchContext, (string)pattern, option);
 			int num = start;
 			List<int> list = new List<int>();
 			bool flag = false;

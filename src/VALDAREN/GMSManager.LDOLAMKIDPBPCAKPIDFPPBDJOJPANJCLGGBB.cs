@@ -82,7 +82,7 @@ namespace VALDAREN
       }
       catch (Exception ex)
       {
-        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bds(ex, "Error 10603", this.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, Severity.Normal);
+        AppShell.ErrorLog.bds(ex, "Error 10603", this.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, Severity.Normal);
       }
     }
 
@@ -177,7 +177,7 @@ namespace VALDAREN
       {
         // The error is reported only while MIIJGAHIAACKHCNFMMHHAJBOBAKBJNMCLBPP is 0.
         if (this.MIIJGAHIAACKHCNFMMHHAJBOBAKBJNMCLBPP == 0)
-          HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bds(ex, "Error 10604", this.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, Severity.Normal);
+          AppShell.ErrorLog.bds(ex, "Error 10604", this.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, Severity.Normal);
       }
     }
 
@@ -202,7 +202,7 @@ namespace VALDAREN
         // The value is only assigned when the painter returns. If painting throws, this tests the
         // value left by the previous paint.
         if (this.CPJPCFOFFIOMIDDCJFHMBAGNDOOAJKIJGEPM == 0)
-          HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdu(ex, "Error 10600", this.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, Severity.Normal, false);
+          AppShell.ErrorLog.bdu(ex, "Error 10600", this.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, Severity.Normal, false);
       }
     }
   }

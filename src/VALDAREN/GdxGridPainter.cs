@@ -214,7 +214,7 @@ namespace VALDAREN
 				// This is set before the log call, so the code is already recorded even if logging
 				// throws. A code of 0 leaves the field at zero, so the next error is still logged.
 				CPJPCFOFFIOMIDDCJFHMBAGNDOOAJKIJGEPM = code;
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(
 					exception, "Error G" + code, Severity.Normal, false);
 			}
 			// The code is returned whether or not it was logged, so callers can write "return

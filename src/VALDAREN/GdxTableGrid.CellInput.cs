@@ -87,7 +87,7 @@ namespace VALDAREN
             }
             catch (Exception x)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bds(x, "Error ZE1081", OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, GmsManager.Severity.Normal);
+                AppShell.ErrorLog.bds(x, "Error ZE1081", OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, GmsManager.Severity.Normal);
             }
         }
 
@@ -99,7 +99,7 @@ namespace VALDAREN
             }
             catch (Exception x)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bds(x, "Error ZE1082", OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, GmsManager.Severity.Normal);
+                AppShell.ErrorLog.bds(x, "Error ZE1082", OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, GmsManager.Severity.Normal);
             }
         }
 
@@ -145,7 +145,7 @@ namespace VALDAREN
             }
             catch (Exception x)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bds(x, "Error 12601", OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, GmsManager.Severity.Normal);
+                AppShell.ErrorLog.bds(x, "Error 12601", OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, GmsManager.Severity.Normal);
             }
         }
 
@@ -216,7 +216,7 @@ namespace VALDAREN
             }
             catch (Exception x)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bds(x, "Error 12603", OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, GmsManager.Severity.Normal);
+                AppShell.ErrorLog.bds(x, "Error 12603", OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, GmsManager.Severity.Normal);
             }
         }
         #endregion

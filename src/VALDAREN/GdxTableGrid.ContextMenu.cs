@@ -191,7 +191,7 @@ namespace VALDAREN
                 // otherwise they are swallowed.
                 if (this.MEJLAGPPMGJCBBFADLLEFDLLIIIJPGAILJOE == 0)
                 {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bds(exception, "Error 10602", this.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK,
+                    AppShell.ErrorLog.bds(exception, "Error 10602", this.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK,
                         GmsManager.Severity.Normal);
                 }
             }

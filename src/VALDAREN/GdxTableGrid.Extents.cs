@@ -59,7 +59,7 @@ namespace VALDAREN
             ZeilenDiskrepanz = -1;
             if (string.IsNullOrEmpty(text))
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Clipboard does not contain numbers", global::GmsManager.Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Clipboard does not contain numbers", global::GmsManager.Severity.critical, true);
                 return null;
             }
             string[] array3;
@@ -85,7 +85,7 @@ namespace VALDAREN
                 string zeile = array2[num2];
                 if (string.IsNullOrEmpty(zeile))
                 {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Clipboard does not contain numbers in right format", global::GmsManager.Severity.critical, true);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Clipboard does not contain numbers in right format", global::GmsManager.Severity.critical, true);
                     return null;
                 }
                 array[num2] = zeile.Split(new char[1] { '\t' });
@@ -97,7 +97,7 @@ namespace VALDAREN
                 }
                 else if (ZeilenDiskrepanz != array[num2].Length)
                 {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Clipboard does not contain numbers in right format", global::GmsManager.Severity.critical, true);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Clipboard does not contain numbers in right format", global::GmsManager.Severity.critical, true);
                     return null;
                 }
             }

@@ -42,7 +42,7 @@ namespace VALDAREN
         /// Sets the panel the grid lies in and, when asked, adds the grid to it at once.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void DBABKCKIFHJKHALLHELFKDDKKELGNKFFHENP(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm form, Panel parent, bool add)
+        internal void DBABKCKIFHJKHALLHELFKDDKKELGNKFFHENP(AppShell.MainForm form, Panel parent, bool add)
         {
             DBABKCKIFHJKHALLHELFKDDKKELGNKFFHENP(parent);
             if (add)

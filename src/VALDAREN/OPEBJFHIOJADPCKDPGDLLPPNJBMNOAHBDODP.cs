@@ -1,7 +1,7 @@
 using Eto.Drawing;
 using Eto.Forms;
 using GmsManager;
-using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+using AppShell;
 
 namespace VALDAREN
 {

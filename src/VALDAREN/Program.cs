@@ -94,7 +94,7 @@ namespace VALDAREN
             {
                 // Scroll errors are logged with a number instead of being thrown into the UI event
                 // loop.
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bds(error, "Error 2100", OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, GmsManager.Severity.Normal);
+                AppShell.ErrorLog.bds(error, "Error 2100", OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, GmsManager.Severity.Normal);
             }
         }
 
@@ -255,7 +255,7 @@ namespace VALDAREN
                                 {
                                     // One failing cell stops the whole refresh, and the flag reset
                                     // and redraw below are not reached for this pass.
-                                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bds(except, "Error 2101", OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, GmsManager.Severity.Normal);
+                                    AppShell.ErrorLog.bds(except, "Error 2101", OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, GmsManager.Severity.Normal);
                                     return;
                                 }
                             }
@@ -269,7 +269,7 @@ namespace VALDAREN
             }
             catch (Exception error)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bds(error, "Error 2101a", OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, GmsManager.Severity.Normal);
+                AppShell.ErrorLog.bds(error, "Error 2101a", OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, GmsManager.Severity.Normal);
             }
         }
 
@@ -298,7 +298,7 @@ namespace VALDAREN
             {
                 // Only a scroll from that exact type moves the first row. Subclasses do not match
                 // this check, and other senders just trigger a refresh.
-                if (sender.GetType() == typeof(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.VerticalScrollBarControl))
+                if (sender.GetType() == typeof(AppShell.VerticalScrollBarControl))
                 {
                     NBEBIGHMNBGELLFAENAOCLCAANEFGGIAMOAL(args.ScrollPosition.Y);
                 }
@@ -306,7 +306,7 @@ namespace VALDAREN
             }
             catch (Exception error)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bds(error, "Error 2102", OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, GmsManager.Severity.Normal);
+                AppShell.ErrorLog.bds(error, "Error 2102", OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, GmsManager.Severity.Normal);
             }
         }
 

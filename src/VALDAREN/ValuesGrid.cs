@@ -3,7 +3,7 @@ using Eto.Drawing;
 using Eto.Forms;
 using ZALTARIA;
 using GmsManager;
-using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+using AppShell;
 
 namespace VALDAREN
 {

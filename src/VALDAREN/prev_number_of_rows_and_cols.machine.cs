@@ -16,7 +16,7 @@ namespace VALDAREN {
             if(endCol-EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP>NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA)
             { tooBig=true; }
             if(tooBig)
-            { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "The number of Rows or Columns in the clipboard are too big to paste them at the specified position.",GmsManager.Severity.critical, true);
+            { AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "The number of Rows or Columns in the clipboard are too big to paste them at the specified position.",GmsManager.Severity.critical, true);
             }
             return tooBig;
         }
@@ -52,7 +52,7 @@ namespace VALDAREN {
                // Refresh runs even when no region was marked.
                OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.CHJHPCPMAELFOAHIBJCJNGDHBLCCHKMFNCEJ(KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Value, ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value, false, false, true);
 
-            } catch(Exception x) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bds(x,"Error 10651",OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK,GmsManager.Severity.Normal); }
+            } catch(Exception x) { AppShell.ErrorLog.bds(x,"Error 10651",OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK,GmsManager.Severity.Normal); }
         }
 
         /// <summary>
@@ -128,7 +128,7 @@ namespace VALDAREN {
                  else if(GJBPMJBCIDDEHAEJDGANANAMKLCAJHDGMEKP(cliboardCont,parsedEntries,specialEntries,out stringSquare,out labelSquare,out dataSquare))
                  { stringsInClipboard=true; }
                  else
-                 { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Clipboard contains text and numbers, but the dimensions are not as expected ("+NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ.Length+" Row dimensions and "+ NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM.Length+" Column dimensions)", GmsManager.Severity.critical, true);
+                 { AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Clipboard contains text and numbers, but the dimensions are not as expected ("+NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ.Length+" Row dimensions and "+ NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM.Length+" Column dimensions)", GmsManager.Severity.critical, true);
                    return;
                  }
 
@@ -140,7 +140,7 @@ namespace VALDAREN {
                  if((startRowOfClipboardOnPaste!=zs.Rechts || startColOfClipboardOnPaste!=zs.Unten)
                     && (dataSquare.Length!=rows || dataSquare[0].Length!=cols))
                  { if(dataSquare.Length!=1 || dataSquare[0].Length!=1)
-                   { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "The number of the selected rows or columns differs from the clipboard", GmsManager.Severity.critical, true);
+                   { AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "The number of the selected rows or columns differs from the clipboard", GmsManager.Severity.critical, true);
                      return;
                    }
                    // one value for all selected cells
@@ -197,7 +197,7 @@ namespace VALDAREN {
                  FPMGDNCGJCLNAHGJFGIJODHAMPHPIBNIJPFM = KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI.ToArray();
                  OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.CHJHPCPMAELFOAHIBJCJNGDHBLCCHKMFNCEJ(KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Value, ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value, false, true, true);
                }
-            } catch(Exception x) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(x,"Error pasting cell content", GmsManager.Severity.critical,true); }
+            } catch(Exception x) { AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(x,"Error pasting cell content", GmsManager.Severity.critical,true); }
         }
 
     }

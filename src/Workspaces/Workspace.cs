@@ -1,4 +1,4 @@
-namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
+namespace AppShell {
     internal partial class FileController {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal bool NNPANNOMBAJFPMDIADPOAEEEADFDJOKICKPH(bool closeEditorFiles, bool closeGdxFiles, GmsManager.CloseProjectType closeType, bool keepCurrent, [System.Runtime.InteropServices.Optional, System.Runtime.InteropServices.DefaultParameterValue(null)] string projectName) {

@@ -9,7 +9,7 @@ namespace ZALTARIA
 {
     internal class MergeForm : Form
     {
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm manager;
+        private AppShell.MainForm manager;
         internal TableLayout mainLayout;
         internal List<MergeFilePanel> filePanels; //Collection of all Panels for Gms-Files to merge
         internal bool keepFormOpen;
@@ -24,7 +24,7 @@ namespace ZALTARIA
         private Button saveListButton;
         internal Label headlineLabel;
 
-        internal MergeForm(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm manager)
+        internal MergeForm(AppShell.MainForm manager)
         {
             this.manager = manager;
             filePanels = new List<MergeFilePanel>();
@@ -128,7 +128,7 @@ namespace ZALTARIA
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 23002", Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 23002", Severity.Normal, false);
             }
         }
 
@@ -180,7 +180,7 @@ namespace ZALTARIA
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 23004", Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 23004", Severity.Normal, true);
             }
         }
 
@@ -198,7 +198,7 @@ namespace ZALTARIA
                         continue;
                     }
 
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "The element name \"" + panel.IJFHAPKADNFFJJOOOKDDCFOPOKKOPGCPFGGB.Text + "\" is entered more than one time. Please change the second element name.", Severity.critical, true);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "The element name \"" + panel.IJFHAPKADNFFJJOOOKDDCFOPOKKOPGCPFGGB.Text + "\" is entered more than one time. Please change the second element name.", Severity.critical, true);
                     return;
                 }
 
@@ -217,7 +217,7 @@ namespace ZALTARIA
                     // for that folder.
                     dialog.Directory = new Uri(Path.GetDirectoryName(filePanels[filePanels.Count - 1].PLNGIOLHHGNGFNDGMLJEOLINIADOOALBKABB.MHHPMHJNDIMHIALAKGOHPLGHNDFDFPMFHPBK()));
                     var id = "";
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FileController.NHOELJIHIKILOJBOODKMDMOGACADODJEALNJ(Path.GetDirectoryName(filePanels[filePanels.Count - 1].PLNGIOLHHGNGFNDGMLJEOLINIADOOALBKABB.MHHPMHJNDIMHIALAKGOHPLGHNDFDFPMFHPBK()), "Merge_", ".gdx", out id);
+                    AppShell.FileController.NHOELJIHIKILOJBOODKMDMOGACADODJEALNJ(Path.GetDirectoryName(filePanels[filePanels.Count - 1].PLNGIOLHHGNGFNDGMLJEOLINIADOOALBKABB.MHHPMHJNDIMHIALAKGOHPLGHNDFDFPMFHPBK()), "Merge_", ".gdx", out id);
                     dialog.FileName = id;
                 }
                 if (dialog.ShowDialog(this) != DialogResult.Ok)
@@ -246,7 +246,7 @@ namespace ZALTARIA
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 23003", Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 23003", Severity.Normal, true);
             }
         }
 
@@ -305,7 +305,7 @@ namespace ZALTARIA
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error adding gdx file", Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error adding gdx file", Severity.critical, true);
             }
         }
 

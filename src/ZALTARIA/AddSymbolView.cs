@@ -1,7 +1,7 @@
 using System;
 using GmsManager;
 using Eto.Forms;
-using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+using AppShell;
 using Eto.Drawing;
 namespace ZALTARIA
 {

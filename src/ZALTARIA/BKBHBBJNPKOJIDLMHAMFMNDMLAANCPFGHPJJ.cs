@@ -12,9 +12,9 @@ namespace ZALTARIA
     internal class StatisticsEngine : GmsManager.Base
     {
         // ReSharper restore InconsistentNaming
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm rowNameSource;
+        private AppShell.MainForm rowNameSource;
         private GdxPage parent;
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker BAEHLNCONLHIKKAMLNBNINCDKIINHCAFFMJG;
+        internal AppShell.TimedWorker BAEHLNCONLHIKKAMLNBNINCDKIINHCAFFMJG;
 
         /// <summary>The working thread.</summary>
         private DoWorkEventHandler doWorkHandler;
@@ -38,7 +38,7 @@ namespace ZALTARIA
         /// Keeps the function names, hands back the row names built from them and wires the
         /// worker that computes the statistics.
         /// </summary>
-        internal StatisticsEngine(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm source, string[] functionNames, out string[] headerNames)
+        internal StatisticsEngine(AppShell.MainForm source, string[] functionNames, out string[] headerNames)
         {
             rowNameSource = source;
             BBIAKLBEEJBIBABMBKJHCLFEHKDAFKFOBKKL = functionNames;
@@ -47,7 +47,7 @@ namespace ZALTARIA
             doWorkHandler = OnDoWork;
             progressChangedHandler = OnProgressChanged;
             runWorkerCompletedHandler = OnRunWorkerCompleted;
-            BAEHLNCONLHIKKAMLNBNINCDKIINHCAFFMJG = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker();
+            BAEHLNCONLHIKKAMLNBNINCDKIINHCAFFMJG = new AppShell.TimedWorker();
             BAEHLNCONLHIKKAMLNBNINCDKIINHCAFFMJG.WorkerSupportsCancellation = true;
             BAEHLNCONLHIKKAMLNBNINCDKIINHCAFFMJG.DoWork += doWorkHandler;
             BAEHLNCONLHIKKAMLNBNINCDKIINHCAFFMJG.ProgressChanged += progressChangedHandler;
@@ -102,7 +102,7 @@ namespace ZALTARIA
         /// "Median". Other names stay null. A parse failure is logged and the remaining names are
         /// left null.
         /// </summary>
-        private void BuildRowNames(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm source, out string[] newRowNames)
+        private void BuildRowNames(AppShell.MainForm source, out string[] newRowNames)
         {
             newRowNames = new string[BBIAKLBEEJBIBABMBKJHCLFEHKDAFKFOBKKL.Length];
             var set = new HashSet<string>(MinMaxMeanFunktionen);
@@ -142,7 +142,7 @@ namespace ZALTARIA
                 }
                 catch (Exception Exception)
                 {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bds(Exception, "Error 2021", parent, GmsManager.Severity.Normal);
+                    AppShell.ErrorLog.bds(Exception, "Error 2021", parent, GmsManager.Severity.Normal);
                     return;
                 }
             }
@@ -1096,7 +1096,7 @@ namespace ZALTARIA
                             }
                             catch (Exception Exception)
                             {
-                                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bds(Exception, "Error 2022", parent, GmsManager.Severity.Normal);
+                                AppShell.ErrorLog.bds(Exception, "Error 2022", parent, GmsManager.Severity.Normal);
                             }
 
                             break;
@@ -1177,7 +1177,7 @@ namespace ZALTARIA
             catch (Exception Exception)
             {
                 if (!disposed)
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bds(Exception, "Error 12300", parent, GmsManager.Severity.Normal);
+                    AppShell.ErrorLog.bds(Exception, "Error 12300", parent, GmsManager.Severity.Normal);
             }
         }
 
@@ -1296,7 +1296,7 @@ namespace ZALTARIA
                 // Errors are logged only while the object is still live, since the parent may
                 // already be gone.
                 if (!disposed)
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bds(Exception, "Error 12301", parent, GmsManager.Severity.Normal);
+                    AppShell.ErrorLog.bds(Exception, "Error 12301", parent, GmsManager.Severity.Normal);
             }
         }
     }

@@ -2,11 +2,11 @@ namespace ZALTARIA
 {
 	internal class ChartTableView
 	{
-		internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm Owner;
+		internal AppShell.MainForm Owner;
 		internal GdxWorkspace ItemSource;
-		internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SplitContainerPanel MainSplitter;
-		internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SplitContainerPanel ResultSplitter;
-		internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SplitContainerPanel OuterSplitter;
+		internal AppShell.SplitContainerPanel MainSplitter;
+		internal AppShell.SplitContainerPanel ResultSplitter;
+		internal AppShell.SplitContainerPanel OuterSplitter;
 		internal Eto.Forms.TableLayout ResultLayout;
 		internal Eto.Forms.TableLayout ToolbarLayout;
 		internal Eto.Forms.Panel ContentPanel;
@@ -136,7 +136,7 @@ namespace ZALTARIA
 			// The button sits in column 1, row 0 of the toolbar layout.
 			ToolbarLayout.Add((Eto.Forms.Control)SwitchButton, 1, 0);
 
-			ResultSplitter = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SplitContainerPanel(Owner);
+			ResultSplitter = new AppShell.SplitContainerPanel(Owner);
 			// The first panel of the main splitter stays fixed while the window resizes. The
 			// result splitter below fixes its second panel instead.
 			MainSplitter.OJCIIDODHHMJLEHHGHGBBLPDPENFHJMKDCLL(GmsManager.FixedPanel.Panel1);
@@ -193,7 +193,7 @@ namespace ZALTARIA
 			} catch (System.Exception ex) {
 				// Errors are logged and not rethrown, so a failed switch can leave the display
 				// half-changed.
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bds((object)ex, (object)"Error 12200", (object)CurrentItem, GmsManager.Severity.Normal);
+				AppShell.ErrorLog.bds((object)ex, (object)"Error 12200", (object)CurrentItem, GmsManager.Severity.Normal);
 			}
 		}
 
@@ -251,7 +251,7 @@ namespace ZALTARIA
 				// leaves the previous value in the settings.
 				GmsManager.BaseUni.SteuerungsDateiInformationen.GridSystemSplitSetVsErgebnisse = MainSplitter.OJOBEKOHCKMNMIJLDGIKFNKIBNCGBJCLCDDA();
 			} catch (System.Exception ex) {
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bds((object)ex, (object)"Error 12202", (object)CurrentItem, GmsManager.Severity.Normal);
+				AppShell.ErrorLog.bds((object)ex, (object)"Error 12202", (object)CurrentItem, GmsManager.Severity.Normal);
 			}
 		}
 
@@ -267,7 +267,7 @@ namespace ZALTARIA
 					// before layout.
 					if (!splitterNudged && CurrentItem != null && ResultSplitter.Height > 1) {
 						splitterNudged = true;
-						HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SplitContainerPanel splitter = ResultSplitter;
+						AppShell.SplitContainerPanel splitter = ResultSplitter;
 						int position = splitter.OJOBEKOHCKMNMIJLDGIKFNKIBNCGBJCLCDDA();
 						// The extra pixel raises a splitter-moved event, so ResultPanel2Height and
 						// the saved setting pick up the shifted position. For example, height 600
@@ -276,7 +276,7 @@ namespace ZALTARIA
 					}
 				}
 			} catch (System.Exception ex) {
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bds((object)ex, (object)"Error 12203", (object)CurrentItem, GmsManager.Severity.Normal);
+				AppShell.ErrorLog.bds((object)ex, (object)"Error 12203", (object)CurrentItem, GmsManager.Severity.Normal);
 			}
 		}
 
@@ -298,7 +298,7 @@ namespace ZALTARIA
 				}
 				SuppressSplitterEvent = false;
 			} catch (System.Exception ex) {
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bds((object)ex, (object)"Error 12204", (object)CurrentItem, GmsManager.Severity.Normal);
+				AppShell.ErrorLog.bds((object)ex, (object)"Error 12204", (object)CurrentItem, GmsManager.Severity.Normal);
 			}
 		}
 	}

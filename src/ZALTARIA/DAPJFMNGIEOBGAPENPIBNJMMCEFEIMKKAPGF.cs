@@ -7,7 +7,7 @@ namespace ZALTARIA
     /// </summary>
     internal class GdxWorkspace : GmsGdx.GdxFileManager
     {
-        internal GdxWorkspace(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm owner, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FileController controller)
+        internal GdxWorkspace(AppShell.MainForm owner, AppShell.FileController controller)
             : base(owner, controller)
         {
         }

@@ -13,7 +13,7 @@ namespace ZALTARIA
         internal Dictionary<string, BratezaSymbolVereinfachtStruct> JEMLLEKKKLDOGEGGPACKMEMCBDBCNMCIOMMB;
         internal List<string> MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ;
 
-        internal ReloadedSymbolLists(GdxPage owner, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GdxLibraryCalls reader)
+        internal ReloadedSymbolLists(GdxPage owner, AppShell.GdxLibraryCalls reader)
         {
             JEMLLEKKKLDOGEGGPACKMEMCBDBCNMCIOMMB = reader.Gdx.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN;
             MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ = reader.Gdx.MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ;

@@ -4,7 +4,7 @@ namespace ZALTARIA {
     using System.IO;
     using Eto.Forms;
     using GmsManager;
-    using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+    using AppShell;
 
     internal partial class GdxPage {
 

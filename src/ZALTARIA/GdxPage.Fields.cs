@@ -3,7 +3,7 @@ namespace ZALTARIA {
     using Eto.Forms;
     using GmsManager;
     using GmsGdx;
-    using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+    using AppShell;
     using HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH;
     using ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP;
     using OptionToolboxes;

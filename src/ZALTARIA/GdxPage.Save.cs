@@ -1,6 +1,6 @@
 namespace ZALTARIA {
     using System.ComponentModel;
-    using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+    using AppShell;
 
     internal partial class GdxPage {
 

@@ -1,7 +1,7 @@
 namespace ZALTARIA
 {
     using System.Runtime.CompilerServices;
-    using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+    using AppShell;
 
     internal partial class GdxPage
     {

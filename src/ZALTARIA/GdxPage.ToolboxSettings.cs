@@ -100,7 +100,7 @@ namespace ZALTARIA
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdu(ex, "Error GVM1081", this, GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.bdu(ex, "Error GVM1081", this, GmsManager.Severity.Normal, false);
             }
         }
 

@@ -4,7 +4,7 @@ namespace ZALTARIA {
     using System.ComponentModel;
     using System.IO;
     using System.Runtime.CompilerServices;
-    using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+    using AppShell;
     using NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC;
     using GmsManager;
     using Eto.Forms;

@@ -2,7 +2,7 @@ namespace ZALTARIA
 {
     using Eto.Forms;
     using OptionToolboxes;
-    using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+    using AppShell;
     using NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG;
 
     internal partial class GdxToolPanel

@@ -1,7 +1,7 @@
 namespace ZALTARIA
 {
     using OptionToolboxes;
-    using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+    using AppShell;
 
     /// <summary>
     /// The tool panel of the GDX side: the tab strip with the option toolboxes (sorting,

@@ -8,14 +8,14 @@ namespace ZALTARIA
 {
     class MergeFilePanel : Panel
     {
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TextLabel PLNGIOLHHGNGFNDGMLJEOLINIADOOALBKABB;
+        internal AppShell.TextLabel PLNGIOLHHGNGFNDGMLJEOLINIADOOALBKABB;
         internal TextBox IJFHAPKADNFFJJOOOKDDCFOPOKKOPGCPFGGB;
 		internal Button ACHIFPLJFCGJICKKKMLGOLPCMIEAEKHFFKEE;
-		private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm settingsHelper;
+		private AppShell.MainForm settingsHelper;
         private MergeForm ownerList;
 		private int margin;
 
-		internal MergeFilePanel(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm manager)
+		internal MergeFilePanel(AppShell.MainForm manager)
 		{
 			settingsHelper = manager;
 		}
@@ -36,7 +36,7 @@ namespace ZALTARIA
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 23081", GmsManager.Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 23081", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -51,7 +51,7 @@ namespace ZALTARIA
             {
                 if(entry.PLNGIOLHHGNGFNDGMLJEOLINIADOOALBKABB.MHHPMHJNDIMHIALAKGOHPLGHNDFDFPMFHPBK() == fileName)
                 {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "The file " + fileName + " is already in the merge file list. Please select another file.", GmsManager.Severity.critical, true);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "The file " + fileName + " is already in the merge file list. Please select another file.", GmsManager.Severity.critical, true);
                     result = GmsManager.ErrorType.FileError;
                     return result;
                 }
@@ -78,7 +78,7 @@ namespace ZALTARIA
                 return result;
             }
 
-            this.PLNGIOLHHGNGFNDGMLJEOLINIADOOALBKABB = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TextLabel();
+            this.PLNGIOLHHGNGFNDGMLJEOLINIADOOALBKABB = new AppShell.TextLabel();
             this.PLNGIOLHHGNGFNDGMLJEOLINIADOOALBKABB.IOLJIFLLCDEMFOEIDEBPGKCPLPIHNAOAKHLJ(fileName);
             this.PLNGIOLHHGNGFNDGMLJEOLINIADOOALBKABB.Left = this.margin;
             this.PLNGIOLHHGNGFNDGMLJEOLINIADOOALBKABB.Top = (int)(7 * j);

@@ -68,7 +68,7 @@ namespace ZALTARIA
                             // one more than the base count plus the number of entries in the
                             // optional list.
                             int num4 = this.symbolState.KLMHEBBJDLFAMIELDIFLOBFABOAMLIHKAGDA + ((this.symbolState.KAPPGJGJPLABAIPAPDEECFGNGNIGIBMIHFAD != null) ? this.symbolState.KAPPGJGJPLABAIPAPDEECFGNGNIGIBMIHFAD.Count : 0) + 1;
-                            int[] numArray4 = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.RecordSort.BHDDACFGAOEANHHMHCOBCPPHNCIBMJNLKKND(this.symbolState.LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG[index], num4);
+                            int[] numArray4 = AppShell.RecordSort.BHDDACFGAOEANHHMHCOBCPPHNCIBMJNLKKND(this.symbolState.LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG[index], num4);
                             List<int> list = new List<int>();
                             foreach (int num6 in SetInformationenImPanelSelektiert[num7].KeyNummernVorhanden)
                             {

@@ -51,7 +51,7 @@ namespace GmsManager.Tests
             var size = grid.DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP.Size;
             try
             {
-                new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ProjectFileManager(MainFormUi.Form) { ControlFolder = Path.Combine(dir, "settings") }.LoadControlFile();
+                new AppShell.ProjectFileManager(MainFormUi.Form) { ControlFolder = Path.Combine(dir, "settings") }.LoadControlFile();
                 // The list's own size handler, as its SizeChanged runs it.
                 TestPlatform.Application.Invoke(() => { grid.DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP.Size = new Eto.Drawing.Size(613, 157); grid.MCGDDEEKLEBBLMHHEONHPEBEJPGNAIOLNEOB(grid, System.EventArgs.Empty); });
                 Assert.All(grid.CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC, width => Assert.True(width > 0));

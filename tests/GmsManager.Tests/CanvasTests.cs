@@ -37,7 +37,7 @@ namespace GmsManager.Tests
             try
             {
                 Eto.Drawing.Fonts.ScreenResolutionFactor = 2f;
-                Assert.Equal(34, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PanelScrollBar.OJABAGLPLNLDBHCMJDBPBEADKDDIOFFKKGBD);
+                Assert.Equal(34, AppShell.PanelScrollBar.OJABAGLPLNLDBHCMJDBPBEADKDDIOFFKKGBD);
             }
             finally
             {

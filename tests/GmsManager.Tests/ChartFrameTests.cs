@@ -17,7 +17,7 @@ namespace GmsManager.Tests
         static ZALTARIA.GdxPage ShowChart(out ChartView chart)
         {
             TestPlatform.Ensure();
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
             var page = GdxViewTests.Open(main, GdxViewTests.WriteGdx(dir, "frame.gdx"));
             var gdx = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP;

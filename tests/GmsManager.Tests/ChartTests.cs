@@ -97,7 +97,7 @@ namespace GmsManager.Tests
         static Page ShowDiagram(string path, Action<ChartStyleSettings> style, int symbol = 1)
         {
             TestPlatform.Ensure();
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             var page = GdxViewTests.Open(main, path);
             var gdx = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP;
             GdxViewTests.Ui(() => gdx.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(symbol));
@@ -116,7 +116,7 @@ namespace GmsManager.Tests
             return page;
         }
 
-        static ChartStyleSettings Toolbox => ((HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.GBLFAAAILODDGPKONOHDOGIICKLMGAKMGHME;
+        static ChartStyleSettings Toolbox => ((AppShell.MainForm)TestPlatform.Application.MainForm).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.GBLFAAAILODDGPKONOHDOGIICKLMGAKMGHME;
 
         static System.Collections.Generic.IEnumerable<ButtonMenuItem> Menus => TestPlatform.Application.MainForm.Menu.Items.OfType<ButtonMenuItem>().SelectMany(m => m.Items.OfType<ButtonMenuItem>());
 
@@ -145,7 +145,7 @@ namespace GmsManager.Tests
         // columns and its second on the rows.
         static void ShowPivotedWithIOnTheColumns(string path)
         {
-            var shown = ((HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[path];
+            var shown = ((AppShell.MainForm)TestPlatform.Application.MainForm).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[path];
             shown.AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ = new[] { 1 };
             shown.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM = new[] { 0 };
             shown.ShowSymbol(shown.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN["p"]);
@@ -340,7 +340,7 @@ namespace GmsManager.Tests
             int before = File.Exists(log) ? File.ReadAllText(log).Length : 0;
             var page = ShowDiagram(Records(300), toolbox =>
             {
-                var symbols = ((HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB;
+                var symbols = ((AppShell.MainForm)TestPlatform.Application.MainForm).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB;
                 symbols.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(0);
                 symbols.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(1);
                 toolbox.threeDCheckBox.Checked = false;
@@ -444,7 +444,7 @@ namespace GmsManager.Tests
             try
             {
                 float width = TestPlatform.Application.Invoke(() => chart.NODIBKJHOCJAPDIKNCEDOOIMEDDOBONBCODI.Width);
-                GdxViewTests.Ui(() => ((HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(1));
+                GdxViewTests.Ui(() => ((AppShell.MainForm)TestPlatform.Application.MainForm).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(1));
                 for (int i = 0; i < 100 && TestPlatform.Application.Invoke(() => chart.NODIBKJHOCJAPDIKNCEDOOIMEDDOBONBCODI.Width) <= width; i++) System.Threading.Thread.Sleep(100);
                 Assert.True(TestPlatform.Application.Invoke(() => chart.NODIBKJHOCJAPDIKNCEDOOIMEDDOBONBCODI.Width) > width);
                 Assert.DoesNotContain("Error S3008", File.Exists(log) ? File.ReadAllText(log).Substring(before) : "");
@@ -474,7 +474,7 @@ namespace GmsManager.Tests
                     picture = chart.LMHGFFLAHOBHKENBIDNGKFCODHMCNCKNKPIN;
                     HandlerProxy.Of(chart.PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP.Handler).Raise("OnMouseDown", new MouseEventArgs(MouseButtons.Primary, Keys.None, new PointF((before.X + before.Width / 2) * 400, (before.Y + 0.01f) * 300)));
                     Assert.Equal(ChartRectangleSelectedEnum.SkalaSelected, chart.EDBFBHGPMFCIEPBJFPDGHICNABGEEHPAIJNJ);
-                    ((HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(1);
+                    ((AppShell.MainForm)TestPlatform.Application.MainForm).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(1);
                 });
                 for (int i = 0; i < 100 && TestPlatform.Application.Invoke(() => chart.LMHGFFLAHOBHKENBIDNGKFCODHMCNCKNKPIN) == picture; i++) System.Threading.Thread.Sleep(100);
                 RectangleF after = TestPlatform.Application.Invoke(() => chart.NODIBKJHOCJAPDIKNCEDOOIMEDDOBONBCODI);

@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using Eto.Forms;
-using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+using AppShell;
 using Xunit;
 
 namespace GmsManager.Tests

@@ -6,10 +6,10 @@ namespace GmsManager.Tests
 {
     public class CompletionTests
     {
-        static HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm MainForm()
+        static AppShell.MainForm MainForm()
         {
             TestPlatform.Ensure();
-            return (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;
+            return (AppShell.MainForm)TestPlatform.Application.MainForm;
         }
 
         [Fact]

@@ -4,9 +4,9 @@ using System.Reflection;
 using Eto.Forms;
 using Eto.StandIn;
 using GmsManagerPrepare;
-using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+using AppShell;
 using KeyBindingSettings;
-using AboutDialog = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.AboutDialog;
+using AboutDialog = AppShell.AboutDialog;
 using Xunit;
 
 namespace GmsManager.Tests

@@ -19,7 +19,7 @@ namespace GmsManager.Tests
         internal static Doc Open(string text, bool painted = true)
         {
             TestPlatform.Ensure();
-            var form = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;
+            var form = (AppShell.MainForm)TestPlatform.Application.MainForm;
             string dir = Path.Combine(Path.GetTempPath(), "editorfaults" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             string path = Path.Combine(dir, "model.gms");
@@ -343,7 +343,7 @@ namespace GmsManager.Tests
         {
             Doc doc = OpenFolds();
             var canvas = doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM;
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             var bar = main.OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB;
             var panel = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG;
             // Search folding, which folds the file anew for the hits, is off.
@@ -536,7 +536,7 @@ namespace GmsManager.Tests
         public void UndoOfAReplaceInADeclarationIsAnalysedWithoutError()
         {
             Doc doc = Open("set i /a,b/;\nparameter p(i);\n");
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             var bar = main.OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB;
             var box = bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN;
             Action enter = () => ((Control.ICallback)((Eto.ICallbackSource)box).Callback).OnKeyDown(box, new KeyEventArgs(Keys.Enter, KeyEventType.KeyDown));

@@ -71,7 +71,7 @@ namespace GmsManager.Tests
         public void ModelTabShowsItsSymbolTypeFilter()
         {
             TestPlatform.Ensure();
-            var form = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;
+            var form = (AppShell.MainForm)TestPlatform.Application.MainForm;
             string model = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "symbolpane" + System.Guid.NewGuid().ToString("N") + ".gms");
             System.IO.File.WriteAllText(model, "Set i / a /;\n");
             string shown = null;
@@ -128,7 +128,7 @@ namespace GmsManager.Tests
                 EditorFaultTests.Press(doc, Keys.Enter);
                 handled();
             }
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             TestPlatform.Application.Invoke(() => main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.NJDFIICHJBOFIBHNNEPPCBBPFAOANMNKMMKO());
             string filed = "";
             for (int i = 0; i < 50 && filed != expected; i++, System.Threading.Thread.Sleep(100))

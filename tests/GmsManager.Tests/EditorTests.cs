@@ -11,10 +11,10 @@ namespace GmsManager.Tests
 {
     public class EditorTests
     {
-        static HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm MainForm()
+        static AppShell.MainForm MainForm()
         {
             TestPlatform.Ensure();
-            return (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;
+            return (AppShell.MainForm)TestPlatform.Application.MainForm;
         }
 
         static T Ui<T>(Func<T> f) { T r = default; TestPlatform.Application.Invoke(() => r = f()); return r; }
@@ -89,7 +89,7 @@ namespace GmsManager.Tests
             catch (Exception) { return false; }
         }
 
-        static Views ViewsOf(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm form) => form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ;
+        static Views ViewsOf(AppShell.MainForm form) => form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ;
 
         // Syntax highlighting is switched on for .gms as the tab menu does it.
         static Doc OpenModel(string text)
@@ -451,7 +451,7 @@ namespace GmsManager.Tests
         public void ScrollBarValueStopsWhereTheLastPageFits()
         {
             TestPlatform.Ensure();
-            var bar = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.CustomScrollBar(null);
+            var bar = new AppShell.CustomScrollBar(null);
             bar.Maximum = 100;
             bar.EAGANLCNJHAFOEOIEAKBNIEHCKKELEMBAJDB(10);
             int gemeldet = -1;

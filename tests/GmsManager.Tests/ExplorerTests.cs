@@ -19,7 +19,7 @@ namespace GmsManager.Tests
         }
 
         // The folder tree, once the start-up has put it under the side's "Folder Structure" tab.
-        static TalroDor.Explorer.LocalFolderTree FolderTree(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm main)
+        static TalroDor.Explorer.LocalFolderTree FolderTree(AppShell.MainForm main)
         {
             for (int i = 0; i < 100 && TestPlatform.Application.Invoke(() => main.FolderTree == null); i++) System.Threading.Thread.Sleep(100);
             return main.FolderTree;
@@ -52,7 +52,7 @@ namespace GmsManager.Tests
         // On the UI thread: a project of its own for notes.txt in dir, as for a file named on the
         // command line, and dir opened in the tree from its closed root down, from each row's
         // context menu; folder is dir's row.
-        static void OpenInItsOwnProject(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm main, TalroDor.Explorer.LocalFolderTree tree, string dir, string root, out LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD.WorkspaceTree.WorkspaceTreeNode folder)
+        static void OpenInItsOwnProject(AppShell.MainForm main, TalroDor.Explorer.LocalFolderTree tree, string dir, string root, out LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD.WorkspaceTree.WorkspaceTreeNode folder)
         {
             main.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.CreateProjectFromArguments(new[] { "GmsManager.exe", Path.Combine(dir, "notes.txt") });
             string project = main.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE;
@@ -79,7 +79,7 @@ namespace GmsManager.Tests
         public void ClicksOnAFoldersArrowOpenAndCloseIt()
         {
             TestPlatform.Ensure();
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             var tree = FolderTree(main);
             string dir = Path.Combine(Path.GetTempPath(), "explorer" + Guid.NewGuid().ToString("N"));
             string root = "/" + dir.Split('/')[1], added = dir + "b";
@@ -124,7 +124,7 @@ namespace GmsManager.Tests
         public void FolderOpenedInTheExplorerListsItsFilesAndOneOpensByDoubleClick()
         {
             TestPlatform.Ensure();
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             var workspace = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
             // The start-up puts the tree under the side's "Folder Structure" tab.
             var tree = FolderTree(main);

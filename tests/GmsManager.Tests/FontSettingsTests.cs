@@ -1,7 +1,7 @@
 using System.IO;
 using System.Linq;
 using Xunit;
-using MainForm = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm;
+using MainForm = AppShell.MainForm;
 
 namespace GmsManager.Tests
 {

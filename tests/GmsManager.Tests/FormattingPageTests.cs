@@ -2,8 +2,8 @@ using System.IO;
 using System.Linq;
 using Eto.Forms;
 using Xunit;
-using MainForm = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm;
-using Settings = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ProjectFileManager;
+using MainForm = AppShell.MainForm;
+using Settings = AppShell.ProjectFileManager;
 
 namespace GmsManager.Tests
 {

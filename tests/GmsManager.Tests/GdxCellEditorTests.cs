@@ -1,7 +1,7 @@
 using Xunit;
 using static GmsManager.Tests.GdxViewTests;
 using static GmsManager.Tests.GdxEditTests;
-using MainForm = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm;
+using MainForm = AppShell.MainForm;
 
 namespace GmsManager.Tests
 {

@@ -5,7 +5,7 @@ using System.Linq;
 using Eto.Forms;
 using Xunit;
 using static GmsManager.Tests.GdxViewTests;
-using MainForm = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm;
+using MainForm = AppShell.MainForm;
 using Page = ZALTARIA.GdxPage;
 
 namespace GmsManager.Tests

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Reflection;
 using Xunit;
 using static GmsManager.Tests.GdxViewTests;
-using MainForm = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm;
+using MainForm = AppShell.MainForm;
 using Page = ZALTARIA.GdxPage;
 
 namespace GmsManager.Tests

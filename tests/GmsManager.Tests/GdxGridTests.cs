@@ -59,14 +59,14 @@ namespace GmsManager.Tests
         {
             int[][] keys = { new[] { 1, 0, 1, 0 }, new[] { 0, 1, 1, 0 } };
             int[] order = { 0, 1, 2, 3 };
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.RecordSort.LCGKIIFIFLILMDEPPNLPOPCFGJEMDHGKJOFP(null, keys, 2, 2, true, new[] { 2, 2 }, ref order);
+            AppShell.RecordSort.LCGKIIFIFLILMDEPPNLPOPCFGJEMDHGKJOFP(null, keys, 2, 2, true, new[] { 2, 2 }, ref order);
             Assert.Equal(new[] { 3, 1, 0, 2 }, order);
             int[][] mapping = { new[] { 1, 0 }, new[] { 0, 1 } };
             order = new[] { 0, 1, 2, 3 };
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.RecordSort.LCGKIIFIFLILMDEPPNLPOPCFGJEMDHGKJOFP(null, keys, mapping, new[] { 0, 1 }, 2, 2, true, new[] { 2, 2 }, ref order);
+            AppShell.RecordSort.LCGKIIFIFLILMDEPPNLPOPCFGJEMDHGKJOFP(null, keys, mapping, new[] { 0, 1 }, 2, 2, true, new[] { 2, 2 }, ref order);
             Assert.Equal(new[] { 0, 2, 3, 1 }, order);
             int[] rows = { 0, 1, 2, 3 };
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.RecordSort.NGAOCOMDIKMLGPLDFJBBKHNCKPEJKPMADINL(new[] { 1d, 5d, 1d, 7d }, ref rows);
+            AppShell.RecordSort.NGAOCOMDIKMLGPLDFJBBKHNCKPEJKPMADINL(new[] { 1d, 5d, 1d, 7d }, ref rows);
             Assert.Equal(new[] { 3, 1, 0, 2 }, rows);
         }
 
@@ -101,7 +101,7 @@ namespace GmsManager.Tests
         public void ClickOnTitleRowOfValuesGridAddsNoRow()
         {
             TestPlatform.Ensure();
-            var page = GdxEditTests.ShowP((HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm, "title.gdx");
+            var page = GdxEditTests.ShowP((AppShell.MainForm)TestPlatform.Application.MainForm, "title.gdx");
             bool adding = true;
             GdxViewTests.Ui(() =>
             {
@@ -123,7 +123,7 @@ namespace GmsManager.Tests
         public void StatisticsGridSizedBeforeThePickPaintsItsRows()
         {
             TestPlatform.Ensure();
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             string dir = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName())).FullName;
             var page = GdxViewTests.Open(main, GdxViewTests.WriteGdx(dir, "sums.gdx"));
             var sums = page.JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB;
@@ -149,7 +149,7 @@ namespace GmsManager.Tests
         public void ColumnBarAtItsEndShowsTheLastColumn()
         {
             TestPlatform.Ensure();
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName() + ".gdx");
             var w = new GdxFiles.GdxFile(null);
             w.CreateFile(path, path, "", Ionic.Zlib.CompressionLevel.None);
@@ -189,7 +189,7 @@ namespace GmsManager.Tests
         public void MaxDecimalsColumnOfASingleValueFitsTheValue()
         {
             TestPlatform.Ensure();
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName() + ".gdx");
             var w = new GdxFiles.GdxFile(null);
             w.CreateFile(path, path, "", Ionic.Zlib.CompressionLevel.None);
@@ -228,7 +228,7 @@ namespace GmsManager.Tests
         public void TabInAGridScrolledToItsEndMovesTheMarkOn()
         {
             TestPlatform.Ensure();
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName() + ".gdx");
             var w = new GdxFiles.GdxFile(null);
             w.CreateFile(path, path, "", Ionic.Zlib.CompressionLevel.None);

@@ -3,7 +3,7 @@ using Eto.Forms;
 using GmsManager;
 using Xunit;
 using Gdx = KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM.GdxReaderWriter;
-using MainForm = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm;
+using MainForm = AppShell.MainForm;
 using Page = ZALTARIA.GdxPage;
 
 namespace GmsManager.Tests

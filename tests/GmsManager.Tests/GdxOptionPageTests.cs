@@ -3,8 +3,8 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using Xunit;
-using MainForm = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm;
-using Settings = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ProjectFileManager;
+using MainForm = AppShell.MainForm;
+using Settings = AppShell.ProjectFileManager;
 
 namespace GmsManager.Tests
 {

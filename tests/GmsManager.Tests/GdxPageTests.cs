@@ -15,7 +15,7 @@ namespace GmsManager.Tests
         public void HideDefaultValuesBoxFollowsTheShownFile()
         {
             TestPlatform.Ensure();
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             string dir = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName())).FullName;
             var box = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.KDJGEFIPCIIILNMAAFFEEMCCGLBGJDAEKIFH.LDAIJLOJGMPCDOOOIBMHKIAIKNEGLBMHBLCK;
             var first = GdxViewTests.Open(main, GdxViewTests.WriteGdx(dir, "defaults.gdx"));
@@ -38,7 +38,7 @@ namespace GmsManager.Tests
         public void AddSymbolAndUelEditorButtonsOpenTheirViews()
         {
             TestPlatform.Ensure();
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             string path = MergeTests.Write(SymbolTypen.BRATEZAParameter, "a", "b");
             var views = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE;
             // The project the GDX side takes its folder from is stood in for when none is loaded.

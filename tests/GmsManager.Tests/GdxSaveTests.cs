@@ -3,7 +3,7 @@ using System.IO;
 using System.Linq;
 using Xunit;
 using static GmsManager.Tests.GdxViewTests;
-using MainForm = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm;
+using MainForm = AppShell.MainForm;
 using Page = ZALTARIA.GdxPage;
 
 namespace GmsManager.Tests

@@ -6,7 +6,7 @@ using System.Threading;
 using Eto.Forms;
 using Xunit;
 using static GmsManager.Tests.GdxViewTests;
-using MainForm = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm;
+using MainForm = AppShell.MainForm;
 
 namespace GmsManager.Tests
 {

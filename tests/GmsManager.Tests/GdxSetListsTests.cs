@@ -2,7 +2,7 @@ using System.IO;
 using System.Linq;
 using Eto.Forms;
 using Xunit;
-using MainForm = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm;
+using MainForm = AppShell.MainForm;
 using DataSource = SymbolViews.SymbolViewData;
 using Page = ZALTARIA.GdxPage;
 

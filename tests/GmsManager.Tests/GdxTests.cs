@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
-using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+using AppShell;
 using KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM;
 using Xunit;
 using Gdx = KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM.GdxReaderWriter;

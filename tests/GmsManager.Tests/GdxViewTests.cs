@@ -6,9 +6,9 @@ using System.Reflection;
 using Xunit;
 using DataSource = SymbolViews.SymbolViewData;
 using Gdx = KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM.GdxReaderWriter;
-using MainForm = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm;
+using MainForm = AppShell.MainForm;
 using Page = ZALTARIA.GdxPage;
-using Watcher = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FileWatcher;
+using Watcher = AppShell.FileWatcher;
 
 namespace GmsManager.Tests
 {

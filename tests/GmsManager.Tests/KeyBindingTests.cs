@@ -29,7 +29,7 @@ namespace GmsManager.Tests
         public void ChoosingTheEmacsSetInTheEditorShowsItsKeysInTheMenus()
         {
             TestPlatform.Ensure();
-            var form = (gms::HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;
+            var form = (gms::AppShell.MainForm)TestPlatform.Application.MainForm;
             try
             {
                 TestPlatform.Application.Invoke(() =>
@@ -70,7 +70,7 @@ namespace GmsManager.Tests
         public void BoundKeyOnTheMainFormRunsItsCommand()
         {
             TestPlatform.Ensure();
-            var form = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;
+            var form = (AppShell.MainForm)TestPlatform.Application.MainForm;
             KeyBindingTables.StandardSetzen();
             string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "keytests" + Guid.NewGuid().ToString("N"));
             System.IO.Directory.CreateDirectory(dir);

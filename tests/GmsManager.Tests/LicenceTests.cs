@@ -16,10 +16,10 @@ namespace GmsManager.Tests
     {
         const string NoLicenceMessage = "No valid license file.\nTherefore your changed files will not be saved";
 
-        static HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm Main()
+        static AppShell.MainForm Main()
         {
             TestPlatform.Ensure();
-            return (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;
+            return (AppShell.MainForm)TestPlatform.Application.MainForm;
         }
 
         [Fact]
@@ -63,7 +63,7 @@ namespace GmsManager.Tests
                 Dialog shown = null;
                 StandInPlatform.DialogShown = d => shown = d;
                 TestPlatform.Application.Invoke(() => ProjectTreeTests.FindMenuItem(main.Menu.Items, "GMS-Manager license").PerformClick());
-                Assert.IsType<HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JEIAJIPFDCDEKOAPPFPHKIAKGEALFBNLBHGI>(shown);
+                Assert.IsType<AppShell.JEIAJIPFDCDEKOAPPFPHKIAKGEALFBNLBHGI>(shown);
                 Assert.DoesNotContain(dialogs, d => d is SaveFileDialog);
                 Assert.False(EtoModal.Main.RefreshRequired);
             }

@@ -97,7 +97,7 @@ namespace GmsManager.Tests
             };
             TestPlatform.Application.Invoke(() =>
             {
-                form = new ZALTARIA.MergeForm((HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm);
+                form = new ZALTARIA.MergeForm((AppShell.MainForm)TestPlatform.Application.MainForm);
                 form.Show();
                 form.FindChild<Button>("AddFilesButton").PerformClick();
                 beforeOk?.Invoke(form);
@@ -180,7 +180,7 @@ namespace GmsManager.Tests
         {
             string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".gdx"), message = "";
             int errNr = 0;
-            var gdx = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GdxLibraryCalls(null, "", ref message);
+            var gdx = new AppShell.GdxLibraryCalls(null, "", ref message);
             Assert.Equal(0, gdx.BEFNDDMJFFEMOFBFCNPKHFABINNJGCOANPLN(path, "GMS Manager", ref errNr));
             var writer = new ZALTARIA.GdxSymbolPreparer { HCHDFEBDFBNKDPONBAFNCICEMNNMBCOFBFAL = gdx };
             Assert.Equal(ErrorType.none, writer.ADDAFJJALKOCBKAEPIAEOGFEBPDEBGDLNBIA(new List<string> { Base.ValueName, "b", "a" }, new List<string> { "new" }));

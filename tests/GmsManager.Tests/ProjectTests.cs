@@ -4,7 +4,7 @@ using System.IO;
 using System.Linq;
 using Eto.Forms;
 using Eto.StandIn;
-using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+using AppShell;
 using Xunit;
 
 namespace GmsManager.Tests

@@ -40,7 +40,7 @@ namespace GmsManager.Tests
             string system = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(system, "stubs", "brateza", "brateza"))) system = Path.GetDirectoryName(system);
             Base.bratezaSystemPfad = Path.Combine(system, "stubs", "brateza", "brateza");
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             var files = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
             var tree = files.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC;
             string dir = Path.Combine(Path.GetTempPath(), "treetests" + Guid.NewGuid().ToString("N"));
@@ -202,7 +202,7 @@ namespace GmsManager.Tests
         {
             Base.sysDir = MainFormUi.StandInSystem();
             Base.bratezaSystemPfad = Path.Combine(Base.sysDir, "brateza");
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             var files = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
             var workspace = files.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
             var tree = workspace.HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC;

@@ -14,7 +14,7 @@ namespace GmsManager.Tests
     {
 
         /// <summary> Opens a project holding the model and the model in a tab, as a user does. </summary>
-        internal static string OpenModel(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm main, string text, string include = null)
+        internal static string OpenModel(AppShell.MainForm main, string text, string include = null)
         {
             string stand = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(stand, "stubs", "brateza", "brateza"))) stand = Path.GetDirectoryName(stand);
@@ -47,7 +47,7 @@ namespace GmsManager.Tests
 
         // The model of text opened and searched for word from the search bar, once the results
         // panel holds hits lines.
-        static IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab OpenAndSearch(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm main, string text, string word, int hits)
+        static IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab OpenAndSearch(AppShell.MainForm main, string text, string word, int hits)
         {
             string model = OpenModel(main, text);
             var bar = main.OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB;
@@ -67,7 +67,7 @@ namespace GmsManager.Tests
         public void SearchBarFindsEveryHitListsThemAndReplacesNextAndAll()
         {
             TestPlatform.Ensure();
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             var doc = OpenAndSearch(main, "set i / a, b /;\nparameter p(i);\np(i) = 1;\n* p is set\ndisplay p;\n", "p", 4);
             var bar = main.OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB;
             var workspace = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
@@ -97,7 +97,7 @@ namespace GmsManager.Tests
         public void SearchFindsEveryHitOfAFileLongerThanOneBlock()
         {
             TestPlatform.Ensure();
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             OpenAndSearch(main, "scalar zz;\n" + string.Concat(Enumerable.Repeat("* line\n", 9999)) + "zz = 1;\ndisplay zz;\n* end", "zz", 3);
             var bar = main.OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB;
             Func<string> found = () => TestPlatform.Application.Invoke(() => string.Join(" ", bar.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL.Select(h => h.SuchWortZeile)));
@@ -112,7 +112,7 @@ namespace GmsManager.Tests
         public void ReplaceAllInAFileWithoutBaseFileLogsNoError()
         {
             TestPlatform.Ensure();
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             string other = Path.Combine(Path.GetDirectoryName(OpenModel(main, "set i / a, b /;\n")), "other.gms");
             File.WriteAllText(other, "parameter p;\np = 1;\n");
             string log = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".GMS-Manager", "GMS-Manager.log");
@@ -130,7 +130,7 @@ namespace GmsManager.Tests
         public void ProjectFolderSearchFindsEveryFileAndSearchFoldingHidesTheRest()
         {
             TestPlatform.Ensure();
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             string model = OpenModel(main, "set i / a, b /;\nparameter p(i);\n\np(i) = 1;\n\n\n\ndisplay i;\n");
             string other = Path.Combine(Path.GetDirectoryName(model), "other.gms");
             File.WriteAllText(other, "scalar x;\nx = 2;\np(i) = x;\n");
@@ -194,7 +194,7 @@ namespace GmsManager.Tests
         public void BaseFileScopeSearchesAndReplacesOnlyTheBaseFileAndItsIncludes()
         {
             TestPlatform.Ensure();
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             string model = OpenModel(main, "scalar x;\n$include inc.gms\n", "x = 2;\n");
             string other = Path.Combine(Path.GetDirectoryName(model), "other.gms");
             File.WriteAllText(other, "x = 3;\n");
@@ -235,7 +235,7 @@ namespace GmsManager.Tests
         public void GdxSearchFindsRowsAndSymbolsAcrossTheOpenGdxFiles()
         {
             TestPlatform.Ensure();
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             string dir = Path.GetDirectoryName(OpenModel(main, "set i / alpha /;\n"));
             string first = Path.Combine(dir, "d.gdx"), second = Path.Combine(dir, "e.gdx");
             var w = new KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM.GdxReaderWriter(null);
@@ -294,7 +294,7 @@ namespace GmsManager.Tests
         public void GdxValueSearchFindsTheCellsOfTheShownSymbol()
         {
             TestPlatform.Ensure();
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             string dir = Path.GetDirectoryName(OpenModel(main, "set i / alpha /;\n"));
             string file = Path.Combine(dir, "v.gdx");
             var w = new KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM.GdxReaderWriter(null);
@@ -343,7 +343,7 @@ namespace GmsManager.Tests
         public void GdxSearchBarSearchesNothingWhileTheEditorSideIsInFront()
         {
             TestPlatform.Ensure();
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             OpenModel(main, "set i / alpha /;\n");
             var bar = main.MGMEDDEGDIGIPGGKIFAJIGGDCDILMACJPFOF;
             // F6 brings the editor side to the front, where the symbol bar shows the text search bar.
@@ -360,7 +360,7 @@ namespace GmsManager.Tests
         public void UndoAfterReplaceAllOfTwoHitsOnALineGivesTheLineBack()
         {
             TestPlatform.Ensure();
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             var doc = OpenAndSearch(main, "set i / a, b /;\nparameter p(i);\n", "p", 1);
             var bar = main.OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB;
             var workspace = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
@@ -378,7 +378,7 @@ namespace GmsManager.Tests
         public void ResultsSortedByTextStaySortedWhenALineWithAHitIsDeleted()
         {
             TestPlatform.Ensure();
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             var doc = OpenAndSearch(main, "set i / a, b /;\nscalar zz;\nzz = 1;\ndisplay zz;\n* zz is a scalar\n", "zz", 4);
             var bar = main.OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB;
             var workspace = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;

@@ -16,7 +16,7 @@ namespace GmsManager.Tests
         public void TypedSearchTextSearchesAfterTheWaitAndCancelClearsTheHits()
         {
             TestPlatform.Ensure();
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             SearchTests.OpenModel(main, "set i / a, b /;\nparameter w(i);\nw(i) = 1;\ndisplay w;\n");
             var bar = main.OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB;
             var results = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG;
@@ -35,7 +35,7 @@ namespace GmsManager.Tests
         static void Ui(Action a) => TestPlatform.Application.Invoke(a);
 
         /// <summary> The model opened and searched for "zz" from the search bar: three lines with hits. </summary>
-        static Doc OpenAndSearch(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm main)
+        static Doc OpenAndSearch(AppShell.MainForm main)
         {
             string model = SearchTests.OpenModel(main, "set i / a, b /;\nscalar zz;\nzz = zz + 1;\ndisplay zz;\n");
             var bar = main.OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB;
@@ -67,10 +67,10 @@ namespace GmsManager.Tests
         /// The model opened and searched for "zz", the results page sized and sorted by its Text
         /// header; after the body the Nr header gives the other tests the list in its own order.
         /// </summary>
-        static void WithResultsSortedByText(Action<HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm, OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.SearchResultsNLinesPanel, Doc> body)
+        static void WithResultsSortedByText(Action<AppShell.MainForm, OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.SearchResultsNLinesPanel, Doc> body)
         {
             TestPlatform.Ensure();
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             var panel = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG;
             Doc doc = OpenAndSearch(main);
             try

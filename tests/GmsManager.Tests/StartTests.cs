@@ -37,7 +37,7 @@ namespace GmsManager.Tests
         {
             TestPlatform.Ensure();
             Assert.NotNull(ImageAndFontBase.TreeViewFileImages[FileImageKeys.gms]);
-            var checkedItem = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.CheckMarkMenuItem("Font +1", true, (s, e) => { });
+            var checkedItem = new AppShell.CheckMarkMenuItem("Font +1", true, (s, e) => { });
             Assert.Same(ImageAndFontBase.SymbolLeistenImages["Haekchen"], checkedItem.Image);
             Assert.Equal("Font +1", checkedItem.Text);
         }

@@ -6,7 +6,7 @@ using System.Threading;
 using Eto.Forms;
 using Xunit;
 using Toolbox = OptionToolboxes.StatisticsToolbox;
-using MainForm = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm;
+using MainForm = AppShell.MainForm;
 using Page = ZALTARIA.GdxPage;
 
 namespace GmsManager.Tests

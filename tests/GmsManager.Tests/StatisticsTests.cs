@@ -7,7 +7,7 @@ using Eto.StandIn;
 using Xunit;
 using Statistics = ZALTARIA.StatisticsEngine;
 using Toolbox = OptionToolboxes.StatisticsToolbox;
-using MainForm = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm;
+using MainForm = AppShell.MainForm;
 using Page = ZALTARIA.GdxPage;
 
 namespace GmsManager.Tests
@@ -31,7 +31,7 @@ namespace GmsManager.Tests
         public void ToolboxRefusesUnreadableOrOutOfRangePercentiles()
         {
             TestPlatform.Ensure();
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             TestPlatform.Application.Invoke(() =>
             {
                 Toolbox toolbox = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.HDEPKGDIMIBFLGFBPOJECLPLLLHMGLLPJJNO;

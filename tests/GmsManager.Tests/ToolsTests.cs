@@ -14,7 +14,7 @@ namespace GmsManager.Tests
         static ToolsTests()
         {
             // Forms shown without a modal loop: the process overview is caught as it is made.
-            Eto.Style.Add<Form>(null, form => { if (form is HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ProzessUebersichtBisher) shown = form; });
+            Eto.Style.Add<Form>(null, form => { if (form is AppShell.ProzessUebersichtBisher) shown = form; });
         }
 
         [Fact]

@@ -153,7 +153,7 @@ namespace GmsManager.Tests
             File.Move(MergeTests.Write(SymbolTypen.BRATEZAParameter, "a"), first);
             File.Move(MergeTests.Write(SymbolTypen.BRATEZAParameter, "b"), second);
             var gdx = Open(first, out var one);
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             TestPlatform.Application.Invoke(() => main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PPBFKKNNKPFMCHLHEKNPGJCBMLFBBHPLMDNP(new[] { second }, false));
             ZALTARIA.GdxPage two = null;
             for (int i = 0; i < 50 && two == null; i++)
@@ -199,7 +199,7 @@ namespace GmsManager.Tests
             // Projects open only with a system folder set.
             Base.sysDir = MainFormUi.StandInSystem();
             Base.bratezaSystemPfad = Path.Combine(Base.sysDir, "brateza");
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm)TestPlatform.Application.MainForm;
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             TestPlatform.Application.Invoke(() =>
             {
                 main.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.CreateProjectFromArguments(new[] { "GmsManager.exe", path });

@@ -75,7 +75,7 @@ namespace GmsManager.Tests
                 if (!saved.ShowErrorsGMSTrue) TestPlatform.Application.Invoke(() => form.OKFNGFKMCOHCEELOMDMNPKBDIGFODEAACHEH.PerformClick());
                 if (!saved.ShowSearchGMSTrue) TestPlatform.Application.Invoke(() => form.LGMJAHLFDBIIINNLCBELNPOGLOMOIGHNNAJH.PerformClick());
                 ticked = BaseUni.SteuerungsDateiInformationen;
-                var manager = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ProjectFileManager(form) { ControlFolder = Path.Combine(dir, "settings") };
+                var manager = new AppShell.ProjectFileManager(form) { ControlFolder = Path.Combine(dir, "settings") };
                 manager.DBHFMHFCADGBJBHDDDNKGDMGBDIJMBPGGHJC(project);
                 BaseUni.SteuerungsDateiInformationen = default;
                 manager.LoadControlFile();

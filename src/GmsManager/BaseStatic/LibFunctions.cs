@@ -505,7 +505,7 @@ namespace GmsManager.BaseStatic
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1409", Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1409", Severity.Normal, false);
                 return "";
             }
         }
@@ -534,7 +534,7 @@ namespace GmsManager.BaseStatic
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1409", Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1409", Severity.Normal, false);
                 return "";
             }
         }
@@ -759,7 +759,7 @@ namespace GmsManager.BaseStatic
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error executing BRATEZA. Maybe the BRATEZA installation is corrupted.", Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error executing BRATEZA. Maybe the BRATEZA installation is corrupted.", Severity.critical, true);
                 return ErrorType.bratezaError;
             }
             return ErrorType.none;

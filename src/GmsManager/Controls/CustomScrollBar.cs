@@ -6,7 +6,7 @@ using System.Linq;
 using Eto.Forms;
 using Path = System.IO.Path;
 
-namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
+namespace AppShell {
     /// <summary>
     /// Scroll bar.
     /// </summary>

@@ -1,4 +1,4 @@
-namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
+namespace AppShell {
     using System;
     using Eto.Forms;
     using Eto.Drawing;

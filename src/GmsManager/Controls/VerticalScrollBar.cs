@@ -1,6 +1,6 @@
 using Eto.Forms;
 
-namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
+namespace AppShell
 {
     /// <summary>
     /// The vertical scroll bar; a scroll event coming from it moves the first row shown.

@@ -137,7 +137,7 @@ namespace GmsManager.CopySettings
             catch (Exception ex)
             {
                 // The exception is caught here, so it does not leave the event handler.
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11301", Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11301", Severity.Normal, true);
             }
         }
 
@@ -154,7 +154,7 @@ namespace GmsManager.CopySettings
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11302", Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11302", Severity.Normal, true);
             }
         }
 
@@ -179,7 +179,7 @@ namespace GmsManager.CopySettings
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11303", Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11303", Severity.Normal, true);
             }
         }
 
@@ -201,7 +201,7 @@ namespace GmsManager.CopySettings
             float scale = Fonts.ScreenResolutionFactor;
 
             decimalsDropDown = new DropDown();
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TextLabel absoluteLabel = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TextLabel();
+            AppShell.TextLabel absoluteLabel = new AppShell.TextLabel();
             absoluteLabel.Font = new Font(Base.StandardFontName, 10f, FontStyle.None, FontDecoration.None);
             SizeF absoluteSize = graphics.MeasureString("Absolute values", absoluteLabel.Font);
             // Measured text plus 20 px scaled to the screen. For example, 90 px of text at factor
@@ -233,7 +233,7 @@ namespace GmsManager.CopySettings
             decimalsDropDown.SelectedValueChanged += DecimalsDropDown_SelectedValueChanged;
 
             relativeDecimalsDropDown = new DropDown();
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TextLabel relativeLabel = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TextLabel();
+            AppShell.TextLabel relativeLabel = new AppShell.TextLabel();
             relativeLabel.Font = absoluteLabel.Font;
             relativeLabel.Width = controlWidth;
             relativeLabel.Left = absoluteLabel.Left;
@@ -258,7 +258,7 @@ namespace GmsManager.CopySettings
             valuesLayout.Add(relativeDecimalsDropDown, 1, 1);
             relativeDecimalsDropDown.SelectedValueChanged += DecimalsDropDown_SelectedValueChanged;
 
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TextLabel decimalSignLabel = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TextLabel();
+            AppShell.TextLabel decimalSignLabel = new AppShell.TextLabel();
             decimalSignLabel.Font = absoluteLabel.Font;
             decimalSignLabel.Width = controlWidth;
             decimalSignLabel.Left = absoluteLabel.Left;

@@ -7,7 +7,7 @@ namespace GmsManager.Dialogs
     {
         // Menu "Standard solvers": shows the solver per model type grid over the current choice
         // and keeps it until OK stores it in the settings.
-        internal StandardSolverDialog(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm owner, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FileController options)
+        internal StandardSolverDialog(AppShell.MainForm owner, AppShell.FileController options)
         {
             mainForm = owner;
             solverOptions = options;

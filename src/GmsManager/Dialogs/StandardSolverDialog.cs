@@ -5,15 +5,15 @@ namespace GmsManager.Dialogs
     using System.Linq;
     using Eto.Forms;
     using GmsManager;
-    using GdxFile = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GdxLibraryCalls;
+    using GdxFile = AppShell.GdxLibraryCalls;
 
     internal partial class StandardSolverDialog : Dialog
     {
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainForm;
+        private AppShell.MainForm mainForm;
         internal TableLayout MainLayout;
         private Button okButton, cancelButton;
         private System.Diagnostics.Process bratezaProcess;
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FileController solverOptions;
+        private AppShell.FileController solverOptions;
         private SolverGrids.SolverSelectionGrid solverGrid;
         private Dictionary<string, int> uelIndex, solverIndex, modelTypeIndex;
         private ErrorType lastError;
@@ -71,7 +71,7 @@ namespace GmsManager.Dialogs
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error SW1081", Severity.Normal);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error SW1081", Severity.Normal);
             }
         }
 
@@ -99,7 +99,7 @@ namespace GmsManager.Dialogs
             catch (Exception ex)
             {
                 lastError = ErrorType.EventError;
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error saving solver information.", Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error saving solver information.", Severity.critical, true);
             }
             try
             {
@@ -140,7 +140,7 @@ namespace GmsManager.Dialogs
                 catch (Exception ex)
                 {
                     lastError = ErrorType.EventError;
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error saving solver information.", Severity.critical, true);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error saving solver information.", Severity.critical, true);
                 }
             }
             base.OnClosing(a);
@@ -340,7 +340,7 @@ namespace GmsManager.Dialogs
                 if (lastError != ErrorType.no)
                 {
                     lastError = ErrorType.FileError;
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error loading solver information.", Severity.critical, true);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error loading solver information.", Severity.critical, true);
                     return;
                 }
                 ModelTypes = modelTypes.ToArray();
@@ -356,7 +356,7 @@ namespace GmsManager.Dialogs
                 if (lastError != ErrorType.no)
                 {
                     lastError = ErrorType.FileError;
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error loading solver information.", Severity.critical, true);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error loading solver information.", Severity.critical, true);
                     return;
                 }
                 solverGrid.LoadData();
@@ -372,7 +372,7 @@ namespace GmsManager.Dialogs
                     if (lastError != ErrorType.no)
                     {
                         lastError = ErrorType.FileError;
-                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error loading solver information.", Severity.critical, true);
+                        AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error loading solver information.", Severity.critical, true);
                     }
                 }
                 catch (Exception)

@@ -1,5 +1,5 @@
 using System;
-using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+using AppShell;
 using GmsManager;
 
 namespace GmsManager.Grafik

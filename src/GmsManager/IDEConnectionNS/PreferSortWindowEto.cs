@@ -137,7 +137,7 @@ namespace OptionToolboxes
 					ApplySortSelection();
 				}
 			} catch (System.Exception ex) {
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11600", GmsManager.Severity.harmless, false);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11600", GmsManager.Severity.harmless, false);
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -192,7 +192,7 @@ namespace OptionToolboxes
 				}
 				FGIHONKLDKGDOIDHGOOMPLLGOIKJGDJKOAGO(true);
 			} catch (System.Exception ex) {
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11601", GmsManager.Severity.Normal, true);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11601", GmsManager.Severity.Normal, true);
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -203,7 +203,7 @@ namespace OptionToolboxes
 				}
 				Eto.Forms.RadioButton c = (Eto.Forms.RadioButton)sender;
 				GmsManager.SortElementsEnum previous = MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().CIDBCLFONGOOKLLBDEMJEPJHNFGNMMEONMPD;
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KeySorter sorter = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KeySorter();
+				AppShell.KeySorter sorter = new AppShell.KeySorter();
 				// The lists mark chosen rows; the elements of those rows are read in the old order
 				// here and marked at their rows in the new one below.
 				HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH.DomainElementList[] lists = MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC;
@@ -280,7 +280,7 @@ namespace OptionToolboxes
 				}
 				MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Refresh(0, 0, false);
 			} catch (System.Exception ex) {
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11602", GmsManager.Severity.Normal, true);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11602", GmsManager.Severity.Normal, true);
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -302,7 +302,7 @@ namespace OptionToolboxes
 				// apply when it elapses.
 				applyTimer.Enabled = true;
 			} catch (System.Exception ex) {
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11603", GmsManager.Severity.Normal, true);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11603", GmsManager.Severity.Normal, true);
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -439,7 +439,7 @@ namespace OptionToolboxes
 			// The column panel starts enabled only when sorting of selected columns was saved as
 			// on.
 			a.Enabled = FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().SortSelected;
-			HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TextLabel r = DMCNHMKALOKHIENMHFJAHKPJDDEOJEDMJGAP(s, 0, 0, h, b == GmsManager.ColumnRowsBoth.Col ? "Sorting Columns" : "Sorting Rows", g);
+			AppShell.TextLabel r = DMCNHMKALOKHIENMHFJAHKPJDDEOJEDMJGAP(s, 0, 0, h, b == GmsManager.ColumnRowsBoth.Col ? "Sorting Columns" : "Sorting Rows", g);
 			c = new Eto.Forms.DropDown[sortLevelCount];
 			for (int v = 0; v < sortLevelCount; v++) {
 				c[v] = AddDropDown(s, 0, v + 1, h, new System.EventHandler<System.EventArgs>(OnSelectionChanged));

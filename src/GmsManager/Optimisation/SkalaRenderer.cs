@@ -10,10 +10,10 @@ namespace GmsManager.Optimisation
     {
         #region variables
 
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm chartHelper;
+        private AppShell.MainForm chartHelper;
         private ZALTARIA.GdxPage gridSystem;
         private ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.ChartView chartRectangle;
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker worker;
+        private AppShell.TimedWorker worker;
 
         private System.ComponentModel.DoWorkEventArgs workArgs;
         private GmsManager.ChartSkalaSeiteFixedEnum fixedSide;
@@ -77,10 +77,10 @@ namespace GmsManager.Optimisation
         /// The scale renderer of a chart of the main window: its worker draws the scale picture.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal SkalaRenderer(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainForm)
+        internal SkalaRenderer(AppShell.MainForm mainForm)
         {
             chartHelper = mainForm;
-            worker = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TimedWorker { WorkerSupportsCancellation = true };
+            worker = new AppShell.TimedWorker { WorkerSupportsCancellation = true };
             worker.DoWork += Worker_DoWork;
             worker.RunWorkerCompleted += Worker_RunWorkerCompleted;
         }
@@ -183,7 +183,7 @@ namespace GmsManager.Optimisation
                 }
                 catch (Exception ex)
                 {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error S3001", GmsManager.Severity.Normal, true);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error S3001", GmsManager.Severity.Normal, true);
                     // Returning null makes CalculateEntryWidths return null, and the caller then
                     // has no entry widths.
                     return null;
@@ -243,7 +243,7 @@ namespace GmsManager.Optimisation
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error S3006", GmsManager.Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error S3006", GmsManager.Severity.Normal, true);
             }
 
             return result;
@@ -267,7 +267,7 @@ namespace GmsManager.Optimisation
                 }
                 catch (Exception ex)
                 {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error S3007", GmsManager.Severity.Normal, true);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error S3007", GmsManager.Severity.Normal, true);
                     return;
                 }
             }
@@ -338,7 +338,7 @@ namespace GmsManager.Optimisation
                     }
                     catch (Exception ex)
                     {
-                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error S3008", GmsManager.Severity.Normal, true);
+                        AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error S3008", GmsManager.Severity.Normal, true);
                         return;
                     }
                 }
@@ -535,7 +535,7 @@ namespace GmsManager.Optimisation
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error S3009", GmsManager.Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error S3009", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -560,9 +560,9 @@ namespace GmsManager.Optimisation
 
             // DoWork puts an exception in Result when it fails, so Result has to be checked for
             // one before it is treated as the object array.
-            if (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.PLLAAEAPEHLBBFDMKLPLDIBGHCFPFPODBHDO(e.Result))
+            if (AppShell.ErrorLog.PLLAAEAPEHLBBFDMKLPLDIBGHCFPFPODBHDO(e.Result))
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((Exception)e.Result, "Error 10201", GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((Exception)e.Result, "Error 10201", GmsManager.Severity.Normal, false);
                 return;
             }
 
@@ -581,7 +581,7 @@ namespace GmsManager.Optimisation
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 10202", GmsManager.Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 10202", GmsManager.Severity.Normal, true);
             }
         }
 

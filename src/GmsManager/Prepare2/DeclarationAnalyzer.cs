@@ -1445,7 +1445,7 @@ namespace SourceAnalysis
                                 }
                                 catch (Exception ex)
                                 {
-                                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1606a", uebergabe, Severity.Normal, false);
+                                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1606a", uebergabe, Severity.Normal, false);
                                     return AnalyseResultat.Error;
                                 }
 
@@ -1471,7 +1471,7 @@ namespace SourceAnalysis
                                 }
                                 catch (Exception ex)
                                 {
-                                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1606b", uebergabe, Severity.Normal, false);
+                                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1606b", uebergabe, Severity.Normal, false);
                                     return AnalyseResultat.Error;
                                 }
 
@@ -1484,7 +1484,7 @@ namespace SourceAnalysis
                                 }
                                 catch (Exception ex)
                                 {
-                                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1606c", uebergabe, Severity.Normal, false);
+                                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1606c", uebergabe, Severity.Normal, false);
                                     return AnalyseResultat.Error;
                                 }
 
@@ -1511,7 +1511,7 @@ namespace SourceAnalysis
                                     }
                                     catch (Exception ex)
                                     {
-                                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1606e", uebergabe, Severity.Normal, false);
+                                        AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1606e", uebergabe, Severity.Normal, false);
                                         return AnalyseResultat.Error;
                                     }
                                 }
@@ -1544,7 +1544,7 @@ namespace SourceAnalysis
                         }
                         catch (Exception ex)
                         {
-                            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1606", uebergabe, Severity.Normal, false);
+                            AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1606", uebergabe, Severity.Normal, false);
                             return AnalyseResultat.Error;
                         }
 
@@ -1562,7 +1562,7 @@ namespace SourceAnalysis
                 }
                 catch (Exception ex)
                 {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1607", uebergabe, Severity.Normal, false);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1607", uebergabe, Severity.Normal, false);
                     return AnalyseResultat.Error;
                 }
 
@@ -1592,7 +1592,7 @@ namespace SourceAnalysis
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1608", uebergabe, Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1608", uebergabe, Severity.Normal, false);
                 return AnalyseResultat.Error;
             }
 

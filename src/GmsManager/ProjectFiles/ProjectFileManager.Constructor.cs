@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using System.IO;
 using Eto.Drawing;
 
-namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
+namespace AppShell
 {
 	internal partial class ProjectFileManager
 	{

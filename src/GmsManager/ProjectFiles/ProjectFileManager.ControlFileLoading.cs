@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Globalization;
 
-namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
+namespace AppShell
 {
 	internal partial class ProjectFileManager
 	{
@@ -51,7 +51,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 			}
 			catch (Exception ex)
 			{
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error reading the control file " + controlFile, Severity.critical, true);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error reading the control file " + controlFile, Severity.critical, true);
 				BaseUni.SteuerungsDateiInformationen = settings;
 				return ErrorType.FileError;
 			}

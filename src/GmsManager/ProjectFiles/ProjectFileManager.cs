@@ -11,7 +11,7 @@ using System.Reflection;
 using System.Globalization;
 using Eto.Drawing;
 
-namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
+namespace AppShell
 {
 	internal partial class ProjectFileManager : GmsManager.Base
 	{
@@ -827,7 +827,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 					}
 				}
 			}
-			catch (Exception ex) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error: the project file " + projectFile + " is used by another instance of GMS-Manager. Please choose another project file or create a new one.", Severity.critical, true) ; return ErrorType.FileError; }
+			catch (Exception ex) { AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error: the project file " + projectFile + " is used by another instance of GMS-Manager. Please choose another project file or create a new one.", Severity.critical, true) ; return ErrorType.FileError; }
 			try
 			{
 				// Reopen exclusively and keep the reader in the field, so the lock persists until
@@ -835,7 +835,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 				projectFileStream = new FileStream(projectFile, FileMode.Open, FileAccess.Read, FileShare.None);
 				projectFileReader = new StreamReader(projectFileStream, System.Text.Encoding.Default);
 			}
-			catch (Exception ex) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error: the project file " + projectFile + " is used by another instance of GMS-Manager. Please choose another project file or create a new one.", Severity.critical, true); projectFileReader.Close(); return ErrorType.FileError; }
+			catch (Exception ex) { AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error: the project file " + projectFile + " is used by another instance of GMS-Manager. Please choose another project file or create a new one.", Severity.critical, true); projectFileReader.Close(); return ErrorType.FileError; }
 
 			ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE = projectFile ;
 
@@ -991,7 +991,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 				String text = content.ToString();
 				using (StreamWriter writer = new StreamWriter(projectFileStream)) { writer.Write(text); }
 			}
-			catch (Exception ex) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error writing project file", Severity.critical, true) ; }
+			catch (Exception ex) { AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error writing project file", Severity.critical, true) ; }
 			// The exclusive lock is taken again even when writing failed, so the file stays held
 			// for the session.
 			try

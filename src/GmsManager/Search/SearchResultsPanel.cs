@@ -5,7 +5,7 @@ using Eto.Forms;
 using Eto.Drawing;
 using GmsManager;
 using GridControls;
-using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+using AppShell;
 using ZALTARIA;
 using System.Runtime.CompilerServices;
 
@@ -16,7 +16,7 @@ namespace GmsManager.Search
     /// </summary>
     internal class SearchResultsPanel : GridControls.ListGrid
     {
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FileController mainBase;
+        internal AppShell.FileController mainBase;
         private NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab statusBar;
         internal Panel contentPanel;
         internal SymbolViews.SymbolViewData ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD;
@@ -41,7 +41,7 @@ namespace GmsManager.Search
         /// The list fills contentPanel, the content of the search results tab, with its vertical
         /// scroll bar beside it; the tab's title tells the number of results.
         /// </summary>
-        internal SearchResultsPanel(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FileController mainBase, NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab statusBar, Panel contentPanel)
+        internal SearchResultsPanel(AppShell.FileController mainBase, NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab statusBar, Panel contentPanel)
         {
             this.mainBase = mainBase;
             this.statusBar = statusBar;
@@ -348,7 +348,7 @@ namespace GmsManager.Search
             catch (Exception ex)
             {
                 // Errors are logged and not rethrown, so a bad key press does not reach the form.
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error g1515", Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error g1515", Severity.Normal, false);
             }
         }
 
@@ -414,7 +414,7 @@ namespace GmsManager.Search
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error g1516", Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error g1516", Severity.Normal, true);
             }
         }
 
@@ -547,7 +547,7 @@ namespace GmsManager.Search
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error g1517", Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error g1517", Severity.Normal, false);
             }
 
             return null;
@@ -617,7 +617,7 @@ namespace GmsManager.Search
                             }
                             catch (Exception ex)
                             {
-                                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error g1513", Severity.Normal, false);
+                                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error g1513", Severity.Normal, false);
                                 // A failing cell ends the refresh. Cells not yet filled stay null.
                                 return;
                             }
@@ -658,7 +658,7 @@ namespace GmsManager.Search
                             }
                             catch (Exception ex)
                             {
-                                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error g1511", Severity.Normal, false);
+                                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error g1511", Severity.Normal, false);
                                 return;
                             }
                         }
@@ -691,7 +691,7 @@ namespace GmsManager.Search
                             }
                             catch (Exception ex)
                             {
-                                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error g1512", Severity.Normal, false);
+                                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error g1512", Severity.Normal, false);
                                 return;
                             }
                         }
@@ -945,7 +945,7 @@ namespace GmsManager.Search
                     // non-negative, and the work grows with the largest key, not only with the
                     // count. Keys {3,0,3} give iMax 3 and a range of 4. For an empty list iMax
                     // stays 0 and the range is 1.
-                    iPointer = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.RecordSort.BHDDACFGAOEANHHMHCOBCPPHNCIBMJNLKKND(iNummern, iMax + 1);
+                    iPointer = AppShell.RecordSort.BHDDACFGAOEANHHMHCOBCPPHNCIBMJNLKKND(iNummern, iMax + 1);
                     ApplyOrder(ref results, iPointer);
                     break;
 
@@ -1040,7 +1040,7 @@ namespace GmsManager.Search
                         iSpalten[m] = results[m].SuchWortCol;
                         iMax = MathBase.Max(iMax, iSpalten[m]);
                     }
-                    iPointer = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.RecordSort.BHDDACFGAOEANHHMHCOBCPPHNCIBMJNLKKND(iSpalten, iMax + 1);
+                    iPointer = AppShell.RecordSort.BHDDACFGAOEANHHMHCOBCPPHNCIBMJNLKKND(iSpalten, iMax + 1);
                     ApplyOrder(ref results, iPointer);
                     break;
 
@@ -1052,7 +1052,7 @@ namespace GmsManager.Search
                         iZeilen[p] = results[p].SuchWortRow;
                         iMax = MathBase.Max(iMax, iZeilen[p]);
                     }
-                    iPointer = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.RecordSort.BHDDACFGAOEANHHMHCOBCPPHNCIBMJNLKKND(iZeilen, iMax + 1);
+                    iPointer = AppShell.RecordSort.BHDDACFGAOEANHHMHCOBCPPHNCIBMJNLKKND(iZeilen, iMax + 1);
                     ApplyOrder(ref results, iPointer);
                     break;
 
@@ -1134,7 +1134,7 @@ namespace GmsManager.Search
                         iLocation[o] = results[o].SuchWortZeileOderSpalte;
                         iMax = MathBase.Max(iMax, iLocation[o]);
                     }
-                    iPointer = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.RecordSort.BHDDACFGAOEANHHMHCOBCPPHNCIBMJNLKKND(iLocation, iMax + 1);
+                    iPointer = AppShell.RecordSort.BHDDACFGAOEANHHMHCOBCPPHNCIBMJNLKKND(iLocation, iMax + 1);
                     ApplyOrder(ref results, iPointer);
                     break;
 
@@ -1226,7 +1226,7 @@ namespace GmsManager.Search
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error g1522", Severity.Normal);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error g1522", Severity.Normal);
             }
         }
 
@@ -1292,7 +1292,7 @@ namespace GmsManager.Search
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error g1518", Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error g1518", Severity.Normal, false);
             }
         }
 
@@ -1309,7 +1309,7 @@ namespace GmsManager.Search
                 base.MCGDDEEKLEBBLMHHEONHPEBEJPGNAIOLNEOB(sender, e);
 
                 // The columns are fitted to the width left after a visible vertical scroll bar.
-                OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.BottomBar.ECKLNLIPKFFHKNBPLBDHOABBGBAKBENLIDAF(DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP.Width - (HJIMDAOIIFLEELFDDMMNHHOPGMPICOGHLFKA() ? HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PanelScrollBar.OJABAGLPLNLDBHCMJDBPBEADKDDIOFFKKGBD : 0), out CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC);
+                OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.BottomBar.ECKLNLIPKFFHKNBPLBDHOABBGBAKBENLIDAF(DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP.Width - (HJIMDAOIIFLEELFDDMMNHHOPGMPICOGHLFKA() ? AppShell.PanelScrollBar.OJABAGLPLNLDBHCMJDBPBEADKDDIOFFKKGBD : 0), out CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC);
 
                 GICEGJBNAOCCBIINEGPMMPFEACLPGGOPKKLM();
 
@@ -1355,7 +1355,7 @@ namespace GmsManager.Search
                 // An error is reported only while no resize error state is set.
                 if (NADKLNCBLADIMOIJOFMOIOFKAMFEKFNMFDHK == ErrorType.none)
                 {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error g1519", Severity.Normal, false);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error g1519", Severity.Normal, false);
                 }
             }
         }
@@ -1374,7 +1374,7 @@ namespace GmsManager.Search
                 if (PFHJMFLHLKHDMHJHKHNIKIEGENNDKAHMJPKI == ErrorType.none)
                 {
                     PFHJMFLHLKHDMHJHKHNIKIEGENNDKAHMJPKI = ErrorType.EventError;
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error g1520", Severity.Normal, false);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error g1520", Severity.Normal, false);
                 }
             }
         }

@@ -11,7 +11,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
     /// </summary>
     internal partial class CompletionPopup : OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK.ListBoxTemplate
     {
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainWindow;
+        private AppShell.MainForm mainWindow;
         internal Form GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE;
         internal Form BJLGFGMMHEIAFBEILHHICLPFNEJHCKAKLAAK;
         internal Drawable FilterContent;
@@ -70,7 +70,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt((object)ex, (object)"Error 15200", (object)EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal);
+                AppShell.ErrorLog.bdt((object)ex, (object)"Error 15200", (object)EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal);
             }
         }
 
@@ -237,7 +237,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt((object)ex, (object)"Error 15201", (object)EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal);
+                AppShell.ErrorLog.bdt((object)ex, (object)"Error 15201", (object)EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal);
             }
         }
 
@@ -352,7 +352,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt((object)ex, (object)"Error 15202", (object)EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal);
+                AppShell.ErrorLog.bdt((object)ex, (object)"Error 15202", (object)EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal);
             }
         }
 
@@ -479,7 +479,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt((object)ex, (object)"Error 15203", (object)EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal);
+                AppShell.ErrorLog.bdt((object)ex, (object)"Error 15203", (object)EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal);
             }
         }
 
@@ -501,7 +501,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.bdt((object)ex, (object)"Error 15204", (object)EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal);
+                AppShell.ErrorLog.bdt((object)ex, (object)"Error 15204", (object)EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal);
             }
         }
 
@@ -655,7 +655,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)ex, (object)"Error WV1081", Severity.Normal);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)ex, (object)"Error WV1081", Severity.Normal);
             }
         }
     }

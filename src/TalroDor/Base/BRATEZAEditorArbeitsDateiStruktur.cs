@@ -16,7 +16,7 @@ namespace TalroDor.Base
     {
         internal Dictionary<FontInformationType, GMSFontInformationenStruct> GMSFonts;
 
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ProjectFileManager GMSSteuerungsFont;
+        internal AppShell.ProjectFileManager GMSSteuerungsFont;
 
         internal int FirstIndex;
 
@@ -61,7 +61,7 @@ namespace TalroDor.Base
             {
                 // The exception is logged and not rethrown, so scrolling continues after a
                 // failure.
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 12800", Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 12800", Severity.Normal, false);
             }
         }
 

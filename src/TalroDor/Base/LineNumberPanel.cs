@@ -17,7 +17,7 @@ namespace TalroDor.Base
     {
         internal Dictionary<GmsManager.FontInformationType, GMSFontInformationenStruct> GMSFonts;
 
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ProjectFileManager GMSSteuerungsFont;
+        internal AppShell.ProjectFileManager GMSSteuerungsFont;
 
         internal Dictionary<Eto.Drawing.FontStyle, Eto.Drawing.Font> Bold_Regular;
 
@@ -92,7 +92,7 @@ namespace TalroDor.Base
             {
                 // This panel logs the same code, 12800, as the structure panel, so the log entry
                 // alone does not show which panel failed.
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 12800", Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 12800", Severity.Normal, false);
             }
         }
     }

@@ -153,7 +153,7 @@ namespace TalroDor.Charts
             // through e.Error.
             if (Functions.ErrorHandler.IsError(e.Result))
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e.Result, "Error C10401", this, Severity.Normal);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e.Result, "Error C10401", this, Severity.Normal);
                 return;
             }
 
@@ -174,7 +174,7 @@ namespace TalroDor.Charts
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error C10400", this, Severity.Normal);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error C10400", this, Severity.Normal);
             }
         }
         #endregion

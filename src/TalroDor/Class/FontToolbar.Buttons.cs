@@ -15,18 +15,18 @@ namespace TalroDor.Class
         /// A text button of the row that toggles its mark on each click before the handler runs,
         /// so the handler reads the new state.
         /// </summary>
-        private static HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton CreateTextToggle(TableLayout table, int x, int y, int height, int width, string text, string toolTip, bool isChecked, EventHandler<EventArgs> clickEventHandler)
+        private static AppShell.SymbolBarButton CreateTextToggle(TableLayout table, int x, int y, int height, int width, string text, string toolTip, bool isChecked, EventHandler<EventArgs> clickEventHandler)
         {
             return Toggle(AddTextButton(table, x, y, height, width, text, toolTip, isChecked, null), clickEventHandler);
         }
 
         // The same with an image of GdxViewerImages.
-        private static HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton CreateImageToggle(TableLayout table, int x, int y, int height, int width, string imageKey, string toolTip, bool isChecked, EventHandler<EventArgs> clickEventHandler)
+        private static AppShell.SymbolBarButton CreateImageToggle(TableLayout table, int x, int y, int height, int width, string imageKey, string toolTip, bool isChecked, EventHandler<EventArgs> clickEventHandler)
         {
             return Toggle(AddImageButton(table, x, y, height, width, imageKey, toolTip, isChecked, null), clickEventHandler);
         }
 
-        private static HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton Toggle(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton button, EventHandler<EventArgs> clickEventHandler)
+        private static AppShell.SymbolBarButton Toggle(AppShell.SymbolBarButton button, EventHandler<EventArgs> clickEventHandler)
         {
             button.KBIONDEFNLELNNMAEKOLFFMHCBLNJCDIHFPL += (sender, e) => button.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(!button.AIBACHBKONGGJNJGLLLMCAGFDPDIDMPIMDBP());
             button.KBIONDEFNLELNNMAEKOLFFMHCBLNJCDIHFPL += clickEventHandler;

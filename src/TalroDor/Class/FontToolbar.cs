@@ -9,12 +9,12 @@ namespace TalroDor.Class
     {
         internal DropDown FontFamilyDropDown;
         internal ComboBox FontSizeComboBox;
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton BoldButton;
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton ItalicButton;
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton UnderlineButton;
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton AlignLeftButton;
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton AlignCenterButton;
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton AlignRightButton;
+        internal AppShell.SymbolBarButton BoldButton;
+        internal AppShell.SymbolBarButton ItalicButton;
+        internal AppShell.SymbolBarButton UnderlineButton;
+        internal AppShell.SymbolBarButton AlignLeftButton;
+        internal AppShell.SymbolBarButton AlignCenterButton;
+        internal AppShell.SymbolBarButton AlignRightButton;
         internal TextBox InputTextBox;
         private FontPanel TargetPanel;
         private bool _disposed;
@@ -99,7 +99,7 @@ namespace TalroDor.Class
         /// which is reset to 0 first. Any exception is logged, not thrown, so the row may be left
         /// half built.
         /// </summary>
-        internal void Setup(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm owner, ZALTARIA.GdxToolPanel grid, FontPanel panel, TableLayout layout, int buttonSize, string caption, Font captionFont, int labelWidth, GmsManager.GDXFontInformationenStruct fontInfo, ref int width, bool withAlignment, bool withTextBox)
+        internal void Setup(AppShell.MainForm owner, ZALTARIA.GdxToolPanel grid, FontPanel panel, TableLayout layout, int buttonSize, string caption, Font captionFont, int labelWidth, GmsManager.GDXFontInformationenStruct fontInfo, ref int width, bool withAlignment, bool withTextBox)
         {
             try
             {
@@ -117,7 +117,7 @@ namespace TalroDor.Class
 
                 int column = 0;
                 int row = 0;
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.TextLabel label = DMCNHMKALOKHIENMHFJAHKPJDDEOJEDMJGAP(layout, column++, row, labelWidth, caption, captionFont);
+                AppShell.TextLabel label = DMCNHMKALOKHIENMHFJAHKPJDDEOJEDMJGAP(layout, column++, row, labelWidth, caption, captionFont);
                 width = width + (label.Width + layout.Padding.Horizontal);
 
                 FontFamilyDropDown = new DropDown();
@@ -215,7 +215,7 @@ namespace TalroDor.Class
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11004", GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11004", GmsManager.Severity.Normal, false);
             }
         }
 
@@ -223,7 +223,7 @@ namespace TalroDor.Class
         {
             try
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton button = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton)sender;
+                AppShell.SymbolBarButton button = (AppShell.SymbolBarButton)sender;
                 // Focus moves to the target panel before the style is applied.
                 TargetPanel.Focus();
 
@@ -318,7 +318,7 @@ namespace TalroDor.Class
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11001", GmsManager.Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11001", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -326,7 +326,7 @@ namespace TalroDor.Class
         {
             try
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton button = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton)sender;
+                AppShell.SymbolBarButton button = (AppShell.SymbolBarButton)sender;
                 // A click that unchecks a button is ignored, so one alignment always stays
                 // selected. The handler runs only for the button that became checked.
                 if (!button.AIBACHBKONGGJNJGLLLMCAGFDPDIDMPIMDBP())
@@ -382,7 +382,7 @@ namespace TalroDor.Class
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11002", GmsManager.Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11002", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -463,7 +463,7 @@ namespace TalroDor.Class
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11003", GmsManager.Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11003", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -544,7 +544,7 @@ namespace TalroDor.Class
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11000", GmsManager.Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11000", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -553,7 +553,7 @@ namespace TalroDor.Class
         /// for fontInfo.font. The family key must exist in FamilyStyles, or the indexer throws and
         /// the caller's catch logs the error.
         /// </summary>
-        private void ApplyStyleButton(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton button, ref GmsManager.GDXFontInformationenStruct fontInfo)
+        private void ApplyStyleButton(AppShell.SymbolBarButton button, ref GmsManager.GDXFontInformationenStruct fontInfo)
         {
             // Turning a style off is accepted only when the family has a regular face. A family
             // without one keeps the flag set, so it is never left with no style it can render.
@@ -611,7 +611,7 @@ namespace TalroDor.Class
         /// a regular face gets its first available style, in the order bold, italic, underline,
         /// forced on and locked, so the text always maps to a real face.
         /// </summary>
-        private void UpdateStyleButtons(DropDown dropDown, ref HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton bold, ref HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton italic, ref HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.SymbolBarButton underline)
+        private void UpdateStyleButtons(DropDown dropDown, ref AppShell.SymbolBarButton bold, ref AppShell.SymbolBarButton italic, ref AppShell.SymbolBarButton underline)
         {
             GmsManager.FontInformationenJeFamilyVorhandenStruct styles = GmsManagerPrepare.FontManager.AvailableFonts[dropDown.SelectedValue.ToString()];
             bold.Enabled = styles.BoldAvailable;

@@ -19,7 +19,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         /// <summary>
         /// The margin of one view (the split view's when splitEditor is set) of the file's document.
         /// </summary>
-        internal CodeFoldingMargin(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm host, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace documents, string fileName, bool splitEditor)
+        internal CodeFoldingMargin(AppShell.MainForm host, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace documents, string fileName, bool splitEditor)
         {
             Host = host;
             Documents = documents;
@@ -30,7 +30,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             BoxSize = 10;
         }
 
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm Host { get; set; }
+        private AppShell.MainForm Host { get; set; }
         private JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace Documents { get; set; }
         private Eto.Drawing.Color MarginBackgroundColor { get; set; }
         private Eto.Drawing.Color RegionLineColor { get; set; }
@@ -276,7 +276,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error CF1003", GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error CF1003", GmsManager.Severity.Normal, false);
             }
         }
 
@@ -431,7 +431,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             catch (Exception ex)
             {
 
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error CF2001", GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error CF2001", GmsManager.Severity.Normal, false);
 
             }
         }
@@ -860,7 +860,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
             catch (Exception ex)
             {
 
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error CF2002", GmsManager.Severity.harmless, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error CF2002", GmsManager.Severity.harmless, false);
 
 
             }

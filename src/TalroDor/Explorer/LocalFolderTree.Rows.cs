@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Eto.Forms;
 using GmsManager;
 using FolderNode = LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD.WorkspaceTree.WorkspaceTreeNode;
-using FolderWatcher = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FileWatcher;
+using FolderWatcher = AppShell.FileWatcher;
 
 namespace TalroDor.Explorer
 {
@@ -21,7 +21,7 @@ namespace TalroDor.Explorer
         /// of "/"), each closed, and the watcher of the disks; folders are read and watched once
         /// they are opened.
         /// </summary>
-        internal LocalFolderTree(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainForm, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace workspace)
+        internal LocalFolderTree(AppShell.MainForm mainForm, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace workspace)
             : base(mainForm, workspace, TreeViewTyp.Jobs)
         {
             // The roots are made as nodes of the form's folder tree, so it is this one from now.
@@ -37,11 +37,11 @@ namespace TalroDor.Explorer
         }
 
         // The tree's parts under the names this tree gives them.
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.MainForm mainWindow => DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
+        private AppShell.MainForm mainWindow => DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
         internal Dictionary<string, FolderNode> rootNodes { get => IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF; set => IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF = value; }
         internal List<FolderNode> visibleNodes => HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB;
         private UITimer redrawTimer => FMFEHDPKKLOMHGJJIHNGBCPEEMFLBBPGOPDF;
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.VerticalScrollBarControl verticalScrollBar => ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA;
+        private AppShell.VerticalScrollBarControl verticalScrollBar => ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA;
         private int scrollOffset { get => DFFJPDKLEJLONMNJJNKCPEMCMIAOEBOOHBPA; set => DFFJPDKLEJLONMNJJNKCPEMCMIAOEBOOHBPA = value; }
         internal int IndexOfNode(FolderNode node) => POIDCLCKNLANIAEMAANKOOEBHNEHGFBACNCJ(node);
         private void RebuildVisibleNodes() => CPGGHPANGNDJFFIMKNIIBBABGBLDKHHJKMDL();

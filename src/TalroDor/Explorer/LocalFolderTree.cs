@@ -7,7 +7,7 @@ using System.Management;
 using System.Windows.Forms;
 using FolderTreeBase = LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD.WorkspaceTree;
 using FolderNode = LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD.WorkspaceTree.WorkspaceTreeNode;
-using FolderWatcher = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FileWatcher;
+using FolderWatcher = AppShell.FileWatcher;
 namespace TalroDor.Explorer
 
 {
@@ -411,7 +411,7 @@ namespace TalroDor.Explorer
 			}
 			catch (Exception e)
 			{
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "TV1087", Severity.Normal, false);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "TV1087", Severity.Normal, false);
 			}
 		}
 
@@ -429,7 +429,7 @@ namespace TalroDor.Explorer
 			}
 			catch (Exception e)
 			{
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "TV1088", Severity.Normal, false);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "TV1088", Severity.Normal, false);
 			}
 		}
 
@@ -455,7 +455,7 @@ namespace TalroDor.Explorer
 			}
 			catch (Exception e)
 			{
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "TV1089", Severity.Normal, false);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "TV1089", Severity.Normal, false);
 			}
 		}
 
@@ -501,7 +501,7 @@ namespace TalroDor.Explorer
 			}
 			catch (Exception e)
 			{
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error 21801", Severity.Normal, false);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error 21801", Severity.Normal, false);
 				return ErrorType.FileError;
 			}
 			return ErrorType.none;
@@ -539,7 +539,7 @@ namespace TalroDor.Explorer
 			}
 			catch (Exception e)
 			{
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error opening folder " + a, Severity.critical, true);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error opening folder " + a, Severity.critical, true);
 				return ErrorType.FileError;
 			}
 			return ErrorType.none;
@@ -547,7 +547,7 @@ namespace TalroDor.Explorer
 
 		private void OnWatcherError(object a, GmsManager.ErrorEventArgs b)
 		{
-			HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(b.Exception, "Error FS1001", Severity.Normal, false);
+			AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(b.Exception, "Error FS1001", Severity.Normal, false);
 		}
 
 		internal void RefreshRoots(bool a)

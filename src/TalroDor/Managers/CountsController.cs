@@ -25,7 +25,7 @@ namespace TalroDor.Managers
             }
             catch (Exception e)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error opening list file", GmsManager.Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error opening list file", GmsManager.Severity.critical, true);
             }
         }
 
@@ -40,7 +40,7 @@ namespace TalroDor.Managers
             }
             catch (Exception e)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error TC1084", GmsManager.Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error TC1084", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -69,7 +69,7 @@ namespace TalroDor.Managers
             }
             catch (Exception e)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error terminating process.", GmsManager.Severity.critical);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error terminating process.", GmsManager.Severity.critical);
             }
         }
 
@@ -91,7 +91,7 @@ namespace TalroDor.Managers
             }
             catch (Exception e)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error terminating process.", GmsManager.Severity.critical);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(e, "Error terminating process.", GmsManager.Severity.critical);
             }
         }
 
@@ -141,7 +141,7 @@ namespace TalroDor.Managers
             }
             catch (Exception g)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(g, "Error opening file.", GmsManager.Severity.critical);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(g, "Error opening file.", GmsManager.Severity.critical);
             }
         }
 

@@ -1,0 +1,100 @@
+namespace AppShell
+{
+    using System;
+    using System.Collections.Generic;
+    using Eto.Drawing;
+    using Eto.Forms;
+    using GmsManager;
+
+    /// <summary>
+    /// Fields of the main form: its controllers, menus, symbol bars and timers, and the toolbar
+    /// button factory the symbol bars are built with.
+    /// </summary>
+    internal partial class MainForm : MainFormKlasse
+    {
+        internal static string JFGPGCKAHOJPEHDOENPOIFJOOGOLGAJFOPMI;
+        internal static DateTime PLLPKHJKHGAKKDAOIGGKJMEAPMFICNJGMEFB;
+        internal static bool KLBJLIDJEOODBEJBNANLBLDJLAAFHLAPNLNO;
+
+        // file/project controller and project file manager
+        internal FileController KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
+        internal ProjectFileManager FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO;
+
+        // splitters: tree beside the files, editors above the bottom bar, symbol list beside the tabs
+        internal SplitContainerPanel JFHLOMIKCCOMHCNNIMNIKBKDAGFJIMFBEION, JLEGEOJCJNFCPJIJAGPBDMOHPIDFAHKJGJEJ, GDBEPODABAPIKPFMKIBCCAHLKAGFNJMCLJIK;
+
+        // status bar: message, line and column labels
+        internal GmsPrepare.StatusPanel PMNAGAODIMFLBNJPHHGKFIEAFGOIBPICKADE;
+
+        // layouts and panels of the menu and symbol bars
+        internal TableLayout SymbolLeistenLayout, BGGFNOFPIGGALGBLIMFIMDNGIHCLIBBLDEGF, GAGHJBHPGBLHLOBMILNGNFHHCEEDKEGCNEGH, PCIKKAMHBOBHMLKBCHALGMNMMHGJDLMADGEH;
+        internal Panel SymbolBarPanel, HBFIPAOIPALOHABGBCCMJCHILEIGJIGPLHAE, IKKMOHFJNLHLFMCLAPENBIMNENHCFIIIJNAD, MAIKHPMNPAHDJBCJOACCKBGDHOCPAEGAEJAB;
+        internal PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.SearchBar OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB, MGMEDDEGDIGIPGGKIFAJIGGDCDILMACJPFOF;
+
+        // symbol bar buttons: file, run and edit buttons, console, gdx merge and the editor switches
+        internal SymbolBarButton KHFKCCOIFCFOFFGIDPIFFHJCLNGPFDFFNLKN, KKKGNJIDDKKGILKKKKDMCCACDBLMAJIEMKGG, NDOAPFKOPHCIGEJOPAAJFFBIPHBAPKAAEMBH,
+            JJHLOHFAFKOPHMFFFHKFBBMKKDDJPLKLEOML, HAEMLKGNEEGKPCLCKFOHJHOHIIHDJHHGJHGO, DLBFPEMALEMBFMONDAKAJOGPHJJGJFFLKMMO, BDLDNHEMCDMLHIDLNLKOKOOLCGMIKEGJKBBE,
+            BGMEKCEFEGACMEFNNNIJMDJMCLICALOBEGFM, MPCAFGKBKIFILIGLMIEICMMFOAKNEGKDCMKF, PPJIBMNAMLIFJPOEONEDLKLHBDPIAMCCNCNB, HACIBLPKJPPNKMFKDKEJCLPPBDMKBHIGAGIE,
+            LOGLFJMCBOBJKKDGEPNABCBDMMLOILPKGJDJ, OGNOEKMJCOKJGIBHIPKBCNECLHJAAOMDGIPH, ACJJGPNJOFKNNOOHHICBBGIEODKLOPEMDCPD, IDDGCAMFEIEMHODBOPPNABDAIFIJNHCENJDF,
+            MAJPHLJBNKIBLGDONNBPOIGLEDLCHGEKKIBD;
+
+        // menus
+        internal ButtonMenuItem FHFLJAJJGCOLJDGENFHEPFOOFMOODMECONGP, EGEDGGJEOGFDHFPKIMCDCLHEHMAMEGMEPLLE, CKELFBMFMHHHKEFAMIEFLLHADNGHLAILEDKK, GFHKJANIIDHIJFEBMGKMMBFPCNIIMNHANMPK,
+            KMGDCKNOCGCGPCAEGMMIKHLCDEKFAEJNDINJ, KOCPJCCOPIMLMCJOKHILHNMNLLFIDDEHGKPL, MGIMHFNAJHJJGAFKCONPDMBIOFNNCPLJLFMO, MIBKDMOGMCNLDPPFNOEFMLEHPEKJANCBEJPD,
+            MOBFIMADGHBLEFKOAOFBMJBBGLKBDOPHCPMA, ODAOFDPIBOKIDNMADELGNEBGIGIOEJCFDPNE, PPMPLBIPPKEMPBKJIJNALLCIBDELGHAJHOJP, MENCMNBEFCMBOEPFPBLMCBELFFABLHEFOKNC,
+            MGDANGBKCDDHBDAGHPCFDDEHHJMGFKFJKPPN, FKIEMHOLEECGNAKNKIEDHJEHBHBJOEMCJHLI;
+        internal CheckMarkMenuItem AJPCDMHIEGDHAMPBLJDEEBLEAKODODBGMGJD, AKLGCGHNKGCGEBNKAHLDGLOHGDHMGKHMHDOD, ANAHABDHJKINIDHKJHHKPEHGJOJPACNCNCEO,
+            BGNHKKFINEMACMENMDKLNDDJKDDIPADNDKPL, DCCJFKMEGKKKHGNJNIMJFDJBGNCCHLEMJNFP, FJBAMDMIDHBLBBNKJKOOPFKGNEDCDNLEDLOH, FMLCBJFBOOBJKOPGKNJGINBGEIEOJIIACJIE,
+            GAHGJGIOANHIJJOEDLBAFCOLCEPGJFBGLCGN, GCMFMKIFMKONMKDKLICIDMLBBOBJHPJEBPMN, HACBLFMOELKLBGFBJDPMDDFFLLLLLDJKDLHJ, HEBNGPIOKGMNOGLJIDHIHOPMKCBBFPLKNJMN,
+            HFMCKJIKAAGBKNGMCCEPCEDIEPFHMIJOKACG, HNGAMGFKIBJCMMIECBCHAGKKHKGEJOEPGFGG, IBJFGMANPMNCNCAONJCDPIKDPNMLGCLDKJEK, IIHBOOKOHJDDGBHHICIGDHICOLDJCFPFHFHO,
+            JFAJNLHLAABCAIPHFCHJHMAJNPJLNJEEEGEC, JGAOOCAAKJMLMHBNNCPBJFMLDLCNLCNCAPHE, JIHOOMKKAOEEIPFFJLDJACDEDBMNPEPIPHFG, JKFIJFABPHCACKAHNGFOEOGMHODEKCPBBGNL,
+            JLHNKAHJOCOFLCOLDMGKEJIANKODDMNEDOLG, JOBAOIJFEFNEMGFPGALEFPLHLJPCNKOGIECK, JPGJCIMJCEGDGEPFHJOLGBCPBMMGJGAFNHCO, KJOOJLBPDPFJFHNJEOKIOBGNHHHENFKMCGKO,
+            KPGGMLBGOJAPALMHOGGHFMEKGFMOIJOCDPLE, LGMJAHLFDBIIINNLCBELNPOGLOMOIGHNNAJH, LNCFKPNOAKLPKJGIBMFNENLKDDOJCIDABPFA, LPGFIKBALJOOKJAKCAFOKEMELKGKEDHJMPAH,
+            NMGIANGBINPBDINAOHILBJFEBLICBGIJIFJH, OKFNGFKMCOHCEELOMDMNPKBDIGFODEAACHEH, PBEHFJJEMFOKCHABAHKLCOKHOFNGCNKBONLF;
+
+        // layout timer, popup forms shown inside the form, the window a drag started from, state flags
+        internal UITimer LDFDDJAOJGBJGPIKOJCCBDGIMNLJCLMGNOOO;
+        internal List<Form> BJMCFNBCBOPGNFMJLJBOGDJJCJENNBFGALGB = new List<Form>();
+        internal object IAHLABPDLLBOJJMJPMMMHAHMHGAMBDFJEIBP;
+        internal bool DEEIJACIIDFIJEHKFCKBEDLNDGOJJABDNEHE, ENHEOFCPFNDHBFPOKNMCEHFOMHDKJIONMDBG, GFPECNJGMHPGMCLFODLCALBPAGONNDBELIFM, SizeChangingTrue;
+
+        /// <summary>
+        /// Closes the pop-up forms shown inside the main form that are still open and empties
+        /// their list.
+        /// </summary>
+        internal void NCDMCFFNHBGEHOHEIIBEMKGFOOOHBMNIFOPN()
+        {
+            foreach (Form popup in BJMCFNBCBOPGNFMJLJBOGDJJCJENNBFGALGB.ToArray())
+            {
+                if (popup.Visible)
+                    popup.Close();
+            }
+            BJMCFNBCBOPGNFMJLJBOGDJJCJENNBFGALGB.Clear();
+        }
+
+        /// <summary>
+        /// A symbol-bar button showing the symbol-bar image imageKey with toolTip, placed in
+        /// layout at column columnIndex of row rowIndex; columnIndex then points at the next cell.
+        /// </summary>
+        internal SymbolBarButton KEMMIJFGGFPODOHAJAJNKHGENOLKKIHIIHLP(TableLayout layout, int rowIndex, ref int columnIndex, int height, int width, string imageKey, string toolTip, EventHandler<EventArgs> click)
+        {
+            SymbolBarButton button = KEMMIJFGGFPODOHAJAJNKHGENOLKKIHIIHLP((Panel)null, height, width, imageKey, toolTip, click);
+            layout.Add(button, columnIndex++, rowIndex);
+            return button;
+        }
+
+        /// <summary>
+        /// The same button, not yet placed: the caller puts it where it belongs.
+        /// </summary>
+        internal SymbolBarButton KEMMIJFGGFPODOHAJAJNKHGENOLKKIHIIHLP(Panel panel, int height, int width, string imageKey, string toolTip, EventHandler<EventArgs> click)
+        {
+            SymbolBarButton button = new SymbolBarButton { Image = ImageAndFontBase.SymbolLeistenImages[imageKey] };
+            button.Height = height;
+            button.Width = width;
+            button.ToolTip = toolTip;
+            button.BackgroundColor = SystemColors.ControlLight;
+            button.KBIONDEFNLELNNMAEKOLFFMHCBLNJCDIHFPL += click;
+            return button;
+        }
+    }
+}

@@ -1,8 +1,0 @@
-namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
-{
-    internal partial class FileController
-    {
-        // The GDX side of the workspace: the open GDX files, their tab strip and the tool tabs.
-        internal ZALTARIA.GdxWorkspace IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP;
-    }
-}
