@@ -10,7 +10,7 @@ namespace EditorViews
 {
     internal partial class EditorCanvas : Drawable
     {
-        internal HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ.CompletionPopup BIHNFDBPCKFCLLFLPBGBBDJHOPHGLEBNMBPN;
+        internal CodeCompletion.CompletionPopup BIHNFDBPCKFCLLFLPBGBBDJHOPHGLEBNMBPN;
 
         private IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab dokument;
         internal bool isReadOnly;

@@ -7,7 +7,7 @@ using Eto.Forms;
 using Eto.Drawing;
 using GmsManager;
 
-namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
+namespace CodeCompletion
 {
     internal partial class SuggestionProvider
     {

@@ -5,7 +5,7 @@ using GmsManager;
 
 
 
-namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
+namespace CodeCompletion
 {
     partial class SuggestionProvider : SourceAnalysis.SourceScanner
     {

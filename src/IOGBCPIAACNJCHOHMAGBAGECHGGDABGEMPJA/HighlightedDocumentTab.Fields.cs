@@ -13,7 +13,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
         /// <summary>Background worker of the full analysis (declarations, comments, foldings).</summary>
         internal AppShell.TimedWorker FELINLCJIPNLJAHACIGMDFHBJDLFJONELAAG;
         /// <summary>Word suggestions of this document.</summary>
-        internal HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ.SuggestionProvider OLBIFPPJDGKJFHCLCFGMHLNJOEHJCPJFLODN;
+        internal CodeCompletion.SuggestionProvider OLBIFPPJDGKJFHCLCFGMHLNJOEHJCPJFLODN;
 
         /// <summary>
         /// A syntax-highlighted document tab; besides the plain tab it owns the background worker

@@ -255,7 +255,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         {
             declaration = null;
             System.Tuple<int, int> position;
-            if (HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ.SuggestionProvider.IDFEOHGHIDENPPAGMMFJFKIJHMPJCLCNNMDD(source.HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF, line, columns[0], out position, out declarations) != KleinerGroesserGleich.Gleich)
+            if (CodeCompletion.SuggestionProvider.IDFEOHGHIDENPPAGMMFJFKIJHMPJCLCNNMDD(source.HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF, line, columns[0], out position, out declarations) != KleinerGroesserGleich.Gleich)
             {
                 return false;
             }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using GmsManager;
 
-namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
+namespace CodeCompletion
 {
     partial class SuggestionProvider
     {

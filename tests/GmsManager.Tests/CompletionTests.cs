@@ -15,7 +15,7 @@ namespace GmsManager.Tests
         [Fact]
         public void PopupWithoutAUserChoiceClosesWithoutInserting()
         {
-            var popup = new HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ.CompletionPopup(MainForm(), "model.gms");
+            var popup = new CodeCompletion.CompletionPopup(MainForm(), "model.gms");
             popup.BHPDCMJDICGIECJKLMHMKDKNFPMOFHFIEPOG(new List<string> { "alpha", "beta" });
             Assert.Equal(2, popup.MOHEAOOODMDMECHKIFDNNMFPLKNFKBBKHAFB.Length);
             // No entry was chosen in the list, so the key is handled by closing the pop-up.

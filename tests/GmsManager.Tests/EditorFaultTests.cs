@@ -84,7 +84,7 @@ namespace GmsManager.Tests
 
         static string Text(Doc doc) => Ui(() => doc.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.FPENLHMNEKCDEPILIMLINICNLBGGIFDEKKDO("\n"));
 
-        internal static HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ.CompletionPopup Popup(Doc doc) => Ui(() => ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab)doc).BOOKKLDNNILEGIPBPABOLOIGHMNAJLDJCGPB());
+        internal static CodeCompletion.CompletionPopup Popup(Doc doc) => Ui(() => ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab)doc).BOOKKLDNNILEGIPBPABOLOIGHMNAJLDJCGPB());
 
         // The instant compile's symbols visible at the caret, as completion reads them.
         static bool Offered(Doc doc, string symbol)

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Eto.Forms;
 using GmsManager;
 
-namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
+namespace CodeCompletion
 {
     /// <summary>
     /// Pop-up completion list for a model-file editor: it tracks the typed prefix, inserts the

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using GmsManager;
 
-namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
+namespace CodeCompletion
 {
     internal partial class SuggestionProvider : SourceAnalysis.SourceScanner
     {

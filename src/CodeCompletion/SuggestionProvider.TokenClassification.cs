@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ;
+using CodeCompletion;
 using System.Runtime.CompilerServices;
 using GmsManager;
 using System.Management;
 
 
-namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
+namespace CodeCompletion
 {
     internal partial class SuggestionProvider : SourceAnalysis.SourceScanner
     {

@@ -1,4 +1,4 @@
-namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
+namespace CodeCompletion
 {
     using System.Collections.Generic;
     using System.Linq;

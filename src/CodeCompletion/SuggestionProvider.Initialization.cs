@@ -4,7 +4,7 @@ using System.Linq;
 using GmsManager;
 
 
-namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
+namespace CodeCompletion
 {
     internal partial class SuggestionProvider : SourceAnalysis.SourceScanner
     {

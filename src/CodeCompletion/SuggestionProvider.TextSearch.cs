@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
+namespace CodeCompletion
 {
     internal partial class SuggestionProvider
     {

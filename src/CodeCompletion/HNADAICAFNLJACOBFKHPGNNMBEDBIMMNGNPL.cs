@@ -1,7 +1,7 @@
 using System.Runtime.CompilerServices;
 using Eto.Forms;
 
-namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
+namespace CodeCompletion
 {
     internal partial class CompletionPopup
     {

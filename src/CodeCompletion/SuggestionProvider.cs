@@ -7,7 +7,7 @@ using GmsManager;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
+namespace CodeCompletion
 {
 	internal partial class SuggestionProvider : SourceAnalysis.SourceScanner
 	{

@@ -1,5 +1,5 @@
 using System;
-namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
+namespace CodeCompletion
 {
     using System.Collections.Generic;
     using System.Linq;

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using GmsManager;
 using SourceAnalysis;
 
-namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ 
+namespace CodeCompletion 
 {
 	partial class SuggestionProvider : SourceScanner
 	{
