@@ -53,7 +53,7 @@ namespace AppShell
                 PageBuilding.InstallPageBuilder.ACKDPFMGOAIFFFDKCIEAFBNBOFBBFBNDKNML = (int)(3 * aufloesungsFaktor);
 
                 OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.FormattingTab.ECCCGELFHFBOCAHMGNLBOGPOCKAMOEGDAOJK = (int)(20 * aufloesungsFaktor);
-                HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH.ElementListsHost.NBJAJDFBPBBGKHAOCMENOBDIKMKDJJAEDDFM = (int)(20 * aufloesungsFaktor);
+                SetElementLists.ElementListsHost.NBJAJDFBPBBGKHAOCMENOBDIKMKDJJAEDDFM = (int)(20 * aufloesungsFaktor);
                 ZALTARIA.AddSymbolView.ControlHeight = (int)(16 * aufloesungsFaktor);
                 ZALTARIA.AddSymbolView.RowSpacing = (int)(2 * aufloesungsFaktor);
                 ZALTARIA.AddSymbolView.ColumnSpacing = (int)(3 * aufloesungsFaktor);
@@ -105,11 +105,11 @@ namespace AppShell
                 foreach (ZALTARIA.GdxPage ladeklasse in KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.Values)
                 {
                     ladeklasse.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.OMKGOILIFCOIPONIMJNAAKEKHAHHIEFOOOFO();
-                    HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH.DomainElementList[] elemente = ladeklasse.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC;
+                    SetElementLists.DomainElementList[] elemente = ladeklasse.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC;
 
                     if (elemente != null)
                     {
-                        foreach (HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH.DomainElementList element in elemente)
+                        foreach (SetElementLists.DomainElementList element in elemente)
                         {
                             element.OMKGOILIFCOIPONIMJNAAKEKHAHHIEFOOOFO();
                         }

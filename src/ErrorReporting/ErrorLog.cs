@@ -67,7 +67,7 @@ namespace AppShell
             // logs through the warning path instead of losing the message.
             try
             {
-                ErrorLog.bds(exception, message, (object)((HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH.DomainElementList)context).OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity);
+                ErrorLog.bds(exception, message, (object)((SetElementLists.DomainElementList)context).OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity);
             }
             catch (Exception)
             {
@@ -80,7 +80,7 @@ namespace AppShell
         {
             try
             {
-                ErrorLog.bds(exception, message, (object)((HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH.SetElementGrid)context).OLAFICBOJPMHLGCEHPGPCHNJBGNBPJPONOBH.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity);
+                ErrorLog.bds(exception, message, (object)((SetElementLists.SetElementGrid)context).OLAFICBOJPMHLGCEHPGPCHNJBGNBPJPONOBH.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity);
             }
             catch (Exception)
             {

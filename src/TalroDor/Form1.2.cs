@@ -14,7 +14,7 @@ namespace ZALTARIA
 
         internal MacroWindow MakroFormular;
 
-        internal HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH.ElementListsHost ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL;
+        internal SetElementLists.ElementListsHost ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL;
 
         internal AppShell.FileWatcher BABANGODBNODHAJPGDGEPBBFDBKJKHCCMGAP;
 

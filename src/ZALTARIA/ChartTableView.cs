@@ -228,11 +228,11 @@ namespace ZALTARIA
 				if (item.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC == null) {
 					continue;
 				}
-				HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH.DomainElementList[] entries = item.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC;
+				SetElementLists.DomainElementList[] entries = item.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC;
 				for (int i = 0; i < entries.Length; i++) {
 					// Each entry gets the toolbar height minus a fixed offset, so it follows the
 					// toolbar size.
-					entries[i].KCGPEJJNFEPLPDNGPIPCBGEODCMNAODKKKPL(ToolbarLayout.Height - HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH.ElementListsHost.NBJAJDFBPBBGKHAOCMENOBDIKMKDJJAEDDFM);
+					entries[i].KCGPEJJNFEPLPDNGPIPCBGEODCMNAODKKKPL(ToolbarLayout.Height - SetElementLists.ElementListsHost.NBJAJDFBPBBGKHAOCMENOBDIKMKDJJAEDDFM);
 				}
 				// Only the item whose chart is currently shown in the panel is resized. Hidden
 				// charts keep their old size.

@@ -31,7 +31,7 @@ namespace ZALTARIA {
             MJJGFAJKLHMNEBFINLFBOHBMCPCEIIFDINAN.Elapsed += new EventHandler<EventArgs>(HLCMKHHMKBIPCCOKCOGDHBEJHMKEKFPDEOCH);
             // Ready for the first change on disk.
             PIOJNILNLOMKPKAEMPPJGBPNHPLMIPFCEALM = true;
-            ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL = new HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH.ElementListsHost { view = this };
+            ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL = new SetElementLists.ElementListsHost { view = this };
             // The chart of the symbol shown.
             FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK = new ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.ChartView { OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK = this, DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = owner.Owner };
             // The Sum/Min/Max functions shown start as the settings keep them.

@@ -4,7 +4,7 @@ namespace ZALTARIA {
     using GmsManager;
     using GmsGdx;
     using AppShell;
-    using HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH;
+    using SetElementLists;
     using ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP;
     using OptionToolboxes;
     using PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF;

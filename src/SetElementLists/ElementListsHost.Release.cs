@@ -1,6 +1,6 @@
 using System.Runtime.CompilerServices;
 
-namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
+namespace SetElementLists
 {
     internal partial class ElementListsHost
     {

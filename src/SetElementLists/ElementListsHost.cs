@@ -1,4 +1,4 @@
-namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
+namespace SetElementLists
 {
     /// <summary>
     /// Host of the set-element lists of a GDX view: the GDX file whose elements the lists show,

@@ -3,7 +3,7 @@ using Eto.Forms;
 using Eto.Drawing;
 using GmsManager;
 
-namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
+namespace SetElementLists
 {
     /// <summary>
     /// The one-column row grid of a set-element list: row i shows the element of the owner's item

@@ -5,7 +5,7 @@ using Eto.Forms;
 using Eto.Drawing;
 using GmsManager;
 
-namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
+namespace SetElementLists
 {
     internal partial class DomainElementList
     {

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 
-namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
+namespace SetElementLists
 {
     internal partial class ElementListsHost
     {

@@ -1,6 +1,6 @@
 using Eto.Forms;
 
-namespace HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH
+namespace SetElementLists
 {
     internal partial class DomainElementList
     {
