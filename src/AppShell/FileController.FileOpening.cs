@@ -9,7 +9,7 @@ namespace AppShell
             NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab item;
             string currentExtension;
             NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo runInfo = null;
-            IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab existingTab;
+            TextEditing.DocumentTab existingTab;
 
             if (!System.IO.File.Exists(filePath))
             {

@@ -311,7 +311,7 @@ namespace AppShell
       projectView = LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[projectName];
       // The item list is rebuilt from the saved strings, not reused from the old view.
       if (savedItems != null)
-        projectView.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC = new IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher(false, savedItems);
+        projectView.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC = new TextEditing.ZeilenSpeicher(false, savedItems);
       // The selection is restored before the offset and the other saved values, in the order they
       // were saved.
       projectView.LMJCPOKPPIEGOLFEKCFKLCHNAMCMJACHHGIK = savedSelection;

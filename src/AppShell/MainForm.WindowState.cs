@@ -208,7 +208,7 @@ namespace AppShell
                      in KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ
                     )
                 {
-                    IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab dependency = dependencyEntry.Value;
+                    TextEditing.DocumentTab dependency = dependencyEntry.Value;
 
                     if (dependency.OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF() != null)
                     {

@@ -11,7 +11,7 @@ namespace SourceAnalysis
         /// and quoted text do not count. The walk stops at the end of the previous declaration
         /// and at ersteZeile, where the statement then starts at column 0.
         /// </summary>
-        internal static void LMCDLBLGIGMGGLNBHMCBFNHOAMIPDMLIOOOE(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab editor, GmsManager.CommentsStruct comments, List<GmsManager.CommentPositionenStruct> commentList, int line, int column, Tuple<int, int> vorherigesDeklarationsEnde, int ersteZeile, out int startLine, out int startColumn)
+        internal static void LMCDLBLGIGMGGLNBHMCBFNHOAMIPDMLIOOOE(TextEditing.HighlightedDocumentTab editor, GmsManager.CommentsStruct comments, List<GmsManager.CommentPositionenStruct> commentList, int line, int column, Tuple<int, int> vorherigesDeklarationsEnde, int ersteZeile, out int startLine, out int startColumn)
         {
             ersteZeile = Math.Max(ersteZeile, Math.Max(0, vorherigesDeklarationsEnde.Item1));
             for (int zeile = line; zeile >= ersteZeile; zeile--)

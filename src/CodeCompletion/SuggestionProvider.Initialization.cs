@@ -8,7 +8,7 @@ namespace CodeCompletion
 {
     internal partial class SuggestionProvider : SourceAnalysis.SourceScanner
     {
-        internal int VorschlaegeInitialisieren(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab quelle)
+        internal int VorschlaegeInitialisieren(TextEditing.HighlightedDocumentTab quelle)
         {
             // All three result sets are recreated on every call, so suggestions from a previous
             // keystroke never remain.
@@ -61,7 +61,7 @@ namespace CodeCompletion
             return 1;
         }
 
-        internal int VorbereitenUndInitialisieren(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab quelle)
+        internal int VorbereitenUndInitialisieren(TextEditing.HighlightedDocumentTab quelle)
         {
             // The preparation must run before initialisation, which reads the state it sets.
             OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(quelle);

@@ -44,7 +44,7 @@ namespace CodeCompletion
         private int FGKKIIGAOAHLPJEKNCPPNGCODBGKNDADABIF;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal SuggestionProvider(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab quelle)
+        internal SuggestionProvider(TextEditing.HighlightedDocumentTab quelle)
         {
             EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM = quelle;
             HHAGOEIJHIONHOPFHGMALPAJOKCKKNBPOCEM = new Eto.Forms.UITimer();
@@ -54,7 +54,7 @@ namespace CodeCompletion
         }
 
         /// <summary>Starts a suggestion pass for the editor: state taken over, the check timer started.</summary>
-        internal int EAJMIFPFHLACIGHEPFIMPEIPNMBKOLLFMPCB(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab quelle)
+        internal int EAJMIFPFHLACIGHEPFIMPEIPNMBKOLLFMPCB(TextEditing.HighlightedDocumentTab quelle)
         {
             return VorbereitenUndInitialisieren(quelle);
         }
@@ -63,7 +63,7 @@ namespace CodeCompletion
         /// Continues the pass after a further keystroke: the editor's new state is taken over and
         /// the check timer restarted, so the list follows the text typed since.
         /// </summary>
-        internal void CCMCHNPHFKOGGECGPONEPOJEMKAJKICLAMKC(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab quelle)
+        internal void CCMCHNPHFKOGGECGPONEPOJEMKAJKICLAMKC(TextEditing.HighlightedDocumentTab quelle)
         {
             VorbereitenUndInitialisieren(quelle);
         }

@@ -452,16 +452,16 @@ namespace CodeCompletion
 
             // The first line is used only if the start column lies inside it. Otherwise reading
             // starts with the next line.
-            if (((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher)lz)[lzxDlkEswar].Length > lzpDlkEswar)
+            if (((TextEditing.ZeilenSpeicher)lz)[lzxDlkEswar].Length > lzpDlkEswar)
             {
                 if (lzxDlkEswar == lzSchl)
                 {
-                    zw = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.OCCCOKEIOOKHLCKPMBEINFEBICIHDKAJMJDP(CommentPositionenListe, cClsCol, ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher)lz)[lzxDlkEswar], lzxDlkEswar, lzpDlkEswar, lzpSchl);
+                    zw = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.OCCCOKEIOOKHLCKPMBEINFEBICIHDKAJMJDP(CommentPositionenListe, cClsCol, ((TextEditing.ZeilenSpeicher)lz)[lzxDlkEswar], lzxDlkEswar, lzpDlkEswar, lzpSchl);
                 }
                 else
                 {
                     // Lines are joined with a space so that tokens at line breaks stay separate.
-                    zw = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.OCCCOKEIOOKHLCKPMBEINFEBICIHDKAJMJDP(CommentPositionenListe, cClsCol, ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher)lz)[lzxDlkEswar], lzxDlkEswar, lzpDlkEswar, ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher)lz)[lzxDlkEswar].Length) + ' ';
+                    zw = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.OCCCOKEIOOKHLCKPMBEINFEBICIHDKAJMJDP(CommentPositionenListe, cClsCol, ((TextEditing.ZeilenSpeicher)lz)[lzxDlkEswar], lzxDlkEswar, lzpDlkEswar, ((TextEditing.ZeilenSpeicher)lz)[lzxDlkEswar].Length) + ' ';
                 }
 
                 if (replaceDoubleApos)
@@ -476,16 +476,16 @@ namespace CodeCompletion
 
             // An end line beyond the text is clamped to the last line, and reading then runs to
             // its full length.
-            if (lzSchl >= ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher)lz).Count)
+            if (lzSchl >= ((TextEditing.ZeilenSpeicher)lz).Count)
             {
-                lzSchl = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher)lz).Count - 1;
-                lzpSchl = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher)lz)[lzSchl].Length;
+                lzSchl = ((TextEditing.ZeilenSpeicher)lz).Count - 1;
+                lzpSchl = ((TextEditing.ZeilenSpeicher)lz)[lzSchl].Length;
             }
 
             // Middle lines are read in full, from column 0.
             for (int j = lzxDlkEswar + 1; j < lzSchl; j++)
             {
-                zw = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.OCCCOKEIOOKHLCKPMBEINFEBICIHDKAJMJDP(CommentPositionenListe, cClsCol, ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher)lz)[j], j, 0, (((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher)lz)[j].Length)) + ' ';
+                zw = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.OCCCOKEIOOKHLCKPMBEINFEBICIHDKAJMJDP(CommentPositionenListe, cClsCol, ((TextEditing.ZeilenSpeicher)lz)[j], j, 0, (((TextEditing.ZeilenSpeicher)lz)[j].Length)) + ' ';
 
                 if (replaceDoubleApos)
                     ErsetzeStringInhalte(ref zw);
@@ -494,7 +494,7 @@ namespace CodeCompletion
             }
 
             // The last line is read from column 0 up to lzpSchl.
-            zw = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.OCCCOKEIOOKHLCKPMBEINFEBICIHDKAJMJDP(CommentPositionenListe, cClsCol, ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher)lz)[lzSchl], lzSchl, 0, lzpSchl);
+            zw = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.OCCCOKEIOOKHLCKPMBEINFEBICIHDKAJMJDP(CommentPositionenListe, cClsCol, ((TextEditing.ZeilenSpeicher)lz)[lzSchl], lzSchl, 0, lzpSchl);
 
             if (replaceDoubleApos)
                 ErsetzeStringInhalte(ref zw);

@@ -1,4 +1,4 @@
-namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
+namespace TextEditing
 {
     using System;
     

@@ -12,7 +12,7 @@ namespace EditorViews
     {
         internal CodeCompletion.CompletionPopup BIHNFDBPCKFCLLFLPBGBBDJHOPHGLEBNMBPN;
 
-        private IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab dokument;
+        private TextEditing.DocumentTab dokument;
         internal bool isReadOnly;
         internal bool isModified;
         internal bool isDragging;

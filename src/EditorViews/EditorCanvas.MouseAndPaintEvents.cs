@@ -47,7 +47,7 @@ namespace EditorViews
                     JGGEOEJDGEMAIJCLBEJOLOPALGPEGAPCBPOC = false;
                     KINPPJANOMMMKKHGFKAHKKJIIIPJNFFANPHK.Enabled = false;
                     NAIABDPIJPHFGOMADBANMAFNGMAPCBMCHMMC = 0;
-                    IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab editor = MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA();
+                    TextEditing.DocumentTab editor = MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA();
                     Eto.Drawing.Point location = (Eto.Drawing.Point)a.Location;
                     int row = editor.AMGNDFCIPABOKJHGJPIGMJBNEFNEBNNBGMIO(this, MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA().DNPJINGJBNJKEKHMBDAOMDMCOOICDBJCGPEI(location.Y));
                     location = (Eto.Drawing.Point)a.Location;

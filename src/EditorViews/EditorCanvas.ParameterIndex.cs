@@ -10,7 +10,7 @@ namespace EditorViews
         {
             get
             {
-                IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab document = MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA();
+                TextEditing.DocumentTab document = MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA();
                 if (document == null || document.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK >= document.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count)
                     return -1;
                 string line = document.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[document.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK];

@@ -32,7 +32,7 @@ namespace EditorViews
         }
 
         /// <summary>Code folding margin beside the canvas.</summary>
-        internal IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.CodeFoldingMargin KNECLHJOMMEDNABOCLMIKDCACLKNEOKMAHIA;
+        internal TextEditing.CodeFoldingMargin KNECLHJOMMEDNABOCLMIKDCACLKNEOKMAHIA;
         /// <summary>Line number panel beside the canvas.</summary>
         internal JDIPBDCOFCBPNOLNHDBLBJHDJIHNHOOMFNBN.RowNumberPanel OMLPNDJOHLGJLGIDEOLEMADGKHOCMBOPMEAB;
         /// <summary>Set while the selection is dragged as a whole (press inside the selection).</summary>

@@ -75,7 +75,7 @@ namespace EditorViews
         internal PointF KNBMJFELICCNLFFLJKPPBMGOLHFDFOCKAMKK;
         internal PointF EBGIIPNLEOPINICHNGMEGLNBFCNHHEAGIOIP;
 
-        internal EditorCanvas(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab owner)
+        internal EditorCanvas(TextEditing.DocumentTab owner)
         {
             dokument = owner;
             DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = owner.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
@@ -84,7 +84,7 @@ namespace EditorViews
         }
 
         /// <summary>The document tab the canvas belongs to.</summary>
-        internal IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA()
+        internal TextEditing.DocumentTab MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA()
         {
             return dokument;
         }
@@ -116,7 +116,7 @@ namespace EditorViews
             AppShell.ErrorLog.bdt(ex, "Error " + nummer, MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA(), Severity.Normal);
         }
         /// <summary>The lines of the document shown.</summary>
-        internal IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher KBBAHHGCGKBPPLLKPEALBAKLEKAHNGMKECLO()
+        internal TextEditing.ZeilenSpeicher KBBAHHGCGKBPPLLKPEALBAKLEKAHNGMKECLO()
         {
             return dokument.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC;
         }

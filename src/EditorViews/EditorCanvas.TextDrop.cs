@@ -17,7 +17,7 @@ new Eto.Drawing.Point(0, 0));
   Eto.Drawing.Point cursor;
   bool result;
   bool inside;
-  IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.
+  TextEditing.
   DocumentTab.
   UndoRecord undoItem;
   cursor = GmsManager.CursorKlasse.
@@ -95,12 +95,12 @@ blockMode, out startLine, out endLine, out startColumn, out endColumn);
   MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA().
 PNCDMIGAAMBGMOHLJDILBLAEILDIPHDEJLNE =
 new System.Collections.Generic.List<
-IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.
+TextEditing.
 DocumentTab.
 UndoRecord>();
   undoItem = 
 new 
-IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.
+TextEditing.
 DocumentTab.
 UndoRecord(
 );
@@ -130,7 +130,7 @@ out
 result, false);
     undoItem = 
 new 
-IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.
+TextEditing.
 DocumentTab.
 UndoRecord(
 );
@@ -177,7 +177,7 @@ GmsManager.ReplaceType.DragDrop, false, out
 result);
     undoItem = 
 new 
-IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.
+TextEditing.
 DocumentTab.
 UndoRecord(
 );
@@ -235,7 +235,7 @@ caretColumn, true);
   else {
     undoItem = 
 new 
-IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.
+TextEditing.
 DocumentTab.
 UndoRecord(
 );

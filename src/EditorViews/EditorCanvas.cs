@@ -27,7 +27,7 @@ namespace EditorViews {
             PCLNCAPNCBDAPDEKMAAGNFKLBECEGEDEBJNG.Enabled = true;
             // Every entry gets the main font, not just the current one. Parts of an entry that are
             // null are skipped.
-            foreach(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab entry in LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.Values) {
+            foreach(TextEditing.DocumentTab entry in LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.Values) {
                 if(entry.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.BIHNFDBPCKFCLLFLPBGBBDJHOPHGLEBNMBPN != null) {
                     entry.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.BIHNFDBPCKFCLLFLPBGBBDJHOPHGLEBNMBPN.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.Font = GetMainFont();
                 }
@@ -109,7 +109,7 @@ namespace EditorViews {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         [SpecialName]
-        internal IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab GetCurrentEntry() {
+        internal TextEditing.DocumentTab GetCurrentEntry() {
             // The key is checked for null before ContainsKey, because Dictionary.ContainsKey
             // throws on a null key. A missing key, a null key or a missing dictionary all give
             // null.
@@ -125,7 +125,7 @@ namespace EditorViews {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [SpecialName]
-        internal IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.KeyInputProcessor KBEMNJFPKPMBFJAFENMEADIBDNAIDCDAKEOH() {
+        internal TextEditing.KeyInputProcessor KBEMNJFPKPMBFJAFENMEADIBDNAIDCDAKEOH() {
             // Requires a current entry, because GetCurrentEntry returns null when there is none.
             return GetCurrentEntry().NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE;
         }
@@ -379,7 +379,7 @@ namespace EditorViews {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         [SpecialName]
-        internal IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher GetPreviewDocument() {
+        internal TextEditing.ZeilenSpeicher GetPreviewDocument() {
             if(GetCurrentEntry() != null) {
                 return GetCurrentEntry().HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC;
             }

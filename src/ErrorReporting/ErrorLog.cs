@@ -180,7 +180,7 @@ namespace AppShell
         {
             try
             {
-                IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab run = (IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab)context;
+                TextEditing.DocumentTab run = (TextEditing.DocumentTab)context;
                 // Here the branches are exclusive: either the warning path or the normal path
                 // runs, never both.
                 if (run == null
@@ -208,7 +208,7 @@ namespace AppShell
         {
             try
             {
-                IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab run = (IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab)context;
+                TextEditing.DocumentTab run = (TextEditing.DocumentTab)context;
                 if (run == null
                     || run.DJOALOILHANJLOKDGGJOOJAHOLABINLIACNN
                     || !run.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(run.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC)

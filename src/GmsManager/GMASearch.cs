@@ -19,7 +19,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         /// DieErsteSuchWortMarkierungStehtinZeile to the first line after the area the hit covers.
         /// The caller passes its loop index by ref, so the callee may move on to later hits.
         /// </summary>
-        private void SuchKlammerAuswertung(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab GMTB, CommentsStruct AlleZeilenVorkommenVonKommentarenKlasse, ref List<CodeFoldingPositionStruct> CodeFoldingPositionStructList, ref int DieErsteSuchWortMarkierungStehtinZeile, List<LstFileSuchWortStartEndeZeileNummerKlasse> LstFileSuchWortStartEndeZeileNummerListe, ref int SuchWortPositionenListeNummer, ref Boolean DieAktuelleZeileIstEineSuchKlammer)
+        private void SuchKlammerAuswertung(TextEditing.DocumentTab GMTB, CommentsStruct AlleZeilenVorkommenVonKommentarenKlasse, ref List<CodeFoldingPositionStruct> CodeFoldingPositionStructList, ref int DieErsteSuchWortMarkierungStehtinZeile, List<LstFileSuchWortStartEndeZeileNummerKlasse> LstFileSuchWortStartEndeZeileNummerListe, ref int SuchWortPositionenListeNummer, ref Boolean DieAktuelleZeileIstEineSuchKlammer)
         {
             var key = LstFileSuchWortStartEndeZeileNummerListe[SuchWortPositionenListeNummer];
             int Oldendindex = DieErsteSuchWortMarkierungStehtinZeile;
@@ -99,7 +99,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                 return;
             }
 
-            IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab aktuelesErgebnis = LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[Currentfilename];
+            TextEditing.DocumentTab aktuelesErgebnis = LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[Currentfilename];
             Boolean HatteMarkierungen = aktuelesErgebnis.SuchKlammern.Markierungen.Count > 0;
             Boolean DieAktuelleZeileIstEineSuchKlammer = true;
 
@@ -382,7 +382,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                     // Without BPMDLFJEJLMHEOBJDPCCHOMGPLIFAAGGJGOF every occurrence counts. With it, only a result of
                     // GanzSingular counts.
                     Boolean IstTreffer = !BPMDLFJEJLMHEOBJDPCCHOMGPLIFAAGGJGOF;
-                    if (BPMDLFJEJLMHEOBJDPCCHOMGPLIFAAGGJGOF && IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab.AOALAOMOCKCMEIAICPFNMLANECAKBOMJJCDO(curElemntInputString, curElemnInputbuffer, TheKeyelemntlength, false) == GanzesWortTrueEnum.GanzSingular)
+                    if (BPMDLFJEJLMHEOBJDPCCHOMGPLIFAAGGJGOF && TextEditing.DocumentTab.AOALAOMOCKCMEIAICPFNMLANECAKBOMJJCDO(curElemntInputString, curElemnInputbuffer, TheKeyelemntlength, false) == GanzesWortTrueEnum.GanzSingular)
                     {
                         IstTreffer = true;
                     }

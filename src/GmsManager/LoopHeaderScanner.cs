@@ -85,7 +85,7 @@ namespace SourceAnalysis
       return _loopInformationenStruct;
     }
 
-    internal LoopInformationenStruct       CCPIECIMCDJLJDCBEFIIDOLHMJFOAPCCJEJJ(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab doccursor, int cursorLine, int cursorPos)
+    internal LoopInformationenStruct       CCPIECIMCDJLJDCBEFIIDOLHMJFOAPCCJEJJ(TextEditing.HighlightedDocumentTab doccursor, int cursorLine, int cursorPos)
     {
         HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC = doccursor.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC;
         DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO = doccursor.OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF().DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO;

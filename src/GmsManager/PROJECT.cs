@@ -16,7 +16,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         /// </summary>
         /// <param name="codeFile"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ReplaceNextInFile(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab codeFile)
+        private void ReplaceNextInFile(TextEditing.DocumentTab codeFile)
         {
             string fullFileName;
             int selStartLine, selEndLine, selStartColumn, selEndColumn;
@@ -93,10 +93,10 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                                 // The list is recreated empty and receives a default entry before
                                 // the replace call, and it is passed on after the replace, so the
                                 // call order matters.
-                                codeFile.PNCDMIGAAMBGMOHLJDILBLAEILDIPHDEJLNE = new List<IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab.UndoRecord>();
+                                codeFile.PNCDMIGAAMBGMOHLJDILBLAEILDIPHDEJLNE = new List<TextEditing.DocumentTab.UndoRecord>();
                                 codeFile.ECFMMDFDKDPHIDCOOAFFHJOKPFFMNLNKPKBO = false;
                                 codeFile.KGHELKCNLNHDGPPGJBGPIIHGCPGJGGOBOLIN(false);
-                                codeFile.PNCDMIGAAMBGMOHLJDILBLAEILDIPHDEJLNE.Add(default(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab.UndoRecord));
+                                codeFile.PNCDMIGAAMBGMOHLJDILBLAEILDIPHDEJLNE.Add(default(TextEditing.DocumentTab.UndoRecord));
                                 codeFile.MNBKKJCFPADAKEHKBGCPKGNDGOCDHPKMNMCB(ALFGGOKKEJPPCGDFIEEKOLOBNEPKLBDEHJLP.Text, selStartLine, selEndLine, selStartColumn, selEndColumn, false, false, GmsManager.ReplaceType.ReplaceNext, false, out isReplaced, false);
                                 codeFile.LMJCPOKPPIEGOLFEKCFKLCHNAMCMJACHHGIK.BDCLLHJJANBCIDKFHGPDLBIJHICDCGOPKMEK(codeFile.PNCDMIGAAMBGMOHLJDILBLAEILDIPHDEJLNE, true);
                                 codeFile.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.PCLNCAPNCBDAPDEKMAAGNFKLBECEGEDEBJNG.Enabled = true;

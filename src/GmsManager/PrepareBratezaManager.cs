@@ -8,7 +8,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 {
     internal partial class Workspace
     {
-        internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab OHMGCALJOKKLJFKFLJMDHLOPIONODEMPEBHN(string NameNeu, string Path, Color ColoriereFarbe, string ZeilenNr1, string ZeilenNr2, string ZeilenNr3, bool Loeschen, IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab RunEntry, ErrorType ErrorFilterTyp, bool DoReplacement)
+        internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab OHMGCALJOKKLJFKFLJMDHLOPIONODEMPEBHN(string NameNeu, string Path, Color ColoriereFarbe, string ZeilenNr1, string ZeilenNr2, string ZeilenNr3, bool Loeschen, TextEditing.DocumentTab RunEntry, ErrorType ErrorFilterTyp, bool DoReplacement)
         {
             NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab NeuText;
             NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo Vorlage;
@@ -41,7 +41,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
             return NeuText;
         }
 
-        private void ReadCommentFlags(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher file, bool evaluate, ref CommentsStruct commentSigns)
+        private void ReadCommentFlags(TextEditing.ZeilenSpeicher file, bool evaluate, ref CommentsStruct commentSigns)
         {
             bool inText = false;
 
@@ -126,7 +126,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
         /// sign still unset falls back to a consensus of the already open files' settings, or to
         /// the global defaults in AGDLateCommentCharacter.
         /// </summary>
-        private void BBFPILKKKHFNNIOHANEGLLEIGLBDIEBGPHDF(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher file, ref CommentsStruct commentSigns, List<CommentsStruct> VorhandeneComments)
+        private void BBFPILKKKHFNNIOHANEGLLEIGLBDIEBGPHDF(TextEditing.ZeilenSpeicher file, ref CommentsStruct commentSigns, List<CommentsStruct> VorhandeneComments)
         {
             char cfirstplace = AGDLateCommentCharacter.CommentFirstPlaceChar;
             string ceol = AGDLateCommentCharacter.CommentEOLString;
@@ -261,7 +261,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
         internal void TriggerRefreshOfCurrentText()
         {
             NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab currentText;
-            IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab runEntry;
+            TextEditing.DocumentTab runEntry;
 
             if (JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL == null)
                 return;

@@ -213,7 +213,7 @@ namespace CodeCompletion
         /// Copies the editor's text, selection, cursor position, language data and lines into this
         /// form. It must run before CheckText, which reads them.
         /// </summary>
-        internal void OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab auswahl)
+        internal void OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(TextEditing.HighlightedDocumentTab auswahl)
         {
             EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM = auswahl;
             JPLBLMLEKHGOLLCDIOCLDMJIEEIHBNLGHPHJ = auswahl.JPLBLMLEKHGOLLCDIOCLDMJIEEIHBNLGHPHJ;
@@ -225,7 +225,7 @@ namespace CodeCompletion
             HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC = EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC;
         }
 
-        internal void WortVorschlageHolen(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab auswahl)
+        internal void WortVorschlageHolen(TextEditing.HighlightedDocumentTab auswahl)
         {
             OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(auswahl);
             // Enabling this timer is what lets the next Tick call CheckText. CheckText disables it

@@ -7,7 +7,7 @@ namespace GmsPrepare
 {
 	internal partial class StatusPanel : Panel
 	{
-		internal IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab editor;
+		internal TextEditing.DocumentTab editor;
 
 		internal AppShell.TextLabel GNGCFKEMDJGFMGCJMFFGPMJJBIDNILIHKFKC;
 

@@ -85,7 +85,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 
         /// <summary>Line starts of the editor's line store or of a list of lines.</summary>
         internal static List<int> IGCJHEGLJKNIOAEICPDPCCLKAKPLFOFOFCAD(object zeilen, int start)
-            => zeilen is IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher speicher
+            => zeilen is TextEditing.ZeilenSpeicher speicher
                 ? LibFunctions.BerechneAnzahlZeichenKumuliert(speicher, start)
                 : LibFunctions.BerechneAnzahlZeichenKumuliert(zeilen as List<string> ?? new List<string>((IEnumerable<string>)zeilen), start);
 

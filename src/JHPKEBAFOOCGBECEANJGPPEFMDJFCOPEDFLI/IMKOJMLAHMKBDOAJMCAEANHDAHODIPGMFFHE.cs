@@ -72,7 +72,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 
 		internal Dictionary<string, NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo> ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC;
 
-		internal Dictionary<string, IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab> HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ;
+		internal Dictionary<string, TextEditing.DocumentTab> HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ;
 
 		internal AppShell.FileController KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
 
@@ -169,7 +169,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 					{
 						// Every file view is switched off and its counter set to 0 first, so that
 						// further down only the selected file's view is switched back on.
-						foreach (IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab _clsInfSV in HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.Values)
+						foreach (TextEditing.DocumentTab _clsInfSV in HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.Values)
 						{
 							_clsInfSV.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.EIEFLAMKCEDGJPKGDFFNFPAGJEMONLAEFKHI.Enabled = false;
 							_clsInfSV.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.ELKKCGPLHMBCNEIELEOGMAPDGIICAEKEJPHO.Enabled = false;
@@ -268,7 +268,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 		internal void GNFJCICFNONFGEPEHIHMCIHFABCJIAKOIJME(object sender, EventArgs e)
 		{
 			// This stays null unless the selected path has a view.
-			IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab selectedView=default(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab);
+			TextEditing.DocumentTab selectedView=default(TextEditing.DocumentTab);
 			try
 			{
 				if (JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() != null)

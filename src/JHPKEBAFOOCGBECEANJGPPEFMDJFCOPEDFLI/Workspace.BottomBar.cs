@@ -56,7 +56,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
                 v.OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF().CHHNEKGNILMBCMJMEPNCLIPGLBCDDEJEIELB();
             }
             v.MAMPNADBPLLPIAEPLCLMMCCOGPBKNHIECDNJ = new List<List<KlammerPositionUndEbeneStruct>>();
-            List<IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab.UndoRecord>
+            List<TextEditing.DocumentTab.UndoRecord>
               TabellenInfomation = v.LMJCPOKPPIEGOLFEKCFKLCHNAMCMJACHHGIK.GJOKBLLDDLGCKMKDIOJJDOCMJDJDPNIDGIPH;
             v.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Focus();
             if (TabellenInfomation != null && TabellenInfomation.Count > 0
@@ -90,7 +90,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
                 entry.OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF().CHHNEKGNILMBCMJMEPNCLIPGLBCDDEJEIELB();
             }
             entry.MAMPNADBPLLPIAEPLCLMMCCOGPBKNHIECDNJ = new List<List<KlammerPositionUndEbeneStruct>>();
-            List<IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab.UndoRecord>
+            List<TextEditing.DocumentTab.UndoRecord>
               tableInfos = entry.LMJCPOKPPIEGOLFEKCFKLCHNAMCMJACHHGIK.GJOKBLLDDLGCKMKDIOJJDOCMJDJDPNIDGIPH;
             entry.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Focus();
             if (tableInfos != null && tableInfos.Count > 0

@@ -78,7 +78,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 		{
 			internal bb pl;
 
-			internal IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab DateiInhalt;
+			internal TextEditing.DocumentTab DateiInhalt;
 
 			/// <summary>The shown file's editor does not redraw while its controls are placed.</summary>
 			internal void pm()

@@ -9,7 +9,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 		internal Workspace()
 		{
 			ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC = new System.Collections.Generic.Dictionary<string, NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo>((System.Collections.Generic.IEqualityComparer<string>)GmsManager.Base.stringComparer);
-			HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ = new System.Collections.Generic.Dictionary<string, IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab>((System.Collections.Generic.IEqualityComparer<string>)GmsManager.Base.stringComparer);
+			HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ = new System.Collections.Generic.Dictionary<string, TextEditing.DocumentTab>((System.Collections.Generic.IEqualityComparer<string>)GmsManager.Base.stringComparer);
 			MDLOGDBLKDKGPOPJIIKDFJLDLODKPMNCMAIM = new System.Collections.Generic.List<NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo>();
 			HIPLIHCOOCEOMCJFMOEODMAINBOEMPOADPOK = new Eto.Forms.UITimer();
 			HIPLIHCOOCEOMCJFMOEODMAINBOEMPOADPOK.Elapsed += RefreshTimer_Tick;

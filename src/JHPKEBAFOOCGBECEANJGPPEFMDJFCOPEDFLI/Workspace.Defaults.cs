@@ -9,7 +9,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 		private static readonly GmsManager.CommentsStruct AGDLateCommentCharacter = new GmsManager.CommentsStruct('*', false, "!!", false, "/*", "*/", "Region", "EndRegion");
 
 		/// <summary>The file view of the tab selected in the file tab strip; null when none is.</summary>
-		internal IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab ActiveEditor
+		internal TextEditing.DocumentTab ActiveEditor
 		{
 			get
 			{

@@ -168,7 +168,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         internal void OHLMHNOEHGMFNLDABGCINIGLDIIHKFNBIHIE(object sender, EventArgs args)
         {
-            IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab view = null;
+            TextEditing.DocumentTab view = null;
             Int32 value = default(Int32);
             try
             {
@@ -196,7 +196,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         internal void GKFECPELEILIBAPCPLLNNOIKBHIJNKHDOBAD(object sender, EventArgs args)
         {
-            IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab view = null;
+            TextEditing.DocumentTab view = null;
             Int32 value = default(Int32);
             try
             {

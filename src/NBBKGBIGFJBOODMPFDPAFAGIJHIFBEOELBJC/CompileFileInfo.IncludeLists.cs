@@ -78,7 +78,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         internal Eto.Forms.UITimer IAHEPKIEBOPHEAEDDACKPKIBIDKNBOAJEFCN => EEIEENFGHJKFPDCMAPFHDEIBLMBDFAMANLGL;
         internal Dictionary<string, List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse>> IEMLGAOEMOBABNGAIBDDIIOPGMCBCEANHPPJ { get => errorsByFile; set => errorsByFile = value; }
         internal List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse> OAINMDHEJGDNJJLPPNIHMDCGEICAMBDFNMBG { get => errorListCopy; set => errorListCopy = value; }
-        internal void NIFNDAHEFCBDBMLPAELGDAJIKLGGKIAHAGGL(string dateiName1, IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher lst) => AdjustErrorPositionsOfFile(dateiName1, lst);
+        internal void NIFNDAHEFCBDBMLPAELGDAJIKLGGKIAHAGGL(string dateiName1, TextEditing.ZeilenSpeicher lst) => AdjustErrorPositionsOfFile(dateiName1, lst);
 
         /// <summary>
         /// A base file of the project: file is its full path, motherUnit the unit name the project

@@ -197,7 +197,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         /// loop, so the file's later errors stay unadjusted.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void AdjustErrorPositionsOfFile(string dateiName1, IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher lst)
+        internal void AdjustErrorPositionsOfFile(string dateiName1, TextEditing.ZeilenSpeicher lst)
         {
             List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse> indexErrorList;
             if (errorsByFile == null) { return; }
@@ -418,7 +418,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                 previousErrors = new List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse>();
                 newErrors = new List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse>();
             }
-            if (!IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab.PIDHKMFFLPDGOHDIMOBHONFNPEJDNGMHLBEF(fileName, out printOutputs))
+            if (!TextEditing.DocumentTab.PIDHKMFFLPDGOHDIMOBHONFNPEJDNGMHLBEF(fileName, out printOutputs))
             {
                 // When the file cannot be read, AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL stays empty as LoadErrors left it.
                 owner.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.MHHMMLMMELOPPBOGEHPBJAKOPODDBIIJFNGI();
@@ -902,7 +902,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         /// does, any earlier warning is reset to None.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void CheckAbsolutePathsInFile(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab a)
+        private void CheckAbsolutePathsInFile(TextEditing.DocumentTab a)
         {
             if (!owner.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(a.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC)) return;
             if (owner.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[a.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC].KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD != KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD) return;
@@ -933,7 +933,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         {
             // Runs only when GmsManager.Base.FileSystem is 0.
             if (GmsManager.Base.FileSystem != 0) { return; }
-            foreach (IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab a in owner.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.Values) { CheckAbsolutePathsInFile(a); }
+            foreach (TextEditing.DocumentTab a in owner.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.Values) { CheckAbsolutePathsInFile(a); }
         }
 
         /// <summary>
@@ -984,7 +984,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                 LoadErrors(fileName, CorrectErrorBool, ADAJKADFCOHJKCFJMLDKHEECIPAGMCBMCHLK);
                 if (owner.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD))
                 {
-                    IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab ctime = null;
+                    TextEditing.DocumentTab ctime = null;
                     ctime = owner.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD];
                     // Positions are adjusted here only on a first pass; ShowCompilationResult
                     // adjusts after its own correction pass.
@@ -1144,8 +1144,8 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         private void ShowCompilationResult()
         {
             string a = "";
-            IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab c = null;
-            IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab e;
+            TextEditing.DocumentTab c = null;
+            TextEditing.DocumentTab e;
             if (owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() != null
                 && owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP != null
                 && owner.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD == KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD)

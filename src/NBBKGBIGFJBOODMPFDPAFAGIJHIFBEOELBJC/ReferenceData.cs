@@ -1,7 +1,7 @@
 using AppShell;
 using System;
 using GmsManager;
-using IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA;
+using TextEditing;
 using System.ComponentModel;
 using System.Collections.Generic;
 using Eto.Forms;

@@ -79,7 +79,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM {
 		{
 			string TempExtension;
 			int Index;
-			IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab TempHost;
+			TextEditing.DocumentTab TempHost;
 			GmsManager.LstFileFehlerStartEndeZeileNummerKlasse Eintrag;
 			int Zeile;
 

@@ -586,7 +586,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
                 num7++;
             }
             path = text.Substring(num7, num6 - num7);
-            bool flag7 = !IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab.CKHIAILAPHGNNJEHLBDMGFMLOOHAHJKEIIIE(path);
+            bool flag7 = !TextEditing.DocumentTab.CKHIAILAPHGNNJEHLBDMGFMLOOHAHJKEIIIE(path);
             if (flag7)
             {
                 return false;
@@ -736,7 +736,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
                     {
                         return;
                     }
-                    IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab editor = this.mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[path];
+                    TextEditing.DocumentTab editor = this.mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[path];
                     editor.LNHJLNMPLOMCHPKAKLCPELMMAEINFMBPPNJL(line - 1, column - 1, 0, null, true, false, true);
                     editor.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Focus();
                     e.Handled = true;
@@ -781,7 +781,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
                 {
                     return;
                 }
-                IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab editor2 = this.mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[path];
+                TextEditing.DocumentTab editor2 = this.mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[path];
                 bool flag11 = editor2.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count > line && line > -1;
                 if (flag11)
                 {

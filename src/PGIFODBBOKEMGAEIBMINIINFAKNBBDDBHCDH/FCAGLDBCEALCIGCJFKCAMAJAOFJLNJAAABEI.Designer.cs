@@ -7,7 +7,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
     internal partial class SearchBar : GmsManager.Base
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void FindBlockBounds(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab file, GmsManager.CommentsStruct comments, ref List<GmsManager.CodeFoldingPositionStruct> foldings, int line, int[] positions, ref int currentLine, ref int blockStart, out int blockEnd, ref bool finished) {
+        private void FindBlockBounds(TextEditing.DocumentTab file, GmsManager.CommentsStruct comments, ref List<GmsManager.CodeFoldingPositionStruct> foldings, int line, int[] positions, ref int currentLine, ref int blockStart, out int blockEnd, ref bool finished) {
             if (!file.FCFPPNHDCDNFOPOGKBFJPHMCOMCIFCLAKIEC || file.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count > file.MGHMMMKIHFLHGDFKFNICEBOMKLMHOBLDLJIM)
             {
                 blockStart = line;
@@ -38,7 +38,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void AddElementFolding(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab file, ref List<GmsManager.CodeFoldingPositionStruct> foldings, int elementsStart, int endLine, ref int currentLine) {
+        private void AddElementFolding(TextEditing.DocumentTab file, ref List<GmsManager.CodeFoldingPositionStruct> foldings, int elementsStart, int endLine, ref int currentLine) {
             if (endLine <= currentLine)
             {
                 return;
@@ -62,7 +62,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void AddFolding(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab file, ref List<GmsManager.CodeFoldingPositionStruct> foldings, int endLine, ref int currentLine, GmsManager.CodeFoldingType foldingType) {
+        private void AddFolding(TextEditing.DocumentTab file, ref List<GmsManager.CodeFoldingPositionStruct> foldings, int endLine, ref int currentLine, GmsManager.CodeFoldingType foldingType) {
             if (endLine <= currentLine)
             {
                 return;
@@ -86,7 +86,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private bool TryFindBlockAtMarker(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab file, GmsManager.CommentsStruct comments, ref List<GmsManager.CodeFoldingPositionStruct> foldings, ref int currentLine, GmsManager.LstFileSuchWortStartEndeZeileNummerKlasse searchHit, ref int blockStart, ref int blockEnd, ref bool finished) {
+        private bool TryFindBlockAtMarker(TextEditing.DocumentTab file, GmsManager.CommentsStruct comments, ref List<GmsManager.CodeFoldingPositionStruct> foldings, ref int currentLine, GmsManager.LstFileSuchWortStartEndeZeileNummerKlasse searchHit, ref int blockStart, ref int blockEnd, ref bool finished) {
             int line = searchHit.SuchWortZeile;
             int[] positions = searchHit.SuchWortPositionenStart.ToArray();
 
@@ -132,7 +132,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void AdvanceToSearchLine(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab file, int elementsStart, ref List<GmsManager.CodeFoldingPositionStruct> foldings, ref int currentLine, GmsManager.LstFileSuchWortStartEndeZeileNummerKlasse searchHit) {
+        private void AdvanceToSearchLine(TextEditing.DocumentTab file, int elementsStart, ref List<GmsManager.CodeFoldingPositionStruct> foldings, ref int currentLine, GmsManager.LstFileSuchWortStartEndeZeileNummerKlasse searchHit) {
             if (currentLine + 1 < searchHit.SuchWortZeile)
             {
                 AddElementFolding(file, ref foldings, elementsStart, searchHit.SuchWortZeile, ref currentLine);
@@ -142,7 +142,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ProcessDeclaration(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab file, GmsManager.CommentsStruct comments, ref List<GmsManager.CodeFoldingPositionStruct> foldings, ref int currentLine, List<GmsManager.LstFileSuchWortStartEndeZeileNummerKlasse> LstFileSuchWortStartEndeZeileNummerListe, GmsManager.DeklarationsSystemNameUndDeklarationenStruct systemDeclaration, GmsManager.DeklarationsInformationenStruct declaration, ref int hitIndex, ref bool finished) {
+        private void ProcessDeclaration(TextEditing.DocumentTab file, GmsManager.CommentsStruct comments, ref List<GmsManager.CodeFoldingPositionStruct> foldings, ref int currentLine, List<GmsManager.LstFileSuchWortStartEndeZeileNummerKlasse> LstFileSuchWortStartEndeZeileNummerListe, GmsManager.DeklarationsSystemNameUndDeklarationenStruct systemDeclaration, GmsManager.DeklarationsInformationenStruct declaration, ref int hitIndex, ref bool finished) {
             int declarationLine = systemDeclaration.ZeileSystemNameAbs + declaration.ZeileDeklarationsSymbolRel;
 
             if (currentLine + 1 < declarationLine)
@@ -231,7 +231,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private int FindMarkerLine(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab file, GmsManager.LstFileSuchWortStartEndeZeileNummerKlasse searchHit, ref int[] positions) {
+        private int FindMarkerLine(TextEditing.DocumentTab file, GmsManager.LstFileSuchWortStartEndeZeileNummerKlasse searchHit, ref int[] positions) {
             if ((searchHit.AdditionalInformation == null || file.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.NNIBHDJEGOLPBHONJBODNNCDBGHCGEGNPGMG().LLNLJPFPMENKKBBCMPFEAEPPPCKBHEAJHAEB == null)
                 || searchHit.SuchWortZeile >= file.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count)
             {
@@ -267,7 +267,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ProcessSystemDeclarations(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab file, GmsManager.CommentsStruct comments, ref List<GmsManager.CodeFoldingPositionStruct> foldings, ref int currentLine, List<GmsManager.LstFileSuchWortStartEndeZeileNummerKlasse> LstFileSuchWortStartEndeZeileNummerListe, GmsManager.DeklarationsSystemNameUndDeklarationenStruct systemDeclaration, GmsManager.DeklarationsInformationenStruct declaration, ref int hitIndex, ref bool finished) {
+        private void ProcessSystemDeclarations(TextEditing.DocumentTab file, GmsManager.CommentsStruct comments, ref List<GmsManager.CodeFoldingPositionStruct> foldings, ref int currentLine, List<GmsManager.LstFileSuchWortStartEndeZeileNummerKlasse> LstFileSuchWortStartEndeZeileNummerListe, GmsManager.DeklarationsSystemNameUndDeklarationenStruct systemDeclaration, GmsManager.DeklarationsInformationenStruct declaration, ref int hitIndex, ref bool finished) {
             int firstHitIndex = hitIndex;
 
             currentLine--;

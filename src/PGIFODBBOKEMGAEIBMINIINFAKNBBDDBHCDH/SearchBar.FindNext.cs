@@ -19,7 +19,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         /// (-1,-1,-1) when nothing is found.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        Tuple<int, int, int> KFKLKLGFDJMFJLCCCBIOMIBCLPJNPNBOKDNP(ref string SuchtWortVerknuepft, IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab pD, bool bRichtung, bool FromSelectedPos, GaldalorManager.ReplaceType replace_type, List<LstFileSuchWortStartEndeZeileNummerKlasse> LstFileSuchWortStartEndeZeileNummerListeIn, out IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab pDNew, out int iFoundIndex)
+        Tuple<int, int, int> KFKLKLGFDJMFJLCCCBIOMIBCLPJNPNBOKDNP(ref string SuchtWortVerknuepft, TextEditing.DocumentTab pD, bool bRichtung, bool FromSelectedPos, GaldalorManager.ReplaceType replace_type, List<LstFileSuchWortStartEndeZeileNummerKlasse> LstFileSuchWortStartEndeZeileNummerListeIn, out TextEditing.DocumentTab pDNew, out int iFoundIndex)
         {
             iFoundIndex = 0;
 
@@ -193,18 +193,18 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         internal static void LOPBDOKHBBANFEFGKCBGHBBAGBECNDDIDOMO(object dokument, Tuple<int, int, int> ZeileSpalte)
         {
             
-            int? index = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab)dokument).DCFLIKIGKINEBFKMECALDKIICPLPNCJEDKCK().Value;
+            int? index = ((TextEditing.DocumentTab)dokument).DCFLIKIGKINEBFKMECALDKIICPLPNCJEDKCK().Value;
             
             // Without a position index there is nothing to select.
             if (index == null) return;
             
             int PosInText = index.Value;
             
-            ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab)dokument).OHCPBAHKAJAHEEKPIHJFEGICNKMBFONDMJAF(ZeileSpalte.Item1, ZeileSpalte.Item2, ZeileSpalte.Item3, false);
-            ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab)dokument).KCNNNEODNPGEMHHJHEPBKGIACNDIPFMJIJPG(((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab)dokument).FCDHFEOJMBADPKNNEOEMAKEDOKBNNDIPNCFJ() || ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab)dokument).ECFMMDFDKDPHIDCOOAFFHJOKPFFMNLNKPKBO, ref PosInText, true);
+            ((TextEditing.DocumentTab)dokument).OHCPBAHKAJAHEEKPIHJFEGICNKMBFONDMJAF(ZeileSpalte.Item1, ZeileSpalte.Item2, ZeileSpalte.Item3, false);
+            ((TextEditing.DocumentTab)dokument).KCNNNEODNPGEMHHJHEPBKGIACNDIPFMJIJPG(((TextEditing.DocumentTab)dokument).FCDHFEOJMBADPKNNEOEMAKEDOKBNNDIPNCFJ() || ((TextEditing.DocumentTab)dokument).ECFMMDFDKDPHIDCOOAFFHJOKPFFMNLNKPKBO, ref PosInText, true);
             
-            ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab)dokument).DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.PCLNCAPNCBDAPDEKMAAGNFKLBECEGEDEBJNG.Enabled = true;
-            ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab)dokument).DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.EIEFLAMKCEDGJPKGDFFNFPAGJEMONLAEFKHI.Enabled = true;
+            ((TextEditing.DocumentTab)dokument).DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.PCLNCAPNCBDAPDEKMAAGNFKLBECEGEDEBJNG.Enabled = true;
+            ((TextEditing.DocumentTab)dokument).DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.EIEFLAMKCEDGJPKGDFFNFPAGJEMONLAEFKHI.Enabled = true;
         }
 
         /// <summary>
@@ -235,8 +235,8 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         {
             int SuchtZeile = -1;
 
-            IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab pptL = LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL!.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ![gLGBIFMALFBBKPAHHEGLCDFPHPHMKACAGFKG];
-            IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab pptLNeu = default;
+            TextEditing.DocumentTab pptL = LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL!.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ![gLGBIFMALFBBKPAHHEGLCDFPHPHMKACAGFKG];
+            TextEditing.DocumentTab pptLNeu = default;
             
             PBDIJPFBEEJGIPJCFIIGMEFBCPFPMHHKEIEL(LstFileSuchWortStartEndeZeileNummerListeIn, pptL, bRichtung, FromSelectedPos, f, out SuchtZeile, out pptLNeu);
             
@@ -265,8 +265,8 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         private void PKGOBCCPCKAMGLIHPJPDJOLPBPOCGLGNNIDI(string gLGBIFMALFBBKPAHHEGLCDFPHPHMKACAGFKG, List<LstFileSuchWortStartEndeZeileNummerKlasse> LstFileSuchWortStartEndeZeileNummerListeIn, bool bRichtung, bool FromSelectedPos, GaldalorManager.ReplaceType f)
         {
             int iLine = -1;
-            IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab pptL = LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL!.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ![gLGBIFMALFBBKPAHHEGLCDFPHPHMKACAGFKG];
-            IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab pptLNeu;
+            TextEditing.DocumentTab pptL = LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL!.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ![gLGBIFMALFBBKPAHHEGLCDFPHPHMKACAGFKG];
+            TextEditing.DocumentTab pptLNeu;
             
             Tuple<int, int, int> iWortZeile_Offset = KFKLKLGFDJMFJLCCCBIOMIBCLPJNPNBOKDNP(ref gLGBIFMALFBBKPAHHEGLCDFPHPHMKACAGFKG, pptL, bRichtung, FromSelectedPos, f, LstFileSuchWortStartEndeZeileNummerListeIn, out pptLNeu, out iLine);
 
@@ -391,7 +391,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         {
             public string VerknuepfteZeilen;
             public int ZeilenNrMin;
-            public IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher AlleZeilen;
+            public TextEditing.ZeilenSpeicher AlleZeilen;
             public ConcurrentQueue<ConcurrentZeilenNrAndWordStruct> ConcurrentOrUnwantedZeilenNrQueue;
             public bool ForeachCancel;
             public Exception excOut;
@@ -437,7 +437,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                                 // Without the whole-word option every hit counts. With it, only
                                 // hits classed GanzSingular count.
                                 bool bTreffer = !ou.BPMDLFJEJLMHEOBJDPCCHOMGPLIFAAGGJGOF;
-                                if (ou.BPMDLFJEJLMHEOBJDPCCHOMGPLIFAAGGJGOF && IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab.AOALAOMOCKCMEIAICPFNMLANECAKBOMJJCDO(sZeile, iSpalte, iWortLaenge, false) == GanzesWortTrueEnum.GanzSingular)
+                                if (ou.BPMDLFJEJLMHEOBJDPCCHOMGPLIFAAGGJGOF && TextEditing.DocumentTab.AOALAOMOCKCMEIAICPFNMLANECAKBOMJJCDO(sZeile, iSpalte, iWortLaenge, false) == GanzesWortTrueEnum.GanzSingular)
                                     bTreffer = true;
                                 if (bTreffer)
                                 {

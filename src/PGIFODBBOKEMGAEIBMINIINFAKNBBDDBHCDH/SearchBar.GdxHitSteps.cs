@@ -229,7 +229,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         /// Finds the next hit inside the file list and selects it in the editor. foundRow stays -1
         /// and resultEditor stays editor unless a hit is selected.
         /// </summary>
-        private void PBDIJPFBEEJGIPJCFIIGMEFBCPFPMHHKEIEL(System.Collections.Generic.List<GmsManager.LstFileSuchWortStartEndeZeileNummerKlasse> LstFileSuchWortStartEndeZeileNummerListe_, IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab editor, bool forward, bool option, GmsManager.ReplaceType replaceType, out int foundRow, out IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab resultEditor)
+        private void PBDIJPFBEEJGIPJCFIIGMEFBCPFPMHHKEIEL(System.Collections.Generic.List<GmsManager.LstFileSuchWortStartEndeZeileNummerKlasse> LstFileSuchWortStartEndeZeileNummerListe_, TextEditing.DocumentTab editor, bool forward, bool option, GmsManager.ReplaceType replaceType, out int foundRow, out TextEditing.DocumentTab resultEditor)
         {
             foundRow = -1;
             resultEditor = editor;
@@ -294,7 +294,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         /// Returns false and leaves every ref untouched when there is no next file or no editor
         /// after loading.
         /// </summary>
-        private bool NBAOJHIOJKKHEKKGGGODNNCPCHIGGGICLKFA(ref IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab editor, System.Collections.Generic.List<GmsManager.LstFileSuchWortStartEndeZeileNummerKlasse> LstFileSuchWortStartEndeZeileNummerListeIn, ref System.Collections.Generic.List<GmsManager.LstFileSuchWortStartEndeZeileNummerKlasse> fileMatches, ref int matchIndex, ref string fileName, bool forward, ref bool fileChanged)
+        private bool NBAOJHIOJKKHEKKGGGODNNCPCHIGGGICLKFA(ref TextEditing.DocumentTab editor, System.Collections.Generic.List<GmsManager.LstFileSuchWortStartEndeZeileNummerKlasse> LstFileSuchWortStartEndeZeileNummerListeIn, ref System.Collections.Generic.List<GmsManager.LstFileSuchWortStartEndeZeileNummerKlasse> fileMatches, ref int matchIndex, ref string fileName, bool forward, ref bool fileChanged)
         {
             string nextFile = HCDMJOENKIEMJOJLOIOKDJJKNKFJFBGKCKIA(LstFileSuchWortStartEndeZeileNummerListeIn, fileMatches, fileName, forward);
             if (nextFile == null)

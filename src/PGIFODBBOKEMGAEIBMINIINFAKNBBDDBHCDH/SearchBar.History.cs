@@ -160,7 +160,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void MarkSearchResults(ref IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab editor, List<int> SuchergebnisseZeile, List<int> SuchergebnissePositionInZeile, string firstText, string secondText, bool firstOption, bool secondOption, bool thirdOption)
+        internal void MarkSearchResults(ref TextEditing.DocumentTab editor, List<int> SuchergebnisseZeile, List<int> SuchergebnissePositionInZeile, string firstText, string secondText, bool firstOption, bool secondOption, bool thirdOption)
         {
         }
 
@@ -170,7 +170,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         /// focus, otherwise nothing is taken.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private bool TakeSearchTextFromEditor(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab editor)
+        private bool TakeSearchTextFromEditor(TextEditing.DocumentTab editor)
         {
             if (editor.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA().Name != editor.Name)
             {

@@ -118,7 +118,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         /// every worker checks, and only one exception is kept. Both cancellation and an error
         /// return EventError. On any non-none result gefundeneZeilen stays empty.
         /// </summary>
-        GmsManager.ErrorType SucheZeilen(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher AlleZeilen, System.String VerknuepfteZeilen, System.Int32 ZeilenNrMin, List<String> SuchTextListe, out List<GmsManager.ConcurrentZeilenNrAndWordStruct> gefundeneZeilen)
+        GmsManager.ErrorType SucheZeilen(TextEditing.ZeilenSpeicher AlleZeilen, System.String VerknuepfteZeilen, System.Int32 ZeilenNrMin, List<String> SuchTextListe, out List<GmsManager.ConcurrentZeilenNrAndWordStruct> gefundeneZeilen)
         {
             bool ForeachCancel = false;
             bool ForeachError = false;
@@ -199,7 +199,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         /// through ReportProgress. When it stops on cancellation or failure, it sets args.Cancel,
         /// except in the early return inside the loop.
         /// </summary>
-        void JIGOCKPHNLCBBLPPKHPNGDOHAFELEFHJFPIO(ref System.ComponentModel.DoWorkEventArgs args, System.String dateiName, IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher zeilen, System.Int32 fortschritt, System.String[] dateien)
+        void JIGOCKPHNLCBBLPPKHPNGDOHAFELEFHJFPIO(ref System.ComponentModel.DoWorkEventArgs args, System.String dateiName, TextEditing.ZeilenSpeicher zeilen, System.Int32 fortschritt, System.String[] dateien)
         {
             System.Int32 blockGroesse = 10000;//max in einem Thread verarbeitet werden.
             System.Boolean fertig = false;

@@ -25,7 +25,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 
 			try
 			{
-				foreach (IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab fctb_ in LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.Values)
+				foreach (TextEditing.DocumentTab fctb_ in LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.Values)
 				{
 					// Folding marks are cleared on every editor, and the second list is kept only
 					// for editors other than the one the check returns.
@@ -108,7 +108,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 			{
 				foreach (KeyValuePair<string, List<GmsManager.LstFileSuchWortStartEndeZeileNummerKlasse>> kvp in LAKGEIKPHFMFMAJBFOBDPMMICCMGHPOADNAM)
 				{
-					IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher lines = null;
+					TextEditing.ZeilenSpeicher lines = null;
 					bool found = true;
 					if (LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(kvp.Key))
 					{
@@ -118,7 +118,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 					}
 					else if (File.Exists(kvp.Key))
 					{
-						IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab.PIDHKMFFLPDGOHDIMOBHONFNPEJDNGMHLBEF(kvp.Key, out lines);
+						TextEditing.DocumentTab.PIDHKMFFLPDGOHDIMOBHONFNPEJDNGMHLBEF(kvp.Key, out lines);
 					}
 					else
 					{

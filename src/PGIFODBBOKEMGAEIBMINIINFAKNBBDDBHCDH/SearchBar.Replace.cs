@@ -13,7 +13,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
     internal partial class SearchBar : GmsManager.Base
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private ResultTrueFalseError DDBODJOICMEKHKHKOKMBAIDBIAIMEKLOJPKO(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab document, out int line, out int caretPosition)
+        private ResultTrueFalseError DDBODJOICMEKHKHKOKMBAIDBIAIMEKLOJPKO(TextEditing.DocumentTab document, out int line, out int caretPosition)
         {
             // Out values are set first so every early return leaves them defined.
             line = 0;
@@ -43,7 +43,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
             // finds no stale matches.
             LAKGEIKPHFMFMAJBFOBDPMMICCMGHPOADNAM.Remove(document.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC);
 
-            document.PNCDMIGAAMBGMOHLJDILBLAEILDIPHDEJLNE = new List<IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab.UndoRecord>();
+            document.PNCDMIGAAMBGMOHLJDILBLAEILDIPHDEJLNE = new List<TextEditing.DocumentTab.UndoRecord>();
             document.ECFMMDFDKDPHIDCOOAFFHJOKPFFMNLNKPKBO = false;
             document.KGHELKCNLNHDGPPGJBGPIIHGCPGJGGOBOLIN(false);
 
@@ -76,7 +76,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                     int start = match.SuchWortPositionenStart[positionIndex];
                     int end = start + match.SuchTextLaenge[GmsManager.MathBase.Min(positionIndex, match.SuchTextLaenge.Count - 1)];
 
-                    IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab.UndoRecord marker = default(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab.UndoRecord);
+                    TextEditing.DocumentTab.UndoRecord marker = default(TextEditing.DocumentTab.UndoRecord);
                     // One empty marker is added per replaced occurrence, so the marker list count
                     // equals the number of replacements made.
                     marker.HFHMCJKCPDPMCJBMNFAALGKEAPCPFDJNIJIA = "";

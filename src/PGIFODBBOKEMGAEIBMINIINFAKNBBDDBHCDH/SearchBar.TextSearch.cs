@@ -14,7 +14,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
     private void MCNPBDLDHLMKLAGPIBCDEACDAGGBJFMKKEAO(
       ref DoWorkEventArgs workArgs,
       string dateiPfad,
-      IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher zeilen,
+      TextEditing.ZeilenSpeicher zeilen,
       int dateiIndex,
       string[] dateien)
     {
@@ -70,7 +70,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
             // Without whole-word matching, every substring hit counts. With it, a hit is kept only
             // if the checker reports GanzSingular.
             bool gueltig = !this.BPMDLFJEJLMHEOBJDPCCHOMGPLIFAAGGJGOF;
-            if (this.BPMDLFJEJLMHEOBJDPCCHOMGPLIFAAGGJGOF && IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab.AOALAOMOCKCMEIAICPFNMLANECAKBOMJJCDO(zeilenText, spalte, length, false) == GmsManager.GanzesWortTrueEnum.GanzSingular)
+            if (this.BPMDLFJEJLMHEOBJDPCCHOMGPLIFAAGGJGOF && TextEditing.DocumentTab.AOALAOMOCKCMEIAICPFNMLANECAKBOMJJCDO(zeilenText, spalte, length, false) == GmsManager.GanzesWortTrueEnum.GanzSingular)
               gueltig = true;
             if (gueltig)
             {
@@ -162,7 +162,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
             {
               if (this.GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.CancellationPending)
                 break;
-              IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher lstCDKomplett;
+              TextEditing.ZeilenSpeicher lstCDKomplett;
               // Cached content is used only for files that are not .lst. .lst files and files
               // missing from the cache are loaded again.
               if (this.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(folderPathKomplett) && Path.GetExtension(folderPathKomplett).ToLower() != ".lst")
@@ -171,7 +171,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
               }
               else
               {
-                IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab.PIDHKMFFLPDGOHDIMOBHONFNPEJDNGMHLBEF((object) folderPathKomplett, out lstCDKomplett);
+                TextEditing.DocumentTab.PIDHKMFFLPDGOHDIMOBHONFNPEJDNGMHLBEF((object) folderPathKomplett, out lstCDKomplett);
               }
               // Errors while searching one file are swallowed, so the remaining files are still
               // searched.
@@ -265,7 +265,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void JNIKCGEADFFLOIHFPEHNGJGJNNCDCLNIBKFO(
-      IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab dokument)
+      TextEditing.DocumentTab dokument)
     {
       // Stops early when hits exist and the last hit's line comes before this document's line
       // value.

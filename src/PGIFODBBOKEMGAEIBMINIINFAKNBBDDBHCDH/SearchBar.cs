@@ -98,7 +98,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         /// the last ';' found on an earlier line.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private int FindStatementStartLine(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab source, GmsManager.CommentsStruct comments, GmsManager.LstFileSuchWortStartEndeZeileNummerKlasse hit)
+        private int FindStatementStartLine(TextEditing.DocumentTab source, GmsManager.CommentsStruct comments, GmsManager.LstFileSuchWortStartEndeZeileNummerKlasse hit)
         {
             var line = hit.SuchWortZeile;
             // Only the first match position on the hit line is used; the list must have at least
@@ -151,7 +151,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         /// nearest earlier line that has text after comment removal, or 0 if there is none.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private int AFFNHDGLKKMPHCIAGCONEKOCAFPNOFFAAHEL(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab source, GmsManager.CommentsStruct comments, int line, int column)
+        private int AFFNHDGLKKMPHCIAGCONEKOCAFPNOFFAAHEL(TextEditing.DocumentTab source, GmsManager.CommentsStruct comments, int line, int column)
         {
             // A line past the end is clamped to the last line, and the column is moved to its end.
             // An empty source returns 0 before any indexing.
@@ -202,13 +202,13 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         /// at the first position that does not. An empty positions array returns true.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private bool LJCOFAKBEPIMDNCAEAIDADIDKMDANIGBILLP(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab source, GmsManager.CommentsStruct comments, int line, int[] positions)
+        private bool LJCOFAKBEPIMDNCAEAIDADIDKMDANIGBILLP(TextEditing.DocumentTab source, GmsManager.CommentsStruct comments, int line, int[] positions)
         {
             var text = source.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[line];
             for (var index = 0; index < positions.Length; index++)
             {
                 var position = positions[index];
-                var commentIndex = IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.CommentFoldingAnalyzer.HOOPJKGKDGPIBMLBDDHPHKHLKJHHFOANIOEG(source.NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, comments, text, line, position, 0, source.NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO.Count - 1, false);
+                var commentIndex = TextEditing.CommentFoldingAnalyzer.HOOPJKGKDGPIBMLBDDHPHKHLKJHHFOANIOEG(source.NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, comments, text, line, position, 0, source.NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO.Count - 1, false);
                 // An index outside the comment list means no covering comment was found for this
                 // position.
                 if (commentIndex <= -1 || commentIndex >= source.NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO.Count)
@@ -251,7 +251,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         /// null if none covers it. Only columns[0] is used.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private bool DIDJOJOMCLBDBFLBKABJADMLKLIIFGOGLCIH(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab source, int line, int[] columns, out GmsManager.DeklarationsSystemNameUndDeklarationenStruct declarations, out GmsManager.DeklarationsInformationenStruct declaration)
+        private bool DIDJOJOMCLBDBFLBKABJADMLKLIIFGOGLCIH(TextEditing.DocumentTab source, int line, int[] columns, out GmsManager.DeklarationsSystemNameUndDeklarationenStruct declarations, out GmsManager.DeklarationsInformationenStruct declaration)
         {
             declaration = null;
             System.Tuple<int, int> position;

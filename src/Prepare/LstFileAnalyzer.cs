@@ -234,7 +234,7 @@ namespace Prepare
           };
           this.fileNameByLineIndex = new Dictionary<int, string>();
           string[] array;
-          if (!IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab.PIDHKMFFLPDGOHDIMOBHONFNPEJDNGMHLBEF(FileLstLog, out array))
+          if (!TextEditing.DocumentTab.PIDHKMFFLPDGOHDIMOBHONFNPEJDNGMHLBEF(FileLstLog, out array))
             return false;
           this.FileNamePerLine = new string[array.Length];
           for (int i = 0; i < array.Length; ++i)
@@ -270,7 +270,7 @@ namespace Prepare
           try
           {
             string[] array;
-            if (!IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab.PIDHKMFFLPDGOHDIMOBHONFNPEJDNGMHLBEF(FileLstLog, out array))
+            if (!TextEditing.DocumentTab.PIDHKMFFLPDGOHDIMOBHONFNPEJDNGMHLBEF(FileLstLog, out array))
               return;
             // Uses the same resolvedFileNames list as IAFLCKOHKCHNCBDFLLLEMIOBPHGFGPKJPIDG without resetting it, so
             // parent indices only line up if the list starts out holding just its initial entry.

@@ -404,14 +404,14 @@ namespace ProjectPropertyPages
                         case GmsManager.CommandOptionVarType.VarTypeString:
                             if (PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.EIMKJAAFPBEKJIEBFONIAAOFBMEHEENBFBGI.Contains(sKey))
                             {
-                                if (!IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab.CKHIAILAPHGNNJEHLBDMGFMLOOHAHJKEIIIE(sValue))
+                                if (!TextEditing.DocumentTab.CKHIAILAPHGNNJEHLBDMGFMLOOHAHJKEIIIE(sValue))
                                     return "Error: The command line contains the symbol \"" + sKey + "\", which must be an existing directory.\r\nThe directory " + sValue + " contains wrong characters.\r\nPlease change the command line options so that the BRATEZA error list and the include file structure can be updated.";
                                 if (!Directory.Exists(sValue))
                                     return "Error: The command line contains the symbol \"" + sKey + "\", which must be an existing directory.\r\nThe directory " + sValue + " does not exist.\r\nPlease change the command line options so that the BRATEZA error list and the include file structure can be updated.";
                             }
                             else if (PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.LOKCGHPEDAAMIBGBPAFJPHLGALAGHMHJDPLD.Contains(sKey))
                             {
-                                if (!IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab.CKHIAILAPHGNNJEHLBDMGFMLOOHAHJKEIIIE(sValue))
+                                if (!TextEditing.DocumentTab.CKHIAILAPHGNNJEHLBDMGFMLOOHAHJKEIIIE(sValue))
                                     return "Error: The command line contains the symbol \"" + sKey + "\", which must be a valid file name.\r\nThe file name " + sValue + " contains wrong characters.\r\nPlease change the command line options so that the BRATEZA error list and the include file structure can be updated.";
 
                                 // For a bare file name, GetDirectoryName returns "", so no folder
@@ -1010,7 +1010,7 @@ namespace ProjectPropertyPages
                         // Insert Comments in already open source files
                         try
                         {
-                            foreach (IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab source in project.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.Values)
+                            foreach (TextEditing.DocumentTab source in project.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.Values)
                             {
                                 try
                                 {
@@ -1044,7 +1044,7 @@ namespace ProjectPropertyPages
                                             int j = source.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count - 1;
                                             int replaced = 0;
                                             bool dummy;
-                                            new IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.CommentFoldingAnalyzer(mainForm, baseFile.DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, (IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab)source,
+                                            new TextEditing.CommentFoldingAnalyzer(mainForm, baseFile.DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, (TextEditing.HighlightedDocumentTab)source,
                                                 source.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC,
                                                 0, 0, ref replaced, j, j, out j, 0, 0, 0,
                                                 ref source.AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG, ref source.FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI,
@@ -1054,7 +1054,7 @@ namespace ProjectPropertyPages
 
                                             // update line list for the comment check of the editors
                                             if (source.FCFPPNHDCDNFOPOGKBFJPHMCOMCIFCLAKIEC)
-                                                ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab)(object)source).FELINLCJIPNLJAHACIGMDFHBJDLFJONELAAG.JJGOKINIDFPCKFDBMNKMHEPAPEPJHDLOLOKI(new object[] { source.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC, baseFile.DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO });
+                                                ((TextEditing.HighlightedDocumentTab)(object)source).FELINLCJIPNLJAHACIGMDFHBJDLFJONELAAG.JJGOKINIDFPCKFDBMNKMHEPAPEPJHDLOLOKI(new object[] { source.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC, baseFile.DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO });
                                         }
                                     }
                                 }
@@ -1212,7 +1212,7 @@ namespace ProjectPropertyPages
         /// Only the first 50 lines are searched, and the begin line must match case-sensitively at
         /// the start of the line.
         /// </summary>
-        private bool FindHeaderStart(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher lines, out int headerStart)
+        private bool FindHeaderStart(TextEditing.ZeilenSpeicher lines, out int headerStart)
         {
             headerStart = 0;
             int maxLines = Math.Min(lines.Count, 50);
@@ -1260,7 +1260,7 @@ namespace ProjectPropertyPages
         /// taken into the header. headerEnd is -1 when no end marker is found. firstForeignLine is
         /// the first line that is not part of the header.
         /// </summary>
-        private void FindHeaderEnd(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher lines, int headerStart, string frame, out bool endFound, out int headerEnd, out bool foreignFound, out int firstForeignLine)
+        private void FindHeaderEnd(TextEditing.ZeilenSpeicher lines, int headerStart, string frame, out bool endFound, out int headerEnd, out bool foreignFound, out int firstForeignLine)
         {
             endFound = false;
             foreignFound = false;
@@ -1302,8 +1302,8 @@ namespace ProjectPropertyPages
         {
             mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.OEBLEBGNAGNPJKDBFALGELFAAKAIEPGPMNIJ(baseFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, baseFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, baseFile.HPFGDIDKMIAAEAJMHJKGELGABGOFCOABKJAA, baseFile.DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, true, true, false, false, GmsManager.ErrorType.none, true);
 
-            IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab source = project.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[baseFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD];
-            IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher lines = source.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC;
+            TextEditing.DocumentTab source = project.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[baseFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD];
+            TextEditing.ZeilenSpeicher lines = source.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC;
             headerFrame = new string(newCommentChar, 4);
             string oldFrame = new string(oldCommentChar, 4);
             string header = BuildHeader();

@@ -27,7 +27,7 @@ namespace SourceAnalysis
 
         private System.String text;
 
-        internal IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC;
+        internal TextEditing.ZeilenSpeicher HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC;
 
         internal System.String[] SetElements;
 
@@ -215,7 +215,7 @@ namespace SourceAnalysis
             {
                 return (string)line;
             }
-            int index = IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.CommentFoldingAnalyzer.HOOPJKGKDGPIBMLBDDHPHKHLKJHHFOANIOEG(CommentPositionenListe, comments, line, lineNr, 0, 0, CommentPositionenListe.Count - 1, false);
+            int index = TextEditing.CommentFoldingAnalyzer.HOOPJKGKDGPIBMLBDDHPHKHLKJHHFOANIOEG(CommentPositionenListe, comments, line, lineNr, 0, 0, CommentPositionenListe.Count - 1, false);
             // The located entry lies beyond the list or starts below this line, so no comment
             // range covers it.
             if (index >= CommentPositionenListe.Count || CommentPositionenListe[index].ZeilenNrStart > lineNr)
@@ -240,7 +240,7 @@ namespace SourceAnalysis
             {
                 return line;
             }
-            int index = IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.CommentFoldingAnalyzer.HOOPJKGKDGPIBMLBDDHPHKHLKJHHFOANIOEG(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, (object)DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, (object)line, lineNr, 0, 0, NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO.Count - 1, false);
+            int index = TextEditing.CommentFoldingAnalyzer.HOOPJKGKDGPIBMLBDDHPHKHLKJHHFOANIOEG(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, (object)DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, (object)line, lineNr, 0, 0, NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO.Count - 1, false);
             if (index >= NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO.Count || NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO[index].ZeilenNrStart > lineNr)
             {
                 return line;
@@ -249,7 +249,7 @@ namespace SourceAnalysis
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal bool KNHLOAEFEPAKJKOGNFMCINPIGFFEFNDKCJLE(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher lines, System.Collections.Generic.List<System.Collections.Generic.List<System.Int32>> SpecialCharactesJeZeile, System.Int32 firstLine, System.Int32 lastLine, ref System.Int32 lineNr, ref System.Int32 column, out System.Char foundChar, System.Collections.Generic.HashSet<System.Char> SuchChars, System.Char defaultChar)
+        internal bool KNHLOAEFEPAKJKOGNFMCINPIGFFEFNDKCJLE(TextEditing.ZeilenSpeicher lines, System.Collections.Generic.List<System.Collections.Generic.List<System.Int32>> SpecialCharactesJeZeile, System.Int32 firstLine, System.Int32 lastLine, ref System.Int32 lineNr, ref System.Int32 column, out System.Char foundChar, System.Collections.Generic.HashSet<System.Char> SuchChars, System.Char defaultChar)
         {
             foundChar = defaultChar;
             for (int index = lineNr; index >= firstLine; index--)
@@ -270,7 +270,7 @@ namespace SourceAnalysis
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal bool FindNextCharInLines(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher lines, System.Collections.Generic.List<System.Collections.Generic.List<System.Int32>> SpecialCharactesJeZeile, System.Collections.Generic.List<System.Collections.Generic.List<System.Tuple<int, int>>> QuotesPaareJeZeile, ref System.Int32 lineNr, ref System.Int32 column, out System.Char foundChar, System.Collections.Generic.HashSet<System.Char> SuchChars, System.Char defaultChar)
+        internal bool FindNextCharInLines(TextEditing.ZeilenSpeicher lines, System.Collections.Generic.List<System.Collections.Generic.List<System.Int32>> SpecialCharactesJeZeile, System.Collections.Generic.List<System.Collections.Generic.List<System.Tuple<int, int>>> QuotesPaareJeZeile, ref System.Int32 lineNr, ref System.Int32 column, out System.Char foundChar, System.Collections.Generic.HashSet<System.Char> SuchChars, System.Char defaultChar)
         {
             foundChar = defaultChar;
             // The line number is only updated on success, so on failure the caller keeps its

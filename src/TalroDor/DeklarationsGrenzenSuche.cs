@@ -79,7 +79,7 @@ namespace TalroDor
                 }
                 // Only standalone occurrences count, so a reserved word inside a longer identifier
                 // does not end the search.
-                if ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab.AOALAOMOCKCMEIAICPFNMLANECAKBOMJJCDO(text, position, wortLaenge, false) == GaldalorManager.GanzesWortTrueEnum.GanzSingular))
+                if ((TextEditing.DocumentTab.AOALAOMOCKCMEIAICPFNMLANECAKBOMJJCDO(text, position, wortLaenge, false) == GaldalorManager.GanzesWortTrueEnum.GanzSingular))
                 {
                     int einfuegeIndex = FindeEinfuegeIndex(position, gefundeneWoerter);
                     if (((einfuegeIndex >= gefundeneWoerter.Count)))
@@ -98,7 +98,7 @@ namespace TalroDor
         internal static void SucheLetztesReserviertesWort(object zeilen, List<GaldalorManager.CommentPositionenStruct> CommentPositionenListe, object kontext, int startZeile, int zeile, int startSpalte, ref int gefundeneSpalte, out string gefundenesWort)
         {
             gefundenesWort = "";
-            string zeilenText = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher)zeilen)[zeile];
+            string zeilenText = ((TextEditing.ZeilenSpeicher)zeilen)[zeile];
             int kommentarIndex = 0;
             // Comments are removed from the line before searching, so reserved words inside
             // comments are ignored.
@@ -128,7 +128,7 @@ namespace TalroDor
         internal static void SucheErstesReserviertesWort(object zeilen, List<GaldalorManager.CommentPositionenStruct> CommentPositionenListe, object kontext, int zeile, int startZeile, int position, ref int gefundeneSpalte, out string gefundenesWort)
         {
             gefundenesWort = "";
-            string zeilenText = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher)zeilen)[zeile];
+            string zeilenText = ((TextEditing.ZeilenSpeicher)zeilen)[zeile];
             int kommentarIndex = 0;
             zeilenText = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.IPFGJBBNLPNDJIIKOPKCCICFBDLODIOCCCNP(CommentPositionenListe,kontext,ref kommentarIndex,zeilenText,zeile);
             List<Tuple<int, string>> gefundeneWoerter = new List<Tuple<int, string>>();
@@ -185,15 +185,15 @@ namespace TalroDor
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SucheDeklarationsEnde(object daten, object kontext, List<GaldalorManager.CommentPositionenStruct> CommentPositionenListe, int startZeile, int startSpalte, System.Tuple<int, int> NaechsterDeklarationsAnfang, int maxZeile, out int endZeile, out int endSpalte)
         {
-            IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher zeilen = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab)daten).HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC;
-            List<List<Tuple<int, int>>> zeilenBereiche = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab)daten).AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG;
-            List<List<int>> zeilenPositionen = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab)daten).FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI;
+            TextEditing.ZeilenSpeicher zeilen = ((TextEditing.DocumentTab)daten).HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC;
+            List<List<Tuple<int, int>>> zeilenBereiche = ((TextEditing.DocumentTab)daten).AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG;
+            List<List<int>> zeilenPositionen = ((TextEditing.DocumentTab)daten).FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI;
             endSpalte = -1;
             endZeile = startZeile;
             int position = startSpalte;
             // When the flag is off or the text has more lines than the limit, the search is
             // skipped and the whole start line is returned.
-            if ((!((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab)daten).FCFPPNHDCDNFOPOGKBFJPHMCOMCIFCLAKIEC || (zeilen.Count > ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab)daten).MGHMMMKIHFLHGDFKFNICEBOMKLMHOBLDLJIM)))
+            if ((!((TextEditing.DocumentTab)daten).FCFPPNHDCDNFOPOGKBFJPHMCOMCIFCLAKIEC || (zeilen.Count > ((TextEditing.DocumentTab)daten).MGHMMMKIHFLHGDFKFNICEBOMKLMHOBLDLJIM)))
             {
                 if (((endZeile < zeilen.Count)))
                 {
@@ -260,13 +260,13 @@ namespace TalroDor
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SucheDeklarationsAnfang(object daten, object kontext, List<GaldalorManager.CommentPositionenStruct> CommentPositionenListe, int startZeile, int startSpalte, System.Tuple<int, int> VorherigesDeklarationsEnde, int minZeile, out int anfangZeile, out int anfangSpalte)
         {
-            IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher zeilen = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab)daten).HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC;
-            List<List<int>> zeilenPositionen = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab)daten).FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI;
+            TextEditing.ZeilenSpeicher zeilen = ((TextEditing.DocumentTab)daten).HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC;
+            List<List<int>> zeilenPositionen = ((TextEditing.DocumentTab)daten).FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI;
             anfangSpalte = -1;
             anfangZeile = startZeile;
             // Same guard as in SucheDeklarationsEnde; here the start line is returned from column
             // 0.
-            if ((!((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab)daten).FCFPPNHDCDNFOPOGKBFJPHMCOMCIFCLAKIEC || (zeilen.Count > ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab)daten).MGHMMMKIHFLHGDFKFNICEBOMKLMHOBLDLJIM)))
+            if ((!((TextEditing.DocumentTab)daten).FCFPPNHDCDNFOPOGKBFJPHMCOMCIFCLAKIEC || (zeilen.Count > ((TextEditing.DocumentTab)daten).MGHMMMKIHFLHGDFKFNICEBOMKLMHOBLDLJIM)))
             {
                 anfangSpalte = 0;
                 return;

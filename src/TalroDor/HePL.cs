@@ -5,7 +5,7 @@ using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Collections.Concurrent;
 using GmsManager;
-namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
+namespace TextEditing
 {
     #region HePL
     internal partial class DocumentTab

@@ -39,7 +39,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
         internal UITimer MitAuswahltimer;
         internal UITimer Mitfiltertimer;
         internal Dictionary<string, GmsManager.BratezaSymbolVereinfachtStruct> Symbols;
-        internal IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab AktuellesDokument;
+        internal TextEditing.DocumentTab AktuellesDokument;
         internal EditorViews.EditorCanvas AktuellerEditor;
         private bool IstClosed;
         internal bool jetfilternalleLabels;

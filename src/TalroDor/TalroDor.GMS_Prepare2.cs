@@ -213,7 +213,7 @@ namespace EditorViews
             // after the failing one keep their old font.
             try
             {
-                foreach (IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab tab in ((JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace)form).HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.Values)
+                foreach (TextEditing.DocumentTab tab in ((JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace)form).HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.Values)
                 {
                     tab.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Font = MMAPCONDOKGHACLLEAEDDLLEGPEPPKPKHFNA;
                     tab.IOFKMDAIBDHKKELOEFFLEANNFKAHGOBHFKEH.Font = MMAPCONDOKGHACLLEAEDDLLEGPEPPKPKHFNA;

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using gms = GmsManager.Base;
 
 
-namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
+namespace TextEditing {
     internal class EingabeVerarbeiter {
 
         MainForm Besitzer;
@@ -18,11 +18,11 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
         }
 
 
-        IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab
+        TextEditing.HighlightedDocumentTab
                 AktuellesDokument() {
             if (!Besitzer.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.
                     HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(DokumentSchluessel)) { return null; }
-            return (IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab)Besitzer.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.
+            return (TextEditing.HighlightedDocumentTab)Besitzer.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.
                     LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.
                     HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[DokumentSchluessel];
         }

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
+namespace TextEditing {
     internal class ZeilenSpeicher : IDisposable {
 
         internal bool DFFDAMHFGJLHEJPBOEJNKCAGHFJAJMKJPPEP;

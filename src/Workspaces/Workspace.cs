@@ -111,7 +111,7 @@ namespace AppShell {
                         if (!LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(key)) {
                             continue;
                         }
-                        IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab document = LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[key];
+                        TextEditing.DocumentTab document = LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[key];
                         if (document.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC != currentPath
                             && (projectName == null || (document.OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF() != null && document.OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF().KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD == projectName))) {
                             LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.AEEOMFPIPBJPJPNLBKBKAPKNLBNFKLAMIDHG(document.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC, document.OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF(), false);
@@ -160,7 +160,7 @@ namespace AppShell {
                         if (closeType != default(GmsManager.CloseProjectType)) {
                             LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC = new System.Collections.Generic.Dictionary<string, NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo>((System.Collections.Generic.IEqualityComparer<string>)GmsManager.Base.stringComparer);
                         }
-                        LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ = new System.Collections.Generic.Dictionary<string, IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab>((System.Collections.Generic.IEqualityComparer<string>)GmsManager.Base.stringComparer);
+                        LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ = new System.Collections.Generic.Dictionary<string, TextEditing.DocumentTab>((System.Collections.Generic.IEqualityComparer<string>)GmsManager.Base.stringComparer);
                     }
                 }
             }

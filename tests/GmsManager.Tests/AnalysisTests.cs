@@ -28,7 +28,7 @@ namespace GmsManager.Tests
             // The loop builder (NBGLPHFA...) reads its loop variables this way from the bracket it found.
             var scanner = new Scanner
             {
-                HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC = new IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher(false, new System.Collections.Generic.List<string> { "x", "loop((i, j)," }),
+                HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC = new TextEditing.ZeilenSpeicher(false, new System.Collections.Generic.List<string> { "x", "loop((i, j)," }),
                 NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO = new System.Collections.Generic.List<CommentPositionenStruct>(),
                 DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO = new CommentsStruct(),
             };

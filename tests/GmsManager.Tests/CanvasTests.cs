@@ -78,7 +78,7 @@ namespace GmsManager.Tests
         }
 
         // The editor's queue of keys is empty and its worker idle.
-        static void Handled(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab doc)
+        static void Handled(TextEditing.DocumentTab doc)
         {
             var keys = doc.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE;
             bool busy = true;

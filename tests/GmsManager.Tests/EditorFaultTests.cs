@@ -6,7 +6,7 @@ using System.Threading;
 using Eto.Forms;
 using Eto.StandIn;
 using Xunit;
-using Doc = IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab;
+using Doc = TextEditing.DocumentTab;
 
 namespace GmsManager.Tests
 {
@@ -39,7 +39,7 @@ namespace GmsManager.Tests
             Thread.Sleep(300);
             Doc doc = Ui(() => form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[path]);
             // The tab's canvas is laid out and painted, as on screen, once the file is analysed.
-            var analysis = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab)doc).FELINLCJIPNLJAHACIGMDFHBJDLFJONELAAG;
+            var analysis = ((TextEditing.HighlightedDocumentTab)doc).FELINLCJIPNLJAHACIGMDFHBJDLFJONELAAG;
             for (int i = 0; i < 50 && Ui(() => analysis.IsBusy || doc.BJOMEHJPKNCLGDHLPHDPFEGPDGIIHCGJNHON.Count == 0); i++) Thread.Sleep(100);
             var canvas = doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM;
             if (!painted)
@@ -84,7 +84,7 @@ namespace GmsManager.Tests
 
         static string Text(Doc doc) => Ui(() => doc.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.FPENLHMNEKCDEPILIMLINICNLBGGIFDEKKDO("\n"));
 
-        internal static CodeCompletion.CompletionPopup Popup(Doc doc) => Ui(() => ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab)doc).BOOKKLDNNILEGIPBPABOLOIGHMNAJLDJCGPB());
+        internal static CodeCompletion.CompletionPopup Popup(Doc doc) => Ui(() => ((TextEditing.HighlightedDocumentTab)doc).BOOKKLDNNILEGIPBPABOLOIGHMNAJLDJCGPB());
 
         // The instant compile's symbols visible at the caret, as completion reads them.
         static bool Offered(Doc doc, string symbol)
@@ -436,7 +436,7 @@ namespace GmsManager.Tests
         public void TypedDeclarationIsAnalysedAndFiled()
         {
             Doc doc = Open("Set i / a, b /;\nDisplay i;\n");
-            var model = (IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab)doc;
+            var model = (TextEditing.HighlightedDocumentTab)doc;
             Assert.True(Offered(doc, "*"));
             Press(doc, Keys.Control | Keys.End);
             Type(doc, "\nScalar s / 1 /;\n");
@@ -472,7 +472,7 @@ namespace GmsManager.Tests
             string log = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".GMS-Manager", "GMS-Manager.log");
             int before = File.Exists(log) ? File.ReadAllText(log).Length : 0;
             Type(doc, "x");
-            var timer = (gms::Eto.Forms.UITimer)typeof(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.KeyInputProcessor).GetField("_timer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(doc.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE);
+            var timer = (gms::Eto.Forms.UITimer)typeof(TextEditing.KeyInputProcessor).GetField("_timer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(doc.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE);
             Ui(() => timer.HandleTick(EventArgs.Empty));
             string logged = File.Exists(log) ? File.ReadAllText(log).Substring(before) : "";
             Assert.DoesNotContain("Error EA1083", logged);
@@ -484,7 +484,7 @@ namespace GmsManager.Tests
         public void TypedDeclarationWithItsNameAtTheLineEndIsFiled()
         {
             Doc doc = Open("Set i / a, b /;\nDisplay i;\n");
-            var model = (IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab)doc;
+            var model = (TextEditing.HighlightedDocumentTab)doc;
             Assert.True(Offered(doc, "*"));
             Press(doc, Keys.Control | Keys.End);
             Type(doc, "\nScalar s\n/ 1 /;\n");

@@ -46,10 +46,10 @@ namespace GmsManager.Tests
         [Fact]
         public void TypedTextTakesPrintableCharactersTabsAndLineBreaksOnly()
         {
-            Assert.True(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab.NBFEAMLNKLAFHEANLKKBIFAEPBLICLCCBLMD('a'));
-            Assert.True(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab.NBFEAMLNKLAFHEANLKKBIFAEPBLICLCCBLMD('\t'));
-            Assert.True(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab.NBFEAMLNKLAFHEANLKKBIFAEPBLICLCCBLMD('\r'));
-            Assert.False(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab.NBFEAMLNKLAFHEANLKKBIFAEPBLICLCCBLMD((char)27));
+            Assert.True(TextEditing.DocumentTab.NBFEAMLNKLAFHEANLKKBIFAEPBLICLCCBLMD('a'));
+            Assert.True(TextEditing.DocumentTab.NBFEAMLNKLAFHEANLKKBIFAEPBLICLCCBLMD('\t'));
+            Assert.True(TextEditing.DocumentTab.NBFEAMLNKLAFHEANLKKBIFAEPBLICLCCBLMD('\r'));
+            Assert.False(TextEditing.DocumentTab.NBFEAMLNKLAFHEANLKKBIFAEPBLICLCCBLMD((char)27));
         }
 
         [Fact]
@@ -58,7 +58,7 @@ namespace GmsManager.Tests
             GmsManager.Base.TextFileFormatEncoding = System.Text.Encoding.GetEncoding(28591);
             string datei = System.IO.Path.GetTempFileName();
             System.IO.File.WriteAllText(datei, "eins\nzwei\ndrei");
-            var zeilen = new IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher(true, datei);
+            var zeilen = new TextEditing.ZeilenSpeicher(true, datei);
             Assert.Equal(3, zeilen.Count);
             Assert.Equal("zwei", zeilen[1].TrimEnd());
             // The last line has no break; the end of the file closes it.
@@ -114,7 +114,7 @@ namespace GmsManager.Tests
         static string DeclarationsAfterEntersUndone(int enters, string expected)
         {
             var doc = EditorFaultTests.Open("Set i / a /;\nParameter p(i);\n");
-            var model = (IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab)doc;
+            var model = (TextEditing.HighlightedDocumentTab)doc;
             var keys = doc.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE;
             System.Action handled = () => { for (int i = 0; i < 100 && TestPlatform.Application.Invoke(() => keys.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Count > 0 || keys.Worker.IsBusy); i++) System.Threading.Thread.Sleep(10); };
             EditorFaultTests.Press(doc, Keys.Down);

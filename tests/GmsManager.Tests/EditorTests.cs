@@ -4,8 +4,8 @@ using System.Threading;
 using Eto.Forms;
 using Eto.StandIn;
 using Xunit;
-using Doc = IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab;
-using Views = System.Collections.Generic.Dictionary<string, IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab>;
+using Doc = TextEditing.DocumentTab;
+using Views = System.Collections.Generic.Dictionary<string, TextEditing.DocumentTab>;
 
 namespace GmsManager.Tests
 {
@@ -122,9 +122,9 @@ namespace GmsManager.Tests
                 if (!opened)
                     Thread.Sleep(100);
             }
-            Assert.IsType<IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab>(doc);
+            Assert.IsType<TextEditing.HighlightedDocumentTab>(doc);
             Assert.Equal(typeof(Doc), Ui(() => ViewsOf(form)[Path.Combine(dir, "notes.txt")].GetType()));
-            Assert.IsType<IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.OutputDocument>(Ui(() => ViewsOf(form)[Path.Combine(dir, "model.log")]));
+            Assert.IsType<TextEditing.OutputDocument>(Ui(() => ViewsOf(form)[Path.Combine(dir, "model.log")]));
             Assert.Equal("n", Text(Ui(() => ViewsOf(form)[Path.Combine(dir, "notes.txt")])));
         }
 
@@ -167,7 +167,7 @@ namespace GmsManager.Tests
         static EditorViews.EditorCanvas SizeAndPaint(Doc doc)
         {
             // A highlighted file is first analysed in the background.
-            var analysis = (doc as IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab)?.FELINLCJIPNLJAHACIGMDFHBJDLFJONELAAG;
+            var analysis = (doc as TextEditing.HighlightedDocumentTab)?.FELINLCJIPNLJAHACIGMDFHBJDLFJONELAAG;
             for (int i = 0; i < 50 && analysis != null && Ui(() => analysis.IsBusy || doc.BJOMEHJPKNCLGDHLPHDPFEGPDGIIHCGJNHON.Count == 0); i++) Thread.Sleep(100);
             var canvas = doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM;
             Ui(() =>
@@ -223,7 +223,7 @@ namespace GmsManager.Tests
             MainForm();
             Doc doc = OpenModel("Parameter p(i);\np(i) = 1;\n");
             SizeAndPaint(doc);
-            var editor = (IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab)doc;
+            var editor = (TextEditing.HighlightedDocumentTab)doc;
             var brackets = Ui(() =>
             {
                 // The caret on the "(" of the second line.
@@ -260,7 +260,7 @@ namespace GmsManager.Tests
                 files.ControlFolder = Path.GetDirectoryName(NewFile(".txt", ""));
                 Ui(() => files.LoadControlFile());
                 Doc doc = Open(NewFile(".gms", "Set i / a, b /;\n* note\nParameter p(i);\n"));
-                Assert.IsType<IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab>(doc);
+                Assert.IsType<TextEditing.HighlightedDocumentTab>(doc);
                 // Laid out as the tab page sizes it, the upper view prepares its shown lines and
                 // paints.
                 var canvas = SizeAndPaint(doc);
@@ -419,7 +419,7 @@ namespace GmsManager.Tests
         public void CompletionListFollowsEachTypedKey()
         {
             MainForm();
-            var doc = (IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab)OpenModel("\nSet i / a /;\n");
+            var doc = (TextEditing.HighlightedDocumentTab)OpenModel("\nSet i / a /;\n");
             bool saved = BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue;
             BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = true;
             try

@@ -47,7 +47,7 @@ namespace GmsManager.Tests
 
         // The model of text opened and searched for word from the search bar, once the results
         // panel holds hits lines.
-        static IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab OpenAndSearch(AppShell.MainForm main, string text, string word, int hits)
+        static TextEditing.DocumentTab OpenAndSearch(AppShell.MainForm main, string text, string word, int hits)
         {
             string model = OpenModel(main, text);
             var bar = main.OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB;
@@ -60,7 +60,7 @@ namespace GmsManager.Tests
 
         static void PressEnter(ComboBox box) => ((Control.ICallback)((Eto.ICallbackSource)box).Callback).OnKeyDown(box, new KeyEventArgs(Keys.Enter, KeyEventType.KeyDown));
 
-        static string[] Lines(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab doc)
+        static string[] Lines(TextEditing.DocumentTab doc)
             => Enumerable.Range(0, doc.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count).Select(k => doc.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[k]).ToArray();
 
         [Fact]

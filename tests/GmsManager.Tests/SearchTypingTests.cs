@@ -4,7 +4,7 @@ using System.Threading;
 using Eto.Forms;
 using Eto.StandIn;
 using Xunit;
-using Doc = IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab;
+using Doc = TextEditing.DocumentTab;
 
 namespace GmsManager.Tests
 {

@@ -4,7 +4,7 @@ using System.Threading;
 using Eto.Forms;
 using Eto.StandIn;
 using Xunit;
-using Doc = IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab;
+using Doc = TextEditing.HighlightedDocumentTab;
 
 namespace GmsManager.Tests
 {

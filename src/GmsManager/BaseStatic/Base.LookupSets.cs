@@ -78,7 +78,7 @@ namespace GmsManager
         /// </summary>
         internal static GanzesWortTrueEnum GanzesWortTruePositionEnum(string text, int position, int wortLaenge, bool pluralErlaubt)
         {
-            return IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.DocumentTab.PruefeGanzesWort(text, position, wortLaenge, pluralErlaubt);
+            return TextEditing.DocumentTab.PruefeGanzesWort(text, position, wortLaenge, pluralErlaubt);
         }
 
         static Base()

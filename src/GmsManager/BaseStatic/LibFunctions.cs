@@ -104,7 +104,7 @@ namespace GmsManager.BaseStatic
         /// for the newline. Example: lines "ab", "cde", "f" with start 0 give [0, 3, 7]. The result
         /// always has exactly one entry per line.
         /// </summary>
-        internal static List<int> BerechneAnzahlZeichenKumuliert(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher zeilen, int start)
+        internal static List<int> BerechneAnzahlZeichenKumuliert(TextEditing.ZeilenSpeicher zeilen, int start)
         {
             List<int> kumuliert = new List<int>();
             kumuliert.Add(start);
@@ -114,7 +114,7 @@ namespace GmsManager.BaseStatic
         }
 
         /// <summary>
-        /// Same as the IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher overload, for a plain string list.
+        /// Same as the TextEditing.ZeilenSpeicher overload, for a plain string list.
         /// </summary>
         internal static List<int> BerechneAnzahlZeichenKumuliert(List<string> _Zeilen, int start)
         {
@@ -478,7 +478,7 @@ namespace GmsManager.BaseStatic
         /// <summary>
         /// Looks only within line zeilenNr.
         /// </summary>
-        internal static int FindWholeWordBackwards(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher zeilen, string wort, int zeilenNr, int endePosition, ref int gefundenePosition)
+        internal static int FindWholeWordBackwards(TextEditing.ZeilenSpeicher zeilen, string wort, int zeilenNr, int endePosition, ref int gefundenePosition)
         {
             return FindWholeWordBackwards(zeilen[zeilenNr], wort, zeilenNr, endePosition, ref gefundenePosition);
         }
@@ -493,7 +493,7 @@ namespace GmsManager.BaseStatic
         /// document; otherwise the range startZeile..endZeile is used, with endZeile clamped to the
         /// last line. Any exception yields an empty string.
         /// </summary>
-        internal static string GetSearchText(object editor, IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher zeilen, ReservedSuchTyp suchTyp, int startZeile, int endZeile)
+        internal static string GetSearchText(object editor, TextEditing.ZeilenSpeicher zeilen, ReservedSuchTyp suchTyp, int startZeile, int endZeile)
         {
             try
             {
@@ -514,7 +514,7 @@ namespace GmsManager.BaseStatic
         /// Joins the chosen lines, each followed by a newline, and returns them in gefundeneZeilen
         /// too. Indices beyond the line count are skipped.
         /// </summary>
-        internal static string GetSearchText(object editor, IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ZeilenSpeicher zeilen, ReservedSuchTyp suchTyp, int[] zeilenIndizes, out List<string> gefundeneZeilen)
+        internal static string GetSearchText(object editor, TextEditing.ZeilenSpeicher zeilen, ReservedSuchTyp suchTyp, int[] zeilenIndizes, out List<string> gefundeneZeilen)
         {
             gefundeneZeilen = new List<string>();
             try

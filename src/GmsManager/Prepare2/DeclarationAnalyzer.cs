@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using GmsManager;
 using Einstellungen = GmsManager.SteuerungsDateiInformationenStruct;
-using AnalyseUebergabe = IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab;
-using AnalyseDatei = IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab;
+using AnalyseUebergabe = TextEditing.HighlightedDocumentTab;
+using AnalyseDatei = TextEditing.HighlightedDocumentTab;
 
 namespace SourceAnalysis
 {

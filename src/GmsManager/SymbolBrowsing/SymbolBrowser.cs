@@ -15,7 +15,7 @@ namespace CodeCompletion
         internal Form GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE;
         internal Form BJLGFGMMHEIAFBEILHHICLPFNEJHCKAKLAAK;
         internal Drawable FilterContent;
-        internal IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.HighlightedDocumentTab EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM;
+        internal TextEditing.HighlightedDocumentTab EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM;
         private bool IsDisposed;
         internal bool JFJPCJGHJKIFBHEFGOJJAMEIEKANOFCGBDHF;
         internal int SearchLimit;

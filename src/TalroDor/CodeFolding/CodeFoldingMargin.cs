@@ -7,7 +7,7 @@ using System.Drawing.Drawing2D;
 using System.IO;
 using GmsManager;
 
-namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
+namespace TextEditing
 {
     /// <summary>
     /// Margin drawn beside an editor: one fold marker per section and a guide line down its length.

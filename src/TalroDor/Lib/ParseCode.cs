@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using GmsManager;
 using System.Runtime.CompilerServices;
 
-namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA
+namespace TextEditing
 {
     internal partial class DeclarationRecheck : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
     {
