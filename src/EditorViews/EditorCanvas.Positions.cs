@@ -34,7 +34,7 @@ namespace EditorViews
         /// <summary>Code folding margin beside the canvas.</summary>
         internal TextEditing.CodeFoldingMargin KNECLHJOMMEDNABOCLMIKDCACLKNEOKMAHIA;
         /// <summary>Line number panel beside the canvas.</summary>
-        internal JDIPBDCOFCBPNOLNHDBLBJHDJIHNHOOMFNBN.RowNumberPanel OMLPNDJOHLGJLGIDEOLEMADGKHOCMBOPMEAB;
+        internal RowNumbering.RowNumberPanel OMLPNDJOHLGJLGIDEOLEMADGKHOCMBOPMEAB;
         /// <summary>Set while the selection is dragged as a whole (press inside the selection).</summary>
         internal bool AIDJHMIIFKHDOACALLDCODCDLAGKDLLGCHGE;
         /// <summary>Press point of a possible selection drag.</summary>

@@ -1,7 +1,7 @@
 using System.Runtime.CompilerServices;
 using Eto.Forms;
 
-namespace JDIPBDCOFCBPNOLNHDBLBJHDJIHNHOOMFNBN
+namespace RowNumbering
 {
     /// <summary>
     /// The row-number panel beside an editor canvas (shown when row numbers are switched on). It
