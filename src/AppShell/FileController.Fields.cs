@@ -10,7 +10,7 @@ namespace AppShell
     internal partial class FileController
     {
         internal MainForm DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
-        internal JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+        internal WorkspaceCore.Workspace LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
 
         /// <summary> True while the GDX editor is in front. </summary>
         internal bool PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO;

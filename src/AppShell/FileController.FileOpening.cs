@@ -27,7 +27,7 @@ namespace AppShell
             extension = System.IO.Path.GetExtension(filePath).ToUpper();
             if (extension == ".LOG" || extension == ".LST")
             {
-                runInfo = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace.MNOIBGKCFOJMNAKGMKJFGIDJOHNLFKDPKJMB(LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL, filePath);
+                runInfo = WorkspaceCore.Workspace.MNOIBGKCFOJMNAKGMKJFGIDJOHNLFKDPKJMB(LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL, filePath);
                 try
                 {
                     if (runInfo != null && runInfo.FLDBPDFOAHBMDGDACHJOCPEPPDFMOCNCHOCA != null)

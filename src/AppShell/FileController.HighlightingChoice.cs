@@ -30,7 +30,7 @@ namespace AppShell
                     }
                     else
                     {
-                        openFile = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace.MNOIBGKCFOJMNAKGMKJFGIDJOHNLFKDPKJMB(LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL, text);
+                        openFile = WorkspaceCore.Workspace.MNOIBGKCFOJMNAKGMKJFGIDJOHNLFKDPKJMB(LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL, text);
                         // The dialog is only shown for files that are neither found by the lookup
                         // nor already keyed in the collection.
                         bool notInProject = openFile == null && !LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(text);

@@ -17,7 +17,7 @@ namespace AppShell
         /// </summary>
         void AddFolderStructure()
         {
-            JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace workspace = KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+            WorkspaceCore.Workspace workspace = KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
             TabStrip.StripTab tab = new TabStrip.StripTab(workspace.LFIPLDJGBOGOGHKGNPJFMPFPOMEIONDEMLEF, "Folder Structure", "Folder Structure", null);
             EDNMGFOEGOANECNDJBKKHMFDDJKIFDBNKOOF(workspace.LFIPLDJGBOGOGHKGNPJFMPFPOMEIONDEMLEF, tab);
             if (FolderTree == null)

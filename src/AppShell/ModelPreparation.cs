@@ -3,7 +3,7 @@ namespace AppShell {
        
         internal MainForm context => DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
         internal ZALTARIA.GdxWorkspace dataView;
-        internal JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace settings;
+        internal WorkspaceCore.Workspace settings;
         private GmsManager.ErrorType errorType;
         internal bool isInitialized;
 

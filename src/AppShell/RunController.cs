@@ -67,7 +67,7 @@ namespace AppShell
         /// </summary>
         internal void CKBJIFBNMJCHIKIAOLNDANPFJJGLMPLLEJBH(string tabName)
         {
-            JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace workspace = mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+            WorkspaceCore.Workspace workspace = mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
             if (!workspace.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(tabName))
             {
                 return;
@@ -92,7 +92,7 @@ namespace AppShell
         /// <summary> The base file of the file in front of the editor, or null. </summary>
         CompileFileInfo CurrentBaseFile()
         {
-            JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace workspace = mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+            WorkspaceCore.Workspace workspace = mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
             NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab tab = workspace.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO();
             if (tab == null || !workspace.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(tab.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD))
             {
@@ -125,7 +125,7 @@ namespace AppShell
                 // The command line and the result files come from the project options of the
                 // base file; a compile stops after the compilation (action c).
                 string key = baseFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD;
-                JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace workspace = mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+                WorkspaceCore.Workspace workspace = mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
                 string commandLine;
                 if (workspace.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.GPFANFDMDOCPKACHNJHMJJBJHFMIALLPGONC(baseFile, out baseFile.AOHMPLLEBADJICDEMLJAABBNKODBFPOKLGGG, out commandLine) != ErrorType.none)
                 {

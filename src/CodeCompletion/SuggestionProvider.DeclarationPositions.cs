@@ -141,7 +141,7 @@ namespace CodeCompletion
 			}
 			// Only a closing bracket reaches here, so the lookup yields its opening counterpart;
 			// the search then runs from just before the closing bracket to find it.
-			klammerGegenstueck = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.CGAJOHCPHJIMIJDAEMLKGGDDKECBOEOMDAKB [buchstabe];
+			klammerGegenstueck = WorkspaceCore.TextPassBase.CGAJOHCPHJIMIJDAEMLKGGDDKECBOEOMDAKB [buchstabe];
 			endZeichenSpezial = new HashSet<char> { buchstabe, klammerGegenstueck };
 			KNHLOAEFEPAKJKOGNFMCINPIGFFEFNDKCJLE (HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC, FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI, startZeile, DIS.PositionElementeDefinitionsStart.Item2, ref zeileKlammer, ref posKlammer, out buchstabe, endZeichenSpezial, '\n');
 			// A different bracket found first means the brackets are unbalanced.

@@ -411,7 +411,7 @@ namespace CodeCompletion
                             // length. At position 5 the first five characters, without the
                             // operator, are analysed. When the operator is not found, nothing is
                             // suggested.
-                            int PositionOperator = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.PEGGDBNGNPBBDDCDKCOAPFLACAKGIPNJPNML(JNDDFAMLOEKCHKNDFLJLEJADDILBJFOCJEOH, Ausloeser[0]);
+                            int PositionOperator = WorkspaceCore.TextPassBase.PEGGDBNGNPBBDDCDKCOAPFLACAKGIPNJPNML(JNDDFAMLOEKCHKNDFLJLEJADDILBJFOCJEOH, Ausloeser[0]);
                             this.FHHHHHEKIAHEBGONJNJOMJMJBPCMACBACFAB = GmsManager.WortvorschlagsListeIndexMarkierenTyp.NichtMarkieren;
                             if (PositionOperator >= 0)
                             {
@@ -452,7 +452,7 @@ namespace CodeCompletion
                                 // The trigger is searched for in the upper-cased context, so the
                                 // match ignores case. The full context is analysed only when it is
                                 // found.
-                                int AnfangMasseklammer = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.BAPGHPCANFCOBKCCJOMCNOGMLOANFANIKPAO(JNDDFAMLOEKCHKNDFLJLEJADDILBJFOCJEOH.ToUpper(), Ausloeser.ToUpper());
+                                int AnfangMasseklammer = WorkspaceCore.TextPassBase.BAPGHPCANFCOBKCCJOMCNOGMLOANFANIKPAO(JNDDFAMLOEKCHKNDFLJLEJADDILBJFOCJEOH.ToUpper(), Ausloeser.ToUpper());
                                 if (AnfangMasseklammer >= 0)
                                 {
                                     this.FKICDNPHFBKEHKBPFKPKKAINLHJOOJFNIGAH(JNDDFAMLOEKCHKNDFLJLEJADDILBJFOCJEOH, WortVorschlaege, Wort, BratezaSymbol);

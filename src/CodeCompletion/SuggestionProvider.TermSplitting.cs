@@ -456,12 +456,12 @@ namespace CodeCompletion
             {
                 if (lzxDlkEswar == lzSchl)
                 {
-                    zw = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.OCCCOKEIOOKHLCKPMBEINFEBICIHDKAJMJDP(CommentPositionenListe, cClsCol, ((TextEditing.ZeilenSpeicher)lz)[lzxDlkEswar], lzxDlkEswar, lzpDlkEswar, lzpSchl);
+                    zw = WorkspaceCore.TextPassBase.OCCCOKEIOOKHLCKPMBEINFEBICIHDKAJMJDP(CommentPositionenListe, cClsCol, ((TextEditing.ZeilenSpeicher)lz)[lzxDlkEswar], lzxDlkEswar, lzpDlkEswar, lzpSchl);
                 }
                 else
                 {
                     // Lines are joined with a space so that tokens at line breaks stay separate.
-                    zw = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.OCCCOKEIOOKHLCKPMBEINFEBICIHDKAJMJDP(CommentPositionenListe, cClsCol, ((TextEditing.ZeilenSpeicher)lz)[lzxDlkEswar], lzxDlkEswar, lzpDlkEswar, ((TextEditing.ZeilenSpeicher)lz)[lzxDlkEswar].Length) + ' ';
+                    zw = WorkspaceCore.TextPassBase.OCCCOKEIOOKHLCKPMBEINFEBICIHDKAJMJDP(CommentPositionenListe, cClsCol, ((TextEditing.ZeilenSpeicher)lz)[lzxDlkEswar], lzxDlkEswar, lzpDlkEswar, ((TextEditing.ZeilenSpeicher)lz)[lzxDlkEswar].Length) + ' ';
                 }
 
                 if (replaceDoubleApos)
@@ -485,7 +485,7 @@ namespace CodeCompletion
             // Middle lines are read in full, from column 0.
             for (int j = lzxDlkEswar + 1; j < lzSchl; j++)
             {
-                zw = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.OCCCOKEIOOKHLCKPMBEINFEBICIHDKAJMJDP(CommentPositionenListe, cClsCol, ((TextEditing.ZeilenSpeicher)lz)[j], j, 0, (((TextEditing.ZeilenSpeicher)lz)[j].Length)) + ' ';
+                zw = WorkspaceCore.TextPassBase.OCCCOKEIOOKHLCKPMBEINFEBICIHDKAJMJDP(CommentPositionenListe, cClsCol, ((TextEditing.ZeilenSpeicher)lz)[j], j, 0, (((TextEditing.ZeilenSpeicher)lz)[j].Length)) + ' ';
 
                 if (replaceDoubleApos)
                     ErsetzeStringInhalte(ref zw);
@@ -494,7 +494,7 @@ namespace CodeCompletion
             }
 
             // The last line is read from column 0 up to lzpSchl.
-            zw = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.OCCCOKEIOOKHLCKPMBEINFEBICIHDKAJMJDP(CommentPositionenListe, cClsCol, ((TextEditing.ZeilenSpeicher)lz)[lzSchl], lzSchl, 0, lzpSchl);
+            zw = WorkspaceCore.TextPassBase.OCCCOKEIOOKHLCKPMBEINFEBICIHDKAJMJDP(CommentPositionenListe, cClsCol, ((TextEditing.ZeilenSpeicher)lz)[lzSchl], lzSchl, 0, lzpSchl);
 
             if (replaceDoubleApos)
                 ErsetzeStringInhalte(ref zw);

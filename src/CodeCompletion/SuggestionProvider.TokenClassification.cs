@@ -105,7 +105,7 @@ namespace CodeCompletion
             GmsManager.BratezaSymbolVereinfachtStruct SymbolLinks;
             GmsManager.BratezaSymbolVereinfachtStruct SymbolRechts;
 
-            PositionKlammer = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.HIGJLKOLACJNJIFEDIDFCNGPLLHOOKJEGALI(Ausdruck, out Tiefe, out KlammerPosition, out PositionKlammerChar, out PositionKlammerGefunden, out PositionKlammerMatchende);
+            PositionKlammer = WorkspaceCore.TextPassBase.HIGJLKOLACJNJIFEDIDFCNGPLLHOOKJEGALI(Ausdruck, out Tiefe, out KlammerPosition, out PositionKlammerChar, out PositionKlammerGefunden, out PositionKlammerMatchende);
 
             // A negative position means no bracket was found, so the expression cannot be
             // classified.
@@ -245,7 +245,7 @@ namespace CodeCompletion
             bool Fertig;
 
 
-            KlammerIndex = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.BAPGHPCANFCOBKCCJOMCNOGMLOANFANIKPAO(Ausdruck, Wortanfang);
+            KlammerIndex = WorkspaceCore.TextPassBase.BAPGHPCANFCOBKCCJOMCNOGMLOANFANIKPAO(Ausdruck, Wortanfang);
 
             if (KlammerIndex > -1)
             {
@@ -440,7 +440,7 @@ namespace CodeCompletion
                 {
                     // For an equation, only the text after ".." is searched for '=' or '$'.
                     // Without "..", the line counts as a calculation.
-                    Doppelpunkt = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.BAPGHPCANFCOBKCCJOMCNOGMLOANFANIKPAO(Zeile, "..");
+                    Doppelpunkt = WorkspaceCore.TextPassBase.BAPGHPCANFCOBKCCJOMCNOGMLOANFANIKPAO(Zeile, "..");
 
                     if (Doppelpunkt == -1)
                     {
@@ -475,7 +475,7 @@ namespace CodeCompletion
             {
                 // After a '$' condition, a result of -1 means no bracket follows, and the line
                 // counts as a calculation.
-                Klammer = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.BAIPJIIEBKHHILFDKBOPFHBKMPGFFJDDMFIM(Zeile, 0, out PositionLeerzeichen, out List<KlammerPositionUndEbeneStruct> KlammerPosition, out char PositionKlammerChar, out char PositionKlammerGefunden, out int PositionKlammerMatchende);
+                Klammer = WorkspaceCore.TextPassBase.BAIPJIIEBKHHILFDKBOPFHBKMPGFFJDDMFIM(Zeile, 0, out PositionLeerzeichen, out List<KlammerPositionUndEbeneStruct> KlammerPosition, out char PositionKlammerChar, out char PositionKlammerGefunden, out int PositionKlammerMatchende);
 
                 if (Klammer == -1)
                 {

@@ -3,7 +3,7 @@ namespace TextEditing
     using System;
     
     
-    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
+    internal partial class DocumentTab : WorkspaceCore.TextPassBase
     {
         /// <summary>
         /// Single key dispatcher for the editor. Out params accumulate the effect: changed marks an

@@ -35,10 +35,10 @@ namespace EditorViews
 
         internal Dictionary<string, GmsManager.GMSFontInformationenStruct> fontInformation;
 
-        internal StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] tokenRanges;
-        internal StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] previousTokenRanges;
-        internal StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] commentRanges;
-        internal StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] stringRanges;
+        internal StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[] tokenRanges;
+        internal StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[] previousTokenRanges;
+        internal StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[] commentRanges;
+        internal StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[] stringRanges;
         
         internal StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorRanges;
         internal StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] previousErrorRanges;
@@ -179,7 +179,7 @@ namespace EditorViews
         {
             // Maps a document line to its display line, skipping lines hidden inside collapsed
             // folds.
-            return JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.OEFBAHIACAIDODNFHHCOODENPIBAHPMCJALD(GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD, MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC, KBBAHHGCGKBPPLLKPEALBAKLEKAHNGMKECLO().Count, line);
+            return WorkspaceCore.TextPassBase.OEFBAHIACAIDODNFHHCOODENPIBAHPMCJALD(GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD, MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC, KBBAHHGCGKBPPLLKPEALBAKLEKAHNGMKECLO().Count, line);
         }
 
         [MethodImpl(methodImplOptions : MethodImplOptions.NoInlining)]
@@ -188,14 +188,14 @@ namespace EditorViews
         {
             // foldIndex reports which fold the display line falls on, as returned by
             // Folding.DisplayToDocumentLine.
-            return JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.FCDJLIGBDBIHCNPGBBCIFEAEELFCICAPNKEN(GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD, MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC, KBBAHHGCGKBPPLLKPEALBAKLEKAHNGMKECLO().Count, displayLine, out foldIndex);
+            return WorkspaceCore.TextPassBase.FCDJLIGBDBIHCNPGBBCIFEAEELFCICAPNKEN(GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD, MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC, KBBAHHGCGKBPPLLKPEALBAKLEKAHNGMKECLO().Count, displayLine, out foldIndex);
         }
 
         [MethodImpl(methodImplOptions : MethodImplOptions.NoInlining)]
 
         internal int DisplayToDocumentLine(int displayLine)
         {
-            return JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.FCDJLIGBDBIHCNPGBBCIFEAEELFCICAPNKEN(GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD, MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC, KBBAHHGCGKBPPLLKPEALBAKLEKAHNGMKECLO().Count, displayLine, out int foldIndex);
+            return WorkspaceCore.TextPassBase.FCDJLIGBDBIHCNPGBBCIFEAEELFCICAPNKEN(GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD, MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC, KBBAHHGCGKBPPLLKPEALBAKLEKAHNGMKECLO().Count, displayLine, out int foldIndex);
         }
 
         [MethodImpl(methodImplOptions: MethodImplOptions.NoInlining)]
@@ -230,7 +230,7 @@ namespace EditorViews
         {
             // The maximum counts display lines after folding, so collapsed regions do not leave
             // empty scroll range.
-            ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Maximum = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.HOBCFLNAPCEMKJBPEKLELFGKDFPJDNHHPDFN(GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD, MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC, KBBAHHGCGKBPPLLKPEALBAKLEKAHNGMKECLO().Count);
+            ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Maximum = WorkspaceCore.TextPassBase.HOBCFLNAPCEMKJBPEKLELFGKDFPJDNHHPDFN(GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD, MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC, KBBAHHGCGKBPPLLKPEALBAKLEKAHNGMKECLO().Count);
             dokument.EIOALJMGFNNKCJAPAAAAGPFALNEGOJFABJNI = ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Maximum;
             ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.RepaintTimer.Enabled = true;
         }

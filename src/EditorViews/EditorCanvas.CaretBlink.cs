@@ -58,8 +58,8 @@ catch(Exception Exc0){EIEFLAMKCEDGJPKGDFFNFPAGJEMONLAEFKHI.Enabled = false;JNLIB
 		void NPLFEONBBNDOMHCKPHAOCOIPBBAKEIJJOKPH(
 			int[] lineMap,
 			List<string> AlleZeilenFuerPaint_,
-			StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] lineTypes,
-			StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] previousLineTypes,
+			StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[] lineTypes,
+			StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[] previousLineTypes,
 			StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorTypes,
 			out bool handled,
 			out int firstLine,
@@ -83,8 +83,8 @@ catch(Exception Exc0){EIEFLAMKCEDGJPKGDFFNFPAGJEMONLAEFKHI.Enabled = false;JNLIB
 		void GLDGIKPBPLNEJOJHLDJFKOJCOPCDGLMEIODJ(
 			int[] lineMap,
 			List<string> AlleZeilenFuerPaint_,
-			StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] lineTypes,
-			StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] previousLineTypes,
+			StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[] lineTypes,
+			StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[] previousLineTypes,
 			StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorTypes
 			)
 		{

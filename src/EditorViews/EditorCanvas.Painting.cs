@@ -67,7 +67,7 @@ namespace EditorViews
     }
 
     [MethodImpl (MethodImplOptions.NoInlining)]
-    void PaintLogLines(int[] rowMap, Eto.Drawing.Graphics graphics, int firstRow, int lastRow, List<string> AlleZeilenFuerPaint_, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] firstMarkers, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] secondMarkers, StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorMarkers)
+    void PaintLogLines(int[] rowMap, Eto.Drawing.Graphics graphics, int firstRow, int lastRow, List<string> AlleZeilenFuerPaint_, StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[] firstMarkers, StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[] secondMarkers, StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorMarkers)
     {
       // Log text uses only two brushes: reservedBrush for lines the check below flags, normalBrush
       // for all others.
@@ -108,7 +108,7 @@ namespace EditorViews
     }
 
     [MethodImpl (MethodImplOptions.NoInlining)]
-    internal virtual void DIKCGLAIDBPJFIDFCEIHKBIGIMMBPGLBILGG(int[] rowMap, Eto.Drawing.Graphics graphics, int firstRow, int lastRow, List<string> AlleZeilenFuerPaint_, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] firstMarkers, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] secondMarkers, StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorMarkers)
+    internal virtual void DIKCGLAIDBPJFIDFCEIHKBIGIMMBPGLBILGG(int[] rowMap, Eto.Drawing.Graphics graphics, int firstRow, int lastRow, List<string> AlleZeilenFuerPaint_, StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[] firstMarkers, StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[] secondMarkers, StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorMarkers)
     {
       // The returned stopwatch is not kept.
       System.Diagnostics.Stopwatch.StartNew();
@@ -233,12 +233,12 @@ namespace EditorViews
     }
 
     [MethodImpl (MethodImplOptions.NoInlining)]
-    int FindRunEnd(int start, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType[] values)
+    int FindRunEnd(int start, WorkspaceCore.PaintTypes.PaintType[] values)
     {
       // A start past the end gives Length − 1, which is −1 for an empty array.
       if (start >= values.Length)
         return values.Length - 1;
-      JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType value = values[start];
+      WorkspaceCore.PaintTypes.PaintType value = values[start];
       // The scan stops at the limit this value + 1, so a run never ends past it, even if it
       // continues.
       int limit = GmsManager.MathBase.Min(values.Length, this.KLPCOBCIMAMMLGKAPFACOPGLCFIIPDACOEMN() + 1);
@@ -293,7 +293,7 @@ namespace EditorViews
     }
 
     [MethodImpl (MethodImplOptions.NoInlining)]
-    void PaintLayer(int[] rowMap, List<string> AlleZeilenFuerPaint_, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] firstMarkers, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] secondMarkers, StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorMarkers, Eto.Drawing.Graphics graphics, EditorCanvas.FormatPass layer, int firstRow, int lastRow, int extraStart, int extraEnd)
+    void PaintLayer(int[] rowMap, List<string> AlleZeilenFuerPaint_, StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[] firstMarkers, StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[] secondMarkers, StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorMarkers, Eto.Drawing.Graphics graphics, EditorCanvas.FormatPass layer, int firstRow, int lastRow, int extraStart, int extraEnd)
     { this.CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(rowMap, AlleZeilenFuerPaint_, firstMarkers, secondMarkers, errorMarkers, graphics, layer, firstRow, lastRow); }
   }
 }

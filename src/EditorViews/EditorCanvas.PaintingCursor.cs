@@ -238,9 +238,9 @@ namespace EditorViews
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CJGOPEHILKLDOCEONMHOMKAJNCELNIIMHCLC(Eto.Forms.PaintEventArgs e, Eto.Drawing.Graphics gr, int[] Spaltenbreite,
             List<string> AlleZeilenFuerPaint_,
-            StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[]
+            StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[]
             Aufbereitungen,
-            StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[]
+            StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[]
             Aufbereitungen2,
             StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] FixedNormalErrors)
         {
@@ -300,8 +300,8 @@ namespace EditorViews
         internal void MCEBOJEEBMPKBAKGKOLBFKNGCEPJOEANOHIO(object sender, Eto.Forms.PaintEventArgs e)
         {
             List<string> AlleZeilenFuerPaint_;
-            StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] Aufbereitungen;
-            StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] Aufbereitungen2;
+            StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[] Aufbereitungen;
+            StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[] Aufbereitungen2;
             StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] FixedNormalErrors;
             int[] Spaltenbreite;
             Eto.Drawing.RectangleF rec;

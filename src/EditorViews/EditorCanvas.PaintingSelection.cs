@@ -11,7 +11,7 @@ namespace EditorViews
     partial class EditorCanvas : Drawable
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void ICELAEGEHLDHJMCIINMENIHJIMJCIDKGLDOD(int[] lineNumbers, List<string> AlleZeilenFuerPaint_, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] stopFormats, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] continueFormats, StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorFormats, Graphics graphics, DrawTarget paintMode, int startLine, int startColumn, int endLine, int endColumn, int blockColumn, bool blockSelection)
+        internal void ICELAEGEHLDHJMCIINMENIHJIMJCIDKGLDOD(int[] lineNumbers, List<string> AlleZeilenFuerPaint_, StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[] stopFormats, StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[] continueFormats, StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorFormats, Graphics graphics, DrawTarget paintMode, int startLine, int startColumn, int endLine, int endColumn, int blockColumn, bool blockSelection)
         {
             // The selection colour depends on the editor's general background: CornflowerBlue on a
             // white background, a fixed RGB value otherwise.
@@ -176,21 +176,21 @@ namespace EditorViews
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void GetFontAndColor(StaticCpForProGui.MinMax<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType> FontInfo, out Eto.Drawing.Font font, out DrawingColor color)
+        private void GetFontAndColor(StaticCpForProGui.MinMax<WorkspaceCore.PaintTypes.PaintType> FontInfo, out Eto.Drawing.Font font, out DrawingColor color)
         {
             GmsManager.GMSFontInformationenStruct fontInformation = GetFontInformation()[FontInfo.Information];
             font = GetFontsByStyle()[fontInformation.fontStyle];
             color = fontInformation.ForegroundColor;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void GetFormatEnd(StaticCpForProGui.MinMax<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType> FontInfo, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType> GMSFontFormatJeBuchstabeInDerZeile, string line, int count, ref int index, out int end)
+        private void GetFormatEnd(StaticCpForProGui.MinMax<WorkspaceCore.PaintTypes.PaintType> FontInfo, StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType> GMSFontFormatJeBuchstabeInDerZeile, string line, int count, ref int index, out int end)
         {
             // The end is clamped to the last character index, so a format that runs past the line
             // still yields a valid Substring range. For an empty line it is -1.
             end = GmsManager.MathBase.Min(line.Length - 1, FontInfo.Max);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(int[] lineNumbers, List<string> AlleZeilenFuerPaint_, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] stopFormats, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] continueFormats, StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorFormats, Graphics graphics, FormatPass formatKind, int firstIndex, int lastIndex)
+        internal void CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(int[] lineNumbers, List<string> AlleZeilenFuerPaint_, StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[] stopFormats, StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[] continueFormats, StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorFormats, Graphics graphics, FormatPass formatKind, int firstIndex, int lastIndex)
         {
             // The loop stops at the smallest of lastIndex, the last text row and the last
             // stopFormats row, so every array indexed below stays in range.
@@ -209,11 +209,11 @@ namespace EditorViews
                         try
                         {
                             int lineLength = line.Length;
-                            StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType> stopList = stopFormats[index];
+                            StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType> stopList = stopFormats[index];
                             int stopCount = stopList.Count;
                             for (int formatIndex = 0; formatIndex < stopCount; formatIndex++)
                             {
-                                StaticCpForProGui.MinMax<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType> format = stopList[formatIndex];
+                                StaticCpForProGui.MinMax<WorkspaceCore.PaintTypes.PaintType> format = stopList[formatIndex];
                                 PointF position = MCKJMNJALFNJPIFFMOFJAJALEGBANBBFMAFB(index, format.Min);
                                 string text = "";
                                 int end;
@@ -234,7 +234,7 @@ namespace EditorViews
                                     // 7 give Substring(4, 4).
                                     text = line.Substring(format.Min, end - format.Min + 1);
                                 }
-                                if (JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.OOLEFOCIJDCIPDKKODNPGPLJCIBANLJLLNDE.ContainsKey(format.Information))
+                                if (WorkspaceCore.PaintTypes.OOLEFOCIJDCIPDKKODNPGPLJCIBANLJLLNDE.ContainsKey(format.Information))
                                 {
                                     // This key is drawn in the font from
                                     // MAIKPNMCIHNEDDHJENCEALNLDCBPJINFBCEA, whose height can
@@ -244,7 +244,7 @@ namespace EditorViews
                                     // to that font's height.
                                     position.X -= GetCharWidth() * (MAIKPNMCIHNEDDHJENCEALNLDCBPJINFBCEA().Height - GetMainFont().Height) / MAIKPNMCIHNEDDHJENCEALNLDCBPJINFBCEA().Height / 2f;
                                     position.Y -= (MAIKPNMCIHNEDDHJENCEALNLDCBPJINFBCEA().Height - GetMainFont().Height) / 2;
-                                    graphics.DrawText(text, MAIKPNMCIHNEDDHJENCEALNLDCBPJINFBCEA(), new SolidBrush(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.OOLEFOCIJDCIPDKKODNPGPLJCIBANLJLLNDE[format.Information]), position);
+                                    graphics.DrawText(text, MAIKPNMCIHNEDDHJENCEALNLDCBPJINFBCEA(), new SolidBrush(WorkspaceCore.PaintTypes.OOLEFOCIJDCIPDKKODNPGPLJCIBANLJLLNDE[format.Information]), position);
                                 } else if (GetFontInformation() != null) {
                                     GmsManager.GMSFontInformationenStruct fontInformation = GetFontInformation()[format.Information];
                                     graphics.DrawText(text, GetFontsByStyle()[fontInformation.fontStyle], new SolidBrush(fontInformation.ForegroundColor), position);
@@ -260,17 +260,17 @@ namespace EditorViews
                         }
                         break;
                         case FormatPass.InputWithContinue:
-                        StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType> continueList = continueFormats[index];
+                        StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType> continueList = continueFormats[index];
                         int continueCount = continueList.Count;
                         for (int continueIndex = 0; continueIndex < continueCount; continueIndex++)
                         {
-                            StaticCpForProGui.MinMax<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType> format = continueList[continueIndex];
+                            StaticCpForProGui.MinMax<WorkspaceCore.PaintTypes.PaintType> format = continueList[continueIndex];
                             PointF position = MCKJMNJALFNJPIFFMOFJAJALEGBANBBFMAFB(index, format.Min);
                             if (GetFontInformation() != null)
                             {
                                 try
                                 {
-                                    JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType formatType = format.Information;
+                                    WorkspaceCore.PaintTypes.PaintType formatType = format.Information;
                                     if (GetFontInformation().ContainsKey(formatType))
                                     {
                                         // Formats whose background equals the
@@ -291,14 +291,14 @@ namespace EditorViews
                                             graphics.FillRectangle(new SolidBrush(GmsManager.PaintLight.LightLight(GetFontInformation()[formatType].BackgroundColor)), position.X + 0.3f, position.Y, (end - format.Min + 1) * GetCharWidth(), (float)GetMainFont().Height);
                                         }
                                     }
-                                    else if (JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.HEOINACIOEEMDOOAGPEEOEDFAOMLHFIGNFAG.ContainsKey(formatType))
+                                    else if (WorkspaceCore.PaintTypes.HEOINACIOEEMDOOAGPEEOEDFAOMLHFIGNFAG.ContainsKey(formatType))
                                     {
                                         if (format.Min > line.Length - 1)
                                         {
                                             continue;
                                         }
                                         int end = GmsManager.MathBase.Min(line.Length - 1, format.Max);
-                                        graphics.FillRectangle(new SolidBrush(GmsManager.PaintLight.LightLight(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.HEOINACIOEEMDOOAGPEEOEDFAOMLHFIGNFAG[formatType])), position.X + 0.3f, position.Y, (end - format.Min + 1) * GetCharWidth(), (float)GetMainFont().Height);
+                                        graphics.FillRectangle(new SolidBrush(GmsManager.PaintLight.LightLight(WorkspaceCore.PaintTypes.HEOINACIOEEMDOOAGPEEOEDFAOMLHFIGNFAG[formatType])), position.X + 0.3f, position.Y, (end - format.Min + 1) * GetCharWidth(), (float)GetMainFont().Height);
                                     }
                                 }
                                 catch (Exception ex)

@@ -182,7 +182,7 @@ namespace EditorViews
         /// Paints one format pass again inside a block selection only: the lines firstLine to
         /// lastLine between the screen columns leftColumn and rightColumn.
         /// </summary>
-        internal void CJJHFPGEHLGHHDFJOOJLEADGAENAPAEBIPFE(int[] lineNumbers, List<string> AlleZeilenFuerPaint_, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] stopFormats, StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] continueFormats, StaticCpForProGui.RangeList<FixedNormalErrorType>[] errorFormats, Graphics graphics, FormatPass formatKind, int firstLine, int lastLine, int leftColumn, int rightColumn)
+        internal void CJJHFPGEHLGHHDFJOOJLEADGAENAPAEBIPFE(int[] lineNumbers, List<string> AlleZeilenFuerPaint_, StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[] stopFormats, StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[] continueFormats, StaticCpForProGui.RangeList<FixedNormalErrorType>[] errorFormats, Graphics graphics, FormatPass formatKind, int firstLine, int lastLine, int leftColumn, int rightColumn)
         {
             int firstIndex = PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.MLCCGLDDKGBCLCNOHCBFCKLKCDLLFOHHPLIC(lineNumbers, firstLine, 0, lineNumbers.Length - 1);
             int lastIndex = PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.MLCCGLDDKGBCLCNOHCBFCKLKCDLLFOHHPLIC(lineNumbers, lastLine, 0, lineNumbers.Length - 1);

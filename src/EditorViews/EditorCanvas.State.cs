@@ -13,7 +13,7 @@ namespace EditorViews
     {
 
         internal AppShell.MainForm DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
-        internal JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+        internal WorkspaceCore.Workspace LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
         /// <summary>Path of the file shown.</summary>
         internal string LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC;
 
@@ -94,13 +94,13 @@ namespace EditorViews
         /// </summary>
         internal int[] KJOHBEGKBGPCBCIMMKAIGBBLEADBNBMAICBF;
         internal List<string> INLKKJEFBPMNKHMFFOFDGAIHOFAIIPCJINNO;
-        internal StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] EBJPKMNOCFOHFDIFHBEHFIBPGJGBNHJIGKLH;
-        internal StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] FEPCOHGGBNAFGBJAJPBKFCMBCMLEENOMONIH;
+        internal StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[] EBJPKMNOCFOHFDIFHBEHFIBPGJGBNHJIGKLH;
+        internal StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[] FEPCOHGGBNAFGBJAJPBKFCMBCMLEENOMONIH;
         internal StaticCpForProGui.RangeList<FixedNormalErrorType>[] DJJPEFLMCLIEDMNEFFPNCFFFHDPIENAOLOJA;
         internal int[] MFLFOFAAEAMMIHHFGAKCPACNKIKMGDBMMKHC;
         internal List<string> EKFNHKAELKKHNGEIFKEMDBOKOJLNJELHFAPJ;
-        internal StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] OAEPPHOIONBFMCJIFJPHHCLLEJDIOJHCDKCH;
-        internal StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] DLFPEGAMAJJKMGKCKCKANGMOHHLBABFONBOL;
+        internal StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[] OAEPPHOIONBFMCJIFJPHHCLLEJDIOJHCDKCH;
+        internal StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[] DLFPEGAMAJJKMGKCKCKANGMOHHLBABFONBOL;
         internal StaticCpForProGui.RangeList<FixedNormalErrorType>[] CPJLMFBNIGLHBFLBIDGLDKEJDOPKNCMKECEP;
         /// <summary>Paint preparations running.</summary>
         internal int NLDLONLEBDFPKDAJBBEPPEDFAALBHLHDLKPB;

@@ -207,7 +207,7 @@ namespace EditorViews {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         [SpecialName]
-        internal Dictionary<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType, GmsManager.GMSFontInformationenStruct> GetFontInformation() {
+        internal Dictionary<WorkspaceCore.PaintTypes.PaintType, GmsManager.GMSFontInformationenStruct> GetFontInformation() {
             return EditorFontStyles.PPPGFJLLHAFCLLIJDAKDDJMFOKKOAMBPCJHA;
         }
         

@@ -30,7 +30,7 @@ namespace GmsGdx
             this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.FolderSelected += this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.OnTabActivated;
             // The symbol pane: its tab list in row 0, the symbol list of the GDX side in row 1,
             // the Add Symbol and UEL Editor buttons in row 2.
-            JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.SymbolPane pane = new JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.SymbolPane();
+            WorkspaceCore.SymbolPane pane = new WorkspaceCore.SymbolPane();
             pane.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB = new GridControls.SymbolListGrid { DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = owner, KMOJADEFEJJCCBJBFJLPEKFMIBKNFOLEGAEF = true };
             // The list starts empty, with the cells of its five columns.
             pane.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.PAOGJGGBPNFHIPKJIGOCEHOFEJHDFFINHHDN();

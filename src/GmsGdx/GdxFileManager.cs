@@ -18,7 +18,7 @@ namespace GmsGdx
         internal TableLayout GridLayout;
         private TableLayout HeaderLayout;
         internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK;
-        internal JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.SymbolPane FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP;
+        internal WorkspaceCore.SymbolPane FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP;
         internal Dictionary<string, ZALTARIA.GdxPage> JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE;
         internal Dictionary<string, PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GdxSymbolData> KGMNNAJPOCGLIBHGNILILGDHLPLJIOEBNGFH;
         internal Dictionary<string, Dictionary<string, BratezaSymbolVereinfachtStruct>> ALBLAJJDOMLPBCHOANKAOJOIKNHPBOIAMLEE;

@@ -372,7 +372,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                 }
                 else
                 {
-                    int Zeile = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.LFBKDFOFPMIFJCOKPABNHCMEEDMNGEMBOLDE(curElemntindex, AnzahlZeichenKumuliert) + ErsteZeile;
+                    int Zeile = WorkspaceCore.TextPassBase.LFBKDFOFPMIFJCOKPABNHCMEEDMNGEMBOLDE(curElemntindex, AnzahlZeichenKumuliert) + ErsteZeile;
                     // Offset of the hit inside its own row, so the whole-word check can run
                     // against that row's text.
                     curElemnInputbuffer = curElemntindex - AnzahlZeichenKumuliert[Zeile - ErsteZeile];

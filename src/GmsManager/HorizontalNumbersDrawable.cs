@@ -5,8 +5,8 @@ namespace GmsManager {
 
 		#region properties
 
-		JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace form;
-		JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace component;
+		WorkspaceCore.Workspace form;
+		WorkspaceCore.Workspace component;
 		Eto.Drawing.Color gridColor, backColor;
 
 		internal int[] numbers;

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using GmsManager;
 
-namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
+namespace WorkspaceCore
 {
     internal partial class Workspace
     {

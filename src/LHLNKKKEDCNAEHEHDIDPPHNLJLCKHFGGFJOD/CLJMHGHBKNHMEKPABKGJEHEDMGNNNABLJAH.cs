@@ -16,7 +16,7 @@ namespace AppShell
         /// that include it, read as the project tree reads it; the rows are stored 0-based and
         /// shown 1-based.
         /// </summary>
-        internal static void AddCallerMenu(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace project, ref ContextMenu menu, string file)
+        internal static void AddCallerMenu(WorkspaceCore.Workspace project, ref ContextMenu menu, string file)
         {
             try
             {
@@ -43,7 +43,7 @@ namespace AppShell
         /// <summary>
         /// Opens the including file (with its base file, when it has one) and moves to the line.
         /// </summary>
-        static void OpenAtLine(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace project, string file, int line)
+        static void OpenAtLine(WorkspaceCore.Workspace project, string file, int line)
         {
             try
             {

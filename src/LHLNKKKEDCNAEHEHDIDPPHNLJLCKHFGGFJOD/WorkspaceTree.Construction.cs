@@ -12,7 +12,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
         /// its handlers switch on. A drop on the tree opens the files as a drop on the main form
         /// does.
         /// </summary>
-        internal WorkspaceTree(AppShell.MainForm mainForm, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace workspace, TreeViewTyp type)
+        internal WorkspaceTree(AppShell.MainForm mainForm, WorkspaceCore.Workspace workspace, TreeViewTyp type)
         {
             DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = mainForm;
             LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL = workspace;

@@ -2,7 +2,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
 {
     using GmsManager;
     using AppShell;
-    using JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI;
+    using WorkspaceCore;
     using System;
     using System.Collections.Generic;
     using System.IO;

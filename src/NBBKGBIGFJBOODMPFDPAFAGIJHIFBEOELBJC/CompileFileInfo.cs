@@ -17,7 +17,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
         private List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse> previousErrors;
         private List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse> newErrors;
         internal AppShell.MainForm mainForm;
-        private JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace owner;
+        private WorkspaceCore.Workspace owner;
         internal Prepare.LstFileAnalyzer CIMFGCCMFPMCEAIPEIBFHNGJOBGDAAENLLBB;
         internal AppShell.TimedWorker compileWorker;
         internal AppShell.TimedWorker referenceWorker;
@@ -124,7 +124,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                                     // For a quote, the start goes just after the index the helper
                                     // returns for the text before it. A negative result leaves the
                                     // start unchanged.
-                                    cPos = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.PEGGDBNGNPBBDDCDKCOAPFLACAKGIPNJPNML(line.Substring(0, cPos), lastChar);
+                                    cPos = WorkspaceCore.TextPassBase.PEGGDBNGNPBBDDCDKCOAPFLACAKGIPNJPNML(line.Substring(0, cPos), lastChar);
                                     if (cPos >= 0) { error.FehlerPositionenStart = cPos + 1; }
                                     break;
                                 }
@@ -157,7 +157,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                                         // bracket, the start comes from the helper applied to the
                                         // text up to and including the bracket (cPos + 2
                                         // characters), and never falls below 0.
-                                        error.FehlerPositionenStart = GmsManager.MathBase.Max(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.HIGJLKOLACJNJIFEDIDFCNGPLLHOOKJEGALI(line.Substring(0, cPos + 2), out _, out _, out _, out _, out _), 0);
+                                        error.FehlerPositionenStart = GmsManager.MathBase.Max(WorkspaceCore.TextPassBase.HIGJLKOLACJNJIFEDIDFCNGPLLHOOKJEGALI(line.Substring(0, cPos + 2), out _, out _, out _, out _, out _), 0);
                                     }
                                     break;
                                 }
@@ -719,7 +719,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                 string pfad;
                 pfad = owner.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.NAGABBKAKDKJJDNIIPOKONECBKJFANLKBAHO(quelltextdatei, GetGdxDiffOutputFilePath(), this);
                 mainProcess = new Process();
-                JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.LBIDEHKBPJGIDFGAGHOPAIEBKOJLILGFDOEN(mainForm, ref mainProcess, WorkDirectory, WorkDirectory, KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN, pfad, returnMultipassAbortError);
+                WorkspaceCore.TextPassBase.LBIDEHKBPJGIDFGAGHOPAIEBKOJLILGFDOEN(mainForm, ref mainProcess, WorkDirectory, WorkDirectory, KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN, pfad, returnMultipassAbortError);
             }
             catch (Exception err) { AppShell.ErrorLog.bdw(err, "Error 1016", this, GmsManager.Severity.harmless, false); }
         }
@@ -741,11 +741,11 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                 string pfad = owner.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.NAGABBKAKDKJJDNIIPOKONECBKJFANLKBAHO(commandoZeile, CIJPFGNCFEKCGGKIKIJFCMPOOCJKHEHOJHEN + Path.DirectorySeparatorChar.ToString() + gdxDiffOutputFileName, this);
                 if (lxiErstellenTrue)
                 {
-                    if (JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.BADLCBBFHGGIHMFILGDGPOJFKPAMNAIFLHJE(mainForm, ref compileProcess, PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), Path.GetFileName(folderFile), pfad) != 0) { return; }
+                    if (WorkspaceCore.TextPassBase.BADLCBBFHGGIHMFILGDGPOJFKPAMNAIFLHJE(mainForm, ref compileProcess, PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), Path.GetFileName(folderFile), pfad) != 0) { return; }
                 }
                 else
                 {
-                    if (JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.KLGMEPPAFBEJPCCJOMHLBDBOLFPIBIOOLPFA(mainForm, ref compileProcess, PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), WorkDirectory, pfadCompileGdxRefBefehlName, pfad) != 0) { return; }
+                    if (WorkspaceCore.TextPassBase.KLGMEPPAFBEJPCCJOMHLBDBOLFPIBIOOLPFA(mainForm, ref compileProcess, PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), WorkDirectory, pfadCompileGdxRefBefehlName, pfad) != 0) { return; }
                 }
                 // Blocks this handler until the compiler exits.
                 compileProcess.WaitForExit();

@@ -719,7 +719,7 @@ namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
                         out grenze2,
                         out grenze3,
                         out grenze4);
-                    aktion = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO(
+                    aktion = WorkspaceCore.TextPassBase.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO(
                         startZeile, endeZeile, neueEndeZeile, startSpalte, endeSpalte, neueEndeSpalte, versatz, modus,
                         grenze3, grenze1, grenze4, grenze2, option, false, eintrag.ZeilenNrInDatei, 0, eintrag.PositionInZeile,
                         out zeilenVersatz,

@@ -103,7 +103,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
         {
             try
             {
-                JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace c = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+                WorkspaceCore.Workspace c = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
 
                 TabStrip.StripTab baseFile = this.DKOEBJFLNIKKKMDIIOKMCADJHCKNFMLCLHCF;
 
@@ -134,7 +134,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
                 // The clicked menu item's text must equal a dictionary key. Any other sender type
                 // throws InvalidCastException, which the catch logs.
                 string fileName = ((ButtonMenuItem)sender).Text;
-                JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace c = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+                WorkspaceCore.Workspace c = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
                 TabStrip.StripTab baseFile = this.DKOEBJFLNIKKKMDIIOKMCADJHCKNFMLCLHCF;
                 // An unknown name changes nothing, but the view is still redrawn.
                 if (c.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(fileName))
@@ -226,7 +226,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
                 // action does nothing.
                 if (GmsManager.BaseUni.ProgrammStarten == GDXEditor.PROGRAMM)
                 {
-                    JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace c = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+                    WorkspaceCore.Workspace c = DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
                     // Lowercased so the toggle and the match below ignore case: "Main.XML" and
                     // "main.xml" both give ".xml".
                     string extensionThisFile = System.IO.Path.GetExtension(fileToChange.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD).ToLower();

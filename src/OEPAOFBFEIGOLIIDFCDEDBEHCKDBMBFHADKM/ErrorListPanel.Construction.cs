@@ -4,7 +4,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM {
 		/// The error list of workspace, filling the page of its errors tab with its vertical
 		/// scroll bar beside it; a double click jumps to the error's line.
 		/// </summary>
-		internal ErrorListPanel( JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace workspace )
+		internal ErrorListPanel( WorkspaceCore.Workspace workspace )
 		{
 			LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL = workspace;
 			GLBMAKEJCCCKEFJFENCMLEAPHMIBPJJBMIKH = GmsManager.GridTyp.ErrorGrid;

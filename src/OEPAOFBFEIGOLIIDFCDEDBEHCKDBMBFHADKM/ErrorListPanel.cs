@@ -5,7 +5,7 @@ using System.Collections.Generic;
 
 namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM {
 	internal partial class ErrorListPanel : GridControls.ListGrid {
-		internal JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+		internal WorkspaceCore.Workspace LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
 		Eto.Forms.Panel panel;
 		Eto.Forms.UITimer jumpTimer;
 		Eto.Forms.ContextMenu errorContextMenu;

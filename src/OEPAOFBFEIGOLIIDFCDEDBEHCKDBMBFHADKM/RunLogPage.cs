@@ -34,7 +34,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 
         private string logFilePath;
 
-        private JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace MainView
+        private WorkspaceCore.Workspace MainView
         {
             get { return ownerForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL; }
         }
@@ -336,7 +336,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
                 MainView.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[listKey].DBMMJNOKDLGACMICKOCELMBPOBJILMJLGLPK.Enabled = false;
             }
 
-            JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.EDPHDEOBFDCKIHJBALBLKFLBEMNLHJEOPJGH(ref process, programPath, AppShell.PathTools.CPMFEBEMCPGOGGFAOLLCNLMEKJJDFGPBIJBM(listKey));
+            WorkspaceCore.TextPassBase.EDPHDEOBFDCKIHJBALBLKFLBEMNLHJEOPJGH(ref process, programPath, AppShell.PathTools.CPMFEBEMCPGOGGFAOLLCNLMEKJJDFGPBIJBM(listKey));
             processRunning = true;
             runFinished = false;
             ListTimer.Enabled = true;

@@ -7,7 +7,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 		/// its search results tab with its vertical scroll bar beside it; a double click opens the
 		/// line, the timer then marks the word found.
 		/// </summary>
-		internal SearchResultsNLinesPanel(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace workspace)
+		internal SearchResultsNLinesPanel(WorkspaceCore.Workspace workspace)
 		{
 			mainForm = workspace;
 			tabSearchResults = workspace.BANLDAFODGMGHGBKBCEKCDKFDOHECFFFJLJE;

@@ -29,7 +29,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 		/// </summary>
 		private const int MAX_SEARCH_COUNTER = 20;
 
-		internal JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace mainForm;
+		internal WorkspaceCore.Workspace mainForm;
 		private NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab tabSearchResults;
 		internal Eto.Forms.Panel contentPanel;
 		private Eto.Forms.UITimer searchTimer;
@@ -172,26 +172,26 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 			// first. For example, row 2 of 10 becomes 7. It then goes through sortOrder. If the
 			// two mappings drift apart, the jump opens a different entry than the row that was
 			// clicked.
-			if (!((JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace)mainFormObject).IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG.KDNABPKJENABNFJPMNLLMMHJOJKPNHCDBPJJ)
+			if (!((WorkspaceCore.Workspace)mainFormObject).IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG.KDNABPKJENABNFJPMNLLMMHJOJKPNHCDBPJJ)
 				real_position = LstFileSuchWortStartEndeZeileNummerListe.Count - real_position - 1;
-			if (((JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace)mainFormObject).IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG.sortOrder != null
-					&& real_position < ((JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace)mainFormObject).IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG.sortOrder.Length)
-				real_position = ((JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace)mainFormObject).IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG.sortOrder[real_position];
+			if (((WorkspaceCore.Workspace)mainFormObject).IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG.sortOrder != null
+					&& real_position < ((WorkspaceCore.Workspace)mainFormObject).IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG.sortOrder.Length)
+				real_position = ((WorkspaceCore.Workspace)mainFormObject).IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG.sortOrder[real_position];
 
 			String cFile = LstFileSuchWortStartEndeZeileNummerListe[real_position].VerzeichnisDateiName;
 			int searchWertPosition = LstFileSuchWortStartEndeZeileNummerListe[real_position].SuchWortPositionenStart[0];
 			int searchTextLaenge = LstFileSuchWortStartEndeZeileNummerListe[real_position].SuchTextLaenge[0];
 
-			NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo statusBarTextBox = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace.MNOIBGKCFOJMNAKGMKJFGIDJOHNLFKDPKJMB(mainFormObject, cFile);
+			NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo statusBarTextBox = WorkspaceCore.Workspace.MNOIBGKCFOJMNAKGMKJFGIDJOHNLFKDPKJMB(mainFormObject, cFile);
 			int searchLine = LstFileSuchWortStartEndeZeileNummerListe[real_position].SuchWortZeile;
 
 			if (statusBarTextBox == null)
-				((JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace)mainFormObject).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.OCPIJOLHNCOEPNLJHCPHEBBBGDOODHFHFHGK(cFile, true, false, GmsManager.ErrorType.none);
+				((WorkspaceCore.Workspace)mainFormObject).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.OCPIJOLHNCOEPNLJHCPHEBBBGDOODHFHFHGK(cFile, true, false, GmsManager.ErrorType.none);
 			else
-				((JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace)mainFormObject).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PPBFKKNNKPFMCHLHEKNPGJCBMLFBBHPLMDNP(new string[] {cFile}, false);
-			((JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace)mainFormObject).JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.ADCDGPBFCGHLANBLEJJAHJNGLHLNJINJMNNL(((JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace)mainFormObject).JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[cFile]);
+				((WorkspaceCore.Workspace)mainFormObject).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PPBFKKNNKPFMCHLHEKNPGJCBMLFBBHPLMDNP(new string[] {cFile}, false);
+			((WorkspaceCore.Workspace)mainFormObject).JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.ADCDGPBFCGHLANBLEJJAHJNGLHLNJINJMNNL(((WorkspaceCore.Workspace)mainFormObject).JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[cFile]);
 
-			TextEditing.DocumentTab ctt = ((JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace)mainFormObject).HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[cFile];
+			TextEditing.DocumentTab ctt = ((WorkspaceCore.Workspace)mainFormObject).HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[cFile];
 
 			// Entries that carry additional information pass a length of zero instead of the
 			// stored text length.

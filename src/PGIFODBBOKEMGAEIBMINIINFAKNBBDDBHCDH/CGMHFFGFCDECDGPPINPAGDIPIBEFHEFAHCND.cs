@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
+namespace WorkspaceCore
 {
     /// <summary> Whether a line holds one of the key terms of a search. </summary>
     internal enum KeyTermPresence
@@ -25,21 +25,21 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
     /// <summary> Looks for the key terms in a line next to a hit. </summary>
     internal static class CCNGGLGGGJCHMPDNFKGGCLNGFGNAEPEHBNE
     {
-        internal static JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.KeyTermPresence GFNLMOKBAENGNBILBBJGDDFKPKJGGNJHPMPD(List<string> keyTerms, string line)
+        internal static WorkspaceCore.KeyTermPresence GFNLMOKBAENGNBILBBJGDDFKPKJGGNJHPMPD(List<string> keyTerms, string line)
         {
             foreach (string term in keyTerms)
             {
                 if (line.IndexOf(term, StringComparison.InvariantCultureIgnoreCase) > -1)
-                    return JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.KeyTermPresence.PBMCHLPGDOBMMLOAONOONHEDFOLKHBDLJCICN;
+                    return WorkspaceCore.KeyTermPresence.PBMCHLPGDOBMMLOAONOONHEDFOLKHBDLJCICN;
             }
-            return JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.KeyTermPresence.KFJNMGNONPJBHGNMCFELLFOCMMJOHKFPKEAB;
+            return WorkspaceCore.KeyTermPresence.KFJNMGNONPJBHGNMCFELLFOCMMJOHKFPKEAB;
         }
     }
 
     /// <summary> Compares the result of a line check with the one looked for. </summary>
     internal static class ManagementClassManager
     {
-        internal static bool OEHJINAMJAEGFGFBFBCBGJHHHKABEAPAAILO(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.KeyTermPresence found, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.KeyTermPresence wanted)
+        internal static bool OEHJINAMJAEGFGFBFBCBGJHHHKABEAPAAILO(WorkspaceCore.KeyTermPresence found, WorkspaceCore.KeyTermPresence wanted)
         {
             return found == wanted;
         }

@@ -372,7 +372,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
             internal bool BPMDLFJEJLMHEOBJDPCCHOMGPLIFAAGGJGOF;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal SearchSettings(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace manager, NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo eintrag, string[] woerter, string wort, bool grossKlein, bool option, bool ganzesWort) {
+            internal SearchSettings(WorkspaceCore.Workspace manager, NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo eintrag, string[] woerter, string wort, bool grossKlein, bool option, bool ganzesWort) {
                 _ = IEBOKFAHKNFPLENCOLNAGAOKOMKHCGNCGCLH.HJMGNBHJIPEDBEMKCIKHKNOIADCBLHJNPHCJ.GEOIOOOGDNEAMNBLBNFCLBBMECFOMAEDJONP();
                 LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP = eintrag;
                 FHDBPDKOMBFKOCCIPHKDCDIHGCBDAEFDMHPA = woerter;
@@ -426,7 +426,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                         {
                             // Converts the offset in the joined text into a line number, then adds
                             // ZeilenNrMin to get an absolute line.
-                            int iZeile = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.LFBKDFOFPMIFJCOKPABNHCMEEDMNGEMBOLDE(iPosition, ou.HHJGEEINHKJLCHOHLCBGENHIHJKJDPBELONE) + ZeilenNrMin;
+                            int iZeile = WorkspaceCore.TextPassBase.LFBKDFOFPMIFJCOKPABNHCMEEDMNGEMBOLDE(iPosition, ou.HHJGEEINHKJLCHOHLCBGENHIHJKJDPBELONE) + ZeilenNrMin;
                             // Each line is queued at most once per word, even when it holds
                             // several hits.
                             if (iLetzteZeile != iZeile)

@@ -159,7 +159,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                                     if (GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.CancellationPending) { ForeachCancel = true; return; }
                                     // The hit line itself is always recorded. Neighbouring lines
                                     // are recorded only when the check passes.
-                                    if (nachbar == zeile || ManagementClassManager.OEHJINAMJAEGFGFBFBCBGJHHHKABEAPAAILO(CCNGGLGGGJCHMPDNFKGGCLNGFGNAEPEHBNE.GFNLMOKBAENGNBILBBJGDDFKPKJGGNJHPMPD(EMCANNJCPMBFLMKJGOHJNGCPIHADHHCIEFOO, AlleZeilen[nachbar]), JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.KeyTermPresence.PBMCHLPGDOBMMLOAONOONHEDFOLKHBDLJCICN))
+                                    if (nachbar == zeile || ManagementClassManager.OEHJINAMJAEGFGFBFBCBGJHHHKABEAPAAILO(CCNGGLGGGJCHMPDNFKGGCLNGFGNAEPEHBNE.GFNLMOKBAENGNBILBBJGDDFKPKJGGNJHPMPD(EMCANNJCPMBFLMKJGOHJNGCPIHADHHCIEFOO, AlleZeilen[nachbar]), WorkspaceCore.KeyTermPresence.PBMCHLPGDOBMMLOAONOONHEDFOLKHBDLJCICN))
                                     {
 
                                         treffer = new GmsManager.ConcurrentZeilenNrAndWordStruct(nachbar, suchText);
@@ -234,7 +234,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                 // as an exclusive bound.
                 blockZeilen = zeilen.CBNFICNBKDHNHPMBKDFDDHOABJPHAAKGAFBH(startZeile, endZeile - startZeile);
                 blockText = string.Join("\n", blockZeilen);
-                HHJGEEINHKJLCHOHLCBGENHIHJKJDPBELONE = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.IGCJHEGLJKNIOAEICPDPCCLKAKPLFOFOFCAD(blockZeilen, 0);
+                HHJGEEINHKJLCHOHLCBGENHIHJKJDPBELONE = WorkspaceCore.TextPassBase.IGCJHEGLJKNIOAEICPDPCCLKAKPLFOFOFCAD(blockZeilen, 0);
                 if (GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.CancellationPending)
                 {
                     return;

@@ -134,7 +134,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 					{
 						lf = kvp.Value[j];
 						int lineCount = lines.Count;
-						JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.IGCJHEGLJKNIOAEICPDPCCLKAKPLFOFOFCAD(lines, 0);
+						WorkspaceCore.TextPassBase.IGCJHEGLJKNIOAEICPDPCCLKAKPLFOFOFCAD(lines, 0);
 						int zz = lf.SuchWortZeile;
 						// Line numbers past the end of the text are skipped, which happens when
 						// the reference file no longer matches the current content.

@@ -44,7 +44,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         int position = 0;
         int anzahl = 0;
         bool weiter = true;
-        this.HHJGEEINHKJLCHOHLCBGENHIHJKJDPBELONE = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.IGCJHEGLJKNIOAEICPDPCCLKAKPLFOFOFCAD(block, 0);
+        this.HHJGEEINHKJLCHOHLCBGENHIHJKJDPBELONE = WorkspaceCore.TextPassBase.IGCJHEGLJKNIOAEICPDPCCLKAKPLFOFOFCAD(block, 0);
         while (weiter)
         {
           // IndexOf throws when the start index is past the end of the text. Once fewer characters
@@ -62,7 +62,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
             // The offset table holds the start of each line within the joined block. The returned
             // index is relative to the block, so from is added to get the line number in the whole
             // file.
-            int zeile = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.LFBKDFOFPMIFJCOKPABNHCMEEDMNGEMBOLDE(position, this.HHJGEEINHKJLCHOHLCBGENHIHJKJDPBELONE) + from;
+            int zeile = WorkspaceCore.TextPassBase.LFBKDFOFPMIFJCOKPABNHCMEEDMNGEMBOLDE(position, this.HHJGEEINHKJLCHOHLCBGENHIHJKJDPBELONE) + from;
             // The column is the hit's offset minus the start of its line in the block. The table
             // is indexed relative to the block, hence zeile - from.
             int spalte = position - this.HHJGEEINHKJLCHOHLCBGENHIHJKJDPBELONE[zeile - from];

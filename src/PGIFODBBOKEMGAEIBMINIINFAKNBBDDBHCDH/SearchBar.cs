@@ -31,7 +31,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         private string lastSearchText;
         private int lastSearchPosition;
         private AppShell.MainForm resultView;
-        internal JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace editor;
+        internal WorkspaceCore.Workspace editor;
         internal ZALTARIA.GdxWorkspace searchResults;
         internal Eto.Forms.Panel contentPanel;
         internal Eto.Forms.ComboBox searchComboBox;

@@ -13,7 +13,7 @@ namespace ProjectPropertyPages
         #region Private Fields
 
         private AppShell.MainForm mainForm;
-        private JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace project;
+        private WorkspaceCore.Workspace project;
         internal Panel commandLinePanel;
         internal ComboBox BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP;
         private bool disposed;

@@ -33,7 +33,7 @@ namespace ProjectPropertyPages
         /// the OK button that hands its text to the shown file's base file; the comment panel takes
         /// the column before it.
         /// </summary>
-        internal CommandLinePage(AppShell.MainForm mainForm, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace project)
+        internal CommandLinePage(AppShell.MainForm mainForm, WorkspaceCore.Workspace project)
         {
             this.mainForm = mainForm;
             this.project = project;

@@ -10,13 +10,13 @@ namespace RowNumbering
     internal partial class RowNumberPanel : Drawable
     {
         internal AppShell.MainForm DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
-        internal JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+        internal WorkspaceCore.Workspace LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
         internal string LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC;
         /// <summary>Source line of each row shown, taken from the first or the second view.</summary>
         internal int[] lineMap;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal RowNumberPanel(AppShell.MainForm form, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace workspace, string fileName)
+        internal RowNumberPanel(AppShell.MainForm form, WorkspaceCore.Workspace workspace, string fileName)
         {
             DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = form;
             LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL = workspace;

@@ -199,7 +199,7 @@ namespace SourceAnalysis
             {
                 return (string)line;
             }
-            if (!JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.OIONMGKCCFEHHENADHNCGLPNOLOILLCEBMEE(comments, line))
+            if (!WorkspaceCore.TextPassBase.OIONMGKCCFEHHENADHNCGLPNOLOILLCEBMEE(comments, line))
             {
                 // Lines that are empty, start with the comment character or start with a dollar
                 // sign are replaced by spaces of the same length, so every column index stays
@@ -222,14 +222,14 @@ namespace SourceAnalysis
             {
                 return (string)line;
             }
-            return JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.IPFGJBBNLPNDJIIKOPKCCICFBDLODIOCCCNP(CommentPositionenListe, comments, ref index, line, lineNr);
+            return WorkspaceCore.TextPassBase.IPFGJBBNLPNDJIIKOPKCCICFBDLODIOCCCNP(CommentPositionenListe, comments, ref index, line, lineNr);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal System.String PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF(System.Int32 lineNr)
         {
             System.String line = HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[lineNr];
-            if (!JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.OIONMGKCCFEHHENADHNCGLPNOLOILLCEBMEE(DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, line))
+            if (!WorkspaceCore.TextPassBase.OIONMGKCCFEHHENADHNCGLPNOLOILLCEBMEE(DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, line))
             {
                 if (line.Length == 0 || line[0] == DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO.CommentFirstPlaceChar || line[0] == '$')
                 {
@@ -245,7 +245,7 @@ namespace SourceAnalysis
             {
                 return line;
             }
-            return JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.IPFGJBBNLPNDJIIKOPKCCICFBDLODIOCCCNP(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, ref index, line, lineNr);
+            return WorkspaceCore.TextPassBase.IPFGJBBNLPNDJIIKOPKCCICFBDLODIOCCCNP(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, ref index, line, lineNr);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -295,7 +295,7 @@ namespace SourceAnalysis
             int maxPosition = -1;
             for (int index = 0; index < ((System.Array)chars).Length; index++)
             {
-                int position = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.PEGGDBNGNPBBDDCDKCOAPFLACAKGIPNJPNML(((string)line).ToUpper(), ((char[])chars)[index]);
+                int position = WorkspaceCore.TextPassBase.PEGGDBNGNPBBDDCDKCOAPFLACAKGIPNJPNML(((string)line).ToUpper(), ((char[])chars)[index]);
                 if (maxPosition < position)
                 {
                     maxPosition = position;
@@ -336,7 +336,7 @@ namespace SourceAnalysis
                 {
                     return notFound;
                 }
-                if (!JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.ONGMIEGKNBDIJGHEINANFNIKNFALBMAEOADB(line, start))
+                if (!WorkspaceCore.TextPassBase.ONGMIEGKNBDIJGHEINANFNIKNFALBMAEOADB(line, start))
                 {
                     return start;
                 }
@@ -380,15 +380,15 @@ namespace SourceAnalysis
                 // joined with a single space, so a definition spread over lines reads as one line.
                 if (lineNr == endLine)
                 {
-                    builder.Append(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.OCCCOKEIOOKHLCKPMBEINFEBICIHDKAJMJDP(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, line, lineNr, startColumn, endColumn).Trim());
+                    builder.Append(WorkspaceCore.TextPassBase.OCCCOKEIOOKHLCKPMBEINFEBICIHDKAJMJDP(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, line, lineNr, startColumn, endColumn).Trim());
                 }
                 else if (startColumn == 0)
                 {
-                    builder.Append(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.OCCCOKEIOOKHLCKPMBEINFEBICIHDKAJMJDP(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, line, lineNr, 0, line.Length).Trim() + " ");
+                    builder.Append(WorkspaceCore.TextPassBase.OCCCOKEIOOKHLCKPMBEINFEBICIHDKAJMJDP(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, line, lineNr, 0, line.Length).Trim() + " ");
                 }
                 else
                 {
-                    builder.Append(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.OCCCOKEIOOKHLCKPMBEINFEBICIHDKAJMJDP(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, line, lineNr, startColumn, line.Length).Trim() + " ");
+                    builder.Append(WorkspaceCore.TextPassBase.OCCCOKEIOOKHLCKPMBEINFEBICIHDKAJMJDP(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, line, lineNr, startColumn, line.Length).Trim() + " ");
                 }
                 // Only the first line read starts mid-line; every later line starts at column
                 // zero.

@@ -102,7 +102,7 @@ namespace TalroDor
             int kommentarIndex = 0;
             // Comments are removed from the line before searching, so reserved words inside
             // comments are ignored.
-            zeilenText = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.IPFGJBBNLPNDJIIKOPKCCICFBDLODIOCCCNP(CommentPositionenListe,kontext,ref kommentarIndex,zeilenText,zeile);
+            zeilenText = WorkspaceCore.TextPassBase.IPFGJBBNLPNDJIIKOPKCCICFBDLODIOCCCNP(CommentPositionenListe,kontext,ref kommentarIndex,zeilenText,zeile);
             List<Tuple<int, string>> gefundeneWoerter = new List<Tuple<int, string>>();
             foreach (string wort in PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.BHOJCBAPIGDPIFJBGGGPFPFAAMFPDIOFDKOJ)
             {
@@ -130,7 +130,7 @@ namespace TalroDor
             gefundenesWort = "";
             string zeilenText = ((TextEditing.ZeilenSpeicher)zeilen)[zeile];
             int kommentarIndex = 0;
-            zeilenText = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.IPFGJBBNLPNDJIIKOPKCCICFBDLODIOCCCNP(CommentPositionenListe,kontext,ref kommentarIndex,zeilenText,zeile);
+            zeilenText = WorkspaceCore.TextPassBase.IPFGJBBNLPNDJIIKOPKCCICFBDLODIOCCCNP(CommentPositionenListe,kontext,ref kommentarIndex,zeilenText,zeile);
             List<Tuple<int, string>> gefundeneWoerter = new List<Tuple<int, string>>();
             foreach (string wort in PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.BHOJCBAPIGDPIFJBGGGPFPFAAMFPDIOFDKOJ)
             {

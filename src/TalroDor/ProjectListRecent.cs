@@ -223,7 +223,7 @@ namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
             }
         }
 
-        internal void Initialize(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace parent, Panel tableLayoutPanel1)
+        internal void Initialize(WorkspaceCore.Workspace parent, Panel tableLayoutPanel1)
         {
             this.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL = parent;
             DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = parent.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;

@@ -13,7 +13,7 @@ using GMSHauptKontrolle = AppShell.MainForm;
 using Size = Eto.Drawing.Size;
 using Panel = Eto.Forms.Panel;
 
-namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
+namespace WorkspaceCore
 {
     /// <summary>
     /// Holds the category views of one symbol tab and the two filter timers for that tab, and lists

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Eto.Drawing;
 using GmsManager;
 using EtoFont = Eto.Drawing.Font;
-using TokenStyle = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType;
+using TokenStyle = WorkspaceCore.PaintTypes.PaintType;
 
 namespace EditorViews
 {
@@ -213,7 +213,7 @@ namespace EditorViews
             // after the failing one keep their old font.
             try
             {
-                foreach (TextEditing.DocumentTab tab in ((JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace)form).HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.Values)
+                foreach (TextEditing.DocumentTab tab in ((WorkspaceCore.Workspace)form).HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.Values)
                 {
                     tab.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Font = MMAPCONDOKGHACLLEAEDDLLEGPEPPKPKHFNA;
                     tab.IOFKMDAIBDHKKELOEFFLEANNFKAHGOBHFKEH.Font = MMAPCONDOKGHACLLEAEDDLLEGPEPPKPKHFNA;

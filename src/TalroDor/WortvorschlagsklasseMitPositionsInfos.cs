@@ -266,7 +266,7 @@ namespace CodeCompletion
                 char klammerZuZeichen;
                 int anzahlKlammern;
 
-                var klammerZuPosition = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.BAIPJIIEBKHHILFDKBOPFHBKMPGFFJDDMFIM(restString, 0, out ebene, out klammerPositionen, out klammerAufZeichen, out klammerZuZeichen, out anzahlKlammern);
+                var klammerZuPosition = WorkspaceCore.TextPassBase.BAIPJIIEBKHHILFDKBOPFHBKMPGFFJDDMFIM(restString, 0, out ebene, out klammerPositionen, out klammerAufZeichen, out klammerZuZeichen, out anzahlKlammern);
 
                 var NamenImSetTeilstrings = restString.Substring(0, klammerZuPosition).Split(System.Linq.Enumerable.ToArray(GmsManager.Base.KlammernUndKommaHash));
 

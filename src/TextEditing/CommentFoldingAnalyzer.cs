@@ -146,16 +146,16 @@ namespace TextEditing
                     index--;
                     continue;
                 }
-                startErgebnis = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO
+                startErgebnis = WorkspaceCore.TextPassBase.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO
                     (anfangsZeile, aktuelleZeile, kommentarSpalte, endeSpalte, aenderungStartSpalte, aenderungEndSpalte, eingefuegteZeilen, geloeschteZeilen,
                      alteZeilenAnzahl, neueZeilenAnzahl, alteSpaltenAnzahl, neueSpaltenAnzahl, kommentarUeberBereichTrue, true,
                      CodeFoldingPositionen[index].ZeilenNrStart, 0, ((DocumentTab)quelle)
                      .HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[CodeFoldingPositionen[index].ZeilenNrStart].Length,
                       out zeilenAenderung, out spaltenAenderung);
                 CodeFoldingPositionen[index].ZeilenNrStart += zeilenAenderung;
-                endeSpalteStart = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.
+                endeSpalteStart = WorkspaceCore.TextPassBase.
                     AILPMABMJJDKIOJNKHNMIGFMJEBGKDLICGPE(CodeFoldingPositionen[index]);
-                endeErgebnis = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO
+                endeErgebnis = WorkspaceCore.TextPassBase.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO
                     (anfangsZeile, aktuelleZeile, kommentarSpalte, endeSpalte, aenderungStartSpalte, aenderungEndSpalte, eingefuegteZeilen, geloeschteZeilen,
                      alteZeilenAnzahl, neueZeilenAnzahl, alteSpaltenAnzahl, neueSpaltenAnzahl, kommentarUeberBereichTrue, true,
                      CodeFoldingPositionen[index].ZeilenNrEnde + geloeschteZeilen, endeSpalteStart, endeSpalteStart, out zeilenAenderung, out endeAenderung);
@@ -197,14 +197,14 @@ namespace TextEditing
                     CodeFoldingPositionen.RemoveAt(index);
                     continue;
                 }
-                startErgebnis = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO
+                startErgebnis = WorkspaceCore.TextPassBase.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO
                     (AnfangsZeile, AktuelleZeile, KommentarSpalte, EndeSpalte, AenderungStartSpalte, AenderungEndSpalte,
                      EingefuegteZeilen, GeloeschteZeilen, AlteZeilenAnzahl, NeueZeilenAnzahl, AlteSpaltenAnzahl, NeueSpaltenAnzahl,
                      KommentarUeberBereichTrue, true, eintrag.ZeilenNrStart, 0, Zeilen[eintrag.ZeilenNrStart].Length,
                      out zeilenAenderung, out spaltenAenderung);
                 eintrag.ZeilenNrStart += zeilenAenderung;
-                endeSpalteStart = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.AILPMABMJJDKIOJNKHNMIGFMJEBGKDLICGPE(eintrag);
-                endeErgebnis = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO
+                endeSpalteStart = WorkspaceCore.TextPassBase.AILPMABMJJDKIOJNKHNMIGFMJEBGKDLICGPE(eintrag);
+                endeErgebnis = WorkspaceCore.TextPassBase.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO
                     (AnfangsZeile, AktuelleZeile, KommentarSpalte, EndeSpalte, AenderungStartSpalte, AenderungEndSpalte,
                      EingefuegteZeilen, GeloeschteZeilen, AlteZeilenAnzahl, NeueZeilenAnzahl, AlteSpaltenAnzahl, NeueSpaltenAnzahl,
                      KommentarUeberBereichTrue, false, eintrag.ZeilenNrEnde, 0, endeSpalteStart,
@@ -616,7 +616,7 @@ namespace TextEditing
                 {
                     return true;
                 }
-                laenge = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.IELJGDIJJIGPADHLPBMMMKCMHLKDNEDAHKAJ
+                laenge = WorkspaceCore.TextPassBase.IELJGDIJJIGPADHLPBMMMKCMHLKDNEDAHKAJ
                     (kommentar, Comments, Zeilen[kommentar.ZeilenNrStart], kommentar.ZeilenNrStart);
                 // Comments on or before the edited line are flagged when the edit column falls
                 // inside them or within one marker length of their ends.
@@ -644,7 +644,7 @@ namespace TextEditing
                 startErgebnis = 0;
                 if (kommentar.StartExistiertTrue)
                 {
-                    startErgebnis = (int)JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
+                    startErgebnis = (int)WorkspaceCore
                         .TextPassBase.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO
                         (AnfangsZeile, AktuelleZeile,
                         KommentarSpalte, EndeSpalte,
@@ -658,7 +658,7 @@ namespace TextEditing
                 endZeilenAenderung = 0;
                 endSpaltenAenderung = 0;
                 endeErgebnis = kommentar.EndeExistiertTrue
-                    ? JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
+                    ? WorkspaceCore
                         .TextPassBase.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO(
                             AnfangsZeile, AktuelleZeile,
                             KommentarSpalte, EndeSpalte,
@@ -827,7 +827,7 @@ namespace TextEditing
             }
             bereichsZeilen = Zeilen.CBNFICNBKDHNHPMBKDFDDHOABJPHAAKGAFBH
                 (AnfangsZeile, GmsManager.MathBase.Max(EndZeile - AnfangsZeile + 1, 0));
-            AnzahlZeichenKumuliert = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.IGCJHEGLJKNIOAEICPDPCCLKAKPLFOFOFCAD(bereichsZeilen, 0);
+            AnzahlZeichenKumuliert = WorkspaceCore.TextPassBase.IGCJHEGLJKNIOAEICPDPCCLKAKPLFOFOFCAD(bereichsZeilen, 0);
             GesamtText = string.Join("\n", bereichsZeilen);
             // The marker list is handed to the source, filled for the range, then taken back,
             // because the scanner writes into the source's copy.
@@ -883,7 +883,7 @@ namespace TextEditing
                     Zeilen.CBNFICNBKDHNHPMBKDFDDHOABJPHAAKGAFBH(AnfangsZeile, EndZeile - AnfangsZeile + 1));
             }
             AnzahlZeichenKumuliert   // Liste mit NrOfCharsCumulated
-                = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.IGCJHEGLJKNIOAEICPDPCCLKAKPLFOFOFCAD((object)bereich, 0);
+                = WorkspaceCore.TextPassBase.IGCJHEGLJKNIOAEICPDPCCLKAKPLFOFOFCAD((object)bereich, 0);
             GesamtText = bereich.FPENLHMNEKCDEPILIMLINICNLBGGIFDEKKDO("\n");
             int textAnfangsZeile = AnfangsZeile;
             for (zeile = AnfangsZeile; zeile <= EndZeile; zeile++)
@@ -1388,7 +1388,7 @@ namespace TextEditing
                 }
                 try
                 {
-                    int zeile = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.LFBKDFOFPMIFJCOKPABNHCMEEDMNGEMBOLDE(position, abschnitt);
+                    int zeile = WorkspaceCore.TextPassBase.LFBKDFOFPMIFJCOKPABNHCMEEDMNGEMBOLDE(position, abschnitt);
                     zeile += abschnittStart;
                     // Hits beyond the line list are skipped.
                     if (zeile + zeilenOffset < Zeilen.Count && zeile < AnzahlZeichenKumuliert.Count)
@@ -1509,7 +1509,7 @@ namespace TextEditing
                     string ZeilenString = Zeilen[zeile].ToUpper();
                     // Whole-line comments are skipped unless they are region markers or match the
                     // helper check.
-                    if (JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.OIONMGKCCFEHHENADHNCGLPNOLOILLCEBMEE(Comments, ZeilenString) ||
+                    if (WorkspaceCore.TextPassBase.OIONMGKCCFEHHENADHNCGLPNOLOILLCEBMEE(Comments, ZeilenString) ||
                         ZeilenString.StartsWith(KommentarZeichen) == false ||
                         ZeilenString.StartsWith(Comments.CommentFirstPlaceChar.ToString() +
                                                 Comments.RegionStartString.ToUpper()) ||

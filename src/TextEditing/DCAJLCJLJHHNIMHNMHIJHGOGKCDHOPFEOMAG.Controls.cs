@@ -6,7 +6,7 @@ namespace TextEditing
     using Eto.Forms;
     using System.Runtime.CompilerServices;
 
-    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
+    internal partial class DocumentTab : WorkspaceCore.TextPassBase
     {
         /// <summary>
         /// Removes the leading comment character from every line in the selected range that starts

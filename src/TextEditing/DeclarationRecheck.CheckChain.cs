@@ -6,7 +6,7 @@ using PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH;
 
 namespace TextEditing
 {
-    internal partial class DeclarationRecheck : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
+    internal partial class DeclarationRecheck : WorkspaceCore.TextPassBase
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private GmsManager.ErhoeheAllesEndeNichts PJAFAPMCAJLLPJAPBAGDPPBHFDNNMJBIENAA(

@@ -6,7 +6,7 @@ namespace TextEditing
     /// State of the declaration re-check pass after an edit: the edit range and shift values the
     /// constructor receives, the owner's declaration list it works on and what it removed.
     /// </summary>
-    internal partial class DeclarationRecheck : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
+    internal partial class DeclarationRecheck : WorkspaceCore.TextPassBase
     {
         internal AppShell.MainForm DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
         /// <summary>The document whose declarations are checked.</summary>

@@ -1,7 +1,7 @@
 namespace TextEditing {
     
     
-    internal partial class DeclarationRecheck : global::JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase {
+    internal partial class DeclarationRecheck : global::WorkspaceCore.TextPassBase {
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private global::GmsManager.ErrorType EEOCAEOCIJKJHGIDAMMNLEOGDIEJOCEEMHGD(int index) {
@@ -28,7 +28,7 @@ namespace TextEditing {
                     if ((((systemName.Item1 + this.GLFLLDHFNIDNGKHMJIDCPHIHBHIJFENMKAKI) 
                                 + this.GPLMIIHLPCOPOCOFIEMGCMBFENNHLBIFJIEL) 
                                 < zeileDeklarationsEnde) 
-                                || (global::JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO(zeileDeklarationsEnde, (zeileDeklarationsEnde + (this.NHELGLCAEDKIFPMHKHECJFOLGBEADCGLMEPG - this.DHHBBKDPDLBAEJCGHKPPFLEKNHDPIHNFKOCC)), (zeileDeklarationsEnde + (this.ICDFPMAGJMDLHDEGODAKGMKPPABNHKIEDODL - this.DHHBBKDPDLBAEJCGHKPPFLEKNHDPIHNFKOCC)), basis.PositionSystemName.Item2, ((basis.PositionDeklarationsEnde.Item2 + this.MLEBPJMHCLCFBMNFFKNOBHHPGKPAFCBMENFG) 
+                                || (global::WorkspaceCore.TextPassBase.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO(zeileDeklarationsEnde, (zeileDeklarationsEnde + (this.NHELGLCAEDKIFPMHKHECJFOLGBEADCGLMEPG - this.DHHBBKDPDLBAEJCGHKPPFLEKNHDPIHNFKOCC)), (zeileDeklarationsEnde + (this.ICDFPMAGJMDLHDEGODAKGMKPPABNHKIEDODL - this.DHHBBKDPDLBAEJCGHKPPFLEKNHDPIHNFKOCC)), basis.PositionSystemName.Item2, ((basis.PositionDeklarationsEnde.Item2 + this.MLEBPJMHCLCFBMNFFKNOBHHPGKPAFCBMENFG) 
                                 - this.CHEDABAMPFIJKKFFGBIDOAIBFGCIPLECLNEC), ((basis.PositionDeklarationsEnde.Item2 + this.PNAEFHBGAOLJGOKFOIGIMLBBHLOHNMGMJEHP) 
                                 - this.CHEDABAMPFIJKKFFGBIDOAIBFGCIPLECLNEC), this.GPLMIIHLPCOPOCOFIEMGCMBFENNHLBIFJIEL, this.GLFLLDHFNIDNGKHMJIDCPHIHBHIJFENMKAKI, this.PHEJOPEBBFAJENMAILPPCJEDIAIDMFNFLHNO, this.ODJBCGJGPEEOKLLBJBOOONNLPOOFFKDMLMBI, this.LPADCAHFEMFFKGJJDMJLBHFMAHBNPJMGMEGJ, this.AGFMBNIEBKLCOCFFFMLDIHJNFMJLEJIKIMDG, this.JIOLAIEMJCNAANANFFCJDODNNKHNELMBDCCD, false, systemName.Item1, systemName.Item2, systemName.Item3, out neueZeile, out neueSpalte) == global::GmsManager.ErhoehenLoeschenEnum.Loeschen)) {
                         // The candidate's declaration information is handed over with an empty

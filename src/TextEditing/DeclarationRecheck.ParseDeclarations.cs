@@ -5,7 +5,7 @@ namespace TextEditing
 {
     using GmsManager;
 
-    internal partial class DeclarationRecheck : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
+    internal partial class DeclarationRecheck : WorkspaceCore.TextPassBase
     {
         #region Parse Deklarationen
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -1,6 +1,6 @@
 namespace TextEditing
 {
-    internal partial class DeclarationRecheck : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
+    internal partial class DeclarationRecheck : WorkspaceCore.TextPassBase
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal DeclarationRecheck(
@@ -214,7 +214,7 @@ namespace TextEditing
                         continue;
                     }
 
-                    GmsManager.ErhoehenLoeschenEnum erhoehenLoeschenEnum = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO(
+                    GmsManager.ErhoehenLoeschenEnum erhoehenLoeschenEnum = WorkspaceCore.TextPassBase.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO(
                         DHHBBKDPDLBAEJCGHKPPFLEKNHDPIHNFKOCC,
                         NHELGLCAEDKIFPMHKHECJFOLGBEADCGLMEPG,
                         ICDFPMAGJMDLHDEGODAKGMKPPABNHKIEDODL,

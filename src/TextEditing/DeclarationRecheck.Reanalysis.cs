@@ -1,6 +1,6 @@
 namespace TextEditing
 {
-	internal partial class DeclarationRecheck : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
+	internal partial class DeclarationRecheck : WorkspaceCore.TextPassBase
 	{
 		/// <summary>
 		/// Re-analyses one declaration group and records its new extent. The previous entries are

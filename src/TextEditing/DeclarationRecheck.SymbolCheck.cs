@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 
 namespace TextEditing
 {
-    internal partial class DeclarationRecheck : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
+    internal partial class DeclarationRecheck : WorkspaceCore.TextPassBase
     {
         /// <summary>
         /// Quote characters in the removed or inserted text can move where strings, and so the

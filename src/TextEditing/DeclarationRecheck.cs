@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 
 namespace TextEditing
 {
-    internal partial class DeclarationRecheck : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
+    internal partial class DeclarationRecheck : WorkspaceCore.TextPassBase
     {
         /// <summary>
         /// Works on the element definition range of one declaration. It shifts the range in place

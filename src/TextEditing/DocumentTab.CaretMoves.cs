@@ -4,7 +4,7 @@ using Eto.Forms;
 
 namespace TextEditing
 {
-    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
+    internal partial class DocumentTab : WorkspaceCore.TextPassBase
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void LGDHENOHPMGOMFMMHPOILPOCHLLLHMCCIAMN(KeyEventArgs keyArgs, bool extendSelection, ref bool scrolled,

@@ -7,7 +7,7 @@ namespace TextEditing
     using System.Threading;
     
     
-    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
+    internal partial class DocumentTab : WorkspaceCore.TextPassBase
     {
 
         /// <summary>
@@ -137,7 +137,7 @@ namespace TextEditing
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal int GetScreenLine(int Pos) {
-            return(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.OEFBAHIACAIDODNFHHCOODENPIBAHPMCJALD(
+            return(WorkspaceCore.TextPassBase.OEFBAHIACAIDODNFHHCOODENPIBAHPMCJALD(
                 DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD, 
                 DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC, 
                 HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count,
@@ -154,7 +154,7 @@ namespace TextEditing
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal int GetVirtualLine(EditorViews.EditorCanvas FoldingDaten, int Pos, out int CursorY) {
-            return(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.FCDJLIGBDBIHCNPGBBCIFEAEELFCICAPNKEN(
+            return(WorkspaceCore.TextPassBase.FCDJLIGBDBIHCNPGBBCIFEAEELFCICAPNKEN(
                 FoldingDaten.GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD, 
                 FoldingDaten.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC, 
                 HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count,
@@ -170,7 +170,7 @@ namespace TextEditing
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal int GetVirtualLine(int Pos) {
             int CursorY;
-            return(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.FCDJLIGBDBIHCNPGBBCIFEAEELFCICAPNKEN(
+            return(WorkspaceCore.TextPassBase.FCDJLIGBDBIHCNPGBBCIFEAEELFCICAPNKEN(
                 DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD, 
                 DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC, 
                 HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count,

@@ -3,7 +3,7 @@ namespace TextEditing {
     using System.Collections.Generic;
     using Eto.Forms;
 
-    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase {
+    internal partial class DocumentTab : WorkspaceCore.TextPassBase {
         /// <summary>
         /// Updates the per-line comment lists (comment markers, quote positions and quote pairs)
         /// of the edited start line for an edit, with the same shift calculation as the search
@@ -20,7 +20,7 @@ namespace TextEditing {
             // Returns the new column, or -1 when the entry is dropped.
             Func<int, int> neueSpalte = spalte => {
                 int ZeilenDelta, SpaltenDelta;
-                GmsManager.ErhoehenLoeschenEnum Ergebnis = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO(StartZeile, Zeile, LaengeSuchText, SuchTextPosition, SuchTextAnzahl, SuchTextStartEndeAnzahl, GPLMIIHLPCOPOCOFIEMGCMBFENNHLBIFJIEL, ZeilenUnterschied, VglErgebnis3, VglErgebnis1, VglErgebnis4, VglErgebnis2, Check, false, StartZeile, spalte, spalte, out ZeilenDelta, out SpaltenDelta);
+                GmsManager.ErhoehenLoeschenEnum Ergebnis = WorkspaceCore.TextPassBase.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO(StartZeile, Zeile, LaengeSuchText, SuchTextPosition, SuchTextAnzahl, SuchTextStartEndeAnzahl, GPLMIIHLPCOPOCOFIEMGCMBFENNHLBIFJIEL, ZeilenUnterschied, VglErgebnis3, VglErgebnis1, VglErgebnis4, VglErgebnis2, Check, false, StartZeile, spalte, spalte, out ZeilenDelta, out SpaltenDelta);
                 if (Ergebnis == GmsManager.ErhoehenLoeschenEnum.Loeschen || Ergebnis == GmsManager.ErhoehenLoeschenEnum.LoeschenBeiDirektAngrenzend)
                     return -1;
                 if (Ergebnis != GmsManager.ErhoehenLoeschenEnum.ErhoeheZeileSpalte)

@@ -1,12 +1,12 @@
 namespace TextEditing {
-    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase {
+    internal partial class DocumentTab : WorkspaceCore.TextPassBase {
 
         /// <summary>
         /// A document tab of the main form in the given tab page. The owning unit and the error
         /// state of the load are kept; the upper view is the primary one, the lower view (shown
         /// when the screen is split) the secondary one. The timers are set up last.
         /// </summary>
-        internal DocumentTab(AppShell.MainForm mainForm, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace workspace, string directory,
+        internal DocumentTab(AppShell.MainForm mainForm, WorkspaceCore.Workspace workspace, string directory,
             NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab tabPage, string tempPath, string motherUnit, GmsManager.ErrorType errorType) {
             DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = mainForm;
             LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL = workspace;

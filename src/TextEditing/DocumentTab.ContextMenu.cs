@@ -5,9 +5,9 @@ namespace TextEditing {
     using System.Linq;
     using Eto.Drawing;
     using Eto.Forms;
-    using JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI;
+    using WorkspaceCore;
 
-    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase {
+    internal partial class DocumentTab : WorkspaceCore.TextPassBase {
         /// <summary>
         /// Mouse-press handler for the editor surface. A primary click either starts a drag of the
         /// existing selection or places the caret and anchors a new selection. A secondary click

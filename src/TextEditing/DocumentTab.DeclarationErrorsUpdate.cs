@@ -7,7 +7,7 @@ namespace TextEditing {
     using GmsManager;
     #endregion
 
-    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase {
+    internal partial class DocumentTab : WorkspaceCore.TextPassBase {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal void ENACKKFNIHNHBJMGNDJNMFFKMHGADOIPHEEL(bool modus, int zeilenNummer, int wert1, int wert2, int wert3, int wert4, int wert5, string[] alteZeilen, string[] neueZeilen, int versatz) {
             List<LstFileFehlerStartEndeZeileNummerKlasse> fehlerListe, aktuelleListe, dateiListe, rundungsListe;
@@ -148,7 +148,7 @@ namespace TextEditing {
             int zeile = -1;
             // Turns the position in the joined text into a line number using the cumulative
             // character counts; the column is the offset from the start of that line.
-            zeile = zeilenStart + JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.LFBKDFOFPMIFJCOKPABNHCMEEDMNGEMBOLDE(position, AnzahlZeichenKumuliert);
+            zeile = zeilenStart + WorkspaceCore.TextPassBase.LFBKDFOFPMIFJCOKPABNHCMEEDMNGEMBOLDE(position, AnzahlZeichenKumuliert);
             int spalte = position - AnzahlZeichenKumuliert[zeile - zeilenStart];
             //Damit man nicht im ReservedWords[w] oder NonReservedWords[w] nachschauen muss:
             if (zeilenIndex != null) zeile = zeilenIndex[zeile];
@@ -157,14 +157,14 @@ namespace TextEditing {
             if (suchTyp == ReservedSuchTyp.CommentSuche) {
                 // For a comment search, a line that does not start with the comment character, or
                 // that passes the check, is recorded straight away without the whole-word test.
-                if (JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.OIONMGKCCFEHHENADHNCGLPNOLOILLCEBMEE(kommentare, zeilenText) || zeilenText[0] != kommentare.CommentFirstPlaceChar) { //Test, ob weitersuchen
+                if (WorkspaceCore.TextPassBase.OIONMGKCCFEHHENADHNCGLPNOLOILLCEBMEE(kommentare, zeilenText) || zeilenText[0] != kommentare.CommentFirstPlaceChar) { //Test, ob weitersuchen
                     if (OCGMPCJJAJGALOLALDBEHIIGHGBMDDMJBCFK(zeilenText, zeile, spalte, suchWort, suchWort, zusatzText, suchTyp, ref laufIndex, ref ergebnisse) != ErrorType.none)
                         return ErrorType.CalculationError;
                     return ErrorType.none;
                 }
             }
 
-            if (JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.GNEOPPMKBAELICAKJCJIJEJKPPLNHGKEFCKC(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, kommentare, zeilenText, zeile, out bool Istresult, wortIndex, kennung, suchWort)) {
+            if (WorkspaceCore.TextPassBase.GNEOPPMKBAELICAKJCJIJEJKPPLNHGKEFCKC(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, kommentare, zeilenText, zeile, out bool Istresult, wortIndex, kennung, suchWort)) {
                 // These two search types record every hit, with no whole-word test.
                 if (suchTyp == ReservedSuchTyp.AllesSuchenWennNochNieAnalysiertUpdate || suchTyp == ReservedSuchTyp.AktuellesWort) {
                     if (OCGMPCJJAJGALOLALDBEHIIGHGBMDDMJBCFK(zeilenText, zeile, spalte, suchWort, suchWort, zusatzText, suchTyp, ref laufIndex, ref ergebnisse) != ErrorType.none)
@@ -199,7 +199,7 @@ namespace TextEditing {
             int wortLaenge = suchWort.Length; //Splittet man in ein eigenes Feld, das wird durchgehender Hunderttausent Male durchlaufen.
             int letzterStart = -1; int position = 0;
             bool weiterSuchen = true;
-            JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.IEDEMCEDJNBJDKPMNOKKCMAOIAGOGHGAJBMD(suchWort);
+            WorkspaceCore.TextPassBase.IEDEMCEDJNBJDKPMNOKKCMAOIAGOGHGAJBMD(suchWort);
             for (; weiterSuchen && letzterStart != position; position++) {
                 // IndexOf starts at the position after the previous hit, so overlapping matches
                 // are found; when it returns -1 the loop ends, and the letzterStart check stops it

@@ -6,7 +6,7 @@ using Eto.Forms;
 
 namespace TextEditing
 {
-    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
+    internal partial class DocumentTab : WorkspaceCore.TextPassBase
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void FJIPCMAIJFDHGFKMAICLABFNLAOMJFCDBILP(

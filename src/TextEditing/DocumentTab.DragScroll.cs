@@ -2,7 +2,7 @@ using System;
 
 namespace TextEditing
 {
-    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
+    internal partial class DocumentTab : WorkspaceCore.TextPassBase
     {
         /// <summary>
         /// Stops the scroll timer and reports the first event error only.

@@ -12,7 +12,7 @@ namespace TextEditing
     /// <summary>
     /// Verantwortlich für prepare2.
     /// </summary>
-    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
+    internal partial class DocumentTab : WorkspaceCore.TextPassBase
     {
         /// <summary>
         /// Fills the row lists and the error and syntax arrays for the rows affected by an edit. It
@@ -20,7 +20,7 @@ namespace TextEditing
         /// own frame, so it shows up in the stack traces of the exceptions it reports.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal void HMDDHNMANPPOINFNIABNBFDKLMHNLINJLMBD(EditorCanvas mainViewModel, int firstIndex, bool allesSuchenWennNochNieAnalysiert, int[] zeilenNummern, out int[] nummernMitEbene, out List<string> allLines, out StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] nAstSyntaxzeile, out StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] nAstFehlerautomatisch, out StaticCpForProGui.RangeList<FixedNormalErrorType>[] fixedNormalErrorType)
+        internal void HMDDHNMANPPOINFNIABNBFDKLMHNLINJLMBD(EditorCanvas mainViewModel, int firstIndex, bool allesSuchenWennNochNieAnalysiert, int[] zeilenNummern, out int[] nummernMitEbene, out List<string> allLines, out StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[] nAstSyntaxzeile, out StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[] nAstFehlerautomatisch, out StaticCpForProGui.RangeList<FixedNormalErrorType>[] fixedNormalErrorType)
         {
             // All outputs start as null so that every early return below leaves them null. Callers
             // must expect null outputs after any failed or skipped run.

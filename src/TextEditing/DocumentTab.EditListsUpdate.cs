@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI;
+using WorkspaceCore;
 
 namespace TextEditing
 {
-    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
+    internal partial class DocumentTab : WorkspaceCore.TextPassBase
     {
         /// <summary>
         /// Updates the cached comment lists, search results and entry for this file after an edit.
@@ -274,7 +274,7 @@ namespace TextEditing
 
             // The end is passed as FehlerPositionenEnde + 1, so the range given to the calculation
             // has an exclusive end.
-            GmsManager.ErhoehenLoeschenEnum gc = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO(StatusComment, PositionComment, AktualPosition, SuchPosition, stringld, stringldList, GPLMIIHLPCOPOCOFIEMGCMBFENNHLBIFJIEL, aktEDGAL_FMMarkierungLange, iia, suchStringListIndex, aktEDGAL_FMMarkierungL, suchStringEnd, IsPlusString, false, MsAuswertungEinzelnListe.FehlerZeile, MsAuswertungEinzelnListe.FehlerPositionenStart, MsAuswertungEinzelnListe.FehlerPositionenEnde + 1, out zeileAnfang, out posInZeile);
+            GmsManager.ErhoehenLoeschenEnum gc = WorkspaceCore.TextPassBase.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO(StatusComment, PositionComment, AktualPosition, SuchPosition, stringld, stringldList, GPLMIIHLPCOPOCOFIEMGCMBFENNHLBIFJIEL, aktEDGAL_FMMarkierungLange, iia, suchStringListIndex, aktEDGAL_FMMarkierungL, suchStringEnd, IsPlusString, false, MsAuswertungEinzelnListe.FehlerZeile, MsAuswertungEinzelnListe.FehlerPositionenStart, MsAuswertungEinzelnListe.FehlerPositionenEnde + 1, out zeileAnfang, out posInZeile);
 
             // The record lies in the changed text and is dropped from every list. The caller's
             // index into ersteZuordnungsListe then points at the next record.
@@ -322,7 +322,7 @@ namespace TextEditing
 
                     // Only the first start position of each record is used, passed as both start
                     // and end. Records with an empty SuchWortPositionenStart throw here.
-                    JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO(AnfangV, EndeV, KePosV,
+                    WorkspaceCore.TextPassBase.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO(AnfangV, EndeV, KePosV,
                     ElementPositionV,
                     ElementbBisPositionV,
                     StringLen,

@@ -8,7 +8,7 @@ using GmsManager;
 
 namespace TextEditing
 {
-    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
+    internal partial class DocumentTab : WorkspaceCore.TextPassBase
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void JMIPOLKMKADHHJDIKGBMFBMIONAHMIDLFKHP(ref bool firstFlag, ref bool secondFlag, ref int firstValue, ref int secondValue, bool option)

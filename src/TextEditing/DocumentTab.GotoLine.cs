@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using GmsManager;
 namespace TextEditing
 {
-	internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
+	internal partial class DocumentTab : WorkspaceCore.TextPassBase
 	{
 		private void DDNJDPPPINONHHLCKMEIGFNANBNFIGIBCEGH(int lineIndex)
 		{
@@ -207,7 +207,7 @@ namespace TextEditing
 			}
 		}
 
-		internal void GIEJPPMJBLHHALKJEPPCPBDMJALANNIEACLD(int[] lineNumbers, int startLine, int endLine, int startColumn, int endColumn, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType style, bool mark, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] backgroundStyles, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] textStyles, ref StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorLines)
+		internal void GIEJPPMJBLHHALKJEPPCPBDMJALANNIEACLD(int[] lineNumbers, int startLine, int endLine, int startColumn, int endColumn, WorkspaceCore.PaintTypes.PaintType style, bool mark, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[] backgroundStyles, ref StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[] textStyles, ref StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorLines)
 		{
 			// The loop below stops at the first entry above endLine, so lineNumbers must be
 			// ascending. When startLine is not found, the result is moved one entry forward.
@@ -236,7 +236,7 @@ namespace TextEditing
 			}
 		}
 
-		internal void CBPCLLDEJJKOIALLBEAJPOOHGPKECOBJCHKI(int[] lineNumbers, int startIndex, int endIndex, int startColumn, int endColumn, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType style, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] styles)
+		internal void CBPCLLDEJJKOIALLBEAJPOOHGPKECOBJCHKI(int[] lineNumbers, int startIndex, int endIndex, int startColumn, int endColumn, WorkspaceCore.PaintTypes.PaintType style, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[] styles)
 		{
 			endColumn = startIndex == endIndex ? GmsManager.MathBase.Min(AlleZeilenFuerPaintVorbereitung[startIndex].Length, endColumn) : endColumn;
 			int lastIndex = GmsManager.MathBase.Min(lineNumbers.Length - 1, endIndex);
@@ -257,11 +257,11 @@ namespace TextEditing
 		{
 		}
 
-		internal void CABMAGKPDFELABHIBBHGBFCOIHPEAAKGPHFE(int[] lineNumbers, int line, int column, int length, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] backgroundStyles, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] textStyles, ref StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorLines)
+		internal void CABMAGKPDFELABHIBBHGBFCOIHPEAAKGPHFE(int[] lineNumbers, int line, int column, int length, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[] backgroundStyles, ref StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[] textStyles, ref StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorLines)
 		{
 			// column + length is passed as the exclusive end column, so exactly length characters
 			// are marked.
-			GIEJPPMJBLHHALKJEPPCPBDMJALANNIEACLD(lineNumbers, line, line, column, (column + length), JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType.anlagenZugriff, true, AlleZeilenFuerPaintVorbereitung, ref backgroundStyles, ref textStyles, ref errorLines);
+			GIEJPPMJBLHHALKJEPPCPBDMJALANNIEACLD(lineNumbers, line, line, column, (column + length), WorkspaceCore.PaintTypes.PaintType.anlagenZugriff, true, AlleZeilenFuerPaintVorbereitung, ref backgroundStyles, ref textStyles, ref errorLines);
 		}
 	}
 }

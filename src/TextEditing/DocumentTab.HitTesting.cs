@@ -6,7 +6,7 @@ using GmsManager;
 
 namespace TextEditing
 {
-    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
+    internal partial class DocumentTab : WorkspaceCore.TextPassBase
     {
         #region DDGPBKBLGIOBBCGBGMEEACGFDJMHEGBPJNLN
 

@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace TextEditing
 {
-    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
+    internal partial class DocumentTab : WorkspaceCore.TextPassBase
     {
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -13,15 +13,15 @@ namespace TextEditing
                     ZeilenSpeicher lines, 
                     int lineIndex, 
                     int bufferIndex, 
-                    ref JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType[][] primaryMarks, 
-                    ref JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType[][] secondaryMarks, 
+                    ref WorkspaceCore.PaintTypes.PaintType[][] primaryMarks, 
+                    ref WorkspaceCore.PaintTypes.PaintType[][] secondaryMarks, 
                     ref FixedNormalErrorType[][] errorMarks)
     {
         // Each of the three buffers gets exactly one slot per character of the line, so they can
         // be indexed by the same column.
         int lineLength = lines[lineIndex].Length;
-        primaryMarks[bufferIndex] = new JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType[lineLength];
-        secondaryMarks[bufferIndex] = new JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType[lineLength];
+        primaryMarks[bufferIndex] = new WorkspaceCore.PaintTypes.PaintType[lineLength];
+        secondaryMarks[bufferIndex] = new WorkspaceCore.PaintTypes.PaintType[lineLength];
         errorMarks[bufferIndex] = new FixedNormalErrorType[lineLength];
     }
     
@@ -30,20 +30,20 @@ namespace TextEditing
     internal void MAPCJAIFHCIGPANBJPHJJFBMFALKDKMEBHDI(
                     ZeilenSpeicher lines, 
                     int[] lineIndices, 
-                    out StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] primaryMarks, 
-                    out StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] secondaryMarks, 
+                    out StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[] primaryMarks, 
+                    out StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[] secondaryMarks, 
                     out StaticCpForProGui.RangeList<FixedNormalErrorType>[] errorMarks)
     {
-        primaryMarks = new StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[lineIndices.Length];
-        secondaryMarks = new StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[lineIndices.Length];
+        primaryMarks = new StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[lineIndices.Length];
+        secondaryMarks = new StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[lineIndices.Length];
         errorMarks = new StaticCpForProGui.RangeList<FixedNormalErrorType>[lineIndices.Length];
         for (int index = 0; index < lineIndices.Length; index++)
         {
-            primaryMarks[index] = new StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>();
+            primaryMarks[index] = new StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>();
             // Fills positions 0 to Length - 1 with zero, one entry per character of the line.
-            primaryMarks[index].Add(0, lines[lineIndices[index]].Length - 1, (JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType)0);
-            secondaryMarks[index] = new StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>();
-            secondaryMarks[index].Add(0, lines[lineIndices[index]].Length - 1, (JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType)0);
+            primaryMarks[index].Add(0, lines[lineIndices[index]].Length - 1, (WorkspaceCore.PaintTypes.PaintType)0);
+            secondaryMarks[index] = new StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>();
+            secondaryMarks[index].Add(0, lines[lineIndices[index]].Length - 1, (WorkspaceCore.PaintTypes.PaintType)0);
             errorMarks[index] = new StaticCpForProGui.RangeList<FixedNormalErrorType>();
             errorMarks[index].Add(0, lines[lineIndices[index]].Length - 1, FixedNormalErrorType.noError);
         }

@@ -4,7 +4,7 @@ using Eto.Forms;
 
 namespace TextEditing
 {
-	partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
+	partial class DocumentTab : WorkspaceCore.TextPassBase
 	{
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal void EEAHDODKEAGFGFEGOAOGHOBDCDOIDPBAFHCL(GmsManager.EventPositionUndKeyOderChar eventInfo)

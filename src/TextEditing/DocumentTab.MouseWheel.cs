@@ -2,7 +2,7 @@ using System;
 
 namespace TextEditing
 {
-    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
+    internal partial class DocumentTab : WorkspaceCore.TextPassBase
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal void FPPIMLNGJDPONFHGCNJKBMCEELJDGOGDHKAI(Eto.Forms.MouseEventArgs mouseArgs)

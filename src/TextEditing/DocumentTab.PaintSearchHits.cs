@@ -5,10 +5,10 @@ using System.Runtime.CompilerServices;
 
 namespace TextEditing
 {
-    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
+    internal partial class DocumentTab : WorkspaceCore.TextPassBase
     {
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        private void JIOJOJFOJDPOBGNKAMNEHPODHFLLJNIEIEIJ(EditorViews.EditorCanvas options, int[] lineNumbers, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] paintTypes)
+        private void JIOJOJFOJDPOBGNKAMNEHPODHFLLJNIEIEIJ(EditorViews.EditorCanvas options, int[] lineNumbers, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[] paintTypes)
         {
             // The value checked here is passed to the context lookup further down.
             if (LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.NNIBHDJEGOLPBHONJBODNNCDBGHCGEGNPGMG().LLNLJPFPMENKKBBCMPFEAEPPPCKBHEAJHAEB == null)
@@ -66,7 +66,7 @@ namespace TextEditing
                                     // line number, not by visible row.
                                     if (Eintrag.AdditionalInformation == null && CharPos >= 0)
                                     {
-                                        CBPCLLDEJJKOIALLBEAJPOOHGPKECOBJCHKI(lineNumbers, SichtbarerZeilenIndex, SichtbarerZeilenIndex, CharPos, (int)(CharPos + rkz), JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType.SearchResult, AlleZeilenFuerPaintVorbereitung, ref paintTypes);
+                                        CBPCLLDEJJKOIALLBEAJPOOHGPKECOBJCHKI(lineNumbers, SichtbarerZeilenIndex, SichtbarerZeilenIndex, CharPos, (int)(CharPos + rkz), WorkspaceCore.PaintTypes.PaintType.SearchResult, AlleZeilenFuerPaintVorbereitung, ref paintTypes);
                                     }
                                     else if (CharPos >= 0 && HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[Eintrag.SuchWortZeile].Length >= CharPos)
                                     {
@@ -75,8 +75,8 @@ namespace TextEditing
                                         // Ablf goes in holding the hit length and the call may
                                         // change it. The context is painted from the returned
                                         // position, clamped to 0, up to the hit start.
-                                        int KlammerAufPos = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.JONIANLAMEMIMFLGGKOEGGEAMGGAGKDKDMCB(AlleZeilenFuerPaintVorbereitung, LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.NNIBHDJEGOLPBHONJBODNNCDBGHCGEGNPGMG().LLNLJPFPMENKKBBCMPFEAEPPPCKBHEAJHAEB, SichtbarerZeilenIndex, CharPos, ref Ablf);
-                                            CBPCLLDEJJKOIALLBEAJPOOHGPKECOBJCHKI(lineNumbers, SichtbarerZeilenIndex, SichtbarerZeilenIndex, GmsManager.MathBase.Max(KlammerAufPos, 0), CharPos, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType.SearchResultContext, AlleZeilenFuerPaintVorbereitung, ref paintTypes);
+                                        int KlammerAufPos = WorkspaceCore.TextPassBase.JONIANLAMEMIMFLGGKOEGGEAMGGAGKDKDMCB(AlleZeilenFuerPaintVorbereitung, LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.NNIBHDJEGOLPBHONJBODNNCDBGHCGEGNPGMG().LLNLJPFPMENKKBBCMPFEAEPPPCKBHEAJHAEB, SichtbarerZeilenIndex, CharPos, ref Ablf);
+                                            CBPCLLDEJJKOIALLBEAJPOOHGPKECOBJCHKI(lineNumbers, SichtbarerZeilenIndex, SichtbarerZeilenIndex, GmsManager.MathBase.Max(KlammerAufPos, 0), CharPos, WorkspaceCore.PaintTypes.PaintType.SearchResultContext, AlleZeilenFuerPaintVorbereitung, ref paintTypes);
 
                                         // The hit is painted again at the returned position with
                                         // the returned length, after the context. This only
@@ -84,7 +84,7 @@ namespace TextEditing
                                         // positive length.
                                         if (KlammerAufPos >= 0 && CharPos >= 0 && Ablf > 0)
                                         {
-                                            CBPCLLDEJJKOIALLBEAJPOOHGPKECOBJCHKI(lineNumbers, SichtbarerZeilenIndex, SichtbarerZeilenIndex, KlammerAufPos, (int)(KlammerAufPos + Ablf), JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType.SearchResult, AlleZeilenFuerPaintVorbereitung, ref paintTypes);
+                                            CBPCLLDEJJKOIALLBEAJPOOHGPKECOBJCHKI(lineNumbers, SichtbarerZeilenIndex, SichtbarerZeilenIndex, KlammerAufPos, (int)(KlammerAufPos + Ablf), WorkspaceCore.PaintTypes.PaintType.SearchResult, AlleZeilenFuerPaintVorbereitung, ref paintTypes);
                                         }
                                     }
                                 }
@@ -160,7 +160,7 @@ namespace TextEditing
         }
 
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        internal void BINAKDJPFMCEPOLJKGHCOCKOFDFIKHHIHAJI(int[] lineNumbers, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] paintTypes)
+        internal void BINAKDJPFMCEPOLJKGHCOCKOFDFIKHHIHAJI(int[] lineNumbers, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[] paintTypes)
         {
             // Both row fields are reset on every pass. They stay -1 when no visible row has a hit;
             // otherwise they hold the first and last row with a hit.
@@ -183,7 +183,7 @@ namespace TextEditing
                             DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.DEAPDCILHOFIPDCHJLAJNMFPHCHFLNMPDIMD = ZeilenIndex;
                             int TrefferPos = HMBLEOECFIPMMFAOFPNCOMNOCDNNGKLKPFDG[ZeilenIndex][TrefferIndex];
                             // Example: a 4-character word at position 7 is painted from 7 to 11.
-                            CBPCLLDEJJKOIALLBEAJPOOHGPKECOBJCHKI(lineNumbers, ZeilenIndex, ZeilenIndex, TrefferPos, TrefferPos + IIEFHJMCMNMFADJKOAFNLEJOLLPLCJMEABMA.Length, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType.WordHighlight, AlleZeilenFuerPaintVorbereitung, ref paintTypes);
+                            CBPCLLDEJJKOIALLBEAJPOOHGPKECOBJCHKI(lineNumbers, ZeilenIndex, ZeilenIndex, TrefferPos, TrefferPos + IIEFHJMCMNMFADJKOAFNLEJOLLPLCJMEABMA.Length, WorkspaceCore.PaintTypes.PaintType.WordHighlight, AlleZeilenFuerPaintVorbereitung, ref paintTypes);
                         }
                     }
                 }
@@ -230,7 +230,7 @@ namespace TextEditing
         /// any try block.
         /// </summary>
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        private void JOMDCGNBHBKLDKLADBPLNFCOAJFIGOADDBOJ(int[] lineNumbers, int lineIndex, int wordIndex, List<Tuple<int, string>> ReservierteWoerterDerAktuellenZeile, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] paintTypes, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] markerTypes, ref StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorTypes)
+        private void JOMDCGNBHBKLDKLADBPLNFCOAJFIGOADDBOJ(int[] lineNumbers, int lineIndex, int wordIndex, List<Tuple<int, string>> ReservierteWoerterDerAktuellenZeile, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[] paintTypes, ref StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[] markerTypes, ref StaticCpForProGui.RangeList<GmsManager.FixedNormalErrorType>[] errorTypes)
         {
             Tuple<int, string> Wort = ReservierteWoerterDerAktuellenZeile[wordIndex];
             // Reserved words take precedence over the symbol table.
@@ -266,7 +266,7 @@ namespace TextEditing
         }
 
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        private void BIFLFKDLEJBGPEOFGLEELEKKGPINILHBICIL(EditorViews.EditorCanvas options, int[] lineNumbers, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] paintTypes, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] markerTypes)
+        private void BIFLFKDLEJBGPEOFGLEELEKKGPINILHBICIL(EditorViews.EditorCanvas options, int[] lineNumbers, List<string> AlleZeilenFuerPaintVorbereitung, ref StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[] paintTypes, ref StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[] markerTypes)
         {
 
             // The first list wins whenever it is non-empty. It is read without a null check, so it
@@ -335,11 +335,11 @@ CodeFoldingListeIndexEnde);
                                 {
                                     switch (markerTypes[KezCollZeile][KezColl].Information)
                                     {
-                                        case JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType.FoldingMarkerStart:
-                                            markerTypes[KezCollZeile][KezColl].Information = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType.SearchShrinkMarkerStart;
+                                        case WorkspaceCore.PaintTypes.PaintType.FoldingMarkerStart:
+                                            markerTypes[KezCollZeile][KezColl].Information = WorkspaceCore.PaintTypes.PaintType.SearchShrinkMarkerStart;
                                             break;
-                                        case JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType.FoldingMarkerEnd:
-                                            markerTypes[KezCollZeile][KezColl].Information = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType.SearchShrinkMarkerEnd;
+                                        case WorkspaceCore.PaintTypes.PaintType.FoldingMarkerEnd:
+                                            markerTypes[KezCollZeile][KezColl].Information = WorkspaceCore.PaintTypes.PaintType.SearchShrinkMarkerEnd;
                                             break;
                                         default:
                                             break;
@@ -351,7 +351,7 @@ CodeFoldingListeIndexEnde);
                                 // length.
                                 CBPCLLDEJJKOIALLBEAJPOOHGPKECOBJCHKI(lineNumbers, KezCollZeile, KezCollZeile, 0,
                                      AlleZeilenFuerPaintVorbereitung[KezCollZeile].Length,
-                                      JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType.CodeFolding, AlleZeilenFuerPaintVorbereitung, ref paintTypes);
+                                      WorkspaceCore.PaintTypes.PaintType.CodeFolding, AlleZeilenFuerPaintVorbereitung, ref paintTypes);
                                 break;
                         }
                     }

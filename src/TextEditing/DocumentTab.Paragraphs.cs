@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 using GmsManager;
 
 namespace TextEditing {
-	internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase {
+	internal partial class DocumentTab : WorkspaceCore.TextPassBase {
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private int FindParagraphStart(int lineIndex) {

@@ -9,7 +9,7 @@ namespace TextEditing
     using System.Windows.Forms;
     using GmsManager;
 
-    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
+    internal partial class DocumentTab : WorkspaceCore.TextPassBase
     {
         #region Methods
 
@@ -81,7 +81,7 @@ namespace TextEditing
                 if (ConcurrentPositionAndWordListe.TryDequeue(out var PositionAndWord) == true)
                 {
                     string LowerWord = PositionAndWord.Word;
-                    GmsManager.DeklarationOderLoopTyp DeklarationOderLoopTyp = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.IEDEMCEDJNBJDKPMNOKKCMAOIAGOGHGAJBMD(LowerWord);
+                    GmsManager.DeklarationOderLoopTyp DeklarationOderLoopTyp = WorkspaceCore.TextPassBase.IEDEMCEDJNBJDKPMNOKKCMAOIAGOGHGAJBMD(LowerWord);
 
                     if (DeklarationOderLoopTyp == GmsManager.DeklarationOderLoopTyp.Deklaration)
                     {
@@ -119,7 +119,7 @@ namespace TextEditing
                 if (ConcurrentPositionAndWordListe.TryDequeue(out var PositionAndWord) == true)
                 {
                     string LowerWord = PositionAndWord.Word;
-                    GmsManager.DeklarationOderLoopTyp DeklarationOderLoopTyp = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.IEDEMCEDJNBJDKPMNOKKCMAOIAGOGHGAJBMD(LowerWord);
+                    GmsManager.DeklarationOderLoopTyp DeklarationOderLoopTyp = WorkspaceCore.TextPassBase.IEDEMCEDJNBJDKPMNOKKCMAOIAGOGHGAJBMD(LowerWord);
 
                     if (DeklarationOderLoopTyp == GmsManager.DeklarationOderLoopTyp.Deklaration)
                     {

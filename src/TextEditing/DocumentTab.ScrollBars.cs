@@ -3,7 +3,7 @@ using System.Diagnostics;
 
 namespace TextEditing
 {
-    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
+    internal partial class DocumentTab : WorkspaceCore.TextPassBase
     {
         internal void BAEOMAGIEMAAGHBBMDKJNMGJPEPKALNGMNKB(Eto.Forms.MouseEventArgs args)    {
             if (args.Modifiers.HasFlag(Eto.Forms.Keys.Alt))
@@ -33,7 +33,7 @@ namespace TextEditing
         }
 
         private static void MFFMPLJFFNFAAFNDGFAJDIFPIEIPPLKKIOOL(object source, object control, int count, int position, bool update, ref int maximum, ref int offset, ref int value)    {
-            maximum = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.HOBCFLNAPCEMKJBPEKLELFGKDFPJDNHHPDFN(((EditorViews.EditorCanvas)source).GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD, ((EditorViews.EditorCanvas)source).MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC, count);
+            maximum = WorkspaceCore.TextPassBase.HOBCFLNAPCEMKJBPEKLELFGKDFPJDNHHPDFN(((EditorViews.EditorCanvas)source).GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD, ((EditorViews.EditorCanvas)source).MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC, count);
             if (position > maximum)
             {
                 offset = GmsManager.MathBase.Max(GmsManager.MathBase.Min(maximum, position), 1);

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 
 namespace TextEditing {
-    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase {
+    internal partial class DocumentTab : WorkspaceCore.TextPassBase {
 
         /// <summary>The search folds of the document.</summary>
         internal class SuchKlammernKlasse

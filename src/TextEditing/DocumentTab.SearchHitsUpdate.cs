@@ -6,7 +6,7 @@ namespace TextEditing
    {
 #region TEILUNG  GMSMANAGER
 
-internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
+internal partial class DocumentTab : WorkspaceCore.TextPassBase
 	{
     /// <summary>
     /// Updates the stored hits of the current file after an edit. Entries are moved by line,
@@ -64,7 +64,7 @@ internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPa
 				    && !(Check && wdhListDaten.SuchWortZeile >= StartZeile && wdhListDaten.SuchWortZeile <= Zeile)) {
 					if (wdhListDaten.SuchWortZeile >= StartZeile + GPLMIIHLPCOPOCOFIEMGCMBFENNHLBIFJIEL) {
 						int ZeilenVerschiebung, SpaltenVerschiebung;
-						JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO (StartZeile, Zeile, LaengeSuchText, SuchTextPosition, SuchTextAnzahl, SuchTextStartEndeAnzahl, GPLMIIHLPCOPOCOFIEMGCMBFENNHLBIFJIEL, ZeilenUnterschied, VglErgebnis3, VglErgebnis1, VglErgebnis4, VglErgebnis2, Check, false, wdhListDaten.SuchWortZeile, 0, SuchWortLaenge, out ZeilenVerschiebung, out SpaltenVerschiebung);
+						WorkspaceCore.TextPassBase.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO (StartZeile, Zeile, LaengeSuchText, SuchTextPosition, SuchTextAnzahl, SuchTextStartEndeAnzahl, GPLMIIHLPCOPOCOFIEMGCMBFENNHLBIFJIEL, ZeilenUnterschied, VglErgebnis3, VglErgebnis1, VglErgebnis4, VglErgebnis2, Check, false, wdhListDaten.SuchWortZeile, 0, SuchWortLaenge, out ZeilenVerschiebung, out SpaltenVerschiebung);
 						wdhListDaten.SuchWortZeile += ZeilenVerschiebung;
 					}
 					continue;
@@ -85,7 +85,7 @@ internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPa
 						// move is checked first.
 						int SuchSpalte = wdhListDaten.SuchWortPositionenStart [zPos] - SuchWortLaenge;
 						int SuchZeile = wdhListDaten.SuchWortZeile;
-						GmsManager.ErhoehenLoeschenEnum Vorpruefung = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO (StartZeile, Zeile, LaengeSuchText, SuchTextPosition, SuchTextAnzahl, SuchTextStartEndeAnzahl, GPLMIIHLPCOPOCOFIEMGCMBFENNHLBIFJIEL, ZeilenUnterschied, VglErgebnis3, VglErgebnis1, VglErgebnis4, VglErgebnis2, Check, false, wdhListDaten.SuchWortZeile, SuchSpalte, SuchSpalte, out ZeilenDelta, out SpaltenDelta);
+						GmsManager.ErhoehenLoeschenEnum Vorpruefung = WorkspaceCore.TextPassBase.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO (StartZeile, Zeile, LaengeSuchText, SuchTextPosition, SuchTextAnzahl, SuchTextStartEndeAnzahl, GPLMIIHLPCOPOCOFIEMGCMBFENNHLBIFJIEL, ZeilenUnterschied, VglErgebnis3, VglErgebnis1, VglErgebnis4, VglErgebnis2, Check, false, wdhListDaten.SuchWortZeile, SuchSpalte, SuchSpalte, out ZeilenDelta, out SpaltenDelta);
 						SuchZeile += ZeilenDelta;
 						SuchSpalte += SpaltenDelta;
 						// Only the checked span is used when the word is still there after the
@@ -107,7 +107,7 @@ internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPa
 						}
 					}
 
-					GmsManager.ErhoehenLoeschenEnum Ergebnis = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO (StartZeile, Zeile, LaengeSuchText, SuchTextPosition, SuchTextAnzahl, SuchTextStartEndeAnzahl, GPLMIIHLPCOPOCOFIEMGCMBFENNHLBIFJIEL, ZeilenUnterschied, VglErgebnis3, VglErgebnis1, VglErgebnis4, VglErgebnis2, Check, false, wdhListDaten.SuchWortZeile, SpalteStart, SpalteEnde, out ZeilenDelta, out SpaltenDelta);
+					GmsManager.ErhoehenLoeschenEnum Ergebnis = WorkspaceCore.TextPassBase.FEGINCHPAPIHBHDOOPIBFFADLHCOMLPIACNO (StartZeile, Zeile, LaengeSuchText, SuchTextPosition, SuchTextAnzahl, SuchTextStartEndeAnzahl, GPLMIIHLPCOPOCOFIEMGCMBFENNHLBIFJIEL, ZeilenUnterschied, VglErgebnis3, VglErgebnis1, VglErgebnis4, VglErgebnis2, Check, false, wdhListDaten.SuchWortZeile, SpalteStart, SpalteEnde, out ZeilenDelta, out SpaltenDelta);
 					if (Ergebnis == GmsManager.ErhoehenLoeschenEnum.Loeschen) {
 						wdhListDaten.SuchWortPositionenStart.RemoveAt (zPos);
 						// Info is removed per position only when it is a parallel list. A count of

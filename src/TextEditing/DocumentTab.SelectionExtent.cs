@@ -2,7 +2,7 @@ using System;
 using System.Text;
 
 namespace TextEditing {
-	internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase {
+	internal partial class DocumentTab : WorkspaceCore.TextPassBase {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal void PBDDNCIPFPDFJFMMGPEMIFJMCODGMNMKOFEO(bool secondary, string[] lines, int startRow, int row, out int endRow, int startColumn, int column, out int endColumn, bool keepSelection) {

@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace TextEditing
 {
-    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
+    internal partial class DocumentTab : WorkspaceCore.TextPassBase
     {
         /// <summary>
         /// Marks an edit of the document as running (true) or done (false). While it runs both views

@@ -1,11 +1,11 @@
 using System;
 using System.Windows;
 using TextEditing;
-using JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI;
+using WorkspaceCore;
 using Eto.Forms;
 
 namespace TextEditing {
-    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase {
+    internal partial class DocumentTab : WorkspaceCore.TextPassBase {
         
         private void CFPGNKOOEJIJLNGHBDKCHMCFEILOELMKAFCN() {
             this.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE = new KeyInputProcessor(this.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, this);

@@ -6,7 +6,7 @@ namespace TextEditing
 	using Eto.Forms;
 	using AppShell;
 	using EditorViews;
-	using JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI;
+	using WorkspaceCore;
 
 	internal partial class DocumentTab : TextPassBase
 	{

@@ -3,7 +3,7 @@ using GmsManager;
 
 namespace TextEditing
 {
-    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
+    internal partial class DocumentTab : WorkspaceCore.TextPassBase
     {
         /// <summary>
         /// The analysis entry of this document's file in the workspace, null when the file has

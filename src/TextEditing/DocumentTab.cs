@@ -8,7 +8,7 @@ using Eto.Forms;
 
 namespace TextEditing {
 
-    internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase {
+    internal partial class DocumentTab : WorkspaceCore.TextPassBase {
 
         private Dictionary<TreeItem, int> FDLAKPGNGOMEEDNLLJDFENAHKICJLMLJDMIB;
         private Point CFDHMDHCMJLMKBOEAMNGNJGKDICHOFFOCILG;
@@ -81,7 +81,7 @@ namespace TextEditing {
         internal TreeView IOFKMDAIBDHKKELOEFFLEANNFKAHGOBHFKEH;
         internal Stopwatch DJHKPDBOAINBCJFJACOKOAAEDIIGADOPBEBG;
         internal AppShell.MainForm DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
-        internal JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+        internal WorkspaceCore.Workspace LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
         internal EditorViews.EditorCanvas DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM;
         internal EditorViews.EditorCanvas BGOOOGMIHKALJLBDINMAOLJCMILPGGKLLNFG;
         internal EditorViews.EditorCanvas JOCOPNCJHFBGAENOBICCLJLKEHDFPIOHKLGJ;

@@ -14,7 +14,7 @@ using Environment = System.Environment;
 
 namespace TextEditing
 {
-	internal partial class DocumentTab : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
+	internal partial class DocumentTab : WorkspaceCore.TextPassBase
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void DIAMODBDICKNEAHDGNPODIGAIEECKJKBGHPG(int startLine, int endLine, int startColumn, int endColumn, KeyEventRelEnum key, bool silent, ReplaceType replaceType, bool insertMode, bool combine)

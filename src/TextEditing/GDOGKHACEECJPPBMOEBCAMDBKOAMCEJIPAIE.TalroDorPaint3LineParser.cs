@@ -1,7 +1,7 @@
 namespace TextEditing {
 using GmsManager;
 using EditorViews;
-using JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI;
+using WorkspaceCore;
 using AppShell;
 using PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH;
 using System;

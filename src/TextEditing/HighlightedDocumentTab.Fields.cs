@@ -19,7 +19,7 @@ namespace TextEditing
         /// A syntax-highlighted document tab; besides the plain tab it owns the background worker
         /// of the full analysis (work and completion handlers).
         /// </summary>
-        internal HighlightedDocumentTab(AppShell.MainForm mainForm, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace workspace, string directory,
+        internal HighlightedDocumentTab(AppShell.MainForm mainForm, WorkspaceCore.Workspace workspace, string directory,
             NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab tabPage, string tempPath, string motherUnit, GmsManager.ErrorType errorType)
             : base(mainForm, workspace, directory, tabPage, tempPath, motherUnit, errorType)
         {

@@ -25,7 +25,7 @@ namespace TextEditing
 			bool inComment;
 			// Matching is abandoned when the scanner reports the caret position as not eligible,
 			// for example inside a comment; an absent comments source is treated as an empty one.
-			if (!JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.GNEOPPMKBAELICAKJCJIJEJKPPLNHGKEFCKC(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF() == null ? new CommentsStruct() : OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF().DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[startLine], startLine, out inComment))
+			if (!WorkspaceCore.TextPassBase.GNEOPPMKBAELICAKJCJIJEJKPPLNHGKEFCKC(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF() == null ? new CommentsStruct() : OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF().DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[startLine], startLine, out inComment))
 			{
 				MFAEGBJFMDOIGGGBEGLBBMDMPDJOPDFCMHNC();
 				return;
@@ -62,7 +62,7 @@ namespace TextEditing
 				MAHPGLPMHCKPDKLJPGGDHOAIPMEANNENPILL = startLine;
 				zeile = HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[line];
 				klammern = new List<KlammerPositionUndEbeneStruct>();
-				JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.BAIPJIIEBKHHILFDKBOPFHBKMPGFFJDDMFIM(zeile, FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI[line], AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG[line], column, out ebene, out klammern, out aufKlammer, out zuKlammer, out JANFMHHBEPLGCBHDOIPOLDNLFJONEKNMKFFB);
+				WorkspaceCore.TextPassBase.BAIPJIIEBKHHILFDKBOPFHBKMPGFFJDDMFIM(zeile, FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI[line], AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG[line], column, out ebene, out klammern, out aufKlammer, out zuKlammer, out JANFMHHBEPLGCBHDOIPOLDNLFJONEKNMKFFB);
 				MAMPNADBPLLPIAEPLCLMMCCOGPBKNHIECDNJ.Add(klammern);
 				// The forward search stops at the last line or as soon as the nesting level
 				// returns to zero, meaning the partner was found.
@@ -76,7 +76,7 @@ namespace TextEditing
 					{
 						// Empty lines still get an empty list so the outer list keeps one entry
 						// per scanned line.
-						JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.GFENDGFHMOOPNEBLFIEAKBLHIGJOHHNDMANM(zeile, FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI[line], AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG[line], 0, 0, aufKlammer, zuKlammer, ref ebene, ref klammern, ref JANFMHHBEPLGCBHDOIPOLDNLFJONEKNMKFFB);
+						WorkspaceCore.TextPassBase.GFENDGFHMOOPNEBLFIEAKBLHIGJOHHNDMANM(zeile, FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI[line], AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG[line], 0, 0, aufKlammer, zuKlammer, ref ebene, ref klammern, ref JANFMHHBEPLGCBHDOIPOLDNLFJONEKNMKFFB);
 					}
 					MAMPNADBPLLPIAEPLCLMMCCOGPBKNHIECDNJ.Add(klammern);
 					fertig = line == HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count - 1 || ebene == 0;
@@ -95,7 +95,7 @@ namespace TextEditing
 			// after the caret on this line are not counted.
 			zeile = column == HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[line].Length - 1 ? HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[line] : HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[line].Substring(0, column + 1);
 			klammern = new List<KlammerPositionUndEbeneStruct>();
-			JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.HIGJLKOLACJNJIFEDIDFCNGPLLHOOKJEGALI(zeile, out ebene, out klammern, out aufKlammer, out zuKlammer, out JANFMHHBEPLGCBHDOIPOLDNLFJONEKNMKFFB);
+			WorkspaceCore.TextPassBase.HIGJLKOLACJNJIFEDIDFCNGPLLHOOKJEGALI(zeile, out ebene, out klammern, out aufKlammer, out zuKlammer, out JANFMHHBEPLGCBHDOIPOLDNLFJONEKNMKFFB);
 			MAMPNADBPLLPIAEPLCLMMCCOGPBKNHIECDNJ.Add(klammern);
 			fertig = line == 0 || ebene == 0;
 			line--;
@@ -105,7 +105,7 @@ namespace TextEditing
 				klammern = new List<KlammerPositionUndEbeneStruct>();
 				if (zeile.Length > 0)
 				{
-					JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.DKEKOIPEPJGOMECBONPODGMCGHFBBOECHKBN(zeile, zeile.Length - 1, aufKlammer, zuKlammer, ref ebene, ref klammern, ref JANFMHHBEPLGCBHDOIPOLDNLFJONEKNMKFFB);
+					WorkspaceCore.TextPassBase.DKEKOIPEPJGOMECBONPODGMCGHFBBOECHKBN(zeile, zeile.Length - 1, aufKlammer, zuKlammer, ref ebene, ref klammern, ref JANFMHHBEPLGCBHDOIPOLDNLFJONEKNMKFFB);
 				}
 				// Earlier lines are prepended, which keeps the per-line bracket lists in
 				// top-to-bottom order while the search walks upwards.

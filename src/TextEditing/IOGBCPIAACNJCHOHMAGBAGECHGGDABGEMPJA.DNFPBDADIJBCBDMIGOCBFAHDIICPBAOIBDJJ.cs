@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using GmsManager;
-using JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI;
+using WorkspaceCore;
 using PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH;
 using static PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare;
 #pragma warning disable CS0108,CS1591,CS8019

@@ -84,7 +84,7 @@ namespace TextEditing
 
         #region Methods
 
-        internal ErrorType PGDGIGBFJGJDBOCGGIIOOEHONHKIBEBMEAAK(int[] lineNumbers, ref List<string> lines, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] highlights, ref StaticCpForProGui.RangeList<JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType>[] secondaryHighlights, ref StaticCpForProGui.RangeList<FixedNormalErrorType>[] errorMarkers, bool justLoadJsonNotPicFile)
+        internal ErrorType PGDGIGBFJGJDBOCGGIIOOEHONHKIBEBMEAAK(int[] lineNumbers, ref List<string> lines, ref StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[] highlights, ref StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[] secondaryHighlights, ref StaticCpForProGui.RangeList<FixedNormalErrorType>[] errorMarkers, bool justLoadJsonNotPicFile)
         {
             try
             {
@@ -547,7 +547,7 @@ namespace TextEditing
                 // the worker thread.
                 ThreadingExtensions.SyncWithUI(_mainForm, () =>
                 {
-                    if (Editor.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Maximum != JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.HOBCFLNAPCEMKJBPEKLELFGKDFPJDNHHPDFN(Editor.GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD, Editor.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC, Editor.KBBAHHGCGKBPPLLKPEALBAKLEKAHNGMKECLO().Count))
+                    if (Editor.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Maximum != WorkspaceCore.TextPassBase.HOBCFLNAPCEMKJBPEKLELFGKDFPJDNHHPDFN(Editor.GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD, Editor.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC, Editor.KBBAHHGCGKBPPLLKPEALBAKLEKAHNGMKECLO().Count))
                     {
                         Document.MFFMPLJFFNFAAFNDGFAJDIFPIEIPPLKKIOOL(true);
                         Editor.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.EAGANLCNJHAFOEOIEAKBNIEHCKKELEMBAJDB(Editor.EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK() - 1);

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 namespace TextEditing {
-    internal class LoopParameterPreparer: JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase {
+    internal class LoopParameterPreparer: WorkspaceCore.TextPassBase {
         private HighlightedDocumentTab _mainManager;
         private List<GmsManager.LoopInformationenStruct> _loopInformationen;
         private bool _inProgress;
@@ -83,9 +83,9 @@ namespace TextEditing {
             HashSet<char> chars = new HashSet<char>();
             // A known opening bracket yields just itself and its matching partner. An unknown one
             // falls back to every bracket character.
-            if (JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.AMHHBJOBOEAGIHFJEEHPBGEANMAPFCAAFMLK.ContainsKey(loop.MainKlammerAufChar)) {
+            if (WorkspaceCore.TextPassBase.AMHHBJOBOEAGIHFJEEHPBGEANMAPFCAAFMLK.ContainsKey(loop.MainKlammerAufChar)) {
                 chars.Add(loop.MainKlammerAufChar);
-                chars.Add(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.AMHHBJOBOEAGIHFJEEHPBGEANMAPFCAAFMLK[loop.MainKlammerAufChar]);
+                chars.Add(WorkspaceCore.TextPassBase.AMHHBJOBOEAGIHFJEEHPBGEANMAPFCAAFMLK[loop.MainKlammerAufChar]);
             }
             else
                 foreach (char ichar in GmsManager.Base.KlammernHash)

@@ -3,7 +3,7 @@ namespace TextEditing
     internal class OutputDocument : DocumentTab
     {
         /// <summary>A log output tab; built like a plain document tab.</summary>
-        internal OutputDocument(AppShell.MainForm mainForm, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace workspace, string directory,
+        internal OutputDocument(AppShell.MainForm mainForm, WorkspaceCore.Workspace workspace, string directory,
             NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab tabPage, string tempPath, string motherUnit, GmsManager.ErrorType errorType)
             : base(mainForm, workspace, directory, tabPage, tempPath, motherUnit, errorType)
         {

@@ -128,7 +128,7 @@ namespace GmsManager.Tests
         }
 
         /// <summary> Open Project..., then a wait for the model's instant compile. </summary>
-        static void OpenAndCompile(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace ws, string m)
+        static void OpenAndCompile(WorkspaceCore.Workspace ws, string m)
         {
             MainFormUi.Click("Open Project...");
             for (int i = 0; i < 100 && TestPlatform.Application.Invoke(() => ws.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[m].AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL?.Count ?? 0) < 2; i++)

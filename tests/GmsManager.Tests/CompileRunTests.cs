@@ -86,7 +86,7 @@ namespace GmsManager.Tests
         }
 
         // Opens the model with instant compile on (the default mode) and waits for its errors.
-        static JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace Compile(MainForm form, string text, int count, out string file)
+        static WorkspaceCore.Workspace Compile(MainForm form, string text, int count, out string file)
         {
             InstantCompileMode mode = BaseUni.SteuerungsDateiInformationen.instantCompileMode;
             BaseUni.SteuerungsDateiInformationen.instantCompileMode = InstantCompileMode.CompileOhneCall;

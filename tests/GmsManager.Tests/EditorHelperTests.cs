@@ -3,7 +3,7 @@ using System.Linq;
 using Eto.Forms;
 using Eto.StandIn;
 using Xunit;
-using Ed = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase;
+using Ed = WorkspaceCore.TextPassBase;
 
 namespace GmsManager.Tests
 {

@@ -188,11 +188,11 @@ namespace GmsManager.Tests
             var canvas = SizeAndPaint(doc);
             // The text formats of the shown lines, as the view paints them.
             var formats = Ui(() => canvas.DLFPEGAMAJJKMGKCKCKANGMOHHLBABFONBOL);
-            var keyword = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType.anlagenZugriff;
+            var keyword = WorkspaceCore.PaintTypes.PaintType.anlagenZugriff;
             // "Set" (0-2) and "Parameter" (0-8) take the reserved-word format, the "*" line the comment one.
             Assert.Equal((0, 2, keyword), (formats[0][0].Min, formats[0][0].Max, formats[0][0].Information));
             Assert.Equal((0, 8, keyword), (formats[2][0].Min, formats[2][0].Max, formats[2][0].Information));
-            Assert.Equal((0, 10, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.PaintTypes.PaintType.IINDOPBABFEJHACHEAEMLBOOMOCDOFIEOBDE),
+            Assert.Equal((0, 10, WorkspaceCore.PaintTypes.PaintType.IINDOPBABFEJHACHEAEMLBOOMOCDOFIEOBDE),
                 (formats[1][0].Min, formats[1][0].Max, formats[1][0].Information));
         }
 

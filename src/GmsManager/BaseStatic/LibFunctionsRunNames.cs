@@ -8,7 +8,7 @@ namespace GmsManager.BaseStatic
     /// </summary>
     internal static class LibFunctionsRunNames
     {
-        extension(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase)
+        extension(WorkspaceCore.TextPassBase)
         {
             internal static void EDPHDEOBFDCKIHJBALBLKFLBEMNLHJEOPJGH(ref Process process, string arguments, string workingDirectory)
                 => LibFunctions.StartBratezaProcess(ref process, arguments, workingDirectory);

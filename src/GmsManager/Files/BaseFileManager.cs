@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Eto.Forms;
 
-namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
+namespace WorkspaceCore
 {
   /// <summary>
   /// Открытие и закрытие файлов баз.

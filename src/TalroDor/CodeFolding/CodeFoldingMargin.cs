@@ -19,7 +19,7 @@ namespace TextEditing
         /// <summary>
         /// The margin of one view (the split view's when splitEditor is set) of the file's document.
         /// </summary>
-        internal CodeFoldingMargin(AppShell.MainForm host, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace documents, string fileName, bool splitEditor)
+        internal CodeFoldingMargin(AppShell.MainForm host, WorkspaceCore.Workspace documents, string fileName, bool splitEditor)
         {
             Host = host;
             Documents = documents;
@@ -31,7 +31,7 @@ namespace TextEditing
         }
 
         private AppShell.MainForm Host { get; set; }
-        private JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace Documents { get; set; }
+        private WorkspaceCore.Workspace Documents { get; set; }
         private Eto.Drawing.Color MarginBackgroundColor { get; set; }
         private Eto.Drawing.Color RegionLineColor { get; set; }
         private Eto.Drawing.Color BlockLineColor { get; set; }
@@ -480,7 +480,7 @@ namespace TextEditing
             {
                 StartIndex = PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.AICJACBALDPHPHEDLDNGFOJHGEOAMKGAJDLM(CodeFoldingPositionenListe, VisibleLines[0], 0, CodeFoldingPositionenListe.Count - 1, true);
 
-                StartIndex = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase.JDHFLADFBFHBBBOAJBBDNGNLHINJOMBDKCEA(CodeFoldingPositionenListe, StartIndex, SelectedLine);
+                StartIndex = WorkspaceCore.TextPassBase.JDHFLADFBFHBBBOAJBBDNGNLHINJOMBDKCEA(CodeFoldingPositionenListe, StartIndex, SelectedLine);
 
 
 

@@ -21,7 +21,7 @@ namespace TalroDor.Explorer
         /// of "/"), each closed, and the watcher of the disks; folders are read and watched once
         /// they are opened.
         /// </summary>
-        internal LocalFolderTree(AppShell.MainForm mainForm, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.Workspace workspace)
+        internal LocalFolderTree(AppShell.MainForm mainForm, WorkspaceCore.Workspace workspace)
             : base(mainForm, workspace, TreeViewTyp.Jobs)
         {
             // The roots are made as nodes of the form's folder tree, so it is this one from now.

@@ -7,7 +7,7 @@ using System.Runtime.CompilerServices;
 
 namespace TextEditing
 {
-    internal partial class DeclarationRecheck : JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.TextPassBase
+    internal partial class DeclarationRecheck : WorkspaceCore.TextPassBase
     {
         private List<DeklarationsSystemNameUndDeklarationenStruct> HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF;
 

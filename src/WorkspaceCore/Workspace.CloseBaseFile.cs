@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 
-namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
+namespace WorkspaceCore
 {
 	internal partial class Workspace
 	{

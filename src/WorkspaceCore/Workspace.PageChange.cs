@@ -1,7 +1,7 @@
 using System.Runtime.CompilerServices;
 using GmsManager;
 
-namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
+namespace WorkspaceCore
 {
 	internal partial class Workspace
 	{

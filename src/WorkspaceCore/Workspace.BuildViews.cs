@@ -2,7 +2,7 @@ using Eto.Forms;
 using GmsManager;
 using NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG;
 
-namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
+namespace WorkspaceCore
 {
 	internal partial class Workspace
 	{

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Eto.Drawing;
 
-namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
+namespace WorkspaceCore
 {
     /// <summary>
     /// Paint types of the editor text and the colour tables the painter looks them up in.

@@ -1,6 +1,6 @@
 using Eto.Forms;
 
-namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
+namespace WorkspaceCore
 {
     internal partial class Workspace
     {

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Eto.Forms;
 
-namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
+namespace WorkspaceCore
 {
 	/// <summary>
 	/// The symbol pane of the workspace: the symbol list of the selected file with its slider

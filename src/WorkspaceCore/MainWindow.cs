@@ -7,7 +7,7 @@ using NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC;
 using TextEditing;
 using Eto.Drawing;
 
-namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
+namespace WorkspaceCore
 {
     internal partial class Workspace
     {

@@ -7,7 +7,7 @@ using GmsManager;
 using Eto.Drawing;
 using Eto.Forms;
 
-namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
+namespace WorkspaceCore
 {
     internal partial class Workspace
     {

@@ -7,7 +7,7 @@ using System.Xml.Serialization;
 
 #pragma warning disable 0162
 
-namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
+namespace WorkspaceCore
 {
 	internal partial class Workspace
 	{

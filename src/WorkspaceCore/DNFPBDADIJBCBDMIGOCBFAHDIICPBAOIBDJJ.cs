@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using GmsManager;
 using GmsManager.BaseStatic;
 
-namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
+namespace WorkspaceCore
 {
     /// <summary>
     /// Base of the editor document and of the passes that work on its text. Holds the separator
