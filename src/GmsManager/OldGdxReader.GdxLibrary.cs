@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using AppShell;
-using KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM;
+using GdxFileAccess;
 
 namespace GmsManager
 {

@@ -6,7 +6,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM;
+using GdxFileAccess;
 using SymbolValues;
 using AppShell;
 using ZALTARIA;

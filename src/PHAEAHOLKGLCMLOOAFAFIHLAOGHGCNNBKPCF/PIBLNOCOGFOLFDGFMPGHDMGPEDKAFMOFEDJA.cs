@@ -9,7 +9,7 @@ namespace PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF
     /// the element labels and the elements of each one-dimensional set), read at construction by
     /// the program's own gdx reader.
     /// </summary>
-    internal class GdxSymbolData : KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM.GdxReaderWriter
+    internal class GdxSymbolData : GdxFileAccess.GdxReaderWriter
     {
         /// <summary>Element labels of the file; label number n is at index n - 1.</summary>
         internal string[] BEOHPHFPKKFJAOGEKOPIIPJCMODJHIKEIIPG = new string[0];

@@ -11,7 +11,7 @@ namespace SetElementLists
         internal static int KAKELFNOACLBBFJHFJCIPFKAFJJGNADBJKFO = 1;
 
         // The GDX file; its element list (the UELs) is what the lists search in first.
-        internal KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM.GdxReaderWriter OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK;
+        internal GdxFileAccess.GdxReaderWriter OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK;
 
         // One element list per domain of the symbol shown.
         internal DomainElementList[] OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC;

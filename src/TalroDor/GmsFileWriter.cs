@@ -9,7 +9,7 @@ using System.Management;
 using System.Runtime.CompilerServices;
 using System.Text;
 
-namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
+namespace GdxFileAccess
 {
     internal partial class GdxReaderWriter
     {

@@ -132,7 +132,7 @@ namespace ZALTARIA {
                     }
                     // When this check holds, the change is not handled now and the timer is
                     // re-armed to try again on a later tick.
-                    if (KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM.GdxReaderWriter.LMMMCAJDOALLBFLKHPJNGDPLAKGNLNPNJBNN(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC)) {
+                    if (GdxFileAccess.GdxReaderWriter.LMMMCAJDOALLBFLKHPJNGDPLAKGNLNPNJBNN(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC)) {
                         OOCHGABCBGJJKIGFFEHFNPEIPJNGLJPKPHIA.Enabled = true;
                         return;
                     }

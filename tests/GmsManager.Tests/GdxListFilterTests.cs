@@ -2,7 +2,7 @@ using System.IO;
 using Eto.Forms;
 using GmsManager;
 using Xunit;
-using Gdx = KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM.GdxReaderWriter;
+using Gdx = GdxFileAccess.GdxReaderWriter;
 using MainForm = AppShell.MainForm;
 using Page = ZALTARIA.GdxPage;
 

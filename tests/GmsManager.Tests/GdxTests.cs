@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using System.IO;
 using AppShell;
-using KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM;
+using GdxFileAccess;
 using Xunit;
-using Gdx = KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM.GdxReaderWriter;
+using Gdx = GdxFileAccess.GdxReaderWriter;
 
 namespace GmsManager.Tests
 {

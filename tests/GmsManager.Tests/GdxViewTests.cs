@@ -5,7 +5,7 @@ using System.Linq;
 using System.Reflection;
 using Xunit;
 using DataSource = SymbolViews.SymbolViewData;
-using Gdx = KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM.GdxReaderWriter;
+using Gdx = GdxFileAccess.GdxReaderWriter;
 using MainForm = AppShell.MainForm;
 using Page = ZALTARIA.GdxPage;
 using Watcher = AppShell.FileWatcher;

@@ -17,7 +17,7 @@ namespace GmsManager.Tests
             TestPlatform.Ensure();
             string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
             string a = GdxViewTests.WriteGdx(dir, "a.gdx"), b = Path.Combine(dir, "b.gdx"), output = Path.Combine(dir, "merged.gdx");
-            var w = new KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM.GdxReaderWriter(null);
+            var w = new GdxFileAccess.GdxReaderWriter(null);
             w.CreateFile(b, b, "", Ionic.Zlib.CompressionLevel.None);
             using (var fs = new FileStream(b, FileMode.Open, FileAccess.ReadWrite))
             {

@@ -69,7 +69,7 @@ namespace GmsManager.Tests
         public void CompiledGdxGivesLabelsAndTheElementsOfEachSet()
         {
             string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".gdx");
-            var w = new KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM.GdxReaderWriter(null);
+            var w = new GdxFileAccess.GdxReaderWriter(null);
             Assert.Equal(ErrorType.none, w.CreateFile(path, path, "", Ionic.Zlib.CompressionLevel.None));
             using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.ReadWrite))
             {

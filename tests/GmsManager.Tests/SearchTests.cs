@@ -238,7 +238,7 @@ namespace GmsManager.Tests
             var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             string dir = Path.GetDirectoryName(OpenModel(main, "set i / alpha /;\n"));
             string first = Path.Combine(dir, "d.gdx"), second = Path.Combine(dir, "e.gdx");
-            var w = new KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM.GdxReaderWriter(null);
+            var w = new GdxFileAccess.GdxReaderWriter(null);
             Assert.Equal(ErrorType.none, w.CreateFile(first, first, "", Ionic.Zlib.CompressionLevel.None));
             using (FileStream fs = new FileStream(first, FileMode.Open, FileAccess.ReadWrite))
             {
@@ -297,7 +297,7 @@ namespace GmsManager.Tests
             var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             string dir = Path.GetDirectoryName(OpenModel(main, "set i / alpha /;\n"));
             string file = Path.Combine(dir, "v.gdx");
-            var w = new KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM.GdxReaderWriter(null);
+            var w = new GdxFileAccess.GdxReaderWriter(null);
             w.CreateFile(file, file, "", Ionic.Zlib.CompressionLevel.None);
             using (FileStream fs = new FileStream(file, FileMode.Open, FileAccess.ReadWrite))
             {

@@ -5,7 +5,7 @@ using Ionic.Zlib;
 using System.Runtime.CompilerServices;
 
 
-namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
+namespace GdxFileAccess
 {
     internal partial class GdxReaderWriter
     {

@@ -7,7 +7,7 @@ using GmsManager;
 using AppShell;
 // ReSharper disable All
 
-namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
+namespace GdxFileAccess
 {
 	internal partial class GdxReaderWriter
 	{

@@ -4,7 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 
-namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
+namespace GdxFileAccess
 {
 	internal partial class GdxReaderWriter
 	{

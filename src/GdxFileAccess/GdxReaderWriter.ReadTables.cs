@@ -10,7 +10,7 @@ using System.Linq;
 
 #endregion
 
-namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM {
+namespace GdxFileAccess {
 	partial class GdxReaderWriter 
 	{
         [MethodImpl(MethodImplOptions.NoInlining)]

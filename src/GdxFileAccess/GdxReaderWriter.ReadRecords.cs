@@ -5,7 +5,7 @@ using System.Management;
 using System.Runtime.CompilerServices;
 using AppShell;
 using System.Windows.Forms;
-namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
+namespace GdxFileAccess
 {
 	internal partial class GdxReaderWriter
 	{

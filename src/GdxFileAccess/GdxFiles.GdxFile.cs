@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.IO;
 using GmsManager;
 using AppShell;
-using KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM;
+using GdxFileAccess;
 
 namespace GdxFiles
 {

@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 using GmsManager;
 using AppShell;
 
-namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
+namespace GdxFileAccess
 {
 	internal partial class GdxReaderWriter
 	{

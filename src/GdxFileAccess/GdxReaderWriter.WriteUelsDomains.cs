@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM {
+namespace GdxFileAccess {
 	internal partial class GdxReaderWriter {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
+namespace GdxFileAccess
 {
 	// The three steps WriteFile builds a new file with, in the layout the reader expects.
 	internal partial class GdxReaderWriter

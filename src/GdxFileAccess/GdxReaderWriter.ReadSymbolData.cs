@@ -7,7 +7,7 @@ using GmsManager;
 using AppShell;
 
 // ReSharper disable once CheckNamespace
-namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
+namespace GdxFileAccess
 {
     // ReSharper disable once UnusedType.Global
     // ReSharper disable once InconsistentNaming

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Text;
 using GmsManager;
 
-namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
+namespace GdxFileAccess
 {
 	internal partial class GdxReaderWriter
 	{

@@ -1,7 +1,7 @@
 using System.IO;
 using System.Linq;
 using GmsManager;
-using KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM;
+using GdxFileAccess;
 
 namespace AppShell
 {

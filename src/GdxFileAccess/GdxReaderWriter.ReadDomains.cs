@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System;
 using System.Linq;
 
-namespace KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM
+namespace GdxFileAccess
 {
     internal partial class GdxReaderWriter
     {
