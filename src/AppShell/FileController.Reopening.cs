@@ -26,10 +26,10 @@ namespace AppShell
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void IDCJFGEJNGBJLGIMOILLIDAIICNNHGJNLICC(string folder, string filePath, string text)
         {
-            LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD.WorkspaceTree tree = LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC;
+            WorkspaceTrees.WorkspaceTree tree = LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC;
             if (tree.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF.ContainsKey(filePath))
                 return;
-            tree.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF.Add(filePath, new LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD.WorkspaceTree.WorkspaceTreeNode(tree, filePath, text));
+            tree.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF.Add(filePath, new WorkspaceTrees.WorkspaceTree.WorkspaceTreeNode(tree, filePath, text));
             tree.CPGGHPANGNDJFFIMKNIIBBABGBLDKHHJKMDL();
             tree.Invalidate();
         }

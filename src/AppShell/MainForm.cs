@@ -45,7 +45,7 @@ namespace AppShell
                 HBFIPAOIPALOHABGBCCMJCHILEIGJIGPLHAE.Height = (int)(20 * aufloesungsFaktor);
 
                 NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.HDAABCPCCBJACLMJBDOKMPPJNHPKPAJGMAND();
-                LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD.WorkspaceTree.OMKGOILIFCOIPONIMJNAAKEKHAHHIEFOOOFO();
+                WorkspaceTrees.WorkspaceTree.OMKGOILIFCOIPONIMJNAAKEKHAHHIEFOOOFO();
 
                 PageBuilding.InstallPageBuilder.ECCCGELFHFBOCAHMGNLBOGPOCKAMOEGDAOJK = (int)(20 * aufloesungsFaktor);
                 PageBuilding.InstallPageBuilder.JOEBPAFIJONHECIGLFJMGKGGLMMBPOKKDFJF = (int)(120 * aufloesungsFaktor);

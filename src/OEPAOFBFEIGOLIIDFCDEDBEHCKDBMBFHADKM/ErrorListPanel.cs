@@ -32,7 +32,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM {
 			}
 		}
 
-		LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD.WorkspaceTree SecondaryView
+		WorkspaceTrees.WorkspaceTree SecondaryView
 		{
 			get
 			{

@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 using Eto.Drawing;
 using Eto.Forms;
 
-namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
+namespace WorkspaceTrees
 {
 	internal partial class WorkspaceTree : Drawable
 	{

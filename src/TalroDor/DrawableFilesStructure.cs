@@ -7,7 +7,7 @@ using Eto.Drawing;
 using Eto.Forms;
 
 
-namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
+namespace WorkspaceTrees
 {
 	partial class WorkspaceTree : Drawable
 	{

@@ -4,7 +4,7 @@ using System.IO;
 using Eto.Forms;
 using GmsManager;
 
-namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
+namespace WorkspaceTrees
 {
     internal partial class WorkspaceTree : Drawable
     {

@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using GmsManager;
-using LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD;
+using WorkspaceTrees;
 using NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC;
 using TextEditing;
 using Eto.Drawing;

@@ -10,7 +10,7 @@ namespace GmsManager.Tests
 {
     public class ExplorerTests
     {
-        static void OpenFromMenu(TalroDor.Explorer.LocalFolderTree tree, LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD.WorkspaceTree.WorkspaceTreeNode node)
+        static void OpenFromMenu(TalroDor.Explorer.LocalFolderTree tree, WorkspaceTrees.WorkspaceTree.WorkspaceTreeNode node)
         {
             tree.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(tree.visibleNodes.IndexOf(node));
             // The first entry toggles the folder: "Open", or "Close" while the row shows an opened
@@ -52,7 +52,7 @@ namespace GmsManager.Tests
         // On the UI thread: a project of its own for notes.txt in dir, as for a file named on the
         // command line, and dir opened in the tree from its closed root down, from each row's
         // context menu; folder is dir's row.
-        static void OpenInItsOwnProject(AppShell.MainForm main, TalroDor.Explorer.LocalFolderTree tree, string dir, string root, out LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD.WorkspaceTree.WorkspaceTreeNode folder)
+        static void OpenInItsOwnProject(AppShell.MainForm main, TalroDor.Explorer.LocalFolderTree tree, string dir, string root, out WorkspaceTrees.WorkspaceTree.WorkspaceTreeNode folder)
         {
             main.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.CreateProjectFromArguments(new[] { "GmsManager.exe", Path.Combine(dir, "notes.txt") });
             string project = main.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE;
@@ -64,7 +64,7 @@ namespace GmsManager.Tests
 
         // The folder (where it was opened) and its root closed again, the extensions chosen before
         // put back.
-        static void Close(TalroDor.Explorer.LocalFolderTree tree, string dir, LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD.WorkspaceTree.WorkspaceTreeNode folder, string root, HashSet<string> extensions)
+        static void Close(TalroDor.Explorer.LocalFolderTree tree, string dir, WorkspaceTrees.WorkspaceTree.WorkspaceTreeNode folder, string root, HashSet<string> extensions)
         {
             TestPlatform.Application.Invoke(() =>
             {
@@ -131,7 +131,7 @@ namespace GmsManager.Tests
             Assert.True(TestPlatform.Application.Invoke(() => workspace.LFIPLDJGBOGOGHKGNPJFMPFPOMEIONDEMLEF.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.ItemsByKey["Folder Structure"].EILLHFIFNEEENJCBLHNCLDNLAIIAGAPJOFHE.Content == tree.mainLayout));
             string dir = ModelFolder(out string model, out string root);
             HashSet<string> extensions = ListModelsOnly();
-            LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD.WorkspaceTree.WorkspaceTreeNode folder = null;
+            WorkspaceTrees.WorkspaceTree.WorkspaceTreeNode folder = null;
             try
             {
                 string[] files = TestPlatform.Application.Invoke(() =>
@@ -168,7 +168,7 @@ namespace GmsManager.Tests
             HashSet<string> extensions = ListModelsOnly();
             var saved = BaseUni.SteuerungsDateiInformationen;
             string controlFolder = files.ControlFolder;
-            LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD.WorkspaceTree.WorkspaceTreeNode folder = null;
+            WorkspaceTrees.WorkspaceTree.WorkspaceTreeNode folder = null;
             try
             {
                 files.ControlFolder = dir + "settings";
@@ -199,7 +199,7 @@ namespace GmsManager.Tests
             var tree = FolderTree(main);
             string dir = ModelFolder(out string model, out string root);
             HashSet<string> extensions = ListModelsOnly();
-            LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD.WorkspaceTree.WorkspaceTreeNode folder = null;
+            WorkspaceTrees.WorkspaceTree.WorkspaceTreeNode folder = null;
             try
             {
                 TestPlatform.Application.Invoke(() =>

@@ -22,7 +22,7 @@ namespace GmsManager.Tests
         }
 
         /// <summary>A press and release of the first button on the arrow of the tree's row, scrolled to the top for it.</summary>
-        internal static void ClickArrow(LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD.WorkspaceTree tree, int index)
+        internal static void ClickArrow(WorkspaceTrees.WorkspaceTree tree, int index)
         {
             int offset = tree.DFFJPDKLEJLONMNJJNKCPEMCMIAOEBOOHBPA;
             tree.DFFJPDKLEJLONMNJJNKCPEMCMIAOEBOOHBPA = index;

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Eto.Forms;
 using GmsManager;
-using FolderNode = LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD.WorkspaceTree.WorkspaceTreeNode;
+using FolderNode = WorkspaceTrees.WorkspaceTree.WorkspaceTreeNode;
 using FolderWatcher = AppShell.FileWatcher;
 
 namespace TalroDor.Explorer

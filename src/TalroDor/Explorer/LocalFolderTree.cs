@@ -5,8 +5,8 @@ using System.IO;
 using System.Linq;
 using System.Management;
 using System.Windows.Forms;
-using FolderTreeBase = LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD.WorkspaceTree;
-using FolderNode = LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD.WorkspaceTree.WorkspaceTreeNode;
+using FolderTreeBase = WorkspaceTrees.WorkspaceTree;
+using FolderNode = WorkspaceTrees.WorkspaceTree.WorkspaceTreeNode;
 using FolderWatcher = AppShell.FileWatcher;
 namespace TalroDor.Explorer
 

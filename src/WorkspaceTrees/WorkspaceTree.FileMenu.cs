@@ -2,7 +2,7 @@ using System;
 using Eto.Forms;
 using Eto.Drawing;
 
-namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
+namespace WorkspaceTrees
 {
 	internal partial class WorkspaceTree : Drawable
 	{

@@ -1,4 +1,4 @@
-using LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD;
+using WorkspaceTrees;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -9,7 +9,7 @@ using static AppShell.CLJMHGHBKNHMEKPABKGJEHEDMGNNNABLJAH;
 using GmsManager;
 using Eto.Forms;
 
-namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
+namespace WorkspaceTrees
 {
     internal partial class WorkspaceTree : Eto.Forms.Drawable
     {

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Eto.Forms;
 using GmsManager;
 
-namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
+namespace WorkspaceTrees
 {
     internal partial class WorkspaceTree
     {

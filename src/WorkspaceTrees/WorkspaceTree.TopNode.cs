@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using GmsManager;
 
-namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
+namespace WorkspaceTrees
 {
     internal partial class WorkspaceTree
     {

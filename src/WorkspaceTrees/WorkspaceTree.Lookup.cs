@@ -20,7 +20,7 @@ using System.Security.Principal;
 using System.Windows.Forms;
 
 
-namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
+namespace WorkspaceTrees
 {
     partial class WorkspaceTree:Eto.Forms.Drawable
 	{

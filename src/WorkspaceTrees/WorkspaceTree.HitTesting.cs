@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 
-namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
+namespace WorkspaceTrees
 {
   internal partial class WorkspaceTree : Eto.Forms.Drawable
   {

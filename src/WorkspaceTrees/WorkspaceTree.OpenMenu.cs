@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Eto.Forms;
 
-namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
+namespace WorkspaceTrees
 {
     internal partial class WorkspaceTree
     {

@@ -6,7 +6,7 @@ using Eto.Forms;
 using GmsManager;
 using WorkspaceTreePanels;
 
-namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
+namespace WorkspaceTrees
 {
     internal partial class WorkspaceTree
     {

@@ -4,12 +4,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD;
+using WorkspaceTrees;
 using IEBOKFAHKNFPLENCOLNAGAOKOMKHCGNCGCLH;
 using GmsManager;
 using Eto.Drawing;
 using Eto.Forms;
-namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
+namespace WorkspaceTrees
 {
 	internal partial class WorkspaceTree : Eto.Forms.Drawable
 	{

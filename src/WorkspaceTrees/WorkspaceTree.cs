@@ -1,4 +1,4 @@
-namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
+namespace WorkspaceTrees
 {
     using GmsManager;
     using AppShell;

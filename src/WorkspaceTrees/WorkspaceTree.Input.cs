@@ -1,4 +1,4 @@
-namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
+namespace WorkspaceTrees
 {
 	internal partial class WorkspaceTree:Eto.Forms.Drawable
 	{

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Eto.Drawing;
-namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD 
+namespace WorkspaceTrees 
 {
     internal partial class WorkspaceTree : Eto.Forms.Drawable
     {

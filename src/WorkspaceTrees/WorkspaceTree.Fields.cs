@@ -1,6 +1,6 @@
 using Eto.Forms;
 
-namespace LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD
+namespace WorkspaceTrees
 {
     internal partial class WorkspaceTree : Drawable
     {
