@@ -13,7 +13,7 @@ namespace AppShell
         /// file; otherwise the method returns false without prompting.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal bool KCPONGMDEGCOOAMLFIMIPAHCBBHOIFFPAENC(string fileName, NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo owner, bool enableOwner, bool collectGarbage, bool skipCompanionFiles)
+        internal bool KCPONGMDEGCOOAMLFIMIPAHCBBHOIFFPAENC(string fileName, CompileResults.CompileFileInfo owner, bool enableOwner, bool collectGarbage, bool skipCompanionFiles)
         {
             // ToUpper makes the extension check case-insensitive, so both "a.gdx" and "A.GDX" take
             // this branch.
@@ -166,7 +166,7 @@ namespace AppShell
                 && LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(fileName)
                 && LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[fileName].KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD == owner.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD)
             {
-                NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo baseFile = LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[fileName];
+                CompileResults.CompileFileInfo baseFile = LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[fileName];
                 // Only the log path is checked for null, but both the log and the listing file are
                 // closed under this check.
                 if (baseFile.AOHMPLLEBADJICDEMLJAABBNKODBFPOKLGGG.LogFolderFile != null)

@@ -18,7 +18,7 @@ namespace AppShell
             int index = 0;
             foreach (string text in fileNames)
             {
-                NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo openFile = null;
+                CompileResults.CompileFileInfo openFile = null;
                 // Once an "all" answer is given, the remaining files skip every check and reuse
                 // that answer, so openFile stays null for them.
                 if (result != GmsManager.YesNoAllCancel.AllYes && result != GmsManager.YesNoAllCancel.AllNo)

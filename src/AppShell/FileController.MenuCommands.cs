@@ -17,7 +17,7 @@ namespace AppShell
         /// </summary>
         internal void INKHJLHFMCMCEMGDKDDMGNNIOIODJPJMIPKA(string filePath, string ownerPath, bool last, bool reload, GmsManager.ErrorType errorType)
         {
-            NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo baseFile;
+            CompileResults.CompileFileInfo baseFile;
             if (ownerPath == null || !LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.TryGetValue(ownerPath, out baseFile))
             {
                 OCPIJOLHNCOEPNLJHCPHEBBBGDOODHFHFHGK(filePath, last, reload, errorType);
@@ -37,7 +37,7 @@ namespace AppShell
                 if (tabs == null || tabs.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() == null)
                     return;
                 string fileName = tabs.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD;
-                NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo baseFile;
+                CompileResults.CompileFileInfo baseFile;
                 // A base file closes together with what it owns.
                 if (LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.TryGetValue(fileName, out baseFile))
                     KCPONGMDEGCOOAMLFIMIPAHCBBHOIFFPAENC(fileName, baseFile, true, true, false);

@@ -4,7 +4,7 @@ namespace AppShell
     using System.Collections.Generic;
     using System.Diagnostics;
     using GmsManager;
-    using NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC;
+    using CompileResults;
 
     /// <summary>
     /// Runs and compiles of the base files with BRATEZA: the run, compile, pause and stop commands

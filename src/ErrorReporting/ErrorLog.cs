@@ -234,7 +234,7 @@ namespace AppShell
         {
             try
             {
-                NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo item = (NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo)context;
+                CompileResults.CompileFileInfo item = (CompileResults.CompileFileInfo)context;
                 if (item == null || item.DJOALOILHANJLOKDGGJOOJAHOLABINLIACNN || !item.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(item.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD))
                 {
                     ErrorLog.LogAsWarning(exception, message, severity, force);

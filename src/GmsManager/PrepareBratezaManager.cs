@@ -11,7 +11,7 @@ namespace WorkspaceCore
         internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab OHMGCALJOKKLJFKFLJMDHLOPIONODEMPEBHN(string NameNeu, string Path, Color ColoriereFarbe, string ZeilenNr1, string ZeilenNr2, string ZeilenNr3, bool Loeschen, TextEditing.DocumentTab RunEntry, ErrorType ErrorFilterTyp, bool DoReplacement)
         {
             NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab NeuText;
-            NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo Vorlage;
+            CompileResults.CompileFileInfo Vorlage;
 
             if (JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.HLNMHMBCEDILDPBLCOBBJDOEKNNJKHEKCMPL(NameNeu))
             {

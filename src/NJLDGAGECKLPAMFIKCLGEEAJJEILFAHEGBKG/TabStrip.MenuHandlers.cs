@@ -139,7 +139,7 @@ namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
                 // An unknown name changes nothing, but the view is still redrawn.
                 if (c.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(fileName))
                 {
-                    NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo entry = c.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[fileName];
+                    CompileResults.CompileFileInfo entry = c.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[fileName];
                     c.HHGABOPIAEOGIIDFLBAAFHNEMMEIBBAJAJAH(baseFile.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD, entry);
                 }
 

@@ -6,7 +6,7 @@ using Eto.Forms;
 using Eto.Drawing;
 using GmsManager;
 using AppShell;
-using NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC;
+using CompileResults;
 namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
 {
     class TabStripDrawable  : Drawable

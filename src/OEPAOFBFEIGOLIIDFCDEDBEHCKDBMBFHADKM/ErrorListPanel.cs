@@ -694,7 +694,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM {
 			int FehlerZeile;
 			int FehlerPositionenStart;
 			int FehlerPositionenEnde;
-			NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo Eintrag;
+			CompileResults.CompileFileInfo Eintrag;
 
 			if ( FehlerIndex >= AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL.Count )
 				return;

@@ -349,7 +349,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
         /// <param name="oCP"></param>
         /// <param name="FileName"></param>
         /// <param name="fileappendix"></param>
-        private void OpenResultFile(NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo oCP, string FileName, string fileappendix)
+        private void OpenResultFile(CompileResults.CompileFileInfo oCP, string FileName, string fileappendix)
         {
             string cfileInfo;
             cfileInfo = Path.Combine(oCP.PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), oCP.KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN + fileappendix);

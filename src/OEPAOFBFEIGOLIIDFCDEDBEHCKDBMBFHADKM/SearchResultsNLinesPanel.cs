@@ -182,7 +182,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 			int searchWertPosition = LstFileSuchWortStartEndeZeileNummerListe[real_position].SuchWortPositionenStart[0];
 			int searchTextLaenge = LstFileSuchWortStartEndeZeileNummerListe[real_position].SuchTextLaenge[0];
 
-			NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo statusBarTextBox = WorkspaceCore.Workspace.MNOIBGKCFOJMNAKGMKJFGIDJOHNLFKDPKJMB(mainFormObject, cFile);
+			CompileResults.CompileFileInfo statusBarTextBox = WorkspaceCore.Workspace.MNOIBGKCFOJMNAKGMKJFGIDJOHNLFKDPKJMB(mainFormObject, cFile);
 			int searchLine = LstFileSuchWortStartEndeZeileNummerListe[real_position].SuchWortZeile;
 
 			if (statusBarTextBox == null)

@@ -459,7 +459,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private string FindFileEndingWith(NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo project, string suffix)
+        private string FindFileEndingWith(CompileResults.CompileFileInfo project, string suffix)
         {
             bool flag = project == null || suffix == null;
             string result;
@@ -495,7 +495,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private bool TryParseEntry(NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo project, int index, out string text, out string path, out int line, out int column)
+        private bool TryParseEntry(CompileResults.CompileFileInfo project, int index, out string text, out string path, out int line, out int column)
         {
             text = "";
             path = "";
@@ -625,7 +625,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
         /// anything needed is null, it returns the name unchanged and sets line to -1.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private string ResolveCallPosition(NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo project, string fileName, ref int line)
+        private string ResolveCallPosition(CompileResults.CompileFileInfo project, string fileName, ref int line)
         {
             int num = line;
             line = -1;
@@ -709,7 +709,7 @@ namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
                 }
                 this.SetSelectedIndex(this.selectedIndex);
                 NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab run = this.mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO();
-                NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo project = null;
+                CompileResults.CompileFileInfo project = null;
                 bool flag = run != null && run.LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP != null && this.mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(run.LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD);
                 if (flag)
                 {

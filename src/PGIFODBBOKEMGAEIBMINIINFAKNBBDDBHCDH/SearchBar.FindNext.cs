@@ -364,7 +364,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         /// </summary>
         private struct SearchSettings
         {
-            internal NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP;
+            internal CompileResults.CompileFileInfo LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP;
             internal string[] FHDBPDKOMBFKOCCIPHKDCDIHGCBDAEFDMHPA;
             internal string NPGBCFCAOIBJOMJBCAOGOFKAMGGNAEPJBKEI;
             internal bool LAGHJJJPKKNAGNOHDAMOLLAEAJGNBCCMNLIC;
@@ -372,7 +372,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
             internal bool BPMDLFJEJLMHEOBJDPCCHOMGPLIFAAGGJGOF;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal SearchSettings(WorkspaceCore.Workspace manager, NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo eintrag, string[] woerter, string wort, bool grossKlein, bool option, bool ganzesWort) {
+            internal SearchSettings(WorkspaceCore.Workspace manager, CompileResults.CompileFileInfo eintrag, string[] woerter, string wort, bool grossKlein, bool option, bool ganzesWort) {
                 _ = IEBOKFAHKNFPLENCOLNAGAOKOMKHCGNCGCLH.HJMGNBHJIPEDBEMKCIKHKNOIADCBLHJNPHCJ.GEOIOOOGDNEAMNBLBNFCLBBMECFOMAEDJONP();
                 LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP = eintrag;
                 FHDBPDKOMBFKOCCIPHKDCDIHGCBDAEFDMHPA = woerter;

@@ -330,7 +330,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         /// reached both from the folder or project and from the open files appears once.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private string[] MNDEHNPALGBNIDOICGONFJDKBLLNEFCPPPFB(NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo project, string fileName)
+        private string[] MNDEHNPALGBNIDOICGONFJDKBLLNEFCPPPFB(CompileResults.CompileFileInfo project, string fileName)
         {
             HashSet<string> hashSet = new HashSet<string>(stringComparer);
             if (GJAHBDAGHOKIPNELOOBAFMHLDOMFEJCAKMIC != SearchType.OneFile && project != null)

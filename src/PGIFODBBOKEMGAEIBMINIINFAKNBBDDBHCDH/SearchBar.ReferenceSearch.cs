@@ -7,7 +7,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 	internal partial class SearchBar : GmsManager.Base
 	{
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal void GetFilesFromSchnuffelstruktur(NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.ReferenceData gmsCodeDefListAsClassSub, string searchString1)
+		internal void GetFilesFromSchnuffelstruktur(CompileResults.ReferenceData gmsCodeDefListAsClassSub, string searchString1)
 		{
 			int ii;
 			List<GmsManager.DeklarationDefinitionAssignStruct> gmscode;

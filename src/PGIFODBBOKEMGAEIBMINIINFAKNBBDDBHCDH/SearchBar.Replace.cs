@@ -153,7 +153,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                 }
 
                 _ = LAKGEIKPHFMFMAJBFOBDPMMICCMGHPOADNAM[item];
-                NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo fileView = WorkspaceCore.Workspace.MNOIBGKCFOJMNAKGMKJFGIDJOHNLFKDPKJMB(LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL, item);
+                CompileResults.CompileFileInfo fileView = WorkspaceCore.Workspace.MNOIBGKCFOJMNAKGMKJFGIDJOHNLFKDPKJMB(LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL, item);
                 // Without a file view the entry is refreshed with a white background and no extra
                 // data.
                 if (fileView != null)

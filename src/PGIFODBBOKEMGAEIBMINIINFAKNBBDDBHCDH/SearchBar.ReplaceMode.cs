@@ -9,7 +9,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 {
     internal partial class SearchBar : GmsManager.Base
     {
-        internal void PNOPJBKJPNMELAEAMJNPIEBEKEGIFLGCGNJD(NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo scope, string[] fileNames, string searchText, bool matchCase, bool wholeWord, bool useRegex) {
+        internal void PNOPJBKJPNMELAEAMJNPIEBEKEGIFLGCGNJD(CompileResults.CompileFileInfo scope, string[] fileNames, string searchText, bool matchCase, bool wholeWord, bool useRegex) {
             LLMKLMHFEDKCHJECIHOMIIHFJMBHPJEKHKPI.ToolTip = "Replace next occurence" + GmsManager.EmacsSpecifics.KeyBindingStringErstellen(Eto.Forms.KeyEventRelEnum.ReplaceNext);
             INLMDPAKPEMPHCKOCJADCOKIIONLCCOBKFEK.ToolTip = "Replace all occurences" + GmsManager.EmacsSpecifics.KeyBindingStringErstellen(Eto.Forms.KeyEventRelEnum.ReplaceAll);
             LLMKLMHFEDKCHJECIHOMIIHFJMBHPJEKHKPI.Enabled = true;

@@ -244,7 +244,7 @@ namespace WorkspaceTrees
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void DrawGroupMarker(Graphics a, WorkspaceTreeNode pd, NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo ca, PointF location)
+		private void DrawGroupMarker(Graphics a, WorkspaceTreeNode pd, CompileResults.CompileFileInfo ca, PointF location)
 		{
 			location.X -= EJPJIMJJODGKJNIIOMPHBGIAJDLBFEIFLOLJ + MEGOKAJHHIDJFMJFNIOEJALDJBBOEBHEJHFA * 3;
 			a.DrawLine(new Pen(ca.HPFGDIDKMIAAEAJMHJKGELGABGOFCOABKJAA, 4f), location.X, location.Y, location.X, location.Y + EFLFJJFFDOEBMJDPGKBADKDOCMEKHNNPICKO);
@@ -253,7 +253,7 @@ namespace WorkspaceTrees
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void DrawNodeMarker(Graphics a, WorkspaceTreeNode mnd, PointF ip)
 		{
-			NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo colors = GetAssociatedBaseFile(mnd);
+			CompileResults.CompileFileInfo colors = GetAssociatedBaseFile(mnd);
 			// A node without colours gets no marker.
 			if (colors == null)
 			{

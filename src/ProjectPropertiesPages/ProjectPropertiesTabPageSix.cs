@@ -453,7 +453,7 @@ namespace ProjectPropertyPages
         /// are dropped, include and restart paths are made absolute, the sub-system assignments and
         /// the project directory are appended at the end.
         /// </summary>
-        internal string NAGABBKAKDKJJDNIIPOKONECBKJFANLKBAHO(string options, string sourceFile, NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo projectFile)
+        internal string NAGABBKAKDKJJDNIIPOKONECBKJFANLKBAHO(string options, string sourceFile, CompileResults.CompileFileInfo projectFile)
         {
             StringBuilder remaining = new StringBuilder(options);
             StringBuilder sb = new StringBuilder("\"" + sourceFile + "\"");
@@ -573,7 +573,7 @@ namespace ProjectPropertyPages
         internal static string AEMPBOMGJMNBLCJHGGGBIOFFNNMGJOIEMPBF(object projectFile, object workDir, object fileName, object extension)
         {
             if ((string)fileName == "")
-                return AppShell.PathTools.ChangeExtension(((NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo)projectFile).KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, extension);
+                return AppShell.PathTools.ChangeExtension(((CompileResults.CompileFileInfo)projectFile).KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, extension);
             return CombinePath(workDir, fileName);
         }
 
@@ -583,7 +583,7 @@ namespace ProjectPropertyPages
         /// chosen file names are returned in lesTemp. When it fails, lesTemp stays default and
         /// CommandLineOptions stays null.
         /// </summary>
-        internal GmsManager.ErrorType GPFANFDMDOCPKACHNJHMJJBJHFMIALLPGONC(NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo projectFile, out GmsManager.LogListErrStruct lesTemp, out string CommandLineOptions)
+        internal GmsManager.ErrorType GPFANFDMDOCPKACHNJHMJJBJHFMIALLPGONC(CompileResults.CompileFileInfo projectFile, out GmsManager.LogListErrStruct lesTemp, out string CommandLineOptions)
         {
             StringBuilder remaining = new StringBuilder(projectFile.MGFFPNKJOKMPGBKKIONCKHBGFFHDEFOAOODB);
             StringBuilder sb = new StringBuilder("\"" + projectFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD + "\"");
@@ -916,7 +916,7 @@ namespace ProjectPropertyPages
                         }
 
                         char commentFirstPlaceChar, firstChar;
-                        NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo baseFile;
+                        CompileResults.CompileFileInfo baseFile;
 
                         // dialog query for insertion
                         if (commentsChanged)
@@ -1298,7 +1298,7 @@ namespace ProjectPropertyPages
         /// written now. From '*' to '#', the search looks for "****" end lines and the new header
         /// uses "####".
         /// </summary>
-        private void UpdateBaseFileHeader(NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo baseFile, char oldCommentChar, char newCommentChar)
+        private void UpdateBaseFileHeader(CompileResults.CompileFileInfo baseFile, char oldCommentChar, char newCommentChar)
         {
             mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.OEBLEBGNAGNPJKDBFALGELFAAKAIEPGPMNIJ(baseFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, baseFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, baseFile.HPFGDIDKMIAAEAJMHJKGELGABGOFCOABKJAA, baseFile.DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, true, true, false, false, GmsManager.ErrorType.none, true);
 

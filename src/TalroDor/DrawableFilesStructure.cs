@@ -24,7 +24,7 @@ namespace WorkspaceTrees
 					return;
 				}
 				
-				NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo parser = LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[gogogo];
+				CompileResults.CompileFileInfo parser = LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[gogogo];
 				string mainFile = parser.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD;
 				// Copy the roots into an array first, because the loop removes entries from
 				// KonnektorRootsUnclicked and cannot enumerate that collection while changing it.
@@ -57,7 +57,7 @@ namespace WorkspaceTrees
 			{
 				WorkspaceTreeNode clicked = HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB[PACHLHBBBLKJBIMDFBAJLAJKCCNMPJBFPMPN()];
 				string parentPath = BJHIGIOPKNEAILCHIGBMFCFHPKNEGEPOGCLK(clicked).DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD;
-				NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo parser;
+				CompileResults.CompileFileInfo parser;
 				
 				// Without a stack parent the parser is found from the clicked entry's main path;
 				// otherwise it must be registered under the parent's path.
@@ -255,7 +255,7 @@ namespace WorkspaceTrees
 				if (!LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(filenameK))
 					return;
 					
-				NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo derParser = LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[filenameK];
+				CompileResults.CompileFileInfo derParser = LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[filenameK];
 				
 				if (!derParser.CIMFGCCMFPMCEAIPEIBFHNGJOBGDAAENLLBB.EGFKCAGAKKPLPPKDOKNJNBOFKNKBENCKAJKG.ContainsKey(wi))
 					return;

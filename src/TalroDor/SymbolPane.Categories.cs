@@ -136,17 +136,17 @@ namespace WorkspaceCore
             IstInitialisiert = true;
             Update();
 
-            AlleSymbole = new GmsSymbolVereinfacht(DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, "All", "All", (NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo)null);
-            Sets = new GmsSymbolVereinfacht(DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, "Sets", "Sets", (NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo)null);
-            Parameters = new GmsSymbolVereinfacht(DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, "Parameters", "Pars", (NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo)null);
-            Variables = new GmsSymbolVereinfacht(DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, "Variables", "Vars", (NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo)null);
-            Equations = new GmsSymbolVereinfacht(DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, "Equations", "Equs", (NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo)null);
-            Alias = new GmsSymbolVereinfacht(DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, "Alias", "Alias", (NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo)null);
+            AlleSymbole = new GmsSymbolVereinfacht(DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, "All", "All", (CompileResults.CompileFileInfo)null);
+            Sets = new GmsSymbolVereinfacht(DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, "Sets", "Sets", (CompileResults.CompileFileInfo)null);
+            Parameters = new GmsSymbolVereinfacht(DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, "Parameters", "Pars", (CompileResults.CompileFileInfo)null);
+            Variables = new GmsSymbolVereinfacht(DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, "Variables", "Vars", (CompileResults.CompileFileInfo)null);
+            Equations = new GmsSymbolVereinfacht(DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, "Equations", "Equs", (CompileResults.CompileFileInfo)null);
+            Alias = new GmsSymbolVereinfacht(DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, "Alias", "Alias", (CompileResults.CompileFileInfo)null);
             // Macros is only created for MitKreuzGMS tabs and stays null otherwise.
             // SymbolArtenAnmelden checks the same condition, so a null view is never registered.
             if (uebergeordneteKontrolle.NGPKELJFBMCDPMMMEJLIPPICLEBJMONICMBG() == TabControlTyp.MitKreuzGMS)
             {
-                Macros = new GmsSymbolVereinfacht(DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, "Macros", "Macr", (NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo)null);
+                Macros = new GmsSymbolVereinfacht(DBJHGFPFKHJIHHGBHKKDCPKIAHECFFOBFECN, "Macros", "Macr", (CompileResults.CompileFileInfo)null);
             }
 
             // Must run after all views above exist, because it passes each field to the main

@@ -67,14 +67,14 @@ namespace TextEditing {
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static void EntferneAusDateiZuordnung(object name, object daten) {
             try {
-                foreach (global::GmsManager.DeklarationDefinitionAssignStruct assign in ((global::NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.ReferenceData)(daten)).ENKNNLPGOMKGFOEJOLCBAFGNCHJLELKHBNOE[((string)(name))]) {
+                foreach (global::GmsManager.DeklarationDefinitionAssignStruct assign in ((global::CompileResults.ReferenceData)(daten)).ENKNNLPGOMKGFOEJOLCBAFGNCHJLELKHBNOE[((string)(name))]) {
                     
-                    if (((global::NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.ReferenceData)(daten)).ILEMKNJLLIGPKMPACKFKLIIKGFHNINHEMLID) {
+                    if (((global::CompileResults.ReferenceData)(daten)).ILEMKNJLLIGPKMPACKFKLIIKGFHNINHEMLID) {
                         return;
                     }
-                    if (((global::NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.ReferenceData)(daten)).KJOFBPCLFFCLNOFMGMPFNIDBMHIGHBBBIGFL.ContainsKey(assign.DateiName)) {
+                    if (((global::CompileResults.ReferenceData)(daten)).KJOFBPCLFFCLNOFMGMPFNIDBMHIGHBBBIGFL.ContainsKey(assign.DateiName)) {
                         
-                        ((global::NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.ReferenceData)(daten)).KJOFBPCLFFCLNOFMGMPFNIDBMHIGHBBBIGFL[assign.DateiName].Remove(assign);
+                        ((global::CompileResults.ReferenceData)(daten)).KJOFBPCLFFCLNOFMGMPFNIDBMHIGHBBBIGFL[assign.DateiName].Remove(assign);
                     }
                 }
             }
@@ -83,7 +83,7 @@ namespace TextEditing {
         }
 
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static global::GmsManager.ErrorType KJNKDOGHONOJALMIKLDIPIGFLLJKOMBPBIHB(object quelle, object name, ref global::NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.ReferenceData daten, global::System.Collections.Generic.HashSet<string> DateiNamenHash) {
+        private static global::GmsManager.ErrorType KJNKDOGHONOJALMIKLDIPIGFLLJKOMBPBIHB(object quelle, object name, ref global::CompileResults.ReferenceData daten, global::System.Collections.Generic.HashSet<string> DateiNamenHash) {
             try {
                 if (((daten.ENKNNLPGOMKGFOEJOLCBAFGNCHJLELKHBNOE != null) 
                             && daten.ENKNNLPGOMKGFOEJOLCBAFGNCHJLELKHBNOE.ContainsKey(((string)(name))))) {
@@ -184,7 +184,7 @@ namespace TextEditing {
             }
             // The start column is shifted by one, presumably to step past the opening delimiter,
             // and zeilenOffset turns the relative lines into absolute ones.
-            string[] teile = CodeCompletion.SuggestionProvider.KGCCABGLEBIDCMKGLMFOKHBJGOFIBKAIGAHN(((global::TextEditing.DocumentTab)(datei)).HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC, ((global::TextEditing.DocumentTab)(datei)).NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, ((global::NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo)(einstellungen)).DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, (zeilenOffset + information.PositionSetDefinitionsStart.Item1), (zeilenOffset + information.PositionSetDefinitionsEnde.Item1), (information.PositionSetDefinitionsStart.Item2 + 1), information.PositionSetDefinitionsEnde.Item2, false).Split(new char[] {
+            string[] teile = CodeCompletion.SuggestionProvider.KGCCABGLEBIDCMKGLMFOKHBJGOFIBKAIGAHN(((global::TextEditing.DocumentTab)(datei)).HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC, ((global::TextEditing.DocumentTab)(datei)).NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, ((global::CompileResults.CompileFileInfo)(einstellungen)).DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, (zeilenOffset + information.PositionSetDefinitionsStart.Item1), (zeilenOffset + information.PositionSetDefinitionsEnde.Item1), (information.PositionSetDefinitionsStart.Item2 + 1), information.PositionSetDefinitionsEnde.Item2, false).Split(new char[] {
                                 ','});
             global::System.Collections.Generic.List<string> sets = new global::System.Collections.Generic.List<string>();
             for (int index = 0; (index < teile.Length); index = (index + 1)) {
@@ -213,7 +213,7 @@ namespace TextEditing {
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static void DHIIFEDGNCIOAHLOKOKKHHHOCPBDOFAJPEOF(object dateiName, int zeile, int spalte, object assign, ref global::NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.ReferenceData daten) {
+        private static void DHIIFEDGNCIOAHLOKOKKHHHOCPBDOFAJPEOF(object dateiName, int zeile, int spalte, object assign, ref global::CompileResults.ReferenceData daten) {
             // Creates the file's list the first time the file is seen, so the lookup below always
             // succeeds.
             if ((daten.KJOFBPCLFFCLNOFMGMPFNIDBMHIGHBBBIGFL.ContainsKey(((string)(dateiName))) != true)) {

@@ -9,7 +9,7 @@ namespace TextEditing
     {
         #region Parse Deklarationen
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static ErrorType ParseDeklaration(DocumentTab DeklarationsSystemName, string DeklarationsSymbolName, DeklarationsInformationenStruct Deklaration, ref NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.ReferenceData SymbolListe, ref NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo DeklarationsSystemNameDaten)
+        private static ErrorType ParseDeklaration(DocumentTab DeklarationsSystemName, string DeklarationsSymbolName, DeklarationsInformationenStruct Deklaration, ref CompileResults.ReferenceData SymbolListe, ref CompileResults.CompileFileInfo DeklarationsSystemNameDaten)
         {
             try
             {
@@ -166,9 +166,9 @@ namespace TextEditing
                     return ErrorType.none;
                 }
 
-                NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo DeklarationsSystemNameDaten = ((AppShell.MainForm)ZweitWuerdigeSymbole).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[((DocumentTab)DeklarationsSystemName).LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC];
+                CompileResults.CompileFileInfo DeklarationsSystemNameDaten = ((AppShell.MainForm)ZweitWuerdigeSymbole).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[((DocumentTab)DeklarationsSystemName).LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC];
 
-                NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.ReferenceData tmpSymbolListe = DeklarationsSystemNameDaten.AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM;
+                CompileResults.ReferenceData tmpSymbolListe = DeklarationsSystemNameDaten.AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM;
                 // Old entries in the range Start to End (exclusive) go to KJNK first. The first
                 // failure aborts before any new entry is parsed.
                 for (int i = Start; i < End; i++)

@@ -16,7 +16,7 @@ namespace TextEditing
         /// </summary>
         internal GmsManager.ErrorType OHHNIOFAELICEFIBJEGJKELOILBNIMKLIKCD(bool IsPlusString, int StatusComment, int PositionComment, int AktualPosition, int SuchPosition, int stringld, int stringldList, string[] SuchStrings, string[] LiterselStrings, int anzahlAddEinzufuegenderZeichen, bool geloescht)
         {
-            NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo aktuellerEintrag = null;
+            CompileResults.CompileFileInfo aktuellerEintrag = null;
 
             // The entry stays null when the key is missing, so the entry update and the per-line
             // insertion below are skipped for this file.

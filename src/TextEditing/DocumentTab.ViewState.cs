@@ -9,7 +9,7 @@ namespace TextEditing
         /// The analysis entry of this document's file in the workspace, null when the file has
         /// none (not analysed yet, or no workspace).
         /// </summary>
-        internal NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF()
+        internal CompileResults.CompileFileInfo OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF()
         {
             if (LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL == null || LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC == null || !LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC))
             {

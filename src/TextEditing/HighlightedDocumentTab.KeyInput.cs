@@ -133,7 +133,7 @@ namespace TextEditing
         /// is created only when missing and otherwise kept, while the other four lists are always
         /// replaced.
         /// </summary>
-        internal void LNCGMAFIAALLNPGHOANCFDACKJMJHHOHFAFH(NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo AE)//Refresh Syntaxanalyse von links nach rechts so wie geschrieben wird, Laufevariablen, Kommentare
+        internal void LNCGMAFIAALLNPGHOANCFDACKJMJHHOHFAFH(CompileResults.CompileFileInfo AE)//Refresh Syntaxanalyse von links nach rechts so wie geschrieben wird, Laufevariablen, Kommentare
         {
             if (BJOMEHJPKNCLGDHLPHDPFEGPDGIIHCGJNHON == null)
             {

@@ -3,7 +3,7 @@ using System.IO;
 using System.Collections.Generic;
 using GmsManager;
 using WorkspaceTrees;
-using NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC;
+using CompileResults;
 using TextEditing;
 using Eto.Drawing;
 

@@ -19,7 +19,7 @@ namespace WorkspaceCore
 		internal bool MMGOGIIGJAPAKDOBFBHCIFNFBEFKEKJOFJDO;
 
 		// Reference data of the file shown; cleared by that file's compile data when it is disposed.
-		internal NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.ReferenceData AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM;
+		internal CompileResults.ReferenceData AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM;
 
 		// Name of the file shown; null when no file is selected.
 		internal string CHGJLFCBJPMALICBBDMGGOBAJLCPHHAOFMIB;

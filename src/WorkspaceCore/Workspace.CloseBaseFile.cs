@@ -10,7 +10,7 @@ namespace WorkspaceCore
 		/// (with closeFiles their tabs close too); the file currentPath is left as it is.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void CAHFCCNPAALMIGGBFGCCMDIAKEKFNCFIAGJD(NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo baseFile, bool closeFiles, string currentPath)
+		internal void CAHFCCNPAALMIGGBFGCCMDIAKEKFNCFIAGJD(CompileResults.CompileFileInfo baseFile, bool closeFiles, string currentPath)
 		{
 			ENJHOHEFOIPIHKIHDCAAPGMHPLGKBJHAJNBE(baseFile, closeFiles, currentPath, true, true);
 		}
@@ -21,7 +21,7 @@ namespace WorkspaceCore
 		/// the project tree; a rename keeps both and only re-reads the files.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void ENJHOHEFOIPIHKIHDCAAPGMHPLGKBJHAJNBE(NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo baseFile, bool closeFiles, string currentPath, bool removeEntries, bool removeNode)
+		internal void ENJHOHEFOIPIHKIHDCAAPGMHPLGKBJHAJNBE(CompileResults.CompileFileInfo baseFile, bool closeFiles, string currentPath, bool removeEntries, bool removeNode)
 		{
 			if (baseFile == null)
 				return;
@@ -60,7 +60,7 @@ namespace WorkspaceCore
 			NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab tab = JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO();
 			if (tab == null || !ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(tab.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD))
 				return;
-			NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo baseFile = ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[tab.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD];
+			CompileResults.CompileFileInfo baseFile = ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[tab.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD];
 			baseFile.MGFFPNKJOKMPGBKKIONCKHBGFFHDEFOAOODB = PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.Text;
 			baseFile.EIPIHOKEGHNOKBLGDMJIHILGKDFOLCIBJDBF = Eto.Drawing.Colors.Black;
 			baseFile.compileWorker.JJGOKINIDFPCKFDBMNKMHEPAPEPJHDLOLOKI(new GmsManager.FolderFileUndCommandoZeileInStruct(baseFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, baseFile.MGFFPNKJOKMPGBKKIONCKHBGFFHDEFOAOODB, false));

@@ -38,7 +38,7 @@ namespace WorkspaceCore
 		{
 			internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab tabPage;
 
-			internal NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo NeueMutterDatei;
+			internal CompileResults.CompileFileInfo NeueMutterDatei;
 
 			/// <summary>
 			/// Queues a compile of the entry when some instant compile mode is active, and

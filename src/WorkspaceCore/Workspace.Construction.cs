@@ -8,9 +8,9 @@ namespace WorkspaceCore
 		/// </summary>
 		internal Workspace()
 		{
-			ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC = new System.Collections.Generic.Dictionary<string, NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo>((System.Collections.Generic.IEqualityComparer<string>)GmsManager.Base.stringComparer);
+			ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC = new System.Collections.Generic.Dictionary<string, CompileResults.CompileFileInfo>((System.Collections.Generic.IEqualityComparer<string>)GmsManager.Base.stringComparer);
 			HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ = new System.Collections.Generic.Dictionary<string, TextEditing.DocumentTab>((System.Collections.Generic.IEqualityComparer<string>)GmsManager.Base.stringComparer);
-			MDLOGDBLKDKGPOPJIIKDFJLDLODKPMNCMAIM = new System.Collections.Generic.List<NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo>();
+			MDLOGDBLKDKGPOPJIIKDFJLDLODKPMNCMAIM = new System.Collections.Generic.List<CompileResults.CompileFileInfo>();
 			HIPLIHCOOCEOMCJFMOEODMAINBOEMPOADPOK = new Eto.Forms.UITimer();
 			HIPLIHCOOCEOMCJFMOEODMAINBOEMPOADPOK.Elapsed += RefreshTimer_Tick;
 		}
@@ -19,7 +19,7 @@ namespace WorkspaceCore
 		/// The main-file entry that owns path in the workspace workspace (its own entry, or the main
 		/// file that includes it or whose listing it is), or null.
 		/// </summary>
-		internal static NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo MNOIBGKCFOJMNAKGMKJFGIDJOHNLFKDPKJMB(object workspace, string path)
+		internal static CompileResults.CompileFileInfo MNOIBGKCFOJMNAKGMKJFGIDJOHNLFKDPKJMB(object workspace, string path)
 		{
 			return ((Workspace)workspace).FindMutterDatei(path);
 		}

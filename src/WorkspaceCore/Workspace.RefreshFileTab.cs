@@ -12,7 +12,7 @@ namespace WorkspaceCore
 	internal partial class Workspace
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void IGAKDBJKCJBKOKCCNEAAEACBNOPBNIHHNBMM(NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo file)
+		internal void IGAKDBJKCJBKOKCCNEAAEACBNOPBNIHHNBMM(CompileResults.CompileFileInfo file)
 		{
 			List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse> lstFileFehlerStartEndeZeileNummerKlasse = default(List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse>);
 
@@ -54,14 +54,14 @@ namespace WorkspaceCore
 
 		///<summary>Declares the tab's file a new base file: it is opened again with no owner, as a file of its own.</summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void IHFJJAJCPOAKGOBGKOKJMOBBPNACJKLANEMA(NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab tab, NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo file)
+		internal void IHFJJAJCPOAKGOBGKOKJMOBBPNACJKLANEMA(NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab tab, CompileResults.CompileFileInfo file)
 		{
 			KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.OEBLEBGNAGNPJKDBFALGELFAAKAIEPGPMNIJ(tab.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD, null, Eto.Drawing.Colors.White, file == null ? null : file.DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, true, true, true, true, GmsManager.ErrorType.none, true);
 		}
 
         ///<summary>Refreh Tab for file</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void RefreshFileTab(string path, NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo file)
+        internal void RefreshFileTab(string path, CompileResults.CompileFileInfo file)
         {
             // Unlike the tab overload, file must not be null here.
             KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.OEBLEBGNAGNPJKDBFALGELFAAKAIEPGPMNIJ(path, null, Eto.Drawing.Colors.White, file.DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, true, true, true, true, GmsManager.ErrorType.none, true);

@@ -110,7 +110,7 @@ namespace WorkspaceCore
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         internal void HAMIHJLJOJCFLNLCPFLJJGIDADMFHEDLGDPN(String name, String extension)
         {
-            NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo entry = null;
+            CompileResults.CompileFileInfo entry = null;
             try
             {
                 ba loader = new ba { ph = this };

@@ -22,7 +22,7 @@ namespace AppShell
             {
                 if (file == null || !project.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(file))
                     return;
-                NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo parser = project.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[file];
+                CompileResults.CompileFileInfo parser = project.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[file];
                 Prepare.LstFileAnalyzer listing = parser.CIMFGCCMFPMCEAIPEIBFHNGJOBGDAAENLLBB;
                 if (listing == null || listing.EGFKCAGAKKPLPPKDOKNJNBOFKNKBENCKAJKG == null || !listing.EGFKCAGAKKPLPPKDOKNJNBOFKNKBENCKAJKG.ContainsKey(file))
                     return;

@@ -6,7 +6,7 @@ namespace WorkspaceTrees
 {
 	internal partial class WorkspaceTree : Drawable
 	{
-		internal NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo GetAssociatedBaseFile(WorkspaceTreeNode node)
+		internal CompileResults.CompileFileInfo GetAssociatedBaseFile(WorkspaceTreeNode node)
 		{
 			// The explicit association list is checked first, so a match there wins over any base
 			// file that merely includes the node. With no match, the first base node in dictionary
@@ -144,7 +144,7 @@ namespace WorkspaceTrees
 						// are listed, so the submenu can end up empty.
 						if (LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(candidate.DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD))
 						{
-							NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo baseFile = LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[candidate.DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD];
+							CompileResults.CompileFileInfo baseFile = LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[candidate.DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD];
 							Color color = baseFile.HPFGDIDKMIAAEAJMHJKGELGABGOFCOABKJAA;
 							baseFileItem.Items.Add(baseFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, (Image)GmsManager.ImageAndFontBase.CreateFilledBitmapColorMutterDatei(color), HHGABOPIAEOGIIDFLBAAFHNEMMEIBBAJAJAH);
 						}

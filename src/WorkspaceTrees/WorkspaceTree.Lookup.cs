@@ -31,7 +31,7 @@ namespace WorkspaceTrees
 		/// match.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal int HMHBHBNFKPELLBCNACOIDBAGNBBBCEAJKLJJ(string name,NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo entry)
+		internal int HMHBHBNFKPELLBCNACOIDBAGNBBBCEAJKLJJ(string name,CompileResults.CompileFileInfo entry)
 		{
 			for(int index=0;index<HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB.Count;index++)
 			{

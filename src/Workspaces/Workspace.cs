@@ -72,9 +72,9 @@ namespace AppShell {
 
             if (closeEditorFiles && !closeCancelled) {
                 if (LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC != null) {
-                    System.Collections.Generic.List<NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo> projects = new System.Collections.Generic.List<NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo>();
+                    System.Collections.Generic.List<CompileResults.CompileFileInfo> projects = new System.Collections.Generic.List<CompileResults.CompileFileInfo>();
                     if (projectName == null) {
-                        foreach (NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo project in LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.Values) {
+                        foreach (CompileResults.CompileFileInfo project in LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.Values) {
                             projects.Add(project);
                         }
                     } else if (LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(projectName)) {
@@ -87,7 +87,7 @@ namespace AppShell {
                         // The list is walked from the end so RemoveAt(w) never shifts an item that
                         // has not been visited yet.
                         for (int w = projects.Count - 1; w >= 0; w--) {
-                            NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo project = projects[w];
+                            CompileResults.CompileFileInfo project = projects[w];
                             projects.RemoveAt(w);
                             // Inside this branch the second argument is always true.
                             LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.CAHFCCNPAALMIGGBFGCCMDIAKEKFNCFIAGJD(project, closeType == GmsManager.CloseProjectType.CloseProject, currentPath);
@@ -158,7 +158,7 @@ namespace AppShell {
                         LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.CHGJLFCBJPMALICBBDMGGOBAJLCPHHAOFMIB = null;
                         LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.CurrentSymbol = null;
                         if (closeType != default(GmsManager.CloseProjectType)) {
-                            LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC = new System.Collections.Generic.Dictionary<string, NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo>((System.Collections.Generic.IEqualityComparer<string>)GmsManager.Base.stringComparer);
+                            LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC = new System.Collections.Generic.Dictionary<string, CompileResults.CompileFileInfo>((System.Collections.Generic.IEqualityComparer<string>)GmsManager.Base.stringComparer);
                         }
                         LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ = new System.Collections.Generic.Dictionary<string, TextEditing.DocumentTab>((System.Collections.Generic.IEqualityComparer<string>)GmsManager.Base.stringComparer);
                     }

@@ -5,7 +5,7 @@ namespace ZALTARIA {
     using System.IO;
     using System.Runtime.CompilerServices;
     using AppShell;
-    using NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC;
+    using CompileResults;
     using GmsManager;
     using Eto.Forms;
 

@@ -75,7 +75,7 @@ namespace GmsManager.Tests
 
         // Waits until the instant compile that opening the base file started is over, its
         // results read.
-        internal static void Compiled(NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo baseFile)
+        internal static void Compiled(CompileResults.CompileFileInfo baseFile)
         {
             bool busy = true;
             for (int i = 0; i < 100 && busy; i++)
@@ -213,7 +213,7 @@ namespace GmsManager.Tests
             string slow = SlowStandIn("case \"$*\" in */m.gdx*) sleep 4;; esac");
             InstantCompileMode mode = BaseUni.SteuerungsDateiInformationen.instantCompileMode;
             BaseUni.SteuerungsDateiInformationen.instantCompileMode = InstantCompileMode.CompileOhneCall;
-            NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo baseFile = null;
+            CompileResults.CompileFileInfo baseFile = null;
             bool waiting = false;
             int line = -1;
             try
@@ -284,7 +284,7 @@ namespace GmsManager.Tests
             BaseUni.SteuerungsDateiInformationen.instantCompileMode = InstantCompileMode.CompileOhneCall;
             var ws = form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
             var tree = ws.HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC;
-            NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo baseFile = null;
+            CompileResults.CompileFileInfo baseFile = null;
             string log = null;
             bool opened = false;
             System.Collections.Generic.List<string> shown = null;

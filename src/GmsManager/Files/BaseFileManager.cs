@@ -14,9 +14,9 @@ namespace WorkspaceCore
     /// </summary>
     /// <param name="folderFile">Путь к файлу</param>
     /// <param name="baseItem">База, к которой относится файл</param>
-    internal void HHGABOPIAEOGIIDFLBAAFHNEMMEIBBAJAJAH(string folderFile, NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo baseItem)
+    internal void HHGABOPIAEOGIIDFLBAAFHNEMMEIBBAJAJAH(string folderFile, CompileResults.CompileFileInfo baseItem)
     {
-      NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo previousBase = null;
+      CompileResults.CompileFileInfo previousBase = null;
       bool replaced = false;
 
       // Файл ещё не связан ни с одной базой
@@ -100,7 +100,7 @@ namespace WorkspaceCore
     /// <param name="folderFile">Путь к файлу</param>
     /// <param name="baseItem">База, к которой относится файл</param>
     /// <param name="removeFromBase">Удалить файл из списка файлов базы</param>
-    internal void AEEOMFPIPBJPJPNLBKBKAPKNLBNFKLAMIDHG(string folderFile, NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo baseItem, bool removeFromBase)
+    internal void AEEOMFPIPBJPJPNLBKBKAPKNLBNFKLAMIDHG(string folderFile, CompileResults.CompileFileInfo baseItem, bool removeFromBase)
     {
       if (baseItem != null && removeFromBase)
         baseItem.FKDGJLGJGACPABHJACIOKIDAHEJCIBHHHPIO.Remove(folderFile);

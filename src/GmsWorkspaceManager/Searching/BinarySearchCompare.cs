@@ -380,7 +380,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 
             // Needs the absolute line of a file-local line number, so this call runs once for each
             // probed middle entry.
-            int middleLine = ((NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo)workspace).AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM.HEPJLPFPEGIEGHOOCNPELJENILMKDOCKHPOK((NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo)workspace, SuchListe_[middle].VerzeichnisDateiName,
+            int middleLine = ((CompileResults.CompileFileInfo)workspace).AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM.HEPJLPFPEGIEGHOOCNPELJENILMKDOCKHPOK((CompileResults.CompileFileInfo)workspace, SuchListe_[middle].VerzeichnisDateiName,
                                                                   SuchListe_[middle].SuchWortZeile);
 
             if (absoluteLine > middleLine)
@@ -460,7 +460,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 
             // The file-local FehlerZeile is mapped to an absolute line through zeiger for each
             // probe, as in the search-word variant.
-            int middleLine = ((NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo)zeiger).AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM.HEPJLPFPEGIEGHOOCNPELJENILMKDOCKHPOK((NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.CompileFileInfo)zeiger, FehlerListe_[middle].VerzeichnisDateiName,
+            int middleLine = ((CompileResults.CompileFileInfo)zeiger).AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM.HEPJLPFPEGIEGHOOCNPELJENILMKDOCKHPOK((CompileResults.CompileFileInfo)zeiger, FehlerListe_[middle].VerzeichnisDateiName,
                                                           FehlerListe_[middle].FehlerZeile);
 
             if (sucheZeileAbsNeu > middleLine)

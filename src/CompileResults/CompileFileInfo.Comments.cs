@@ -1,4 +1,4 @@
-namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
+namespace CompileResults
 {
     internal partial class CompileFileInfo
     {

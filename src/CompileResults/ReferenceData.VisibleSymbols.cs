@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
+namespace CompileResults
 {
     internal partial class ReferenceData
     {

@@ -1,4 +1,4 @@
-namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
+namespace CompileResults
 {
     using System;
     using System.Collections.Generic;

@@ -7,7 +7,7 @@ using System.Collections.Generic;
 using Eto.Forms;
 using PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF;
 using System.Text;
-namespace NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC
+namespace CompileResults
 {
     internal partial class ReferenceData:System.IDisposable
     {
