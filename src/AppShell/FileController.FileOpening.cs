@@ -6,7 +6,7 @@ namespace AppShell
         internal void OEBLEBGNAGNPJKDBFALGELFAAKAIEPGPMNIJ(string filePath, string ownerPath, Eto.Drawing.Color color, GmsManager.CommentsStruct comments, bool isChild, bool readOnly, bool reload, bool refresh, GmsManager.ErrorType errorType, bool activate)
         {
             string extension, basePath, relativeName, displayName;
-            NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab item;
+            TabStrips.TabStrip.StripTab item;
             string currentExtension;
             CompileResults.CompileFileInfo runInfo = null;
             TextEditing.DocumentTab existingTab;
@@ -47,7 +47,7 @@ namespace AppShell
             basePath = PathTools.CPMFEBEMCPGOGGFAOLLCNLMEKJJDFGPBIJBM(OBAMEEKHLLHKCCNIIBLHPDFMBKBOFCPAKIJF);
             relativeName = PathTools.HBGGNFEKJJLBGGLPCEPLMLOMJJHHDCMNEBJI(basePath, filePath);
             displayName = PathTools.OOAKLBEOKKAMMPJAILJEBCOJFNCOHGLKOFCA(basePath, filePath);
-            item = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab();
+            item = new TabStrips.TabStrip.StripTab();
 
             if (filePath.ToUpper().EndsWith(".GDX"))
             {
@@ -56,7 +56,7 @@ namespace AppShell
                 IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.PECMCGKLICDPCPOPMJCGAMKPIAJPIGCHPKLK();
                 if (!IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.HLNMHMBCEDILDPBLCOBBJDOEKNNJKHEKCMPL(filePath))
                 {
-                    item = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab(IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK, filePath, displayName, (CompileResults.CompileFileInfo)null);
+                    item = new TabStrips.TabStrip.StripTab(IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK, filePath, displayName, (CompileResults.CompileFileInfo)null);
                     DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.EDNMGFOEGOANECNDJBKKHMFDDJKIFDBNKOOF(IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK, item);
                     // The opened file comes to the front, as a newly opened text file does.
                     IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.ADCDGPBFCGHLANBLEJJAHJNGLHLNJINJMNNL(item);

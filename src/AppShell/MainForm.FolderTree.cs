@@ -1,6 +1,6 @@
 namespace AppShell
 {
-    using NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG;
+    using TabStrips;
 
     internal partial class MainForm
     {

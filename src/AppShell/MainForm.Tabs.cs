@@ -1,7 +1,7 @@
 namespace AppShell
 {
     using GmsManager;
-    using NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG;
+    using TabStrips;
 
     internal partial class MainForm : MainFormKlasse
     {

@@ -44,7 +44,7 @@ namespace AppShell
 
                 HBFIPAOIPALOHABGBCCMJCHILEIGJIGPLHAE.Height = (int)(20 * aufloesungsFaktor);
 
-                NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.HDAABCPCCBJACLMJBDOKMPPJNHPKPAJGMAND();
+                TabStrips.TabStrip.HDAABCPCCBJACLMJBDOKMPPJNHPKPAJGMAND();
                 WorkspaceTrees.WorkspaceTree.OMKGOILIFCOIPONIMJNAAKEKHAHHIEFOOOFO();
 
                 PageBuilding.InstallPageBuilder.ECCCGELFHFBOCAHMGNLBOGPOCKAMOEGDAOJK = (int)(20 * aufloesungsFaktor);

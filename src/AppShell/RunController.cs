@@ -93,7 +93,7 @@ namespace AppShell
         CompileFileInfo CurrentBaseFile()
         {
             WorkspaceCore.Workspace workspace = mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
-            NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab tab = workspace.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO();
+            TabStrips.TabStrip.StripTab tab = workspace.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO();
             if (tab == null || !workspace.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(tab.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD))
             {
                 return null;
@@ -136,10 +136,10 @@ namespace AppShell
                     commandLine += " a=c";
                 }
                 // Each base file has one run page in the bottom bar; the first run adds it.
-                NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip strip = workspace.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP;
+                TabStrips.TabStrip strip = workspace.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP;
                 if (!ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN.ContainsKey(key))
                 {
-                    NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab tab = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab(strip, key, System.IO.Path.GetFileName(key), baseFile);
+                    TabStrips.TabStrip.StripTab tab = new TabStrips.TabStrip.StripTab(strip, key, System.IO.Path.GetFileName(key), baseFile);
                     mainForm.EDNMGFOEGOANECNDJBKKHMFDDJKIFDBNKOOF(strip, tab);
                     ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN.Add(key, new OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.RunLogPage(mainForm, key, tab));
                 }

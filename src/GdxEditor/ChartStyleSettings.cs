@@ -33,7 +33,7 @@ namespace GdxEditor
         internal TalroDor.Class.FontToolbar captionYFont;
         internal TalroDor.Class.FontToolbar labelsXFont;
         internal TalroDor.Class.FontToolbar labelsYFont;
-        internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab contentHost;
+        internal TabStrips.TabStrip.StripTab contentHost;
         private bool disposed;
         private bool initialized;
         internal Dictionary<string, ChartTypenEnum> chartTypes;
@@ -548,7 +548,7 @@ namespace GdxEditor
         /// Returns the first series whose bounds contain the mouse location, checked in series
         /// order, or -1 when none does or the chart has no series.
         /// </summary>
-        private int FindSeriesAt(NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip chart, MouseEventArgs e)
+        private int FindSeriesAt(TabStrips.TabStrip chart, MouseEventArgs e)
         {
             int index = 0;
             while (true)

@@ -24,7 +24,7 @@ namespace GmsGdx
             // The files are tabs of a multi-select strip; its selection handler is
             // HLKAILPPEFGOPAIBBHFLAEPAKHPBPMCFKPGA. Its tabs are laid out to the form's tabs panel,
             // where its canvas is shown in place of the text file strip's.
-            this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip(owner, TabControlTyp.Multiselect, owner.HBFIPAOIPALOHABGBCCMJCHILEIGJIGPLHAE);
+            this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK = new TabStrips.TabStrip(owner, TabControlTyp.Multiselect, owner.HBFIPAOIPALOHABGBCCMJCHILEIGJIGPLHAE);
             this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.SelectionChanged += this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.OnSelectionChanged;
             // A file chosen in the strip becomes the one the symbol pane and the tool panel show.
             this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.FolderSelected += this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.OnTabActivated;

@@ -17,7 +17,7 @@ namespace GmsGdx
         internal Button PCGHDAKIGFKKNPEMBOMNPIODPBLPIOHMCEPH;
         internal TableLayout GridLayout;
         private TableLayout HeaderLayout;
-        internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK;
+        internal TabStrips.TabStrip JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK;
         internal WorkspaceCore.SymbolPane FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP;
         internal Dictionary<string, ZALTARIA.GdxPage> JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE;
         internal Dictionary<string, PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GdxSymbolData> KGMNNAJPOCGLIBHGNILILGDHLPLJIOEBNGFH;
@@ -157,7 +157,7 @@ namespace GmsGdx
         /// <param name="item"></param>
         /// <param name="errorType"></param>
         /// <param name="refresh"></param>
-        internal void GLHKACDFMCMILLOJPHLBHFIJNHDNGJIMCEFK(string directory, string filepath, NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab item, ErrorType errorType, bool refresh)
+        internal void GLHKACDFMCMILLOJPHLBHFIJNHDNGJIMCEFK(string directory, string filepath, TabStrips.TabStrip.StripTab item, ErrorType errorType, bool refresh)
         {
             ErrorType readError;
             // The symbol pane stays hidden while the file is read and is shown again after
@@ -412,7 +412,7 @@ namespace GmsGdx
                 // SearchItem for this reason.
                 ButtonMenuItem item = (ButtonMenuItem)sender;
                 this.Owner.GCGJCGKPAONMPPOFMLNJGIPJEEPHEPNIMJHJ(item);
-                NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab tab = null;
+                TabStrips.TabStrip.StripTab tab = null;
                 bool show = false;
                 if (item == this.Owner.JLHNKAHJOCOFLCOLDMGKEJIANKODDMNEDOLG)
                 {
@@ -653,7 +653,7 @@ namespace GmsGdx
             {
                 this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.PMJHLDNCGHEEMGFGHEACFCOPHLOEDEJDCBNN(newpath);
             }
-            NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab item = this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[oldpath];
+            TabStrips.TabStrip.StripTab item = this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[oldpath];
             item.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD = newpath;
             // The temporary copy goes into the work directory under the new file name.
             item.TempPath = Path.Combine(this.HMDLIAMAOAAKGFFHGGFDHEOJDLOHDLNHNLPP, AppShell.PathTools.GIPMDIJJMPPGOLLGHKEBKILNJDGONIOCDFGD(newpath));

@@ -8,9 +8,9 @@ namespace WorkspaceCore
 {
     internal partial class Workspace
     {
-        internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab OHMGCALJOKKLJFKFLJMDHLOPIONODEMPEBHN(string NameNeu, string Path, Color ColoriereFarbe, string ZeilenNr1, string ZeilenNr2, string ZeilenNr3, bool Loeschen, TextEditing.DocumentTab RunEntry, ErrorType ErrorFilterTyp, bool DoReplacement)
+        internal TabStrips.TabStrip.StripTab OHMGCALJOKKLJFKFLJMDHLOPIONODEMPEBHN(string NameNeu, string Path, Color ColoriereFarbe, string ZeilenNr1, string ZeilenNr2, string ZeilenNr3, bool Loeschen, TextEditing.DocumentTab RunEntry, ErrorType ErrorFilterTyp, bool DoReplacement)
         {
-            NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab NeuText;
+            TabStrips.TabStrip.StripTab NeuText;
             CompileResults.CompileFileInfo Vorlage;
 
             if (JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.HLNMHMBCEDILDPBLCOBBJDOEKNNJKHEKCMPL(NameNeu))
@@ -19,7 +19,7 @@ namespace WorkspaceCore
             }
             else
             {
-                NeuText = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab(JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL, NameNeu, ZeilenNr1, null);
+                NeuText = new TabStrips.TabStrip.StripTab(JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL, NameNeu, ZeilenNr1, null);
                 DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.EDNMGFOEGOANECNDJBKKHMFDDJKIFDBNKOOF(JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL, NeuText);
             }
 
@@ -260,7 +260,7 @@ namespace WorkspaceCore
 
         internal void TriggerRefreshOfCurrentText()
         {
-            NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab currentText;
+            TabStrips.TabStrip.StripTab currentText;
             TextEditing.DocumentTab runEntry;
 
             if (JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL == null)

@@ -89,7 +89,7 @@ namespace AppShell
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool IsCurrentSelection()
         {
-            NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab firstNode, secondNode;
+            TabStrips.TabStrip.StripTab firstNode, secondNode;
             // The toolbar buttons are only updated when this manager's Key is the node selected in
             // the active view. Otherwise another item's history would drive the buttons.
             if (MainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO != usesFirstView)

@@ -49,7 +49,7 @@ internal Eto.Forms.CheckBox quotedNamesCheckBox;
 /// <summary>
 /// Tab, in dem das Optionen-Panel angezeigt wird.
 /// </summary>
-internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab optionsTab;
+internal TabStrips.TabStrip.StripTab optionsTab;
 private System.Collections.Generic.Dictionary<string, int> isolatedFontSizes;
 /// <summary>
 /// Merker, ob die Ereignisbehandlungen bereits freigegeben wurden.

@@ -39,7 +39,7 @@ namespace GmsManagerPrepare
             GmsManager.BaseUni.SteuerungsDateiInformationen = a;
         }
 
-        internal void Initialize(AppShell.MainForm gui, ZALTARIA.GdxToolPanel optionsHost, NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip optionsSelector)
+        internal void Initialize(AppShell.MainForm gui, ZALTARIA.GdxToolPanel optionsHost, TabStrips.TabStrip optionsSelector)
         {
             DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = gui;
             OptionsHost = optionsHost;

@@ -9,8 +9,8 @@ namespace GridControls
         #region Felder
 
         internal Eto.Forms.TableLayout GridLayout;
-        internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip PrimarySetting;
-        internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip SecondarySetting;
+        internal TabStrips.TabStrip PrimarySetting;
+        internal TabStrips.TabStrip SecondarySetting;
         internal Eto.Forms.HorizontalAlignment[] ColumnAlignments;
         internal Eto.Drawing.Color GridBackColor;
         internal Eto.Drawing.Color GridTextColor;

@@ -8,7 +8,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 		/// The bar of mainForm around tabStrip: the strip's tabs on top, the selected tab's page
 		/// filling the rest.
 		/// </summary>
-		internal BottomBar(AppShell.MainForm mainForm, NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip tabStrip)
+		internal BottomBar(AppShell.MainForm mainForm, TabStrips.TabStrip tabStrip)
 		{
 			DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = mainForm;
 			IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP = tabStrip;

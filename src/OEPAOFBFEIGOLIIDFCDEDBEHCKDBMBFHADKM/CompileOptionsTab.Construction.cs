@@ -7,7 +7,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 		/// without-$call caption names the system version that first supports it when the chosen
 		/// system is older (see BratezaVersionCheck.CheckMultipassPossible).
 		/// </summary>
-		internal CompileOptionsTab(AppShell.MainForm mainForm, NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab tab)
+		internal CompileOptionsTab(AppShell.MainForm mainForm, TabStrips.TabStrip.StripTab tab)
 		{
 			DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = mainForm;
 			OCPFMKNOCEHPFGBNHLHDFIMJCIBCACBODGIM = tab;

@@ -11,7 +11,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 	{
 		internal AppShell.ProjectFileManager tabController;
 
-		internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab OCPFMKNOCEHPFGBNHLHDFIMJCIBCACBODGIM;
+		internal TabStrips.TabStrip.StripTab OCPFMKNOCEHPFGBNHLHDFIMJCIBCACBODGIM;
 
 		private TextBox compileWaitTextBox;
 

@@ -3,7 +3,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM {
 		/// <summary>
 		/// The owner's tab strip; its current tab names the base file whose errors are listed.
 		/// </summary>
-		NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL
+		TabStrips.TabStrip JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL
 		{
 			get
 			{

@@ -24,7 +24,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM {
 		internal int[] ACLJDFIDJMOONICIKGAGOHECNNMHMBMKCMJN;
 		string currentFileName;
 
-		NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab HostWindow
+		TabStrips.TabStrip.StripTab HostWindow
 		{
 			get
 			{

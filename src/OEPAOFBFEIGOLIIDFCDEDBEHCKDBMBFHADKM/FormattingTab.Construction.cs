@@ -6,7 +6,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 		/// The formatting page of mainForm on tab: its page panel fills the tab's page and is
 		/// filled when the page is built.
 		/// </summary>
-		internal FormattingTab(AppShell.MainForm mainForm, NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab tab)
+		internal FormattingTab(AppShell.MainForm mainForm, TabStrips.TabStrip.StripTab tab)
 		{
 			DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = mainForm;
 			KNDFCEOHPIICCFMLPFLGGKFKKPMANPNMOKLL = tab;

@@ -12,7 +12,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 	internal partial class FormattingTab : PageBuilding.InstallPageBuilder
 	{
 		/// <summary>The page's tab in the bottom bar.</summary>
-		internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab KNDFCEOHPIICCFMLPFLGGKFKKPMANPNMOKLL;
+		internal TabStrips.TabStrip.StripTab KNDFCEOHPIICCFMLPFLGGKFKKPMANPNMOKLL;
 
 		private RadioButton brightRadioButton;
 

@@ -19,7 +19,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
         /// The timers are started by the run itself.
         /// </summary>
         internal RunLogPage(AppShell.MainForm ownerForm, string listKey,
-            NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab listState)
+            TabStrips.TabStrip.StripTab listState)
         {
             this.ownerForm = ownerForm;
             this.listKey = listKey;

@@ -22,7 +22,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 
         internal UITimer ResultTimer;
 
-        private NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab listState;
+        private TabStrips.TabStrip.StripTab listState;
         private AppShell.MainForm ownerForm;
         private LogListErrStruct currentListInfo;
 

@@ -30,7 +30,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
 		private const int MAX_SEARCH_COUNTER = 20;
 
 		internal WorkspaceCore.Workspace mainForm;
-		private NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab tabSearchResults;
+		private TabStrips.TabStrip.StripTab tabSearchResults;
 		internal Eto.Forms.Panel contentPanel;
 		private Eto.Forms.UITimer searchTimer;
 		private Eto.Forms.ContextMenu resultContextMenu;

@@ -9,7 +9,7 @@ namespace OptionToolboxes
 {
   class StatisticsToolbox : OptionToolbox
   {
-    internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab HDEPKGDIMIBFLGFBPOJECLPLLLHMGLLPJJNO;
+    internal TabStrips.TabStrip.StripTab HDEPKGDIMIBFLGFBPOJECLPLLLHMGLLPJJNO;
     Panel availablePanel;
     Panel selectedPanel;
     Button upButton;  //Move up

@@ -360,7 +360,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 
                 try
                 {
-                    foreach (NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab openFile in LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE)
+                    foreach (TabStrips.TabStrip.StripTab openFile in LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE)
                     {
                         // Compares by reference, so only files opened under this same project
                         // object count.

@@ -18,7 +18,7 @@ namespace PageBuilding
 
     #region GdxFirstinstallIn Namespaces
     internal class InstallPageBuilder :
-NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab
+TabStrips.TabStrip.StripTab
 {
         public virtual void Dispose()
         {
@@ -32,7 +32,7 @@ NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab
         internal Eto.Forms.Panel EPLPOOOIEMIICDMHKGEMOEMDHHPAFDHEKAPA;
 
         internal Eto.Forms.TableLayout KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG;
-        internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip IGEKBKNBANNEKDAGEBDCJLDPLDBKFNBEBHAM;
+        internal TabStrips.TabStrip IGEKBKNBANNEKDAGEBDCJLDPLDBKFNBEBHAM;
         
         /// <summary>
         /// Creates a bezel-framed panel, places it at the top of a new column of KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG and

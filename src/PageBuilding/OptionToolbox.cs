@@ -17,7 +17,7 @@ namespace OptionToolboxes
         /// <summary>
         /// The tab page the toolbox is shown on: the toolbox is itself the tab page of the strip.
         /// </summary>
-        internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab JKLAKENLMNDNAAFCHKJLPJMMLJHEAOGBOGPG => this;
+        internal TabStrips.TabStrip.StripTab JKLAKENLMNDNAAFCHKJLPJMMLJHEAOGBOGPG => this;
 
         /// <summary>
         /// The view of the GDX file selected in the file tabs of the GDX side this toolbox sits on;

@@ -7,8 +7,8 @@ using Eto.Forms;
 using GmsManager;
 using System.Linq;
 
-using GmsSymbolVereinfacht = NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab;
-using GmsSymbolKontrolle = NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip;
+using GmsSymbolVereinfacht = TabStrips.TabStrip.StripTab;
+using GmsSymbolKontrolle = TabStrips.TabStrip;
 using GMSHauptKontrolle = AppShell.MainForm;
 using Size = Eto.Drawing.Size;
 using Panel = Eto.Forms.Panel;

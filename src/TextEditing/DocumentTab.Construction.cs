@@ -7,7 +7,7 @@ namespace TextEditing {
         /// when the screen is split) the secondary one. The timers are set up last.
         /// </summary>
         internal DocumentTab(AppShell.MainForm mainForm, WorkspaceCore.Workspace workspace, string directory,
-            NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab tabPage, string tempPath, string motherUnit, GmsManager.ErrorType errorType) {
+            TabStrips.TabStrip.StripTab tabPage, string tempPath, string motherUnit, GmsManager.ErrorType errorType) {
             DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = mainForm;
             LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL = workspace;
             GBEGMLFMLFGCLJPJFDCMMONIPIMFAFADBAHD = tabPage;

@@ -20,7 +20,7 @@ namespace TextEditing
         /// of the full analysis (work and completion handlers).
         /// </summary>
         internal HighlightedDocumentTab(AppShell.MainForm mainForm, WorkspaceCore.Workspace workspace, string directory,
-            NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab tabPage, string tempPath, string motherUnit, GmsManager.ErrorType errorType)
+            TabStrips.TabStrip.StripTab tabPage, string tempPath, string motherUnit, GmsManager.ErrorType errorType)
             : base(mainForm, workspace, directory, tabPage, tempPath, motherUnit, errorType)
         {
             FELINLCJIPNLJAHACIGMDFHBJDLFJONELAAG = new AppShell.TimedWorker { WorkerSupportsCancellation = true };

@@ -4,7 +4,7 @@ namespace TextEditing
     {
         /// <summary>A log output tab; built like a plain document tab.</summary>
         internal OutputDocument(AppShell.MainForm mainForm, WorkspaceCore.Workspace workspace, string directory,
-            NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab tabPage, string tempPath, string motherUnit, GmsManager.ErrorType errorType)
+            TabStrips.TabStrip.StripTab tabPage, string tempPath, string motherUnit, GmsManager.ErrorType errorType)
             : base(mainForm, workspace, directory, tabPage, tempPath, motherUnit, errorType)
         {
         }

@@ -116,7 +116,7 @@ namespace WorkspaceCore
             return null;
         }
 
-        internal void PADBHOOEACEDGIKDIMFPMNPDACGCINEGDCLJ( string file, string shortDir, string longDir, string commentText, CompileFileInfo neueMutterDatei, Color color, bool inBackground, NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab tabPageTabs, DocumentTab tabPage_at_history_at_Tag, GmsManager.ErrorType errorType, bool isMother )
+        internal void PADBHOOEACEDGIKDIMFPMNPDACGCINEGDCLJ( string file, string shortDir, string longDir, string commentText, CompileFileInfo neueMutterDatei, Color color, bool inBackground, TabStrips.TabStrip.StripTab tabPageTabs, DocumentTab tabPage_at_history_at_Tag, GmsManager.ErrorType errorType, bool isMother )
         {
             NewBaseFileState os = new NewBaseFileState { tabPage = tabPageTabs };
 

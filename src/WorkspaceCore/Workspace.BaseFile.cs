@@ -208,7 +208,7 @@ namespace WorkspaceCore
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void InsertAfterKey(NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab entry, string key)
+		private void InsertAfterKey(TabStrips.TabStrip.StripTab entry, string key)
 		{
 			for (int i = this.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.Count - 1; i >= 0; i--)
 			{

@@ -1,6 +1,6 @@
 using Eto.Forms;
 using GmsManager;
-using NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG;
+using TabStrips;
 
 namespace WorkspaceCore
 {

@@ -36,7 +36,7 @@ namespace WorkspaceCore
 		/// <summary>State of a new base file entry: the tab it belongs to and the entry.</summary>
 		private sealed class NewBaseFileState
 		{
-			internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab tabPage;
+			internal TabStrips.TabStrip.StripTab tabPage;
 
 			internal CompileResults.CompileFileInfo NeueMutterDatei;
 

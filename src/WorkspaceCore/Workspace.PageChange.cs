@@ -63,7 +63,7 @@ namespace WorkspaceCore
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void HandlePageChange(NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab item, bool external)
+		private void HandlePageChange(TabStrips.TabStrip.StripTab item, bool external)
 		{
 			if (external)
 			{

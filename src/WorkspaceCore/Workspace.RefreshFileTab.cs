@@ -54,7 +54,7 @@ namespace WorkspaceCore
 
 		///<summary>Declares the tab's file a new base file: it is opened again with no owner, as a file of its own.</summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void IHFJJAJCPOAKGOBGKOKJMOBBPNACJKLANEMA(NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab tab, CompileResults.CompileFileInfo file)
+		internal void IHFJJAJCPOAKGOBGKOKJMOBBPNACJKLANEMA(TabStrips.TabStrip.StripTab tab, CompileResults.CompileFileInfo file)
 		{
 			KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.OEBLEBGNAGNPJKDBFALGELFAAKAIEPGPMNIJ(tab.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD, null, Eto.Drawing.Colors.White, file == null ? null : file.DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, true, true, true, true, GmsManager.ErrorType.none, true);
 		}
@@ -100,7 +100,7 @@ namespace WorkspaceCore
 			{
 				// Other tabs that share this file object lose their entry and their file
 				// reference, so only the tab keyed by this path keeps it.
-				foreach (NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab tab in JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE)
+				foreach (TabStrips.TabStrip.StripTab tab in JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE)
 				{
 					if (tab.LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP == null)
 					{

@@ -14,7 +14,7 @@ namespace WorkspaceCore
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         internal void JHJBGAACGNAFHPADMKENACKHOKCEPPAMEEOK(String oldName, String newName)
         {
-            NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab entry = null;
+            TabStrips.TabStrip.StripTab entry = null;
             string folder, filePath;
             string info;
 

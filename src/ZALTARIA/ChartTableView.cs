@@ -10,14 +10,14 @@ namespace ZALTARIA
 		internal Eto.Forms.TableLayout ResultLayout;
 		internal Eto.Forms.TableLayout ToolbarLayout;
 		internal Eto.Forms.Panel ContentPanel;
-		internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip LayoutSettings;
+		internal TabStrips.TabStrip LayoutSettings;
 		internal OptionToolboxes.ILLENHGKFKKNIGMMGMBOPLANMPKNGGCLNCOO SubViewA;
 		internal OptionToolboxes.StatisticsToolbox SubViewB;
 		internal OptionToolboxes.SortingToolbox SubViewC;
 		internal OptionToolboxes.EKIDGGMEGKMBFOKBBFJPPCLOCAKFJGLLDAKM SubViewD;
 		internal OptionToolboxes.DCPOALDHLCHFOIANHPFLBJFPCNGGAHJKDPIL SubViewE;
 		internal OptionToolboxes.LEDCGMNOLNHCMBFCIFGKJKBEIKNNHEMHOIGH SubViewF;
-		internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab LayoutEntry;
+		internal TabStrips.TabStrip.StripTab LayoutEntry;
 		internal OptionToolboxes.PIGJKDDGMODLDFMLAGLLJBNPJJOJJHPPMMMJ ExtraControl;
 		public Eto.Forms.Button SwitchButton;
 		private string itemKey;

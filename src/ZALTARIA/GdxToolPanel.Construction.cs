@@ -3,7 +3,7 @@ namespace ZALTARIA
     using Eto.Forms;
     using OptionToolboxes;
     using AppShell;
-    using NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG;
+    using TabStrips;
 
     internal partial class GdxToolPanel
     {

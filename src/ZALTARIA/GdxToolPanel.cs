@@ -12,8 +12,8 @@ namespace ZALTARIA
     internal partial class GdxToolPanel
     {
         // The tab strip of the toolboxes and the tab of the search results.
-        internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip IGEKBKNBANNEKDAGEBDCJLDPLDBKFNBEBHAM;
-        internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab BANLDAFODGMGHGBKBCEKCDKFDOHECFFFJLJE;
+        internal TabStrips.TabStrip IGEKBKNBANNEKDAGEBDCJLDPLDBKFNBEBHAM;
+        internal TabStrips.TabStrip.StripTab BANLDAFODGMGHGBKBCEKCDKFDOHECFFFJLJE;
 
         // The option toolboxes, each one tab of the strip: statistics (under its own class),
         // charts, copy/paste, formatting, show/hide and sorting.

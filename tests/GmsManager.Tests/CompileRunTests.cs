@@ -448,7 +448,7 @@ namespace GmsManager.Tests
             {
                 Assert.Equal(ErrorType.none, ws.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.GPFANFDMDOCPKACHNJHMJJBJHFMIALLPGONC(baseFile, out baseFile.AOHMPLLEBADJICDEMLJAABBNKODBFPOKLGGG, out string commandLine));
                 var strip = ws.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP;
-                var tab = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab(strip, file, "m.gms", baseFile);
+                var tab = new TabStrips.TabStrip.StripTab(strip, file, "m.gms", baseFile);
                 form.EDNMGFOEGOANECNDJBKKHMFDDJKIFDBNKOOF(strip, tab);
                 page = new OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.RunLogPage(form, file, tab);
                 page.StartProcessRun(ref process, commandLine + " a=c", baseFile.AOHMPLLEBADJICDEMLJAABBNKODBFPOKLGGG);
@@ -526,13 +526,13 @@ namespace GmsManager.Tests
             var run = form.JIBABEOALDJOBAFCHLKGDNLGAPCBPKIFNDAI;
             var strip = ws.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP;
             OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.RunLogPage page = null;
-            NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab tab = null;
+            TabStrips.TabStrip.StripTab tab = null;
             Process process = null;
             // The steps of a run behind the licence gate, as the run controller takes them.
             Ui(() =>
             {
                 ws.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.GPFANFDMDOCPKACHNJHMJJBJHFMIALLPGONC(baseFile, out baseFile.AOHMPLLEBADJICDEMLJAABBNKODBFPOKLGGG, out string commandLine);
-                tab = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab(strip, file, "m.gms", baseFile);
+                tab = new TabStrips.TabStrip.StripTab(strip, file, "m.gms", baseFile);
                 form.EDNMGFOEGOANECNDJBKKHMFDDJKIFDBNKOOF(strip, tab);
                 run.ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN[file] = page = new OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.RunLogPage(form, file, tab);
                 strip.ADCDGPBFCGHLANBLEJJAHJNGLHLNJINJMNNL(tab);

@@ -149,7 +149,7 @@ namespace GmsManager.Tests
         }
 
         // A click on the header of file's tab in a laid-out file strip, on the UI thread.
-        internal static void ClickTab(NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip strip, string file)
+        internal static void ClickTab(TabStrips.TabStrip strip, string file)
         {
             var header = strip.OMANHBFNDNMONIBCJHNGGHOOLMAMMCAPOBNE(strip.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.Items.IndexOf(strip.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[file]));
             foreach (string mouse in new[] { "OnMouseMove", "OnMouseDown", "OnMouseUp" })

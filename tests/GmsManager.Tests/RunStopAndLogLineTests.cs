@@ -36,7 +36,7 @@ namespace GmsManager.Tests
                 var baseFile = ws.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[model];
                 baseFile.MGFFPNKJOKMPGBKKIONCKHBGFFHDEFOAOODB = options;
                 ws.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.GPFANFDMDOCPKACHNJHMJJBJHFMIALLPGONC(baseFile, out baseFile.AOHMPLLEBADJICDEMLJAABBNKODBFPOKLGGG, out string commandLine);
-                var tab = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab(ws.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP, model, "m.gms", baseFile);
+                var tab = new TabStrips.TabStrip.StripTab(ws.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP, model, "m.gms", baseFile);
                 form.EDNMGFOEGOANECNDJBKKHMFDDJKIFDBNKOOF(ws.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP, tab);
                 page = new OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.RunLogPage(form, model, tab);
                 Base.bratezaSystemPfad = program;

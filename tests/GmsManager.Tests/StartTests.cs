@@ -63,8 +63,8 @@ namespace GmsManager.Tests
                     var files = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
                     MainFormUi.Click("Refresh");
                     Assert.Same(files, MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH);
-                    var strip = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip(MainFormUi.Form, TabControlTyp.MitKreuzNormal);
-                    var tab = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab(strip, "a.gms", "a.gms", null);
+                    var strip = new TabStrips.TabStrip(MainFormUi.Form, TabControlTyp.MitKreuzNormal);
+                    var tab = new TabStrips.TabStrip.StripTab(strip, "a.gms", "a.gms", null);
                     strip.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.Add(tab);
                     strip.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.PMJHLDNCGHEEMGFGHEACFCOPHLOEDEJDCBNN(tab);
                     Assert.Equal(-1, strip.PACHLHBBBLKJBIMDFBAJLAJKCCNMPJBFPMPN());

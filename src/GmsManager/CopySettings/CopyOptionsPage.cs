@@ -17,7 +17,7 @@ namespace GmsManager.CopySettings
         private DropDown relativeDecimalsDropDown;
         private DropDown decimalSignDropDown;
         private CheckBox thousandSeparatorCheckBox;
-        internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab tabPage;
+        internal TabStrips.TabStrip.StripTab tabPage;
         private ContextMenu contextMenu;
         private TalroDor.Class.FontToolbar columnHeaderRow;
         private TalroDor.Class.FontToolbar rowHeaderRow;
@@ -87,7 +87,7 @@ namespace GmsManager.CopySettings
         /// Returns the first tab whose rectangle contains the mouse location, or -1 when the point
         /// hits no tab or there are no pages.
         /// </summary>
-        private int GetTabIndexAt(NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip tabControl, MouseEventArgs e)
+        private int GetTabIndexAt(TabStrips.TabStrip tabControl, MouseEventArgs e)
         {
             for (int index = 0; index <= tabControl.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.Count - 1; index++)
             {

@@ -17,7 +17,7 @@ namespace GmsManager.Search
     internal class SearchResultsPanel : GridControls.ListGrid
     {
         internal AppShell.FileController mainBase;
-        private NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab statusBar;
+        private TabStrips.TabStrip.StripTab statusBar;
         internal Panel contentPanel;
         internal SymbolViews.SymbolViewData ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD;
         internal List<GDXColRowLstSuchWortStartEndeZeileNummerKlasse> MDLIFNIJKMCELEILBOHLKIADDPCEFAMCPLIO;
@@ -41,7 +41,7 @@ namespace GmsManager.Search
         /// The list fills contentPanel, the content of the search results tab, with its vertical
         /// scroll bar beside it; the tab's title tells the number of results.
         /// </summary>
-        internal SearchResultsPanel(AppShell.FileController mainBase, NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.TabStrip.StripTab statusBar, Panel contentPanel)
+        internal SearchResultsPanel(AppShell.FileController mainBase, TabStrips.TabStrip.StripTab statusBar, Panel contentPanel)
         {
             this.mainBase = mainBase;
             this.statusBar = statusBar;

@@ -7,7 +7,7 @@ using System.Security.Cryptography;
 using Eto.Forms;
 using Eto.Drawing;
 
-namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
+namespace TabStrips
 {
     internal partial class TabStrip
 

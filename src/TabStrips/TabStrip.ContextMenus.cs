@@ -1,7 +1,7 @@
 using Eto.Drawing;
 using Eto.Forms;
 using GmsManager;
-using NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG;
+using TabStrips;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -9,7 +9,7 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using MenuItem = Eto.Forms.MenuItem;
 
-namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
+namespace TabStrips
 {
     internal partial class TabStrip
     {

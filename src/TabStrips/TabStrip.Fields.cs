@@ -1,6 +1,6 @@
 using System.Runtime.CompilerServices;
 
-namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
+namespace TabStrips
 {
     internal partial class TabStrip
     {

@@ -7,7 +7,7 @@ using Eto.Forms;
 
 using Encoding = System.Text.Encoding;
 
-namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
+namespace TabStrips
 {
 internal partial class TabStrip
 {

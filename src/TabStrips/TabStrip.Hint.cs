@@ -1,5 +1,5 @@
 using Point = Eto.Drawing.Point;
-namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
+namespace TabStrips
 {
     /// <summary>
     /// Tabs

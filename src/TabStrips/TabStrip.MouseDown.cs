@@ -7,7 +7,7 @@ using Eto.Drawing;
 using Eto.Forms;
 
 // File for the Tab with the Bases (texts)
-namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
+namespace TabStrips
 {
     // File for the Tab with the Bases (texts)
     internal partial class TabStrip

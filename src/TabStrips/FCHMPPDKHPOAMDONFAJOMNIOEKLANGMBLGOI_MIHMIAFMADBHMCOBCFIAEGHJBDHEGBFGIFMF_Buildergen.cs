@@ -8,7 +8,7 @@ using Keys = Eto.Forms.Keys;
 using Point = Eto.Drawing.Point;
 using GmsManager;
 
-namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
+namespace TabStrips
 {
     internal partial class TabStrip
         {

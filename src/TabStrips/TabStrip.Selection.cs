@@ -1,7 +1,7 @@
 using System;
 using Eto.Forms;
 
-namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
+namespace TabStrips
 {
     internal partial class TabStrip
     {

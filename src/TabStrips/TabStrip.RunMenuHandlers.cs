@@ -3,7 +3,7 @@ using System.IO;
 using System.Runtime.CompilerServices;
 
 // Context-menu handlers of the tab with the bases
-namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
+namespace TabStrips
 {
     internal partial class TabStrip
     {

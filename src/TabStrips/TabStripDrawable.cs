@@ -7,7 +7,7 @@ using Eto.Drawing;
 using GmsManager;
 using AppShell;
 using CompileResults;
-namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
+namespace TabStrips
 {
     class TabStripDrawable  : Drawable
     {

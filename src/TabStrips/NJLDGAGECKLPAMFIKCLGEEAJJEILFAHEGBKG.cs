@@ -1,4 +1,4 @@
-namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
+namespace TabStrips
 {
     using System;
     using System.Collections;

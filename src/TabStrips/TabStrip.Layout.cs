@@ -9,7 +9,7 @@ using System.Security;
 using static AppShell.MainForm;
 using GmsManager;
 
-namespace NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG
+namespace TabStrips
 {
     internal partial class TabStrip
     {
