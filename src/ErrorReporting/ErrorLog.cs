@@ -93,7 +93,7 @@ namespace AppShell
         {
             try
             {
-                ErrorLog.bdu(exception, message, (object)((ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.ChartView)context).OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity, force);
+                ErrorLog.bdu(exception, message, (object)((ChartViews.ChartView)context).OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity, force);
             }
             catch (Exception)
             {
@@ -106,7 +106,7 @@ namespace AppShell
         {
             try
             {
-                ErrorLog.bdu(exception, message, (object)((ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.ChartView)context).OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity, true);
+                ErrorLog.bdu(exception, message, (object)((ChartViews.ChartView)context).OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity, true);
             }
             catch (Exception)
             {

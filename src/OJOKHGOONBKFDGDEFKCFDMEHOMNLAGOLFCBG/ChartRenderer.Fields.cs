@@ -12,7 +12,7 @@ namespace OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG
 	{
 		// Chart whose picture is drawn, the main window holding its forms, the worker and its
 		// current event arguments.
-		internal ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.ChartView FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK;
+		internal ChartViews.ChartView FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK;
 		internal AppShell.MainForm DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
 		internal AppShell.TimedWorker DIGJOJGEODHDFNLINOALPOINIGLNIFJGBKCA;
 		private DoWorkEventArgs AGNLJAKDCAGJNLLNFLJKEKFMBAJAGNBIKHOD;

@@ -8,7 +8,7 @@ namespace OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG
 	internal partial class ChartRenderer : IDisposable
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void CFDNMBGCHEILJMDKFBNGMNOHEEDGFCAFPNEI(ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.ChartView chart)
+		internal void CFDNMBGCHEILJMDKFBNGMNOHEEDGFCAFPNEI(ChartViews.ChartView chart)
 		{
 			FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK = chart;
 			FMALONIJKLLIDCDLAGBKHJIKOJFCLGBPJGBL = FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.FMALONIJKLLIDCDLAGBKHJIKOJFCLGBPJGBL;
@@ -158,7 +158,7 @@ namespace OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void HCOKADNBJEEPJMOMHNFMOPONGBHELCAFJLCO(ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.ChartView chart, ChartSkalaCreateMoveUpEnum scaleMove)
+		internal void HCOKADNBJEEPJMOMHNFMOPONGBHELCAFJLCO(ChartViews.ChartView chart, ChartSkalaCreateMoveUpEnum scaleMove)
 		{
 			// A scale move starts only when the nested object exists and both of its index values
 			// are zero or more; otherwise nothing happens.

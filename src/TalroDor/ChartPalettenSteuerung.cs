@@ -11,7 +11,7 @@ using Eto.Drawing;
 using System.Security;
 
 
-namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
+namespace ChartViews
 {
     internal partial class ChartView : IDisposable
     {

@@ -33,7 +33,7 @@ namespace ZALTARIA {
             PIOJNILNLOMKPKAEMPPJGBPNHPLMIPFCEALM = true;
             ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL = new SetElementLists.ElementListsHost { view = this };
             // The chart of the symbol shown.
-            FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK = new ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.ChartView { OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK = this, DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = owner.Owner };
+            FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK = new ChartViews.ChartView { OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK = this, DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = owner.Owner };
             // The Sum/Min/Max functions shown start as the settings keep them.
             EPCPJIPJNMGHIJJJMILNFNHLKKHIMLJPFEIL = BaseUni.SteuerungsDateiInformationen.MinMaxMeanWerte;
             // The relayout after a change of the view, and the refresh after the view was updated.

@@ -5,7 +5,7 @@ namespace ZALTARIA {
     using GmsGdx;
     using AppShell;
     using SetElementLists;
-    using ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP;
+    using ChartViews;
     using OptionToolboxes;
     using PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF;
 

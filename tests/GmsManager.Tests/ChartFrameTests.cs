@@ -4,7 +4,7 @@ using System.Linq;
 using Eto.Drawing;
 using Eto.Forms;
 using Xunit;
-using ChartView = ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.ChartView;
+using ChartView = ChartViews.ChartView;
 
 namespace GmsManager.Tests
 {

@@ -6,7 +6,7 @@ using Eto.Forms;
 using Eto.StandIn;
 using Xunit;
 using Renderer = OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG.ChartRenderer;
-using ChartView = ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.ChartView;
+using ChartView = ChartViews.ChartView;
 using ChartStyleSettings = GdxEditor.ChartStyleSettings;
 using Page = ZALTARIA.GdxPage;
 

@@ -1,6 +1,6 @@
 using GmsManager;
 using AppShell;
-using ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP;
+using ChartViews;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -12,7 +12,7 @@ namespace GmsManager.Optimisation
 
         private AppShell.MainForm chartHelper;
         private ZALTARIA.GdxPage gridSystem;
-        private ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.ChartView chartRectangle;
+        private ChartViews.ChartView chartRectangle;
         private AppShell.TimedWorker worker;
 
         private System.ComponentModel.DoWorkEventArgs workArgs;
@@ -592,7 +592,7 @@ namespace GmsManager.Optimisation
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Worker_DoWork(object sender, DoWorkEventArgs e)
         {
-            ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.ChartView chart;
+            ChartViews.ChartView chart;
             Eto.Drawing.RectangleF rectangle;
             GmsManager.ChartSkalaCreateMoveUpEnum mode;
             int[][] items;
@@ -604,7 +604,7 @@ namespace GmsManager.Optimisation
 
                 // The argument array holds, in order, the chart, the legend rectangle, the mode
                 // and the font. It has to match the array built in HBAELGNBEPOGFMDCMJOFBIHHEFPDDEPGNPLI.
-                chart = (ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.ChartView)((object[])e.Argument)[0];
+                chart = (ChartViews.ChartView)((object[])e.Argument)[0];
                 rectangle = (Eto.Drawing.RectangleF)((object[])e.Argument)[1];
                 font = (Eto.Drawing.Font)((object[])e.Argument)[3];
 
@@ -647,7 +647,7 @@ namespace GmsManager.Optimisation
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void HBAELGNBEPOGFMDCMJOFBIHHEFPDDEPGNPLI(
-          ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.ChartView chart,
+          ChartViews.ChartView chart,
           GmsManager.ChartSkalaCreateMoveUpEnum mode)
         {
             // Rendering is skipped when there is no grid data or when its indices are negative.

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using Eto.Drawing;
 
-namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
+namespace ChartViews
 {
 	internal partial class ChartView : IDisposable
 	{

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Eto.Drawing;
 
-namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP {
+namespace ChartViews {
     partial class ChartView : IDisposable {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void DrawXAxisCaptions(Graphics graphics, int[][] captionIndices, string[][] captions, float start, float columnWidth, int group)

@@ -1,4 +1,4 @@
-namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
+namespace ChartViews
 {
     using System;
     using System.Globalization;

@@ -2,7 +2,7 @@ using System.Linq;
 using Eto.Drawing;
 using GmsManager;
 
-namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
+namespace ChartViews
 {
 	internal partial class ChartView
 	{

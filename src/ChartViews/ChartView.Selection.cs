@@ -6,12 +6,12 @@ using GmsManager;
 using Drawing = System.Drawing;
 using AppShell;
 using ZALTARIA;
-using ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP;
+using ChartViews;
 using OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG;
 
 
 
-namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
+namespace ChartViews
 	{
 	internal partial class ChartView : IDisposable
 		{

@@ -1,7 +1,7 @@
 using Eto.Drawing;
 using GmsManager;
 
-namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
+namespace ChartViews
 {
 	internal partial class ChartView
 	{

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Linq;
 using System.Diagnostics.CodeAnalysis;
 
-namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
+namespace ChartViews
 {
   #pragma warning disable 1591
 

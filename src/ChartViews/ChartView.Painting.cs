@@ -3,7 +3,7 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using Eto.Drawing;
 
-namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
+namespace ChartViews
 {
 	internal partial class ChartView : IDisposable
 	{

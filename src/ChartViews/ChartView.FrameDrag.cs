@@ -1,6 +1,6 @@
 using Eto.Drawing;
 
-namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
+namespace ChartViews
 {
 	internal partial class ChartView
 	{

@@ -1,6 +1,6 @@
 using System.Linq;
 
-namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP {
+namespace ChartViews {
   internal partial class ChartView : System.IDisposable {
 
     /// <summary>

@@ -2,7 +2,7 @@ using System;
 using Eto.Drawing;
 using GmsManager;
 
-namespace ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP
+namespace ChartViews
 {
 	/// <summary>
 	/// Handle of the selection frame that the pointer holds while a part of the chart is resized.
