@@ -52,7 +52,7 @@ namespace AppShell
                 PageBuilding.InstallPageBuilder.KAKELFNOACLBBFJHFJCIPFKAFJJGNADBJKFO = (int)(1 * aufloesungsFaktor);
                 PageBuilding.InstallPageBuilder.ACKDPFMGOAIFFFDKCIEAFBNBOFBBFBNDKNML = (int)(3 * aufloesungsFaktor);
 
-                OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.FormattingTab.ECCCGELFHFBOCAHMGNLBOGPOCKAMOEGDAOJK = (int)(20 * aufloesungsFaktor);
+                BottomBarPages.FormattingTab.ECCCGELFHFBOCAHMGNLBOGPOCKAMOEGDAOJK = (int)(20 * aufloesungsFaktor);
                 SetElementLists.ElementListsHost.NBJAJDFBPBBGKHAOCMENOBDIKMKDJJAEDDFM = (int)(20 * aufloesungsFaktor);
                 ZALTARIA.AddSymbolView.ControlHeight = (int)(16 * aufloesungsFaktor);
                 ZALTARIA.AddSymbolView.RowSpacing = (int)(2 * aufloesungsFaktor);

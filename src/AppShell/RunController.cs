@@ -15,7 +15,7 @@ namespace AppShell
         readonly MainForm mainForm;
 
         /// <summary> Run pages of the bottom bar, by base file. </summary>
-        internal Dictionary<string, OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.RunLogPage> ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN;
+        internal Dictionary<string, BottomBarPages.RunLogPage> ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN;
 
         // processes paused by the pause command, by process id
         readonly HashSet<int> pausedProcesses = new HashSet<int>();
@@ -23,7 +23,7 @@ namespace AppShell
         internal RunController(MainForm mainForm)
         {
             this.mainForm = mainForm;
-            ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN = new Dictionary<string, OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.RunLogPage>(Base.stringComparer);
+            ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN = new Dictionary<string, BottomBarPages.RunLogPage>(Base.stringComparer);
         }
 
         /// <summary> Debug and run (F9). </summary>
@@ -141,7 +141,7 @@ namespace AppShell
                 {
                     TabStrips.TabStrip.StripTab tab = new TabStrips.TabStrip.StripTab(strip, key, System.IO.Path.GetFileName(key), baseFile);
                     mainForm.EDNMGFOEGOANECNDJBKKHMFDDJKIFDBNKOOF(strip, tab);
-                    ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN.Add(key, new OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.RunLogPage(mainForm, key, tab));
+                    ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN.Add(key, new BottomBarPages.RunLogPage(mainForm, key, tab));
                 }
                 strip.ADCDGPBFCGHLANBLEJJAHJNGLHLNJINJMNNL(strip.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.ItemsByKey[key]);
                 Process process = null;

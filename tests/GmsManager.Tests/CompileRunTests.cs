@@ -441,7 +441,7 @@ namespace GmsManager.Tests
             var ws = form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
             var baseFile = ws.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[file];
             string lst = Path.ChangeExtension(file, ".lst");
-            OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.RunLogPage page = null;
+            BottomBarPages.RunLogPage page = null;
             Process process = null;
             // The part of a run behind the licence gate, as the run controller does it.
             Ui(() =>
@@ -450,7 +450,7 @@ namespace GmsManager.Tests
                 var strip = ws.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP;
                 var tab = new TabStrips.TabStrip.StripTab(strip, file, "m.gms", baseFile);
                 form.EDNMGFOEGOANECNDJBKKHMFDDJKIFDBNKOOF(strip, tab);
-                page = new OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.RunLogPage(form, file, tab);
+                page = new BottomBarPages.RunLogPage(form, file, tab);
                 page.StartProcessRun(ref process, commandLine + " a=c", baseFile.AOHMPLLEBADJICDEMLJAABBNKODBFPOKLGGG);
             });
             Assert.True(process.WaitForExit(20000));
@@ -525,7 +525,7 @@ namespace GmsManager.Tests
             File.WriteAllText(Path.ChangeExtension(file, ".log"), "--- Job m.gms Start\n");
             var run = form.JIBABEOALDJOBAFCHLKGDNLGAPCBPKIFNDAI;
             var strip = ws.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP;
-            OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.RunLogPage page = null;
+            BottomBarPages.RunLogPage page = null;
             TabStrips.TabStrip.StripTab tab = null;
             Process process = null;
             // The steps of a run behind the licence gate, as the run controller takes them.
@@ -534,7 +534,7 @@ namespace GmsManager.Tests
                 ws.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.GPFANFDMDOCPKACHNJHMJJBJHFMIALLPGONC(baseFile, out baseFile.AOHMPLLEBADJICDEMLJAABBNKODBFPOKLGGG, out string commandLine);
                 tab = new TabStrips.TabStrip.StripTab(strip, file, "m.gms", baseFile);
                 form.EDNMGFOEGOANECNDJBKKHMFDDJKIFDBNKOOF(strip, tab);
-                run.ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN[file] = page = new OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.RunLogPage(form, file, tab);
+                run.ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN[file] = page = new BottomBarPages.RunLogPage(form, file, tab);
                 strip.ADCDGPBFCGHLANBLEJJAHJNGLHLNJINJMNNL(tab);
                 Base.bratezaSystemPfad = slow;
                 page.StartProcessRun(ref process, commandLine, baseFile.AOHMPLLEBADJICDEMLJAABBNKODBFPOKLGGG);

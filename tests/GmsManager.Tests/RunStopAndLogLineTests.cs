@@ -17,7 +17,7 @@ namespace GmsManager.Tests
 
         // A model opened in a project of its own with options as its command-line options, its
         // run page started on program with the command line the project options give.
-        static OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.RunLogPage Run(string text, string program, out string file, out Process process, string options = "")
+        static BottomBarPages.RunLogPage Run(string text, string program, out string file, out Process process, string options = "")
         {
             TestPlatform.Ensure();
             form = MainFormUi.Form;
@@ -25,7 +25,7 @@ namespace GmsManager.Tests
             file = Path.Combine(dir, "m.gms");
             File.WriteAllText(file, text);
             string model = file, saved = Base.bratezaSystemPfad;
-            OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.RunLogPage page = null;
+            BottomBarPages.RunLogPage page = null;
             Process started = null;
             Ui(() =>
             {
@@ -38,7 +38,7 @@ namespace GmsManager.Tests
                 ws.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.GPFANFDMDOCPKACHNJHMJJBJHFMIALLPGONC(baseFile, out baseFile.AOHMPLLEBADJICDEMLJAABBNKODBFPOKLGGG, out string commandLine);
                 var tab = new TabStrips.TabStrip.StripTab(ws.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP, model, "m.gms", baseFile);
                 form.EDNMGFOEGOANECNDJBKKHMFDDJKIFDBNKOOF(ws.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP, tab);
-                page = new OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.RunLogPage(form, model, tab);
+                page = new BottomBarPages.RunLogPage(form, model, tab);
                 Base.bratezaSystemPfad = program;
                 page.StartProcessRun(ref started, commandLine, baseFile.AOHMPLLEBADJICDEMLJAABBNKODBFPOKLGGG);
                 Base.bratezaSystemPfad = saved;

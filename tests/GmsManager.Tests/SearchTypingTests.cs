@@ -46,7 +46,7 @@ namespace GmsManager.Tests
         }
 
         /// <summary> A click on the results' header of the column. </summary>
-        static void Header(OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.SearchResultsNLinesPanel panel, int column) => Ui(() =>
+        static void Header(BottomBarPages.SearchResultsNLinesPanel panel, int column) => Ui(() =>
         {
             var at = new MouseEventArgs(MouseButtons.Primary, Keys.None, new Eto.Drawing.PointF(panel.OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[column] + 3, 5));
             foreach (string mouse in new[] { "OnMouseDown", "OnMouseUp" })
@@ -54,10 +54,10 @@ namespace GmsManager.Tests
         });
 
         /// <summary> The page sized as its SizeChanged does it. </summary>
-        static void Height(OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.SearchResultsNLinesPanel panel, int height) => Ui(() => { panel.Size = panel.contentPanel.Size = new Eto.Drawing.Size(800, height); panel.MCGDDEEKLEBBLMHHEONHPEBEJPGNAIOLNEOB(panel, EventArgs.Empty); });
+        static void Height(BottomBarPages.SearchResultsNLinesPanel panel, int height) => Ui(() => { panel.Size = panel.contentPanel.Size = new Eto.Drawing.Size(800, height); panel.MCGDDEEKLEBBLMHHEONHPEBEJPGNAIOLNEOB(panel, EventArgs.Empty); });
 
         /// <summary> A search text typed into the bar's box, then a wait for its hits. </summary>
-        static void TypeSearchText(PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.SearchBar bar, OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.SearchResultsNLinesPanel panel, string text, int hits)
+        static void TypeSearchText(PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.SearchBar bar, BottomBarPages.SearchResultsNLinesPanel panel, string text, int hits)
         {
             Ui(() => bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Text = text);
             for (int i = 0; i < 50 && Ui(() => bar.GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.IsBusy || panel.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL?.Count != hits); i++) Thread.Sleep(100);
@@ -67,7 +67,7 @@ namespace GmsManager.Tests
         /// The model opened and searched for "zz", the results page sized and sorted by its Text
         /// header; after the body the Nr header gives the other tests the list in its own order.
         /// </summary>
-        static void WithResultsSortedByText(Action<AppShell.MainForm, OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.SearchResultsNLinesPanel, Doc> body)
+        static void WithResultsSortedByText(Action<AppShell.MainForm, BottomBarPages.SearchResultsNLinesPanel, Doc> body)
         {
             TestPlatform.Ensure();
             var main = (AppShell.MainForm)TestPlatform.Application.MainForm;

@@ -5,7 +5,7 @@ using System;
 using System.Linq;
 using System.Runtime.CompilerServices;
 
-namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
+namespace BottomBarPages
 {
 	internal partial class BottomBar
 	{

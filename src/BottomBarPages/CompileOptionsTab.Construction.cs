@@ -1,4 +1,4 @@
-namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
+namespace BottomBarPages
 {
 	internal partial class CompileOptionsTab
 	{

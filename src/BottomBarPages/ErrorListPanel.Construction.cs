@@ -1,4 +1,4 @@
-namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM {
+namespace BottomBarPages {
 	internal partial class ErrorListPanel {
 		/// <summary>
 		/// The error list of workspace, filling the page of its errors tab with its vertical

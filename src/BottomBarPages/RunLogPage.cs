@@ -8,7 +8,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 
-namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
+namespace BottomBarPages
 {
     internal partial class RunLogPage : IDisposable
     {

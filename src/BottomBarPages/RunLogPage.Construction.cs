@@ -1,7 +1,7 @@
 using Eto.Forms;
 using GmsManager;
 
-namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
+namespace BottomBarPages
 {
     internal partial class RunLogPage
     {
@@ -49,7 +49,7 @@ namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
     }
 }
 
-namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
+namespace BottomBarPages
 {
     using System.IO;
     using AppShell;

@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 using Eto.Drawing;
 using Eto.Forms;
 
-namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
+namespace BottomBarPages
 {
 	/// <summary>
 	/// The formatting page of the bottom bar: its tab and the panels of the editor's formatting

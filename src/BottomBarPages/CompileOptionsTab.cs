@@ -5,7 +5,7 @@ using Eto.Drawing;
 using Eto.Forms;
 
 using System.Runtime.CompilerServices;
-namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
+namespace BottomBarPages
 {
 	internal partial class CompileOptionsTab : PageBuilding.InstallPageBuilder
 	{

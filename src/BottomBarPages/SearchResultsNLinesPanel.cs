@@ -9,7 +9,7 @@ using Eto.Drawing;
 
 using GmsManager;
 
-namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
+namespace BottomBarPages
 {
 	partial class SearchResultsNLinesPanel : GridControls.ListGrid
 	{

@@ -1,4 +1,4 @@
-namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM {
+namespace BottomBarPages {
 	internal partial class ErrorListPanel {
 		/// <summary>
 		/// The owner's tab strip; its current tab names the base file whose errors are listed.

@@ -3,7 +3,7 @@ using GmsManager;
 using System;
 using System.Collections.Generic;
 
-namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM {
+namespace BottomBarPages {
 	internal partial class ErrorListPanel : GridControls.ListGrid {
 		internal WorkspaceCore.Workspace LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
 		Eto.Forms.Panel panel;

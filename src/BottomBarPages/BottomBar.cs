@@ -1,4 +1,4 @@
-namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
+namespace BottomBarPages
 {
 	/// <summary>
 	/// The bottom bar of the editor view: its tab strip (errors, search results, listings) in the

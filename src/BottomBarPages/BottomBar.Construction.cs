@@ -1,6 +1,6 @@
 using Eto.Forms;
 
-namespace OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM
+namespace BottomBarPages
 {
 	internal partial class BottomBar
 	{
