@@ -8,7 +8,7 @@ using Eto.Forms;
 using Eto.Drawing;
 using Eto;
 
-namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK;
+namespace DrawnListBoxes;
 
 partial class ListBoxTemplate
 {

@@ -7,7 +7,7 @@ using Eto;
 using Eto.Forms;
 using Eto.Drawing;
 
-namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK;
+namespace DrawnListBoxes;
 
 partial class ListBoxTemplate
 {

@@ -25,7 +25,7 @@ namespace BottomBarPages
             this.listKey = listKey;
             this.listState = listState;
 
-            ILDFMAKBFIFNHHBPNKDDIIHNDADLBBGFGCHN = new OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK.ListBoxTemplate(ownerForm, false, ListBoxTyp.RunProject);
+            ILDFMAKBFIFNHHBPNKDDIIHNDADLBBGFGCHN = new DrawnListBoxes.ListBoxTemplate(ownerForm, false, ListBoxTyp.RunProject);
             ILDFMAKBFIFNHHBPNKDDIIHNDADLBBGFGCHN.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.MouseDown += ListMouseDown;
             ILDFMAKBFIFNHHBPNKDDIIHNDADLBBGFGCHN.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.MouseUp += ListMouseUp;
 

@@ -12,7 +12,7 @@ namespace BottomBarPages
 {
     internal partial class RunLogPage : IDisposable
     {
-        internal OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK.ListBoxTemplate ILDFMAKBFIFNHHBPNKDDIIHNDADLBBGFGCHN;
+        internal DrawnListBoxes.ListBoxTemplate ILDFMAKBFIFNHHBPNKDDIIHNDADLBBGFGCHN;
 
         internal Panel BottomPanel;
 

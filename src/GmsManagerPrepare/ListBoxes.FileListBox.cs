@@ -8,7 +8,7 @@ namespace ListBoxes
     /// A list of file paths (the welcome dialog's project and licence files): the drawn list box
     /// with a Remove button under it that drops the selected path.
     /// </summary>
-    internal class FileListBox : OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK.ListBoxTemplate
+    internal class FileListBox : DrawnListBoxes.ListBoxTemplate
     {
         internal TableLayout Control;
 
@@ -23,7 +23,7 @@ namespace ListBoxes
             Control.Add(new TableLayout(new TableRow(null, ListBox.ActionButton)), 0, 1);
         }
 
-        internal OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK.DrawableListBox ListBox => AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM;
+        internal DrawnListBoxes.DrawableListBox ListBox => AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM;
 
         internal List<string> GetItems() => JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE();
 

@@ -11,7 +11,7 @@ namespace GridCellEditors
 	/// Drop-down field whose editable or pick-only style is stored as the inner field's ReadOnly
 	/// flag, with a pop-up list shown inside the host form.
 	/// </summary>
-	internal class CellComboBox : OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK.ListBoxTemplate
+	internal class CellComboBox : DrawnListBoxes.ListBoxTemplate
     {
         internal Eto.Forms.Form GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE;
         internal ZALTARIA.GdxPage OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK;

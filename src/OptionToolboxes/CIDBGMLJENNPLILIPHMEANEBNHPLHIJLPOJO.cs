@@ -25,10 +25,10 @@ namespace OptionToolboxes
     CheckBox showRelativeChangeCheckBox;
     Panel selectedListPanel;
     Panel percentilePanel;
-    internal OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK.ListBoxTemplate KLACHFOAPADNOPCLEODKOCCAJNMJBLOEOKCH;
+    internal DrawnListBoxes.ListBoxTemplate KLACHFOAPADNOPCLEODKOCCAJNMJBLOEOKCH;
     Panel availableListPanel;
     AppShell.TextLabel percentileLabel;
-    internal OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK.ListBoxTemplate BFFDPMGGBKKOEIEIHBLGOAKGACPPNGDGKKHA;
+    internal DrawnListBoxes.ListBoxTemplate BFFDPMGGBKKOEIEIHBLGOAKGACPPNGDGKKHA;
     ComboBox compareColumnComboBox;
     TextBox percentileTextBox;
 
@@ -744,7 +744,7 @@ namespace OptionToolboxes
       DMCNHMKALOKHIENMHFJAHKPJDDEOJEDMJGAP(layout, 0, row++, width, selectedTitle, font);
 
       selectedListPanel = new Panel();
-      KLACHFOAPADNOPCLEODKOCCAJNMJBLOEOKCH = new OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK.ListBoxTemplate(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, true, GmsManager.ListBoxTyp.Default);
+      KLACHFOAPADNOPCLEODKOCCAJNMJBLOEOKCH = new DrawnListBoxes.ListBoxTemplate(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, true, GmsManager.ListBoxTyp.Default);
       KLACHFOAPADNOPCLEODKOCCAJNMJBLOEOKCH.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.ID = "StatistikAuswahl";
       selectedListPanel.Width = PageBuilding.InstallPageBuilder.JOEBPAFIJONHECIGLFJMGKGGLMMBPOKKDFJF;
       KLACHFOAPADNOPCLEODKOCCAJNMJBLOEOKCH.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.BackgroundColor = SystemColors.Control;
@@ -856,7 +856,7 @@ namespace OptionToolboxes
       DMCNHMKALOKHIENMHFJAHKPJDDEOJEDMJGAP(layout, 0, top++, width, availableTitle, font);
 
       availableListPanel = new Panel();
-      BFFDPMGGBKKOEIEIHBLGOAKGACPPNGDGKKHA = new OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK.ListBoxTemplate(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, true, GmsManager.ListBoxTyp.Default);
+      BFFDPMGGBKKOEIEIHBLGOAKGACPPNGDGKKHA = new DrawnListBoxes.ListBoxTemplate(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, true, GmsManager.ListBoxTyp.Default);
       BFFDPMGGBKKOEIEIHBLGOAKGACPPNGDGKKHA.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.ID = "StatistikAuswahl";
       GmsManager.ThreadingExtensions.AddControlSync(availableListPanel, BFFDPMGGBKKOEIEIHBLGOAKGACPPNGDGKKHA.JDAHLEHFCLIFPNFCEIJLODFNCLEBAJHKDJIF);
       availableListPanel.Top = top;

@@ -27,14 +27,14 @@ namespace GmsManager.Tests
         [Fact]
         public void WordSuggestionsTakeTheIndexUnclampedOtherListsClamp()
         {
-            var words = new OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK.ListBoxTemplate(MainForm(), false, ListBoxTyp.WortVorschlag);
+            var words = new DrawnListBoxes.ListBoxTemplate(MainForm(), false, ListBoxTyp.WortVorschlag);
             words.BHPDCMJDICGIECJKLMHMKDKNFPMOFHFIEPOG(new List<string> { "a", "b", "c" });
             words.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(1);
             Assert.Equal("b", words.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.FLGGICAPDEFMALCINJAIBIJDBAKGCCMINDIF());
             words.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(-1);
             Assert.Equal(-1, words.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.PACHLHBBBLKJBIMDFBAJLAJKCCNMPJBFPMPN());
 
-            var plain = new OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK.ListBoxTemplate(MainForm(), true, ListBoxTyp.Default);
+            var plain = new DrawnListBoxes.ListBoxTemplate(MainForm(), true, ListBoxTyp.Default);
             plain.BHPDCMJDICGIECJKLMHMKDKNFPMOFHFIEPOG(new List<string> { "a", "b" });
             string chosen = null;
             plain.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.JBGCLEJNKDMPNGPGBHMEACHGFDKCIPCFBFLA += (s, e) => chosen = (string)s;

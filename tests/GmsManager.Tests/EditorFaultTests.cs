@@ -156,7 +156,7 @@ namespace GmsManager.Tests
         }
 
         // A key as the platform hands it to the focused completion list.
-        static void PressOnList(OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK.DrawableListBox list, Keys keys) => Ui(() =>
+        static void PressOnList(DrawnListBoxes.DrawableListBox list, Keys keys) => Ui(() =>
         {
             var b = HandlerProxy.Of(list.Handler);
             b.Raise("OnKeyDown", new KeyEventArgs(keys, KeyEventType.KeyDown));

@@ -9,7 +9,7 @@ namespace CodeCompletion
     /// Pop-up completion list for a model-file editor: it tracks the typed prefix, inserts the
     /// chosen entry at the caret and hands every other key back to the editor's text area.
     /// </summary>
-    internal partial class CompletionPopup : OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK.ListBoxTemplate
+    internal partial class CompletionPopup : DrawnListBoxes.ListBoxTemplate
     {
         private AppShell.MainForm mainWindow;
         internal Form GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE;

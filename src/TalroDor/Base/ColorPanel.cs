@@ -7,7 +7,7 @@ namespace TalroDor.Base
     using System.Windows.Forms;
 
     using GmsManager;
-    using OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK;
+    using DrawnListBoxes;
 
     /// <summary>
     /// Lists the entries of ColorPerNameDict, one row each. In background mode, a row is filled

@@ -7,7 +7,7 @@ namespace TalroDor.Base
     using System.Windows.Forms;
 
     using GmsManager;
-    using OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK;
+    using DrawnListBoxes;
 
     /// <summary>
     /// Holds the same font table and scroll forwarding as BRATEZAEditorArbeitsDateiStruktur. Changes

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using Eto.Forms;
 
-namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
+namespace DrawnListBoxes
 {
     /// <summary>
     /// A list box built from the drawn list and its vertical scroll bar (ListBoxTemplate*.cs,

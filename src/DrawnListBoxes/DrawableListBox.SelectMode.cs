@@ -2,7 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using Eto.Forms;
 
-namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
+namespace DrawnListBoxes
 {
     internal partial class DrawableListBox
     {

@@ -7,7 +7,7 @@ using Eto.Drawing;
 using Eto.Forms;
 using GmsManager;
 
-namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
+namespace DrawnListBoxes
 {
     internal partial class DrawableListBox : Drawable
     {

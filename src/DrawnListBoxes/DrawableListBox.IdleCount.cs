@@ -1,4 +1,4 @@
-namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
+namespace DrawnListBoxes
 {
     internal partial class DrawableListBox
     {

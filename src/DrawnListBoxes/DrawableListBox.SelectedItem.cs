@@ -1,6 +1,6 @@
 using Eto.Forms;
 
-namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK
+namespace DrawnListBoxes
 {
     internal partial class DrawableListBox
     {
