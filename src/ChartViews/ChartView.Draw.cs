@@ -18,7 +18,7 @@ namespace ChartViews
 		internal void IKMMIBMGLAGBGIMGCOFPKCBFKPOHFFGCENED(ChartSkalaCreateMoveUpEnum mode, Size size)
 		{
 			PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP.Size = size;
-			FPJACHHBBEPPBAMPJAJGDAALDFGDODDGFINK ??= new OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG.ChartRenderer(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA);
+			FPJACHHBBEPPBAMPJAJGDAALDFGDODDGFINK ??= new ChartRendering.ChartRenderer(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA);
 			HOFJPAOMJLEAILLLFBOBCEAGNNJNEJEGBIGJ ??= new GmsManager.Optimisation.SkalaRenderer(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA);
 			// Chart type, 3D and order as the chart toolbox sets them: points and lines are flat and
 			// equally ranked, cylinders always 3D. The order comes first, because the values gathered

@@ -7,7 +7,7 @@ using Drawing = System.Drawing;
 using AppShell;
 using ZALTARIA;
 using ChartViews;
-using OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG;
+using ChartRendering;
 
 
 

@@ -5,7 +5,7 @@ using Eto.Drawing;
 using Eto.Forms;
 using Eto.StandIn;
 using Xunit;
-using Renderer = OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG.ChartRenderer;
+using Renderer = ChartRendering.ChartRenderer;
 using ChartView = ChartViews.ChartView;
 using ChartStyleSettings = GdxEditor.ChartStyleSettings;
 using Page = ZALTARIA.GdxPage;

@@ -8,7 +8,7 @@ namespace GmsManager.Grafik
     {
         private MainForm dataSource;
         internal ZALTARIA.GdxPage project;
-        private OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG.ChartRenderer dataProvider;
+        private ChartRendering.ChartRenderer dataProvider;
         private LEEPPDFODNKNONMADODMKCGHFMBIMFFFKIPM.BCODJGHOGEILHDHCLMIEJJENHGAEKEGDOFMK chartDefinition;
         internal Eto.Forms.Panel panel;
         internal Eto.Forms.Form form;

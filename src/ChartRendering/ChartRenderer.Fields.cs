@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 using Eto.Drawing;
 using GmsManager;
 
-namespace OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG
+namespace ChartRendering
 {
 	internal partial class ChartRenderer : IDisposable
 	{

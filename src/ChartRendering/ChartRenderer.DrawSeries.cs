@@ -1,7 +1,7 @@
 using System;
 using Eto.Drawing;
 
-namespace OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG
+namespace ChartRendering
 {
 	internal partial class ChartRenderer : IDisposable
 	{

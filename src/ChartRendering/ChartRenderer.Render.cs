@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 using GmsManager;
 using Eto.Drawing;
 
-namespace OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG
+namespace ChartRendering
 {
 	internal partial class ChartRenderer : IDisposable
 	{

@@ -1,7 +1,7 @@
-using OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG;
+using ChartRendering;
 using System;
 
-namespace OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG
+namespace ChartRendering
 {
 	internal partial class ChartRenderer : IDisposable
 	{

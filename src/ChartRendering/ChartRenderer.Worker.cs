@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using Eto.Drawing;
 
-namespace OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG
+namespace ChartRendering
 {
     internal partial class ChartRenderer : IDisposable
     {

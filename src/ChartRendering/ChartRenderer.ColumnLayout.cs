@@ -1,4 +1,4 @@
-namespace OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG
+namespace ChartRendering
 {
     using System;
     using System.Collections.Generic;
