@@ -10,7 +10,7 @@ namespace ZALTARIA
 
         internal AppShell.MainForm DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
 
-        internal PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO.UelEditor WarteFormular;
+        internal UelEditing.UelEditor WarteFormular;
 
         internal MacroWindow MakroFormular;
 

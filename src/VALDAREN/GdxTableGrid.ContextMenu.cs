@@ -3,7 +3,7 @@ using GridControls;
 
 using ZALTARIA;
 
-using PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO;
+using UelEditing;
 
 using System;
 using System.Collections.Generic;
@@ -84,7 +84,7 @@ namespace VALDAREN
                         this.KGCADFOPNGKKAOENNILLONACFLDEMHHOJCOA();
                         this.FDMNCAEEEBMPCHNLMBAHGOKLJIEIJECPGGFP = null;
                     }
-                    ((PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO.UelEditor) this).NMPIFNDHOAJAAGOKICGIDGELFPDEKBBJHEIA();
+                    ((UelEditing.UelEditor) this).NMPIFNDHOAJAAGOKICGIDGELFPDEKBBJHEIA();
                     return;
                 }
 

@@ -62,7 +62,7 @@ namespace GmsManager.Tests
                 Assert.Contains(main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.MGKEMPDOACLLMALLAHLIPOBPNMDGCHGIBCMI, e => e.SymbolNameOhneKlammern == "z");
                 button("UEL Editor").PerformClick();
                 Assert.True(page.NBMNCEFBOODNLDIIIAEAAMPAEHGCDHGLEFJM);
-                Assert.IsType<PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO.UelEditor>(((TableLayout)page.LFGNMEPKEIHDNAGOIBKGHPGMIAFEGHCJBHOL).Rows[0].Cells[0].Control);
+                Assert.IsType<UelEditing.UelEditor>(((TableLayout)page.LFGNMEPKEIHDNAGOIBKGHPGMIAFEGHCJBHOL).Rows[0].Cells[0].Control);
                 ((Container)page.LFGNMEPKEIHDNAGOIBKGHPGMIAFEGHCJBHOL).Children.OfType<Button>().First(b => b.Text == "Close").PerformClick();
                 Assert.False(page.NBMNCEFBOODNLDIIIAEAAMPAEHGCDHGLEFJM);
             });

@@ -222,7 +222,7 @@ namespace GmsManager.Tests
             {
                 gdx.EditorButton_Click(null, EventArgs.Empty);
                 var layout = (Eto.Forms.TableLayout)page.LFGNMEPKEIHDNAGOIBKGHPGMIAFEGHCJBHOL;
-                var editor = (PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO.UelEditor)layout.Rows[0].Cells[0].Control;
+                var editor = (UelEditing.UelEditor)layout.Rows[0].Cells[0].Control;
                 editor.JBDFHLNNOMBNONCICMIANDJPDHICOBOEHEEH = 0;
                 editor.NPAOFHIALHLPGLCOCGGONMCFIFBNDOAJNIAC("x");
                 ((Eto.Forms.Button)((Eto.Forms.StackLayout)layout.Rows[1].Cells[0].Control).Items[0].Control).PerformClick();

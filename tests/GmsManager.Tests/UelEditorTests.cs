@@ -4,7 +4,7 @@ using System.Linq;
 using System.Threading;
 using Eto.Forms;
 using Xunit;
-using UelEditor = PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO.UelEditor;
+using UelEditor = UelEditing.UelEditor;
 
 namespace GmsManager.Tests
 {
@@ -38,7 +38,7 @@ namespace GmsManager.Tests
                 var editor = (UelEditor)layout.Rows[0].Cells[0].Control;
                 // The names are laid out at once, one row each below the title row.
                 Assert.Equal(4, editor.ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ.Length);
-                editor.ALOLODJIBGNOPLNPMNEBBFKEDPEDFPIFOJGB(PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO.UelSortOrder.AufsteigendNachName);
+                editor.ALOLODJIBGNOPLNPMNEBBFKEDPEDFPIFOJGB(UelEditing.UelSortOrder.AufsteigendNachName);
                 Assert.Equal(new[] { "a", "b", "c" }, editor.DOAGEGBDPBNGOCJLOMNEFHEHEAKFOLHPNKNG);
                 editor.JBDFHLNNOMBNONCICMIANDJPDHICOBOEHEEH = 0;
                 editor.NPAOFHIALHLPGLCOCGGONMCFIFBNDOAJNIAC("x");

@@ -5,7 +5,7 @@ using Eto.Forms;
 using Eto.Drawing;
 using System.Linq;
 
-namespace PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO
+namespace UelEditing
 {
 	internal class UelGridPainter : VALDAREN.GdxGridPainter
 	{

@@ -1,7 +1,7 @@
 using System.Linq;
 using Eto.Forms;
 
-namespace PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO
+namespace UelEditing
 {
     internal partial class UelEditor
     {

@@ -1,4 +1,4 @@
-namespace PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO
+namespace UelEditing
 {
     /// <summary>
     /// Order of the element names in the UEL editor: by their position in the file (Kein), or by

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Runtime.CompilerServices;
 
-namespace PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO
+namespace UelEditing
 {
     internal partial class UelEditor : VALDAREN.GdxTableGrid
     {
