@@ -35,11 +35,11 @@ namespace AppShell
             int rIndex = 0;
             // rIndex is shared by reference across both calls, so the second button lands after
             // the first; reordering these calls swaps their positions.
-            gmsEditorButton = PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.SearchBar.AIFMLNIDGLDIJFLAKICDECKINDKHFPHIKKBM(
+            gmsEditorButton = SearchAndReplace.SearchBar.AIFMLNIDGLDIJFLAKICDECKINDKHFPHIKKBM(
                 this, SymbolLeistenLayout, 0, ref rIndex, height, buttonWidth,
                 "gmsEditor", "GMS Manager (F6)", true, DNKCJPLDACFFABLOGEHKFFGKILNBMMJLHJFC);
             gmsEditorButton.BackgroundColor = SystemColors.ControlDark;
-            gdxEditorButton = PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.SearchBar.AIFMLNIDGLDIJFLAKICDECKINDKHFPHIKKBM(
+            gdxEditorButton = SearchAndReplace.SearchBar.AIFMLNIDGLDIJFLAKICDECKINDKHFPHIKKBM(
                 this, SymbolLeistenLayout, 0, ref rIndex, height, buttonWidth,
                 "gdxManager", "GDX Editor (F7)", false, BBBAILLCBIPLENCJLEPBLBCHHLCHNIIFAAIK);
             gdxEditorButton.BackgroundColor = SystemColors.ControlDark;
@@ -169,13 +169,13 @@ namespace AppShell
                 // to the saved value so both trees start from the same height.
                 int tempH = 200;
                 int savedH = tempH;
-                OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB = new PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.SearchBar(this);
+                OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB = new SearchAndReplace.SearchBar(this);
                 OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.NCGLHKOPHKEDLHLNPJEJHMMFOHCDAOFIBGJO(
                     ref tempH, treeWidth, FileButtonSize, false);
                 PCIKKAMHBOBHMLKBCHALGMNMMHGJDLMADGEH.Add(OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB.LFFOOMJMDJOBJAKLBLBIGLFKBBALGAFNAHFO, 0, 0);
                 tempH = savedH;
 
-                MGMEDDEGDIGIPGGKIFAJIGGDCDILMACJPFOF = new PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.SearchBar(this);
+                MGMEDDEGDIGIPGGKIFAJIGGDCDILMACJPFOF = new SearchAndReplace.SearchBar(this);
                 MGMEDDEGDIGIPGGKIFAJIGGDCDILMACJPFOF.NCGLHKOPHKEDLHLNPJEJHMMFOHCDAOFIBGJO(
                     ref tempH, treeWidth, FileButtonSize - 1, true);
                 GAGHJBHPGBLHLOBMILNGNFHHCEEDKEGCNEGH.Add(MGMEDDEGDIGIPGGKIFAJIGGDCDILMACJPFOF.LFFOOMJMDJOBJAKLBLBIGLFKBBALGAFNAHFO, 0, 0);

@@ -201,7 +201,7 @@ namespace AppShell
             // Each directory separator is replaced by '_', which flattens the whole path into a
             // single name under the mirror root. On Windows the first entry must not be the colon
             // position.
-            foreach (int position in PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.CharEscaper.CKAJLALFHPEOIFOBGLBEBHNFKKNHKHEOAGJE(owner, source, Path.DirectorySeparatorChar.ToString(), 0, source.Length - 1, true))
+            foreach (int position in SearchAndReplace.CharEscaper.CKAJLALFHPEOIFOBGLBEBHNFKKNHKHEOAGJE(owner, source, Path.DirectorySeparatorChar.ToString(), 0, source.Length - 1, true))
                 charArray[position - shift] = '_';
             return (string) mirrorRoot + new string(charArray);
         }
@@ -239,7 +239,7 @@ namespace AppShell
             // Only the first ".." segment is folded: the directory before it is dropped along with
             // the marker. For "a/b/../c" the result is "a/c". Later ".." segments stay as they
             // are.
-            List<int> positions = PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.CharEscaper.CKAJLALFHPEOIFOBGLBEBHNFKKNHKHEOAGJE(owner, str1, parentMarker, 0, str1.Length, false);
+            List<int> positions = SearchAndReplace.CharEscaper.CKAJLALFHPEOIFOBGLBEBHNFKKNHKHEOAGJE(owner, str1, parentMarker, 0, str1.Length, false);
             string head = str1.Substring(0, positions[0]);
             int cut = head.LastIndexOf(Path.DirectorySeparatorChar);
             if (cut < 0)

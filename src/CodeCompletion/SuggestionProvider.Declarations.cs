@@ -184,7 +184,7 @@ namespace CodeCompletion {
         private DeklarationsInformationenStruct FindDeclarationAtPosition (DeklarationsSystemNameUndDeklarationenStruct systemDeclaration, int line, int column)
         {
             int first, last;
-            PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.IDFNDBCLOMLJJBBHFOJKNAMBBNILAKALJFBN (systemDeclaration, line, out first, out last, true);
+            SearchAndReplace.BinarySearchCompare.IDFNDBCLOMLJJBBHFOJKNAMBBNILAKALJFBN (systemDeclaration, line, out first, out last, true);
             // -1 means no declaration in this system block covers the line.
             if (first == -1) {
                 return null;

@@ -133,7 +133,7 @@ namespace CodeCompletion
             HPFMAIFKFPKHPDEILFGFGGPJBPNAEKKNEAKP = new HashSet<string>(StringComparer.InvariantCultureIgnoreCase);
             BBPEAHCIDDDFBEBNCHFDBKDFKCDMJNONODHN = new Tuple<int, int>(-1, -1);
 
-            PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.CFOBBHPBJEHGBPGNLPBDCNBOEDOJBNMAMOLA(FFPDDLGJMAOFEGFBKGJAFDJJOHHPNLEIHDFM, cLauAufPos, out int ersterLoop, out int letzterLoop, true);
+            SearchAndReplace.BinarySearchCompare.CFOBBHPBJEHGBPGNLPBDCNBOEDOJBNMAMOLA(FFPDDLGJMAOFEGFBKGJAFDJJOHHPNLEIHDFM, cLauAufPos, out int ersterLoop, out int letzterLoop, true);
 
             if (ersterLoop <= -1)
                 return;
@@ -330,7 +330,7 @@ namespace CodeCompletion
         /// </summary>
         internal static void SucheNaechstenSystemNamen(List<GmsManager.DeklarationsSystemNameUndDeklarationenStruct> DeklarationsSystemNameUndDeklarationenListe, int cSchlZ1, int cSchlP1, out Tuple<int, int> lZuP2)
         {
-            PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.OBOIPPFPHNGJANOBGDIFOIMHHIPLLNIMGGGP(DeklarationsSystemNameUndDeklarationenListe, cSchlZ1, out int cccDDi, out int isNeuerLoop, false);
+            SearchAndReplace.BinarySearchCompare.OBOIPPFPHNGJANOBGDIFOIMHHIPLLNIMGGGP(DeklarationsSystemNameUndDeklarationenListe, cSchlZ1, out int cccDDi, out int isNeuerLoop, false);
 
             // The upper index can equal Count, so it is clamped to the last valid entry.
             if (isNeuerLoop == DeklarationsSystemNameUndDeklarationenListe.Count)
@@ -369,7 +369,7 @@ namespace CodeCompletion
                 return GmsManager.KleinerGroesserGleich.Error;
             }
 
-            PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.OBOIPPFPHNGJANOBGDIFOIMHHIPLLNIMGGGP(DeklarationsSystemNameUndDeklarationenListe, cSchlZ1, out int cClsDlkEswar, out int jjSchl, true);
+            SearchAndReplace.BinarySearchCompare.OBOIPPFPHNGJANOBGDIFOIMHHIPLLNIMGGGP(DeklarationsSystemNameUndDeklarationenListe, cSchlZ1, out int cClsDlkEswar, out int jjSchl, true);
 
             if (jjSchl == DeklarationsSystemNameUndDeklarationenListe.Count)
                 jjSchl -= 1;

@@ -699,7 +699,7 @@ namespace CompileResults
                 // Starts at the first record near the edit start; a negative result is clamped to
                 // 0.
                 index = MathBase.Max(
-                    PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.NNNOLJMDLDMFMNCCOMNFCLGAGOIPHPIGPOJE(
+                    SearchAndReplace.BinarySearchCompare.NNNOLJMDLDMFMNCCOMNFCLGAGOIPHPIGPOJE(
                         eintraege, startZeile, startSpalte, 0, eintraege.Count - 1, false), 0);
                 for (; index < eintraege.Count; index++)
                 {

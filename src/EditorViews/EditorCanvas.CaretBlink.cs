@@ -46,10 +46,10 @@ catch(Exception Exc0){EIEFLAMKCEDGJPKGDFFNFPAGJEMONLAEFKHI.Enabled = false;JNLIB
 
 		static void NHNFHMDOPNICCFNAHEDJJDPCIAOCOHNFDNOA(object values, int first, int last, out int firstIndex, out int lastIndex)
 		{
-			firstIndex = PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.MLCCGLDDKGBCLCNOHCBFCKLKCDLLFOHHPLIC(values, first, 0, 
+			firstIndex = SearchAndReplace.BinarySearchCompare.MLCCGLDDKGBCLCNOHCBFCKLKCDLLFOHHPLIC(values, first, 0, 
 			((Array)values).Length-1)
 			;
-			lastIndex = PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.MLCCGLDDKGBCLCNOHCBFCKLKCDLLFOHHPLIC(values, last, 0, 
+			lastIndex = SearchAndReplace.BinarySearchCompare.MLCCGLDDKGBCLCNOHCBFCKLKCDLLFOHHPLIC(values, last, 0, 
 			((Array)values).Length-1)
 			;
 			firstIndex = GmsManager.MathBase.Max(firstIndex, 0);

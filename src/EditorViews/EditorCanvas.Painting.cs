@@ -272,7 +272,7 @@ namespace EditorViews
       // This finds where lineIndex sits in rowMap, clamps it to the last row, multiplies by the
       // line height, and subtracts the vertical pixel offset. With height 16, position 3 and
       // offset 10, the result is 38.
-      return (float) GmsManager.MathBase.Min(rowMap.Length - 1, PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.MLCCGLDDKGBCLCNOHCBFCKLKCDLLFOHHPLIC(rowMap, lineIndex, 0, rowMap.Length - 1)) * (float) this.GetMainFont().Height - (float) this.OHCLFCMFNPABCBCIKOPGJNMLPENDMAKLNLBF;
+      return (float) GmsManager.MathBase.Min(rowMap.Length - 1, SearchAndReplace.BinarySearchCompare.MLCCGLDDKGBCLCNOHCBFCKLKCDLLFOHHPLIC(rowMap, lineIndex, 0, rowMap.Length - 1)) * (float) this.GetMainFont().Height - (float) this.OHCLFCMFNPABCBCIKOPGJNMLPENDMAKLNLBF;
     }
 
     [MethodImpl (MethodImplOptions.NoInlining)]

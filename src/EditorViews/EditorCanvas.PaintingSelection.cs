@@ -41,8 +41,8 @@ namespace EditorViews
             // firstIndex and lastIndex are positions in lineNumbers, not line numbers. Rows are
             // laid out by position, and AlleZeilenFuerPaint_ and the format arrays are indexed the
             // same way.
-            int firstIndex = firstLine >= lineNumbers[0] ? PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.MLCCGLDDKGBCLCNOHCBFCKLKCDLLFOHHPLIC(lineNumbers, firstLine, 0, lineNumbers.Length - 1) : 0;
-            int lastIndex = lastLine <= lineNumbers[lineNumbers.Length - 1] ? PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.MLCCGLDDKGBCLCNOHCBFCKLKCDLLFOHHPLIC(lineNumbers, lastLine, 0, lineNumbers.Length - 1) : lineNumbers.Length - 1;
+            int firstIndex = firstLine >= lineNumbers[0] ? SearchAndReplace.BinarySearchCompare.MLCCGLDDKGBCLCNOHCBFCKLKCDLLFOHHPLIC(lineNumbers, firstLine, 0, lineNumbers.Length - 1) : 0;
+            int lastIndex = lastLine <= lineNumbers[lineNumbers.Length - 1] ? SearchAndReplace.BinarySearchCompare.MLCCGLDDKGBCLCNOHCBFCKLKCDLLFOHHPLIC(lineNumbers, lastLine, 0, lineNumbers.Length - 1) : lineNumbers.Length - 1;
             if (blockSelection)
             {
                 // Block columns are taken between the start column and blockColumn, not endColumn,

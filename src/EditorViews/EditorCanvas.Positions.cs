@@ -184,8 +184,8 @@ namespace EditorViews
         /// </summary>
         internal void CJJHFPGEHLGHHDFJOOJLEADGAENAPAEBIPFE(int[] lineNumbers, List<string> AlleZeilenFuerPaint_, StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[] stopFormats, StaticCpForProGui.RangeList<WorkspaceCore.PaintTypes.PaintType>[] continueFormats, StaticCpForProGui.RangeList<FixedNormalErrorType>[] errorFormats, Graphics graphics, FormatPass formatKind, int firstLine, int lastLine, int leftColumn, int rightColumn)
         {
-            int firstIndex = PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.MLCCGLDDKGBCLCNOHCBFCKLKCDLLFOHHPLIC(lineNumbers, firstLine, 0, lineNumbers.Length - 1);
-            int lastIndex = PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.MLCCGLDDKGBCLCNOHCBFCKLKCDLLFOHHPLIC(lineNumbers, lastLine, 0, lineNumbers.Length - 1);
+            int firstIndex = SearchAndReplace.BinarySearchCompare.MLCCGLDDKGBCLCNOHCBFCKLKCDLLFOHHPLIC(lineNumbers, firstLine, 0, lineNumbers.Length - 1);
+            int lastIndex = SearchAndReplace.BinarySearchCompare.MLCCGLDDKGBCLCNOHCBFCKLKCDLLFOHHPLIC(lineNumbers, lastLine, 0, lineNumbers.Length - 1);
             graphics.SetClip(new RectangleF(GetCharWidth() * leftColumn, GetMainFont().Height * firstIndex, GetCharWidth() * (rightColumn - leftColumn), GetMainFont().Height * (lastIndex - firstIndex + 1)));
             try
             {

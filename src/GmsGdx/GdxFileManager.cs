@@ -251,7 +251,7 @@ namespace GmsGdx
             ZALTARIA.GdxPage page = this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[this.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD];
             // The replace flag shows the replace column of the GDX search bar beside its search
             // column, or hides it.
-            PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.SearchBar search = this.Owner.MGMEDDEGDIGIPGGKIFAJIGGDCDILMACJPFOF;
+            SearchAndReplace.SearchBar search = this.Owner.MGMEDDEGDIGIPGGKIFAJIGGDCDILMACJPFOF;
             search.showReplaceButton.POBFNKBEEIEKOEDPGNFNGEANOPDCCELCMEAF(replace);
             search.searchReplaceLayout.Add(replace ? search.replaceLayout : null, 1, 0);
             if (search.Results == null)

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Text;
 
 
-namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
+namespace SearchAndReplace
 {
     using System.ComponentModel;
     using GmsManager;

@@ -4,7 +4,7 @@ using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using GmsManager;
 
-namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
+namespace SearchAndReplace
 {
     /// <summary>
     /// Search and replace in the code files of a project.
@@ -68,7 +68,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                         // Binary search over this file's result list, in the range 0 to Count - 1,
                         // for the entry at the selection start; a replace happens only when the
                         // entry is found, the match position is known and the equal flag is set.
-                        resultIndex = PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.IGPHJKPEMKPJPIGAILELKJEKCOIMOJGGLODN(LAKGEIKPHFMFMAJBFOBDPMMICCMGHPOADNAM[codeFile.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC], selStartLine, selStartColumn, 0, LAKGEIKPHFMFMAJBFOBDPMMICCMGHPOADNAM[codeFile.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC].Count - 1, out gefundenGleich, out positionIndex);
+                        resultIndex = SearchAndReplace.BinarySearchCompare.IGPHJKPEMKPJPIGAILELKJEKCOIMOJGGLODN(LAKGEIKPHFMFMAJBFOBDPMMICCMGHPOADNAM[codeFile.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC], selStartLine, selStartColumn, 0, LAKGEIKPHFMFMAJBFOBDPMMICCMGHPOADNAM[codeFile.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC].Count - 1, out gefundenGleich, out positionIndex);
 
                         // Substring needs the column range to lie inside this line; the
                         // single-line and length checks above only make sure the range has the

@@ -1,7 +1,7 @@
 using System;
 using GmsManager;
 
-namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
+namespace SearchAndReplace
 {
 	internal partial class SearchBar : GmsManager.Base
 	{

@@ -166,7 +166,7 @@ namespace TalroDor
             // "a\..\c" becomes "c".
             if (result.Contains(parentMarker))
             {
-                var matches = PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.CharEscaper.CKAJLALFHPEOIFOBGLBEBHNFKKNHKHEOAGJE(context, result, parentMarker, 0, result.Length, false);
+                var matches = SearchAndReplace.CharEscaper.CKAJLALFHPEOIFOBGLBEBHNFKKNHKHEOAGJE(context, result, parentMarker, 0, result.Length, false);
                 var head = result.Substring(0, matches[0]);
                 var cut = head.LastIndexOf(Path.DirectorySeparatorChar);
                 if (cut < 0)
@@ -219,7 +219,7 @@ namespace TalroDor
                 chars = (((string)path).Substring(0, 1) + ((string)path).Substring(2)).ToCharArray();
                 offset = 1;
             }
-            foreach (var index in PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.CharEscaper.CKAJLALFHPEOIFOBGLBEBHNFKKNHKHEOAGJE(context, path, Path.DirectorySeparatorChar.ToString(), 0, ((string)path).Length - 1, true))
+            foreach (var index in SearchAndReplace.CharEscaper.CKAJLALFHPEOIFOBGLBEBHNFKKNHKHEOAGJE(context, path, Path.DirectorySeparatorChar.ToString(), 0, ((string)path).Length - 1, true))
             {
                 chars[index - offset] = '_';
             }

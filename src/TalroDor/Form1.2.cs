@@ -219,7 +219,7 @@ namespace ZALTARIA
         /// <summary>
         /// This reads through DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, which Dispose does not release or clear.
         /// </summary>
-        internal PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.SearchBar Datenquelle
+        internal SearchAndReplace.SearchBar Datenquelle
         {
             get { return DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.MGMEDDEGDIGIPGGKIFAJIGGDCDILMACJPFOF; }
         }

@@ -403,7 +403,7 @@ namespace TextEditing
                 if (ConcurrentPositionAndWordListe.TryDequeue(out thecps))
                 {
 
-                   int k1Ca = PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.JMJABDOLBGAEFNJJPILOBNBFKMIBOFBCFFDG(gefundeneZeilen, thecps.ZeilenNr, 0, gefundeneZeilen.Length - 1);
+                   int k1Ca = SearchAndReplace.BinarySearchCompare.JMJABDOLBGAEFNJJPILOBNBFKMIBOFBCFFDG(gefundeneZeilen, thecps.ZeilenNr, 0, gefundeneZeilen.Length - 1);
 
                     // Hits whose index falls outside the result lists are dropped rather than
                     // throwing.

@@ -8,7 +8,7 @@ using Eto.Forms;
 using GmsManager;
 using TalroDor;
 using System.Xml.XPath;
-namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
+namespace SearchAndReplace
 {
 	internal partial class SearchBar : GmsManager.Base
 	{

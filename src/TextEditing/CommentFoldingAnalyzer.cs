@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using AppShell;
 using TextEditing;
-using PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH;
+using SearchAndReplace;
 
 namespace TextEditing
 {
@@ -69,7 +69,7 @@ namespace TextEditing
             // The search index is capped at Count - 1, so a "not found" result past the end still
             // points at the last entry.
             ende = GmsManager.MathBase.Min(liste.Count - 1,
-                PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.AICJACBALDPHPHEDLDNGFOJHGEOAMKGAJDLM
+                SearchAndReplace.BinarySearchCompare.AICJACBALDPHPHEDLDNGFOJHGEOAMKGAJDLM
                 (liste, kommentar.ZeilenNrStart, 0, liste.Count - 1, true));
             if (ende > -1)
             {
@@ -101,7 +101,7 @@ namespace TextEditing
             }
             // Entries created here are marked as extended.
             neuerEintrag.ExtendedTrue = true;
-            einfuegePosition = PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.OPOOAGHKLNGIGBFOCJJKKLECPGFKAPIGLBFD(liste, kommentar.ZeilenNrStart);
+            einfuegePosition = SearchAndReplace.BinarySearchCompare.OPOOAGHKLNGIGBFOCJJKKLECPGFKAPIGLBFD(liste, kommentar.ZeilenNrStart);
             // A negative insert position means the new start lies after every entry, so it is
             // appended.
             if (einfuegePosition > -1)
@@ -603,7 +603,7 @@ namespace TextEditing
             int startErgebnis;
             GmsManager.ErhoehenLoeschenEnum endeErgebnis;
             ergebnis = KommentarStrukturGeaendert();
-            PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.MEPINDFJJPJABPDDFKGAKCMBCMBDIBCEGOJH
+            SearchAndReplace.BinarySearchCompare.MEPINDFJJPJABPDDFKGAKCMBCMBDIBCEGOJH
                 (CommentPositionenListe, AnfangsZeile, out startIndex, out endIndex, false);
             // Shifts every stored comment from the first one touching the edited line to the end
             // of the list. Each one also checks whether the edit touched it.
@@ -771,7 +771,7 @@ namespace TextEditing
             }
             // Widens the range to whole declarations that overlap its edges: their full span at
             // the bottom, their first line at the top.
-            PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.OBOIPPFPHNGJANOBGDIFOIMHHIPLLNIMGGGP(DeklarationsSystemNameUndDeklarationenListe_,
+            SearchAndReplace.BinarySearchCompare.OBOIPPFPHNGJANOBGDIFOIMHHIPLLNIMGGGP(DeklarationsSystemNameUndDeklarationenListe_,
                                                                                                           maxZeile, out erster, out letzter, true);
             if (erster > -1)
             {
@@ -781,7 +781,7 @@ namespace TextEditing
                         .ZeileSystemNameAbs + DeklarationsSystemNameUndDeklarationenListe_[index].PositionDeklarationsEnde.Item1);
                 }
             }
-            PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.OBOIPPFPHNGJANOBGDIFOIMHHIPLLNIMGGGP(DeklarationsSystemNameUndDeklarationenListe_,
+            SearchAndReplace.BinarySearchCompare.OBOIPPFPHNGJANOBGDIFOIMHHIPLLNIMGGGP(DeklarationsSystemNameUndDeklarationenListe_,
                                                                                                           minZeile, out erster, out letzter, true);
             if (erster > -1)
             {
@@ -1175,7 +1175,7 @@ namespace TextEditing
             int erster, letzter;
             // Takes the last region folding at or before the line, so a region end closes the
             // nearest open region.
-            PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.IOGLHNGHNGHGBMIIJJHEEKAKBFFBJBGILEAI(CodeFoldingPositionenListe_, zeile, out erster, out letzter, false, true);     // search for line after existence or the next entry found
+            SearchAndReplace.BinarySearchCompare.IOGLHNGHNGHGBMIIJJHEEKAKBFFBJBGILEAI(CodeFoldingPositionenListe_, zeile, out erster, out letzter, false, true);     // search for line after existence or the next entry found
             for (int index = letzter; index >= 0; index--)
             {
                 if (CodeFoldingPositionenListe_[index].CodeFoldingType == GmsManager.CodeFoldingType.Region)

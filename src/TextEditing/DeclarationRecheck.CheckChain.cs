@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using TextEditing;
-using PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH;
+using SearchAndReplace;
 
 namespace TextEditing
 {
@@ -119,7 +119,7 @@ namespace TextEditing
             int firstIndex;
             // firstIndex and lastIndex bound the entries around the change line. firstIndex is -1
             // when no entry matches.
-            PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.IDFNDBCLOMLJJBBHFOJKNAMBBNILAKALJFBN(declaration, this.DHHBBKDPDLBAEJCGHKPPFLEKNHDPIHNFKOCC, out firstIndex, out lastIndex, true);
+            SearchAndReplace.BinarySearchCompare.IDFNDBCLOMLJJBBHFOJKNAMBBNILAKALJFBN(declaration, this.DHHBBKDPDLBAEJCGHKPPFLEKNHDPIHNFKOCC, out firstIndex, out lastIndex, true);
             // An empty entry list leaves nothing to shift, so the method returns none without any
             // other work.
             if (DeklarationsInformationenListeNeu.Count == 0)
@@ -351,7 +351,7 @@ namespace TextEditing
             int firstIndex = 0;
             try
             {
-                PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.IDFNDBCLOMLJJBBHFOJKNAMBBNILAKALJFBN(
+                SearchAndReplace.BinarySearchCompare.IDFNDBCLOMLJJBBHFOJKNAMBBNILAKALJFBN(
                     DeklarationsInformationenListeOri, entry.ZeileDeklarationsSymbolRel - this.GLFLLDHFNIDNGKHMJIDCPHIHBHIJFENMKAKI, entry.PositionEndeDeklaration.Item1, out firstIndex, out int lastIndex, false, false);
                 // When no range is found (-1) or the range runs past the end, firstIndex is
                 // returned as is.
@@ -398,7 +398,7 @@ namespace TextEditing
         {
             try
             {
-                PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.IDFNDBCLOMLJJBBHFOJKNAMBBNILAKALJFBN(
+                SearchAndReplace.BinarySearchCompare.IDFNDBCLOMLJJBBHFOJKNAMBBNILAKALJFBN(
                     DeklarationsInformationenListeOri, entry.ZeileDeklarationsSymbolRel,
                     entry.PositionEndeDeklaration.Item1, out int firstIndex, out int lastIndex, true, false);
                 // Here lastIndex is returned, not firstIndex, unlike the preceding-entry search.

@@ -223,7 +223,7 @@ namespace TextEditing {
             // MathBase.Max clamps the searched position at 0, so an empty list or a negative
             // result from the search inserts at the front instead of throwing; a result at or past
             // Count appends.
-            int einfuegeIndex = global::GmsManager.MathBase.Max(PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.NNNOLJMDLDMFMNCCOMNFCLGAGOIPHPIGPOJE(liste, zeile, spalte, 0, (liste.Count - 1), false), 0);
+            int einfuegeIndex = global::GmsManager.MathBase.Max(SearchAndReplace.BinarySearchCompare.NNNOLJMDLDMFMNCCOMNFCLGAGOIPHPIGPOJE(liste, zeile, spalte, 0, (liste.Count - 1), false), 0);
             if ((einfuegeIndex < liste.Count)) {
                 liste.Insert(einfuegeIndex, ((global::GmsManager.DeklarationDefinitionAssignStruct)(assign)));
             }

@@ -171,7 +171,7 @@ namespace TextEditing
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void NNOGEHIOKLEOCNLNODEKEPFOPAFJNDIMLOKN() {
 
-            PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.OBOIPPFPHNGJANOBGDIFOIMHHIPLLNIMGGGP(
+            SearchAndReplace.BinarySearchCompare.OBOIPPFPHNGJANOBGDIFOIMHHIPLLNIMGGGP(
                  HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF, DHHBBKDPDLBAEJCGHKPPFLEKNHDPIHNFKOCC, out int startIndex, out int endeIndex, true);
 
             // The scan starts one entry before the first one found for the start row, so a

@@ -105,8 +105,8 @@ namespace TextEditing
 			int startIndex;
 			int endIndex;
 			int endeStartIndex;
-			PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.IDFNDBCLOMLJJBBHFOJKNAMBBNILAKALJFBN(systemName, DHHBBKDPDLBAEJCGHKPPFLEKNHDPIHNFKOCC, out startIndex, out endIndex, true);
-			PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.IDFNDBCLOMLJJBBHFOJKNAMBBNILAKALJFBN(systemName, ACJGPKIIMAOGMDJPMCEAAJEKMAHHMEOLOABN, out endeStartIndex, out endIndex, true);
+			SearchAndReplace.BinarySearchCompare.IDFNDBCLOMLJJBBHFOJKNAMBBNILAKALJFBN(systemName, DHHBBKDPDLBAEJCGHKPPFLEKNHDPIHNFKOCC, out startIndex, out endIndex, true);
+			SearchAndReplace.BinarySearchCompare.IDFNDBCLOMLJJBBHFOJKNAMBBNILAKALJFBN(systemName, ACJGPKIIMAOGMDJPMCEAAJEKMAHHMEOLOABN, out endeStartIndex, out endIndex, true);
 			// If the start row matches nothing but the end row does, the search is anchored at the
 			// first declaration.
 			if (startIndex == -1 && endeStartIndex > -1)
@@ -173,8 +173,8 @@ namespace TextEditing
 			int startIndex;
 			int endIndex;
 			int endeStartIndex;
-			PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.OBOIPPFPHNGJANOBGDIFOIMHHIPLLNIMGGGP(HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF, DHHBBKDPDLBAEJCGHKPPFLEKNHDPIHNFKOCC, out startIndex, out endIndex, true);
-			PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.OBOIPPFPHNGJANOBGDIFOIMHHIPLLNIMGGGP(HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF, ACJGPKIIMAOGMDJPMCEAAJEKMAHHMEOLOABN, out endeStartIndex, out endIndex, true);
+			SearchAndReplace.BinarySearchCompare.OBOIPPFPHNGJANOBGDIFOIMHHIPLLNIMGGGP(HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF, DHHBBKDPDLBAEJCGHKPPFLEKNHDPIHNFKOCC, out startIndex, out endIndex, true);
+			SearchAndReplace.BinarySearchCompare.OBOIPPFPHNGJANOBGDIFOIMHHIPLLNIMGGGP(HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF, ACJGPKIIMAOGMDJPMCEAAJEKMAHHMEOLOABN, out endeStartIndex, out endIndex, true);
 			if (startIndex == -1 && endeStartIndex > -1)
 			{
 				startIndex = 0;
@@ -285,7 +285,7 @@ namespace TextEditing
 			int anzahlEntfernt = 0;
 			int startIndex;
 			int endIndex;
-			PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.OBOIPPFPHNGJANOBGDIFOIMHHIPLLNIMGGGP(HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF, systemName.ZeileSystemNameAbs - 1, out startIndex, out endIndex, true);
+			SearchAndReplace.BinarySearchCompare.OBOIPPFPHNGJANOBGDIFOIMHHIPLLNIMGGGP(HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF, systemName.ZeileSystemNameAbs - 1, out startIndex, out endIndex, true);
 			if (startIndex > -1)
 			{
 				// The loop runs backwards so that RemoveAt does not shift the indexes still to be

@@ -205,7 +205,7 @@ namespace TextEditing
                 TF = DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD;
             }
             if (TF!= null) {
-                PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.IOGLHNGHNGHGBMIIJJHEEKAKBFFBJBGILEAI(TF, RetZeile, out ErsteFoldung, out LetzteFoldung, true, true);
+                SearchAndReplace.BinarySearchCompare.IOGLHNGHNGHGBMIIJJHEEKAKBFFBJBGILEAI(TF, RetZeile, out ErsteFoldung, out LetzteFoldung, true, true);
                 if (ErsteFoldung > -1) {
                     int index = ErsteFoldung;
                     while (index <= LetzteFoldung) {

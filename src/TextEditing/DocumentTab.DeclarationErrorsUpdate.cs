@@ -32,7 +32,7 @@ namespace TextEditing {
             int anzahl = fehlerListe.Count;
             // The start index is held at 0 or above, so a negative result from the search cannot
             // push the loop below the list start.
-            untereGrenze = GmsManager.MathBase.Max(PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.MMFCIBEMJIOADICJBHAOPEKGKGCLLKKNOJCM(OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF(), fehlerListe, zeilenNummer, 0, 0, fehlerListe.Count - 1, true), 0);
+            untereGrenze = GmsManager.MathBase.Max(SearchAndReplace.BinarySearchCompare.MMFCIBEMJIOADICJBHAOPEKGKGCLLKKNOJCM(OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF(), fehlerListe, zeilenNummer, 0, 0, fehlerListe.Count - 1, true), 0);
             // Goes from the end of the list down to the lower bound, so entries from the edited
             // line onwards are updated and entries before it are left alone.
             for (index = anzahl - 1; index >= untereGrenze; index--) {

@@ -306,7 +306,7 @@ namespace TextEditing
         {
             // The index from the lookup is clamped to at least 0, so a negative result starts the
             // scan at the beginning.
-            int startIndex = GmsManager.MathBase.Max(PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.CKCGAPMLKPNOLIMAAHOPFGBKNLKEAHBONPML(LstFileSuchWortStartEndeZeileNummerListeDerDatei, AnfangV, 0, LstFileSuchWortStartEndeZeileNummerListeDerDatei.Count - 1), 0);
+            int startIndex = GmsManager.MathBase.Max(SearchAndReplace.BinarySearchCompare.CKCGAPMLKPNOLIMAAHOPFGBKNLKEAHBONPML(LstFileSuchWortStartEndeZeileNummerListeDerDatei, AnfangV, 0, LstFileSuchWortStartEndeZeileNummerListeDerDatei.Count - 1), 0);
             ListenEinstellungen = 0;
 
             for (int i = startIndex; i < LstFileSuchWortStartEndeZeileNummerListeDerDatei.Count; i++)

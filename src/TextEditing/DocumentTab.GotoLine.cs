@@ -22,7 +22,7 @@ namespace TextEditing
 			}
 			int firstIndex;
 			int lastIndex;
-			PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.IOGLHNGHNGHGBMIIJJHEEKAKBFFBJBGILEAI(positions, lineIndex, out firstIndex, out lastIndex, true, true);
+			SearchAndReplace.BinarySearchCompare.IOGLHNGHNGHGBMIIJJHEEKAKBFFBJBGILEAI(positions, lineIndex, out firstIndex, out lastIndex, true, true);
 			// A lastIndex of -1 or lower means no folding block covers the line.
 			if (lastIndex <= -1)
 			{
@@ -211,7 +211,7 @@ namespace TextEditing
 		{
 			// The loop below stops at the first entry above endLine, so lineNumbers must be
 			// ascending. When startLine is not found, the result is moved one entry forward.
-			int firstIndex = PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.ODDIICDFODMMBFDFHHDEHCCHKPKOGEDMKANM(lineNumbers, startLine, 0, lineNumbers.Length - 1, false);
+			int firstIndex = SearchAndReplace.BinarySearchCompare.ODDIICDFODMMBFDFHHDEHCCHKPKOGEDMKANM(lineNumbers, startLine, 0, lineNumbers.Length - 1, false);
 			if (firstIndex < lineNumbers.Length && lineNumbers[firstIndex] != startLine)
 			{
 				firstIndex++;

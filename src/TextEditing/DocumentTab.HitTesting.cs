@@ -352,7 +352,7 @@ namespace TextEditing
             }
 
             // The search runs over the whole map, from index 0 to the last entry.
-            return PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.MLCCGLDDKGBCLCNOHCBFCKLKCDLLFOHHPLIC(paragraph.JAHFKGEBBLNFBEOGPLLAJICLCLKBMCNCGEEF, character, 0, paragraph.JAHFKGEBBLNFBEOGPLLAJICLCLKBMCNCGEEF.Length - 1);
+            return SearchAndReplace.BinarySearchCompare.MLCCGLDDKGBCLCNOHCBFCKLKCDLLFOHHPLIC(paragraph.JAHFKGEBBLNFBEOGPLLAJICLCLKBMCNCGEEF, character, 0, paragraph.JAHFKGEBBLNFBEOGPLLAJICLCLKBMCNCGEEF.Length - 1);
         }
 
         #endregion

@@ -110,7 +110,7 @@ namespace TextEditing
         int lastRegion;
         // Narrows the search to the candidate regions around the current line; a lastRegion of -1
         // means no candidate was found.
-        PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.IOGLHNGHNGHGBMIIJJHEEKAKBFFBJBGILEAI(regions, GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA, out firstRegion, out lastRegion, false, true);
+        SearchAndReplace.BinarySearchCompare.IOGLHNGHNGHGBMIIJJHEEKAKBFFBJBGILEAI(regions, GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA, out firstRegion, out lastRegion, false, true);
         if (lastRegion == -1)
         {
             return false;

@@ -41,7 +41,7 @@ namespace TextEditing
               
                             // The returned index is bounds-checked before it is used as a row into
                             // paintTypes.
-                            int SichtbarerZeilenIndex = PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.JMJABDOLBGAEFNJJPILOBNBFKMIBOFBCFFDG(lineNumbers, Eintrag.SuchWortZeile, 0, lineNumbers.Length - 1);
+                            int SichtbarerZeilenIndex = SearchAndReplace.BinarySearchCompare.JMJABDOLBGAEFNJJPILOBNBFKMIBOFBCFFDG(lineNumbers, Eintrag.SuchWortZeile, 0, lineNumbers.Length - 1);
                             if (SichtbarerZeilenIndex >= 0 && SichtbarerZeilenIndex < lineNumbers.Length)
                             {
                                 foreach (int CharPos in Eintrag.SuchWortPositionenStart)
@@ -131,7 +131,7 @@ namespace TextEditing
                         int QuellCodeZeilenIndex = Eintrag.FehlerZeile;
                         if (lineNumbers.Contains(QuellCodeZeilenIndex) == true)
                         {
-                            int SichtbarerZeilenIndex = PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.JMJABDOLBGAEFNJJPILOBNBFKMIBOFBCFFDG(lineNumbers, QuellCodeZeilenIndex, 0, lineNumbers.Length - 1);
+                            int SichtbarerZeilenIndex = SearchAndReplace.BinarySearchCompare.JMJABDOLBGAEFNJJPILOBNBFKMIBOFBCFFDG(lineNumbers, QuellCodeZeilenIndex, 0, lineNumbers.Length - 1);
                             if (SichtbarerZeilenIndex >= 0 && SichtbarerZeilenIndex < lineNumbers.Length)
                             {
                                 // The end is an index inside the line, so a line of length 10
@@ -212,7 +212,7 @@ namespace TextEditing
             if (options.JNLFIBDPJMPDNMKCDIFFDKEAOCIKBMIILICP.Item1 < lineNumbers[0] ||
                 options.JNLFIBDPJMPDNMKCDIFFDKEAOCIKBMIILICP.Item1 > lineNumbers[lineNumbers.Length - 1])
             { return; }
-            int CursorZeilenIndex = PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.JMJABDOLBGAEFNJJPILOBNBFKMIBOFBCFFDG(lineNumbers, options.JNLFIBDPJMPDNMKCDIFFDKEAOCIKBMIILICP.Item1, 0, lineNumbers.Length - 1);
+            int CursorZeilenIndex = SearchAndReplace.BinarySearchCompare.JMJABDOLBGAEFNJJPILOBNBFKMIBOFBCFFDG(lineNumbers, options.JNLFIBDPJMPDNMKCDIFFDKEAOCIKBMIILICP.Item1, 0, lineNumbers.Length - 1);
             if (CursorZeilenIndex < 0 || CursorZeilenIndex >= lineNumbers.Length)
             { return; }
             // GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA is compared here but not updated.
@@ -318,7 +318,7 @@ CodeFoldingListeIndexEnde);
                 {
                     // The mark goes on the row of the region's start line. The bounds check guards
                     // the row indexing into markerTypes and AlleZeilenFuerPaintVorbereitung.
-                    int KezCollZeile = PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.JMJABDOLBGAEFNJJPILOBNBFKMIBOFBCFFDG(lineNumbers, CodeFoldingEintrag.ZeilenNrStart, 0, lineNumbers.Length - 1);
+                    int KezCollZeile = SearchAndReplace.BinarySearchCompare.JMJABDOLBGAEFNJJPILOBNBFKMIBOFBCFFDG(lineNumbers, CodeFoldingEintrag.ZeilenNrStart, 0, lineNumbers.Length - 1);
                     if (KezCollZeile >= 0 && KezCollZeile < lineNumbers.Length)
                     {
                         switch (CodeFoldingEintrag.CodeFoldingType)

@@ -26,7 +26,7 @@ namespace TextEditing
                     // The search runs over the whole array, from 0 to Length - 1, and maps the
                     // stored line number to its slot in the per-line list. The result must lie
                     // inside that list's range or the indexer below throws.
-                    int PluralMaskulinumForm = PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.MLCCGLDDKGBCLCNOHCBFCKLKCDLLFOHHPLIC(ZeilenNummern, PositionAndWord.ZeilenNr, 0, ZeilenNummern.Length - 1);
+                    int PluralMaskulinumForm = SearchAndReplace.BinarySearchCompare.MLCCGLDDKGBCLCNOHCBFCKLKCDLLFOHHPLIC(ZeilenNummern, PositionAndWord.ZeilenNr, 0, ZeilenNummern.Length - 1);
 
                     MBCAFOCNKBPCAOGHDBMKGPHIMIKDHOCLPLFG[PluralMaskulinumForm].Add(new System.Tuple<int, string>(PositionAndWord.PositionInZeile, PluralMaskulinumWord));
                 }
@@ -43,7 +43,7 @@ namespace TextEditing
                 // call this.
                 foreach (GmsManager.DeklarationsNummerZeilenZummerPosInZeileDeklarationswortLaengeStruct Deklaration in DeklarationsNummerZeilenZummerPosInZeileDeklarationswortLaengeListeJeReservedWordDict[ReservedWord])
                 {
-                    int PositionInInsertedList = PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.DDDLHNBPCECBLMKHBKOMGADGBOAJGDAJEPBF(NIHOPBNFMHMFEHCBDHGMKAMPCABNECECKLHB, Deklaration.DeklarationsPosition, 0, NIHOPBNFMHMFEHCBDHGMKAMPCABNECECKLHB.Count - 1);
+                    int PositionInInsertedList = SearchAndReplace.BinarySearchCompare.DDDLHNBPCECBLMKHBKOMGADGBOAJGDAJEPBF(NIHOPBNFMHMFEHCBDHGMKAMPCABNECECKLHB, Deklaration.DeklarationsPosition, 0, NIHOPBNFMHMFEHCBDHGMKAMPCABNECECKLHB.Count - 1);
 
                     // A result equal to the list count means the declaration sorts after every
                     // stored entry, so it is appended rather than inserted.

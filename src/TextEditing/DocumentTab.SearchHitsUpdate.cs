@@ -40,7 +40,7 @@ internal partial class DocumentTab : WorkspaceCore.TextPassBase
 			// The loop starts at the first entry the search finds for StartZeile, floored at 0.
 			// The index is clamped so that a negative result from the search still starts the loop
 			// at the beginning.
-			for (int zWdh = GmsManager.MathBase.Max (PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.CKCGAPMLKPNOLIMAAHOPFGBKNLKEAHBONPML (wdhList, StartZeile, 0, wdhList.Count - 1), 0); zWdh < wdhList.Count; zWdh++) {
+			for (int zWdh = GmsManager.MathBase.Max (SearchAndReplace.BinarySearchCompare.CKCGAPMLKPNOLIMAAHOPFGBKNLKEAHBONPML (wdhList, StartZeile, 0, wdhList.Count - 1), 0); zWdh < wdhList.Count; zWdh++) {
 				GmsManager.LstFileSuchWortStartEndeZeileNummerKlasse wdhListDaten = wdhList [zWdh];
 				// The hit number is reset from the entry's position in this file's list. NumList
 				// is expected to hold this file's entries in a row starting at StartIndex.

@@ -256,7 +256,7 @@ namespace TextEditing
 
             int firstIndex;
             int lastIndex;
-            PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.IOGLHNGHNGHGBMIIJJHEEKAKBFFBJBGILEAI(foldings, POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK, out firstIndex, out lastIndex, false, true);
+            SearchAndReplace.BinarySearchCompare.IOGLHNGHNGHGBMIIJJHEEKAKBFFBJBGILEAI(foldings, POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK, out firstIndex, out lastIndex, false, true);
             // A negative lastIndex means no folding range covers the line, and the cursor is left
             // where it is.
             if (lastIndex <= -1)
@@ -297,7 +297,7 @@ namespace TextEditing
 
             int firstIndex;
             int lastIndex;
-            PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.IOGLHNGHNGHGBMIIJJHEEKAKBFFBJBGILEAI(foldings, POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK, out firstIndex, out lastIndex, false, true);
+            SearchAndReplace.BinarySearchCompare.IOGLHNGHNGHGBMIIJJHEEKAKBFFBJBGILEAI(foldings, POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK, out firstIndex, out lastIndex, false, true);
             if (lastIndex <= -1)
             {
                 return;

@@ -3,7 +3,7 @@ using GmsManager;
 using EditorViews;
 using WorkspaceCore;
 using AppShell;
-using PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH;
+using SearchAndReplace;
 using System;
 using System.Linq;
 using System.Collections.Generic;

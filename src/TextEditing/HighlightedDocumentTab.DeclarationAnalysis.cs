@@ -2,7 +2,7 @@ namespace TextEditing {
     using System;
     using System.Collections.Generic;
     using GmsManager;
-    using PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH;
+    using SearchAndReplace;
 
     internal partial class HighlightedDocumentTab : DocumentTab {
         /// <summary>

@@ -182,7 +182,7 @@ namespace TextEditing
         {
             int AbsDb;
             int AbsDe;
-            PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.OBOIPPFPHNGJANOBGDIFOIMHHIPLLNIMGGGP(HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF, DeklarationsPosition.Item1, out AbsDb, out AbsDe, true);
+            SearchAndReplace.BinarySearchCompare.OBOIPPFPHNGJANOBGDIFOIMHHIPLLNIMGGGP(HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF, DeklarationsPosition.Item1, out AbsDb, out AbsDe, true);
             if (AbsDb != -1)
             {
                 int index1 = AbsDb;
@@ -194,7 +194,7 @@ namespace TextEditing
                         GmsManager.DeklarationsSystemNameUndDeklarationenStruct declarationenStruct = HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF[index2];
                         int AbsVb;
                         int AbsVe;
-                        PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.IDFNDBCLOMLJJBBHFOJKNAMBBNILAKALJFBN(declarationenStruct, DeklarationsPosition.Item1, out AbsVb, out AbsVe, true);
+                        SearchAndReplace.BinarySearchCompare.IDFNDBCLOMLJJBBHFOJKNAMBBNILAKALJFBN(declarationenStruct, DeklarationsPosition.Item1, out AbsVb, out AbsVe, true);
                         if (AbsVb >= 0)
                         {
                             int index3 = AbsVb;
@@ -309,7 +309,7 @@ namespace TextEditing
             // This looks up the range of entries in the previous block's declaration list that
             // relates to the new block's start line; -1 means there is no such entry and nothing
             // is trimmed.
-            PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.IDFNDBCLOMLJJBBHFOJKNAMBBNILAKALJFBN(previous, DeklarationsSystemNameUndDeklarationen.ZeileSystemNameAbs, out firstIndex, out lastIndex, true);
+            SearchAndReplace.BinarySearchCompare.IDFNDBCLOMLJJBBHFOJKNAMBBNILAKALJFBN(previous, DeklarationsSystemNameUndDeklarationen.ZeileSystemNameAbs, out firstIndex, out lastIndex, true);
             if (firstIndex == -1)
                 return (HighlightedDocumentTab.BlockTrimResult)0;
 

@@ -134,8 +134,8 @@ namespace TextEditing {
             } else {
                 int begin;
                 int end;
-                PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.OBOIPPFPHNGJANOBGDIFOIMHHIPLLNIMGGGP(HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF, startRow, out begin, out _, true);
-                PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.OBOIPPFPHNGJANOBGDIFOIMHHIPLLNIMGGGP(HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF, LoopDefEndRowSave, out _, out end, true);
+                SearchAndReplace.BinarySearchCompare.OBOIPPFPHNGJANOBGDIFOIMHHIPLLNIMGGGP(HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF, startRow, out begin, out _, true);
+                SearchAndReplace.BinarySearchCompare.OBOIPPFPHNGJANOBGDIFOIMHHIPLLNIMGGGP(HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF, LoopDefEndRowSave, out _, out end, true);
                 // When no entry matches a row, the range widens to the list start or end.
                 // Everything from there is removed and searched again.
                 if (begin == -1) {

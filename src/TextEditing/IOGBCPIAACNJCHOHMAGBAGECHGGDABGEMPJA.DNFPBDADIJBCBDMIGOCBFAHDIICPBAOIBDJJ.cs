@@ -3,8 +3,8 @@ using System.Linq;
 using System.Collections.Generic;
 using GmsManager;
 using WorkspaceCore;
-using PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH;
-using static PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare;
+using SearchAndReplace;
+using static SearchAndReplace.BinarySearchCompare;
 #pragma warning disable CS0108,CS1591,CS8019
 
 namespace TextEditing

@@ -99,7 +99,7 @@ namespace TextEditing
                 // The current line number is searched over the whole lineNumbers range. A result
                 // outside the array, or a line number that does not match, means the line is not
                 // among those given, and the edit is cancelled.
-                int lineIndex = PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.MLCCGLDDKGBCLCNOHCBFCKLKCDLLFOHHPLIC(lineNumbers, lineNumber, 0, lineNumbers.Length - 1);
+                int lineIndex = SearchAndReplace.BinarySearchCompare.MLCCGLDDKGBCLCNOHCBFCKLKCDLLFOHHPLIC(lineNumbers, lineNumber, 0, lineNumbers.Length - 1);
                 if (lineIndex < 0 || lineIndex >= lineNumbers.Length || lineNumbers[lineIndex] != lineNumber)
                     return ErrorType.CancelError;
 

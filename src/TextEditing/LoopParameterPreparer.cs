@@ -197,7 +197,7 @@ namespace TextEditing {
             GmsManager.ResultTrueFalseError returnvalue;
             GmsManager.LoopInformationenStruct loop;
 
-            PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.CFOBBHPBJEHGBPGNLPBDCNBOEDOJBNMAMOLA(_loopInformationen, _definingRow, out lastIndex, out foundRow, true);
+            SearchAndReplace.BinarySearchCompare.CFOBBHPBJEHGBPGNLPBDCNBOEDOJBNMAMOLA(_loopInformationen, _definingRow, out lastIndex, out foundRow, true);
             // A lastIndex of -1 means no entry was found for _definingRow, so the list is left as
             // it is.
             if (lastIndex == -1)

@@ -29,7 +29,7 @@ namespace WorkspaceCore
 				}
 				int firstIndex;
 				int lastIndex;
-				PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.IOGLHNGHNGHGBMIIJJHEEKAKBFFBJBGILEAI(foldings, currentLine, out firstIndex, out lastIndex, false, true);
+				SearchAndReplace.BinarySearchCompare.IOGLHNGHNGHGBMIIJJHEEKAKBFFBJBGILEAI(foldings, currentLine, out firstIndex, out lastIndex, false, true);
 				if (lastIndex <= -1)
 				{
 					return;
@@ -72,7 +72,7 @@ namespace WorkspaceCore
 				}
 				int firstIndex;
 				int lastIndex;
-				PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.IOGLHNGHNGHGBMIIJJHEEKAKBFFBJBGILEAI(foldings, currentLine, out firstIndex, out lastIndex, false, true);
+				SearchAndReplace.BinarySearchCompare.IOGLHNGHNGHGBMIIJJHEEKAKBFFBJBGILEAI(foldings, currentLine, out firstIndex, out lastIndex, false, true);
 				if (lastIndex <= -1)
 				{
 					return;
@@ -156,7 +156,7 @@ namespace WorkspaceCore
 				}
 				int firstIndex;
 				int lastIndex;
-				PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.IOGLHNGHNGHGBMIIJJHEEKAKBFFBJBGILEAI(foldings, currentLine, out firstIndex, out lastIndex, false, true);
+				SearchAndReplace.BinarySearchCompare.IOGLHNGHNGHGBMIIJJHEEKAKBFFBJBGILEAI(foldings, currentLine, out firstIndex, out lastIndex, false, true);
 				if (lastIndex > -1)
 				{
 					GaldalorManager.CodeFoldingPositionStruct folding = foldings[lastIndex];
@@ -202,7 +202,7 @@ namespace WorkspaceCore
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.SearchBar NNIBHDJEGOLPBHONJBODNNCDBGHCGEGNPGMG()
+		internal SearchAndReplace.SearchBar NNIBHDJEGOLPBHONJBODNNCDBGHCGEGNPGMG()
 		{
 			return this.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB;
 		}

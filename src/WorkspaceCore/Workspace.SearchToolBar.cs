@@ -9,7 +9,7 @@ namespace WorkspaceCore
 		internal Color CHJBKMPIFLGBCCBMMPFAAHEFPNMLHIIMLIPH;
 
 		/// <summary>The search bar of the GMS side, built by the main form into its symbol bar.</summary>
-		internal PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.SearchBar GetSearchBar()
+		internal SearchAndReplace.SearchBar GetSearchBar()
 		{
 			return DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB;
 		}

@@ -6,7 +6,7 @@ using System.Threading;
 using Eto.Forms;
 using Eto.StandIn;
 using Xunit;
-using Escaper = PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.CharEscaper;
+using Escaper = SearchAndReplace.CharEscaper;
 
 namespace GmsManager.Tests
 {

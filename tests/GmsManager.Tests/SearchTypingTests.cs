@@ -57,7 +57,7 @@ namespace GmsManager.Tests
         static void Height(BottomBarPages.SearchResultsNLinesPanel panel, int height) => Ui(() => { panel.Size = panel.contentPanel.Size = new Eto.Drawing.Size(800, height); panel.MCGDDEEKLEBBLMHHEONHPEBEJPGNAIOLNEOB(panel, EventArgs.Empty); });
 
         /// <summary> A search text typed into the bar's box, then a wait for its hits. </summary>
-        static void TypeSearchText(PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.SearchBar bar, BottomBarPages.SearchResultsNLinesPanel panel, string text, int hits)
+        static void TypeSearchText(SearchAndReplace.SearchBar bar, BottomBarPages.SearchResultsNLinesPanel panel, string text, int hits)
         {
             Ui(() => bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Text = text);
             for (int i = 0; i < 50 && Ui(() => bar.GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.IsBusy || panel.FJNNDCCGDGCIJPBIMCCNPBMDKBKKFFHKIPJL?.Count != hits); i++) Thread.Sleep(100);

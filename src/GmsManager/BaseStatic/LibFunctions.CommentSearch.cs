@@ -24,7 +24,7 @@ namespace GmsManager.BaseStatic
         /// </summary>
         internal static int FindCommentIndex(List<CommentPositionenStruct> CommentPositionenListe, CommentsStruct comments, string zeile, int zeilenNr, int start, int low, int high, bool returnHigh)
         {
-            int index = PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.FindCommentIndex(CommentPositionenListe, zeilenNr, low, high, returnHigh);
+            int index = SearchAndReplace.BinarySearchCompare.FindCommentIndex(CommentPositionenListe, zeilenNr, low, high, returnHigh);
             while (index >= 0 && index < CommentPositionenListe.Count && CommentPositionenListe[index].ZeilenNrEnde == zeilenNr
                 && CommentPositionenListe[index].PositionInZeileEnde + GetCommentStartLength(CommentPositionenListe[index], comments, zeile, zeilenNr) - 1 <= start)
                 index++;

@@ -220,7 +220,7 @@ namespace GmsManager.BaseStatic
             }
             if (startIndex > endIndex || startIndex == -1)
                 return true;
-            int index = PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.FindCommentIndex(CommentPositionenListe, zeilenNr, startIndex, endIndex, false);
+            int index = SearchAndReplace.BinarySearchCompare.FindCommentIndex(CommentPositionenListe, zeilenNr, startIndex, endIndex, false);
             commentInZeile = index < CommentPositionenListe.Count && CommentPositionenListe[index].ZeilenNrStart <= zeilenNr;
             if (index >= CommentPositionenListe.Count)
                 return true;

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
 
-namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
+namespace SearchAndReplace
 {
     /// <summary>
     /// Binary searches over sorted lists and arrays used by the editor. Each Find method recurses

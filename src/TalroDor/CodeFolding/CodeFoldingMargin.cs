@@ -130,7 +130,7 @@ namespace TextEditing
 
             int GefundenIndex;
 
-            PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.IOGLHNGHNGHGBMIIJJHEEKAKBFFBJBGILEAI(CodeFoldingPositionenListe_, SelectedZeilenNr, out CodeFoldItemMin, out GefundenIndex, false, false);
+            SearchAndReplace.BinarySearchCompare.IOGLHNGHNGHGBMIIJJHEEKAKBFFBJBGILEAI(CodeFoldingPositionenListe_, SelectedZeilenNr, out CodeFoldItemMin, out GefundenIndex, false, false);
 
             if (GefundenIndex > -1)
             {
@@ -457,7 +457,7 @@ namespace TextEditing
             // EndIndex comes from a search on the last visible line, so folds starting below the
             // view are never drawn. It is clamped to the last index in case the search returns
             // Count.
-            var EndIndex = PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.AICJACBALDPHPHEDLDNGFOJHGEOAMKGAJDLM(CodeFoldingPositionenListe, VisibleLines[VisibleLines.Length - 1], 0, CodeFoldingPositionenListe.Count - 1, false);
+            var EndIndex = SearchAndReplace.BinarySearchCompare.AICJACBALDPHPHEDLDNGFOJHGEOAMKGAJDLM(CodeFoldingPositionenListe, VisibleLines[VisibleLines.Length - 1], 0, CodeFoldingPositionenListe.Count - 1, false);
 
 
 
@@ -473,12 +473,12 @@ namespace TextEditing
             if (Editor().GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD.Count > 0)
             {
 
-                StartIndex = PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.AICJACBALDPHPHEDLDNGFOJHGEOAMKGAJDLM(CodeFoldingPositionenListe, VisibleLines[0], 0, CodeFoldingPositionenListe.Count - 1, true);
+                StartIndex = SearchAndReplace.BinarySearchCompare.AICJACBALDPHPHEDLDNGFOJHGEOAMKGAJDLM(CodeFoldingPositionenListe, VisibleLines[0], 0, CodeFoldingPositionenListe.Count - 1, true);
 
             }
             else if (Path.GetExtension(Document().LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC).ToLower() == ".lst")
             {
-                StartIndex = PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.BinarySearchCompare.AICJACBALDPHPHEDLDNGFOJHGEOAMKGAJDLM(CodeFoldingPositionenListe, VisibleLines[0], 0, CodeFoldingPositionenListe.Count - 1, true);
+                StartIndex = SearchAndReplace.BinarySearchCompare.AICJACBALDPHPHEDLDNGFOJHGEOAMKGAJDLM(CodeFoldingPositionenListe, VisibleLines[0], 0, CodeFoldingPositionenListe.Count - 1, true);
 
                 StartIndex = WorkspaceCore.TextPassBase.JDHFLADFBFHBBBOAJBBDNGNLHINJOMBDKCEA(CodeFoldingPositionenListe, StartIndex, SelectedLine);
 

@@ -5,7 +5,7 @@ using Eto.Drawing;
 using System.IO;
 using GmsManager;
 
-namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH {
+namespace SearchAndReplace {
 	internal partial class SearchBar : GmsManager.Base {
 
 		internal void ONPLKNJMIOMDEMDELNIFHHCOPFMFDMBOBBCN(SymbolViews.SymbolViewData item) {

@@ -5,7 +5,7 @@ using System.Text.RegularExpressions;
 using AppShell;
 using GmsManager;
 
-namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
+namespace SearchAndReplace
 {
     internal partial class SearchBar : GmsManager.Base
     {

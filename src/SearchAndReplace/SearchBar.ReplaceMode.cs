@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Security.Cryptography;
 using System.Management;
 
-namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
+namespace SearchAndReplace
 {
     internal partial class SearchBar : GmsManager.Base
     {

@@ -10,7 +10,7 @@ using Eto;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
 
-namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
+namespace SearchAndReplace
 {
     internal partial class SearchBar : GmsManager.Base
     {

@@ -4,7 +4,7 @@ using Eto.Forms;
 using AppShell;
 using GmsManager;
 
-namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
+namespace SearchAndReplace
 {
     // The search bar built by NCGLHKOPHKEDLHLNPJEJHMMFOHCDAOFIBGJO: its other buttons, layouts
     // and handlers.

@@ -8,7 +8,7 @@ using Eto.Forms;
 using GmsManager;
 using GmsManager.Properties;
 
-namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
+namespace SearchAndReplace
 {
     internal partial class SearchBar : GmsManager.Base
     {

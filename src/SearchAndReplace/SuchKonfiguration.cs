@@ -1,6 +1,6 @@
 using GmsManager;
 
-namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
+namespace SearchAndReplace
 {
     /// <summary>
     /// One search as the engine runs it: the settings it was started with.

@@ -1,4 +1,4 @@
-using PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH;
+using SearchAndReplace;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -15,7 +15,7 @@ using PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF;
 using VALDAREN;
 using GmsManager;
 
-namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
+namespace SearchAndReplace
 {
     // Code to Background-Worker
     // Code nachdem der Background-Worker im eigenenen Task laeuft, kann hier alles abgearbeitet werden (es entfaellt die Invoke-Kontruktionen).

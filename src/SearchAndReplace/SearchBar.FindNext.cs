@@ -8,7 +8,7 @@ using GmsManager;
 using Timer = System.Timers.Timer;
 using System.Runtime.CompilerServices;
 
-namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
+namespace SearchAndReplace
 {
     internal partial class SearchBar : GaldalorManager.Base
     {

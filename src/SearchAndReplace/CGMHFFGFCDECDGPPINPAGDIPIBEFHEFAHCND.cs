@@ -11,7 +11,7 @@ namespace WorkspaceCore
     }
 }
 
-namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
+namespace SearchAndReplace
 {
     /// <summary> Number of whole-word matches of a term. </summary>
     internal static class WholeWordCounter

@@ -6,7 +6,7 @@ using System.ComponentModel;
 using System.Collections.Concurrent;
 using System.Threading.Tasks;
 
-namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
+namespace SearchAndReplace
 {
     partial class SearchBar : GmsManager.Base
     {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using GmsManager;
 
-namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
+namespace SearchAndReplace
 {
 
     internal partial class SearchBar : Base

@@ -1,4 +1,4 @@
-namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
+namespace SearchAndReplace
 {
     internal partial class SearchBar : GmsManager.Base
     {

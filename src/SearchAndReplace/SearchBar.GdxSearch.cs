@@ -1,6 +1,6 @@
 using System.Linq;
 
-namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH {
+namespace SearchAndReplace {
     /// <summary>
     /// Klasse zum Suchen
     /// </summary>
