@@ -234,10 +234,10 @@ namespace BottomBarPages {
 				{
 					// An error number past the message table gives null. A null message gives an
 					// empty string.
-					if ( LstFileFehlerStartEndeZeileNummerEintrag.BratezaFehlerNummer >= PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.ErrorMessageTable.ONFKBIKDHPGELMIPAIFLMEPMMNJCEJPHDNLB().Length )
+					if ( LstFileFehlerStartEndeZeileNummerEintrag.BratezaFehlerNummer >= LanguageData.ErrorMessageTable.ONFKBIKDHPGELMIPAIFLMEPMMNJCEJPHDNLB().Length )
 						return null;
 
-					FehlerMeldung = PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.ErrorMessageTable.ONFKBIKDHPGELMIPAIFLMEPMMNJCEJPHDNLB()[LstFileFehlerStartEndeZeileNummerEintrag.BratezaFehlerNummer];
+					FehlerMeldung = LanguageData.ErrorMessageTable.ONFKBIKDHPGELMIPAIFLMEPMMNJCEJPHDNLB()[LstFileFehlerStartEndeZeileNummerEintrag.BratezaFehlerNummer];
 
 					if ( FehlerMeldung == null )
 						return "";
@@ -535,7 +535,7 @@ namespace BottomBarPages {
 					for ( i = 0; i < LstFileFehlerStartEndeZeileNummerListe.Count; i++ )
 					{
 						// A number past the message table has no text, as in the cell.
-						hlArray[i] = LstFileFehlerStartEndeZeileNummerListe[i].BratezaFehlerNummer < PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.ErrorMessageTable.ONFKBIKDHPGELMIPAIFLMEPMMNJCEJPHDNLB().Length ? PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.ErrorMessageTable.ONFKBIKDHPGELMIPAIFLMEPMMNJCEJPHDNLB()[LstFileFehlerStartEndeZeileNummerListe[i].BratezaFehlerNummer] : null;
+						hlArray[i] = LstFileFehlerStartEndeZeileNummerListe[i].BratezaFehlerNummer < LanguageData.ErrorMessageTable.ONFKBIKDHPGELMIPAIFLMEPMMNJCEJPHDNLB().Length ? LanguageData.ErrorMessageTable.ONFKBIKDHPGELMIPAIFLMEPMMNJCEJPHDNLB()[LstFileFehlerStartEndeZeileNummerListe[i].BratezaFehlerNummer] : null;
 						Hilfsarray[i] = i;
 					}
 

@@ -102,10 +102,10 @@ namespace CodeCompletion
                 // Both extra groups are added after the symbols, with the same filter that the
                 // symbols used.
                 GINIFLHDOCFPBOIILEPNFCMAGFOBOFGDJOIK(
-                    PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.BGLLIFJPNICADEPCHLFMNDLGEGBEENMCLPLF,
+                    LanguageData.GmsLanguageTables.BGLLIFJPNICADEPCHLFMNDLGEGBEENMCLPLF,
                     "");
                 GINIFLHDOCFPBOIILEPNFCMAGFOBOFGDJOIK(
-                    PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.PNGDEEMKGJADKBJKMKBKGIGOBJBIGPOJBGLG,
+                    LanguageData.GmsLanguageTables.PNGDEEMKGJADKBJKMKBKGIGOBJBIGPOJBGLG,
                     "");
                 return 1;
             }
@@ -118,10 +118,10 @@ namespace CodeCompletion
                     typedText,
                     GmsManager.BratezaSymboleZuBeruecksichtigen.allButSetsOnlyWithSubsets);
                 GINIFLHDOCFPBOIILEPNFCMAGFOBOFGDJOIK(
-                    PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.BGLLIFJPNICADEPCHLFMNDLGEGBEENMCLPLF,
+                    LanguageData.GmsLanguageTables.BGLLIFJPNICADEPCHLFMNDLGEGBEENMCLPLF,
                     typedText);
                 GINIFLHDOCFPBOIILEPNFCMAGFOBOFGDJOIK(
-                    PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.PNGDEEMKGJADKBJKMKBKGIGOBJBIGPOJBGLG,
+                    LanguageData.GmsLanguageTables.PNGDEEMKGJADKBJKMKBKGIGOBJBIGPOJBGLG,
                     typedText);
                 return 1;
             }
@@ -146,14 +146,14 @@ namespace CodeCompletion
                 if (!requireUsing || lastUpper == "USING")
                 {
                     for (int i = 0; i <
-                        PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.FEOJGHGHILJMHPGLHFELMOLOKLDLMBLOOHFK.Length; i++)
+                        LanguageData.GmsLanguageTables.FEOJGHGHILJMHPGLHFELMOLOKLDLMBLOOHFK.Length; i++)
                     {
-                        OGFJGDMIBOPKKEGKMJPOAFDDNOIKIEBDFFIN.Add(PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.FEOJGHGHILJMHPGLHFELMOLOKLDLMBLOOHFK[i]);
+                        OGFJGDMIBOPKKEGKMJPOAFDDNOIKIEBDFFIN.Add(LanguageData.GmsLanguageTables.FEOJGHGHILJMHPGLHFELMOLOKLDLMBLOOHFK[i]);
                     }
                 }
                 else if (!requireUsing || previousUpper == "USING")
                 {
-                    FAICDNJEJDPJEGDGMLEDEPHHNLDIBDGDDCBO(PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.FEOJGHGHILJMHPGLHFELMOLOKLDLMBLOOHFK, lastUpper);
+                    FAICDNJEJDPJEGDGMLEDEPHHNLDIBDGDDCBO(LanguageData.GmsLanguageTables.FEOJGHGHILJMHPGLHFELMOLOKLDLMBLOOHFK, lastUpper);
                 }
             }
             else if (!requireUsing)
@@ -162,14 +162,14 @@ namespace CodeCompletion
                 // token lists all of it.
                 if (StringsBeforeSelection.Count == 2)
                 {
-                    FAICDNJEJDPJEGDGMLEDEPHHNLDIBDGDDCBO(PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.FEOJGHGHILJMHPGLHFELMOLOKLDLMBLOOHFK, lastUpper);
+                    FAICDNJEJDPJEGDGMLEDEPHHNLDIBDGDDCBO(LanguageData.GmsLanguageTables.FEOJGHGHILJMHPGLHFELMOLOKLDLMBLOOHFK, lastUpper);
                 }
                 else
                 {
                     for (int i = 0; i <
-                        PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.FEOJGHGHILJMHPGLHFELMOLOKLDLMBLOOHFK.Length; i++)
+                        LanguageData.GmsLanguageTables.FEOJGHGHILJMHPGLHFELMOLOKLDLMBLOOHFK.Length; i++)
                     {
-                        OGFJGDMIBOPKKEGKMJPOAFDDNOIKIEBDFFIN.Add(PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.FEOJGHGHILJMHPGLHFELMOLOKLDLMBLOOHFK[i]);
+                        OGFJGDMIBOPKKEGKMJPOAFDDNOIKIEBDFFIN.Add(LanguageData.GmsLanguageTables.FEOJGHGHILJMHPGLHFELMOLOKLDLMBLOOHFK[i]);
                     }
                 }
             }
@@ -184,13 +184,13 @@ namespace CodeCompletion
             if (StringsBeforeSelection.Count == 1)
             {
                 JNGHBAEJAAHOJCFPCOILPFDKGFKIKOKNHPFB(
-                    PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.BECHEPFBBCIIJOPAIINBEGPOFEHHMPHLLMBF,
+                    LanguageData.GmsLanguageTables.BECHEPFBBCIIJOPAIINBEGPOFEHHMPHLLMBF,
                     StringsBeforeSelection[0]);
             }
-            else if (StringsBeforeSelection.Count == 2 && PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.BBELHPDMEBELBFDGDGPKJBIENDKPOGOBBAEI.Contains(StringsBeforeSelection[0]))
+            else if (StringsBeforeSelection.Count == 2 && LanguageData.GmsLanguageTables.BBELHPDMEBELBFDGDGPKJBIENDKPOGOBBAEI.Contains(StringsBeforeSelection[0]))
             {
                 JNGHBAEJAAHOJCFPCOILPFDKGFKIKOKNHPFB(
-                    PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.MBPIOFFCONAOCIKOPDNDHGIFMEDAJMFONKHM,
+                    LanguageData.GmsLanguageTables.MBPIOFFCONAOCIKOPDNDHGIFMEDAJMFONKHM,
                     StringsBeforeSelection[1]);
             }
         }

@@ -234,8 +234,8 @@ namespace CodeCompletion
                             // Symbols that are not sets also get two fixed keyword groups.
                             if (BratezaSymbol.Item2.SymbolTyp != GmsManager.SymbolTypen.BRATEZASet)
                             {
-                                this.GINIFLHDOCFPBOIILEPNFCMAGFOBOFGDJOIK(PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.FHLOGOPMGPECMFMDPDIHLGLPLEMLPAKLMIBI, Wort);
-                                this.GINIFLHDOCFPBOIILEPNFCMAGFOBOFGDJOIK(PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.PNGDEEMKGJADKBJKMKBKGIGOBJBIGPOJBGLG, Wort);
+                                this.GINIFLHDOCFPBOIILEPNFCMAGFOBOFGDJOIK(LanguageData.GmsLanguageTables.FHLOGOPMGPECMFMDPDIHLGLPLEMLPAKLMIBI, Wort);
+                                this.GINIFLHDOCFPBOIILEPNFCMAGFOBOFGDJOIK(LanguageData.GmsLanguageTables.PNGDEEMKGJADKBJKMKBKGIGOBJBIGPOJBGLG, Wort);
                             }
                         }
                     }
@@ -342,7 +342,7 @@ namespace CodeCompletion
                     {
                         case "$":
                             this.KGGIENHIKHELOKDNHEEDLHKBHGHOBJMNNLOH(WortVorschlaege, Wort);
-                            this.GINIFLHDOCFPBOIILEPNFCMAGFOBOFGDJOIK(PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.HFKNIACEDGKBIBINAOGAPHDBKEOCGCMJDHBO, Wort);
+                            this.GINIFLHDOCFPBOIILEPNFCMAGFOBOFGDJOIK(LanguageData.GmsLanguageTables.HFKNIACEDGKBIBINAOGAPHDBKEOCGCMJDHBO, Wort);
                             this.FHHHHHEKIAHEBGONJNJOMJMJBPCMACBACFAB = GmsManager.WortvorschlagsListeIndexMarkierenTyp.NichtMarkieren;
                             break;
                         //Rechenoperation, Parameterzuweisung oder Wortzeichen BRATEZA
@@ -433,21 +433,21 @@ namespace CodeCompletion
                                     break;
                                 }
                                 this.LJKAFFPMDBOKPIBOLKJAIGKFIKIJMLKFMPHF(WortVorschlaege, Wort, GmsManager.BratezaSymboleZuBeruecksichtigen.allButSetsOnlyWithSubsets);
-                                this.GINIFLHDOCFPBOIILEPNFCMAGFOBOFGDJOIK(PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.BGLLIFJPNICADEPCHLFMNDLGEGBEENMCLPLF, Wort);
-                                this.GINIFLHDOCFPBOIILEPNFCMAGFOBOFGDJOIK(PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.PNGDEEMKGJADKBJKMKBKGIGOBJBIGPOJBGLG, Wort);
+                                this.GINIFLHDOCFPBOIILEPNFCMAGFOBOFGDJOIK(LanguageData.GmsLanguageTables.BGLLIFJPNICADEPCHLFMNDLGEGBEENMCLPLF, Wort);
+                                this.GINIFLHDOCFPBOIILEPNFCMAGFOBOFGDJOIK(LanguageData.GmsLanguageTables.PNGDEEMKGJADKBJKMKBKGIGOBJBIGPOJBGLG, Wort);
                                 break;
                             }
                             WortVorschlaege = this.NCMLJEPIKMNLADMNODEKMMLMALBJFOLFNPNO(WortVorschlaege);
                             this.LJKAFFPMDBOKPIBOLKJAIGKFIKIJMLKFMPHF(WortVorschlaege, Wort, GmsManager.BratezaSymboleZuBeruecksichtigen.OnlySets);
                             break;
                         default:
-                            if (PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.HFKNIACEDGKBIBINAOGAPHDBKEOCGCMJDHBO.Contains(Ausloeser))
+                            if (LanguageData.GmsLanguageTables.HFKNIACEDGKBIBINAOGAPHDBKEOCGCMJDHBO.Contains(Ausloeser))
                             {
                                 this.KGGIENHIKHELOKDNHEEDLHKBHGHOBJMNNLOH(WortVorschlaege, Wort);
                             }
                             //Sonderfall Liste zeigt weitere Werte von BratezaSymbolen an
                             //vollständigen Text der Set Aufrufe finden
-                            if (PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.EGADGGCECHJKLDCDOPCPELOANAEIIPDILIDJ.Contains(Ausloeser))
+                            if (LanguageData.GmsLanguageTables.EGADGGCECHJKLDCDOPCPELOANAEIIPDILIDJ.Contains(Ausloeser))
                             {
                                 // The trigger is searched for in the upper-cased context, so the
                                 // match ignores case. The full context is analysed only when it is
@@ -495,7 +495,7 @@ namespace CodeCompletion
                                 }
                             }
                             //rekursive Vorschläge
-                            else if (PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.PNGDEEMKGJADKBJKMKBKGIGOBJBIGPOJBGLG.Contains(Ausloeser))
+                            else if (LanguageData.GmsLanguageTables.PNGDEEMKGJADKBJKMKBKGIGOBJBIGPOJBGLG.Contains(Ausloeser))
                             {
                                 string BratezaSymbolAufgetretend = Ausloeser.ToUpper();
                                 //alle Domains sollen rekursiv anzeigeund dannach wechseln in case

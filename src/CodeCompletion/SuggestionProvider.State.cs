@@ -16,8 +16,8 @@ namespace CodeCompletion
 
         // Symbol data of the compiled base file: GDFIBCLE… for the names and elements, ILMODNEF…
         // for the declaration parts.
-        private PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GdxSymbolData GDFIBCLEOIMFECOFHOJFIPIKCLKENMHNLIOM;
-        private PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GdxSymbolData ILMODNEFAPBEMJMKLBFCIIFHMIHFFHDOCPDF;
+        private LanguageData.GdxSymbolData GDFIBCLEOIMFECOFHOJFIPIKCLKENMHNLIOM;
+        private LanguageData.GdxSymbolData ILMODNEFAPBEMJMKLBFCIIFHMIHFFHDOCPDF;
 
         // The three result sets: matching words, locals and keywords; then their copies after the
         // last filtering, and the set names of the enclosing loops.

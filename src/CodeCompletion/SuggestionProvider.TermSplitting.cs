@@ -85,7 +85,7 @@ namespace CodeCompletion
                     // pass then continues without processing, so the bracket attaches to whatever
                     // stood before the dot.
                     if (isEnthaeltnurVektorMethodenBloecke && zw[0].Length == 1 && GmsManager.Base.KlammerAufHash.Contains(zw[0][0]) &&
-                       (PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.BJPNEKLCHAPPOJCEJLFJNOJCFILBLNNADFFK.Contains(zw1) || PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.GNJLGNAMKAKPBBKOLKJMKBFBHFGPNFDHNOCD.Contains(zw1))
+                       (LanguageData.GmsLanguageTables.BJPNEKLCHAPPOJCEJLFJNOJCFILBLNNADFFK.Contains(zw1) || LanguageData.GmsLanguageTables.GNJLGNAMKAKPBBKOLKJMKBFBHFGPNFDHNOCD.Contains(zw1))
                        && s.Length > zw1.Length && s.Substring(0, s.Length - zw1.Length).Trim().EndsWith("."))
                     {
                         s = s.Substring(0, s.Length - zw1.Length - 1);
@@ -189,7 +189,7 @@ namespace CodeCompletion
             if (teiler != "")
                 zz.Insert(0, teiler);
 
-            if (isEnthaeltnurVektorMethodenBloecke || PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.GNMKDDJKPGMCPJJMMEKAJDHDOFDKAENFJFBB.Contains(teiler))
+            if (isEnthaeltnurVektorMethodenBloecke || LanguageData.GmsLanguageTables.GNMKDDJKPGMCPJJMMEKAJDHDOFDKAENFJFBB.Contains(teiler))
                 methodeFEST = true;
 
             // An opening bracket directly after another opening bracket keeps splitting going,

@@ -21,9 +21,9 @@ namespace CodeCompletion
         {
             LJKAFFPMDBOKPIBOLKJAIGKFIKIJMLKFMPHF(SetOptionenFestgelegt, Suchwort, BratezaSymboleZuBeruecksichtigen.allButSetsOnlyWithSubsets);
 
-            GINIFLHDOCFPBOIILEPNFCMAGFOBOFGDJOIK(PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.FHLOGOPMGPECMFMDPDIHLGLPLEMLPAKLMIBI, Suchwort);
-            GINIFLHDOCFPBOIILEPNFCMAGFOBOFGDJOIK(PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.PNGDEEMKGJADKBJKMKBKGIGOBJBIGPOJBGLG, Suchwort);
-            GINIFLHDOCFPBOIILEPNFCMAGFOBOFGDJOIK(PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.MKLAOJDCMOPKPLCAPIACDMLMPLIMMEMBGHLH, Suchwort);
+            GINIFLHDOCFPBOIILEPNFCMAGFOBOFGDJOIK(LanguageData.GmsLanguageTables.FHLOGOPMGPECMFMDPDIHLGLPLEMLPAKLMIBI, Suchwort);
+            GINIFLHDOCFPBOIILEPNFCMAGFOBOFGDJOIK(LanguageData.GmsLanguageTables.PNGDEEMKGJADKBJKMKBKGIGOBJBIGPOJBGLG, Suchwort);
+            GINIFLHDOCFPBOIILEPNFCMAGFOBOFGDJOIK(LanguageData.GmsLanguageTables.MKLAOJDCMOPKPLCAPIACDMLMPLIMMEMBGHLH, Suchwort);
 
             // Set after filling, so highlighting waits for the first typed character.
             FHHHHHEKIAHEBGONJNJOMJMJBPCMACBACFAB = WortvorschlagsListeIndexMarkierenTyp.NachDemErstenZeichen;
@@ -34,9 +34,9 @@ namespace CodeCompletion
         {
             LJKAFFPMDBOKPIBOLKJAIGKFIKIJMLKFMPHF(SetOptionenFestgelegt, Suchwort, BratezaSymboleZuBeruecksichtigen.allButSetsOnlyWithSubsets);
 
-            GINIFLHDOCFPBOIILEPNFCMAGFOBOFGDJOIK(PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.FHLOGOPMGPECMFMDPDIHLGLPLEMLPAKLMIBI, Suchwort);
-            GINIFLHDOCFPBOIILEPNFCMAGFOBOFGDJOIK(PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.BGLLIFJPNICADEPCHLFMNDLGEGBEENMCLPLF, Suchwort);
-            GINIFLHDOCFPBOIILEPNFCMAGFOBOFGDJOIK(PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.PNGDEEMKGJADKBJKMKBKGIGOBJBIGPOJBGLG, Suchwort);
+            GINIFLHDOCFPBOIILEPNFCMAGFOBOFGDJOIK(LanguageData.GmsLanguageTables.FHLOGOPMGPECMFMDPDIHLGLPLEMLPAKLMIBI, Suchwort);
+            GINIFLHDOCFPBOIILEPNFCMAGFOBOFGDJOIK(LanguageData.GmsLanguageTables.BGLLIFJPNICADEPCHLFMNDLGEGBEENMCLPLF, Suchwort);
+            GINIFLHDOCFPBOIILEPNFCMAGFOBOFGDJOIK(LanguageData.GmsLanguageTables.PNGDEEMKGJADKBJKMKBKGIGOBJBIGPOJBGLG, Suchwort);
 
             FHHHHHEKIAHEBGONJNJOMJMJBPCMACBACFAB = WortvorschlagsListeIndexMarkierenTyp.NachDemErstenZeichen;
         }
@@ -169,14 +169,14 @@ namespace CodeCompletion
 
                         if (SymbolLinks.SymbolTyp == SymbolTypen.BRATEZAEquation)
                         {
-                            if (PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.GNJLGNAMKAKPBBKOLKJMKBFBHFGPNFDHNOCD.Contains(Rechts))
+                            if (LanguageData.GmsLanguageTables.GNJLGNAMKAKPBBKOLKJMKBFBHFGPNFDHNOCD.Contains(Rechts))
                             {
                                 return ZahlOderSetOderPar.Parameter;
                             }
                         }
                         else if (SymbolLinks.SymbolTyp == SymbolTypen.BRATEZAVariable)
                         {
-                            if (PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.BJPNEKLCHAPPOJCEJLFJNOJCFILBLNNADFFK.Contains(Rechts))
+                            if (LanguageData.GmsLanguageTables.BJPNEKLCHAPPOJCEJLFJNOJCFILBLNNADFFK.Contains(Rechts))
                             {
                                 return ZahlOderSetOderPar.Parameter;
                             }
@@ -223,7 +223,7 @@ namespace CodeCompletion
                 return ZahlOderSetOderPar.Parameter;
             }
 
-            if (PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.FHLOGOPMGPECMFMDPDIHLGLPLEMLPAKLMIBI.Contains(SymbolName))
+            if (LanguageData.GmsLanguageTables.FHLOGOPMGPECMFMDPDIHLGLPLEMLPAKLMIBI.Contains(SymbolName))
             {
                 return ZahlOderSetOderPar.Zahl;
             }
@@ -342,15 +342,15 @@ namespace CodeCompletion
                         FHHHHHEKIAHEBGONJNJOMJMJBPCMACBACFAB = WortvorschlagsListeIndexMarkierenTyp.NachDemErstenZeichen;
                     }
 
-                    GINIFLHDOCFPBOIILEPNFCMAGFOBOFGDJOIK(PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.PNGDEEMKGJADKBJKMKBKGIGOBJBIGPOJBGLG, Wortanfang);
-                    GINIFLHDOCFPBOIILEPNFCMAGFOBOFGDJOIK(PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.FHLOGOPMGPECMFMDPDIHLGLPLEMLPAKLMIBI, Wortanfang);
+                    GINIFLHDOCFPBOIILEPNFCMAGFOBOFGDJOIK(LanguageData.GmsLanguageTables.PNGDEEMKGJADKBJKMKBKGIGOBJBIGPOJBGLG, Wortanfang);
+                    GINIFLHDOCFPBOIILEPNFCMAGFOBOFGDJOIK(LanguageData.GmsLanguageTables.FHLOGOPMGPECMFMDPDIHLGLPLEMLPAKLMIBI, Wortanfang);
                     break;
                 case ZahlOderSetOderPar.Set:
                     // After a set position, only sets are offered, and the first entry is
                     // highlighted at once.
                     LJKAFFPMDBOKPIBOLKJAIGKFIKIJMLKFMPHF(SetOptionenFestgelegt, Wortanfang, BratezaSymboleZuBeruecksichtigen.onlySetsOnlyWithSubsets);
                     FHHHHHEKIAHEBGONJNJOMJMJBPCMACBACFAB = WortvorschlagsListeIndexMarkierenTyp.SofortMarkieren;
-                    GINIFLHDOCFPBOIILEPNFCMAGFOBOFGDJOIK(PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.FHLOGOPMGPECMFMDPDIHLGLPLEMLPAKLMIBI, Wortanfang);
+                    GINIFLHDOCFPBOIILEPNFCMAGFOBOFGDJOIK(LanguageData.GmsLanguageTables.FHLOGOPMGPECMFMDPDIHLGLPLEMLPAKLMIBI, Wortanfang);
                     break;
                 case ZahlOderSetOderPar.Zahl:
                     LJKAFFPMDBOKPIBOLKJAIGKFIKIJMLKFMPHF(SetOptionenFestgelegt, Wortanfang, BratezaSymboleZuBeruecksichtigen.allButNoSets);
@@ -375,8 +375,8 @@ namespace CodeCompletion
                         FHHHHHEKIAHEBGONJNJOMJMJBPCMACBACFAB = WortvorschlagsListeIndexMarkierenTyp.NachDemErstenZeichen;
                     }
 
-                    GINIFLHDOCFPBOIILEPNFCMAGFOBOFGDJOIK(PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.PNGDEEMKGJADKBJKMKBKGIGOBJBIGPOJBGLG, Wortanfang);
-                    GINIFLHDOCFPBOIILEPNFCMAGFOBOFGDJOIK(PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.FHLOGOPMGPECMFMDPDIHLGLPLEMLPAKLMIBI, Wortanfang);
+                    GINIFLHDOCFPBOIILEPNFCMAGFOBOFGDJOIK(LanguageData.GmsLanguageTables.PNGDEEMKGJADKBJKMKBKGIGOBJBIGPOJBGLG, Wortanfang);
+                    GINIFLHDOCFPBOIILEPNFCMAGFOBOFGDJOIK(LanguageData.GmsLanguageTables.FHLOGOPMGPECMFMDPDIHLGLPLEMLPAKLMIBI, Wortanfang);
                     break;
                 // The loop only ends with Fertig set, so an unclassified expression still gets the
                 // broad symbol filter and one keyword list.
@@ -384,7 +384,7 @@ namespace CodeCompletion
                     if (Fertig)
                     {
                         LJKAFFPMDBOKPIBOLKJAIGKFIKIJMLKFMPHF(SetOptionenFestgelegt, Wortanfang, BratezaSymboleZuBeruecksichtigen.allButSetsOnlyWithSubsets);
-                        GINIFLHDOCFPBOIILEPNFCMAGFOBOFGDJOIK(PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.PNGDEEMKGJADKBJKMKBKGIGOBJBIGPOJBGLG, Wortanfang);
+                        GINIFLHDOCFPBOIILEPNFCMAGFOBOFGDJOIK(LanguageData.GmsLanguageTables.PNGDEEMKGJADKBJKMKBKGIGOBJBIGPOJBGLG, Wortanfang);
                     }
                     break;
                 default:
@@ -450,7 +450,7 @@ namespace CodeCompletion
                     Zeile = Zeile.Substring(Doppelpunkt + 1);
                 }
             }
-            else if (PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.BHOJCBAPIGDPIFJBGGGPFPFAAMFPDIOFDKOJ.Contains(SymbolName))
+            else if (LanguageData.GmsLanguageTables.BHOJCBAPIGDPIFJBGGGPFPFAAMFPDIOFDKOJ.Contains(SymbolName))
             {
                 return RechenOperationOderZuweisung.SystemWort;
             }
@@ -525,7 +525,7 @@ namespace CodeCompletion
             if ((StringsBeforeSelection.Count == 2))
             {
                 ACJHAOJMOOMEMANACDKGHJDJEAHLKMNLFINN(GDFIBCLEOIMFECOFHOJFIPIKCLKENMHNLIOM.LLKBGPGJMIHJHKFIHPOPALCCBKBAMDHHMIGO, StringsBeforeSelection[1]);
-                GINIFLHDOCFPBOIILEPNFCMAGFOBOFGDJOIK(PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.DGKAPLHKKABIMFMKBJDIOCFCGDGKCJGIIBHC, StringsBeforeSelection[1]);
+                GINIFLHDOCFPBOIILEPNFCMAGFOBOFGDJOIK(LanguageData.GmsLanguageTables.DGKAPLHKKABIMFMKBJDIOCFCGDGKCJGIIBHC, StringsBeforeSelection[1]);
             }
         }
 

@@ -344,7 +344,7 @@ namespace CodeCompletion
 					//Listenrückgabe
 					return GDNNNHHBGNNJJNMIMBJHDPKPJOEGGBBFOLBE.ToList();
 				}
-				else if(PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.FHLOGOPMGPECMFMDPDIHLGLPLEMLPAKLMIBI.Contains(erstesWort))
+				else if(LanguageData.GmsLanguageTables.FHLOGOPMGPECMFMDPDIHLGLPLEMLPAKLMIBI.Contains(erstesWort))
 				{
 					//Verarbeitung der Loopsbehandlung
 					KDAJKIJCENDINHACPBPGDDMHGELBLNKNOMPE(letztesWort,woerter);
@@ -352,9 +352,9 @@ namespace CodeCompletion
 					//Listenrückgabe
 					return GDNNNHHBGNNJJNMIMBJHDPKPJOEGGBBFOLBE.ToList();
 				}
-				else if(PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.PNGDEEMKGJADKBJKMKBKGIGOBJBIGPOJBGLG.Contains(erstesWort) ||
-							PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.HFKNIACEDGKBIBINAOGAPHDBKEOCGCMJDHBO.Contains(erstesWort) ||
-							PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.EGADGGCECHJKLDCDOPCPELOANAEIIPDILIDJ.Contains(erstesWort))
+				else if(LanguageData.GmsLanguageTables.PNGDEEMKGJADKBJKMKBKGIGOBJBIGPOJBGLG.Contains(erstesWort) ||
+							LanguageData.GmsLanguageTables.HFKNIACEDGKBIBINAOGAPHDBKEOCGCMJDHBO.Contains(erstesWort) ||
+							LanguageData.GmsLanguageTables.EGADGGCECHJKLDCDOPCPELOANAEIIPDILIDJ.Contains(erstesWort))
 				{
 					//Verarbeitung der Listenbearbeitung:
 					OBDNKMOMBAHOMGALFNKMOKOPCGGAMCONBABE(null,erstesWort,
@@ -441,7 +441,7 @@ namespace CodeCompletion
 			}
 
 			//Prüfung, ob das aktuelle Wort keine eigene Liste braucht:
-			if(PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.BHOJCBAPIGDPIFJBGGGPFPFAAMFPDIOFDKOJ.Contains(erstesWort))
+			if(LanguageData.GmsLanguageTables.BHOJCBAPIGDPIFJBGGGPFPFAAMFPDIOFDKOJ.Contains(erstesWort))
 			{
 				//Listenrückgabe mit freier Liste:
 				return new List<string>();
@@ -455,10 +455,10 @@ namespace CodeCompletion
 
 				OBCENKCKFMFFMALEBPBGGGGACIADAKDJKCKK(woerter);
 
-				GINIFLHDOCFPBOIILEPNFCMAGFOBOFGDJOIK(PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.JMHEDAHBAFAOOJAMFKDGDJHPFIOMHELCBHOF,
+				GINIFLHDOCFPBOIILEPNFCMAGFOBOFGDJOIK(LanguageData.GmsLanguageTables.JMHEDAHBAFAOOJAMFKDGDJHPFIOMHELCBHOF,
 					letztesWort);
 
-				GINIFLHDOCFPBOIILEPNFCMAGFOBOFGDJOIK(PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.PIILJHFNNENPOMJKHGNPEGNOEMMNEFNJCOKN,
+				GINIFLHDOCFPBOIILEPNFCMAGFOBOFGDJOIK(LanguageData.GmsLanguageTables.PIILJHFNNENPOMJKHGNPEGNOEMMNEFNJCOKN,
 					letztesWort);
 			}
 			//Dreipunkt-Listen-Verarbeitung

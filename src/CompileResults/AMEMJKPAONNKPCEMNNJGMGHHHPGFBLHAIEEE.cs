@@ -8,12 +8,12 @@ namespace CompileResults
     /// </summary>
     internal class InstantCompileResult
     {
-        internal PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GdxSymbolData JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM;
+        internal LanguageData.GdxSymbolData JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM;
         internal string KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD;
         internal ReferenceData AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal InstantCompileResult(PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GdxSymbolData symbols, string baseFile, ReferenceData references)
+        internal InstantCompileResult(LanguageData.GdxSymbolData symbols, string baseFile, ReferenceData references)
         {
             JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM = symbols;
             KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD = baseFile;

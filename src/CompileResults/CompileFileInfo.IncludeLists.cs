@@ -43,13 +43,13 @@ namespace CompileResults
         /// <summary>Scroll position of the error view for this base file.</summary>
         internal int LBDCLBLBCMFCJGINFFGDOOFCOFHPHGMAIAMN;
             /// <summary>Symbol data of the gdx file the last compile of this base file wrote.</summary>
-        internal PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GdxSymbolData JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM;
+        internal LanguageData.GdxSymbolData JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM;
 
         /// <summary>
         /// The visible part of that symbol data (the symbols declared before the current symbol
         /// call), published by the reference data.
         /// </summary>
-        internal PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GdxSymbolData OMDLAFEIKDGBNHOIOFFHLCGGEOEDOKJMJOON;
+        internal LanguageData.GdxSymbolData OMDLAFEIKDGBNHOIOFFHLCGGEOEDOKJMJOON;
 
         /// <summary>The command-line options of this base file, as the project file stores them.</summary>
         internal string MGFFPNKJOKMPGBKKIONCKHBGFFHDEFOAOODB;

@@ -756,7 +756,7 @@ namespace CompileResults
                 // first for a more specific message.
                 if (File.Exists(gdxPath))
                 {
-                    JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM = new PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GdxSymbolData(mainForm, gdxPath, true, false, out errorType);
+                    JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM = new LanguageData.GdxSymbolData(mainForm, gdxPath, true, false, out errorType);
                     if (errorType != GmsManager.ErrorType.none) { return; }
                 }
                 else
@@ -814,7 +814,7 @@ namespace CompileResults
         /// assignment at the end of this method governs the next run, not this one.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ProcessCompilationResult(PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GdxSymbolData compileResult)
+        private void ProcessCompilationResult(LanguageData.GdxSymbolData compileResult)
         {
             DoWorkEventArgs b = new DoWorkEventArgs(new object());
             CIMFGCCMFPMCEAIPEIBFHNGJOBGDAAENLLBB.IAFLCKOHKCHNCBDFLLLEMIOBPHGFGPKJPIDG(ref b, Path.Combine(PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), pfadCompileGdxRefBefehlName + ".fil"), CIJPFGNCFEKCGGKIKIJFCMPOOCJKHEHOJHEN, PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), HJKJDAAFNJIDAJBAMDHCKLKFOEENNLGNEICL, true, out ADAJKADFCOHJKCFJMLDKHEECIPAGMCBMCHLK);
@@ -873,9 +873,9 @@ namespace CompileResults
                     AppShell.ErrorLog.bdw(null, b.Result.ToString(), this, GmsManager.Severity.harmless, false);
                     EIPIHOKEGHNOKBLGDMJIHILGKDFOLCIBJDBF = Eto.Drawing.Colors.Red;
                 }
-                else if (b.Result.GetType() == typeof(PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GdxSymbolData))
+                else if (b.Result.GetType() == typeof(LanguageData.GdxSymbolData))
                 {
-                    ProcessCompilationResult((PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GdxSymbolData)b.Result);
+                    ProcessCompilationResult((LanguageData.GdxSymbolData)b.Result);
                 }
                 else if (b.Result.GetType() == typeof(InstantCompileResult))
                 {
@@ -956,7 +956,7 @@ namespace CompileResults
                 if (File.Exists(pfadGDXWIN))
                 {
                     GmsManager.ErrorType errorType;
-                    JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM = new PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GdxSymbolData(mainForm, pfadGDXWIN, true, false, out errorType);
+                    JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM = new LanguageData.GdxSymbolData(mainForm, pfadGDXWIN, true, false, out errorType);
                     if (errorType != GmsManager.ErrorType.none) { b.Cancel = true; }
                     if (b.Cancel) { return true; }
                     AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM.IIOHIKACAEOCEBAADOLNILDGKPDFFIKONLDM(ref b, this, JFCJHKIONKPGALHCPAJFBOMEPCOOOFKBAFAM, Path.Combine(PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), d + ".ref"));

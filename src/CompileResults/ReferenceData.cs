@@ -5,7 +5,7 @@ using TextEditing;
 using System.ComponentModel;
 using System.Collections.Generic;
 using Eto.Forms;
-using PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF;
+using LanguageData;
 using System.Text;
 namespace CompileResults
 {

@@ -17,7 +17,7 @@ namespace GmsGdx
             this.Owner = owner;
             this.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH = controller;
             this.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE = new Dictionary<string, ZALTARIA.GdxPage>();
-            this.KGMNNAJPOCGLIBHGNILILGDHLPLJIOEBNGFH = new Dictionary<string, PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GdxSymbolData>();
+            this.KGMNNAJPOCGLIBHGNILILGDHLPLJIOEBNGFH = new Dictionary<string, LanguageData.GdxSymbolData>();
             this.ALBLAJJDOMLPBCHOANKAOJOIKNHPBOIAMLEE = new Dictionary<string, Dictionary<string, BratezaSymbolVereinfachtStruct>>();
             // The working copies go to the settings folder until a loaded project sets its own.
             this.HMDLIAMAOAAKGFFHGGFDHEOJDLOHDLNHNLPP = System.IO.Path.Combine(controller.MCENEEPEAMDGJEAEKDLAKMJCMIKDDOOMMDBN, "GDX_Save");

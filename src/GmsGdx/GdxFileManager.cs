@@ -20,7 +20,7 @@ namespace GmsGdx
         internal TabStrips.TabStrip JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK;
         internal WorkspaceCore.SymbolPane FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP;
         internal Dictionary<string, ZALTARIA.GdxPage> JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE;
-        internal Dictionary<string, PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GdxSymbolData> KGMNNAJPOCGLIBHGNILILGDHLPLJIOEBNGFH;
+        internal Dictionary<string, LanguageData.GdxSymbolData> KGMNNAJPOCGLIBHGNILILGDHLPLJIOEBNGFH;
         internal Dictionary<string, Dictionary<string, BratezaSymbolVereinfachtStruct>> ALBLAJJDOMLPBCHOANKAOJOIKNHPBOIAMLEE;
         internal bool IsDisposed;
         internal string HMDLIAMAOAAKGFFHGGFDHEOJDLOHDLNHNLPP;
@@ -165,7 +165,7 @@ namespace GmsGdx
             this.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.MGCOPPJONPOBAJIIAEFOPCGMILDFLLDAJEAL.Visible = false;
             AppShell.PathTools.OOAKLBEOKKAMMPJAILJEBCOJFNCOHGLKOFCA(directory, filepath);
             ZALTARIA.GdxPage page = new ZALTARIA.GdxPage(this, filepath, errorType, refresh);
-            PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GdxSymbolData reader = new PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GdxSymbolData(this.Owner, filepath, false, true, out readError);
+            LanguageData.GdxSymbolData reader = new LanguageData.GdxSymbolData(this.Owner, filepath, false, true, out readError);
             if (readError != ErrorType.none)
             {
                 // A refused file takes its tab with it and leaves the symbol pane answering.

@@ -11,7 +11,7 @@ using SymbolValues;
 using AppShell;
 using ZALTARIA;
 using SymbolViews;
-using PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF;
+using LanguageData;
 using VALDAREN;
 using GmsManager;
 

@@ -104,7 +104,7 @@ namespace TalroDor
             // comments are ignored.
             zeilenText = WorkspaceCore.TextPassBase.IPFGJBBNLPNDJIIKOPKCCICFBDLODIOCCCNP(CommentPositionenListe,kontext,ref kommentarIndex,zeilenText,zeile);
             List<Tuple<int, string>> gefundeneWoerter = new List<Tuple<int, string>>();
-            foreach (string wort in PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.BHOJCBAPIGDPIFJBGGGPFPFAAMFPDIOFDKOJ)
+            foreach (string wort in LanguageData.GmsLanguageTables.BHOJCBAPIGDPIFJBGGGPFPFAAMFPDIOFDKOJ)
             {
                 SucheReservierteWoerter(zeilenText, wort, ref gefundeneWoerter);
             }
@@ -116,7 +116,7 @@ namespace TalroDor
                 // The word's end, not its start, must lie before the start column, so a word the
                 // start column falls inside is skipped. Example: a five-letter word at column 3
                 // ends at 8 and is accepted only when the start column is above 8.
-                if ((LiegtVorPosition(startZeile, zeile, startSpalte, gefundeneSpalte, zeile, treffer.Item1 + treffer.Item2.Length) && PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.BHOJCBAPIGDPIFJBGGGPFPFAAMFPDIOFDKOJ.Contains(treffer.Item2)))
+                if ((LiegtVorPosition(startZeile, zeile, startSpalte, gefundeneSpalte, zeile, treffer.Item1 + treffer.Item2.Length) && LanguageData.GmsLanguageTables.BHOJCBAPIGDPIFJBGGGPFPFAAMFPDIOFDKOJ.Contains(treffer.Item2)))
                 {
                     gefundenesWort = gefundeneWoerter[index].Item2;
                     gefundeneSpalte = treffer.Item1;
@@ -132,7 +132,7 @@ namespace TalroDor
             int kommentarIndex = 0;
             zeilenText = WorkspaceCore.TextPassBase.IPFGJBBNLPNDJIIKOPKCCICFBDLODIOCCCNP(CommentPositionenListe,kontext,ref kommentarIndex,zeilenText,zeile);
             List<Tuple<int, string>> gefundeneWoerter = new List<Tuple<int, string>>();
-            foreach (string wort in PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.BHOJCBAPIGDPIFJBGGGPFPFAAMFPDIOFDKOJ)
+            foreach (string wort in LanguageData.GmsLanguageTables.BHOJCBAPIGDPIFJBGGGPFPFAAMFPDIOFDKOJ)
             {
                 SucheReservierteWoerter(zeilenText, wort, ref gefundeneWoerter);
             }
@@ -141,7 +141,7 @@ namespace TalroDor
             for (int index = 0; index < gefundeneWoerter.Count;index++)
             {
                 System.Tuple<int, string> treffer = gefundeneWoerter[index];
-                if ((LiegtNachPosition(zeile, startZeile, position, gefundeneSpalte, zeile, treffer.Item1) && PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.BHOJCBAPIGDPIFJBGGGPFPFAAMFPDIOFDKOJ.Contains(treffer.Item2)))
+                if ((LiegtNachPosition(zeile, startZeile, position, gefundeneSpalte, zeile, treffer.Item1) && LanguageData.GmsLanguageTables.BHOJCBAPIGDPIFJBGGGPFPFAAMFPDIOFDKOJ.Contains(treffer.Item2)))
                 {
                     gefundenesWort = gefundeneWoerter[index].Item2;
                     gefundeneSpalte = treffer.Item1;

@@ -297,7 +297,7 @@ namespace TextEditing
             {
                 if (reservedSuchTyp != ReservedSuchTyp.AktuellesWort)
                 {
-                    ReservedWords = PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.NPEPIECJNBPJNIJFEJMIIKMDHICBJNPOELMD[reservedSuchTyp];
+                    ReservedWords = LanguageData.GmsLanguageTables.NPEPIECJNBPJNIJFEJMIIKMDHICBJNPOELMD[reservedSuchTyp];
 
                 }
                 else

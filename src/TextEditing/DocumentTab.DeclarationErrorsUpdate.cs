@@ -195,7 +195,7 @@ namespace TextEditing {
         private ErrorType SucheWortInText(int wortIndex, int zeilenStart, string suchWort, string text, List<int> AnzahlZeichenKumuliert, ReservedSuchTyp suchTyp, CommentsStruct kommentare, string zusatzText, int kennung, int[] zeilenIndex, int zeilenOffset, ref ConcurrentQueue<ConcurrentPositionAndWordStruct> ergebnisse) {
             int laufIndex = wortIndex;
             // Whether a plural is allowed is looked up once per word and not once per hit.
-            bool pluralErlaubt = PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.OKBCCNEMKGENDHKOKLNDPIOCACAKNHOONIHM.Contains(suchWort); //Performatthalber lieber hier machen, es sind Hunderttausend oder mehr Male gewesen
+            bool pluralErlaubt = LanguageData.GmsLanguageTables.OKBCCNEMKGENDHKOKLNDPIOCACAKNHOONIHM.Contains(suchWort); //Performatthalber lieber hier machen, es sind Hunderttausend oder mehr Male gewesen
             int wortLaenge = suchWort.Length; //Splittet man in ein eigenes Feld, das wird durchgehender Hunderttausent Male durchlaufen.
             int letzterStart = -1; int position = 0;
             bool weiterSuchen = true;

@@ -107,11 +107,11 @@ namespace TextEditing
                                 flag = true;
                                 // An error number outside the message table ends the scan without
                                 // reading past the table's end.
-                                if (item.BratezaFehlerNummer >= PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.ErrorMessageTable.ONFKBIKDHPGELMIPAIFLMEPMMNJCEJPHDNLB().Length)
+                                if (item.BratezaFehlerNummer >= LanguageData.ErrorMessageTable.ONFKBIKDHPGELMIPAIFLMEPMMNJCEJPHDNLB().Length)
                                 {
                                     return;
                                 }
-                                text = PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.ErrorMessageTable.ONFKBIKDHPGELMIPAIFLMEPMMNJCEJPHDNLB()[item.BratezaFehlerNummer];
+                                text = LanguageData.ErrorMessageTable.ONFKBIKDHPGELMIPAIFLMEPMMNJCEJPHDNLB()[item.BratezaFehlerNummer];
 
                                 // The tooltip is anchored one column after the end of the error
                                 // range, on the error's line.

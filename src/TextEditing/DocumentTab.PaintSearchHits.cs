@@ -234,7 +234,7 @@ namespace TextEditing
         {
             Tuple<int, string> Wort = ReservierteWoerterDerAktuellenZeile[wordIndex];
             // Reserved words take precedence over the symbol table.
-            if (PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.JKEGLONHHEFELDMIMJALFDLOKLFKFAHPGFHM.Contains(Wort.Item2))
+            if (LanguageData.GmsLanguageTables.JKEGLONHHEFELDMIMJALFDLOKLFKFAHPGFHM.Contains(Wort.Item2))
             {
                 CABMAGKPDFELABHIBBHGBFCOIHPEAAKGPHFE(lineNumbers, lineIndex, Wort.Item1, Wort.Item2.Length, AlleZeilenFuerPaintVorbereitung, ref paintTypes,
                     ref markerTypes, ref errorTypes);

@@ -28,13 +28,13 @@ namespace WorkspaceCore
 		internal string CurrentSymbol;
 
 		// Symbols and reader of the GDX file whose symbols the list shows.
-		internal PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GdxSymbolData Reader;
+		internal LanguageData.GdxSymbolData Reader;
 
 		/// <summary>
 		/// Fills the symbol list with one entry per symbol of the reader, numbered as in the file;
 		/// refresh also redraws the list at once.
 		/// </summary>
-		internal void Load(PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GdxSymbolData reader, bool refresh)
+		internal void Load(LanguageData.GdxSymbolData reader, bool refresh)
 		{
 			List<GmsManager.GdxSetParVarEntryStruct> entries = new List<GmsManager.GdxSetParVarEntryStruct>();
 			// The type tab chosen (All, Sets, Parameters, Variables, Equations, Alias, in the order

@@ -179,7 +179,7 @@ namespace AppShell {
                         IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.MGKEMPDOACLLMALLAHLIPOBPNMDGCHGIBCMI = null;
                     }
                     IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.ALBLAJJDOMLPBCHOANKAOJOIKNHPBOIAMLEE = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.Dictionary<string, GmsManager.BratezaSymbolVereinfachtStruct>>((System.Collections.Generic.IEqualityComparer<string>)GmsManager.Base.stringComparer);
-                    IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.KGMNNAJPOCGLIBHGNILILGDHLPLJIOEBNGFH = new System.Collections.Generic.Dictionary<string, PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GdxSymbolData>((System.Collections.Generic.IEqualityComparer<string>)GmsManager.Base.stringComparer);
+                    IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.KGMNNAJPOCGLIBHGNILILGDHLPLJIOEBNGFH = new System.Collections.Generic.Dictionary<string, LanguageData.GdxSymbolData>((System.Collections.Generic.IEqualityComparer<string>)GmsManager.Base.stringComparer);
                     IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE = new System.Collections.Generic.Dictionary<string, ZALTARIA.GdxPage>((System.Collections.Generic.IEqualityComparer<string>)GmsManager.Base.stringComparer);
                 } else if (IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK != null) {
                     IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.MMGOGIIGJAPAKDOBFBHCIFNFBEFKEKJOFJDO = false;

@@ -400,7 +400,7 @@ namespace ZALTARIA
                 // view shows the new symbol.
                 hostPanel.Remove(titleLabel);
                 hostPanel.Remove(symbolPanel);
-                parentView.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE = new PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GdxSymbolData(
+                parentView.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE = new LanguageData.GdxSymbolData(
                     owner,
                     parentView.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM,
                     false, true, out var errorType);

@@ -57,7 +57,7 @@ namespace ZALTARIA {
         /// Takes the main form and the reader of the file (whose elements the domain lists show),
         /// takes its symbols and element labels, then starts watching the file on disk so a change by another program offers a reload.
         /// </summary>
-        internal void Initialize(MainForm owner, string directory, PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GdxSymbolData reader) {
+        internal void Initialize(MainForm owner, string directory, LanguageData.GdxSymbolData reader) {
             DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = owner;
             CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE = reader;
             // The symbols and element labels of the file, as a reload takes them anew.

@@ -7,7 +7,7 @@ namespace ZALTARIA {
     using SetElementLists;
     using ChartViews;
     using OptionToolboxes;
-    using PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF;
+    using LanguageData;
 
     internal partial class GdxPage {
 

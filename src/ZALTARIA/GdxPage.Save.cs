@@ -26,7 +26,7 @@ namespace ZALTARIA {
                     if (!PathTools.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, (string)values[2], instance.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM))
                         return;
                     lock (instance.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE)
-                        instance.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE = new PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GdxSymbolData(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, instance.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM, false, true, out GmsManager.ErrorType _);
+                        instance.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE = new LanguageData.GdxSymbolData(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, instance.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM, false, true, out GmsManager.ErrorType _);
                 }
                 e.Result = values;
             }

@@ -180,7 +180,7 @@ namespace ZALTARIA {
                     JEMLLEKKKLDOGEGGPACKMEMCBDBCNMCIOMMB = symbols.JEMLLEKKKLDOGEGGPACKMEMCBDBCNMCIOMMB;
                     MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ = symbols.MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ;
                     // The view, its element lists and the symbol list read the reloaded working copy from here on.
-                    CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE = new PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GdxSymbolData(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM, false, true, out ErrorType readError);
+                    CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE = new LanguageData.GdxSymbolData(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM, false, true, out ErrorType readError);
                     if (readError != ErrorType.none) {
                         return;
                     }

@@ -77,7 +77,7 @@ namespace GmsManager.Tests
                 Assert.Equal(ErrorType.none, w.AddSymbolData(fs, "i", "", SymbolTypen.BRATEZASet, SymbolTypenSpezifizierungen.none, new[] { "*" }, new[] { new[] { 1, 3 } }, null, new[] { new double[2] }, true, true));
                 Assert.Equal(ErrorType.none, w.AddSymbolData(fs, "p", "", SymbolTypen.BRATEZAParameter, SymbolTypenSpezifizierungen.none, new[] { "i" }, new[] { new[] { 3 } }, null, new[] { new[] { 2.0 } }, true, true));
             }
-            var symbols = new PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GdxSymbolData(null, path, true, false, out ErrorType result);
+            var symbols = new LanguageData.GdxSymbolData(null, path, true, false, out ErrorType result);
             Assert.Equal(ErrorType.none, result);
             Assert.Equal(new[] { "a", "b", "c" }, symbols.BEOHPHFPKKFJAOGEKOPIIPJCMODJHIKEIIPG);
             Assert.Equal(new[] { 0, 2 }, symbols.ONMIAFDEAAAJGGDIPFNJHNNCBOIPGHEAJKAD["I"]);

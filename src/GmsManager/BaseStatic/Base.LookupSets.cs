@@ -58,19 +58,19 @@ namespace GmsManager
         /// <summary>
         /// Die Schluesselwoerter mit Index in Klammern (Sum, Prod, Smax, Smin).
         /// </summary>
-        internal static HashSet<string> Schluesselworter => PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.FHLOGOPMGPECMFMDPDIHLGLPLEMLPAKLMIBI;
+        internal static HashSet<string> Schluesselworter => LanguageData.GmsLanguageTables.FHLOGOPMGPECMFMDPDIHLGLPLEMLPAKLMIBI;
 
         /// <summary>
         /// Die einzelnen Woerter, mit denen eine Deklaration beginnt (Set, Parameter, Variable, ...).
         /// </summary>
-        internal static HashSet<string> Deklarationsschluesselworter => PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.DKCOGFBJPFAEODJJJEJCIBKKCJJKLHKBNBMI;
+        internal static HashSet<string> Deklarationsschluesselworter => LanguageData.GmsLanguageTables.DKCOGFBJPFAEODJJJEJCIBKKCJJKLHKBNBMI;
 
         /// <summary>
         /// Die Punktwoerter (Attribute) hinter einem Gleichungs- bzw. Variablennamen, wie die
         /// Sprachtabellen sie fuer Gleichungen und Variablen fuehren.
         /// </summary>
-        internal static HashSet<string> AllePunktWorteEquations => PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.GNJLGNAMKAKPBBKOLKJMKBFBHFGPNFDHNOCD;
-        internal static HashSet<string> AllePunktWorteVariablen => PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.GmsLanguageTables.BJPNEKLCHAPPOJCEJLFJNOJCFILBLNNADFFK;
+        internal static HashSet<string> AllePunktWorteEquations => LanguageData.GmsLanguageTables.GNJLGNAMKAKPBBKOLKJMKBFBHFGPNFDHNOCD;
+        internal static HashSet<string> AllePunktWorteVariablen => LanguageData.GmsLanguageTables.BJPNEKLCHAPPOJCEJLFJNOJCFILBLNNADFFK;
 
         /// <summary>
         /// Prueft, ob das Wort der Laenge wortLaenge an position in text ein ganzes Wort ist, also

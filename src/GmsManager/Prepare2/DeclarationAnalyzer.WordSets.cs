@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using GmsManager;
-using PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF;
+using LanguageData;
 
 namespace SourceAnalysis
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 
-namespace PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF
+namespace LanguageData
 {
     internal partial class GmsLanguageTables
     {

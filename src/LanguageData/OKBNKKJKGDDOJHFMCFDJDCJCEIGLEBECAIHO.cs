@@ -1,4 +1,4 @@
-namespace PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF
+namespace LanguageData
 {
     using System.Runtime.CompilerServices;
 
