@@ -69,7 +69,7 @@ namespace GmsManager.Tests
             Raise(frame, "OnMouseMove", MouseButtons.Primary, new PointF(to, 3));
         }
 
-        // Job 19: a press on the legend of a shown chart holds it in a frame; the pointer at the
+        // A press on the legend of a shown chart holds it in a frame; the pointer at the
         // frame's right edge takes that edge to where it is let go, 30 px further, and the legend
         // takes that width.
         [Fact]
@@ -101,7 +101,7 @@ namespace GmsManager.Tests
             }
         }
 
-        // Job 19: the legend (three entries in one column) pressed and let go on the chart, then its
+        // The legend (three entries in one column) pressed and let go on the chart, then its
         // frame widened by 120 px at its right edge and left: the legend stays where it was and,
         // redrawn on the release, lays its entries out in two columns.
         [Fact]
@@ -124,7 +124,7 @@ namespace GmsManager.Tests
             }
         }
 
-        // Job 19: the legend's frame widened 20 px at its left edge: the legend redrawn during the
+        // The legend's frame widened 20 px at its left edge: the legend redrawn during the
         // drag, with one column's room up to the chart's right edge, keeps its three entries in rows.
         [Fact]
         public void LegendWidenedAtItsLeftEdgeKeepsItsRowsWhileDragged()

@@ -164,7 +164,7 @@ namespace GmsManager.Tests
             Toolbox.arrangementDropDown.SelectedIndex = 0;
         });
 
-        // Job 19: 6, 12, 24 and 300 records of p(i) shown as 3D "Clustered" columns stand behind
+        // 6, 12, 24 and 300 records of p(i) shown as 3D "Clustered" columns stand behind
         // each other in at most 70 % of the value side, so the value scale keeps its length and
         // every bar stays on the picture.
         [Theory]
@@ -216,7 +216,7 @@ namespace GmsManager.Tests
             }
         }
 
-        // Job 19: 300 records of p(i) shown as flat columns, as lines or as a 3D tower, where no
+        // 300 records of p(i) shown as flat columns, as lines or as a 3D tower, where no
         // series stand behind each other, are all in the chart.
         [Theory]
         [InlineData(0, false, "One Row")]
@@ -242,7 +242,7 @@ namespace GmsManager.Tests
             }
         }
 
-        // Job 19: 300 records of p(i) shown as horizontal bars in "One Row", flat and 3D, run up
+        // 300 records of p(i) shown as horizontal bars in "One Row", flat and 3D, run up
         // the picture's height and stop at its top: no bar starts above the picture.
         [Theory]
         [InlineData(false)]
@@ -270,7 +270,7 @@ namespace GmsManager.Tests
             }
         }
 
-        // Job 19: p(i,j) of 300 x 2 records pivoted with i on the columns, shown as horizontal bars
+        // P(i,j) of 300 x 2 records pivoted with i on the columns, shown as horizontal bars
         // in towers (flat and 3D) or clustered, stacks its rows up the picture's height and stops
         // at its top: no bar starts above the picture.
         [Theory]
@@ -302,7 +302,7 @@ namespace GmsManager.Tests
             }
         }
 
-        // Job 19: p(i,j) of 3 x 2 records pivoted with i on the columns and shown as columns: the
+        // P(i,j) of 3 x 2 records pivoted with i on the columns and shown as columns: the
         // painted chart names the elements of i along its category axis.
         [Fact]
         public void PaintedChartNamesTheElementsAlongItsAxis()
@@ -331,7 +331,7 @@ namespace GmsManager.Tests
             }
         }
 
-        // Job 19: p chosen again in the list of symbols and at once shown by the Diagram item as a
+        // P chosen again in the list of symbols and at once shown by the Diagram item as a
         // tower is drawn first with no rows read yet: that drawing draws nothing and logs no error.
         [Fact]
         public void TowerOfASymbolNotReadYetLogsNoError()
@@ -363,7 +363,7 @@ namespace GmsManager.Tests
             }
         }
 
-        // Job 19: the parameter p of an opened .gdx, shown by the Diagram item as flat bars (3D
+        // The parameter p of an opened .gdx, shown by the Diagram item as flat bars (3D
         // unchecked in the chart toolbox), is laid out as columns from its values; Save Image As...
         // of the File menu writes it as an image; the chart type Lines lays it out as points, and
         // 3D bars of 100 % as one tower.
@@ -430,7 +430,7 @@ namespace GmsManager.Tests
             }
         }
 
-        // Job 19: q(i) of one key column shown by the Diagram item, then p(i,i) of two picked in
+        // Q(i) of one key column shown by the Diagram item, then p(i,i) of two picked in
         // the list of symbols: the legend measures its entries anew, widens to all of them and
         // logs no error.
         [Fact]
@@ -455,7 +455,7 @@ namespace GmsManager.Tests
             }
         }
 
-        // Job 19: q(i) charted, its legend (one entry of one key column) clicked, then p(i,i) picked:
+        // Q(i) charted, its legend (one entry of one key column) clicked, then p(i,i) picked:
         // the legend, still selected, is measured and laid out for p, its three entries of two key
         // columns in three rows of one column.
         [Fact]
@@ -488,7 +488,7 @@ namespace GmsManager.Tests
             }
         }
 
-        // Job 19: the variable p(i) shown by the Diagram item with its fields on the category
+        // The variable p(i) shown by the Diagram item with its fields on the category
         // axis: the painted chart names the fields there, not elements of the file.
         [Fact]
         public void PaintedChartNamesTheFieldsOfAVariable()
@@ -509,7 +509,7 @@ namespace GmsManager.Tests
             }
         }
 
-        // Job 19: 3D columns shown "Clustered", then 3D unchecked: the order list drops
+        // 3D columns shown "Clustered", then 3D unchecked: the order list drops
         // "Clustered" and the flat chart stands its columns side by side on the picture.
         [Fact]
         public void ClusteredColumnsTurnedFlatStandSideBySideOnThePicture()

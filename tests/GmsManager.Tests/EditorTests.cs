@@ -128,7 +128,7 @@ namespace GmsManager.Tests
             Assert.Equal("n", Text(Ui(() => ViewsOf(form)[Path.Combine(dir, "notes.txt")])));
         }
 
-        // Job 4: a file dropped on the window from a file manager opens in its view.
+        // A file dropped on the window from a file manager opens in its view.
         [Fact]
         public void AFileDroppedOnTheWindowOpens()
         {
@@ -145,7 +145,7 @@ namespace GmsManager.Tests
             Assert.Equal("d", Text(Ui(() => ViewsOf(form)[dropped])));
         }
 
-        // Job 4: "Open selected file" on an include named by its absolute path opens that file.
+        // "Open selected file" on an include named by its absolute path opens that file.
         [Fact]
         public void OpenSelectedFileOpensAnIncludeNamedByItsAbsolutePath()
         {

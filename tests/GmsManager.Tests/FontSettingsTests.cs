@@ -7,7 +7,7 @@ namespace GmsManager.Tests
 {
     public class FontSettingsTests
     {
-        // Job 23: a changed GDX values font applied through the formatting toolbox reaches the
+        // A changed GDX values font applied through the formatting toolbox reaches the
         // grid and its data source; a family the system lacks falls back to one it has.
         [Fact]
         public void AppliedGdxFontWithUnknownFamilyFallsBackToAnAvailableOne()

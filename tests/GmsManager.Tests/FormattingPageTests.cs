@@ -9,7 +9,7 @@ namespace GmsManager.Tests
 {
     public class FormattingPageTests
     {
-        // Job 23: the colour scheme chosen on the editor's Formatting page of the bottom bar is
+        // The colour scheme chosen on the editor's Formatting page of the bottom bar is
         // kept in ProjectControl.ini and is the scheme read back at the next start.
         [Fact]
         public void ColourSchemeChosenOnTheFormattingPageIsKeptAndReadBack()
@@ -41,7 +41,7 @@ namespace GmsManager.Tests
             }
         }
 
-        // Job 23: the two "Disable file change notifications during compilation" boxes of the
+        // The two "Disable file change notifications during compilation" boxes of the
         // Compile Options page set their settings, as the other boxes of the page do.
         [Fact]
         public void CompileOptionsNotificationBoxesSetTheirSettings()

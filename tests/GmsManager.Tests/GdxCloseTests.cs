@@ -29,7 +29,7 @@ namespace GmsManager.Tests
             Ui(() => Assert.True(page.WirdFreigegeben && page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF == null));
         }
 
-        // Job 16: an alias added with Add Symbol marks the file and its tab changed, so Close All
+        // An alias added with Add Symbol marks the file and its tab changed, so Close All
         // Files in GDX-Editor asks whether to save it.
         [Fact]
         public void AliasAddedWithAddSymbolIsAskedForOnCloseAll()

@@ -12,7 +12,7 @@ namespace GmsManager.Tests
 {
     public class GdxCopyTests
     {
-        // Job 17: with "Copy including column comparison" checked and the columns compared,
+        // With "Copy including column comparison" checked and the columns compared,
         // each copied row adds its absolute difference line; unchecked, only the values are copied.
         [Fact]
         public void CopyIncludingColumnComparisonAddsDifferenceLines()
@@ -81,7 +81,7 @@ namespace GmsManager.Tests
             }
         }
 
-        // Job 17: a variable copied with headers in the table style of "Copy table using empty
+        // A variable copied with headers in the table style of "Copy table using empty
         // spaces instead of tabs": the level and bound names of the copied columns stand above
         // them, each row's key in front, each column as wide as its widest entry (Margin, whose
         // values are all hidden defaults) and three spaces.
@@ -129,7 +129,7 @@ namespace GmsManager.Tests
             Assert.Equal("\tLevel" + nl + "a\t1.000" + nl + "b\t2.000" + nl + "c\t3.000", CopyVariable(CopyHeaderEnum.CopyWithHeaders, 1));
         }
 
-        // Job 17: with "Copy column and row names in quotes" ticked, the row keys copied in front
+        // With "Copy column and row names in quotes" ticked, the row keys copied in front
         // of the values stand in quotes.
         [Fact]
         public void QuotesOptionQuotesCopiedRowKeys()
@@ -141,7 +141,7 @@ namespace GmsManager.Tests
             Assert.EndsWith("\"a\"\t\"b\"\t1.500" + nl + "\"a\"\t\"c\"\t" + nl + "\"c\"\t\"a\"\t7.000", copied);
         }
 
-        // Job 17: a parameter shown with both its domains on the rows, so with no column keys,
+        // A parameter shown with both its domains on the rows, so with no column keys,
         // copied with headers in the BRATEZA table style: each row's keys stand in front of its
         // value, parted by points.
         [Fact]
@@ -153,7 +153,7 @@ namespace GmsManager.Tests
             Assert.Equal(new[] { "a . b      1.500", "a . c           ", "c . a      7.000" }, copied.Split(new[] { "\r\n", "\r", "\n" }, StringSplitOptions.None));
         }
 
-        // Job 17: a scalar f, which has no keys but its one value column, copied with headers in
+        // A scalar f, which has no keys but its one value column, copied with headers in
         // the BRATEZA table style and with spaces: its value behind the name Value, as with tabs.
         [Fact]
         public void ScalarCopiedWithHeadersInTableStyles()
@@ -174,7 +174,7 @@ namespace GmsManager.Tests
             Assert.Equal(new[] { "Value      2.500", "Value      2.500" }, new[] { table, spaces });
         }
 
-        // Job 15: the Show/Hide choice "Hide values between", its bounds 1 and 5 typed beside it,
+        // The Show/Hide choice "Hide values between", its bounds 1 and 5 typed beside it,
         // leaves the value between them (1.5) out of the view and its copy; 7 stays.
         [Fact]
         public void HideValuesBetweenLeavesValuesBetweenItsBoundsOut()
@@ -235,7 +235,7 @@ namespace GmsManager.Tests
         static void StandInPlatformAnswer(string answer) =>
             Eto.StandIn.StandInPlatform.DialogShown = answer == null ? (Action<Dialog>)null : dialog => dialog.Children.OfType<Button>().First(b => b.Text == answer).PerformClick();
 
-        // Job 17: three values pasted from the first row fill p's three rows, the last included.
+        // Three values pasted from the first row fill p's three rows, the last included.
         [Fact]
         public void PastedLinesReachTheLastRow()
         {
@@ -243,7 +243,7 @@ namespace GmsManager.Tests
             Assert.Equal(new[] { 5.0, 6, 7 }, PasteIntoP("lines.gdx", "5" + nl + "6" + nl + "7"));
         }
 
-        // Job 17: a line with keys in front of its value, as a copy with headers gives it, pasted
+        // A line with keys in front of its value, as a copy with headers gives it, pasted
         // with "Consider Element Names" chosen in the paste dialog, sets the record of those keys.
         [Fact]
         public void PasteWithKeysConsideredSetsTheRecordOfTheKeys()

@@ -38,7 +38,7 @@ namespace GmsManager.Tests
             return page;
         }
 
-        // Job 16: a value typed into the third row's cell is written to that record (c.a) when the
+        // A value typed into the third row's cell is written to that record (c.a) when the
         // editor closes; Undo of the Edit menu brings the old values back, Redo the edited ones.
         [Fact]
         public void CellEditIsWrittenToItsRecordAndUndoneThroughEditMenu()
@@ -64,7 +64,7 @@ namespace GmsManager.Tests
             Assert.True(page.LGPCDDOPHCFHJHINIPPGJBPANCOPBABCIMCM());
         }
 
-        // Job 16: a value typed into a cell marks the file and its tab changed; Undo of the Edit
+        // A value typed into a cell marks the file and its tab changed; Undo of the Edit
         // menu back to the values saved takes both marks away again.
         [Fact]
         public void UndoBackToTheSavedValuesLeavesTheFileUnchanged()
@@ -85,7 +85,7 @@ namespace GmsManager.Tests
             Assert.Equal(new[] { true, true, false, false }, marks);
         }
 
-        // Job 16: a row header renamed in its key editor (c to b) is written to the records when
+        // A row header renamed in its key editor (c to b) is written to the records when
         // the editor closes; Undo of the Edit menu brings the old name back, Redo the new one.
         [Fact]
         public void RowHeaderRenameIsWrittenWhenItsEditorClosesAndUndone()
@@ -173,7 +173,7 @@ namespace GmsManager.Tests
             return page;
         }
 
-        // Job 16: the record a row added to a new symbol through Add Rows and Accept gives it;
+        // The record a row added to a new symbol through Add Rows and Accept gives it;
         // Undo takes it away.
         [Fact]
         public void AddedSymbolGetsKeyThroughAddRowsAndAccept()
@@ -193,7 +193,7 @@ namespace GmsManager.Tests
             Assert.Equal(0, records);
         }
 
-        // Job 16: the row added to a new symbol is shown in the grid, and a value typed into its
+        // The row added to a new symbol is shown in the grid, and a value typed into its
         // cell becomes the value of its record.
         [Fact]
         public void RowAddedToNewSymbolIsShownAndTakesTypedValue()
@@ -214,7 +214,7 @@ namespace GmsManager.Tests
             Assert.Equal(new[] { 2.5 }, values);
         }
 
-        // Job 16: a new symbol over the set i offers i's elements in the key editor of a row added
+        // A new symbol over the set i offers i's elements in the key editor of a row added
         // through Add Rows; the value typed into the row reaches the file saved as another name.
         [Fact]
         public void RowAddedToNewSymbolOverSetTakesElementAndValue()
@@ -237,7 +237,7 @@ namespace GmsManager.Tests
             Assert.Equal(new[] { 2.5 }, values[0]);
         }
 
-        // Job 16: an alias j of the set i added with Add Symbol (type Alias, dimension 1, domain
+        // An alias j of the set i added with Add Symbol (type Alias, dimension 1, domain
         // I) is written to the file and kept by Save As.
         [Fact]
         public void AliasAddedWithAddSymbolReachesTheSavedFile()
@@ -272,7 +272,7 @@ namespace GmsManager.Tests
             view.Children.OfType<Eto.Forms.Button>().First(b => b.Text == "Add").PerformClick();
         }
 
-        // Job 17: Copy in the values grid's menu puts the marked block on the clipboard, one line
+        // Copy in the values grid's menu puts the marked block on the clipboard, one line
         // a row (no line break after the last), with each row's keys in front when the copy
         // options ask for headers.
         [Fact]
@@ -299,7 +299,7 @@ namespace GmsManager.Tests
             Assert.EndsWith("a\tb\t1.500" + nl + "a\tc\t" + nl + "c\ta\t7.000", copied);
         }
 
-        // Job 16: a .gdx another program changed on disk is reloaded once the prompt is answered Yes.
+        // A .gdx another program changed on disk is reloaded once the prompt is answered Yes.
         [Fact]
         public void GdxChangedOnDiskIsReloadedAfterPrompt()
         {
@@ -328,7 +328,7 @@ namespace GmsManager.Tests
             finally { Eto.StandIn.StandInPlatform.MessageBoxAnswer = null; }
         }
 
-        // Job 16: p shown, its file changed on disk to p(a.b) = 11 and the prompt answered Yes:
+        // P shown, its file changed on disk to p(a.b) = 11 and the prompt answered Yes:
         // the grid shows p's new value without p being picked again.
         [Fact]
         public void ReloadedFileShowsTheNewValuesOfTheShownSymbol()

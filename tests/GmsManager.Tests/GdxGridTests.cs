@@ -15,7 +15,7 @@ namespace GmsManager.Tests
             return new InfoGrid { Size = new Size(300, 200) };
         }
 
-        // Job 15: a Ctrl click adds a cell to the marking, a second one on the same cell takes it out.
+        // A Ctrl click adds a cell to the marking, a second one on the same cell takes it out.
         [Fact]
         public void CtrlClickMarksAndUnmarksCell()
         {
@@ -83,7 +83,7 @@ namespace GmsManager.Tests
             Assert.Equal("b\t2" + System.Environment.NewLine + "c\t3" + System.Environment.NewLine, new Clipboard().Text);
         }
 
-        // Job 16: the header editor's field is pick-only exactly when the drop-down list style is set.
+        // The header editor's field is pick-only exactly when the drop-down list style is set.
         [Fact]
         public void HeaderComboStyleFollowsField()
         {
@@ -95,7 +95,7 @@ namespace GmsManager.Tests
             Assert.Equal(GmsManager.ComboBoxStyle.DropDown, combo.IIDBKMCBGIMIMCMKLFKIIJHEDBEADFLBEDJI());
         }
 
-        // Job 15: a click on the title row of the values grid, painted as its page shows it,
+        // A click on the title row of the values grid, painted as its page shows it,
         // starts no new row: "Add Rows..." is drawn below the rows, not over the title row.
         [Fact]
         public void ClickOnTitleRowOfValuesGridAddsNoRow()
@@ -116,7 +116,7 @@ namespace GmsManager.Tests
             Assert.False(adding);
         }
 
-        // Job 18: the statistics grid beside the values, sized by the window before a symbol is
+        // The statistics grid beside the values, sized by the window before a symbol is
         // picked, lays out and paints the function rows once the statistics of the picked
         // symbol arrive.
         [Fact]
@@ -143,7 +143,7 @@ namespace GmsManager.Tests
             Assert.Contains("Minimum", ((Eto.StandIn.GraphicsBehaviour)Eto.StandIn.HandlerProxy.Of(graphics.Handler)).DrawnTexts);
         }
 
-        // Job 15: p(i,j) of 60 x 40 elements with j on the columns, no statistics chosen: the
+        // P(i,j) of 60 x 40 elements with j on the columns, no statistics chosen: the
         // column scroll bar set to its end shows the last column j40.
         [Fact]
         public void ColumnBarAtItsEndShowsTheLastColumn()
@@ -183,7 +183,7 @@ namespace GmsManager.Tests
             Assert.True(TestPlatform.Application.Invoke(() => grid.CENEGKKFPJFEIBDKFMFLKNDKNNGNOAKPOGIP <= grid.Width), "j40 lies right of the grid");
         }
 
-        // Job 15 with the decimals set to "Max": the value column of p(i) with its one value is
+        // With the decimals set to "Max", the value column of p(i) with its one value is
         // measured on that value, so the value fits.
         [Fact]
         public void MaxDecimalsColumnOfASingleValueFitsTheValue()
@@ -221,7 +221,7 @@ namespace GmsManager.Tests
             }
         }
 
-        // Job 16: Tab in a value cell's editor of a grid scrolled to its last columns and then
+        // Tab in a value cell's editor of a grid scrolled to its last columns and then
         // widened, so that they fit with room to spare, moves the mark one column on and logs no
         // error.
         [Fact]

@@ -10,7 +10,7 @@ namespace GmsManager.Tests
 {
     public class GdxListFilterTests
     {
-        // Job 15: clicking an element in a domain's list shows only the records with that element.
+        // Clicking an element in a domain's list shows only the records with that element.
         [Fact]
         public void ClickedElementFiltersTheRows()
         {
@@ -37,7 +37,7 @@ namespace GmsManager.Tests
             GdxViewTests.Ui(() => Assert.Equal(new[] { new[] { 3 }, new[] { 1 } }, page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.GDNALKPIMGIKECBGLKIHEOKECEHGAPMACAAJ));
         }
 
-        // Job 15: p(i,i) has a list per domain, both over i; c clicked in the first list shows
+        // P(i,i) has a list per domain, both over i; c clicked in the first list shows
         // the record with c first (c.a), the second list unchosen.
         [Fact]
         public void ElementClickedInOneOfTwoListsOfTheSameSetFiltersItsDomainOnly()
@@ -50,7 +50,7 @@ namespace GmsManager.Tests
             Assert.Equal(new[] { new[] { 7.0 } }, GdxViewTests.Shown(page));
         }
 
-        // Job 15: with the element names sorted descending, p's first list reads c, a, the order
+        // With the element names sorted descending, p's first list reads c, a, the order
         // its search box finds them in, and a clicked in it shows a's records.
         [Fact]
         public void SortedListShowsElementsInSortOrderAndFiltersTheClickedOne()
@@ -79,7 +79,7 @@ namespace GmsManager.Tests
             }
         }
 
-        // Job 15: d(j) with j = new-york, chicago, topeka; new-york clicked in j's list sorted
+        // D(j) with j = new-york, chicago, topeka; new-york clicked in j's list sorted
         // descending (topeka, new-york, chicago) stays chosen and shown when the element names
         // are then sorted ascending and then by "Default".
         [Fact]
@@ -112,7 +112,7 @@ namespace GmsManager.Tests
             Assert.Equal(new[] { true, false, false }, marks);
         }
 
-        // Job 15: c typed into the search box of p's first list (a, c), a list tall enough for
+        // C typed into the search box of p's first list (a, c), a list tall enough for
         // both, marks c and leaves a in view; c clicked in its row then shows c's record.
         [Fact]
         public void SearchInAListThatFitsKeepsItsRowsWhereAClickFindsThem()
@@ -127,7 +127,7 @@ namespace GmsManager.Tests
             Assert.Equal(new[] { new[] { 7.0 } }, GdxViewTests.Shown(page));
         }
 
-        // Job 15: a variable p(i) shows its fields once each, in their order (Level, Margin,
+        // A variable p(i) shows its fields once each, in their order (Level, Margin,
         // Lower, Upper, Scale), with its element names sorted descending and, sorted by
         // "Default", with b chosen in its list.
         [Fact]

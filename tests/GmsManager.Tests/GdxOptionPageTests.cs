@@ -20,7 +20,7 @@ namespace GmsManager.Tests
             return File.ReadAllLines(Path.Combine(manager.ControlFolder, "ProjectControl.ini"));
         }
 
-        // Job 15: two .gdx files named on the command line: the Show/Hide toolbox, unticked
+        // Two .gdx files named on the command line: the Show/Hide toolbox, unticked
         // before, shows the options of the file shown, whose view hides the default values.
         [Fact]
         public void CommandLineGdxFilesHandTheirOptionsToTheToolbox()
@@ -52,7 +52,7 @@ namespace GmsManager.Tests
             Assert.Equal("True False", TestPlatform.Application.Invoke(() => box.Checked + " " + view.OCJBJEFCKKABDJEBLOOBFBAKNOBNCFPIDIFC));
         }
 
-        // Jobs 19 and 23: on the Charts page of the GDX side the title typed reaches the chart of
+        // On the Charts page of the GDX side the title typed reaches the chart of
         // the opened file, and the size chosen in the title's font row is that chart's title size
         // and the setting kept in ProjectControl.ini.
         [Fact]
@@ -82,7 +82,7 @@ namespace GmsManager.Tests
             }
         }
 
-        // Job 23: on the Formatting page of the GDX side, B in the row of the regular cells makes
+        // On the Formatting page of the GDX side, B in the row of the regular cells makes
         // their font bold and the decimals chosen are those of the values; both are kept in
         // ProjectControl.ini.
         [Fact]

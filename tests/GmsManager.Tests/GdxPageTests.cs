@@ -8,7 +8,7 @@ namespace GmsManager.Tests
 {
     public class GdxPageTests
     {
-        // Job 15: the Show/Hide toolbox shows the options of the file shown: "Hide default values"
+        // The Show/Hide toolbox shows the options of the file shown: "Hide default values"
         // is ticked while its view blanks the default values, unticked once they are shown, and
         // ticked again for a file opened next, whose view blanks them.
         [Fact]

@@ -10,7 +10,7 @@ namespace GmsManager.Tests
 {
     public class GdxSaveTests
     {
-        // Job 16: a cell edited in p (c.a to 2.5) and a row key renamed (a.b to b.b) reach the file
+        // A cell edited in p (c.a to 2.5) and a row key renamed (a.b to b.b) reach the file
         // saved as another name; the save begins behind the licence check, where the file
         // controller's save routine takes over.
         [Fact]
@@ -40,7 +40,7 @@ namespace GmsManager.Tests
             Assert.Equal(new[] { "a.c=0", "b.b=1.5", "c.a=2.5" }, records);
         }
 
-        // Job 16: a plain Save writes the edited cell into the opened file itself; the other
+        // A plain Save writes the edited cell into the opened file itself; the other
         // symbols, a scalar among them, keep their records and are read after it.
         [Fact]
         public void SaveWritesEditedCellIntoTheOpenedFile()
@@ -80,7 +80,7 @@ namespace GmsManager.Tests
             Assert.Equal(new[] { 3.5 }, values[0]);
         }
 
-        // Job 16: a cell edited in p (c.a to 2.5) stays when q is shown next: p picked again shows
+        // A cell edited in p (c.a to 2.5) stays when q is shown next: p picked again shows
         // it, and the file saved as another name holds it beside q's edit (b to 5).
         [Fact]
         public void EditsOfASymbolLeftReachTheSavedFile()
@@ -121,7 +121,7 @@ namespace GmsManager.Tests
             Assert.Equal(new[] { 5.0 }, values[0]);
         }
 
-        // Job 16: a new name given to a row of u(*) (b to x) stays when v(*) is shown next and
+        // A new name given to a row of u(*) (b to x) stays when v(*) is shown next and
         // gets a name of its own (c to y): the file saved as another name holds both names, each
         // with its own number, in the records of their symbols.
         [Fact]
@@ -171,7 +171,7 @@ namespace GmsManager.Tests
             Assert.Equal(new[] { "y=3" }, records("v"));
         }
 
-        // Job 16: a file whose last symbol is an alias (j of i) keeps the alias when a cell of p
+        // A file whose last symbol is an alias (j of i) keeps the alias when a cell of p
         // is edited and the file saved as another name.
         [Fact]
         public void AliasAsLastSymbolReachesTheSavedFile()
@@ -208,7 +208,7 @@ namespace GmsManager.Tests
             Assert.Equal("i", r.SymbolDict["j"].Domains[0]);
         }
 
-        // Job 21: an element renamed in the UEL editor (a to x) and saved there reaches the GDX
+        // An element renamed in the UEL editor (a to x) and saved there reaches the GDX
         // file written by Save As.
         [Fact]
         public void UelRenameReachesTheSavedFile()

@@ -14,7 +14,7 @@ namespace GmsManager.Tests
     {
         static void PressEnter(ComboBox box) => ((Control.ICallback)((Eto.ICallbackSource)box).Callback).OnKeyDown(box, new KeyEventArgs(Keys.Enter, KeyEventType.KeyDown));
 
-        // Job 22: the values of p in first.gdx searched for 7, then second.gdx brought to the
+        // The values of p in first.gdx searched for 7, then second.gdx brought to the
         // front by its tab; Enter on the hit brings first.gdx back to the front with the cell of
         // c.a marked in its grid.
         [Fact]

@@ -10,7 +10,7 @@ namespace GmsManager.Tests
 {
     public class GdxSetListsTests
     {
-        // Job 15: the symbol picked in the list gets one element list per domain, filled with the
+        // The symbol picked in the list gets one element list per domain, filled with the
         // domain's elements, side by side above the results of the shown file.
         [Fact]
         public void PickedSymbolHasItsElementListsAboveTheResults()
@@ -36,7 +36,7 @@ namespace GmsManager.Tests
             Assert.Equal(new[] { new[] { "a", "c" }, new[] { "a", "b", "c" } }, texts);
         }
 
-        // Job 15: the work on a symbol picked before, ending only once the work on the symbol
+        // The work on a symbol picked before, ending only once the work on the symbol
         // picked after it is done, leaves the view to the symbol picked last, whose own end fills
         // its element lists.
         [Fact]

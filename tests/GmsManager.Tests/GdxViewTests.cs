@@ -61,7 +61,7 @@ namespace GmsManager.Tests
                 ClickGdxEditorEntry("List of symbols (Ctrl + 6)");
         }
 
-        // Job 15: an opened .gdx lists its symbols; the symbol picked in the list is shown in the
+        // An opened .gdx lists its symbols; the symbol picked in the list is shown in the
         // values grid, each record a row; pivoted, its first domain is on the rows and its second
         // on the columns.
         [Fact]
@@ -102,7 +102,7 @@ namespace GmsManager.Tests
             });
         }
 
-        // Job 15: after Close All Files in GDX-Editor, with two .gdx files opened in a window whose
+        // After Close All Files in GDX-Editor, with two .gdx files opened in a window whose
         // tabs panel has its width, a click on a file's tab header brings that file to the front
         // with its symbols in the list.
         [Fact]
@@ -175,7 +175,7 @@ namespace GmsManager.Tests
             return shown;
         }
 
-        // Job 15: a set and a variable are shown too; the variable's level, marginal, lower and
+        // A set and a variable are shown too; the variable's level, marginal, lower and
         // upper bound each make a value column.
         [Fact]
         public void SetAndVariableAreShown()
@@ -206,7 +206,7 @@ namespace GmsManager.Tests
             Ui(() => Assert.Equal(5, page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.OGCJCFBCKDJGEFEGBFGHDPPOAJGEECAGECDM[0].Length));
         }
 
-        // Job 15: "Sort element names descending" of the Sorting tab shows p's rows in that
+        // "Sort element names descending" of the Sorting tab shows p's rows in that
         // order (c.a, a.c, a.b), also when p is picked again; "Default" brings the order of the
         // file back.
         [Fact]
@@ -237,7 +237,7 @@ namespace GmsManager.Tests
             Assert.Equal(new[] { new[] { 1, 1, 3 }, new[] { 2, 3, 1 } }, rows[2]);
         }
 
-        // Job 22: a marked cell (as a search hit marks it) stays marked when the grid scrolls and
+        // A marked cell (as a search hit marks it) stays marked when the grid scrolls and
         // its rows are prepared again.
         [Fact]
         public void MarkedCellStaysMarkedWhenGridScrolls()
@@ -276,7 +276,7 @@ namespace GmsManager.Tests
             });
         }
 
-        // Job 15: a .gdx the reader refuses, opened while another GDX file is shown, leaves that
+        // A .gdx the reader refuses, opened while another GDX file is shown, leaves that
         // file's tab selected and no error of the file strip in the log.
         [Fact]
         public void RefusedGdxLeavesTheShownFileSelectedWithoutError()
@@ -298,7 +298,7 @@ namespace GmsManager.Tests
             Assert.DoesNotContain("Error 13502", logged);
         }
 
-        // Job 15: with the list of symbols hidden, the values grid and the element lists of the
+        // With the list of symbols hidden, the values grid and the element lists of the
         // shown symbol stay in the window, the list does not; the Statistics, Sort Options and
         // Show & Hide Options entries of the View menu each bring their toolbox into the window.
         [Fact]
@@ -341,7 +341,7 @@ namespace GmsManager.Tests
             }
         }
 
-        // Job 15: with the settings of a first start (no ProjectControl.ini yet), an opened .gdx
+        // With the settings of a first start (no ProjectControl.ini yet), an opened .gdx
         // shows its list of symbols.
         [Fact]
         public void FirstStartSettingsShowTheListOfSymbols()
@@ -384,7 +384,7 @@ namespace GmsManager.Tests
             Assert.Equal(written, File.GetLastWriteTimeUtc(path));
         }
 
-        // Jobs 16 and 9: the watcher, set up as the GDX view and the editor set it up (size,
+        // The watcher, set up as the GDX view and the editor set it up (size,
         // last write and creation time, a poll of 10), reports a file another program changed.
         [Fact]
         public void WatcherReportsFileChangedOnDisk()

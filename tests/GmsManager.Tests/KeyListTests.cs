@@ -28,7 +28,7 @@ namespace GmsManager.Tests
             Eto.StandIn.HandlerProxy.Of(form.EntryPanel.Handler).Raise("OnSizeChanged", EventArgs.Empty);
         }
 
-        // Job 23: the key bindings list shows the bound combinations with their commands; Enter on
+        // The key bindings list shows the bound combinations with their commands; Enter on
         // a marked row puts its combination and command into the fields below for editing.
         [Fact]
         public void EnterOnAMarkedRowTakesItsBindingIntoTheFields()

@@ -106,7 +106,7 @@ namespace GmsManager.Tests
             return form;
         }
 
-        // Job 20: the window the main form's "Merge gdx files" button opens: two files added through
+        // The window the main form's "Merge gdx files" button opens: two files added through
         // its file dialog, the .mdx list saved, then merged into the file the save dialog names.
         [Fact]
         public void MergeWindowSavesTheListAndMergesTheAddedFiles()
@@ -150,7 +150,7 @@ namespace GmsManager.Tests
             Assert.Equal(new[] { "a.first=1", "b.first=2", "b.second=1", "c.second=2" }, records);
         }
 
-        // Job 20: the texts of a set's elements in the files stand at the set's records in the
+        // The texts of a set's elements in the files stand at the set's records in the
         // merged file.
         [Fact]
         public void MergedSetKeepsTheTextsOfItsElements()
@@ -159,7 +159,7 @@ namespace GmsManager.Tests
                 MergeSetsInWindow(WriteSet(new[] { "a", "b" }, "alpha", "beta"), WriteSet(new[] { "b", "c" }, "beta two", null)));
         }
 
-        // Job 20: a file whose set has no texts, merged before one whose set has, leaves its
+        // A file whose set has no texts, merged before one whose set has, leaves its
         // records without text and the other file's texts at that file's records.
         [Fact]
         public void SetWithoutTextsBeforeOneWithTextsLeavesEachTextAtItsRecord()

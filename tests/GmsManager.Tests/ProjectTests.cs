@@ -189,7 +189,7 @@ namespace GmsManager.Tests
             return text;
         }
 
-        // Job 3: a model is edited in its project, and the program ends before the window is
+        // A model is edited in its project, and the program ends before the window is
         // closed: the editor's working copy of the edit stays in the project's recovery folder
         // (here put back after the clean close, which removes it). Opening the project again asks
         // whether to restore, and the answer is given on the question's own button.

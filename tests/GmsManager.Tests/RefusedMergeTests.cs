@@ -9,7 +9,7 @@ namespace GmsManager.Tests
 {
     public class RefusedMergeTests
     {
-        // Job 20: a merge the files refuse (p a parameter in one, a variable in the other) leaves
+        // A merge the files refuse (p a parameter in one, a variable in the other) leaves
         // no output file once the status window has run it.
         [Fact]
         public void RefusedMergeLeavesNoOutputFile()
@@ -33,7 +33,7 @@ namespace GmsManager.Tests
             Assert.False(File.Exists(output));
         }
 
-        // Job 20 through the merge window: a refused merge into a file that stood before leaves
+        // Through the merge window, a refused merge into a file that stood before leaves
         // that file as it was.
         [Fact]
         public void RefusedMergeKeepsTheFileThatStoodUnderTheOutputName()

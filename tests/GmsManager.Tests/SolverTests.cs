@@ -46,7 +46,7 @@ namespace GmsManager.Tests
             MainFormUi.Click("Choose Standard Solvers...");
         }
 
-        // Job 23: the grid marks licensed solvers "Full", free ones "Demo", unavailable cells empty;
+        // The grid marks licensed solvers "Full", free ones "Demo", unavailable cells empty;
         // OK stores the choice in the settings.
         [Fact]
         public void GridShowsLicenceKindAndOkStoresTheChoice()

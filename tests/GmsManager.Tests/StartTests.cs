@@ -184,7 +184,7 @@ namespace GmsManager.Tests
             if (!started) Console.Write("not started ");
         }
 
-        // Jobs 1 and 3: a start with a model on the command line whose welcome dialog is cancelled
+        // A start with a model on the command line whose welcome dialog is cancelled
         // loads nothing. The project made from the command line is not saved into when another
         // project is opened, and the welcome window, filled then with the system folder and that
         // project, loads its model.
@@ -217,7 +217,7 @@ namespace GmsManager.Tests
             Close();
         }
 
-        // Job 4: a file opened through File > Open comes to the front with its own caret in the
+        // A file opened through File > Open comes to the front with its own caret in the
         // status bar, not the line and column of the model in front before.
         [Fact]
         public void AFileOpenedFromTheMenuShowsItsCaretInTheStatusBar()
@@ -264,7 +264,7 @@ namespace GmsManager.Tests
             }
         }
 
-        // Job 4: a file dropped on the window of a start with no project (its welcome dialog
+        // A file dropped on the window of a start with no project (its welcome dialog
         // cancelled) is refused as File > Open refuses it, and no tab is left for it.
         [Fact]
         public void AFileDroppedWithNoProjectIsRefused()

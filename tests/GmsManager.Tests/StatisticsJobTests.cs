@@ -52,7 +52,7 @@ namespace GmsManager.Tests
 
         static double[] Row(ZeilenNamenUndValues rows, string name) => new[] { rows.ValuesMinMaxMean[System.Array.IndexOf(rows.ZeilenNamen, name)][0], rows.ValuesMinMaxMean[System.Array.IndexOf(rows.ZeilenNamen, name)][1] };
 
-        // Job 18: "Count" counts every value of the column, "Count (not 0)" only those that are
+        // "Count" counts every value of the column, "Count (not 0)" only those that are
         // not 0: p's values 1.5, 0 and 7 give 3 and 2.
         [Fact]
         public void CountNotZeroLeavesOutTheZeroValues()
@@ -72,7 +72,7 @@ namespace GmsManager.Tests
             Assert.Equal(2, rows.ValuesMinMaxMean[System.Array.IndexOf(rows.ZeilenNamen, "Count (not 0)")][0]);
         }
 
-        // Job 18: p opened through the file controller and picked in the symbol list; the 25th
+        // P opened through the file controller and picked in the symbol list; the 25th
         // percentile added in the statistics toolbox is computed with the functions kept, per
         // column: the median of an odd count is its middle value, of an even count the mean of
         // the two middle ones, and percentiles interpolate between ranks. Counting the empty
@@ -163,7 +163,7 @@ namespace GmsManager.Tests
             }
         }
 
-        // Job 18: the only function removed in the statistics toolbox hides the statistics; a
+        // The only function removed in the statistics toolbox hides the statistics; a
         // percentile added next shows them again with its row.
         [Fact]
         public void PercentileAddedAfterEveryFunctionWasRemovedShowsTheStatistics()
@@ -226,7 +226,7 @@ namespace GmsManager.Tests
             }
         }
 
-        // Job 18: "Compare with Column..." and Column 1 (Margin) picked in the statistics toolbox:
+        // "Compare with Column..." and Column 1 (Margin) picked in the statistics toolbox:
         // the copy with the column comparison gives each value's difference from the Margin of
         // its row (Level 1 - Margin 3 = -2), not from the column before it.
         [Fact]
@@ -316,7 +316,7 @@ namespace GmsManager.Tests
             }
         }
 
-        // Job 18: "Compare with Column..." chosen with "Column 0" shown picked in its list compares
+        // "Compare with Column..." chosen with "Column 0" shown picked in its list compares
         // each column with Level (Lower 0 - Level 1 = -1), not with the column before it.
         [Fact]
         public void ChoosingComparisonWithColumnComparesWithTheColumnShownPicked()
@@ -325,7 +325,7 @@ namespace GmsManager.Tests
             Assert.Equal("1.000\t3.000\t" + nl + "\t2.000\t-1.000", CopyComparedWithColumn(WriteX(new[] { 1.0 }, new[] { 3.0 }), null, 0, 3));
         }
 
-        // Job 17: with Column 1 (Margin) picked, the third row copied alone gives its differences
+        // With Column 1 (Margin) picked, the third row copied alone gives its differences
         // from the Margin of its own row (Level 5 - Margin 3 = 2).
         [Fact]
         public void ThirdRowCopiedAloneIsComparedWithThePickedColumn()

@@ -10,7 +10,7 @@ namespace GmsManager.Tests
 {
     public class UelEditorTests
     {
-        // Job 21: the UEL editor of a file opened from the command line: names sorted, one renamed,
+        // The UEL editor of a file opened from the command line: names sorted, one renamed,
         // Save writes the names in the file's order, the renamed one included, to the UEL gdx.
         [Fact]
         public void UelEditorSortsRenamesAndWritesTheUelGdx()
@@ -50,7 +50,7 @@ namespace GmsManager.Tests
             Assert.Equal(new[] { "b", "x", "c" }, WrittenNames(uel, 3));
         }
 
-        // Job 21 before the shown symbol is prepared: Save right after the symbol is picked still
+        // Before the shown symbol is prepared, Save right after the symbol is picked still
         // writes the UEL gdx and closes the editor.
         [Fact]
         public void UelEditorSavesBeforeTheViewIsPrepared()
@@ -71,7 +71,7 @@ namespace GmsManager.Tests
             Assert.Equal(new[] { "b", "a" }, WrittenNames(uel, 2));
         }
 
-        // Job 21: a name clicked in the UEL editor and Enter open the cell editor over it without
+        // A name clicked in the UEL editor and Enter open the cell editor over it without
         // an error; a name typed and Enter rename it, and Save writes the new name to the UEL gdx.
         [Fact]
         public void NameRenamedInTheCellEditorReachesTheUelGdx()
@@ -97,7 +97,7 @@ namespace GmsManager.Tests
             Assert.DoesNotContain("Error 10601", File.Exists(log) ? File.ReadAllText(log).Substring(before) : "");
         }
 
-        // Job 21: "Add Element Name (Uel...)" of the UEL editor adds a row whose cell editor takes
+        // "Add Element Name (Uel...)" of the UEL editor adds a row whose cell editor takes
         // the new name; Save writes it after the file's names to the UEL gdx.
         [Fact]
         public void AddElementNameButtonAddsTheTypedName()
@@ -122,7 +122,7 @@ namespace GmsManager.Tests
             Assert.Equal(new[] { "b", "a", "new" }, WrittenNames(uel, 3));
         }
 
-        // Job 21: a click on the title of the names column of the UEL editor, painted as its
+        // A click on the title of the names column of the UEL editor, painted as its
         // window shows it, sorts the names by name and adds no empty name.
         [Fact]
         public void ClickOnNamesTitleSortsByName()
@@ -143,7 +143,7 @@ namespace GmsManager.Tests
             Assert.Equal(new[] { "a", "b", "c" }, names);
         }
 
-        // Job 21: two files of one project in a folder whose name holds a dot each get their own
+        // Two files of one project in a folder whose name holds a dot each get their own
         // UEL gdx.
         [Fact]
         public void FilesInAFolderWithADotKeepTheirOwnUelGdx()

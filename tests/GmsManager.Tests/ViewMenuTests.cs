@@ -33,7 +33,7 @@ namespace GmsManager.Tests
             }
         }
 
-        // Job 15: "Reset all GMS-Manager options" with a .gdx in front and its list of symbols
+        // "Reset all GMS-Manager options" with a .gdx in front and its list of symbols
         // hidden shows the list at once and ticks its View menu entry.
         [Fact]
         public void ResetAllOptionsShowsTheListOfSymbolsAndTicksIt()
@@ -59,7 +59,7 @@ namespace GmsManager.Tests
             }
         }
 
-        // Job 23: "Error results" and "Search results" of the View menu, ticked, are kept in
+        // "Error results" and "Search results" of the View menu, ticked, are kept in
         // ProjectControl.ini and are ticked again when it is read back at the next start.
         [Fact]
         public void ErrorAndSearchResultsSwitchesAreKeptAndReadBack()
