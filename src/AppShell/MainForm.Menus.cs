@@ -18,13 +18,13 @@ namespace AppShell
                 EventHandler<EventArgs> Pause_Click,
                 EventHandler<EventArgs> Stop_Click)
         {
-            MIBKDMOGMCNLDPPFNOEFMLEHPEKJANCBEJPD = new ButtonMenuItem(RunProjectButton_Click) { Text = "Debug and run Project File (F9)", Image = (Image) ImageAndFontBase.SymbolLeistenImages[ "FormRun"] };
+            MIBKDMOGMCNLDPPFNOEFMLEHPEKJANCBEJPD = new ButtonMenuItem(RunProjectButton_Click) { Text = "Debug and run Project File (F9)", Image = ImageAndFontBase.SymbolLeistenImages[ "FormRun"] };
             EGEDGGJEOGFDHFPKIMCDCLHEHMAMEGMEPLLE.Items.Add(MIBKDMOGMCNLDPPFNOEFMLEHPEKJANCBEJPD);
 
-            ODAOFDPIBOKIDNMADELGNEBGIGIOEJCFDPNE = new ButtonMenuItem(DebugProjectButton_Click) { Text = "Compile Project File (F8)", Image = (Image) ImageAndFontBase.SymbolLeistenImages[ "StartCompile"] };
+            ODAOFDPIBOKIDNMADELGNEBGIGIOEJCFDPNE = new ButtonMenuItem(DebugProjectButton_Click) { Text = "Compile Project File (F8)", Image = ImageAndFontBase.SymbolLeistenImages[ "StartCompile"] };
             EGEDGGJEOGFDHFPKIMCDCLHEHMAMEGMEPLLE.Items.Add(ODAOFDPIBOKIDNMADELGNEBGIGIOEJCFDPNE);
 
-            MOBFIMADGHBLEFKOAOFBMJBBGLKBDOPHCPMA = new ButtonMenuItem(Pause_Click) { Text = "Pause", Image = (Image) ImageAndFontBase.SymbolLeistenImages[ "Pause"] };
+            MOBFIMADGHBLEFKOAOFBMJBBGLKBDOPHCPMA = new ButtonMenuItem(Pause_Click) { Text = "Pause", Image = ImageAndFontBase.SymbolLeistenImages[ "Pause"] };
             // The Pause entry is built every time but is added to the menu only under the OS file
             // system, so the field exists even when it is not shown.
             if (Base.FileSystem == FileSystemEnum.OS)
@@ -32,7 +32,7 @@ namespace AppShell
                 EGEDGGJEOGFDHFPKIMCDCLHEHMAMEGMEPLLE.Items.Add(MOBFIMADGHBLEFKOAOFBMJBBGLKBDOPHCPMA);
             }
 
-            CKELFBMFMHHHKEFAMIEFLLHADNGHLAILEDKK = new ButtonMenuItem(Stop_Click) { Text = "Stop (Shift + F9)", Image = (Image) ImageAndFontBase.SymbolLeistenImages[ "Stop"] };
+            CKELFBMFMHHHKEFAMIEFLLHADNGHLAILEDKK = new ButtonMenuItem(Stop_Click) { Text = "Stop (Shift + F9)", Image = ImageAndFontBase.SymbolLeistenImages[ "Stop"] };
             EGEDGGJEOGFDHFPKIMCDCLHEHMAMEGMEPLLE.Items.Add(CKELFBMFMHHHKEFAMIEFLLHADNGHLAILEDKK);
 
             // The runs started so far and a console in the system folder, beside the run entries.
