@@ -195,7 +195,7 @@ namespace EditorViews
             if (AIDJHMIIFKHDOACALLDCODCDLAGKDLLGCHGE)
             {
                 Point1 = GmsManager.CursorKlasse.Position;
-                Point2 = (Eto.Drawing.PointF)PointToScreen(default(Eto.Drawing.Point));
+                Point2 = PointToScreen(default(Eto.Drawing.Point));
                 // The pointer position is turned into control coordinates by subtracting the
                 // control's screen origin. When this call returns true, no cursor is drawn.
                 if (MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA().DDGPBKBLGIOBBCGBGMEEACGFDJMHEGBPJNLN(new Eto.Drawing.Point(

@@ -8,8 +8,7 @@ JIOLAIEMJCNAANANFFCJDODNNKHNELMBDCCD ? true :
 MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA().
 ECFMMDFDKDPHIDCOOAFFHJOKPFFMNLNKPKBO;
   Eto.Drawing.PointF origin;
-  origin = (Eto.Drawing.PointF)
-PointToScreen (
+  origin = PointToScreen (
 new Eto.Drawing.Point(0, 0));
   int x, y, line, column;
   int startLine, endLine, startColumn, endColumn;

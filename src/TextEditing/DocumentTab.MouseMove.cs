@@ -119,7 +119,7 @@ namespace TextEditing
                         // The caret moves only when the hit test succeeds and the pointer is
                         // exactly at the remembered press point; any drift leaves the caret where
                         // it was.
-                        if (DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.NPJEOOACIEPAKLMJNDHFMOKNKFBOLIEFINFL((PointF)e.Location, out line, out column, true)
+                        if (DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.NPJEOOACIEPAKLMJNDHFMOKNKFBOLIEFINFL(e.Location, out line, out column, true)
                             && DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.BFLMDBCIBIJFAFNFADDBJHPOJNMFGCMJAOFL == e.Location)
                         {
                             MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM = column;

@@ -52,7 +52,7 @@ namespace TextEditing
                 }
 
                 this.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.PointToScreen(new Eto.Drawing.Point(0, 0));
-                Eto.Drawing.PointF location = (Eto.Drawing.PointF)DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.PointToScreen(new Eto.Drawing.Point(0, 0));
+                Eto.Drawing.PointF location = DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.PointToScreen(new Eto.Drawing.Point(0, 0));
 
                 // For example, a cursor at (500, 300) over a control whose origin is at (200, 100)
                 // gives the local point (300, 200).

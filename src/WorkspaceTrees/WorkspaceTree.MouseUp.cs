@@ -76,7 +76,7 @@ namespace WorkspaceTrees
 		    CPGGHPANGNDJFFIMKNIIBBABGBLDKHHJKMDL();
 		}
 		FMFEHDPKKLOMHGJJIHNGBCPEEMFLBBPGOPDF.Enabled=true;
-		var screenPoint = (PointF)PointToScreen(Point.Empty);
+		var screenPoint = PointToScreen(Point.Empty);
 		AAJDJGOHGFFNEICENKEODANHHOMGGAGLAGEO=(int)screenPoint.X;
 		CPNCOMDCAIBAPPHAAEJCGODIEAFIFAMIEIIG=(int)screenPoint.Y;
 	    }
