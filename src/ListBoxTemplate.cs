@@ -65,7 +65,7 @@ partial class ListBoxTemplate
 		{
 			// Any scroll or key input resets the idle count before the list reacts.
 			AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.IdleCounter = 0;
-			AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.SetFirstVisibleIndex((int)e.ScrollPosition.Y);
+			AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.SetFirstVisibleIndex(e.ScrollPosition.Y);
 			// Enabling the timer is marshalled to the UI thread of the list box.
 			ThreadingExtensions.SyncWithUI(AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM, new Action(EnableAnimationTimer));
 		}

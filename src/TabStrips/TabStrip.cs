@@ -90,7 +90,7 @@ internal partial class TabStrip
         float factor = Fonts.ScreenResolutionFactor;
         HDCMGGFPIKIBJGAPLBLJNKPAEHAPFOOCIPFB = new Font(GmsManager.Base.StandardFontName, 9f, FontStyle.None, FontDecoration.None);
         DEIONIFKICLAOJGDPDIFOIFFDCAIECOPAENN = new Font(GmsManager.Base.StandardFontName, 9f, FontStyle.Bold, FontDecoration.None);
-        int fontHeight = (int)HDCMGGFPIKIBJGAPLBLJNKPAEHAPFOOCIPFB.Height;
+        int fontHeight = HDCMGGFPIKIBJGAPLBLJNKPAEHAPFOOCIPFB.Height;
         GMLFIENFAIDAMIKIJDIDEKMFKNDJKMABENHK = (int)(4f * factor);
         OJIBOHFEDAAAHCEBKAAKOGPGDDHKFMPJMDHB = (int)(16f * factor);
         AILFFCODFCLOJAOBKEJPEBONCJNIDDHJHABN = (int)(3f * factor);

@@ -66,7 +66,7 @@ namespace TextEditing
                                     // line number, not by visible row.
                                     if (Eintrag.AdditionalInformation == null && CharPos >= 0)
                                     {
-                                        CBPCLLDEJJKOIALLBEAJPOOHGPKECOBJCHKI(lineNumbers, SichtbarerZeilenIndex, SichtbarerZeilenIndex, CharPos, (int)(CharPos + rkz), WorkspaceCore.PaintTypes.PaintType.SearchResult, AlleZeilenFuerPaintVorbereitung, ref paintTypes);
+                                        CBPCLLDEJJKOIALLBEAJPOOHGPKECOBJCHKI(lineNumbers, SichtbarerZeilenIndex, SichtbarerZeilenIndex, CharPos, CharPos + rkz, WorkspaceCore.PaintTypes.PaintType.SearchResult, AlleZeilenFuerPaintVorbereitung, ref paintTypes);
                                     }
                                     else if (CharPos >= 0 && HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[Eintrag.SuchWortZeile].Length >= CharPos)
                                     {
@@ -84,7 +84,7 @@ namespace TextEditing
                                         // positive length.
                                         if (KlammerAufPos >= 0 && CharPos >= 0 && Ablf > 0)
                                         {
-                                            CBPCLLDEJJKOIALLBEAJPOOHGPKECOBJCHKI(lineNumbers, SichtbarerZeilenIndex, SichtbarerZeilenIndex, KlammerAufPos, (int)(KlammerAufPos + Ablf), WorkspaceCore.PaintTypes.PaintType.SearchResult, AlleZeilenFuerPaintVorbereitung, ref paintTypes);
+                                            CBPCLLDEJJKOIALLBEAJPOOHGPKECOBJCHKI(lineNumbers, SichtbarerZeilenIndex, SichtbarerZeilenIndex, KlammerAufPos, KlammerAufPos + Ablf, WorkspaceCore.PaintTypes.PaintType.SearchResult, AlleZeilenFuerPaintVorbereitung, ref paintTypes);
                                         }
                                     }
                                 }
