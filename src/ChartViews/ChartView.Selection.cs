@@ -134,13 +134,13 @@ namespace ChartViews
 			// Each value is the control's offset or size as a fraction of the chart's. For
 			// example, a control 50 px right of the chart's origin on a 500-wide chart gives X
 			// 0.1. A zero chart width or height gives infinity or NaN.
-			return new RectangleF(((float)CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.PointToScreen
+			return new RectangleF((CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.PointToScreen
 			(Eto.Drawing.Point.Empty).X -
-				(float)PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP.PointToScreen
+				PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP.PointToScreen
 				(Eto.Drawing.Point.Empty).X)
 				/ PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP.Width,
-				((float)CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.PointToScreen(Eto.Drawing.Point.Empty).Y -
-				(float)PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP.PointToScreen
+				(CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.PointToScreen(Eto.Drawing.Point.Empty).Y -
+				PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP.PointToScreen
 				(Eto.Drawing.Point.Empty).Y)
 				/ PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP.Height,
 				(float)CGOMELPCAPKGCBBFGFKMHBGNIEMAIOFFNIJN.Width

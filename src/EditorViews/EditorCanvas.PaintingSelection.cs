@@ -144,7 +144,7 @@ namespace EditorViews
                             else if (line != lastLine || (FMJOOPNDPMBLIMLILHDKEOHAAFDKHCGIGINE() > HNCFIFCDEAIIAPAMLCAOBJBKAHIBBPDADNPP() && line != FMJOOPNDPMBLIMLILHDKEOHAAFDKHCGIGINE() || FMJOOPNDPMBLIMLILHDKEOHAAFDKHCGIGINE() < HNCFIFCDEAIIAPAMLCAOBJBKAHIBBPDADNPP() && line != HNCFIFCDEAIIAPAMLCAOBJBKAHIBBPDADNPP()))
                             {
                                 PointF endPoint = EKLAFLDMHGGFIJPOJDFCDCNHFDPBNEPODJEO(lineNumbers, line, lineEnd);
-                                graphics.FillRectangle(selectionBrush, endPoint.X + 0.3f, endPoint.Y, (float)GetCharWidth(), (float)GetMainFont().Height);
+                                graphics.FillRectangle(selectionBrush, endPoint.X + 0.3f, endPoint.Y, GetCharWidth(), (float)GetMainFont().Height);
                             }
                             // Only the first painted row begins at the selection column; all later
                             // rows begin at column 0.

@@ -159,7 +159,7 @@ namespace EditorViews
         internal static float MeasureTextWidth(object graphics, object text, object font)
         {
             // Both arguments are cast, so passing the wrong types throws InvalidCastException.
-            return (float)((Graphics)graphics).MeasureString((string)text, (EtoFont)font).Width;
+            return ((Graphics)graphics).MeasureString((string)text, (EtoFont)font).Width;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -235,21 +235,21 @@ namespace GmsManager.BackgroundThreads
             // clamp below does not catch NaN.
             if (arrangement == default(ChartAnordnungEnum))
             {
-                columnWidth = (float)(drawingLength / columnCount);
+                columnWidth = drawingLength / columnCount;
             }
             else if (arrangement == ChartAnordnungEnum.NebenEinander)
             {
                 // Side-by-side layout puts seriesCount columns in each category, plus one
                 // columnSpacing gap per category. Example: 3 series, 10 categories, spacing 0.5
                 // and 350 px give 350 / 35 = 10 px.
-                columnWidth = (float)(drawingLength /
-                    (seriesCount * columnCount + columnCount * columnSpacing));
+                columnWidth = drawingLength /
+                    (seriesCount * columnCount + columnCount * columnSpacing);
             }
             else
             {
                 // Every other arrangement stacks the series into a single column per category,
                 // which is followed by a gap of columnSpacing widths.
-                columnWidth = (float)(drawingLength / (columnCount * (1 + columnSpacing)));
+                columnWidth = drawingLength / (columnCount * (1 + columnSpacing));
             }
             // The width never drops below minColumnWidth, even if the columns then overflow the
             // drawing length.

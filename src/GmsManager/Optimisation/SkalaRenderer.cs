@@ -460,7 +460,7 @@ namespace GmsManager.Optimisation
                     // columns within the remaining space. Otherwise it is snapped down to whole
                     // columns, with at least one column. The extra pixel allows for rounding.
                     float newWidth = x + availableWidth > chartSize.Width
-                      ? GmsManager.MathBase.Ceiling((chartSize.Width - x) / (float)columnWidth) * columnWidth
+                      ? GmsManager.MathBase.Ceiling((chartSize.Width - x) / columnWidth) * columnWidth
                       : GmsManager.MathBase.Max(columnWidth, (int)((availableWidth + 1f) / columnWidth) * columnWidth);
 
                     columnCount = (int)(newWidth / columnWidth);
