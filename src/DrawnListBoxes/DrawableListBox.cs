@@ -1113,7 +1113,7 @@ namespace DrawnListBoxes
         private int RowAt(int y)
         {
             // Negative y, above the control, counts as row 0.
-            return (int)((double)global::GmsManager.MathBase.Max((double)y, 0.0) / (double)this.Font.Height);
+            return (int)(global::GmsManager.MathBase.Max((double)y, 0.0) / (double)this.Font.Height);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -33,7 +33,7 @@ namespace GmsManager.SyncControls
             }
             set
             {
-                stepInterval = MathBase.Ceiling((double)value / 10);
+                stepInterval = MathBase.Ceiling(value / 10);
                 // If stepInterval comes out 0, this division throws DivideByZeroException.
                 MaximumCounter = (int)value / stepInterval;
                 if (this.timer == null)
