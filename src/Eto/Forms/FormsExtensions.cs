@@ -53,7 +53,7 @@ public static class FormsExtensions
         /// <summary>
         /// The dialog asks the program to start again; a value of its own after Eto's results.
         /// </summary>
-        public static DialogResult Restart => (DialogResult)(DialogResult.Retry + 1);
+        public static DialogResult Restart => DialogResult.Retry + 1;
     }
 
     extension(Cursors)
