@@ -1054,7 +1054,7 @@ namespace ProjectPropertyPages
 
                                             // update line list for the comment check of the editors
                                             if (source.FCFPPNHDCDNFOPOGKBFJPHMCOMCIFCLAKIEC)
-                                                ((TextEditing.HighlightedDocumentTab)(object)source).FELINLCJIPNLJAHACIGMDFHBJDLFJONELAAG.JJGOKINIDFPCKFDBMNKMHEPAPEPJHDLOLOKI(new object[] { source.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC, baseFile.DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO });
+                                                ((TextEditing.HighlightedDocumentTab)source).FELINLCJIPNLJAHACIGMDFHBJDLFJONELAAG.JJGOKINIDFPCKFDBMNKMHEPAPEPJHDLOLOKI(new object[] { source.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC, baseFile.DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO });
                                         }
                                     }
                                 }
