@@ -15,7 +15,7 @@ namespace AppShell
             {
                 if (!string.IsNullOrEmpty(filePath))
                 {
-                    ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)null, (object)("Error: The file\r\n" + filePath + "\r\ncould not be found."), GmsManager.Severity.critical, true);
+                    ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error: The file\r\n" + filePath + "\r\ncould not be found.", GmsManager.Severity.critical, true);
                 }
                 if (refresh)
                 {
@@ -34,7 +34,7 @@ namespace AppShell
                     {
                         if (!runInfo.FLDBPDFOAHBMDGDACHJOCPEPPDFMOCNCHOCA.HasExited)
                         {
-                            ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)null, (object)("Can't open file\r\n" + filePath + "\r\n...Process is still running."), GmsManager.Severity.critical, true);
+                            ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Can't open file\r\n" + filePath + "\r\n...Process is still running.", GmsManager.Severity.critical, true);
                             return;
                         }
                     }
@@ -118,7 +118,7 @@ namespace AppShell
                     }
                     catch (System.Exception eh)
                     {
-                        ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)eh, (object)"Error opening file", GmsManager.Severity.critical, false);
+                        ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(eh, "Error opening file", GmsManager.Severity.critical, false);
                     }
                 }
             }

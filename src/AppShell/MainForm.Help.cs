@@ -18,7 +18,7 @@ namespace AppShell
                 // without touching the selected entry.
                 if (!File.Exists(Path.Combine(Base.sysDir, "docs", "brateza.chm")))
                 {
-                    ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)null, (object)"Error: The help file could not be found. It is only available after brateza revision 24.5.", Severity.critical, true);
+                    ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error: The help file could not be found. It is only available after brateza revision 24.5.", Severity.critical, true);
                     return;
                 }
                 // The keyword path runs only when the flag is false and a selected object exists;
@@ -43,11 +43,11 @@ namespace AppShell
                     // even when the file exists and the keyword lookup itself failed.
                     try
                     {
-                        HelpKlasse.ShowHelp((Eto.Forms.Form)this, "file://" + Path.Combine(Base.sysDir, "docs", "brateza.chm"), HelpNavigator.KeywordIndex, (object)helpKeyword);
+                        HelpKlasse.ShowHelp(this, "file://" + Path.Combine(Base.sysDir, "docs", "brateza.chm"), HelpNavigator.KeywordIndex, helpKeyword);
                     }
                     catch (Exception ex)
                     {
-                        ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)ex, (object)"Error: The help file could not be found. It is only available after brateza revision 24.5.", Severity.critical, true);
+                        ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error: The help file could not be found. It is only available after brateza revision 24.5.", Severity.critical, true);
                     }
                     // Returning here keeps the start-page call below from also running after a
                     // keyword lookup.
@@ -55,11 +55,11 @@ namespace AppShell
                 }
                 try
                 {
-                    HelpKlasse.ShowHelp((Eto.Forms.Form)this, "file://" + Path.Combine(Base.sysDir, "docs", "brateza.chm"));
+                    HelpKlasse.ShowHelp(this, "file://" + Path.Combine(Base.sysDir, "docs", "brateza.chm"));
                 }
                 catch (Exception ex)
                 {
-                    ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)ex, (object)"Error: The help file could not be found. It is only available after brateza revision 24.5.", Severity.critical, true);
+                    ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error: The help file could not be found. It is only available after brateza revision 24.5.", Severity.critical, true);
                     return;
                 }
             }
@@ -67,7 +67,7 @@ namespace AppShell
             {
                 // Any other failure, such as a missing dictionary key, is reported as a
                 // normal-severity error instead of propagating out of the click handler.
-                ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)ex, (object)"Error 0232", Severity.Normal, true);
+                ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 0232", Severity.Normal, true);
             }
         }
 

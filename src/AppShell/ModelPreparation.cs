@@ -38,7 +38,7 @@ namespace AppShell {
         GmsManager.Base.sysDir = f;
         else
         {
-            ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)null, (object)"Error: BRATEZA system not found. Please install brateza and restart.", GmsManager.Severity.critical, true);
+            ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error: BRATEZA system not found. Please install brateza and restart.", GmsManager.Severity.critical, true);
             return;
         }
         // File system 0 needs the ".exe" suffix; any other value uses the bare executable name.
@@ -46,7 +46,7 @@ namespace AppShell {
     }
     catch(System.Exception ex)
     {
-        ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)ex, (object)"Error 16000", GmsManager.Severity.Normal, true);
+        ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 16000", GmsManager.Severity.Normal, true);
     }
 }
 
@@ -55,7 +55,7 @@ namespace AppShell {
             // Prepends one '0' per pass until the length is reached, e.g. "7" with length 3 gives
             // "007"; a value already that long or longer comes back unchanged. The value must be a
             // string or the cast throws.
-            for (; ((string)value).Length < length; value = string.Concat((object)0, value)) {
+            for (; ((string)value).Length < length; value = string.Concat(0, value)) {
             }
             return (string)value;
         }
@@ -69,7 +69,7 @@ namespace AppShell {
                 try {
                     System.IO.Directory.CreateDirectory(directory);
                 } catch (System.Exception exception1) {
-                    ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)exception1, (object)"Error changing working directory", GmsManager.Severity.critical, false);
+                    ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception1, "Error changing working directory", GmsManager.Severity.critical, false);
                 }
             }
             // Runs even when creation failed, so an exception here follows the logged error.
