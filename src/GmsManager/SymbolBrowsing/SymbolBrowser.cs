@@ -70,7 +70,7 @@ namespace CodeCompletion
             }
             catch (Exception ex)
             {
-                AppShell.ErrorLog.bdt((object)ex, (object)"Error 15200", (object)EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal);
+                AppShell.ErrorLog.bdt(ex, "Error 15200", EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal);
             }
         }
 
@@ -237,7 +237,7 @@ namespace CodeCompletion
             }
             catch (Exception ex)
             {
-                AppShell.ErrorLog.bdt((object)ex, (object)"Error 15201", (object)EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal);
+                AppShell.ErrorLog.bdt(ex, "Error 15201", EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal);
             }
         }
 
@@ -352,7 +352,7 @@ namespace CodeCompletion
             }
             catch (Exception ex)
             {
-                AppShell.ErrorLog.bdt((object)ex, (object)"Error 15202", (object)EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal);
+                AppShell.ErrorLog.bdt(ex, "Error 15202", EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal);
             }
         }
 
@@ -479,7 +479,7 @@ namespace CodeCompletion
             }
             catch (Exception ex)
             {
-                AppShell.ErrorLog.bdt((object)ex, (object)"Error 15203", (object)EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal);
+                AppShell.ErrorLog.bdt(ex, "Error 15203", EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal);
             }
         }
 
@@ -501,7 +501,7 @@ namespace CodeCompletion
             }
             catch (Exception ex)
             {
-                AppShell.ErrorLog.bdt((object)ex, (object)"Error 15204", (object)EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal);
+                AppShell.ErrorLog.bdt(ex, "Error 15204", EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal);
             }
         }
 
@@ -655,7 +655,7 @@ namespace CodeCompletion
             }
             catch (Exception ex)
             {
-                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)ex, (object)"Error WV1081", Severity.Normal);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error WV1081", Severity.Normal);
             }
         }
     }
