@@ -43,7 +43,7 @@ namespace TextEditing
 
             catch (Exception ex)
             {
-                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)ex, (Object)"Error TB1088", GmsManager.Severity.Normal);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error TB1088", GmsManager.Severity.Normal);
             }
         }
 
@@ -72,7 +72,7 @@ namespace TextEditing
             }
             catch (Exception ex)
             {
-                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)ex, (Object)"Error TB1089", GmsManager.Severity.Normal);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error TB1089", GmsManager.Severity.Normal);
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -107,7 +107,7 @@ namespace TextEditing
             }
             catch (Exception ex)
             {
-                AppShell.ErrorLog.bdv((object)ex, (Object)"Error 15105", (object)this, GmsManager.Severity.Normal, true);
+                AppShell.ErrorLog.bdv(ex, "Error 15105", this, GmsManager.Severity.Normal, true);
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -135,7 +135,7 @@ namespace TextEditing
                 if (this.OGKHMJDMBGLPNOGEEJILOLPPBHEJDIIHOFEH != null)
                 {
                     this.OGKHMJDMBGLPNOGEEJILOLPPBHEJDIIHOFEH.Enabled = false;
-                    AppShell.ErrorLog.bdv((object)ex, (Object)"Error 15106", (object)this, GmsManager.Severity.Normal, false);
+                    AppShell.ErrorLog.bdv(ex, "Error 15106", this, GmsManager.Severity.Normal, false);
                 }
             }
         }
@@ -308,7 +308,7 @@ namespace TextEditing
             }
             catch (Exception ex)
             {
-                AppShell.ErrorLog.bdv((object)ex, (Object)"Error 15107", (object)this, GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.bdv(ex, "Error 15107", this, GmsManager.Severity.Normal, false);
             }
         }
 
@@ -324,7 +324,7 @@ namespace TextEditing
             }
             catch (Exception ex)
             {
-                AppShell.ErrorLog.bdt((object)ex, (Object)"Error 15107", (object)this, GmsManager.Severity.Normal);
+                AppShell.ErrorLog.bdt(ex, "Error 15107", this, GmsManager.Severity.Normal);
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -353,7 +353,7 @@ namespace TextEditing
             }
             catch (Exception ex)
             {
-                AppShell.ErrorLog.bdt((object)ex, (Object)"Error 14801", (object)this, GmsManager.Severity.Normal);
+                AppShell.ErrorLog.bdt(ex, "Error 14801", this, GmsManager.Severity.Normal);
             }
         }
 
@@ -486,7 +486,7 @@ namespace TextEditing
                 // is dropped silently.
                 if (this.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH != null)
                 {
-                    AppShell.ErrorLog.bdt((object)ex, (Object)"Error 14905a", (object)this, GmsManager.Severity.Normal);
+                    AppShell.ErrorLog.bdt(ex, "Error 14905a", this, GmsManager.Severity.Normal);
                 }
             }
         }
