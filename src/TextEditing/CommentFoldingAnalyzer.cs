@@ -708,15 +708,15 @@ namespace TextEditing
             }
             // Finds the first comment at or after the change start. For a single-line edit the
             // search column is EndeSpalte, otherwise the whole line from 0.
-            anfangsIndex = KommentarPositionSuchen(liste, (object)Comments,
-                                                   (object)Zeilen[AnfangsZeile],
+            anfangsIndex = KommentarPositionSuchen(liste, Comments,
+                                                   Zeilen[AnfangsZeile],
                                                    AnfangsZeile, // Anfang
                 AnfangsZeile == EndZeile
                 ? EndeSpalte : 0,
                 0, liste.Count - 1, false);
             // The last comment at or before the change end; int.MaxValue takes the whole end line.
-            endIndex = KommentarPositionSuchen(liste, (object)Comments,
-                                               (object)Zeilen[EndZeile],
+            endIndex = KommentarPositionSuchen(liste, Comments,
+                                               Zeilen[EndZeile],
                                                EndZeile,
                 AnfangsZeile == EndZeile
                 ? AenderungStartSpalte : int.MaxValue,
@@ -883,7 +883,7 @@ namespace TextEditing
                     Zeilen.CBNFICNBKDHNHPMBKDFDDHOABJPHAAKGAFBH(AnfangsZeile, EndZeile - AnfangsZeile + 1));
             }
             AnzahlZeichenKumuliert   // Liste mit NrOfCharsCumulated
-                = WorkspaceCore.TextPassBase.IGCJHEGLJKNIOAEICPDPCCLKAKPLFOFOFCAD((object)bereich, 0);
+                = WorkspaceCore.TextPassBase.IGCJHEGLJKNIOAEICPDPCCLKAKPLFOFOFCAD(bereich, 0);
             GesamtText = bereich.FPENLHMNEKCDEPILIMLINICNLBGGIFDEKKDO("\n");
             int textAnfangsZeile = AnfangsZeile;
             for (zeile = AnfangsZeile; zeile <= EndZeile; zeile++)
@@ -1249,7 +1249,7 @@ namespace TextEditing
                         kommentar.PositionInZeileStart = AktuellerComment.Item1;
                         int neueZeile = zeile;
                         kommentarIndex = KommentarPositionSuchen(CommentPositionenListe,
-                                                                 (object)Comments, (object)Zeilen[kommentar.ZeilenNrStart],
+                                                                 Comments, Zeilen[kommentar.ZeilenNrStart],
                                                                  kommentar.ZeilenNrStart,
                                                                  kommentar.PositionInZeileStart, 0, CommentPositionenListe.Count - 1, false);
                         // falls Start innerhalb eines vorhandenen Kommentars liegt: gar nix machen
@@ -1404,7 +1404,7 @@ namespace TextEditing
                 catch (Exception ex)
                 {
                     // A lookup error is logged and the scan stops; quotes found so far are kept.
-                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)ex, (object)"Error S1000a", GmsManager.Severity.Normal, false);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error S1000a", GmsManager.Severity.Normal, false);
                     break;
                 }
             }

@@ -75,7 +75,7 @@ namespace TextEditing
             {
                 // Errors are logged and the constructor returns normally, so the owner's list may
                 // be left unassigned.
-                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)error, (object)"Error 1315", GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(error, "Error 1315", GmsManager.Severity.Normal, false);
             }
         }
 
@@ -322,7 +322,7 @@ namespace TextEditing
                     }
                 } catch (System.Exception error) {
                     // Any failure aborts the rest of the scan, leaving later entries unshifted.
-                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)error, (object)"Error 1314b", GmsManager.Severity.Normal, false);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(error, "Error 1314b", GmsManager.Severity.Normal, false);
                     return;
                 }
             }

@@ -272,7 +272,7 @@ namespace TextEditing
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			internal void qb()
 			{
-				this.qa.BaseItem.Children.Add((ITreeItem)this.Newitem);
+				this.qa.BaseItem.Children.Add(this.Newitem);
 			}
 
 			internal static bool DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM()
@@ -299,7 +299,7 @@ namespace TextEditing
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			internal void qd()
 			{
-				this.qc.UebergeordneterTreeNode.Children.Add((ITreeItem)this.Newitem);
+				this.qc.UebergeordneterTreeNode.Children.Add(this.Newitem);
 			}
 
 			internal static bool DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM()
@@ -354,7 +354,7 @@ namespace TextEditing
 			internal void qh()
 			{
 				// Yes, No or Cancel is left in result for the caller to act on.
-				this.result = MessageBox.Show((Control)this.qg.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, "Warning: The file " + this.qg.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + " has been changed by another application. Do you want to load the changed file?", "File changed", MessageBoxButtons.YesNoCancel, MessageBoxType.Information, MessageBoxDefaultButton.Default);
+				this.result = MessageBox.Show(this.qg.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, "Warning: The file " + this.qg.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC + " has been changed by another application. Do you want to load the changed file?", "File changed", MessageBoxButtons.YesNoCancel, MessageBoxType.Information, MessageBoxDefaultButton.Default);
 			}
 
 			internal static bool DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM()

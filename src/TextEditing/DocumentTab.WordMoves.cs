@@ -192,7 +192,7 @@ namespace TextEditing
             }
             catch (Exception ex)
             {
-                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)ex, (object)"Error TB1094", GmsManager.Severity.Normal);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error TB1094", GmsManager.Severity.Normal);
             }
         }
 
@@ -211,7 +211,7 @@ namespace TextEditing
             }
             catch (Exception ex)
             {
-                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)ex, (object)"Error TB1095", GmsManager.Severity.Normal);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error TB1095", GmsManager.Severity.Normal);
             }
         }
 
@@ -235,7 +235,7 @@ namespace TextEditing
             }
             catch (Exception ex)
             {
-                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)ex, (object)"Error TB1096", GmsManager.Severity.Normal);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error TB1096", GmsManager.Severity.Normal);
             }
         }
 
