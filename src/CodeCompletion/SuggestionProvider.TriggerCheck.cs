@@ -15,7 +15,7 @@ namespace CodeCompletion
             HHAGOEIJHIONHOPFHGMALPAJOKCKKNBPOCEM.Enabled = false;
 
             string lineText = EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA];
-            int tokenIndex = TextEditing.CommentFoldingAnalyzer.HOOPJKGKDGPIBMLBDDHPHKHLKJHHFOANIOEG(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, (object)DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, (object)lineText, GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA, OHHHLPNJLBPJJGLHNDANGJNJBNPDBLPEBFLA, 0, NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO.Count - 1, false);
+            int tokenIndex = TextEditing.CommentFoldingAnalyzer.HOOPJKGKDGPIBMLBDDHPHKHLKJHHFOANIOEG(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, lineText, GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA, OHHHLPNJLBPJJGLHNDANGJNJBNPDBLPEBFLA, 0, NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO.Count - 1, false);
             // Indexes 0 and 1, or an index past the end, skip the position test; otherwise a token
             // starting before the cursor, on an earlier line or earlier on the same line, means
             // the cursor is inside it and no list is shown.
@@ -47,7 +47,7 @@ namespace CodeCompletion
                 return true;
             }
 
-            string textBeforeCursor = SourceAnalysis.SourceScanner.PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF((object)DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, (object)HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA], GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA);
+            string textBeforeCursor = SourceAnalysis.SourceScanner.PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF(DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA], GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA);
             // Only text up to the cursor column counts; Min keeps Substring in range when the
             // column is past the text end.
             string trimmedText = textBeforeCursor.Length == 0
@@ -205,13 +205,13 @@ namespace CodeCompletion
                     {
                         // Errors while building the list are logged and swallowed so a timer tick
                         // never breaks editing.
-                        AppShell.ErrorLog.bdt((object)innerException, (object)"Error 15300a", (object)EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, GmsManager.Severity.Normal);
+                        AppShell.ErrorLog.bdt(innerException, "Error 15300a", EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, GmsManager.Severity.Normal);
                     }
                 }
             }
             catch (System.Exception outerException)
             {
-                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)outerException, (object)"Error WV1082", GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(outerException, "Error WV1082", GmsManager.Severity.Normal, false);
             }
         }
     }

@@ -111,7 +111,7 @@ namespace Prepare
                 }
                 catch (Exception ex)
                 {
-                  AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object) ex, (object) "Error 1252", GmsManager.Severity.Normal, false);
+                  AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1252", GmsManager.Severity.Normal, false);
                 }
               }
               // The listing has a fixed column layout: the file reference starts at column 55, so
@@ -161,7 +161,7 @@ namespace Prepare
           }
           catch (Exception ex)
           {
-            AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object) ex, (object) "Error 4101", GmsManager.Severity.Normal, false);
+            AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 4101", GmsManager.Severity.Normal, false);
           }
         }
 
@@ -180,7 +180,7 @@ namespace Prepare
                 }
                 catch (Exception ex)
                 {
-                  AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object) ex, (object) "Error 1252", GmsManager.Severity.Normal, false);
+                  AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1252", GmsManager.Severity.Normal, false);
                 }
               }
               string s = AppShell.PathTools.LLECCKFFJGPODBMDJBFJKMECNDMAIKDJGJDA(this.sourceFileCache, dumpPath, assemblyName, lin.Substring(55));
@@ -207,7 +207,7 @@ namespace Prepare
           }
           catch (Exception ex)
           {
-            AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object) ex, (object) "Error 4101", GmsManager.Severity.Normal, false);
+            AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 4101", GmsManager.Severity.Normal, false);
           }
         }
 

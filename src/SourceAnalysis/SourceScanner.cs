@@ -240,7 +240,7 @@ namespace SourceAnalysis
             {
                 return line;
             }
-            int index = TextEditing.CommentFoldingAnalyzer.HOOPJKGKDGPIBMLBDDHPHKHLKJHHFOANIOEG(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, (object)DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, (object)line, lineNr, 0, 0, NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO.Count - 1, false);
+            int index = TextEditing.CommentFoldingAnalyzer.HOOPJKGKDGPIBMLBDDHPHKHLKJHHFOANIOEG(NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, line, lineNr, 0, 0, NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO.Count - 1, false);
             if (index >= NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO.Count || NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO[index].ZeilenNrStart > lineNr)
             {
                 return line;
@@ -258,7 +258,7 @@ namespace SourceAnalysis
                 {
                     return false;
                 }
-                if (GDIDALAJOFDOAFBCOGBFMGICBCMFADICEDKD(PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF(DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, (object)lines[index], index), SpecialCharactesJeZeile[index], ref column, out foundChar, SuchChars, defaultChar, true))
+                if (GDIDALAJOFDOAFBCOGBFMGICBCMFADICEDKD(PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF(DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, lines[index], index), SpecialCharactesJeZeile[index], ref column, out foundChar, SuchChars, defaultChar, true))
                 {
                     lineNr = index;
                     return true;
@@ -277,7 +277,7 @@ namespace SourceAnalysis
             // starting line.
             for (int index = lineNr; index < lines.Count; index++)
             {
-                if (KJCKNAIKEBDCPKMDOMNOCKCJMGPAEGMNDLDB(PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF(DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, (object)lines[index], index), SpecialCharactesJeZeile[index], QuotesPaareJeZeile[index], ref column, out foundChar, SuchChars, defaultChar))
+                if (KJCKNAIKEBDCPKMDOMNOCKCJMGPAEGMNDLDB(PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF(DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, lines[index], index), SpecialCharactesJeZeile[index], QuotesPaareJeZeile[index], ref column, out foundChar, SuchChars, defaultChar))
                 {
                     lineNr = index;
                     return true;
