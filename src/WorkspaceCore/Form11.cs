@@ -147,7 +147,7 @@ namespace WorkspaceCore
                         // turned off, so these two branches must stay paired or the box drifts on
                         // every toggle.
                         PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.SearchTextBox.Width -= GetSearchBar().SearchButton.Width;
-                        DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.SearchToolBarLayout.Add((Control)GetSearchBar().SearchButton, 0, 0);
+                        DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.SearchToolBarLayout.Add(GetSearchBar().SearchButton, 0, 0);
                     }
                     else
                     {

@@ -95,7 +95,7 @@ namespace WorkspaceTrees
 			    && LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(baseNode.DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD))
 			{
 				ButtonMenuItem rememberItem = new ButtonMenuItem(DIMGOPPABGIDAJJGGCGABKKADNMJMONNJKNN) { Text = "Remember current association for all sub nodes", Image = (Image)GmsManager.ImageAndFontBase.CreateFilledBitmapColorMutterDatei(LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[baseNode.DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD].HPFGDIDKMIAAEAJMHJKGELGABGOFCOABKJAA) };
-				EPGPCLPGHIPAKGAFIAEHDGCLKKKLGDIBIMDI.Items.Add((MenuItem)rememberItem);
+				EPGPCLPGHIPAKGAFIAEHDGCLKKKLGDIBIMDI.Items.Add(rememberItem);
 			}
 
 			if (node.GKLDPKPFNPEJEEMBAMOBPGDCDFFPDHJAEGIC == GmsManager.FileImageKeys.OpenedFolder)
@@ -115,7 +115,7 @@ namespace WorkspaceTrees
 			    && node.GKLDPKPFNPEJEEMBAMOBPGDCDFFPDHJAEGIC != GmsManager.FileImageKeys.log
 			    && !GmsManager.Base.FolderImageKeys.Contains(node.GKLDPKPFNPEJEEMBAMOBPGDCDFFPDHJAEGIC))
 			{
-				EPGPCLPGHIPAKGAFIAEHDGCLKKKLGDIBIMDI.Items.Add((MenuItem)new SeparatorMenuItem());
+				EPGPCLPGHIPAKGAFIAEHDGCLKKKLGDIBIMDI.Items.Add(new SeparatorMenuItem());
 
 				// Declaring is offered only when the node is not already a key among the base
 				// nodes, or when there are no base nodes.
@@ -146,7 +146,7 @@ namespace WorkspaceTrees
 						{
 							CompileResults.CompileFileInfo baseFile = LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[candidate.DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD];
 							Color color = baseFile.HPFGDIDKMIAAEAJMHJKGELGABGOFCOABKJAA;
-							baseFileItem.Items.Add(baseFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, (Image)GmsManager.ImageAndFontBase.CreateFilledBitmapColorMutterDatei(color), HHGABOPIAEOGIIDFLBAAFHNEMMEIBBAJAJAH);
+							baseFileItem.Items.Add(baseFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, GmsManager.ImageAndFontBase.CreateFilledBitmapColorMutterDatei(color), HHGABOPIAEOGIIDFLBAAFHNEMMEIBBAJAJAH);
 						}
 					}
 				}
@@ -156,7 +156,7 @@ namespace WorkspaceTrees
 					baseFileItem.Items.Add("<none>", (Image)null, HEABDLAPJCODBFDHCMNECOPOHHCBIIGAFAON);
 				}
 
-				EPGPCLPGHIPAKGAFIAEHDGCLKKKLGDIBIMDI.Items.Add((MenuItem)baseFileItem);
+				EPGPCLPGHIPAKGAFIAEHDGCLKKKLGDIBIMDI.Items.Add(baseFileItem);
 
 				// The menu is passed by ref, so the callee may replace it as well as add to it.
 				GKLEEEKGNPAIEIAIDHLNNNIOPPIEDFKLEDHE(node, ref EPGPCLPGHIPAKGAFIAEHDGCLKKKLGDIBIMDI);
@@ -164,7 +164,7 @@ namespace WorkspaceTrees
 
 			if (GmsManager.Base.FolderImageKeys.Contains(node.GKLDPKPFNPEJEEMBAMOBPGDCDFFPDHJAEGIC))
 			{
-				EPGPCLPGHIPAKGAFIAEHDGCLKKKLGDIBIMDI.Items.Add((MenuItem)new SeparatorMenuItem());
+				EPGPCLPGHIPAKGAFIAEHDGCLKKKLGDIBIMDI.Items.Add(new SeparatorMenuItem());
 				// This is set while the menu is built, so it holds the folder whose menu was built
 				// last.
 				LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PEHCIIFPCMEMLLPEEFPKGOFCLOOKEJJDOLOA = node.DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD;
@@ -175,7 +175,7 @@ namespace WorkspaceTrees
 			}
 			else
 			{
-				EPGPCLPGHIPAKGAFIAEHDGCLKKKLGDIBIMDI.Items.Add((MenuItem)new SeparatorMenuItem());
+				EPGPCLPGHIPAKGAFIAEHDGCLKKKLGDIBIMDI.Items.Add(new SeparatorMenuItem());
 				EPGPCLPGHIPAKGAFIAEHDGCLKKKLGDIBIMDI.Items.Add("Copy file name", GmsManager.ImageAndFontBase.ToolTipImages["Copy"],
 					EKGKBFLJNPKKMJANOKPNCGNPMACDEDCMAOMG);
 				// This item shares its handler with "Copy folder name".
@@ -183,7 +183,7 @@ namespace WorkspaceTrees
 					JENFEIHCMNPKPBGKDHAJDMHCODANPPNEIODM);
 			}
 
-			EPGPCLPGHIPAKGAFIAEHDGCLKKKLGDIBIMDI.Items.Add((MenuItem)new SeparatorMenuItem());
+			EPGPCLPGHIPAKGAFIAEHDGCLKKKLGDIBIMDI.Items.Add(new SeparatorMenuItem());
 			EPGPCLPGHIPAKGAFIAEHDGCLKKKLGDIBIMDI.Items.Add("Show tree view documentation", (Image)null, JKCMFKINBFPFPIENICMPPMEBHLIKMOMBGBKO);
 		}
 

@@ -132,7 +132,7 @@ namespace AppShell {
                         LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.Navigation.History = new System.Collections.Generic.List<NavigationModel.NavigationBar.NavigationEntry>();
                         // The file-level Positions map below is built without this comparer, so
                         // its key matching can differ from these maps.
-                        LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.Navigation.Positions = new System.Collections.Generic.Dictionary<string, NavigationModel.NavigationBar.NavigationEntry>((System.Collections.Generic.IEqualityComparer<string>)GmsManager.Base.stringComparer);
+                        LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.Navigation.Positions = new System.Collections.Generic.Dictionary<string, NavigationModel.NavigationBar.NavigationEntry>(GmsManager.Base.stringComparer);
                         LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.Navigation.FileNavigation.History = new System.Collections.Generic.List<NavigationModel.NavigationBar.NavigationEntry>();
                         LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.Navigation.FileNavigation.Positions = new System.Collections.Generic.Dictionary<string, NavigationModel.NavigationBar.NavigationEntry>();
                         if (LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.Navigation.FileNavigation.BackButton != null) {
@@ -158,9 +158,9 @@ namespace AppShell {
                         LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.CHGJLFCBJPMALICBBDMGGOBAJLCPHHAOFMIB = null;
                         LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.CurrentSymbol = null;
                         if (closeType != default(GmsManager.CloseProjectType)) {
-                            LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC = new System.Collections.Generic.Dictionary<string, CompileResults.CompileFileInfo>((System.Collections.Generic.IEqualityComparer<string>)GmsManager.Base.stringComparer);
+                            LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC = new System.Collections.Generic.Dictionary<string, CompileResults.CompileFileInfo>(GmsManager.Base.stringComparer);
                         }
-                        LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ = new System.Collections.Generic.Dictionary<string, TextEditing.DocumentTab>((System.Collections.Generic.IEqualityComparer<string>)GmsManager.Base.stringComparer);
+                        LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ = new System.Collections.Generic.Dictionary<string, TextEditing.DocumentTab>(GmsManager.Base.stringComparer);
                     }
                 }
             }
@@ -178,9 +178,9 @@ namespace AppShell {
                         IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.CurrentSymbol = null;
                         IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.MGKEMPDOACLLMALLAHLIPOBPNMDGCHGIBCMI = null;
                     }
-                    IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.ALBLAJJDOMLPBCHOANKAOJOIKNHPBOIAMLEE = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.Dictionary<string, GmsManager.BratezaSymbolVereinfachtStruct>>((System.Collections.Generic.IEqualityComparer<string>)GmsManager.Base.stringComparer);
-                    IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.KGMNNAJPOCGLIBHGNILILGDHLPLJIOEBNGFH = new System.Collections.Generic.Dictionary<string, LanguageData.GdxSymbolData>((System.Collections.Generic.IEqualityComparer<string>)GmsManager.Base.stringComparer);
-                    IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE = new System.Collections.Generic.Dictionary<string, ZALTARIA.GdxPage>((System.Collections.Generic.IEqualityComparer<string>)GmsManager.Base.stringComparer);
+                    IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.ALBLAJJDOMLPBCHOANKAOJOIKNHPBOIAMLEE = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.Dictionary<string, GmsManager.BratezaSymbolVereinfachtStruct>>(GmsManager.Base.stringComparer);
+                    IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.KGMNNAJPOCGLIBHGNILILGDHLPLJIOEBNGFH = new System.Collections.Generic.Dictionary<string, LanguageData.GdxSymbolData>(GmsManager.Base.stringComparer);
+                    IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE = new System.Collections.Generic.Dictionary<string, ZALTARIA.GdxPage>(GmsManager.Base.stringComparer);
                 } else if (IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK != null) {
                     IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.MMGOGIIGJAPAKDOBFBHCIFNFBEFKEKJOFJDO = false;
                     for (int index = IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.Count - 1; index >= 0; index--) {
