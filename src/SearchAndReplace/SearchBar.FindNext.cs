@@ -463,7 +463,7 @@ namespace SearchAndReplace
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void DNHOJBCIMKBFHIGFFAOAFLLOGMHNOBBJFGIK() { _ =MessageBox.Show((Control)DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, $"{FKLCEBFADIHOFFFKNGEHPFLLEINHHMDACEHK} entries replaced.",MessageBoxType.Information); }
+        private void DNHOJBCIMKBFHIGFFAOAFLLOGMHNOBBJFGIK() { _ =MessageBox.Show(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, $"{FKLCEBFADIHOFFFKNGEHPFLLEINHHMDACEHK} entries replaced.",MessageBoxType.Information); }
         internal static bool OCIIHHAAKIBCKMHELMHLLJMOKIHBBPDJGCAB() { return true; }
         internal static bool EKABPGKJMDOAFLBFOJOHGMIDJONDLDPPHOGA() { return false; }
     }

@@ -40,7 +40,7 @@ namespace SearchAndReplace
       {
         List<GmsManager.LstFileSuchWortStartEndeZeileNummerKlasse> treffer = new List<GmsManager.LstFileSuchWortStartEndeZeileNummerKlasse>();
         List<string> block = zeilen.CBNFICNBKDHNHPMBKDFDDHOABJPHAAKGAFBH(from, to - from);
-        string text = string.Join("\n", (IEnumerable<string>) block);
+        string text = string.Join("\n", block);
         int position = 0;
         int anzahl = 0;
         bool weiter = true;
@@ -113,7 +113,7 @@ namespace SearchAndReplace
         to = GmsManager.MathBase.Min(zeilen.Count, to + groesse);
         // Each block's hits are sent as a separate list, with the file index as the progress
         // value.
-        this.GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.ReportProgress(dateiIndex, (object) new SearchBar.WordHitLines(dateiPfad, treffer.ToList<GmsManager.LstFileSuchWortStartEndeZeileNummerKlasse>()));
+        this.GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.ReportProgress(dateiIndex, new SearchBar.WordHitLines(dateiPfad, treffer.ToList<GmsManager.LstFileSuchWortStartEndeZeileNummerKlasse>()));
         if (this.GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.CancellationPending)
         {
           workArgs.Cancel = true;
@@ -171,7 +171,7 @@ namespace SearchAndReplace
               }
               else
               {
-                TextEditing.DocumentTab.PIDHKMFFLPDGOHDIMOBHONFNPEJDNGMHLBEF((object) folderPathKomplett, out lstCDKomplett);
+                TextEditing.DocumentTab.PIDHKMFFLPDGOHDIMOBHONFNPEJDNGMHLBEF(folderPathKomplett, out lstCDKomplett);
               }
               // Errors while searching one file are swallowed, so the remaining files are still
               // searched.
@@ -242,7 +242,7 @@ namespace SearchAndReplace
       }
       catch (Exception ex)
       {
-        AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object) ex, (object) "Error 13302", GmsManager.Severity.Normal, false);
+        AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 13302", GmsManager.Severity.Normal, false);
       }
     }
 
@@ -259,7 +259,7 @@ namespace SearchAndReplace
       }
       catch (Exception ex)
       {
-        AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object) ex, (object) "Error 13303", GmsManager.Severity.Normal, false);
+        AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 13303", GmsManager.Severity.Normal, false);
       }
     }
 
