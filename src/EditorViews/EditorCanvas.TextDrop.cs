@@ -259,9 +259,9 @@ MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA().
 PNCDMIGAAMBGMOHLJDILBLAEILDIPHDEJLNE, true);
 }catch(System.Exception ep){
 AppShell.ErrorLog.bdt(
-(object)(ep), 
-(object)("Error 14400"), 
-(object)(MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA()), 
+ep, 
+"Error 14400", 
+MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA(), 
 GmsManager.Severity.Normal);
 }
 }
@@ -338,9 +338,9 @@ JIGKFAKCPEMJFFMMEEIBMEMAPEDAIFKGBBIN (blockMode, true, false);
   return true;
 }catch(System.Exception ep){
 AppShell.ErrorLog.bdt(
-(object)(ep), 
-(object)("Error 14401"), 
-(object)(MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA()), 
+ep, 
+"Error 14401", 
+MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA(), 
 GmsManager.Severity.Normal);
 }
 return 

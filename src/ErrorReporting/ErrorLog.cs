@@ -67,7 +67,7 @@ namespace AppShell
             // logs through the warning path instead of losing the message.
             try
             {
-                ErrorLog.bds(exception, message, (object)((SetElementLists.DomainElementList)context).OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity);
+                ErrorLog.bds(exception, message, ((SetElementLists.DomainElementList)context).OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity);
             }
             catch (Exception)
             {
@@ -80,7 +80,7 @@ namespace AppShell
         {
             try
             {
-                ErrorLog.bds(exception, message, (object)((SetElementLists.SetElementGrid)context).OLAFICBOJPMHLGCEHPGPCHNJBGNBPJPONOBH.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity);
+                ErrorLog.bds(exception, message, ((SetElementLists.SetElementGrid)context).OLAFICBOJPMHLGCEHPGPCHNJBGNBPJPONOBH.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity);
             }
             catch (Exception)
             {
@@ -93,7 +93,7 @@ namespace AppShell
         {
             try
             {
-                ErrorLog.bdu(exception, message, (object)((ChartViews.ChartView)context).OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity, force);
+                ErrorLog.bdu(exception, message, ((ChartViews.ChartView)context).OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity, force);
             }
             catch (Exception)
             {
@@ -106,7 +106,7 @@ namespace AppShell
         {
             try
             {
-                ErrorLog.bdu(exception, message, (object)((ChartViews.ChartView)context).OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity, true);
+                ErrorLog.bdu(exception, message, ((ChartViews.ChartView)context).OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity, true);
             }
             catch (Exception)
             {
@@ -119,7 +119,7 @@ namespace AppShell
         {
             try
             {
-                ErrorLog.bdu(exception, message, (object)((SymbolViews.SymbolViewData)context).OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity, true);
+                ErrorLog.bdu(exception, message, ((SymbolViews.SymbolViewData)context).OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, severity, true);
             }
             catch (Exception)
             {
@@ -390,7 +390,7 @@ Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".GM
                     string logFile = Path.Combine(logDirectory, "GMS-Manager.log");
                     // The header is written before the message so that the first entry of a
                     // session follows its date.
-                    ErrorLog.WriteDateHeader((object)logFile);
+                    ErrorLog.WriteDateHeader(logFile);
                     using (StreamWriter streamWriter = File.AppendText(logFile))
                     {
                         streamWriter.WriteLine((string)message);
@@ -425,7 +425,7 @@ Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".GM
             {
                 // Always shown as an Information box, even for critical messages, and parented to
                 // the main form.
-                return MessageBox.Show((Control)Application.Instance.MainForm, this.message.ToString(), MessageBoxType.Information);
+                return MessageBox.Show(Application.Instance.MainForm, this.message.ToString(), MessageBoxType.Information);
             }
         }
     }
