@@ -49,7 +49,7 @@ namespace GmsManager
         public void Dispose()
         {
             this.Dispose(true);
-            GC.SuppressFinalize((object)this);
+            GC.SuppressFinalize(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -75,7 +75,7 @@ namespace GmsManager
             int errnr = this.GetLastError();
             string errstr = "";
             this.gdx.gdxErrorStr(errnr, ref errstr);
-            AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)null, (object)("Brateza Error: " + errstr + "\r\n" + detail), GmsManager.Severity.critical, true);
+            AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Brateza Error: " + errstr + "\r\n" + detail, GmsManager.Severity.critical, true);
             // Calling this with the current mode never reopens the file. It only ends the pending
             // read, write or register step, so the next Start begins from None.
             this.SetMode(this.mode);
@@ -87,7 +87,7 @@ namespace GmsManager
             int errnr = this.GetLastError();
             string errstr = "";
             this.gdx.gdxErrorStr(errnr, ref errstr);
-            AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)null, (object)("Brateza Error: " + errstr), GmsManager.Severity.critical, true);
+            AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Brateza Error: " + errstr, GmsManager.Severity.critical, true);
             this.SetMode(this.mode);
         }
 

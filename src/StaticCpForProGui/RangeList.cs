@@ -99,7 +99,7 @@ namespace StaticCpForProGui {
                 OnChanged();
                 return;
             }
-            ranges.InsertRange(index + 1, (System.Collections.Generic.IEnumerable<MinMax<T>>)new MinMax<T>[]{NewMinMax, tail});
+            ranges.InsertRange(index + 1, new MinMax<T>[]{NewMinMax, tail});
             OnChanged();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -119,7 +119,7 @@ namespace GmsManager
             // Only the copy is read, so the caller's array stays unchanged. The positions in
             // indices are rearranged in place and must start as valid indexes into strings.
             string[] copy = new string[((Array)strings).Length];
-            ((Array)strings).CopyTo((Array)copy, 0);
+            ((Array)strings).CopyTo(copy, 0);
             MultiKeyQuickSort(copy, indices, 0, copy.Length, 0);
             return (int[])indices;
         }

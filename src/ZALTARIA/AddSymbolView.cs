@@ -294,7 +294,7 @@ namespace ZALTARIA
                 // above.
                 for (var i = 0; i < dimensionDropDown.SelectedIndex; i++)
                 {
-                    domainLayout.Add((Eto.Forms.Control)domainLabels[i], 0, i + 1);
+                    domainLayout.Add(domainLabels[i], 0, i + 1);
                     domainLayout.Add(domainDropDowns[i], 1, i + 1);
                     domainLabels[i].Enabled = true;
                     domainDropDowns[i].Enabled = true;
