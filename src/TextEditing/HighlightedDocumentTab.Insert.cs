@@ -258,7 +258,7 @@ namespace TextEditing
         {
             // The first block in the collection has no predecessor to trim, so 0 is returned.
             if (Index < 1)
-                return (HighlightedDocumentTab.BlockTrimResult)0;
+                return HighlightedDocumentTab.BlockTrimResult.Behalten;
 
             // Only the block just before Index is examined; its end line is its absolute start
             // line plus the relative end line stored in PositionDeklarationsEnde.
@@ -270,9 +270,9 @@ namespace TextEditing
             if (previousEndLine <= DeklarationsSystemNameUndDeklarationen.ZeileSystemNameAbs)
             {
                 if (previousEndLine != DeklarationsSystemNameUndDeklarationen.ZeileSystemNameAbs)
-                    return (HighlightedDocumentTab.BlockTrimResult)0;
+                    return HighlightedDocumentTab.BlockTrimResult.Behalten;
                 if (previous.PositionDeklarationsEnde.Item2 <= DeklarationsSystemNameUndDeklarationen.PositionSystemName.Item2)
-                    return (HighlightedDocumentTab.BlockTrimResult)0;
+                    return HighlightedDocumentTab.BlockTrimResult.Behalten;
             }
 
             // A table declaration is cut off where the new block's name begins. The comparison is
@@ -293,7 +293,7 @@ namespace TextEditing
                 // A trimmed table that still spans more than its own name line is kept; only a
                 // table reduced to a single line is removed below.
                 if (previous.ZeileSystemNameAbs + previous.PositionDeklarationsEnde.Item1 > previous.ZeileSystemNameAbs)
-                    return (HighlightedDocumentTab.BlockTrimResult)0;
+                    return HighlightedDocumentTab.BlockTrimResult.Behalten;
                 // After the removal, Index is decremented so that the loop in the insert method
                 // compares the new block against the next earlier entry. left and right report the
                 // lines from the removed block's start up to the line before the new block.
@@ -301,7 +301,7 @@ namespace TextEditing
                 Index = Index - 1;
                 left = previous.ZeileSystemNameAbs;
                 right = DeklarationsSystemNameUndDeklarationen.ZeileSystemNameAbs - 1;
-                return (HighlightedDocumentTab.BlockTrimResult)1;
+                return HighlightedDocumentTab.BlockTrimResult.Entfernt;
             }
 
             int firstIndex;
@@ -311,7 +311,7 @@ namespace TextEditing
             // is trimmed.
             SearchAndReplace.BinarySearchCompare.IDFNDBCLOMLJJBBHFOJKNAMBBNILAKALJFBN(previous, DeklarationsSystemNameUndDeklarationen.ZeileSystemNameAbs, out firstIndex, out lastIndex, true);
             if (firstIndex == -1)
-                return (HighlightedDocumentTab.BlockTrimResult)0;
+                return HighlightedDocumentTab.BlockTrimResult.Behalten;
 
             // cutIndex starts one past the range, and the loop stops at the first entry that ends
             // after the new block's start line, or ends on that line before the new block's end
@@ -329,7 +329,7 @@ namespace TextEditing
             // When no entry overlaps, cutIndex stays past the list end and the previous block is
             // left unchanged.
             if (cutIndex >= previous.DeklarationsInformationenListe.Count)
-                return (HighlightedDocumentTab.BlockTrimResult)0;
+                return HighlightedDocumentTab.BlockTrimResult.Behalten;
             previous.DeklarationsInformationenListe.RemoveRange(cutIndex, previous.DeklarationsInformationenListe.Count - cutIndex);
 
             // If every entry was cut, the whole previous block is removed, handled the same way as
@@ -340,11 +340,11 @@ namespace TextEditing
                 Index = Index - 1;
                 left = previous.ZeileSystemNameAbs;
                 right = DeklarationsSystemNameUndDeklarationen.ZeileSystemNameAbs - 1;
-                return (HighlightedDocumentTab.BlockTrimResult)1;
+                return HighlightedDocumentTab.BlockTrimResult.Entfernt;
             }
 
             if (cutIndex <= 0)
-                return (HighlightedDocumentTab.BlockTrimResult)0;
+                return HighlightedDocumentTab.BlockTrimResult.Behalten;
 
             GmsManager.DeklarationsInformationenStruct lastInformation = previous.DeklarationsInformationenListe[cutIndex - 1];
             // The block's end becomes the end of its last kept entry, translated into the block's
@@ -353,7 +353,7 @@ namespace TextEditing
             for (int index = 0; index < cutIndex; index++)
                 previous.DeklarationsInformationenListe[index].DeklarationsSystemNameUndDeklarationen = previous;
             Collection[Index - 1] = previous;
-            return (HighlightedDocumentTab.BlockTrimResult)0;
+            return HighlightedDocumentTab.BlockTrimResult.Behalten;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -375,7 +375,7 @@ namespace TextEditing
             // Trimming repeats toward the start of the collection while each earlier block is
             // removed completely. It stops at index 0 or at the first block that is left in place
             // or only shortened.
-            while (Index > 0 && AMDCNHFDIAJJFMBMEOAGHBJPNLLLOLEKEHOC(DeklarationsSystemNameUndDeklarationen, ref Index, ref Collection, ref left, ref right) == (HighlightedDocumentTab.BlockTrimResult)1)
+            while (Index > 0 && AMDCNHFDIAJJFMBMEOAGHBJPNLLLOLEKEHOC(DeklarationsSystemNameUndDeklarationen, ref Index, ref Collection, ref left, ref right) == HighlightedDocumentTab.BlockTrimResult.Entfernt)
             {
             }
         }
