@@ -76,7 +76,7 @@ namespace EditorViews
       // Layer 1 and the separate pass are drawn before the text, so the text lies on top of them.
       // Either failure stops the paint before any text is drawn.
       try
-      { this.CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(rowMap, AlleZeilenFuerPaint_, firstMarkers, secondMarkers, errorMarkers, graphics, (EditorCanvas.FormatPass) 1, firstRow, lastRow); }
+      { this.CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(rowMap, AlleZeilenFuerPaint_, firstMarkers, secondMarkers, errorMarkers, graphics, EditorCanvas.FormatPass.InputWithContinue, firstRow, lastRow); }
       catch (Exception ex)
       { this.ReportPaintError(ex, 19721); return; }
       try
@@ -134,7 +134,7 @@ namespace EditorViews
           // The layers are painted in order 0, 1, the separate pass, 3, then 2, so later layers
           // draw over earlier ones. Any failure reports its code and skips every later layer for
           // this paint.
-          this.CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(rowMap, AlleZeilenFuerPaint_, firstMarkers, secondMarkers, errorMarkers, graphics, (EditorCanvas.FormatPass) 0, firstRow, lastRow);
+          this.CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(rowMap, AlleZeilenFuerPaint_, firstMarkers, secondMarkers, errorMarkers, graphics, EditorCanvas.FormatPass.InputWithStop, firstRow, lastRow);
         }
         catch (Exception ex)
         {
@@ -143,7 +143,7 @@ namespace EditorViews
         }
         try
         {
-          this.CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(rowMap, AlleZeilenFuerPaint_, firstMarkers, secondMarkers, errorMarkers, graphics, (EditorCanvas.FormatPass) 1, firstRow, lastRow);
+          this.CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(rowMap, AlleZeilenFuerPaint_, firstMarkers, secondMarkers, errorMarkers, graphics, EditorCanvas.FormatPass.InputWithContinue, firstRow, lastRow);
         }
         catch (Exception ex)
         {
@@ -161,7 +161,7 @@ namespace EditorViews
         }
         try
         {
-          this.CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(rowMap, AlleZeilenFuerPaint_, firstMarkers, secondMarkers, errorMarkers, graphics, (EditorCanvas.FormatPass) 3, firstRow, lastRow);
+          this.CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(rowMap, AlleZeilenFuerPaint_, firstMarkers, secondMarkers, errorMarkers, graphics, EditorCanvas.FormatPass.InputWithReg, firstRow, lastRow);
         }
         catch (Exception ex)
         {
@@ -170,7 +170,7 @@ namespace EditorViews
         }
         try
         {
-          this.CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(rowMap, AlleZeilenFuerPaint_, firstMarkers, secondMarkers, errorMarkers, graphics, (EditorCanvas.FormatPass) 2, firstRow, lastRow);
+          this.CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(rowMap, AlleZeilenFuerPaint_, firstMarkers, secondMarkers, errorMarkers, graphics, EditorCanvas.FormatPass.InputWithVar, firstRow, lastRow);
         }
         catch (Exception ex)
         {
