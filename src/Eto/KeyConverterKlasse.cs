@@ -39,16 +39,16 @@ namespace Eto
         private static bool MatchesKey(KeyEventArgs args, Keys key)
         {
             // Only the modifier bits are masked, so extra bits outside them make the match fail.
-            return args.KeyData == key || (int)args.KeyData == (16384 | (int)key)
-                || (int)args.KeyData == (4096 | (int)key)
-                || (int)args.KeyData == (8192 | (int)key)
-                || (int)args.KeyData == (32768 | (int)key)
+            return args.KeyData == key || (int)args.KeyData == ((int)Keys.Control | (int)key)
+                || (int)args.KeyData == ((int)Keys.Shift | (int)key)
+                || (int)args.KeyData == ((int)Keys.Alt | (int)key)
+                || (int)args.KeyData == ((int)Keys.Application | (int)key)
                 || (int)args.KeyData == (36864 | (int)key)
                 || (int)args.KeyData == (20480 | (int)key)
                 || (int)args.KeyData == (24576 | (int)key)
                 || (int)args.KeyData == (12288 | (int)key)
                 || (int)args.KeyData == (28672 | (int)key)
-                || (int)args.KeyData == (((int)args.KeyData & (16384 | 4096 | 8192 | 32768)) | (int)key);
+                || (int)args.KeyData == (((int)args.KeyData & (int)Keys.ModifierMask) | (int)key);
         }
         #endregion
         /// <summary>
