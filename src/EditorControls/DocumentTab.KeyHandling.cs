@@ -313,7 +313,7 @@ namespace TextEditing
             {
                 // MoveContent of 0 means the key is not a movement; only modifier handling
                 // remains.
-                if ((int)keyArgs.MoveContent != 0)
+                if (keyArgs.MoveContent != Eto.Forms.KeyEventRelEnum.None)
                 {
                     if (shift)
                     {

@@ -414,7 +414,7 @@ namespace TextEditing
                     {
                         // A key other than Delete or BackSpace continues the run only when its Alt
                         // state matches and its MoveContent value is 0. Otherwise the run ends.
-                        if (current.AltPressed != altPressed || (int)args.MoveContent != 0)
+                        if (current.AltPressed != altPressed || args.MoveContent != Eto.Forms.KeyEventRelEnum.None)
                             return text.ToString();
                         consumed++;
                     }
@@ -768,7 +768,7 @@ namespace TextEditing
                     break;
 
                 case EventType.KeyUp:
-                    if (altPressed != Editor.JIOLAIEMJCNAANANFFCJDODNNKHNELMBDCCD || (int)((Eto.Forms.KeyEventArgs)inputEvent.EventArgs).MoveContent != 0)
+                    if (altPressed != Editor.JIOLAIEMJCNAANANFFCJDODNNKHNELMBDCCD || ((Eto.Forms.KeyEventArgs)inputEvent.EventArgs).MoveContent != Eto.Forms.KeyEventRelEnum.None)
                         needsRedraw = true;
                     Document.CBFMINOLPBCCDPJLPKCBMDCAOHBKJGHOLPEC(inputEvent, ref selectionChanged);
                     keyReleased = true;
@@ -834,7 +834,7 @@ namespace TextEditing
                     case EventType.KeyUp:
                         Eto.Forms.KeyEventArgs keyArgs = (Eto.Forms.KeyEventArgs)inputEvent.EventArgs;
                         // Keys whose value is 0 are dropped before they reach the queue.
-                        if ((int)keyArgs.KeyEventRel == 0)
+                        if (keyArgs.KeyEventRel == Eto.Forms.KeyEventRelEnum.None)
                             return;
                         if (inputEvent.EventType == EventType.KeyDown)
                         {

@@ -38,7 +38,7 @@ namespace WorkspaceTrees
 					KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Value = KGCEDBMFHPHMKDMFLGCJGCBJBGDFEPHBIMPL;
 				}
 				FMFEHDPKKLOMHGJJIHNGBCPEEMFLBBPGOPDF.Enabled=true;
-				a.Handled = (int)a.MoveContent != 0;
+				a.Handled = a.MoveContent != Eto.Forms.KeyEventRelEnum.None;
 			}
 			catch(System.Exception exception)
 			{AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "15700b");}
