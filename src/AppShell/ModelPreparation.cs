@@ -42,7 +42,7 @@ namespace AppShell {
             return;
         }
         // File system 0 needs the ".exe" suffix; any other value uses the bare executable name.
-        GmsManager.Base.bratezaSystemPfad = System.IO.Path.Combine(f, (int)GmsManager.Base.FileSystem == 0 ? "brateza.exe" : "brateza");
+        GmsManager.Base.bratezaSystemPfad = System.IO.Path.Combine(f, GmsManager.Base.FileSystem == GmsManager.FileSystemEnum.Windows ? "brateza.exe" : "brateza");
     }
     catch(System.Exception ex)
     {
@@ -114,7 +114,7 @@ namespace AppShell {
     
     string sourceDirectory = System.IO.Path.GetDirectoryName(sourceFile);
     
-    if ((int)GmsManager.Base.FileSystem != 0)
+    if (GmsManager.Base.FileSystem != GmsManager.FileSystemEnum.Windows)
     {
         // Non-zero file system: the leading character of the source folder is replaced by "_", so
         // an absolute path becomes a relative folder under the working directory.

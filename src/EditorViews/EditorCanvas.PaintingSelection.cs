@@ -320,7 +320,7 @@ namespace EditorViews
                             {
                                 // The underline sits this many pixels above the bottom of the row:
                                 // 3 when FileSystem is 0, otherwise 1.
-                                int offset = (int)GmsManager.Base.FileSystem == 0 ? 3 : 1;
+                                int offset = GmsManager.Base.FileSystem == GmsManager.FileSystemEnum.Windows ? 3 : 1;
                                 if (error.Min > line.Length - 1)
                                 {
                                     continue;

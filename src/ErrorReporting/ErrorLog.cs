@@ -380,7 +380,7 @@ namespace AppShell
                     }
                     // A FileSystem value of 0 selects the per-user Local AppData path built from
                     // USERPROFILE. Any other value uses a hidden folder under the personal folder.
-                    string logDirectory = (int)GmsManager.Base.FileSystem == 0 ?
+                    string logDirectory = GmsManager.Base.FileSystem == GmsManager.FileSystemEnum.Windows ?
 Path.Combine(Environment.GetEnvironmentVariable("USERPROFILE"), "AppData", "Local", "GMS-Manager") :
 Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".GMS-Manager");
                     if (!Directory.Exists(logDirectory))
