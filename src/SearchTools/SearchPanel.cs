@@ -53,7 +53,7 @@ namespace SearchAndReplace
 				EINKJNGGHHGLADOCJJJPOMCHKOBMLBNPEAJG.Width = dropDownWidth;
 				EINKJNGGHHGLADOCJJJPOMCHKOBMLBNPEAJG.SelectedValueChanged += new EventHandler<EventArgs>(OnSearchOptionChanged);
 				resolution = Eto.Drawing.Fonts.ScreenResolutionType;
-				if ((int)resolution == 2 || (int)resolution == 3)
+				if (resolution == Eto.Drawing.ScreenResolutionType.k25 || resolution == Eto.Drawing.ScreenResolutionType.k4)
 					EINKJNGGHHGLADOCJJJPOMCHKOBMLBNPEAJG.Font = new Eto.Drawing.Font(GmsManager.Base.StandardFontName, 9f);
 				else
 					EINKJNGGHHGLADOCJJJPOMCHKOBMLBNPEAJG.Font = new Eto.Drawing.Font(GmsManager.Base.StandardFontName, 8f);
