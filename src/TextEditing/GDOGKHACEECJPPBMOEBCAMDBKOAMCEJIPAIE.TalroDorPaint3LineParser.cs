@@ -149,8 +149,7 @@ ref FehlerTypen
 			// The stop test runs before each add, so the result holds at most MaxZeilen + 1 lines
 			// in descending order. Start 10 with MaxZeilen 2 gives 10, 9, 8.
 			if (LineNrCodeFoldingEnd < 0 || LnPage.Count > MaxZeilen) {
-				var t = LnPage.ToArray();
-				return t;
+				return LnPage.ToArray();
 			}
 			if (IndirekteCodeFolding != LineNrCodeFoldingEnd) {
 				LnPage.Add(LineNrCodeFoldingEnd);
@@ -168,8 +167,7 @@ ref FehlerTypen
 		}
 		} catch (Exception ex) {
 			ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "TB1098", Severity.Normal, false);
-			var t2 = LnPage.ToArray();
-			return t2;
+			return LnPage.ToArray();
 		}
 	}
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -198,8 +196,7 @@ ref int ListIntMaxLines) 	{
 				if (LineNrCodeFoldingStart >= HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count || ListInt.Count > MaxZeilen) {
 					// Reports the Length of the first line not taken, or 0 when the text ran out.
 					ListIntMaxLines = LineNrCodeFoldingStart >= HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count ? 0 : HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[LineNrCodeFoldingStart].Length;
-var ir = ListInt.ToArray();
-					return ir;
+					return ListInt.ToArray();
 				}
 				if (IndirekteCodeFolding > LineNrCodeFoldingStart) {
 					ListInt.Add(LineNrCodeFoldingStart);
