@@ -672,8 +672,7 @@ namespace CompileResults
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string GetGdxDiffOutputFilePath()
         {
-            string a = CIJPFGNCFEKCGGKIKIJFCMPOOCJKHEHOJHEN + Path.DirectorySeparatorChar.ToString() + gdxDiffOutputFileName;
-            return a;
+            return CIJPFGNCFEKCGGKIKIJFCMPOOCJKHEHOJHEN + Path.DirectorySeparatorChar.ToString() + gdxDiffOutputFileName;
         }
 
         /// <summary>
