@@ -678,8 +678,7 @@ namespace DrawnListBoxes
             {
                 base.OnMouseWheel(e);
                 SizeF delta = e.Delta;
-                bool flag = delta.Height != 0f;
-                if (flag)
+                if (delta.Height != 0f)
                 {
                     this.ScrollBar().FFKFEODFOCCELAKMIGCLHIOBLJKBIFBJAEIC(e);
                 }
@@ -710,8 +709,7 @@ namespace DrawnListBoxes
                 this.SetSelectedIndex(this.selectedIndex);
                 TabStrips.TabStrip.StripTab run = this.mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO();
                 CompileResults.CompileFileInfo project = null;
-                bool flag = run != null && run.LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP != null && this.mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(run.LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD);
-                if (flag)
+                if (run != null && run.LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP != null && this.mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(run.LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD))
                 {
                     project = this.mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[run.LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD];
                 }
@@ -719,11 +717,9 @@ namespace DrawnListBoxes
                 string path;
                 int line;
                 int column;
-                bool flag2 = this.TryParseEntry(project, this.selectedIndex, out text, out path, out line, out column);
-                if (flag2)
+                if (this.TryParseEntry(project, this.selectedIndex, out text, out path, out line, out column))
                 {
-                    bool flag3 = path.EndsWith(".gdx");
-                    if (flag3)
+                    if (path.EndsWith(".gdx"))
                     {
                         this.mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.OEBLEBGNAGNPJKDBFALGELFAAKAIEPGPMNIJ(path, null, global::Eto.Drawing.Colors.White, null, false, true, false, true, GmsManager.ErrorType.none, true);
                         return;
@@ -743,16 +739,13 @@ namespace DrawnListBoxes
                     editor.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.EIEFLAMKCEDGJPKGDFFNFPAGJEMONLAEFKHI.Enabled = true;
                     return;
                 }
-                bool flag5 = run == null || run.LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP == null;
-                if (flag5)
+                if (run == null || run.LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP == null)
                 {
                     return;
                 }
-                bool flag6 = !this.mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(run.LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD);
-                if (flag6)
+                if (!this.mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(run.LLMKHKMGKFALIKDBFGKLEGPKDKIEDBLMAGKP.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD))
                 {
-                    bool flag7 = path != null && Path.GetExtension(path) == ".gdx";
-                    if (flag7)
+                    if (path != null && Path.GetExtension(path) == ".gdx")
                     {
                         this.mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.OEBLEBGNAGNPJKDBFALGELFAAKAIEPGPMNIJ(path, null, global::Eto.Drawing.Colors.White, null, false, true, false, true, GmsManager.ErrorType.none, true);
                     }
@@ -763,8 +756,7 @@ namespace DrawnListBoxes
                 if (flag8)
                 {
                     string listing = AppShell.PathTools.LHOFMOMOCGJAMFNPBIOOIPFCECDLHOLOMOIM(Path.GetDirectoryName(this.mainForm.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE), run.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD, ".lst");
-                    bool flag9 = project != null;
-                    if (flag9)
+                    if (project != null)
                     {
                         this.mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.OEBLEBGNAGNPJKDBFALGELFAAKAIEPGPMNIJ(listing, project.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, project.HPFGDIDKMIAAEAJMHJKGELGABGOFCOABKJAA, project.DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, true, true, false, true, GmsManager.ErrorType.none, true);
                     }
@@ -776,14 +768,12 @@ namespace DrawnListBoxes
                 }
                 path = this.ResolveCallPosition(project, path, ref line);
                 this.mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PPBFKKNNKPFMCHLHEKNPGJCBMLFBBHPLMDNP(new string[] { path }, true);
-                bool flag10 = !this.mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(path);
-                if (flag10)
+                if (!this.mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(path))
                 {
                     return;
                 }
                 TextEditing.DocumentTab editor2 = this.mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[path];
-                bool flag11 = editor2.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count > line && line > -1;
-                if (flag11)
+                if (editor2.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count > line && line > -1)
                 {
                     editor2.LNHJLNMPLOMCHPKAKLCPELMMAEINFMBPPNJL(line, 0, 0, null, true, false, true);
                 }
@@ -820,19 +810,16 @@ namespace DrawnListBoxes
         {
             try
             {
-                bool flag = this.ItemList() == null;
-                if (flag)
+                if (this.ItemList() == null)
                 {
                     return;
                 }
-                bool flag2 = e.Buttons != global::Eto.Forms.MouseButtons.Primary;
-                if (flag2)
+                if (e.Buttons != global::Eto.Forms.MouseButtons.Primary)
                 {
                     return;
                 }
                 this.cursorIndex = this.ClampedIndexAt(e);
-                bool flag3 = this.mouseSelectMode;
-                if (flag3)
+                if (this.mouseSelectMode)
                 {
                     this.selectedIndex = this.cursorIndex;
                 }
@@ -899,13 +886,11 @@ namespace DrawnListBoxes
             {
                 this.Focus();
                 this.ContextMenu = new global::Eto.Forms.ContextMenu();
-                bool flag = this.ItemList() == null;
-                if (flag)
+                if (this.ItemList() == null)
                 {
                     return;
                 }
-                bool flag2 = this.host.MJLHLEGNBEMNAAJAGPADMCGHICAFENGJBHGO == GmsManager.ListBoxTyp.WortVorschlag;
-                if (flag2)
+                if (this.host.MJLHLEGNBEMNAAJAGPADMCGHICAFENGJBHGO == GmsManager.ListBoxTyp.WortVorschlag)
                 {
                     this.mouseSelectMode = true;
                     this.cursorIndex = this.IndexAt(e);
@@ -930,8 +915,7 @@ namespace DrawnListBoxes
                 global::Eto.Forms.ScrollEventArgs scrollArgs2 = null;
                 bool handled = false;
                 bool changed = false;
-                bool flag = this.ItemList() == null;
-                if (flag)
+                if (this.ItemList() == null)
                 {
                     return;
                 }
@@ -945,8 +929,7 @@ namespace DrawnListBoxes
                     GridControls.DrawableGrid.JGGNHEEPJBKPNHPMOGEOKPBJLMIGPIOOHBIC(ref e, ref scrollArgs, ref scrollArgs2, this.ScrollBar().Maximum, 0, this.ItemList().Count, 0, this.ScrollBar().Value, 0, this.FirstVisibleIndex() + this.VisibleRowCount() - 2, this.VisibleRowCount() - 2, 1, ref changed, ref handled, 0, ref this.navigationState, ref first, ref column, ref this.cursorIndex, this.ScrollBar().Visible, false, null, null, this.Width);
                 }
                 this.SetFirstVisibleIndex(first);
-                bool flag3 = this.mouseSelectMode;
-                if (flag3)
+                if (this.mouseSelectMode)
                 {
                     this.selectedIndex = this.cursorIndex;
                 }
@@ -1049,8 +1032,7 @@ namespace DrawnListBoxes
             try
             {
                 this.host.OnTextInput(e);
-                bool flag = this.ItemList() == null || this.ItemList().Count == 0;
-                if (flag)
+                if (this.ItemList() == null || this.ItemList().Count == 0)
                 {
                     return;
                 }
@@ -1060,8 +1042,7 @@ namespace DrawnListBoxes
                 {
                     char c = char.ToUpper(e.KeyChar);
                     this.cursorIndex = this.NextIndexForLetter(c);
-                    bool flag3 = this.mouseSelectMode;
-                    if (flag3)
+                    if (this.mouseSelectMode)
                     {
                         this.selectedIndex = this.cursorIndex;
                     }
@@ -1072,8 +1053,7 @@ namespace DrawnListBoxes
                     {
                         this.SetFirstVisibleIndex(global::GmsManager.MathBase.Max(this.cursorIndex - this.VisibleRowCount() / 2, 0));
                     }
-                    bool flag5 = this.cursorIndex < this.FirstVisibleIndex();
-                    if (flag5)
+                    if (this.cursorIndex < this.FirstVisibleIndex())
                     {
                         this.SetFirstVisibleIndex(this.cursorIndex);
                     }
