@@ -61,7 +61,7 @@ namespace GdxFileAccess
 		/// <summary>
 		/// Closure of the parallel domain sort: the reader and the worker polled for cancellation.
 		/// </summary>
-		internal sealed class cq
+		internal sealed class DomainSortContext
 		{
 			public GdxReaderWriter sh;
 			public TimedWorker backgroundWorkerErzeugungsStrukt;

@@ -86,7 +86,7 @@ namespace GdxFileAccess
                                 this.FGBLNNIANNAGGCFLEJCIEGFHMBBEMDGGHHHL = null;
                                 return;
                             }
-                            new DimensionSortState { StarKeyCountOri = starKeyCountOri, NrRecs = nrRecs, Outer = new cq { sh = this, backgroundWorkerErzeugungsStrukt = backgroundWorkerErzeugungsStrukt } }.SortDimension(index);
+                            new DimensionSortState { StarKeyCountOri = starKeyCountOri, NrRecs = nrRecs, Outer = new DomainSortContext { sh = this, backgroundWorkerErzeugungsStrukt = backgroundWorkerErzeugungsStrukt } }.SortDimension(index);
                             #endregion
                         }
                     });

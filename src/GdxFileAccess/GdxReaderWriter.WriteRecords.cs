@@ -415,7 +415,7 @@ namespace GdxFileAccess
 
 			public int NrRecs;
 
-			public GdxReaderWriter.cq Outer;
+			public GdxReaderWriter.DomainSortContext Outer;
 		}
 	}
 }
