@@ -26,7 +26,7 @@ namespace CurriculumEditor
       private readonly int leaveTickLimit = 2;
       private int tickLimit = 10;
       private readonly string toolTipTitle = "";
-      private readonly GmsManager.du toolTip = new GmsManager.du();
+      private readonly GmsManager.ControlToolTip toolTip = new GmsManager.ControlToolTip();
       private readonly Eto.Forms.UITimer toolTipTimer;
       private readonly Eto.Forms.UITimer hideTimer;
       private readonly Eto.Forms.ContextMenu contextMenu = new Eto.Forms.ContextMenu();

@@ -7,7 +7,7 @@ namespace GmsManager
     /// <summary>
     /// Tooltip helper whose methods only set Control.ToolTip; nothing is timed or positioned.
     /// </summary>
-    public class du
+    public class ControlToolTip
     {
         // Parameters:
         //    control:
