@@ -387,7 +387,7 @@ namespace SearchAndReplace
         /// Shared state for searching one word within the joined lines. Hits go to a concurrent
         /// queue, so several words can be searched in parallel.
         /// </summary>
-        private sealed class aq
+        private sealed class JoinedLinesWordSearch
         {
             public string VerknuepfteZeilen;
             public int ZeilenNrMin;
@@ -399,7 +399,7 @@ namespace SearchAndReplace
             public SearchBar ou;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public aq() { _ = IEBOKFAHKNFPLENCOLNAGAOKOMKHCGNCGCLH.HJMGNBHJIPEDBEMKCIKHKNOIADCBLHJNPHCJ.GEOIOOOGDNEAMNBLBNFCLBBMECFOMAEDJONP(); }
+            public JoinedLinesWordSearch() { _ = IEBOKFAHKNFPLENCOLNAGAOKOMKHCGNCGCLH.HJMGNBHJIPEDBEMKCIKHKNOIADCBLHJNPHCJ.GEOIOOOGDNEAMNBLBNFCLBBMECFOMAEDJONP(); }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal void ov(string SplitWort)
