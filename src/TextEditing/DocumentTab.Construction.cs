@@ -71,7 +71,7 @@ namespace TextEditing {
         }
 
         /// <summary>Reads the clipboard text on the UI thread for the paste handler.</summary>
-        private sealed class bt {
+        private sealed class PasteClipboardReader {
             public string ClipBoardText;
             public Eto.Forms.Clipboard clipboard;
 

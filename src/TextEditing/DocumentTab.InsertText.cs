@@ -321,7 +321,7 @@ namespace TextEditing
         {
             try
             {
-                var clipboardReader = new bt();
+                var clipboardReader = new PasteClipboardReader();
 
                 bool hanConter;
                 if (this.FCDHFEOJMBADPKNNEOEMAKEDOKBNNDIPNCFJ())
