@@ -120,7 +120,7 @@ namespace TextEditing
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void KCDEDBHKNLMAJANNEHFMDNEOMEBAHDEAKGDK()
         {
-            bk tree = new bk();
+            ListingTreeNodes tree = new ListingTreeNodes();
             tree.UebergeordneterTreeNode = new TreeItem();
             TreeItem currentItem = new TreeItem();
 

@@ -238,13 +238,13 @@ namespace TextEditing
 			return false;
 		}
 
-		private sealed class bk
+		private sealed class ListingTreeNodes
 		{
 			public TreeItem BaseItem;
 			public TreeItem UebergeordneterTreeNode;
 
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			public bk()
+			public ListingTreeNodes()
 			{
 			}
 
@@ -262,7 +262,7 @@ namespace TextEditing
 		private sealed class bl
 		{
 			public TreeItem Newitem;
-			public DocumentTab.bk qa;
+			public DocumentTab.ListingTreeNodes qa;
 
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			public bl()
@@ -289,7 +289,7 @@ namespace TextEditing
 		private sealed class bm
 		{
 			public TreeItem Newitem;
-			public DocumentTab.bk qc;
+			public DocumentTab.ListingTreeNodes qc;
 
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			public bm()
