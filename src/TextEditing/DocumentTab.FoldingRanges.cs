@@ -172,7 +172,7 @@ namespace TextEditing
 
                     if (line[0] == 'B')
                     {
-                        bl baseEntry = new bl();
+                        ListingTreeMainEntry baseEntry = new ListingTreeMainEntry();
                         baseEntry.qa = tree;
                         baseEntry.Newitem = new TreeItem();
                         baseEntry.Newitem.Text = line.Substring(2 + spaceIndex);

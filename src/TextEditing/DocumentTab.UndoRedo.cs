@@ -259,13 +259,13 @@ namespace TextEditing
 			}
 		}
 
-		private sealed class bl
+		private sealed class ListingTreeMainEntry
 		{
 			public TreeItem Newitem;
 			public DocumentTab.ListingTreeNodes qa;
 
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			public bl()
+			public ListingTreeMainEntry()
 			{
 			}
 
