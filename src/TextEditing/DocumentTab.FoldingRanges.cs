@@ -184,7 +184,7 @@ namespace TextEditing
                     }
                     else
                     {
-                        bm subEntry = new bm();
+                        ListingTreeSubEntry subEntry = new ListingTreeSubEntry();
                         subEntry.qc = tree;
                         // The current main node is expanded so that its sub entries show.
                         subEntry.qc.UebergeordneterTreeNode.Expanded = true;

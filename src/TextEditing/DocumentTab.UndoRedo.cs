@@ -286,13 +286,13 @@ namespace TextEditing
 			}
 		}
 
-		private sealed class bm
+		private sealed class ListingTreeSubEntry
 		{
 			public TreeItem Newitem;
 			public DocumentTab.ListingTreeNodes qc;
 
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			public bm()
+			public ListingTreeSubEntry()
 			{
 			}
 
