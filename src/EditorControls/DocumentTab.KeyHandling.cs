@@ -56,7 +56,7 @@ namespace TextEditing
             // Captured after the selection may have been ended or started above, so later branches
             // see the updated state.
             bool select = FCDHFEOJMBADPKNNEOEMAKEDOKBNNDIPNCFJ() || ECFMMDFDKDPHIDCOOAFFHJOKPFFMNLNKPKBO;
-            bn reader = new bn();
+            InsertKeyClipboardReader reader = new InsertKeyClipboardReader();
             reader.qe = this;
             Eto.Forms.KeyEventRelEnum key = keyArgs.KeyEventRel;
             bool moveKey = false;

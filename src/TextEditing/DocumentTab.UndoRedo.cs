@@ -313,13 +313,13 @@ namespace TextEditing
 			}
 		}
 
-		private sealed class bn
+		private sealed class InsertKeyClipboardReader
 		{
 			public Clipboard clipboard;
 			public DocumentTab qe;
 
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			public bn()
+			public InsertKeyClipboardReader()
 			{
 			}
 
