@@ -340,13 +340,13 @@ namespace TextEditing
 			}
 		}
 
-		private sealed class bo
+		private sealed class DocumentReloadQuestion
 		{
 			public DialogResult result;
 			public DocumentTab qg;
 
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			public bo()
+			public DocumentReloadQuestion()
 			{
 			}
 
