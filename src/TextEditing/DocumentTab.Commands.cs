@@ -319,7 +319,7 @@ namespace TextEditing
             {
                 // File-system events arrive off the UI thread: the watch timer, which asks the
                 // user, is (re)started on the UI thread, once per burst of events.
-                bp change = new bp { e = e, qi = this };
+                DocumentWatchTimerRestart change = new DocumentWatchTimerRestart { e = e, qi = this };
                 this.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.SyncWithUI(change.qj);
             }
             catch (Exception ex)

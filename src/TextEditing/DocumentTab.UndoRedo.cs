@@ -368,13 +368,13 @@ namespace TextEditing
 			}
 		}
 
-		private sealed partial class bp
+		private sealed partial class DocumentWatchTimerRestart
 		{
 			public GmsManager.FileSystemEventArgs e;
 			public DocumentTab qi;
 
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			public bp()
+			public DocumentWatchTimerRestart()
 			{
 			}
 
