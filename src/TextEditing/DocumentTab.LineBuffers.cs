@@ -55,7 +55,7 @@ namespace TextEditing
     {
         try
         {
-            DocumentTab.bx state = new DocumentTab.bx();
+            DocumentTab.FirstShownLineUpdate state = new DocumentTab.FirstShownLineUpdate();
             state.qv = this;
             firstLine = GmsManager.MathBase.Min(GmsManager.MathBase.Max(0, requestedFirstLine), HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count - 1);
             // With an empty document Count - 1 is -1, so the Min above yields -1; this Max pulls

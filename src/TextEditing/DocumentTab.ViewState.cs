@@ -111,7 +111,7 @@ namespace TextEditing
             internal string GICHPHLNLEPEMAKICNPEAFMBDJIMFEEOKCGE;
         }
         /// <summary>Carries the clamped first line of ClampLineRange to the user interface thread.</summary>
-        internal sealed class bx
+        internal sealed class FirstShownLineUpdate
         {
             internal DocumentTab qv;
             internal int FirstLine_;
