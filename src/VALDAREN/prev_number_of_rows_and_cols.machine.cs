@@ -174,7 +174,7 @@ namespace VALDAREN {
                      pasteAsNumbers= checkResult==GmsManager.ResultTrueFalseError.ResultTrue;
                    }
                    if(!pasteAsNumbers)
-                   { cn valueDialog=new cn();
+                   { PasteNamesModePrompt valueDialog=new PasteNamesModePrompt();
                      valueDialog.WertEinfuegeTyp=new ZALTARIA.CopyValuesModeDialog();
                      GmsManager.ThreadingExtensions.SyncWithUI(OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, new Action(valueDialog.sb));
                      switch(valueDialog.WertEinfuegeTyp.PJOLDMKNDBNMPPBIODMNEOMJGDJFDBJAIMIC)

@@ -4,7 +4,7 @@ namespace VALDAREN
     /// Asks, before pasting cells that hold element names, whether the names are ignored or
     /// considered; the answer is read from the dialog after it closes.
     /// </summary>
-    internal class cn
+    internal class PasteNamesModePrompt
     {
         internal ZALTARIA.CopyValuesModeDialog WertEinfuegeTyp;
 
