@@ -76,7 +76,7 @@ namespace WorkspaceCore
 		/// <summary>State of one file shown by the layout pass: the pass and the shown file.</summary>
 		private sealed class bc
 		{
-			internal bb pl;
+			internal LayoutPassState pl;
 
 			internal TextEditing.DocumentTab DateiInhalt;
 

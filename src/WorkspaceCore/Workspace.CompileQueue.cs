@@ -3,7 +3,7 @@ namespace WorkspaceCore
 	internal partial class Workspace
 	{
 			/// <summary>State of the workspace layout pass: the GDX manager state before the pass.</summary>
-		private sealed class bb
+		private sealed class LayoutPassState
 		{
 			internal Workspace pj;
 

@@ -7,7 +7,7 @@ namespace WorkspaceCore
         {
             try
             {
-                bb outerState = new bb();
+                LayoutPassState outerState = new LayoutPassState();
                 outerState.pj = this;
                 outerState.BisherGdxManagerAktivTrue = KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PONMKKHEFCAPOCPHMFJMGBHMEHMBOOFDIBCO;
                 CLLMOAMAJLGNAPIAAIBEEIEECNMNCNKPDGAJ = true;
