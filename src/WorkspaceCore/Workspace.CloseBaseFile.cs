@@ -74,7 +74,7 @@ namespace WorkspaceCore
 		}
 
 		/// <summary>State of one file shown by the layout pass: the pass and the shown file.</summary>
-		private sealed class bc
+		private sealed class LayoutPassFileState
 		{
 			internal LayoutPassState pl;
 

@@ -86,7 +86,7 @@ namespace WorkspaceCore
 
                     if (HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(fileKey))
                     {
-                        bc fileState = new bc();
+                        LayoutPassFileState fileState = new LayoutPassFileState();
                         fileState.pl = outerState;
 
                         if (JDDJEJAMICJCJPHFECMAIFNPNCFBBEODAMDD.Rows[0].Cells[0].Control == null)
