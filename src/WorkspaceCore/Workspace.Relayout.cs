@@ -15,7 +15,7 @@ namespace WorkspaceCore
 		}
 
 		/// <summary>State of the listing loader: the listing file that was asked for.</summary>
-		private sealed class ba
+		private sealed class ListingFileRequest
 		{
 			internal Workspace ph;
 

@@ -113,7 +113,7 @@ namespace WorkspaceCore
             CompileResults.CompileFileInfo entry = null;
             try
             {
-                ba loader = new ba { ph = this };
+                ListingFileRequest loader = new ListingFileRequest { ph = this };
                 loader.ListFileName = AppShell.PathTools.LHOFMOMOCGJAMFNPBIOOIPFCECDLHOLOMOIM(Path.GetDirectoryName(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE), name, extension);
                 if (!System.IO.File.Exists(loader.ListFileName))
                 {
