@@ -70,7 +70,7 @@ namespace ZALTARIA {
         // UI thread.
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal void HNCMCPBMIGLFGEJKGCBGDPPHHECDHOIKCDAJ(object sender, FileSystemEventArgs e) {
-            cg c = new cg();
+            GdxWatchTimerRestart c = new GdxWatchTimerRestart();
             c.e = e;
             c.rm = this;
             DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.SyncWithUI(c.rn);

@@ -52,7 +52,7 @@ namespace ZALTARIA
 			PHBDFOKPBNHLLHIEHKJGEAFDANDACPMAAJNM = a.ZeilenNamen;
 			ALGBAIFJIMPIAFNLCNAPCGKBHHDDFDNMDFEJ.PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB();
 			}
-		sealed class cg
+		sealed class GdxWatchTimerRestart
 			{
 			public GmsManager.FileSystemEventArgs e;
 			public GdxPage rm;
