@@ -67,7 +67,7 @@ namespace ZALTARIA
 				rm.OOCHGABCBGJJKIGFFEHFNPEIPJNGLJPKPHIA.Enabled = true;
 				}
 			} 
-		sealed class ch
+		sealed class GdxReloadQuestion
 			{
 			public Eto.Forms.DialogResult result;
 			public GdxPage ro;

@@ -55,7 +55,7 @@ namespace ZALTARIA {
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void BPOFNINFCNJBCKFMOGEDDMKOJEIDFAEKHKCE(object sender, EventArgs e) {
             try {
-                ch c = new ch();
+                GdxReloadQuestion c = new GdxReloadQuestion();
                 c.ro = this;
                 // A tick that arrives after the timer was switched off is ignored.
                 if (!OOCHGABCBGJJKIGFFEHFNPEIPJNGLJPKPHIA.Enabled) {
