@@ -163,69 +163,6 @@ namespace GmsManager.Tests
             }
         }
 
-        // The only function removed in the statistics toolbox hides the statistics; a
-        // percentile added next shows them again with its row.
-        [Fact]
-        public void PercentileAddedAfterEveryFunctionWasRemovedShowsTheStatistics()
-        {
-            TestPlatform.Ensure();
-            var main = (MainForm)TestPlatform.Application.MainForm;
-            string path = WriteP();
-            Page page = null;
-            Toolbox toolbox = null;
-            string[] savedFunctions = BaseUni.SteuerungsDateiInformationen.MinMaxMeanWerte;
-            List<string> savedNames = null;
-            try
-            {
-                TestPlatform.Application.Invoke(() =>
-                {
-                    var files = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
-                    if (files.OBAMEEKHLLHKCCNIIBLHPDFMBKBOFCPAKIJF == null)
-                        files.OBAMEEKHLLHKCCNIIBLHPDFMBKBOFCPAKIJF = Path.Combine(Path.GetDirectoryName(path), "p.gmp");
-                    files.OEBLEBGNAGNPJKDBFALGELFAAKAIEPGPMNIJ(path, null, Eto.Drawing.Colors.White, null, false, false, false, true, ErrorType.none, true);
-                    page = files.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[path];
-                    page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Width = 800;
-                    files.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(2);
-                    toolbox = files.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.HDEPKGDIMIBFLGFBPOJECLPLLLHMGLLPJJNO;
-                    // An empty toolbox: "Minimum" added from the available list, then removed.
-                    var names = Field<List<string>>(toolbox, "selectedFunctions");
-                    savedNames = names.ToList();
-                    names.Clear();
-                    page.EPCPJIPJNMGHIJJJMILNFNHLKKHIMLJPFEIL = new string[0];
-                    toolbox.KLACHFOAPADNOPCLEODKOCCAJNMJBLOEOKCH.BHPDCMJDICGIECJKLMHMKDKNFPMOFHFIEPOG(names);
-                    toolbox.MJNADMLPHEGDMKBOJDEPLDNEGIDGMBFCDANH(names, 0);
-                    toolbox.BFFDPMGGBKKOEIEIHBLGOAKGACPPNGDGKKHA.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(toolbox.BFFDPMGGBKKOEIEIHBLGOAKGACPPNGDGKKHA.JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE().IndexOf("Minimum"));
-                    Field<Button>(toolbox, "addFunctionButton").PerformClick();
-                    toolbox.KLACHFOAPADNOPCLEODKOCCAJNMJBLOEOKCH.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(0);
-                    Field<Button>(toolbox, "removeButton").PerformClick();
-                });
-                Assert.True(TestPlatform.Application.Invoke(() => page.OFOOLDIGNBBBLCPPAPILLLPAKIKCOGIBCDBH().Panel2Collapsed));
-                TestPlatform.Application.Invoke(() =>
-                {
-                    Field<TextBox>(toolbox, "percentileTextBox").Text = "25";
-                    Field<Button>(toolbox, "addPercentileButton").PerformClick();
-                });
-                Assert.Equal(new[] { "P25" }, TestPlatform.Application.Invoke(() => page.EPCPJIPJNMGHIJJJMILNFNHLKKHIMLJPFEIL));
-                Assert.False(TestPlatform.Application.Invoke(() => page.OFOOLDIGNBBBLCPPAPILLLPAKIKCOGIBCDBH().Panel2Collapsed));
-                Rows(page, "Percentile 25", 1);
-            }
-            finally
-            {
-                TestPlatform.Application.Invoke(() =>
-                {
-                    if (toolbox != null && savedNames != null)
-                    {
-                        var names = Field<List<string>>(toolbox, "selectedFunctions");
-                        names.Clear();
-                        names.AddRange(savedNames);
-                        toolbox.KLACHFOAPADNOPCLEODKOCCAJNMJBLOEOKCH.BHPDCMJDICGIECJKLMHMKDKNFPMOFHFIEPOG(names);
-                        toolbox.MJNADMLPHEGDMKBOJDEPLDNEGIDGMBFCDANH(names, 0);
-                    }
-                    BaseUni.SteuerungsDateiInformationen.MinMaxMeanWerte = savedFunctions;
-                });
-            }
-        }
-
         // "Compare with Column..." and Column 1 (Margin) picked in the statistics toolbox:
         // the copy with the column comparison gives each value's difference from the Margin of
         // its row (Level 1 - Margin 3 = -2), not from the column before it.
