@@ -7,9 +7,9 @@ using Eto;
 using Eto.Forms;
 using Eto.Drawing;
 
-namespace OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK;
+namespace DrawnListBoxes;
 
-partial class DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP
+partial class ListBoxTemplate
 {
 	internal bool[] MOHEAOOODMDMECHKIFDNNMFPLKNFKBBKHAFB = new bool[0];
 	internal bool[] DPFDEOBBGICGAJOPIGKKFAEMNGEKFGMGCIIO = new bool[0];
@@ -30,13 +30,13 @@ partial class DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal void Initialize(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE scroller, bool isPopup, GaldalorManager.ListBoxTyp type)
+	internal void Initialize(AppShell.MainForm scroller, bool isPopup, GaldalorManager.ListBoxTyp type)
 	{
 		DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = scroller;
 		MJLHLEGNBEMNAAJAGPADMCGHICAFENGJBHGO = type;
 		// The list box must exist before the scrollbar, which is built around it.
-		AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM = new CJHBMDECGFDNIOEEBLBJHJHNMIIJCEBODFBH(scroller, this, isPopup);
-		ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GOCEIEOHCJHMOHGEHDPNLGPEKGINPEOLBHIJ(AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM);
+		AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM = new DrawableListBox(scroller, this, isPopup);
+		ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA = new AppShell.VerticalScrollBarControl(AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM);
 		ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Width = _scrollBarWidth;
 		ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Scroll += new System.EventHandler<ScrollEventArgs>(_vScrollBar_Scroll);
 		ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.TextInput += new System.EventHandler<TextInputEventArgs>(_vScrollBar_TextInput);
@@ -65,7 +65,7 @@ partial class DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP
 		{
 			// Any scroll or key input resets the idle count before the list reacts.
 			AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.IdleCounter = 0;
-			AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.SetFirstVisibleIndex((int)e.ScrollPosition.Y);
+			AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.SetFirstVisibleIndex(e.ScrollPosition.Y);
 			// Enabling the timer is marshalled to the UI thread of the list box.
 			ThreadingExtensions.SyncWithUI(AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM, new Action(EnableAnimationTimer));
 		}
@@ -73,7 +73,7 @@ partial class DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP
 		{
 			// Errors are logged rather than rethrown so a failing handler does not break event
 			// dispatch.
-			HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12800", Severity.Normal, false);
+			AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 12800", Severity.Normal, false);
 		}
 	}
 
@@ -89,7 +89,7 @@ partial class DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP
 		}
 		catch (Exception ex)
 		{
-			HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error LB1081", Severity.Normal, false);
+			AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error LB1081", Severity.Normal, false);
 		}
 	}
 
@@ -104,7 +104,7 @@ partial class DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP
 		}
 		catch (Exception ex)
 		{
-			HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error LB1082", Severity.Normal, false);
+			AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error LB1082", Severity.Normal, false);
 		}
 	}
 

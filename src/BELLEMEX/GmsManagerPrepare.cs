@@ -10,9 +10,9 @@ namespace BELLEMEX
     /// </summary>
     internal class GmsManagerPrepare
     {
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE Manager;
+        internal AppShell.MainForm Manager;
 
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH worker;
+        private AppShell.TimedWorker worker;
         private bool removedSelectedDimension;
         private bool isFiltered;
         private bool isVariableOrEquation;
@@ -89,7 +89,7 @@ namespace BELLEMEX
         /// Takes over the settings and data of the source.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void LoadSettings(CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP source, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH backgroundWorker)
+        private void LoadSettings(SymbolViews.SymbolViewData source, AppShell.TimedWorker backgroundWorker)
         {
             worker = backgroundWorker;
             valueCount = source.JKOJHDEHNLLDAELNENCEJAEAJHEBDJGGOCLC;
@@ -239,7 +239,7 @@ namespace BELLEMEX
             // Beyond one million entries a sort sized by the largest record number is used; it
             // needs part.Max() + 1 buckets, so the record numbers must be non-negative.
             if (part.Length > 1000000)
-                part = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.LNNGLOAGMDNGLBMFCHMHMIJONMIDBIGNLGDK(part, part.Max() + 1);
+                part = AppShell.RecordSort.LNNGLOAGMDNGLBMFCHMHMIJONMIDBIGNLGDK(part, part.Max() + 1);
             else
                 Array.Sort(part);
 
@@ -328,9 +328,9 @@ namespace BELLEMEX
             }
 
             if (!isVariableOrEquation)
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.LCGKIIFIFLILMDEPPNLPOPCFGJEMDHGKJOFP(worker, keys, columnCount, valueDimension, true, sizes, ref ColumnOrder);
+                AppShell.RecordSort.LCGKIIFIFLILMDEPPNLPOPCFGJEMDHGKJOFP(worker, keys, columnCount, valueDimension, true, sizes, ref ColumnOrder);
             else
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.OMCANBPCCGDDGCNAPAELLHHILGHJADLNDHJF(worker, keys, columnCount, valueDimension, true, sizes, ref ColumnOrder, -1);
+                AppShell.RecordSort.OMCANBPCCGDDGCNAPAELLHHILGHJADLNDHJF(worker, keys, columnCount, valueDimension, true, sizes, ref ColumnOrder, -1);
 
             if (worker != null && worker.CancellationPending)
                 return;
@@ -346,7 +346,7 @@ namespace BELLEMEX
         /// This is the entry point. It prepares records, rows and columns for the calculation.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal GmsManager.ErrorType Prepare(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE manager, CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP source)
+        internal GmsManager.ErrorType Prepare(AppShell.MainForm manager, SymbolViews.SymbolViewData source)
         {
             bool isIdentity;
             Manager = manager;
@@ -695,7 +695,7 @@ namespace BELLEMEX
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 24100", GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 24100", GmsManager.Severity.Normal, false);
                 return GmsManager.ErrorType.CalculationError;
             }
 
@@ -723,22 +723,22 @@ namespace BELLEMEX
                     if (isVariableOrEquation)
                     {
                         if (hasElementMapping)
-                            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.OMCANBPCCGDDGCNAPAELLHHILGHJADLNDHJF(worker, ExpandByValues(keys, dimensionList, count), directionData, dimensionList, count, valueDimension + (isVariableOrEquation ? 1 : 0), kind == GmsManager.ColumnRowsBoth.Col, keySizes, ref records, upLoInfo != null && upLoInfo.ColOderRow == kind ? -upLoInfo.bratezaLMUpPos - 1 : -1);
+                            AppShell.RecordSort.OMCANBPCCGDDGCNAPAELLHHILGHJADLNDHJF(worker, ExpandByValues(keys, dimensionList, count), directionData, dimensionList, count, valueDimension + (isVariableOrEquation ? 1 : 0), kind == GmsManager.ColumnRowsBoth.Col, keySizes, ref records, upLoInfo != null && upLoInfo.ColOderRow == kind ? -upLoInfo.bratezaLMUpPos - 1 : -1);
                         else
-                            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.OMCANBPCCGDDGCNAPAELLHHILGHJADLNDHJF(worker, ExpandByValues(keys, dimensionList, count), count, valueDimension, kind == GmsManager.ColumnRowsBoth.Col, keySizes, ref records, upLoInfo != null && upLoInfo.ColOderRow == kind ? -upLoInfo.bratezaLMUpPos - 1 : -1);
+                            AppShell.RecordSort.OMCANBPCCGDDGCNAPAELLHHILGHJADLNDHJF(worker, ExpandByValues(keys, dimensionList, count), count, valueDimension, kind == GmsManager.ColumnRowsBoth.Col, keySizes, ref records, upLoInfo != null && upLoInfo.ColOderRow == kind ? -upLoInfo.bratezaLMUpPos - 1 : -1);
                     }
                     else if (hasElementMapping)
                     {
-                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.LCGKIIFIFLILMDEPPNLPOPCFGJEMDHGKJOFP(worker, keys, directionData, dimensionList, count, valueDimension, kind == GmsManager.ColumnRowsBoth.Col, keySizes, ref records);
+                        AppShell.RecordSort.LCGKIIFIFLILMDEPPNLPOPCFGJEMDHGKJOFP(worker, keys, directionData, dimensionList, count, valueDimension, kind == GmsManager.ColumnRowsBoth.Col, keySizes, ref records);
                     }
                     else
                     {
-                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.LCGKIIFIFLILMDEPPNLPOPCFGJEMDHGKJOFP(worker, keys, count, valueDimension, kind == GmsManager.ColumnRowsBoth.Col, keySizes, ref records);
+                        AppShell.RecordSort.LCGKIIFIFLILMDEPPNLPOPCFGJEMDHGKJOFP(worker, keys, count, valueDimension, kind == GmsManager.ColumnRowsBoth.Col, keySizes, ref records);
                     }
                 }
                 catch (Exception ex)
                 {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 24103", GmsManager.Severity.Normal, false);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 24103", GmsManager.Severity.Normal, false);
                     return GmsManager.ErrorType.CalculationError;
                 }
 
@@ -755,13 +755,13 @@ namespace BELLEMEX
                 }
                 catch (Exception ex)
                 {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 24104", GmsManager.Severity.Normal, false);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 24104", GmsManager.Severity.Normal, false);
                     return GmsManager.ErrorType.CalculationError;
                 }
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 24101", GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 24101", GmsManager.Severity.Normal, false);
                 return GmsManager.ErrorType.CalculationError;
             }
 
@@ -772,7 +772,7 @@ namespace BELLEMEX
         /// Prepares the columns again with the records of the source.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void ApplyColumns(CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP source)
+        internal void ApplyColumns(SymbolViews.SymbolViewData source)
         {
             LoadSettings(source, null);
 
@@ -797,7 +797,7 @@ namespace BELLEMEX
         /// Sorts the rows of the source by its sort columns.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void ApplyRowSorting(CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP source)
+        internal void ApplyRowSorting(SymbolViews.SymbolViewData source)
         {
             LoadSettings(source, null);
             SortRows(ref source.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, source.KCKKJBNBEFGINNNBJGEBEJFJKBAGIFOACBKE, source.BJCDPFFBDFLFAJNCIMNNKLNOPHJIAAHOPEPO);
@@ -808,7 +808,7 @@ namespace BELLEMEX
         /// Prepares the record index and the rows of the source.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void PrepareRowIndex(CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP source, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH backgroundWorker)
+        internal void PrepareRowIndex(SymbolViews.SymbolViewData source, AppShell.TimedWorker backgroundWorker)
         {
             // Without this data of the source there is nothing to prepare and all fields stay
             // unchanged.
@@ -866,7 +866,7 @@ namespace BELLEMEX
         /// Sorts the order by the given columns, the last column first.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SortByColumns(int[] columns, bool[] ascending, ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD symbol, ref int[] order)
+        private void SortByColumns(int[] columns, bool[] ascending, ZALTARIA.GdxPage symbol, ref int[] order)
         {
             // Sorting runs from the last column to the first, so the first column decides last;
             // this gives the intended priority only if the called sorts are stable.
@@ -875,7 +875,7 @@ namespace BELLEMEX
                 int column = columns[g];
                 bool isAscending = ascending[g];
 
-                BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO reader = new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO();
+                SymbolValues.SymbolValueTable reader = new SymbolValues.SymbolValueTable();
                 reader.OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(symbol.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD, column, 0, symbol.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC, 1, symbol.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA, true, new string[0]);
                 double[] values = reader.NCIMEMOIGDLDGAFLEIEJIJGFGPMJFEDDIIGA();
 
@@ -884,9 +884,9 @@ namespace BELLEMEX
                     continue;
 
                 if (isAscending)
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.IOCMNJNIEBAGJFGIMJMINHHAGOPNOANPCLPB(values, ref order);
+                    AppShell.RecordSort.IOCMNJNIEBAGJFGIMJMINHHAGOPNOANPCLPB(values, ref order);
                 else
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.NGAOCOMDIKMLGPLDFJBBKHNCKPEJKPMADINL(values, ref order);
+                    AppShell.RecordSort.NGAOCOMDIKMLGPLDFJBBKHNCKPEJKPMADINL(values, ref order);
             }
         }
 
@@ -894,7 +894,7 @@ namespace BELLEMEX
         /// Sorts the row groups of the symbol by the given columns.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private bool SortRows(ref ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD symbol, int[] columns, bool[] ascending)
+        private bool SortRows(ref ZALTARIA.GdxPage symbol, int[] columns, bool[] ascending)
         {
             int[] rowStarts = null;
 
@@ -947,7 +947,7 @@ namespace BELLEMEX
         /// Sorts the columns of the symbol and stores the order and the positions.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SortColumns(ref ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD symbol, int[] columns, bool[] ascending)
+        private void SortColumns(ref ZALTARIA.GdxPage symbol, int[] columns, bool[] ascending)
         {
             int count = symbol.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA;
             int[] order = CreateIdentity(count);
@@ -967,7 +967,7 @@ namespace BELLEMEX
         /// Resets the sorting of the symbol.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void ApplyRowSorting(ref ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD symbol, int[] sortColumns, List<bool> SortAscendingTrueJeSpaltenNummern)
+        internal void ApplyRowSorting(ref ZALTARIA.GdxPage symbol, int[] sortColumns, List<bool> SortAscendingTrueJeSpaltenNummern)
         {
             symbol.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.LOFJJFNHCGDJCGHJOBIHLKCIDDPCPCAENKKI = null;
         }

@@ -4,8 +4,8 @@ using System.Linq;
 
 using GmsManager;
 
-namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ {
-    internal partial class KNEDEEJJKLFKLEICHCKCCNABDDFBHBJALGHH : FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.CPDDPGJMKNNNJNPJPLDFCLBFMJJMLOENODMC {
+namespace CodeCompletion {
+    internal partial class SuggestionProvider : SourceAnalysis.SourceScanner {
 
         [System.Runtime.CompilerServices.MethodImpl (System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SuggestDomainElements (GmsManager.DeklarationsInformationenStruct declaration, int line, int column, string lastWord)
@@ -184,7 +184,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ {
         private DeklarationsInformationenStruct FindDeclarationAtPosition (DeklarationsSystemNameUndDeklarationenStruct systemDeclaration, int line, int column)
         {
             int first, last;
-            PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE.IDFNDBCLOMLJJBBHFOJKNAMBBNILAKALJFBN (systemDeclaration, line, out first, out last, true);
+            SearchAndReplace.BinarySearchCompare.IDFNDBCLOMLJJBBHFOJKNAMBBNILAKALJFBN (systemDeclaration, line, out first, out last, true);
             // -1 means no declaration in this system block covers the line.
             if (first == -1) {
                 return null;
@@ -297,7 +297,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ {
         private void LMCDLBLGIGMGGLNBHMCBFNHOAMIPDMLIOOOE (int line, int column, Tuple<int, int> VorherigesDeklarationsEnde, out int startLine, out int startColumn)
         {
             // The backward search is limited to 30 lines above the cursor.
-            FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.HICBFOECFNMCNBGOLLIODLEIODJHHICOCBOF.LMCDLBLGIGMGGLNBHMCBFNHOAMIPDMLIOOOE (EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, line, column, VorherigesDeklarationsEnde, line - 30, out startLine, out startColumn);
+            SourceAnalysis.StatementStartFinder.LMCDLBLGIGMGGLNBHMCBFNHOAMIPDMLIOOOE (EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO, line, column, VorherigesDeklarationsEnde, line - 30, out startLine, out startColumn);
         }
     }
 }

@@ -8,7 +8,7 @@ using System.Linq;
 
 namespace GdxEditor
 {
-    partial class ChartStyleSettings : FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE.DLNPCLEAPKPAKKJCOHCKMDFBMBKCLNNIOHEA
+    partial class ChartStyleSettings : OptionToolboxes.OptionToolbox
     {
         #region declarations
         internal DropDown chartTypeDropDown;
@@ -18,9 +18,9 @@ namespace GdxEditor
         internal DropDown decimalCountDropDown;
         internal DropDown decimalSignDropDown;
         internal float[] lineStrengths;
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ threeDLabel;
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ orderLabel;
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ lineStrengthLabel;
+        private AppShell.TextLabel threeDLabel;
+        private AppShell.TextLabel orderLabel;
+        private AppShell.TextLabel lineStrengthLabel;
         internal TextBox HIPJCKNLGFONDPLNJOEEPFFKDLEOKHOMHAFM;
         internal TextBox secondaryTextBox;
         internal TextBox NIJCGECFOFOPADAELPCMLINJLBGKLGANHDFD;
@@ -33,7 +33,7 @@ namespace GdxEditor
         internal TalroDor.Class.FontToolbar captionYFont;
         internal TalroDor.Class.FontToolbar labelsXFont;
         internal TalroDor.Class.FontToolbar labelsYFont;
-        internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB contentHost;
+        internal TabStrips.TabStrip.StripTab contentHost;
         private bool disposed;
         private bool initialized;
         internal Dictionary<string, ChartTypenEnum> chartTypes;
@@ -192,7 +192,7 @@ namespace GdxEditor
             }
             catch (Exception exception)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 11100", Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 11100", Severity.Normal, true);
             }
         }
 
@@ -293,7 +293,7 @@ namespace GdxEditor
             }
             catch (Exception exception)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 11101", Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 11101", Severity.Normal, true);
             }
         }
 
@@ -373,7 +373,7 @@ namespace GdxEditor
             }
             catch (Exception exception)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 11102", Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 11102", Severity.Normal, true);
             }
         }
 
@@ -401,7 +401,7 @@ namespace GdxEditor
             }
             catch (Exception exception)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 11103", Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 11103", Severity.Normal, true);
             }
         }
 
@@ -444,7 +444,7 @@ namespace GdxEditor
             }
             catch (Exception exception)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 11104", Severity.harmless, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 11104", Severity.harmless, false);
             }
         }
 
@@ -473,7 +473,7 @@ namespace GdxEditor
             }
             catch (Exception exception)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 11109", Severity.harmless, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 11109", Severity.harmless, false);
             }
         }
 
@@ -494,7 +494,7 @@ namespace GdxEditor
             }
             catch (Exception exception)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 11109a", Severity.harmless, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 11109a", Severity.harmless, false);
             }
         }
 
@@ -516,7 +516,7 @@ namespace GdxEditor
             }
             catch (Exception exception)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 11109b", Severity.harmless, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 11109b", Severity.harmless, false);
             }
         }
 
@@ -539,7 +539,7 @@ namespace GdxEditor
             }
             catch (Exception exception)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 11109c", Severity.harmless, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 11109c", Severity.harmless, false);
             }
         }
 
@@ -548,7 +548,7 @@ namespace GdxEditor
         /// Returns the first series whose bounds contain the mouse location, checked in series
         /// order, or -1 when none does or the chart has no series.
         /// </summary>
-        private int FindSeriesAt(NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI chart, MouseEventArgs e)
+        private int FindSeriesAt(TabStrips.TabStrip chart, MouseEventArgs e)
         {
             int index = 0;
             while (true)
@@ -582,7 +582,7 @@ namespace GdxEditor
             }
             catch (Exception exception)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 11110", Severity.harmless, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 11110", Severity.harmless, true);
             }
         }
         
@@ -598,7 +598,7 @@ namespace GdxEditor
             }
             catch (Exception exception)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 11106", Severity.harmless, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 11106", Severity.harmless, true);
             }
         }
 
@@ -613,7 +613,7 @@ namespace GdxEditor
             }
             catch (Exception exception)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 11107", Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 11107", Severity.Normal, true);
             }
         }
 

@@ -8,14 +8,14 @@ using System.Xml.Serialization;
 
 namespace ZALTARIA
 {
-    internal class KEOMOLDHNIEIPBBIAOPGKMMGCCFFNBNILDHE
+    internal class GdxSymbolPreparer
     {
 
         #region Init-State-Block
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE environment;
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD SourceGdx;
+        private AppShell.MainForm environment;
+        internal AppShell.GdxLibraryCalls SourceGdx;
 
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD HCHDFEBDFBNKDPONBAFNCICEMNNMBCOFBFAL;
+        internal AppShell.GdxLibraryCalls HCHDFEBDFBNKDPONBAFNCICEMNNMBCOFBFAL;
         #endregion
 
         #region Methods
@@ -27,7 +27,7 @@ namespace ZALTARIA
             // working dir C:\w and model m.gms give C:\w\m\sym. Only the extension is cut off; an
             // earlier dot stays, also one of a folder in the working copy's flat name: m.v2.gms
             // gives C:\w\m.v2\sym.
-            String str = Path.Combine(Path.GetDirectoryName(((PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD)a).JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM), System.IO.Path.GetFileNameWithoutExtension(((PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD)a).JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM));
+            String str = Path.Combine(Path.GetDirectoryName(((GdxPage)a).JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM), System.IO.Path.GetFileNameWithoutExtension(((GdxPage)a).JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM));
             str = Path.Combine(Path.GetDirectoryName(str), Path.GetFileName(str), ((BratezaSymbolVereinfachtStruct)b).SymbolNameNoUpper);
             return str;
         }
@@ -35,20 +35,20 @@ namespace ZALTARIA
         [MethodImpl(MethodImplOptions.NoInlining)]
 		internal static string bdy(Object a, Object b)
         {
-            String str = Path.Combine(Path.GetDirectoryName(((PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD)a).JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM), System.IO.Path.GetFileNameWithoutExtension(((PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD)a).JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM));
+            String str = Path.Combine(Path.GetDirectoryName(((GdxPage)a).JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM), System.IO.Path.GetFileNameWithoutExtension(((GdxPage)a).JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM));
             str = Path.Combine(Path.GetDirectoryName(str), Path.GetFileName(str), (string)b);
             return str;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-		private string GetSymbolGdxPath(PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD a, BratezaSymbolVereinfachtStruct b)
+		private string GetSymbolGdxPath(GdxPage a, BratezaSymbolVereinfachtStruct b)
         {
             // "~2.gdx" is the per-symbol file that CopySymbol looks for and consumes.
             return GetSymbolBasePath(a, b) + "~2.gdx";
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-		private ErrorType CopySymbol(PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD project, int symbolNr)
+		private ErrorType CopySymbol(GdxPage project, int symbolNr)
         {
             String symbolName = "";
             Int32 dimension = 0;
@@ -65,7 +65,7 @@ namespace ZALTARIA
             }
 
             String basePath = bdy(project, symbolName);
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD reader = null;
+            AppShell.GdxLibraryCalls reader = null;
             // A per-symbol "~2.gdx" beside the model file replaces the source data for that
             // symbol. If it is missing, its reader cannot be created, or it fails to open, the
             // source file is used instead.
@@ -74,7 +74,7 @@ namespace ZALTARIA
             if (!useSource)
             {
                 String message = "";
-                reader = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD(environment, ref message);
+                reader = new AppShell.GdxLibraryCalls(environment, ref message);
                 if (message != "")
                 {
                     useSource = true;
@@ -176,8 +176,8 @@ namespace ZALTARIA
             {
                 reader.Close();
                 reader.Free();
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.JLPIDHEIFAHIPGNFJBOKIGIOGCKMEEMDMJBK(environment, basePath + "~1.gdx");
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.JLPIDHEIFAHIPGNFJBOKIGIOGCKMEEMDMJBK(environment, basePath + "~2.gdx");
+                AppShell.PathTools.JLPIDHEIFAHIPGNFJBOKIGIOGCKMEEMDMJBK(environment, basePath + "~1.gdx");
+                AppShell.PathTools.JLPIDHEIFAHIPGNFJBOKIGIOGCKMEEMDMJBK(environment, basePath + "~2.gdx");
             }
             return ErrorType.none;
         }
@@ -287,7 +287,7 @@ namespace ZALTARIA
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-		private ErrorType CopySymbols(PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD a, int[][] b, int[][] c, double[][] e, int f, int g)
+		private ErrorType CopySymbols(GdxPage a, int[][] b, int[][] c, double[][] e, int f, int g)
         {
             // g is inclusive. Symbol f receives the edited records shown (when they are read), a
             // symbol left with edits the records kept for it, and every other symbol is copied as
@@ -298,7 +298,7 @@ namespace ZALTARIA
                 Int32 dimension = 0;
                 Int32 symbolType = 0;
                 SourceGdx.SymbolInfo(h, ref symbolName, ref dimension, ref symbolType, true);
-                CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP edited;
+                SymbolViews.SymbolViewData edited;
                 if (h == f && e != null)
                 {
                     if (WriteSymbolData(b, c, e, h, false) != ErrorType.none)
@@ -390,9 +390,9 @@ namespace ZALTARIA
         /// failure.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-		internal ErrorType WriteSymbol(PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD a, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD b, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD c)
+		internal ErrorType WriteSymbol(GdxPage a, AppShell.GdxLibraryCalls b, AppShell.GdxLibraryCalls c)
         {
-            CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH.HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP symbolData;
+            SymbolViews.SymbolViewData symbolData;
             BratezaSymbolVereinfachtStruct bratezaSymbolStruct;
             List<String> ls;
             List<String> ls2;
@@ -422,7 +422,7 @@ namespace ZALTARIA
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-		internal ErrorType Prepare(PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD a, String b)
+		internal ErrorType Prepare(GdxPage a, String b)
         {
             List<String> ls;
             String s;
@@ -433,12 +433,12 @@ namespace ZALTARIA
             environment = a.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
             ls = a.MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ;
             s = "";
-            HCHDFEBDFBNKDPONBAFNCICEMNNMBCOFBFAL = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD(environment, Base.sysDir, ref s);
+            HCHDFEBDFBNKDPONBAFNCICEMNNMBCOFBFAL = new AppShell.GdxLibraryCalls(environment, Base.sysDir, ref s);
             if (!string.IsNullOrEmpty(s))
             {
                 return ErrorType.FileError;
             }
-            SourceGdx = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD(environment, Base.sysDir, ref s);
+            SourceGdx = new AppShell.GdxLibraryCalls(environment, Base.sysDir, ref s);
             if (!string.IsNullOrEmpty(s))
             {
                 return ErrorType.FileError;

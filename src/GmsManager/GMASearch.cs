@@ -5,12 +5,12 @@ using System.Linq;
 using System.Text;
 
 
-namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
+namespace SearchAndReplace
 {
     using System.ComponentModel;
     using GmsManager;
     
-    internal partial class FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI : GmsManager.Base
+    internal partial class SearchBar : GmsManager.Base
     {
         #region Search
 
@@ -19,7 +19,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         /// DieErsteSuchWortMarkierungStehtinZeile to the first line after the area the hit covers.
         /// The caller passes its loop index by ref, so the callee may move on to later hits.
         /// </summary>
-        private void SuchKlammerAuswertung(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA GMTB, CommentsStruct AlleZeilenVorkommenVonKommentarenKlasse, ref List<CodeFoldingPositionStruct> CodeFoldingPositionStructList, ref int DieErsteSuchWortMarkierungStehtinZeile, List<LstFileSuchWortStartEndeZeileNummerKlasse> LstFileSuchWortStartEndeZeileNummerListe, ref int SuchWortPositionenListeNummer, ref Boolean DieAktuelleZeileIstEineSuchKlammer)
+        private void SuchKlammerAuswertung(TextEditing.DocumentTab GMTB, CommentsStruct AlleZeilenVorkommenVonKommentarenKlasse, ref List<CodeFoldingPositionStruct> CodeFoldingPositionStructList, ref int DieErsteSuchWortMarkierungStehtinZeile, List<LstFileSuchWortStartEndeZeileNummerKlasse> LstFileSuchWortStartEndeZeileNummerListe, ref int SuchWortPositionenListeNummer, ref Boolean DieAktuelleZeileIstEineSuchKlammer)
         {
             var key = LstFileSuchWortStartEndeZeileNummerListe[SuchWortPositionenListeNummer];
             int Oldendindex = DieErsteSuchWortMarkierungStehtinZeile;
@@ -99,7 +99,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                 return;
             }
 
-            IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA aktuelesErgebnis = LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[Currentfilename];
+            TextEditing.DocumentTab aktuelesErgebnis = LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[Currentfilename];
             Boolean HatteMarkierungen = aktuelesErgebnis.SuchKlammern.Markierungen.Count > 0;
             Boolean DieAktuelleZeileIstEineSuchKlammer = true;
 
@@ -232,7 +232,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         /// Here the tooltip separator " \t " and the row separator " / " are both 3 chars long. A
         /// row therefore has the same length in both texts plus the trailing "\n".
         /// </summary>
-        private Boolean JGPCBGLHFIKDILIFHPCEPELLLNFEHLFJJNDI(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH BackGroundWorker, ref DoWorkEventArgs B, List<string> AlleStarKeysString, int[] SignprovodersLength, Int32 CGETyp, int[][] Combisearch, out string[] SearchStringsFortheReplaceData, out string SignWithListcombination, out List<int> ZeileColList)
+        private Boolean JGPCBGLHFIKDILIFHPCEPELLLNFEHLFJJNDI(AppShell.TimedWorker BackGroundWorker, ref DoWorkEventArgs B, List<string> AlleStarKeysString, int[] SignprovodersLength, Int32 CGETyp, int[][] Combisearch, out string[] SearchStringsFortheReplaceData, out string SignWithListcombination, out List<int> ZeileColList)
         {
             SearchStringsFortheReplaceData = new string[Combisearch[0].Length];
 
@@ -286,7 +286,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         /// with " / " (3 chars). Offsets into the tooltip text must therefore be rebuilt from the
         /// row text lengths.
         /// </summary>
-        private Boolean HHDPEFOOOAADIDGCILNIHDCBKGAGPBIKDFBK(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH BackGroundWorker, ref DoWorkEventArgs B, string[][] Combi, out string[] SearchStringsFortheReplaceData, out string SignWithListcombination, out List<int> ZeileColList)
+        private Boolean HHDPEFOOOAADIDGCILNIHDCBKGAGPBIKDFBK(AppShell.TimedWorker BackGroundWorker, ref DoWorkEventArgs B, string[][] Combi, out string[] SearchStringsFortheReplaceData, out string SignWithListcombination, out List<int> ZeileColList)
         {
             StringBuilder TooltipStringbilder = new StringBuilder();
 
@@ -339,7 +339,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         }
 
 
-        private Boolean DBPCNBEKLIJGIFMCGPOJFCAJKMMBDBPFPOFP(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH BackGroundWorker, ref DoWorkEventArgs B, string curElemntFilename, string SignWithListcombination, string[] SearchStringsFortheReplaceData, List<int> AnzahlZeichenKumuliert, int ErsteZeile, int WertIndex)
+        private Boolean DBPCNBEKLIJGIFMCGPOJFCAJKMMBDBPFPOFP(AppShell.TimedWorker BackGroundWorker, ref DoWorkEventArgs B, string curElemntFilename, string SignWithListcombination, string[] SearchStringsFortheReplaceData, List<int> AnzahlZeichenKumuliert, int ErsteZeile, int WertIndex)
         {
             // This overload passes an empty id string and no symbol names.
             return DBPCNBEKLIJGIFMCGPOJFCAJKMMBDBPFPOFP(BackGroundWorker, ref B, "", curElemntFilename, SignWithListcombination, SearchStringsFortheReplaceData, (string[])null, AnzahlZeichenKumuliert, ErsteZeile, WertIndex);
@@ -349,7 +349,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         /// to its row through the cumulative row starts. AnzahlZeichenKumuliert must hold one start
         /// per row, in ascending order, matching SignWithListcombination.
         /// </summary>
-        private Boolean DBPCNBEKLIJGIFMCGPOJFCAJKMMBDBPFPOFP(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH BackGroundWorker, ref DoWorkEventArgs B, string curElemIdstring, string curElemntFilename, string SignWithListcombination, string[] SearchStringsFortheReplaceData, string[] GDXSymbolname, List<int> AnzahlZeichenKumuliert, int ErsteZeile, int WertIndex)
+        private Boolean DBPCNBEKLIJGIFMCGPOJFCAJKMMBDBPFPOFP(AppShell.TimedWorker BackGroundWorker, ref DoWorkEventArgs B, string curElemIdstring, string curElemntFilename, string SignWithListcombination, string[] SearchStringsFortheReplaceData, string[] GDXSymbolname, List<int> AnzahlZeichenKumuliert, int ErsteZeile, int WertIndex)
         {
             if (BackGroundWorker.CancellationPending)
             {
@@ -372,7 +372,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                 }
                 else
                 {
-                    int Zeile = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.LFBKDFOFPMIFJCOKPABNHCMEEDMNGEMBOLDE(curElemntindex, AnzahlZeichenKumuliert) + ErsteZeile;
+                    int Zeile = WorkspaceCore.TextPassBase.LFBKDFOFPMIFJCOKPABNHCMEEDMNGEMBOLDE(curElemntindex, AnzahlZeichenKumuliert) + ErsteZeile;
                     // Offset of the hit inside its own row, so the whole-word check can run
                     // against that row's text.
                     curElemnInputbuffer = curElemntindex - AnzahlZeichenKumuliert[Zeile - ErsteZeile];
@@ -382,7 +382,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                     // Without BPMDLFJEJLMHEOBJDPCCHOMGPLIFAAGGJGOF every occurrence counts. With it, only a result of
                     // GanzSingular counts.
                     Boolean IstTreffer = !BPMDLFJEJLMHEOBJDPCCHOMGPLIFAAGGJGOF;
-                    if (BPMDLFJEJLMHEOBJDPCCHOMGPLIFAAGGJGOF && IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.AOALAOMOCKCMEIAICPFNMLANECAKBOMJJCDO(curElemntInputString, curElemnInputbuffer, TheKeyelemntlength, false) == GanzesWortTrueEnum.GanzSingular)
+                    if (BPMDLFJEJLMHEOBJDPCCHOMGPLIFAAGGJGOF && TextEditing.DocumentTab.AOALAOMOCKCMEIAICPFNMLANECAKBOMJJCDO(curElemntInputString, curElemnInputbuffer, TheKeyelemntlength, false) == GanzesWortTrueEnum.GanzSingular)
                     {
                         IstTreffer = true;
                     }
@@ -427,7 +427,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
             return true;
         }
 
-        private Boolean FMFACFPJCAONLNADPLHAAOMJAALIJIGONMPK(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH BackGroundWorker, ref DoWorkEventArgs B, BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO TMPGMAS, int CurrentTyp, int indexparam, int SeachSymboliVarName)
+        private Boolean FMFACFPJCAONLNADPLHAAOMJAALIJIGONMPK(AppShell.TimedWorker BackGroundWorker, ref DoWorkEventArgs B, SymbolValues.SymbolValueTable TMPGMAS, int CurrentTyp, int indexparam, int SeachSymboliVarName)
         {
 
             int[][] Combi = TMPGMAS.IBDADGJLMLEAAJMIDOKEOLBEFGAEHPDEIEHN(ColumnRowsBoth.Row, CurrentTyp, indexparam, SeachSymboliVarName, ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ, ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.BMJLLGEAACIPBLCCGDBHMHFHMJMNGNNCJFCA, OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC);

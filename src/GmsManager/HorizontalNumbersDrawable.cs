@@ -5,8 +5,8 @@ namespace GmsManager {
 
 		#region properties
 
-		JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE form;
-		JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE component;
+		WorkspaceCore.Workspace form;
+		WorkspaceCore.Workspace component;
 		Eto.Drawing.Color gridColor, backColor;
 
 		internal int[] numbers;
@@ -46,7 +46,7 @@ namespace GmsManager {
 
 					// One extra character of padding beyond the widest label; four digits take
 					// five character widths, rounded up to whole pixels.
-					int width = GmsManager.MathBase.Ceiling((maximumLength + 1) * BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.JCLJJCGBLNIDJEEKFCGKHBMCFDJEHHNGFFHI.CKJIKHFJHIFKHIEELHNBMPCHKDFCCPIOPMPC);
+					int width = GmsManager.MathBase.Ceiling((maximumLength + 1) * EditorViews.EditorFontStyles.CKJIKHFJHIFKHIEELHNBMPCHKDFCCPIOPMPC);
 					// The editor is invalidated only when the width really changes, so repeated
 					// calls with the same digit count cost no redraw.
 					if (width != Width) {
@@ -55,7 +55,7 @@ namespace GmsManager {
 					}
 				}
 			} catch (Exception error) {
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(error, "Error ZB1001", GmsManager.Severity.Normal, false);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(error, "Error ZB1001", GmsManager.Severity.Normal, false);
 			}
 		}
 
@@ -78,18 +78,18 @@ namespace GmsManager {
 				while (index < numbers.Length) {
 
 					a.Graphics.DrawText((numbers[index] + 1).ToString(),
-										BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.JCLJJCGBLNIDJEEKFCGKHBMCFDJEHHNGFFHI.MMAPCONDOKGHACLLEAEDDLLEGPEPPKPKHFNA,
+										EditorViews.EditorFontStyles.MMAPCONDOKGHACLLEAEDDLLEGPEPPKPKHFNA,
 										gridColor,
 										new Eto.Drawing.RectangleF(
 											x: 0,
-											y: BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.JCLJJCGBLNIDJEEKFCGKHBMCFDJEHHNGFFHI.MMAPCONDOKGHACLLEAEDDLLEGPEPPKPKHFNA.Height * index,
+											y: EditorViews.EditorFontStyles.MMAPCONDOKGHACLLEAEDDLLEGPEPPKPKHFNA.Height * index,
 											width: Width,
-											height: BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.JCLJJCGBLNIDJEEKFCGKHBMCFDJEHHNGFFHI.MMAPCONDOKGHACLLEAEDDLLEGPEPPKPKHFNA.Height),
+											height: EditorViews.EditorFontStyles.MMAPCONDOKGHACLLEAEDDLLEGPEPPKPKHFNA.Height),
 										Eto.Forms.HorizontalAlignment.Right);
 					index++;
 				}
 			} catch (Exception error) {
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(error, "Error ZB1002", GmsManager.Severity.Normal, false);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(error, "Error ZB1002", GmsManager.Severity.Normal, false);
 			}
 			base.OnPaint(a);
 

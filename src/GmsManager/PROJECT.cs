@@ -4,19 +4,19 @@ using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using GmsManager;
 
-namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
+namespace SearchAndReplace
 {
     /// <summary>
     /// Search and replace in the code files of a project.
     /// </summary>
-    internal partial class FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI : GmsManager.Base
+    internal partial class SearchBar : GmsManager.Base
     {
         /// <summary>
         /// Replaces the selected search result in the given code file and moves on to the next result.
         /// </summary>
         /// <param name="codeFile"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ReplaceNextInFile(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA codeFile)
+        private void ReplaceNextInFile(TextEditing.DocumentTab codeFile)
         {
             string fullFileName;
             int selStartLine, selEndLine, selStartColumn, selEndColumn;
@@ -68,7 +68,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                         // Binary search over this file's result list, in the range 0 to Count - 1,
                         // for the entry at the selection start; a replace happens only when the
                         // entry is found, the match position is known and the equal flag is set.
-                        resultIndex = PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE.IGPHJKPEMKPJPIGAILELKJEKCOIMOJGGLODN(LAKGEIKPHFMFMAJBFOBDPMMICCMGHPOADNAM[codeFile.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC], selStartLine, selStartColumn, 0, LAKGEIKPHFMFMAJBFOBDPMMICCMGHPOADNAM[codeFile.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC].Count - 1, out gefundenGleich, out positionIndex);
+                        resultIndex = SearchAndReplace.BinarySearchCompare.IGPHJKPEMKPJPIGAILELKJEKCOIMOJGGLODN(LAKGEIKPHFMFMAJBFOBDPMMICCMGHPOADNAM[codeFile.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC], selStartLine, selStartColumn, 0, LAKGEIKPHFMFMAJBFOBDPMMICCMGHPOADNAM[codeFile.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC].Count - 1, out gefundenGleich, out positionIndex);
 
                         // Substring needs the column range to lie inside this line; the
                         // single-line and length checks above only make sure the range has the
@@ -93,10 +93,10 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
                                 // The list is recreated empty and receives a default entry before
                                 // the replace call, and it is passed on after the replace, so the
                                 // call order matters.
-                                codeFile.PNCDMIGAAMBGMOHLJDILBLAEILDIPHDEJLNE = new List<IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD>();
+                                codeFile.PNCDMIGAAMBGMOHLJDILBLAEILDIPHDEJLNE = new List<TextEditing.DocumentTab.UndoRecord>();
                                 codeFile.ECFMMDFDKDPHIDCOOAFFHJOKPFFMNLNKPKBO = false;
                                 codeFile.KGHELKCNLNHDGPPGJBGPIIHGCPGJGGOBOLIN(false);
-                                codeFile.PNCDMIGAAMBGMOHLJDILBLAEILDIPHDEJLNE.Add(default(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.HDODLGKGFMNGMHIECCOPBDAAEKCDIJOCALHD));
+                                codeFile.PNCDMIGAAMBGMOHLJDILBLAEILDIPHDEJLNE.Add(default(TextEditing.DocumentTab.UndoRecord));
                                 codeFile.MNBKKJCFPADAKEHKBGCPKGNDGOCDHPKMNMCB(ALFGGOKKEJPPCGDFIEEKOLOBNEPKLBDEHJLP.Text, selStartLine, selEndLine, selStartColumn, selEndColumn, false, false, GmsManager.ReplaceType.ReplaceNext, false, out isReplaced, false);
                                 codeFile.LMJCPOKPPIEGOLFEKCFKLCHNAMCMJACHHGIK.BDCLLHJJANBCIDKFHGPDLBIJHICDCGOPKMEK(codeFile.PNCDMIGAAMBGMOHLJDILBLAEILDIPHDEJLNE, true);
                                 codeFile.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.PCLNCAPNCBDAPDEKMAAGNFKLBECEGEDEBJNG.Enabled = true;
@@ -195,7 +195,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
             }
             catch (Exception Ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(Ex, "Error 13201", GmsManager.Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(Ex, "Error 13201", GmsManager.Severity.Normal, true);
             }
         }
     }

@@ -4,14 +4,14 @@ using System.Collections.Generic;
 using System.IO;
 using GmsManager;
 
-namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
+namespace WorkspaceCore
 {
-    internal partial class IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE
+    internal partial class Workspace
     {
-        internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB OHMGCALJOKKLJFKFLJMDHLOPIONODEMPEBHN(string NameNeu, string Path, Color ColoriereFarbe, string ZeilenNr1, string ZeilenNr2, string ZeilenNr3, bool Loeschen, IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA RunEntry, ErrorType ErrorFilterTyp, bool DoReplacement)
+        internal TabStrips.TabStrip.StripTab OHMGCALJOKKLJFKFLJMDHLOPIONODEMPEBHN(string NameNeu, string Path, Color ColoriereFarbe, string ZeilenNr1, string ZeilenNr2, string ZeilenNr3, bool Loeschen, TextEditing.DocumentTab RunEntry, ErrorType ErrorFilterTyp, bool DoReplacement)
         {
-            NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB NeuText;
-            NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG Vorlage;
+            TabStrips.TabStrip.StripTab NeuText;
+            CompileResults.CompileFileInfo Vorlage;
 
             if (JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.HLNMHMBCEDILDPBLCOBBJDOEKNNJKHEKCMPL(NameNeu))
             {
@@ -19,7 +19,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
             }
             else
             {
-                NeuText = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB(JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL, NameNeu, ZeilenNr1, null);
+                NeuText = new TabStrips.TabStrip.StripTab(JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL, NameNeu, ZeilenNr1, null);
                 DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.EDNMGFOEGOANECNDJBKKHMFDDJKIFDBNKOOF(JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL, NeuText);
             }
 
@@ -41,7 +41,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
             return NeuText;
         }
 
-        private void ReadCommentFlags(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF file, bool evaluate, ref CommentsStruct commentSigns)
+        private void ReadCommentFlags(TextEditing.ZeilenSpeicher file, bool evaluate, ref CommentsStruct commentSigns)
         {
             bool inText = false;
 
@@ -126,7 +126,7 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
         /// sign still unset falls back to a consensus of the already open files' settings, or to
         /// the global defaults in AGDLateCommentCharacter.
         /// </summary>
-        private void BBFPILKKKHFNNIOHANEGLLEIGLBDIEBGPHDF(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF file, ref CommentsStruct commentSigns, List<CommentsStruct> VorhandeneComments)
+        private void BBFPILKKKHFNNIOHANEGLLEIGLBDIEBGPHDF(TextEditing.ZeilenSpeicher file, ref CommentsStruct commentSigns, List<CommentsStruct> VorhandeneComments)
         {
             char cfirstplace = AGDLateCommentCharacter.CommentFirstPlaceChar;
             string ceol = AGDLateCommentCharacter.CommentEOLString;
@@ -260,8 +260,8 @@ namespace JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI
 
         internal void TriggerRefreshOfCurrentText()
         {
-            NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB currentText;
-            IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA runEntry;
+            TabStrips.TabStrip.StripTab currentText;
+            TextEditing.DocumentTab runEntry;
 
             if (JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL == null)
                 return;

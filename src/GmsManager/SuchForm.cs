@@ -7,9 +7,9 @@ using Eto.Forms;
 using Eto.Drawing;
 using GmsManager;
 
-namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
+namespace CodeCompletion
 {
-    internal partial class KNEDEEJJKLFKLEICHCKCCNABDDFBHBJALGHH
+    internal partial class SuggestionProvider
     {
         /// <summary>
         /// Decides what the suggestion list does for the text before the cursor: Neu rebuilds it
@@ -205,7 +205,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdv(ex, "Error 15304", EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal, false);
+                AppShell.ErrorLog.bdv(ex, "Error 15304", EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal, false);
             }
         }
 
@@ -213,7 +213,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
         /// Copies the editor's text, selection, cursor position, language data and lines into this
         /// form. It must run before CheckText, which reads them.
         /// </summary>
-        internal void OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA auswahl)
+        internal void OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(TextEditing.HighlightedDocumentTab auswahl)
         {
             EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM = auswahl;
             JPLBLMLEKHGOLLCDIOCLDMJIEEIHBNLGHPHJ = auswahl.JPLBLMLEKHGOLLCDIOCLDMJIEEIHBNLGHPHJ;
@@ -221,11 +221,11 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
             GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA = EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK;
             OHHHLPNJLBPJJGLHNDANGJNJBNPDBLPEBFLA = EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM;
             DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO = EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF().DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO;
-            schluesselwoerter = PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.FLLGAFEDNMLNPIMIFFHBJEJEOCLAIFKKFCDK.JMHEDAHBAFAOOJAMFKDGDJHPFIOMHELCBHOF;
+            schluesselwoerter = LanguageData.GmsLanguageTables.JMHEDAHBAFAOOJAMFKDGDJHPFIOMHELCBHOF;
             HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC = EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC;
         }
 
-        internal void WortVorschlageHolen(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA auswahl)
+        internal void WortVorschlageHolen(TextEditing.HighlightedDocumentTab auswahl)
         {
             OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(auswahl);
             // Enabling this timer is what lets the next Tick call CheckText. CheckText disables it

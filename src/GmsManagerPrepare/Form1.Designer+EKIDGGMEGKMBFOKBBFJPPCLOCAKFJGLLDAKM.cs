@@ -4,7 +4,7 @@ namespace GmsManagerPrepare
 /// <summary>
 /// Zuständig für die Kopier-Optionen-Toolbox
 /// </summary>
-internal class CopyOptionsToolbox : FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE.DLNPCLEAPKPAKKJCOHCKMDFBMBKCLNNIOHEA
+internal class CopyOptionsToolbox : OptionToolboxes.OptionToolbox
 {
 /// <summary>
 /// Optionen-Panel der Form für die Toolbox unter Optionen
@@ -49,7 +49,7 @@ internal Eto.Forms.CheckBox quotedNamesCheckBox;
 /// <summary>
 /// Tab, in dem das Optionen-Panel angezeigt wird.
 /// </summary>
-internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB optionsTab;
+internal TabStrips.TabStrip.StripTab optionsTab;
 private System.Collections.Generic.Dictionary<string, int> isolatedFontSizes;
 /// <summary>
 /// Merker, ob die Ereignisbehandlungen bereits freigegeben wurden.
@@ -184,7 +184,7 @@ private void TabSpaceOption_Click(object sender, System.EventArgs e)
     {
         // Both click handlers report under the same error code, so the code alone does not tell
         // them apart.
-        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11201", GmsManager.Severity.Normal, true);
+        AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11201", GmsManager.Severity.Normal, true);
     }
 }
 
@@ -216,7 +216,7 @@ private void HeaderOption_Click(object sender, System.EventArgs e)
     }
     catch (Exception ex)
     {
-        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11201", GmsManager.Severity.Normal, true);
+        AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11201", GmsManager.Severity.Normal, true);
     }
 }
 

@@ -6,12 +6,12 @@ namespace GmsManagerPrepare
     /// <summary>
     /// This class accesses and modifies existing GMSManager elements
     /// </summary>
-    internal class GmsManagerElementAccess : AGMOMHAANALNCONMJHCMMHLFJIFIBIMPFNOK.CHMHGLPNEEIHLIAMIIDJKDFJGIDAKFEBEJAN
+    internal class GmsManagerElementAccess : PageBuilding.InstallPageBuilder
     {
         #region Helpers
 
-        internal ZALTARIA.JPFDCFJIKOIKIFNCGGGGEBMIKPIDIBFKENAE OptionsHost;
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP OptionsManager;
+        internal ZALTARIA.GdxToolPanel OptionsHost;
+        internal AppShell.ProjectFileManager OptionsManager;
         internal string InfoText;
         #endregion
 
@@ -19,7 +19,7 @@ namespace GmsManagerPrepare
 
         #region GDXOptions
 
-        internal ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD GetCurrentFileVariables()
+        internal ZALTARIA.GdxPage GetCurrentFileVariables()
         {
             if (DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH != null && DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO() != null)
             {
@@ -39,7 +39,7 @@ namespace GmsManagerPrepare
             GmsManager.BaseUni.SteuerungsDateiInformationen = a;
         }
 
-        internal void Initialize(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE gui, ZALTARIA.JPFDCFJIKOIKIFNCGGGGEBMIKPIDIBFKENAE optionsHost, NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI optionsSelector)
+        internal void Initialize(AppShell.MainForm gui, ZALTARIA.GdxToolPanel optionsHost, TabStrips.TabStrip optionsSelector)
         {
             DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = gui;
             OptionsHost = optionsHost;
@@ -140,7 +140,7 @@ namespace GmsManagerPrepare
                 }
 
                 GmsManager.SteuerungsDateiInformationenStruct controlFileInformation = GmsManager.BaseUni.SteuerungsDateiInformationen;
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP.LPNNBIHIMKNNMCJLLNLIELPPKPJBGOBMHBHK(ref controlFileInformation, resetTabType);
+                AppShell.ProjectFileManager.LPNNBIHIMKNNMCJLLNLIELPPKPJBGOBMHBHK(ref controlFileInformation, resetTabType);
                 GmsManager.BaseUni.SteuerungsDateiInformationen = controlFileInformation;
                 OptionsManager.DBHFMHFCADGBJBHDDDNKGDMGBDIJMBPGGHJC(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.OBAMEEKHLLHKCCNIIBLHPDFMBKBOFCPAKIJF);
                 EPLPOOOIEMIICDMHKGEMOEMDHHPAFDHEKAPA.SuspendLayout();
@@ -151,7 +151,7 @@ namespace GmsManagerPrepare
             }
             catch (System.Exception exception)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error reseting options", GmsManager.Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error reseting options", GmsManager.Severity.critical, true);
             }
         }
 
@@ -165,7 +165,7 @@ namespace GmsManagerPrepare
             }
             catch (System.Exception exception)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error saving options", GmsManager.Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error saving options", GmsManager.Severity.critical, true);
             }
         }
 
@@ -173,7 +173,7 @@ namespace GmsManagerPrepare
         internal class FontPanel : Eto.Forms.Panel
         {
             internal GmsManager.GDXFontInformationenStruct FontInformation;
-            internal FontPanel(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE gui)
+            internal FontPanel(AppShell.MainForm gui)
             {
                 IEBOKFAHKNFPLENCOLNAGAOKOMKHCGNCGCLH.HJMGNBHJIPEDBEMKCIKHKNOIADCBLHJNPHCJ.GEOIOOOGDNEAMNBLBNFCLBBMECFOMAEDJONP();
             }

@@ -8,11 +8,11 @@ namespace ListBoxes
     /// A list of file paths (the welcome dialog's project and licence files): the drawn list box
     /// with a Remove button under it that drops the selected path.
     /// </summary>
-    internal class FileListBox : OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK.DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP
+    internal class FileListBox : DrawnListBoxes.ListBoxTemplate
     {
         internal TableLayout Control;
 
-        internal FileListBox(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form, bool selectMode, GmsManager.ListBoxTyp type) : base(form, selectMode, type)
+        internal FileListBox(AppShell.MainForm form, bool selectMode, GmsManager.ListBoxTyp type) : base(form, selectMode, type)
         {
             // Enabled by the owner once the list holds an entry.
             ListBox.ActionButton = new Button { Text = "Remove", Enabled = false };
@@ -23,7 +23,7 @@ namespace ListBoxes
             Control.Add(new TableLayout(new TableRow(null, ListBox.ActionButton)), 0, 1);
         }
 
-        internal OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK.CJHBMDECGFDNIOEEBLBJHJHNMIIJCEBODFBH ListBox => AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM;
+        internal DrawnListBoxes.DrawableListBox ListBox => AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM;
 
         internal List<string> GetItems() => JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE();
 

@@ -1,6 +1,6 @@
 namespace VALDAREN
 {
-    internal partial class LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB
+    internal partial class GdxTableGrid
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal override void EGEFPFELHDCFMANPGLENNAGLOGKKBLGPLBPH(bool showValue)
@@ -12,7 +12,7 @@ namespace VALDAREN
             int decimalCount, relativeDecimalCount, kopfzeilenOffset;
             GmsManager.TabSpaceMitOhnePunktEnum gdxCopyTabSpaceMitUndOhnePunkt;
             bool kopfzeilenEinfuegen;
-            BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO dataClass_;
+            SymbolValues.SymbolValueTable dataClass_;
             int[][] converterArray, indexArray;
             GmsManager.bratezaLMUpLoEnum[] lowerUpperArray;
             GmsManager.ColumnRowsBoth columnRow_;
@@ -106,7 +106,7 @@ namespace VALDAREN
                 return;
             }
 
-            dataClass_ = new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO();
+            dataClass_ = new SymbolValues.SymbolValueTable();
             dataClass_.OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO(), anfangsspalteGDX, anfangszeileGDX, OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC, endspalteGDX - anfangsspalteGDX + 1, endzeileGDX - anfangszeileGDX + 1, true, null);
             // The column count is at least 1, even when the grid has no column indices.
             dataClass_.KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO = System.Math.Max(NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM.Length, 1);
@@ -133,11 +133,11 @@ namespace VALDAREN
 
                 if (!NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.FPGFLGCAFPEDEJPPPAHBILPFAEJDLJGHHBHF.ContainsKey(NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK))
                 {
-                    NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.FPGFLGCAFPEDEJPPPAHBILPFAEJDLJGHHBHF.Add(NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK, new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.BPHCDOOBMGNCIHCCKJHIPILNMNKEJLIGPFHF<LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM>(OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC));
+                    NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.FPGFLGCAFPEDEJPPPAHBILPFAEJDLJGHHBHF.Add(NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK, new AppShell.UndoHistory<GdxTableGrid.ValueChangeStep>(OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC));
                 }
 
                 _ = NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.FPGFLGCAFPEDEJPPPAHBILPFAEJDLJGHHBHF[NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().IBJCEOHGPIHOGMHIGNJPNMMJBODPINNMBPNK];
-                _ = new LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM.Record[valueArray_.Length * valueArray_[0].Length];
+                _ = new GdxTableGrid.ValueChangeStep.Record[valueArray_.Length * valueArray_[0].Length];
 
                 // An empty index array is passed through unchanged. Otherwise it is transposed
                 // from [row][column] to [column][row] before the content is read.
@@ -346,7 +346,7 @@ namespace VALDAREN
                 EGEFPFELHDCFMANPGLENNAGLOGKKBLGPLBPH(false);
             }
             catch (System.Exception created)
-            { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(created, "Error copying cell content", GmsManager.Severity.critical, true); }
+            { AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(created, "Error copying cell content", GmsManager.Severity.critical, true); }
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -357,14 +357,14 @@ namespace VALDAREN
                 EGEFPFELHDCFMANPGLENNAGLOGKKBLGPLBPH(true);
             }
             catch (System.Exception created)
-            { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(created, "Error copying cell content", GmsManager.Severity.critical, true); }
+            { AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(created, "Error copying cell content", GmsManager.Severity.critical, true); }
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal void TreeStructureMasksUndo_Click()
         {
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.BPHCDOOBMGNCIHCCKJHIPILNMNKEJLIGPFHF<LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.JEABGCCIECLDPOPFJIOECPGGKEGCDBCKFLCM> undoVerlauf;
-            BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO dataClass_;
+            AppShell.UndoHistory<GdxTableGrid.ValueChangeStep> undoVerlauf;
+            SymbolValues.SymbolValueTable dataClass_;
 
             // Undo needs an existing history for the current symbol with at least one step. If
             // either is missing, nothing happens.
@@ -380,7 +380,7 @@ namespace VALDAREN
                 return;
             }
 
-            dataClass_ = new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO();
+            dataClass_ = new SymbolValues.SymbolValueTable();
             // A 1x1 data class at 0,0 is enough here, because only the stored undo entry is
             // applied.
             dataClass_.OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO(), 0, 0, OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC, 1, 1, true, null);

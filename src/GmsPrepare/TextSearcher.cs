@@ -1,9 +1,9 @@
 using System;
 using System.Runtime.CompilerServices;
 
-namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
+namespace AppShell
 {
-    internal class ANANCKMFFCOAJLCMBGPDEDCPHCHFEELHBPGD
+    internal class TextSearcher
     {
         private char[] pattern;
 
@@ -11,10 +11,10 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 
         private bool caseSensitive;
 
-        private KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE editor;
+        private MainForm editor;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal ANANCKMFFCOAJLCMBGPDEDCPHCHFEELHBPGD(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form, string word, bool matchCase)
+        internal TextSearcher(MainForm form, string word, bool matchCase)
         {
             editor = form;
             caseSensitive = matchCase;
@@ -102,7 +102,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
                 {
                     // Any exception, such as start or end beyond the text, is logged and reported
                     // as no match.
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "S2002", GmsManager.Severity.Normal, false);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "S2002", GmsManager.Severity.Normal, false);
                     return -1;
                 }
             }

@@ -4,9 +4,9 @@ using GmsManager;
 using Eto.Drawing;
 using Eto.Forms;
 
-namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
+namespace GridControls
 {
-    internal partial class ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN : Drawable
+    internal partial class DrawableGrid : Drawable
     {
         internal void LECBHKFKFLHDKGKBLEGPLDCMPLFNFALFPGDP(int columnCount, int rowCount, int headerRowCount, int fixedColumnCount)
         {
@@ -153,7 +153,7 @@ namespace EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME
         internal void OnEditModeRequested(object sender, EventArgs e)
         {
             try { HLECOADOOEJBFJEMBCCCFALNODGAMIJCLEKO = true; EGEFPFELHDCFMANPGLENNAGLOGKKBLGPLBPH(true); }
-            catch (Exception exception) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error GB1081", Severity.Normal, true); }
+            catch (Exception exception) { AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error GB1081", Severity.Normal, true); }
         }
 
         private bool IsMarkedCell(int column, int row)

@@ -6,14 +6,14 @@ using System.Text;
 using Eto.Drawing;
 using Eto.Forms;
 
-namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
+namespace ProjectPropertyPages
 {
-    internal partial class AONKMOKDEDOMJIFAKCJBIJCBLFDDLOECPIBG : IDisposable
+    internal partial class CommandLinePage : IDisposable
     {
         #region Private Fields
 
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm;
-        private JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE project;
+        private AppShell.MainForm mainForm;
+        private WorkspaceCore.Workspace project;
         internal Panel commandLinePanel;
         internal ComboBox BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP;
         private bool disposed;
@@ -85,7 +85,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
         /// The four two-character prefixes all mark a double-dash option. They are stripped when
         /// parsing and always written back as "--".
         /// </summary>
-        static AONKMOKDEDOMJIFAKCJBIJCBLFDDLOECPIBG()
+        static CommandLinePage()
         {
             HashSet<string> prefixes = new HashSet<string>();
             prefixes.Add("--");
@@ -109,7 +109,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
         /// With disposing false, Dispose only sets the flag. Handlers are detached from Dispose()
         /// alone, because during finalization the combo box may already be gone.
         /// </summary>
-        ~AONKMOKDEDOMJIFAKCJBIJCBLFDDLOECPIBG()
+        ~CommandLinePage()
         {
             // do not change this code. Put cleanup code in 'Dispose(bool disposing)' method
             Dispose(false);
@@ -166,7 +166,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 13201", GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 13201", GmsManager.Severity.Normal, false);
             }
         }
 
@@ -180,7 +180,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 13800", GmsManager.Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 13800", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -207,7 +207,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 13801", GmsManager.Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 13801", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -226,11 +226,11 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
             // generic message is shown, and it includes the text when there is one.
             string sFehler = FDBNECPMENEPGKCOHMDCLCPLAJICCMEMCCPK(BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.Text);
             if (sFehler != null)
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, sFehler, GmsManager.Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, sFehler, GmsManager.Severity.critical, true);
             else if (BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.Text != "")
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error updating errors and include file structure." + "\n" + "Maybe there is a problem in the command line options:" + "\n" + BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.Text, GmsManager.Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error updating errors and include file structure." + "\n" + "Maybe there is a problem in the command line options:" + "\n" + BEGEAFKGKHHAHLFHPHBMOKNPGBGFJFGGJLOP.Text, GmsManager.Severity.critical, true);
             else
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error updating errors and include file structure.", GmsManager.Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error updating errors and include file structure.", GmsManager.Severity.critical, true);
         }
 
         /// <summary>
@@ -377,10 +377,10 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
                 // of the prefixes, such as a last "--x" without a value or "----x" after stripping.
                 if (sKey.Length != 0 && !doubleDash && !(sKey.Length >= 2 && DoubleDashPrefixes.Contains(sKey.Substring(0, 2))))
                 {
-                    if (!PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.FLLGAFEDNMLNPIMIFFHBJEJEOCLAIFKKFCDK.CommandOptionTypes.ContainsKey(sKey))
+                    if (!LanguageData.GmsLanguageTables.CommandOptionTypes.ContainsKey(sKey))
                         return "Error: The command line contains the symbol \"" + sKey + "\". This is not a known command line symbol.\r\nPlease change the command line options so that the BRATEZA error list and the include file structure can be updated.";
 
-                    switch (PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.FLLGAFEDNMLNPIMIFFHBJEJEOCLAIFKKFCDK.CommandOptionTypes[sKey])
+                    switch (LanguageData.GmsLanguageTables.CommandOptionTypes[sKey])
                     {
                         case GmsManager.CommandOptionVarType.VarTypeInt:
                             {
@@ -402,16 +402,16 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
                             }
 
                         case GmsManager.CommandOptionVarType.VarTypeString:
-                            if (PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.FLLGAFEDNMLNPIMIFFHBJEJEOCLAIFKKFCDK.EIMKJAAFPBEKJIEBFONIAAOFBMEHEENBFBGI.Contains(sKey))
+                            if (LanguageData.GmsLanguageTables.EIMKJAAFPBEKJIEBFONIAAOFBMEHEENBFBGI.Contains(sKey))
                             {
-                                if (!IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.CKHIAILAPHGNNJEHLBDMGFMLOOHAHJKEIIIE(sValue))
+                                if (!TextEditing.DocumentTab.CKHIAILAPHGNNJEHLBDMGFMLOOHAHJKEIIIE(sValue))
                                     return "Error: The command line contains the symbol \"" + sKey + "\", which must be an existing directory.\r\nThe directory " + sValue + " contains wrong characters.\r\nPlease change the command line options so that the BRATEZA error list and the include file structure can be updated.";
                                 if (!Directory.Exists(sValue))
                                     return "Error: The command line contains the symbol \"" + sKey + "\", which must be an existing directory.\r\nThe directory " + sValue + " does not exist.\r\nPlease change the command line options so that the BRATEZA error list and the include file structure can be updated.";
                             }
-                            else if (PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.FLLGAFEDNMLNPIMIFFHBJEJEOCLAIFKKFCDK.LOKCGHPEDAAMIBGBPAFJPHLGALAGHMHJDPLD.Contains(sKey))
+                            else if (LanguageData.GmsLanguageTables.LOKCGHPEDAAMIBGBPAFJPHLGALAGHMHJDPLD.Contains(sKey))
                             {
-                                if (!IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.CKHIAILAPHGNNJEHLBDMGFMLOOHAHJKEIIIE(sValue))
+                                if (!TextEditing.DocumentTab.CKHIAILAPHGNNJEHLBDMGFMLOOHAHJKEIIIE(sValue))
                                     return "Error: The command line contains the symbol \"" + sKey + "\", which must be a valid file name.\r\nThe file name " + sValue + " contains wrong characters.\r\nPlease change the command line options so that the BRATEZA error list and the include file structure can be updated.";
 
                                 // For a bare file name, GetDirectoryName returns "", so no folder
@@ -423,7 +423,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
 
                                 // Only input-file options must already exist. Output files need
                                 // only an existing folder.
-                                if (PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.FLLGAFEDNMLNPIMIFFHBJEJEOCLAIFKKFCDK.ICLGDMIAGJHDOLLIDMBANFHNMJCKJEIJJDEL.Contains(sKey) && !File.Exists(sValue))
+                                if (LanguageData.GmsLanguageTables.ICLGDMIAGJHDOLLIDMBANFHNMJCKJEIJJDEL.Contains(sKey) && !File.Exists(sValue))
                                     return "Error: The command line contains the symbol \"" + sKey + "\", which must be an existing file name.\r\nThe file name " + sValue + " does not exist.\r\nPlease change the command line options so that the BRATEZA error list and the include file structure can be updated.";
                             }
                             break;
@@ -453,7 +453,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
         /// are dropped, include and restart paths are made absolute, the sub-system assignments and
         /// the project directory are appended at the end.
         /// </summary>
-        internal string NAGABBKAKDKJJDNIIPOKONECBKJFANLKBAHO(string options, string sourceFile, NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG projectFile)
+        internal string NAGABBKAKDKJJDNIIPOKONECBKJFANLKBAHO(string options, string sourceFile, CompileResults.CompileFileInfo projectFile)
         {
             StringBuilder remaining = new StringBuilder(options);
             StringBuilder sb = new StringBuilder("\"" + sourceFile + "\"");
@@ -573,7 +573,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
         internal static string AEMPBOMGJMNBLCJHGGGBIOFFNNMGJOIEMPBF(object projectFile, object workDir, object fileName, object extension)
         {
             if ((string)fileName == "")
-                return HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.ChangeExtension(((NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG)projectFile).KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, extension);
+                return AppShell.PathTools.ChangeExtension(((CompileResults.CompileFileInfo)projectFile).KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, extension);
             return CombinePath(workDir, fileName);
         }
 
@@ -583,7 +583,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
         /// chosen file names are returned in lesTemp. When it fails, lesTemp stays default and
         /// CommandLineOptions stays null.
         /// </summary>
-        internal GmsManager.ErrorType GPFANFDMDOCPKACHNJHMJJBJHFMIALLPGONC(NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG projectFile, out GmsManager.LogListErrStruct lesTemp, out string CommandLineOptions)
+        internal GmsManager.ErrorType GPFANFDMDOCPKACHNJHMJJBJHFMIALLPGONC(CompileResults.CompileFileInfo projectFile, out GmsManager.LogListErrStruct lesTemp, out string CommandLineOptions)
         {
             StringBuilder remaining = new StringBuilder(projectFile.MGFFPNKJOKMPGBKKIONCKHBGFFHDEFOAOODB);
             StringBuilder sb = new StringBuilder("\"" + projectFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD + "\"");
@@ -724,7 +724,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
             {
                 if (!File.Exists(licensestring))
                 {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error: The license file " + licensestring + " could not be found.", GmsManager.Severity.critical, true);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error: The license file " + licensestring + " could not be found.", GmsManager.Severity.critical, true);
                     return GmsManager.ErrorType.FileError;
                 }
                 sb.Append(" LICENSE = \"" + licensestring + "\"");
@@ -761,7 +761,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
             AppendAssignments(ZuweisungJeSymbolDict, ref sb);
 
             // The .lxi name always comes from the project file path. No option can change it.
-            string lxistring = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.ChangeExtension(projectFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, ".lxi");
+            string lxistring = AppShell.PathTools.ChangeExtension(projectFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, ".lxi");
             // The constructor takes log, lst, err, lxi, gdx, ref, expand in that order, which
             // differs from the order they are written in.
             lesTemp = new GmsManager.LogListErrStruct(logstring, lststring, errstring, lxistring, datenstring, refstring, expandstring);
@@ -829,13 +829,13 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error CM1081", GmsManager.Severity.Normal);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error CM1081", GmsManager.Severity.Normal);
             }
         }
 
         private GmsManager.ErrorType ReportEqualValues(string ILTextbox, string FPTextbox)
         {
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error: The values of the " + ILTextbox + " and the " + FPTextbox + " are equal. Please change one of them.", GmsManager.Severity.critical, true);
+            AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error: The values of the " + ILTextbox + " and the " + FPTextbox + " are equal. Please change one of them.", GmsManager.Severity.critical, true);
             return GmsManager.ErrorType.EventError;
         }
 
@@ -910,13 +910,13 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
                         string sMo_brateza = project.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.IMFIKLMPKGLFEKEGEFNOJOIHPAGHIBPCEBGO().GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD;
                         if (!project.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(sMo_brateza))
                         {
-                            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error: Base file not found in project structure.", GmsManager.Severity.critical, true);
+                            AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Error: Base file not found in project structure.", GmsManager.Severity.critical, true);
                             RestoreCommentSettings();
                             return GmsManager.YesNoAllCancel.Cancel;
                         }
 
                         char commentFirstPlaceChar, firstChar;
-                        NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG baseFile;
+                        CompileResults.CompileFileInfo baseFile;
 
                         // dialog query for insertion
                         if (commentsChanged)
@@ -1010,7 +1010,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
                         // Insert Comments in already open source files
                         try
                         {
-                            foreach (IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA source in project.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.Values)
+                            foreach (TextEditing.DocumentTab source in project.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.Values)
                             {
                                 try
                                 {
@@ -1044,7 +1044,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
                                             int j = source.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count - 1;
                                             int replaced = 0;
                                             bool dummy;
-                                            new IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.IOCCEPMOMDFCJODCOBGHOJCAFJCHBDNPHLCJ(mainForm, baseFile.DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, (IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA)source,
+                                            new TextEditing.CommentFoldingAnalyzer(mainForm, baseFile.DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, (TextEditing.HighlightedDocumentTab)source,
                                                 source.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC,
                                                 0, 0, ref replaced, j, j, out j, 0, 0, 0,
                                                 ref source.AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG, ref source.FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI,
@@ -1054,13 +1054,13 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
 
                                             // update line list for the comment check of the editors
                                             if (source.FCFPPNHDCDNFOPOGKBFJPHMCOMCIFCLAKIEC)
-                                                ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA)(object)source).FELINLCJIPNLJAHACIGMDFHBJDLFJONELAAG.JJGOKINIDFPCKFDBMNKMHEPAPEPJHDLOLOKI(new object[] { source.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC, baseFile.DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO });
+                                                ((TextEditing.HighlightedDocumentTab)source).FELINLCJIPNLJAHACIGMDFHBJDLFJONELAAG.JJGOKINIDFPCKFDBMNKMHEPAPEPJHDLOLOKI(new object[] { source.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC, baseFile.DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO });
                                         }
                                     }
                                 }
                                 catch (Exception ex)
                                 {
-                                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error activating comments", GmsManager.Severity.critical, true);
+                                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error activating comments", GmsManager.Severity.critical, true);
                                     // At this point baseFile.DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO already holds the new
                                     // settings. Returning Cancel does not undo them.
                                     return GmsManager.YesNoAllCancel.Cancel;
@@ -1092,7 +1092,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 25000", GmsManager.Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 25000", GmsManager.Severity.Normal, true);
                 return GmsManager.YesNoAllCancel.Cancel;
             }
             return GmsManager.YesNoAllCancel.All;
@@ -1106,7 +1106,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error CM1082", GmsManager.Severity.Normal);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error CM1082", GmsManager.Severity.Normal);
             }
         }
 
@@ -1126,7 +1126,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 25002a", GmsManager.Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 25002a", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -1157,7 +1157,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error CM1083", GmsManager.Severity.Normal);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error CM1083", GmsManager.Severity.Normal);
             }
         }
 
@@ -1212,7 +1212,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
         /// Only the first 50 lines are searched, and the begin line must match case-sensitively at
         /// the start of the line.
         /// </summary>
-        private bool FindHeaderStart(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF lines, out int headerStart)
+        private bool FindHeaderStart(TextEditing.ZeilenSpeicher lines, out int headerStart)
         {
             headerStart = 0;
             int maxLines = Math.Min(lines.Count, 50);
@@ -1260,7 +1260,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
         /// taken into the header. headerEnd is -1 when no end marker is found. firstForeignLine is
         /// the first line that is not part of the header.
         /// </summary>
-        private void FindHeaderEnd(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF lines, int headerStart, string frame, out bool endFound, out int headerEnd, out bool foreignFound, out int firstForeignLine)
+        private void FindHeaderEnd(TextEditing.ZeilenSpeicher lines, int headerStart, string frame, out bool endFound, out int headerEnd, out bool foreignFound, out int firstForeignLine)
         {
             endFound = false;
             foreignFound = false;
@@ -1298,12 +1298,12 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
         /// written now. From '*' to '#', the search looks for "****" end lines and the new header
         /// uses "####".
         /// </summary>
-        private void UpdateBaseFileHeader(NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG baseFile, char oldCommentChar, char newCommentChar)
+        private void UpdateBaseFileHeader(CompileResults.CompileFileInfo baseFile, char oldCommentChar, char newCommentChar)
         {
             mainForm.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.OEBLEBGNAGNPJKDBFALGELFAAKAIEPGPMNIJ(baseFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, baseFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD, baseFile.HPFGDIDKMIAAEAJMHJKGELGABGOFCOABKJAA, baseFile.DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO, true, true, false, false, GmsManager.ErrorType.none, true);
 
-            IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA source = project.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[baseFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD];
-            IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF lines = source.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC;
+            TextEditing.DocumentTab source = project.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[baseFile.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD];
+            TextEditing.ZeilenSpeicher lines = source.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC;
             headerFrame = new string(newCommentChar, 4);
             string oldFrame = new string(oldCommentChar, 4);
             string header = BuildHeader();
@@ -1419,7 +1419,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 25002", GmsManager.Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 25002", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -1432,7 +1432,7 @@ namespace FIADCMKILIPPCOLINHJJJOEGCCDKLBEBJJAC
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error CM1084", GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error CM1084", GmsManager.Severity.Normal, false);
             }
         }
 

@@ -1,9 +1,9 @@
 using System;
 using GmsManager;
 
-namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
+namespace SearchAndReplace
 {
-	internal partial class FCAGLDBCEALCIGCJFKCAMAJAOFJLNJAAABEI : GmsManager.Base
+	internal partial class SearchBar : GmsManager.Base
 	{
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal void NCGLHKOPHKEDLHLNPJEJHMMFOHCDAOFIBGJO(ref int offset, int mode, int rowHeight, bool searchOnly)
@@ -53,7 +53,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 				EINKJNGGHHGLADOCJJJPOMCHKOBMLBNPEAJG.Width = dropDownWidth;
 				EINKJNGGHHGLADOCJJJPOMCHKOBMLBNPEAJG.SelectedValueChanged += new EventHandler<EventArgs>(OnSearchOptionChanged);
 				resolution = Eto.Drawing.Fonts.ScreenResolutionType;
-				if ((int)resolution == 2 || (int)resolution == 3)
+				if (resolution == Eto.Drawing.ScreenResolutionType.k25 || resolution == Eto.Drawing.ScreenResolutionType.k4)
 					EINKJNGGHHGLADOCJJJPOMCHKOBMLBNPEAJG.Font = new Eto.Drawing.Font(GmsManager.Base.StandardFontName, 9f);
 				else
 					EINKJNGGHHGLADOCJJJPOMCHKOBMLBNPEAJG.Font = new Eto.Drawing.Font(GmsManager.Base.StandardFontName, 8f);

@@ -8,7 +8,7 @@ namespace TalroDor
     /// outward, line by line, for a semicolon, a reserved word or a neighbouring declaration
     /// boundary, whichever lies nearest.
     /// </summary>
-    class DeklarationsGrenzenSuche : FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.CPDDPGJMKNNNJNPJPLDFCLBFMJJMLOENODMC
+    class DeklarationsGrenzenSuche : SourceAnalysis.SourceScanner
     {
         internal static string SetNamenImLoopKennung = "SetNamenImLoop";
         internal static string DeklarationsSymbolNameEndeKennung = "DeklarationsSymbolNameEnde";
@@ -79,7 +79,7 @@ namespace TalroDor
                 }
                 // Only standalone occurrences count, so a reserved word inside a longer identifier
                 // does not end the search.
-                if ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.AOALAOMOCKCMEIAICPFNMLANECAKBOMJJCDO(text, position, wortLaenge, false) == GaldalorManager.GanzesWortTrueEnum.GanzSingular))
+                if ((TextEditing.DocumentTab.AOALAOMOCKCMEIAICPFNMLANECAKBOMJJCDO(text, position, wortLaenge, false) == GaldalorManager.GanzesWortTrueEnum.GanzSingular))
                 {
                     int einfuegeIndex = FindeEinfuegeIndex(position, gefundeneWoerter);
                     if (((einfuegeIndex >= gefundeneWoerter.Count)))
@@ -98,13 +98,13 @@ namespace TalroDor
         internal static void SucheLetztesReserviertesWort(object zeilen, List<GaldalorManager.CommentPositionenStruct> CommentPositionenListe, object kontext, int startZeile, int zeile, int startSpalte, ref int gefundeneSpalte, out string gefundenesWort)
         {
             gefundenesWort = "";
-            string zeilenText = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF)zeilen)[zeile];
+            string zeilenText = ((TextEditing.ZeilenSpeicher)zeilen)[zeile];
             int kommentarIndex = 0;
             // Comments are removed from the line before searching, so reserved words inside
             // comments are ignored.
-            zeilenText = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.IPFGJBBNLPNDJIIKOPKCCICFBDLODIOCCCNP(CommentPositionenListe,kontext,ref kommentarIndex,zeilenText,zeile);
+            zeilenText = WorkspaceCore.TextPassBase.IPFGJBBNLPNDJIIKOPKCCICFBDLODIOCCCNP(CommentPositionenListe,kontext,ref kommentarIndex,zeilenText,zeile);
             List<Tuple<int, string>> gefundeneWoerter = new List<Tuple<int, string>>();
-            foreach (string wort in PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.FLLGAFEDNMLNPIMIFFHBJEJEOCLAIFKKFCDK.BHOJCBAPIGDPIFJBGGGPFPFAAMFPDIOFDKOJ)
+            foreach (string wort in LanguageData.GmsLanguageTables.BHOJCBAPIGDPIFJBGGGPFPFAAMFPDIOFDKOJ)
             {
                 SucheReservierteWoerter(zeilenText, wort, ref gefundeneWoerter);
             }
@@ -116,7 +116,7 @@ namespace TalroDor
                 // The word's end, not its start, must lie before the start column, so a word the
                 // start column falls inside is skipped. Example: a five-letter word at column 3
                 // ends at 8 and is accepted only when the start column is above 8.
-                if ((LiegtVorPosition(startZeile, zeile, startSpalte, gefundeneSpalte, zeile, treffer.Item1 + treffer.Item2.Length) && PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.FLLGAFEDNMLNPIMIFFHBJEJEOCLAIFKKFCDK.BHOJCBAPIGDPIFJBGGGPFPFAAMFPDIOFDKOJ.Contains(treffer.Item2)))
+                if ((LiegtVorPosition(startZeile, zeile, startSpalte, gefundeneSpalte, zeile, treffer.Item1 + treffer.Item2.Length) && LanguageData.GmsLanguageTables.BHOJCBAPIGDPIFJBGGGPFPFAAMFPDIOFDKOJ.Contains(treffer.Item2)))
                 {
                     gefundenesWort = gefundeneWoerter[index].Item2;
                     gefundeneSpalte = treffer.Item1;
@@ -128,11 +128,11 @@ namespace TalroDor
         internal static void SucheErstesReserviertesWort(object zeilen, List<GaldalorManager.CommentPositionenStruct> CommentPositionenListe, object kontext, int zeile, int startZeile, int position, ref int gefundeneSpalte, out string gefundenesWort)
         {
             gefundenesWort = "";
-            string zeilenText = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF)zeilen)[zeile];
+            string zeilenText = ((TextEditing.ZeilenSpeicher)zeilen)[zeile];
             int kommentarIndex = 0;
-            zeilenText = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ.IPFGJBBNLPNDJIIKOPKCCICFBDLODIOCCCNP(CommentPositionenListe,kontext,ref kommentarIndex,zeilenText,zeile);
+            zeilenText = WorkspaceCore.TextPassBase.IPFGJBBNLPNDJIIKOPKCCICFBDLODIOCCCNP(CommentPositionenListe,kontext,ref kommentarIndex,zeilenText,zeile);
             List<Tuple<int, string>> gefundeneWoerter = new List<Tuple<int, string>>();
-            foreach (string wort in PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.FLLGAFEDNMLNPIMIFFHBJEJEOCLAIFKKFCDK.BHOJCBAPIGDPIFJBGGGPFPFAAMFPDIOFDKOJ)
+            foreach (string wort in LanguageData.GmsLanguageTables.BHOJCBAPIGDPIFJBGGGPFPFAAMFPDIOFDKOJ)
             {
                 SucheReservierteWoerter(zeilenText, wort, ref gefundeneWoerter);
             }
@@ -141,7 +141,7 @@ namespace TalroDor
             for (int index = 0; index < gefundeneWoerter.Count;index++)
             {
                 System.Tuple<int, string> treffer = gefundeneWoerter[index];
-                if ((LiegtNachPosition(zeile, startZeile, position, gefundeneSpalte, zeile, treffer.Item1) && PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.FLLGAFEDNMLNPIMIFFHBJEJEOCLAIFKKFCDK.BHOJCBAPIGDPIFJBGGGPFPFAAMFPDIOFDKOJ.Contains(treffer.Item2)))
+                if ((LiegtNachPosition(zeile, startZeile, position, gefundeneSpalte, zeile, treffer.Item1) && LanguageData.GmsLanguageTables.BHOJCBAPIGDPIFJBGGGPFPFAAMFPDIOFDKOJ.Contains(treffer.Item2)))
                 {
                     gefundenesWort = gefundeneWoerter[index].Item2;
                     gefundeneSpalte = treffer.Item1;
@@ -185,15 +185,15 @@ namespace TalroDor
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SucheDeklarationsEnde(object daten, object kontext, List<GaldalorManager.CommentPositionenStruct> CommentPositionenListe, int startZeile, int startSpalte, System.Tuple<int, int> NaechsterDeklarationsAnfang, int maxZeile, out int endZeile, out int endSpalte)
         {
-            IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF zeilen = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA)daten).HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC;
-            List<List<Tuple<int, int>>> zeilenBereiche = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA)daten).AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG;
-            List<List<int>> zeilenPositionen = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA)daten).FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI;
+            TextEditing.ZeilenSpeicher zeilen = ((TextEditing.DocumentTab)daten).HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC;
+            List<List<Tuple<int, int>>> zeilenBereiche = ((TextEditing.DocumentTab)daten).AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG;
+            List<List<int>> zeilenPositionen = ((TextEditing.DocumentTab)daten).FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI;
             endSpalte = -1;
             endZeile = startZeile;
             int position = startSpalte;
             // When the flag is off or the text has more lines than the limit, the search is
             // skipped and the whole start line is returned.
-            if ((!((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA)daten).FCFPPNHDCDNFOPOGKBFJPHMCOMCIFCLAKIEC || (zeilen.Count > ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA)daten).MGHMMMKIHFLHGDFKFNICEBOMKLMHOBLDLJIM)))
+            if ((!((TextEditing.DocumentTab)daten).FCFPPNHDCDNFOPOGKBFJPHMCOMCIFCLAKIEC || (zeilen.Count > ((TextEditing.DocumentTab)daten).MGHMMMKIHFLHGDFKFNICEBOMKLMHOBLDLJIM)))
             {
                 if (((endZeile < zeilen.Count)))
                 {
@@ -206,14 +206,14 @@ namespace TalroDor
                 char gefundenesZeichen;
                 string gefundenesWort = "";
                 // Lines that hold only comments or whitespace are skipped without searching.
-                if ((FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.CPDDPGJMKNNNJNPJPLDFCLBFMJJMLOENODMC.PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF(kontext,CommentPositionenListe,zeilen[endZeile],endZeile).Trim().Length > 0))
+                if ((SourceAnalysis.SourceScanner.PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF(kontext,CommentPositionenListe,zeilen[endZeile],endZeile).Trim().Length > 0))
                 {
                     string zeilenText = zeilen[endZeile];
                     List<int> positionen = zeilenPositionen[endZeile];
                     List<Tuple<int, int>> bereiche = zeilenBereiche[endZeile];
                     HashSet<char> endZeichen = new HashSet<char>();
                     endZeichen.Add(';');
-                    FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.CPDDPGJMKNNNJNPJPLDFCLBFMJJMLOENODMC.KJCKNAIKEBDCPKMDOMNOCKCJMGPAEGMNDLDB(zeilenText,positionen,bereiche,ref position,out gefundenesZeichen,endZeichen,'\n');
+                    SourceAnalysis.SourceScanner.KJCKNAIKEBDCPKMDOMNOCKCJMGPAEGMNDLDB(zeilenText,positionen,bereiche,ref position,out gefundenesZeichen,endZeichen,'\n');
                     if (((gefundenesZeichen == ';')))
                     {
                         endSpalte = position;
@@ -260,13 +260,13 @@ namespace TalroDor
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SucheDeklarationsAnfang(object daten, object kontext, List<GaldalorManager.CommentPositionenStruct> CommentPositionenListe, int startZeile, int startSpalte, System.Tuple<int, int> VorherigesDeklarationsEnde, int minZeile, out int anfangZeile, out int anfangSpalte)
         {
-            IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF zeilen = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA)daten).HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC;
-            List<List<int>> zeilenPositionen = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA)daten).FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI;
+            TextEditing.ZeilenSpeicher zeilen = ((TextEditing.DocumentTab)daten).HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC;
+            List<List<int>> zeilenPositionen = ((TextEditing.DocumentTab)daten).FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI;
             anfangSpalte = -1;
             anfangZeile = startZeile;
             // Same guard as in SucheDeklarationsEnde; here the start line is returned from column
             // 0.
-            if ((!((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA)daten).FCFPPNHDCDNFOPOGKBFJPHMCOMCIFCLAKIEC || (zeilen.Count > ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA)daten).MGHMMMKIHFLHGDFKFNICEBOMKLMHOBLDLJIM)))
+            if ((!((TextEditing.DocumentTab)daten).FCFPPNHDCDNFOPOGKBFJPHMCOMCIFCLAKIEC || (zeilen.Count > ((TextEditing.DocumentTab)daten).MGHMMMKIHFLHGDFKFNICEBOMKLMHOBLDLJIM)))
             {
                 anfangSpalte = 0;
                 return;
@@ -278,13 +278,13 @@ namespace TalroDor
             {
                 char gefundenesZeichen;
                 string gefundenesWort = "";
-                if ((FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.CPDDPGJMKNNNJNPJPLDFCLBFMJJMLOENODMC.PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF(kontext,CommentPositionenListe,zeilen[anfangZeile],anfangZeile).Trim().Length > 0))
+                if ((SourceAnalysis.SourceScanner.PPGOJKHOOAGHEJKMOEAJBHHAPAHJMCCEAIOF(kontext,CommentPositionenListe,zeilen[anfangZeile],anfangZeile).Trim().Length > 0))
                 {
                     string zeilenText = zeilen[anfangZeile];
                     List<int> positionen = zeilenPositionen[anfangZeile];
                     HashSet<char> endZeichen = new HashSet<char>();
                     endZeichen.Add(';');
-                    FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.CPDDPGJMKNNNJNPJPLDFCLBFMJJMLOENODMC.GDIDALAJOFDOAFBCOGBFMGICBCMFADICEDKD(zeilenText,positionen,ref position,out gefundenesZeichen,endZeichen,'\n',true);
+                    SourceAnalysis.SourceScanner.GDIDALAJOFDOAFBCOGBFMGICBCMFADICEDKD(zeilenText,positionen,ref position,out gefundenesZeichen,endZeichen,'\n',true);
                     if (((gefundenesZeichen == ';')))
                     {
                         anfangSpalte = position;

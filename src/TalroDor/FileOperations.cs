@@ -28,7 +28,7 @@ namespace TalroDor
             }
             if (!copied)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, $"Error copying file {source}",
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, $"Error copying file {source}",
                     GmsManager.Severity.critical, true);
                 return false;
             }
@@ -56,7 +56,7 @@ namespace TalroDor
             // therefore logs and returns false without trying.
             if (attempts == maxAttempts)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, $"Problems deleting file {path}", GmsManager.Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, $"Problems deleting file {path}", GmsManager.Severity.critical, true);
                 return false;
             }
             return true;
@@ -115,7 +115,7 @@ namespace TalroDor
             }
             if (!deleted)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, $"Problems deleting file {path}", GmsManager.Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, $"Problems deleting file {path}", GmsManager.Severity.critical, true);
             }
         }
 
@@ -166,7 +166,7 @@ namespace TalroDor
             // "a\..\c" becomes "c".
             if (result.Contains(parentMarker))
             {
-                var matches = PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.CLJJPLFPBAFOMAOMCFEJKAAFCEHEGJLGMDLJ.CKAJLALFHPEOIFOBGLBEBHNFKKNHKHEOAGJE(context, result, parentMarker, 0, result.Length, false);
+                var matches = SearchAndReplace.CharEscaper.CKAJLALFHPEOIFOBGLBEBHNFKKNHKHEOAGJE(context, result, parentMarker, 0, result.Length, false);
                 var head = result.Substring(0, matches[0]);
                 var cut = head.LastIndexOf(Path.DirectorySeparatorChar);
                 if (cut < 0)
@@ -197,7 +197,7 @@ namespace TalroDor
             candidate = Path.GetFullPath(candidate);
             if (candidate.StartsWith((string)root))
             {
-                candidate = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.GEJFCAIKEIJCDKPOBOHOHFMFLJPCLGELNPJG(root, baseDirectory, candidate);
+                candidate = AppShell.PathTools.GEJFCAIKEIJCDKPOBOHOHFMFLJPCLGELNPJG(root, baseDirectory, candidate);
             }
             return candidate;
         }
@@ -219,7 +219,7 @@ namespace TalroDor
                 chars = (((string)path).Substring(0, 1) + ((string)path).Substring(2)).ToCharArray();
                 offset = 1;
             }
-            foreach (var index in PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH.CLJJPLFPBAFOMAOMCFEJKAAFCEHEGJLGMDLJ.CKAJLALFHPEOIFOBGLBEBHNFKKNHKHEOAGJE(context, path, Path.DirectorySeparatorChar.ToString(), 0, ((string)path).Length - 1, true))
+            foreach (var index in SearchAndReplace.CharEscaper.CKAJLALFHPEOIFOBGLBEBHNFKKNHKHEOAGJE(context, path, Path.DirectorySeparatorChar.ToString(), 0, ((string)path).Length - 1, true))
             {
                 chars[index - offset] = '_';
             }

@@ -2,9 +2,9 @@ using System;
 using System.IO;
 using Eto.Forms;
 
-namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
+namespace AppShell
 {
-    internal partial class KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE : GmsManager.MainFormKlasse
+    internal partial class MainForm : GmsManager.MainFormKlasse
     {
         #region OnKeyDown
         /// <summary>
@@ -906,7 +906,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
             {
                 // Any exception from a command ends up here, is reported with this code and is not
                 // thrown further.
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 0233", GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 0233", GmsManager.Severity.Normal, false);
             }
         }
         #endregion

@@ -1,34 +1,34 @@
 using System;
-using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+using AppShell;
 using System.Windows.Forms;
 using gms = GmsManager.Base;
 
 
-namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
-    internal class GPJJMGACJIKIKDBJPKAIIHNKGDMGAEGBOIMD {
+namespace TextEditing {
+    internal class EingabeVerarbeiter {
 
-        KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE Besitzer;
+        MainForm Besitzer;
         internal string DokumentSchluessel;
 
         bool disposed;
 
         /// <summary>Typed changes of the document registered under DokumentSchluessel in the owner's workspace.</summary>
-        internal GPJJMGACJIKIKDBJPKAIIHNKGDMGAEGBOIMD(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE besitzer) {
+        internal EingabeVerarbeiter(MainForm besitzer) {
             Besitzer = besitzer;
         }
 
 
-        IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA
+        TextEditing.HighlightedDocumentTab
                 AktuellesDokument() {
             if (!Besitzer.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.
                     HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(DokumentSchluessel)) { return null; }
-            return (IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA)Besitzer.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.
+            return (TextEditing.HighlightedDocumentTab)Besitzer.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.
                     LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.
                     HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[DokumentSchluessel];
         }
 
         #region Dispose
-        ~GPJJMGACJIKIKDBJPKAIIHNKGDMGAEGBOIMD() => Dispose(true);
+        ~EingabeVerarbeiter() => Dispose(true);
         public void Dispose() { Dispose(true); GC.SuppressFinalize(this); }
         void Dispose(bool disposing) {
             if (disposed) { return; }
@@ -44,7 +44,7 @@ namespace IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA {
                 // The document is looked up again on every call; if its key is no longer
                 // registered the lookup yields null and the failure goes to the catch below.
                 AktuellesDokument().AJOIPBABCJHHOPCOLFICMGALOGLEAICGLICB(position.BlockFormatTrue, position.RowMin, position.DelRowMax, position.InsRowMax, position.ColMin, position.DelColMax, position.InsColMax, position.BlockTextAlsEineZeile, position.GeloeschterText, position.BlockZeilenAnzahlGeaendert, position.BlockTextNettoLaenge, position.NeueZeilenAnzahl, position.GeloeschteZeilenAnzahl);
-            } catch (Exception ex) {GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt(ex, "Error ota1001", AktuellesDokument(), GmsManager.Severity.Normal); }
+            } catch (Exception ex) {ErrorLog.bdt(ex, "Error ota1001", AktuellesDokument(), GmsManager.Severity.Normal); }
         }
 
 

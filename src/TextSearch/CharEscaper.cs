@@ -2,9 +2,9 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Collections.Generic;
 
-namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
+namespace SearchAndReplace
 {
-	internal class CLJJPLFPBAFOMAOMCFEJKAAFCEHEGJLGMDLJ
+	internal class CharEscaper
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void EscapeCharacter(object searchContext, ref string text, ref List<char> chars, char target)
@@ -28,7 +28,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static List<int> CKAJLALFHPEOIFOBGLBEBHNFKKNHKHEOAGJE(object searchContext, object text, object pattern, int start, int end, bool option)
 		{
-			HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ANANCKMFFCOAJLCMBGPDEDCPHCHFEELHBPGD matcher = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ANANCKMFFCOAJLCMBGPDEDCPHCHFEELHBPGD((HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)searchContext, (string)pattern, option);
+			AppShell.TextSearcher matcher = new AppShell.TextSearcher((AppShell.MainForm)searchContext, (string)pattern, option);
 			int num = start;
 			List<int> list = new List<int>();
 			bool flag = false;
@@ -55,7 +55,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public CLJJPLFPBAFOMAOMCFEJKAAFCEHEGJLGMDLJ()
+		public CharEscaper()
 		{
 			IEBOKFAHKNFPLENCOLNAGAOKOMKHCGNCGCLH.HJMGNBHJIPEDBEMKCIKHKNOIADCBLHJNPHCJ.GEOIOOOGDNEAMNBLBNFCLBBMECFOMAEDJONP();
 		}

@@ -7,7 +7,7 @@ using GmsManager;
 
 namespace VALDAREN
 {
-  internal partial class LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN
+  internal partial class GdxTableGrid : GridControls.DrawableGrid
   {
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal override void FELAGMNEPKEEELDOPOCKOJGJPAACCFHEGKEE(
@@ -82,7 +82,7 @@ namespace VALDAREN
       }
       catch (Exception ex)
       {
-        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bds(ex, "Error 10603", this.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, Severity.Normal);
+        AppShell.ErrorLog.bds(ex, "Error 10603", this.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, Severity.Normal);
       }
     }
 
@@ -177,7 +177,7 @@ namespace VALDAREN
       {
         // The error is reported only while MIIJGAHIAACKHCNFMMHHAJBOBAKBJNMCLBPP is 0.
         if (this.MIIJGAHIAACKHCNFMMHHAJBOBAKBJNMCLBPP == 0)
-          HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bds(ex, "Error 10604", this.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, Severity.Normal);
+          AppShell.ErrorLog.bds(ex, "Error 10604", this.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, Severity.Normal);
       }
     }
 
@@ -191,7 +191,7 @@ namespace VALDAREN
         if (this.NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO() == null)
           return;
         this.PEHKKLMGEBICECHOIMFNDPHIIGMEPODGAEIM = true;
-        PGKMPFJKNEECLKOCKGHKJFJPIBAELBALBNDP painter = new PGKMPFJKNEECLKOCKGHKJFJPIBAELBALBNDP();
+        GdxGridPainter painter = new GdxGridPainter();
         this.CPJPCFOFFIOMIDDCJFHMBAGNDOOAJKIJGEPM = painter.OCJBLDFJBGIDOGMBCICONGEMEHGKIBHGDOKJ(this, e);
         if (this.KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI != null)
           this.KIGINIAMMDGOOMPPIBHKLENJGMGBLFGIGAHI.GJPPCEPOFDKFOEEDIKGEMKECGJHFDDPDAOJI();
@@ -202,7 +202,7 @@ namespace VALDAREN
         // The value is only assigned when the painter returns. If painting throws, this tests the
         // value left by the previous paint.
         if (this.CPJPCFOFFIOMIDDCJFHMBAGNDOOAJKIJGEPM == 0)
-          HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdu(ex, "Error 10600", this.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, Severity.Normal, false);
+          AppShell.ErrorLog.bdu(ex, "Error 10600", this.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, Severity.Normal, false);
       }
     }
   }

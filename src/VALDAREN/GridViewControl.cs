@@ -5,7 +5,7 @@ using Eto.Forms;
 
 namespace VALDAREN
 {
-    internal class JCBDEJINNDNHFAIBGAEGDPPFAKPLJJHADKMF : LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB
+    internal class GridViewControl : GdxTableGrid
     {
         private bool isDisposed;
 
@@ -18,7 +18,7 @@ namespace VALDAREN
         internal int CEBEGDPFNHEHMJGILHHAHJJLKONEIPLGOAJE;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        ~JCBDEJINNDNHFAIBGAEGDPPFAKPLJJHADKMF()
+        ~GridViewControl()
         {
             // The finalizer passes disposing false, so event detaching and base disposal do not run
             // on the finalizer thread.
@@ -145,8 +145,8 @@ namespace VALDAREN
             LMLAIGDNEKLFMKKFGIJGBEOKIGFFPHFCHIAB = ToHorizontalAlignment(settings.GDXFontInformationenRows);
             // Called twice with the same settings; the boolean selects the second of the two
             // output sets, so the two calls fill different fields.
-            LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.CJMGJBLHNMBPCJEDCMHNNCHOFCJAFGPPMKOE(settings, false, out JOKGLBMEOCAFLJBKIGHNJAOMNFDGNBJLCNHB, out EJALPJBGELGPJFBNKOHBCGJOLDAFBKFJPCFE, out DKFEBMFELFIAAALAOPKIJHDHCALHHIMHIMKC);
-            LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB.CJMGJBLHNMBPCJEDCMHNNCHOFCJAFGPPMKOE(settings, true, out PFIOPFBGICMHMNGAPLMDLKLLMANLIFLBHIGK, out FFAHJCLLLFCNBDLKOBJKMMDBLJIBBFFKHMNM, out MJFOBHFANOEIECMBLJNDLIBAFJDOBFLMFADK);
+            GdxTableGrid.CJMGJBLHNMBPCJEDCMHNNCHOFCJAFGPPMKOE(settings, false, out JOKGLBMEOCAFLJBKIGHNJAOMNFDGNBJLCNHB, out EJALPJBGELGPJFBNKOHBCGJOLDAFBKFJPCFE, out DKFEBMFELFIAAALAOPKIJHDHCALHHIMHIMKC);
+            GdxTableGrid.CJMGJBLHNMBPCJEDCMHNNCHOFCJAFGPPMKOE(settings, true, out PFIOPFBGICMHMNGAPLMDLKLLMANLIFLBHIGK, out FFAHJCLLLFCNBDLKOBJKMMDBLJIBBFFKHMNM, out MJFOBHFANOEIECMBLJNDLIBAFJDOBFLMFADK);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -232,7 +232,7 @@ namespace VALDAREN
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public JCBDEJINNDNHFAIBGAEGDPPFAKPLJJHADKMF()
+        public GridViewControl()
         {
             IEBOKFAHKNFPLENCOLNAGAOKOMKHCGNCGCLH.HJMGNBHJIPEDBEMKCIKHKNOIADCBLHJNPHCJ.GEOIOOOGDNEAMNBLBNFCLBBMECFOMAEDJONP();
         }

@@ -2,21 +2,21 @@ using System;
 
 namespace VALDAREN
 {
-    internal partial class MKNBABHKNCPOBBKGDBCKOIJPLCFAHOIGFLCC : JCBDEJINNDNHFAIBGAEGDPPFAKPLJJHADKMF
+    internal partial class SumMinMaxGrid : GridViewControl
     {
-        private GEHKFJJOPCNNHLJBINCDENPKJMMFIDHJMBCD linkedGrid;
+        private ValuesGrid linkedGrid;
 
-        private GEHKFJJOPCNNHLJBINCDENPKJMMFIDHJMBCD GetLinkedGrid()
+        private ValuesGrid GetLinkedGrid()
         {
             return linkedGrid;
         }
 
-        private void SetLinkedGrid(GEHKFJJOPCNNHLJBINCDENPKJMMFIDHJMBCD grid)
+        private void SetLinkedGrid(ValuesGrid grid)
         {
             linkedGrid = grid;
         }
 
-        private ZALTARIA.BKBHBBJNPKOJIDLMHAMFMNDMLAANCPFGHPJJ GetOwnerSettings()
+        private ZALTARIA.StatisticsEngine GetOwnerSettings()
         {
             return OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.ALGBAIFJIMPIAFNLCNAPCGKBHHDDFDNMDFEJ;
         }
@@ -44,7 +44,7 @@ namespace VALDAREN
             return rowCount;
         }
 
-        internal void DFNNMPGJLJPFMHDDNAAFMKJANMCBPIHCGDEH(ZALTARIA.DAPJFMNGIEOBGAPENPIBNJMMCEFEIMKKAPGF rows, ZALTARIA.JPFDCFJIKOIKIFNCGGGGEBMIKPIDIBFKENAE columns, ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD owner, Eto.Forms.Panel panel, GEHKFJJOPCNNHLJBINCDENPKJMMFIDHJMBCD grid)
+        internal void DFNNMPGJLJPFMHDDNAAFMKJANMCBPIHCGDEH(ZALTARIA.GdxWorkspace rows, ZALTARIA.GdxToolPanel columns, ZALTARIA.GdxPage owner, Eto.Forms.Panel panel, ValuesGrid grid)
         {
             // Owner is assigned twice; every step between only sets fields, so the second
             // assignment stores the same value.
@@ -94,7 +94,7 @@ namespace VALDAREN
             {
                 // Scroll errors are logged with a number instead of being thrown into the UI event
                 // loop.
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bds(error, "Error 2100", OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, GmsManager.Severity.Normal);
+                AppShell.ErrorLog.bds(error, "Error 2100", OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, GmsManager.Severity.Normal);
             }
         }
 
@@ -146,7 +146,7 @@ namespace VALDAREN
             OGCJCFBCKDJGEFEGBFGHDPPOAJGEECAGECDM = new int[0][];
             EGNBELKODBPLKLBHCDAPHFAKMDBOGKCLJLDL = 0;
             EDFEMAGFJMHMACOFAGMINGPLFHNHJPOEPKFD = 0;
-            MKNBABHKNCPOBBKGDBCKOIJPLCFAHOIGFLCC control = this;
+            SumMinMaxGrid control = this;
             Eto.Drawing.Graphics graphics = CreateGraphics();
             int left = 0;
             int top = 0;
@@ -255,7 +255,7 @@ namespace VALDAREN
                                 {
                                     // One failing cell stops the whole refresh, and the flag reset
                                     // and redraw below are not reached for this pass.
-                                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bds(except, "Error 2101", OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, GmsManager.Severity.Normal);
+                                    AppShell.ErrorLog.bds(except, "Error 2101", OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, GmsManager.Severity.Normal);
                                     return;
                                 }
                             }
@@ -269,7 +269,7 @@ namespace VALDAREN
             }
             catch (Exception error)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bds(error, "Error 2101a", OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, GmsManager.Severity.Normal);
+                AppShell.ErrorLog.bds(error, "Error 2101a", OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, GmsManager.Severity.Normal);
             }
         }
 
@@ -298,7 +298,7 @@ namespace VALDAREN
             {
                 // Only a scroll from that exact type moves the first row. Subclasses do not match
                 // this check, and other senders just trigger a refresh.
-                if (sender.GetType() == typeof(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GOCEIEOHCJHMOHGEHDPNLGPEKGINPEOLBHIJ))
+                if (sender.GetType() == typeof(AppShell.VerticalScrollBarControl))
                 {
                     NBEBIGHMNBGELLFAENAOCLCAANEFGGIAMOAL(args.ScrollPosition.Y);
                 }
@@ -306,11 +306,11 @@ namespace VALDAREN
             }
             catch (Exception error)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bds(error, "Error 2102", OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, GmsManager.Severity.Normal);
+                AppShell.ErrorLog.bds(error, "Error 2102", OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK, GmsManager.Severity.Normal);
             }
         }
 
-        public MKNBABHKNCPOBBKGDBCKOIJPLCFAHOIGFLCC()
+        public SumMinMaxGrid()
         {
             CPDIHBOGNNHJCILJJDHKBEPONIEBGIAOCEAK();
         }

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 
 namespace VALDAREN {
-    internal partial class LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB : EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN {
+    internal partial class GdxTableGrid : GridControls.DrawableGrid {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal virtual void OLKAHNPHLFJGGAEENLBIMKICEHPONACJIGAK(int[] keyIndices, int[] markedIndices, int dimensionCount, ref bool handled) {
@@ -89,7 +89,7 @@ namespace VALDAREN {
             List<double> values;
             double[] originalValues, changedValues;
             int[][] keyArrays;
-            BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO gdx;
+            SymbolValues.SymbolValueTable gdx;
             string[][] names;
             double[][] columnValues, rowValues;
             int rowIndex;
@@ -127,7 +127,7 @@ namespace VALDAREN {
                     keyArrays[arrayIndex] = keyLists[arrayIndex].ToArray();
                 }
 
-                gdx = new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO();
+                gdx = new SymbolValues.SymbolValueTable();
                 gdx.OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO(), 0, 0, OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC, 1, 1, true, null);
 
                 names = new string[FDMNCAEEEBMPCHNLMBAHGOKLJIEIJECPGGFP.OriginalZeilenOderSpaltenNamen.Length][];

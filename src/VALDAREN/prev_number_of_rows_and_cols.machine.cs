@@ -3,7 +3,7 @@ using System.Globalization;
 using System.Collections.Generic;
 
 namespace VALDAREN {
-    internal partial class LDOLAMKIDPBPCAKPIDFPPBDJOJPANJCLGGBB: EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN{
+    internal partial class GdxTableGrid: GridControls.DrawableGrid{
 
         /// <summary>
         /// Returns true and shows a critical message when the paste would run past the grid; both
@@ -16,7 +16,7 @@ namespace VALDAREN {
             if(endCol-EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP>NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA)
             { tooBig=true; }
             if(tooBig)
-            { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "The number of Rows or Columns in the clipboard are too big to paste them at the specified position.",GmsManager.Severity.critical, true);
+            { AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "The number of Rows or Columns in the clipboard are too big to paste them at the specified position.",GmsManager.Severity.critical, true);
             }
             return tooBig;
         }
@@ -42,7 +42,7 @@ namespace VALDAREN {
                    dataToPaste=new double[x2-x1+1][];
                    for(int i=0;i<x2-x1+1;i++) dataToPaste[i]=new double[y2-y1+1]; 
 
-                   BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO pasteJob=new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO();
+                   SymbolValues.SymbolValueTable pasteJob=new SymbolValues.SymbolValueTable();
                    pasteJob.OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO(), x1-IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE, y1-EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP, OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC,x2-x1+1,y2-y1+2, true, null);
                    PasteIntoGrid(pasteJob, x1,x2,y1,y2,dataToPaste, out rows);
                  }
@@ -52,14 +52,14 @@ namespace VALDAREN {
                // Refresh runs even when no region was marked.
                OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.CHJHPCPMAELFOAHIBJCJNGDHBLCCHKMFNCEJ(KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Value, ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value, false, false, true);
 
-            } catch(Exception x) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bds(x,"Error 10651",OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK,GmsManager.Severity.Normal); }
+            } catch(Exception x) { AppShell.ErrorLog.bds(x,"Error 10651",OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK,GmsManager.Severity.Normal); }
         }
 
         /// <summary>
         /// Maps grid positions to row and column index lists for the job, then writes dataToPaste
         /// there; x and y positions are shifted by their offsets first.
         /// </summary>
-        private void PasteIntoGrid(BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO pasteJob, int x1, int x2, int y1, int y2, double[][] dataToPaste, out int rows)
+        private void PasteIntoGrid(SymbolValues.SymbolValueTable pasteJob, int x1, int x2, int y1, int y2, double[][] dataToPaste, out int rows)
         { int[][] colIndices, rowIndices;
            colIndices=pasteJob.IBDADGJLMLEAAJMIDOKEOLBEFGAEHPDEIEHN(GmsManager.ColumnRowsBoth.Col,x1-IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE,x2-x1+1,KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO, NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM, NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().HHLIAODBKGLACMIJDABHCHFGDMKMOLPEOPJF, OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC);
            rowIndices=pasteJob.IBDADGJLMLEAAJMIDOKEOLBEFGAEHPDEIEHN(GmsManager.ColumnRowsBoth.Row,y1-EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP,y2-y1+1,JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA,NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ, NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().BMJLLGEAACIPBLCCGDBHMHFHMJMNGNNCJFCA, OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC);
@@ -98,7 +98,7 @@ namespace VALDAREN {
                  dataSquare=null;
 
                  GmsManager.GDXZeilenUndSpaltenMarkierungsStruct zs= KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI[0];
-                 BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO pasteJob=new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO();
+                 SymbolValues.SymbolValueTable pasteJob=new SymbolValues.SymbolValueTable();
                  startRowOfClipboardOnPaste= zs.Links; startColOfClipboardOnPaste=zs.Oben;
 
                  // Lookup ignores case under the current culture, so "+INF", "Na" or "EPS" match
@@ -128,7 +128,7 @@ namespace VALDAREN {
                  else if(GJBPMJBCIDDEHAEJDGANANAMKLCAJHDGMEKP(cliboardCont,parsedEntries,specialEntries,out stringSquare,out labelSquare,out dataSquare))
                  { stringsInClipboard=true; }
                  else
-                 { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Clipboard contains text and numbers, but the dimensions are not as expected ("+NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ.Length+" Row dimensions and "+ NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM.Length+" Column dimensions)", GmsManager.Severity.critical, true);
+                 { AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "Clipboard contains text and numbers, but the dimensions are not as expected ("+NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ.Length+" Row dimensions and "+ NNBMKIGOFPJOJJHNLDGJCNOOKDAMMBBJJJEO().CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM.Length+" Column dimensions)", GmsManager.Severity.critical, true);
                    return;
                  }
 
@@ -140,7 +140,7 @@ namespace VALDAREN {
                  if((startRowOfClipboardOnPaste!=zs.Rechts || startColOfClipboardOnPaste!=zs.Unten)
                     && (dataSquare.Length!=rows || dataSquare[0].Length!=cols))
                  { if(dataSquare.Length!=1 || dataSquare[0].Length!=1)
-                   { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "The number of the selected rows or columns differs from the clipboard", GmsManager.Severity.critical, true);
+                   { AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, "The number of the selected rows or columns differs from the clipboard", GmsManager.Severity.critical, true);
                      return;
                    }
                    // one value for all selected cells
@@ -174,8 +174,8 @@ namespace VALDAREN {
                      pasteAsNumbers= checkResult==GmsManager.ResultTrueFalseError.ResultTrue;
                    }
                    if(!pasteAsNumbers)
-                   { cn valueDialog=new cn();
-                     valueDialog.WertEinfuegeTyp=new ZALTARIA.GNCFMKBPPLAKBIALNMFPDLHHDPFPHHMLKLJJ();
+                   { PasteNamesModePrompt valueDialog=new PasteNamesModePrompt();
+                     valueDialog.WertEinfuegeTyp=new ZALTARIA.CopyValuesModeDialog();
                      GmsManager.ThreadingExtensions.SyncWithUI(OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, new Action(valueDialog.sb));
                      switch(valueDialog.WertEinfuegeTyp.PJOLDMKNDBNMPPBIODMNEOMJGDJFDBJAIMIC)
                      { case GmsManager.IgnoreConsiderCancelEnum.Cancel: return;
@@ -197,7 +197,7 @@ namespace VALDAREN {
                  FPMGDNCGJCLNAHGJFGIJODHAMPHPIBNIJPFM = KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI.ToArray();
                  OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.CHJHPCPMAELFOAHIBJCJNGDHBLCCHKMFNCEJ(KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Value, ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value, false, true, true);
                }
-            } catch(Exception x) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(x,"Error pasting cell content", GmsManager.Severity.critical,true); }
+            } catch(Exception x) { AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(x,"Error pasting cell content", GmsManager.Severity.critical,true); }
         }
 
     }

@@ -1,5 +1,5 @@
-namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
-    internal partial class NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ {
+namespace AppShell {
+    internal partial class FileController {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal bool NNPANNOMBAJFPMDIADPOAEEEADFDJOKICKPH(bool closeEditorFiles, bool closeGdxFiles, GmsManager.CloseProjectType closeType, bool keepCurrent, [System.Runtime.InteropServices.Optional, System.Runtime.InteropServices.DefaultParameterValue(null)] string projectName) {
             // Reset on entry so a cancel from an earlier call does not stop this one. Once it is
@@ -51,7 +51,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
             }
 
             if (!closeCancelled && closeGdxFiles && IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE != null) {
-                foreach (ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD gdxFile in IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.Values) {
+                foreach (ZALTARIA.GdxPage gdxFile in IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.Values) {
                     if (gdxFile.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC == currentPath) {
                         continue;
                     }
@@ -72,9 +72,9 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
 
             if (closeEditorFiles && !closeCancelled) {
                 if (LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC != null) {
-                    System.Collections.Generic.List<NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG> projects = new System.Collections.Generic.List<NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG>();
+                    System.Collections.Generic.List<CompileResults.CompileFileInfo> projects = new System.Collections.Generic.List<CompileResults.CompileFileInfo>();
                     if (projectName == null) {
-                        foreach (NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG project in LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.Values) {
+                        foreach (CompileResults.CompileFileInfo project in LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.Values) {
                             projects.Add(project);
                         }
                     } else if (LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC.ContainsKey(projectName)) {
@@ -87,7 +87,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
                         // The list is walked from the end so RemoveAt(w) never shifts an item that
                         // has not been visited yet.
                         for (int w = projects.Count - 1; w >= 0; w--) {
-                            NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG project = projects[w];
+                            CompileResults.CompileFileInfo project = projects[w];
                             projects.RemoveAt(w);
                             // Inside this branch the second argument is always true.
                             LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.CAHFCCNPAALMIGGBFGCCMDIAKEKFNCFIAGJD(project, closeType == GmsManager.CloseProjectType.CloseProject, currentPath);
@@ -111,7 +111,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
                         if (!LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.ContainsKey(key)) {
                             continue;
                         }
-                        IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA document = LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[key];
+                        TextEditing.DocumentTab document = LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[key];
                         if (document.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC != currentPath
                             && (projectName == null || (document.OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF() != null && document.OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF().KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD == projectName))) {
                             LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.AEEOMFPIPBJPJPNLBKBKAPKNLBNFKLAMIDHG(document.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC, document.OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF(), false);
@@ -125,14 +125,14 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
                     // With the default close type, the tabs and navigation history are kept even
                     // when all projects are closed.
                     if (closeType != default(GmsManager.CloseProjectType)) {
-                        LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.HFAPNHADLLALPFHMPMPFNBILKAFFAHLPEFPH(GmsManager.Base.stringComparer);
+                        LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE = new TabStrips.TabCollection(GmsManager.Base.stringComparer);
                         LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL.Reset();
                         LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.Navigation.BackButton.Enabled = false;
                         LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.Navigation.ForwardButton.Enabled = false;
                         LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.Navigation.History = new System.Collections.Generic.List<NavigationModel.NavigationBar.NavigationEntry>();
                         // The file-level Positions map below is built without this comparer, so
                         // its key matching can differ from these maps.
-                        LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.Navigation.Positions = new System.Collections.Generic.Dictionary<string, NavigationModel.NavigationBar.NavigationEntry>((System.Collections.Generic.IEqualityComparer<string>)GmsManager.Base.stringComparer);
+                        LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.Navigation.Positions = new System.Collections.Generic.Dictionary<string, NavigationModel.NavigationBar.NavigationEntry>(GmsManager.Base.stringComparer);
                         LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.Navigation.FileNavigation.History = new System.Collections.Generic.List<NavigationModel.NavigationBar.NavigationEntry>();
                         LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.Navigation.FileNavigation.Positions = new System.Collections.Generic.Dictionary<string, NavigationModel.NavigationBar.NavigationEntry>();
                         if (LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.Navigation.FileNavigation.BackButton != null) {
@@ -158,9 +158,9 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
                         LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.CHGJLFCBJPMALICBBDMGGOBAJLCPHHAOFMIB = null;
                         LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HFFOOCPPBLGHMJKCJLHHDEPPBHCKFPPKEJEP.CurrentSymbol = null;
                         if (closeType != default(GmsManager.CloseProjectType)) {
-                            LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC = new System.Collections.Generic.Dictionary<string, NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG>((System.Collections.Generic.IEqualityComparer<string>)GmsManager.Base.stringComparer);
+                            LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC = new System.Collections.Generic.Dictionary<string, CompileResults.CompileFileInfo>(GmsManager.Base.stringComparer);
                         }
-                        LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ = new System.Collections.Generic.Dictionary<string, IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA>((System.Collections.Generic.IEqualityComparer<string>)GmsManager.Base.stringComparer);
+                        LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ = new System.Collections.Generic.Dictionary<string, TextEditing.DocumentTab>(GmsManager.Base.stringComparer);
                     }
                 }
             }
@@ -168,7 +168,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
             if (closeGdxFiles && !closeCancelled) {
                 if (!keepCurrent) {
                     if (IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK != null) {
-                        IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.HFAPNHADLLALPFHMPMPFNBILKAFFAHLPEFPH(GmsManager.Base.stringComparer);
+                        IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE = new TabStrips.TabCollection(GmsManager.Base.stringComparer);
                         IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.Reset();
                     }
                     if (IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP != null) {
@@ -178,13 +178,13 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
                         IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.CurrentSymbol = null;
                         IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.MGKEMPDOACLLMALLAHLIPOBPNMDGCHGIBCMI = null;
                     }
-                    IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.ALBLAJJDOMLPBCHOANKAOJOIKNHPBOIAMLEE = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.Dictionary<string, GmsManager.BratezaSymbolVereinfachtStruct>>((System.Collections.Generic.IEqualityComparer<string>)GmsManager.Base.stringComparer);
-                    IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.KGMNNAJPOCGLIBHGNILILGDHLPLJIOEBNGFH = new System.Collections.Generic.Dictionary<string, PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA>((System.Collections.Generic.IEqualityComparer<string>)GmsManager.Base.stringComparer);
-                    IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE = new System.Collections.Generic.Dictionary<string, ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD>((System.Collections.Generic.IEqualityComparer<string>)GmsManager.Base.stringComparer);
+                    IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.ALBLAJJDOMLPBCHOANKAOJOIKNHPBOIAMLEE = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.Dictionary<string, GmsManager.BratezaSymbolVereinfachtStruct>>(GmsManager.Base.stringComparer);
+                    IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.KGMNNAJPOCGLIBHGNILILGDHLPLJIOEBNGFH = new System.Collections.Generic.Dictionary<string, LanguageData.GdxSymbolData>(GmsManager.Base.stringComparer);
+                    IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE = new System.Collections.Generic.Dictionary<string, ZALTARIA.GdxPage>(GmsManager.Base.stringComparer);
                 } else if (IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK != null) {
                     IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.MMGOGIIGJAPAKDOBFBHCIFNFBEFKEKJOFJDO = false;
                     for (int index = IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.Count - 1; index >= 0; index--) {
-                        NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB tab = IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[index];
+                        TabStrips.TabStrip.StripTab tab = IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[index];
                         if (tab.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD != currentPath) {
                             IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.AEEOMFPIPBJPJPNLBKBKAPKNLBNFKLAMIDHG(tab.GDLLODPLOAMJKAPJPIDJJNFGEKPEPCHDNKMD);
                         }
@@ -205,7 +205,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
                     // The folder is the current directory since the project was loaded; its
                     // parent takes that place before it goes.
                     System.IO.Directory.SetCurrentDirectory(MCENEEPEAMDGJEAEKDLAKMJCMIKDDOOMMDBN);
-                    FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.DeleteDirectory(MCENEEPEAMDGJEAEKDLAKMJCMIKDDOOMMDBN, CHIIPFBDIOPMBKNKEKJDJPNMPGNKHBDJJHAJ);
+                    PathTools.DeleteDirectory(MCENEEPEAMDGJEAEKDLAKMJCMIKDDOOMMDBN, CHIIPFBDIOPMBKNKEKJDJPNMPGNKHBDJJHAJ);
                 }
                 // Cleared even when the directory no longer exists, so later code does not keep
                 // using the stale path.

@@ -1,7 +1,7 @@
 using System;
 using GmsManager;
 using Eto.Forms;
-using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+using AppShell;
 using Eto.Drawing;
 namespace ZALTARIA
 {
@@ -13,9 +13,9 @@ namespace ZALTARIA
     internal class AddSymbolView : IDisposable
     {
 
-        private KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE owner;
+        private MainForm owner;
 
-        private PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD parentView;
+        private GdxPage parentView;
 
         private Eto.Forms.Panel hostPanel;
 
@@ -23,11 +23,11 @@ namespace ZALTARIA
 
         private Eto.Forms.TableLayout domainLayout;
 
-        private OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ symbolPanel;
+        private SplitContainerPanel symbolPanel;
 
-        internal OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ titleLabel;
+        internal TextLabel titleLabel;
 
-        private OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ[] domainLabels;
+        private TextLabel[] domainLabels;
 
         private Eto.Forms.DropDown dimensionDropDown;
 
@@ -56,7 +56,7 @@ namespace ZALTARIA
         /// type, dimension and the buttons on the left, the domain rows on the right. The view
         /// counts as adding a symbol until Add or Cancel.
         /// </summary>
-        internal AddSymbolView(PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD parentView, Eto.Forms.Panel hostPanel)
+        internal AddSymbolView(GdxPage parentView, Eto.Forms.Panel hostPanel)
         {
             this.parentView = parentView;
             this.hostPanel = hostPanel;
@@ -64,7 +64,7 @@ namespace ZALTARIA
             var font = new Eto.Drawing.Font(Base.StandardFontName, 8);
             var top = RowSpacing;
             titleLabel = CreateLabel(hostPanel, 0, 0, 400, ControlHeight + RowSpacing, "Add Symbol", font);
-            symbolPanel = new OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ(owner);
+            symbolPanel = new SplitContainerPanel(owner);
             nameTextBox = CreateTextBox(top, 0, 200);
             descriptionTextBox = CreateTextBox(top += ControlHeight + RowSpacing, 0, 200);
             top += ControlHeight + RowSpacing;
@@ -100,7 +100,7 @@ namespace ZALTARIA
             // the sets of the open file, in upper case like the name check in AddButtonClick.
             domainLayout = new Eto.Forms.TableLayout(2, dimensionDropDown.Items.Count) { Spacing = new Eto.Drawing.Size(ColumnSpacing, RowSpacing) };
             domainLayout.Add(CreateLabel(symbolPanel, 0, 0, 80, ControlHeight, "Domains", font), 0, 0);
-            domainLabels = new OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ[dimensionDropDown.Items.Count - 1];
+            domainLabels = new TextLabel[dimensionDropDown.Items.Count - 1];
             domainDropDowns = new Eto.Forms.DropDown[domainLabels.Length];
             top = RowSpacing;
             for (var i = 0; i < domainLabels.Length; i++)
@@ -191,10 +191,10 @@ namespace ZALTARIA
             }
             catch (System.Exception ex)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error AS1081", GmsManager.Severity.Normal);
+                ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error AS1081", GmsManager.Severity.Normal);
             }
         }
-        internal Eto.Forms.Panel CreatePanel(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE action, Eto.Forms.Panel container, System.Int32 left, System.Int32 top)
+        internal Eto.Forms.Panel CreatePanel(MainForm action, Eto.Forms.Panel container, System.Int32 left, System.Int32 top)
         {
             var panel = new Eto.Forms.Panel();
             panel.Left = left;
@@ -206,9 +206,9 @@ namespace ZALTARIA
             ThreadingExtensions.AddControlSync(container, panel);
             return panel;
         }
-        internal static OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ CreateLabel(object parent, System.Int32 left, System.Int32 top, System.Int32 width, System.Int32 height, object text, object font)
+        internal static TextLabel CreateLabel(object parent, System.Int32 left, System.Int32 top, System.Int32 width, System.Int32 height, object text, object font)
         {
-            var label = new OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ
+            var label = new TextLabel
             {
                 Left = left,
                 Top = top,
@@ -294,7 +294,7 @@ namespace ZALTARIA
                 // above.
                 for (var i = 0; i < dimensionDropDown.SelectedIndex; i++)
                 {
-                    domainLayout.Add((Eto.Forms.Control)domainLabels[i], 0, i + 1);
+                    domainLayout.Add(domainLabels[i], 0, i + 1);
                     domainLayout.Add(domainDropDowns[i], 1, i + 1);
                     domainLabels[i].Enabled = true;
                     domainDropDowns[i].Enabled = true;
@@ -319,7 +319,7 @@ namespace ZALTARIA
             }
             catch (System.Exception ex)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bds(ex, "Error 11900", parentView, GmsManager.Severity.Normal);
+                ErrorLog.bds(ex, "Error 11900", parentView, GmsManager.Severity.Normal);
             }
         }
         private void AddButtonClick(object sender, System.EventArgs e)
@@ -346,14 +346,14 @@ namespace ZALTARIA
                 }
 
                 var text = "";
-                var assemblyCreation = new KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD(owner, ref text);
+                var assemblyCreation = new GdxLibraryCalls(owner, ref text);
                 var num = 0;
                 // The file is opened first. If that fails, only the handle is released, because no
                 // symbol has been started yet.
                 if (assemblyCreation.DFIEBMMLJDOPPPLJAJMHNPGAIHCBNEKGHCMM(
                         parentView.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM, "GMS Manager", ref num) != 0)
                 {
-                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null,
+                    ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null,
                         "An error occured when trying to save the symbol to the gdx file.",
                         GmsManager.Severity.critical, true);
                     assemblyCreation.KEIDMEJDGGHPAFDLDGODNBMNCELFAAHMGLEC();
@@ -366,7 +366,7 @@ namespace ZALTARIA
                         int.Parse(dimensionDropDown.SelectedValue.ToString()),
                         typeDropDown.SelectedIndex, 0) != 0)
                 {
-                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null,
+                    ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null,
                         "An error occured when trying to save the symbol to the gdx file.",
                         GmsManager.Severity.critical, true);
                     assemblyCreation.BIJJFPBNHMEPGIFMHKGIPPDEMFAAKDOAFGCJ();
@@ -384,7 +384,7 @@ namespace ZALTARIA
 
                 if (assemblyCreation.PBIILFPGDFIJLKBGEMDMHLBKHOEGFGMHPBFN(array) != 0)
                 {
-                    GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null,
+                    ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null,
                         "An error occured when trying to define the domains of the symbol.",
                         GmsManager.Severity.critical, true);
                     // When the domains fail, the symbol is ended but the file is not closed here.
@@ -400,7 +400,7 @@ namespace ZALTARIA
                 // view shows the new symbol.
                 hostPanel.Remove(titleLabel);
                 hostPanel.Remove(symbolPanel);
-                parentView.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE = new PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA(
+                parentView.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE = new LanguageData.GdxSymbolData(
                     owner,
                     parentView.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM,
                     false, true, out var errorType);
@@ -458,7 +458,7 @@ namespace ZALTARIA
             }
             catch (System.Exception ex)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bds(ex, "Error adding symbol", parentView,
+                ErrorLog.bds(ex, "Error adding symbol", parentView,
                     GmsManager.Severity.critical);
             }
         }
@@ -475,7 +475,7 @@ namespace ZALTARIA
             }
             catch (System.Exception ex)
             {
-                GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bds(ex, "Error 11902", 
+                ErrorLog.bds(ex, "Error 11902", 
                     parentView,
                     GmsManager.Severity.Normal);
             }

@@ -2,26 +2,26 @@ namespace ZALTARIA
 {
 	internal class ChartTableView
 	{
-		internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE Owner;
-		internal DAPJFMNGIEOBGAPENPIBNJMMCEFEIMKKAPGF ItemSource;
-		internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ MainSplitter;
-		internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ ResultSplitter;
-		internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ OuterSplitter;
+		internal AppShell.MainForm Owner;
+		internal GdxWorkspace ItemSource;
+		internal AppShell.SplitContainerPanel MainSplitter;
+		internal AppShell.SplitContainerPanel ResultSplitter;
+		internal AppShell.SplitContainerPanel OuterSplitter;
 		internal Eto.Forms.TableLayout ResultLayout;
 		internal Eto.Forms.TableLayout ToolbarLayout;
 		internal Eto.Forms.Panel ContentPanel;
-		internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI LayoutSettings;
-		internal FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE.ILLENHGKFKKNIGMMGMBOPLANMPKNGGCLNCOO SubViewA;
-		internal FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE.CIDBGMLJENNPLILIPHMEANEBNHPLHIJLPOJO SubViewB;
-		internal FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE.JHKBBGLAIMGGKOJDGJDAKCPMEOEKJEFNDBAK SubViewC;
-		internal FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE.EKIDGGMEGKMBFOKBBFJPPCLOCAKFJGLLDAKM SubViewD;
-		internal FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE.DCPOALDHLCHFOIANHPFLBJFPCNGGAHJKDPIL SubViewE;
-		internal FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE.LEDCGMNOLNHCMBFCIFGKJKBEIKNNHEMHOIGH SubViewF;
-		internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB LayoutEntry;
-		internal FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE.PIGJKDDGMODLDFMLAGLLJBNPJJOJJHPPMMMJ ExtraControl;
+		internal TabStrips.TabStrip LayoutSettings;
+		internal OptionToolboxes.ILLENHGKFKKNIGMMGMBOPLANMPKNGGCLNCOO SubViewA;
+		internal OptionToolboxes.StatisticsToolbox SubViewB;
+		internal OptionToolboxes.SortingToolbox SubViewC;
+		internal OptionToolboxes.EKIDGGMEGKMBFOKBBFJPPCLOCAKFJGLLDAKM SubViewD;
+		internal OptionToolboxes.DCPOALDHLCHFOIANHPFLBJFPCNGGAHJKDPIL SubViewE;
+		internal OptionToolboxes.LEDCGMNOLNHCMBFCIFGKJKBEIKNNHEMHOIGH SubViewF;
+		internal TabStrips.TabStrip.StripTab LayoutEntry;
+		internal OptionToolboxes.PIGJKDDGMODLDFMLAGLLJBNPJJOJJHPPMMMJ ExtraControl;
 		public Eto.Forms.Button SwitchButton;
 		private string itemKey;
-		internal PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD CurrentItem;
+		internal GdxPage CurrentItem;
 		private bool disposed;
 		internal bool SuppressSplitterEvent;
 		internal int ResultPanel2Height;
@@ -136,7 +136,7 @@ namespace ZALTARIA
 			// The button sits in column 1, row 0 of the toolbar layout.
 			ToolbarLayout.Add((Eto.Forms.Control)SwitchButton, 1, 0);
 
-			ResultSplitter = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ(Owner);
+			ResultSplitter = new AppShell.SplitContainerPanel(Owner);
 			// The first panel of the main splitter stays fixed while the window resizes. The
 			// result splitter below fixes its second panel instead.
 			MainSplitter.OJCIIDODHHMJLEHHGHGBBLPDPENFHJMKDCLL(GmsManager.FixedPanel.Panel1);
@@ -193,7 +193,7 @@ namespace ZALTARIA
 			} catch (System.Exception ex) {
 				// Errors are logged and not rethrown, so a failed switch can leave the display
 				// half-changed.
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bds((object)ex, (object)"Error 12200", (object)CurrentItem, GmsManager.Severity.Normal);
+				AppShell.ErrorLog.bds((object)ex, (object)"Error 12200", (object)CurrentItem, GmsManager.Severity.Normal);
 			}
 		}
 
@@ -221,18 +221,18 @@ namespace ZALTARIA
 		private void UpdateChartSizes()
 		{
 			// Items without this data are skipped, and the pass goes on with later items.
-			foreach (PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD item in ItemSource.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.Values) {
+			foreach (GdxPage item in ItemSource.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.Values) {
 				if (item.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL == null) {
 					continue;
 				}
 				if (item.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC == null) {
 					continue;
 				}
-				HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH.BHAHEGPEBKNLBCFBJEAPGEPKLMLHIABCFCPK[] entries = item.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC;
+				SetElementLists.DomainElementList[] entries = item.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC;
 				for (int i = 0; i < entries.Length; i++) {
 					// Each entry gets the toolbar height minus a fixed offset, so it follows the
 					// toolbar size.
-					entries[i].KCGPEJJNFEPLPDNGPIPCBGEODCMNAODKKKPL(ToolbarLayout.Height - HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH.GLIOBEJBPOFAODMJKBDJOCOGCBJCPAJFKAIH.NBJAJDFBPBBGKHAOCMENOBDIKMKDJJAEDDFM);
+					entries[i].KCGPEJJNFEPLPDNGPIPCBGEODCMNAODKKKPL(ToolbarLayout.Height - SetElementLists.ElementListsHost.NBJAJDFBPBBGKHAOCMENOBDIKMKDJJAEDDFM);
 				}
 				// Only the item whose chart is currently shown in the panel is resized. Hidden
 				// charts keep their old size.
@@ -251,7 +251,7 @@ namespace ZALTARIA
 				// leaves the previous value in the settings.
 				GmsManager.BaseUni.SteuerungsDateiInformationen.GridSystemSplitSetVsErgebnisse = MainSplitter.OJOBEKOHCKMNMIJLDGIKFNKIBNCGBJCLCDDA();
 			} catch (System.Exception ex) {
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bds((object)ex, (object)"Error 12202", (object)CurrentItem, GmsManager.Severity.Normal);
+				AppShell.ErrorLog.bds((object)ex, (object)"Error 12202", (object)CurrentItem, GmsManager.Severity.Normal);
 			}
 		}
 
@@ -267,7 +267,7 @@ namespace ZALTARIA
 					// before layout.
 					if (!splitterNudged && CurrentItem != null && ResultSplitter.Height > 1) {
 						splitterNudged = true;
-						HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ splitter = ResultSplitter;
+						AppShell.SplitContainerPanel splitter = ResultSplitter;
 						int position = splitter.OJOBEKOHCKMNMIJLDGIKFNKIBNCGBJCLCDDA();
 						// The extra pixel raises a splitter-moved event, so ResultPanel2Height and
 						// the saved setting pick up the shifted position. For example, height 600
@@ -276,7 +276,7 @@ namespace ZALTARIA
 					}
 				}
 			} catch (System.Exception ex) {
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bds((object)ex, (object)"Error 12203", (object)CurrentItem, GmsManager.Severity.Normal);
+				AppShell.ErrorLog.bds((object)ex, (object)"Error 12203", (object)CurrentItem, GmsManager.Severity.Normal);
 			}
 		}
 
@@ -298,7 +298,7 @@ namespace ZALTARIA
 				}
 				SuppressSplitterEvent = false;
 			} catch (System.Exception ex) {
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bds((object)ex, (object)"Error 12204", (object)CurrentItem, GmsManager.Severity.Normal);
+				AppShell.ErrorLog.bds((object)ex, (object)"Error 12204", (object)CurrentItem, GmsManager.Severity.Normal);
 			}
 		}
 	}

@@ -51,7 +51,7 @@ namespace GmsManager.Tests
             var size = grid.DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP.Size;
             try
             {
-                new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP(MainFormUi.Form) { ControlFolder = Path.Combine(dir, "settings") }.LoadControlFile();
+                new AppShell.ProjectFileManager(MainFormUi.Form) { ControlFolder = Path.Combine(dir, "settings") }.LoadControlFile();
                 // The list's own size handler, as its SizeChanged runs it.
                 TestPlatform.Application.Invoke(() => { grid.DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP.Size = new Eto.Drawing.Size(613, 157); grid.MCGDDEEKLEBBLMHHEONHPEBEJPGNAIOLNEOB(grid, System.EventArgs.Empty); });
                 Assert.All(grid.CDKLNAGJCJNAHLFOPEJHDJGIABBAMONKIPOC, width => Assert.True(width > 0));
@@ -128,7 +128,7 @@ namespace GmsManager.Tests
         }
 
         /// <summary> Open Project..., then a wait for the model's instant compile. </summary>
-        static void OpenAndCompile(JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE ws, string m)
+        static void OpenAndCompile(WorkspaceCore.Workspace ws, string m)
         {
             MainFormUi.Click("Open Project...");
             for (int i = 0; i < 100 && TestPlatform.Application.Invoke(() => ws.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[m].AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL?.Count ?? 0) < 2; i++)

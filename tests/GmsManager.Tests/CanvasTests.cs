@@ -1,6 +1,6 @@
 using Eto.Drawing;
 using Xunit;
-using Fonts = BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.JCLJJCGBLNIDJEEKFCGKHBMCFDJEHHNGFFHI;
+using Fonts = EditorViews.EditorFontStyles;
 
 namespace GmsManager.Tests
 {
@@ -37,7 +37,7 @@ namespace GmsManager.Tests
             try
             {
                 Eto.Drawing.Fonts.ScreenResolutionFactor = 2f;
-                Assert.Equal(34, HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.JFHOPGDEMFEOAEMKBDOKPIEEAIICHGELFPEK.OJABAGLPLNLDBHCMJDBPBEADKDDIOFFKKGBD);
+                Assert.Equal(34, AppShell.PanelScrollBar.OJABAGLPLNLDBHCMJDBPBEADKDDIOFFKKGBD);
             }
             finally
             {
@@ -78,7 +78,7 @@ namespace GmsManager.Tests
         }
 
         // The editor's queue of keys is empty and its worker idle.
-        static void Handled(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA doc)
+        static void Handled(TextEditing.DocumentTab doc)
         {
             var keys = doc.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE;
             bool busy = true;

@@ -5,10 +5,10 @@ using Eto.Drawing;
 using Eto.Forms;
 using Eto.StandIn;
 using Xunit;
-using Renderer = OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG.ICJOLIMLJDBLLNKOJHEODKABKBCBHABPJOOC;
-using ChartView = ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.OBBDADLDKAGGCJDJEKKICJFCHPJECOPMCKIK;
+using Renderer = ChartRendering.ChartRenderer;
+using ChartView = ChartViews.ChartView;
 using ChartStyleSettings = GdxEditor.ChartStyleSettings;
-using Page = ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD;
+using Page = ZALTARIA.GdxPage;
 
 namespace GmsManager.Tests
 {
@@ -97,7 +97,7 @@ namespace GmsManager.Tests
         static Page ShowDiagram(string path, Action<ChartStyleSettings> style, int symbol = 1)
         {
             TestPlatform.Ensure();
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             var page = GdxViewTests.Open(main, path);
             var gdx = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP;
             GdxViewTests.Ui(() => gdx.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(symbol));
@@ -116,7 +116,7 @@ namespace GmsManager.Tests
             return page;
         }
 
-        static ChartStyleSettings Toolbox => ((HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.GBLFAAAILODDGPKONOHDOGIICKLMGAKMGHME;
+        static ChartStyleSettings Toolbox => ((AppShell.MainForm)TestPlatform.Application.MainForm).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.GBLFAAAILODDGPKONOHDOGIICKLMGAKMGHME;
 
         static System.Collections.Generic.IEnumerable<ButtonMenuItem> Menus => TestPlatform.Application.MainForm.Menu.Items.OfType<ButtonMenuItem>().SelectMany(m => m.Items.OfType<ButtonMenuItem>());
 
@@ -145,7 +145,7 @@ namespace GmsManager.Tests
         // columns and its second on the rows.
         static void ShowPivotedWithIOnTheColumns(string path)
         {
-            var shown = ((HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[path];
+            var shown = ((AppShell.MainForm)TestPlatform.Application.MainForm).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE[path];
             shown.AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ = new[] { 1 };
             shown.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM = new[] { 0 };
             shown.ShowSymbol(shown.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN["p"]);
@@ -164,7 +164,7 @@ namespace GmsManager.Tests
             Toolbox.arrangementDropDown.SelectedIndex = 0;
         });
 
-        // Job 19: 6, 12, 24 and 300 records of p(i) shown as 3D "Clustered" columns stand behind
+        // 6, 12, 24 and 300 records of p(i) shown as 3D "Clustered" columns stand behind
         // each other in at most 70 % of the value side, so the value scale keeps its length and
         // every bar stays on the picture.
         [Theory]
@@ -216,7 +216,7 @@ namespace GmsManager.Tests
             }
         }
 
-        // Job 19: 300 records of p(i) shown as flat columns, as lines or as a 3D tower, where no
+        // 300 records of p(i) shown as flat columns, as lines or as a 3D tower, where no
         // series stand behind each other, are all in the chart.
         [Theory]
         [InlineData(0, false, "One Row")]
@@ -242,7 +242,7 @@ namespace GmsManager.Tests
             }
         }
 
-        // Job 19: 300 records of p(i) shown as horizontal bars in "One Row", flat and 3D, run up
+        // 300 records of p(i) shown as horizontal bars in "One Row", flat and 3D, run up
         // the picture's height and stop at its top: no bar starts above the picture.
         [Theory]
         [InlineData(false)]
@@ -270,7 +270,7 @@ namespace GmsManager.Tests
             }
         }
 
-        // Job 19: p(i,j) of 300 x 2 records pivoted with i on the columns, shown as horizontal bars
+        // P(i,j) of 300 x 2 records pivoted with i on the columns, shown as horizontal bars
         // in towers (flat and 3D) or clustered, stacks its rows up the picture's height and stops
         // at its top: no bar starts above the picture.
         [Theory]
@@ -302,7 +302,7 @@ namespace GmsManager.Tests
             }
         }
 
-        // Job 19: p(i,j) of 3 x 2 records pivoted with i on the columns and shown as columns: the
+        // P(i,j) of 3 x 2 records pivoted with i on the columns and shown as columns: the
         // painted chart names the elements of i along its category axis.
         [Fact]
         public void PaintedChartNamesTheElementsAlongItsAxis()
@@ -331,7 +331,7 @@ namespace GmsManager.Tests
             }
         }
 
-        // Job 19: p chosen again in the list of symbols and at once shown by the Diagram item as a
+        // P chosen again in the list of symbols and at once shown by the Diagram item as a
         // tower is drawn first with no rows read yet: that drawing draws nothing and logs no error.
         [Fact]
         public void TowerOfASymbolNotReadYetLogsNoError()
@@ -340,7 +340,7 @@ namespace GmsManager.Tests
             int before = File.Exists(log) ? File.ReadAllText(log).Length : 0;
             var page = ShowDiagram(Records(300), toolbox =>
             {
-                var symbols = ((HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB;
+                var symbols = ((AppShell.MainForm)TestPlatform.Application.MainForm).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB;
                 symbols.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(0);
                 symbols.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(1);
                 toolbox.threeDCheckBox.Checked = false;
@@ -363,7 +363,7 @@ namespace GmsManager.Tests
             }
         }
 
-        // Job 19: the parameter p of an opened .gdx, shown by the Diagram item as flat bars (3D
+        // The parameter p of an opened .gdx, shown by the Diagram item as flat bars (3D
         // unchecked in the chart toolbox), is laid out as columns from its values; Save Image As...
         // of the File menu writes it as an image; the chart type Lines lays it out as points, and
         // 3D bars of 100 % as one tower.
@@ -430,7 +430,7 @@ namespace GmsManager.Tests
             }
         }
 
-        // Job 19: q(i) of one key column shown by the Diagram item, then p(i,i) of two picked in
+        // Q(i) of one key column shown by the Diagram item, then p(i,i) of two picked in
         // the list of symbols: the legend measures its entries anew, widens to all of them and
         // logs no error.
         [Fact]
@@ -444,7 +444,7 @@ namespace GmsManager.Tests
             try
             {
                 float width = TestPlatform.Application.Invoke(() => chart.NODIBKJHOCJAPDIKNCEDOOIMEDDOBONBCODI.Width);
-                GdxViewTests.Ui(() => ((HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(1));
+                GdxViewTests.Ui(() => ((AppShell.MainForm)TestPlatform.Application.MainForm).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(1));
                 for (int i = 0; i < 100 && TestPlatform.Application.Invoke(() => chart.NODIBKJHOCJAPDIKNCEDOOIMEDDOBONBCODI.Width) <= width; i++) System.Threading.Thread.Sleep(100);
                 Assert.True(TestPlatform.Application.Invoke(() => chart.NODIBKJHOCJAPDIKNCEDOOIMEDDOBONBCODI.Width) > width);
                 Assert.DoesNotContain("Error S3008", File.Exists(log) ? File.ReadAllText(log).Substring(before) : "");
@@ -455,7 +455,7 @@ namespace GmsManager.Tests
             }
         }
 
-        // Job 19: q(i) charted, its legend (one entry of one key column) clicked, then p(i,i) picked:
+        // Q(i) charted, its legend (one entry of one key column) clicked, then p(i,i) picked:
         // the legend, still selected, is measured and laid out for p, its three entries of two key
         // columns in three rows of one column.
         [Fact]
@@ -474,7 +474,7 @@ namespace GmsManager.Tests
                     picture = chart.LMHGFFLAHOBHKENBIDNGKFCODHMCNCKNKPIN;
                     HandlerProxy.Of(chart.PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP.Handler).Raise("OnMouseDown", new MouseEventArgs(MouseButtons.Primary, Keys.None, new PointF((before.X + before.Width / 2) * 400, (before.Y + 0.01f) * 300)));
                     Assert.Equal(ChartRectangleSelectedEnum.SkalaSelected, chart.EDBFBHGPMFCIEPBJFPDGHICNABGEEHPAIJNJ);
-                    ((HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(1);
+                    ((AppShell.MainForm)TestPlatform.Application.MainForm).KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(1);
                 });
                 for (int i = 0; i < 100 && TestPlatform.Application.Invoke(() => chart.LMHGFFLAHOBHKENBIDNGKFCODHMCNCKNKPIN) == picture; i++) System.Threading.Thread.Sleep(100);
                 RectangleF after = TestPlatform.Application.Invoke(() => chart.NODIBKJHOCJAPDIKNCEDOOIMEDDOBONBCODI);
@@ -488,7 +488,7 @@ namespace GmsManager.Tests
             }
         }
 
-        // Job 19: the variable p(i) shown by the Diagram item with its fields on the category
+        // The variable p(i) shown by the Diagram item with its fields on the category
         // axis: the painted chart names the fields there, not elements of the file.
         [Fact]
         public void PaintedChartNamesTheFieldsOfAVariable()
@@ -509,7 +509,7 @@ namespace GmsManager.Tests
             }
         }
 
-        // Job 19: 3D columns shown "Clustered", then 3D unchecked: the order list drops
+        // 3D columns shown "Clustered", then 3D unchecked: the order list drops
         // "Clustered" and the flat chart stands its columns side by side on the picture.
         [Fact]
         public void ClusteredColumnsTurnedFlatStandSideBySideOnThePicture()

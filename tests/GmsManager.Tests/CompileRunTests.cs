@@ -4,17 +4,17 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using Eto.StandIn;
-using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+using AppShell;
 using Xunit;
 
 namespace GmsManager.Tests
 {
     public class CompileRunTests
     {
-        static KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE Form()
+        static MainForm Form()
         {
             TestPlatform.Ensure();
-            return (KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            return (MainForm)TestPlatform.Application.MainForm;
         }
 
         static void Ui(Action a) => TestPlatform.Application.Invoke(a);
@@ -40,7 +40,7 @@ namespace GmsManager.Tests
 
         // Opens a new model as the program opens a file named on its command line: a project of
         // its own with the model as base file.
-        static string OpenModel(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form, string text, string system = null)
+        static string OpenModel(MainForm form, string text, string system = null)
         {
             string dir = Path.Combine(Path.GetTempPath(), "compiletests" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
@@ -70,12 +70,12 @@ namespace GmsManager.Tests
         }
 
         // A worker asked to start is at work from then on: it starts on the next tick of its timer.
-        static bool Busy(IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH worker) => worker.IsBusy
-            || ((gms::Eto.Forms.UITimer)typeof(IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH).GetField("timer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(worker)).Enabled;
+        static bool Busy(TimedWorker worker) => worker.IsBusy
+            || ((gms::Eto.Forms.UITimer)typeof(TimedWorker).GetField("timer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(worker)).Enabled;
 
         // Waits until the instant compile that opening the base file started is over, its
         // results read.
-        internal static void Compiled(NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG baseFile)
+        internal static void Compiled(CompileResults.CompileFileInfo baseFile)
         {
             bool busy = true;
             for (int i = 0; i < 100 && busy; i++)
@@ -86,7 +86,7 @@ namespace GmsManager.Tests
         }
 
         // Opens the model with instant compile on (the default mode) and waits for its errors.
-        static JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.IMKOJMLAHMKBDOAJMCAEANHDAHODIPGMFFHE Compile(KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form, string text, int count, out string file)
+        static WorkspaceCore.Workspace Compile(MainForm form, string text, int count, out string file)
         {
             InstantCompileMode mode = BaseUni.SteuerungsDateiInformationen.instantCompileMode;
             BaseUni.SteuerungsDateiInformationen.instantCompileMode = InstantCompileMode.CompileOhneCall;
@@ -213,7 +213,7 @@ namespace GmsManager.Tests
             string slow = SlowStandIn("case \"$*\" in */m.gdx*) sleep 4;; esac");
             InstantCompileMode mode = BaseUni.SteuerungsDateiInformationen.instantCompileMode;
             BaseUni.SteuerungsDateiInformationen.instantCompileMode = InstantCompileMode.CompileOhneCall;
-            NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG baseFile = null;
+            CompileResults.CompileFileInfo baseFile = null;
             bool waiting = false;
             int line = -1;
             try
@@ -284,7 +284,7 @@ namespace GmsManager.Tests
             BaseUni.SteuerungsDateiInformationen.instantCompileMode = InstantCompileMode.CompileOhneCall;
             var ws = form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
             var tree = ws.HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC;
-            NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG baseFile = null;
+            CompileResults.CompileFileInfo baseFile = null;
             string log = null;
             bool opened = false;
             System.Collections.Generic.List<string> shown = null;
@@ -441,16 +441,16 @@ namespace GmsManager.Tests
             var ws = form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
             var baseFile = ws.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[file];
             string lst = Path.ChangeExtension(file, ".lst");
-            OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.NCGLMAEEAKHBPFAAEHLPGABEHHJNABCJLJPA page = null;
+            BottomBarPages.RunLogPage page = null;
             Process process = null;
             // The part of a run behind the licence gate, as the run controller does it.
             Ui(() =>
             {
                 Assert.Equal(ErrorType.none, ws.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.GPFANFDMDOCPKACHNJHMJJBJHFMIALLPGONC(baseFile, out baseFile.AOHMPLLEBADJICDEMLJAABBNKODBFPOKLGGG, out string commandLine));
                 var strip = ws.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP;
-                var tab = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB(strip, file, "m.gms", baseFile);
+                var tab = new TabStrips.TabStrip.StripTab(strip, file, "m.gms", baseFile);
                 form.EDNMGFOEGOANECNDJBKKHMFDDJKIFDBNKOOF(strip, tab);
-                page = new OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.NCGLMAEEAKHBPFAAEHLPGABEHHJNABCJLJPA(form, file, tab);
+                page = new BottomBarPages.RunLogPage(form, file, tab);
                 page.StartProcessRun(ref process, commandLine + " a=c", baseFile.AOHMPLLEBADJICDEMLJAABBNKODBFPOKLGGG);
             });
             Assert.True(process.WaitForExit(20000));
@@ -525,16 +525,16 @@ namespace GmsManager.Tests
             File.WriteAllText(Path.ChangeExtension(file, ".log"), "--- Job m.gms Start\n");
             var run = form.JIBABEOALDJOBAFCHLKGDNLGAPCBPKIFNDAI;
             var strip = ws.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP;
-            OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.NCGLMAEEAKHBPFAAEHLPGABEHHJNABCJLJPA page = null;
-            NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB tab = null;
+            BottomBarPages.RunLogPage page = null;
+            TabStrips.TabStrip.StripTab tab = null;
             Process process = null;
             // The steps of a run behind the licence gate, as the run controller takes them.
             Ui(() =>
             {
                 ws.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.GPFANFDMDOCPKACHNJHMJJBJHFMIALLPGONC(baseFile, out baseFile.AOHMPLLEBADJICDEMLJAABBNKODBFPOKLGGG, out string commandLine);
-                tab = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB(strip, file, "m.gms", baseFile);
+                tab = new TabStrips.TabStrip.StripTab(strip, file, "m.gms", baseFile);
                 form.EDNMGFOEGOANECNDJBKKHMFDDJKIFDBNKOOF(strip, tab);
-                run.ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN[file] = page = new OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.NCGLMAEEAKHBPFAAEHLPGABEHHJNABCJLJPA(form, file, tab);
+                run.ANFEKAPMAOANBPGDHCPOCDFCFPIBKGGHFJIN[file] = page = new BottomBarPages.RunLogPage(form, file, tab);
                 strip.ADCDGPBFCGHLANBLEJJAHJNGLHLNJINJMNNL(tab);
                 Base.bratezaSystemPfad = slow;
                 page.StartProcessRun(ref process, commandLine, baseFile.AOHMPLLEBADJICDEMLJAABBNKODBFPOKLGGG);

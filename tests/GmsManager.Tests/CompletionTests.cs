@@ -6,16 +6,16 @@ namespace GmsManager.Tests
 {
     public class CompletionTests
     {
-        static HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE MainForm()
+        static AppShell.MainForm MainForm()
         {
             TestPlatform.Ensure();
-            return (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            return (AppShell.MainForm)TestPlatform.Application.MainForm;
         }
 
         [Fact]
         public void PopupWithoutAUserChoiceClosesWithoutInserting()
         {
-            var popup = new HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ.HNADAICAFNLJACOBFKHPGNNMBEDBIMMNGNPL(MainForm(), "model.gms");
+            var popup = new CodeCompletion.CompletionPopup(MainForm(), "model.gms");
             popup.BHPDCMJDICGIECJKLMHMKDKNFPMOFHFIEPOG(new List<string> { "alpha", "beta" });
             Assert.Equal(2, popup.MOHEAOOODMDMECHKIFDNNMFPLKNFKBBKHAFB.Length);
             // No entry was chosen in the list, so the key is handled by closing the pop-up.
@@ -27,14 +27,14 @@ namespace GmsManager.Tests
         [Fact]
         public void WordSuggestionsTakeTheIndexUnclampedOtherListsClamp()
         {
-            var words = new OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK.DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP(MainForm(), false, ListBoxTyp.WortVorschlag);
+            var words = new DrawnListBoxes.ListBoxTemplate(MainForm(), false, ListBoxTyp.WortVorschlag);
             words.BHPDCMJDICGIECJKLMHMKDKNFPMOFHFIEPOG(new List<string> { "a", "b", "c" });
             words.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(1);
             Assert.Equal("b", words.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.FLGGICAPDEFMALCINJAIBIJDBAKGCCMINDIF());
             words.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(-1);
             Assert.Equal(-1, words.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.PACHLHBBBLKJBIMDFBAJLAJKCCNMPJBFPMPN());
 
-            var plain = new OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK.DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP(MainForm(), true, ListBoxTyp.Default);
+            var plain = new DrawnListBoxes.ListBoxTemplate(MainForm(), true, ListBoxTyp.Default);
             plain.BHPDCMJDICGIECJKLMHMKDKNFPMOFHFIEPOG(new List<string> { "a", "b" });
             string chosen = null;
             plain.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.JBGCLEJNKDMPNGPGBHMEACHGFDKCIPCFBFLA += (s, e) => chosen = (string)s;

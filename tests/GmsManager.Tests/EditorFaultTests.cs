@@ -6,7 +6,7 @@ using System.Threading;
 using Eto.Forms;
 using Eto.StandIn;
 using Xunit;
-using Doc = IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA;
+using Doc = TextEditing.DocumentTab;
 
 namespace GmsManager.Tests
 {
@@ -19,7 +19,7 @@ namespace GmsManager.Tests
         internal static Doc Open(string text, bool painted = true)
         {
             TestPlatform.Ensure();
-            var form = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            var form = (AppShell.MainForm)TestPlatform.Application.MainForm;
             string dir = Path.Combine(Path.GetTempPath(), "editorfaults" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             string path = Path.Combine(dir, "model.gms");
@@ -39,7 +39,7 @@ namespace GmsManager.Tests
             Thread.Sleep(300);
             Doc doc = Ui(() => form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[path]);
             // The tab's canvas is laid out and painted, as on screen, once the file is analysed.
-            var analysis = ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA)doc).FELINLCJIPNLJAHACIGMDFHBJDLFJONELAAG;
+            var analysis = ((TextEditing.HighlightedDocumentTab)doc).FELINLCJIPNLJAHACIGMDFHBJDLFJONELAAG;
             for (int i = 0; i < 50 && Ui(() => analysis.IsBusy || doc.BJOMEHJPKNCLGDHLPHDPFEGPDGIIHCGJNHON.Count == 0); i++) Thread.Sleep(100);
             var canvas = doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM;
             if (!painted)
@@ -84,7 +84,7 @@ namespace GmsManager.Tests
 
         static string Text(Doc doc) => Ui(() => doc.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.FPENLHMNEKCDEPILIMLINICNLBGGIFDEKKDO("\n"));
 
-        internal static HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ.HNADAICAFNLJACOBFKHPGNNMBEDBIMMNGNPL Popup(Doc doc) => Ui(() => ((IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA)doc).BOOKKLDNNILEGIPBPABOLOIGHMNAJLDJCGPB());
+        internal static CodeCompletion.CompletionPopup Popup(Doc doc) => Ui(() => ((TextEditing.HighlightedDocumentTab)doc).BOOKKLDNNILEGIPBPABOLOIGHMNAJLDJCGPB());
 
         // The instant compile's symbols visible at the caret, as completion reads them.
         static bool Offered(Doc doc, string symbol)
@@ -156,7 +156,7 @@ namespace GmsManager.Tests
         }
 
         // A key as the platform hands it to the focused completion list.
-        static void PressOnList(OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK.CJHBMDECGFDNIOEEBLBJHJHNMIIJCEBODFBH list, Keys keys) => Ui(() =>
+        static void PressOnList(DrawnListBoxes.DrawableListBox list, Keys keys) => Ui(() =>
         {
             var b = HandlerProxy.Of(list.Handler);
             b.Raise("OnKeyDown", new KeyEventArgs(keys, KeyEventType.KeyDown));
@@ -343,7 +343,7 @@ namespace GmsManager.Tests
         {
             Doc doc = OpenFolds();
             var canvas = doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM;
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             var bar = main.OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB;
             var panel = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.IFMJOKDGNIEKMOHAFFPHPKIDKANPCLEIDDOG;
             // Search folding, which folds the file anew for the hits, is off.
@@ -436,7 +436,7 @@ namespace GmsManager.Tests
         public void TypedDeclarationIsAnalysedAndFiled()
         {
             Doc doc = Open("Set i / a, b /;\nDisplay i;\n");
-            var model = (IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA)doc;
+            var model = (TextEditing.HighlightedDocumentTab)doc;
             Assert.True(Offered(doc, "*"));
             Press(doc, Keys.Control | Keys.End);
             Type(doc, "\nScalar s / 1 /;\n");
@@ -472,7 +472,7 @@ namespace GmsManager.Tests
             string log = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".GMS-Manager", "GMS-Manager.log");
             int before = File.Exists(log) ? File.ReadAllText(log).Length : 0;
             Type(doc, "x");
-            var timer = (gms::Eto.Forms.UITimer)typeof(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.PDKBCGICBODDDJPCHAFPAMPOANKDMEJGPACG).GetField("_timer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(doc.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE);
+            var timer = (gms::Eto.Forms.UITimer)typeof(TextEditing.KeyInputProcessor).GetField("_timer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(doc.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE);
             Ui(() => timer.HandleTick(EventArgs.Empty));
             string logged = File.Exists(log) ? File.ReadAllText(log).Substring(before) : "";
             Assert.DoesNotContain("Error EA1083", logged);
@@ -484,7 +484,7 @@ namespace GmsManager.Tests
         public void TypedDeclarationWithItsNameAtTheLineEndIsFiled()
         {
             Doc doc = Open("Set i / a, b /;\nDisplay i;\n");
-            var model = (IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA)doc;
+            var model = (TextEditing.HighlightedDocumentTab)doc;
             Assert.True(Offered(doc, "*"));
             Press(doc, Keys.Control | Keys.End);
             Type(doc, "\nScalar s\n/ 1 /;\n");
@@ -536,7 +536,7 @@ namespace GmsManager.Tests
         public void UndoOfAReplaceInADeclarationIsAnalysedWithoutError()
         {
             Doc doc = Open("set i /a,b/;\nparameter p(i);\n");
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             var bar = main.OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB;
             var box = bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN;
             Action enter = () => ((Control.ICallback)((Eto.ICallbackSource)box).Callback).OnKeyDown(box, new KeyEventArgs(Keys.Enter, KeyEventType.KeyDown));

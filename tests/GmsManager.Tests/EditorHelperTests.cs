@@ -3,7 +3,7 @@ using System.Linq;
 using Eto.Forms;
 using Eto.StandIn;
 using Xunit;
-using Ed = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.DNFPBDADIJBCBDMIGOCBFAHDIICPBAOIBDJJ;
+using Ed = WorkspaceCore.TextPassBase;
 
 namespace GmsManager.Tests
 {
@@ -46,10 +46,10 @@ namespace GmsManager.Tests
         [Fact]
         public void TypedTextTakesPrintableCharactersTabsAndLineBreaksOnly()
         {
-            Assert.True(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.NBFEAMLNKLAFHEANLKKBIFAEPBLICLCCBLMD('a'));
-            Assert.True(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.NBFEAMLNKLAFHEANLKKBIFAEPBLICLCCBLMD('\t'));
-            Assert.True(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.NBFEAMLNKLAFHEANLKKBIFAEPBLICLCCBLMD('\r'));
-            Assert.False(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA.NBFEAMLNKLAFHEANLKKBIFAEPBLICLCCBLMD((char)27));
+            Assert.True(TextEditing.DocumentTab.NBFEAMLNKLAFHEANLKKBIFAEPBLICLCCBLMD('a'));
+            Assert.True(TextEditing.DocumentTab.NBFEAMLNKLAFHEANLKKBIFAEPBLICLCCBLMD('\t'));
+            Assert.True(TextEditing.DocumentTab.NBFEAMLNKLAFHEANLKKBIFAEPBLICLCCBLMD('\r'));
+            Assert.False(TextEditing.DocumentTab.NBFEAMLNKLAFHEANLKKBIFAEPBLICLCCBLMD((char)27));
         }
 
         [Fact]
@@ -58,7 +58,7 @@ namespace GmsManager.Tests
             GmsManager.Base.TextFileFormatEncoding = System.Text.Encoding.GetEncoding(28591);
             string datei = System.IO.Path.GetTempFileName();
             System.IO.File.WriteAllText(datei, "eins\nzwei\ndrei");
-            var zeilen = new IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF(true, datei);
+            var zeilen = new TextEditing.ZeilenSpeicher(true, datei);
             Assert.Equal(3, zeilen.Count);
             Assert.Equal("zwei", zeilen[1].TrimEnd());
             // The last line has no break; the end of the file closes it.
@@ -71,7 +71,7 @@ namespace GmsManager.Tests
         public void ModelTabShowsItsSymbolTypeFilter()
         {
             TestPlatform.Ensure();
-            var form = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            var form = (AppShell.MainForm)TestPlatform.Application.MainForm;
             string model = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "symbolpane" + System.Guid.NewGuid().ToString("N") + ".gms");
             System.IO.File.WriteAllText(model, "Set i / a /;\n");
             string shown = null;
@@ -114,7 +114,7 @@ namespace GmsManager.Tests
         static string DeclarationsAfterEntersUndone(int enters, string expected)
         {
             var doc = EditorFaultTests.Open("Set i / a /;\nParameter p(i);\n");
-            var model = (IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA)doc;
+            var model = (TextEditing.HighlightedDocumentTab)doc;
             var keys = doc.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE;
             System.Action handled = () => { for (int i = 0; i < 100 && TestPlatform.Application.Invoke(() => keys.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Count > 0 || keys.Worker.IsBusy); i++) System.Threading.Thread.Sleep(10); };
             EditorFaultTests.Press(doc, Keys.Down);
@@ -128,7 +128,7 @@ namespace GmsManager.Tests
                 EditorFaultTests.Press(doc, Keys.Enter);
                 handled();
             }
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             TestPlatform.Application.Invoke(() => main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.NJDFIICHJBOFIBHNNEPPCBBPFAOANMNKMMKO());
             string filed = "";
             for (int i = 0; i < 50 && filed != expected; i++, System.Threading.Thread.Sleep(100))

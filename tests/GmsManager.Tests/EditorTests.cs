@@ -4,17 +4,17 @@ using System.Threading;
 using Eto.Forms;
 using Eto.StandIn;
 using Xunit;
-using Doc = IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA;
-using Views = System.Collections.Generic.Dictionary<string, IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.GBFMCHGANMPHMGMPECHGCICOFJOBBJDIICOA>;
+using Doc = TextEditing.DocumentTab;
+using Views = System.Collections.Generic.Dictionary<string, TextEditing.DocumentTab>;
 
 namespace GmsManager.Tests
 {
     public class EditorTests
     {
-        static HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE MainForm()
+        static AppShell.MainForm MainForm()
         {
             TestPlatform.Ensure();
-            return (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            return (AppShell.MainForm)TestPlatform.Application.MainForm;
         }
 
         static T Ui<T>(Func<T> f) { T r = default; TestPlatform.Application.Invoke(() => r = f()); return r; }
@@ -89,7 +89,7 @@ namespace GmsManager.Tests
             catch (Exception) { return false; }
         }
 
-        static Views ViewsOf(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form) => form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ;
+        static Views ViewsOf(AppShell.MainForm form) => form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ;
 
         // Syntax highlighting is switched on for .gms as the tab menu does it.
         static Doc OpenModel(string text)
@@ -122,13 +122,13 @@ namespace GmsManager.Tests
                 if (!opened)
                     Thread.Sleep(100);
             }
-            Assert.IsType<IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA>(doc);
+            Assert.IsType<TextEditing.HighlightedDocumentTab>(doc);
             Assert.Equal(typeof(Doc), Ui(() => ViewsOf(form)[Path.Combine(dir, "notes.txt")].GetType()));
-            Assert.IsType<IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FLGIFNPPBILJLKDBHFJJJLBCOGAIHFLGMKGM>(Ui(() => ViewsOf(form)[Path.Combine(dir, "model.log")]));
+            Assert.IsType<TextEditing.OutputDocument>(Ui(() => ViewsOf(form)[Path.Combine(dir, "model.log")]));
             Assert.Equal("n", Text(Ui(() => ViewsOf(form)[Path.Combine(dir, "notes.txt")])));
         }
 
-        // Job 4: a file dropped on the window from a file manager opens in its view.
+        // A file dropped on the window from a file manager opens in its view.
         [Fact]
         public void AFileDroppedOnTheWindowOpens()
         {
@@ -145,7 +145,7 @@ namespace GmsManager.Tests
             Assert.Equal("d", Text(Ui(() => ViewsOf(form)[dropped])));
         }
 
-        // Job 4: "Open selected file" on an include named by its absolute path opens that file.
+        // "Open selected file" on an include named by its absolute path opens that file.
         [Fact]
         public void OpenSelectedFileOpensAnIncludeNamedByItsAbsolutePath()
         {
@@ -164,10 +164,10 @@ namespace GmsManager.Tests
         }
 
         // Laid out as the tab page sizes it, the upper view prepares its shown lines and paints.
-        static BBBIJGJHEKOEJPFCHEIGCKFEGHOCNAKIOMFG.MDGJJADKPFFJMGPOINGAEMLKBMHBJDAGAGGJ SizeAndPaint(Doc doc)
+        static EditorViews.EditorCanvas SizeAndPaint(Doc doc)
         {
             // A highlighted file is first analysed in the background.
-            var analysis = (doc as IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA)?.FELINLCJIPNLJAHACIGMDFHBJDLFJONELAAG;
+            var analysis = (doc as TextEditing.HighlightedDocumentTab)?.FELINLCJIPNLJAHACIGMDFHBJDLFJONELAAG;
             for (int i = 0; i < 50 && analysis != null && Ui(() => analysis.IsBusy || doc.BJOMEHJPKNCLGDHLPHDPFEGPDGIIHCGJNHON.Count == 0); i++) Thread.Sleep(100);
             var canvas = doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM;
             Ui(() =>
@@ -188,11 +188,11 @@ namespace GmsManager.Tests
             var canvas = SizeAndPaint(doc);
             // The text formats of the shown lines, as the view paints them.
             var formats = Ui(() => canvas.DLFPEGAMAJJKMGKCKCKANGMOHHLBABFONBOL);
-            var keyword = JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN.anlagenZugriff;
+            var keyword = WorkspaceCore.PaintTypes.PaintType.anlagenZugriff;
             // "Set" (0-2) and "Parameter" (0-8) take the reserved-word format, the "*" line the comment one.
             Assert.Equal((0, 2, keyword), (formats[0][0].Min, formats[0][0].Max, formats[0][0].Information));
             Assert.Equal((0, 8, keyword), (formats[2][0].Min, formats[2][0].Max, formats[2][0].Information));
-            Assert.Equal((0, 10, JHPKEBAFOOCGBECEANJGPPEFMDJFCOPEDFLI.ECEBLGOONNNINPLDKBIEOCCFFDBCKMLBGIKH.BGBJILGOHEFPENHLALCBAMAHBNDLHNFOLDPN.IINDOPBABFEJHACHEAEMLBOOMOCDOFIEOBDE),
+            Assert.Equal((0, 10, WorkspaceCore.PaintTypes.PaintType.IINDOPBABFEJHACHEAEMLBOOMOCDOFIEOBDE),
                 (formats[1][0].Min, formats[1][0].Max, formats[1][0].Information));
         }
 
@@ -223,7 +223,7 @@ namespace GmsManager.Tests
             MainForm();
             Doc doc = OpenModel("Parameter p(i);\np(i) = 1;\n");
             SizeAndPaint(doc);
-            var editor = (IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA)doc;
+            var editor = (TextEditing.HighlightedDocumentTab)doc;
             var brackets = Ui(() =>
             {
                 // The caret on the "(" of the second line.
@@ -260,7 +260,7 @@ namespace GmsManager.Tests
                 files.ControlFolder = Path.GetDirectoryName(NewFile(".txt", ""));
                 Ui(() => files.LoadControlFile());
                 Doc doc = Open(NewFile(".gms", "Set i / a, b /;\n* note\nParameter p(i);\n"));
-                Assert.IsType<IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA>(doc);
+                Assert.IsType<TextEditing.HighlightedDocumentTab>(doc);
                 // Laid out as the tab page sizes it, the upper view prepares its shown lines and
                 // paints.
                 var canvas = SizeAndPaint(doc);
@@ -419,7 +419,7 @@ namespace GmsManager.Tests
         public void CompletionListFollowsEachTypedKey()
         {
             MainForm();
-            var doc = (IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA)OpenModel("\nSet i / a /;\n");
+            var doc = (TextEditing.HighlightedDocumentTab)OpenModel("\nSet i / a /;\n");
             bool saved = BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue;
             BaseUni.SteuerungsDateiInformationen.ShowAutoCompleteGMSTrue = true;
             try
@@ -451,7 +451,7 @@ namespace GmsManager.Tests
         public void ScrollBarValueStopsWhereTheLastPageFits()
         {
             TestPlatform.Ensure();
-            var bar = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.PCHDEMNCCHFHCFANGFGNACCIENCKIPBNOEEF(null);
+            var bar = new AppShell.CustomScrollBar(null);
             bar.Maximum = 100;
             bar.EAGANLCNJHAFOEOIEAKBNIEHCKKELEMBAJDB(10);
             int gemeldet = -1;

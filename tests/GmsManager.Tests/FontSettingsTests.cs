@@ -1,13 +1,13 @@
 using System.IO;
 using System.Linq;
 using Xunit;
-using MainForm = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE;
+using MainForm = AppShell.MainForm;
 
 namespace GmsManager.Tests
 {
     public class FontSettingsTests
     {
-        // Job 23: a changed GDX values font applied through the formatting toolbox reaches the
+        // A changed GDX values font applied through the formatting toolbox reaches the
         // grid and its data source; a family the system lacks falls back to one it has.
         [Fact]
         public void AppliedGdxFontWithUnknownFamilyFallsBackToAnAvailableOne()

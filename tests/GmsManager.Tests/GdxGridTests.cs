@@ -2,8 +2,8 @@ using System.Linq;
 using Eto.Drawing;
 using Eto.Forms;
 using Xunit;
-using Grid = EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.ONCCGDPGEPAIGMBANAIJHMKOPJOMNDFLOOMN;
-using InfoGrid = EAOCCLHFKKFDEBAMBCHECCANDJLNICADEMME.InfoGridControl;
+using Grid = GridControls.DrawableGrid;
+using InfoGrid = GridControls.InfoGridControl;
 
 namespace GmsManager.Tests
 {
@@ -15,7 +15,7 @@ namespace GmsManager.Tests
             return new InfoGrid { Size = new Size(300, 200) };
         }
 
-        // Job 15: a Ctrl click adds a cell to the marking, a second one on the same cell takes it out.
+        // A Ctrl click adds a cell to the marking, a second one on the same cell takes it out.
         [Fact]
         public void CtrlClickMarksAndUnmarksCell()
         {
@@ -59,14 +59,14 @@ namespace GmsManager.Tests
         {
             int[][] keys = { new[] { 1, 0, 1, 0 }, new[] { 0, 1, 1, 0 } };
             int[] order = { 0, 1, 2, 3 };
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.LCGKIIFIFLILMDEPPNLPOPCFGJEMDHGKJOFP(null, keys, 2, 2, true, new[] { 2, 2 }, ref order);
+            AppShell.RecordSort.LCGKIIFIFLILMDEPPNLPOPCFGJEMDHGKJOFP(null, keys, 2, 2, true, new[] { 2, 2 }, ref order);
             Assert.Equal(new[] { 3, 1, 0, 2 }, order);
             int[][] mapping = { new[] { 1, 0 }, new[] { 0, 1 } };
             order = new[] { 0, 1, 2, 3 };
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.LCGKIIFIFLILMDEPPNLPOPCFGJEMDHGKJOFP(null, keys, mapping, new[] { 0, 1 }, 2, 2, true, new[] { 2, 2 }, ref order);
+            AppShell.RecordSort.LCGKIIFIFLILMDEPPNLPOPCFGJEMDHGKJOFP(null, keys, mapping, new[] { 0, 1 }, 2, 2, true, new[] { 2, 2 }, ref order);
             Assert.Equal(new[] { 0, 2, 3, 1 }, order);
             int[] rows = { 0, 1, 2, 3 };
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KAOGDDLKNOEIDCMIKBHJCBPJALBHGJIJJMFF.NGAOCOMDIKMLGPLDFJBBKHNCKPEJKPMADINL(new[] { 1d, 5d, 1d, 7d }, ref rows);
+            AppShell.RecordSort.NGAOCOMDIKMLGPLDFJBBKHNCKPEJKPMADINL(new[] { 1d, 5d, 1d, 7d }, ref rows);
             Assert.Equal(new[] { 3, 1, 0, 2 }, rows);
         }
 
@@ -83,25 +83,25 @@ namespace GmsManager.Tests
             Assert.Equal("b\t2" + System.Environment.NewLine + "c\t3" + System.Environment.NewLine, new Clipboard().Text);
         }
 
-        // Job 16: the header editor's field is pick-only exactly when the drop-down list style is set.
+        // The header editor's field is pick-only exactly when the drop-down list style is set.
         [Fact]
         public void HeaderComboStyleFollowsField()
         {
             TestPlatform.Ensure();
-            var combo = new CNGHFCKELHEHGCLNEIEBNHDHAGEPFMKPCBLA.BIBPAIPAAKHAMPGOELJDOBKPHCODEKPNLNGH();
+            var combo = new GridCellEditors.CellComboBox();
             combo.DEOBDCEAOBLBCFGOJAKCNFOOBFLDKKNBOMJL(GmsManager.ComboBoxStyle.DropDownList);
             Assert.True(combo.NNFENCKDKOIBIMMIHLAPOIILHGGDMMONJMOG.ReadOnly);
             combo.DEOBDCEAOBLBCFGOJAKCNFOOBFLDKKNBOMJL(GmsManager.ComboBoxStyle.DropDown);
             Assert.Equal(GmsManager.ComboBoxStyle.DropDown, combo.IIDBKMCBGIMIMCMKLFKIIJHEDBEADFLBEDJI());
         }
 
-        // Job 15: a click on the title row of the values grid, painted as its page shows it,
+        // A click on the title row of the values grid, painted as its page shows it,
         // starts no new row: "Add Rows..." is drawn below the rows, not over the title row.
         [Fact]
         public void ClickOnTitleRowOfValuesGridAddsNoRow()
         {
             TestPlatform.Ensure();
-            var page = GdxEditTests.ShowP((HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm, "title.gdx");
+            var page = GdxEditTests.ShowP((AppShell.MainForm)TestPlatform.Application.MainForm, "title.gdx");
             bool adding = true;
             GdxViewTests.Ui(() =>
             {
@@ -116,14 +116,14 @@ namespace GmsManager.Tests
             Assert.False(adding);
         }
 
-        // Job 18: the statistics grid beside the values, sized by the window before a symbol is
+        // The statistics grid beside the values, sized by the window before a symbol is
         // picked, lays out and paints the function rows once the statistics of the picked
         // symbol arrive.
         [Fact]
         public void StatisticsGridSizedBeforeThePickPaintsItsRows()
         {
             TestPlatform.Ensure();
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             string dir = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName())).FullName;
             var page = GdxViewTests.Open(main, GdxViewTests.WriteGdx(dir, "sums.gdx"));
             var sums = page.JCOAGKIMEGNEBICGAOGCEOEAEEMOENHNADIB;
@@ -143,13 +143,13 @@ namespace GmsManager.Tests
             Assert.Contains("Minimum", ((Eto.StandIn.GraphicsBehaviour)Eto.StandIn.HandlerProxy.Of(graphics.Handler)).DrawnTexts);
         }
 
-        // Job 15: p(i,j) of 60 x 40 elements with j on the columns, no statistics chosen: the
+        // P(i,j) of 60 x 40 elements with j on the columns, no statistics chosen: the
         // column scroll bar set to its end shows the last column j40.
         [Fact]
         public void ColumnBarAtItsEndShowsTheLastColumn()
         {
             TestPlatform.Ensure();
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName() + ".gdx");
             var w = new GdxFiles.GdxFile(null);
             w.CreateFile(path, path, "", Ionic.Zlib.CompressionLevel.None);
@@ -183,13 +183,13 @@ namespace GmsManager.Tests
             Assert.True(TestPlatform.Application.Invoke(() => grid.CENEGKKFPJFEIBDKFMFLKNDKNNGNOAKPOGIP <= grid.Width), "j40 lies right of the grid");
         }
 
-        // Job 15 with the decimals set to "Max": the value column of p(i) with its one value is
+        // With the decimals set to "Max", the value column of p(i) with its one value is
         // measured on that value, so the value fits.
         [Fact]
         public void MaxDecimalsColumnOfASingleValueFitsTheValue()
         {
             TestPlatform.Ensure();
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName() + ".gdx");
             var w = new GdxFiles.GdxFile(null);
             w.CreateFile(path, path, "", Ionic.Zlib.CompressionLevel.None);
@@ -221,14 +221,14 @@ namespace GmsManager.Tests
             }
         }
 
-        // Job 16: Tab in a value cell's editor of a grid scrolled to its last columns and then
+        // Tab in a value cell's editor of a grid scrolled to its last columns and then
         // widened, so that they fit with room to spare, moves the mark one column on and logs no
         // error.
         [Fact]
         public void TabInAGridScrolledToItsEndMovesTheMarkOn()
         {
             TestPlatform.Ensure();
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName() + ".gdx");
             var w = new GdxFiles.GdxFile(null);
             w.CreateFile(path, path, "", Ionic.Zlib.CompressionLevel.None);
@@ -278,7 +278,7 @@ namespace GmsManager.Tests
         [Fact]
         public void KeySearchAmongStoredPositions()
         {
-            var values = new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO();
+            var values = new SymbolValues.SymbolValueTable();
             int[][] table = { new[] { 0, 0, 1, 1 }, new[] { 0, 1, 0, 1 }, new[] { 9, 9, 9, 9 } };
             bool found = false;
             Assert.Equal(2, values.KJDNDNNJAMNNJBBMNKEEEKEKKKOOFEMFEEBJ(table, new[] { 1, 0, 3 }, 0, 3, ref found, 2));

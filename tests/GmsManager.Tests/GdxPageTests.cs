@@ -8,14 +8,14 @@ namespace GmsManager.Tests
 {
     public class GdxPageTests
     {
-        // Job 15: the Show/Hide toolbox shows the options of the file shown: "Hide default values"
+        // The Show/Hide toolbox shows the options of the file shown: "Hide default values"
         // is ticked while its view blanks the default values, unticked once they are shown, and
         // ticked again for a file opened next, whose view blanks them.
         [Fact]
         public void HideDefaultValuesBoxFollowsTheShownFile()
         {
             TestPlatform.Ensure();
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             string dir = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName())).FullName;
             var box = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.KDJGEFIPCIIILNMAAFFEEMCCGLBGJDAEKIFH.LDAIJLOJGMPCDOOOIBMHKIAIKNEGLBMHBLCK;
             var first = GdxViewTests.Open(main, GdxViewTests.WriteGdx(dir, "defaults.gdx"));
@@ -38,7 +38,7 @@ namespace GmsManager.Tests
         public void AddSymbolAndUelEditorButtonsOpenTheirViews()
         {
             TestPlatform.Ensure();
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             string path = MergeTests.Write(SymbolTypen.BRATEZAParameter, "a", "b");
             var views = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE;
             // The project the GDX side takes its folder from is stood in for when none is loaded.
@@ -62,7 +62,7 @@ namespace GmsManager.Tests
                 Assert.Contains(main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.MGKEMPDOACLLMALLAHLIPOBPNMDGCHGIBCMI, e => e.SymbolNameOhneKlammern == "z");
                 button("UEL Editor").PerformClick();
                 Assert.True(page.NBMNCEFBOODNLDIIIAEAAMPAEHGCDHGLEFJM);
-                Assert.IsType<PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO.FEFLEOJIJNGHKDJNIEFOPODGNJGGCMNBPLLO>(((TableLayout)page.LFGNMEPKEIHDNAGOIBKGHPGMIAFEGHCJBHOL).Rows[0].Cells[0].Control);
+                Assert.IsType<UelEditing.UelEditor>(((TableLayout)page.LFGNMEPKEIHDNAGOIBKGHPGMIAFEGHCJBHOL).Rows[0].Cells[0].Control);
                 ((Container)page.LFGNMEPKEIHDNAGOIBKGHPGMIAFEGHCJBHOL).Children.OfType<Button>().First(b => b.Text == "Close").PerformClick();
                 Assert.False(page.NBMNCEFBOODNLDIIIAEAAMPAEHGCDHGLEFJM);
             });

@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using System.IO;
-using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
-using KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM;
+using AppShell;
+using GdxFileAccess;
 using Xunit;
-using Gdx = KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM.MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD;
+using Gdx = GdxFileAccess.GdxReaderWriter;
 
 namespace GmsManager.Tests
 {
@@ -59,7 +59,7 @@ namespace GmsManager.Tests
             string path = Write(false);
             var r = new Gdx(null);
             r.FBJGCINLMJKOONOPEEEBNGDBBJLFAEIHLNBD(path, path, false);
-            Assert.Equal(ErrorType.none, r.ReadSymbol("p", new IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH()));
+            Assert.Equal(ErrorType.none, r.ReadSymbol("p", new TimedWorker()));
             Assert.Equal(new[] { 2, 3 }, r.FGBLNNIANNAGGCFLEJCIEGFHMBBEMDGGHHHL);
             Assert.Equal(new[] { 1, 3 }, r.LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG[0]);
             Assert.Equal(new[] { 1, 2, 0 }, r.DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI[1]);
@@ -71,7 +71,7 @@ namespace GmsManager.Tests
         {
             string path = Write(true), message = "";
             int errNr = 0;
-            var gdx = new KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD(null, ref message);
+            var gdx = new GdxLibraryCalls(null, ref message);
             Assert.Equal(0, gdx.DFIEBMMLJDOPPPLJAJMHNPGAIHCBNEKGHCMM(path, "GMS Manager", ref errNr));
             Assert.Equal(0, gdx.FDECMHIPPKFLPLLBABHLBJBPFBKDOCCMPDCK("q", "new q", 2, 1, 0));
             Assert.NotEqual(0, gdx.PBIILFPGDFIJLKBGEMDMHLBKHOEGFGMHPBFN(new[] { "i" }));
@@ -91,7 +91,7 @@ namespace GmsManager.Tests
         {
             string path = Write(false), message = "", uel = "";
             int errNr = 0, symbolNr = -1, count = 0, map = 0, dimFirst = 0;
-            var gdx = new KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD(null, ref message);
+            var gdx = new GdxLibraryCalls(null, ref message);
             Assert.Equal(0, gdx.OpenRead(path, ref errNr));
             Assert.Equal(0, gdx.FindSymbol("*", ref symbolNr, true));
             Assert.Equal(0, gdx.DataReadRawStart(symbolNr, ref count));

@@ -97,7 +97,7 @@ namespace GmsManager.Tests
             };
             TestPlatform.Application.Invoke(() =>
             {
-                form = new ZALTARIA.MergeForm((HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm);
+                form = new ZALTARIA.MergeForm((AppShell.MainForm)TestPlatform.Application.MainForm);
                 form.Show();
                 form.FindChild<Button>("AddFilesButton").PerformClick();
                 beforeOk?.Invoke(form);
@@ -106,7 +106,7 @@ namespace GmsManager.Tests
             return form;
         }
 
-        // Job 20: the window the main form's "Merge gdx files" button opens: two files added through
+        // The window the main form's "Merge gdx files" button opens: two files added through
         // its file dialog, the .mdx list saved, then merged into the file the save dialog names.
         [Fact]
         public void MergeWindowSavesTheListAndMergesTheAddedFiles()
@@ -150,7 +150,7 @@ namespace GmsManager.Tests
             Assert.Equal(new[] { "a.first=1", "b.first=2", "b.second=1", "c.second=2" }, records);
         }
 
-        // Job 20: the texts of a set's elements in the files stand at the set's records in the
+        // The texts of a set's elements in the files stand at the set's records in the
         // merged file.
         [Fact]
         public void MergedSetKeepsTheTextsOfItsElements()
@@ -159,7 +159,7 @@ namespace GmsManager.Tests
                 MergeSetsInWindow(WriteSet(new[] { "a", "b" }, "alpha", "beta"), WriteSet(new[] { "b", "c" }, "beta two", null)));
         }
 
-        // Job 20: a file whose set has no texts, merged before one whose set has, leaves its
+        // A file whose set has no texts, merged before one whose set has, leaves its
         // records without text and the other file's texts at that file's records.
         [Fact]
         public void SetWithoutTextsBeforeOneWithTextsLeavesEachTextAtItsRecord()
@@ -180,9 +180,9 @@ namespace GmsManager.Tests
         {
             string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".gdx"), message = "";
             int errNr = 0;
-            var gdx = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KBFPMNCDJFODAJOOPBMBIMNBGCECIIFHNFKD(null, "", ref message);
+            var gdx = new AppShell.GdxLibraryCalls(null, "", ref message);
             Assert.Equal(0, gdx.BEFNDDMJFFEMOFBFCNPKHFABINNJGCOANPLN(path, "GMS Manager", ref errNr));
-            var writer = new ZALTARIA.KEOMOLDHNIEIPBBIAOPGKMMGCCFFNBNILDHE { HCHDFEBDFBNKDPONBAFNCICEMNNMBCOFBFAL = gdx };
+            var writer = new ZALTARIA.GdxSymbolPreparer { HCHDFEBDFBNKDPONBAFNCICEMNNMBCOFBFAL = gdx };
             Assert.Equal(ErrorType.none, writer.ADDAFJJALKOCBKAEPIAEOGFEBPDEBGDLNBIA(new List<string> { Base.ValueName, "b", "a" }, new List<string> { "new" }));
             gdx.PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB();
             var r = new GdxFiles.GdxFile(null);

@@ -4,7 +4,7 @@ using System.IO;
 using System.Linq;
 using Eto.Forms;
 using Eto.StandIn;
-using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+using AppShell;
 using Xunit;
 
 namespace GmsManager.Tests
@@ -12,7 +12,7 @@ namespace GmsManager.Tests
     /// <summary>The running main form, its menu entries and a scratch folder with the stand-in system set.</summary>
     static class MainFormUi
     {
-        internal static KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE Form => (KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+        internal static MainForm Form => (MainForm)TestPlatform.Application.MainForm;
 
         internal static ButtonMenuItem Item(IEnumerable<MenuItem> items, string text)
         {
@@ -63,7 +63,7 @@ namespace GmsManager.Tests
         public void NewProjectFromTheMenuIsSavedOnCloseAndReopenedFromRecentProjects()
         {
             string project = Path.Combine(MainFormUi.Start(), "New.gmp");
-            NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ files = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
+            FileController files = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
             // the create dialog starts in the folder of the last project, which other tests remove
             files.PDNNPAPLLBECIHKDEOBALKJNIBNMAJMHKELI = Path.GetDirectoryName(project);
             MainFormUi.AnswerProjectDialogs(project);
@@ -102,7 +102,7 @@ namespace GmsManager.Tests
             string folder = MainFormUi.Start();
             string existing = Path.Combine(folder, "Old.gmp"), chosen = Path.Combine(folder, "Fresh.gmp");
             File.WriteAllText(existing, "");
-            NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ files = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
+            FileController files = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
             files.PDNNPAPLLBECIHKDEOBALKJNIBNMAJMHKELI = folder;
             var answers = new Queue<string>(new[] { existing, chosen });
             MainFormUi.DiscardChanges();
@@ -134,7 +134,7 @@ namespace GmsManager.Tests
             string folder = MainFormUi.Start();
             string model = Path.Combine(folder, "m.gms"), added = Path.Combine(folder, "n.gms"), data = Path.Combine(folder, "d.gdx");
             foreach (string file in new[] { model, added, data }) File.WriteAllText(file, "");
-            var manager = new BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP(MainFormUi.Form);
+            var manager = new ProjectFileManager(MainFormUi.Form);
 
             manager.CreateProjectFromArguments(new[] { "GmsManager.exe", model, Path.Combine(folder, "missing.gms"), data });
             string project = manager.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE;
@@ -168,7 +168,7 @@ namespace GmsManager.Tests
                 Directory.CreateDirectory(Path.GetDirectoryName(file));
                 File.WriteAllText(file, "");
             }
-            NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ files = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
+            FileController files = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
             string shown = null;
             TestPlatform.Application.Invoke(() =>
             {
@@ -182,24 +182,24 @@ namespace GmsManager.Tests
         }
 
         // The text of the open file, its lines joined by "\n".
-        static string Text(NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ files, string file)
+        static string Text(FileController files, string file)
         {
             string text = null;
             TestPlatform.Application.Invoke(() => text = files.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[file].HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.FPENLHMNEKCDEPILIMLINICNLBGGIFDEKKDO("\n"));
             return text;
         }
 
-        // Job 3: a model is edited in its project, and the program ends before the window is
+        // A model is edited in its project, and the program ends before the window is
         // closed: the editor's working copy of the edit stays in the project's recovery folder
         // (here put back after the clean close, which removes it). Opening the project again asks
         // whether to restore, and the answer is given on the question's own button.
-        static NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ OpenAfterCrash(string button, out string model, out string copy, out string edited)
+        static FileController OpenAfterCrash(string button, out string model, out string copy, out string edited)
         {
             string folder = MainFormUi.Start(), project = Path.Combine(folder, "Crash.gmp");
             model = Path.Combine(folder, "r.gms");
             File.WriteAllText(model, "x = 1;\n");
             File.WriteAllLines(project, new[] { model + " \\\t\\ Red \\\t\\ ", "ControlFileNames...", model + " \\\t\\ " + model + " \\\t\\ " });
-            NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ files = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
+            FileController files = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
             Func<string> asked = () => null;
             MainFormUi.AnswerProjectDialogs(project);
             try
@@ -322,7 +322,7 @@ namespace GmsManager.Tests
                 StandInPlatform.DialogShown = null;
             }
             StandInPlatform.Messages.Clear();
-            var manager = new BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP(form);
+            var manager = new ProjectFileManager(form);
             Assert.Equal(ErrorType.none, manager.FDAEJBFFGJOBBMODOPKFKCDPALMFKNLKIOHF(form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.MCENEEPEAMDGJEAEKDLAKMJCMIKDDOOMMDBN, project, out _));
             Assert.DoesNotContain(StandInPlatform.Messages, m => m.Contains("a crash has occured"));
         }
@@ -331,9 +331,9 @@ namespace GmsManager.Tests
         public void AProjectFileHeldOpenIsRefused()
         {
             string project = Path.Combine(MainFormUi.Start(), "Held.gmp");
-            var manager = new BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP(MainFormUi.Form);
+            var manager = new ProjectFileManager(MainFormUi.Form);
             Assert.Equal(ErrorType.none, manager.KEODFCIJPBDLPAOBLFAMIAGPPBOLMEOBFDOK(project));
-            var other = new BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP(MainFormUi.Form);
+            var other = new ProjectFileManager(MainFormUi.Form);
             Assert.True(other.IsProjectFileLocked(project));
             Assert.Equal(ErrorType.FileError, other.KEODFCIJPBDLPAOBLFAMIAGPPBOLMEOBFDOK(project));
         }
@@ -344,7 +344,7 @@ namespace GmsManager.Tests
             string folder = MainFormUi.Start(), project = Path.Combine(folder, "Kept.gmp"), model = Path.Combine(folder, "k.gms");
             File.WriteAllText(model, "x = 1;");
             File.WriteAllLines(project, new[] { model + " \\\t\\ Red \\\t\\ ", "ControlFileNames...", model + " \\\t\\ " + model + " \\\t\\ " });
-            NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ files = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
+            FileController files = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
             MainFormUi.AnswerProjectDialogs(project);
             try
             {
@@ -396,7 +396,7 @@ namespace GmsManager.Tests
             int fontSizePlus = Eto.Drawing.Fonts.FontSizePlus;
             try
             {
-                var manager = new BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP(MainFormUi.Form) { ControlFolder = Path.Combine(folder, "settings") };
+                var manager = new ProjectFileManager(MainFormUi.Form) { ControlFolder = Path.Combine(folder, "settings") };
                 Assert.Equal(ErrorType.none, manager.LoadControlFile());
                 var settings = BaseUni.SteuerungsDateiInformationen;
                 settings.GMSFontReserved = new GMSFontInformationenStruct(Eto.Drawing.FontStyle.Bold | Eto.Drawing.FontStyle.Italic, Eto.Drawing.Colors.Blue, Eto.Drawing.Colors.White);

@@ -22,7 +22,7 @@ namespace GmsManager.Tests
         }
 
         /// <summary>A press and release of the first button on the arrow of the tree's row, scrolled to the top for it.</summary>
-        internal static void ClickArrow(LHLNKKKEDCNAEHEHDIDPPHNLJLCKHFGGFJOD.BMJCHFNKIJHMJJBIKKOMDEMCANEHJPINFBLD tree, int index)
+        internal static void ClickArrow(WorkspaceTrees.WorkspaceTree tree, int index)
         {
             int offset = tree.DFFJPDKLEJLONMNJJNKCPEMCMIAOEBOOHBPA;
             tree.DFFJPDKLEJLONMNJJNKCPEMCMIAOEBOOHBPA = index;
@@ -40,7 +40,7 @@ namespace GmsManager.Tests
             string system = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(system, "stubs", "brateza", "brateza"))) system = Path.GetDirectoryName(system);
             Base.bratezaSystemPfad = Path.Combine(system, "stubs", "brateza", "brateza");
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             var files = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
             var tree = files.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC;
             string dir = Path.Combine(Path.GetTempPath(), "treetests" + Guid.NewGuid().ToString("N"));
@@ -202,7 +202,7 @@ namespace GmsManager.Tests
         {
             Base.sysDir = MainFormUi.StandInSystem();
             Base.bratezaSystemPfad = Path.Combine(Base.sysDir, "brateza");
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             var files = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
             var workspace = files.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
             var tree = workspace.HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC;

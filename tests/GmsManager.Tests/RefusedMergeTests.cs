@@ -9,7 +9,7 @@ namespace GmsManager.Tests
 {
     public class RefusedMergeTests
     {
-        // Job 20: a merge the files refuse (p a parameter in one, a variable in the other) leaves
+        // A merge the files refuse (p a parameter in one, a variable in the other) leaves
         // no output file once the status window has run it.
         [Fact]
         public void RefusedMergeLeavesNoOutputFile()
@@ -17,7 +17,7 @@ namespace GmsManager.Tests
             TestPlatform.Ensure();
             string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
             string a = GdxViewTests.WriteGdx(dir, "a.gdx"), b = Path.Combine(dir, "b.gdx"), output = Path.Combine(dir, "merged.gdx");
-            var w = new KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM.MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD(null);
+            var w = new GdxFileAccess.GdxReaderWriter(null);
             w.CreateFile(b, b, "", Ionic.Zlib.CompressionLevel.None);
             using (var fs = new FileStream(b, FileMode.Open, FileAccess.ReadWrite))
             {
@@ -33,7 +33,7 @@ namespace GmsManager.Tests
             Assert.False(File.Exists(output));
         }
 
-        // Job 20 through the merge window: a refused merge into a file that stood before leaves
+        // Through the merge window, a refused merge into a file that stood before leaves
         // that file as it was.
         [Fact]
         public void RefusedMergeKeepsTheFileThatStoodUnderTheOutputName()

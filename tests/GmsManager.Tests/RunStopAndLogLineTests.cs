@@ -3,7 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using Eto.StandIn;
-using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+using AppShell;
 using Xunit;
 
 namespace GmsManager.Tests
@@ -12,12 +12,12 @@ namespace GmsManager.Tests
     // log line to its source.
     public class RunStopAndLogLineTests
     {
-        static KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE form;
+        static MainForm form;
         static void Ui(Action a) => TestPlatform.Application.Invoke(a);
 
         // A model opened in a project of its own with options as its command-line options, its
         // run page started on program with the command line the project options give.
-        static OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.NCGLMAEEAKHBPFAAEHLPGABEHHJNABCJLJPA Run(string text, string program, out string file, out Process process, string options = "")
+        static BottomBarPages.RunLogPage Run(string text, string program, out string file, out Process process, string options = "")
         {
             TestPlatform.Ensure();
             form = MainFormUi.Form;
@@ -25,7 +25,7 @@ namespace GmsManager.Tests
             file = Path.Combine(dir, "m.gms");
             File.WriteAllText(file, text);
             string model = file, saved = Base.bratezaSystemPfad;
-            OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.NCGLMAEEAKHBPFAAEHLPGABEHHJNABCJLJPA page = null;
+            BottomBarPages.RunLogPage page = null;
             Process started = null;
             Ui(() =>
             {
@@ -36,9 +36,9 @@ namespace GmsManager.Tests
                 var baseFile = ws.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[model];
                 baseFile.MGFFPNKJOKMPGBKKIONCKHBGFFHDEFOAOODB = options;
                 ws.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.GPFANFDMDOCPKACHNJHMJJBJHFMIALLPGONC(baseFile, out baseFile.AOHMPLLEBADJICDEMLJAABBNKODBFPOKLGGG, out string commandLine);
-                var tab = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB(ws.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP, model, "m.gms", baseFile);
+                var tab = new TabStrips.TabStrip.StripTab(ws.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP, model, "m.gms", baseFile);
                 form.EDNMGFOEGOANECNDJBKKHMFDDJKIFDBNKOOF(ws.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP, tab);
-                page = new OEPAOFBFEIGOLIIDFCDEDBEHCKDBMBFHADKM.NCGLMAEEAKHBPFAAEHLPGABEHHJNABCJLJPA(form, model, tab);
+                page = new BottomBarPages.RunLogPage(form, model, tab);
                 Base.bratezaSystemPfad = program;
                 page.StartProcessRun(ref started, commandLine, baseFile.AOHMPLLEBADJICDEMLJAABBNKODBFPOKLGGG);
                 Base.bratezaSystemPfad = saved;

@@ -69,7 +69,7 @@ namespace GmsManager.Tests
         public void CompiledGdxGivesLabelsAndTheElementsOfEachSet()
         {
             string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".gdx");
-            var w = new KGPOGAAJKAEDEBLEHEKNJDEHLEPDKDFPHDOM.MFMHPBDDICMCAMHOLBBIPILINEEDKAMPGEFD(null);
+            var w = new GdxFileAccess.GdxReaderWriter(null);
             Assert.Equal(ErrorType.none, w.CreateFile(path, path, "", Ionic.Zlib.CompressionLevel.None));
             using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.ReadWrite))
             {
@@ -77,7 +77,7 @@ namespace GmsManager.Tests
                 Assert.Equal(ErrorType.none, w.AddSymbolData(fs, "i", "", SymbolTypen.BRATEZASet, SymbolTypenSpezifizierungen.none, new[] { "*" }, new[] { new[] { 1, 3 } }, null, new[] { new double[2] }, true, true));
                 Assert.Equal(ErrorType.none, w.AddSymbolData(fs, "p", "", SymbolTypen.BRATEZAParameter, SymbolTypenSpezifizierungen.none, new[] { "i" }, new[] { new[] { 3 } }, null, new[] { new[] { 2.0 } }, true, true));
             }
-            var symbols = new PHAEAHOLKGLCMLOOAFAFIHLAOGHGCNNBKPCF.PIBLNOCOGFOLFDGFMPGHDMGPEDKAFMOFEDJA(null, path, true, false, out ErrorType result);
+            var symbols = new LanguageData.GdxSymbolData(null, path, true, false, out ErrorType result);
             Assert.Equal(ErrorType.none, result);
             Assert.Equal(new[] { "a", "b", "c" }, symbols.BEOHPHFPKKFJAOGEKOPIIPJCMODJHIKEIIPG);
             Assert.Equal(new[] { 0, 2 }, symbols.ONMIAFDEAAAJGGDIPFNJHNNCBOIPGHEAJKAD["I"]);

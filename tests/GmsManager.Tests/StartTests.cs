@@ -37,7 +37,7 @@ namespace GmsManager.Tests
         {
             TestPlatform.Ensure();
             Assert.NotNull(ImageAndFontBase.TreeViewFileImages[FileImageKeys.gms]);
-            var checkedItem = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.ANFHOCGKJAIDPENDOMCFJCJMILBFEACGGALK("Font +1", true, (s, e) => { });
+            var checkedItem = new AppShell.CheckMarkMenuItem("Font +1", true, (s, e) => { });
             Assert.Same(ImageAndFontBase.SymbolLeistenImages["Haekchen"], checkedItem.Image);
             Assert.Equal("Font +1", checkedItem.Text);
         }
@@ -57,14 +57,14 @@ namespace GmsManager.Tests
                 TestPlatform.Application.Invoke(() =>
                 {
                     if (System.Linq.Enumerable.Any(MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ.Values,
-                        view => (view as IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA)?.FELINLCJIPNLJAHACIGMDFHBJDLFJONELAAG?.IsBusy == true))
+                        view => (view as TextEditing.HighlightedDocumentTab)?.FELINLCJIPNLJAHACIGMDFHBJDLFJONELAAG?.IsBusy == true))
                         return;
                     int before = System.IO.File.Exists(log) ? System.IO.File.ReadAllText(log).Length : 0;
                     var files = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH;
                     MainFormUi.Click("Refresh");
                     Assert.Same(files, MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH);
-                    var strip = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI(MainFormUi.Form, TabControlTyp.MitKreuzNormal);
-                    var tab = new NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB(strip, "a.gms", "a.gms", null);
+                    var strip = new TabStrips.TabStrip(MainFormUi.Form, TabControlTyp.MitKreuzNormal);
+                    var tab = new TabStrips.TabStrip.StripTab(strip, "a.gms", "a.gms", null);
                     strip.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.Add(tab);
                     strip.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.PMJHLDNCGHEEMGFGHEACFCOPHLOEDEJDCBNN(tab);
                     Assert.Equal(-1, strip.PACHLHBBBLKJBIMDFBAJLAJKCCNMPJBFPMPN());
@@ -184,7 +184,7 @@ namespace GmsManager.Tests
             if (!started) Console.Write("not started ");
         }
 
-        // Jobs 1 and 3: a start with a model on the command line whose welcome dialog is cancelled
+        // A start with a model on the command line whose welcome dialog is cancelled
         // loads nothing. The project made from the command line is not saved into when another
         // project is opened, and the welcome window, filled then with the system folder and that
         // project, loads its model.
@@ -217,7 +217,7 @@ namespace GmsManager.Tests
             Close();
         }
 
-        // Job 4: a file opened through File > Open comes to the front with its own caret in the
+        // A file opened through File > Open comes to the front with its own caret in the
         // status bar, not the line and column of the model in front before.
         [Fact]
         public void AFileOpenedFromTheMenuShowsItsCaretInTheStatusBar()
@@ -264,7 +264,7 @@ namespace GmsManager.Tests
             }
         }
 
-        // Job 4: a file dropped on the window of a start with no project (its welcome dialog
+        // A file dropped on the window of a start with no project (its welcome dialog
         // cancelled) is refused as File > Open refuses it, and no tab is left for it.
         [Fact]
         public void AFileDroppedWithNoProjectIsRefused()

@@ -5,10 +5,10 @@ using System.Threading;
 using Eto.Forms;
 using Eto.StandIn;
 using Xunit;
-using Statistics = ZALTARIA.BKBHBBJNPKOJIDLMHAMFMNDMLAANCPFGHPJJ;
-using Toolbox = FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE.CIDBGMLJENNPLILIPHMEANEBNHPLHIJLPOJO;
-using MainForm = HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE;
-using Page = ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD;
+using Statistics = ZALTARIA.StatisticsEngine;
+using Toolbox = OptionToolboxes.StatisticsToolbox;
+using MainForm = AppShell.MainForm;
+using Page = ZALTARIA.GdxPage;
 
 namespace GmsManager.Tests
 {
@@ -31,7 +31,7 @@ namespace GmsManager.Tests
         public void ToolboxRefusesUnreadableOrOutOfRangePercentiles()
         {
             TestPlatform.Ensure();
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             TestPlatform.Application.Invoke(() =>
             {
                 Toolbox toolbox = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.HDEPKGDIMIBFLGFBPOJECLPLLLHMGLLPJJNO;
@@ -47,7 +47,7 @@ namespace GmsManager.Tests
             });
         }
     
-        // Job 18: p(i,j) pivoted with j1 holding 2 and 4 and two empty cells, the default values
+        // P(i,j) pivoted with j1 holding 2 and 4 and two empty cells, the default values
         // counted: the mean difference, skewness and kurtosis of j1 are those of 0, 0, 2 and 4,
         // each divided by all four.
         [Fact]

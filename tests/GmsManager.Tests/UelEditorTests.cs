@@ -4,13 +4,13 @@ using System.Linq;
 using System.Threading;
 using Eto.Forms;
 using Xunit;
-using UelEditor = PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO.FEFLEOJIJNGHKDJNIEFOPODGNJGGCMNBPLLO;
+using UelEditor = UelEditing.UelEditor;
 
 namespace GmsManager.Tests
 {
     public class UelEditorTests
     {
-        // Job 21: the UEL editor of a file opened from the command line: names sorted, one renamed,
+        // The UEL editor of a file opened from the command line: names sorted, one renamed,
         // Save writes the names in the file's order, the renamed one included, to the UEL gdx.
         [Fact]
         public void UelEditorSortsRenamesAndWritesTheUelGdx()
@@ -38,7 +38,7 @@ namespace GmsManager.Tests
                 var editor = (UelEditor)layout.Rows[0].Cells[0].Control;
                 // The names are laid out at once, one row each below the title row.
                 Assert.Equal(4, editor.ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ.Length);
-                editor.ALOLODJIBGNOPLNPMNEBBFKEDPEDFPIFOJGB(PGEEEOLOEKJNMPGDFANNMGBFLKABPOJHHFOO.LDLOFLKDKNIHMIOJECKPAFAGKFAFMDBAJJJG.AufsteigendNachName);
+                editor.ALOLODJIBGNOPLNPMNEBBFKEDPEDFPIFOJGB(UelEditing.UelSortOrder.AufsteigendNachName);
                 Assert.Equal(new[] { "a", "b", "c" }, editor.DOAGEGBDPBNGOCJLOMNEFHEHEAKFOLHPNKNG);
                 editor.JBDFHLNNOMBNONCICMIANDJPDHICOBOEHEEH = 0;
                 editor.NPAOFHIALHLPGLCOCGGONMCFIFBNDOAJNIAC("x");
@@ -50,7 +50,7 @@ namespace GmsManager.Tests
             Assert.Equal(new[] { "b", "x", "c" }, WrittenNames(uel, 3));
         }
 
-        // Job 21 before the shown symbol is prepared: Save right after the symbol is picked still
+        // Before the shown symbol is prepared, Save right after the symbol is picked still
         // writes the UEL gdx and closes the editor.
         [Fact]
         public void UelEditorSavesBeforeTheViewIsPrepared()
@@ -71,7 +71,7 @@ namespace GmsManager.Tests
             Assert.Equal(new[] { "b", "a" }, WrittenNames(uel, 2));
         }
 
-        // Job 21: a name clicked in the UEL editor and Enter open the cell editor over it without
+        // A name clicked in the UEL editor and Enter open the cell editor over it without
         // an error; a name typed and Enter rename it, and Save writes the new name to the UEL gdx.
         [Fact]
         public void NameRenamedInTheCellEditorReachesTheUelGdx()
@@ -97,7 +97,7 @@ namespace GmsManager.Tests
             Assert.DoesNotContain("Error 10601", File.Exists(log) ? File.ReadAllText(log).Substring(before) : "");
         }
 
-        // Job 21: "Add Element Name (Uel...)" of the UEL editor adds a row whose cell editor takes
+        // "Add Element Name (Uel...)" of the UEL editor adds a row whose cell editor takes
         // the new name; Save writes it after the file's names to the UEL gdx.
         [Fact]
         public void AddElementNameButtonAddsTheTypedName()
@@ -122,7 +122,7 @@ namespace GmsManager.Tests
             Assert.Equal(new[] { "b", "a", "new" }, WrittenNames(uel, 3));
         }
 
-        // Job 21: a click on the title of the names column of the UEL editor, painted as its
+        // A click on the title of the names column of the UEL editor, painted as its
         // window shows it, sorts the names by name and adds no empty name.
         [Fact]
         public void ClickOnNamesTitleSortsByName()
@@ -143,7 +143,7 @@ namespace GmsManager.Tests
             Assert.Equal(new[] { "a", "b", "c" }, names);
         }
 
-        // Job 21: two files of one project in a folder whose name holds a dot each get their own
+        // Two files of one project in a folder whose name holds a dot each get their own
         // UEL gdx.
         [Fact]
         public void FilesInAFolderWithADotKeepTheirOwnUelGdx()
@@ -153,19 +153,19 @@ namespace GmsManager.Tests
             File.Move(MergeTests.Write(SymbolTypen.BRATEZAParameter, "a"), first);
             File.Move(MergeTests.Write(SymbolTypen.BRATEZAParameter, "b"), second);
             var gdx = Open(first, out var one);
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             TestPlatform.Application.Invoke(() => main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PPBFKKNNKPFMCHLHEKNPGJCBMLFBBHPLMDNP(new[] { second }, false));
-            ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD two = null;
+            ZALTARIA.GdxPage two = null;
             for (int i = 0; i < 50 && two == null; i++)
             {
                 Thread.Sleep(100);
                 TestPlatform.Application.Invoke(() => gdx.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.TryGetValue(second, out two));
             }
-            Assert.NotEqual(ZALTARIA.KEOMOLDHNIEIPBBIAOPGKMMGCCFFNBNILDHE.bdy(one, "UEL"), ZALTARIA.KEOMOLDHNIEIPBBIAOPGKMMGCCFFNBNILDHE.bdy(two, "UEL"));
+            Assert.NotEqual(ZALTARIA.GdxSymbolPreparer.bdy(one, "UEL"), ZALTARIA.GdxSymbolPreparer.bdy(two, "UEL"));
         }
 
         // The UEL gdx the editor of the view writes to.
-        static string UelGdx(ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD view) => ZALTARIA.KEOMOLDHNIEIPBBIAOPGKMMGCCFFNBNILDHE.bdy(view, "UEL") + ".gdx";
+        static string UelGdx(ZALTARIA.GdxPage view) => ZALTARIA.GdxSymbolPreparer.bdy(view, "UEL") + ".gdx";
 
         // The first count names of the UEL gdx, read back, and its folder removed.
         static string[] WrittenNames(string uel, int count)
@@ -179,7 +179,7 @@ namespace GmsManager.Tests
 
         // On the UI thread: p shown, the file chosen in the list of files and its UEL editor opened
         // by the Editor button in a panel of 300 x 200; gives the editor.
-        static UelEditor ShowEditor(GmsGdx.GdxFileManager gdx, ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD view, string path)
+        static UelEditor ShowEditor(GmsGdx.GdxFileManager gdx, ZALTARIA.GdxPage view, string path)
         {
             view.ShowSymbol(view.JEMLLEKKKLDOGEGGPACKMEMCBDBCNMCIOMMB["p"]);
             gdx.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.ADCDGPBFCGHLANBLEJJAHJNGLHLNJINJMNNL(gdx.JLGDLFEBJCNALGHMLGNOIALNCDCDHMOJKIIK.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[path]);
@@ -189,17 +189,17 @@ namespace GmsManager.Tests
         }
 
         // On the UI thread: the Save button below the view's UEL editor clicked.
-        static void Save(ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD view) =>
+        static void Save(ZALTARIA.GdxPage view) =>
             ((Button)((StackLayout)((TableLayout)view.LFGNMEPKEIHDNAGOIBKGHPGMIAFEGHCJBHOL).Rows[1].Cells[0].Control).Items[0].Control).PerformClick();
 
         // Opens the file from the command line as a project and waits for its GDX view.
-        static GmsGdx.GdxFileManager Open(string path, out ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD view)
+        static GmsGdx.GdxFileManager Open(string path, out ZALTARIA.GdxPage view)
         {
             TestPlatform.Ensure();
             // Projects open only with a system folder set.
             Base.sysDir = MainFormUi.StandInSystem();
             Base.bratezaSystemPfad = Path.Combine(Base.sysDir, "brateza");
-            var main = (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE)TestPlatform.Application.MainForm;
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
             TestPlatform.Application.Invoke(() =>
             {
                 main.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.CreateProjectFromArguments(new[] { "GmsManager.exe", path });
@@ -207,7 +207,7 @@ namespace GmsManager.Tests
                 main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LBCAEDHOMBKOCDNEGHKKJMPODNOFIOLPEBBC(ref project);
             });
             var gdx = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP;
-            ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD found = null;
+            ZALTARIA.GdxPage found = null;
             for (int i = 0; i < 50 && found == null; i++)
             {
                 Thread.Sleep(100);

@@ -33,7 +33,7 @@ namespace GmsManager.Tests
             }
         }
 
-        // Job 15: "Reset all GMS-Manager options" with a .gdx in front and its list of symbols
+        // "Reset all GMS-Manager options" with a .gdx in front and its list of symbols
         // hidden shows the list at once and ticks its View menu entry.
         [Fact]
         public void ResetAllOptionsShowsTheListOfSymbolsAndTicksIt()
@@ -59,7 +59,7 @@ namespace GmsManager.Tests
             }
         }
 
-        // Job 23: "Error results" and "Search results" of the View menu, ticked, are kept in
+        // "Error results" and "Search results" of the View menu, ticked, are kept in
         // ProjectControl.ini and are ticked again when it is read back at the next start.
         [Fact]
         public void ErrorAndSearchResultsSwitchesAreKeptAndReadBack()
@@ -75,7 +75,7 @@ namespace GmsManager.Tests
                 if (!saved.ShowErrorsGMSTrue) TestPlatform.Application.Invoke(() => form.OKFNGFKMCOHCEELOMDMNPKBDIGFODEAACHEH.PerformClick());
                 if (!saved.ShowSearchGMSTrue) TestPlatform.Application.Invoke(() => form.LGMJAHLFDBIIINNLCBELNPOGLOMOIGHNNAJH.PerformClick());
                 ticked = BaseUni.SteuerungsDateiInformationen;
-                var manager = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP(form) { ControlFolder = Path.Combine(dir, "settings") };
+                var manager = new AppShell.ProjectFileManager(form) { ControlFolder = Path.Combine(dir, "settings") };
                 manager.DBHFMHFCADGBJBHDDDNKGDMGBDIJMBPGGHJC(project);
                 BaseUni.SteuerungsDateiInformationen = default;
                 manager.LoadControlFile();

@@ -1,6 +1,6 @@
 using GmsManager;
-using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
-using ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP;
+using AppShell;
+using ChartViews;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -14,12 +14,12 @@ namespace GmsManager.BackgroundThreads
     {
         #region Class Members
 
-        private KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE backgroundControl; // Background Control
-        private OBBDADLDKAGGCJDJEKKICJFCHPJECOPMCKIK graphicParentControl; // Grafik Parent Control
+        private MainForm backgroundControl; // Background Control
+        private ChartView graphicParentControl; // Grafik Parent Control
         private Bitmap backgroundImage; // Hintergundbild
         private Graphics controlGraphics; // ControlGrafik
         private DoWorkEventArgs doWorkEventArgs;
-        private IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH workArguments;
+        private TimedWorker workArguments;
         private Pen linePen; // Linienart
         private Color[] outputColors; // Farbausgang
         internal RectangleF visibleArea; // Sichtbarer Bereich
@@ -235,21 +235,21 @@ namespace GmsManager.BackgroundThreads
             // clamp below does not catch NaN.
             if (arrangement == default(ChartAnordnungEnum))
             {
-                columnWidth = (float)(drawingLength / columnCount);
+                columnWidth = drawingLength / columnCount;
             }
             else if (arrangement == ChartAnordnungEnum.NebenEinander)
             {
                 // Side-by-side layout puts seriesCount columns in each category, plus one
                 // columnSpacing gap per category. Example: 3 series, 10 categories, spacing 0.5
                 // and 350 px give 350 / 35 = 10 px.
-                columnWidth = (float)(drawingLength /
-                    (seriesCount * columnCount + columnCount * columnSpacing));
+                columnWidth = drawingLength /
+                    (seriesCount * columnCount + columnCount * columnSpacing);
             }
             else
             {
                 // Every other arrangement stacks the series into a single column per category,
                 // which is followed by a gap of columnSpacing widths.
-                columnWidth = (float)(drawingLength / (columnCount * (1 + columnSpacing)));
+                columnWidth = drawingLength / (columnCount * (1 + columnSpacing));
             }
             // The width never drops below minColumnWidth, even if the columns then overflow the
             // drawing length.

@@ -104,7 +104,7 @@ namespace GmsManager.BaseStatic
         /// for the newline. Example: lines "ab", "cde", "f" with start 0 give [0, 3, 7]. The result
         /// always has exactly one entry per line.
         /// </summary>
-        internal static List<int> BerechneAnzahlZeichenKumuliert(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF zeilen, int start)
+        internal static List<int> BerechneAnzahlZeichenKumuliert(TextEditing.ZeilenSpeicher zeilen, int start)
         {
             List<int> kumuliert = new List<int>();
             kumuliert.Add(start);
@@ -114,7 +114,7 @@ namespace GmsManager.BaseStatic
         }
 
         /// <summary>
-        /// Same as the IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF overload, for a plain string list.
+        /// Same as the TextEditing.ZeilenSpeicher overload, for a plain string list.
         /// </summary>
         internal static List<int> BerechneAnzahlZeichenKumuliert(List<string> _Zeilen, int start)
         {
@@ -192,7 +192,7 @@ namespace GmsManager.BaseStatic
                 gesuchteZeichen.Add(offen);
                 gesuchteZeichen.Add(geschlossen);
                 char zeichen;
-                if (!FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.CPDDPGJMKNNNJNPJPLDFCLBFMJJMLOENODMC.KJCKNAIKEBDCPKMDOMNOCKCJMGPAEGMNDLDB(zeile, SpecialCharactesInDerZeile, QuotesPaareInDerZeile, ref position, out zeichen, gesuchteZeichen, '\n'))
+                if (!SourceAnalysis.SourceScanner.KJCKNAIKEBDCPKMDOMNOCKCJMGPAEGMNDLDB(zeile, SpecialCharactesInDerZeile, QuotesPaareInDerZeile, ref position, out zeichen, gesuchteZeichen, '\n'))
                     return start;
                 if (zeichen == offen)
                 {
@@ -335,7 +335,7 @@ namespace GmsManager.BaseStatic
             oeffnendeKlammern.Add('(');
             oeffnendeKlammern.Add('[');
             oeffnendeKlammern.Add('{');
-            if (!FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.CPDDPGJMKNNNJNPJPLDFCLBFMJJMLOENODMC.KJCKNAIKEBDCPKMDOMNOCKCJMGPAEGMNDLDB(zeile, SpecialCharactesInDerZeile, QuotesPaareInDerZeile, ref start, out offen, oeffnendeKlammern, '\n'))
+            if (!SourceAnalysis.SourceScanner.KJCKNAIKEBDCPKMDOMNOCKCJMGPAEGMNDLDB(zeile, SpecialCharactesInDerZeile, QuotesPaareInDerZeile, ref start, out offen, oeffnendeKlammern, '\n'))
                 return 0;
             geschlossen = KlammerPaare[offen];
             return FindClosingBracket(zeile, SpecialCharactesInDerZeile, QuotesPaareInDerZeile, offset, start, offen, geschlossen, ref ebene, ref klammern, ref maxEbene);
@@ -352,7 +352,7 @@ namespace GmsManager.BaseStatic
             offen = '(';
             geschlossen = ')';
             maxEbene = 0;
-            int start = FLKNKJAHHCAFMNNDIAHGFDBONMOHAPLLOJFK.CPDDPGJMKNNNJNPJPLDFCLBFMJJMLOENODMC.LastPositionOfAny(zeile, new char[] { ')', ']', '}' });
+            int start = SourceAnalysis.SourceScanner.LastPositionOfAny(zeile, new char[] { ')', ']', '}' });
             if (start < 0)
                 return 0;
             geschlossen = zeile[start];
@@ -478,7 +478,7 @@ namespace GmsManager.BaseStatic
         /// <summary>
         /// Looks only within line zeilenNr.
         /// </summary>
-        internal static int FindWholeWordBackwards(IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF zeilen, string wort, int zeilenNr, int endePosition, ref int gefundenePosition)
+        internal static int FindWholeWordBackwards(TextEditing.ZeilenSpeicher zeilen, string wort, int zeilenNr, int endePosition, ref int gefundenePosition)
         {
             return FindWholeWordBackwards(zeilen[zeilenNr], wort, zeilenNr, endePosition, ref gefundenePosition);
         }
@@ -493,7 +493,7 @@ namespace GmsManager.BaseStatic
         /// document; otherwise the range startZeile..endZeile is used, with endZeile clamped to the
         /// last line. Any exception yields an empty string.
         /// </summary>
-        internal static string GetSearchText(object editor, IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF zeilen, ReservedSuchTyp suchTyp, int startZeile, int endZeile)
+        internal static string GetSearchText(object editor, TextEditing.ZeilenSpeicher zeilen, ReservedSuchTyp suchTyp, int startZeile, int endZeile)
         {
             try
             {
@@ -505,7 +505,7 @@ namespace GmsManager.BaseStatic
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1409", Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1409", Severity.Normal, false);
                 return "";
             }
         }
@@ -514,7 +514,7 @@ namespace GmsManager.BaseStatic
         /// Joins the chosen lines, each followed by a newline, and returns them in gefundeneZeilen
         /// too. Indices beyond the line count are skipped.
         /// </summary>
-        internal static string GetSearchText(object editor, IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.ONCJKDBECJNPHHANDNFGGOKKBHGEHFAHDPAF zeilen, ReservedSuchTyp suchTyp, int[] zeilenIndizes, out List<string> gefundeneZeilen)
+        internal static string GetSearchText(object editor, TextEditing.ZeilenSpeicher zeilen, ReservedSuchTyp suchTyp, int[] zeilenIndizes, out List<string> gefundeneZeilen)
         {
             gefundeneZeilen = new List<string>();
             try
@@ -534,7 +534,7 @@ namespace GmsManager.BaseStatic
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1409", Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 1409", Severity.Normal, false);
                 return "";
             }
         }
@@ -759,7 +759,7 @@ namespace GmsManager.BaseStatic
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error executing BRATEZA. Maybe the BRATEZA installation is corrupted.", Severity.critical, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error executing BRATEZA. Maybe the BRATEZA installation is corrupted.", Severity.critical, true);
                 return ErrorType.bratezaError;
             }
             return ErrorType.none;

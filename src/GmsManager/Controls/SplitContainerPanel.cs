@@ -1,4 +1,4 @@
-namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
+namespace AppShell {
     using System;
     using Eto.Forms;
     using Eto.Drawing;
@@ -8,8 +8,8 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL {
     /// when vertical and a single column when horizontal. splitterDistance is measured from the top
     /// or left edge to the splitter.
     /// </summary>
-    internal partial class OOAAFBLMFECDAKCOOJKHMKDPMINMCDGPHCNJ : Panel {
-        internal KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE OwnerForm;
+    internal partial class SplitContainerPanel : Panel {
+        internal MainForm OwnerForm;
         TableLayout layout;
         public Panel Panel1, Panel2;
         public SplitterBar Splitter;

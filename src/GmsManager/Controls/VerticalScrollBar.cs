@@ -1,13 +1,13 @@
 using Eto.Forms;
 
-namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
+namespace AppShell
 {
     /// <summary>
     /// The vertical scroll bar; a scroll event coming from it moves the first row shown.
     /// </summary>
-    internal class GOCEIEOHCJHMOHGEHDPNLGPEKGINPEOLBHIJ : PCHDEMNCCHFHCFANGFGNACCIENCKIPBNOEEF
+    internal class VerticalScrollBarControl : CustomScrollBar
     {
-        internal GOCEIEOHCJHMOHGEHDPNLGPEKGINPEOLBHIJ(Control a) : base(a)
+        internal VerticalScrollBarControl(Control a) : base(a)
         {
             ScrollOrientation = Orientation.Vertical;
         }

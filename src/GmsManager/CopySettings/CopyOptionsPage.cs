@@ -11,13 +11,13 @@ namespace GmsManager.CopySettings
     /// cells, plus a decimals section. Every control change writes straight into
     /// BaseUni.SteuerungsDateiInformationen and then refreshes the preview.
     /// </summary>
-    internal class CopyOptionsPage : FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE.DLNPCLEAPKPAKKJCOHCKMDFBMBKCLNNIOHEA
+    internal class CopyOptionsPage : OptionToolboxes.OptionToolbox
     {
         private DropDown decimalsDropDown;
         private DropDown relativeDecimalsDropDown;
         private DropDown decimalSignDropDown;
         private CheckBox thousandSeparatorCheckBox;
-        internal NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI.CMEJCHECOEDGAMMBNIBICPACMKGMKCDAEPFB tabPage;
+        internal TabStrips.TabStrip.StripTab tabPage;
         private ContextMenu contextMenu;
         private TalroDor.Class.FontToolbar columnHeaderRow;
         private TalroDor.Class.FontToolbar rowHeaderRow;
@@ -87,7 +87,7 @@ namespace GmsManager.CopySettings
         /// Returns the first tab whose rectangle contains the mouse location, or -1 when the point
         /// hits no tab or there are no pages.
         /// </summary>
-        private int GetTabIndexAt(NJLDGAGECKLPAMFIKCLGEEAJJEILFAHEGBKG.FCHMPPDKHPOAMDONFAJOMNIOEKLANGMBLGOI tabControl, MouseEventArgs e)
+        private int GetTabIndexAt(TabStrips.TabStrip tabControl, MouseEventArgs e)
         {
             for (int index = 0; index <= tabControl.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE.Count - 1; index++)
             {
@@ -137,7 +137,7 @@ namespace GmsManager.CopySettings
             catch (Exception ex)
             {
                 // The exception is caught here, so it does not leave the event handler.
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11301", Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11301", Severity.Normal, true);
             }
         }
 
@@ -154,7 +154,7 @@ namespace GmsManager.CopySettings
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11302", Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11302", Severity.Normal, true);
             }
         }
 
@@ -179,7 +179,7 @@ namespace GmsManager.CopySettings
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11303", Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11303", Severity.Normal, true);
             }
         }
 
@@ -201,7 +201,7 @@ namespace GmsManager.CopySettings
             float scale = Fonts.ScreenResolutionFactor;
 
             decimalsDropDown = new DropDown();
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ absoluteLabel = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ();
+            AppShell.TextLabel absoluteLabel = new AppShell.TextLabel();
             absoluteLabel.Font = new Font(Base.StandardFontName, 10f, FontStyle.None, FontDecoration.None);
             SizeF absoluteSize = graphics.MeasureString("Absolute values", absoluteLabel.Font);
             // Measured text plus 20 px scaled to the screen. For example, 90 px of text at factor
@@ -233,7 +233,7 @@ namespace GmsManager.CopySettings
             decimalsDropDown.SelectedValueChanged += DecimalsDropDown_SelectedValueChanged;
 
             relativeDecimalsDropDown = new DropDown();
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ relativeLabel = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ();
+            AppShell.TextLabel relativeLabel = new AppShell.TextLabel();
             relativeLabel.Font = absoluteLabel.Font;
             relativeLabel.Width = controlWidth;
             relativeLabel.Left = absoluteLabel.Left;
@@ -258,7 +258,7 @@ namespace GmsManager.CopySettings
             valuesLayout.Add(relativeDecimalsDropDown, 1, 1);
             relativeDecimalsDropDown.SelectedValueChanged += DecimalsDropDown_SelectedValueChanged;
 
-            HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ decimalSignLabel = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ();
+            AppShell.TextLabel decimalSignLabel = new AppShell.TextLabel();
             decimalSignLabel.Font = absoluteLabel.Font;
             decimalSignLabel.Width = controlWidth;
             decimalSignLabel.Left = absoluteLabel.Left;

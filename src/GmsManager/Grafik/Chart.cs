@@ -1,18 +1,18 @@
 using System;
-using HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL;
+using AppShell;
 using GmsManager;
 
 namespace GmsManager.Grafik
 {
     partial class Chart : IDisposable
     {
-        private KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE dataSource;
-        internal ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD project;
-        private OJOKHGOONBKFDGDEFKCFDMEHOMNLAGOLFCBG.ICJOLIMLJDBLLNKOJHEODKABKBCBHABPJOOC dataProvider;
+        private MainForm dataSource;
+        internal ZALTARIA.GdxPage project;
+        private ChartRendering.ChartRenderer dataProvider;
         private LEEPPDFODNKNONMADODMKCGHFMBIMFFFKIPM.BCODJGHOGEILHDHCLMIEJJENHGAEKEGDOFMK chartDefinition;
         internal Eto.Forms.Panel panel;
         internal Eto.Forms.Form form;
-        internal IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH worker;
+        internal TimedWorker worker;
         internal Eto.Forms.Drawable chartDrawable;
         internal Eto.Forms.Drawable overlayDrawable;
         internal Eto.Drawing.Bitmap chartBitmap;
@@ -21,7 +21,7 @@ namespace GmsManager.Grafik
         internal Eto.Drawing.Pen pen;
         internal Eto.Forms.UITimer timer;
         private VerticalCaptionPositionsEnum verticalCaptionPosition;
-        private LLMOOIAGJCDGJGNEAAHCNPNIPHFIAFNDHKEP state;
+        private ResizeHandle state;
         internal ChartTypenEnum chartType;
         internal ChartAnordnungEnum chartArrangement;
         internal ChartSkalaSeiteFixedEnum fixedScaleSide;

@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
+namespace OptionToolboxes
 {
-	internal class JHKBBGLAIMGGKOJDGJDAKCPMEOEKJEFNDBAK : DLNPCLEAPKPAKKJCOHCKMDFBMBKCLNNIOHEA
+	internal class SortingToolbox : OptionToolbox
 	{
 		internal Eto.Forms.Panel EDBBOEMIMLLDFHDHFAMIMKADFEFFCHLMBAMK;
 		internal Eto.Forms.UITimer applyTimer;
@@ -30,7 +30,7 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
 		private int sortLevelCount;
 		internal System.Collections.Generic.List<int> selectedColumns;
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		~JHKBBGLAIMGGKOJDGJDAKCPMEOEKJEFNDBAK() {
+		~SortingToolbox() {
 			Dispose(false);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -137,7 +137,7 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
 					ApplySortSelection();
 				}
 			} catch (System.Exception ex) {
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11600", GmsManager.Severity.harmless, false);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11600", GmsManager.Severity.harmless, false);
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -192,7 +192,7 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
 				}
 				FGIHONKLDKGDOIDHGOOMPLLGOIKJGDJKOAGO(true);
 			} catch (System.Exception ex) {
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11601", GmsManager.Severity.Normal, true);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11601", GmsManager.Severity.Normal, true);
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -203,10 +203,10 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
 				}
 				Eto.Forms.RadioButton c = (Eto.Forms.RadioButton)sender;
 				GmsManager.SortElementsEnum previous = MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().CIDBCLFONGOOKLLBDEMJEPJHNFGNMMEONMPD;
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KeySorter sorter = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KeySorter();
+				AppShell.KeySorter sorter = new AppShell.KeySorter();
 				// The lists mark chosen rows; the elements of those rows are read in the old order
 				// here and marked at their rows in the new one below.
-				HPMLKEMKCANNGLINOHCCCADLDKPCBLFMJONH.BHAHEGPEBKNLBCFBJEAPGEPKLMLHIABCFCPK[] lists = MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC;
+				SetElementLists.DomainElementList[] lists = MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC;
 				int[][] chosen = lists?.Select(l => l.FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.AAKECLFCCKOKEKEOANBBBDIHCKMEKJKLPLEM?.Select((m, r) => m ? l.ItemAt(r) : -1).ToArray()).ToArray();
 				if (MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ() != null && MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD != null) {
 					MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.SortValid = false;
@@ -280,7 +280,7 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
 				}
 				MMAPABANFOGDOGODAOGOJDHODOGIHBLFIKFJ().AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Refresh(0, 0, false);
 			} catch (System.Exception ex) {
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11602", GmsManager.Severity.Normal, true);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11602", GmsManager.Severity.Normal, true);
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -302,7 +302,7 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
 				// apply when it elapses.
 				applyTimer.Enabled = true;
 			} catch (System.Exception ex) {
-				HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11603", GmsManager.Severity.Normal, true);
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 11603", GmsManager.Severity.Normal, true);
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -439,7 +439,7 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
 			// The column panel starts enabled only when sorting of selected columns was saved as
 			// on.
 			a.Enabled = FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().SortSelected;
-			HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.OPEMPGAFABCFBPLLMFPDGOPEDPGHLDFCDEFJ r = DMCNHMKALOKHIENMHFJAHKPJDDEOJEDMJGAP(s, 0, 0, h, b == GmsManager.ColumnRowsBoth.Col ? "Sorting Columns" : "Sorting Rows", g);
+			AppShell.TextLabel r = DMCNHMKALOKHIENMHFJAHKPJDDEOJEDMJGAP(s, 0, 0, h, b == GmsManager.ColumnRowsBoth.Col ? "Sorting Columns" : "Sorting Rows", g);
 			c = new Eto.Forms.DropDown[sortLevelCount];
 			for (int v = 0; v < sortLevelCount; v++) {
 				c[v] = AddDropDown(s, 0, v + 1, h, new System.EventHandler<System.EventArgs>(OnSelectionChanged));
@@ -484,7 +484,7 @@ namespace FEKEHKHPBGJJDALIICBBDGMEKOGNMPKGLLAE
 				Eto.Drawing.Font h = new Eto.Drawing.Font(GmsManager.Base.StandardFontName, 10f, Eto.Drawing.FontStyle.Bold, Eto.Drawing.FontDecoration.None);
 				Eto.Drawing.SizeF e = a.MeasureString(dt, h);
 				// Section width is the measured bold title plus five margins.
-				int b = (int)e.Width + AGMOMHAANALNCONMJHCMMHLFJIFIBIMPFNOK.CHMHGLPNEEIHLIAMIIDJKDFJGIDAKFEBEJAN.ACKDPFMGOAIFFFDKCIEAFBNBOFBBFBNDKNML * 5;
+				int b = (int)e.Width + PageBuilding.InstallPageBuilder.ACKDPFMGOAIFFFDKCIEAFBNBOFBBFBNDKNML * 5;
 				int s = 0;
 				KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG = new Eto.Forms.TableLayout(3, 1);
 				KEJNEJGOHGLPDBFHKPIMAEHCIKKNNECIEFMG.BackgroundColor = Eto.Drawing.SystemColors.ControlDarkDark;

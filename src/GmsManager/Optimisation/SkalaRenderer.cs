@@ -10,10 +10,10 @@ namespace GmsManager.Optimisation
     {
         #region variables
 
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE chartHelper;
-        private ZALTARIA.PNOKHNNIJGMCPLNIKINOJMJECINBGBOGKPLD gridSystem;
-        private ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.OBBDADLDKAGGCJDJEKKICJFCHPJECOPMCKIK chartRectangle;
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH worker;
+        private AppShell.MainForm chartHelper;
+        private ZALTARIA.GdxPage gridSystem;
+        private ChartViews.ChartView chartRectangle;
+        private AppShell.TimedWorker worker;
 
         private System.ComponentModel.DoWorkEventArgs workArgs;
         private GmsManager.ChartSkalaSeiteFixedEnum fixedSide;
@@ -77,10 +77,10 @@ namespace GmsManager.Optimisation
         /// The scale renderer of a chart of the main window: its worker draws the scale picture.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal SkalaRenderer(HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm)
+        internal SkalaRenderer(AppShell.MainForm mainForm)
         {
             chartHelper = mainForm;
-            worker = new HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.IIAOLNPEKJOGMBAPONMFBLBMNECMAAGICOMH { WorkerSupportsCancellation = true };
+            worker = new AppShell.TimedWorker { WorkerSupportsCancellation = true };
             worker.DoWork += Worker_DoWork;
             worker.RunWorkerCompleted += Worker_RunWorkerCompleted;
         }
@@ -167,7 +167,7 @@ namespace GmsManager.Optimisation
                         if (i == 0 || items[o][i] != items[o][i - 1])
                         {
                             float before = widths[o];
-                            BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO.MFJIJDPOFHJHOCELNMPNLDCAEGPECEKJACEL(graphics, labels[items[o][i]], ref widths[o], font);
+                            SymbolValues.SymbolValueTable.MFJIJDPOFHJHOCELNMPNLDCAEGPECEKJACEL(graphics, labels[items[o][i]], ref widths[o], font);
 
                             // The padding is added only when the measure call has changed the
                             // width, so a width that stays at its default does not grow on each
@@ -183,7 +183,7 @@ namespace GmsManager.Optimisation
                 }
                 catch (Exception ex)
                 {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error S3001", GmsManager.Severity.Normal, true);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error S3001", GmsManager.Severity.Normal, true);
                     // Returning null makes CalculateEntryWidths return null, and the caller then
                     // has no entry widths.
                     return null;
@@ -243,7 +243,7 @@ namespace GmsManager.Optimisation
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error S3006", GmsManager.Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error S3006", GmsManager.Severity.Normal, true);
             }
 
             return result;
@@ -267,7 +267,7 @@ namespace GmsManager.Optimisation
                 }
                 catch (Exception ex)
                 {
-                    HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error S3007", GmsManager.Severity.Normal, true);
+                    AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error S3007", GmsManager.Severity.Normal, true);
                     return;
                 }
             }
@@ -338,7 +338,7 @@ namespace GmsManager.Optimisation
                     }
                     catch (Exception ex)
                     {
-                        HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error S3008", GmsManager.Severity.Normal, true);
+                        AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error S3008", GmsManager.Severity.Normal, true);
                         return;
                     }
                 }
@@ -460,7 +460,7 @@ namespace GmsManager.Optimisation
                     // columns within the remaining space. Otherwise it is snapped down to whole
                     // columns, with at least one column. The extra pixel allows for rounding.
                     float newWidth = x + availableWidth > chartSize.Width
-                      ? GmsManager.MathBase.Ceiling((chartSize.Width - x) / (float)columnWidth) * columnWidth
+                      ? GmsManager.MathBase.Ceiling((chartSize.Width - x) / columnWidth) * columnWidth
                       : GmsManager.MathBase.Max(columnWidth, (int)((availableWidth + 1f) / columnWidth) * columnWidth);
 
                     columnCount = (int)(newWidth / columnWidth);
@@ -535,7 +535,7 @@ namespace GmsManager.Optimisation
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error S3009", GmsManager.Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error S3009", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -560,9 +560,9 @@ namespace GmsManager.Optimisation
 
             // DoWork puts an exception in Result when it fails, so Result has to be checked for
             // one before it is treated as the object array.
-            if (HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.PLLAAEAPEHLBBFDMKLPLDIBGHCFPFPODBHDO(e.Result))
+            if (AppShell.ErrorLog.PLLAAEAPEHLBBFDMKLPLDIBGHCFPFPODBHDO(e.Result))
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((Exception)e.Result, "Error 10201", GmsManager.Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((Exception)e.Result, "Error 10201", GmsManager.Severity.Normal, false);
                 return;
             }
 
@@ -581,7 +581,7 @@ namespace GmsManager.Optimisation
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 10202", GmsManager.Severity.Normal, true);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error 10202", GmsManager.Severity.Normal, true);
             }
         }
 
@@ -592,7 +592,7 @@ namespace GmsManager.Optimisation
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Worker_DoWork(object sender, DoWorkEventArgs e)
         {
-            ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.OBBDADLDKAGGCJDJEKKICJFCHPJECOPMCKIK chart;
+            ChartViews.ChartView chart;
             Eto.Drawing.RectangleF rectangle;
             GmsManager.ChartSkalaCreateMoveUpEnum mode;
             int[][] items;
@@ -604,7 +604,7 @@ namespace GmsManager.Optimisation
 
                 // The argument array holds, in order, the chart, the legend rectangle, the mode
                 // and the font. It has to match the array built in HBAELGNBEPOGFMDCMJOFBIHHEFPDDEPGNPLI.
-                chart = (ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.OBBDADLDKAGGCJDJEKKICJFCHPJECOPMCKIK)((object[])e.Argument)[0];
+                chart = (ChartViews.ChartView)((object[])e.Argument)[0];
                 rectangle = (Eto.Drawing.RectangleF)((object[])e.Argument)[1];
                 font = (Eto.Drawing.Font)((object[])e.Argument)[3];
 
@@ -619,7 +619,7 @@ namespace GmsManager.Optimisation
                 chartSize = chart.PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP.Size;
                 values = chart.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE;
 
-                BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO table = new BFPFBIABKOIJNGGIPFGNCNJCLGAIMJGMHIGB.DAHHKHGOLAKKGOIKDPPHEKHPPPEAEAKKDEMO();
+                SymbolValues.SymbolValueTable table = new SymbolValues.SymbolValueTable();
                 table.OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(gridSystem.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD, 0, 0, gridSystem.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC, gridSystem.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.JNPAAGCLHCGGCFFHMFAPENBAMBJKCPFOILGA, 1, true, null);
                 items = table.IBDADGJLMLEAAJMIDOKEOLBEFGAEHPDEIEHN(
                   GmsManager.ColumnRowsBoth.Row,
@@ -647,7 +647,7 @@ namespace GmsManager.Optimisation
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void HBAELGNBEPOGFMDCMJOFBIHHEFPDDEPGNPLI(
-          ODJPOKFDPHBBBDGNHNPHJFDGGIILIOFGFJCP.OBBDADLDKAGGCJDJEKKICJFCHPJECOPMCKIK chart,
+          ChartViews.ChartView chart,
           GmsManager.ChartSkalaCreateMoveUpEnum mode)
         {
             // Rendering is skipped when there is no grid data or when its indices are negative.

@@ -11,13 +11,13 @@ using System.Reflection;
 using System.Globalization;
 using Eto.Drawing;
 
-namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
+namespace AppShell
 {
-	internal partial class BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP : GmsManager.Base
+	internal partial class ProjectFileManager : GmsManager.Base
 	{
 		#region members
 
-		private KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainForm;
+		private MainForm mainForm;
 		internal Dictionary<string, string> CFBNEOFAABKJGIEBBPKEJAOJHCGFHDPEHMMH;
 		internal Dictionary<string, Color> OGELGFAFFBAODMHNJKANOPMLBLICABKDJBOM;
 		internal List<MutterdateiNameUndSubdateiNameStruct> POPKIAMIADJOFNOJIBCDGKAKMEGHNCALKDJL;
@@ -343,7 +343,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 		/// </summary>
 		internal ErrorType FDAEJBFFGJOBBMODOPKFKCDPALMFKNLKIOHF(string recoveryRoot, string projectFile, out string recoveryFolder)
 		{
-			recoveryFolder = Path.Combine(recoveryRoot, FGHMAIKAOKOAAFABNOOLAKABBOBPFHMKEGIF.GIPMDIJJMPPGOLLGHKEBKILNJDGONIOCDFGD(projectFile).Substring(0, projectFile.Length - 4));
+			recoveryFolder = Path.Combine(recoveryRoot, PathTools.GIPMDIJJMPPGOLLGHKEBKILNJDGONIOCDFGD(projectFile).Substring(0, projectFile.Length - 4));
 
 			if (!System.IO.Directory.Exists(recoveryFolder))
 			{
@@ -827,7 +827,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 					}
 				}
 			}
-			catch (Exception ex) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error: the project file " + projectFile + " is used by another instance of GMS-Manager. Please choose another project file or create a new one.", Severity.critical, true) ; return ErrorType.FileError; }
+			catch (Exception ex) { AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error: the project file " + projectFile + " is used by another instance of GMS-Manager. Please choose another project file or create a new one.", Severity.critical, true) ; return ErrorType.FileError; }
 			try
 			{
 				// Reopen exclusively and keep the reader in the field, so the lock persists until
@@ -835,7 +835,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 				projectFileStream = new FileStream(projectFile, FileMode.Open, FileAccess.Read, FileShare.None);
 				projectFileReader = new StreamReader(projectFileStream, System.Text.Encoding.Default);
 			}
-			catch (Exception ex) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error: the project file " + projectFile + " is used by another instance of GMS-Manager. Please choose another project file or create a new one.", Severity.critical, true); projectFileReader.Close(); return ErrorType.FileError; }
+			catch (Exception ex) { AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error: the project file " + projectFile + " is used by another instance of GMS-Manager. Please choose another project file or create a new one.", Severity.critical, true); projectFileReader.Close(); return ErrorType.FileError; }
 
 			ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE = projectFile ;
 
@@ -866,7 +866,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 			string folder = ProjectFolderFromArguments(arguments);
 
 			if (!System.IO.Directory.Exists(folder)) System.IO.Directory.CreateDirectory(folder) ;
-			ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE = NAMCJHBAPKAOGFJIMPFLBMLMOINKPHFFBHIJ.NHOELJIHIKILOJBOODKMDMOGACADODJEALNJ(folder, "Project", ".gmp", out string uniqueName);
+			ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE = FileController.NHOELJIHIKILOJBOODKMDMOGACADODJEALNJ(folder, "Project", ".gmp", out string uniqueName);
 
 			if (ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE == null) return;
 
@@ -991,7 +991,7 @@ namespace HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL
 				String text = content.ToString();
 				using (StreamWriter writer = new StreamWriter(projectFileStream)) { writer.Write(text); }
 			}
-			catch (Exception ex) { HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error writing project file", Severity.critical, true) ; }
+			catch (Exception ex) { AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error writing project file", Severity.critical, true) ; }
 			// The exclusive lock is taken again even when writing failed, so the file stays held
 			// for the session.
 			try

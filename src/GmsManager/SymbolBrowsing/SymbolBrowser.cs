@@ -3,26 +3,26 @@ using System.Collections.Generic;
 using Eto.Forms;
 using GmsManager;
 
-namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
+namespace CodeCompletion
 {
     /// <summary>
     /// Pop-up completion list for a model-file editor: it tracks the typed prefix, inserts the
     /// chosen entry at the caret and hands every other key back to the editor's text area.
     /// </summary>
-    internal partial class HNADAICAFNLJACOBFKHPGNNMBEDBIMMNGNPL : OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK.DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP
+    internal partial class CompletionPopup : DrawnListBoxes.ListBoxTemplate
     {
-        private HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.KKOPDBNGMHLLBHHKDMOFCGEOABDPBHIGLKCE mainWindow;
+        private AppShell.MainForm mainWindow;
         internal Form GMJKPHBPIDGANONGMNBDBIGIEFLJNKDHJJHE;
         internal Form BJLGFGMMHEIAFBEILHHICLPFNEJHCKAKLAAK;
         internal Drawable FilterContent;
-        internal IOGBCPIAACNJCHOHMAGBAGECHGGDABGEMPJA.FAOBGIDLOEELJEJCHADDAJJMDNNMIBCMJCEA EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM;
+        internal TextEditing.HighlightedDocumentTab EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM;
         private bool IsDisposed;
         internal bool JFJPCJGHJKIFBHEFGOJJAMEIEKANOFCGBDHF;
         internal int SearchLimit;
         internal int DefaultSearchLimit;
         internal string Filter;
 
-        ~HNADAICAFNLJACOBFKHPGNNMBEDBIMMNGNPL()
+        ~CompletionPopup()
         {
             if (!Environment.HasShutdownStarted) // not at the program's exit: its finalizers run after Eto's platform is gone
                 Dispose(false);
@@ -70,7 +70,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt((object)ex, (object)"Error 15200", (object)EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal);
+                AppShell.ErrorLog.bdt(ex, "Error 15200", EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal);
             }
         }
 
@@ -237,7 +237,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt((object)ex, (object)"Error 15201", (object)EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal);
+                AppShell.ErrorLog.bdt(ex, "Error 15201", EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal);
             }
         }
 
@@ -352,7 +352,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt((object)ex, (object)"Error 15202", (object)EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal);
+                AppShell.ErrorLog.bdt(ex, "Error 15202", EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal);
             }
         }
 
@@ -479,7 +479,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt((object)ex, (object)"Error 15203", (object)EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal);
+                AppShell.ErrorLog.bdt(ex, "Error 15203", EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal);
             }
         }
 
@@ -501,7 +501,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.bdt((object)ex, (object)"Error 15204", (object)EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal);
+                AppShell.ErrorLog.bdt(ex, "Error 15204", EHKABGOHDDAGDBAPCPOKLBNJODJKEDPLMHPM, Severity.Normal);
             }
         }
 
@@ -655,7 +655,7 @@ namespace HHEAIFFAPBDHDMMLHMEODBNPLGCBIFEBFBFJ
             }
             catch (Exception ex)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG((object)ex, (object)"Error WV1081", Severity.Normal);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(ex, "Error WV1081", Severity.Normal);
             }
         }
     }

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
 
-namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
+namespace SearchAndReplace
 {
     /// <summary>
     /// Binary searches over sorted lists and arrays used by the editor. Each Find method recurses
@@ -12,7 +12,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
     /// range has crossed (high &lt; low); then low is the insertion point and high equals low - 1,
     /// the last entry below the key.
     /// </summary>
-    class MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE
+    class BinarySearchCompare
     {
         #region CompareBaseCompareCaseInsensitive und string.Compare
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -380,7 +380,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 
             // Needs the absolute line of a file-local line number, so this call runs once for each
             // probed middle entry.
-            int middleLine = ((NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG)workspace).AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM.HEPJLPFPEGIEGHOOCNPELJENILMKDOCKHPOK((NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG)workspace, SuchListe_[middle].VerzeichnisDateiName,
+            int middleLine = ((CompileResults.CompileFileInfo)workspace).AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM.HEPJLPFPEGIEGHOOCNPELJENILMKDOCKHPOK((CompileResults.CompileFileInfo)workspace, SuchListe_[middle].VerzeichnisDateiName,
                                                                   SuchListe_[middle].SuchWortZeile);
 
             if (absoluteLine > middleLine)
@@ -460,7 +460,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
 
             // The file-local FehlerZeile is mapped to an absolute line through zeiger for each
             // probe, as in the search-word variant.
-            int middleLine = ((NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG)zeiger).AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM.HEPJLPFPEGIEGHOOCNPELJENILMKDOCKHPOK((NBBKGBIGFJBOODMPFDPAFAGIJHIFBEOELBJC.HOMNONNLLDECNEGLEANPIBEPFHKJDCPEPMLG)zeiger, FehlerListe_[middle].VerzeichnisDateiName,
+            int middleLine = ((CompileResults.CompileFileInfo)zeiger).AFPCCMDHDELCBDIGBPPFOMCFJMBHKCDFLGAM.HEPJLPFPEGIEGHOOCNPELJENILMKDOCKHPOK((CompileResults.CompileFileInfo)zeiger, FehlerListe_[middle].VerzeichnisDateiName,
                                                           FehlerListe_[middle].FehlerZeile);
 
             if (sucheZeileAbsNeu > middleLine)
@@ -1205,7 +1205,7 @@ namespace PGIFODBBOKEMGAEIBMINIINFAKNBBDDBHCDH
         #endregion
         #region constructor
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public MAFMFMKFKKDPOAOIIJFCDJCGFAPDMMGHKEHE()
+        public BinarySearchCompare()
         {
             IEBOKFAHKNFPLENCOLNAGAOKOMKHCGNCGCLH.HJMGNBHJIPEDBEMKCIKHKNOIADCBLHJNPHCJ.GEOIOOOGDNEAMNBLBNFCLBBMECFOMAEDJONP();
         }

@@ -6,17 +6,17 @@ namespace TalroDor.Base
     using System.Windows.Forms;
 
     using GmsManager;
-    using OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK;
+    using DrawnListBoxes;
 
     /// <summary>
     /// Keeps a table of the editor's syntax fonts, one entry per FontInformationType, copied from
     /// the shared settings in GmsManager.BaseUni.
     /// </summary>
-    internal class BRATEZAEditorArbeitsDateiStruktur : DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP
+    internal class BRATEZAEditorArbeitsDateiStruktur : ListBoxTemplate
     {
         internal Dictionary<FontInformationType, GMSFontInformationenStruct> GMSFonts;
 
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP GMSSteuerungsFont;
+        internal AppShell.ProjectFileManager GMSSteuerungsFont;
 
         internal int FirstIndex;
 
@@ -61,7 +61,7 @@ namespace TalroDor.Base
             {
                 // The exception is logged and not rethrown, so scrolling continues after a
                 // failure.
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 12800", Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 12800", Severity.Normal, false);
             }
         }
 

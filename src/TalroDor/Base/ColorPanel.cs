@@ -7,14 +7,14 @@ namespace TalroDor.Base
     using System.Windows.Forms;
 
     using GmsManager;
-    using OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK;
+    using DrawnListBoxes;
 
     /// <summary>
     /// Lists the entries of ColorPerNameDict, one row each. In background mode, a row is filled
     /// with a lightened colour and its name is drawn in black. Otherwise, the name is drawn in its
     /// own colour.
     /// </summary>
-    internal class ColorPanel : CJHBMDECGFDNIOEEBLBJHJHNMIIJCEBODFBH
+    internal class ColorPanel : DrawableListBox
     {
         private BackOrTextColor ColorMode;
 
@@ -98,7 +98,7 @@ namespace TalroDor.Base
             }
             catch (Exception exception)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 20103", Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 20103", Severity.Normal, false);
             }
         }
 
@@ -112,7 +112,7 @@ namespace TalroDor.Base
             }
             catch (Exception exception)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 20104", Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 20104", Severity.Normal, false);
             }
         }
 
@@ -126,7 +126,7 @@ namespace TalroDor.Base
             }
             catch (Exception exception)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 20105", Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 20105", Severity.Normal, false);
             }
         }
 
@@ -140,7 +140,7 @@ namespace TalroDor.Base
             }
             catch (Exception exception)
             {
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 20106", Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 20106", Severity.Normal, false);
             }
         }
 

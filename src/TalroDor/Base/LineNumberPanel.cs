@@ -7,17 +7,17 @@ namespace TalroDor.Base
     using System.Windows.Forms;
 
     using GmsManager;
-    using OFBBBOBCGMBNEDJDJDKCHOEBKLJAAPBHHGNK;
+    using DrawnListBoxes;
 
     /// <summary>
     /// Holds the same font table and scroll forwarding as BRATEZAEditorArbeitsDateiStruktur. Changes
     /// to one should usually be matched in the other.
     /// </summary>
-    internal class LineNumberPanel : DBMLOHFOEBLHGMOECHJFDDEBODPIMIDANICP
+    internal class LineNumberPanel : ListBoxTemplate
     {
         internal Dictionary<GmsManager.FontInformationType, GMSFontInformationenStruct> GMSFonts;
 
-        internal HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.BKMGEFEDBGGPIONLMGPPIBHJMKLACBKCOHIP GMSSteuerungsFont;
+        internal AppShell.ProjectFileManager GMSSteuerungsFont;
 
         internal Dictionary<Eto.Drawing.FontStyle, Eto.Drawing.Font> Bold_Regular;
 
@@ -92,7 +92,7 @@ namespace TalroDor.Base
             {
                 // This panel logs the same code, 12800, as the structure panel, so the log entry
                 // alone does not show which panel failed.
-                HAEKJLINBKJANNJOIFOHNPCFHPDAKOEHIPEL.GPGNANKMKDEFEPLGICBPDPJNANFLKIBMFCHK.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 12800", Severity.Normal, false);
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, "Error 12800", Severity.Normal, false);
             }
         }
     }

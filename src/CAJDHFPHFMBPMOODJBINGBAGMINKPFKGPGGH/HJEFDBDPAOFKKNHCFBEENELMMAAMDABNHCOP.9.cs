@@ -1,8 +1,0 @@
-namespace CAJDHFPHFMBPMOODJBINGBAGMINKPFKGPGGH
-{
-    internal partial class HJEFDBDPAOFKKNHCFBEENELMMAAMDABNHCOP
-    {
-        // Level, marginal, lower, upper or scale for each value column; the values grid takes it over.
-        internal GmsManager.bratezaLMUpLoEnum[] ALGJFNKBDEDOGAADJKMDHEBDKGLHKCLKCJIN;
-    }
-}

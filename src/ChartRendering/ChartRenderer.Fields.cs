@@ -1,0 +1,240 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using Eto.Drawing;
+using GmsManager;
+
+namespace ChartRendering
+{
+	internal partial class ChartRenderer : IDisposable
+	{
+		// Chart whose picture is drawn, the main window holding its forms, the worker and its
+		// current event arguments.
+		internal ChartViews.ChartView FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK;
+		internal AppShell.MainForm DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA;
+		internal AppShell.TimedWorker DIGJOJGEODHDFNLINOALPOINIGLNIFJGBKCA;
+		private DoWorkEventArgs AGNLJAKDCAGJNLLNFLJKEKFMBAJAGNBIKHOD;
+		private bool LABNJJILCIPFGEJOPPINHNMDCJNLGCDFOFLA;
+
+		// Settings copied from the chart.
+		internal bool FMALONIJKLLIDCDLAGBKHJIKOJFCLGBPJGBL;
+		internal bool FDJHJIKIMKBIPNDFIPOJMGGOJLAHJIJCJLLJ;
+		internal ChartTypenEnum FKBBOMLEBFCOFAPMIKKEGAIGCKPDMNMCDION;
+		internal ChartAnordnungEnum NIEMJKLEDLMGGGPGOMGPFGJHMJKDMLICOHDL;
+		internal double[][] EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE;
+		internal Color[] JELLHLNPGDBBALJAECIBDOHJDDHHCELJFOCN;
+		internal RectangleF LPDPDMAOHCOOOPOECKHAGLHLOKAJLCPJFIGC;
+		internal float DIHPLPHEMMHAIADKBNLFLIABGOAHGNLCNMLD;
+		internal float KPGPKEGMHAOJJCGBOHCIDOCPDADJEKIENJEM;
+		internal float AHAGJJDPHHMGILLAFAAGDMNBAAFIOLEGCBLP;
+		internal double BMLEIEPECNLLEMBJHPMHPFFBAFCLMFFGBNOK;
+		internal double IPFPHDNIFKGPPJHFPMNOCNFIKOCENOHCFNIK;
+		internal double[] MOJEFLMCMMIFMGJFCEDBDCCOKHAANBJLBKJC;
+		internal double[] LMFFDDELCEJIFANKACNIBKFIEPIHLEKJKBAP;
+		internal float CKIABJNHPHEJGJIMEFIIBADAFLPEMLFBDENP;
+		// The gap between bar groups, as a share of one bar, is read from the chart itself.
+		internal float OHJJBEOGEBEGKHMBHNLDKBLBFBEFMMNGELGP => FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.OHJJBEOGEBEGKHMBHNLDKBLBFBEFMMNGELGP;
+		internal double[] GIALBBAJHKBJFPHHPMHCPJHCLANBPBIKJKEE;
+		internal int DAAKIHKDKOBENLCALMMIEIBOLAEEFAAGBCKN;
+		internal float JLAAECLHFOMBDMAABLCOKAAJNKNCDCMBGHKA;
+		internal float[] CNBKLEMOFPFJBFENPFOCHJKILDFONOEFIKJK;
+		internal int CJKDGLPPFOMPIKMAAGJFBPJDKBLGFDJONIHN;
+
+		// Picture, graphics and the layout computed from the values.
+		internal Bitmap NDBGNDEBNICJHFMOEONLFCKAOKPIDANIDKGE;
+		internal Graphics PEIPJCDGHLOFKKPGCDIJANBEKDMEJPFLOKAO;
+		internal Pen EBBDOHFPNBHGIHMDNKFKMKHIDPEOOKIJDGFM;
+		internal int MDGAEGHLMAFBOFLIMJJLAFPHGMINAAALLHCH;
+		internal int CBALMCINKHCHLBLBHOONOJEEOAOJHGHOPPNK;
+		internal int LJOGKPCOKMAEELCFLIGKAGJPPGFOPLBCCJAF;
+		internal int LFCPFDOAKNEIIGMBMADJBKJOFAEMHDGPOBED;
+		internal int NFKKJIPJBMPAACKPJIOGECCNADFJKFPIFLDH;
+		internal int OMFFICLBGOFPMNEIDGPKJNFLGCIHFIGJPFPF;
+		internal int LEPLJMIHDBLDHDELJFJJJBNNGGEMPDGJPJCO;
+		internal int DKCKEPKJLMHOHAKMAHLHECCFAGABIILPACKM;
+		internal int HJADEHEBBPLLDFGLELBOKCHHHELFEGKGHKBA;
+		internal int ODODFCEHDKBIGLICLBDPJBPJPDLEFNKEPKCL;
+		internal int GHKEFPDHDAMOKDGNBFNIMALEBCPABKJHPKJN;
+		internal float AEIMFJFBABICNMLJKPJGLOFILIIHIOICMGJN;
+		internal float AHNABNOIGEHCONIMBGAAOKKDFJHGPHFDGBMO;
+		internal float EMDEKLMGOOFCPKHLFAKEPKFFJDEHPMBBPMNB;
+		internal float FIDJKBMDJFGLEFNKJFFHPJHNNLODKBEAEBIL;
+		internal float OFIJKPFKHADEFKILADHEKMMKFOGJIDFDDDMK;
+		internal float NIBHONCEOOCMDFKCDOKNCLGHAAEKBIHANFOF;
+		internal float DEOBHFAOHEOAHBFJHKFGIAPAKNHIBGCJGMBJ;
+		internal float PHPPHDLFNBDIKGGGNFCHANJBALEEPIDGAOMI;
+		internal float GJGLCEHFEFPMJLAPENDMGAADLPHPGGPHNIAH;
+		internal float IMCEJHKAJACOOIGKIDPMEEELDPNGGJOCNPMG;
+		internal float NHEPECFMNALOLPDKBLDPHJDIOPGPDABJILPH;
+		internal PointF JIDCEBBBCEOOGGGCPFHOFAEKECJEJFJNLJKD;
+		internal PointF MFBMAKCGPPOMPKCLAKEGIOGLEDJAHNCBJCFG;
+		internal RectangleF[][] HKJAEHHGCOINDBNJHOODIECLNOIBKMBCEOCE;
+		internal int[][] JIHDKJCDCICBKAAKNJBCONLNOIHHBCEMINMC;
+		internal PointF[][] PBPAMIAAEMENMCCBELCNEOMCPEJOMPDCEBIB;
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal ChartRenderer(AppShell.MainForm mainForm)
+		{
+			DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA = mainForm;
+			DIGJOJGEODHDFNLINOALPOINIGLNIFJGBKCA = new AppShell.TimedWorker();
+			DIGJOJGEODHDFNLINOALPOINIGLNIFJGBKCA.WorkerSupportsCancellation = true;
+			DIGJOJGEODHDFNLINOALPOINIGLNIFJGBKCA.DoWork += OnWorkerDoWork;
+			DIGJOJGEODHDFNLINOALPOINIGLNIFJGBKCA.RunWorkerCompleted += OnWorkerCompleted;
+		}
+
+		private bool OCIIHHAAKIBCKMHELMHLLJMOKIHBBPDJGCAB()
+		{
+			return true;
+		}
+
+		private bool EKABPGKJMDOAFLBFOJOHGMIDJONDLDPPHOGA()
+		{
+			return false;
+		}
+
+		/// <summary>Number of value groups (rows of the data grid).</summary>
+		private int HFEGFBDGPOLDLLPBLAHDLLFJOLJAJBDPMGFO() => EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE.Length;
+
+		/// <summary>Number of series (values in one group).</summary>
+		private int INCNEPJMACMNFGLAIOMGELIOIKODGKNMBFMC() => EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE.Length == 0 ? 0 : EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE[0].Length;
+
+		/// <summary>
+		/// Depth along the value axis: nothing without 3-D; with it one step, or one step per
+		/// series when the series stand behind each other, each step (1 + gap) bars deep.
+		/// </summary>
+		private float HCBFCAAIOIEJCJKIIPMJGMANLKJKLMEHHABE()
+		{
+			if (!FDJHJIKIMKBIPNDFIPOJMGGOJLAHJIJCJLLJ)
+			{
+				return 0f;
+			}
+			return (NIEMJKLEDLMGGGPGOMGPFGJHMJKDMLICOHDL == ChartAnordnungEnum.Hintereinander ? LJOGKPCOKMAEELCFLIGKAGJPPGFOPLBCCJAF : 1) * (1f + OHJJBEOGEBEGKHMBHNLDKBLBFBEFMMNGELGP) * AHNABNOIGEHCONIMBGAAOKKDFJHGPHFDGBMO;
+		}
+
+		/// <summary>Depth along the category axis, by the same rule.</summary>
+		private float LMKBCJNMFLFDJGIDJMIMFOHAPHEJLKJOMNBN()
+		{
+			if (!FDJHJIKIMKBIPNDFIPOJMGGOJLAHJIJCJLLJ)
+			{
+				return 0f;
+			}
+			return (NIEMJKLEDLMGGGPGOMGPFGJHMJKDMLICOHDL == ChartAnordnungEnum.Hintereinander ? LJOGKPCOKMAEELCFLIGKAGJPPGFOPLBCCJAF : 1) * (1f + OHJJBEOGEBEGKHMBHNLDKBLBFBEFMMNGELGP) * EMDEKLMGOOFCPKHLFAKEPKFFJDEHPMBBPMNB;
+		}
+
+		/// <summary>Length of the value scale: the picture side, less the depth with 3-D.</summary>
+		private float AJJDNLEAKNOCMFCIOKHHEKOOOPDDEBHCMBJL()
+		{
+			float length = FMALONIJKLLIDCDLAGBKHJIKOJFCLGBPJGBL ? NDBGNDEBNICJHFMOEONLFCKAOKPIDANIDKGE.Height - 1 : NDBGNDEBNICJHFMOEONLFCKAOKPIDANIDKGE.Width;
+			if (!FDJHJIKIMKBIPNDFIPOJMGGOJLAHJIJCJLLJ)
+			{
+				return length;
+			}
+			return length - FIDJKBMDJFGLEFNKJFFHPJHNNLODKBEAEBIL;
+		}
+
+		/// <summary>
+		/// Length of the category axis: the whole picture side without 3-D; with it as far as the
+		/// bars were laid out (one bar more for side-by-side upright bars), or every group's depth
+		/// when the series stand behind each other.
+		/// </summary>
+		private float KPPOHHJDCHMBJAMHMLCFBNABFDJJEGHNDFOC()
+		{
+			float length = FMALONIJKLLIDCDLAGBKHJIKOJFCLGBPJGBL ? NDBGNDEBNICJHFMOEONLFCKAOKPIDANIDKGE.Width : NDBGNDEBNICJHFMOEONLFCKAOKPIDANIDKGE.Height - 1;
+			if (!FDJHJIKIMKBIPNDFIPOJMGGOJLAHJIJCJLLJ)
+			{
+				return length;
+			}
+			switch (NIEMJKLEDLMGGGPGOMGPFGJHMJKDMLICOHDL)
+			{
+				case ChartAnordnungEnum.NebenEinander:
+					return NHEPECFMNALOLPDKBLDPHJDIOPGPDABJILPH - IMCEJHKAJACOOIGKIDPMEEELDPNGGJOCNPMG + (FMALONIJKLLIDCDLAGBKHJIKOJFCLGBPJGBL ? AEIMFJFBABICNMLJKPJGLOFILIIHIOICMGJN : 0f);
+				case ChartAnordnungEnum.Hintereinander:
+					return EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE.Length * (1f + OHJJBEOGEBEGKHMBHNLDKBLBFBEFMMNGELGP) * AEIMFJFBABICNMLJKPJGLOFILIIHIOICMGJN;
+				default:
+					return NHEPECFMNALOLPDKBLDPHJDIOPGPDABJILPH - IMCEJHKAJACOOIGKIDPMEEELDPNGGJOCNPMG;
+			}
+		}
+
+		/// <summary>Start of the value scale on the back plane, as the scale lines use it.</summary>
+		private float PBELHBMIADAEPDIBLKAMLHDOPEIOPMGKGNFA()
+		{
+			float origin = FMALONIJKLLIDCDLAGBKHJIKOJFCLGBPJGBL ? MFBMAKCGPPOMPKCLAKEGIOGLEDJAHNCBJCFG.Y : MFBMAKCGPPOMPKCLAKEGIOGLEDJAHNCBJCFG.X;
+			return origin - CNBKLEMOFPFJBFENPFOCHJKILDFONOEFIKJK[GHKEFPDHDAMOKDGNBFNIMALEBCPABKJHPKJN] + (FMALONIJKLLIDCDLAGBKHJIKOJFCLGBPJGBL ? CNBKLEMOFPFJBFENPFOCHJKILDFONOEFIKJK[CNBKLEMOFPFJBFENPFOCHJKILDFONOEFIKJK.Length - 1] : CNBKLEMOFPFJBFENPFOCHJKILDFONOEFIKJK[0]);
+		}
+
+		/// <summary>
+		/// Bar length in pixels: a positive value is its share of the scale maximum, a negative
+		/// one its share of the scale minimum, so the sign is kept.
+		/// </summary>
+		private float CDKJBEIJHNLJLCODMNMOFNPHHFFNJBGBGGGM(double value)
+		{
+			return JFBCHFNCADGLAGILONKJHGIPEGKGMEFAAEEF(value, value > 0 ? BMLEIEPECNLLEMBJHPMHPFFBAFCLMFFGBNOK : -IPFPHDNIFKGPPJHFPMNOCNFIKOCENOHCFNIK);
+		}
+
+		/// <summary>A bar rectangle; across the orientation the two axes change places.</summary>
+		private RectangleF OBACJOPIOJPMHBEIPFAMENJJJEGPGKNLKKLK(float position, float start, float thickness, float length)
+		{
+			return FMALONIJKLLIDCDLAGBKHJIKOJFCLGBPJGBL ? new RectangleF(position, start, thickness, length) : new RectangleF(start, position, length, thickness);
+		}
+
+		/// <summary>
+		/// Bar thickness: the chart's room along the category axis shared by the bars and gaps of
+		/// the arrangement, at least the chart's bar size, then narrowed so the 3-D depth fits:
+		/// beside the bars on the category side, and in 70 % of the value side, the drawing depth
+		/// the chart's data preparation gives the rows behind each other; it reads only as many
+		/// series as fit there at the chart's bar size, so that size, kept at the end, fits too.
+		/// </summary>
+		private void MNJEMOOFBCLBBNEPCCOIJLHGACBBDHAFOHAI()
+		{
+			int groups = HFEGFBDGPOLDLLPBLAHDLLFJOLJAJBDPMGFO();
+			LJOGKPCOKMAEELCFLIGKAGJPPGFOPLBCCJAF = INCNEPJMACMNFGLAIOMGELIOIKODGKNMBFMC();
+			float length = FMALONIJKLLIDCDLAGBKHJIKOJFCLGBPJGBL
+				? FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP.Width * LPDPDMAOHCOOOPOECKHAGLHLOKAJLCPJFIGC.Width
+				: FDHIGDOCMKMEIAOGNHDJCGDEFJAGIOPLOBAK.PPNCPGCHHIKMDFKHCFNBKDFIKOLBBPJDCDLP.Height * LPDPDMAOHCOOOPOECKHAGLHLOKAJLCPJFIGC.Height;
+			if (NIEMJKLEDLMGGGPGOMGPFGJHMJKDMLICOHDL == default(ChartAnordnungEnum))
+			{
+				AEIMFJFBABICNMLJKPJGLOFILIIHIOICMGJN = length / groups;
+			}
+			else if (NIEMJKLEDLMGGGPGOMGPFGJHMJKDMLICOHDL == ChartAnordnungEnum.NebenEinander)
+			{
+				AEIMFJFBABICNMLJKPJGLOFILIIHIOICMGJN = length / (LJOGKPCOKMAEELCFLIGKAGJPPGFOPLBCCJAF * groups + groups * OHJJBEOGEBEGKHMBHNLDKBLBFBEFMMNGELGP);
+			}
+			else
+			{
+				AEIMFJFBABICNMLJKPJGLOFILIIHIOICMGJN = length / (groups * (1f + OHJJBEOGEBEGKHMBHNLDKBLBFBEFMMNGELGP));
+			}
+			if (AEIMFJFBABICNMLJKPJGLOFILIIHIOICMGJN < CKIABJNHPHEJGJIMEFIIBADAFLPEMLFBDENP)
+			{
+				AEIMFJFBABICNMLJKPJGLOFILIIHIOICMGJN = CKIABJNHPHEJGJIMEFIIBADAFLPEMLFBDENP;
+			}
+			AHNABNOIGEHCONIMBGAAOKKDFJHGPHFDGBMO = (float)Math.Tan(MathBase.BogenMaßAusWinkelBerechnen(AHAGJJDPHHMGILLAFAAGDMNBAAFIOLEGCBLP)) * AEIMFJFBABICNMLJKPJGLOFILIIHIOICMGJN;
+			FIDJKBMDJFGLEFNKJFFHPJHNNLODKBEAEBIL = HCBFCAAIOIEJCJKIIPMJGMANLKJKLMEHHABE();
+			AEIMFJFBABICNMLJKPJGLOFILIIHIOICMGJN *= MathBase.Min(0.7f * (FMALONIJKLLIDCDLAGBKHJIKOJFCLGBPJGBL ? NDBGNDEBNICJHFMOEONLFCKAOKPIDANIDKGE.Height - 1 : NDBGNDEBNICJHFMOEONLFCKAOKPIDANIDKGE.Width) / FIDJKBMDJFGLEFNKJFFHPJHNNLODKBEAEBIL, length / (length + FIDJKBMDJFGLEFNKJFFHPJHNNLODKBEAEBIL));
+			if (AEIMFJFBABICNMLJKPJGLOFILIIHIOICMGJN < CKIABJNHPHEJGJIMEFIIBADAFLPEMLFBDENP)
+			{
+				AEIMFJFBABICNMLJKPJGLOFILIIHIOICMGJN = CKIABJNHPHEJGJIMEFIIBADAFLPEMLFBDENP;
+			}
+		}
+
+		/// <summary>
+		/// Colours for the series: every named colour once; when there are more series than
+		/// that, random opaque colours are added until each series has its own.
+		/// </summary>
+		private void KPKFODIJDBDMMNDLLJLIKLECFHJAKLKGGGHA()
+		{
+			HashSet<Color> colors = new HashSet<Color>(typeof(Colors).GetProperties(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static).Select(property => (Color)property.GetValue(null)));
+			JELLHLNPGDBBALJAECIBDOHJDDHHCELJFOCN = colors.ToArray();
+			if (LJOGKPCOKMAEELCFLIGKAGJPPGFOPLBCCJAF > colors.Count)
+			{
+				Random random = new Random();
+				while (LJOGKPCOKMAEELCFLIGKAGJPPGFOPLBCCJAF > colors.Count)
+				{
+					colors.Add(Color.FromArgb(random.Next(0, 255), random.Next(0, 255), random.Next(0, 255), 255));
+				}
+				JELLHLNPGDBBALJAECIBDOHJDDHHCELJFOCN = colors.ToArray();
+			}
+		}
+	}
+}

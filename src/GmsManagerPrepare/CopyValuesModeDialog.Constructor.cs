@@ -1,0 +1,10 @@
+namespace ZALTARIA
+{
+    internal partial class CopyValuesModeDialog
+    {
+        internal CopyValuesModeDialog()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,269 @@
+using System;
+using System.Collections.Generic;
+using Eto;
+using Eto.Forms;
+using Eto.Drawing;
+using System.Linq;
+
+namespace UelEditing
+{
+	internal class UelGridPainter : VALDAREN.GdxGridPainter
+	{
+		private List<string> elementNames;
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal override int OCJBLDFJBGIDOGMBCICONGEMEHGKIBHGDOKJ(VALDAREN.GdxTableGrid sender, PaintEventArgs pe)
+		{
+#region Global Variables
+
+		List<String> senderNames;
+		Eto.Drawing.Size size;
+		int errorCode;
+#endregion
+
+		BPGIFEOJCIFLIOJLHFLEEDFCLAGOPNHMJJBM(sender, pe);
+		if (sender.Width <= 0 || sender.Height <= 0)
+		{
+			return CPJPCFOFFIOMIDDCJFHMBAGNDOOAJKIJGEPM;
+		}
+
+		senderNames = ((UelEditor)sender).DOAGEGBDPBNGOCJLOMNEFHEHEAKFOLHPNKNG;
+		elementNames = senderNames;
+		size = new Eto.Drawing.Size(sender.Width, sender.Height);
+		PEIPJCDGHLOFKKPGCDIJANBEKDMEJPFLOKAO = pe.Graphics;
+
+
+		try
+		{
+			OJAIBHFJMEFJPLBGKODDPLALLANJNDDENEKA();
+		}
+		catch (Exception e)
+		{
+			errorCode = JNLIBPPBFGDAGJDNLAOKEFFEBALCJPHFPHKD(e, 2251);
+			goto Finish;
+		}
+
+
+
+		try
+		{
+			JLGFOFBNCHKNPANFOGNJIMCEGHGJINJFBOBM();
+		}
+		catch (Exception e)
+		{
+			errorCode = JNLIBPPBFGDAGJDNLAOKEFFEBALCJPHFPHKD(e, 2252);
+			goto Finish;
+		}
+
+
+		try
+		{
+			if (OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM == null)
+			{
+				return 0;
+			}
+			else
+            {
+				FONGJBLMLIPCOODFKNPAFCNEEENAANGHMABP(OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE - 1] + BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE[IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE - 1], ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ[0]);
+			}
+		}
+		catch (Exception e)
+		{
+			errorCode = JNLIBPPBFGDAGJDNLAOKEFFEBALCJPHFPHKD(e, 2253);
+			goto Finish;
+		}
+
+		try
+		{
+			BDENNDHIHCLLCPMJJAJFIINNOMDKIGNIJNPF(size.Width, size.Height, ref LDMCPHDHIHKBHCLEPCONHDFKHLFMEAJLBKHN, ref PGPAILPOAEIFHFJLEHGLEBMIEOCOIKEJEKGN);
+
+
+			sender.LDMCPHDHIHKBHCLEPCONHDFKHLFMEAJLBKHN = LDMCPHDHIHKBHCLEPCONHDFKHLFMEAJLBKHN;
+			sender.PGPAILPOAEIFHFJLEHGLEBMIEOCOIKEJEKGN = PGPAILPOAEIFHFJLEHGLEBMIEOCOIKEJEKGN;
+			sender.PNGIHCKGMMBGGOLFMICNCJNHJNGIKKIPKCGN = PNGIHCKGMMBGGOLFMICNCJNHJNGIKKIPKCGN;
+			sender.NNPLKEFONBODLFCJBLGMCDEADADDAIHCBPBB = NNPLKEFONBODLFCJBLGMCDEADADDAIHCBPBB;
+			sender.OABKMDGCNMEAPBNODCBLDBBMGFLAFEJHDNJF = OABKMDGCNMEAPBNODCBLDBBMGFLAFEJHDNJF;
+			sender.KFEHBPJMLPIACBCFPOLMLFEMJHALMJAFFLEI = KFEHBPJMLPIACBCFPOLMLFEMJHALMJAFFLEI;
+
+		}
+		catch (Exception e)
+		{
+			errorCode = JNLIBPPBFGDAGJDNLAOKEFFEBALCJPHFPHKD(e, 2254);
+			goto Finish;
+		}
+
+		try
+		{
+			CIEGFKBHNCEELOFBHFKHBFEODMFBLJEOAONA(ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ[0]);
+		}
+		catch (Exception e)
+		{
+			errorCode = JNLIBPPBFGDAGJDNLAOKEFFEBALCJPHFPHKD(e, 2255);
+			goto Finish;
+		}
+
+		try
+		{
+			FPBOGGBHLDCNHNIHDOMKLDJPILHHOACCMOLF();
+		}
+		catch (Exception e)
+		{
+			errorCode = JNLIBPPBFGDAGJDNLAOKEFFEBALCJPHFPHKD(e, 2256);
+			goto Finish;
+		}
+
+
+		try
+		{
+			MPEBHDELBBGDLOMEBGMMPOELBDDCAAOPMGGG();
+		}
+		catch (Exception e)
+		{
+			errorCode = JNLIBPPBFGDAGJDNLAOKEFFEBALCJPHFPHKD(e, 2257);
+			goto Finish;
+		}
+
+
+		try
+		{
+			MKGFHGHIHCMEKFHKCHOIOCLMMGKFBJLKKFCK();
+		}
+		catch (Exception e)
+		{
+			errorCode = JNLIBPPBFGDAGJDNLAOKEFFEBALCJPHFPHKD(e, 2259);
+			goto Finish;
+		}
+
+		try
+		{
+			BADNDGNMIPEILMDIAPDICEMMBPHEBCHKHELM();
+		}
+
+		catch (Exception e)
+		{
+			errorCode = JNLIBPPBFGDAGJDNLAOKEFFEBALCJPHFPHKD(e, 2260);
+			goto Finish;
+		}
+
+		try
+		{
+			FPBEJFDMKAFNINNLHLBPDBFHABAAPDPMHPJO(senderNames);
+		}
+		catch (Exception e)
+		{
+			errorCode = JNLIBPPBFGDAGJDNLAOKEFFEBALCJPHFPHKD(e, 2262);
+			goto Finish;
+		}
+
+		try
+		{
+			OIIEIICLKPFFDDEMEJBGMCLHMNIMNHKKIFJH(senderNames);
+		}
+		catch (Exception e)
+		{
+			errorCode = JNLIBPPBFGDAGJDNLAOKEFFEBALCJPHFPHKD(e, 2263);
+			goto Finish;
+		}
+
+		try
+		{
+			JFNLGDMOJKJKFMFLIELCMCPGFCOMKDMMOOOH();
+		}
+		catch (Exception e)
+		{
+			errorCode = JNLIBPPBFGDAGJDNLAOKEFFEBALCJPHFPHKD(e, 2264);
+			goto Finish;
+		}
+
+		return 0;
+Finish:
+			return errorCode;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		int VisibleRowCount()
+		{
+			return GaldalorManager.MathBase.Min(GaldalorManager.MathBase.Min(EGNBELKODBPLKLBHCDAPHFAKMDBOGKCLJLDL, ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ.Length - EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP), elementNames.Count);
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal override void FPBEJFDMKAFNINNLHLBPDBFHABAAPDPMHPJO(List<String> AlleStarKeysString)
+		{
+#region Global Variables
+
+			int y = ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ[0];
+			int height = FAACHGBGOBICKPHONCELBAAOPLPENMINFLII[0];
+#endregion
+			for(int i = 0; i < 2; i++)
+			{
+				Rectangle r = new Rectangle(OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[i], y, BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE[i], height);
+				r.Y += 2;
+				r.Height -= 3;
+				r.Width -= 2;
+				if (i == 0)
+				{
+					PEIPJCDGHLOFKKPGCDIJANBEKDMEJPFLOKAO.DrawText("Keys", FFBAKDMACMPJBNHHAJMFJDCBGOOPKINBLKIA, new SolidBrush(OAHAHMEILNMCLMDFODAKHLJCKDPOJGOOBEHC), r, KKBPCKDFKKLMFHDHDHEGCBMHMMANKAIGEPGJ);
+				}
+				else
+				{
+					PEIPJCDGHLOFKKPGCDIJANBEKDMEJPFLOKAO.DrawText("Element Names (UELs)", FFBAKDMACMPJBNHHAJMFJDCBGOOPKINBLKIA, new SolidBrush(OAHAHMEILNMCLMDFODAKHLJCKDPOJGOOBEHC), r, KKBPCKDFKKLMFHDHDHEGCBMHMMANKAIGEPGJ);
+				}
+			}
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal override void OIIEIICLKPFFDDEMEJBGMCLHMNIMNHKKIFJH(List<String> AlleStarKeysString)
+		{
+#region Global Variables
+
+			int x = OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[0] + VALDAREN.GdxTableGrid.FLKOJFDIMJKFPBJCIEMJHKOBFJBHMMAGOMFN;
+			int width = BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE[0] - 1 - VALDAREN.GdxTableGrid.FLKOJFDIMJKFPBJCIEMJHKOBFJBHMMAGOMFN;
+			int count = VisibleRowCount();
+#endregion
+			for (int i = 0; i < count; i++)
+			{
+				Rectangle r = new Rectangle(x, ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ[i + EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP], width, FAACHGBGOBICKPHONCELBAAOPLPENMINFLII[i + EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP]);
+				r.Y += 1;
+				r.Height -= 1;
+				r.Width = OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[1] - 2;
+				PEIPJCDGHLOFKKPGCDIJANBEKDMEJPFLOKAO.DrawText(GDNALKPIMGIKECBGLKIHEOKECEHGAPMACAAJ[0][NLDCBLJLPBHCJCIFKIDPOOBBBPBLLEDKIMGK + i].ToString(), LNDHOLPHJKMBGAHBIHNEIBNJGNKGKMEAPGNO, new SolidBrush(OAHAHMEILNMCLMDFODAKHLJCKDPOJGOOBEHC), r, LMLAIGDNEKLFMKKFGIJGBEOKIGFFPHFCHIAB);
+			}
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal override void JFNLGDMOJKJKFMFLIELCMCPGFCOMKDMMOOOH()
+		{
+	#region Global Variables
+
+			int x;
+			int width;
+			int count;
+
+			Rectangle r;
+	#endregion
+			x = OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[1] + VALDAREN.GdxTableGrid.FLKOJFDIMJKFPBJCIEMJHKOBFJBHMMAGOMFN;
+			width = BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE[1] - 1 - VALDAREN.GdxTableGrid.FLKOJFDIMJKFPBJCIEMJHKOBFJBHMMAGOMFN;
+			count = VisibleRowCount();
+			for (int i = 0; i < count; i++)
+			{
+				r = new Rectangle(x, ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ[i + EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP], width, FAACHGBGOBICKPHONCELBAAOPLPENMINFLII[i + EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP]);
+				r.Y += 1;
+				r.Height -= 1;
+				r.Width = BDBFGKLAGMNFAMOEIBBMKIOIBNEDGAIHPEKE[1] - 4;
+				PEIPJCDGHLOFKKPGCDIJANBEKDMEJPFLOKAO.DrawText(elementNames[NLDCBLJLPBHCJCIFKIDPOOBBBPBLLEDKIMGK + i], LNDHOLPHJKMBGAHBIHNEIBNJGNKGKMEAPGNO, new SolidBrush(OAHAHMEILNMCLMDFODAKHLJCKDPOJGOOBEHC), r, JIPJAPLMOGJEJOHJHKHIDIDOGJLJHCHEGOCJ);
+			}
+		}
+
+		/// <summary>
+		/// Initializes a new instance of the <see cref="UelGridPainter"/> class.
+		/// </summary>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public UelGridPainter()
+		{
+			IEBOKFAHKNFPLENCOLNAGAOKOMKHCGNCGCLH.HJMGNBHJIPEDBEMKCIKHKNOIADCBLHJNPHCJ.GEOIOOOGDNEAMNBLBNFCLBBMECFOMAEDJONP();
+		}
+		internal static bool OCIIHHAAKIBCKMHELMHLLJMOKIHBBPDJGCAB() { return true; }
+		internal static bool EKABPGKJMDOAFLBFOJOHGMIDJONDLDPPHOGA() { return false; }
+
+	}
+}

@@ -1,0 +1,162 @@
+using System;
+using System.Collections.Concurrent;
+using System.Diagnostics.CodeAnalysis;
+using System.Diagnostics.Contracts;
+using System.Diagnostics.Tracing;
+using System.Dynamic;
+using System.Linq;
+using System.Linq.Expressions;
+using System.Net.Http;
+using System.Net.Http.Headers;
+using System.Net.NetworkInformation;
+using System.Net.Sockets;
+using System.Reflection.Emit;
+using System.Runtime;
+using System.Runtime.CompilerServices;
+using System.Security;
+using System.Security.Cryptography;
+using System.Security.Policy;
+using System.Security.Principal;
+using System.Windows.Forms;
+
+
+namespace WorkspaceTrees
+{
+    partial class WorkspaceTree:Eto.Forms.Drawable
+	{
+		/// <summary>
+		/// Returns the index of the first item whose name matches and, with a null entry, has no
+		/// MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB list; otherwise its first element's name must match
+		/// the entry's KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD. Null items are skipped; -1 if none
+		/// match.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal int HMHBHBNFKPELLBCNACOIDBAGNBBBCEAJKLJJ(string name,CompileResults.CompileFileInfo entry)
+		{
+			for(int index=0;index<HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB.Count;index++)
+			{
+				WorkspaceTree.WorkspaceTreeNode item=HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB[index];
+				if(item==null || item.DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD!=name)
+					continue;
+				if(entry==null)
+				{
+					if(item.MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB==null)
+						return index;
+				}
+				else if(item.MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB!=null && entry.KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD==item.MMGJHJGPEGMLBIHBJOLFPKIKOACPLDFJJIBB[0].DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD)
+					return index;
+			}
+			return -1;
+		}
+		/// <summary>
+		/// Returns the index of the first non-null item with this name, or -1.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal int HMHBHBNFKPELLBCNACOIDBAGNBBBCEAJKLJJ(string name)
+		{
+			for(int index=0;index<HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB.Count;index++)
+			{
+				WorkspaceTree.WorkspaceTreeNode item=HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB[index];
+				if(item!=null && item.DKPHHMONFIGKNJDPFHNJDMNNECIOBILADJDD==name)
+					return index;
+			}
+			return -1;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		void BHFGNILNHJOPHPNAKIIJNKBFMKCCPGBBNHHE()
+		{
+			try
+			{
+				// Zeroing this makes the next tick's check turn the timer off.
+				LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.NPNPNLJJFEGAKNKEDNOGHPKLHHOMDACABNEI=0;
+				// The range is three past the item count, so 10 items give a Maximum of 13.
+				ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Maximum = HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB.Count + 3;
+				ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.EAGANLCNJHAFOEOIEAKBNIEHCKKELEMBAJDB(EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK()-1);
+				// Keeps Value at no more than Maximum minus
+				// FJLCNOCDIKHAGEPNELLOPLKNBBHNBCCNIFIE(), but never below 0. With Maximum 13 and a
+				// result of 5, Value is capped at 8.
+				if (ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value > ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Maximum - ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.FJLCNOCDIKHAGEPNELLOPLKNBBHNBCCNIFIE())
+					ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value = GmsManager.MathBase.Max(ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Maximum - ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.FJLCNOCDIKHAGEPNELLOPLKNBBHNBCCNIFIE(),0);
+				// The linked control, when set, gets the same range and clamp from its own list.
+				if(FEKILHAMMLGEEKMCNGDMDGJBIFDGJBBFHEAA!=null)
+				{
+					FEKILHAMMLGEEKMCNGDMDGJBIFDGJBBFHEAA.MNBCGIPEBLDKAOLPHBIKIPMMGBPECKDNKAOP(false);
+					FEKILHAMMLGEEKMCNGDMDGJBIFDGJBBFHEAA.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Maximum = FEKILHAMMLGEEKMCNGDMDGJBIFDGJBBFHEAA.HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB.Count + 3;
+					FEKILHAMMLGEEKMCNGDMDGJBIFDGJBBFHEAA.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.EAGANLCNJHAFOEOIEAKBNIEHCKKELEMBAJDB(FEKILHAMMLGEEKMCNGDMDGJBIFDGJBBFHEAA.EOLLNKOIILKNNLOOLEAOOLJIALJJFMPKDGIK()-1);
+					if (FEKILHAMMLGEEKMCNGDMDGJBIFDGJBBFHEAA.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value > FEKILHAMMLGEEKMCNGDMDGJBIFDGJBBFHEAA.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Maximum - FEKILHAMMLGEEKMCNGDMDGJBIFDGJBBFHEAA.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.FJLCNOCDIKHAGEPNELLOPLKNBBHNBCCNIFIE())
+						FEKILHAMMLGEEKMCNGDMDGJBIFDGJBBFHEAA.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value=GmsManager.MathBase.Max(FEKILHAMMLGEEKMCNGDMDGJBIFDGJBBFHEAA.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Maximum - FEKILHAMMLGEEKMCNGDMDGJBIFDGJBBFHEAA.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.FJLCNOCDIKHAGEPNELLOPLKNBBHNBCCNIFIE(),0);
+				}
+			}
+			catch (Exception ex)
+			{
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG( ex, "Error 15600b", GmsManager.Severity.Normal, false);
+			}
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal void BGFPIMIHFEPACJDMLOODLKMOMIKPJLCMMANB(object sender,EventArgs args)
+		{
+			try
+			{
+				// This counter is reset by each enqueue, so it counts ticks since the last file
+				// was queued.
+				IGEAJJLHEFCEDGNPOLEDHHAPLDMECEAPLBNK++;
+				if(!KHMOFFOCFGMPBMJKIIFPKDGPJEIAJIKLLDDO.Enabled)
+					return;
+				if (LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.IPDKDHJPGIHKDMKCLPNMGMJHDBKADPJMFBLE == LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.NPNPNLJJFEGAKNKEDNOGHPKLHHOMDACABNEI || LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.NPNPNLJJFEGAKNKEDNOGHPKLHHOMDACABNEI==0)
+					KHMOFFOCFGMPBMJKIIFPKDGPJEIAJIKLLDDO.Enabled=false;
+				// Drains the whole queue in one tick. Files that do not exist yet are dropped
+				// rather than retried.
+				while(GFJBJLPCONKBEMIFHFNAAKDCJPMOKLAGACIB.Count!=0)
+				{
+					if(System.IO.File.Exists(GFJBJLPCONKBEMIFHFNAAKDCJPMOKLAGACIB[0]))
+					{
+						KHMOFFOCFGMPBMJKIIFPKDGPJEIAJIKLLDDO.Enabled=false;
+						if(IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF.ContainsKey(GFJBJLPCONKBEMIFHFNAAKDCJPMOKLAGACIB[0]))
+						{
+							WorkspaceTree.WorkspaceTreeNode item=IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF[GFJBJLPCONKBEMIFHFNAAKDCJPMOKLAGACIB[0]];
+							int index=HMHBHBNFKPELLBCNACOIDBAGNBBBCEAJKLJJ(item);
+							LFLGFBLIGFNCBHLIJGJNOOAKHHAMJAIPDFIE(ref item, POCPEFJJLAAJAOIHPPNFIGAMOMKPKAKJKBMN[0], MGMBAOMBAJDKFFOGMDOGMLAIEEACHGLNNOAP[0], GFJBJLPCONKBEMIFHFNAAKDCJPMOKLAGACIB[0], NHGPMCFKFIBOOKDFKILHPADOFLPNCKENPDLN[0]);
+							LoadLinkedStructure(item, POCPEFJJLAAJAOIHPPNFIGAMOMKPKAKJKBMN[0], MGMBAOMBAJDKFFOGMDOGMLAIEEACHGLNNOAP[0], GFJBJLPCONKBEMIFHFNAAKDCJPMOKLAGACIB[0], NHGPMCFKFIBOOKDFKILHPADOFLPNCKENPDLN[0]);
+							IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF[GFJBJLPCONKBEMIFHFNAAKDCJPMOKLAGACIB[0]]=item;
+							HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB[index]=item;
+							FMFEHDPKKLOMHGJJIHNGBCPEEMFLBBPGOPDF.Enabled=true;
+						}
+					}
+					// The four lists are parallel by index, so they must always be removed from
+					// together to stay aligned.
+					POCPEFJJLAAJAOIHPPNFIGAMOMKPKAKJKBMN.RemoveAt(0);
+					MGMBAOMBAJDKFFOGMDOGMLAIEEACHGLNNOAP.RemoveAt(0);
+					GFJBJLPCONKBEMIFHFNAAKDCJPMOKLAGACIB.RemoveAt(0);
+					NHGPMCFKFIBOOKDFKILHPADOFLPNCKENPDLN.RemoveAt(0);
+				}
+				// After 1000 ticks with nothing newly queued, the timer stops and the scroll
+				// update is skipped.
+				if(IGEAJJLHEFCEDGNPOLEDHHAPLDMECEAPLBNK==1000)
+				{
+					KHMOFFOCFGMPBMJKIIFPKDGPJEIAJIKLLDDO.Enabled=false;
+					return;
+				}
+				BHFGNILNHJOPHPNAKIIJNKBFMKCCPGBBNHHE();
+			}
+			catch (Exception ex)
+			{
+				AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG( ex, "Error 15600", GmsManager.Severity.Normal, false);
+			}
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal void IJNALFJBJMOGFAPCFMLJAPILALNMJHDOLNJO(string name,string platform,string path,string info)
+		{
+			// Queues a path only once. The four lists always grow together so index 0 holds one
+			// file's details.
+			if(!GFJBJLPCONKBEMIFHFNAAKDCJPMOKLAGACIB.Contains(path))
+			{
+				POCPEFJJLAAJAOIHPPNFIGAMOMKPKAKJKBMN.Add(name);
+				MGMBAOMBAJDKFFOGMDOGMLAIEEACHGLNNOAP.Add(platform);
+				GFJBJLPCONKBEMIFHFNAAKDCJPMOKLAGACIB.Add(path);
+				NHGPMCFKFIBOOKDFKILHPADOFLPNCKENPDLN.Add(info);
+			}
+			IGEAJJLHEFCEDGNPOLEDHHAPLDMECEAPLBNK=0;
+			KHMOFFOCFGMPBMJKIIFPKDGPJEIAJIKLLDDO.Enabled=true;
+		}
+	}
+}
