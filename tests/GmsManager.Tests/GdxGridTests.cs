@@ -143,7 +143,28 @@ namespace GmsManager.Tests
             Assert.Contains("Minimum", ((Eto.StandIn.GraphicsBehaviour)Eto.StandIn.HandlerProxy.Of(graphics.Handler)).DrawnTexts);
         }
 
-        // P(i,j) of 60 x 40 elements with j on the columns, no statistics chosen: the
+        // p(i,j) of path opened with i on the rows and j on the columns, in a 600 x 400 grid
+        // without statistics, its column bar moved to its end.
+        static ZALTARIA.GdxPage ShowPivotedAtItsLastColumns(AppShell.MainForm main, string path)
+        {
+            var page = GdxViewTests.Open(main, path);
+            GdxViewTests.Ui(() =>
+            {
+                var values = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
+                values.Size = values.DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP.Size = new Size(600, 400);
+                page.EPCPJIPJNMGHIJJJMILNFNHLKKHIMLJPFEIL = new string[0];
+                page.AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ = new[] { 0 };
+                page.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM = new[] { 1 };
+                page.ShowSymbol(page.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN["p"]);
+            });
+            GdxViewTests.Shown(page);
+            var bar = page.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE;
+            GdxViewTests.Ui(() => bar.Value = bar.Maximum);
+            GdxViewTests.Shown(page);
+            return page;
+        }
+
+        // p(i,j) of 60 x 40 elements with j on the columns, no statistics chosen: the
         // column scroll bar set to its end shows the last column j40.
         [Fact]
         public void ColumnBarAtItsEndShowsTheLastColumn()
@@ -161,20 +182,7 @@ namespace GmsManager.Tests
                 w.AddSymbolData(fs, "j", "", SymbolTypen.BRATEZASet, SymbolTypenSpezifizierungen.none, new[] { "*" }, new[] { Enumerable.Range(61, 40).ToArray() }, null, new[] { new double[40] }, true, true);
                 w.AddSymbolData(fs, "p", "", SymbolTypen.BRATEZAParameter, SymbolTypenSpezifizierungen.none, new[] { "i", "j" }, new[] { i, j }, null, new[] { i.Select(k => (double)k).ToArray() }, true, true);
             }
-            var page = GdxViewTests.Open(main, path);
-            GdxViewTests.Ui(() =>
-            {
-                var values = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
-                values.Size = values.DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP.Size = new Size(600, 400);
-                page.EPCPJIPJNMGHIJJJMILNFNHLKKHIMLJPFEIL = new string[0];
-                page.AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ = new[] { 0 };
-                page.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM = new[] { 1 };
-                page.ShowSymbol(page.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN["p"]);
-            });
-            GdxViewTests.Shown(page);
-            var bar = page.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE;
-            GdxViewTests.Ui(() => bar.Value = bar.Maximum);
-            GdxViewTests.Shown(page);
+            var page = ShowPivotedAtItsLastColumns(main, path);
             var grid = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
             var graphics = new Graphics(new Bitmap(600, 400, PixelFormat.Format32bppRgba));
             GdxViewTests.Ui(() => Eto.StandIn.StandInPlatform.Paint(grid, graphics));
@@ -240,20 +248,7 @@ namespace GmsManager.Tests
                 w.AddSymbolData(fs, "j", "", SymbolTypen.BRATEZASet, SymbolTypenSpezifizierungen.none, new[] { "*" }, new[] { j }, null, new[] { new double[40] }, true, true);
                 w.AddSymbolData(fs, "p", "", SymbolTypen.BRATEZAParameter, SymbolTypenSpezifizierungen.none, new[] { "i", "j" }, new[] { j.Select(k => 1).ToArray(), j }, null, new[] { j.Select(k => (double)k).ToArray() }, true, true);
             }
-            var page = GdxViewTests.Open(main, path);
-            GdxViewTests.Ui(() =>
-            {
-                var values = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
-                values.Size = values.DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP.Size = new Size(600, 400);
-                page.EPCPJIPJNMGHIJJJMILNFNHLKKHIMLJPFEIL = new string[0];
-                page.AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ = new[] { 0 };
-                page.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM = new[] { 1 };
-                page.ShowSymbol(page.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN["p"]);
-            });
-            GdxViewTests.Shown(page);
-            var bar = page.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE;
-            GdxViewTests.Ui(() => bar.Value = bar.Maximum);
-            GdxViewTests.Shown(page);
+            var page = ShowPivotedAtItsLastColumns(main, path);
             string log = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), ".GMS-Manager", "GMS-Manager.log");
             int before = System.IO.File.Exists(log) ? System.IO.File.ReadAllText(log).Length : 0;
             int column = -1, marked = -1;
