@@ -270,7 +270,7 @@ namespace GmsManager.Tests
             }
         }
 
-        // P(i,j) of 300 x 2 records pivoted with i on the columns, shown as horizontal bars
+        // p(i,j) of 300 x 2 records pivoted with i on the columns, shown as horizontal bars
         // in towers (flat and 3D) or clustered, stacks its rows up the picture's height and stops
         // at its top: no bar starts above the picture.
         [Theory]
@@ -302,7 +302,7 @@ namespace GmsManager.Tests
             }
         }
 
-        // P(i,j) of 3 x 2 records pivoted with i on the columns and shown as columns: the
+        // p(i,j) of 3 x 2 records pivoted with i on the columns and shown as columns: the
         // painted chart names the elements of i along its category axis.
         [Fact]
         public void PaintedChartNamesTheElementsAlongItsAxis()
@@ -331,7 +331,7 @@ namespace GmsManager.Tests
             }
         }
 
-        // P chosen again in the list of symbols and at once shown by the Diagram item as a
+        // p chosen again in the list of symbols and at once shown by the Diagram item as a
         // tower is drawn first with no rows read yet: that drawing draws nothing and logs no error.
         [Fact]
         public void TowerOfASymbolNotReadYetLogsNoError()
@@ -430,7 +430,7 @@ namespace GmsManager.Tests
             }
         }
 
-        // Q(i) of one key column shown by the Diagram item, then p(i,i) of two picked in
+        // q(i) of one key column shown by the Diagram item, then p(i,i) of two picked in
         // the list of symbols: the legend measures its entries anew, widens to all of them and
         // logs no error.
         [Fact]
@@ -455,7 +455,7 @@ namespace GmsManager.Tests
             }
         }
 
-        // Q(i) charted, its legend (one entry of one key column) clicked, then p(i,i) picked:
+        // q(i) charted, its legend (one entry of one key column) clicked, then p(i,i) picked:
         // the legend, still selected, is measured and laid out for p, its three entries of two key
         // columns in three rows of one column.
         [Fact]

@@ -328,7 +328,7 @@ namespace GmsManager.Tests
             finally { Eto.StandIn.StandInPlatform.MessageBoxAnswer = null; }
         }
 
-        // P shown, its file changed on disk to p(a.b) = 11 and the prompt answered Yes:
+        // p shown, its file changed on disk to p(a.b) = 11 and the prompt answered Yes:
         // the grid shows p's new value without p being picked again.
         [Fact]
         public void ReloadedFileShowsTheNewValuesOfTheShownSymbol()

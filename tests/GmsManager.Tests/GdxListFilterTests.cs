@@ -37,7 +37,7 @@ namespace GmsManager.Tests
             GdxViewTests.Ui(() => Assert.Equal(new[] { new[] { 3 }, new[] { 1 } }, page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.GDNALKPIMGIKECBGLKIHEOKECEHGAPMACAAJ));
         }
 
-        // P(i,i) has a list per domain, both over i; c clicked in the first list shows
+        // p(i,i) has a list per domain, both over i; c clicked in the first list shows
         // the record with c first (c.a), the second list unchosen.
         [Fact]
         public void ElementClickedInOneOfTwoListsOfTheSameSetFiltersItsDomainOnly()
@@ -79,7 +79,7 @@ namespace GmsManager.Tests
             }
         }
 
-        // D(j) with j = new-york, chicago, topeka; new-york clicked in j's list sorted
+        // d(j) with j = new-york, chicago, topeka; new-york clicked in j's list sorted
         // descending (topeka, new-york, chicago) stays chosen and shown when the element names
         // are then sorted ascending and then by "Default".
         [Fact]
@@ -112,7 +112,7 @@ namespace GmsManager.Tests
             Assert.Equal(new[] { true, false, false }, marks);
         }
 
-        // C typed into the search box of p's first list (a, c), a list tall enough for
+        // c typed into the search box of p's first list (a, c), a list tall enough for
         // both, marks c and leaves a in view; c clicked in its row then shows c's record.
         [Fact]
         public void SearchInAListThatFitsKeepsItsRowsWhereAClickFindsThem()

@@ -72,7 +72,7 @@ namespace GmsManager.Tests
             Assert.Equal(2, rows.ValuesMinMaxMean[System.Array.IndexOf(rows.ZeilenNamen, "Count (not 0)")][0]);
         }
 
-        // P opened through the file controller and picked in the symbol list; the 25th
+        // p opened through the file controller and picked in the symbol list; the 25th
         // percentile added in the statistics toolbox is computed with the functions kept, per
         // column: the median of an odd count is its middle value, of an even count the mean of
         // the two middle ones, and percentiles interpolate between ranks. Counting the empty

@@ -47,7 +47,7 @@ namespace GmsManager.Tests
             });
         }
     
-        // P(i,j) pivoted with j1 holding 2 and 4 and two empty cells, the default values
+        // p(i,j) pivoted with j1 holding 2 and 4 and two empty cells, the default values
         // counted: the mean difference, skewness and kurtosis of j1 are those of 0, 0, 2 and 4,
         // each divided by all four.
         [Fact]
