@@ -446,6 +446,7 @@ namespace OptionToolboxes
 			}
 			DMCNHMKALOKHIENMHFJAHKPJDDEOJEDMJGAP(s, 1, 0, h, "Direction", g);
 			Eto.Forms.ListItem[] q = new Eto.Forms.ListItem[] { "Ascending", "Descending" };
+			e = new Eto.Forms.DropDown[sortLevelCount];
 			for (int w = 0; w < sortLevelCount; w++) {
 				e[w] = AddDropDown(s, 1, w + 1, h, new System.EventHandler<System.EventArgs>(OnSelectionChanged));
 				e[w].Items.AddRange(q);
