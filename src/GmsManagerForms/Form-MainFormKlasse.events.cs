@@ -159,9 +159,11 @@ namespace AppShell
                     FGLHJLKAJGJEMEDHNOIGOMGOPBJCLLOCMNCC();
 
                     // If the open project refuses to close, the switch is abandoned and Cancel is
-                    // returned, although the new name has already been stored above.
+                    // returned; the old name is put back, since that project stays loaded.
                     if(!KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.NNPANNOMBAJFPMDIADPOAEEEADFDJOKICKPH(true,true,CloseProjectType.CloseProject,false,null))
                     {
+                        FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE = FirstFileWithPath;
+                        KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.OBAMEEKHLLHKCCNIIBLHPDFMBKBOFCPAKIJF = FirstFileWithPath;
                         return DialogResult.Cancel;
                     }
 

@@ -59,6 +59,49 @@ namespace GmsManager.Tests
             Assert.Equal(project, BaseUni.SteuerungsDateiInformationen.LetzteProjektDateien[0]);
         }
 
+        // Another project chosen in the welcome window, but the changed model of the open project
+        // is not let go: the open project stays loaded and its file stays the one in effect.
+        [Fact]
+        public void WelcomeWindowProjectNotTakenWhenTheOpenProjectRefusesToCloseKeepsTheOpenProjectsFile()
+        {
+            string folder = MainFormUi.Start(), model = Path.Combine(folder, "m.gms"), chosen = Path.Combine(folder, "Chosen.gmp"), project = null;
+            File.WriteAllText(model, "p = 1;\n");
+            MainForm form = MainFormUi.Form;
+            form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.PDNNPAPLLBECIHKDEOBALKJNIBNMAJMHKELI = folder;
+            TestPlatform.Application.Invoke(() =>
+            {
+                form.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.CreateProjectFromArguments(new[] { "GmsManager.exe", model });
+                project = form.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE;
+                form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LBCAEDHOMBKOCDNEGHKKJMPODNOFIOLPEBBC(ref project);
+            });
+            var doc = form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[model];
+            TestPlatform.Application.Invoke(() => HandlerProxy.Of(doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Handler).Raise("OnTextInput", new TextInputEventArgs("x")));
+            bool busy = true;
+            for (int i = 0; i < 100 && busy; i++)
+            {
+                System.Threading.Thread.Sleep(50);
+                TestPlatform.Application.Invoke(() => busy = doc.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Count > 0 || doc.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Worker.IsBusy);
+            }
+            StandInPlatform.CommonDialogAnswer = dialog =>
+            {
+                if (!(dialog is FileDialog file) || !file.Title.Contains("Project")) return DialogResult.Cancel;
+                file.FileName = chosen;
+                return DialogResult.Ok;
+            };
+            StandInPlatform.DialogShown = dialog =>
+            {
+                if (dialog is MessageBoxRootNT prompt) prompt.YesNoAllCanceled = YesNoAllCancel.Cancel;
+                if (!(dialog is WelcomeDialog welcome)) return;
+                Click(welcome, "newProjectButton");
+                Click(welcome, "okButton");
+            };
+            MainFormUi.Click("Show Welcome Window");
+            Assert.Equal(project, form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.OBAMEEKHLLHKCCNIIBLHPDFMBKBOFCPAKIJF);
+            Assert.Equal(project, form.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE);
+            MainFormUi.DiscardChanges();
+            MainFormUi.Click("Close Project");
+        }
+
         [Fact]
         public void WelcomeWindowRefusesAFolderWithoutTheSystemAndKeepsItOpen()
         {
