@@ -71,7 +71,7 @@ namespace EditorViews
             RowNum2 = MEJJGOEGCMGFFDFCJKEKIMHLNAJAHOBDMPFA().GPBHJOGGFEJBABIMGFNCDPEDHAFCIFKGNHFE(this, Zeile);
 
             // A start at or past the end of the array means nothing is visible. A negative start
-            // whose end is still inside the array is also rejected.
+            // is rejected only when the end lies above the array too.
             if (ColNum1 >= 0)
             {
                 if (ColNum1 >= KJOHBEGKBGPCBCIMMKAIGBBLEADBNBMAICBF.Length)
@@ -79,7 +79,7 @@ namespace EditorViews
                     return false;
                 }
             }
-            else if (RowNum2 < KJOHBEGKBGPCBCIMMKAIGBBLEADBNBMAICBF.Length)
+            else if (RowNum2 < 0)
             {
                 return false;
             }

@@ -77,6 +77,26 @@ namespace GmsManager.Tests
             Assert.Equal("abXcd\nefXgh\nijXkl", text);
         }
 
+        // A block that begins above the scrolled view and ends inside it is marked on the rows of
+        // it that are shown.
+        [Fact]
+        public void BlockStartingAboveTheViewIsMarkedOnItsShownRows()
+        {
+            var doc = EditorFaultTests.Open(string.Concat(System.Linq.Enumerable.Repeat("abcd\n", 60)));
+            var canvas = doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM;
+            object[] args = { 10, 25, 0, 0 };
+            bool shown = false;
+            TestPlatform.Application.Invoke(() =>
+            {
+                doc.EHJPGPBLFHDGDLBHACCENOFPFLKAIPMOLMJG(20);
+                canvas.GIAIGFJINIDGELOLMLGOGJOJFJLLAIOHDJGK();
+                shown = (bool)typeof(EditorViews.EditorCanvas).GetMethod("NBCLOKEKFNBIDKILGKLMCECPPKLNCOLHJEML", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(canvas, args);
+            });
+            Assert.True(shown);
+            Assert.Equal(0, args[2]);
+            Assert.Equal(5, args[3]);
+        }
+
         // The editor's queue of keys is empty and its worker idle.
         static void Handled(TextEditing.DocumentTab doc)
         {
