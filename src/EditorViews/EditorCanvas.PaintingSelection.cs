@@ -160,11 +160,11 @@ namespace EditorViews
                     }
                     if (paintMode == DrawTarget.Input || paintMode == DrawTarget.DirektPrint)
                     {
-                        // Order matters: stop-format text is drawn first, then the background
-                        // highlights, then the underlines, so each later pass is drawn on top of
-                        // the earlier ones.
-                        CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(lineNumbers, AlleZeilenFuerPaint_, stopFormats, continueFormats, errorFormats, graphics, FormatPass.InputWithStop, firstIndex, lastIndex);
+                        // Order matters: the background highlights are filled first, then the
+                        // stop-format text, then the underlines, so each later pass is drawn on
+                        // top of the earlier ones and no highlight covers the text.
                         CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(lineNumbers, AlleZeilenFuerPaint_, stopFormats, continueFormats, errorFormats, graphics, FormatPass.InputWithContinue, firstIndex, lastIndex);
+                        CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(lineNumbers, AlleZeilenFuerPaint_, stopFormats, continueFormats, errorFormats, graphics, FormatPass.InputWithStop, firstIndex, lastIndex);
                         CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(lineNumbers, AlleZeilenFuerPaint_, stopFormats, continueFormats, errorFormats, graphics, FormatPass.InputWithVar, firstIndex, lastIndex);
                         CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(lineNumbers, AlleZeilenFuerPaint_, stopFormats, continueFormats, errorFormats, graphics, FormatPass.InputWithReg, firstIndex, lastIndex);
                     }
