@@ -148,7 +148,7 @@ namespace EditorViews
                             ), x1 * GetCharWidth() + 0.3f,
                             (float)(ColNum1 * GetMainFont().Height),
                             GetCharWidth(),
-                            (float)((RowNum2 + 1) * GetMainFont().Height));
+                            (float)((RowNum2 - ColNum1 + 1) * GetMainFont().Height));
                         }
                     }
                     else if (y2_2 >= 0 && y2_2 < JAHFKGEBBLNFBEOGPLLAJICLCLKBMCNCGEEF.Length)
