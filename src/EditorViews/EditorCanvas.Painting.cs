@@ -131,23 +131,23 @@ namespace EditorViews
       {
         try
         {
-          // The layers are painted in order 0, 1, the separate pass, 3, then 2, so later layers
-          // draw over earlier ones. Any failure reports its code and skips every later layer for
-          // this paint.
-          this.CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(rowMap, AlleZeilenFuerPaint_, firstMarkers, secondMarkers, errorMarkers, graphics, EditorCanvas.FormatPass.InputWithStop, firstRow, lastRow);
-        }
-        catch (Exception ex)
-        {
-          this.ReportPaintError(ex, 1972);
-          return;
-        }
-        try
-        {
+          // The layers are painted in order 1, 0, the separate pass, 3, then 2, so later layers
+          // draw over earlier ones and the text lies on its background. Any failure reports its
+          // code and skips every later layer for this paint.
           this.CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(rowMap, AlleZeilenFuerPaint_, firstMarkers, secondMarkers, errorMarkers, graphics, EditorCanvas.FormatPass.InputWithContinue, firstRow, lastRow);
         }
         catch (Exception ex)
         {
           this.ReportPaintError(ex, 19721);
+          return;
+        }
+        try
+        {
+          this.CABEAPOPLHLHEMKGMKHEEEGDCDGGIEFANKGO(rowMap, AlleZeilenFuerPaint_, firstMarkers, secondMarkers, errorMarkers, graphics, EditorCanvas.FormatPass.InputWithStop, firstRow, lastRow);
+        }
+        catch (Exception ex)
+        {
+          this.ReportPaintError(ex, 1972);
           return;
         }
         try
