@@ -181,21 +181,21 @@ namespace GdxFileAccess
             int[] currentKeys = minKeys.ToArray();
             int[] keyWidths = new int[dimension];
 
-            // Key widths come from each position's min-to-max range. For example, a range of 300
-            // exceeds 256, so those keys use 2 bytes. Writer and reader must agree on these
+            // Key widths come from each position's min-to-max range. For example, a range of 256
+            // exceeds 255, so those keys use 2 bytes. Writer and reader must agree on these
             // thresholds.
             for (int position = 0; position < dimension; position++)
             {
                 int range = maxKeys[position] - minKeys[position];
-                if (range > 16777216)
+                if (range > 16777215)
                 {
                     keyWidths[position] = 4;
                 }
-                else if (range > 65536)
+                else if (range > 65535)
                 {
                     keyWidths[position] = 3;
                 }
-                else if (range > 256)
+                else if (range > 255)
                 {
                     keyWidths[position] = 2;
                 }

@@ -53,6 +53,35 @@ namespace GmsManager.Tests
         }
 
         [Fact]
+        public void KeysWhoseRangeIsExactly256AreReadAsTwoByteOffsets()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".gdx");
+            var w = new Gdx(null);
+            Assert.Equal(ErrorType.none, w.CreateFile(path, path, "", Ionic.Zlib.CompressionLevel.None));
+            var labels = new List<string>();
+            for (int i = 1; i <= 257; i++) labels.Add("e" + i);
+            using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.ReadWrite))
+            {
+                Assert.Equal(ErrorType.none, w.UpdateUels(fs, labels, true, true));
+                Assert.Equal(ErrorType.none, w.AddSymbolData(fs, "i", "", SymbolTypen.BRATEZASet, SymbolTypenSpezifizierungen.none, new[] { "*" }, new[] { new[] { 1, 2 } }, null, new[] { new double[2] }, true, true));
+            }
+            // The records of i stored as another writer stores them for the labels 1 and 257:
+            // bounds 1 and 257, so each key is a two-byte offset from 1 (0 and 256).
+            byte[] bytes = File.ReadAllBytes(path);
+            byte[] written = { 0, 0, 0, 0, 0xFF, 0xFF, 0xFF, 0x7F, 1, 1, 0, 0, 0, 5, 2, 5, 0xFF };
+            byte[] sized = { 1, 0, 0, 0, 1, 1, 0, 0, 1, 0, 0, 5, 1, 0, 1, 5, 0xFF };
+            int at = 0;
+            while (System.BitConverter.ToString(bytes, at, written.Length) != System.BitConverter.ToString(written)) at++;
+            sized.CopyTo(bytes, at);
+            File.WriteAllBytes(path, bytes);
+            var r = new Gdx(null);
+            Assert.Equal(ErrorType.none, r.FBJGCINLMJKOONOPEEEBNGDBBJLFAEIHLNBD(path, path, false));
+            Assert.Equal(ErrorType.none, r.ReadSymbolRecords("i", out int[][] keys, out double[][] values));
+            Assert.Equal(new[] { 1, 257 }, keys[0]);
+            File.Delete(path);
+        }
+
+        [Fact]
         public void ReadSymbolSortsTheKeysOfEachDomain()
         {
             TestPlatform.Ensure();
