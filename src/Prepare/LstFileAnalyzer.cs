@@ -272,8 +272,12 @@ namespace Prepare
             string[] array;
             if (!TextEditing.DocumentTab.PIDHKMFFLPDGOHDIMOBHONFNPEJDNGMHLBEF(FileLstLog, out array))
               return;
-            // Uses the same resolvedFileNames list as IAFLCKOHKCHNCBDFLLLEMIOBPHGFGPKJPIDG without resetting it, so
-            // parent indices only line up if the list starts out holding just its initial entry.
+            // Starts resolvedFileNames afresh with its one empty entry, as IAFLCKOHKCHNCBDFLLLEMIOBPHGFGPKJPIDG does,
+            // so parent indices line up with the lines of this file.
+            this.resolvedFileNames = new List<string>()
+            {
+              string.Empty
+            };
             for (int index = 0; index < array.Length; ++index)
               this.CollectIncludingFiles(file_analyzeStatsLog, array[index], dumpPath, assemblyName, ref outAuProGurDictFixed);
           }

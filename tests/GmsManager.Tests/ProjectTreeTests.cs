@@ -194,6 +194,46 @@ namespace GmsManager.Tests
             }
         }
 
+        [Fact]
+        public void CalledByFilesNamesTheParentListedInTheRunsIncludeSummary()
+        {
+            string dir = MainFormUi.Start();
+            var workspace = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+            var tree = workspace.HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC;
+            string model = Path.Combine(dir, "m.gms"), middle = Path.Combine(dir, "mid.gms"), include = Path.Combine(dir, "inc.gms"), project = Path.Combine(dir, "p.gmp");
+            File.WriteAllText(model, "set i / a /;\n$include inc.gms\n");
+            File.WriteAllText(middle, "$include inc.gms\n");
+            File.WriteAllText(include, "parameter p(i);\n");
+            File.WriteAllLines(project, new[] { model + " \\\t\\ " + Base.MutterDateiFarbNamenJeFarbeDict.Values.First() + " \\\t\\  \\\t\\ ", "ControlFileNames...", model + " \\\t\\ " + model + " \\\t\\ ", "GDXFileNames..." });
+            MainFormUi.AnswerProjectDialogs(project);
+            InstantCompileMode compileMode = BaseUni.SteuerungsDateiInformationen.instantCompileMode;
+            BaseUni.SteuerungsDateiInformationen.instantCompileMode = InstantCompileMode.CompileOhneCall;
+            try
+            {
+                MainFormUi.Click("Open Project...");
+                var baseFile = workspace.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[model];
+                CompileRunTests.Compiled(baseFile);
+                for (int i = 0; i < 50 && !TestPlatform.Application.Invoke(() => tree.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF[model].IDMBHPKIPMKBPGFIGAHNOJCIPCAEDKCBLJOC.ContainsKey(include)); i++)
+                    Thread.Sleep(100);
+                // The include summary of an earlier run, when m.gms included mid.gms and mid.gms
+                // included inc.gms at its first line, differs from the one the instant compile read.
+                File.WriteAllText(Path.Combine(baseFile.PBJOCLIGHDGBGOKBPOCMHGEKKCDNDJLGFLAC(), baseFile.KBINPEOGMLPIDPPPHCCGBKOECPMKJFPCKDIN + ".fil"), string.Format("{0,6} {1,-14}{2,6}{3,9}{4,9}{5,9} {6}\n{7,6} {8,-14}{9,6}{10,9}{11,9}{12,9} {13}\n{14,6} {15,-14}{16,6}{17,9}{18,9}{19,9} {20}\n",
+                    1, "INPUT", 0, 0, 1, 3, model, 2, "INCLUDE", 1, 2, 3, 3, middle, 3, "INCLUDE", 2, 1, 3, 3, include));
+                string[] callers = TestPlatform.Application.Invoke(() =>
+                {
+                    tree.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(tree.HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB.IndexOf(tree.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF[model].IDMBHPKIPMKBPGFIGAHNOJCIPCAEDKCBLJOC[include]));
+                    return ((ButtonMenuItem)FindMenuItem(tree.ContextMenu.Items, "Called by files..."))?.Items.Select(item => item.Text).ToArray();
+                });
+                Assert.Equal(new[] { middle + " - Row: 1" }, callers);
+            }
+            finally
+            {
+                StandInPlatform.CommonDialogAnswer = null;
+                StandInPlatform.DialogShown = null;
+                BaseUni.SteuerungsDateiInformationen.instantCompileMode = compileMode;
+            }
+        }
+
         // Opens a project of two base files, m.gms, whose include summary lists inc.gms, and
         // n.gms, and waits until the tree shows the include below m.gms; the caller turns
         // instant compile off, so the summary written here is the one the tree reads. Gives
