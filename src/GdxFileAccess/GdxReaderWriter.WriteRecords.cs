@@ -86,10 +86,10 @@ namespace GdxFileAccess
 						SymbolBytes.AddRange(IntToBytes(array[j]));
 					}
 				}
-				else if (array[Dim - 1] - num3 - Dim - 1 >= 255)
+				else if (array[Dim - 1] - num3 + Dim >= 255)
 				{
 					// A gap too large for the one-byte form writes Dim, then the full last key.
-					// Example with Dim 2, previous key 10, new key 300: 300 - 10 - 2 - 1 = 287,
+					// Example with Dim 2, previous key 10, new key 300: 300 - 10 + 2 = 292,
 					// which is at least 255, so this branch is taken.
 					SymbolBytes.Add(LowByte(Dim));
 					SymbolBytes.AddRange(IntToBytes(array[Dim - 1]));

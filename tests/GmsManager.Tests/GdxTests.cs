@@ -81,6 +81,28 @@ namespace GmsManager.Tests
             File.Delete(path);
         }
 
+        // The one-byte step form holds Dim plus the step below the end mark 255; a longer step
+        // writes the full key.
+        [Fact]
+        public void RecordsFarApartAreReadBackWithTheirKeys()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".gdx");
+            var w = new Gdx(null);
+            Assert.Equal(ErrorType.none, w.CreateFile(path, path, "", Ionic.Zlib.CompressionLevel.None));
+            var labels = new List<string>();
+            for (int i = 1; i <= 300; i++) labels.Add("e" + i);
+            using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.ReadWrite))
+            {
+                Assert.Equal(ErrorType.none, w.UpdateUels(fs, labels, true, true));
+                Assert.Equal(ErrorType.none, w.AddSymbolData(fs, "p", "", SymbolTypen.BRATEZAParameter, SymbolTypenSpezifizierungen.none, new[] { "*" }, new[] { new[] { 1, 256, 300 } }, null, new[] { new[] { 1.0, 2, 3 } }, true, true));
+            }
+            var r = new Gdx(null);
+            Assert.Equal(ErrorType.none, r.FBJGCINLMJKOONOPEEEBNGDBBJLFAEIHLNBD(path, path, false));
+            Assert.Equal(ErrorType.none, r.ReadSymbolRecords("p", out int[][] keys, out double[][] values));
+            Assert.Equal(new[] { 1, 256, 300 }, keys[0]);
+            Assert.Equal(new[] { 1.0, 2, 3 }, values[0]);
+            File.Delete(path);
+        }
         [Fact]
         public void ReadSymbolSortsTheKeysOfEachDomain()
         {
