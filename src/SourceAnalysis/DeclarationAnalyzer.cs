@@ -589,10 +589,9 @@ namespace SourceAnalysis
                     char gefunden;
                     KJCKNAIKEBDCPKMDOMNOCKCJMGPAEGMNDLDB(zeile, FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI[CurrentLine], AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG[CurrentLine], ref wortEnde, out gefunden, new HashSet<char> { ' ', ';' }, '\n');
                 }
-                // The second argument of Substring is a length, but wortEnde is a column. The
-                // guard keeps the call in range only when wortStart + wortEnde stays below the
-                // line length.
-                string wort = wortStart + wortEnde < zeile.Length ? zeile.Substring(wortStart, wortEnde) : zeile.Substring(wortStart);
+                // wortEnde is the column of the space or ';' after the word, or the line length
+                // when neither follows, so the word is the text between the two columns.
+                string wort = wortEnde < zeile.Length ? zeile.Substring(wortStart, wortEnde - wortStart) : zeile.Substring(wortStart);
                 IstDeklarationsWort(wort, wortStart, ref trennzeichen, false);
             }
 

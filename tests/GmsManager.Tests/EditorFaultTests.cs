@@ -494,6 +494,22 @@ namespace GmsManager.Tests
             Assert.True(filed);
         }
 
+        // A set typed without its semicolon, an indented display statement on the next line: the
+        // set's declaration ends where the statement begins, as it does for an unindented one.
+        [Fact]
+        public void IndentedStatementOnTheNextLineEndsTheDeclarationBeforeIt()
+        {
+            Doc doc = Open("Set i / a, b /;\nDisplay i;\n");
+            var model = (TextEditing.HighlightedDocumentTab)doc;
+            Assert.True(Offered(doc, "*"));
+            Press(doc, Keys.Control | Keys.End);
+            Type(doc, "\nSet j / c /\n  display j;\n");
+            string end = "";
+            for (int i = 0; i < 50 && end != "(1, 2)"; i++, Thread.Sleep(100))
+                end = Ui(() => model.HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF.Where(d => d.DeklarationsInformationenListe.Any(x => x.DeklarationsSymbolName == "j")).Select(d => d.PositionDeklarationsEnde.ToString()).FirstOrDefault());
+            Assert.Equal("(1, 2)", end);
+        }
+
         // The instant compile's symbols and set elements are offered: the domain set inside the
         // brackets of p, the set's elements after a quote.
         [Fact]
