@@ -293,13 +293,12 @@ namespace CodeCompletion
 			string erstesWort=woerter[0].ToUpper();
 			string letztesWort=woerter[woerter.Count-1].ToUpper();
 
-			// The comparison is inverted: a line whose trimmed text equals the upper-cased last
-			// word is marked NichtIdentisch, any other line Identisch. Since the last word is
-			// upper-cased and the line is not, a lower-case single word such as "x" yields
-			// Identisch.
+			// A line whose trimmed text equals the last word is marked Identisch, any other line
+			// NichtIdentisch. The line text is upper-cased when it is read, as the last word is,
+			// so a single word matches whatever its case.
 			StatementWordMatch vergleich=
-				(this.JNDDFAMLOEKCHKNDFLJLEJADDILBJFOCJEOH.Trim()==letztesWort) ? StatementWordMatch.NichtIdentisch:
-				StatementWordMatch.Identisch;
+				(this.JNDDFAMLOEKCHKNDFLJLEJADDILBJFOCJEOH.Trim()==letztesWort) ? StatementWordMatch.Identisch:
+				StatementWordMatch.NichtIdentisch;
 
 			//Prüfung: Handelt es sich um die Auflösung einer Symboltabellendefinition?
 			if(woerter.Count>1)

@@ -527,6 +527,20 @@ namespace GmsManager.Tests
             });
         }
 
+        // A word typed alone on a new line is matched against the model's symbols.
+        [Fact]
+        public void AWordAloneOnANewLineIsOfferedTheModelsSymbols()
+        {
+            WithCompletion(() =>
+            {
+                Doc doc = OpenAtTheEnd("Set alpha / a1 /;\nParameter alps;\n", "ALPS");
+                Type(doc, "\nal");
+                Assert.True(Shown(doc));
+                Assert.Contains("alpha", Ui(() => Popup(doc).JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE()));
+                Assert.Contains("alps", Ui(() => Popup(doc).JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE()));
+            });
+        }
+
         // In an assignment, text typed unquoted in p's brackets is matched with its first letter
         // against the set's elements, offered quoted; the bracket alone after the set offers all.
         [Fact]
