@@ -202,8 +202,9 @@ namespace CodeCompletion
                     continue;
                 }
 
-                // The key is checked in the stored case but read in upper case.
-                SubSetsZurSuche[i] = GDFIBCLEOIMFECOFHOJFIPIKCLKENMHNLIOM.LLKBGPGJMIHJHKFIHPOPALCCBKBAMDHHMIGO.ContainsKey(bratezaSymbol.Domains[i]) ? GDFIBCLEOIMFECOFHOJFIPIKCLKENMHNLIOM.LLKBGPGJMIHJHKFIHPOPALCCBKBAMDHHMIGO[bratezaSymbol.Domains[i].ToUpper()].SubSets : new HashSet<string>();
+                // The key is checked in the stored case but read in upper case. The search set is
+                // a copy, so the domain's own subset set is left as it is.
+                SubSetsZurSuche[i] = GDFIBCLEOIMFECOFHOJFIPIKCLKENMHNLIOM.LLKBGPGJMIHJHKFIHPOPALCCBKBAMDHHMIGO.ContainsKey(bratezaSymbol.Domains[i]) ? new HashSet<string>(GDFIBCLEOIMFECOFHOJFIPIKCLKENMHNLIOM.LLKBGPGJMIHJHKFIHPOPALCCBKBAMDHHMIGO[bratezaSymbol.Domains[i].ToUpper()].SubSets) : new HashSet<string>();
                 // The domain itself is added to its search set, so a dimension also matches when
                 // the domain set itself is fixed. For example, domains (i, *) with subset i1 of i
                 // give [{i1, I}, null] and [false, true].
