@@ -45,7 +45,7 @@ namespace GmsManagerPrepare
             // Example: column 11, scroll 4, 8 px per char gives x = 48.
             Eto.Drawing.Point p = new Eto.Drawing.Point(
                 (int)((CaretColumn - 1 - ScrollColumn) * TextArea.GetCharWidth()),
-                line * TextArea.GetCharSize().Height);
+                (line - ScrollLine) * TextArea.GetCharSize().Height);
             p = TextArea.PointToScreen(p);
 
             // On Windows the popup is placed inside the host form, so the screen point is made
