@@ -890,7 +890,7 @@ namespace SourceAnalysis
                 return false;
             }
             int ende = zeile.IndexOf(' ', start);
-            string wort = ende == -1 ? zeile : zeile.Substring(start, ende - start);
+            string wort = ende == -1 ? zeile.Substring(start) : zeile.Substring(start, ende - start);
             if (!BratezaWoerter.ZeilenanfangWoerter.Contains(wort))
             {
                 return false;

@@ -510,6 +510,22 @@ namespace GmsManager.Tests
             Assert.Equal("(1, 2)", end);
         }
 
+        // A table whose rows are followed by an indented line holding only "display": the table
+        // ends before that line, as it does when the line is not indented.
+        [Fact]
+        public void TableEndsBeforeAnIndentedLineHoldingOnlyAKeyword()
+        {
+            Doc doc = Open("Set i / a, b /;\nAlias (i,j);\n");
+            var model = (TextEditing.HighlightedDocumentTab)doc;
+            Assert.True(Offered(doc, "*"));
+            Press(doc, Keys.Control | Keys.End);
+            Type(doc, "\nTable t(i,j)\n     a  b\n  a  1  2\n  display\n    t;\n");
+            string end = "";
+            for (int i = 0; i < 50 && end != "(3, 2)"; i++, Thread.Sleep(100))
+                end = Ui(() => model.HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF.Where(d => d.DeklarationsInformationenListe.Any(x => x.DeklarationsSymbolName == "t")).Select(d => d.PositionDeklarationsEnde.ToString()).FirstOrDefault());
+            Assert.Equal("(3, 2)", end);
+        }
+
         // The instant compile's symbols and set elements are offered: the domain set inside the
         // brackets of p, the set's elements after a quote.
         [Fact]
