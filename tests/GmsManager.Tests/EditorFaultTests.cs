@@ -494,6 +494,38 @@ namespace GmsManager.Tests
             Assert.True(filed);
         }
 
+        // A set typed without its semicolon, an indented display statement on the next line: the
+        // set's declaration ends where the statement begins, as it does for an unindented one.
+        [Fact]
+        public void IndentedStatementOnTheNextLineEndsTheDeclarationBeforeIt()
+        {
+            Doc doc = Open("Set i / a, b /;\nDisplay i;\n");
+            var model = (TextEditing.HighlightedDocumentTab)doc;
+            Assert.True(Offered(doc, "*"));
+            Press(doc, Keys.Control | Keys.End);
+            Type(doc, "\nSet j / c /\n  display j;\n");
+            string end = "";
+            for (int i = 0; i < 50 && end != "(1, 2)"; i++, Thread.Sleep(100))
+                end = Ui(() => model.HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF.Where(d => d.DeklarationsInformationenListe.Any(x => x.DeklarationsSymbolName == "j")).Select(d => d.PositionDeklarationsEnde.ToString()).FirstOrDefault());
+            Assert.Equal("(1, 2)", end);
+        }
+
+        // A table whose rows are followed by an indented line holding only "display": the table
+        // ends before that line, as it does when the line is not indented.
+        [Fact]
+        public void TableEndsBeforeAnIndentedLineHoldingOnlyAKeyword()
+        {
+            Doc doc = Open("Set i / a, b /;\nAlias (i,j);\n");
+            var model = (TextEditing.HighlightedDocumentTab)doc;
+            Assert.True(Offered(doc, "*"));
+            Press(doc, Keys.Control | Keys.End);
+            Type(doc, "\nTable t(i,j)\n     a  b\n  a  1  2\n  display\n    t;\n");
+            string end = "";
+            for (int i = 0; i < 50 && end != "(3, 2)"; i++, Thread.Sleep(100))
+                end = Ui(() => model.HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF.Where(d => d.DeklarationsInformationenListe.Any(x => x.DeklarationsSymbolName == "t")).Select(d => d.PositionDeklarationsEnde.ToString()).FirstOrDefault());
+            Assert.Equal("(3, 2)", end);
+        }
+
         // The instant compile's symbols and set elements are offered: the domain set inside the
         // brackets of p, the set's elements after a quote.
         [Fact]
@@ -508,6 +540,20 @@ namespace GmsManager.Tests
                 Type(doc, "'");
                 Assert.True(Shown(doc));
                 Assert.Equal(new[] { "'apple'", "'banana'" }, Ui(() => Popup(doc).JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE()));
+            });
+        }
+
+        // A word typed alone on a new line is matched against the model's symbols.
+        [Fact]
+        public void AWordAloneOnANewLineIsOfferedTheModelsSymbols()
+        {
+            WithCompletion(() =>
+            {
+                Doc doc = OpenAtTheEnd("Set alpha / a1 /;\nParameter alps;\n", "ALPS");
+                Type(doc, "\nal");
+                Assert.True(Shown(doc));
+                Assert.Contains("alpha", Ui(() => Popup(doc).JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE()));
+                Assert.Contains("alps", Ui(() => Popup(doc).JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE()));
             });
         }
 
