@@ -134,14 +134,15 @@ namespace AppShell
             {
                 ZALTARIA.GdxPage run = (ZALTARIA.GdxPage)context;
                 // A null or flagged run, or a key missing from the dictionary, logs a warning
-                // first and then still falls through to the normal Log below, so the same text can
-                // be processed twice. The second call is usually filtered as a duplicate unless
-                // force is set.
+                // instead of the normal entry, so the text is logged once.
                 if (run == null || run.DJOALOILHANJLOKDGGJOOJAHOLABINLIACNN || !run.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.JKNHOGBMDKHKHBAKNJGPADCDNMGMOJECBBAE.ContainsKey(run.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC))
                 {
                     ErrorLog.LogAsWarning(exception, message, severity);
                 }
-                ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, message, severity, force);
+                else
+                {
+                    ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, message, severity, force);
+                }
             }
             catch (Exception)
             {
@@ -156,7 +157,7 @@ namespace AppShell
             {
                 ZALTARIA.GdxPage run = (ZALTARIA.GdxPage)context;
                 // Any of these conditions counts as the run not being current. As in
-                // bdu, there is no else, so the log call on the next line always runs as well.
+                // bdu, the warning then takes the place of the normal entry.
                 if (run == null
                     || run.DJOALOILHANJLOKDGGJOOJAHOLABINLIACNN
                     || (run.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD != null && (run.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.LABNJJILCIPFGEJOPPINHNMDCJNLGCDFOFLA || run.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI == null))
@@ -167,7 +168,10 @@ namespace AppShell
                 {
                     ErrorLog.LogAsWarning(exception, message, severity);
                 }
-                ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, message, severity);
+                else
+                {
+                    ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exception, message, severity);
+                }
             }
             catch (Exception)
             {

@@ -29,6 +29,32 @@ namespace GmsManager.Tests
             Ui(() => Assert.True(page.WirdFreigegeben && page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF == null));
         }
 
+        // An error its file watcher reports for a GDX file already closed is logged once, as a
+        // warning, and not a second time as the error.
+        [Fact]
+        public void ErrorOfAClosedGdxFileIsLoggedOnceAsWarning()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            var page = Open(main, WriteGdx(dir, "closed.gdx"));
+            MainFormUi.DiscardChanges();
+            try
+            {
+                Ui(() => main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.ACMHIJAEPDLFAFOGJJOCODKGLPKODMEPOHHD(null, EventArgs.Empty));
+            }
+            finally
+            {
+                Eto.StandIn.StandInPlatform.DialogShown = null;
+            }
+            string log = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".GMS-Manager", "GMS-Manager.log");
+            int before = File.Exists(log) ? File.ReadAllText(log).Length : 0;
+            Ui(() => AppShell.ErrorLog.bdu(null, "Error GW1001", page, Severity.Normal, false));
+            string logged = File.ReadAllText(log).Substring(before);
+            Assert.Contains("Warning GW1001", logged);
+            Assert.DoesNotContain("Error GW1001", logged);
+        }
+
         // An alias added with Add Symbol marks the file and its tab changed, so Close All
         // Files in GDX-Editor asks whether to save it.
         [Fact]
