@@ -223,10 +223,10 @@ namespace CompileResults
             {
                 try
                 {
-                    AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL.Add(errorListCopy[copyIndex]);
                     string dateiNameAckt = errorListCopy[copyIndex].VerzeichnisDateiName;
                     if (errorsByFile.ContainsKey(dateiNameAckt))
                     {
+                        AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL.Add(errorListCopy[copyIndex]);
                         errorsByFile[dateiNameAckt].Add(errorListCopy[copyIndex]);
                         copyIndex = copyIndex + 1;
                         nextCopyLine = (copyIndex < errorListCopy.Count) ? errorListCopy[copyIndex].FehlerZeileInsgesamt : int.MaxValue;
@@ -242,8 +242,8 @@ namespace CompileResults
                     }
                     else
                     {
-                        // An entry whose file is not among the current file names is dropped: its
-                        // file's list leaves HJKJDAAFNJIDAJBAMDHCKLKFOEENNLGNEICL and the entry leaves errorListCopy.
+                        // An entry whose file is not among the current file names is dropped: it is
+                        // not added to AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL, its file's list leaves HJKJDAAFNJIDAJBAMDHCKLKFOEENNLGNEICL and the entry leaves errorListCopy.
                         // copyIndex stays put because RemoveAt moves the next entry into that
                         // slot.
                         HJKJDAAFNJIDAJBAMDHCKLKFOEENNLGNEICL.Remove(dateiNameAckt);
