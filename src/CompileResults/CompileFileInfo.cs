@@ -243,7 +243,8 @@ namespace CompileResults
                     else
                     {
                         // An entry whose file is not among the current file names is dropped: it is
-                        // not added to AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL, its file's list leaves HJKJDAAFNJIDAJBAMDHCKLKFOEENNLGNEICL and the entry leaves errorListCopy.
+                        // not added to AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL, its file's list leaves
+                        // HJKJDAAFNJIDAJBAMDHCKLKFOEENNLGNEICL and the entry leaves errorListCopy.
                         // copyIndex stays put because RemoveAt moves the next entry into that
                         // slot.
                         HJKJDAAFNJIDAJBAMDHCKLKFOEENNLGNEICL.Remove(dateiNameAckt);
