@@ -494,36 +494,23 @@ namespace GmsManager.Tests
             Assert.True(filed);
         }
 
-        // A set typed without its semicolon, an indented display statement on the next line: the
-        // set's declaration ends where the statement begins, as it does for an unindented one.
-        [Fact]
-        public void IndentedStatementOnTheNextLineEndsTheDeclarationBeforeIt()
+        // A declaration typed without its semicolon, then an indented line that begins with a
+        // statement keyword (with or without more after it): the declaration ends before that
+        // line, as it does when the line is not indented.
+        [Theory]
+        [InlineData("Set i / a, b /;\nDisplay i;\n", "\nSet j / c /\n  display j;\n", "j", "(1, 2)")]
+        [InlineData("Set i / a, b /;\nAlias (i,j);\n", "\nTable t(i,j)\n     a  b\n  a  1  2\n  display\n    t;\n", "t", "(3, 2)")]
+        public void DeclarationEndsBeforeAnIndentedLineBeginningWithAKeyword(string model, string typed, string symbol, string expected)
         {
-            Doc doc = Open("Set i / a, b /;\nDisplay i;\n");
-            var model = (TextEditing.HighlightedDocumentTab)doc;
+            Doc doc = Open(model);
+            var tab = (TextEditing.HighlightedDocumentTab)doc;
             Assert.True(Offered(doc, "*"));
             Press(doc, Keys.Control | Keys.End);
-            Type(doc, "\nSet j / c /\n  display j;\n");
+            Type(doc, typed);
             string end = "";
-            for (int i = 0; i < 50 && end != "(1, 2)"; i++, Thread.Sleep(100))
-                end = Ui(() => model.HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF.Where(d => d.DeklarationsInformationenListe.Any(x => x.DeklarationsSymbolName == "j")).Select(d => d.PositionDeklarationsEnde.ToString()).FirstOrDefault());
-            Assert.Equal("(1, 2)", end);
-        }
-
-        // A table whose rows are followed by an indented line holding only "display": the table
-        // ends before that line, as it does when the line is not indented.
-        [Fact]
-        public void TableEndsBeforeAnIndentedLineHoldingOnlyAKeyword()
-        {
-            Doc doc = Open("Set i / a, b /;\nAlias (i,j);\n");
-            var model = (TextEditing.HighlightedDocumentTab)doc;
-            Assert.True(Offered(doc, "*"));
-            Press(doc, Keys.Control | Keys.End);
-            Type(doc, "\nTable t(i,j)\n     a  b\n  a  1  2\n  display\n    t;\n");
-            string end = "";
-            for (int i = 0; i < 50 && end != "(3, 2)"; i++, Thread.Sleep(100))
-                end = Ui(() => model.HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF.Where(d => d.DeklarationsInformationenListe.Any(x => x.DeklarationsSymbolName == "t")).Select(d => d.PositionDeklarationsEnde.ToString()).FirstOrDefault());
-            Assert.Equal("(3, 2)", end);
+            for (int i = 0; i < 50 && end != expected; i++, Thread.Sleep(100))
+                end = Ui(() => tab.HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF.Where(d => d.DeklarationsInformationenListe.Any(x => x.DeklarationsSymbolName == symbol)).Select(d => d.PositionDeklarationsEnde.ToString()).FirstOrDefault());
+            Assert.Equal(expected, end);
         }
 
         // The instant compile's symbols and set elements are offered: the domain set inside the

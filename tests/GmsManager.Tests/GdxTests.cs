@@ -52,19 +52,26 @@ namespace GmsManager.Tests
             File.Delete(path);
         }
 
-        [Fact]
-        public void KeysWhoseRangeIsExactly256AreReadAsTwoByteOffsets()
+        // Writes one symbol over * with the program's writer, the labels e1 to e<count> stored.
+        static string WriteOverLabels(int count, string name, SymbolTypen type, int[] keys, double[] values)
         {
             string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".gdx");
             var w = new Gdx(null);
             Assert.Equal(ErrorType.none, w.CreateFile(path, path, "", Ionic.Zlib.CompressionLevel.None));
             var labels = new List<string>();
-            for (int i = 1; i <= 257; i++) labels.Add("e" + i);
+            for (int i = 1; i <= count; i++) labels.Add("e" + i);
             using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.ReadWrite))
             {
                 Assert.Equal(ErrorType.none, w.UpdateUels(fs, labels, true, true));
-                Assert.Equal(ErrorType.none, w.AddSymbolData(fs, "i", "", SymbolTypen.BRATEZASet, SymbolTypenSpezifizierungen.none, new[] { "*" }, new[] { new[] { 1, 2 } }, null, new[] { new double[2] }, true, true));
+                Assert.Equal(ErrorType.none, w.AddSymbolData(fs, name, "", type, SymbolTypenSpezifizierungen.none, new[] { "*" }, new[] { keys }, null, new[] { values }, true, true));
             }
+            return path;
+        }
+
+        [Fact]
+        public void KeysWhoseRangeIsExactly256AreReadAsTwoByteOffsets()
+        {
+            string path = WriteOverLabels(257, "i", SymbolTypen.BRATEZASet, new[] { 1, 2 }, new double[2]);
             // The records of i stored as another writer stores them for the labels 1 and 257:
             // bounds 1 and 257, so each key is a two-byte offset from 1 (0 and 256).
             byte[] bytes = File.ReadAllBytes(path);
@@ -86,16 +93,7 @@ namespace GmsManager.Tests
         [Fact]
         public void RecordsFarApartAreReadBackWithTheirKeys()
         {
-            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".gdx");
-            var w = new Gdx(null);
-            Assert.Equal(ErrorType.none, w.CreateFile(path, path, "", Ionic.Zlib.CompressionLevel.None));
-            var labels = new List<string>();
-            for (int i = 1; i <= 300; i++) labels.Add("e" + i);
-            using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.ReadWrite))
-            {
-                Assert.Equal(ErrorType.none, w.UpdateUels(fs, labels, true, true));
-                Assert.Equal(ErrorType.none, w.AddSymbolData(fs, "p", "", SymbolTypen.BRATEZAParameter, SymbolTypenSpezifizierungen.none, new[] { "*" }, new[] { new[] { 1, 256, 300 } }, null, new[] { new[] { 1.0, 2, 3 } }, true, true));
-            }
+            string path = WriteOverLabels(300, "p", SymbolTypen.BRATEZAParameter, new[] { 1, 256, 300 }, new[] { 1.0, 2, 3 });
             var r = new Gdx(null);
             Assert.Equal(ErrorType.none, r.FBJGCINLMJKOONOPEEEBNGDBBJLFAEIHLNBD(path, path, false));
             Assert.Equal(ErrorType.none, r.ReadSymbolRecords("p", out int[][] keys, out double[][] values));
@@ -103,6 +101,7 @@ namespace GmsManager.Tests
             Assert.Equal(new[] { 1.0, 2, 3 }, values[0]);
             File.Delete(path);
         }
+
         [Fact]
         public void ReadSymbolSortsTheKeysOfEachDomain()
         {
