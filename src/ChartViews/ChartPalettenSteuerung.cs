@@ -199,7 +199,7 @@ namespace ChartViews
                 }
 
                 var g = b.Location;
-                // X is compared with the drag start, Y with GGCLABGLBAKOGENJDDHOLLCFKKPOEEKLBLHB.
+                // X and Y are compared with the drag start.
                 if ((g.X != APCDFHJHLFOKJACDGBGNDKGODJJLGLPMNMJB.X))
                 {
                     KeineBewegung = false;
@@ -207,7 +207,7 @@ namespace ChartViews
                 else
                 {
                     g = b.Location;
-                    if ((g.Y != GGCLABGLBAKOGENJDDHOLLCFKKPOEEKLBLHB.Y))
+                    if ((g.Y != APCDFHJHLFOKJACDGBGNDKGODJJLGLPMNMJB.Y))
                     {
                         KeineBewegung = false;
                     }
