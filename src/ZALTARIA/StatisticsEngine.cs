@@ -399,9 +399,8 @@ namespace ZALTARIA
                 }
             }
 
-            // The root uses only the sample length, not length + defaultCount, even though default
-            // factors were multiplied in.
-            return Math.Pow(product, 1d / length);
+            // The root is taken over the values and the default factors multiplied in.
+            return Math.Pow(product, 1d / (length + (withDefaults && defaultCount > 0 ? defaultCount : 0)));
         }
 
         /// <summary>
@@ -548,11 +547,11 @@ namespace ZALTARIA
 
             if (withDefaults && defaultCount > 0)
             {
-                // The reciprocal of the default is added once, whatever defaultCount is.
-                sum += 1d / defaultValue;
+                // The reciprocal of the default is added once for each default entry.
+                sum += defaultCount / defaultValue;
             }
 
-            return length / sum;
+            return (length + (withDefaults && defaultCount > 0 ? defaultCount : 0)) / sum;
         }
 
         /// <summary>
@@ -877,11 +876,11 @@ namespace ZALTARIA
                     valueCount = rows.Length;
                 }
 
-                // Returns instead of moving to the next column, so the remaining columns keep
-                // their previous results.
+                // A column with no values keeps its previous results; the remaining columns are
+                // still computed.
                 if (valueCount == 0 || columnValues == null)
                 {
-                    return;
+                    continue;
                 }
 
                 double[] sample;

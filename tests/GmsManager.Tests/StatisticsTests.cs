@@ -92,5 +92,50 @@ namespace GmsManager.Tests
             Assert.Equal(z.Sum(d => System.Math.Pow(d / sd, 3)) / 4, j1[1], 10);
             Assert.Equal(z.Sum(d => System.Math.Pow(d / sd, 4)) / 4, j1[2], 10);
         }
+
+        // x(i,j) pivoted with j1's scale holding 2 and 4 and two empty cells, the default values
+        // counted: each empty cell is a scale of 1, so the harmonic and geometric means of that
+        // column are those of 2, 4, 1 and 1.
+        [Fact]
+        public void EachCountedDefaultEntersHarmonicAndGeometricMean()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".gdx");
+            var w = new GdxFiles.GdxFile(null);
+            w.CreateFile(path, path, "", Ionic.Zlib.CompressionLevel.None);
+            using (var fs = new FileStream(path, FileMode.Open, FileAccess.ReadWrite))
+            {
+                w.UpdateUels(fs, new System.Collections.Generic.List<string> { "a", "b", "c", "d", "j1", "j2" }, false, true);
+                w.AddSymbolData(fs, "i", "", SymbolTypen.BRATEZASet, SymbolTypenSpezifizierungen.none, new[] { "*" }, new[] { new[] { 1, 2, 3, 4 } }, null, new[] { new double[4] }, true, true);
+                w.AddSymbolData(fs, "x", "", SymbolTypen.BRATEZAVariable, SymbolTypenSpezifizierungen.positive, new[] { "i", "*" }, new[] { new[] { 1, 1, 2, 2, 3, 4 }, new[] { 5, 6, 5, 6, 6, 6 } }, null,
+                    new[] { new double[6], new double[6], new double[6], new[] { 8.0, 8, 8, 8, 8, 8 }, new[] { 2.0, 1, 4, 1, 1, 1 } }, true, true);
+            }
+            Page page = GdxEditTests.ShowSecondSymbol(main, path);
+            TestPlatform.Application.Invoke(() =>
+            {
+                page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Width = 2000;
+                page.EPCPJIPJNMGHIJJJMILNFNHLKKHIMLJPFEIL = new[] { "Harmonic mean", "Geometric Mean" };
+                page.AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ = new[] { 0 };
+                page.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM = new[] { 1, 2 };
+                page.OCJBJEFCKKABDJEBLOOBFBAKNOBNCFPIDIFC = true;
+                page.POCOKPOFEBIIGJAKKBDGLCHJBELPLFJAJLAH = default;
+                page.ShowSymbol(page.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN["x"]);
+            });
+            // The columns are j1's level, marginal, lower, upper and scale, then j2's.
+            double[] scale = null;
+            for (int n = 0; n < 100 && scale == null; n++)
+            {
+                Thread.Sleep(100);
+                TestPlatform.Application.Invoke(() =>
+                {
+                    var r = page.POCOKPOFEBIIGJAKKBDGLCHJBELPLFJAJLAH;
+                    if (r.ZeilenNamen != null && r.ZeilenNamen.Length == 2 && r.ValuesMinMaxMean?.Length == 2 && r.ValuesMinMaxMean[0].Length == 10)
+                        scale = r.ValuesMinMaxMean.Select(row => row[4]).ToArray();
+                });
+            }
+            Assert.Equal(4 / 2.75, scale[0], 10);
+            Assert.Equal(System.Math.Pow(8, 0.25), scale[1], 10);
+        }
     }
 }
