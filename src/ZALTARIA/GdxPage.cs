@@ -258,10 +258,9 @@ namespace ZALTARIA {
             ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.KAPPGJGJPLABAIPAPDEECFGNGNIGIBMIHFAD = new List<string>();
             if (speicherArt == GdxSpeicherArt.SaveOhneSaveAs) {
                 // When the target is not one of the two known files, the existing target is
-                // removed first; if that fails, nothing is copied. The check below may also cancel
-                // the save before any copy is made.
-                if (targetFile != LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC && targetFile != JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM && !PathTools.JLPIDHEIFAHIPGNFJBOKIGIOGCKMEEMDMJBK(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, targetFile)) {
-                    if (OCIIHHAAKIBCKMHELMHLLJMOKIHBBPDJGCAB()) {
+                // removed first and the source copied to it; if removing fails, nothing is copied.
+                if (targetFile != LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC && targetFile != JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM) {
+                    if (!PathTools.JLPIDHEIFAHIPGNFJBOKIGIOGCKMEEMDMJBK(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, targetFile) && OCIIHHAAKIBCKMHELMHLLJMOKIHBBPDJGCAB()) {
                         return;
                     }
                     if (!PathTools.JJHHCMINOBIHFOEFBIGABAJANLGHGCCKHPKO(DJHEJAHBBMCCPJJAFCNMEGEBACFLDDJNIKAA, sourceFile, targetFile)) {

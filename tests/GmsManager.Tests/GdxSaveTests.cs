@@ -232,5 +232,18 @@ namespace GmsManager.Tests
             Assert.Equal(ErrorType.none, r.ReadFile(target, target, false));
             Assert.Equal(new[] { "x", "b", "c" }, r.UelList.GetRange(1, 3));
         }
+
+        // A plain Save taken over into a file that is neither the opened file nor its
+        // working copy, and that stood there before, writes the saved data into that file.
+        [Fact]
+        public void PlainSaveTakenOverIntoAnotherFileWritesThatFile()
+        {
+            TestPlatform.Ensure();
+            Page page = GdxEditTests.ShowP((MainForm)TestPlatform.Application.MainForm, "other.gdx");
+            string target = Path.Combine(Path.GetDirectoryName(page.LMIBBPGICPCIPAFACDDCDEFNPFPMNAEMPLJC), "earlier.gdx");
+            File.WriteAllText(target, "earlier");
+            Ui(() => page.HDPJHCBIHFMMLMAKEEOCNHPGLFBNHMKPAHFJ(page.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM, target, GdxSpeicherArt.SaveOhneSaveAs));
+            Assert.Equal(File.ReadAllBytes(page.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM), File.ReadAllBytes(target));
+        }
     }
 }
