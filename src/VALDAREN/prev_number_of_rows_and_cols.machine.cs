@@ -122,7 +122,7 @@ namespace VALDAREN {
                    for(int iy=0;iy<dataSquare.Length;iy++) dataSquare[iy]=new double[cliboardCont.Length];
                    for(int ix=0;ix<cliboardCont.Length;ix++) 
                    { for(int iy=0;iy<cliboardCont[ix].Length;iy++) 
-                       dataSquare[iy][ix]=double.Parse(cliboardCont[ix][iy],NumberStyles.Number | NumberStyles.Float | NumberStyles.Currency,KAILJCKAIDIJEEJCJBFJIEGJJHCKEEJMJAIP);
+                       dataSquare[iy][ix]=specialEntries.ContainsKey(cliboardCont[ix][iy]) ? specialEntries[cliboardCont[ix][iy]] : double.Parse(cliboardCont[ix][iy],NumberStyles.Number | NumberStyles.Float | NumberStyles.Currency,KAILJCKAIDIJEEJCJBFJIEGJJHCKEEJMJAIP);
                    }
                  }
                  else if(GJBPMJBCIDDEHAEJDGANANAMKLCAJHDGMEKP(cliboardCont,parsedEntries,specialEntries,out stringSquare,out labelSquare,out dataSquare))
@@ -189,7 +189,7 @@ namespace VALDAREN {
                  }
                  else
                  { if(ExceedsGrid(endRowOfClipboardOnPaste,endColOfClipboardOnPaste)) return;
-                   PasteIntoGrid(pasteJob, startRowOfClipboardOnPaste, endRowOfClipboardOnPaste, startColOfClipboardOnPaste, endColOfClipboardOnPaste, dataSquare, out pastedRows);
+                   PasteIntoGrid(pasteJob, startRowOfClipboardOnPaste, endRowOfClipboardOnPaste-1, startColOfClipboardOnPaste, endColOfClipboardOnPaste-1, dataSquare, out pastedRows);
                  }
 
                  // The current selection is stored only after a paste finished; every early return

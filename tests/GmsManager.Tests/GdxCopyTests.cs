@@ -250,5 +250,14 @@ namespace GmsManager.Tests
         {
             Assert.Equal(new[] { 1.5, 0, 7, 5 }, PasteIntoP("keys.gdx", "b\tb\t5", "Consider Element Names"));
         }
+
+        // Numbers with the special entries na and eps between them, pasted from the first
+        // row, give those entries' values in p's rows.
+        [Fact]
+        public void PastedSpecialEntriesGiveTheirValues()
+        {
+            string nl = Environment.NewLine;
+            Assert.Equal(new[] { 5.0, double.NaN, double.Epsilon }, PasteIntoP("special.gdx", "5" + nl + "na" + nl + "eps"));
+        }
     }
 }
