@@ -113,8 +113,11 @@ namespace TalroDor
                     System.IO.File.Delete(outputFilePath);
                 Close();
             }
-            catch (Exception)
+            catch (Exception exb)
             {
+                AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(exb, "Error merging the files", GmsManager.Severity.critical, true);
+                Fehlerhaft = true;
+                Close();
             }
         }
 

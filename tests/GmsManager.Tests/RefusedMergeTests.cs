@@ -57,5 +57,28 @@ namespace GmsManager.Tests
             Assert.True(form.keepFormOpen);
             Assert.Equal(before, File.ReadAllBytes(output));
         }
+
+        // A merge into a file another program holds open closes its status window and
+        // tells the merge window that it failed.
+        [Fact]
+        public void MergeIntoAFileHeldOpenReportsTheFailure()
+        {
+            TestPlatform.Ensure();
+            string a = MergeTests.Write(SymbolTypen.BRATEZAParameter, "a"), b = MergeTests.Write(SymbolTypen.BRATEZAParameter, "b");
+            string output = MergeTests.Write(SymbolTypen.BRATEZAParameter, "earlier");
+            ZALTARIA.MergeForm dialog = null;
+            bool failed = false;
+            using (new FileStream(output, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                GdxViewTests.Ui(() =>
+                {
+                    dialog = new ZALTARIA.MergeForm(null);
+                    var form = new TalroDor.MergeStatusForm(null, dialog, new[] { a, b }, new[] { "first", "second" }, output);
+                    foreach (string step in new[] { "FormReady", "Timer_Elapsed" })
+                        typeof(TalroDor.MergeStatusForm).GetMethod(step, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                    failed = form.Fehlerhaft;
+                });
+            Assert.True(failed);
+            Assert.True(dialog.keepFormOpen);
+        }
     }
 }
