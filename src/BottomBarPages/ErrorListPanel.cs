@@ -793,7 +793,8 @@ namespace BottomBarPages {
 
 				FehlerIndex = FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA() + i_y - 1;
 
-				if ( FehlerIndex > -1 )
+				// Row 0 is the header and -1 a miss; only a hit on an error row jumps.
+				if ( i_y > 0 )
 					JumpToError( FehlerIndex, true );
 
 				// The event is marked handled even when no row was hit.

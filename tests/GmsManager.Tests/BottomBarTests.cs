@@ -275,5 +275,45 @@ namespace GmsManager.Tests
                 StandInPlatform.DialogShown = null;
             }
         }
+
+        // The error list of m.gms's two errors scrolled down one row in a page one row high: a
+        // double click on its header jumps to no error, the caret of the model stays on its first
+        // line; one on the row shown, the second error, jumps to that error's line.
+        [Fact]
+        public void ADoubleClickOnTheHeaderOfTheScrolledErrorListJumpsToNoError()
+        {
+            string m = StartTwoErrorProject();
+            var ws = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+            var grid = ws.BKBELHNCPMKDEGHINHJLLMGMIMIMBJMELHCG;
+            InstantCompileMode mode = BaseUni.SteuerungsDateiInformationen.instantCompileMode;
+            BaseUni.SteuerungsDateiInformationen.instantCompileMode = InstantCompileMode.CompileOhneCall;
+            Eto.Drawing.Size size = grid.Size, pageSize = grid.DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP.Size;
+            try
+            {
+                TestPlatform.Application.Invoke(() => grid.Size = new Eto.Drawing.Size(800, 200));
+                OpenAndCompile(ws, m);
+                var seen = TestPlatform.Application.Invoke(() =>
+                {
+                    grid.Size = grid.DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP.Size = new Eto.Drawing.Size(800, 2 * grid.Font.Height + 4);
+                    grid.MCGDDEEKLEBBLMHHEONHPEBEJPGNAIOLNEOB(grid, System.EventArgs.Empty);
+                    HandlerProxy.Of(grid.Handler).Raise("OnKeyDown", new Eto.Forms.KeyEventArgs(Eto.Forms.Keys.Control | Eto.Forms.Keys.End, Eto.Forms.KeyEventType.KeyDown));
+                    var doc = ws.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[m];
+                    doc.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK = doc.GCFFGNLIGFIDJMCPCMEIJJFKGGOOFKODPOAA = 0;
+                    HandlerProxy.Of(grid.Handler).Raise("OnMouseDoubleClick", new Eto.Forms.MouseEventArgs(Eto.Forms.MouseButtons.Primary, Eto.Forms.Keys.None, new Eto.Drawing.PointF(grid.OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[2] + 3, 2)));
+                    string caret = grid.FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA() + ", " + doc.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK;
+                    HandlerProxy.Of(grid.Handler).Raise("OnMouseDoubleClick", new Eto.Forms.MouseEventArgs(Eto.Forms.MouseButtons.Primary, Eto.Forms.Keys.None, new Eto.Drawing.PointF(grid.OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[2] + 3, grid.ILCFCKMAFHGCLKPHLJCLOBMMPGJJJLCHIMGJ[1] + 2)));
+                    return caret + ", " + doc.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK;
+                });
+                Assert.Equal("1, 0, 2", seen);
+                MainFormUi.Click("Close Project");
+            }
+            finally
+            {
+                BaseUni.SteuerungsDateiInformationen.instantCompileMode = mode;
+                TestPlatform.Application.Invoke(() => { HandlerProxy.Of(grid.Handler).Raise("OnKeyDown", new Eto.Forms.KeyEventArgs(Eto.Forms.Keys.Control | Eto.Forms.Keys.Home, Eto.Forms.KeyEventType.KeyDown)); grid.Size = size; grid.DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP.Size = pageSize; });
+                StandInPlatform.CommonDialogAnswer = null;
+                StandInPlatform.DialogShown = null;
+            }
+        }
     }
 }
