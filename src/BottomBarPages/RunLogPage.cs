@@ -187,10 +187,10 @@ namespace BottomBarPages
         {
             try
             {
-                // Both flags true means the run is over: ProcessExited cleared processRunning and
-                // set runFinished. ShowListOnly sets both to true, so a list shown without a
-                // process also lands here on the first tick. From here on, the result timer takes
-                // over and the list timer stops.
+                // runFinished set and processRunning cleared mean the run is over: ProcessExited
+                // clears the one and sets the other. ShowListOnly sets them so too, so a list
+                // shown without a process also lands here on the first tick. From here on, the
+                // result timer takes over and the list timer stops.
                 if (runFinished && !processRunning)
                 {
                     ListTimer.Enabled = false;
@@ -315,8 +315,9 @@ namespace BottomBarPages
         internal void ShowListOnly(LogListErrStruct cStreamTmpklr)
         {
             PrepareListRun(cStreamTmpklr);
-            processRunning = true;
+            processRunning = false;
             runFinished = true;
+            ListTimer.Enabled = true;
         }
 
         /// <summary>

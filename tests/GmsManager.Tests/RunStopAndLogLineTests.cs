@@ -246,5 +246,40 @@ namespace GmsManager.Tests
             });
             Assert.Equal(1, line);
         }
+
+        // The list of a run's log shown without a run: its first tick reads the log in and hands
+        // over to the result timer, and the list timer stops.
+        [Fact]
+        public void AListShownWithoutARunReadsTheLogAndStopsItsTimer()
+        {
+            TestPlatform.Ensure();
+            form = MainFormUi.Form;
+            string model = Path.Combine(MainFormUi.Start(), "m.gms");
+            File.WriteAllText(model, "set i / a /;\n");
+            BottomBarPages.RunLogPage page = null;
+            Ui(() =>
+            {
+                form.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.CreateProjectFromArguments(new[] { "GmsManager.exe", model });
+                string project = form.FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE;
+                form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LBCAEDHOMBKOCDNEGHKKJMPODNOFIOLPEBBC(ref project);
+                var ws = form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+                var baseFile = ws.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[model];
+                ws.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED.GPFANFDMDOCPKACHNJHMJJBJHFMIALLPGONC(baseFile, out baseFile.AOHMPLLEBADJICDEMLJAABBNKODBFPOKLGGG, out string commandLine);
+                var tab = new TabStrips.TabStrip.StripTab(ws.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP, model, "m.gms", baseFile);
+                form.EDNMGFOEGOANECNDJBKKHMFDDJKIFDBNKOOF(ws.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP, tab);
+                page = new BottomBarPages.RunLogPage(form, model, tab);
+                File.WriteAllLines(baseFile.AOHMPLLEBADJICDEMLJAABBNKODBFPOKLGGG.LogFolderFile, new[] { "--- Job m.gms", "*** Status: Normal completion" });
+                page.ShowListOnly(baseFile.AOHMPLLEBADJICDEMLJAABBNKODBFPOKLGGG);
+            });
+            System.Collections.Generic.List<string> lines = null;
+            bool listing = true;
+            for (int i = 0; i < 50 && (listing || lines == null); i++)
+            {
+                System.Threading.Thread.Sleep(100);
+                Ui(() => { listing = page.ListTimer.Enabled; lines = page.ILDFMAKBFIFNHHBPNKDDIIHNDADLBBGFGCHN.JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE(); });
+            }
+            Assert.False(listing);
+            Assert.Equal(new[] { "--- Job m.gms", "*** Status: Normal completion" }, lines);
+        }
     }
 }
