@@ -72,14 +72,14 @@ namespace TalroDor
 
         public void RefreshListFileView(Eto.Forms.RichTextArea lstFileRichTextBox)
         {
-            // The enabled state is captured before disabling so the listing is rebuilt whenever
-            // the panel was active, even if the view is already shown.
-            var BisherGdxManagerAktivTrue = GdxManagerPanel.GdxManagerControl.Enabled;
-            // Disabled here, off the UI thread's queue, so the panel stays inactive until a
-            // selected tab with known error lines re-enables it.
-            GdxManagerPanel.GdxManagerControl.Enabled = false;
             Application.Instance.Invoke(() =>
             {
+                // The enabled state is captured before disabling so the listing is rebuilt whenever
+                // the panel was active, even if the view is already shown.
+                var BisherGdxManagerAktivTrue = GdxManagerPanel.GdxManagerControl.Enabled;
+                // Disabled here, on the UI thread, so the panel stays inactive until a
+                // selected tab with known error lines re-enables it.
+                GdxManagerPanel.GdxManagerControl.Enabled = false;
                 // Rebuild only when the panel was active or another control occupies the listing
                 // cell; otherwise the existing listing is just redrawn.
                 if (BisherGdxManagerAktivTrue

@@ -455,7 +455,7 @@ namespace AppShell
                             {
                                 break;
                             }
-                            if (File.Exists(Path.Combine(Path.GetFileNameWithoutExtension(Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[key].KEEKHNOKHEFGELADOGICOMKMCGIAHLJEFHGD), ".gck")))
+                            if (File.Exists(PathTools.LHOFMOMOCGJAMFNPBIOOIPFCECDLHOLOMOIM(Path.GetDirectoryName(FOLFFEGMJEHOCCLAEPLMICIMPOHICAMHCNIO.ELHGNCOKEDJFMFIMLMANBHCPOMNCDDPPNKOE), key, ".gck")))
                             {
                                 Manager.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HAMIHJLJOJCFLNLCPFLJJGIDADMFHEDLGDPN(key, ".gck");
                             }
