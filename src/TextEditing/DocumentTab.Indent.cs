@@ -149,11 +149,12 @@ namespace TextEditing
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void JOIOJELDGJMIGHIEENNNKCABDPKPDAJOGMEP(int startLine, ref int endLine, int startColumn, int endColumn, ref string[] lines, ref string text, ReplaceType replaceType, bool insertMode, bool asLines, ref bool blockMode, bool combine)
 		{
-			// The block height follows the pasted line count, not the selection.
+			// The block height follows the pasted line count, not the selection. The cut stops at
+			// the last line of the document; rows below it are appended further down.
 			endLine = startLine + lines.Length - 1;
 			if (startColumn != endColumn)
 			{
-				this.DIAMODBDICKNEAHDGNPODIGAIEECKJKBGHPG(startLine, endLine, startColumn, endColumn, KeyEventRelEnum.BackSpace, true, replaceType, insertMode, combine);
+				this.DIAMODBDICKNEAHDGNPODIGAIEECKJKBGHPG(startLine, GmsManager.MathBase.Min(endLine, this.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count - 1), startColumn, endColumn, KeyEventRelEnum.BackSpace, true, replaceType, insertMode, combine);
 			}
 			if (asLines)
 			{

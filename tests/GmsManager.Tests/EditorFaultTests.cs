@@ -693,5 +693,17 @@ namespace GmsManager.Tests
                 Assert.EndsWith("p('a')", Text(doc));
             });
         }
+
+        // A column block pasted over a column selection on the last line, the block taller than
+        // the lines left, replaces the selection and adds the rows it needs below.
+        [Fact]
+        public void ColumnBlockPastedOverASelectionOnTheLastLineAddsItsRows()
+        {
+            Doc doc = Open("ab1\ncd2\nxx\nyy\n");
+            PressAt(doc, 0, 0, Keys.Control | Keys.B, Keys.Shift | Keys.Down, Keys.Shift | Keys.Right,
+                Keys.Shift | Keys.Right, Keys.Control | Keys.C, Keys.Control | Keys.B);
+            PressAt(doc, 3, 0, Keys.Control | Keys.B, Keys.Shift | Keys.Right, Keys.Control | Keys.V);
+            Assert.Equal("ab1\ncd2\nxx\naby\ncd", Text(doc));
+        }
 }
 }
