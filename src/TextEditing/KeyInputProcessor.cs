@@ -860,8 +860,9 @@ namespace TextEditing
                             else if (((int)key >= 58 && (int)key <= 60) || ((int)key > 60 && key == Eto.Forms.KeyEventRelEnum.CutLine))
                             {
                                 // On Linux these keys are processed at once on the calling thread,
-                                // outside the worker.
-                                if (Base.FileSystem == FileSystemEnum.Linux)
+                                // outside the worker, when no earlier key is waiting in the queue;
+                                // otherwise they queue behind it.
+                                if (Base.FileSystem == FileSystemEnum.Linux && NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Count == 0)
                                 {
                                     ProcessEvent(inputEvent, Editor.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value, Editor.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Value, Document.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count);
                                     return;

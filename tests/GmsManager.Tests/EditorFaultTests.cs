@@ -679,6 +679,22 @@ namespace GmsManager.Tests
             Assert.Equal("Set i / a /;" + Environment.NewLine, Clipboard());
         }
 
+        // Ctrl+Shift+X pressed while an earlier Down is still waiting in the editor's queue: the
+        // Down moves the caret first, and the line it reaches is cut.
+        [Fact]
+        public void CutLineAfterAQueuedDownCutsTheNextLine()
+        {
+            Doc doc = Open("Set i / a /;\nScalar x;\nDisplay x;\n");
+            PressAt(doc, 0, 3);
+            Ui(() =>
+            {
+                doc.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Add(new EventPositionUndKeyOderChar(EventType.KeyDown, new KeyEventArgs(Keys.Down, KeyEventType.KeyDown)));
+                HandlerProxy.Of(doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Handler).Raise("OnKeyDown", new KeyEventArgs(Keys.Control | Keys.Shift | Keys.X, KeyEventType.KeyDown));
+            });
+            KeysHandled(doc);
+            Assert.Equal("Set i / a /;\nDisplay x;", Text(doc));
+        }
+
         // A closing quote typed while the list of the set's elements is open, no entry chosen,
         // is typed as it is: p('a') stays as typed.
         [Fact]
