@@ -234,9 +234,9 @@ namespace SearchAndReplace
                     continue;
                 }
 
-                // The end test compares against PositionInZeileStart, not an end field. A comment
-                // that ends on an earlier line fails.
-                if (comment.ZeilenNrEnde != line || comment.PositionInZeileStart <= position)
+                // A comment that ends on an earlier line, or on this line at or before the
+                // position, fails.
+                if (comment.ZeilenNrEnde != line || comment.PositionInZeileEnde <= position)
                 {
                     return false;
                 }

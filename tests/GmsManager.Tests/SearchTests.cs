@@ -444,5 +444,47 @@ namespace GmsManager.Tests
             Escaper.EscapeCharacter(null, ref text, ref chars, '.');
             Assert.Equal("a\\.b\\.c", text);
         }
+    
+
+        // With end-of-line comments on, a hit inside such a comment, in a statement that runs over
+        // several lines, keeps only its own line shown when search folding is on.
+        [Fact]
+        public void SearchFoldingShowsOnlyTheLineOfAHitInsideAnEndOfLineComment()
+        {
+            TestPlatform.Ensure();
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
+            string model = OpenModel(main, "scalar x;\nx = 1\n  + 2 !! note\n  + 3;\n\n\n\ndisplay x;\n");
+            var bar = main.OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB;
+            var doc = (TextEditing.HighlightedDocumentTab)TestPlatform.Application.Invoke(() => main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[model]);
+            var baseFile = TestPlatform.Application.Invoke(() => doc.OGOIPMJFIKIJOOBIIBHDGMIFPKLDLEBPLJEF());
+            var before = baseFile.DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO;
+            var comments = new CommentsStruct('*', true, "!!", false, "/*", "*/", "Region", "EndRegion");
+            try
+            {
+                // The comments are read anew as after turning end-of-line comments on in the
+                // project's properties.
+                TestPlatform.Application.Invoke(() =>
+                {
+                    baseFile.DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO = comments;
+                    doc.FELINLCJIPNLJAHACIGMDFHBJDLFJONELAAG.JJGOKINIDFPCKFDBMNKMHEPAPEPJHDLOLOKI(new object[] { doc.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC, comments });
+                });
+                for (int i = 0; i < 50 && TestPlatform.Application.Invoke(() => doc.FELINLCJIPNLJAHACIGMDFHBJDLFJONELAAG.IsBusy || !(doc.NMAGBKLCIDEDPAMALPOFFOMBGEPNLPKEOABO?.Count > 0)); i++) Thread.Sleep(100);
+                TestPlatform.Application.Invoke(() =>
+                {
+                    if (!bar.searchFoldingButton.AIBACHBKONGGJNJGLLLMCAGFDPDIDMPIMDBP()) bar.searchFoldingButton.KDBFPPBHLJHKPDDALICDHCEOCJHBPPCLPODE();
+                    bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Text = "note";
+                    PressEnter(bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN);
+                });
+                var folds = doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM;
+                for (int i = 0; i < 50 && TestPlatform.Application.Invoke(() => bar.GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.IsBusy || folds.GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD.Count == 0); i++) Thread.Sleep(100);
+                Assert.Equal(new[] { (CodeFoldingType.SearchShrink, 0, 1), (CodeFoldingType.SearchShrink, 3, 7) },
+                    TestPlatform.Application.Invoke(() => folds.GADIOMODOPNLMEGNONDHILLJIAOLPMNAGEMD.Select(f => (f.CodeFoldingType, f.ZeilenNrStart, f.ZeilenNrEnde)).ToArray()));
+            }
+            finally
+            {
+                TestPlatform.Application.Invoke(() => bar.EIGNINPDPPPGAGBMBGKDOFAHMBBKDBHFMOBH.KDBFPPBHLJHKPDDALICDHCEOCJHBPPCLPODE());
+                TestPlatform.Application.Invoke(() => baseFile.DJCNLIOLEBIJFFEHHIOEINECIIFNELNECFCO = before);
+            }
+        }
     }
 }
