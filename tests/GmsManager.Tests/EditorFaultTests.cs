@@ -679,6 +679,22 @@ namespace GmsManager.Tests
             Assert.Equal("Set i / a /;" + Environment.NewLine, Clipboard());
         }
 
+        // Ctrl+Shift+X pressed while an earlier Down is still waiting in the editor's queue: the
+        // Down moves the caret first, and the line it reaches is cut.
+        [Fact]
+        public void CutLineAfterAQueuedDownCutsTheNextLine()
+        {
+            Doc doc = Open("Set i / a /;\nScalar x;\nDisplay x;\n");
+            PressAt(doc, 0, 3);
+            Ui(() =>
+            {
+                doc.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Add(new EventPositionUndKeyOderChar(EventType.KeyDown, new KeyEventArgs(Keys.Down, KeyEventType.KeyDown)));
+                HandlerProxy.Of(doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Handler).Raise("OnKeyDown", new KeyEventArgs(Keys.Control | Keys.Shift | Keys.X, KeyEventType.KeyDown));
+            });
+            KeysHandled(doc);
+            Assert.Equal("Set i / a /;\nDisplay x;", Text(doc));
+        }
+
         // A closing quote typed while the list of the set's elements is open, no entry chosen,
         // is typed as it is: p('a') stays as typed.
         [Fact]
@@ -692,6 +708,18 @@ namespace GmsManager.Tests
                 Type(doc, "')");
                 Assert.EndsWith("p('a')", Text(doc));
             });
+        }
+
+        // A column block pasted over a column selection on the last line, the block taller than
+        // the lines left, replaces the selection and adds the rows it needs below.
+        [Fact]
+        public void ColumnBlockPastedOverASelectionOnTheLastLineAddsItsRows()
+        {
+            Doc doc = Open("ab1\ncd2\nxx\nyy\n");
+            PressAt(doc, 0, 0, Keys.Control | Keys.B, Keys.Shift | Keys.Down, Keys.Shift | Keys.Right,
+                Keys.Shift | Keys.Right, Keys.Control | Keys.C, Keys.Control | Keys.B);
+            PressAt(doc, 3, 0, Keys.Control | Keys.B, Keys.Shift | Keys.Right, Keys.Control | Keys.V);
+            Assert.Equal("ab1\ncd2\nxx\naby\ncd", Text(doc));
         }
 }
 }
