@@ -53,39 +53,8 @@ namespace GmsManager.Tests
         [Fact]
         public void CountedDefaultsDivideMeanDifferenceSkewnessAndKurtosis()
         {
-            TestPlatform.Ensure();
-            var main = (MainForm)TestPlatform.Application.MainForm;
-            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".gdx");
-            var w = new GdxFiles.GdxFile(null);
-            w.CreateFile(path, path, "", Ionic.Zlib.CompressionLevel.None);
-            using (var fs = new FileStream(path, FileMode.Open, FileAccess.ReadWrite))
-            {
-                w.UpdateUels(fs, new System.Collections.Generic.List<string> { "a", "b", "c", "d", "j1", "j2" }, false, true);
-                w.AddSymbolData(fs, "i", "", SymbolTypen.BRATEZASet, SymbolTypenSpezifizierungen.none, new[] { "*" }, new[] { new[] { 1, 2, 3, 4 } }, null, new[] { new double[4] }, true, true);
-                w.AddSymbolData(fs, "p", "", SymbolTypen.BRATEZAParameter, SymbolTypenSpezifizierungen.none, new[] { "i", "*" }, new[] { new[] { 1, 1, 2, 3, 4 }, new[] { 5, 6, 5, 6, 6 } }, null, new[] { new[] { 2.0, 1, 4, 3, 4 } }, true, true);
-            }
-            Page page = GdxEditTests.ShowSecondSymbol(main, path);
-            TestPlatform.Application.Invoke(() =>
-            {
-                page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Width = 800;
-                page.EPCPJIPJNMGHIJJJMILNFNHLKKHIMLJPFEIL = new[] { "Mean Difference", "Skewness", "Kurtosis" };
-                page.AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ = new[] { 0 };
-                page.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM = new[] { 1 };
-                page.OCJBJEFCKKABDJEBLOOBFBAKNOBNCFPIDIFC = true;
-                page.POCOKPOFEBIIGJAKKBDGLCHJBELPLFJAJLAH = default;
-                page.ShowSymbol(page.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN["p"]);
-            });
-            double[] j1 = null;
-            for (int n = 0; n < 100 && j1 == null; n++)
-            {
-                Thread.Sleep(100);
-                TestPlatform.Application.Invoke(() =>
-                {
-                    var r = page.POCOKPOFEBIIGJAKKBDGLCHJBELPLFJAJLAH;
-                    if (r.ZeilenNamen != null && r.ZeilenNamen.Length == 3 && r.ValuesMinMaxMean?.Length == 3 && r.ValuesMinMaxMean[0].Length == 2)
-                        j1 = r.ValuesMinMaxMean.Select(row => row[0]).ToArray();
-                });
-            }
+            double[] j1 = CountedStatistics((w, fs) => w.AddSymbolData(fs, "p", "", SymbolTypen.BRATEZAParameter, SymbolTypenSpezifizierungen.none, new[] { "i", "*" }, new[] { new[] { 1, 1, 2, 3, 4 }, new[] { 5, 6, 5, 6, 6 } }, null, new[] { new[] { 2.0, 1, 4, 3, 4 } }, true, true),
+                "p", 800, new[] { "Mean Difference", "Skewness", "Kurtosis" }, new[] { 1 }, 2, 0);
             double[] z = { -1.5, -1.5, 0.5, 2.5 };
             double sd = System.Math.Sqrt(z.Sum(d => d * d) / 3);
             Assert.Equal(1.5, j1[0], 10);
@@ -99,6 +68,21 @@ namespace GmsManager.Tests
         [Fact]
         public void EachCountedDefaultEntersHarmonicAndGeometricMean()
         {
+            // The columns are j1's level, marginal, lower, upper and scale, then j2's.
+            double[] scale = CountedStatistics((w, fs) => w.AddSymbolData(fs, "x", "", SymbolTypen.BRATEZAVariable, SymbolTypenSpezifizierungen.positive, new[] { "i", "*" }, new[] { new[] { 1, 1, 2, 2, 3, 4 }, new[] { 5, 6, 5, 6, 6, 6 } }, null,
+                    new[] { new double[6], new double[6], new double[6], new[] { 8.0, 8, 8, 8, 8, 8 }, new[] { 2.0, 1, 4, 1, 1, 1 } }, true, true),
+                "x", 2000, new[] { "Harmonic mean", "Geometric Mean" }, new[] { 1, 2 }, 10, 4);
+            Assert.Equal(4 / 2.75, scale[0], 10);
+            Assert.Equal(System.Math.Pow(8, 0.25), scale[1], 10);
+        }
+
+        /// <summary>
+        /// A GDX file of the set i (a..d) over the labels a..d, j1, j2 and the symbol that write adds,
+        /// shown with the given columns pivoted and the default values counted; the statistics
+        /// functions' values of the shown column number column.
+        /// </summary>
+        static double[] CountedStatistics(System.Action<GdxFiles.GdxFile, FileStream> write, string symbol, int width, string[] functions, int[] columnDomains, int columns, int column)
+        {
             TestPlatform.Ensure();
             var main = (MainForm)TestPlatform.Application.MainForm;
             string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".gdx");
@@ -108,34 +92,31 @@ namespace GmsManager.Tests
             {
                 w.UpdateUels(fs, new System.Collections.Generic.List<string> { "a", "b", "c", "d", "j1", "j2" }, false, true);
                 w.AddSymbolData(fs, "i", "", SymbolTypen.BRATEZASet, SymbolTypenSpezifizierungen.none, new[] { "*" }, new[] { new[] { 1, 2, 3, 4 } }, null, new[] { new double[4] }, true, true);
-                w.AddSymbolData(fs, "x", "", SymbolTypen.BRATEZAVariable, SymbolTypenSpezifizierungen.positive, new[] { "i", "*" }, new[] { new[] { 1, 1, 2, 2, 3, 4 }, new[] { 5, 6, 5, 6, 6, 6 } }, null,
-                    new[] { new double[6], new double[6], new double[6], new[] { 8.0, 8, 8, 8, 8, 8 }, new[] { 2.0, 1, 4, 1, 1, 1 } }, true, true);
+                write(w, fs);
             }
             Page page = GdxEditTests.ShowSecondSymbol(main, path);
             TestPlatform.Application.Invoke(() =>
             {
-                page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Width = 2000;
-                page.EPCPJIPJNMGHIJJJMILNFNHLKKHIMLJPFEIL = new[] { "Harmonic mean", "Geometric Mean" };
+                page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.Width = width;
+                page.EPCPJIPJNMGHIJJJMILNFNHLKKHIMLJPFEIL = functions;
                 page.AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ = new[] { 0 };
-                page.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM = new[] { 1, 2 };
+                page.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM = columnDomains;
                 page.OCJBJEFCKKABDJEBLOOBFBAKNOBNCFPIDIFC = true;
                 page.POCOKPOFEBIIGJAKKBDGLCHJBELPLFJAJLAH = default;
-                page.ShowSymbol(page.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN["x"]);
+                page.ShowSymbol(page.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN[symbol]);
             });
-            // The columns are j1's level, marginal, lower, upper and scale, then j2's.
-            double[] scale = null;
-            for (int n = 0; n < 100 && scale == null; n++)
+            double[] values = null;
+            for (int n = 0; n < 100 && values == null; n++)
             {
                 Thread.Sleep(100);
                 TestPlatform.Application.Invoke(() =>
                 {
                     var r = page.POCOKPOFEBIIGJAKKBDGLCHJBELPLFJAJLAH;
-                    if (r.ZeilenNamen != null && r.ZeilenNamen.Length == 2 && r.ValuesMinMaxMean?.Length == 2 && r.ValuesMinMaxMean[0].Length == 10)
-                        scale = r.ValuesMinMaxMean.Select(row => row[4]).ToArray();
+                    if (r.ZeilenNamen != null && r.ZeilenNamen.Length == functions.Length && r.ValuesMinMaxMean?.Length == functions.Length && r.ValuesMinMaxMean[0].Length == columns)
+                        values = r.ValuesMinMaxMean.Select(row => row[column]).ToArray();
                 });
             }
-            Assert.Equal(4 / 2.75, scale[0], 10);
-            Assert.Equal(System.Math.Pow(8, 0.25), scale[1], 10);
+            return values;
         }
     }
 }
