@@ -279,11 +279,14 @@ internal void CreateElementNameCopyOptions(int panelIndex, Eto.Drawing.Font titl
     layout.Padding = new Eto.Drawing.Padding(2, 2);
     DMCNHMKALOKHIENMHFJAHKPJDDEOJEDMJGAP(layout, 0, row++, width, title, titleFont);
     tabOnlyRadio = NBNALOJANAJBIMCGDFAIMALILAEDILDBAFOH(null, layout, 0, row++, width, "CopyPasteNurTab", "Copy table using tabs between element names and values", new System.EventHandler<System.EventArgs>(TabSpaceOption_Click));
-    // This option starts checked whatever value is stored.
-    tabOnlyRadio.Checked = true;
+    // Only the radio that matches the stored setting starts checked.
+    tabOnlyRadio.Checked = FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().TabSpaceMitOhnePunkt == GmsManager.TabSpaceMitOhnePunktEnum.NurTab;
     spaceWithoutPointRadio = NBNALOJANAJBIMCGDFAIMALILAEDILDBAFOH(tabOnlyRadio, layout, 0, row++, width, "CopyPasteSpaceStattTabOhnePunkt", "Copy table using empty spaces instead of tabs", new System.EventHandler<System.EventArgs>(TabSpaceOption_Click));
+    spaceWithoutPointRadio.Checked = FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().TabSpaceMitOhnePunkt == GmsManager.TabSpaceMitOhnePunktEnum.SpaceOhnePunkt;
     spaceWithPointRadio = NBNALOJANAJBIMCGDFAIMALILAEDILDBAFOH(tabOnlyRadio, layout, 0, row++, width, "CopyPasteSpaceStattTabMitPunkt", "Copy in BRATEZA table style", new System.EventHandler<System.EventArgs>(TabSpaceOption_Click));
+    spaceWithPointRadio.Checked = FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().TabSpaceMitOhnePunkt == GmsManager.TabSpaceMitOhnePunktEnum.SpaceMitPunkt;
     quotedNamesCheckBox = IECADHJPFOIMNKLODMDKIJOJFOLMCIMACJHH(layout, 0, row++, width, "CopyPasteQuotes", "Copy column and row names in quotes", new System.EventHandler<System.EventArgs>(QuotedNames_CheckedChanged));
+    quotedNamesCheckBox.Checked = FNGEJPODBBKKGCELMEBBBADGLKLFFGLAOIPN().GDXCopyPasteQuotesUmNamenTrue;
     GmsManager.ThreadingExtensions.AddControlSync(panel, layout);
 }
 

@@ -237,6 +237,64 @@ namespace GmsManager.Tests
             Assert.Equal(new[] { new[] { 1, 1, 3 }, new[] { 2, 3, 1 } }, rows[2]);
         }
 
+        // An apply of the Sorting tab that comes while its column lists are not filled yet
+        // applies nothing, so filling the lists afterwards still starts a new choice and clears
+        // the column sort stored on the symbol.
+        [Fact]
+        public void SortListsAreFilledAfterAnApplyThatCameBeforeThem()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            Page page = Open(main, WriteGdx(dir, "early.gdx"));
+            var gdx = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP;
+            var sorting = gdx.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.IMEBKOADNMPMCMCAMMONOADOIPKLCFHAJLLC;
+            Ui(() => { page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF.EJDIICEONNINEKMKEKFFKNPPPMOGDFMFNMNE = null; gdx.FABCLAHEJHAMKFNPACHBPHGGHIIJGPAFNDCP.NFKGOFLBANGNJNJCHKKELGKIANLMJAAALMEB.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(1); });
+            Shown(page);
+            Ui(() =>
+            {
+                sorting.BLODBPFENJCDCBCOEAPAPOHMDMEDPKAJLLNJ = false;
+                sorting.ApplySortSelection();
+                page.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.KCKKJBNBEFGINNNBJGEBEJFJKBAGIFOACBKE = new[] { 0 };
+                sorting.PDOIBKCPEMAGPLHHCPBJAOMHFBPBNDHBHOOO();
+                Assert.Null(page.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.KCKKJBNBEFGINNNBJGEBEJFJKBAGIFOACBKE);
+            });
+        }
+
+        // The Copy/Paste toolbox, built again as the window does, shows the stored options for
+        // element names: the table-style radio checked rather than tabs only, and names in quotes.
+        [Fact]
+        public void CopyPasteToolboxShowsStoredElementNameOptions()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            var copy = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.CHKMGHAPNLPLJDBIBCPFDMBFMDHMLPAJMNOK;
+            TabSpaceMitOhnePunktEnum separator = BaseUni.SteuerungsDateiInformationen.TabSpaceMitOhnePunkt;
+            bool quotes = BaseUni.SteuerungsDateiInformationen.GDXCopyPasteQuotesUmNamenTrue;
+            Action rebuild = () => { copy.EPLPOOOIEMIICDMHKGEMOEMDHHPAFDHEKAPA.Content = null; copy.OHJEBKOHHFMEPMJGEPKIPAKAHGLNMCPKDMLH(); };
+            try
+            {
+                Ui(() =>
+                {
+                    BaseUni.SteuerungsDateiInformationen.TabSpaceMitOhnePunkt = TabSpaceMitOhnePunktEnum.SpaceMitPunkt;
+                    BaseUni.SteuerungsDateiInformationen.GDXCopyPasteQuotesUmNamenTrue = true;
+                    rebuild();
+                    Assert.True(copy.spaceWithPointRadio.Checked);
+                    Assert.False(copy.tabOnlyRadio.Checked);
+                    Assert.True(copy.quotedNamesCheckBox.Checked);
+                });
+            }
+            finally
+            {
+                Ui(() =>
+                {
+                    BaseUni.SteuerungsDateiInformationen.TabSpaceMitOhnePunkt = separator;
+                    BaseUni.SteuerungsDateiInformationen.GDXCopyPasteQuotesUmNamenTrue = quotes;
+                    rebuild();
+                });
+            }
+        }
+
         // A marked cell (as a search hit marks it) stays marked when the grid scrolls and
         // its rows are prepared again.
         [Fact]

@@ -76,7 +76,6 @@ namespace OptionToolboxes
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal void ApplySortSelection() {
-			hasApplied = true;
 			if (!BLODBPFENJCDCBCOEAPAPOHMDMEDPKAJLLNJ) {
 				return;
 			}
@@ -91,6 +90,7 @@ namespace OptionToolboxes
 			if (GHNDMBAIBGACICJIDAIMHHADNKNOKBOIHLMD[0].SelectedValue == null) {
 				return;
 			}
+			hasApplied = true;
 			// Eto has no busy cursor; the sort below runs at once on the UI thread.
 			selectedColumns = new System.Collections.Generic.List<int>();
 			ascendingFlags = new System.Collections.Generic.List<bool>();
