@@ -403,7 +403,7 @@ namespace SymbolValues
       changes = new List<VALDAREN.GdxTableGrid.ValueChangeStep.Record>();
       for (int ce = 0; ce < anzahl; ce++)
       {
-        double oldValue = 0d;
+        double oldValue;
         int[] keys = new int[HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA];
         bool found = false;
         int position;
@@ -423,6 +423,7 @@ namespace SymbolValues
           found = true;
         }
         valueRow = hasAttributeDim ? GmsManager.Base.bratezaLMUpLoDict[keyTexts[HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA][ce]] : 0;
+        oldValue = defaults[valueRow];
         if (found)
         {
           if (!applyingUndoRedo)
@@ -437,6 +438,10 @@ namespace SymbolValues
             {
               UsedKeysPerDim[d].Add(keys[d]);
             }
+          }
+          else
+          {
+            removable.RemoveAll(row => row == position);
           }
         }
         else if (values[ce] != defaults[valueRow] || keepDefaultValues)
@@ -479,8 +484,8 @@ namespace SymbolValues
             }
           }
         }
-        // Every pasted value is recorded, including skipped defaults; oldValue stays 0 for new
-        // records.
+        // Every pasted value is recorded, including skipped defaults; for new records oldValue is
+        // the value row's default.
         if (!applyingUndoRedo)
         {
           changes.Add(CreateRecord(keyTexts, values, oldValue, ce, valueRow));
@@ -963,7 +968,7 @@ namespace SymbolValues
     }
 
     /// <summary>
-    /// Inserts new records at their row numbers. The inverse permutation maps sorted order back to
+    /// Inserts new records at their row numbers. The sort permutation maps sorted order back to
     /// input order, and inserting from the end keeps earlier insert positions valid.
     /// </summary>
     private void InsertNewRecords(List<double> NeuEinzufuegendeWerte, List<List<int>> ArrayAllerPositionenJeDim,
@@ -980,7 +985,7 @@ namespace SymbolValues
       tktksortindtemppar2 = new int[tksortInd.Length];
       for (i = tksortInd.Length - 1; i >= 0; i--)
       {
-        tktksortindtemppar2[tksortInd[i]] = i;
+        tktksortindtemppar2[i] = tksortInd[i];
       }
       tksortInd = null;
       if (ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.DGFDEIBHEAIKOPHHMIEOEEGHPOOOHDBCAAMO)

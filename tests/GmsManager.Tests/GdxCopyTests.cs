@@ -235,6 +235,93 @@ namespace GmsManager.Tests
         static void StandInPlatformAnswer(string answer) =>
             Eto.StandIn.StandInPlatform.DialogShown = answer == null ? (Action<Dialog>)null : dialog => dialog.Children.OfType<Button>().First(b => b.Text == answer).PerformClick();
 
+        // A positive variable p(i), i = a, b, c, d, with the records a, b, c: levels 1, 2, 3 and
+        // the other values their defaults (marginal 0, lower 0, upper +inf, scale 1).
+        static string WriteVariable()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".gdx");
+            double inf = double.PositiveInfinity;
+            var w = new GdxFiles.GdxFile(null);
+            w.CreateFile(path, path, "", Ionic.Zlib.CompressionLevel.None);
+            using (var fs = new FileStream(path, FileMode.Open, FileAccess.ReadWrite))
+            {
+                w.UpdateUels(fs, new List<string> { "a", "b", "c", "d" }, true, true);
+                w.AddSymbolData(fs, "i", "", SymbolTypen.BRATEZASet, SymbolTypenSpezifizierungen.none, new[] { "*" }, new[] { new[] { 1, 2, 3, 4 } }, null, new[] { new double[4] }, true, true);
+                w.AddSymbolData(fs, "p", "", SymbolTypen.BRATEZAVariable, SymbolTypenSpezifizierungen.positive, new[] { "i" }, new[] { new[] { 1, 2, 3 } }, null,
+                    new[] { new[] { 1.0, 2, 3 }, new double[3], new double[3], new[] { inf, inf, inf }, new[] { 1.0, 1, 1 } }, true, true);
+            }
+            return path;
+        }
+
+        // Pastes text into the Level cell of the first row of WriteVariable's p, answering the
+        // paste dialog with the button captioned answer, then, when undo is set, takes the paste
+        // back with Undo of the Edit menu; gives p's records in the file saved after it, as the
+        // key of each record followed by its five values.
+        static string[] PasteIntoVariableAndSave(string text, string answer, bool undo)
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            Page page = GdxEditTests.ShowSecondSymbol(main, WriteVariable());
+            string target = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".gdx");
+            StandInPlatformAnswer(answer);
+            try
+            {
+                Ui(() =>
+                {
+                    var grid = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
+                    int top = grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP, left = grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE;
+                    grid.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new List<GDXZeilenUndSpaltenMarkierungsStruct> { new GDXZeilenUndSpaltenMarkierungsStruct(top, left, top, left) };
+                    new Clipboard().Text = text;
+                    grid.NKMHOHHPBLMPFIJIFPBFNBJEMLHHCKOKOBMN(null, EventArgs.Empty);
+                    if (undo)
+                        typeof(MainForm).GetMethod("NJDFIICHJBOFIBHNNEPPCBBPFAOANMNKMMKO", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new[] { typeof(object), typeof(EventArgs) }, null).Invoke(main, new object[] { null, EventArgs.Empty });
+                    Assert.True(main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LoadGdx(page, page.JBDJGIMBLBBPCCKBKKIJOODCONEIIICHDNLM, target, GdxSpeicherArt.StandardSaveAs));
+                });
+            }
+            finally { Eto.StandIn.StandInPlatform.DialogShown = null; }
+            var r = new GdxFiles.GdxFile(null);
+            Assert.Equal(ErrorType.none, r.ReadFile(target, target, false));
+            Assert.Equal(ErrorType.none, r.ReadSymbolRecords("p", out int[][] keys, out double[][] values));
+            return Enumerable.Range(0, keys[0].Length).Select(k => r.UelList[keys[0][k]] + " " + string.Join(" ", values.Select(v => v[k]))).ToArray();
+        }
+
+        // A row pasted over a record's level, marginal, lower and upper (0, 0, 0, 10) leaves
+        // the record with its new upper bound, though its level returned to the default first.
+        [Fact]
+        public void PasteOfDefaultLevelAndNewUpperKeepsTheRecord()
+        {
+            Assert.Equal(new[] { "a 0 0 0 10 1", "b 2 0 0 Infinity 1", "c 3 0 0 Infinity 1" }, PasteIntoVariableAndSave("0\t0\t0\t10", null, false));
+        }
+
+        // A record pasted with its keys (d's upper bound 10) and then taken back by Undo is
+        // gone again, as its upper bound returns to the default.
+        [Fact]
+        public void UndoOfPastedNewRecordRemovesIt()
+        {
+            string nl = Environment.NewLine;
+            Assert.Equal(new[] { "a 1 0 0 Infinity 1", "b 2 0 0 Infinity 1", "c 3 0 0 Infinity 1" }, PasteIntoVariableAndSave("\tUpper" + nl + "d\t10", "Consider Element Names", true));
+        }
+
+        // Three new records given at row numbers out of order (3, 0, 1) each land at their own
+        // row among the old records, with their own key and value.
+        [Fact]
+        public void NewRecordsGivenOutOfOrderLandAtTheirRows()
+        {
+            TestPlatform.Ensure();
+            Page page = GdxEditTests.ShowSecondSymbol((MainForm)TestPlatform.Application.MainForm, MergeTests.Write(SymbolTypen.BRATEZAParameter, "a", "b", "c"));
+            var table = new SymbolValues.SymbolValueTable();
+            Ui(() =>
+            {
+                table.OAMCIOBGFDFHFCDCDHLOJLPHNGLJPACJAOFP(page.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD, 0, 0, page.IBOHODOBOJAFIHMPFFPPLLOJONAFANECONCC, 1, 1, true, null);
+                table.DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI = new[] { new[] { 1, 2, 3 } };
+                table.PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO = new[] { new[] { 1.0, 2, 3 } };
+                typeof(SymbolValues.SymbolValueTable).GetMethod("InsertNewRecords", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(table,
+                    new object[] { new List<double> { 40, 10, 15 }, new List<List<int>> { new List<int> { 4, 5, 6 } }, new[] { 3, 0, 1 }, null });
+            });
+            Assert.Equal(new[] { 5, 1, 6, 2, 3, 4 }, table.DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI[0]);
+            Assert.Equal(new[] { 10.0, 1, 15, 2, 3, 40 }, table.PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO[0]);
+        }
+
         // Three values pasted from the first row fill p's three rows, the last included.
         [Fact]
         public void PastedLinesReachTheLastRow()
