@@ -173,8 +173,8 @@ namespace SearchAndReplace
               {
                 TextEditing.DocumentTab.PIDHKMFFLPDGOHDIMOBHONFNPEJDNGMHLBEF(folderPathKomplett, out lstCDKomplett);
               }
-              // Errors while searching one file are swallowed, so the remaining files are still
-              // searched.
+              // An error while searching one file does not stop the remaining files; it is passed
+              // on as the result, as in the catch below, so the search ends as failed.
               try
               {
                 // A single term with the second list empty uses the block search. Several terms go
@@ -197,6 +197,8 @@ namespace SearchAndReplace
               }
               catch (Exception ex)
               {
+                if (!this.GJIDCGFKAFHMJFHBIHJNDGPONPBOKCFCFGHI.CancellationPending)
+                  workArgs.Result = (object) ex;
               }
             }
           }

@@ -228,10 +228,12 @@ namespace SetElementLists
                 List<string> ListeZumSuchen = owner.OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.MAJOBCJAOOOKLGDJMPKENAAPFFKKBGIBLPKJ;
                 List<string> ListeZumSuchen2 = OHKDDHLAPGPBBBCMOFPMIJNPDJGNCNNDCKNK.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.KAPPGJGJPLABAIPAPDEECFGNGNIGIBMIHFAD;
                 string Suchbegriff = txtSuchbegriff.Text.ToUpper();
-                // An empty term returns before any highlight is set, so the highlights from the
-                // previous term stay on the FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.
+                // An empty term clears the highlights of the previous term and searches nothing.
                 if (Suchbegriff == "")
                 {
+                    FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new List<GmsManager.GDXZeilenUndSpaltenMarkierungsStruct>();
+                    FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.LCIHBKLLPAOOBEFGPIINOCDKJBHJLBDFHHDC();
+                    FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.CKHKLDDHBGJAFPLGFKNGOFBIAGJKHHCBOMFI.Enabled = true;
                     return;
                 }
                 int[] Mapping = null;

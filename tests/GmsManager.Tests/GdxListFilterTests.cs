@@ -127,6 +127,27 @@ namespace GmsManager.Tests
             Assert.Equal(new[] { new[] { 7.0 } }, GdxViewTests.Shown(page));
         }
 
+        // c typed into the search box of p's first list marks c; the box cleared again leaves
+        // no row marked.
+        [Fact]
+        public void ClearedSearchBoxLeavesNoRowMarked()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            Page page = GdxEditTests.ShowP(main, "clearsearch.gdx");
+            var list = page.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.OIAHAAKEAFADBHOCGEOOPFLFCFGPHMCEEJHC[0];
+            int typed = 0, cleared = -1;
+            GdxViewTests.Ui(() =>
+            {
+                list.FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.Height = 100;
+                list.searchTextBox.Text = "c";
+                typed = list.FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI.Count;
+                list.searchTextBox.Text = "";
+                cleared = list.FPMLPPJCHILOPJOGAPPODEFPLBDMIHIGIKAC.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI.Count;
+            });
+            Assert.Equal((1, 0), (typed, cleared));
+        }
+
         // A variable p(i) shows its fields once each, in their order (Level, Margin,
         // Lower, Upper, Scale), with its element names sorted descending and, sorted by
         // "Default", with b chosen in its list.

@@ -63,5 +63,41 @@ namespace GmsManager.Tests
                 Ui(() => { bar.searchColRowsButton.KDBFPPBHLJHKPDDALICDHCEOCJHBPPCLPODE(); main.HBFIPAOIPALOHABGBCCMJCHILEIGJIGPLHAE.Size = size; });
             }
         }
+
+        // The value hits of p listed in descending order: Enter on the first row shown marks the
+        // cell of the last hit in the list, the one that row shows.
+        [Fact]
+        public void EnterOnAValueHitShownInDescendingOrderMarksTheCellOfThatRow()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            var gdx = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP;
+            var bar = main.MGMEDDEGDIGIPGGKIFAJIGGDCDILMACJPFOF;
+            var panel = gdx.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.OAMOLJLJPEMAODJGMELNLDFLLILMHBJLOMBH;
+            try
+            {
+                var page = GdxEditTests.ShowSecondSymbol(main, WriteGdx(dir, "desc.gdx"));
+                Ui(() => { bar.searchValuesButton.KDBFPPBHLJHKPDDALICDHCEOCJHBPPCLPODE(); bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Text = "."; PressEnter(bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN); });
+                for (int i = 0; i < 50 && TestPlatform.Application.Invoke(() => bar.JANKPEGDMEGFCDJHAFMDHNLKEAODCDKOCGDB.IsBusy || panel.CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC != bar.CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC || bar.CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC.Count < 2); i++) Thread.Sleep(100);
+                var grid = page.AJPLEFIMPIBILPEJPAJLDMMHJODJALNINCMF;
+                GDXZeilenUndSpaltenMarkierungsStruct[] marked = null, cell = null;
+                Ui(() =>
+                {
+                    var last = panel.CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC.Last();
+                    cell = new[] { new GDXZeilenUndSpaltenMarkierungsStruct(grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP + last.SuchWortRow, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE + last.SuchWortCol, grid.EPCOFNAHGJHPKMCCADICOENLBLCJHLEGCGHP + last.SuchWortRow, grid.IHECLGBMEMFFFENKCKFLENHAPDPDPNOBIHAE + last.SuchWortCol) };
+                    panel.KDNABPKJENABNFJPMNLLMMHJOJKPNHCDBPJJ = false;
+                    panel.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI = new List<GDXZeilenUndSpaltenMarkierungsStruct> { new GDXZeilenUndSpaltenMarkierungsStruct(1, 0, 1, 5) };
+                    ((Control.ICallback)((Eto.ICallbackSource)panel).Callback).OnTextInput(panel, new TextInputEventArgs("\r"));
+                    marked = grid.KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI?.ToArray();
+                });
+                Assert.True(TestPlatform.Application.Invoke(() => panel.CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC.Count) > 1);
+                Assert.Equal(cell, marked);
+            }
+            finally
+            {
+                Ui(() => { panel.KDNABPKJENABNFJPMNLLMMHJOJKPNHCDBPJJ = true; bar.searchColRowsButton.KDBFPPBHLJHKPDDALICDHCEOCJHBPPCLPODE(); });
+            }
+        }
     }
 }

@@ -126,6 +126,30 @@ namespace GmsManager.Tests
             Assert.DoesNotContain("Error 1013c", File.Exists(log) ? File.ReadAllText(log).Substring(before) : "");
         }
 
+        // A search whose work on a file fails, here for want of its list of key words, ends as
+        // failed: the failure is logged instead of the file's hits going missing unnoticed.
+        [Fact]
+        public void SearchFailingOnAFileEndsAsFailed()
+        {
+            TestPlatform.Ensure();
+            var main = (AppShell.MainForm)TestPlatform.Application.MainForm;
+            OpenModel(main, "scalar zz;\nzz = 1;\n");
+            var bar = main.OEOMPCGPJDNLCOBBLEPJLJNJPBPGAPJAAJLB;
+            string log = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".GMS-Manager", "GMS-Manager.log");
+            int before = File.Exists(log) ? File.ReadAllText(log).Length : 0;
+            Func<string> logged = () => File.Exists(log) ? File.ReadAllText(log).Substring(before) : "";
+            try
+            {
+                TestPlatform.Application.Invoke(() => { bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN.Text = "zz"; PressEnter(bar.BBOBPLONNFDJLKAKGGLIPFACJAFDJNEBCFCN); bar.EMCANNJCPMBFLMKJGOHJNGCPIHADHHCIEFOO = null; });
+                for (int i = 0; i < 50 && !logged().Contains("Error 13304"); i++) Thread.Sleep(100);
+                Assert.Contains("Error 13304", logged());
+            }
+            finally
+            {
+                TestPlatform.Application.Invoke(() => bar.EMCANNJCPMBFLMKJGOHJNGCPIHADHHCIEFOO = new List<string>());
+            }
+        }
+
         [Fact]
         public void ProjectFolderSearchFindsEveryFileAndSearchFoldingHidesTheRest()
         {

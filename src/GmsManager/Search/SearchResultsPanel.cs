@@ -311,6 +311,16 @@ namespace GmsManager.Search
                 // marked, and the key is still passed on to the base class afterwards.
                 if (e.KeyChar == '\r' && KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI != null && KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI.Count == 1 && KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI[0].Oben == KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI[0].Unten)
                 {
+                    // Marking rows count the header as row 0, so marking row 1 is display entry 0.
+                    // Only a single-row marking triggers the jump.
+                    int Index = KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI[0].Oben - 1;
+
+                    if (!KDNABPKJENABNFJPMNLLMMHJOJKPNHCDBPJJ)
+                    {
+                        // Same reversed mapping as the double-click handler.
+                        Index = GetResultCount() - Index - 1;
+                    }
+
                     switch (searchType)
                     {
                         case SearchType.Symbols:
@@ -318,23 +328,21 @@ namespace GmsManager.Search
                         case SearchType.Directory:
                             if (JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO != null)
                             {
-                                // Marking rows count the header as row 0, so marking row 1 is list
-                                // entry 0. Only a single-row marking triggers the jump.
-                                AHPHDGMOCOBIKEHBGHELKDGDHMCGBKNKDPBB(JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO[KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI[0].Oben - 1]);
+                                AHPHDGMOCOBIKEHBGHELKDGDHMCGBKNKDPBB(JKDNHIKPCIDOHHAOOBKPKELOLBJBLJNDIMEO[Index]);
                             }
                             break;
 
                         case SearchType.ColRows:
                             if (MDLIFNIJKMCELEILBOHLKIADDPCEFAMCPLIO != null)
                             {
-                                AHPHDGMOCOBIKEHBGHELKDGDHMCGBKNKDPBB(MDLIFNIJKMCELEILBOHLKIADDPCEFAMCPLIO[KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI[0].Oben - 1]);
+                                AHPHDGMOCOBIKEHBGHELKDGDHMCGBKNKDPBB(MDLIFNIJKMCELEILBOHLKIADDPCEFAMCPLIO[Index]);
                             }
                             break;
 
                         case SearchType.Values:
                             if (CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC != null)
                             {
-                                AHPHDGMOCOBIKEHBGHELKDGDHMCGBKNKDPBB(CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC[KDGOGBBCPLILFOKHMKIGJFCBPAAMJCONOKMI[0].Oben - 1]);
+                                AHPHDGMOCOBIKEHBGHELKDGDHMCGBKNKDPBB(CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC[Index]);
                             }
                             break;
 
