@@ -267,6 +267,7 @@ namespace BottomBarPages {
 			int LetzterBereich;
 			int SpaltenIndex;
 			int ZeilenIndex;
+			int FehlerIndex;
 
 			// Starts with six empty columns, so every early return leaves the grid with valid,
 			// empty data.
@@ -303,8 +304,15 @@ namespace BottomBarPages {
 
 			for ( ZeilenIndex = GmsManager.MathBase.Max( FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA(), 0 ); ZeilenIndex < LetzterBereich; ZeilenIndex++ )
 			{
-				// Normal errors are red and all others are saddle brown.
-				MNINKKIHMIMMBJOMMIHHADPAILADNHNJKLDG[ZeilenIndex - FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA()] = AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL[ZeilenIndex].fixedNormalErrorType == GmsManager.FixedNormalErrorType.normalError ? Eto.Drawing.Colors.Red : Eto.Drawing.Colors.SaddleBrown;
+				// Normal errors are red and all others are saddle brown. The row goes through the
+				// same direction and sort mapping as its cells, so it takes the colour of the entry
+				// it shows.
+				FehlerIndex = KDNABPKJENABNFJPMNLLMMHJOJKPNHCDBPJJ ? ZeilenIndex : AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL.Count - ZeilenIndex - 1;
+
+				if ( sortOrder != null && sortOrder.Length != 0 )
+					FehlerIndex = sortOrder[FehlerIndex];
+
+				MNINKKIHMIMMBJOMMIHHADPAILADNHNJKLDG[ZeilenIndex - FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA()] = AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL[FehlerIndex].fixedNormalErrorType == GmsManager.FixedNormalErrorType.normalError ? Eto.Drawing.Colors.Red : Eto.Drawing.Colors.SaddleBrown;
 			}
 
 			if ( LetzterBereich <= 0 || LetzterBereich < FMOMEPFICBKLAKIFNFBFDMHFBCGDLPNDJMPA() )

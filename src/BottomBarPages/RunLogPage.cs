@@ -27,6 +27,7 @@ namespace BottomBarPages
         private LogListErrStruct currentListInfo;
 
         private bool runFinished;
+        private bool runFailed;
         private bool processRunning;
         private bool disposed;
 
@@ -190,13 +191,14 @@ namespace BottomBarPages
                 // runFinished set and processRunning cleared mean the run is over: ProcessExited
                 // clears the one and sets the other. ShowListOnly sets them so too, so a list
                 // shown without a process also lands here on the first tick. From here on, the
-                // result timer takes over and the list timer stops.
+                // result timer takes over and the list timer stops; after a failed run (see
+                // ProcessExited) no result timer follows, so none of its outputs is opened.
                 if (runFinished && !processRunning)
                 {
                     ListTimer.Enabled = false;
                     listState.EEJEKFDOGFDELEMAIAJHPDHAAIBMLAPBCPLG = 0;
                     MainView.IOGLHMKKPNGHHIAANDEHLJDPGOMGOOJDOPJP.FNBIBOJGPIMICKGJNMHOFAEOBNFPGJKMGFBN.Enabled = true;
-                    ResultTimer.Enabled = true;
+                    ResultTimer.Enabled = !runFailed;
                 }
 
                 // While the solver has not yet created the log file, the tick does nothing, and
@@ -292,6 +294,7 @@ namespace BottomBarPages
         {
             currentListInfo = cStreamTmpklr;
             logFilePath = cStreamTmpklr.LogFolderFile;
+            runFailed = false;
             // Passing -1 is expected to clear the list selection.
             ILDFMAKBFIFNHHBPNKDDIIHNDADLBBGFGCHN.AEMCDIDKEOBOMPHGAINPDMKGFMPMFGKJNIIM.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(-1);
             MainView.PENODPDNHEBLAHJAGNBELFIBKJDMNDAKEODC.OMNOGGIMJLPILHDHLNNEOCKABMJNBKBFEFJG(false);
@@ -405,7 +408,8 @@ namespace BottomBarPages
                 });
 
                 // With no error file, a non-null message from the run means failure. The tab is
-                // then marked dark red and no outputs are opened.
+                // then marked dark red and no outputs are opened; the list timer reads the log a
+                // last time and stops without handing over to the result timer.
                 if (!File.Exists(currentListInfo.ErrFolderFile))
                 {
                     string errorText = ProjectPropertyPages.CommandLinePage.FDBNECPMENEPGKCOHMDCLCPLAJICCMEMCCPK(mutterDatei.MGFFPNKJOKMPGBKKIONCKHBGFFHDEFOAOODB);
@@ -414,6 +418,8 @@ namespace BottomBarPages
                         AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG(null, errorText, Severity.critical, true);
                         MainView.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[listKey].EIPIHOKEGHNOKBLGDMJIHILGKDFOLCIBJDBF = Colors.DarkRed;
                         ThreadingExtensions.SyncWithUI(ownerForm, () => mutterDatei.DBMMJNOKDLGACMICKOCELMBPOBJILMJLGLPK.Enabled = true);
+                        runFailed = true;
+                        runFinished = true;
                         return;
                     }
                 }

@@ -276,6 +276,53 @@ namespace GmsManager.Tests
             }
         }
 
+        // The error list of m.gms's two errors, the one on line 3 a fixed error, sorted by line
+        // (the Nr header clicked first leaves it unsorted, whatever sort an earlier test left)
+        // and then shown the other way round by a second click on the Line header: each row
+        // keeps the colour of the error it shows, saddle brown for line 3 and red for line 2.
+        [Fact]
+        public void TheErrorListSortedTheOtherWayRoundColoursEachRowAsItsError()
+        {
+            string m = StartTwoErrorProject();
+            var ws = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+            var grid = ws.BKBELHNCPMKDEGHINHJLLMGMIMIMBJMELHCG;
+            InstantCompileMode mode = BaseUni.SteuerungsDateiInformationen.instantCompileMode;
+            BaseUni.SteuerungsDateiInformationen.instantCompileMode = InstantCompileMode.CompileOhneCall;
+            Eto.Drawing.Size size = grid.Size;
+            void ClickHeader(int column)
+            {
+                var header = new Eto.Forms.MouseEventArgs(Eto.Forms.MouseButtons.Primary, Eto.Forms.Keys.None, new Eto.Drawing.PointF(grid.OFCIIGIPKLMHDOFHAECGEBDALHGGHALGOICM[column] + 3, 5));
+                foreach (string mouse in new[] { "OnMouseDown", "OnMouseUp" })
+                    HandlerProxy.Of(grid.Handler).Raise(mouse, header);
+            }
+            try
+            {
+                TestPlatform.Application.Invoke(() => grid.Size = new Eto.Drawing.Size(800, 200));
+                OpenAndCompile(ws, m);
+                var rows = TestPlatform.Application.Invoke(() =>
+                {
+                    grid.DBJEJEENOBCIEKAGCFGOODFPBFMGONIJCJOP.Size = new Eto.Drawing.Size(800, 200);
+                    grid.MCGDDEEKLEBBLMHHEONHPEBEJPGNAIOLNEOB(grid, System.EventArgs.Empty);
+                    ws.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[m].AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL.Single(error => error.FehlerZeile == 2).fixedNormalErrorType = FixedNormalErrorType.fixedError;
+                    foreach (int column in new[] { 0, 2, 2 })
+                        ClickHeader(column);
+                    var shown = grid.NGKCAHDPNGDLFEEAICKGOBBLEPLFMABKDABL[2].Select((line, row) => line + " " + (grid.MNINKKIHMIMMBJOMMIHHADPAILADNHNJKLDG[row] == Eto.Drawing.Colors.Red ? "red" : "brown")).ToArray();
+                    // A click on the Nr header leaves the list unsorted for the tests after this one.
+                    ClickHeader(0);
+                    return shown;
+                });
+                Assert.Equal(new[] { "3 brown", "2 red" }, rows);
+                MainFormUi.Click("Close Project");
+            }
+            finally
+            {
+                BaseUni.SteuerungsDateiInformationen.instantCompileMode = mode;
+                TestPlatform.Application.Invoke(() => grid.Size = size);
+                StandInPlatform.CommonDialogAnswer = null;
+                StandInPlatform.DialogShown = null;
+            }
+        }
+
         // The error list of m.gms's two errors scrolled down one row in a page one row high: a
         // double click on its header jumps to no error, the caret of the model stays on its first
         // line; one on the row shown, the second error, jumps to that error's line.

@@ -192,6 +192,25 @@ namespace GmsManager.Tests
             Assert.True(finished);
         }
 
+        // A run refused for its options ("flag=1" names no option) leaving no error file: its
+        // page reads the log a last time and stops following it, and no results are taken up.
+        [Fact]
+        public void ARunRefusedForItsOptionsStopsFollowingItsLog()
+        {
+            var page = Run("set i / a /;\n", Script("echo 'Unknown option flag' > m.log"), out string file, out Process process, "flag=1");
+            Assert.True(process.WaitForExit(5000));
+            bool listing = true, results = false;
+            System.Collections.Generic.List<string> lines = null;
+            for (int i = 0; i < 50 && listing; i++)
+            {
+                System.Threading.Thread.Sleep(100);
+                Ui(() => { listing = page.ListTimer.Enabled; results = page.ResultTimer.Enabled; lines = page.ILDFMAKBFIFNHHBPNKDDIIHNDADLBBGFGCHN.JNBEFFNKIJJABLAEHGFAMABGKJNPEJICBHOE(); });
+            }
+            Assert.False(listing);
+            Assert.False(results);
+            Assert.Equal(new[] { "Unknown option flag" }, lines);
+        }
+
         // A double click on the reference of an error in the model's .log, opened as a file,
         // puts the caret on the error's column: "[…,2,4]" is the fourth character of line 2.
         [Fact]
