@@ -715,7 +715,9 @@ namespace TextEditing
                             while (!moved)
                             {
                                 // Worked example: with 5 characters to remove at column 3, the
-                                // cursor moves to the end of the line above and tries again there.
+                                // 3 characters and the line break before them use up 4, and the
+                                // cursor moves to the end of the line above and tries again there
+                                // with 1.
                                 if (Document.MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM >= removedBefore)
                                 {
                                     Document.MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM -= removedBefore;
@@ -727,6 +729,7 @@ namespace TextEditing
                                 }
                                 else
                                 {
+                                    removedBefore -= Document.MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM + 1;
                                     Document.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK--;
                                     Document.MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM = Document.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[Document.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK].Length;
                                 }
@@ -747,6 +750,7 @@ namespace TextEditing
                                 }
                                 else
                                 {
+                                    removedAfter -= Document.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[Document.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK].Length - Document.MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM + 1;
                                     Document.POPFDOJLIALGBJKEEHDNHLPJHNJIOMINIALK++;
                                     Document.MBCDNCLCIOJKBHBNEJBDGPOKKDEJMHCPLJEM = 0;
                                 }
@@ -782,7 +786,8 @@ namespace TextEditing
             {
                 try
                 {
-                    NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.RemoveAt(0);
+                    lock (NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE)
+                        NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.RemoveAt(0);
                 }
                 catch (Exception)
                 {
@@ -790,7 +795,8 @@ namespace TextEditing
             }
             else if (consumed > 0)
             {
-                NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.RemoveRange(0, consumed);
+                lock (NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE)
+                    NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.RemoveRange(0, consumed);
             }
 
             GIPFGIEHOMBKBDEKABLPMNDLJBMEONPEMPGG = 0;
@@ -824,7 +830,8 @@ namespace TextEditing
                 switch (inputEvent.EventType)
                 {
                     case EventType.KeyDownBinding:
-                        NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Add(inputEvent);
+                        lock (NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE)
+                            NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Add(inputEvent);
                         Editor.EBGIIPNLEOPINICHNGMEGLNBFCNHHEAGIOIP = Editor.PointToScreen(default(Eto.Drawing.Point));
                         if (!Worker.IsBusy)
                             Worker.OLLBLLOIBKDIDIDEFHLCHPGHMJFKOCKEKJJN(new object[] { Editor.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value, Editor.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Value });
@@ -850,11 +857,13 @@ namespace TextEditing
                             if ((int)key > 60 && key == Eto.Forms.KeyEventRelEnum.Enter)
                             {
                                 if (keyArgs.KeyChar != '\r')
-                                    NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Add(new EventPositionUndKeyOderChar(EventType.KeyPress, new Eto.Forms.TextInputEventArgs("\r")));
+                                    lock (NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE)
+                                        NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Add(new EventPositionUndKeyOderChar(EventType.KeyPress, new Eto.Forms.TextInputEventArgs("\r")));
                             }
                             else if ((int)key >= 56 && (int)key <= 57)
                             {
-                                NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Add(inputEvent);
+                                lock (NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE)
+                                    NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Add(inputEvent);
                                 _timer.Enabled = true;
                             }
                             else if (((int)key >= 58 && (int)key <= 60) || ((int)key > 60 && key == Eto.Forms.KeyEventRelEnum.CutLine))
@@ -867,11 +876,13 @@ namespace TextEditing
                                     ProcessEvent(inputEvent, Editor.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value, Editor.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Value, Document.HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC.Count);
                                     return;
                                 }
-                                NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Add(inputEvent);
+                                lock (NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE)
+                                    NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Add(inputEvent);
                             }
                             else
                             {
-                                NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Add(inputEvent);
+                                lock (NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE)
+                                    NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Add(inputEvent);
                             }
                         }
                         Editor.EBGIIPNLEOPINICHNGMEGLNBFCNHHEAGIOIP = Editor.PointToScreen(default(Eto.Drawing.Point));
@@ -895,7 +906,8 @@ namespace TextEditing
                         // Each typed character starts the preview timer, so the pending text is
                         // shown before the worker applies it.
                         _timer.Enabled = true;
-                        NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Add(inputEvent);
+                        lock (NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE)
+                            NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Add(inputEvent);
                         Editor.EBGIIPNLEOPINICHNGMEGLNBFCNHHEAGIOIP = Editor.PointToScreen(default(Eto.Drawing.Point));
                         if (!Worker.IsBusy)
                             Worker.OLLBLLOIBKDIDIDEFHLCHPGHMJFKOCKEKJJN(new object[] { Editor.ADOOIOIBJOBKACJJLNMACNLJGFEJBPAJBPHA.Value, Editor.KHBEIHPABLEANGLCILLPJLJPABGPKIGNOELE.Value });

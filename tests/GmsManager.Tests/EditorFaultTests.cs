@@ -721,5 +721,24 @@ namespace GmsManager.Tests
             PressAt(doc, 3, 0, Keys.Control | Keys.B, Keys.Shift | Keys.Right, Keys.Control | Keys.V);
             Assert.Equal("ab1\ncd2\nxx\naby\ncd", Text(doc));
         }
+
+        // Three Backspaces, or three Deletes, that wait in the editor's queue together remove
+        // three characters across the line break, which counts as one of them.
+        [Theory]
+        [InlineData("abcd\nef\n", 1, 1, Keys.Backspace, "abcf")]
+        [InlineData("ab\ncdef\n", 0, 1, Keys.Delete, "adef")]
+        public void QueuedDeletionsOverALineBreakRemoveAsManyCharactersAsKeys(string model, int line, int column, Keys key, string expected)
+        {
+            Doc doc = Open(model);
+            PressAt(doc, line, column);
+            Ui(() =>
+            {
+                var canvas = HandlerProxy.Of(doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Handler);
+                for (int i = 0; i < 3; i++)
+                    canvas.Raise("OnKeyDown", new KeyEventArgs(key, KeyEventType.KeyDown));
+            });
+            KeysHandled(doc);
+            Assert.Equal(expected, Text(doc));
+        }
 }
 }
