@@ -661,7 +661,11 @@ namespace SourceAnalysis
                         zeichen = '\n';
                         weiterSuchen = false;
                     }
-                    zeichen = NaechstesZeichen(zeile, Symbole, ref suchPosition, false);
+                    else
+                    {
+                        zeichen = NaechstesZeichen(zeile, Symbole, ref suchPosition, false);
+                        position = suchPosition;
+                    }
                 }
                 else
                 {
@@ -853,13 +857,6 @@ namespace SourceAnalysis
                 {
                     fertig = true;
                 }
-            }
-
-            if (fertig)
-            {
-                // This makes the current line absolute when the declaration ends here. The end row
-                // below subtracts the symbol line again.
-                CurrentLine = CurrentLine + (zeileDeklarationsSymbol + 1);
             }
 
             EndPosition = new Tuple<int, int>(CurrentLine - zeileDeklarationsSymbol, CurrentColumn);

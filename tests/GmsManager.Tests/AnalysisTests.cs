@@ -1,3 +1,7 @@
+using System.Linq;
+using System.Threading;
+using Eto.Forms;
+using Eto.StandIn;
 using Xunit;
 using Scanner = SourceAnalysis.SourceScanner;
 
@@ -34,6 +38,32 @@ namespace GmsManager.Tests
             };
             scanner.ReadSetElements(1, System.Tuple.Create(0, 4), System.Tuple.Create(0, 11));
             Assert.Equal(new[] { "i", "j" }, scanner.SetElements);
+        }
+
+        // Declarations typed after a model's lines are analysed and filed: each ends on its own
+        // line, and the scalar declared on the next line is filed after it. The domain of p is
+        // closed by the semicolon; the element a has a text of two quoted parts.
+        [Theory]
+        [InlineData("\nParameter p(i;\nScalar s;\n", "PARAMETER:p(0, 14);SCALAR:s(0, 8)")]
+        [InlineData("\nSet j / a 'x' 'y' /;\nScalar s;\n", "SET:j(0, 18);SCALAR:s(0, 8)")]
+        public void TypedDeclarationsEndOnTheirLineAndTheNextIsFiled(string typed, string expected)
+        {
+            var doc = EditorFaultTests.Open("Set i / a, b /;\nDisplay i;\n");
+            var model = (TextEditing.HighlightedDocumentTab)doc;
+            EditorFaultTests.Press(doc, Keys.Control | Keys.End);
+            var keys = doc.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE;
+            foreach (char c in typed)
+            {
+                if (c == '\n')
+                    EditorFaultTests.Press(doc, Keys.Enter);
+                else
+                    TestPlatform.Application.Invoke(() => HandlerProxy.Of(doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Handler).Raise("OnTextInput", new TextInputEventArgs(c.ToString())));
+                for (int i = 0; i < 100 && TestPlatform.Application.Invoke(() => keys.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.Count > 0 || keys.Worker.IsBusy); i++) Thread.Sleep(10);
+            }
+            string filed = "";
+            for (int i = 0; i < 50 && filed != expected; i++, Thread.Sleep(100))
+                filed = TestPlatform.Application.Invoke(() => string.Join(";", model.HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF.SelectMany(d => d.DeklarationsInformationenListe.Where(x => x.DeklarationsSymbolName != "i").Select(x => d.SystemName + ":" + x.DeklarationsSymbolName + x.PositionEndeDeklaration))));
+            Assert.Equal(expected, filed);
         }
     }
 }

@@ -51,6 +51,27 @@ namespace GmsManager.Tests
             Assert.True(File.Exists(Path.Combine(dir, "m.lxi")));
         }
 
+        // An error in a model that includes no other file: the listing analyser gives it the
+        // overall line of the compiled input that the .err file names for it.
+        [Fact]
+        public void ErrorOfAModelWithoutIncludesGetsItsOverallLine()
+        {
+            // The program's start sets the encoding its files are read with.
+            TestPlatform.Ensure();
+            Base.bratezaSystemPfad = Path.Combine(StandInFolder(), "brateza");
+            string dir = NewModel("set i / a /;\nparameter p(i);\nq(i) = 1;\n");
+            Process process = new Process();
+            Assert.Equal(ErrorType.none, Lib.CompileBratezaWithLogs(null, ref process, dir, dir, "m", "m.gms"));
+            Assert.True(process.WaitForExit(20000));
+            string err = File.ReadAllLines(Path.Combine(dir, "m.err"))[1];
+            string model = Path.Combine(dir, "m.gms");
+            var error = new LstFileFehlerStartEndeZeileNummerKlasse(model, int.Parse(err.Substring(8, 6)) - 1, int.Parse(err.Substring(21, 7)) - 1, int.Parse(err.Substring(14, 7)));
+            var errors = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<LstFileFehlerStartEndeZeileNummerKlasse>> { { model, new System.Collections.Generic.List<LstFileFehlerStartEndeZeileNummerKlasse> { error } } };
+            var work = new System.ComponentModel.DoWorkEventArgs(null);
+            Assert.True(new Prepare.LstFileAnalyzer(null).IAFLCKOHKCHNCBDFLLLEMIOBPHGFGPKJPIDG(ref work, Path.Combine(dir, "m.fil"), Path.Combine(dir, "mirror"), dir, errors, true, out _));
+            Assert.Equal(int.Parse(err.Substring(0, 7)), error.FehlerZeileInsgesamt);
+        }
+
         [Fact]
         public void PausedRunIsStoppedAndResumedAndKilled()
         {
