@@ -246,18 +246,10 @@ namespace Prepare
             this.ProcessLstLine(array[i], dumpPath, assemblyName, LstFileFehlerStartEndeZeileNummerJeDateiNameDictFixed, r_ActionAnalyzeErrorsIntensive, ref outLstFileSourceFileCodeReferencedByTestCase);
           }
           // Errors after a file's last include, or in a file that includes none, lie in the
-          // file's last segment; no further include converts them, so they are converted here.
-          if (LstFileFehlerStartEndeZeileNummerJeDateiNameDictFixed != null)
-          {
-            foreach (KeyValuePair<string, IncludeState> keyValuePair in this.includeStates)
-            {
-              if (!LstFileFehlerStartEndeZeileNummerJeDateiNameDictFixed.ContainsKey(keyValuePair.Key))
-                continue;
-              List<GmsManager.LstFileFehlerStartEndeZeileNummerKlasse> errors = LstFileFehlerStartEndeZeileNummerJeDateiNameDictFixed[keyValuePair.Key];
-              for (; keyValuePair.Value.NextErrorIndex < errors.Count; keyValuePair.Value.NextErrorIndex++)
-                errors[keyValuePair.Value.NextErrorIndex].FehlerZeileInsgesamt = keyValuePair.Value.SegmentStartAbsoluteLine - keyValuePair.Value.SegmentStartLine + errors[keyValuePair.Value.NextErrorIndex].FehlerZeile;
-            }
-          }
+          // file's last segment; no further include converts them, so each file converts them
+          // here as the caller of an include past its last line.
+          foreach (string fileName in this.includeStates.Keys)
+            this.UpdateErrorLineNumbers(fileName, fileName, 0, 0, int.MaxValue - 1, LstFileFehlerStartEndeZeileNummerJeDateiNameDictFixed);
           this.PAEMFHEHNIDGNMDIMPDKAOILEDOKIKJBPAOD = new Dictionary<string, int>();
           // Inverts the line-to-file map, keeping the first line index encountered for each file
           // name.
