@@ -96,7 +96,7 @@ namespace GmsManager.Tests
             }
             finally
             {
-                Ui(() => { panel.KDNABPKJENABNFJPMNLLMMHJOJKPNHCDBPJJ = true; bar.searchColRowsButton.KDBFPPBHLJHKPDDALICDHCEOCJHBPPCLPODE(); });
+                Ui(() => { panel.KDNABPKJENABNFJPMNLLMMHJOJKPNHCDBPJJ = true; bar.CJGLENCFNAFLCNGLFFELIJIOIELNCHHIGHIC.Clear(); bar.searchColRowsButton.KDBFPPBHLJHKPDDALICDHCEOCJHBPPCLPODE(); });
             }
         }
     }
