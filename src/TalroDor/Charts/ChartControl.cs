@@ -106,6 +106,12 @@ namespace TalroDor.Charts
                 diagramRectangle.Height = ((1 - diagramRectangle.Y) * charSizeInput.Height - bottomMargin) / charSizeInput.Height;
             }
 
+            // The layout and the canvas sizes are taken here on the UI thread, before the worker
+            // starts.
+            uniformLayout = IsUniformLayout();
+            activeDataSource = requestedDataSource;
+            plotWidth = GetPlotWidth();
+            plotHeight = GetPlotHeight();
             segmentWorker.Start(new object[] { owner.ChartData, chartSkalaCreateMoveUpEnum });
         }
         #endregion
@@ -192,10 +198,6 @@ namespace TalroDor.Charts
             double[][] ret;
             try
             {
-                uniformLayout = IsUniformLayout();
-                activeDataSource = requestedDataSource;
-                plotWidth = GetPlotWidth();
-                plotHeight = GetPlotHeight();
                 ZusatzPrametrzurpz = (SegmentCalculator.Parameters)((object[])e.Argument)[0];
                 ret = CalculateSegments(ZusatzPrametrzurpz);
                 if (ret == null)
