@@ -74,11 +74,11 @@ namespace CompileResults
             }
             if (a.StartsWith("'"))
             {
-                a = a.Split(Path.DirectorySeparatorChar)[1];
+                a = a.Split('\'')[1];
             }
             if (a[1] != ':')
             {
-                a = PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM() + a;
+                a = Path.Combine(PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(), a);
             }
             return a;
         }
