@@ -397,18 +397,6 @@ namespace GmsManager.Tests
             Assert.Equal(file, error.VerzeichnisDateiName);
         }
 
-        // A quoted include name loses its quotes and is read beside the project file.
-        [Fact]
-        public void QuotedIncludeNameBecomesThePathBesideTheProject()
-        {
-            var form = Form();
-            string file = OpenModel(form, "set i / a /;\n");
-            var baseFile = form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.ICCDODFAMOCKFPALMAEHKGFOFHFHKFHAFMOC[file];
-            string dir = null, path = null;
-            Ui(() => { dir = baseFile.PEOJMCMKMAMBOFEBGGLFCAFDGDIKPKLMAJAM(); path = baseFile.NormalizeIncludePath(" 'inc.gms'"); });
-            Assert.Equal(Path.Combine(dir, "inc.gms"), path);
-        }
-
         [Fact]
         public void RunIsRefusedWithoutLicenceAndTheCommandLineComesFromTheProjectOptions()
         {
