@@ -656,6 +656,11 @@ namespace SymbolValues
       HashSet<int> domainKeys;
       HashSet<int> sternKeys;
       int[] neueKeys;
+      // Without an all-domain key list, the domain keys start as the record keys, as in ExtendDomainKeys.
+      if (NFJHDFHKOMGHCMBJKAHKDAEIIACFPOCKKOGH == null)
+      {
+        NFJHDFHKOMGHCMBJKAHKDAEIIACFPOCKKOGH = LFGLAPFHPJGPGAPFAKIHLKPGCGCIEFAMJILG.ToArray();
+      }
       for (int h = 0; h < HHJGGOLEKOJKGIMIBLJDIBMCDHFOMKMFLKMA; h++)
       {
         // In the combination view, "*" domains are rebuilt below instead.
@@ -817,11 +822,11 @@ namespace SymbolValues
         {
           position = temptextarraysvariantcontrol ? counterRowNr : anzArraysCounter;
           zeile = position / DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI[0].Length;
+          spalte = position - zeile * DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI[0].Length;
           if (temptextarraysCRowIndices != null)
           {
             zeile = temptextarraysCRowIndices[zeile];
           }
-          spalte = position - zeile * DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI[0].Length;
           PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO[zeile][spalte] = copiedValues[j - rstart];
           counterRowNr++;
         }
