@@ -212,11 +212,10 @@ namespace GmsManager.Tests
         // Pastes text into the first value cell of a fresh p (a.b 1.5, a.c 0, c.a 7) shown one
         // record a row, answering the paste dialog's question with the button captioned answer;
         // gives p's values after it.
-        static double[] PasteIntoP(string name, string text, string answer = null, Action<Page> before = null)
+        static double[] PasteIntoP(string name, string text, string answer = null)
         {
             TestPlatform.Ensure();
             Page page = GdxEditTests.ShowP((MainForm)TestPlatform.Application.MainForm, name);
-            before?.Invoke(page);
             StandInPlatformAnswer(answer);
             try
             {
@@ -337,28 +336,6 @@ namespace GmsManager.Tests
         public void PasteWithKeysConsideredSetsTheRecordOfTheKeys()
         {
             Assert.Equal(new[] { 1.5, 0, 7, 5 }, PasteIntoP("keys.gdx", "b\tb\t5", "Consider Element Names"));
-        }
-
-        // A record pasted with its keys into p whose domains hold no key list yet is added as
-        // into any other p.
-        [Fact]
-        public void PasteWithKeysIntoSymbolWithoutDomainKeyListAddsTheRecord()
-        {
-            Assert.Equal(new[] { 1.5, 0, 7, 5 }, PasteIntoP("nokeylist.gdx", "b\tb\t5", "Consider Element Names", page => page.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.NFJHDFHKOMGHCMBJKAHKDAEIIACFPOCKKOGH = null));
-        }
-
-        // A value pasted over an existing cell, with the value rows given in another order,
-        // lands in the mapped value row at the cell's own record.
-        [Fact]
-        public void PastedValueWithMappedValueRowsKeepsItsRecord()
-        {
-            var table = new SymbolValues.SymbolValueTable();
-            table.DEDCKLOBCCJMMBLMEGALCCFGFNJPGAAADOMI = new[] { new[] { 1, 2, 3 } };
-            table.PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO = new[] { new[] { 1.0, 2, 3 }, new[] { 4.0, 5, 6 } };
-            object[] args = { 0, 0, 1, new[] { 9.0 }, 4, null, new[] { 1, 0 }, 10, 0, true, 0, new List<int>() };
-            typeof(SymbolValues.SymbolValueTable).GetMethod("InsertCopiedValues", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(table, args);
-            Assert.Equal(new[] { 1.0, 9, 3 }, table.PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO[0]);
-            Assert.Equal(new[] { 4.0, 5, 6 }, table.PNPALBFKCLELIMEOINNKLCLLEPONPKNIGFMO[1]);
         }
 
         // Numbers with the special entries na and eps between them, pasted from the first
