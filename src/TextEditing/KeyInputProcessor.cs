@@ -365,10 +365,10 @@ namespace TextEditing
                     {
                         if (!includeChars)
                             return text.ToString();
-                        // A character typed with a different Alt state belongs to another run. It
-                        // is skipped without being counted and without ending the loop.
+                        // A character typed with a different Alt state belongs to another run, so
+                        // it ends this run and stays in the queue.
                         if (current.AltPressed != altPressed)
-                            continue;
+                            return text.ToString();
                         letter = current.Letter;
                         consumed++;
                         // A character with code 127, or one the document's check rejects, ends the
@@ -761,7 +761,9 @@ namespace TextEditing
                     }
                     else
                     {
-                        // A single key is handed to the document's own key handler as one event.
+                        // A single key is handed to the document's own key handler as one event,
+                        // and only that event leaves the queue.
+                        consumed = 1;
                         MLKNJFHCBALJLFHJMGHHLBLEGANIMJGCFINL = 1;
                         error = Document.CMIMNDNCKLFGPFNLPFDCDNEHELJHGDEMHKEP(inputEvent, ref textChanged, ref message, ref lineChanged, ref needsRedraw, ref selectionChanged, ref verticalScroll, ref horizontalScroll, false, out exception);
                     }

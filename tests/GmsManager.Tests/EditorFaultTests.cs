@@ -740,5 +740,40 @@ namespace GmsManager.Tests
             KeysHandled(doc);
             Assert.Equal(expected, Text(doc));
         }
+
+        // A Delete and a Ctrl+Shift+X waiting in the editor's queue together: the Delete removes
+        // one character and the line it leaves is cut.
+        [Fact]
+        public void QueuedDeleteFollowedByCutLineDeletesOnceAndCutsTheLine()
+        {
+            Doc doc = Open("ab\ncd\n");
+            PressAt(doc, 0, 0);
+            Ui(() =>
+            {
+                var canvas = HandlerProxy.Of(doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Handler);
+                canvas.Raise("OnKeyDown", new KeyEventArgs(Keys.Delete, KeyEventType.KeyDown));
+                canvas.Raise("OnKeyDown", new KeyEventArgs(Keys.Control | Keys.Shift | Keys.X, KeyEventType.KeyDown));
+            });
+            KeysHandled(doc);
+            Assert.Equal("cd", Text(doc));
+        }
+
+        // Characters waiting in the editor's queue, the middle one typed with Alt, are each
+        // inserted once and in their order.
+        [Fact]
+        public void QueuedCharactersWithADifferentAltStateAreEachInsertedOnceInOrder()
+        {
+            Doc doc = Open("xy\n");
+            PressAt(doc, 0, 1);
+            Ui(() =>
+            {
+                var queue = doc.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE;
+                queue.Add(new EventPositionUndKeyOderChar(EventType.KeyPress, new TextInputEventArgs("a")));
+                queue.Add(new EventPositionUndKeyOderChar(EventType.KeyPress, new TextInputEventArgs("b")) { AltPressed = true });
+                HandlerProxy.Of(doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Handler).Raise("OnTextInput", new TextInputEventArgs("c"));
+            });
+            KeysHandled(doc);
+            Assert.Equal("xabcy", Text(doc));
+        }
 }
 }
