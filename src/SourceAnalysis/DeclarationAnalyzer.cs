@@ -1358,7 +1358,7 @@ namespace SourceAnalysis
             information.PositionElementDescriptionZeileStartEnde = DescriptionZeileStartEnde;
 
             // Returns true only when scanning stopped exactly on letzteZeile.
-            return CurrentLine == letzteZeile;
+            return CurrentLine - 1 == letzteZeile;
         }
 
         internal AnalyseResultat KHNNMNAJLMGCLJLKBMMPJNGNBEAKOBGDJAAD(ErneutUeberpruefEnum pruefung, AnalyseUebergabe uebergabe, int zeile, ref DeklarationsNummerZeilenZummerPosInZeileDeklarationswortLaengeStruct deklaration, ref int wortLaenge, List<DeklarationsSystemNameUndDeklarationenStruct> DeklarationsSystemNameUndDeklarationenListeIntern)
