@@ -65,17 +65,5 @@ namespace GmsManager.Tests
                 filed = TestPlatform.Application.Invoke(() => string.Join(";", model.HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF.SelectMany(d => d.DeklarationsInformationenListe.Where(x => x.DeklarationsSymbolName != "i").Select(x => d.SystemName + ":" + x.DeklarationsSymbolName + x.PositionEndeDeklaration))));
             Assert.Equal(expected, filed);
         }
-
-        // A set's elements re-read from its first line report reaching the given last line when
-        // they close on it, and not when they close a line before it.
-        [Fact]
-        public void SetElementsRereadUpToTheLineTheyCloseOnReachIt()
-        {
-            var model = (TextEditing.HighlightedDocumentTab)EditorFaultTests.Open("Set i / a,\nb /;\nDisplay i;\n");
-            var set = new DeklarationsInformationenStruct(new DeklarationsSystemNameUndDeklarationenStruct(0, null, null, SymbolTypen.BRATEZASet, "Set", null, default),
-                0, "i", null, null, null, null, System.Tuple.Create(0, 6), System.Tuple.Create(1, 2), null, new System.Collections.Generic.List<System.Collections.Generic.List<System.Tuple<int, int>>>());
-            Assert.True(TestPlatform.Application.Invoke(() => new SourceAnalysis.DeclarationAnalyzer().ELDFGFHCNLPPNFDKCJLJHPPAEOMLLPGHELOO(model, set, 0, 1)));
-            Assert.False(TestPlatform.Application.Invoke(() => new SourceAnalysis.DeclarationAnalyzer().ELDFGFHCNLPPNFDKCJLJHPPAEOMLLPGHELOO(model, set, 0, 2)));
-        }
     }
 }

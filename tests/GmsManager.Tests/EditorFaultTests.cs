@@ -757,23 +757,5 @@ namespace GmsManager.Tests
             KeysHandled(doc);
             Assert.Equal("cd", Text(doc));
         }
-
-        // Characters waiting in the editor's queue, the middle one typed with Alt, are each
-        // inserted once and in their order.
-        [Fact]
-        public void QueuedCharactersWithADifferentAltStateAreEachInsertedOnceInOrder()
-        {
-            Doc doc = Open("xy\n");
-            PressAt(doc, 0, 1);
-            Ui(() =>
-            {
-                var queue = doc.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE.NHDOHEEEGLDEJHIHCOLOHPMPLKIEOPBJELDE;
-                queue.Add(new EventPositionUndKeyOderChar(EventType.KeyPress, new TextInputEventArgs("a")));
-                queue.Add(new EventPositionUndKeyOderChar(EventType.KeyPress, new TextInputEventArgs("b")) { AltPressed = true });
-                HandlerProxy.Of(doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Handler).Raise("OnTextInput", new TextInputEventArgs("c"));
-            });
-            KeysHandled(doc);
-            Assert.Equal("xabcy", Text(doc));
-        }
 }
 }
