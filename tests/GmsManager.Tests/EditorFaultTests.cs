@@ -740,5 +740,22 @@ namespace GmsManager.Tests
             KeysHandled(doc);
             Assert.Equal(expected, Text(doc));
         }
+
+        // A Delete and a Ctrl+Shift+X waiting in the editor's queue together: the Delete removes
+        // one character and the line it leaves is cut.
+        [Fact]
+        public void QueuedDeleteFollowedByCutLineDeletesOnceAndCutsTheLine()
+        {
+            Doc doc = Open("ab\ncd\n");
+            PressAt(doc, 0, 0);
+            Ui(() =>
+            {
+                var canvas = HandlerProxy.Of(doc.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.Handler);
+                canvas.Raise("OnKeyDown", new KeyEventArgs(Keys.Delete, KeyEventType.KeyDown));
+                canvas.Raise("OnKeyDown", new KeyEventArgs(Keys.Control | Keys.Shift | Keys.X, KeyEventType.KeyDown));
+            });
+            KeysHandled(doc);
+            Assert.Equal("cd", Text(doc));
+        }
 }
 }
