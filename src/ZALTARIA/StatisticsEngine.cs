@@ -1242,10 +1242,11 @@ namespace ZALTARIA
             ComputeStatistics(data, rowNames, ref values, neueSpalten.ToArray(), neueSpaltenImGesamtView.ToArray());
             for (var i = 0; i < neueSpalten.Count; i++)
             {
-                // Only known flags within the array are set. Target positions past it are ignored.
-                if (neueSpalten[i] < valuesKnown.Length)
+                // The known flags follow the view columns the results were written to. Positions
+                // past the array are ignored.
+                if (neueSpaltenImGesamtView[i] < valuesKnown.Length)
                 {
-                    valuesKnown[neueSpalten[i]] = true;
+                    valuesKnown[neueSpaltenImGesamtView[i]] = true;
                 }
             }
         }
