@@ -164,13 +164,13 @@ namespace BottomBarPages {
 			}
 			catch ( Exception ex )
 			{
-				// Only the first failure is reported and stops the timer. timerErrorType is not
-				// reset in this class, so later failures pass silently. tickCount is not advanced
-				// when the call throws.
+				// Every failure stops the timer, but only the first is reported. timerErrorType is
+				// not reset in this class, so later failures are not shown. tickCount is not
+				// advanced when the call throws.
+				jumpTimer.Enabled = false;
+
 				if ( timerErrorType == GmsManager.ErrorType.Success )
 				{
-					jumpTimer.Enabled = false;
-
 					timerErrorType = GmsManager.ErrorType.EventError;
 
 					AppShell.ErrorLog.KJMDIPFLBFHGIJNDPNNKAFNCMEKJOMJJPABG( ex, "Error 14000", GmsManager.Severity.Normal, false );
