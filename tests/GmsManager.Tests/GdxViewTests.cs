@@ -261,6 +261,36 @@ namespace GmsManager.Tests
             });
         }
 
+        // The Sorting tab built again with "Sort selected" stored as on shows its box checked and
+        // its column panel, so the columns can be chosen.
+        [Fact]
+        public void SortingTabBuiltWithSortSelectedOnShowsTheColumnPanel()
+        {
+            TestPlatform.Ensure();
+            var main = (MainForm)TestPlatform.Application.MainForm;
+            var sorting = main.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.IKLLHHIIOEJLIKLLEKBEHIAKNFHJJPMLDPOP.DLOPEADPEHBPDMIJJCALECBBJEIPBJJNHNPN.IMEBKOADNMPMCMCAMMONOADOIPKLCFHAJLLC;
+            bool selected = BaseUni.SteuerungsDateiInformationen.SortSelected;
+            Action rebuild = () => { sorting.EPLPOOOIEMIICDMHKGEMOEMDHHPAFDHEKAPA.Content = null; sorting.OHJEBKOHHFMEPMJGEPKIPAKAHGLNMCPKDMLH(); };
+            try
+            {
+                var shown = TestPlatform.Application.Invoke(() =>
+                {
+                    BaseUni.SteuerungsDateiInformationen.SortSelected = true;
+                    rebuild();
+                    return new[] { sorting.JKMFFLMAHCEFNKNIOABOMBACDDMHEDKABFAE.Checked == true, sorting.EDBBOEMIMLLDFHDHFAMIMKADFEFFCHLMBAMK.Visible };
+                });
+                Assert.Equal(new[] { true, true }, shown);
+            }
+            finally
+            {
+                Ui(() =>
+                {
+                    BaseUni.SteuerungsDateiInformationen.SortSelected = selected;
+                    rebuild();
+                });
+            }
+        }
+
         // The Copy/Paste toolbox, built again as the window does, shows the stored options for
         // element names: the table-style radio checked rather than tabs only, and names in quotes.
         [Fact]

@@ -494,8 +494,8 @@ namespace OptionToolboxes
 				CreateSortTypeSection(a, s++, h, b);
 				bool[] c = new bool[dimensionCount];
 				CreateSortColumnsSection(ref EDBBOEMIMLLDFHDHFAMIMKADFEFFCHLMBAMK, GmsManager.ColumnRowsBoth.Col, ref GHNDMBAIBGACICJIDAIMHHADNKNOKBOIHLMD, ref AHCCDIPNNKHOBDIBDCGDOFKEKEEGKDNEFGNA, s++, h, b, c);
-				// The column panel stays hidden until "Sort selected" is checked.
-				EDBBOEMIMLLDFHDHFAMIMKADFEFFCHLMBAMK.Visible = false;
+				// The column panel is shown only while "Sort selected" is checked.
+				EDBBOEMIMLLDFHDHFAMIMKADFEFFCHLMBAMK.Visible = JKMFFLMAHCEFNKNIOABOMBACDDMHEDKABFAE.Checked == true;
 				// Cleared so the first PDOIBKCPEMAGPLHHCPBJAOMHFBPBNDHBHOOO after building the layout fills the
 				// lists.
 				hasApplied = false;
