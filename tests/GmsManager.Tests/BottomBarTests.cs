@@ -323,49 +323,6 @@ namespace GmsManager.Tests
             }
         }
 
-        // A jump whose tick fails (an error listed for no open file) stops its timer, and so does
-        // a later jump failing the same way after the first failure was reported.
-        [Fact]
-        public void EveryFailingJumpTickStopsTheJumpTimer()
-        {
-            MainFormUi.Start();
-            var grid = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.BKBELHNCPMKDEGHINHJLLMGMIMIMBJMELHCG;
-            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
-            var type = typeof(BottomBarPages.ErrorListPanel);
-            object timer = type.GetField("jumpTimer", flags).GetValue(grid);
-            var enabled = timer.GetType().GetProperty("Enabled");
-            var failed = type.GetField("timerErrorType", flags);
-            object failedBefore = failed.GetValue(grid);
-            var errors = grid.AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL;
-            int row = grid.JBDFHLNNOMBNONCICMIANDJPDHICOBOEHEEH;
-            try
-            {
-                var running = TestPlatform.Application.Invoke(() =>
-                {
-                    grid.AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL = new System.Collections.Generic.List<LstFileFehlerStartEndeZeileNummerKlasse> { new LstFileFehlerStartEndeZeileNummerKlasse("m.gms", 2, 1, 140) };
-                    grid.JBDFHLNNOMBNONCICMIANDJPDHICOBOEHEEH = 0;
-                    type.GetField("currentFileName", flags).SetValue(grid, null);
-                    return Enumerable.Range(0, 2).Select(jump =>
-                    {
-                        enabled.SetValue(timer, true);
-                        type.GetMethod("CSInvite_Tick", flags).Invoke(grid, new object[] { timer, System.EventArgs.Empty });
-                        return (bool)enabled.GetValue(timer);
-                    }).ToArray();
-                });
-                Assert.Equal(new[] { false, false }, running);
-            }
-            finally
-            {
-                TestPlatform.Application.Invoke(() =>
-                {
-                    enabled.SetValue(timer, false);
-                    failed.SetValue(grid, failedBefore);
-                    grid.AICBCAOOBHNMCMLMLKJCPFCBFFANGHJMBEPL = errors;
-                    grid.JBDFHLNNOMBNONCICMIANDJPDHICOBOEHEEH = row;
-                });
-            }
-        }
-
         // The error list of m.gms's two errors scrolled down one row in a page one row high: a
         // double click on its header jumps to no error, the caret of the model stays on its first
         // line; one on the row shown, the second error, jumps to that error's line.

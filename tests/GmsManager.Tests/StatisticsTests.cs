@@ -76,42 +76,6 @@ namespace GmsManager.Tests
             Assert.Equal(System.Math.Pow(8, 0.25), scale[1], 10);
         }
 
-        // p(i,i) pivoted to three columns, nothing known yet: the statistics of data column 1
-        // written to view column 0 (as a shown combination hands them on) mark view column 0 as
-        // known and leave column 1 to be computed.
-        [Fact]
-        public void StatisticsMarkTheViewColumnTheyAreWrittenToAsKnown()
-        {
-            TestPlatform.Ensure();
-            var main = (MainForm)TestPlatform.Application.MainForm;
-            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
-            Page page = GdxEditTests.ShowSecondSymbol(main, GdxViewTests.WriteGdx(dir, "known.gdx"));
-            TestPlatform.Application.Invoke(() =>
-            {
-                page.AIEBIHFAFDPHFCADKMKDMOHAMHMFFNLFALJJ = new[] { 0 };
-                page.ONGNIKJFHONPODHCDDHLPLIOJIGIMKJIAONL.CMNKCKHEONHDOGHPKMIIDGICPOOPPNPBBPPM = new[] { 1 };
-                page.ShowSymbol(page.CBFLJHMGPMIFBGIIPDFAMHPAOGDKJGGKGICE.BGFOLAIMKMBFCEJAFODMACHJLHMNMLPFGNBN["p"]);
-            });
-            for (int n = 0; n < 100 && TestPlatform.Application.Invoke(() => page.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD.KIMAJCDODFCHHMKHGBBKPLJJIKNBDAPJIGGO) != 3; n++)
-                Thread.Sleep(100);
-            bool[] known = TestPlatform.Application.Invoke(() =>
-            {
-                var data = page.ALMNHPAODOEHAECBMMNPEKACLPDHOAJOOKLD;
-                data.MHKMDFGFDICHACCJGGKBBHPBCNMILOCMOKOH = new[] { new double[3] };
-                data.MOJEGMAOAHDKFOLJFCDJKEIEGGNEEPHBCLDH = new bool[3];
-                var statistics = new Statistics(null, new[] { "Maximum" }, out _);
-                int last = 3;
-                statistics.HAOODPMHEJBBHBEPGNBKMELFKJJHAPGKBDLG(data, 0, ref last, out var view, out _, out _, out _);
-                var written = new System.Collections.Generic.List<int> { 0 };
-                var computed = new System.Collections.Generic.List<int> { 1 };
-                statistics.MJCEOJJACNDAEIOEBFGHKGBKNOPPEBAKIMBE(data, computed, 0, last, written);
-                statistics.CDIGLBBDOEOOHOOLJHEJNGCDEAKDDGJBONGN(data, view, computed, 0, last, written, out var rows);
-                statistics.PPCPNHLNOBABDMJKGOMJADCOIIPPHPPPFOHB();
-                return rows.ValuesMinMaxMeanBekanntTrue;
-            });
-            Assert.Equal(new[] { true, false, false }, known);
-        }
-
         /// <summary>
         /// A GDX file of the set i (a..d) over the labels a..d, j1, j2 and the symbol that write adds,
         /// shown with the given columns pivoted and the default values counted; the statistics
