@@ -249,6 +249,11 @@ namespace KeyBindingSettings
                     if (KeyToCommand.ContainsKey(keys))
                     {
                         KeyToCommand.Remove(keys);
+                        // The Shift variant added with a cursor-move binding goes with it.
+                        if (moveContent != KeyEventRelEnum.None)
+                        {
+                            KeyToCommand.Remove(keys | Keys.Shift);
+                        }
                     }
                 }
                 else if (relevantKeys != KeyEventRelEnum.None && !defaultKeyToCommand.ContainsKey(keys))
