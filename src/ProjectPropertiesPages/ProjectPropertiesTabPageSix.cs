@@ -1029,6 +1029,7 @@ namespace ProjectPropertyPages
                                             // before CommentUpdater fills them.
                                             source.AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG = new List<List<Tuple<int, int>>>();
                                             source.FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI = new List<List<int>>();
+                                            source.BJOMEHJPKNCLGDHLPHDPFEGPDGIIHCGJNHON = new List<List<Tuple<int, GmsManager.CommentTyp>>>();
                                             source.HBFFKFFLIMGLAOOCFPCJIOCFGMDMAHHEHHGF = new List<GmsManager.DeklarationsSystemNameUndDeklarationenStruct>();
                                             source.DIGLMPPBFBJNEMMHOKLMJKMMDJBLIDPLBMMM.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC = new List<GmsManager.CodeFoldingPositionStruct>();
                                             source.BGOOOGMIHKALJLBDINMAOLJCMILPGGKLLNFG.MEFHNCIPMCAEMKIKINIPEIHCALFPMCFKKGHC = new List<GmsManager.CodeFoldingPositionStruct>();
@@ -1037,6 +1038,7 @@ namespace ProjectPropertyPages
                                             {
                                                 source.AIIMHKOONIEAMEACCKGJBGNBMEMNCJKCKKLG.Add(new List<Tuple<int, int>>());
                                                 source.FFINCFKOCBFKLMFKOGPBJGGOLKPFLEBEJCNI.Add(new List<int>());
+                                                source.BJOMEHJPKNCLGDHLPHDPFEGPDGIIHCGJNHON.Add(new List<Tuple<int, GmsManager.CommentTyp>>());
                                             }
 
                                             // j is the last line index, so the update spans the

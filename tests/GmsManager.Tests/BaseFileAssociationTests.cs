@@ -44,5 +44,44 @@ namespace GmsManager.Tests
                 BaseUni.SteuerungsDateiInformationen.instantCompileMode = compileMode;
             }
         }
+
+        // Comments applied with Yes on the tab of an include whose base file is closed: the base
+        // file opens with the new header at its top, and no error is shown.
+        [Fact]
+        public void CommentsAppliedFromAnIncludeWriteTheHeaderIntoItsClosedBaseFile()
+        {
+            TestPlatform.Ensure();
+            var workspace = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL;
+            var tree = workspace.HGHBONAHOLDOGNCDGCJFOMDJMJDEMMPOIDBC;
+            InstantCompileMode compileMode = BaseUni.SteuerungsDateiInformationen.instantCompileMode;
+            BaseUni.SteuerungsDateiInformationen.instantCompileMode = InstantCompileMode.NoInstantCompile;
+            try
+            {
+                string dir = ProjectTreeTests.OpenProjectWithAnInclude();
+                string model = Path.Combine(dir, "m.gms"), include = Path.Combine(dir, "inc.gms");
+                StandInPlatform.DialogShown = d => { if (d is GmsManagerPrepare.DontAskAgainMessageBox box) box.YesButton.PerformClick(); };
+                string first = TestPlatform.Application.Invoke(() =>
+                {
+                    var strip = workspace.JNPIKMHBMLKGHKALGEOKNLCNEBNPCJKLOOJL;
+                    strip.ADCDGPBFCGHLANBLEJJAHJNGLHLNJINJMNNL(strip.JCDKHFJLJPGIEEIHPLLKMBIAKCJCBMEGBLAE[model]);
+                    ProjectTreeTests.FindMenuItem(MainFormUi.Form.Menu.Items, "Close File").PerformClick();
+                    tree.GCBIAIIJOJEPCPANJJOFNCMLJGDLJOGMFDPO(tree.HDJHDNOFFPKAHFFLCEAPPOILLEDKMLMLDOCB.IndexOf(tree.IELPAEMLGIOOJJABIJLNCOHBADAENABBJAEF[model].IDMBHPKIPMKBPGFIGAHNOJCIPCAEDKCBLJOC[include]));
+                    ProjectTreeTests.FindMenuItem(tree.ContextMenu.Items, "Open").PerformClick();
+                    StandInPlatform.Messages.Clear();
+                    var page = workspace.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED;
+                    page.endOfLinePage.StartTextBox.Text = "!#";
+                    page.ApplyButton_Click(null, System.EventArgs.Empty);
+                    return workspace.HECKLIODIHBCBANDEOKOJGFPPDKCEBOIBKIJ[model].HMANMPMNOCFDBGMGJNFLFBAGHIHIHPLGJBGC[0];
+                });
+                Assert.StartsWith("****              Code automatically inserted by GMS-Manager - Begin", first);
+                Assert.Empty(StandInPlatform.Messages);
+            }
+            finally
+            {
+                StandInPlatform.CommonDialogAnswer = null;
+                StandInPlatform.DialogShown = null;
+                BaseUni.SteuerungsDateiInformationen.instantCompileMode = compileMode;
+            }
+        }
     }
 }
