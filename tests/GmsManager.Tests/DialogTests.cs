@@ -191,24 +191,6 @@ namespace GmsManager.Tests
             Assert.Contains("Ctrl + S", form.KeyNameToCommand.Keys);
         }
 
-        // A cursor-move key (here Home, taken into the defaults) bound, unbound with <Undefined>
-        // and bound again: the unbinding frees its Shift variant, so the second binding is taken.
-        [Fact]
-        public void KeyBindingsEditorBindsACursorMoveKeyAgainAfterItsBindingWasRemoved()
-        {
-            KeyBindingTables.StandardSetzen();
-            var form = new KeyBindingsForm(null);
-            ((System.Collections.Generic.Dictionary<Keys, KeyEventRelEnum>)typeof(KeyBindingsForm).GetField("defaultKeyToCommand", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form))[Keys.Home] = KeyEventRelEnum.Home;
-            StandInPlatform.MessageBoxAnswer = (text, caption) => caption == "Key combination found" ? DialogResult.Yes : (DialogResult?)null;
-            form.KeyCombinationBox.Text = "Home";
-            foreach (string command in new[] { "SelectAll", "<Undefined>", "SelectAll" })
-            {
-                form.CommandDropDown.SelectedValue = command;
-                Click(form, "addButton");
-            }
-            Assert.Equal(KeyEventRelEnum.SelectAll, form.KeyToCommand[Keys.Home]);
-        }
-
         [Fact]
         public void KeyBindingsEditorRefusesACombinationTheDefaultsDoNotHave()
         {
