@@ -1120,7 +1120,7 @@ namespace ProjectPropertyPages
         {
             try
             {
-                Drawable icon = (Drawable)sender;
+                Control icon = (Control)sender;
                 CommentPage page = commentPages[icon.ID];
                 page.Checked = !page.Checked;
                 page.CheckIcon.Image = page.Checked ? GmsManager.ImageAndFontBase.SymbolLeistenImages["Haekchen"] : GmsManager.ImageAndFontBase.SymbolLeistenImages["NoHaekchen"];

@@ -45,6 +45,22 @@ namespace GmsManager.Tests
             }
         }
 
+        // A click on the end-of-line comments' check icon turns its check over.
+        [Fact]
+        public void ClickOnACommentCheckIconTurnsItsCheckOver()
+        {
+            TestPlatform.Ensure();
+            var page = MainFormUi.Form.KOONNLCCGEABNBCDMIJOIGJPJDPKJFEFLMPH.LPPPPINNCJPFFDCOGHGCAFIKOLJKACOIJANL.PKDOBGALPJJHCIFGMNMCEJHLGADICHDAGMED;
+            bool before = page.endOfLinePage.Checked, changed = page.commentsChanged;
+            System.Action click = () => TestPlatform.Application.Invoke(() => HandlerProxy.Of(page.endOfLinePage.CheckIcon.Handler).Raise("OnMouseUp", new Eto.Forms.MouseEventArgs(Eto.Forms.MouseButtons.Primary, Eto.Forms.Keys.None, new Eto.Drawing.PointF(3, 3))));
+            click();
+            bool after = page.endOfLinePage.Checked;
+            if (after != before)
+                click();
+            page.commentsChanged = changed;
+            Assert.NotEqual(before, after);
+        }
+
         // Comments applied with Yes on the tab of an include whose base file is closed: the base
         // file opens with the new header at its top, and no error is shown.
         [Fact]
